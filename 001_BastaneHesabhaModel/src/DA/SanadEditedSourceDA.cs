@@ -1,0 +1,44 @@
+#region using
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using BastaneHesabha.WinUI.Forms;
+
+#endregion
+namespace BastaneHesabha.Model.DA
+{
+    public class SanadEditedSourceDA
+    {
+
+        public SanadEditedSourceDA()
+        {
+        }
+        //*************************************************
+
+        public List<int> GetSanadEditedSourceList(string OldDbName, string Criteria, SqlCommand theCommand)
+        {
+            List<int> tt = new List<int>();
+            theCommand.CommandType = CommandType.Text;
+            theCommand.CommandText =
+                "SELECT    DISTINCT TOP (100) PERCENT " + OldDbName + ".dbo.SanadEditedSource.SanadEditedSourceId  FROM         " + OldDbName + ".dbo.SanadEditedSource  Where (1=1) ";
+            theCommand.CommandText = theCommand.CommandText + Criteria;
+
+
+            theCommand.Parameters.Clear();
+
+            using (SqlDataReader dr = theCommand.ExecuteReader())
+            {
+                while (dr.Read())
+                {
+
+                    int SanadEditedSourceId = Convert.ToInt32(dr["SanadEditedSourceId"]);
+                    tt.Add(SanadEditedSourceId);
+                }
+            }
+
+            return tt;
+        }
+    }
+}

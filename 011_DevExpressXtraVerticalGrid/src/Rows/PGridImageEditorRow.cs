@@ -1,0 +1,25 @@
+namespace DevExpress.XtraVerticalGrid.Rows {
+	using System.Windows.Forms;
+	using DevExpress.Accessibility;
+	using DevExpress.Utils;
+	using DevExpress.Utils.Controls;
+	using DevExpress.Utils.Design;
+	using DevExpress.Utils.Drawing;
+	using DevExpress.Utils.Registrator;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Controls;
+	using DevExpress.XtraEditors.Popup;
+	using DevExpress.XtraEditors.Repository;
+	using DevExpress.XtraEditors.ViewInfo;
+	using DevExpress.XtraVerticalGrid.Events;
+	using DevExpress.XtraVerticalGrid.Rows;
+	using DevExpress.XtraVerticalGrid.ViewInfo;
+
+	/// <summary>
+	/// Adds no behaviour; only the type marks it as an image row.
+	/// </summary>
+	public class PGridImageEditorRow : PGridButtonEditorRow {
+		public PGridImageEditorRow() : base() { }
+		public PGridImageEditorRow(RepositoryItem repository) : base(repository) { }
+	}
+}

@@ -1,0 +1,697 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Welvevik.MODEL.DTO;
+using Welvevik.WinUI.Forms;
+using Welvevik.MODEL.DATA;
+using DevExpress.XtraEditors;
+
+
+namespace Welvevik.MODEL.DA
+{
+    public partial class CustomerDA
+    {
+
+        public string RetMaxCustomerCode()
+        {
+            string MaxCode = "";
+
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT     MAX(CAST(CustomerCode AS int)) + 1 AS CustomerCode  " +
+                                            " FROM         dbo.Customer ";
+
+                    myCommand.Parameters.Clear();
+
+                    try
+                    {
+                        myConnection.Open();
+                        MaxCode = myCommand.ExecuteScalar().ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+            return MaxCode;
+        }
+        public void DelVaseteh(int custId)
+        {
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "update customer  set VasetehCode=0 ,VasetehPorsant=0 where vasetehcode=@custId";
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@custId", custId);
+
+                    try
+                    {
+                        myConnection.Open();
+                        myCommand.ExecuteNonQuery();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+        }
+
+        public void SetVaseteh(int CustId)
+        {
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.CommandText = "update customer  set Vaseteh=1 where CustomerId=@custId";
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@custId", CustId);
+
+                    try
+                    {
+                        myConnection.Open();
+                        myCommand.ExecuteNonQuery();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+        }
+
+        public decimal SumLandevaniPardakhtiForAvvaleDoreh(string Criteria)
+        {
+            decimal SumBesBed = 0;
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT     SUM(FirstBedBes) AS SumBedBes  " +
+                                            " FROM         Customer";
+                    myCommand.CommandText += Criteria;
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlDataReader myDataReader = myCommand.ExecuteReader())
+                        {
+                            if (myDataReader.Read())
+                            {
+                                if (myDataReader["SumBedBes"].ToString() != "")
+                                {
+                                    SumBesBed = Convert.ToDecimal(myDataReader["SumBedBes"]);
+                                }
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return SumBesBed;
+
+        }
+
+        public DataSet FindAllCustomerForOdatAmani(char myResidType)
+        {
+            DataSet ds = new DataSet();
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = " SELECT   DISTINCT  TOP (100) PERCENT " +
+                                            "   dbo.Customer.CustomerId,  " +
+                                            "  dbo.Customer.FirstName + ' ' + dbo.Customer.LastName AS CustomerName " +
+                                            " FROM         dbo.PreInvoiceResid INNER JOIN " +
+                                            "      dbo.Customer ON dbo.PreInvoiceResid.CustomerId = dbo.Customer.CustomerId " +
+                                            " WHERE     (dbo.PreInvoiceResid.ResidType = @ResidType)  " +
+                                            " ORDER BY CustomerName";
+
+
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@ResidType", myResidType.ToString());
+                    try
+                    {
+                        myConnection.Open();
+                        using (var da = new SqlDataAdapter(myCommand))
+                        {
+                            da.SelectCommand = myCommand;
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(ds, "PreInvoiceResid");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+            return ds;
+        }
+
+        public IList<AmarCustomerDTO> FindAmarDTO(string Criteria)
+        {
+            IList<AmarCustomerDTO> RetList = new List<AmarCustomerDTO>();
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT  CustomerName,   ABS( ISNULL(Mandeh ,0)) AS sum_mandeh  " +
+                                            " FROM     dbo.CustomerMandehAll " + Criteria +
+                                            " ORDER BY Mandeh DESC";
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlDataReader myDataReader = myCommand.ExecuteReader())
+                        {
+                            while (myDataReader.Read())
+                            {
+                                var myData = new AmarCustomerDTO
+                                {
+                                    CustomerName = Convert.ToString(myDataReader["CustomerName"]),
+                                    Sum_Mandeh = Convert.ToDecimal(myDataReader["sum_mandeh"])
+                                };
+
+                                RetList.Add(myData);
+                            }
+
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return RetList;
+        }
+
+        public DataSet FindAmarDataSetDTO(string Criteria, string SortOrder)
+        {
+            DataSet ds = new DataSet();
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT  CustomerName,   ABS( ISNULL(Mandeh ,0)) AS sum_mandeh  " +
+                                            " FROM     dbo.CustomerMandehAll " + Criteria +
+                                            " ORDER BY Mandeh " + SortOrder;
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (var da = new SqlDataAdapter(myCommand))
+                        {
+                            da.SelectCommand = myCommand;
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(ds, "CustomerMandeh");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return ds;
+        }
+
+        public IList<AmarVasetehDTO> FindAmarVasetehDTO(string Criteria, string OrderSTR, bool FY, bool Porsant, bool FewMoshtari)
+        {
+            IList<AmarVasetehDTO> RetList = new List<AmarVasetehDTO>();
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    if (FY == true)
+                    {
+                        myCommand.CommandText =
+                                        "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        " dbo.Customer.FirstName + ' ' +  dbo.Customer.LastName AS CustomerName, " +
+                                        "ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0) AS TotalPrice, " +
+                                         "0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice INNER JOIN  " +
+                                        "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " UNION " +
+                                        " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        "  dbo.Customer.FirstName + ' ' + dbo.Customer.LastName AS CustomerName, " +
+                                         "  ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0) AS TotalPrice, " +
+                                         " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice " +
+                                        " INNER JOIN  " +
+                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "  INNER JOIN  " +
+                                        "   dbo.Customer " +
+                                        "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " ORDER BY TotalPrice" + OrderSTR;
+
+                    }
+                    else if (Porsant == true)
+                    {
+                        myCommand.CommandText =
+                                        "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        " dbo.Customer.FirstName + ' ' + " +
+                                        " dbo.Customer.LastName AS CustomerName, " +
+                                        " ISNULL(SUM(dbo.InvoiceVaseteh.Value_Porsant), 0) AS TotalPrice, " +
+                                        " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice INNER JOIN  " +
+                                        "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " UNION " +
+                                        " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        "  dbo.Customer.FirstName + ' ' + dbo.Customer.LastName AS CustomerName, " +
+                                         "  ISNULL(SUM(dbo.InvoiceItem.Porsant), 0) AS TotalPrice, " +
+                                         " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice " +
+                                        " INNER JOIN  " +
+                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "  INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " ORDER BY TotalPrice " + OrderSTR;
+                    }
+                    else if (FewMoshtari == true)
+                    {
+                        myCommand.CommandText =
+                                   "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                   " dbo.Customer.FirstName + ' ' + " +
+                                   " dbo.Customer.LastName AS CustomerName, " +
+                                   " 0 AS TotalPrice, " +
+                                   "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0)  " +
+                                   " AS TotalMoshtari " +
+                                   " FROM         dbo.Invoice INNER JOIN  " +
+                                   "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                   "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                   " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                   " UNION " +
+                                   " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                   "  dbo.Customer.FirstName + ' ' +" +
+                                   "  dbo.Customer.LastName AS CustomerName, " +
+                                    " 0 AS TotalPrice, " +
+                                    "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0) " +
+                                    " AS TotalMoshtari " +
+                                   " FROM         dbo.Invoice " +
+                                   " INNER JOIN  " +
+                                   "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                   "  INNER JOIN  " +
+                                   "   dbo.Customer " +
+                                   "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                   " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                   " ORDER BY TotalMoshtari " + OrderSTR;
+                    }
+
+
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlDataReader myDataReader = myCommand.ExecuteReader())
+                        {
+                            while (myDataReader.Read())
+                            {
+                                var myData = new AmarVasetehDTO
+                                {
+                                    CustomerCode = Convert.ToString(myDataReader["CustomerCode"]),
+                                    CustomerName = Convert.ToString(myDataReader["CustomerName"]),
+                                    TotalPrice = Convert.ToDecimal(myDataReader["TotalPrice"]),
+                                    TotalMoshtari = Convert.ToInt32(myDataReader["TotalMoshtari"])
+                                };
+
+                                RetList.Add(myData);
+                            }
+
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return RetList;
+        }
+
+        public DataSet FindAmarVasetehDataSetDTO(string Criteria, string OrderSTR, bool FY, bool Porsant, bool FewMoshtari)
+        {
+            DataSet ds = new DataSet();
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    if (FY == true)
+                    {
+                        myCommand.CommandText =
+                                        "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        " dbo.Customer.FirstName + ' ' +  dbo.Customer.LastName AS CustomerName, " +
+                                        "ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0) AS TotalPrice, " +
+                                         "0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice INNER JOIN  " +
+                                        "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " UNION " +
+                                        " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        "  dbo.Customer.FirstName + ' ' + dbo.Customer.LastName AS CustomerName, " +
+                                         "  ISNULL(SUM(dbo.Invoice.TotalPrice), 0)+ISNULL(SUM(dbo.Invoice.SumMaliat), 0)+ISNULL(SUM(dbo.Invoice.SumAvarez), 0) AS TotalPrice, " +
+                                         " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice " +
+                                        " INNER JOIN  " +
+                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "  INNER JOIN  " +
+                                        "   dbo.Customer " +
+                                        "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " ORDER BY TotalPrice" + OrderSTR;
+
+                    }
+                    else if (Porsant == true)
+                    {
+                        myCommand.CommandText =
+                                        "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        " dbo.Customer.FirstName + ' ' + " +
+                                        " dbo.Customer.LastName AS CustomerName, " +
+                                        " ISNULL(SUM(dbo.InvoiceVaseteh.Value_Porsant), 0) AS TotalPrice, " +
+                                        " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice INNER JOIN  " +
+                                        "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " UNION " +
+                                        " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                        "  dbo.Customer.FirstName + ' ' + dbo.Customer.LastName AS CustomerName, " +
+                                         "  ISNULL(SUM(dbo.InvoiceItem.Porsant), 0) AS TotalPrice, " +
+                                         " 0 AS TotalMoshtari " +
+                                        " FROM         dbo.Invoice " +
+                                        " INNER JOIN  " +
+                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "  INNER JOIN  " +
+                                        "   dbo.Customer ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                        " ORDER BY TotalPrice " + OrderSTR;
+                    }
+                    else if (FewMoshtari == true)
+                    {
+                        myCommand.CommandText =
+                                   "SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                   " dbo.Customer.FirstName + ' ' + " +
+                                   " dbo.Customer.LastName AS CustomerName, " +
+                                   " 0 AS TotalPrice, " +
+                                   "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0)  " +
+                                   " AS TotalMoshtari " +
+                                   " FROM         dbo.Invoice INNER JOIN  " +
+                                   "   dbo.InvoiceVaseteh ON dbo.InvoiceVaseteh.InvoiceId = dbo.Invoice.InvoiceId INNER JOIN  " +
+                                   "   dbo.Customer ON dbo.InvoiceVaseteh.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                   " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                   " UNION " +
+                                   " SELECT     TOP (100) PERCENT dbo.Customer.CustomerCode, " +
+                                   "  dbo.Customer.FirstName + ' ' +" +
+                                   "  dbo.Customer.LastName AS CustomerName, " +
+                                    " 0 AS TotalPrice, " +
+                                    "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0) " +
+                                    " AS TotalMoshtari " +
+                                   " FROM         dbo.Invoice " +
+                                   " INNER JOIN  " +
+                                   "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                   "  INNER JOIN  " +
+                                   "   dbo.Customer " +
+                                   "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                   " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
+                                   " ORDER BY TotalMoshtari " + OrderSTR;
+                    }
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (var da = new SqlDataAdapter(myCommand))
+                        {
+                            da.SelectCommand = myCommand;
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(ds, "AmarVaseteh");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return ds;
+        }
+
+        public void ClearCustomerRamz(int CustId)
+        {
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.CommandText = "update customer  set CustomerRamz=0 where CustomerId=@custId";
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@custId", CustId);
+
+                    try
+                    {
+                        myConnection.Open();
+                        myCommand.ExecuteNonQuery();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+        }
+
+        public IList<DataCollector_CustomerDTO> FindDataCollectorDTO(string Criteria)
+        {
+            IList<DataCollector_CustomerDTO> RetList = new List<DataCollector_CustomerDTO>();
+
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT     TOP (100) PERCENT CustomerId, CustomerCode, " +
+                                            " FirstName + ' ' + LastName AS CustomerName, OfficeTel, " +
+                                            " OfficeMobile, Address " +
+                                            " FROM         Customer ";
+
+                    myCommand.CommandText += Criteria;
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlDataReader myDataReader = myCommand.ExecuteReader())
+                        {
+                            while (myDataReader.Read())
+                            {
+                                DataCollector_CustomerDTO myData = new DataCollector_CustomerDTO();
+                                myData.CustomerId = (int)myDataReader["CustomerId"];
+                                myData.CustomerCode = myDataReader["CustomerCode"].ToString();
+                                myData.CustomerName = myDataReader["CustomerName"].ToString();
+
+                                myData.OfficeTel = myDataReader["OfficeTel"].ToString();
+                                myData.OfficeMobile = myDataReader["OfficeMobile"].ToString();
+                                myData.Address = myDataReader["Address"].ToString();
+                                RetList.Add(myData);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return RetList;
+        }
+
+        public void UPdateFirstPlusFamily()
+        {
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = " Update Customer   Set FullName= FirstName+' '+LastName ";
+
+                    myCommand.Parameters.Clear();
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlTransaction myTrans = myConnection.BeginTransaction())
+                        {
+                            myCommand.Transaction = myTrans;
+                            try
+                            {
+                                myCommand.ExecuteNonQuery();
+
+                                using (var myCommandD_List = new SqlCommand())
+                                {
+                                    myCommandD_List.Transaction = myTrans;
+                                    myCommandD_List.Connection = myConnection;
+                                    myCommandD_List.CommandType = CommandType.Text;
+                                    myCommandD_List.CommandText = " Delete  SetupNet   Where UserId=@UserId AND Name like 'CustomerList%' ";
+                                    myCommandD_List.Parameters.Clear();
+                                    myCommandD_List.Parameters.AddWithValue("@UserId", HomePageForm.CurrentUser_Data.UserId);
+                                    myCommandD_List.ExecuteNonQuery();
+                                }
+
+                                using (var myCommandD_List = new SqlCommand())
+                                {
+                                    myCommandD_List.Transaction = myTrans;
+                                    myCommandD_List.Connection = myConnection;
+                                    myCommandD_List.CommandType = CommandType.Text;
+                                    myCommandD_List.CommandText = " Delete  SetupNet   Where UserId=@UserId AND Name like 'CustomerList%' ";
+                                    myCommandD_List.Parameters.Clear();
+                                    myCommandD_List.Parameters.AddWithValue("@UserId", HomePageForm.CurrentUser_Data.UserId);
+                                    myCommandD_List.ExecuteNonQuery();
+                                }
+                                myTrans.Commit();
+
+                            }
+                            catch (Exception ex)
+                            {
+                                myTrans.Rollback();
+                                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+
+            SetupNetDA mysetup = new SetupNetDA();
+            mysetup.UpdateBool(HomePageForm.CurrentUser_Data.UserId, "CustomerListCustomerCode", true);
+            mysetup.UpdateId(HomePageForm.CurrentUser_Data.UserId, "CustomerListCustomerCode", 100);
+
+            mysetup.UpdateBool(HomePageForm.CurrentUser_Data.UserId, "CustomerListFullName", true);
+            mysetup.UpdateId(HomePageForm.CurrentUser_Data.UserId, "CustomerListFullName", 100);
+        }
+
+        public bool ChangeBedToBesOfCustomer(CustomerData myCust)
+        {
+            bool RetBool = false;
+
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = " Update Customer   Set Col_Code_Bed = '' , Moien_Code_Bed ='' , Tafzili_Code_Bed = ''  Where CustomerId=@CustomerId ";
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@CustomerId", myCust.CustomerId);
+                    try
+                    {
+                        myConnection.Open();
+                        using (SqlTransaction myTrans = myConnection.BeginTransaction()) {
+                            myCommand.Transaction = myTrans;
+                            try
+                            {
+                                myCommand.ExecuteNonQuery();
+
+                                using (var myComSanadDetail = new SqlCommand())
+                                {
+                                    myComSanadDetail.Transaction = myTrans;
+                                    myComSanadDetail.Connection = myConnection;
+                                    myComSanadDetail.CommandType = CommandType.Text;
+                                    myComSanadDetail.CommandText = " Update SanadDetail   Set Col_Code = @Col_Code_Bes , Moien_Code =@Moien_Code_Bes , "
+                                                                 +"  Tafzili_Code = @Tafzili_Code_Bes  Where Col_Code = @Col_Code_Bed "
+                                                                 +" AND Moien_Code =@Moien_Code_Bed AND  Tafzili_Code = @Tafzili_Code_Bed ";
+                                    myComSanadDetail.Parameters.Clear();
+                                    myComSanadDetail.Parameters.AddWithValue("@Col_Code_Bes", myCust.Col_Code_Bes);
+                                    myComSanadDetail.Parameters.AddWithValue("@Moien_Code_Bes", myCust.Moien_Code_Bes);
+                                    myComSanadDetail.Parameters.AddWithValue("@Tafzili_Code_Bes", myCust.Tafzili_Code_Bes);
+                                    myComSanadDetail.Parameters.AddWithValue("@Col_Code_Bed", myCust.Col_Code_Bed);
+                                    myComSanadDetail.Parameters.AddWithValue("@Moien_Code_Bed", myCust.Moien_Code_Bed);
+                                    myComSanadDetail.Parameters.AddWithValue("@Tafzili_Code_Bed", myCust.Tafzili_Code_Bed);
+                                    myComSanadDetail.ExecuteNonQuery();
+                                }
+
+                                using (var myComSarfasl = new SqlCommand())
+                                {
+                                    myComSarfasl.Transaction = myTrans;
+                                    myComSarfasl.Connection = myConnection;
+                                    myComSarfasl.CommandType = CommandType.Text;
+                                    myComSarfasl.CommandText = "Delete From Sarfasl Where Col_Code=@Col_Code AND Moien_Code=@Moien_Code AND Tafzili_Code=@Tafzili_Code";
+                                    myComSarfasl.Parameters.Clear();
+                                    myComSarfasl.Parameters.AddWithValue("@Col_Code", myCust.Col_Code_Bed);
+                                    myComSarfasl.Parameters.AddWithValue("@Moien_Code", myCust.Moien_Code_Bed);
+                                    myComSarfasl.Parameters.AddWithValue("@Tafzili_Code", myCust.Tafzili_Code_Bed);
+                                    myComSarfasl.ExecuteNonQuery();
+                                }
+                                RetBool = true;
+                                myTrans.Commit();
+
+                            }
+                            catch (Exception ex)
+                            {
+                                RetBool = false;
+                                myTrans.Rollback();
+                                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                    }
+                }
+            }
+            return RetBool;
+        }
+
+    }
+}

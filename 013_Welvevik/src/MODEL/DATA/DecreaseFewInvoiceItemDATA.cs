@@ -1,0 +1,9 @@
+namespace Welvevik.MODEL.DATA
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class DecreaseFewInvoiceItemDATA
+    {
+    }
+}

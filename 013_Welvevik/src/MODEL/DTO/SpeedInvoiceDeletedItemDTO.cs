@@ -1,0 +1,83 @@
+namespace Welvevik.MODEL.DTO
+{
+    /// <summary>
+    /// Item line of a deleted quick-sale invoice, kept with names as text, not ids.
+    /// </summary>
+    public class SpeedInvoiceDeletedItemDTO
+    { 
+        private string _AnbarName;
+        private string _ProductMainGroupName;
+        private string _ProductSubGroupName;
+        private string _ProductCode;
+        private string _ProductName;
+        /// <summary>
+        /// The quantity is held as a string, so nothing here does arithmetic on it or checks that
+        /// it agrees with Price and TotalPrice.
+        /// </summary>
+        private string _Few;
+        private string _UOMName;
+        private decimal _Price;
+        private decimal _TotalPrice;
+        private string _Description;
+
+        public string AnbarName
+        {
+            get => _AnbarName;
+            set => _AnbarName = value;
+        }
+
+        public string ProductMainGroupName
+        {
+            get => _ProductMainGroupName;
+            set => _ProductMainGroupName = value;
+        }
+
+        public string ProductSubGroupName
+        {
+            get => _ProductSubGroupName;
+            set => _ProductSubGroupName = value;
+        }
+
+        public string ProductCode
+        {
+            get => _ProductCode;
+            set => _ProductCode = value;
+        }
+
+        public string ProductName
+        {
+            get => _ProductName;
+            set => _ProductName = value;
+        }
+
+        public string Few
+        {
+            get => _Few;
+            set => _Few = value;
+        }
+
+        public string UOMName
+        {
+            get => _UOMName;
+            set => _UOMName = value;
+        }
+
+        public decimal Price
+        {
+            get => _Price;
+            set => _Price = value;
+        }
+
+        public decimal TotalPrice
+        {
+            get => _TotalPrice;
+            set => _TotalPrice = value;
+        }
+
+        public string Description
+        {
+            get => _Description;
+            set => _Description = value;
+        }
+    }
+}

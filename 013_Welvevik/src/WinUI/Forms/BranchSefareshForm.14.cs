@@ -1,0 +1,6 @@
+namespace Welvevik.WinUI.Forms
+{
+    public partial class BranchSefareshForm : MySimpleBasedSizableForm
+    {
+    }
+}

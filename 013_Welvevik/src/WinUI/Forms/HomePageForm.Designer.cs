@@ -1,0 +1,649 @@
+namespace Welvevik.WinUI.Forms
+{
+    partial class HomePageForm
+    {
+		private void InitializeComponentPart2() {
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HomePageForm));
+			// 
+			// ImportPakhshCustomerFromExcelFirstDoreh
+			// 
+			this.ImportPakhshCustomerFromExcelFirstDoreh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ImportPakhshCustomerFromExcelFirstDoreh.ItemAppearance.Normal.Options.UseFont = true;
+			this.ImportPakhshCustomerFromExcelFirstDoreh.Name = "ImportPakhshCustomerFromExcelFirstDoreh";
+			this.ImportPakhshCustomerFromExcelFirstDoreh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportPakhshCustomerFromExcelFirstDoreh_ItemClick);
+			// 
+			// ImportProductFromExcelFirstDoreh
+			// 
+			this.ImportProductFromExcelFirstDoreh.Caption = "ورود اطلاعات کالا از فایل اکسل";
+			this.ImportProductFromExcelFirstDoreh.Id = 14;
+			this.ImportProductFromExcelFirstDoreh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ImportProductFromExcelFirstDoreh.ItemAppearance.Normal.Options.UseFont = true;
+			this.ImportProductFromExcelFirstDoreh.Name = "ImportProductFromExcelFirstDoreh";
+			this.ImportProductFromExcelFirstDoreh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportProductFromExcelFirstDoreh_ItemClick);
+			// 
+			// EndDorehFirstDoreh
+			// 
+			this.EndDorehFirstDoreh.Caption = "انتهای عملیات اول دوره";
+			this.EndDorehFirstDoreh.Id = 15;
+			this.EndDorehFirstDoreh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.EndDorehFirstDoreh.ItemAppearance.Normal.Options.UseFont = true;
+			this.EndDorehFirstDoreh.Name = "EndDorehFirstDoreh";
+			this.EndDorehFirstDoreh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EndDorehFirstDoreh_ItemClick);
+			// 
+			// GetBackupFirstDoreh
+			// 
+			this.GetBackupFirstDoreh.Caption = "تهیه و بازیابی کپی پشتیبان";
+			this.GetBackupFirstDoreh.Id = 16;
+			this.GetBackupFirstDoreh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.GetBackupFirstDoreh.ItemAppearance.Normal.Options.UseFont = true;
+			this.GetBackupFirstDoreh.Name = "GetBackupFirstDoreh";
+			this.GetBackupFirstDoreh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GetBackupFirstDoreh_ItemClick);
+			// 
+			// barButtonItem14
+			// 
+			this.barButtonItem14.Caption = "خروج از نرم افزار";
+			this.barButtonItem14.Id = 17;
+			this.barButtonItem14.Name = "barButtonItem14";
+			// 
+			// ExitSoftwareFirstDoreh
+			// 
+			this.ExitSoftwareFirstDoreh.Caption = "خروج از نرم افزار";
+			this.ExitSoftwareFirstDoreh.Id = 18;
+			this.ExitSoftwareFirstDoreh.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("ExitSoftwareFirstDoreh.ImageOptions.Image")));
+			this.ExitSoftwareFirstDoreh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ExitSoftwareFirstDoreh.ItemAppearance.Normal.Options.UseFont = true;
+			this.ExitSoftwareFirstDoreh.Name = "ExitSoftwareFirstDoreh";
+			this.ExitSoftwareFirstDoreh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExitSoftwareFirstDoreh_ItemClick);
+			// 
+			// Customer
+			// 
+			this.Customer.Caption = "طرف حساب";
+			this.Customer.Id = 19;
+			this.Customer.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("Customer.ImageOptions.Image")));
+			this.Customer.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("Customer.ImageOptions.LargeImage")));
+			this.Customer.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Customer.ItemAppearance.Normal.Options.UseFont = true;
+			this.Customer.Name = "Customer";
+			this.Customer.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.Customer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Customer_ItemClick);
+			// 
+			// BankAccount
+			// 
+			this.BankAccount.Caption = "حساب های بانکی";
+			this.BankAccount.Id = 20;
+			this.BankAccount.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("BankAccount.ImageOptions.Image")));
+			this.BankAccount.Name = "BankAccount";
+			this.BankAccount.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.BankAccount.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BankAccount_ItemClick);
+			// 
+			// Adjustment
+			// 
+			this.Adjustment.Caption = "عوامل کاهنده / افزاینده در فاکتور";
+			this.Adjustment.Id = 21;
+			this.Adjustment.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("Adjustment.ImageOptions.Image")));
+			this.Adjustment.Name = "Adjustment";
+			this.Adjustment.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.Adjustment.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Adjustment_ItemClick);
+			// 
+			// RaasCheck
+			// 
+			this.RaasCheck.Caption = "رأس چک";
+			this.RaasCheck.Id = 22;
+			this.RaasCheck.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("RaasCheck.ImageOptions.Image")));
+			this.RaasCheck.Name = "RaasCheck";
+			this.RaasCheck.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.RaasCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RaasCheck_ItemClick);
+			// 
+			// PublicPrinter
+			// 
+			this.PublicPrinter.Caption = "چاپگرهای عمومی";
+			this.PublicPrinter.Id = 23;
+			this.PublicPrinter.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("PublicPrinter.ImageOptions.Image")));
+			this.PublicPrinter.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PublicPrinter.ItemAppearance.Normal.Options.UseFont = true;
+			this.PublicPrinter.Name = "PublicPrinter";
+			this.PublicPrinter.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.PublicPrinter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PublicPrinter_ItemClick);
+			// 
+			// MHazineh
+			// 
+			this.MHazineh.Caption = "مراکز هزینه";
+			this.MHazineh.Id = 24;
+			this.MHazineh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MHazineh.ItemAppearance.Normal.Options.UseFont = true;
+			this.MHazineh.Name = "MHazineh";
+			this.MHazineh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MHazineh_ItemClick);
+			// 
+			// Sabtevaghaye
+			// 
+			this.Sabtevaghaye.Caption = "آمار هفتگی خرید،فروش و چک";
+			this.Sabtevaghaye.Id = 25;
+			this.Sabtevaghaye.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Sabtevaghaye.ItemAppearance.Normal.Options.UseFont = true;
+			this.Sabtevaghaye.Name = "Sabtevaghaye";
+			this.Sabtevaghaye.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Sabtevaghaye_ItemClick);
+			// 
+			// RemotePrinter
+			// 
+			this.RemotePrinter.Caption = "چاپگرهای راه دور";
+			this.RemotePrinter.Id = 26;
+			this.RemotePrinter.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RemotePrinter.ItemAppearance.Normal.Options.UseFont = true;
+			this.RemotePrinter.Name = "RemotePrinter";
+			this.RemotePrinter.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RemotePrinter_ItemClick);
+			// 
+			// Kitchen
+			// 
+			this.Kitchen.Caption = "آشپزخانه";
+			this.Kitchen.Id = 27;
+			this.Kitchen.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("Kitchen.ImageOptions.Image")));
+			this.Kitchen.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("Kitchen.ImageOptions.LargeImage")));
+			this.Kitchen.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Kitchen.ItemAppearance.Normal.Options.UseFont = true;
+			this.Kitchen.Name = "Kitchen";
+			this.Kitchen.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.Kitchen.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Kitchen_ItemClick);
+			// 
+			// RestLocation
+			// 
+			this.RestLocation.Caption = "مکانهای سرو غذا";
+			this.RestLocation.Id = 28;
+			this.RestLocation.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("RestLocation.ImageOptions.Image")));
+			this.RestLocation.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("RestLocation.ImageOptions.LargeImage")));
+			this.RestLocation.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RestLocation.ItemAppearance.Normal.Options.UseFont = true;
+			this.RestLocation.Name = "RestLocation";
+			this.RestLocation.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.RestLocation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Location_ItemClick);
+			// 
+			// barButtonItem11
+			// 
+			this.barButtonItem11.Caption = "barButtonItem11";
+			this.barButtonItem11.Id = 29;
+			this.barButtonItem11.Name = "barButtonItem11";
+			// 
+			// DigiScale
+			// 
+			this.DigiScale.Caption = "ترازوی دیجی";
+			this.DigiScale.Id = 30;
+			this.DigiScale.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.DigiScale.ItemAppearance.Normal.Options.UseFont = true;
+			this.DigiScale.Name = "DigiScale";
+			this.DigiScale.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.Caption;
+			this.DigiScale.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DigiScale_ItemClick);
+			// 
+			// RadinScale
+			// 
+			this.RadinScale.Caption = "ترازوی رادین";
+			this.RadinScale.Id = 31;
+			this.RadinScale.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RadinScale.ItemAppearance.Normal.Options.UseFont = true;
+			this.RadinScale.Name = "RadinScale";
+			this.RadinScale.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RadinScale_ItemClick);
+			// 
+			// barButtonItem3
+			// 
+			this.barButtonItem3.Caption = "barButtonItem3";
+			this.barButtonItem3.Id = 32;
+			this.barButtonItem3.Name = "barButtonItem3";
+			// 
+			// barButtonItem4
+			// 
+			this.barButtonItem4.Caption = "barButtonItem4";
+			this.barButtonItem4.Id = 33;
+			this.barButtonItem4.Name = "barButtonItem4";
+			this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+			// 
+			// DashboardRemoteDevices
+			// 
+			this.DashboardRemoteDevices.Caption = "تبلت مدیر";
+			this.DashboardRemoteDevices.Id = 34;
+			this.DashboardRemoteDevices.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.DashboardRemoteDevices.ItemAppearance.Normal.Options.UseFont = true;
+			this.DashboardRemoteDevices.Name = "DashboardRemoteDevices";
+			this.DashboardRemoteDevices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DashboardRemoteDevices_ItemClick);
+			// 
+			// DefineAndroidDevices
+			// 
+			this.DefineAndroidDevices.Caption = "تبلت ویریتور";
+			this.DefineAndroidDevices.Id = 35;
+			this.DefineAndroidDevices.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.DefineAndroidDevices.ItemAppearance.Normal.Options.UseFont = true;
+			this.DefineAndroidDevices.Name = "DefineAndroidDevices";
+			this.DefineAndroidDevices.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DefineAndroidDevices_ItemClick);
+			// 
+			// VisitorMasir
+			// 
+			this.VisitorMasir.Caption = "مسیر ویزیتور";
+			this.VisitorMasir.Id = 36;
+			this.VisitorMasir.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.VisitorMasir.ItemAppearance.Normal.Options.UseFont = true;
+			this.VisitorMasir.Name = "VisitorMasir";
+			this.VisitorMasir.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VisitoMasir_ItemClick);
+			// 
+			// Room
+			// 
+			this.Room.Caption = "مدیریت اتاق";
+			this.Room.Id = 37;
+			this.Room.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Room.ItemAppearance.Normal.Options.UseFont = true;
+			this.Room.Name = "Room";
+			this.Room.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Room_ItemClick);
+			// 
+			// PaziresheMehman
+			// 
+			this.PaziresheMehman.Caption = "پذیرش مهمان";
+			this.PaziresheMehman.Id = 38;
+			this.PaziresheMehman.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PaziresheMehman.ItemAppearance.Normal.Options.UseFont = true;
+			this.PaziresheMehman.Name = "PaziresheMehman";
+			this.PaziresheMehman.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PaziresheMehman_ItemClick);
+			// 
+			// MalekGroup
+			// 
+			this.MalekGroup.Caption = "گروه مالکین";
+			this.MalekGroup.Id = 39;
+			this.MalekGroup.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MalekGroup.ItemAppearance.Normal.Options.UseFont = true;
+			this.MalekGroup.Name = "MalekGroup";
+			this.MalekGroup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MalekGroup_ItemClick);
+			// 
+			// Meeting
+			// 
+			this.Meeting.Caption = "صورت جلسه";
+			this.Meeting.Id = 40;
+			this.Meeting.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Meeting.ItemAppearance.Normal.Options.UseFont = true;
+			this.Meeting.Name = "Meeting";
+			this.Meeting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Meeting_ItemClick);
+			// 
+			// KartonParvandeh
+			// 
+			this.KartonParvandeh.Caption = "کارتن پرونده";
+			this.KartonParvandeh.Id = 41;
+			this.KartonParvandeh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.KartonParvandeh.ItemAppearance.Normal.Options.UseFont = true;
+			this.KartonParvandeh.Name = "KartonParvandeh";
+			this.KartonParvandeh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.KartonParvandeh_ItemClick);
+			// 
+			// ImportPakhshCustomerFromExcel
+			// 
+			this.ImportPakhshCustomerFromExcel.Caption = "ورود اطلاعات طرف حساب از فایل اکسل";
+			this.ImportPakhshCustomerFromExcel.Id = 42;
+			this.ImportPakhshCustomerFromExcel.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ImportPakhshCustomerFromExcel.ItemAppearance.Normal.Options.UseFont = true;
+			this.ImportPakhshCustomerFromExcel.Name = "ImportPakhshCustomerFromExcel";
+			this.ImportPakhshCustomerFromExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportPakhshCustomerFromExcel_ItemClick);
+			// 
+			// ImportProductFromExcel
+			// 
+			this.ImportProductFromExcel.Caption = "ورود اطلاعات کالا از فایل اکسل";
+			this.ImportProductFromExcel.Id = 43;
+			this.ImportProductFromExcel.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ImportProductFromExcel.ItemAppearance.Normal.Options.UseFont = true;
+			this.ImportProductFromExcel.Name = "ImportProductFromExcel";
+			this.ImportProductFromExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportProductFromExcel_ItemClick);
+			// 
+			// GetBackup
+			// 
+			this.GetBackup.Caption = "تهیه و بازیابی کپی پشتیبان";
+			this.GetBackup.Id = 44;
+			this.GetBackup.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.GetBackup.ItemAppearance.Normal.Options.UseFont = true;
+			this.GetBackup.Name = "GetBackup";
+			this.GetBackup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GetBackup_ItemClick);
+			// 
+			// Tamin
+			// 
+			this.Tamin.Caption = "بیمه تامین اجتماعی";
+			this.Tamin.Id = 45;
+			this.Tamin.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Tamin.ItemAppearance.Normal.Options.UseFont = true;
+			this.Tamin.ItemInMenuAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Tamin.ItemInMenuAppearance.Normal.Options.UseFont = true;
+			this.Tamin.Name = "Tamin";
+			// 
+			// PaziraeeUnit
+			// 
+			this.PaziraeeUnit.Caption = "واحدهای پذیرایی";
+			this.PaziraeeUnit.Id = 46;
+			this.PaziraeeUnit.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PaziraeeUnit.ItemAppearance.Normal.Options.UseFont = true;
+			this.PaziraeeUnit.Name = "PaziraeeUnit";
+			// 
+			// ExitSoftware
+			// 
+			this.ExitSoftware.Caption = "خروج از نرم افزار";
+			this.ExitSoftware.Id = 47;
+			this.ExitSoftware.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ExitSoftware.ItemAppearance.Normal.Options.UseFont = true;
+			this.ExitSoftware.Name = "ExitSoftware";
+			this.ExitSoftware.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExitSoftware_ItemClick);
+			// 
+			// Messages
+			// 
+			this.Messages.Caption = "پیام متحرک";
+			this.Messages.Id = 48;
+			this.Messages.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Messages.ItemAppearance.Normal.Options.UseFont = true;
+			this.Messages.Name = "Messages";
+			this.Messages.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Messages_ItemClick);
+			// 
+			// Product1
+			// 
+			this.Product1.Caption = "کالا و کار های خدماتی";
+			this.Product1.Id = 49;
+			this.Product1.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Product1.ItemAppearance.Normal.Options.UseFont = true;
+			this.Product1.Name = "Product1";
+			this.Product1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Product1_ItemClick);
+			// 
+			// ProductEditList
+			// 
+			this.ProductEditList.Caption = "اصلاح لیستی کالا";
+			this.ProductEditList.Id = 50;
+			this.ProductEditList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ProductEditList.ItemAppearance.Normal.Options.UseFont = true;
+			this.ProductEditList.Name = "ProductEditList";
+			this.ProductEditList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProductEditList_ItemClick);
+			// 
+			// PrintBarcodeListi
+			// 
+			this.PrintBarcodeListi.Caption = "چاپ گروهی لیبل بارکد کالا";
+			this.PrintBarcodeListi.Id = 51;
+			this.PrintBarcodeListi.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PrintBarcodeListi.ItemAppearance.Normal.Options.UseFont = true;
+			this.PrintBarcodeListi.Name = "PrintBarcodeListi";
+			this.PrintBarcodeListi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintBarcodeListi_ItemClick);
+			// 
+			// AnbarGardani
+			// 
+			this.AnbarGardani.Caption = "انبارگردانی";
+			this.AnbarGardani.Id = 52;
+			this.AnbarGardani.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AnbarGardani.ItemAppearance.Normal.Options.UseFont = true;
+			this.AnbarGardani.Name = "AnbarGardani";
+			this.AnbarGardani.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AnbarGardani_ItemClick);
+			// 
+			// Havaleh
+			// 
+			this.Havaleh.Caption = "حواله بین انبارها";
+			this.Havaleh.Id = 53;
+			this.Havaleh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Havaleh.ItemAppearance.Normal.Options.UseFont = true;
+			this.Havaleh.Name = "Havaleh";
+			this.Havaleh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Havaleh_ItemClick);
+			// 
+			// HavalehForMHazineh
+			// 
+			this.HavalehForMHazineh.Caption = "حواله های مرکز هزینه";
+			this.HavalehForMHazineh.Id = 54;
+			this.HavalehForMHazineh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.HavalehForMHazineh.ItemAppearance.Normal.Options.UseFont = true;
+			this.HavalehForMHazineh.Name = "HavalehForMHazineh";
+			this.HavalehForMHazineh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HavalehForMHazineh_ItemClick);
+			// 
+			// FKXYZInvoice
+			// 
+			this.FKXYZInvoice.Caption = "خرید ، فروش ، ضایعات و برگشتی";
+			this.FKXYZInvoice.Id = 55;
+			this.FKXYZInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.FKXYZInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.FKXYZInvoice.Name = "FKXYZInvoice";
+			this.FKXYZInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FKXYZInvoice_ItemClick);
+			// 
+			// ABPInvoice
+			// 
+			this.ABPInvoice.Caption = "پیش فاکتور و امانی";
+			this.ABPInvoice.Id = 56;
+			this.ABPInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ABPInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.ABPInvoice.Name = "ABPInvoice";
+			this.ABPInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ABPInvoice_ItemClick);
+			// 
+			// ForiInvoice
+			// 
+			this.ForiInvoice.Caption = "فروش فوری ";
+			this.ForiInvoice.Id = 57;
+			this.ForiInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ForiInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.ForiInvoice.Name = "ForiInvoice";
+			this.ForiInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ForiInvoice_ItemClick);
+			// 
+			// ForiArshiveS
+			// 
+			this.ForiArshiveS.Caption = "لیست بایگانی فروش فوری";
+			this.ForiArshiveS.Id = 58;
+			this.ForiArshiveS.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ForiArshiveS.ItemAppearance.Normal.Options.UseFont = true;
+			this.ForiArshiveS.Name = "ForiArshiveS";
+			this.ForiArshiveS.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ForiArshiveS_ItemClick);
+			// 
+			// RestoranInvoice
+			// 
+			this.RestoranInvoice.Caption = "فاکتور رستوران";
+			this.RestoranInvoice.Id = 59;
+			this.RestoranInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RestoranInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.RestoranInvoice.Name = "RestoranInvoice";
+			this.RestoranInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestoranInvoice_ItemClick);
+			// 
+			// RestForiInvoice
+			// 
+			this.RestForiInvoice.Caption = "فروش فوری رستوران";
+			this.RestForiInvoice.Id = 60;
+			this.RestForiInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RestForiInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.RestForiInvoice.Name = "RestForiInvoice";
+			this.RestForiInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestForiInvoice_ItemClick);
+			// 
+			// RestInvoiceComment
+			// 
+			this.RestInvoiceComment.Caption = "توضیحات سطری فاکتور";
+			this.RestInvoiceComment.Id = 61;
+			this.RestInvoiceComment.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RestInvoiceComment.ItemAppearance.Normal.Options.UseFont = true;
+			this.RestInvoiceComment.Name = "RestInvoiceComment";
+			this.RestInvoiceComment.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestInvoiceComment_ItemClick);
+			// 
+			// ForiArshiveD
+			// 
+			this.ForiArshiveD.Caption = "لیست بایگانی فروش فوری";
+			this.ForiArshiveD.Id = 62;
+			this.ForiArshiveD.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ForiArshiveD.ItemAppearance.Normal.Options.UseFont = true;
+			this.ForiArshiveD.Name = "ForiArshiveD";
+			this.ForiArshiveD.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ForiArshiveD_ItemClick);
+			// 
+			// ProductOrder
+			// 
+			this.ProductOrder.Caption = "سفارشات";
+			this.ProductOrder.Id = 63;
+			this.ProductOrder.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ProductOrder.ItemAppearance.Normal.Options.UseFont = true;
+			this.ProductOrder.Name = "ProductOrder";
+			this.ProductOrder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProductOrder_ItemClick);
+			// 
+			// Tolid1
+			// 
+			this.Tolid1.Caption = "فاکتور تولید یا تجزیه";
+			this.Tolid1.Id = 64;
+			this.Tolid1.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Tolid1.ItemAppearance.Normal.Options.UseFont = true;
+			this.Tolid1.Name = "Tolid1";
+			this.Tolid1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Tolid1_ItemClick);
+			// 
+			// TolidFormula
+			// 
+			this.TolidFormula.Caption = "فرمول تولید یا تجزیه";
+			this.TolidFormula.Id = 65;
+			this.TolidFormula.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.TolidFormula.ItemAppearance.Normal.Options.UseFont = true;
+			this.TolidFormula.Name = "TolidFormula";
+			this.TolidFormula.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.TolidFormula_ItemClick);
+			// 
+			// AddCheckOut
+			// 
+			this.AddCheckOut.Caption = "افزودن چکهای پرداختی";
+			this.AddCheckOut.Id = 66;
+			this.AddCheckOut.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AddCheckOut.ItemAppearance.Normal.Options.UseFont = true;
+			this.AddCheckOut.Name = "AddCheckOut";
+			this.AddCheckOut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddCheckOut_ItemClick);
+			// 
+			// AddCheckIn
+			// 
+			this.AddCheckIn.Caption = "افزودن چکهای دریافتی";
+			this.AddCheckIn.Id = 67;
+			this.AddCheckIn.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AddCheckIn.ItemAppearance.Normal.Options.UseFont = true;
+			this.AddCheckIn.Name = "AddCheckIn";
+			this.AddCheckIn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AddCheckIn_ItemClick);
+			// 
+			// EditSandoghAndBank
+			// 
+			this.EditSandoghAndBank.Caption = "اصلاح موجودی بانک و صندوق";
+			this.EditSandoghAndBank.Id = 68;
+			this.EditSandoghAndBank.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.EditSandoghAndBank.ItemAppearance.Normal.Options.UseFont = true;
+			this.EditSandoghAndBank.Name = "EditSandoghAndBank";
+			this.EditSandoghAndBank.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditSandoghAndBank_ItemClick);
+			// 
+			// EditListiAvvalehDorehKala
+			// 
+			this.EditListiAvvalehDorehKala.Caption = "اصلاح لیستی موجودی اول دوره کالا";
+			this.EditListiAvvalehDorehKala.Id = 69;
+			this.EditListiAvvalehDorehKala.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.EditListiAvvalehDorehKala.ItemAppearance.Normal.Options.UseFont = true;
+			this.EditListiAvvalehDorehKala.Name = "EditListiAvvalehDorehKala";
+			this.EditListiAvvalehDorehKala.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditListiAvvalehDorehKala_ItemClick);
+			// 
+			// SoftwareSetting
+			// 
+			this.SoftwareSetting.Caption = "تنظیمات نرم افزار";
+			this.SoftwareSetting.Id = 70;
+			this.SoftwareSetting.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("SoftwareSetting.ImageOptions.Image")));
+			this.SoftwareSetting.Name = "SoftwareSetting";
+			this.SoftwareSetting.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.SoftwareSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SoftwareSetting_ItemClick);
+			// 
+			// InvoicePrintSetting
+			// 
+			this.InvoicePrintSetting.Caption = "تنظیمات چاپ فاکتور";
+			this.InvoicePrintSetting.Id = 71;
+			this.InvoicePrintSetting.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("InvoicePrintSetting.ImageOptions.Image")));
+			this.InvoicePrintSetting.Name = "InvoicePrintSetting";
+			this.InvoicePrintSetting.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
+			this.InvoicePrintSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InvoicePrintSetting_ItemClick);
+			// 
+			// SarfaslHesabdari
+			// 
+			this.SarfaslHesabdari.Caption = "سرفصلهای حسابداری";
+			this.SarfaslHesabdari.Id = 72;
+			this.SarfaslHesabdari.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.SarfaslHesabdari.ItemAppearance.Normal.Options.UseFont = true;
+			this.SarfaslHesabdari.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.H));
+			this.SarfaslHesabdari.Name = "SarfaslHesabdari";
+			this.SarfaslHesabdari.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SarfaslHesabdari_ItemClick);
+			// 
+			// Asnad
+			// 
+			this.Asnad.Caption = "اسناد مالی";
+			this.Asnad.Id = 73;
+			this.Asnad.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Asnad.ItemAppearance.Normal.Options.UseFont = true;
+			this.Asnad.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.U));
+			this.Asnad.Name = "Asnad";
+			this.Asnad.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Asnad_ItemClick);
+			// 
+			// OmorMali
+			// 
+			this.OmorMali.Caption = "امور مالی اتوماتیک";
+			this.OmorMali.Id = 74;
+			this.OmorMali.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.OmorMali.ItemAppearance.Normal.Options.UseFont = true;
+			this.OmorMali.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F9);
+			this.OmorMali.Name = "OmorMali";
+			this.OmorMali.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OmorMali_ItemClick);
+			// 
+			// SodorSanad
+			// 
+			this.SodorSanad.Caption = "صدور سند حسابداری";
+			this.SodorSanad.Id = 75;
+			this.SodorSanad.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.SodorSanad.ItemAppearance.Normal.Options.UseFont = true;
+			this.SodorSanad.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F12);
+			this.SodorSanad.Name = "SodorSanad";
+			this.SodorSanad.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SodorSanad_ItemClick);
+			// 
+			// MergeSanad
+			// 
+			this.MergeSanad.Caption = "اسناد ادغام شده";
+			this.MergeSanad.Id = 76;
+			this.MergeSanad.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MergeSanad.ItemAppearance.Normal.Options.UseFont = true;
+			this.MergeSanad.Name = "MergeSanad";
+			this.MergeSanad.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MergeSanad_ItemClick);
+			// 
+			// Aghsat
+			// 
+			this.Aghsat.Caption = "اقساط";
+			this.Aghsat.Id = 77;
+			this.Aghsat.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Aghsat.ItemAppearance.Normal.Options.UseFont = true;
+			this.Aghsat.Name = "Aghsat";
+			this.Aghsat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Aghsat_ItemClick);
+			// 
+			// AndroidInvoice
+			// 
+			this.AndroidInvoice.Caption = "فاکتورهای دریافتی اندروید";
+			this.AndroidInvoice.Id = 78;
+			this.AndroidInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AndroidInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.AndroidInvoice.Name = "AndroidInvoice";
+			this.AndroidInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AndroidInvoice_ItemClick);
+			// 
+			// AndroidGetFromCustomer
+			// 
+			this.AndroidGetFromCustomer.Caption = "اسناد دریافتی اندروید";
+			this.AndroidGetFromCustomer.Id = 79;
+			this.AndroidGetFromCustomer.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AndroidGetFromCustomer.ItemAppearance.Normal.Options.UseFont = true;
+			this.AndroidGetFromCustomer.Name = "AndroidGetFromCustomer";
+			this.AndroidGetFromCustomer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AndroidGetFromCustomer_ItemClick);
+			// 
+			// AndroidPreInvoice
+			// 
+			this.AndroidPreInvoice.Caption = "پیش فاکتورهای دریافتی اندروید";
+			this.AndroidPreInvoice.Id = 80;
+			this.AndroidPreInvoice.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AndroidPreInvoice.ItemAppearance.Normal.Options.UseFont = true;
+			this.AndroidPreInvoice.Name = "AndroidPreInvoice";
+			this.AndroidPreInvoice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AndroidPreInvoice_ItemClick);
+			// 
+			// AndroidHavaleh
+			// 
+			this.AndroidHavaleh.Caption = "حواله های دریافتی اندروید";
+			this.AndroidHavaleh.Id = 81;
+			this.AndroidHavaleh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AndroidHavaleh.ItemAppearance.Normal.Options.UseFont = true;
+			this.AndroidHavaleh.Name = "AndroidHavaleh";
+			this.AndroidHavaleh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AndroidHavaleh_ItemClick);
+			// 
+			// VosoolCheckes
+			// 
+			this.VosoolCheckes.Caption = "اعلام وصول کلیه چکها";
+			this.VosoolCheckes.Id = 82;
+			this.VosoolCheckes.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.VosoolCheckes.ItemAppearance.Normal.Options.UseFont = true;
+			this.VosoolCheckes.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt) | System.Windows.Forms.Keys.D));
+			this.VosoolCheckes.Name = "VosoolCheckes";
+			this.VosoolCheckes.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VosoolCheckes_ItemClick);
+			// 
+			// AmaniCheck
+			// 
+			this.AmaniCheck.Caption = "چکهای امانی";
+			this.AmaniCheck.Id = 83;
+		}
+    }
+}

@@ -1,0 +1,7 @@
+namespace Welvevik.WinUI.Forms
+{
+    public partial class InvoiceBForm : MySimpleBasedSizableForm
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace Welvevik.WinUI.Forms
+{
+    public partial class InvoiceDForm : MySimpleBasedSizableForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+    }
+}

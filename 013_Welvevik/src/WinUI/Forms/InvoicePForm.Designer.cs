@@ -1,0 +1,6 @@
+namespace Welvevik.WinUI.Forms
+{
+    partial class InvoicePForm
+    {
+    }
+}

@@ -1,0 +1,663 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraSplashScreen;
+using System.Data.SqlClient;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DapperDATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using DevExpress.XtraScheduler.Outlook.Internal;
+using DevExpress.Utils.Filtering.Internal;
+using Stimulsoft.Report;
+
+namespace Welvevik.WinUI.Forms
+{
+	public partial class InvoiceQForm : MySimpleBasedSizableForm
+	{
+		private void barButtonItem_SelectFromProductList_ItemClick(object sender, global::DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+            GridView view = gridView1;
+            view.GridControl.Focus();
+            // Rows are inserted at positions that only make sense without sorting or grouping, so
+            // either one must be cleared first; after clearing, the click ends and the user clicks
+            // again.
+            if (view.SortedColumns.Count > 0) // اگر قبلا گرید به ستونی مرتب سازی شده باشد 
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n\n" + "جهت درج کالا ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+            if (view.GroupedColumns.Count > 0)// اگر قبلا گرید به ستونی گروه شده باشد 
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n\n" + "جهت درج کالا ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+            // Reached when the user answered No to clearing sort or grouping; nothing is inserted
+            // then.
+            if (view.SortedColumns.Count > 0 || view.GroupedColumns.Count > 0)
+            {
+                return;
+            }
+            ProductsList frm_ProductsList =new ProductsList(true,'F',"ProductName","");
+            DialogResult myDialogResult = frm_ProductsList.ShowDialog();
+            if(myDialogResult==DialogResult.OK)
+            {
+                if (frm_ProductsList.myProductAnbar_DataList == null||frm_ProductsList.myProductAnbar_DataList.Count == 0)
+                {
+                    XtraMessageBox.Show(this, "لیست کالا خالی است");
+                    return;
+                }
+                try
+                {
+                    // Products are refreshed before the loop so each insert sees current stock
+                    // data.
+                    RefreshProducts();
+                    SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true);
+                    for (int i = 0; i < frm_ProductsList.myProductAnbar_DataList.Count; i++)
+                    {
+                        string Desc = "در حال درج " + (i + 1).ToString() + " از " + frm_ProductsList.myProductAnbar_DataList.Count;
+                        SplashScreenManager.Default.SetWaitFormDescription(Desc);
+                        ProductAnbar_Data ProductAnbar_Data = frm_ProductsList.myProductAnbar_DataList[i];
+
+                        // Null, inactive or non-article products are reported later through
+                        // BeginInvoke so the wait form and the loop are not blocked by a modal
+                        // box; the loop goes on with the next item.
+                        if (ProductAnbar_Data == null)
+                        {
+                            this.BeginInvoke(new MethodInvoker(() => ProductNotFound(this)));// اینجا اگر برنامه از حالت مدال خارج شود شل بشود 
+                        }
+                        else if (ProductAnbar_Data.TheProduct.IsActive == false)
+                        {
+                            this.BeginInvoke(new MethodInvoker(() => ProductNotActive(this)));// اینجا اگر برنامه از حالت مدال خارج شود شل بشود 
+                        }
+                        else if (ProductAnbar_Data.TheProduct.Model == "#*Not_Article*#")
+                        {
+                            this.BeginInvoke(new MethodInvoker(() => ProductNotArticle(this)));// اینجا اگر برنامه از حالت مدال خارج شود شل بشود 
+                        }
+                        else
+                        {
+                            // Each valid product is inserted with quantity 1 in its own unit and
+                            // code.
+                            insertProductIntoGridview(ProductAnbar_Data, ProductAnbar_Data.TheProduct.UOMId, decimal.One, ProductAnbar_Data.TheProduct.ProductCode, true, false, decimal.Zero, false, 0, false, decimal.Zero, null);
+                            SelectActiveRowAndColumn();
+                        }
+                    }
+                    // The wait form must be closed on both paths, or it stays over the screen
+                    // after an error.
+                    SplashScreenManager.CloseForm(false);
+                }
+                catch (Exception ex)
+                {
+                    SplashScreenManager.CloseForm(false);
+                    XtraMessageBox.Show(this, ex.Message);
+                }
+            }
+		}
+		private void gridView1_FocusedColumnChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e)
+		{
+            if (e.FocusedColumn == null) { return; }
+            // On entering the quantity cell the value is made positive and rewritten in dot
+            // decimal form, so negative counts typed earlier are shown unsigned.
+            if (e.FocusedColumn.FieldName == "Few")
+            {
+                int rowHandle = gridView1.FocusedRowHandle;
+                InvoiceQItemGrid_DapperDATA focusedInvoiceItemData = (gridView1.GetRow(rowHandle) as InvoiceQItemGrid_DapperDATA);
+                if (focusedInvoiceItemData == null) { return; }
+                decimal Few = Math.Abs(focusedInvoiceItemData.Few);
+                string FewStr = m_CommonDA.FixedMyNumber_Dot(Few.ToString());
+                gridView1.SetRowCellValue(rowHandle, "Few" ,FewStr);
+            }
+
+
+		}
+		private void gridControl_PopupContainerEdit_ProductCode_KeyDown(object sender, KeyEventArgs e)
+		{
+            if (e.Control)
+            {
+                if (e.KeyCode == Keys.C)
+                {
+                    textEdit_ProductCodeInpopupContainerControlProductCode.Select();
+                }
+                if (e.KeyCode == Keys.N)
+                {
+                    textEdit_ProductCodeInpopupContainerControlProductName.Select();
+                }
+            }
+		}
+		private void textEdit_ProductCodeInpopupContainerControlProductName_KeyDown(object sender, KeyEventArgs e)
+		{
+            if (e.Control && e.KeyCode == Keys.C)
+            {
+                textEdit_ProductCodeInpopupContainerControlProductCode.Select();
+            }
+            string StrPartialName = Convert.ToString(textEdit_ProductCodeInpopupContainerControlProductName.EditValue);
+            if (e.KeyCode == Keys.F3)
+            {
+                popupContainerControl_ProductCode.OwnerEdit.ClosePopup();
+            }
+            if (e.KeyCode == Keys.Enter)
+            {
+                // An empty search text does not query the popup list.
+                if (StrPartialName == "") { return; }
+                RefreshpopupGridByPartialProductName(StrPartialName);
+                gridControl_PopupContainerEdit_ProductCode.Select();
+            }
+		}
+		private void gridView_PopupContainerEdit_ProductCode_CustomDrawRowIndicator(object sender, DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventArgs e)
+		{
+            if (!(sender is GridView)) { return; }
+            if (!e.Info.IsRowIndicator)
+                return;
+            // Only data rows get a number; negative handles such as group or new-item rows keep
+            // their default text.
+            if (e.RowHandle >= 0)
+            {
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
+            }
+		}
+		private void buttonEdit_InvoiceDescription_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+		{
+            InvoiceCommentClick();
+		}
+        private void InvoiceCommentClick() 
+        {
+            InvoiceCommentsList frm_InvoiceCommentsList = new InvoiceCommentsList(true);
+            DialogResult myDialogResult = frm_InvoiceCommentsList.ShowDialog();
+            if (myDialogResult == DialogResult.OK)
+            {
+                buttonEdit_InvoiceDescription.EditValue = frm_InvoiceCommentsList.myInvoiceCommentsData.InvoiceComment;
+            }
+        }
+		private void buttonEdit_InvoiceDescription_EditValueChanged(object sender, EventArgs e)
+		{
+            // The description is saved to the auto-save record only once one exists, that is when
+            // its id is above zero.
+            if (InvoiceAutoSaveId > 0)
+                m_InvoiceAutoSaveDA.UpdateDescription(InvoiceAutoSaveId, Convert.ToString(buttonEdit_InvoiceDescription.EditValue));
+		}
+
+		private void xtraTabControl_Category_Click(object sender, EventArgs e)
+		{
+			
+		}
+
+		private void splitContainerControl_ProductMenu_SplitterPositionChanged(object sender, EventArgs e)
+		{
+            // The splitter position is stored per computer so the layout returns on the next open.
+            m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceQForm_productMenu_SplitterPosition" , (int)(splitContainerControl_ProductMenu.SplitterPosition) );
+		}
+
+		private void radioGroup_InnerSearchTypeInPartialName_SelectedIndexChanged(object sender, EventArgs e)
+		{
+            // A null search box skips the refresh; an empty string still refreshes the list.
+            if (textEdit_ProductCodeInpopupContainerControlProductName.EditValue == null) { return; }
+            string StrPartialName = Convert.ToString(textEdit_ProductCodeInpopupContainerControlProductName.EditValue);
+            RefreshpopupGridByPartialProductName(StrPartialName);
+		}
+		private void popupContainerControl_ProductCode_Resize(object sender, EventArgs e)
+		{
+            int popupContainerControl_ProductCodeWidth = popupContainerControl_ProductCode.Width;
+            int popupContainerControl_ProductCodeHeight = popupContainerControl_ProductCode.Height;
+            // The popup size is saved on every resize, one database write for width and one for
+            // height.
+            m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().ToLower(), "InvoiceQpopupContainerControl_ProductCodeWidth", popupContainerControl_ProductCodeWidth);
+            m_MyPcDefaultDA.UpdateId(System.Net.Dns.GetHostName().ToLower(), "InvoiceQpopupContainerControl_ProductCodeHeight", popupContainerControl_ProductCodeHeight);
+		}
+
+		private void barButtonItem_ReplacePriceValueByPurchasePrice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+            XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "ابتدا باید از مسیر کالا و کارهای خدماتی و در منوی سایر آیا از بستن این فرم مطمئن هستید ؟", "تائیدیه خروج",
+                                                            MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+		}
+
+		private void barButtonItem_ReplacePriceValueByAvePurchasePrice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			
+		}
+
+		private void simpleButton_GetLastInvoiceNumber_Click(object sender, EventArgs e)
+		{
+            // The box is filled with what MaxInvoiceNumber returns for this invoice type, not a
+            // number it computes here.
+            textEdit_InvoiceNumber.EditValue = m_InvoiceDA.MaxInvoiceNumber(my_InvoiceDATA.InvoiceType);
+		}
+
+		private void gridView1_MasterRowCollapsing(object sender, MasterRowCanExpandEventArgs e)
+		{
+            GridView MasterView = sender as GridView;
+            if (MasterView == null) { return; }
+            GridView DetailView = (GridView)MasterView.GetDetailView(e.RowHandle, e.RelationIndex);
+            if (DetailView == null) { return; }
+            try
+            {
+                // The serial detail layout is saved while collapsing, while the detail view still
+                // exists to read it from.
+                DetailView.SaveLayoutToXml(myProductSerialLevel1GridLayoutFileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
+		}
+
+		private void PrintMyHavalehQ(int invoiceId, bool directPrint, int fewPrint)
+		{
+            // This handler is added to a static event on every print and never removed, so each
+            // later print paints the vertical footer text once more per earlier subscription.
+            Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            var Title = "حواله خروج کالا";
+
+            stiDataSet.HavalehQ_DataSet ds = GetHavalehQGridDtos(invoiceId);
+            // Without the ProductSerial licence the serial table is removed before the report
+            // binds to the data, so designs that print serials get no serial data.
+            if (SplashForm._Kit.IndexOf("ProductSerial") < 0)//اگر آیتم سریال کالا نخریده باشد سریال های کالا نمایش داده نمی شود
+            {
+                string TableName = "اطلاعات سریال کالا";
+                DataTableCollection DataTableCollection_Tables = ds.Tables;
+                if (DataTableCollection_Tables.Contains(TableName))
+                {
+                    if (DataTableCollection_Tables.CanRemove(DataTableCollection_Tables[TableName]))
+                    {
+                        DataTableCollection_Tables.Remove(TableName);
+                    }
+                }
+            }
+
+            string PrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultInvoiceQHavalehPrinterName");
+            // The dispatch-note printer is set per computer; when none is stored the general
+            // default printer of this host is used.
+            if (PrinterName == "") { PrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName"); }
+            string HavalehQ_RepDefaultName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "HavalehQ_RepDefaultName");
+            Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
+            // A saved design name other than the default label loads the user's design from the
+            // database; an empty name or the default label uses the design built into the form.
+            if (HavalehQ_RepDefaultName != "" && HavalehQ_RepDefaultName != SafeFarsiStr("طرح پیش فرض"))
+            {
+                StiUserReportDATA StiUserReportDATA = m_StiUserReportDA.GetByReportName("HavalehQ", HavalehQ_RepDefaultName);
+                // A missing design means another user deleted it after it was chosen on this
+                // computer; the form is enabled again so the user can retry.
+                if (StiUserReportDATA == null)
+                {
+                    XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    this.Enabled = true;
+                    return;
+                }
+                Stimulsoft.Report.StiReport myStiReport = new StiReport();
+                myStiReport.Load(StiUserReportDATA.StiReportFileStream);
+                myStiReport.ReportName = this.Text + "-" + Title;
+                if (directPrint)
+                {
+                    myStiReport.PrinterSettings.PrinterName = PrinterName;
+                }
+                // Compile must run before RegData and Render so the compiled report receives the
+                // data set under this registered name, which must match the name used inside the
+                // design.
+                myStiReport.Compile();
+                myStiReport.RegData("جداول رسید انبار فاکتور مصرفی", ds);
+                myStiReport.Render();
+                myStiReport.Dictionary.Synchronize();
+                if (directPrint)
+                {
+                    // An empty printer name makes Print show the printer dialog; with a stored
+                    // name it prints straight to that printer fewPrint times.
+                    if (PrinterName == "")
+                    {
+                        myStiReport.Print(true, Convert.ToInt16(fewPrint));
+                    }
+                    else
+                    {
+                        myStiReport.Print(false, Convert.ToInt16(fewPrint));
+                    }
+                }
+                else
+                {
+                    if (PrinterName == "")
+                    {
+                        myStiReport.Show(true);
+                    }
+                    else
+                    {
+                        myStiReport.Show();
+                    }
+                }
+            }
+            else
+            {
+                stiReport_HavalehQ.ReportName = this.Text + "-" + Title;
+                try
+                {
+                    if (directPrint)
+                    {
+                        stiReport_HavalehQ.PrinterSettings.PrinterName = PrinterName;
+                    }
+                    stiReport_HavalehQ.Compile();
+                    stiReport_HavalehQ.RegData("جداول رسید انبار فاکتور مصرفی", ds);
+                    stiReport_HavalehQ.Render();
+                    stiReport_HavalehQ.Dictionary.Synchronize();
+                    if (directPrint)
+                    {
+                        if (PrinterName == "")
+                        {
+                            stiReport_HavalehQ.Print(true, Convert.ToInt16(fewPrint));
+                        }
+                        else
+                        {
+                            stiReport_HavalehQ.Print(false, Convert.ToInt16(fewPrint));
+                        }
+                    }
+                    else
+                    {
+                        if (PrinterName == "")
+                        {
+                            stiReport_HavalehQ.Show(true);
+                        }
+                        else
+                        {
+                            stiReport_HavalehQ.Show();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // Only the built-in design path catches errors, and it then closes the whole
+                    // form.
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
+            }
+
+		}
+        /// <summary>
+        /// Builds the dispatch data set in two separate connections: the header row for the
+        /// invoice, then its item rows with product, group, warehouse and unit names.
+        /// </summary>
+        private stiDataSet.HavalehQ_DataSet GetHavalehQGridDtos(int invoiceId)
+        {
+            stiDataSet.HavalehQ_DataSet theHavalehQ_DataSet = new stiDataSet.HavalehQ_DataSet();
+
+            #region اطلاعات حواله
+            using (SqlConnection sqlConnection = new SqlConnection(SplashForm.ConStr))
+            {
+
+                using (SqlCommand sqlCommand = new SqlCommand())
+                {
+
+
+                    sqlCommand.Connection = sqlConnection;
+                    sqlCommand.CommandType = CommandType.Text;
+                    sqlCommand.CommandText = "SELECT     dbo.Invoice.InvoiceId AS HavalehId, dbo.Invoice.InvoiceNumber AS HavalehNumber, dbo.Invoice.InvoiceDate AS HavalehDate,   dbo.Invoice.TimeUser AS HavalehTime, dbo.Users.UserName,   dbo.Invoice.Description " +
+                            " FROM         dbo.Invoice INNER JOIN  dbo.Users ON dbo.Invoice.UserId = dbo.Users.UserId " +
+                            " WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
+                    sqlCommand.Parameters.Clear();
+                    sqlCommand.Parameters.AddWithValue("@InvoiceId", invoiceId);
+                    try
+                    {
+                        sqlConnection.Open();
+                        using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand))
+                        {
+                            sqlDataAdapter.SelectCommand = sqlCommand;
+                            // A timeout of 0 lets the query wait without limit, so a slow server
+                            // freezes the screen instead of raising a timeout error.
+                            sqlDataAdapter.SelectCommand.CommandTimeout = 0;
+                            sqlDataAdapter.Fill(theHavalehQ_DataSet, "اطلاعات حواله");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message, "خطا  "
+                        , MessageBoxButtons.OK
+                        , MessageBoxIcon.Error
+                        , MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+            #endregion اطلاعات حواله
+
+
+            using (SqlConnection sqlConnection = new SqlConnection(SplashForm.ConStr))
+            {
+
+                using (SqlCommand sqlCommand = new SqlCommand())
+                {
+
+
+                    sqlCommand.Connection = sqlConnection;
+                    sqlCommand.CommandType = CommandType.Text;
+                    // Inner joins drop any item whose product is not linked to its warehouse or
+                    // that lacks a group or unit, so such items never print.
+                    sqlCommand.CommandText = "SELECT     dbo.Invoice.InvoiceId AS HavalehId, dbo.InvoiceItem.InvoiceItemId AS HavalehItemId, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName, " +
+                    " dbo.Anbar.AnbarName, dbo.InvoiceItem.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.Product.Tarazoee, dbo.Product.WeightUnit, dbo.InvoiceItem.Few,  " +
+                    " dbo.InvoiceItem.Vazn, dbo.UOM.UOMName, dbo.InvoiceItem.Description AS ItemDescription, dbo.InvoiceItem.ProductId, dbo.Product.Makan, dbo.InvoiceItem.FewBox " +
+                    " FROM         dbo.Invoice INNER JOIN  dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN " +
+                    " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN " +
+                    " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN " +
+                    " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN " +
+                    " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN " +
+                    " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN " +
+                    " dbo.UOM ON dbo.InvoiceItem.UOMId = dbo.UOM.UOMId " +
+                    " WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
+                    sqlCommand.Parameters.Clear();
+                    sqlCommand.Parameters.AddWithValue("@InvoiceId", invoiceId);
+                    try
+                    {
+                        sqlConnection.Open();
+                        using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCommand))
+                        {
+                            sqlDataAdapter.SelectCommand = sqlCommand;
+                            sqlDataAdapter.SelectCommand.CommandTimeout = 0;
+                            sqlDataAdapter.Fill(theHavalehQ_DataSet, "اطلاعات اقلام حواله");
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message, "خطا  "
+                        , MessageBoxButtons.OK
+                        , MessageBoxIcon.Error
+                        , MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+
+            // رفع موضوع نمایش موزون بودن کالا که نباد ضرب در تعداد شود 
+            for (int i = 0; i < theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows.Count; i++)
+            {
+                bool Tarazoee = Convert.ToBoolean(theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["Tarazoee"]);
+                int WeightUnit = Convert.ToInt32(theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["WeightUnit"]);
+                decimal Few = Convert.ToDecimal(theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["Few"]);
+                if (Tarazoee == true && WeightUnit == 0)
+                {
+                    theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["Few"] = 0M;
+                    theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["Vazn"] = Few;
+                }
+                else
+                {
+                    theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["Vazn"] = 0M;
+                }
+            }
+            // Serial rows are filled only when the licence kit names ProductSerial; otherwise the
+            // serial table stays empty and the print methods drop it from the data set.
+            if (SplashForm._Kit.IndexOf("ProductSerial") >= 0)//اگر آیتم سریال کالا خریده باشد این قسمت خوانده شود
+            {
+                for (int i = 0; i < theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows.Count; i++)
+                {
+                    long _HavalehItemId = Convert.ToInt64(theHavalehQ_DataSet.Tables["اطلاعات اقلام حواله"].Rows[i]["HavalehItemId"]);
+
+                    DataSet myDataSetSerial = new DataSet();
+                    // The item id is concatenated into the where clause, so it must stay a numeric
+                    // long read from the items table above.
+                    myDataSetSerial = m_Product_Serial_InvoiceDA.FindAllSeialOfInvoice(" Where (dbo.Product_Serial_Invoice.InvoiceItemId=" + _HavalehItemId + ") ");
+
+                    for (int k = 0; k < myDataSetSerial.Tables["Product_Serial"].Rows.Count; k++)
+                    {
+
+                        DataRow newRow_DoReport_DataTable1 = theHavalehQ_DataSet.Tables["اطلاعات سریال کالا"].NewRow();
+                        newRow_DoReport_DataTable1["HavalehItemId"] = Convert.ToInt64(myDataSetSerial.Tables["Product_Serial"].Rows[k]["InvoiceItemId"]);
+                        newRow_DoReport_DataTable1["Product_SerialId"] = Convert.ToInt32(myDataSetSerial.Tables["Product_Serial"].Rows[k]["Product_SerialId"]);
+                        // The row is new, so this column starts as DBNull and the += leaves it as
+                        // this single serial followed by one space; serials are not gathered
+                        // across rows here.
+                        newRow_DoReport_DataTable1["ProductSerialDescription"] += Convert.ToString(myDataSetSerial.Tables["Product_Serial"].Rows[k]["ProductSerial"]) + " ";
+                        newRow_DoReport_DataTable1["ProductSerial"] = Convert.ToString(myDataSetSerial.Tables["Product_Serial"].Rows[k]["ProductSerial"]);
+                        newRow_DoReport_DataTable1["ShenasehRahgiri"] = Convert.ToString(myDataSetSerial.Tables["Product_Serial"].Rows[k]["ShenasehRahgiri"]);
+                        newRow_DoReport_DataTable1["Description"] = Convert.ToString(myDataSetSerial.Tables["Product_Serial"].Rows[k]["Description"]);
+
+                        theHavalehQ_DataSet.Tables["اطلاعات سریال کالا"].Rows.Add(newRow_DoReport_DataTable1);
+                    }
+                }
+            }
+
+            return theHavalehQ_DataSet;
+
+        }
+        /// <summary>
+        /// Draws fixed footer text vertically on each page; the font scales with zoom so 8 pt stays
+        /// 8 pt at any preview zoom.
+        /// </summary>
+        void StiPage_PagePainting(Stimulsoft.Report.Components.StiPage sender, Stimulsoft.Report.Events.StiPagePaintEventArgs e)
+        {
+            var font = new System.Drawing.Font("Tahoma", 8 * (float)sender.Zoom);
+            var stringFormat = new System.Drawing.StringFormat();
+            stringFormat.LineAlignment = System.Drawing.StringAlignment.Far;
+            stringFormat.Alignment = System.Drawing.StringAlignment.Near;
+            stringFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft
+                              | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
+            e.Graphics.DrawString(" نرم افزار نمونه ", font, System.Drawing.Brushes.Black, e.ClientRectangle, stringFormat);
+            font.Dispose();
+        }
+		private void PrintMyInvoiceQ(int invoiceId, int invoiceNumber , bool directPrint, int fewPrint)
+		{
+            // Same static subscription as the dispatch note; repeated prints of either kind stack
+            // the footer handler.
+            Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            var Title = "فاکتور مصرفی";
+            stiDataSet.InvoiceQ_DataSet ds = GetInvoiceQGridDtos(invoiceId);
+            if (SplashForm._Kit.IndexOf("ProductSerial") < 0)//اگر آیتم سریال کالا نخریده باشد سریال های کالا نمایش داده نمی شود
+            {
+                string TableName = "اطلاعات سریال کالا";
+                DataTableCollection DataTableCollection_Tables = ds.Tables;
+                if (DataTableCollection_Tables.Contains(TableName))
+                {
+                    if (DataTableCollection_Tables.CanRemove(DataTableCollection_Tables[TableName]))
+                    {
+                        DataTableCollection_Tables.Remove(TableName);
+                    }
+                }
+            }
+            // The invoice printer is looked up per host name, trimmed and lower-cased so one
+            // computer always maps to the same settings row.
+            string PrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultInvoiceQPrinterName");
+            if (PrinterName == "") { PrinterName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName"); }
+            string InvoiceQ_RepDefaultName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceQ_RepDefaultName");
+            Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
+            if (InvoiceQ_RepDefaultName != "" && InvoiceQ_RepDefaultName != SafeFarsiStr("طرح پیش فرض"))
+            {
+                StiUserReportDATA StiUserReportDATA = m_StiUserReportDA.GetByReportName("InvoiceQ", InvoiceQ_RepDefaultName);
+                if (StiUserReportDATA == null)
+                {
+                    XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    this.Enabled = true;
+                    return;
+                }
+                Stimulsoft.Report.StiReport myStiReport = new StiReport();
+                myStiReport.Load(StiUserReportDATA.StiReportFileStream);
+                // The report name carries the invoice number, e.g. a form titled X printing
+                // invoice 125 gives the title followed by "شماره 125".
+                myStiReport.ReportName = this.Text + "-" + Title + " شماره " + invoiceNumber;
+                if (directPrint)
+                {
+                    myStiReport.PrinterSettings.PrinterName = PrinterName;
+                }
+                myStiReport.Compile();
+
+                myStiReport.RegData("جداول فاکتور مصرفی", ds);
+                myStiReport.Render();
+                myStiReport.Dictionary.Synchronize();
+                if (directPrint)
+                {
+                    if (PrinterName == "")
+                    {
+                        myStiReport.Print(true, Convert.ToInt16(fewPrint));
+                    }
+                    else
+                    {
+                        myStiReport.Print(false, Convert.ToInt16(fewPrint));
+                    }
+                }
+                else
+                {
+                    if (PrinterName == "")
+                    {
+                        myStiReport.Show(true);
+                    }
+                    else
+                    {
+                        myStiReport.Show();
+                    }
+                }
+            }
+            else
+            {
+
+                stiReport_InvoiceQ.ReportName = this.Text + "-" + Title + " شماره " + invoiceNumber;
+                try
+                {
+                    if (directPrint)
+                    {
+                        stiReport_InvoiceQ.PrinterSettings.PrinterName = PrinterName;
+                    }
+                    stiReport_InvoiceQ.Compile();
+                    stiReport_InvoiceQ.RegData("جداول فاکتور مصرفی", ds);
+                    stiReport_InvoiceQ.Render();
+                    stiReport_InvoiceQ.Dictionary.Synchronize();
+                    if (directPrint)
+                    {
+                        if (PrinterName == "")
+                        {
+                            stiReport_InvoiceQ.Print(true, Convert.ToInt16(fewPrint));
+                        }
+                        else
+                        {
+                            stiReport_InvoiceQ.Print(false, Convert.ToInt16(fewPrint));
+                        }
+                    }
+                    else
+                    {
+                        if (PrinterName == "")
+                        {
+                            stiReport_InvoiceQ.Show(true);
+                        }
+                        else
+                        {
+                            stiReport_InvoiceQ.Show();
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
+            }
+		}
+    }
+}

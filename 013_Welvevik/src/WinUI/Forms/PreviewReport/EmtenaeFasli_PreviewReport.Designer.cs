@@ -1,0 +1,187 @@
+namespace Welvevik.WinUI.Forms.PreviewReport
+{
+    partial class EmtenaeFasli_PreviewReport
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+       
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EmtenaeFasli_PreviewReport));
+            this.stiReport_EmtenaeFasli = new Stimulsoft.Report.StiReport();
+            this.emtenaeFasli_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet();
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات امتناع", this.emtenaeFasli_DataSet1);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
+            this.panelControl_Bottom.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).BeginInit();
+            this.xtraTabControl_Setting.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).BeginInit();
+            this.panelControl_SelectPrinter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emtenaeFasli_DataSet1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControl_Bottom
+            // 
+            this.panelControl_Bottom.Location = new System.Drawing.Point(0, 233);
+            this.panelControl_Bottom.Size = new System.Drawing.Size(612, 84);
+            // 
+            // simpleButton_AdvancedForm
+            // 
+            this.simpleButton_AdvancedForm.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_AdvancedForm.Appearance.Options.UseFont = true;
+            this.simpleButton_AdvancedForm.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_AdvancedForm.ImageOptions.Image")));
+            this.simpleButton_AdvancedForm.Location = new System.Drawing.Point(209, 10);
+            this.simpleButton_AdvancedForm.Click += new System.EventHandler(this.simpleButton_AdvancedForm_Click);
+            // 
+            // simpleButton_Taeed
+            // 
+            this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_Taeed.Appearance.Options.UseFont = true;
+            this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
+            this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
+            // 
+            // simpleButton_ShowListi
+            // 
+            this.simpleButton_ShowListi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_ShowListi.Appearance.Options.UseFont = true;
+            this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
+            this.simpleButton_ShowListi.Location = new System.Drawing.Point(402, 10);
+            this.simpleButton_ShowListi.Size = new System.Drawing.Size(50, 60);
+            this.simpleButton_ShowListi.Visible = false;
+            // 
+            // xtraTabControl_Setting
+            // 
+            this.xtraTabControl_Setting.AppearancePage.Header.Options.UseTextOptions = true;
+            this.xtraTabControl_Setting.Size = new System.Drawing.Size(612, 233);
+            // 
+            // xtraTabPage1
+            // 
+            this.xtraTabPage1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("xtraTabPage1.ImageOptions.Image")));
+            this.xtraTabPage1.Size = new System.Drawing.Size(606, 186);
+            // 
+            // simpleButton_SelectPrinter
+            // 
+            this.simpleButton_SelectPrinter.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_SelectPrinter.Appearance.Options.UseFont = true;
+            this.simpleButton_SelectPrinter.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_SelectPrinter.ImageOptions.Image")));
+            this.simpleButton_SelectPrinter.Click += new System.EventHandler(this.simpleButton_SelectPrinter_Click);
+            // 
+            // textEdit_PrinterName.Properties
+            // 
+            this.textEdit_PrinterName.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_PrinterName.Properties.Appearance.Options.UseFont = true;
+            // 
+            // labelControl_PrinterName
+            // 
+            this.labelControl_PrinterName.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_PrinterName.Appearance.Options.UseFont = true;
+            // 
+            // checkEdit_DirectPrint
+            // 
+            this.checkEdit_DirectPrint.CheckedChanged += new System.EventHandler(this.checkEdit_DirectPrint_CheckedChanged);
+            // 
+            // spinEdit_FewPrint.Properties
+            // 
+            this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
+            this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
+            this.spinEdit_FewPrint.EditValueChanged += new System.EventHandler(this.spinEdit_FewPrint_EditValueChanged);
+            // 
+            // labelControl_FewPrint
+            // 
+            this.labelControl_FewPrint.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_FewPrint.Appearance.Options.UseFont = true;
+            // 
+            // stiReport_EmtenaeFasli
+            // 
+            this.stiReport_EmtenaeFasli.CookieContainer = null;
+            this.stiReport_EmtenaeFasli.EngineVersion = Stimulsoft.Report.Engine.StiEngineVersion.EngineV2;
+            this.stiReport_EmtenaeFasli.Key = "31d1e9aa9b634f97a649f31a992938cb";
+            this.stiReport_EmtenaeFasli.NumberOfPass = Stimulsoft.Report.StiNumberOfPass.SinglePass;
+            this.stiReport_EmtenaeFasli.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll",
+        "EllaLin.dll"};
+            this.stiReport_EmtenaeFasli.ReportAlias = "Report";
+            this.stiReport_EmtenaeFasli.ReportDataSources.Add(this.stiReportDataSource1);
+            this.stiReport_EmtenaeFasli.ReportGuid = "e39e0db14bcd4f2fa0496aeca12968b9";
+            this.stiReport_EmtenaeFasli.ReportName = "Report";
+            this.stiReport_EmtenaeFasli.ReportSource = resources.GetString("stiReport_EmtenaeFasli.ReportSource");
+            this.stiReport_EmtenaeFasli.ReportUnit = Stimulsoft.Report.StiReportUnitType.Centimeters;
+            this.stiReport_EmtenaeFasli.ScriptLanguage = Stimulsoft.Report.StiReportLanguageType.CSharp;
+            this.stiReport_EmtenaeFasli.StoreImagesInResources = true;
+            this.stiReport_EmtenaeFasli.UseProgressInThread = false;
+            // 
+            // emtenaeFasli_DataSet1
+            // 
+            this.emtenaeFasli_DataSet1.DataSetName = "جدول اطلاعات امتناع";
+            this.emtenaeFasli_DataSet1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // stiReportDataSource1
+            // 
+            this.stiReportDataSource1.Item = this.emtenaeFasli_DataSet1;
+            this.stiReportDataSource1.Name = "جدول اطلاعات امتناع";
+            // 
+            // EmtenaeFasli_PreviewReport
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(612, 317);
+            this.Name = "EmtenaeFasli_PreviewReport";
+            this.Text = "EmtenaeFasli_PreviewReport";
+            this.Load += new System.EventHandler(this.EmtenaeFasli_PreviewReport_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).EndInit();
+            this.panelControl_Bottom.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).EndInit();
+            this.xtraTabControl_Setting.ResumeLayout(false);
+            this.xtraTabPage1.ResumeLayout(false);
+            this.xtraTabPage1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).EndInit();
+            this.panelControl_SelectPrinter.ResumeLayout(false);
+            this.panelControl_SelectPrinter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emtenaeFasli_DataSet1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        private WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet emtenaeFasli_DataSet1;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+        private Stimulsoft.Report.StiReport stiReport_EmtenaeFasli;
+    }
+}

@@ -1,0 +1,247 @@
+namespace Welvevik.WinUI.Forms.PreviewReport
+{
+    partial class MergeSanad_PreviewReport
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MergeSanad_PreviewReport));
+            DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
+            DevExpress.Utils.ToolTipSeparatorItem toolTipSeparatorItem1 = new DevExpress.Utils.ToolTipSeparatorItem();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem2 = new DevExpress.Utils.ToolTipTitleItem();
+            this.lookUpEdit_ActiveReport = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControl_ActiveReport = new DevExpress.XtraEditors.LabelControl();
+            this.stiReport_MergeSanad = new Stimulsoft.Report.StiReport();
+            this.mergeSanad_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.MergeSanad_DataSet();
+            this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اسناد ادغامی", this.mergeSanad_DataSet1);
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اسناد ادغامی", this.mergeSanad_DataSet1);
+            this.xtraOpenFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
+            this.panelControl_Bottom.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).BeginInit();
+            this.xtraTabControl_Setting.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).BeginInit();
+            this.panelControl_SelectPrinter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mergeSanad_DataSet1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControl_Bottom
+            // 
+            this.panelControl_Bottom.Location = new System.Drawing.Point(0, 233);
+            // 
+            // simpleButton_AdvancedForm
+            // 
+            this.simpleButton_AdvancedForm.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_AdvancedForm.Appearance.Options.UseFont = true;
+            this.simpleButton_AdvancedForm.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_AdvancedForm.ImageOptions.Image")));
+            this.simpleButton_AdvancedForm.Location = new System.Drawing.Point(423, 7);
+            this.simpleButton_AdvancedForm.Click += new System.EventHandler(this.simpleButton_AdvancedForm_Click);
+            // 
+            // simpleButton_Taeed
+            // 
+            this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_Taeed.Appearance.Options.UseFont = true;
+            this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
+            this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
+            // 
+            // simpleButton_ShowListi
+            // 
+            this.simpleButton_ShowListi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_ShowListi.Appearance.Options.UseFont = true;
+            this.simpleButton_ShowListi.Appearance.Options.UseTextOptions = true;
+            this.simpleButton_ShowListi.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
+            this.simpleButton_ShowListi.Location = new System.Drawing.Point(209, 7);
+            this.simpleButton_ShowListi.Size = new System.Drawing.Size(208, 60);
+            toolTipTitleItem1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image")));
+            toolTipTitleItem1.Text = "راهنمایی : ";
+            toolTipItem1.LeftIndent = 6;
+            toolTipItem1.Text = resources.GetString("toolTipItem1.Text");
+            toolTipTitleItem2.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("resource.Image1")));
+            toolTipTitleItem2.LeftIndent = 6;
+            toolTipTitleItem2.Text = "نکته : دقت نمایید که فایل اکسل خام ، حاوی اطلاعات از قبل نباشد .";
+            superToolTip1.Items.Add(toolTipTitleItem1);
+            superToolTip1.Items.Add(toolTipItem1);
+            superToolTip1.Items.Add(toolTipSeparatorItem1);
+            superToolTip1.Items.Add(toolTipTitleItem2);
+            this.simpleButton_ShowListi.SuperTip = superToolTip1;
+            this.simpleButton_ShowListi.Text = "تولید فایل اکسل دفاتر قانونی F6";
+            this.simpleButton_ShowListi.Click += new System.EventHandler(this.simpleButton_ShowListi_Click);
+            // 
+            // xtraTabControl_Setting
+            // 
+            this.xtraTabControl_Setting.AppearancePage.Header.Options.UseTextOptions = true;
+            this.xtraTabControl_Setting.AppearancePage.Header.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.xtraTabControl_Setting.Size = new System.Drawing.Size(622, 233);
+            // 
+            // xtraTabPage1
+            // 
+            this.xtraTabPage1.Controls.Add(this.lookUpEdit_ActiveReport);
+            this.xtraTabPage1.Controls.Add(this.labelControl_ActiveReport);
+            this.xtraTabPage1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("xtraTabPage1.ImageOptions.Image")));
+            this.xtraTabPage1.Size = new System.Drawing.Size(616, 186);
+            this.xtraTabPage1.Controls.SetChildIndex(this.checkEdit_DirectPrint, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.panelControl_SelectPrinter, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.labelControl_ActiveReport, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.lookUpEdit_ActiveReport, 0);
+            // 
+            // simpleButton_SelectPrinter
+            // 
+            this.simpleButton_SelectPrinter.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_SelectPrinter.Appearance.Options.UseFont = true;
+            this.simpleButton_SelectPrinter.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_SelectPrinter.ImageOptions.Image")));
+            this.simpleButton_SelectPrinter.Click += new System.EventHandler(this.simpleButton_SelectPrinter_Click);
+            // 
+            // textEdit_PrinterName
+            // 
+            this.textEdit_PrinterName.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_PrinterName.Properties.Appearance.Options.UseFont = true;
+            // 
+            // labelControl_PrinterName
+            // 
+            this.labelControl_PrinterName.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_PrinterName.Appearance.Options.UseFont = true;
+            // 
+            // checkEdit_DirectPrint
+            // 
+            this.checkEdit_DirectPrint.CheckedChanged += new System.EventHandler(this.checkEdit_DirectPrint_CheckedChanged);
+            // 
+            // spinEdit_FewPrint
+            // 
+            this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
+            this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
+            this.spinEdit_FewPrint.EditValueChanged += new System.EventHandler(this.spinEdit_FewPrint_EditValueChanged);
+            // 
+            // labelControl_FewPrint
+            // 
+            this.labelControl_FewPrint.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_FewPrint.Appearance.Options.UseFont = true;
+            // 
+            // lookUpEdit_ActiveReport
+            // 
+            this.lookUpEdit_ActiveReport.Location = new System.Drawing.Point(174, 119);
+            this.lookUpEdit_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.lookUpEdit_ActiveReport.Name = "lookUpEdit_ActiveReport";
+            this.lookUpEdit_ActiveReport.Parmida_ActivePlusMultiKeys = false;
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lookUpEdit_ActiveReport.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.lookUpEdit_ActiveReport.Size = new System.Drawing.Size(302, 20);
+            this.lookUpEdit_ActiveReport.TabIndex = 75;
+            this.lookUpEdit_ActiveReport.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.lookUpEdit_ActiveReport_QueryPopUp);
+            this.lookUpEdit_ActiveReport.EditValueChanged += new System.EventHandler(this.lookUpEdit_ActiveReport_EditValueChanged);
+            // 
+            // labelControl_ActiveReport
+            // 
+            this.labelControl_ActiveReport.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_ActiveReport.Appearance.Options.UseFont = true;
+            this.labelControl_ActiveReport.Location = new System.Drawing.Point(483, 123);
+            this.labelControl_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl_ActiveReport.Name = "labelControl_ActiveReport";
+            this.labelControl_ActiveReport.Size = new System.Drawing.Size(115, 13);
+            this.labelControl_ActiveReport.TabIndex = 74;
+            this.labelControl_ActiveReport.Text = "انتخاب طرح گزارش فعال :";
+            // 
+            // stiReport_MergeSanad
+            // 
+            this.stiReport_MergeSanad.CookieContainer = null;
+            this.stiReport_MergeSanad.EngineVersion = Stimulsoft.Report.Engine.StiEngineVersion.EngineV2;
+            this.stiReport_MergeSanad.Key = "ebcebc04d1ef4dd099a6733ed99eb7d9";
+            this.stiReport_MergeSanad.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll",
+        "EllaLin.dll"};
+            this.stiReport_MergeSanad.ReportAlias = "Report";
+            this.stiReport_MergeSanad.ReportDataSources.Add(this.stiReportDataSource2);
+            this.stiReport_MergeSanad.ReportGuid = "957c6174ca724d1f8a59101d908de0fe";
+            this.stiReport_MergeSanad.ReportName = "Report";
+            this.stiReport_MergeSanad.ReportSource = resources.GetString("stiReport_MergeSanad.ReportSource");
+            this.stiReport_MergeSanad.ReportUnit = Stimulsoft.Report.StiReportUnitType.Millimeters;
+            this.stiReport_MergeSanad.ScriptLanguage = Stimulsoft.Report.StiReportLanguageType.CSharp;
+            this.stiReport_MergeSanad.StoreImagesInResources = true;
+            this.stiReport_MergeSanad.UseProgressInThread = false;
+            // 
+            // mergeSanad_DataSet1
+            // 
+            this.mergeSanad_DataSet1.DataSetName = "جدول اسناد ادغامی";
+            this.mergeSanad_DataSet1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // stiReportDataSource2
+            // 
+            this.stiReportDataSource2.Item = this.mergeSanad_DataSet1;
+            this.stiReportDataSource2.Name = "جدول اسناد ادغامی";
+            // 
+            // stiReportDataSource1
+            // 
+            this.stiReportDataSource1.Item = this.mergeSanad_DataSet1;
+            this.stiReportDataSource1.Name = "جدول اسناد ادغامی";
+            // 
+            // xtraOpenFileDialog1
+            // 
+            this.xtraOpenFileDialog1.FileName = "xtraOpenFileDialog1";
+            // 
+            // MergeSanad_PreviewReport
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(622, 317);
+            this.Name = "MergeSanad_PreviewReport";
+            this.Text = "MergeSanad_PreviewReport";
+            this.Load += new System.EventHandler(this.MergeSanad_PreviewReport_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).EndInit();
+            this.panelControl_Bottom.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).EndInit();
+            this.xtraTabControl_Setting.ResumeLayout(false);
+            this.xtraTabPage1.ResumeLayout(false);
+            this.xtraTabPage1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).EndInit();
+            this.panelControl_SelectPrinter.ResumeLayout(false);
+            this.panelControl_SelectPrinter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mergeSanad_DataSet1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        protected DevExpress.XtraEditors.LookUpEdit lookUpEdit_ActiveReport;
+        protected DevExpress.XtraEditors.LabelControl labelControl_ActiveReport;
+        private Stimulsoft.Report.StiReport stiReport_MergeSanad;
+        private Welvevik.WinUI.Forms.stiDataSet.MergeSanad_DataSet mergeSanad_DataSet1;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource2;
+        private DevExpress.XtraEditors.XtraOpenFileDialog xtraOpenFileDialog1;
+    }
+}

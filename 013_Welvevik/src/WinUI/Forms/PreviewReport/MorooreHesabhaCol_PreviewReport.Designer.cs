@@ -1,0 +1,229 @@
+namespace Welvevik.WinUI.Forms.PreviewReport
+{
+    partial class MorooreHesabhaCol_PreviewReport
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        protected DevExpress.XtraEditors.LookUpEdit lookUpEdit_ActiveReport;
+        protected DevExpress.XtraEditors.LabelControl labelControl_ActiveReport;
+        private Stimulsoft.Report.StiReport stiReport_MorooreHesabhaCol;
+        private Welvevik.WinUI.Forms.stiDataSet.MororeHesabHa_DataSet mororeHesabHa_DataSet1;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MorooreHesabhaCol_PreviewReport));
+            this.lookUpEdit_ActiveReport = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControl_ActiveReport = new DevExpress.XtraEditors.LabelControl();
+            this.stiReport_MorooreHesabhaCol = new Stimulsoft.Report.StiReport();
+            this.mororeHesabHa_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.MororeHesabHa_DataSet();
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات حسابها", this.mororeHesabHa_DataSet1);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
+            this.panelControl_Bottom.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).BeginInit();
+            this.xtraTabControl_Setting.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).BeginInit();
+            this.panelControl_SelectPrinter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mororeHesabHa_DataSet1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControl_Bottom
+            // 
+            this.panelControl_Bottom.Location = new System.Drawing.Point(0, 241);
+            this.panelControl_Bottom.Size = new System.Drawing.Size(610, 84);
+            // 
+            // simpleButton_AdvancedForm
+            // 
+            this.simpleButton_AdvancedForm.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_AdvancedForm.Appearance.Options.UseFont = true;
+            this.simpleButton_AdvancedForm.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_AdvancedForm.ImageOptions.Image")));
+            this.simpleButton_AdvancedForm.Location = new System.Drawing.Point(209, 9);
+            this.simpleButton_AdvancedForm.Click += new System.EventHandler(this.simpleButton_AdvancedForm_Click);
+            // 
+            // simpleButton_Taeed
+            // 
+            this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_Taeed.Appearance.Options.UseFont = true;
+            this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
+            this.simpleButton_Taeed.Location = new System.Drawing.Point(16, 9);
+            this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
+            // 
+            // simpleButton_ShowListi
+            // 
+            this.simpleButton_ShowListi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_ShowListi.Appearance.Options.UseFont = true;
+            this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
+            this.simpleButton_ShowListi.Location = new System.Drawing.Point(511, 8);
+            this.simpleButton_ShowListi.Size = new System.Drawing.Size(55, 60);
+            this.simpleButton_ShowListi.Visible = false;
+            // 
+            // xtraTabControl_Setting
+            // 
+            this.xtraTabControl_Setting.AppearancePage.Header.Options.UseTextOptions = true;
+            this.xtraTabControl_Setting.AppearancePage.Header.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.xtraTabControl_Setting.Size = new System.Drawing.Size(610, 241);
+            // 
+            // xtraTabPage1
+            // 
+            this.xtraTabPage1.Controls.Add(this.lookUpEdit_ActiveReport);
+            this.xtraTabPage1.Controls.Add(this.labelControl_ActiveReport);
+            this.xtraTabPage1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("xtraTabPage1.ImageOptions.Image")));
+            this.xtraTabPage1.Size = new System.Drawing.Size(604, 194);
+            this.xtraTabPage1.Controls.SetChildIndex(this.checkEdit_DirectPrint, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.panelControl_SelectPrinter, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.labelControl_ActiveReport, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.lookUpEdit_ActiveReport, 0);
+            // 
+            // simpleButton_SelectPrinter
+            // 
+            this.simpleButton_SelectPrinter.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_SelectPrinter.Appearance.Options.UseFont = true;
+            this.simpleButton_SelectPrinter.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_SelectPrinter.ImageOptions.Image")));
+            this.simpleButton_SelectPrinter.Click += new System.EventHandler(this.simpleButton_SelectPrinter_Click);
+            // 
+            // textEdit_PrinterName
+            // 
+            this.textEdit_PrinterName.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_PrinterName.Properties.Appearance.Options.UseFont = true;
+            // 
+            // labelControl_PrinterName
+            // 
+            this.labelControl_PrinterName.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_PrinterName.Appearance.Options.UseFont = true;
+            // 
+            // checkEdit_DirectPrint
+            // 
+            this.checkEdit_DirectPrint.CheckedChanged += new System.EventHandler(this.checkEdit_DirectPrint_CheckedChanged);
+            // 
+            // spinEdit_FewPrint
+            // 
+            this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
+            this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
+            this.spinEdit_FewPrint.EditValueChanged += new System.EventHandler(this.spinEdit_FewPrint_EditValueChanged);
+            // 
+            // labelControl_FewPrint
+            // 
+            this.labelControl_FewPrint.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_FewPrint.Appearance.Options.UseFont = true;
+            // 
+            // lookUpEdit_ActiveReport
+            // 
+            this.lookUpEdit_ActiveReport.Location = new System.Drawing.Point(167, 119);
+            this.lookUpEdit_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.lookUpEdit_ActiveReport.Name = "lookUpEdit_ActiveReport";
+            this.lookUpEdit_ActiveReport.Parmida_ActivePlusMultiKeys = false;
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lookUpEdit_ActiveReport.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.lookUpEdit_ActiveReport.Size = new System.Drawing.Size(302, 20);
+            this.lookUpEdit_ActiveReport.TabIndex = 77;
+            this.lookUpEdit_ActiveReport.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.lookUpEdit_ActiveReport_QueryPopUp);
+            this.lookUpEdit_ActiveReport.EditValueChanged += new System.EventHandler(this.lookUpEdit_ActiveReport_EditValueChanged);
+            // 
+            // labelControl_ActiveReport
+            // 
+            this.labelControl_ActiveReport.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_ActiveReport.Appearance.Options.UseFont = true;
+            this.labelControl_ActiveReport.Location = new System.Drawing.Point(476, 123);
+            this.labelControl_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl_ActiveReport.Name = "labelControl_ActiveReport";
+            this.labelControl_ActiveReport.Size = new System.Drawing.Size(115, 13);
+            this.labelControl_ActiveReport.TabIndex = 76;
+            this.labelControl_ActiveReport.Text = "انتخاب طرح گزارش فعال :";
+            // 
+            // stiReport_MorooreHesabhaCol
+            // 
+            this.stiReport_MorooreHesabhaCol.CookieContainer = null;
+            this.stiReport_MorooreHesabhaCol.EngineVersion = Stimulsoft.Report.Engine.StiEngineVersion.EngineV2;
+            this.stiReport_MorooreHesabhaCol.Key = "2020effddd1a48ef971e07a24abf670c";
+            this.stiReport_MorooreHesabhaCol.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll",
+        "EllaLin.dll"};
+            this.stiReport_MorooreHesabhaCol.ReportAlias = "Report";
+            this.stiReport_MorooreHesabhaCol.ReportDataSources.Add(this.stiReportDataSource1);
+            this.stiReport_MorooreHesabhaCol.ReportGuid = "a4ce27922f7e4e418118330361afdfa2";
+            this.stiReport_MorooreHesabhaCol.ReportName = "Report";
+            this.stiReport_MorooreHesabhaCol.ReportSource = resources.GetString("stiReport_MorooreHesabhaCol.ReportSource");
+            this.stiReport_MorooreHesabhaCol.ReportUnit = Stimulsoft.Report.StiReportUnitType.Millimeters;
+            this.stiReport_MorooreHesabhaCol.ScriptLanguage = Stimulsoft.Report.StiReportLanguageType.CSharp;
+            this.stiReport_MorooreHesabhaCol.StoreImagesInResources = true;
+            this.stiReport_MorooreHesabhaCol.UseProgressInThread = false;
+            // 
+            // mororeHesabHa_DataSet1
+            // 
+            this.mororeHesabHa_DataSet1.DataSetName = "جدول اطلاعات حسابها";
+            this.mororeHesabHa_DataSet1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // stiReportDataSource1
+            // 
+            this.stiReportDataSource1.Item = this.mororeHesabHa_DataSet1;
+            this.stiReportDataSource1.Name = "جدول اطلاعات حسابها";
+            // 
+            // MorooreHesabhaCol_PreviewReport
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(610, 325);
+            this.Name = "MorooreHesabhaCol_PreviewReport";
+            this.Text = "MorooreHesabhaCol_PreviewReport";
+            this.Load += new System.EventHandler(this.MorooreHesabhaCol_PreviewReport_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).EndInit();
+            this.panelControl_Bottom.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).EndInit();
+            this.xtraTabControl_Setting.ResumeLayout(false);
+            this.xtraTabPage1.ResumeLayout(false);
+            this.xtraTabPage1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).EndInit();
+            this.panelControl_SelectPrinter.ResumeLayout(false);
+            this.panelControl_SelectPrinter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.mororeHesabHa_DataSet1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,782 @@
+namespace Welvevik.WinUI.Forms.PreviewReport
+{
+    partial class SanadListi_PreviewReport
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SanadListi_PreviewReport));
+            this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabPage_Sort = new DevExpress.XtraTab.XtraTabPage();
+            this.gridControl_Sort = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Sort = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn_FieldName = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Onvan = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemTextEdit_Onvan = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.gridColumn_Entekhab = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemCheckEdit_Entekhab = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+            this.gridColumn_Perioty = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemComboBox_Perioty = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.gridColumn_SortType = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemComboBox_SortType = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.xtraTabPage_Condition = new DevExpress.XtraTab.XtraTabPage();
+            this.gridControl_Where = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Where = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn_ItemShart = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemLookUpEdit_ItemShart = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.gridColumn_NoeShart = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemLookUpEdit_NoeShart = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.gridColumn_MeghdareShart = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemButtonEdit_MeghdareShart = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.gridColumn_IdValue = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemTextEdit_IdValue = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.lookUpEdit_ActiveReport = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControl_ActiveReport = new DevExpress.XtraEditors.LabelControl();
+            this.sanadListi_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.SanadListi_DataSet();
+            this.stiReport_SanadListi = new Stimulsoft.Report.StiReport();
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("اطلاعات لیستی سند", this.sanadListi_DataSet1);
+            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.barButtonItem_DellOneRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DellAllRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
+            this.panelControl_Bottom.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).BeginInit();
+            this.xtraTabControl_Setting.SuspendLayout();
+            this.xtraTabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).BeginInit();
+            this.panelControl_SelectPrinter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
+            this.xtraTabControl1.SuspendLayout();
+            this.xtraTabPage_Sort.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Sort)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Sort)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit_Onvan)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit_Entekhab)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox_Perioty)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox_SortType)).BeginInit();
+            this.xtraTabPage_Condition.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Where)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Where)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit_ItemShart)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit_NoeShart)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit_MeghdareShart)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit_IdValue)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sanadListi_DataSet1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControl_Bottom
+            // 
+            this.panelControl_Bottom.Location = new System.Drawing.Point(0, 470);
+            this.panelControl_Bottom.Size = new System.Drawing.Size(610, 84);
+            // 
+            // simpleButton_AdvancedForm
+            // 
+            this.simpleButton_AdvancedForm.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_AdvancedForm.Appearance.Options.UseFont = true;
+            this.simpleButton_AdvancedForm.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_AdvancedForm.ImageOptions.Image")));
+            this.simpleButton_AdvancedForm.Click += new System.EventHandler(this.simpleButton_AdvancedForm_Click);
+            // 
+            // simpleButton_Taeed
+            // 
+            this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_Taeed.Appearance.Options.UseFont = true;
+            this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
+            this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
+            // 
+            // simpleButton_ShowListi
+            // 
+            this.simpleButton_ShowListi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_ShowListi.Appearance.Options.UseFont = true;
+            this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
+            this.simpleButton_ShowListi.Click += new System.EventHandler(this.simpleButton_ShowListi_Click);
+            // 
+            // xtraTabControl_Setting
+            // 
+            this.xtraTabControl_Setting.AppearancePage.Header.Options.UseTextOptions = true;
+            this.xtraTabControl_Setting.SelectedTabPage = this.xtraTabPage1;
+            this.xtraTabControl_Setting.Size = new System.Drawing.Size(610, 470);
+            // 
+            // xtraTabPage1
+            // 
+            this.xtraTabPage1.Controls.Add(this.lookUpEdit_ActiveReport);
+            this.xtraTabPage1.Controls.Add(this.labelControl_ActiveReport);
+            this.xtraTabPage1.Controls.Add(this.xtraTabControl1);
+            this.xtraTabPage1.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("xtraTabPage1.ImageOptions.Image")));
+            this.xtraTabPage1.Size = new System.Drawing.Size(604, 423);
+            this.xtraTabPage1.Controls.SetChildIndex(this.checkEdit_DirectPrint, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.panelControl_SelectPrinter, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.xtraTabControl1, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.labelControl_ActiveReport, 0);
+            this.xtraTabPage1.Controls.SetChildIndex(this.lookUpEdit_ActiveReport, 0);
+            // 
+            // simpleButton_SelectPrinter
+            // 
+            this.simpleButton_SelectPrinter.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_SelectPrinter.Appearance.Options.UseFont = true;
+            this.simpleButton_SelectPrinter.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_SelectPrinter.ImageOptions.Image")));
+            this.simpleButton_SelectPrinter.Click += new System.EventHandler(this.simpleButton_SelectPrinter_Click);
+            // 
+            // textEdit_PrinterName
+            // 
+            this.textEdit_PrinterName.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_PrinterName.Properties.Appearance.Options.UseFont = true;
+            // 
+            // labelControl_PrinterName
+            // 
+            this.labelControl_PrinterName.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_PrinterName.Appearance.Options.UseFont = true;
+            // 
+            // checkEdit_DirectPrint
+            // 
+            this.checkEdit_DirectPrint.CheckedChanged += new System.EventHandler(this.checkEdit_DirectPrint_CheckedChanged);
+            // 
+            // spinEdit_FewPrint
+            // 
+            this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
+            this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
+            this.spinEdit_FewPrint.EditValueChanged += new System.EventHandler(this.spinEdit_FewPrint_EditValueChanged);
+            // 
+            // labelControl_FewPrint
+            // 
+            this.labelControl_FewPrint.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_FewPrint.Appearance.Options.UseFont = true;
+            // 
+            // xtraTabControl1
+            // 
+            this.xtraTabControl1.AppearancePage.Header.Options.UseTextOptions = true;
+            this.xtraTabControl1.Location = new System.Drawing.Point(11, 145);
+            this.xtraTabControl1.Name = "xtraTabControl1";
+            this.xtraTabControl1.SelectedTabPage = this.xtraTabPage_Sort;
+            this.xtraTabControl1.Size = new System.Drawing.Size(585, 270);
+            this.xtraTabControl1.TabIndex = 72;
+            this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+            this.xtraTabPage_Sort,
+            this.xtraTabPage_Condition});
+            // 
+            // xtraTabPage_Sort
+            // 
+            this.xtraTabPage_Sort.Controls.Add(this.gridControl_Sort);
+            this.xtraTabPage_Sort.Name = "xtraTabPage_Sort";
+            this.xtraTabPage_Sort.Size = new System.Drawing.Size(579, 242);
+            this.xtraTabPage_Sort.Text = "مرتب سازی";
+            // 
+            // gridControl_Sort
+            // 
+            this.gridControl_Sort.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_Sort.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.gridControl_Sort.Location = new System.Drawing.Point(0, 0);
+            this.gridControl_Sort.MainView = this.gridView_Sort;
+            this.gridControl_Sort.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.gridControl_Sort.Name = "gridControl_Sort";
+            this.gridControl_Sort.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemTextEdit_Onvan,
+            this.repositoryItemCheckEdit_Entekhab,
+            this.repositoryItemComboBox_Perioty,
+            this.repositoryItemComboBox_SortType});
+            this.gridControl_Sort.Size = new System.Drawing.Size(579, 242);
+            this.gridControl_Sort.TabIndex = 1;
+            this.gridControl_Sort.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_Sort});
+            // 
+            // gridView_Sort
+            // 
+            this.gridView_Sort.Appearance.Row.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Sort.Appearance.Row.Options.UseFont = true;
+            this.gridView_Sort.Appearance.SelectedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Sort.Appearance.SelectedRow.Options.UseFont = true;
+            this.gridView_Sort.Appearance.ViewCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Sort.Appearance.ViewCaption.Options.UseFont = true;
+            this.gridView_Sort.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn_FieldName,
+            this.gridColumn_Onvan,
+            this.gridColumn_Entekhab,
+            this.gridColumn_Perioty,
+            this.gridColumn_SortType});
+            this.gridView_Sort.DetailHeight = 284;
+            this.gridView_Sort.GridControl = this.gridControl_Sort;
+            this.gridView_Sort.Name = "gridView_Sort";
+            this.gridView_Sort.OptionsMenu.EnableColumnMenu = false;
+            this.gridView_Sort.OptionsNavigation.AutoFocusNewRow = true;
+            this.gridView_Sort.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gridView_Sort.OptionsView.ColumnHeaderAutoHeight = DevExpress.Utils.DefaultBoolean.True;
+            this.gridView_Sort.OptionsView.RowAutoHeight = true;
+            this.gridView_Sort.OptionsView.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowForFocusedCell;
+            this.gridView_Sort.OptionsView.ShowFooter = true;
+            this.gridView_Sort.OptionsView.ShowGroupPanel = false;
+            this.gridView_Sort.RowHeight = 30;
+            // 
+            // gridColumn_FieldName
+            // 
+            this.gridColumn_FieldName.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_FieldName.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_FieldName.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_FieldName.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_FieldName.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_FieldName.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_FieldName.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_FieldName.Caption = "نام فیلد";
+            this.gridColumn_FieldName.FieldName = "FieldName";
+            this.gridColumn_FieldName.MinWidth = 17;
+            this.gridColumn_FieldName.Name = "gridColumn_FieldName";
+            this.gridColumn_FieldName.OptionsColumn.AllowEdit = false;
+            this.gridColumn_FieldName.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_FieldName.OptionsColumn.AllowMove = false;
+            this.gridColumn_FieldName.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_FieldName.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_FieldName.OptionsColumn.ReadOnly = true;
+            this.gridColumn_FieldName.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_FieldName.OptionsFilter.AllowFilter = false;
+            this.gridColumn_FieldName.Width = 64;
+            // 
+            // gridColumn_Onvan
+            // 
+            this.gridColumn_Onvan.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_Onvan.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_Onvan.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_Onvan.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_Onvan.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_Onvan.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Onvan.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Onvan.Caption = "عنوان";
+            this.gridColumn_Onvan.ColumnEdit = this.repositoryItemTextEdit_Onvan;
+            this.gridColumn_Onvan.FieldName = "Onvan";
+            this.gridColumn_Onvan.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_Onvan.ImageOptions.Image")));
+            this.gridColumn_Onvan.MinWidth = 17;
+            this.gridColumn_Onvan.Name = "gridColumn_Onvan";
+            this.gridColumn_Onvan.OptionsColumn.AllowEdit = false;
+            this.gridColumn_Onvan.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_Onvan.OptionsColumn.AllowMove = false;
+            this.gridColumn_Onvan.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_Onvan.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.True;
+            this.gridColumn_Onvan.OptionsColumn.ReadOnly = true;
+            this.gridColumn_Onvan.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_Onvan.Visible = true;
+            this.gridColumn_Onvan.VisibleIndex = 0;
+            this.gridColumn_Onvan.Width = 64;
+            // 
+            // repositoryItemTextEdit_Onvan
+            // 
+            this.repositoryItemTextEdit_Onvan.AutoHeight = false;
+            this.repositoryItemTextEdit_Onvan.Name = "repositoryItemTextEdit_Onvan";
+            // 
+            // gridColumn_Entekhab
+            // 
+            this.gridColumn_Entekhab.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Entekhab.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Entekhab.Caption = "انتخاب";
+            this.gridColumn_Entekhab.ColumnEdit = this.repositoryItemCheckEdit_Entekhab;
+            this.gridColumn_Entekhab.FieldName = "Entekhab";
+            this.gridColumn_Entekhab.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_Entekhab.ImageOptions.Image")));
+            this.gridColumn_Entekhab.Name = "gridColumn_Entekhab";
+            this.gridColumn_Entekhab.OptionsColumn.AllowMove = false;
+            this.gridColumn_Entekhab.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_Entekhab.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_Entekhab.OptionsFilter.AllowFilter = false;
+            this.gridColumn_Entekhab.Visible = true;
+            this.gridColumn_Entekhab.VisibleIndex = 1;
+            // 
+            // repositoryItemCheckEdit_Entekhab
+            // 
+            this.repositoryItemCheckEdit_Entekhab.AutoHeight = false;
+            this.repositoryItemCheckEdit_Entekhab.Name = "repositoryItemCheckEdit_Entekhab";
+            // 
+            // gridColumn_Perioty
+            // 
+            this.gridColumn_Perioty.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Perioty.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_Perioty.Caption = "اولویت";
+            this.gridColumn_Perioty.ColumnEdit = this.repositoryItemComboBox_Perioty;
+            this.gridColumn_Perioty.FieldName = "Perioty";
+            this.gridColumn_Perioty.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_Perioty.ImageOptions.Image")));
+            this.gridColumn_Perioty.Name = "gridColumn_Perioty";
+            this.gridColumn_Perioty.OptionsColumn.AllowMove = false;
+            this.gridColumn_Perioty.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_Perioty.OptionsFilter.AllowFilter = false;
+            this.gridColumn_Perioty.Visible = true;
+            this.gridColumn_Perioty.VisibleIndex = 2;
+            // 
+            // repositoryItemComboBox_Perioty
+            // 
+            this.repositoryItemComboBox_Perioty.AutoHeight = false;
+            this.repositoryItemComboBox_Perioty.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemComboBox_Perioty.Name = "repositoryItemComboBox_Perioty";
+            this.repositoryItemComboBox_Perioty.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            // 
+            // gridColumn_SortType
+            // 
+            this.gridColumn_SortType.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_SortType.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_SortType.Caption = "نوع مرتب سازی";
+            this.gridColumn_SortType.ColumnEdit = this.repositoryItemComboBox_SortType;
+            this.gridColumn_SortType.FieldName = "SortType";
+            this.gridColumn_SortType.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_SortType.ImageOptions.Image")));
+            this.gridColumn_SortType.Name = "gridColumn_SortType";
+            this.gridColumn_SortType.OptionsColumn.AllowMove = false;
+            this.gridColumn_SortType.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_SortType.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_SortType.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_SortType.OptionsFilter.AllowFilter = false;
+            this.gridColumn_SortType.Visible = true;
+            this.gridColumn_SortType.VisibleIndex = 3;
+            // 
+            // repositoryItemComboBox_SortType
+            // 
+            this.repositoryItemComboBox_SortType.AutoHeight = false;
+            this.repositoryItemComboBox_SortType.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemComboBox_SortType.Name = "repositoryItemComboBox_SortType";
+            this.repositoryItemComboBox_SortType.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            // 
+            // xtraTabPage_Condition
+            // 
+            this.xtraTabPage_Condition.Controls.Add(this.gridControl_Where);
+            this.xtraTabPage_Condition.Name = "xtraTabPage_Condition";
+            this.xtraTabPage_Condition.Size = new System.Drawing.Size(579, 242);
+            this.xtraTabPage_Condition.Text = "انتخاب شرط";
+            // 
+            // gridControl_Where
+            // 
+            this.gridControl_Where.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_Where.EmbeddedNavigator.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.gridControl_Where.Location = new System.Drawing.Point(0, 0);
+            this.gridControl_Where.MainView = this.gridView_Where;
+            this.gridControl_Where.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
+            this.gridControl_Where.Name = "gridControl_Where";
+            this.gridControl_Where.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemLookUpEdit_ItemShart,
+            this.repositoryItemLookUpEdit_NoeShart,
+            this.repositoryItemButtonEdit_MeghdareShart,
+            this.repositoryItemTextEdit_IdValue});
+            this.gridControl_Where.Size = new System.Drawing.Size(579, 242);
+            this.gridControl_Where.TabIndex = 0;
+            this.gridControl_Where.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_Where});
+            // 
+            // gridView_Where
+            // 
+            this.gridView_Where.Appearance.Row.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Where.Appearance.Row.Options.UseFont = true;
+            this.gridView_Where.Appearance.SelectedRow.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Where.Appearance.SelectedRow.Options.UseFont = true;
+            this.gridView_Where.Appearance.ViewCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridView_Where.Appearance.ViewCaption.Options.UseFont = true;
+            this.gridView_Where.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn_ItemShart,
+            this.gridColumn_NoeShart,
+            this.gridColumn_MeghdareShart,
+            this.gridColumn_IdValue});
+            this.gridView_Where.DetailHeight = 284;
+            this.gridView_Where.GridControl = this.gridControl_Where;
+            this.gridView_Where.Name = "gridView_Where";
+            this.gridView_Where.OptionsMenu.EnableColumnMenu = false;
+            this.gridView_Where.OptionsView.ColumnHeaderAutoHeight = DevExpress.Utils.DefaultBoolean.True;
+            this.gridView_Where.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.gridView_Where.OptionsView.RowAutoHeight = true;
+            this.gridView_Where.OptionsView.ShowButtonMode = DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum.ShowAlways;
+            this.gridView_Where.OptionsView.ShowFooter = true;
+            this.gridView_Where.OptionsView.ShowGroupPanel = false;
+            this.gridView_Where.RowHeight = 30;
+            this.gridView_Where.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView_Where_PopupMenuShowing);
+            this.gridView_Where.ShownEditor += new System.EventHandler(this.gridView_Where_ShownEditor);
+            this.gridView_Where.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.gridView_Where_ValidateRow);
+            // 
+            // gridColumn_ItemShart
+            // 
+            this.gridColumn_ItemShart.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_ItemShart.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_ItemShart.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_ItemShart.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_ItemShart.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_ItemShart.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_ItemShart.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_ItemShart.Caption = "آیتم شرط";
+            this.gridColumn_ItemShart.ColumnEdit = this.repositoryItemLookUpEdit_ItemShart;
+            this.gridColumn_ItemShart.FieldName = "gridColumn_ItemShart";
+            this.gridColumn_ItemShart.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_ItemShart.ImageOptions.Image")));
+            this.gridColumn_ItemShart.MinWidth = 17;
+            this.gridColumn_ItemShart.Name = "gridColumn_ItemShart";
+            this.gridColumn_ItemShart.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_ItemShart.OptionsColumn.AllowMove = false;
+            this.gridColumn_ItemShart.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_ItemShart.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_ItemShart.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_ItemShart.OptionsFilter.AllowFilter = false;
+            this.gridColumn_ItemShart.Visible = true;
+            this.gridColumn_ItemShart.VisibleIndex = 0;
+            this.gridColumn_ItemShart.Width = 64;
+            // 
+            // repositoryItemLookUpEdit_ItemShart
+            // 
+            this.repositoryItemLookUpEdit_ItemShart.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.repositoryItemLookUpEdit_ItemShart.Appearance.Options.UseFont = true;
+            this.repositoryItemLookUpEdit_ItemShart.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.repositoryItemLookUpEdit_ItemShart.AppearanceDropDown.Options.UseFont = true;
+            this.repositoryItemLookUpEdit_ItemShart.AutoHeight = false;
+            this.repositoryItemLookUpEdit_ItemShart.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemLookUpEdit_ItemShart.DropDownItemHeight = 25;
+            this.repositoryItemLookUpEdit_ItemShart.Name = "repositoryItemLookUpEdit_ItemShart";
+            this.repositoryItemLookUpEdit_ItemShart.NullText = "اینجا کلیک کنید";
+            this.repositoryItemLookUpEdit_ItemShart.ShowHeader = false;
+            this.repositoryItemLookUpEdit_ItemShart.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.repositoryItemLookUpEdit_ItemShart_QueryPopUp);
+            this.repositoryItemLookUpEdit_ItemShart.EditValueChanged += new System.EventHandler(this.repositoryItemLookUpEdit_ItemShart_EditValueChanged);
+            // 
+            // gridColumn_NoeShart
+            // 
+            this.gridColumn_NoeShart.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_NoeShart.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_NoeShart.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_NoeShart.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_NoeShart.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_NoeShart.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_NoeShart.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_NoeShart.Caption = "نوع شرط";
+            this.gridColumn_NoeShart.ColumnEdit = this.repositoryItemLookUpEdit_NoeShart;
+            this.gridColumn_NoeShart.FieldName = "gridColumn_NoeShart";
+            this.gridColumn_NoeShart.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_NoeShart.ImageOptions.Image")));
+            this.gridColumn_NoeShart.MinWidth = 17;
+            this.gridColumn_NoeShart.Name = "gridColumn_NoeShart";
+            this.gridColumn_NoeShart.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_NoeShart.OptionsColumn.AllowMove = false;
+            this.gridColumn_NoeShart.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_NoeShart.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_NoeShart.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_NoeShart.OptionsFilter.AllowFilter = false;
+            this.gridColumn_NoeShart.Visible = true;
+            this.gridColumn_NoeShart.VisibleIndex = 1;
+            this.gridColumn_NoeShart.Width = 64;
+            // 
+            // repositoryItemLookUpEdit_NoeShart
+            // 
+            this.repositoryItemLookUpEdit_NoeShart.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.repositoryItemLookUpEdit_NoeShart.Appearance.Options.UseFont = true;
+            this.repositoryItemLookUpEdit_NoeShart.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.repositoryItemLookUpEdit_NoeShart.AppearanceDropDown.Options.UseFont = true;
+            this.repositoryItemLookUpEdit_NoeShart.AutoHeight = false;
+            this.repositoryItemLookUpEdit_NoeShart.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.repositoryItemLookUpEdit_NoeShart.DropDownItemHeight = 25;
+            this.repositoryItemLookUpEdit_NoeShart.Name = "repositoryItemLookUpEdit_NoeShart";
+            this.repositoryItemLookUpEdit_NoeShart.NullText = "اینجا کلیک کنید";
+            this.repositoryItemLookUpEdit_NoeShart.ShowHeader = false;
+            this.repositoryItemLookUpEdit_NoeShart.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.repositoryItemLookUpEdit_NoeShart_QueryPopUp);
+            this.repositoryItemLookUpEdit_NoeShart.EditValueChanged += new System.EventHandler(this.repositoryItemLookUpEdit_NoeShart_EditValueChanged);
+            // 
+            // gridColumn_MeghdareShart
+            // 
+            this.gridColumn_MeghdareShart.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_MeghdareShart.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_MeghdareShart.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_MeghdareShart.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_MeghdareShart.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_MeghdareShart.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_MeghdareShart.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_MeghdareShart.Caption = "مقدار شرط";
+            this.gridColumn_MeghdareShart.ColumnEdit = this.repositoryItemButtonEdit_MeghdareShart;
+            this.gridColumn_MeghdareShart.FieldName = "gridColumn_MeghdareShart";
+            this.gridColumn_MeghdareShart.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("gridColumn_MeghdareShart.ImageOptions.Image")));
+            this.gridColumn_MeghdareShart.MinWidth = 17;
+            this.gridColumn_MeghdareShart.Name = "gridColumn_MeghdareShart";
+            this.gridColumn_MeghdareShart.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_MeghdareShart.OptionsColumn.AllowMove = false;
+            this.gridColumn_MeghdareShart.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_MeghdareShart.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_MeghdareShart.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_MeghdareShart.OptionsFilter.AllowFilter = false;
+            this.gridColumn_MeghdareShart.Visible = true;
+            this.gridColumn_MeghdareShart.VisibleIndex = 2;
+            this.gridColumn_MeghdareShart.Width = 64;
+            // 
+            // repositoryItemButtonEdit_MeghdareShart
+            // 
+            this.repositoryItemButtonEdit_MeghdareShart.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.repositoryItemButtonEdit_MeghdareShart.Appearance.Options.UseFont = true;
+            this.repositoryItemButtonEdit_MeghdareShart.AutoHeight = false;
+            this.repositoryItemButtonEdit_MeghdareShart.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.repositoryItemButtonEdit_MeghdareShart.Name = "repositoryItemButtonEdit_MeghdareShart";
+            this.repositoryItemButtonEdit_MeghdareShart.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.repositoryItemButtonEdit_MeghdareShart.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEdit_MeghdareShart_ButtonClick);
+            // 
+            // gridColumn_IdValue
+            // 
+            this.gridColumn_IdValue.AppearanceCell.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_IdValue.AppearanceCell.Options.UseFont = true;
+            this.gridColumn_IdValue.AppearanceCell.TextOptions.RightToLeftFixed = System.Windows.Forms.RightToLeft.No;
+            this.gridColumn_IdValue.AppearanceHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gridColumn_IdValue.AppearanceHeader.Options.UseFont = true;
+            this.gridColumn_IdValue.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_IdValue.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_IdValue.Caption = "gridColumn4";
+            this.gridColumn_IdValue.ColumnEdit = this.repositoryItemTextEdit_IdValue;
+            this.gridColumn_IdValue.FieldName = "gridColumn_IdValue";
+            this.gridColumn_IdValue.MinWidth = 17;
+            this.gridColumn_IdValue.Name = "gridColumn_IdValue";
+            this.gridColumn_IdValue.OptionsColumn.AllowGroup = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_IdValue.OptionsColumn.AllowMove = false;
+            this.gridColumn_IdValue.OptionsColumn.AllowShowHide = false;
+            this.gridColumn_IdValue.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+            this.gridColumn_IdValue.OptionsFilter.AllowAutoFilter = false;
+            this.gridColumn_IdValue.OptionsFilter.AllowFilter = false;
+            this.gridColumn_IdValue.Width = 64;
+            // 
+            // repositoryItemTextEdit_IdValue
+            // 
+            this.repositoryItemTextEdit_IdValue.AutoHeight = false;
+            this.repositoryItemTextEdit_IdValue.Name = "repositoryItemTextEdit_IdValue";
+            // 
+            // lookUpEdit_ActiveReport
+            // 
+            this.lookUpEdit_ActiveReport.Location = new System.Drawing.Point(167, 115);
+            this.lookUpEdit_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.lookUpEdit_ActiveReport.Name = "lookUpEdit_ActiveReport";
+            this.lookUpEdit_ActiveReport.Parmida_ActivePlusMultiKeys = false;
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.Appearance.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lookUpEdit_ActiveReport.Properties.AppearanceDropDown.Options.UseFont = true;
+            this.lookUpEdit_ActiveReport.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.lookUpEdit_ActiveReport.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.lookUpEdit_ActiveReport.Size = new System.Drawing.Size(302, 20);
+            this.lookUpEdit_ActiveReport.TabIndex = 77;
+            this.lookUpEdit_ActiveReport.QueryPopUp += new System.ComponentModel.CancelEventHandler(this.lookUpEdit_ActiveReport_QueryPopUp);
+            this.lookUpEdit_ActiveReport.EditValueChanged += new System.EventHandler(this.lookUpEdit_ActiveReport_EditValueChanged);
+            // 
+            // labelControl_ActiveReport
+            // 
+            this.labelControl_ActiveReport.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelControl_ActiveReport.Appearance.Options.UseFont = true;
+            this.labelControl_ActiveReport.Location = new System.Drawing.Point(476, 119);
+            this.labelControl_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.labelControl_ActiveReport.Name = "labelControl_ActiveReport";
+            this.labelControl_ActiveReport.Size = new System.Drawing.Size(115, 13);
+            this.labelControl_ActiveReport.TabIndex = 76;
+            this.labelControl_ActiveReport.Text = "انتخاب طرح گزارش فعال :";
+            // 
+            // sanadListi_DataSet1
+            // 
+            this.sanadListi_DataSet1.DataSetName = "اطلاعات لیستی سند";
+            this.sanadListi_DataSet1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // stiReport_SanadListi
+            // 
+            this.stiReport_SanadListi.CookieContainer = null;
+            this.stiReport_SanadListi.EngineVersion = Stimulsoft.Report.Engine.StiEngineVersion.EngineV2;
+            this.stiReport_SanadListi.Key = "ebcebc04d1ef4dd099a6733ed99eb7d9";
+            this.stiReport_SanadListi.ReferencedAssemblies = new string[] {
+        "System.Dll",
+        "System.Drawing.Dll",
+        "System.Windows.Forms.Dll",
+        "System.Data.Dll",
+        "System.Xml.Dll",
+        "Stimulsoft.Controls.Dll",
+        "Stimulsoft.Base.Dll",
+        "Stimulsoft.Report.Dll",
+        "EllaLin.dll"};
+            this.stiReport_SanadListi.ReportAlias = "Report";
+            this.stiReport_SanadListi.ReportDataSources.Add(this.stiReportDataSource1);
+            this.stiReport_SanadListi.ReportGuid = "5e28f1152081437b95cb4c95f6cc6a7b";
+            this.stiReport_SanadListi.ReportName = "Report";
+            this.stiReport_SanadListi.ReportSource = resources.GetString("stiReport_SanadListi.ReportSource");
+            this.stiReport_SanadListi.ReportUnit = Stimulsoft.Report.StiReportUnitType.Millimeters;
+            this.stiReport_SanadListi.ScriptLanguage = Stimulsoft.Report.StiReportLanguageType.CSharp;
+            this.stiReport_SanadListi.StoreImagesInResources = true;
+            this.stiReport_SanadListi.UseProgressInThread = false;
+            // 
+            // stiReportDataSource1
+            // 
+            this.stiReportDataSource1.Item = this.sanadListi_DataSet1;
+            this.stiReportDataSource1.Name = "اطلاعات لیستی سند";
+            // 
+            // popupMenu1
+            // 
+            this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_DellOneRow),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_DellAllRow)});
+            this.popupMenu1.Manager = this.barManager1;
+            this.popupMenu1.Name = "popupMenu1";
+            // 
+            // barButtonItem_DellOneRow
+            // 
+            this.barButtonItem_DellOneRow.Caption = "حذف سطر";
+            this.barButtonItem_DellOneRow.Id = 0;
+            this.barButtonItem_DellOneRow.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_DellOneRow.ImageOptions.Image")));
+            this.barButtonItem_DellOneRow.Name = "barButtonItem_DellOneRow";
+            this.barButtonItem_DellOneRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_DellOneRow_ItemClick);
+            // 
+            // barButtonItem_DellAllRow
+            // 
+            this.barButtonItem_DellAllRow.Caption = "حذف همه سطرها";
+            this.barButtonItem_DellAllRow.Id = 1;
+            this.barButtonItem_DellAllRow.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_DellAllRow.ImageOptions.Image")));
+            this.barButtonItem_DellAllRow.Name = "barButtonItem_DellAllRow";
+            this.barButtonItem_DellAllRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_DellAllRow_ItemClick);
+            // 
+            // barManager1
+            // 
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonItem_DellOneRow,
+            this.barButtonItem_DellAllRow});
+            this.barManager1.MaxItemId = 2;
+            this.barManager1.RightToLeft = DevExpress.Utils.DefaultBoolean.True;
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlTop.Manager = this.barManager1;
+            this.barDockControlTop.Size = new System.Drawing.Size(610, 0);
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(0, 554);
+            this.barDockControlBottom.Manager = this.barManager1;
+            this.barDockControlBottom.Size = new System.Drawing.Size(610, 0);
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlLeft.Manager = this.barManager1;
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 554);
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(610, 0);
+            this.barDockControlRight.Manager = this.barManager1;
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 554);
+            // 
+            // SanadListi_PreviewReport
+            // 
+            this.Appearance.Options.UseFont = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(610, 554);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.Name = "SanadListi_PreviewReport";
+            this.Text = "SanadListi_PreviewReport";
+            this.Load += new System.EventHandler(this.SanadListi_PreviewReport_Load);
+            this.Controls.SetChildIndex(this.barDockControlTop, 0);
+            this.Controls.SetChildIndex(this.barDockControlBottom, 0);
+            this.Controls.SetChildIndex(this.barDockControlRight, 0);
+            this.Controls.SetChildIndex(this.barDockControlLeft, 0);
+            this.Controls.SetChildIndex(this.panelControl_Bottom, 0);
+            this.Controls.SetChildIndex(this.xtraTabControl_Setting, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).EndInit();
+            this.panelControl_Bottom.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl_Setting)).EndInit();
+            this.xtraTabControl_Setting.ResumeLayout(false);
+            this.xtraTabPage1.ResumeLayout(false);
+            this.xtraTabPage1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_SelectPrinter)).EndInit();
+            this.panelControl_SelectPrinter.ResumeLayout(false);
+            this.panelControl_SelectPrinter.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_PrinterName.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_DirectPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit_FewPrint.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
+            this.xtraTabControl1.ResumeLayout(false);
+            this.xtraTabPage_Sort.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Sort)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Sort)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit_Onvan)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit_Entekhab)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox_Perioty)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox_SortType)).EndInit();
+            this.xtraTabPage_Condition.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Where)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Where)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit_ItemShart)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemLookUpEdit_NoeShart)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit_MeghdareShart)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemTextEdit_IdValue)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_ActiveReport.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sanadListi_DataSet1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Sort;
+        private DevExpress.XtraGrid.GridControl gridControl_Sort;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Sort;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_FieldName;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Onvan;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_Onvan;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Entekhab;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit_Entekhab;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Perioty;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox_Perioty;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_SortType;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox_SortType;
+        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Condition;
+        private DevExpress.XtraGrid.GridControl gridControl_Where;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Where;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_ItemShart;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit_ItemShart;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_NoeShart;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit_NoeShart;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_MeghdareShart;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit_MeghdareShart;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_IdValue;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_IdValue;
+        protected DevExpress.XtraEditors.LookUpEdit lookUpEdit_ActiveReport;
+        protected DevExpress.XtraEditors.LabelControl labelControl_ActiveReport;
+        private Welvevik.WinUI.Forms.stiDataSet.SanadListi_DataSet sanadListi_DataSet1;
+        private Stimulsoft.Report.StiReport stiReport_SanadListi;
+        private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
+        private DevExpress.XtraBars.PopupMenu popupMenu1;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_DellOneRow;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_DellAllRow;
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+    }
+}

@@ -1,0 +1,15 @@
+using Welvevik.WinUI.Controls.BasedControls;
+
+namespace Welvevik.WinUI.Forms
+{
+  /// <summary>
+  /// Static constructor is empty, so type initialization sets no shared state.
+  /// </summary>
+  public class ProductOrderForm:MySimpleBasedSizableForm
+  {
+    static ProductOrderForm()
+    {
+    }
+    
+  }
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraSplashScreen;
+using Welvevik.DAL;
+using Welvevik.Forms;
+using Welvevik.WinUI.Forms.Salary;
+using SolriVel;
+using MyNetUtility;
+using MyNetUtility.Win;
+using NewDLL;
+using PersianDate.Standard;
+
+namespace Welvevik.WinUI.Forms.Salary
+{
+    public partial class PersoneliForm : MySimpleBasedSizableForm
+    {
+        private void InitializeComponentPart6()
+        {
+            labelControl_HagheSayer2Type.TabIndex = 146;
+            labelControl_HagheSayer2Type.Text = "نوع محاسبه حق سایر 2 :";
+            comboBoxEdit_HagheSayer2Type.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+            comboBoxEdit_HagheSayer2Type.Location = new Point(3, 198);
+            comboBoxEdit_HagheSayer2Type.Name = "comboBoxEdit_HagheSayer2Type";
+            comboBoxEdit_HagheSayer2Type.Wellenia_ActivePlusMultiKeys = false;
+            comboBoxEdit_HagheSayer2Type.Properties.Buttons.AddRange(new EditorButton[] {
+            new EditorButton(ButtonPredefines.Combo)});
+            comboBoxEdit_HagheSayer2Type.Properties.Items.AddRange(new object[] {
+            "بر اساس مبلغ ثابت طبق روزهای کارکرد",
+            "حق سایر 2 روزانه"});
+            comboBoxEdit_HagheSayer2Type.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            comboBoxEdit_HagheSayer2Type.Size = new Size(210, 20);
+            comboBoxEdit_HagheSayer2Type.TabIndex = 145;
+            labelControl_HagheSayer3Type.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+            labelControl_HagheSayer3Type.Appearance.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            labelControl_HagheSayer3Type.Appearance.Options.UseFont = true;
+            labelControl_HagheSayer3Type.Location = new Point(219, 263);
+            labelControl_HagheSayer3Type.Margin = new Padding(3, 2, 3, 2);
+            labelControl_HagheSayer3Type.Name = "labelControl_HagheSayer3Type";
+            labelControl_HagheSayer3Type.Size = new Size(116, 13);
+            labelControl_HagheSayer3Type.TabIndex = 148;
+            labelControl_HagheSayer3Type.Text = "نوع محاسبه حق سایر 3 :";
+            comboBoxEdit_HagheSayer3Type.Anchor = AnchorStyles.Right | AnchorStyles.Top;
+            comboBoxEdit_HagheSayer3Type.Location = new Point(3, 259);
+            comboBoxEdit_HagheSayer3Type.Name = "comboBoxEdit_HagheSayer3Type";
+            comboBoxEdit_HagheSayer3Type.Wellenia_ActivePlusMultiKeys = false;
+            comboBoxEdit_HagheSayer3Type.Properties.Buttons.AddRange(new EditorButton[] {
+            new EditorButton(ButtonPredefines.Combo)});
+            comboBoxEdit_HagheSayer3Type.Properties.Items.AddRange(new object[] {
+            "بر اساس مبلغ ثابت طبق روزهای کارکرد",
+            "حق سایر 3 روزانه"});
+            comboBoxEdit_HagheSayer3Type.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            comboBoxEdit_HagheSayer3Type.Size = new Size(210, 20);
+            comboBoxEdit_HagheSayer3Type.TabIndex = 147;
+            Appearance.Options.UseFont = true;
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(802, 548);
+            Controls.Add(xtraTabControl1);
+            Controls.Add(panelControl1);
+            Name = "PersoneliForm";
+            Text = "PersoneliForm";
+            FormClosing += new FormClosingEventHandler(PersoneliForm_FormClosing);
+            FormClosed += new FormClosedEventHandler(PersoneliForm_FormClosed);
+            Load += new EventHandler(PrsoneliForm_Load);
+            Controls.SetChildIndex(panelControl1, 0);
+            Controls.SetChildIndex(panelControl_Bottom, 0);
+            Controls.SetChildIndex(xtraTabControl1, 0);
+            panelControl_Bottom.EndInit();
+            panelControl_Bottom.ResumeLayout(false);
+            xtraTabControl1.EndInit();
+            xtraTabControl1.ResumeLayout(false);
+            xtraTabPage_Personeli.ResumeLayout(false);
+            xtraTabPage_Personeli.PerformLayout();
+            spinEdit_FewSahmOfSandogh.Properties.EndInit();
+            spinEdit_FewPersonsOfBimehTakmili.Properties.EndInit();
+            textEdit_FixedMonthlyPrice.Properties.EndInit();
+            textEdit_BimehNo.Properties.EndInit();
+            comboBoxEdit_SingleIndex.Properties.EndInit();
+            spinEdit_FewChildBimehshodeh.Properties.EndInit();
+            comboBoxEdit_WorkType.Properties.EndInit();
+            comboBoxEdit_EstekhdamStatus.Properties.EndInit();
+            comboBoxEdit_EstekhdamType.Properties.EndInit();
+            textEdit_ReasonDontMashmoolMaliat.Properties.EndInit();
+            textEdit_ReasonDontMashmoolBimeh.Properties.EndInit();
+            checkEdit_HasWorkingEndDate.Properties.EndInit();
+            textEdit_SalaryAccountOwner.Properties.EndInit();
+            dateEdit_WorkingEndDate.Properties.CalendarTimeProperties.EndInit();
+            dateEdit_WorkingEndDate.Properties.EndInit();
+            textEdit_HourlyPrice.Properties.EndInit();
+            checkEdit_CartePayaneKhedmat.Properties.EndInit();
+            checkEdit_MashmoolMaliat.Properties.EndInit();
+            checkEdit_MashmoolBimeh.Properties.EndInit();
+            textEdit_DailyPrice.Properties.EndInit();
+            dateEdit_WorkingStartDate.Properties.CalendarTimeProperties.EndInit();
+            dateEdit_WorkingStartDate.Properties.EndInit();
+            textEdit_SalaryAccountNumber.Properties.EndInit();
+            textEdit_SubKhedmatPlace.Properties.EndInit();
+            textEdit_MainKhedmatPlace.Properties.EndInit();
+            textEdit_PersoneliCode.Properties.EndInit();
+            textEdit_FatherName.Properties.EndInit();
+            textEdit_ShenasnamehNo.Properties.EndInit();
+            xtraTabPage_Mazaya.ResumeLayout(false);
+            xtraTabPage_Mazaya.PerformLayout();
+            comboBoxEdit_HagheJazbType.Properties.EndInit();
+            comboBoxEdit_HagheAyabozahabType.Properties.EndInit();
+            textEdit_HagheAyabozahabValue.Properties.EndInit();
+            textEdit_HagheBadiAboHava.Properties.EndInit();
+            checkEdit_CanMamoriyat.Properties.EndInit();
+            checkEdit_CanEzafehKari.Properties.EndInit();
+            textEdit_HagheSayer3Value.Properties.EndInit();
+            textEdit_HagheSayer2Value.Properties.EndInit();
+            textEdit_HagheSayer1Value.Properties.EndInit();
+            textEdit_HaghePostValue.Properties.EndInit();
+            textEdit_HagheSakhtikarValue.Properties.EndInit();
+            textEdit_HagheSarparastiValue.Properties.EndInit();
+            textEdit_HagheMasooliyatValue.Properties.EndInit();
+            textEdit_HagheJazbValue.Properties.EndInit();
+            xtraTabPage_SarfaslMortabetKosorat.ResumeLayout(false);
+            groupControl_SalarySarfaslMortabetMahiyatBes.EndInit();
+            groupControl_SalarySarfaslMortabetMahiyatBes.ResumeLayout(false);
+            groupControl_SalarySarfaslMortabetMahiyatBes.PerformLayout();
+            textEdit_SalarySayer3SarfaslCode.Properties.EndInit();
+            textEdit_SalarySayer3SarfaslName.Properties.EndInit();
+            textEdit_SalarySayer2SarfaslCode.Properties.EndInit();
+            textEdit_SalarySayer2SarfaslName.Properties.EndInit();
+            textEdit_SalarySayer1SarfaslCode.Properties.EndInit();
+            textEdit_SalarySayer1SarfaslName.Properties.EndInit();
+            textEdit_SalarySanavaatSarfaslCode.Properties.EndInit();
+            textEdit_SalarySanavaatSarfaslName.Properties.EndInit();
+            textEdit_SalaryEydiPadashSarfaslCode.Properties.EndInit();
+            textEdit_SalaryEydiPadashSarfaslName.Properties.EndInit();
+            textEdit_SalaryHoghoghPardakhtaniSarfaslCode.Properties.EndInit();
+            textEdit_SalaryHoghoghPardakhtaniSarfaslName.Properties.EndInit();
+            textEdit_SalaryHagheOzviyateSandoghSarfaslCode.Properties.EndInit();
+            textEdit_SalaryHagheOzviyateSandoghSarfaslName.Properties.EndInit();
+            groupControl_SalarySarfaslMortabetMahiyatBed.EndInit();
+            groupControl_SalarySarfaslMortabetMahiyatBed.ResumeLayout(false);
+            groupControl_SalarySarfaslMortabetMahiyatBed.PerformLayout();
+            textEdit_SalarySayerSarfaslCode.Properties.EndInit();
+            textEdit_SalarySayerSarfaslName.Properties.EndInit();
+            textEdit_SalaryJaraem2SarfaslCode.Properties.EndInit();
+            textEdit_SalaryJaraem2SarfaslName.Properties.EndInit();
+            textEdit_SalaryJaraem1SarfaslCode.Properties.EndInit();
+            textEdit_SalaryJaraem1SarfaslName.Properties.EndInit();
+            textEdit_SalaryKharidSarfaslCode.Properties.EndInit();
+            textEdit_SalaryKharidSarfaslName.Properties.EndInit();
+            textEdit_SalaryVamSandoghSarfaslCode.Properties.EndInit();
+            textEdit_SalaryVamSandoghSarfaslName.Properties.EndInit();
+            textEdit_SalaryVamSherkatSarfaslCode.Properties.EndInit();
+            textEdit_SalaryVamSherkatSarfaslName.Properties.EndInit();
+            textEdit_SalaryMosaedehSarfaslCode.Properties.EndInit();
+            textEdit_SalaryMosaedehSarfaslName.Properties.EndInit();
+            panelControl1.EndInit();
+            panelControl1.ResumeLayout(false);
+            panelControl1.PerformLayout();
+            textEdit_NationCode.Properties.EndInit();
+            textEdit_LastName.Properties.EndInit();
+            textEdit_FirstName.Properties.EndInit();
+            comboBoxEdit_HagheMasooliyatType.Properties.EndInit();
+            comboBoxEdit_HagheSarparastiType.Properties.EndInit();
+            comboBoxEdit_HagheSakhtikarType.Properties.EndInit();
+            comboBoxEdit_HaghePostType.Properties.EndInit();
+            comboBoxEdit_HagheBadiAboHavaType.Properties.EndInit();
+            comboBoxEdit_HagheSayer1Type.Properties.EndInit();
+            comboBoxEdit_HagheSayer2Type.Properties.EndInit();
+            comboBoxEdit_HagheSayer3Type.Properties.EndInit();
+            ResumeLayout(false);
+        }
+    }
+}

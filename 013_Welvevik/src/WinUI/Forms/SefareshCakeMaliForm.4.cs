@@ -1,0 +1,315 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.MODEL.DATA;
+
+namespace Welvevik.WinUI.Forms
+{
+    public partial class SefareshCakeMaliForm : MySimpleBaseFixedForm
+    {
+        /// <summary>
+        /// Validation order matters: the advance-payment split is checked before the deposit split,
+        /// and the first mismatch shows its message and stops, leaving _Error set so FormClosing
+        /// cancels the close.
+        /// </summary>
+        private void simpleButton_Taeed_Click(object sender, EventArgs e)
+        {
+            // Cleared at the start so a previous failed attempt does not keep blocking the close
+            // once both splits match.
+            _Error = false;
+            //نقد بیانه + کارت بیانه  --> مفدار پیش پرداخت 
+            //نقد امانی + کارت امانی  --> قیمت کل امانی ها
+            if (Convert.ToDecimal(textEdit_NaghdCake.EditValue) + Convert.ToDecimal(textEdit_PosCake.EditValue) != Convert.ToDecimal(textEdit_CakePishpardakht.EditValue))
+            {
+                _Error = true;
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nجمع مبالغ نقد و کارت پیش پرداخت کیک با مبلغ پیش پرداخت برابر نمی باشد ");
+                return;
+            }
+
+            // The deposit split must equal the total price of the lent items exactly; a blank box
+            // converts to zero, so a fully empty split only passes when the total is zero.
+            if (Convert.ToDecimal(textEdit_NaghdAmani.EditValue) + Convert.ToDecimal(textEdit_PosAmani.EditValue) != Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue))
+            {
+                _Error = true;
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nجمع مبالغ نقد و کارت کالای امانی با مبلغ ودیعه کالای امانی برابر نمی باشد ");
+                return;
+            }
+
+            // A new data object is built on every successful confirm, replacing any earlier one.
+            my_SefareshCakeMaliForm = new SefareshCakeMaliFormDATA();
+            my_SefareshCakeMaliForm.BeyanehNaghd = Convert.ToDecimal(textEdit_NaghdCake.EditValue);
+            my_SefareshCakeMaliForm.BeyanehCart = Convert.ToDecimal(textEdit_PosCake.EditValue);
+            // The account id is recorded only when a bank account was chosen; a card amount with
+            // no account still passes validation.
+            if (lookUpEdit_CartBankCake.EditValue != null)
+                my_SefareshCakeMaliForm.BeyanehCartAccountId = Convert.ToInt32(lookUpEdit_CartBankCake.EditValue);
+            my_SefareshCakeMaliForm.AmaniNaghd = Convert.ToDecimal(textEdit_NaghdAmani.EditValue);
+            my_SefareshCakeMaliForm.AmaniCart = Convert.ToDecimal(textEdit_PosAmani.EditValue);
+            if (lookUpEdit_CartBankAmani.EditValue != null)
+                my_SefareshCakeMaliForm.AmaniCartAccountId = Convert.ToInt32(lookUpEdit_CartBankAmani.EditValue);
+        }
+
+        private void textEdit1_Properties_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only digits and backspace (character 8) are accepted, so decimal points and minus
+            // signs cannot be typed and amounts stay non-negative whole numbers.
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void textEdit_PosCake_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void textEdit_NaghdAmani_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void textEdit_PosAmani_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        private void lookUpEdit_CartBankCake_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            var metroComboBox = sender as LookUpEdit;
+            if (metroComboBox != null)
+            {
+                // Columns are rebuilt from the data source on every popup, so the hide and caption
+                // settings below must be reapplied each time.
+                metroComboBox.Properties.PopulateColumns();
+                // With no data source there are no columns, and indexing "AccountId" would fail.
+                if (metroComboBox.Properties.Columns.Count > 0)
+                {
+                    metroComboBox.Properties.Columns["AccountId"].Visible = false;
+                    metroComboBox.Properties.Columns["AccountNumber"].Caption = "شماره حساب";
+                }
+            }
+        }
+
+        private void lookUpEdit_CartBankAmani_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            var metroComboBox = sender as LookUpEdit;
+            if (metroComboBox != null)
+            {
+                metroComboBox.Properties.PopulateColumns();
+                if (metroComboBox.Properties.Columns.Count > 0)
+                {
+                    metroComboBox.Properties.Columns["AccountId"].Visible = false;
+                    metroComboBox.Properties.Columns["AccountNumber"].Caption = "شماره حساب";
+                }
+            }
+        }
+
+        private void SefareshCakeMaliForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing is blocked while the last confirm failed validation.
+            e.Cancel = _Error;
+        }
+
+        private void simpleButton_Enseraf_Click(object sender, EventArgs e)
+        {
+            // Cancel clears the flag so the form can close without a valid split.
+            _Error = false;
+        }
+
+        private void simpleButton_EnteghalToNaghdPish_Click(object sender, EventArgs e)
+        {
+            EnteghalToNaghdPish();
+        }
+
+        private void EnteghalToNaghdPish()
+        {
+            textEdit_NaghdCake.EditValue = textEdit_CakePishpardakht.EditValue;
+            textEdit_PosCake.EditValue = 0;
+        }
+
+        private void simpleButton_MandehToNaghdPish_Click(object sender, EventArgs e)
+        {
+            MandehToNaghdPish();
+        }
+
+        /// <summary>
+        /// Fills cash with what card leaves unpaid; for example 500000 due and 200000 on card gives
+        /// 300000 cash. When card already covers the amount or more, cash is left unchanged rather
+        /// than set to zero or negative.
+        /// </summary>
+        private void MandehToNaghdPish()
+        {
+            decimal Mandeh = Convert.ToDecimal(textEdit_CakePishpardakht.EditValue) - Convert.ToDecimal(textEdit_PosCake.EditValue);
+            if (Mandeh > 0)
+            {
+                textEdit_NaghdCake.EditValue = Mandeh;
+            }
+        }
+
+        private void simpleButton_EnteghalToCartPish_Click(object sender, EventArgs e)
+        {
+            EnteghalToCartPish();
+        }
+
+        private void EnteghalToCartPish()
+        {
+            textEdit_NaghdCake.EditValue = 0;
+            textEdit_PosCake.EditValue = textEdit_CakePishpardakht.EditValue;
+        }
+
+        private void simpleButton_MandehToCartPish_Click(object sender, EventArgs e)
+        {
+            MandehToCartPish();
+        }
+
+        private void MandehToCartPish()
+        {
+            decimal Mandeh = Convert.ToDecimal(textEdit_CakePishpardakht.EditValue) - Convert.ToDecimal(textEdit_NaghdCake.EditValue);
+            if (Mandeh > 0)
+            {
+                textEdit_PosCake.EditValue = Mandeh;
+            }
+        }
+
+        private void simpleButton_EnteghalToNaghdAmani_Click(object sender, EventArgs e)
+        {
+            EnteghalToNaghdAmani();
+        }
+
+        private void EnteghalToNaghdAmani()
+        {
+            textEdit_NaghdAmani.EditValue = textEdit_AmaniTotalPrice.EditValue;
+            textEdit_PosAmani.EditValue = 0;
+        }
+
+        private void simpleButton_MandehToNaghdAmani_Click(object sender, EventArgs e)
+        {
+            MandehToNaghdAmani();
+        }
+
+        private void MandehToNaghdAmani()
+        {
+            decimal Mandeh = Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue) - Convert.ToDecimal(textEdit_PosAmani.EditValue);
+            if (Mandeh > 0)
+            {
+                textEdit_NaghdAmani.EditValue = Mandeh;
+            }
+        }
+
+        private void simpleButton_EnteghalToCartAmani_Click(object sender, EventArgs e)
+        {
+            EnteghalToCartAmani();
+        }
+
+        private void EnteghalToCartAmani()
+        {
+            textEdit_NaghdAmani.EditValue = 0;
+            textEdit_PosAmani.EditValue = textEdit_AmaniTotalPrice.EditValue;
+        }
+
+        private void simpleButton_MandehToCartAmani_Click(object sender, EventArgs e)
+        {
+            MandehToCartAmani();
+        }
+
+        private void MandehToCartAmani()
+        {
+            decimal Mandeh = Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue) - Convert.ToDecimal(textEdit_NaghdAmani.EditValue);
+            if (Mandeh > 0)
+            {
+                textEdit_PosAmani.EditValue = Mandeh;
+            }
+        }
+
+        private void SefareshCakeMaliForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F12)
+            {
+                SendToPosCakeCart(); //کارت کیک
+            }
+            if (e.KeyCode == Keys.F9)
+            {
+                SendToPosAmaniCart(); //کارت امانی
+            }
+
+            // The two groups are separate if-chains, so one key press runs at most one advance
+            // action and at most one deposit action.
+            if (e.Control)
+            {
+                if (e.KeyCode == Keys.N) //نقد پیش پرداخت
+                    EnteghalToNaghdPish();
+                else if (e.KeyCode == Keys.G) //مانده به نقد پیش پرداخت
+                    MandehToNaghdPish();
+                else if (e.KeyCode == Keys.A) //کارت پیش پرداخت
+                    EnteghalToCartPish();
+                else if (e.KeyCode == Keys.U) //مانده به کارت پیش پرداخت
+                    MandehToCartPish();
+
+                if (e.KeyCode == Keys.M) //نقد امانی
+                    EnteghalToNaghdAmani();
+                else if (e.KeyCode == Keys.H) //مانده به نقد امانی
+                    MandehToNaghdAmani();
+                else if (e.KeyCode == Keys.B) //کارت امانی
+                    EnteghalToCartAmani();
+                else if (e.KeyCode == Keys.S) //مانده به کارت امانی
+                    MandehToCartAmani();
+            }
+        }
+
+        private void ParsianTimer_Tick(object sender, EventArgs e)
+        {
+            // The timer polls the response box; nothing is reported until text arrives, and only
+            // once per flag reset.
+            if (txt_resp.Text.Trim() != "" && ParsianFinished == false)
+            {
+                // The flag is set before the message boxes so that later ticks, which keep firing
+                // while a box is open, do not report the same response again.
+                ParsianFinished = true;
+                string Resp = txt_resp.Text.Replace(" ", "");
+                // The terminal response must contain a carriage return; if it does not, IndexOf
+                // returns -1 and Substring throws. Spaces are stripped first, so the positions
+                // below count only non-space characters.
+                int temp = Resp.IndexOf(string.Format("\r"));
+                string roshan = Resp.Substring(0, temp);
+                // The result code is everything after the first three characters of the first
+                // line; only exactly "00" is reported as success, and any longer or shorter
+                // remainder counts as failure.
+                string Sabt = roshan.Substring(3); ;
+                if (Sabt == "00")
+                {
+                    XtraMessageBox.Show(this, "عملیات پوز با موفقیت انجام شد");
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, "تراکنش با شکست مواجهه شد");
+                }
+            }
+        }
+
+        private void SefareshCakeMaliForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The timer is stopped on close so it no longer ticks against the closed form's
+            // controls.
+            ParsianTimer.Enabled = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,123 @@
+namespace Welvevik.WinUI.Forms
+{
+    partial class SpeedInvoiceMobileForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpeedInvoiceMobileForm));
+            this.barButtonItem_SaveMobileNumbersInTextFile = new DevExpress.XtraBars.BarButtonItem();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gridControl1
+            // 
+            this.gridControl1.EmbeddedNavigator.TextStringFormat = "Record {0} of {1}";
+            this.gridControl1.Size = new System.Drawing.Size(981, 534);
+            // 
+            // gridView1
+            // 
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsBehavior.ReadOnly = true;
+            this.gridView1.OptionsFind.Behavior = DevExpress.XtraEditors.FindPanelBehavior.Filter;
+            this.gridView1.OptionsFind.FindNullPrompt = "Enter text to search...";
+            this.gridView1.OptionsLayout.StoreAppearance = true;
+            this.gridView1.OptionsLayout.StoreFormatRules = true;
+            this.gridView1.OptionsMenu.ShowConditionalFormattingItem = true;
+            this.gridView1.OptionsView.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
+            this.gridView1.OptionsView.ShowChildrenInGroupPanel = true;
+            this.gridView1.OptionsView.ShowFooter = true;
+            this.gridView1.OptionsView.ShowGroupPanel = false;
+            // 
+            // barManager1
+            // 
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonItem_SaveMobileNumbersInTextFile});
+            this.barManager1.MaxItemId = 9;
+            // 
+            // bar3
+            // 
+            this.bar3.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SaveMobileNumbersInTextFile, true)});
+            this.bar3.OptionsBar.AllowQuickCustomization = false;
+            this.bar3.OptionsBar.DrawDragBorder = false;
+            this.bar3.OptionsBar.UseWholeRow = true;
+            // 
+            // barCheckItem_AutoFilterRow
+            // 
+            this.barCheckItem_AutoFilterRow.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barCheckItem_AutoFilterRow.ImageOptions.Image")));
+            // 
+            // barCheckItem_FindPanel
+            // 
+            this.barCheckItem_FindPanel.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barCheckItem_FindPanel.ImageOptions.Image")));
+            // 
+            // barCheckItem_GroupPanel
+            // 
+            this.barCheckItem_GroupPanel.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barCheckItem_GroupPanel.ImageOptions.Image")));
+            // 
+            // barCheckItem_ShowViewCaption
+            // 
+            this.barCheckItem_ShowViewCaption.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barCheckItem_ShowViewCaption.ImageOptions.Image")));
+            // 
+            // barButtonItem_RestoreToDefault
+            // 
+            this.barButtonItem_RestoreToDefault.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_RestoreToDefault.ImageOptions.Image")));
+            this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
+            // 
+            // barButtonItem_PreviewGrid
+            // 
+            this.barButtonItem_PreviewGrid.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_PreviewGrid.ImageOptions.Image")));
+            // 
+            // barButtonItem_Font
+            // 
+            this.barButtonItem_Font.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_Font.ImageOptions.Image")));
+            // 
+            // barStaticItem_ProgressText
+            // 
+            this.barStaticItem_ProgressText.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barStaticItem_ProgressText.ImageOptions.Image")));
+            this.barStaticItem_ProgressText.ItemAppearance.Normal.BackColor = System.Drawing.Color.Yellow;
+            this.barStaticItem_ProgressText.ItemAppearance.Normal.ForeColor = System.Drawing.Color.Black;
+            this.barStaticItem_ProgressText.ItemAppearance.Normal.Options.UseBackColor = true;
+            this.barStaticItem_ProgressText.ItemAppearance.Normal.Options.UseForeColor = true;
+            // 
+            // barButtonItem_SaveMobileNumbersInTextFile
+            // 
+            this.barButtonItem_SaveMobileNumbersInTextFile.Caption = "ذخیره شماره موبایلها در فایل متنی";
+            this.barButtonItem_SaveMobileNumbersInTextFile.Id = 8;
+            this.barButtonItem_SaveMobileNumbersInTextFile.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem_SaveMobileNumbersInTextFile.ImageOptions.Image")));
+            this.barButtonItem_SaveMobileNumbersInTextFile.Name = "barButtonItem_SaveMobileNumbersInTextFile";
+            this.barButtonItem_SaveMobileNumbersInTextFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SaveMobileNumbersInTextFile_ItemClick);
+            // 
+            // SpeedInvoiceMobileForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(981, 577);
+            this.Name = "SpeedInvoiceMobileForm";
+            this.Text = "SpeedInvoiceMobileForm";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SpeedInvoiceMobileForm_FormClosed);
+            this.Load += new System.EventHandler(this.SpeedInvoiceMobileForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_SaveMobileNumbersInTextFile;
+    }
+}

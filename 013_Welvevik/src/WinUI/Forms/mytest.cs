@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraScheduler;
+using NewDLL.Ent;
+
+namespace Welvevik.WinUI.Forms
+{
+    public partial class mytest : DevExpress.XtraEditors.XtraForm
+    {
+        public mytest()
+        {
+            // Must run first; the scheduler and storage fields stay null until it does.
+            InitializeComponent();
+        }
+
+        private void mytest_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}
