@@ -1,0 +1,28 @@
+#!/usr/bin/env bash
+# Builds Welvevik.sln and runs every test project under tests/ with xunit's console runner under Mono.
+# Prints one closing line "N passed, N failed"; exits non-zero if the build or any test fails.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build Welvevik.sln -c Release -nologo -v:q
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+export MONO_IOMAP=all
+total=0; failed=0; rc=0
+for dll in tests/*/bin/Release/net48/*.Tests.dll; do
+  [ -e "$dll" ] || continue
+  out=$(mktemp)
+  set +e
+  mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
+  r=${PIPESTATUS[0]}
+  set -e
+  [ "$r" -eq 0 ] || rc=1
+  line=$(grep -E "Total: [0-9]+" "$out" | tail -1 || true)
+  if [ -z "$line" ]; then rc=1; failed=$((failed+1)); continue; fi
+  t=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
+  e=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+  f=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
+  s=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+  total=$((total+t-s)); failed=$((failed+f+e))
+  rm -f "$out"
+done
+echo "$((total-failed)) passed, $failed failed"
+exit $rc
