@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 namespace SolriVel {
- public class SolriVel {
+ public partial class SolriVel {
   /// <summary>
   /// Each request and its acknowledgement share one number, so the _Ack names are aliases. Some
   /// different commands also share a value: 12, 25, 29, 34, 36, 45, 46 and 170 each appear under
@@ -750,9 +750,9 @@ namespace SolriVel {
     remaining = (int)(remaining % HourToSecond);
     time.minute = (int)(remaining / MinuteToSecond);
     remaining = (int)(remaining % MinuteToSecond);
-    // What is left here is a count of 4-second units in the range 0 to 14. It is not multiplied
-    // back by 4.
-    time.second = remaining;
+    // What is left here is a count of 4-second units in the range 0 to 14, turned back into
+    // seconds (the 0 to 3 seconds dropped by ConvertTimeToCode stay lost).
+    time.second = remaining * 4;
     return time;
    }
   }
