@@ -151,6 +151,8 @@ namespace SolriVel
         public bool IsQualariaChangeActive;
         public bool ToBeExtraLog;
         private bool writeLog, writeLogDetail, writeLogToTextFile;
+        /// <summary>Set after SolriVelFunction (which clears it) to also write the log to SolriVelLog.txt.</summary>
+        internal bool WriteLogToTextFile { set { writeLogToTextFile = value; } }
 
         private bool isActiveIPport;
         private bool isActiveSerialPort;
