@@ -18,7 +18,10 @@ namespace NewDLL
         public delegate bool ReceiveSalePacketDelegate(List<object[]> result);
         public delegate void FindScaleDelegate(object resultIp, int hostId);
 
-        /// <summary>Sale records of a scale, in the column order the program reads.</summary>
+        /// <summary>
+        /// Sale records of a scale, in the column order the program reads. Nothing raises it yet: the
+        /// driver's parser of the scale's sale frames is not among its files.
+        /// </summary>
         public event ReceiveSalePacketDelegate ReceiveSalePacketEvent;
         /// <summary>A scale joined over the network: its IP address and its index in solriVels.</summary>
         public event FindScaleDelegate FindScaleEvent;

@@ -104,7 +104,7 @@ namespace SolriVel
         #region fields and properties
 
         /// <summary>Byte 0 of every new-protocol frame; the scale's replies start with the same byte (88 in the ack patterns).</summary>
-        public byte UniqueCodePC = 88;
+        private byte UniqueCodePC = 88;
         public byte Model;
         public uint Version1;
         public bool NewVersion;
@@ -119,7 +119,7 @@ namespace SolriVel
         public byte ErrValue { get; set; }
         public string ErrDetail { get; set; } = "";
         public string ConnectionType { get; set; } = "RS232";
-        public bool NetWork;
+        private bool NetWork;
         private bool isNetWork;
 
         /// <summary>The answer of the last command, filled by the reply parsers.</summary>
@@ -128,14 +128,14 @@ namespace SolriVel
         public string AnswerComment = "";
         public int AnswerSerialNumber;
 
-        public List<object> SalesArray;
-        public List<Sale> Sales;
+        private List<object> SalesArray;
+        private List<Sale> Sales;
         private int SaleNumber;
         private int LogSerialNumbe;
         private int ActivateWithoutSaleNumber;
 
         /// <summary>Milliseconds WaitForResponse waits for a reply.</summary>
-        public int CommandTimeout = 3000;
+        private int CommandTimeout = 3000;
         private const int CommandTimeoutDefault = 3000;
         private int SpecialDelay;
         private byte CurrentCommand;
@@ -146,10 +146,7 @@ namespace SolriVel
         private bool ActivationBusy, OCXBusy, AppendKalaBusy, IPhandlerBusy;
         private bool BeforeStatus, IsProcesssedSale, isReceivedSalePacket, isReceivedSalePacket2;
         private bool IsHeaderItemSale, IsKalaIDMode, terminateCommand;
-        public bool IsDLLWithSale;
-        public bool IsPouyaChangeActive;
-        public bool IsQualariaChangeActive;
-        public bool ToBeExtraLog;
+        private bool IsDLLWithSale, IsPouyaChangeActive, IsQualariaChangeActive, ToBeExtraLog;
         private bool writeLog, writeLogDetail, writeLogToTextFile;
         /// <summary>Set after SolriVelFunction (which clears it) to also write the log to SolriVelLog.txt.</summary>
         internal bool WriteLogToTextFile { set { writeLogToTextFile = value; } }
@@ -191,7 +188,7 @@ namespace SolriVel
         }
 
         /// <summary>The scale's index: the last part of its IP address, or the number of its COM port.</summary>
-        public int HostScaleId
+        private int HostScaleId
         {
             get
             {
