@@ -106,9 +106,7 @@ namespace DevExpress.DashboardCommon.Native {
 					DayOfWeek firstDay = CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
 					if(CultureInfo.CurrentUICulture.Name.StartsWith("fa"))
 						firstDay = DayOfWeek.Saturday;
-					if(firstDay != DayOfWeek.Saturday && firstDay != DayOfWeek.Sunday)
-						return null;
-					if(firstDay != DayOfWeek.Sunday && firstDay != DayOfWeek.Monday)
+					if(firstDay != DayOfWeek.Saturday && firstDay != DayOfWeek.Sunday && firstDay != DayOfWeek.Monday)
 						return null;
 					CalendarWeekRule calendarWeekRule = CultureInfo.CurrentCulture.DateTimeFormat.CalendarWeekRule;
 					// In MySQL mode 2 weeks start on Sunday and run 1–53, and week 1 is the first
