@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTreeMap;
-using DevExpress.XtraTreeMap.Drawing.Animation;
 using DevExpress.XtraTreeMap.Native;
 using DevExpress.XtraTreeMap.ToolboxIcons;
 using DevExpress.TreeMap;

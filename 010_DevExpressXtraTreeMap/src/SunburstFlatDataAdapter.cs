@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeMap.Native;
 using DevExpress.TreeMap;
 using DevExpress.TreeMap.Native;
-using DevExpress.XtraTreeMap.Drawing;
 
 namespace DevExpress.XtraTreeMap {
 	/// <summary>

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Serializing;
-using DevExpress.XtraTreeMap.Drawing.Animation;
 using DevExpress.XtraTreeMap.Native;
 
 namespace DevExpress.XtraTreeMap {

@@ -46,3 +46,39 @@ namespace DevExpress.XtraPdfViewer
         public PdfOutlineViewerSettings OutlineViewerSettings { get; set; } = new PdfOutlineViewerSettings();
     }
 }
+
+namespace DevExpress.Utils
+{
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public class DXToolboxItemAttribute : ToolboxItemAttribute
+    {
+        public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { }
+    }
+
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public class ToolboxTabNameAttribute : System.Attribute
+    {
+        public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
+        public string TabName { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The settings of an in-place editor, shared by the cells that use it.</summary>
+    public class RepositoryItem : Component
+    {
+        public bool ReadOnly { get; set; }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Wraps the Graphics a painter draws on.</summary>
+    public class GraphicsCache : System.IDisposable
+    {
+        public GraphicsCache(System.Drawing.Graphics graphics) { Graphics = graphics; }
+        public System.Drawing.Graphics Graphics { get; private set; }
+        public void Dispose() { Graphics = null; }
+    }
+}
