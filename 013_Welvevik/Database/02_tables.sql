@@ -1585,6 +1585,16 @@ CREATE TABLE [dbo].[Essence_Groups] (
     CONSTRAINT [PK_Essence_Groups] PRIMARY KEY ([Eccense_GroupId])
 )
 GO
+CREATE TABLE [dbo].[EventViewer] (
+    [EventId] int IDENTITY(1, 1) NOT NULL,
+    [Comment] nvarchar(max) NULL,
+    [SabtDate] datetime NULL,
+    [SabtTime] nvarchar(400) NULL,
+    [UserId] int NULL,
+    [myTimeStamp] rowversion,
+    CONSTRAINT [PK_EventViewer] PRIMARY KEY ([EventId])
+)
+GO
 CREATE TABLE [dbo].[ExpenseCenter] (
     [ExpenseCenterId] int IDENTITY(1, 1) NOT NULL,
     [ExpenseCenterName] nvarchar(100) NULL,
@@ -4663,8 +4673,8 @@ CREATE TABLE [dbo].[Sarfasl] (
     [ExpenseCenterId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Sarfasl] PRIMARY KEY ([SarfaslId]),
-    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code]),
-    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode])
+    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode]),
+    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code])
 )
 GO
 CREATE TABLE [dbo].[SavedGridViewLayout] (
