@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperRepository;
 using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.MODEL.DATA

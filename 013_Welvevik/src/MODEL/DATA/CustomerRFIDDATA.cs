@@ -1,5 +1,4 @@
 using System;
-using DevExpress.Utils;
 
 namespace Welvevik.MODEL.DATA
 {

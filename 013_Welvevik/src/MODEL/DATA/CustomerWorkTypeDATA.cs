@@ -1,4 +1,3 @@
-using DevExpress.Utils;
 
 namespace Welvevik.MODEL.DATA
 {

@@ -1,4 +1,3 @@
-using Welvevik.MODEL.DataModels;
 using System;
 
 namespace Welvevik.MODEL.DTO

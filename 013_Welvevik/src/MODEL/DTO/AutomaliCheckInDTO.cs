@@ -1,4 +1,3 @@
-using Welvevik.MODEL.Infrastructure;
 using System;
 
 namespace Welvevik.MODEL.DTO

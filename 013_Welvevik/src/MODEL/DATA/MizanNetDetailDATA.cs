@@ -1,0 +1,6 @@
+namespace Welvevik.MODEL.DATA
+{
+    public class MizanNetDetailDATA
+    {
+    }
+}
