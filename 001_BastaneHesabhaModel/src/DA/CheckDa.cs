@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 
 namespace BastaneHesabha.Model.DA
 {

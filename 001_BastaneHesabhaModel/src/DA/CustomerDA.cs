@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 
 namespace BastaneHesabha.Model.DA
 {

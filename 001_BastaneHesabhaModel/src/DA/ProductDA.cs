@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 
 namespace BastaneHesabha.Model.DA
 {

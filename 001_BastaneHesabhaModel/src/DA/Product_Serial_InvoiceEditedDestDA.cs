@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using BastaneHesabha.Model.DTO;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 
 
 namespace BastaneHesabha.Model.DA

@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 using BastaneHesabha.WinUI.Forms;
 using DevExpress.XtraEditors;
 

@@ -3,6 +3,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 using BastaneHesabha.WinUI.Forms;
 
 #endregion

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using BastaneHesabha.Model.DATA;
+using Welvevik.MODEL.DATA;
 using BastaneHesabha.WinUI.Forms;
 using DevExpress.XtraEditors;
 
