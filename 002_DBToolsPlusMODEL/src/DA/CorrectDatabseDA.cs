@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DBToolsPlus.MODEL.DTO;
+using BastaneHesabha.Model.DTO;
 
 namespace DBToolsPlus.MODEL.DA
 {

@@ -6,6 +6,7 @@ namespace DBToolsPlus.MODEL.DA
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using System.Net;
+    using Welvevik.MODEL.DA;
 
     /// <summary>
     /// Maintenance routines over the Invoice table. Each method opens its own connections and

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using DBToolsPlus.MODEL.DATA;
 
 using DevExpress.XtraEditors;
+using Welvevik.MODEL.DA;
 
 
 namespace DBToolsPlus.MODEL.DA

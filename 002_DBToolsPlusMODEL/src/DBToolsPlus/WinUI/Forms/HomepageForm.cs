@@ -1,5 +1,4 @@
 using DBToolsPlus.MODEL.DA;
-using DBToolsPlus.MODEL.Entities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using System;
