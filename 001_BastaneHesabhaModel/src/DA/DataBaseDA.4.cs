@@ -199,7 +199,7 @@ namespace BastaneHesabha.Model.DA
         /// </summary>
         bool EnteghalAll(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal CurMojodi, string EndDate, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
         {
-            CommonDA commonDA = new CommonDA();
+            Welvevik.MODEL.DA.CommonDA commonDA = new Welvevik.MODEL.DA.CommonDA();
             string OldDBName = OldYearDBName(DBName, Onvan);
             DateTime EkhDate = commonDA.ShamsiToMiladi(EkhtetamiyehDate);
             DateTime EftDate = commonDA.ShamsiToMiladi(EftetahiyehDate);
@@ -244,9 +244,10 @@ namespace BastaneHesabha.Model.DA
                     // The archive: only the closing year stays, then the closing voucher.
                     if (EndDate != null)
                     {
+                        ReopenChecksInArchive(OldDBName, EndDate, cmd);
                         DropIndexIfExist(OldDBName, cmd);
                         Purge(OldDBName, " AND (" + OldDBName + ".dbo.Sanad.SanadDate > '" + EndMiladi + "')", " AND (" + OldDBName + ".dbo.Invoice.InvoiceDate > '" + EndMiladi + "')", cmd);
-                        ReopenChecksInArchive(OldDBName, EndDate, cmd);
+                        DeleteClosedChecks(OldDBName, cmd);
                         ReCreateIndex(OldDBName, cmd);
                     }
                     PostEkhtetamiyeh(OldDBName, Balances, EkhDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, cmd);
@@ -394,7 +395,7 @@ namespace BastaneHesabha.Model.DA
                 checkDA.UpdateSetNullBeHesabKhabandanSanadIdCheckAfterEndDateBastaneHesab(OldDBName, Convert.ToInt32(r["CheckId"]), theCommand);
         }
 
-        /// <summary>Removes the cheques no voucher of the database refers to any more.</summary>
+        /// <summary>Removes the cheques that neither a voucher left in the database nor an opening voucher refers to.</summary>
         void DeleteClosedChecks(string DBName, SqlCommand theCommand)
         {
             List<int> Kept = new CheckDA().GetCheckList(DBName, "", theCommand);
@@ -493,10 +494,8 @@ namespace BastaneHesabha.Model.DA
             DeleteIds(DBName, "DriverPreInvoice", "DriverPreInvoiceId", ids, theCommand);
             ids = new GhabzDA().GetGhabzList(DBName, "", theCommand);
             DeleteIds(DBName, "GhabzItem", "GhabzId", ids, theCommand);
-            DeleteIds(DBName, "SpeedInvoice_Ghabz", "GhabzId", ids, theCommand);
             DeleteIds(DBName, "Ghabz", "GhabzId", ids, theCommand);
             ids = new ProductOrderDA().GetProductOrderList(DBName, "", theCommand);
-            DeleteIds(DBName, "ProductOredrItemInvoice", "ProductOrderId", ids, theCommand);
             DeleteIds(DBName, "ProductOrderItem", "ProductOrderId", ids, theCommand);
             DeleteIds(DBName, "ProductOrder", "ProductOrderId", ids, theCommand);
             ids64 = new OldSpeedInvoiceDA().GetOldSpeedInvoiceList(DBName, "", theCommand).ConvertAll(x => (int)x);

@@ -8,7 +8,7 @@ namespace BastaneHesabha.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraEditors.XtraForm
     {
-        BastaneHesabha.Model.DA.CommonDA m_CommonDA;
+        Welvevik.MODEL.DA.CommonDA m_CommonDA;
         BastaneHesabha.Model.DA.SarfaslDA m_SarfaslDA;
         BastaneHesabha.Model.DA.SanadDA m_SanadDA;
         BastaneHesabha.Model.DA.DataBaseDA m_DataBaseDA;
@@ -45,7 +45,7 @@ namespace BastaneHesabha.WinUI.Forms
             // The connection string is static and shared by every instance, so the most recently
             // constructed form sets it.
             _ConSTR = m_DataBaseDA.ConStr;
-            m_CommonDA = new BastaneHesabha.Model.DA.CommonDA();
+            m_CommonDA = new Welvevik.MODEL.DA.CommonDA();
             m_SanadDA = new BastaneHesabha.Model.DA.SanadDA();
             m_SarfaslDA = new BastaneHesabha.Model.DA.SarfaslDA();
 
@@ -91,7 +91,7 @@ namespace BastaneHesabha.WinUI.Forms
             m_DataBaseDA = new BastaneHesabha.Model.DA.DataBaseDA(_NetWork);
             _NetWork = false;
             _ConSTR = m_DataBaseDA.ConStr;
-            m_CommonDA = new BastaneHesabha.Model.DA.CommonDA();
+            m_CommonDA = new Welvevik.MODEL.DA.CommonDA();
             m_SarfaslDA = new BastaneHesabha.Model.DA.SarfaslDA();
             m_SanadDA = new BastaneHesabha.Model.DA.SanadDA();
 
