@@ -6,12 +6,14 @@ cd "$(dirname "$0")"
 dotnet build Welvevik.sln -c Release -nologo -v:q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all
+# screens need a display: without one, the tests run under Xvfb
+x=""; [ -n "${DISPLAY:-}" ] || x="xvfb-run -a"
 total=0; failed=0; rc=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   [ -e "$dll" ] || continue
   out=$(mktemp)
   set +e
-  mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
+  $x mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
   r=${PIPESTATUS[0]}
   set -e
   [ "$r" -eq 0 ] || rc=1
