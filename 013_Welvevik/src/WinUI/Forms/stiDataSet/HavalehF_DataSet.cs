@@ -1,0 +1,26 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>The report data the screens fill and register: اطلاعات اقلام حواله, اطلاعات سریال کالا, اطلاعات حواله; columns are added by the fill unless listed.</summary>
+    public class HavalehF_DataSet : DataSet
+    {
+        public HavalehF_DataSet()
+        {
+            DataSetName = "HavalehF_DataSet";
+            DataTable table1 = Tables.Add("اطلاعات اقلام حواله");
+            table1.Columns.Add("Few", typeof(object));
+            table1.Columns.Add("HavalehItemId", typeof(object));
+            table1.Columns.Add("Tarazoee", typeof(object));
+            table1.Columns.Add("Vazn", typeof(object));
+            table1.Columns.Add("WeightUnit", typeof(object));
+            DataTable table2 = Tables.Add("اطلاعات سریال کالا");
+            table2.Columns.Add("Description", typeof(object));
+            table2.Columns.Add("HavalehItemId", typeof(object));
+            table2.Columns.Add("ProductSerial", typeof(object));
+            table2.Columns.Add("Product_SerialId", typeof(object));
+            table2.Columns.Add("ShenasehRahgiri", typeof(object));
+            Tables.Add("اطلاعات حواله");
+        }
+    }
+}

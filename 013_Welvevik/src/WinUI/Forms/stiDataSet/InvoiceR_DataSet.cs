@@ -1,0 +1,42 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>The report data the screens fill and register: اطلاعات فاکتور, اطلاعات طرف حساب, اطلاعات اقلام فاکتور, اطلاعات چک, اطلاعات واسطه, جدول اضافات فاکتور, جدول کسورات فاکتور, اطلاعات اقلام حواله, اطلاعات حواله; columns are added by the fill unless listed.</summary>
+    public class InvoiceR_DataSet : DataSet
+    {
+        public InvoiceR_DataSet()
+        {
+            DataSetName = "InvoiceR_DataSet";
+            DataTable table1 = Tables.Add("اطلاعات فاکتور");
+            table1.Columns.Add("CustomerId", typeof(object));
+            table1.Columns.Add("SumKala", typeof(object));
+            table1.Columns.Add("SumKhadamaat", typeof(object));
+            DataTable table2 = Tables.Add("اطلاعات طرف حساب");
+            table2.Columns.Add("Mandeh", typeof(object));
+            DataTable table3 = Tables.Add("اطلاعات اقلام فاکتور");
+            table3.Columns.Add("Avarez", typeof(object));
+            table3.Columns.Add("BaseUOMName", typeof(object));
+            table3.Columns.Add("DiscountValue", typeof(object));
+            table3.Columns.Add("Few", typeof(object));
+            table3.Columns.Add("FewInUOM", typeof(object));
+            table3.Columns.Add("JozPrice", typeof(object));
+            table3.Columns.Add("Maliat", typeof(object));
+            table3.Columns.Add("MasrafkonandehPrice", typeof(object));
+            table3.Columns.Add("Price", typeof(object));
+            table3.Columns.Add("SoodSatriByMasrafkonandehPrice", typeof(object));
+            table3.Columns.Add("UnitMoadel", typeof(object));
+            table3.Columns.Add("UnitPriceAfterDiscount", typeof(object));
+            Tables.Add("اطلاعات چک");
+            Tables.Add("اطلاعات واسطه");
+            Tables.Add("جدول اضافات فاکتور");
+            Tables.Add("جدول کسورات فاکتور");
+            DataTable table4 = Tables.Add("اطلاعات اقلام حواله");
+            table4.Columns.Add("Few", typeof(object));
+            table4.Columns.Add("Tarazoee", typeof(object));
+            table4.Columns.Add("Vazn", typeof(object));
+            table4.Columns.Add("WeightUnit", typeof(object));
+            Tables.Add("اطلاعات حواله");
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>The report data the screens fill and register: اطلاعات فاکتور, اطلاعات طرف حساب, اطلاعات اقلام فاکتور, اضافات و کسورات فاکتور; columns are added by the fill unless listed.</summary>
+    public class Kitchen_DataSet : DataSet
+    {
+        public Kitchen_DataSet()
+        {
+            DataSetName = "Kitchen_DataSet";
+            DataTable table1 = Tables.Add("اطلاعات فاکتور");
+            table1.Columns.Add("Address", typeof(object));
+            table1.Columns.Add("Afzoodeh", typeof(object));
+            table1.Columns.Add("AliasName", typeof(object));
+            table1.Columns.Add("CityName", typeof(object));
+            table1.Columns.Add("CodePosti", typeof(object));
+            table1.Columns.Add("CustomerCode", typeof(object));
+            table1.Columns.Add("CustomerId", typeof(object));
+            table1.Columns.Add("CustomerName", typeof(object));
+            table1.Columns.Add("Description", typeof(object));
+            table1.Columns.Add("DeskNumber", typeof(object));
+            table1.Columns.Add("Discount", typeof(object));
+            table1.Columns.Add("EconomicCode", typeof(object));
+            table1.Columns.Add("Email", typeof(object));
+            table1.Columns.Add("FaxNo", typeof(object));
+            table1.Columns.Add("Few", typeof(object));
+            table1.Columns.Add("FewGuest", typeof(object));
+            table1.Columns.Add("ItemDescription", typeof(object));
+            table1.Columns.Add("Kalam", typeof(object));
+            table1.Columns.Add("KitchenId", typeof(object));
+            table1.Columns.Add("LocationName", typeof(object));
+            table1.Columns.Add("Mandeh", typeof(object));
+            table1.Columns.Add("NationCode", typeof(object));
+            table1.Columns.Add("OfficeMobile", typeof(object));
+            table1.Columns.Add("OfficeTel", typeof(object));
+            table1.Columns.Add("Outer_Order", typeof(object));
+            table1.Columns.Add("PeikName", typeof(object));
+            table1.Columns.Add("PlaceId", typeof(object));
+            table1.Columns.Add("ProductCode", typeof(object));
+            table1.Columns.Add("ProductId", typeof(object));
+            table1.Columns.Add("ProductName", typeof(object));
+            table1.Columns.Add("Service", typeof(object));
+            table1.Columns.Add("SpeedInvoiceId", typeof(object));
+            table1.Columns.Add("StartDate", typeof(object));
+            table1.Columns.Add("StartTime", typeof(object));
+            table1.Columns.Add("StateName", typeof(object));
+            table1.Columns.Add("TotalBarcode", typeof(object));
+            table1.Columns.Add("UOMName", typeof(object));
+            table1.Columns.Add("UserName", typeof(object));
+            table1.Columns.Add("WebSite", typeof(object));
+            DataTable table2 = Tables.Add("اطلاعات طرف حساب");
+            table2.Columns.Add("Address", typeof(object));
+            table2.Columns.Add("AliasName", typeof(object));
+            table2.Columns.Add("CityName", typeof(object));
+            table2.Columns.Add("CodePosti", typeof(object));
+            table2.Columns.Add("CustomerCode", typeof(object));
+            table2.Columns.Add("CustomerId", typeof(object));
+            table2.Columns.Add("CustomerName", typeof(object));
+            table2.Columns.Add("Description", typeof(object));
+            table2.Columns.Add("DeskNumber", typeof(object));
+            table2.Columns.Add("EconomicCode", typeof(object));
+            table2.Columns.Add("Email", typeof(object));
+            table2.Columns.Add("FaxNo", typeof(object));
+            table2.Columns.Add("Few", typeof(object));
+            table2.Columns.Add("FewGuest", typeof(object));
+            table2.Columns.Add("ItemDescription", typeof(object));
+            table2.Columns.Add("KitchenId", typeof(object));
+            table2.Columns.Add("LocationName", typeof(object));
+            table2.Columns.Add("Mandeh", typeof(object));
+            table2.Columns.Add("NationCode", typeof(object));
+            table2.Columns.Add("OfficeMobile", typeof(object));
+            table2.Columns.Add("OfficeTel", typeof(object));
+            table2.Columns.Add("Outer_Order", typeof(object));
+            table2.Columns.Add("PeikName", typeof(object));
+            table2.Columns.Add("PlaceId", typeof(object));
+            table2.Columns.Add("ProductCode", typeof(object));
+            table2.Columns.Add("ProductName", typeof(object));
+            table2.Columns.Add("SpeedInvoiceId", typeof(object));
+            table2.Columns.Add("StartDate", typeof(object));
+            table2.Columns.Add("StartTime", typeof(object));
+            table2.Columns.Add("StateName", typeof(object));
+            table2.Columns.Add("UOMName", typeof(object));
+            table2.Columns.Add("UserName", typeof(object));
+            table2.Columns.Add("WebSite", typeof(object));
+            DataTable table3 = Tables.Add("اطلاعات اقلام فاکتور");
+            table3.Columns.Add("Avarez", typeof(object));
+            table3.Columns.Add("BaseUOMName", typeof(object));
+            table3.Columns.Add("DiscountValue", typeof(object));
+            table3.Columns.Add("EndTime", typeof(object));
+            table3.Columns.Add("Few", typeof(object));
+            table3.Columns.Add("FewInUOM", typeof(object));
+            table3.Columns.Add("FirstTime", typeof(object));
+            table3.Columns.Add("JozPrice", typeof(object));
+            table3.Columns.Add("Maliat", typeof(object));
+            table3.Columns.Add("Price", typeof(object));
+            table3.Columns.Add("TimeWork", typeof(object));
+            table3.Columns.Add("UnitMoadel", typeof(object));
+            table3.Columns.Add("UnitPriceAfterDiscount", typeof(object));
+            DataTable table4 = Tables.Add("اضافات و کسورات فاکتور");
+            table4.Columns.Add("Afzoodeh", typeof(object));
+            table4.Columns.Add("CustomerId", typeof(object));
+            table4.Columns.Add("Description", typeof(object));
+            table4.Columns.Add("DeskNumber", typeof(object));
+            table4.Columns.Add("Discount", typeof(object));
+            table4.Columns.Add("Few", typeof(object));
+            table4.Columns.Add("FewGuest", typeof(object));
+            table4.Columns.Add("ItemDescription", typeof(object));
+            table4.Columns.Add("KitchenId", typeof(object));
+            table4.Columns.Add("LocationName", typeof(object));
+            table4.Columns.Add("Outer_Order", typeof(object));
+            table4.Columns.Add("PeikName", typeof(object));
+            table4.Columns.Add("PlaceId", typeof(object));
+            table4.Columns.Add("ProductCode", typeof(object));
+            table4.Columns.Add("ProductId", typeof(object));
+            table4.Columns.Add("ProductName", typeof(object));
+            table4.Columns.Add("Service", typeof(object));
+            table4.Columns.Add("SpeedInvoiceId", typeof(object));
+            table4.Columns.Add("StartDate", typeof(object));
+            table4.Columns.Add("StartTime", typeof(object));
+            table4.Columns.Add("UOMName", typeof(object));
+            table4.Columns.Add("UserName", typeof(object));
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>The report data the screens fill and register: اطلاعات فاکتور, Product_Anbar, Invoice, AmarProduct, stiUserReportDT, جدول دارایی ها, جدول بدهی ها, Anbar, ProductMainGroup; columns are added by the fill unless listed.</summary>
+    public class ProductKardexTedadi_DataSet : DataSet
+    {
+        public ProductKardexTedadi_DataSet()
+        {
+            DataSetName = "ProductKardexTedadi_DataSet";
+            DataTable table1 = Tables.Add("اطلاعات فاکتور");
+            table1.Columns.Add("AnbarId", typeof(object));
+            table1.Columns.Add("AnbarName", typeof(object));
+            table1.Columns.Add("CustomerName", typeof(object));
+            table1.Columns.Add("Description", typeof(object));
+            table1.Columns.Add("InvoiceDate", typeof(object));
+            table1.Columns.Add("InvoiceDescription", typeof(object));
+            table1.Columns.Add("InvoiceId", typeof(object));
+            table1.Columns.Add("Mandeh", typeof(object));
+            table1.Columns.Add("NoeSanad", typeof(object));
+            table1.Columns.Add("PhiKolSadereh", typeof(object));
+            table1.Columns.Add("PhiKolVaredeh", typeof(object));
+            table1.Columns.Add("ProductCode", typeof(object));
+            table1.Columns.Add("ProductId", typeof(object));
+            table1.Columns.Add("ProductName", typeof(object));
+            table1.Columns.Add("Sadereh", typeof(object));
+            table1.Columns.Add("SanadId", typeof(object));
+            table1.Columns.Add("TimeUser", typeof(object));
+            table1.Columns.Add("UOMName", typeof(object));
+            table1.Columns.Add("UserName", typeof(object));
+            table1.Columns.Add("Varedeh", typeof(object));
+            DataTable table2 = Tables.Add("Product_Anbar");
+            table2.Columns.Add("ProductCode", typeof(object));
+            table2.Columns.Add("ProductId", typeof(object));
+            DataTable table3 = Tables.Add("Invoice");
+            table3.Columns.Add("DiscountValue", typeof(object));
+            table3.Columns.Add("Few", typeof(object));
+            table3.Columns.Add("InvoiceType", typeof(object));
+            table3.Columns.Add("ProductId", typeof(object));
+            table3.Columns.Add("UOMId", typeof(object));
+            table3.Columns.Add("price", typeof(object));
+            Tables.Add("AmarProduct");
+            DataTable table4 = Tables.Add("stiUserReportDT");
+            table4.Columns.Add("GroupsId", typeof(object));
+            table4.Columns.Add("GroupsName", typeof(object));
+            table4.Columns.Add("ReportKey", typeof(object));
+            table4.Columns.Add("ReportName", typeof(object));
+            table4.Columns.Add("SarfaslCode", typeof(object));
+            table4.Columns.Add("SarfaslName", typeof(object));
+            table4.Columns.Add("TagName", typeof(object));
+            table4.Columns.Add("sum_mandeh", typeof(object));
+            DataTable table5 = Tables.Add("جدول دارایی ها");
+            table5.Columns.Add("GroupsId", typeof(object));
+            table5.Columns.Add("GroupsName", typeof(object));
+            table5.Columns.Add("ReportKey", typeof(object));
+            table5.Columns.Add("ReportName", typeof(object));
+            table5.Columns.Add("SarfaslCode", typeof(object));
+            table5.Columns.Add("SarfaslName", typeof(object));
+            table5.Columns.Add("TagName", typeof(object));
+            table5.Columns.Add("sum_mandeh", typeof(object));
+            DataTable table6 = Tables.Add("جدول بدهی ها");
+            table6.Columns.Add("GroupsId", typeof(object));
+            table6.Columns.Add("GroupsName", typeof(object));
+            table6.Columns.Add("ReportKey", typeof(object));
+            table6.Columns.Add("ReportName", typeof(object));
+            table6.Columns.Add("SarfaslCode", typeof(object));
+            table6.Columns.Add("SarfaslName", typeof(object));
+            table6.Columns.Add("TagName", typeof(object));
+            table6.Columns.Add("sum_mandeh", typeof(object));
+            DataTable table7 = Tables.Add("Anbar");
+            table7.Columns.Add("AnbarId", typeof(object));
+            DataTable table8 = Tables.Add("ProductMainGroup");
+            table8.Columns.Add("ProductMainGroupId", typeof(object));
+        }
+    }
+}
