@@ -53,12 +53,12 @@ namespace Microsoft.Office.Interop.Excel
     public partial interface Sheets : global::System.Collections.IEnumerable
     {
         /// <summary>
-        /// The sheet indexer takes a 1-based number or a sheet name and returns an untyped dispatch
-        /// object that must be cast.
+        /// The sheet indexer takes a 1-based number or a sheet name and returns the sheet as a
+        /// dynamic dispatch object (as embedded interop types give it), so it converts on assignment.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(0)]
         [global::System.Runtime.CompilerServices.IndexerNameAttribute("_Default")]
-        object this[[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
+        dynamic this[[global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             [global::System.Runtime.InteropServices.DispIdAttribute(0)]
