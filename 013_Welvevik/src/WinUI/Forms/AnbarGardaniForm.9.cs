@@ -10,7 +10,6 @@ using Welvevik.Entities;
 using Welvevik.Entities.Entities;
 using Welvevik.Services;
 using Welvevik.WinUI;
-using PersianDate.Standard;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -7,7 +7,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Classes;
-using Stimulsoft.Base.Design;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Engine;

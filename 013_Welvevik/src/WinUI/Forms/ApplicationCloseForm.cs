@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PecPcPosLib;
 using Welvevik.MODEL.BD;
 using RestSharp;
 using Welvevik.MODEL.DA;
@@ -9,7 +8,6 @@ using System.Threading;
 using System.Data.SqlClient;
 using System.Management;
 using DevExpress.XtraEditors;
-using PSS.SharedService.Printer;
 using Welvevik.WinUI;
 namespace Welvevik.WinUI.Forms
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.IO.Ports;
-using PcPos;
 using System.Collections;
 using DevExpress.XtraRichEdit.Commands.Internal;
 using DevExpress.XtraExport.Helpers;

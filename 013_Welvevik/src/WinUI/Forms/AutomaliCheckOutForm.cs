@@ -10,7 +10,6 @@ using Welvevik.WinUI.List;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Events;
 using System.Drawing;
-using pec.pcpos;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -9,7 +9,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.SyvoRia.Commands;
 using Welvevik.WinUI.ReportClasses;
-using MD;
 using Welvevik.MODEL.BLL;
 using Welvevik.WinUI.Coding;
 using Welvevik.MODEL.Entities.Common;

@@ -20,7 +20,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Grid;
 
 using Stimulsoft.Report;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Components;
 

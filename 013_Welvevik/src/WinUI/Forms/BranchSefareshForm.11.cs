@@ -21,7 +21,6 @@ using Welvevik.PLogger.Models;
 using Welvevik.WinUI.Logic;
 using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraTreeList.Columns;
-using SSP_Classes_XtraReports;
 using Welvevik.MODEL.DapperDATA;
 using DevExpress.XtraWaitForm;
 using Welvevik.MODEL.DapperDTO;

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
 using System;
 using System.Collections.Generic;

@@ -15,7 +15,6 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.UserControls.Layout;
-using LocalReport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Printing;
 using System.Security.Cryptography;

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.COMMOM.Functions;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraBars;
-using PcPos.Functions;
 using static Welvevik.WinUI.SplashForm;
 using DATA = Welvevik.MODEL.DATA;
 using DTO = Welvevik.MODEL.DapperDTO;

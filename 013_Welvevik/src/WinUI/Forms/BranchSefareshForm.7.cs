@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Stimulsoft.Controls;
-using Stimulsoft.Controls.Win.DotNetBar;
 using DevExpress;using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;

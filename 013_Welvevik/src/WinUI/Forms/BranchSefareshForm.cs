@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Microsoft.Win32;
-using Stimulsoft.Controls;
-using Stimulsoft.Base;
 using SolriVel;
 using DevExpress.XtraEditors;
 

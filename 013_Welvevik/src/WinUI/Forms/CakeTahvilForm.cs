@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Mask;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.List;
-using PersianDate;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

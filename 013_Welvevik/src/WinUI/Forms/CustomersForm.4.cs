@@ -32,7 +32,6 @@ using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Commands;
 using Welvevik.WinUI.Reports;
-using MahakPardakht;
 using Microsoft.Win32;
 using SadrPosScale;
 

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using PersianDate;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.Data;

@@ -9,7 +9,6 @@ using DevExpress.XtraLayout;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DTO;
-using MyChartMEtro;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 namespace Welvevik.WinUI.Forms

@@ -18,7 +18,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.UserControls.Patients;
-using PersianDate.Standard;
 using Welvevik.WinUI.Forms.SarfaslAccount;
 using DevExpress.XtraEditors.Repository;
 

@@ -3,13 +3,11 @@ using System.Data;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Class;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DA;
-using MahakPrintPreview;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -11,9 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
-using MyManual;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using MahakFontEditor;
 using DevExpress.XtraEditors.Repository;
 using System.Linq;
 using Key = Welvevik.MODEL.Methodes.Key;
@@ -21,7 +19,6 @@ using DevExpress.Data;
 using System.IO;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout;
-using Commands;
 using PosInterface;
 using System.Net.Http;
 

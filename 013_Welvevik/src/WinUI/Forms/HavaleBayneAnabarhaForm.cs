@@ -27,7 +27,6 @@ using SolriVel;
 using Welvevik.WinUI.ReportForms;
 using Welvevik.WinUI.Utilities;
 using NewDLL;
-using PersianDate.Standard;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -19,7 +19,6 @@ using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using NewDLL;
-using Stimulsoft.Base;
 namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraBars.Ribbon.RibbonForm

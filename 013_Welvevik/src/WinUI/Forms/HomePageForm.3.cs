@@ -17,16 +17,12 @@ using Welvevik.MaliYadakchi.EntityLayer;
 using Welvevik.Report;
 using Welvevik.WinUI.Report;
 
-using Kiccc.Ing.PCPOS.ScaleUtility.ConfigurationTool.Forms;
 
-using KingPos;
 
 using Newtonsoft.Json;
 
 using RestSharp;
 
-using Stimulsoft.Base;
-using Stimulsoft.Base.Localization;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Engine;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BaseInfoDLL.LookupBLL;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using PersianDate;
 using System;
 using System.IO;
 using System.Data;
@@ -24,16 +23,13 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using System.Threading.Tasks;
 using Welvevik.WinUI.List;
-using Log;
 using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
-using Parentheses;
 using Welvevik.Classes;
 using Newtonsoft.Json;
 using DevExpress.XtraDialogs;
 using Welvevik.MODEL.DapperDTO.Transfer;
 using WinUI.Forms;
-using Fonts;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -7,7 +7,6 @@ using Welvevik.MODEL.DATABase;
 using Welvevik.MODEL.DO;
 using Welvevik.Stimul;
 using Welvevik.WinUI.Forms.PreviewReportResult;
-using MahakTools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using Welvevik.WinUI.Statics;
 using Welvevik.WinUI.UIHelper.ComboBoxFiller;
 using Welvevik.WinUI.UIHelper.DataGridViewParts;
 using Welvevik.WinUI.UIHelper.GridLookUpEditFiller;
-using Pec.PcPos.ServiceContracts.ExchangeModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;

@@ -17,15 +17,10 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using MyUI.Helper;
 using NewDLL;
-using NewDLL.General_Functions;
-using NewDLL.LangResource;
 using Newtonsoft.Json;
 using PosInterface;
-using PersianDate.Standard;
 using RestSharp;
-using RestSharp.Serialization.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,7 +31,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using NewDLL.DataBaseConnection;
 
 
 #endregion

@@ -9,9 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.UTIL;
 using DevExpress.Utils;
-using ST = Stimulsoft.Report;
 using DevExpress.XtraGrid.Columns;
-using Stimulsoft.Base;
 using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Net.NetworkInformation;
@@ -26,7 +24,6 @@ using Welvevik.MODEL.DATA.CIDR;
 using System.ServiceProcess;
 using System.Net;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Welvevik.WinUI.Forms

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using PersianDate;
 using System.Data.SqlClient;
 using System.Data;
 using System.Data.Common;

@@ -13,7 +13,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.META.Classes;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA.HOO;
-using BaseModels.Models;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DTO;
 

@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using PersianDate.Standard;
 using Welvevik.MODEL.Shared.Entities;
 using System.Collections.Generic;
 using Welvevik.MODEL.DA;

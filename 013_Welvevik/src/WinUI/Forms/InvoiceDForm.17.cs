@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using KWinUI.DevEX;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Events;
-using SSP1126.PcPos.Entity.enumratore;
 using SSP1126.PcPos.Infrastructure;
 using System;
 using System.Collections.Generic;
@@ -36,11 +35,8 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.MESSAGE;
 using Newtonsoft.Json.Linq;
-using SSP1126.PcPos.Entity;
 using System.Diagnostics;
 using System.IO.Ports;
-using Vpc.Entities;
-using Vpc.Recognition.Card;
 
 #endregion
 

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DataRow = System.Data.DataRow;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;

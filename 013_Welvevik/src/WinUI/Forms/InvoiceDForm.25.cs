@@ -7,7 +7,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.Util;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraLayout;
-using HttpParsian;
 using System.Net;
 using System.Reflection;
 using static Welvevik.UTIL.Util;

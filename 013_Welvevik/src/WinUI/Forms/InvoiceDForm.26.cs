@@ -25,13 +25,9 @@ using Welvevik.WinUI.List.Branch;
 using Welvevik.WinUI.WinFormsUI.Forms.Customer;
 using SolriVel.UI.Forms;
 using NewDLL;
-using PcDll;
 using PcPosClassLibrary;
 using PosInterface;
 using SSP1126;
-using pec;
-using TosanCls;
-using VPC;
 
 namespace Welvevik.WinUI.Forms
 {

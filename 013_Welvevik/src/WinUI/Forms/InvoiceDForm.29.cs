@@ -9,26 +9,18 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using SolriVel;
 using Newtonsoft.Json;
-using PersianDate;
 using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Windows.Forms;
-using XFKicccLibrary.DataObjects;
-using XFKicccLibrary.XFKicccPrinter;
-using EXEcuter;
 using Welvevik.WinUI.Reports;
-using F_xml_Namespace;
-using Member_xml.DataClasses;
 using DevExpress.XtraBars;
 using Welvevik.WinUI.Forms.BARKOD;
 using Welvevik.WinUI.Reports.RepDictionary;
 using Welvevik.WinUI.Forms.Tafsili_Invoice;
 using DevExpress.XtraSplashScreen;
-using vpcDLL.DataObjects;
 using NewDLL;
-using XFCassSrvcClassLibrary;
 using DevExpress.XtraGauges.Core.Model;
 namespace Welvevik.WinUI.Forms
 {

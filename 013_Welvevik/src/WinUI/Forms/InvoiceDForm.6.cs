@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System.IO;
 using Welvevik.MODEL.DATA;
 using System.Net;
-using Commander.CommanderClient;
 using Welvevik.MODEL.DA;
 using System.Timers;
 using Welvevik.MODEL.ExtensionClasses;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using PersianDate;
 using System.Net;
 using Welvevik.WinUI.Classes;
 using DevExpress.XtraDialogs;

@@ -2,7 +2,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using WelvevikPlus.AccountingCLS;
-using Stimulsoft.Report.Dashboard;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -29,10 +29,8 @@ using SSP1126.PcPos;
 using Kiccc.Ing.PcPos;
 using PcPosClassLibrary;
 using PosInterface;
-using pec.pcpos;
 using POS_PC;
 using System.Collections.Concurrent;
-using Kiccc.Ing.PcPos.InputData;
 using POS_PC_v3;
 
 namespace Welvevik.WinUI.Forms

@@ -5,7 +5,6 @@ using Welvevik.MODEL.Log4Net;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Com.DataGate.PcPos.Protocol.MahakProtocol.Command;
 using Welvevik.WinUI.Forms.Repeaters;
 using DevExpress.XtraLayout.Utils;
 using Welvevik.WinUI.Forms.POPUPS;
@@ -17,7 +16,6 @@ using Kiccc.Ing.PcPos;
 using TosanProtocol;
 using Welvevik.WinUI.Forms.POPUPS.WIN_POPUPS;
 using DevExpress.Utils;
-using pec.pcpos;
 
 
 namespace Welvevik.WinUI.Forms

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Export;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms.stiDataSet;

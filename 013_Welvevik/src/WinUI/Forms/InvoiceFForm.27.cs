@@ -37,8 +37,6 @@ using System.IO.Compression;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrintingLinks;
 using SadrPosScale;
-using SadrPosScale.TypeGram;
-using static global::SadrPosScale.Util.SadPosEnum;
 using DevExpress.XtraRichEdit;
 using Welvevik.WinUI.Forms.Common;
 using Welvevik.Extentions;

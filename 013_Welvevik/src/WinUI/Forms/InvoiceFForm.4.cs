@@ -15,17 +15,10 @@ using Welvevik.WinUI.BLL;
 using Welvevik.WinUI.DLL;
 using Welvevik.WinUI.Util;
 using Microsoft.SqlServer.Server;
-using MyWinForms.Util;
-using MyWinForms.Util.PQR_TK;
-using pec.pcpos;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
 using System.Text.Json;
-using Stimulsoft.Report.Chart.Primitive;
 using DevExpress.DataProcessing.InMemoryDataProcessor;
-using Stimulsoft.Controls;
-using SMDataUpdate;
-using PersianDate;
 using static Stimulsoft.Report.StiOptions;
 using DevExpress.XtraTreeList.Handlers;
 

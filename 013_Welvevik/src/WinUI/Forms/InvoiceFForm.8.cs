@@ -1,4 +1,3 @@
-using ConnectionClassLibrary ;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using Dapper;

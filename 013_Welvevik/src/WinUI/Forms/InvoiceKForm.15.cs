@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using ElbeNo.WinUI;
 using System.Media;
 using System.Net.Http;
 

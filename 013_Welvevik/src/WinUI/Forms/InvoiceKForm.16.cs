@@ -13,7 +13,6 @@ using Welvevik.WinUI.List;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Events;
-using Stimulsoft.Report.Print;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

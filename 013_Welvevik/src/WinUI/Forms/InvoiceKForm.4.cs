@@ -6,7 +6,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.Domain;
 using Welvevik.WinUI.GSCD;
-using Stimulsoft.Base;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -15,9 +15,7 @@ using Welvevik.WinUI.List;
 using Newtonsoft.Json;
 using PosInterface;
 using RestSharp;
-using Stimulsoft.Base.Json.Linq;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
 using VPCPOS;
 
 namespace Welvevik.WinUI.Forms

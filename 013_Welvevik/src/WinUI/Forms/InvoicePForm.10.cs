@@ -12,7 +12,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DTO;
 using System.Collections.Generic;
-using WMPLib;
 using System.Collections;
 using System.IO.Ports;
 using System.IO.Compression;

@@ -29,8 +29,6 @@ using Welvevik.MODEL.RPTDATA;
 using Welvevik.MyService;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.List;
-using pcPOS;
-using PersianDate.Standard;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -29,7 +29,6 @@ namespace Welvevik.WinUI.Forms
     using SolriVel;
     using Microsoft.VisualBasic;
     using Newtonsoft.Json;
-    using pec.pcpos;
     using System;
     using System.Data;
     using System.Data.OleDb;
@@ -37,7 +36,6 @@ namespace Welvevik.WinUI.Forms
     using System.Drawing.Drawing2D;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using TOSANPACAKGE;
 
     public partial class InvoiceQForm : MySimpleBasedSizableForm
     {

@@ -29,9 +29,7 @@ using Welvevik.Qeratkhari.Utils;
 using Welvevik.WinUI.Classes;
 using SolriVel;
 using NewDLL;
-using pcpos;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms
 {

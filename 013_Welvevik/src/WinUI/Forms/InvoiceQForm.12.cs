@@ -8,7 +8,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
 using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraGrid.Views.Base;
@@ -26,7 +25,6 @@ using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.Utils;
 using DevExpress.XtraWaitForm;
-using PersianMessageBox;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 

@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DapperDTO;
-using SpeednetPosCsharp2012;
 using Welvevik.Utility;
 using Welvevik.WinUI.Forms.Reports;
 using System;

@@ -19,7 +19,6 @@ using Welvevik.WinUI.Tools;
 using Welvevik.WinUI.UserControls;
 using Newtonsoft.Json;
 using NewDLL;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using System;

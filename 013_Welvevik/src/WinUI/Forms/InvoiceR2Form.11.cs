@@ -27,7 +27,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using NewDLL;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Print;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL.DapperDATA;
 using Stimulsoft.Report.Design;

@@ -3,7 +3,6 @@ using DevExpress.XtraSplashScreen;
 using Welvevik.BLLMethods;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Basis;
-using PcPos;
 using System;
 using System.Timers;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using Welvevik.MODEL.DA.Import_System_tables;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DTO;
-using PersianDate.Standard;
 using System;
 using System.Collections.Generic;
 using System.Data;

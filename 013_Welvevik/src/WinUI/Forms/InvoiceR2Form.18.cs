@@ -14,30 +14,20 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit;
 using Stimulsoft.Report;
-using Stimulsoft.Base;
 using System.Media;
 using System.Net;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Viewer;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Registrator;
-using SolriVelLib;
-using SolriVelLib.Enums;
-using SolriVelLib.Entities;
-using SolriVelLib.Formatters;
 using Welvevik.PosMiddleWare.BL;
 using System.Net.Sockets;
 using System.Net.Http;
-using ASCMessagingService.Data;
 using System.Text.Json;
-using ASCMessagingService.Messages;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms
 {

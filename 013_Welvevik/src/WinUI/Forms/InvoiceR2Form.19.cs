@@ -7,7 +7,6 @@ using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.ReportLib;
-using Stimulsoft.Base;
 using System.Data.SqlClient;
 using Welvevik.UTILITIES;
 

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SolriVel;
 using NewDLL;
 using PcPosClassLibrary;
-using PersianDate;
 using SadrPosScale;
 using System;
 using System.ComponentModel;

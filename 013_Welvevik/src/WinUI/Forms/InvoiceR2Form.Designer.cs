@@ -5,7 +5,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.SyvoRia;
-using MahakCodeFirst.DatabaseModels;
 using System.Collections.Generic;
 using Welvevik.Models.DatabaseModels;
 using Welvevik.ViewModels;
@@ -14,11 +13,9 @@ using Welvevik.Infrastructure;
 using DevExpress.XtraGrid.Views.Grid.Handler;
 using Welvevik.Infrastructure.Repositories;
 using DevExpress.XtraBars.Docking;
-using MahakCodeFirst;
 using Welvevik.WinUI.SupportMethods;
 using System.Media;
 using System.Net;
-using MahakCodeFirst;
 
 namespace Welvevik.WinUI.Forms
 {

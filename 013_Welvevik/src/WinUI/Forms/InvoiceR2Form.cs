@@ -20,7 +20,6 @@ using Welvevik.MODEL.DapperDATA;
 using Stimulsoft.Report;
 using DevExpress.XtraBars;
 using Welvevik.WinUI.Tools.RS232;
-using Stimulsoft.Base;
 using Stimulsoft.Report.Design;
 namespace Welvevik.WinUI.Forms
 {

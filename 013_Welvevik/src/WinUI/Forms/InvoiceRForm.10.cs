@@ -9,7 +9,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.BaseForms;
 using Welvevik.WinUI.Forms.PreviewReport;
-using NewDLL.Class;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -13,7 +13,6 @@ using Welvevik.MODEL.Services;
 using Welvevik.Properties;
 using Welvevik.WebService;
 using Welvevik.WebService.Rest.ApiModels;
-using KickBackAndroid.DAO;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using System;
@@ -25,7 +24,6 @@ using System.Net;
 using System.Net.Http;
 using System.Windows.Forms;
 using VPCPOS;
-using VPCPOS.Forms.SendFactor;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -23,7 +23,6 @@ using System.Net.Http.Headers;
 using System.Net;
 using System.Net.Sockets;
 using Newtonsoft.Json;
-using Core;
 using PosInterface;
 using DevExpress.XtraPrinting.Export.Pdf;
 using DevExpress.SyvoRia.Model;
@@ -31,14 +30,11 @@ using RestSharp;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars.Alerter;
-using IROUTE.DTO.JOB.Product._810;
 using System.Reflection;
 using System.IO.Ports;
 using System.Diagnostics;
 using DevExpress.XtraGauges.Core.Model;
-using PosContract13;
 using DevExpress.Utils.Svg;
-using IROUTE.DAL;
 using Newtonsoft.Json.Linq;
 
 namespace Welvevik.WinUI.Forms

@@ -25,7 +25,6 @@ using Welvevik.WinUI.List;
 using Welvevik.WinUI.List.Branch;
 using Welvevik.WinUI.ShiftCalculate;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components.Table;
 using Stimulsoft.Report.Design;
 using MyDateTools = Welvevik.MODEL.DA.MyDateTools;
 

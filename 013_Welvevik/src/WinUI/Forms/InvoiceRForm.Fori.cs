@@ -16,9 +16,6 @@ using Newtonsoft.Json.Linq;
 
 using Welvevik.WinUI.Forms.RestAPI;
 using DevExpress.XtraDashboardLayout;
-using AI.POS;
-using POSIII;
-using sadr;
 using SSP1126.PcPos;
 using Welvevik.BL.Controller;
 using Welvevik.WinUI.Forms.DataModel;

@@ -34,27 +34,19 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Database;
 using DevExpress.XtraGrid.Design;
 using DevExpress.XtraEditors.Design;
-using Stimulsoft.Report.Components.Table;
 using System.IO.Compression;
 using Welvevik.MODEL.DATA.CIDR;
 using Newtonsoft.Json;
 using RestSharp;
 using SSP1126.PcPos.Infrastructure;
 using SSP1126.PcPos.BaseClasses;
-using SSP1126.PcPos.Collections;
-using SSP1126.PcPos.Tools;
 using Kiccc.Ing.PcPos.Tcp;
-using Kiccc.Ing.PcPos.Infrastructure;
 using Kiccc.Ing.PcPos.Serial;
-using Kiccc.Ing.PcPos.Tools;
 using PcPosDll;
-using pec.pcpos;
 using AxTINYLib;
 using SadrPosScale;
-using WMPLib;
 using System.Management;
 
 namespace Welvevik.WinUI.Forms

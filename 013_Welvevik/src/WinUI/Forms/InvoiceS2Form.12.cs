@@ -16,7 +16,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.HELPER;
 using Welvevik.WinUI.Report.MyBaseClass;
 using Welvevik.WinUI.Report.SalesReports;
-using Stimulsoft.Base.Json.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;

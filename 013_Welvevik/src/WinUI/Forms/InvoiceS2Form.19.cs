@@ -26,7 +26,6 @@ using System.Net;
 using System.Net.Http;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting.Native;
-using Stimulsoft.Report.Components.Text;
 using Microsoft.Win32.SafeHandles;
 using VelmeRia.Libraries;
 

@@ -14,7 +14,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Printing.BarCodePrinting;
 using SolriVel;
 using SSP1126.PcPos;
-using Stimulsoft.Blockly.Model;
 using Stimulsoft.Report.Components;
 using System;
 using System.Collections.Generic;
@@ -24,8 +23,6 @@ using System.Media;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
-using TosanProtocol.BLL.Commands.TP1122.Config;
-using WMPLib;
 using View = System.Windows.Forms.View;
 
 namespace Welvevik.WinUI.Forms

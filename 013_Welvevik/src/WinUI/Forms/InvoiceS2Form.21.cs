@@ -17,7 +17,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDATA;
-using Stimulsoft.Report.Export;
 using Stimulsoft.Report.Components;
 namespace Welvevik.WinUI.Forms
 {

@@ -9,7 +9,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
 using NewDLL;
 using PcPosClassLibrary;
-using PersianDate.Standard;
 using SadrPosScale;
 using System;
 using System.Collections.Generic;

@@ -34,17 +34,14 @@ namespace Welvevik.WinUI.Forms
     using SadrPosScale;
     using Welvevik.BL.StaticData;
     using Welvevik.BL.SMSClasses;
-    using FirebirdSql.Data.FirebirdClient;
     using Welvevik.BL.Taavoni_Jahad;
     using System.Security.Cryptography;
     using Welvevik.BL.FillGridAndControlsData;
     using Welvevik.WinUI.Helpers;
-    using Stimulsoft.Base;
     using Welvevik.BL.FlowLandLogic;
     using System.Collections.Concurrent;
     using System.Net.Sockets;
     using NewDLL;
-    using Krypton.Toolkit;
     using System.Windows.Documents;
     using DevExpress.XtraScheduler.Native;
     using DevExpress.XtraRichEdit.Model;

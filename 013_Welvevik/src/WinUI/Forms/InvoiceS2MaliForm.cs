@@ -18,13 +18,11 @@ using Welvevik.MODEL.MDL;
 using Welvevik.Resource;
 using Kiccc.Ing.PcPos.Serial;
 using Kiccc.Ing.PcPos.Tcp;
-using NewDLL.TESTPOSDLL;
 using PcPosClassLibrary;
 using PcPosDll;
 using PosInterface;
 using SadrPosScale;
 using SSP1126.PcPos.BaseClasses;
-using Stimulsoft.Base;
 
 namespace Welvevik.WinUI.Forms;
 

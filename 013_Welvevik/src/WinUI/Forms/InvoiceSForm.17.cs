@@ -19,7 +19,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.WinUI.MyController;
-using Hardware_Commander_Pro;
 
 namespace Welvevik.WinUI.Forms
 {

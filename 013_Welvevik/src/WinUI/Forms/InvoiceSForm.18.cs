@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using AxWMPLib;
 using DevExpress.Dashboard.Native;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
@@ -21,7 +20,6 @@ using DevExpress.XtraPdfViewer;
 using DevExpress.SyvoRia.Menus;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
-using Hotkeys;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
@@ -29,10 +27,7 @@ using Welvevik.MODEL.DapperDOC;
 using Welvevik.ORM.Dapper;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Reports;
-using SolriVelManager;
 using Newtonsoft.Json;
-using SadrPosScaleLib;
-using Stimulsoft.Base.Json.Linq;
 
 
 namespace Welvevik.WinUI.Forms

@@ -19,10 +19,8 @@ using Welvevik.WinUI.ClassHelper.DelaySnap;
 using Welvevik.WinUI.Report;
 using System.ComponentModel;
 using Welvevik.WinUI.Forms.UsControl;
-using pecPcPosIng;
 using Welvevik.MODEL.DATA.BasicsInfoData;
 using Welvevik.WinUI.Classes;
-using Irc.Imix;
 using static Welvevik.MODEL.DATA.ReportPreviewData;
 
 namespace Welvevik.WinUI.Forms

@@ -22,7 +22,6 @@ using System.Security.Cryptography;
 using DevExpress.LookAndFeel;
 using Welvevik.WinUI.Forms.Reports.InvoiceS.Buttons;
 using Welvevik.WinUI.Services;
-using FirebirdSql.Data.FirebirdClient;
 using static DevExpress.XtraEditors.Mask.ComplexMask.Pattern;
 using Welvevik.WinUI.Forms.TellMe;
 using DevExpress.XtraDataLayout;

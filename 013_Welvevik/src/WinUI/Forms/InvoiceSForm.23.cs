@@ -15,7 +15,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 
 
 
-using Stimulsoft.Base.Localization;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using DevExpress.XtraGrid.Views.Grid;

@@ -10,7 +10,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Newtonsoft.Json.Linq;
 using PcPosClassLibrary;
-using SAREH_Service;
 using SSP1126.PcPos;
 using SSP1126.PcPos.Infrastructure;
 using System;

@@ -25,7 +25,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Newtonsoft.Json;
 using Dapper;
-using Stimulsoft.Base;
 using System.ComponentModel;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;

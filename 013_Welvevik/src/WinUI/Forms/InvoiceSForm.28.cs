@@ -38,12 +38,6 @@ using System.Net;
 using System.Net.Http;
 using System.Timers;
 using System.Windows.Forms;
-using XmlPosLib.Pos.ATP;
-using XmlPosLib.Pos.ParsianOls;
-using XmlPosLib.Pos.Sepehr;
-using XmlPosLib.Pos.Shapark;
-using XmlPosLib.Pos.Tejarat;
-using XmlPosLib.Pos.TejaratEServ;
 using Welvevik.Common.SPC.POS;
 
 namespace Welvevik.WinUI.Forms

@@ -44,7 +44,6 @@ using Welvevik.WinUI.WebServClass;
 using Welvevik.WinUI.Classes.Dibal;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.WebServ.SepComWs;
-using FN_ANDROID;
 using Welvevik.MODEL.WebServ.ReportSabtMahakModel;
 using Welvevik.MODEL.WebServ.ReportCheckStatus;
 using Welvevik.MODEL.WebServ.ServiceModel;

@@ -5,17 +5,12 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using ps;
 using System.ServiceProcess;
 using DevExpress.XtraGrid.Columns;
-using kscale;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using scale_computerland;
-using PcPos;
-using FirebirdSql.Data.FirebirdClient;
 
 namespace Welvevik.WinUI.Forms
 {

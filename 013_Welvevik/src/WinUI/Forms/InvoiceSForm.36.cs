@@ -31,7 +31,6 @@ using SolriVel;
 using Newtonsoft.Json;
 using Welvevik.BLL.Rest.Payload.Request;
 using Welvevik.BLL.OprSys;
-using Stimulsoft.Base.Json;
 
 namespace Welvevik.WinUI.Forms
 {

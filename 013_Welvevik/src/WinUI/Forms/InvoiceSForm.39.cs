@@ -13,17 +13,6 @@ using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Classes.Machines;
 
-using Mahak;
-using Mahak.Output;
-using Mahak.PhysicalClasses;
-using Mahak.PhysicalClasses.CasscadeCrystal;
-using Mahak.PhysicalClasses.DPK;
-using Mahak.PhysicalClasses.Laben;
-using Mahak.PhysicalClasses.Highmate;
-using Mahak.PhysicalClasses.Plus_ITM;
-using Mahak.PhysicalClasses.StandardPhysicalClasses;
-using Mahak.PhysicalClasses.DisplayBase;
-using Mahak.PhysicalClasses.Minima;
 
 using DevEx = DevExpress.XtraEditors;
 using DevExpress.Printing;

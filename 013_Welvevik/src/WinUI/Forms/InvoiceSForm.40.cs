@@ -16,8 +16,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraRichEdit.Export.Html;
-using FirebirdSql.Data.FirebirdClient;
-using Jadi;
 using Welvevik.Common;
 using Welvevik.Definitions;
 using Welvevik.Definitions.DataBase;
@@ -33,7 +31,6 @@ using Welvevik.WinUI.Kernel_Classes;
 using Welvevik.WinUI.Kernel_Classes.SmsApi;
 using Welvevik.WinUI.MainForms;
 using Newtonsoft.Json.Linq;
-using PersianDate.Standard;
 using RestSharp;
 using Stimulsoft.Report;
 

@@ -20,7 +20,6 @@ using DevExpress.XtraGrid.Views.Card;
 using System.Net.Http;
 
 
-using PersianDate;
 using Stimulsoft.Report;
 
 using System.Threading;

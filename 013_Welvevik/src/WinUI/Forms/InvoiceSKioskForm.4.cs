@@ -7,7 +7,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Common;
-using MyDeclopApp.Forms.Home;
 using PcPosDll;
 using SSP1126.PcPos.Infrastructure;
 using System;

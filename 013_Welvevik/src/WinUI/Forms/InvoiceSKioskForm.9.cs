@@ -13,7 +13,6 @@ using Welvevik.BL;
 using Welvevik.MODEL.DA;
 using System.Net.Sockets;
 using Welvevik.MODEL.DATA;
-using pec.pcpos;
 using System.Windows.Input;
 using AxTINYLib;
 using DevExpress.Utils;

@@ -19,7 +19,6 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Code;
 using Welvevik.WinUI.ConstantVariable;
 using SolriVel;
-using PersianDate.Standard;
 using System.ServiceProcess;
 using PosInterface;
 using SadrPosScale;

@@ -1,4 +1,3 @@
-using AxWMPLib;
 using DevExpress.XtraGrid;
 using System;
 using System.Collections.Generic;

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.IO;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraNavBar;
-using GridViewFormat;
 using Welvevik.MODEL.Data;
 using System.Windows.Forms;
 using System.Drawing;

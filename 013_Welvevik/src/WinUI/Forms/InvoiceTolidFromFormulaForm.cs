@@ -21,7 +21,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using PaintEventArgs = System.Windows.Forms.PaintEventArgs;

@@ -18,16 +18,9 @@ using Welvevik.MODEL.DapperDATA;
 using System.Data.SqlClient;
 using System.Data;
 using System.Linq.Expressions;
-using Stimulsoft.Base;
-using Stimulsoft.Base.Localization;
-using Stimulsoft.Base.Serializing;
-using Stimulsoft.Base.Drawing;
-using Stimulsoft.Base.Json;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Chart;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Data;
 using System.ServiceProcess;
 using Stimulsoft.Report;
 

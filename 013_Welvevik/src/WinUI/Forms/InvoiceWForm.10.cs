@@ -12,8 +12,6 @@ using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Properties;
 using Newtonsoft.Json;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Print;
-using Stimulsoft.Report.Viewer;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

@@ -16,7 +16,6 @@ using SolriVel;
 using System.IO.Ports;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DapperDATA;
-using PersianDate;
 using System.Net.Http;
 using System.Net;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -24,7 +23,6 @@ using System.Net.Http.Headers;
 using System.Text.Json;
 using RestSharp;
 using Newtonsoft.Json;
-using TosanTecScale;
 using DevExpress.XtraDialogs;
 using System.IO.Compression;
 

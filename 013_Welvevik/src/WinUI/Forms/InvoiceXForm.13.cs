@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
-using DixonPcPos;
 using Welvevik.FrameWorkUI.Forms;
 using Welvevik.FrameWorkUI.PreviewReport;
 using Welvevik.MODEL.BL;
@@ -24,7 +23,6 @@ using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.Forms

@@ -27,10 +27,8 @@ using SSP1126.PcPos;
 using static System.Convert;
 using static System.Windows.Forms.Keys;
 using Point = System.Drawing.Point;
-using SadrLSG_InterfaceClient;
 using System.IO.Ports;
 using Stimulsoft.Report;
-using SQLDataAccess;
 using System.Net;
 
 

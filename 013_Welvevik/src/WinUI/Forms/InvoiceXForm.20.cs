@@ -42,7 +42,6 @@ using Welvevik.Interfaces.KAS;
 using Welvevik.Interfaces.LMPS;
 using Welvevik.MODEL.DATA.BOM;
 using Welvevik.MODEL.DATA.KAS.InKAS;
-using Kiccc.Ing.PcPos.Entities.Transactions;
 
 namespace Welvevik.WinUI.Forms
 {

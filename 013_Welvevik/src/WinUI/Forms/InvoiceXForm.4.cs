@@ -10,8 +10,6 @@ using Welvevik.WinUI.Forms.Static_Classes_and_Templates;
 using Welvevik.WinUI.Forms.Static_Classes_and_Templates.Static_Classes;
 using Welvevik.WinUI.Forms.UI_Controls;
 using Welvevik.WinUI.Forms.BarCodingAndScanner.BarCodeClasses;
-using ExtensionMethods.BTools;
-using DBTools;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -19,7 +17,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.Financials.Report;
 using Welvevik.WinUI.Forms.StimulsoftMultiLangReports;
-using Stimulsoft.Base;
 
 #endregion
 namespace Welvevik.WinUI.Forms

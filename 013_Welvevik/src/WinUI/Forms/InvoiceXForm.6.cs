@@ -22,13 +22,10 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using System.Xml.Linq;
 using System.Net.NetworkInformation;
-using PcPos;
 using Welvevik.DA.MyExceptions;
-using OfflineProductsCollectionClasses;
 using RestSharp;
 using Welvevik.MODEL.SmsModels.Recieve;
 using Welvevik.MODEL.SmsModels.Send;
-using SolriVel_V_2;
 using SolriVel;
 
 namespace Welvevik.WinUI.Forms

@@ -24,7 +24,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using SolriVel;
 using NewDLL;
-using TOOLS ;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -21,7 +21,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraGrid.Views.Grid;
-using StiImportHelper.Model;
 using DevExpress.Utils.Extensions.Helpers;
 using WelvevikPlus.Forms.PrintInvoiceCopy;
 

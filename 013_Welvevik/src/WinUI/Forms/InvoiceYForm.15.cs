@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Timers;
 using Welvevik.WinUI.Welvevik_Classes;
 using Welvevik.WinUI.List;
-using Tender;
 using Welvevik.DATA.DAO;
 
 

@@ -11,7 +11,6 @@ using System.Linq;
 using System.IO;
 using Welvevik.WinUI.Dialog;
 using Welvevik.WinUI.List;
-using Kimia.WinUI.Dialog;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

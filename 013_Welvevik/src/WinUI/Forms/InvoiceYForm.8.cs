@@ -8,7 +8,6 @@ using Welvevik.MODEL.RestWebSocket.Application;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.TOOL;
 using DevExpress.XtraGrid.Columns;
-using MahakXMLPC;
 using DevExpress.XtraBars;
 
 namespace Welvevik.WinUI.Forms

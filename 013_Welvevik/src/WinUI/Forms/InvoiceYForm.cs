@@ -21,7 +21,6 @@ using Newtonsoft.Json;
 using RestSharp;
 using Welvevik.MODEL.Model;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Print;
 
 using Welvevik.MODEL.DapperDATA;
 using Stimulsoft.Report.Engine;

@@ -19,9 +19,7 @@ using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Net;
 using Commander;
-using PosInterface.Library;
 
-using AutoCompleteRepository.FilteredTextBox;
 using System.Security.AccessControl;
 using Welvevik.MODEL.DapperDATA;
 using Microsoft.Win32;

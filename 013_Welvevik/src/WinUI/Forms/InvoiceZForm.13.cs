@@ -11,7 +11,6 @@ using System.Data;
 using System.Net;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Viewer;
 using DevExpress.XtraBars;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors;

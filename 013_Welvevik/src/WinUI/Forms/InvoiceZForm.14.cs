@@ -14,13 +14,8 @@ using Welvevik.WinUI.Kernel.TextFile;
 using Welvevik.WinUI.List;
 using Welvevik.WinUI.Loading;
 using Welvevik.WinUI.SolriVel;
-using Momentum.WinUI.Kernel.BarCode;
-using Momentum.WinUI.Kernel.TextFile;
 using SadrPosScale;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components.TextFormats;
-using ssp;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,7 +24,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TosanPCPOS.IZC;
 
 namespace Welvevik.WinUI.Forms {
     public partial class InvoiceZForm : MySimpleBasedSizableForm {

@@ -10,7 +10,6 @@ using DevExpress.XtraRichEdit.API.Native;
 using Welvevik.Resources;
 using System.Data.Entity;
 using DevExpress.Utils.Menu;
-using PersianDateControls;
 using Welvevik.Validation.Model;
 using DevExpress.XtraSplashScreen;
 
@@ -19,25 +18,16 @@ using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
 using System.Net.NetworkInformation;
 using System.Net;
-using AxVPCPOSLib;
-using POS_PC.Helper;
 using System.Net.Http;
 using RestSharp;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using Kasra_PcPos_Class;
-using Kiccc.Communication;
-using Commander.Kiccc.Pos;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
-using MealManagement;
 using Welvevik.MODEL.PriceEstelam;
 using Welvevik.Resources.HelperClasses;
-using SolriVelLib;
 using System.Net.Sockets;
 using Welvevik.Resources.Helpers;
-using M8820_DLL;
 
 namespace Welvevik.WinUI.Forms
 {

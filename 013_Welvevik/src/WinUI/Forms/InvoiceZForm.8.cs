@@ -8,10 +8,8 @@ using System.Windows.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using COM_Port_Scanner;
 using System.Linq;
 using VelmeRia.PresentationLayer.Welvevik.Welvevik.Common;
-using COMMON;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -12,9 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using NewDLL.Helper;
-using PersianDate.Standard;
-using SPPC;
 using Kit;
 using Welvevik.MODEL.DapperInterfaceDA;
 using Welvevik.MODEL.DapperDA;
@@ -26,8 +23,6 @@ using DevExpress.XtraExport;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraTab;
 using Kit.Extentions;
-using PersianDate;
-using NewDLL.Datetime;
 using System.ComponentModel.DataAnnotations;
 
 

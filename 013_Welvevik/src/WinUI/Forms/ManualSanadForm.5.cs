@@ -15,7 +15,6 @@ using Welvevik.MODEL.DapperDATA;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Welvevik.MODEL.EntityFramework;
-using PersianDate.Standard;
 using DevExpress.XtraNavBar;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report.Dictionary;

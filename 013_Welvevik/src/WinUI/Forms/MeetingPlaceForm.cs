@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading.Tasks;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using CommonFunctions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.WinUI.List;

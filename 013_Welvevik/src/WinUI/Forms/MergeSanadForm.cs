@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using PersianDate;
 using System;
 using System.Collections.Generic;
 using System.Data;

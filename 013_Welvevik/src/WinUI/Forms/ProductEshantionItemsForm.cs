@@ -1,6 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using myFile;
 using System;
 using System.Data;
 using System.Drawing;

@@ -9,26 +9,15 @@ using Welvevik.Class.IDB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using BasicProjectOfCollection.ModelsPackage;
-using BasicProjectOfCollection.EntityRepo32;
-using BasicProjectOfCollection.EntitiesInterface;
-using BasicProjectOfCollection.EntitiesPackage;
-using BasicProjectOfCollection.ServicesPackage;
-using BasicProjectOfCollection.ControllersPackage;
 using Welvevik.Class.BLL;
 using Welvevik.Class.DAL;
 using SolriVel;
-using pec.pcpos;
-using pecPCPOS = pec.pcpos.PeCPosClass;
 using Kiccc.Ing.PcPos;
-using Kiccc.Ing.PcPos.Services;
 using PcPosClassLibrary;
-using PcPos;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing.Imaging;
 using System.Linq.Expressions;
 using Welvevik.Class.Models;
-using Splash;
 
 namespace Welvevik.WinUI.Forms
 {

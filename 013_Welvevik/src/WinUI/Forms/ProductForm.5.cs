@@ -13,7 +13,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using SolriVelLib;
 using System.Windows.Forms;
 using Welvevik.WinUI.List;
 using NewDLL;

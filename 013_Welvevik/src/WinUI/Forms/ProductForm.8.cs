@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using NewDLL.Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

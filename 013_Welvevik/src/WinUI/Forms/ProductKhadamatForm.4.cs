@@ -9,7 +9,6 @@ using Welvevik.CORE;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
-using Stimulsoft.Base;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.List;
 using System.Net.Http;
 using System.IO;
-using PersianDate;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -21,7 +21,6 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Engine;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Microsoft.Win32;
-using Stimulsoft.Base.Drawing;
 using System;
 using System.Data;
 using System.Data.OleDb;

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using POS_PC;
 using PcPosClassLibrary;
 using SSP1126.PcPos.BaseClasses;
-using SSP1126.PcPos.Events;
 using SSP1126.PcPos.Infrastructure;
 using Stimulsoft.Report;
 using System;

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using InterOp.Model;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using System;

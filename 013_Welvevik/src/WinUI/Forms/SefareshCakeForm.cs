@@ -18,7 +18,6 @@ using System.Linq;
 using System.Drawing.Drawing2D;
 
 using System.Windows.Forms;
-using PersianDate;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
-using DradeDex.Dataaccess.Core.DataMapper;
 
 
 namespace Welvevik.WinUI.Forms

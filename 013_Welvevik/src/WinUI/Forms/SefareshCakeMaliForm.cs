@@ -18,10 +18,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Columns;
 using System.IO.Ports;
 using SSP1126.PcPos.Infrastructure;
-using FanavaPCPos.Service;
-using Intek.PcPosLibrary.Models;
 using TosanProtocol.Enums;
-using SSP1126.PcPos.Factory;
 using Commander.Bean;
 using Commander;
 

@@ -43,7 +43,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Card;
 using System.Net.Http;
-using DataSet1TableAdapters;
 using DevExpress.XtraEditors.TablePanel;
 using DevExpress.XtraLayout.Converter;
 

@@ -22,13 +22,11 @@ using DevExpress.XtraDialogs;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Security.Cryptography;
 using Welvevik.WinUI.Forms.Nazer;
-using FirebirdSql.Data.FirebirdClient;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit;
-using Stimulsoft.Base.Json.Linq;
 
 namespace Welvevik.WinUI.Forms
 {

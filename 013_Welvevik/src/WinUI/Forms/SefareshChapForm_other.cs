@@ -5,7 +5,6 @@ using DevExpress.XtraSplashScreen;
 using Welvevik.MODEL.DAO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using NewDLL.DataTable;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,5 @@
 namespace Welvevik.WinUI.Forms
 {
-    using Base;
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DATA;
     using System;

@@ -8,12 +8,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Login;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Events;
-using Stimulsoft.Report.Viewer;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -10,7 +10,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.CommonGlobalFuncs.InvoicePrint;
 using Welvevik.WinUI.List;
 using DevExpress.XtraDialogs;
-using ServerCommon;
 using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;

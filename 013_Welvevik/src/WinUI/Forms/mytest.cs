@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
-using NewDLL.Ent;
 
 namespace Welvevik.WinUI.Forms
 {

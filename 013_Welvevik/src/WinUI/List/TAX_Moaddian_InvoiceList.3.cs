@@ -21,7 +21,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Hardware.Printer;
 using DevExpress.XtraGrid;
-using PersianDate.Standard;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Welvevik.WinUI.Accounting_Forms;

@@ -44,7 +44,6 @@ using Welvevik.WinUI.HomePageControl;
 using Newtonsoft.Json;
 using DevExpress.XtraExport;
 using System.Text.Json;
-using Stimulsoft.Base;
 
 #endregion
 

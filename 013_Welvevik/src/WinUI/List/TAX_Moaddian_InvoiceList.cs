@@ -12,7 +12,6 @@ using Welvevik.MODEL.DTO.Invoice;
 using Welvevik.WinUI.Messages;
 using Welvevik.WinUI.Tools;
 using Newtonsoft.Json.Linq;
-using PCPOS;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -15,10 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 
-using Stimulsoft.Base;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Viewer;
 
 using Welvevik.MODEL.AllEnum;
 using Welvevik.MODEL.AllClass;

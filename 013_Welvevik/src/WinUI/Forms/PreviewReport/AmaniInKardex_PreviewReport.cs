@@ -1,6 +1,5 @@
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
-    using ClassLibrary;
     using DevExpress.Utils;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
@@ -12,13 +11,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     using Welvevik.WinUI.Forms.stiDataSet;
     using Welvevik.WinUI.GiftCardForms;
     using Newtonsoft.Json;
-    using PersianDate.Standard;
     using RestSharp;
-    using Stimulsoft.Base;
     using Stimulsoft.Report;
     using Stimulsoft.Report.Design;
-    using Stimulsoft.Report.Export;
-    using Stimulsoft.Report.Print;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

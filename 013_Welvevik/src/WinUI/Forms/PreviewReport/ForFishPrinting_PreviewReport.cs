@@ -12,10 +12,7 @@ using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using System.Net;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Print;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Base;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -8,7 +8,6 @@ using Stimulsoft.Report.Design;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Welvevik.WinUI.Forms.Setting;
-using Stimulsoft.Report.Export;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 //------------------------------------------------------

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

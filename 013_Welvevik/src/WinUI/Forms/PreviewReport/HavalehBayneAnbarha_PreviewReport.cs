@@ -6,7 +6,6 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Events;
-using Stimulsoft.Report.Print;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Base;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -10,8 +10,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using Stimulsoft.Base;
-using Stimulsoft.Base.Design;
 using Stimulsoft.Report.Design;
 using StiUserReportDA = Welvevik.MODEL.DA.StiUserReportDA;
 

@@ -22,7 +22,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 

@@ -11,7 +11,6 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Viewer;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

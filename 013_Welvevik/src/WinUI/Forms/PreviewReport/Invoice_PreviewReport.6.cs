@@ -7,7 +7,6 @@ using SolriVel;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraPrinting;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Export;
 using Stimulsoft.Report;
 using DevExpress.XtraEditors;
 

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Viewer;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -14,11 +14,9 @@ using Welvevik.WinUI.Forms.StiUserReport;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.List;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Engine;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -16,7 +16,6 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using System.Data;
 using Welvevik.BusinessLogicLayer.BLL;
-using Stimulsoft.Report.Export;
 using DevExpress.XtraGrid.Columns;
 using System.Net;
 using Welvevik.WinUI.Forms.CommonForms;
@@ -24,11 +23,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms.FixSume;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDTO;
-using Stimulsoft.Base.Json.Linq;
 using Welvevik.WinUI.Forms.StiUserReport;
 using System.Text.Json;
 using Welvevik.MODEL.Custom1DATA;
-using Stimulsoft.Base.Drawing;
 
 #endregion
 

@@ -15,7 +15,6 @@ using Newtonsoft.Json.Linq;
 using Welvevik.WinUI.Forms;
 using Stimulsoft.Report;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Report.Export;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Control;
 

@@ -1,6 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report.Components;
 using System;
 using System.ComponentModel;

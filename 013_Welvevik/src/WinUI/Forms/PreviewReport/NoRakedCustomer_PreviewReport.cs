@@ -22,7 +22,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     using Welvevik.WinUI.Forms.SearchTree;
     using System.Net.Http;
     using Newtonsoft.Json;
-    using PersianDate.Standard;
     using Welvevik.WinUI.Forms.PreviewReportResult;
     using System.Linq.Expressions;
 

@@ -5,7 +5,6 @@ using System.Net;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report.Design;
 
 namespace Welvevik.WinUI.Forms.PreviewReport

@@ -5,8 +5,6 @@ using Welvevik.WinUI.Facade;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Print;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

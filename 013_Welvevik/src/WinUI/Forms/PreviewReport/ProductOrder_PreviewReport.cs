@@ -16,7 +16,6 @@ using Padding = System.Windows.Forms.Padding;
 using System.Drawing;
 using System.Data;
 using System.Globalization;
-using Stimulsoft.Base;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -5,7 +5,6 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.StiUserReport;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Engine;
 using System;

@@ -11,10 +11,7 @@ using Welvevik.DAL;
 using Welvevik.Forms;
 using Welvevik.WinUI.Forms.Salary;
 using SolriVel;
-using MyNetUtility;
-using MyNetUtility.Win;
 using NewDLL;
-using PersianDate.Standard;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

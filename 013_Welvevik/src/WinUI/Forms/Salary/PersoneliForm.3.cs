@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
-using PersianDate.Standard;
 using Welvevik.MODEL;
 using Welvevik.DATA;
 using Welvevik.MODEL.DATA;

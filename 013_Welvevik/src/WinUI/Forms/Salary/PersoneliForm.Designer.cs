@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using Welvevik.Classes;
 using Welvevik.Models.Database;
 using Welvevik.WinUI.Common;
-using SqlCommunicator;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

@@ -11,7 +11,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
 using System.Data;
 
 using System.Security.AccessControl;

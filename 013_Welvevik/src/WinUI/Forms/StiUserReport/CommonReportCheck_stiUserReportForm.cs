@@ -24,7 +24,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DATA;
     using Welvevik.WinUI.Forms.stiDataSet;
-    using Stimulsoft.Base.Drawing;
     using Stimulsoft.Report;
     using Stimulsoft.Report.Design;
 

@@ -14,14 +14,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using MODEL;
-using MyTools;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Repository;
 

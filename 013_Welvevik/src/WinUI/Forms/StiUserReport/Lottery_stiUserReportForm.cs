@@ -8,7 +8,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraGrid.Views.Grid;
-using PersianDate;
 using System.Collections.Generic;
 using Stimulsoft.Report;
 using SolriVel;
@@ -18,7 +17,6 @@ using System.Net;
 using Stimulsoft.Report.Dictionary;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
-using AxWMPLib;
 using System.IO;
 using Welvevik.WinUI.Forms.Common;
 

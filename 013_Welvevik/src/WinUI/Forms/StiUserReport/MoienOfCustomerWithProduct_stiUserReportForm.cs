@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using MyClasses.MoneyToStrClass;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Print;
 using Welvevik.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms.StiUserReport

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Stimulsoft.Controls;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using System.Net;

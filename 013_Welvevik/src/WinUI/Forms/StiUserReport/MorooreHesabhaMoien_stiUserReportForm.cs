@@ -5,7 +5,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using System.Net;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Viewer;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using Stimulsoft.Report.Design;

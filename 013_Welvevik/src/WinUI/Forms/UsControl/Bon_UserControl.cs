@@ -16,7 +16,6 @@ using Welvevik.WinUI.HELPER.UITabletop.DATA;
 using Welvevik.WinUI.List;
 using Welvevik.WinUI.Messages;
 using Wellenia.WinUI.HELPER;
-using PersianDate.Standard;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

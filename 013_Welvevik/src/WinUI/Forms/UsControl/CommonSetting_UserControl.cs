@@ -24,7 +24,6 @@ using Welvevik.WinUI.Forms.RestAPI.FRESH;
 using Welvevik.WinUI.Forms.UsControl.FinanceUserControl;
 using Welvevik.WinUI.Forms.UsControl.MaghasedCenter;
 using Newtonsoft.Json;
-using WebUI_POS_User;
 using Welvevik.MODEL.DA.Welvevik.AccountingDA;
 using System.Net.NetworkInformation;
 using Welvevik.MODEL.DA.LocalSalesDA;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 
 using Welvevik.WinData;
-using mClassLibrary;
 using DevExpress.XtraTreeList;
 
 using System.Data.SqlClient;
@@ -14,14 +13,8 @@ using DevExpress.XtraBars.Docking2010.Base;
 using DevExpress.XtraRichEdit.Commands;
 
 using DevExpress.XtraGrid;
-using mSetup;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraNavBar.ViewInfo;
-using mInvoice;
-using mSanad;
-using mCounter;
-using mZayeat;
-using mMasrafi;
 
 using System.Net;
 using System.Net.Security;

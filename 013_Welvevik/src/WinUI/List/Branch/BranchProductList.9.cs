@@ -11,7 +11,6 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DC;
 using System.Data.SqlClient;
-using SadrTools;
 using DevExpress.XtraDashboardLayout;
 using DevExpress.XtraDashboard;
 using DevExpress.DashboardCommon;

@@ -8,7 +8,6 @@ using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.Controls;
 using Welvevik.WinUI.Forms.Dtos;
 using Welvevik.WinUI.Forms.stiDataSet;
-using MahakSandyScale;
 using System;
 using System.Collections.Generic;
 using System.Data;

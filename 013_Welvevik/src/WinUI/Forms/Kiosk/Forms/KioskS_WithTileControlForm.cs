@@ -13,7 +13,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.Kiosk.Models;
 using Welvevik.WinUI.Forms.Kiosk.Payment.Services;
 using Welvevik.WinUI.Forms.Kiosk.Tools;
-using SMA;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
