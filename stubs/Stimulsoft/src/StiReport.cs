@@ -1,6 +1,5 @@
 // Stand-in for the Stimulsoft report engine: StiReport keeps its template as loaded and renders the registered data plainly.
 using System;
-using System.Collections;
 using System.Data;
 using System.Drawing.Printing;
 using System.IO;
@@ -12,6 +11,12 @@ using Stimulsoft.Report.Engine;
 
 namespace Stimulsoft.Report
 {
+    /// <summary>The printer a report prints to (the system's default printer when PrinterName is empty).</summary>
+    public class StiPrinterSettings
+    {
+        public string PrinterName { get; set; }
+    }
+
     /// <summary>
     /// A report. The template (a file, bytes from the database or the ReportSource string) is kept
     /// as it came and handed back by Save; this engine does not interpret it. Render, Show, Print,
@@ -38,7 +43,7 @@ namespace Stimulsoft.Report
         public bool StoreImagesInResources { get; set; }
         public bool UseProgressInThread { get; set; }
         public string[] ReferencedAssemblies { get; set; }
-        public PrinterSettings PrinterSettings { get; } = new PrinterSettings();
+        public StiPrinterSettings PrinterSettings { get; } = new StiPrinterSettings();
 
         /// <summary>The file the template was loaded from.</summary>
         public string ReportFile { get; set; }
@@ -220,9 +225,17 @@ namespace Stimulsoft.Report
             using (var printDocument = new PrintDocument())
             {
                 printDocument.DocumentName = ReportName;
-                if (!string.IsNullOrEmpty(PrinterSettings.PrinterName))
-                    printDocument.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
-                printDocument.PrinterSettings.Copies = copies;
+                try
+                {
+                    if (!string.IsNullOrEmpty(PrinterSettings.PrinterName))
+                        printDocument.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
+                    printDocument.PrinterSettings.Copies = copies;
+                }
+                catch (Exception e) when (!(e is InvalidPrinterException))
+                {
+                    // Mono without a print system fails inside the printer lookup.
+                    throw new InvalidPrinterException(new PrinterSettings { Copies = copies });
+                }
                 if (showPrintDialog)
                 {
                     using (var dialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
