@@ -69,9 +69,6 @@ namespace Stimulsoft.Report
         /// <summary>The registered data (the dictionary's data sources).</summary>
         public StiDataSourcesCollection DataSources => Dictionary.DataSources;
 
-        /// <summary>True once Render has run.</summary>
-        public bool IsRendered { get; private set; }
-
         public event EventHandler Paint;
         public event EventHandler Printing;
 
@@ -138,7 +135,6 @@ namespace Stimulsoft.Report
         public void RegData(string name, object data)
         {
             Dictionary.DataSources.Register(new StiDataSource { Name = name, Item = data });
-            IsRendered = false;
         }
 
         /// <summary>Report scripts are not run by this engine; there is nothing to compile.</summary>
@@ -146,20 +142,21 @@ namespace Stimulsoft.Report
         {
         }
 
+        /// <summary>
+        /// The document is made when the report is shown, printed or exported, from the data and
+        /// variables registered by then; there is nothing to do ahead of that.
+        /// </summary>
         public void Render()
         {
-            Render(false);
         }
 
         public void Render(bool showProgress)
         {
-            IsRendered = true;
         }
 
         /// <summary>The rendered document: the variables and one table per registered data table.</summary>
         internal StiRenderedDocument RenderDocument()
         {
-            Render(false);
             var document = new StiRenderedDocument(ReportName);
             foreach (StiVariable variable in Dictionary.Variables)
                 document.Variables.Add(new[] { variable.Alias ?? variable.Name, Convert.ToString(variable.Value) });
