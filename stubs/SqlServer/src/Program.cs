@@ -1,0 +1,99 @@
+// Stands in for SQL Server: starts the TDS listener on 127.0.0.1:1433 and the SQL Browser on UDP 1434, after
+// preparing PostgreSQL (the database that holds every SQL Server database as a schema).
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace SqlServer
+{
+    static class Program
+    {
+        static void Main()
+        {
+            Session.ConnectionString = Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Username=postgres;Password=sqlserver;Database=sqlserver";
+            Session.DataDir = Environment.GetEnvironmentVariable("SQLSERVER_DATA") ?? "/var/opt/sqlserver/data";
+            Session.Start(Bootstrap.Replace("DATADIR", Session.DataDir.Replace("'", "''")));
+            new Thread(Browser) { IsBackground = true }.Start();
+            // Mono resolves the machine's own name to its interface addresses, not to 127.0.0.1: listen on all of them
+            var listener = new TcpListener(IPAddress.Any, 1433);
+            listener.Start();
+            Console.WriteLine("SQL Server stand-in listening on port 1433 (127.0.0.1 and this machine's addresses)");
+            while (true)
+            {
+                var client = listener.AcceptTcpClient();
+                client.NoDelay = true;
+                new Thread(() => new Tds(client.GetStream()).Run()) { IsBackground = true }.Start();
+            }
+        }
+
+        // SQL Server Browser: tells the client which TCP port serves the named instance
+        static void Browser()
+        {
+            using var udp = new UdpClient(new IPEndPoint(IPAddress.Any, 1434));
+            while (true)
+            {
+                IPEndPoint from = null;
+                var request = udp.Receive(ref from);
+                if (request.Length == 0 || request[0] > 4) continue;
+                var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
+                var answer = new byte[text.Length + 3];
+                answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
+                text.CopyTo(answer, 3);
+                udp.Send(answer, answer.Length, from);
+            }
+        }
+
+        // Types, operators, functions and catalog views that T-SQL needs on PostgreSQL
+        const string Bootstrap = @"
+CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
+CREATE SCHEMA IF NOT EXISTS sqlsrv;
+CREATE SCHEMA IF NOT EXISTS master;
+CREATE TABLE IF NOT EXISTS master.__procs (name text PRIMARY KEY, body text);
+CREATE TABLE IF NOT EXISTS sqlsrv.names (lname text PRIMARY KEY, name text NOT NULL);
+DO $$ BEGIN CREATE DOMAIN sqlsrv.bit AS smallint; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+DO $$ BEGIN CREATE DOMAIN sqlsrv.money AS numeric(19,4); EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+DO $$ BEGIN CREATE DOMAIN sqlsrv.rowversion AS bytea; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
+CREATE SEQUENCE IF NOT EXISTS sqlsrv.rv;
+CREATE OR REPLACE FUNCTION sqlsrv.rowversion() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || lpad(to_hex(nextval('sqlsrv.rv')), 16, '0'))); RETURN NEW; END $$;
+CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
+DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION sqlsrv.scope_identity() RETURNS numeric LANGUAGE plpgsql AS $$
+BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;
+CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE c text; m bigint;
+BEGIN
+  SELECT attname INTO c FROM pg_attribute WHERE attrelid = t AND attidentity <> '';
+  IF c IS NULL THEN RETURN; END IF;
+  IF v IS NULL THEN EXECUTE format('SELECT max(%I) FROM %s', c, t) INTO m; ELSE m := v; END IF;
+  IF m IS NULL THEN PERFORM setval(pg_get_serial_sequence(t::text, c), 1, false);
+  ELSE PERFORM setval(pg_get_serial_sequence(t::text, c), m, true); END IF;
+END $$;
+CREATE OR REPLACE FUNCTION sqlsrv.object_id(n text, k text DEFAULT NULL) RETURNS int LANGUAGE plpgsql STABLE AS $$
+DECLARE p text[] := string_to_array(replace(replace(n, '[', ''), ']', ''), '.'); s text; o text;
+BEGIN
+  o := lower(p[array_length(p, 1)]);
+  s := CASE WHEN array_length(p, 1) >= 3 AND p[1] NOT IN ('', 'tempdb') THEN lower(p[1]) ELSE current_schema() END;
+  k := upper(trim(k));
+  RETURN coalesce(
+    (SELECT c.oid::int FROM pg_class c JOIN pg_namespace ns ON ns.oid = c.relnamespace WHERE ns.nspname = s AND lower(c.relname) = o
+       AND (k IS NULL AND c.relkind IN ('r', 'v') OR k = 'U' AND c.relkind = 'r' OR k = 'V' AND c.relkind = 'v') LIMIT 1),
+    (SELECT c.oid::int FROM pg_constraint c JOIN pg_namespace ns ON ns.oid = c.connamespace WHERE ns.nspname = s AND lower(c.conname) = o
+       AND (k IS NULL OR k = 'F' AND c.contype = 'f' OR k = 'PK' AND c.contype = 'p' OR k = 'UQ' AND c.contype = 'u' OR k = 'C' AND c.contype = 'c') LIMIT 1),
+    (SELECT c.oid::int FROM pg_class c JOIN pg_namespace ns ON ns.oid = c.relnamespace WHERE ns.nspname = s AND lower(c.relname) = o AND c.relkind = 'i' AND k IS NULL LIMIT 1));
+END $$;
+CREATE OR REPLACE VIEW sqlsrv.sysdatabases AS
+  SELECT nspname::public.citext AS name, oid::int AS dbid, 'DATADIR/' || nspname || '.mdf' AS filename, localtimestamp(3) AS crdate, 0 AS status
+  FROM pg_namespace WHERE nspname NOT LIKE 'pg\_%' AND nspname NOT IN ('information_schema', 'public', 'sqlsrv');
+CREATE OR REPLACE VIEW sqlsrv.sys_databases AS SELECT name, dbid::int AS database_id FROM sqlsrv.sysdatabases;
+CREATE OR REPLACE VIEW sqlsrv.sys_indexes AS
+  SELECT i.relname::public.citext AS name, x.indrelid::int AS object_id FROM pg_index x JOIN pg_class i ON i.oid = x.indexrelid
+  WHERE i.relnamespace = current_schema()::regnamespace;
+CREATE OR REPLACE VIEW sqlsrv.sys_tables AS
+  SELECT coalesce(n.name, c.relname)::public.citext AS name, c.oid::int AS object_id FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind = 'r' AND c.relname <> '__procs';
+";
+    }
+}

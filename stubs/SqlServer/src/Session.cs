@@ -1,0 +1,410 @@
+// Stands in for SQL Server: one client connection. Runs the procedural T-SQL itself (DECLARE/SET/IF/WHILE/
+// BEGIN..END/RETURN, EXEC, transactions, identity, databases, backup) and hands each query, rewritten, to
+// PostgreSQL: one PostgreSQL database, one schema per SQL Server database, stored procedures kept as text.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+using Npgsql;
+using Npgsql.Schema;
+using NpgsqlTypes;
+
+namespace SqlServer
+{
+    class SqlError : Exception
+    {
+        public readonly int Number;
+        public SqlError(int number, string message) : base(message) { Number = number; }
+    }
+
+    partial class Session : IDisposable
+    {
+        public static string ConnectionString;
+        public static string DataDir;
+        static readonly ConcurrentDictionary<string, string> names = new ConcurrentDictionary<string, string>(); // lower case -> as created
+        static readonly ConcurrentDictionary<(uint, int), string> domains = new ConcurrentDictionary<(uint, int), string>();
+        static long transactions;
+        enum Flow { Next, Break, Continue, Return }
+
+        readonly Tds tds;
+        readonly NpgsqlConnection pg;
+        readonly string loginDb;
+        string database;
+        Dictionary<string, Var> vars = new Dictionary<string, Var>();
+        long tx;
+        int depth, rowcount, ret;
+        bool rpc;
+
+        public Session(Tds tds, string db)
+        {
+            this.tds = tds;
+            pg = new NpgsqlConnection(ConnectionString);
+            pg.Open();
+            Use(loginDb = db);
+        }
+
+        public void Dispose() => pg.Dispose();
+
+        public static void Start(string bootstrapSql)
+        {
+            using var c = new NpgsqlConnection(ConnectionString);
+            c.Open();
+            new NpgsqlCommand(bootstrapSql, c).ExecuteNonQuery();
+            using var r = new NpgsqlCommand("SELECT lname, name FROM sqlsrv.names", c).ExecuteReader();
+            while (r.Read()) names[r.GetString(0)] = r.GetString(1);
+        }
+
+        public static string Text(object v) => v switch
+        {
+            DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture),
+            _ => Convert.ToString(v, CultureInfo.InvariantCulture),
+        };
+
+        void Use(string db)
+        {
+            db = db.Trim().ToLowerInvariant();
+            if (Pg("SELECT 1 FROM pg_namespace WHERE nspname = @n", ("n", db)) == null)
+                throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+            Pg("SET search_path = " + Translator.Q(db) + ", sqlsrv, public");
+            database = db;
+        }
+
+        public void Reset()
+        {
+            if (tx != 0) { Pg("ROLLBACK"); tx = 0; }
+            Use(loginDb);
+        }
+
+        public void Transaction(string verb)
+        {
+            if (verb == "BEGIN")
+            {
+                if (tx == 0) { Pg("BEGIN"); tx = System.Threading.Interlocked.Increment(ref transactions); }
+                tds.EnvTransaction(8, tx);
+                return;
+            }
+            if (tx == 0) throw new SqlError(3902, "The " + verb + " TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+            Pg(verb);
+            tds.EnvTransaction((byte)(verb == "COMMIT" ? 9 : 10), tx);
+            tx = 0;
+        }
+
+        // ---- entry points: a batch (or sp_executesql) and a procedure called by RPC ----
+        public void Batch(string sql, Dictionary<string, Var> prm, bool rpc)
+        {
+            this.rpc = rpc;
+            vars = prm?.ToDictionary(p => p.Key.TrimStart('@'), p => p.Value) ?? new Dictionary<string, Var>();
+            ret = 0;
+            End(Guard(() => Run(Parse(sql))));
+        }
+
+        public void Exec(string proc, List<(string name, Var value)> args, bool rpc)
+        {
+            this.rpc = rpc;
+            vars = new Dictionary<string, Var>();
+            ret = 0;
+            End(Guard(() => ret = Call(proc, args)));
+        }
+
+        bool Guard(Action a)
+        {
+            try { a(); return false; }
+            catch (SqlError e) { tds.Error(e.Number, e.Message, 16); }
+            catch (PostgresException e) { var m = Map(e, null); tds.Error(m.Number, m.Message, 16); }
+            catch (Exception e) when (e is NotSupportedException or InvalidOperationException or NpgsqlException or FormatException or InvalidCastException or IOException)
+            {
+                tds.Error(50000, e.Message, 16);
+            }
+            return true;
+        }
+
+        void End(bool failed)
+        {
+            if (!rpc) { tds.Done(0xFD, (ushort)(failed ? 2 : 0), 0, false, false); return; }
+            tds.ReturnStatus(ret);
+            tds.Done(0xFE, (ushort)(failed ? 2 : 0), 0, false, false);
+        }
+
+        static List<TSqlStatement> Parse(string sql)
+        {
+            var f = new TSql160Parser(true).Parse(new StringReader(sql), out var errors);
+            if (errors.Count > 0) throw new SqlError(102, "Incorrect syntax near line " + errors[0].Line + ": " + errors[0].Message);
+            return ((TSqlScript)f).Batches.SelectMany(b => b.Statements).ToList();
+        }
+
+        // ---- the interpreter ----
+        Flow Run(IEnumerable<TSqlStatement> list)
+        {
+            foreach (var st in list)
+            {
+                var f = Run(st);
+                if (f != Flow.Next) return f;
+            }
+            return Flow.Next;
+        }
+
+        Flow Run(TSqlStatement st)
+        {
+            switch (st)
+            {
+                case BeginEndBlockStatement b: return Run(b.StatementList.Statements);
+                case IfStatement i:
+                    var branch = Truth(i.Predicate) ? i.ThenStatement : i.ElseStatement;
+                    return branch == null ? Flow.Next : Run(branch);
+                case WhileStatement w:
+                    while (Truth(w.Predicate))
+                    {
+                        var f = Run(w.Statement);
+                        if (f == Flow.Break) break;
+                        if (f == Flow.Return) return f;
+                    }
+                    return Flow.Next;
+                case BreakStatement: return Flow.Break;
+                case ContinueStatement: return Flow.Continue;
+                case ReturnStatement r:
+                    ret = r.Expression == null ? 0 : Convert.ToInt32(Eval(r.Expression, "integer"));
+                    return Flow.Return;
+                case DeclareVariableStatement d:
+                    foreach (var e in d.Declarations)
+                    {
+                        var type = Translator.Type(e.DataType, false);
+                        vars[e.VariableName.Value.Substring(1).ToLowerInvariant()] = new Var(e.Value == null ? null : Eval(e.Value, type), type);
+                    }
+                    return Flow.Next;
+                case SetVariableStatement s:
+                    {
+                        var name = s.Variable.Name.Substring(1).ToLowerInvariant();
+                        var type = vars.TryGetValue(name, out var old) ? old.PgType : null;
+                        vars[name] = new Var(Eval(s.Expression, type), type);
+                        return Flow.Next;
+                    }
+                case PrintStatement:
+                case AlterDatabaseSetStatement:
+                case AlterIndexStatement:
+                case SetCommandStatement:
+                case PredicateSetStatement:
+                    return Flow.Next;
+                case UseStatement u: Use(u.DatabaseName.Value); return Flow.Next;
+                case BeginTransactionStatement: Transaction("BEGIN"); return Flow.Next;
+                case CommitTransactionStatement: Transaction("COMMIT"); return Flow.Next;
+                case RollbackTransactionStatement: Transaction("ROLLBACK"); return Flow.Next;
+                case SetIdentityInsertStatement si:
+                    if (!si.IsOn) Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", Translator.Object(si.Table)));
+                    return Flow.Next;
+                case DbccStatement dbcc:
+                    if (dbcc.Command == DbccCommand.CheckIdent)
+                    {
+                        var table = PgName(Literal(dbcc.Literals[0].Value));
+                        var seed = dbcc.Literals.Count > 2 ? Eval(dbcc.Literals[2].Value, "bigint") : null;
+                        Pg("SELECT sqlsrv.reseed(@t::regclass, @v)", ("t", table), ("v", seed == null ? DBNull.Value : seed));
+                    }
+                    return Flow.Next;
+                case ExecuteStatement e: Execute(e.ExecuteSpecification); return Flow.Next;
+                case ProcedureStatementBody p when p is CreateProcedureStatement or AlterProcedureStatement or CreateOrAlterProcedureStatement:
+                    {
+                        var n = p.ProcedureReference.Name;
+                        string db = n.DatabaseIdentifier?.Value.ToLowerInvariant() ?? database, text = p.ScriptTokenStream.Skip(p.FirstTokenIndex).Take(p.LastTokenIndex - p.FirstTokenIndex + 1).Aggregate("", (a, t) => a + t.Text);
+                        Pg("CREATE TABLE IF NOT EXISTS " + Translator.Q(db) + ".__procs (name text PRIMARY KEY, body text); INSERT INTO " + Translator.Q(db) + ".__procs VALUES (@n, @b) ON CONFLICT (name) DO UPDATE SET body = @b",
+                            ("n", n.BaseIdentifier.Value.ToLowerInvariant()), ("b", text));
+                        Name(n.BaseIdentifier.Value);
+                        return Flow.Next;
+                    }
+                case DropProcedureStatement dp:
+                    foreach (var o in dp.Objects) Pg("DELETE FROM __procs WHERE name = @n", ("n", o.BaseIdentifier.Value.ToLowerInvariant()));
+                    return Flow.Next;
+                case CreateDatabaseStatement c:
+                    if (c.AttachMode == AttachMode.Attach)
+                        Restore(c.DatabaseName.Value, c.FileGroups.SelectMany(g => g.FileDeclarations).SelectMany(d => d.Options).OfType<FileNameFileDeclarationOption>().First().OSFileName.Value, false);
+                    else Pg("CREATE SCHEMA " + Translator.Q(c.DatabaseName.Value) + "; CREATE TABLE " + Translator.Q(c.DatabaseName.Value) + ".__procs (name text PRIMARY KEY, body text)");
+                    return Flow.Next;
+                case DropDatabaseStatement dd:
+                    foreach (var d in dd.Databases) Pg("DROP SCHEMA " + Translator.Q(d.Value) + " CASCADE");
+                    return Flow.Next;
+                case BackupDatabaseStatement b:
+                    Dump(b.DatabaseName.Value, Literal(b.Devices[0].PhysicalDevice));
+                    return Flow.Next;
+                case RestoreStatement r:
+                    Restore(r.DatabaseName.Value, Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
+                    return Flow.Next;
+                default: Query(st); return Flow.Next;
+            }
+        }
+
+        string Literal(ScalarExpression e) => Text(Eval(e, null));
+
+        // 'db.dbo.T' as a PostgreSQL name
+        static string PgName(string name)
+        {
+            var p = name.Split('.').Select(x => x.Trim('[', ']', ' ')).ToArray();
+            return (p.Length >= 3 && p[0] != "" && p[0].ToLowerInvariant() != "tempdb" ? Translator.Q(p[0]) + "." : "") + Translator.Q(p[^1]);
+        }
+
+        bool Truth(BooleanExpression b) => Convert.ToInt32(Pg("SELECT CASE WHEN " + Translator.Sql(b) + " THEN 1 ELSE 0 END")) == 1;
+
+        object Eval(ScalarExpression e, string type) => Pg("SELECT " + (type == null ? Translator.Sql(e) : "CAST(" + Translator.Sql(e) + " AS " + type + ")"));
+
+        void Name(string name) => names.TryAdd(name.ToLowerInvariant(), name);
+
+        // ---- PostgreSQL ----
+        NpgsqlCommand Command(string sql, (string, object)[] extra)
+        {
+            var c = new NpgsqlCommand(sql, pg) { CommandTimeout = 0 };
+            foreach (var (k, v) in vars)
+                if (sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
+            if (sql.Contains("@__rowcount")) c.Parameters.Add(new NpgsqlParameter("__rowcount", rowcount));
+            foreach (var (k, v) in extra) c.Parameters.Add(new NpgsqlParameter(k, v));
+            return c;
+        }
+
+        static NpgsqlParameter Param(string name, Var v)
+        {
+            var p = new NpgsqlParameter { ParameterName = name };
+            NpgsqlDbType? t = v.PgType switch
+            {
+                "integer" => NpgsqlDbType.Integer, "bigint" => NpgsqlDbType.Bigint, "smallint" or "sqlsrv.bit" => NpgsqlDbType.Smallint,
+                "double precision" => NpgsqlDbType.Double, "real" => NpgsqlDbType.Real, "uuid" => NpgsqlDbType.Uuid, "bytea" or "sqlsrv.rowversion" => NpgsqlDbType.Bytea,
+                "timestamp" or "timestamp(3)" => NpgsqlDbType.Timestamp, "date" => NpgsqlDbType.Date,
+                _ when v.PgType != null && (v.PgType.StartsWith("numeric") || v.PgType == "sqlsrv.money") => NpgsqlDbType.Numeric,
+                _ => null,
+            };
+            if (t == null || v.Value is string && t != NpgsqlDbType.Uuid) { p.NpgsqlDbType = NpgsqlDbType.Unknown; p.Value = v.Value == null ? DBNull.Value : Text(v.Value); return p; }
+            p.NpgsqlDbType = t.Value;
+            p.Value = v.Value == null ? DBNull.Value : t switch
+            {
+                NpgsqlDbType.Integer => Convert.ToInt32(v.Value), NpgsqlDbType.Bigint => Convert.ToInt64(v.Value), NpgsqlDbType.Smallint => Convert.ToInt16(v.Value),
+                NpgsqlDbType.Numeric => Convert.ToDecimal(v.Value), NpgsqlDbType.Double => Convert.ToDouble(v.Value), NpgsqlDbType.Real => Convert.ToSingle(v.Value),
+                _ => v.Value,
+            };
+            return p;
+        }
+
+        // runs PostgreSQL text, returns the first value of the first row (null if none)
+        object Pg(string sql, params (string, object)[] extra)
+        {
+            using var c = Command(sql, extra);
+            var v = c.ExecuteScalar();
+            return v is DBNull ? null : v;
+        }
+
+        void Query(TSqlStatement st)
+        {
+            var t = Translator.Of(st, out var sql);
+            var rows = new List<object[]>();
+            IReadOnlyList<NpgsqlDbColumn> schema = null;
+            int affected;
+            try
+            {
+                using var c = Command(sql, Array.Empty<(string, object)>());
+                using var r = c.ExecuteReader();
+                do
+                {
+                    if (r.FieldCount == 0) continue;
+                    schema = r.GetColumnSchema();
+                    while (r.Read())
+                    {
+                        var row = new object[r.FieldCount];
+                        r.GetValues(row);
+                        rows.Add(row);
+                    }
+                } while (r.NextResult());
+                r.Close();
+                affected = r.RecordsAffected;
+            }
+            catch (PostgresException e) { throw Map(e, st); }
+            foreach (var n in t.Names.Values) if (st is not SelectStatement && n != "") Name(n);
+            if (st is CreateTableStatement ct) Name(ct.SchemaObjectName.BaseIdentifier.Value);
+            if (st is CreateViewStatement cv) Name(cv.SchemaObjectName.BaseIdentifier.Value);
+            if (st is CreateTableStatement or CreateViewStatement or AlterTableAddTableElementStatement) SaveNames();
+            bool select = st is SelectStatement;
+            if (t.Assign.Count > 0)
+            {
+                if (rows.Count > 0)
+                    for (int i = 0; i < t.Assign.Count; i++)
+                    {
+                        var n = t.Assign[i].Substring(1);
+                        vars[n] = new Var(rows[^1][i] is DBNull ? null : rows[^1][i], vars.TryGetValue(n, out var o) ? o.PgType : null);
+                    }
+                rowcount = rows.Count;
+                return;
+            }
+            if (schema != null) { tds.Result(Columns(schema, rows, t), rows); rowcount = rows.Count; }
+            else rowcount = Math.Max(affected, 0);
+            tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, rowcount, schema != null || st is InsertStatement or UpdateStatement or DeleteStatement or MergeStatement, select);
+        }
+
+        void SaveNames()
+        {
+            foreach (var (k, v) in names)
+                Pg("INSERT INTO sqlsrv.names VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
+        }
+
+        // the SQL Server type of each result column, from PostgreSQL's type and the column's domain
+        List<Column> Columns(IReadOnlyList<NpgsqlDbColumn> schema, List<object[]> rows, Translator t)
+        {
+            var cols = new List<Column>();
+            for (int i = 0; i < schema.Count; i++)
+            {
+                var s = schema[i];
+                string dom = s.TableOID != 0 && s.ColumnAttributeNumber > 0
+                    ? domains.GetOrAdd((s.TableOID, s.ColumnAttributeNumber.Value), k => (string)Pg("SELECT t.typname::text FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = @o AND a.attnum = @n", ("o", (long)k.Item1), ("n", (short)k.Item2)) ?? "")
+                    : "";
+                string name = t != null && t.Names.TryGetValue(s.ColumnName, out var n) ? n : names.TryGetValue(s.ColumnName, out n) ? n : s.ColumnName;
+                var c = new Column { Name = name };
+                int at = i;
+                c.Kind = s.DataTypeName switch
+                {
+                    "smallint" => dom == "bit" || dom == "sqlsrv.bit" ? "bit" : "smallint",
+                    "integer" => "int", "bigint" => "bigint", "boolean" => "bit", "real" => "real", "double precision" => "float",
+                    "numeric" => dom == "money" ? "money" : "decimal",
+                    "uuid" => "uniqueidentifier",
+                    "bytea" => dom == "rowversion" ? "rowversion" : "varbinary",
+                    var d when d.StartsWith("timestamp") || d == "date" => "datetime",
+                    var d when d.EndsWith("bit") => "bit",
+                    _ => "nvarchar",
+                };
+                if (c.Kind == "decimal")
+                {
+                    c.Precision = s.NumericPrecision is int p && p > 0 ? p : 38;
+                    c.Scale = s.NumericScale is int sc && sc >= 0 && s.NumericPrecision > 0 ? sc : rows.Select(r => r[at] is decimal d ? d.Scale : 0).DefaultIfEmpty(0).Max();
+                }
+                c.Max = rows.Any(r => r[at] is byte[] b && b.Length > 8000 || r[at] is string x && x.Length > 4000);
+                cols.Add(c);
+            }
+            return cols;
+        }
+
+        // PostgreSQL's errors in SQL Server's words, keeping constraint names
+        SqlError Map(PostgresException e, TSqlStatement st)
+        {
+            string table = e.TableName == null ? "" : names.TryGetValue(e.TableName, out var n) ? n : e.TableName;
+            string value = e.Detail == null ? "" : Regex.Match(e.Detail, @"=\((.*)\)").Groups[1].Value;
+            switch (e.SqlState)
+            {
+                case "23503":
+                    {
+                        string verb = st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT";
+                        bool reference = e.MessageText.StartsWith("update or delete");
+                        return new SqlError(547, "The " + verb + " statement conflicted with the " + (reference ? "REFERENCE" : "FOREIGN KEY") + " constraint \"" + e.ConstraintName
+                            + "\". The conflict occurred in database \"" + database + "\", table \"dbo." + table + "\".\r\nThe statement has been terminated.");
+                    }
+                case "23505":
+                    if (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))
+                        return new SqlError(2627, "Violation of " + (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + e.ConstraintName
+                            + "'. Cannot insert duplicate key in object 'dbo." + table + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
+                    return new SqlError(2601, "Cannot insert duplicate key row in object 'dbo." + table + "' with unique index '" + e.ConstraintName + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
+                case "23502":
+                    return new SqlError(515, "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + database + ".dbo." + table + "'; column does not allow nulls. " + (st is UpdateStatement ? "UPDATE" : "INSERT") + " fails.\r\nThe statement has been terminated.");
+                case "42P01": return new SqlError(208, "Invalid object name '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "'.");
+                case "42703": return new SqlError(207, "Invalid column name '" + Regex.Match(e.MessageText, "column \"?(.*?)\"? does not exist").Groups[1].Value.Split('.').Last() + "'.");
+                case "42P07": return new SqlError(2714, "There is already an object named '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "' in the database.");
+                case "22012": return new SqlError(8134, "Divide by zero error encountered.");
+            }
+            return new SqlError(50000, e.MessageText);
+        }
+    }
+}

@@ -1,0 +1,279 @@
+// Stands in for SQL Server: rewrites one parsed T-SQL statement into PostgreSQL. Tokens are copied as they are,
+// except the nodes that need another form there (names, functions, types, TOP, DDL), which are written anew.
+// Names become lower case (SQL Server's names are case-insensitive); a database is a schema; dbo is dropped.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServer
+{
+    class Translator : TSqlFragmentVisitor
+    {
+        static readonly HashSet<Type> Rewritten = new HashSet<Type>
+        {
+            typeof(SchemaObjectName), typeof(ColumnReferenceExpression), typeof(FunctionCall), typeof(CastCall), typeof(ConvertCall),
+            typeof(QuerySpecification), typeof(TopRowFilter), typeof(ExpressionWithSortOrder), typeof(SelectScalarExpression),
+            typeof(SelectSetVariable), typeof(DeleteSpecification), typeof(InsertSpecification), typeof(AssignmentSetClause),
+            typeof(SqlDataTypeReference), typeof(UserDataTypeReference), typeof(BinaryLiteral), typeof(GlobalVariableExpression),
+            typeof(CreateTableStatement), typeof(AlterTableAddTableElementStatement), typeof(AlterTableDropTableElementStatement),
+            typeof(AlterTableAlterColumnStatement), typeof(CreateIndexStatement), typeof(TruncateTableStatement),
+            typeof(CreateViewStatement), typeof(AlterViewStatement), typeof(IIfCall),
+        };
+
+        readonly IList<TSqlParserToken> toks;
+        readonly Dictionary<int, List<TSqlFragment>> starts = new Dictionary<int, List<TSqlFragment>>();
+        readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
+        QuerySpecification outer;
+        int unnamed;
+        public readonly Dictionary<string, string> Names = new Dictionary<string, string>(); // result column: as written
+        public readonly List<string> Assign = new List<string>();                          // SELECT @v = ...: the variables
+        public readonly List<(string table, string column)> RowVersions = new List<(string, string)>();
+
+        Translator(TSqlFragment f)
+        {
+            toks = f.ScriptTokenStream;
+            f.Accept(this);
+            var q = f switch { SelectStatement s => s.QueryExpression, CreateViewStatement v => v.SelectStatement.QueryExpression, AlterViewStatement v => v.SelectStatement.QueryExpression, _ => null };
+            while (q is BinaryQueryExpression b) q = b.FirstQueryExpression;
+            while (q is QueryParenthesisExpression p) q = p.QueryExpression;
+            outer = q as QuerySpecification;
+        }
+
+        public static Translator Of(TSqlFragment f, out string sql)
+        {
+            var t = new Translator(f);
+            sql = t.Emit(f);
+            return t;
+        }
+
+        public static string Sql(TSqlFragment f) => new Translator(f).Emit(f);
+
+        public override void Visit(TSqlFragment f)
+        {
+            if (!Rewritten.Contains(f.GetType()) || f.FirstTokenIndex < 0) return;
+            if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new List<TSqlFragment>();
+            l.Add(f);
+        }
+
+        string Emit(TSqlFragment f) => f == null ? "" : Emit(f.FirstTokenIndex, f.LastTokenIndex);
+
+        string Emit(int first, int last)
+        {
+            var sb = new System.Text.StringBuilder();
+            for (int i = first; i <= last;)
+            {
+                TSqlFragment best = null;
+                if (starts.TryGetValue(i, out var l))
+                    foreach (var f in l)
+                        if (!active.Contains(f) && f.LastTokenIndex <= last && (best == null || f.LastTokenIndex > best.LastTokenIndex)) best = f;
+                if (best == null) { sb.Append(Token(toks[i++])); continue; }
+                active.Add(best);
+                sb.Append(Rule(best));
+                active.Remove(best);
+                i = best.LastTokenIndex + 1;
+            }
+            return sb.ToString();
+        }
+
+        public static string Q(string name) => "\"" + name.ToLowerInvariant().Replace("\"", "\"\"") + "\"";
+        static string QC(Identifier name) => "\"" + name.Value.Replace("\"", "\"\"") + "\""; // constraint names keep their case
+
+        static string Token(TSqlParserToken t) => t.TokenType switch
+        {
+            TSqlTokenType.Identifier => Q(t.Text),
+            TSqlTokenType.QuotedIdentifier => Q(t.Text.Substring(1, t.Text.Length - 2)),
+            TSqlTokenType.Variable => t.Text.ToLowerInvariant(),
+            TSqlTokenType.UnicodeStringLiteral => t.Text.Substring(1),
+            TSqlTokenType.Semicolon => "",
+            _ => t.Text,
+        };
+
+        // db.dbo.T -> "db"."t"; dbo.T / T -> "t" (the connection's database is first on the search path)
+        public static string Object(SchemaObjectName n)
+        {
+            string db = n.DatabaseIdentifier?.Value, schema = n.SchemaIdentifier?.Value?.ToLowerInvariant(), name = n.BaseIdentifier.Value.ToLowerInvariant();
+            if (schema == "sys") return "sqlsrv.\"sys_" + name + "\"";
+            if (name is "sysdatabases" or "sysobjects" or "syscolumns") return "sqlsrv." + name;
+            return (db != null && db.ToLowerInvariant() != "tempdb" ? Q(db) + "." : "") + Q(name);
+        }
+
+        string Rule(TSqlFragment f)
+        {
+            switch (f)
+            {
+                case SchemaObjectName n: return Object(n);
+                case ColumnReferenceExpression c:
+                    {
+                        var parts = c.MultiPartIdentifier?.Identifiers.Where(i => i.Value != "" && !i.Value.Equals("dbo", StringComparison.OrdinalIgnoreCase)).Select(i => Q(i.Value)).ToList() ?? new List<string>();
+                        if (c.ColumnType == ColumnType.Wildcard) parts.Add("*");
+                        return string.Join(".", parts);
+                    }
+                case FunctionCall fc: return Function(fc);
+                case IIfCall i: return "CASE WHEN " + Emit(i.Predicate) + " THEN " + Emit(i.ThenExpression) + " ELSE " + Emit(i.ElseExpression) + " END";
+                case CastCall c: return "CAST(" + Emit(c.Parameter) + " AS " + Type(c.DataType, true) + ")";
+                case ConvertCall c:
+                    {
+                        string style = (c.Style as IntegerLiteral)?.Value, x = Emit(c.Parameter);
+                        string fmt = style switch { "108" => "HH24:MI:SS", "111" => "YYYY/MM/DD", "103" => "DD/MM/YYYY", "101" => "MM/DD/YYYY", "112" => "YYYYMMDD", _ => null };
+                        if (fmt != null) return "CAST(to_char(" + x + ", '" + fmt + "') AS " + Type(c.DataType, true) + ")";
+                        return "CAST(" + x + " AS " + Type(c.DataType, true) + ")";
+                    }
+                case QuerySpecification q:
+                    {
+                        var s = Emit(q.FirstTokenIndex, q.LastTokenIndex);
+                        var top = q.TopRowFilter;
+                        if (top == null || top.Percent) return s; // TOP (n) PERCENT: the code writes TOP (100) PERCENT
+                        return s + " LIMIT " + Emit(top.Expression);
+                    }
+                case TopRowFilter: return "";
+                case ExpressionWithSortOrder o: return Emit(o.Expression) + (o.SortOrder == SortOrder.Descending ? " DESC NULLS LAST" : " NULLS FIRST");
+                case SelectScalarExpression s:
+                    {
+                        var e = Emit(s.Expression);
+                        string name = s.ColumnName?.Value ?? (s.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value;
+                        if (!IsOuter(s)) return name != null && s.ColumnName != null ? e + " AS " + Q(name) : e;
+                        string alias = name?.ToLowerInvariant() ?? "__c" + unnamed++;
+                        Names.TryAdd(alias, name ?? "");
+                        return e + " AS " + Q(alias);
+                    }
+                case SelectSetVariable v:
+                    Assign.Add(v.Variable.Name.ToLowerInvariant());
+                    return Emit(v.Expression) + " AS \"__v" + Assign.Count + "\"";
+                case DeleteSpecification d: return "DELETE FROM " + Emit(d.Target) + " " + Emit(d.WhereClause);
+                case InsertSpecification i:
+                    return "INSERT INTO " + Emit(i.Target) + (i.Columns.Count > 0 ? " (" + string.Join(", ", i.Columns.Select(c => Q(c.MultiPartIdentifier.Identifiers.Last().Value))) + ")" : "") + " " + Emit(i.InsertSource);
+                case AssignmentSetClause a:
+                    return Q(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Emit(a.NewValue);
+                case DataTypeReference t: return Type(t, false);
+                case BinaryLiteral b: return "'\\x" + b.Value.Substring(2) + "'::bytea";
+                case GlobalVariableExpression g: return g.Name.ToLowerInvariant() == "@@identity" ? "sqlsrv.scope_identity()" : "@__" + g.Name.Substring(2).ToLowerInvariant();
+                case CreateTableStatement c: return CreateTable(c);
+                case AlterTableAddTableElementStatement a:
+                    return "ALTER TABLE " + Object(a.SchemaObjectName) + " " + string.Join(", ",
+                        a.Definition.ColumnDefinitions.Select(c => "ADD COLUMN " + ColumnDef(Object(a.SchemaObjectName), c))
+                        .Concat(a.Definition.TableConstraints.Select(c => c is DefaultConstraintDefinition df && df.Column != null
+                            ? "ALTER COLUMN " + Q(df.Column.Value) + " SET DEFAULT " + Emit(df.Expression) : "ADD " + Constraint(c))));
+                case AlterTableDropTableElementStatement a:
+                    return "ALTER TABLE " + Object(a.SchemaObjectName) + " " + string.Join(", ", a.AlterTableDropTableElements.Select(e =>
+                        e.TableElementType == TableElementType.Column ? "DROP COLUMN " + Q(e.Name.Value) : "DROP CONSTRAINT " + QC(e.Name)));
+                case AlterTableAlterColumnStatement a:
+                    return "ALTER TABLE " + Object(a.SchemaObjectName) + " ALTER COLUMN " + Q(a.ColumnIdentifier.Value) + " TYPE " + Type(a.DataType, false);
+                case CreateIndexStatement x:
+                    return "CREATE " + (x.Unique ? "UNIQUE " : "") + "INDEX " + QC(x.Name) + " ON " + Object(x.OnName) + " (" + string.Join(", ", x.Columns.Select(c => Emit(c.Column) + (c.SortOrder == SortOrder.Descending ? " DESC" : ""))) + ")";
+                case TruncateTableStatement t: return "TRUNCATE TABLE " + Object(t.TableName) + " RESTART IDENTITY";
+                case CreateViewStatement v: return "CREATE VIEW " + Object(v.SchemaObjectName) + " AS " + Emit(v.SelectStatement);
+                case AlterViewStatement v: return "DROP VIEW IF EXISTS " + Object(v.SchemaObjectName) + "; CREATE VIEW " + Object(v.SchemaObjectName) + " AS " + Emit(v.SelectStatement);
+            }
+            throw new InvalidOperationException(f.GetType().Name);
+        }
+
+        bool IsOuter(SelectElement e) => outer != null && outer.SelectElements.Contains(e);
+
+        string Function(FunctionCall f)
+        {
+            var a = f.Parameters.Select(Emit).ToList();
+            string name = f.FunctionName.Value.ToLowerInvariant();
+            switch (name)
+            {
+                case "isnull": return "coalesce(" + a[0] + ", " + a[1] + ")";
+                case "getdate": return "localtimestamp(3)";
+                case "scope_identity": return "sqlsrv.scope_identity()";
+                case "len": return "length(rtrim(" + a[0] + "))";
+                case "count": return "count(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + a[0] + ")" + (f.OverClause != null ? " " + Emit(f.OverClause) : "") + "::int";
+                case "object_id": return "sqlsrv.object_id(" + string.Join(", ", a) + ")";
+                case "nchar": case "char": return "chr(" + a[0] + ")";
+                case "db_name": return "current_schema()";
+                case "newid": return "gen_random_uuid()";
+                case "charindex": return "strpos(" + a[1] + ", " + a[0] + ")";
+                case "datalength": return "octet_length(" + a[0] + ")";
+            }
+            return name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a) + ")" + (f.OverClause != null ? " " + Emit(f.OverClause) : "");
+        }
+
+        // SQL Server type -> PostgreSQL type. Strings are citext (case-insensitive) except in CAST, which truncates to varchar(n)
+        public static string Type(DataTypeReference t, bool cast)
+        {
+            string name = t.Name.BaseIdentifier.Value.ToLowerInvariant();
+            var p = (t as ParameterizedDataTypeReference)?.Parameters.Select(x => x.Value).ToList() ?? new List<string>();
+            switch (name)
+            {
+                case "int": return "integer";
+                case "bigint": return "bigint";
+                case "smallint": case "tinyint": return "smallint";
+                case "bit": return "sqlsrv.bit";
+                case "decimal": case "numeric": return p.Count == 0 ? "numeric(18,0)" : "numeric(" + string.Join(",", p) + ")";
+                case "money": case "smallmoney": return "sqlsrv.money";
+                case "float": return "double precision";
+                case "real": return "real";
+                case "datetime": case "smalldatetime": case "datetime2": return "timestamp(3)";
+                case "date": return "date";
+                case "time": return "time";
+                case "uniqueidentifier": return "uuid";
+                case "binary": case "varbinary": case "image": return "bytea";
+                case "rowversion": case "timestamp": return "sqlsrv.rowversion";
+                case "char": case "varchar": case "nchar": case "nvarchar": case "text": case "ntext": case "sysname": case "xml":
+                    if (!cast || p.Count == 0 || p[0].ToLowerInvariant() == "max") return cast ? "text" : "citext";
+                    return "varchar(" + p[0] + ")";
+            }
+            throw new NotSupportedException("Type " + name);
+        }
+
+        string CreateTable(CreateTableStatement c)
+        {
+            string table = Object(c.SchemaObjectName);
+            var items = c.Definition.ColumnDefinitions.Select(d => ColumnDef(table, d)).Concat(c.Definition.TableConstraints.Select(Constraint));
+            var sql = "CREATE TABLE " + table + " (" + string.Join(", ", items) + ")";
+            foreach (var (t, col) in RowVersions)
+                sql += "; CREATE TRIGGER \"rowversion\" BEFORE INSERT OR UPDATE ON " + t + " FOR EACH ROW EXECUTE FUNCTION sqlsrv.rowversion('" + col + "')";
+            return sql;
+        }
+
+        string ColumnDef(string table, ColumnDefinition d)
+        {
+            string name = d.ColumnIdentifier.Value;
+            Names.TryAdd(name.ToLowerInvariant(), name);
+            if (d.ComputedColumnExpression != null) throw new NotSupportedException("computed column " + name);
+            var type = Type(d.DataType, false);
+            if (type == "sqlsrv.rowversion") RowVersions.Add((table, name.ToLowerInvariant()));
+            var s = Q(name) + " " + type;
+            if (d.IdentityOptions is IdentityOptions id)
+                s += " GENERATED BY DEFAULT AS IDENTITY (START WITH " + (Emit(id.IdentitySeed) is var seed && seed != "" ? seed : "1") + " INCREMENT BY " + (Emit(id.IdentityIncrement) is var inc && inc != "" ? inc : "1") + ")";
+            if (d.DefaultConstraint != null) s += " DEFAULT " + Emit(d.DefaultConstraint.Expression);
+            foreach (var k in d.Constraints)
+                s += k switch
+                {
+                    NullableConstraintDefinition n => n.Nullable ? " NULL" : " NOT NULL",
+                    _ => " " + Constraint(k, name),
+                };
+            return s;
+        }
+
+        string Constraint(ConstraintDefinition k) => Constraint(k, null);
+
+        string Constraint(ConstraintDefinition k, string column)
+        {
+            string Cols(IEnumerable<string> cols) => column != null && !cols.Any() ? "" : " (" + string.Join(", ", cols.Select(Q)) + ")";
+            var s = k.ConstraintIdentifier != null ? "CONSTRAINT " + QC(k.ConstraintIdentifier) + " " : "";
+            switch (k)
+            {
+                case UniqueConstraintDefinition u:
+                    return s + (u.IsPrimaryKey ? "PRIMARY KEY" : "UNIQUE") + Cols(u.Columns.Select(c => c.Column.MultiPartIdentifier.Identifiers.Last().Value));
+                case ForeignKeyConstraintDefinition f:
+                    return s + (column == null ? "FOREIGN KEY" + Cols(f.Columns.Select(c => c.Value)) + " " : "") + "REFERENCES " + Object(f.ReferenceTableName)
+                        + Cols(f.ReferencedTableColumns.Select(c => c.Value)) + Action("DELETE", f.DeleteAction) + Action("UPDATE", f.UpdateAction);
+                case CheckConstraintDefinition ch: return s + "CHECK (" + Emit(ch.CheckCondition) + ")";
+                case DefaultConstraintDefinition df: return "DEFAULT " + Emit(df.Expression);
+            }
+            throw new NotSupportedException(k.GetType().Name);
+        }
+
+        static string Action(string on, DeleteUpdateAction a) => a switch
+        {
+            DeleteUpdateAction.Cascade => " ON " + on + " CASCADE",
+            DeleteUpdateAction.SetNull => " ON " + on + " SET NULL",
+            DeleteUpdateAction.SetDefault => " ON " + on + " SET DEFAULT",
+            _ => "",
+        };
+    }
+}
