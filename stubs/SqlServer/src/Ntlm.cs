@@ -15,7 +15,9 @@ namespace SqlServer
         {
             int at = IndexOf(token, Encoding.ASCII.GetBytes("NTLMSSP\0"));
             if (at < 0) throw new InvalidDataException("no NTLM token in the SSPI login");
-            uint flags = BitConverter.ToUInt32(token, at + 12) | 0x00810000; // + TARGET_INFO, TARGET_TYPE_DOMAIN
+            // the client's UNICODE, REQUEST_TARGET, SIGN, SEAL, NTLM, ALWAYS_SIGN, EXTENDED_SESSIONSECURITY, VERSION, 128, KEY_EXCH, 56;
+            // then UNICODE, TARGET_TYPE_DOMAIN and TARGET_INFO
+            uint flags = BitConverter.ToUInt32(token, at + 12) & 0xE2088235 | 0x00810001;
             var name = Encoding.Unicode.GetBytes(Environment.MachineName.ToUpperInvariant());
             var info = new MemoryStream();
             var iw = new BinaryWriter(info);

@@ -127,7 +127,7 @@ namespace SqlServer
             try { db = new Session(this, database); }
             catch (Exception e)
             {
-                Error(4060, "Cannot open database \"" + database + "\" requested by the login. The login failed. " + e.Message, 11);
+                Error(4060, "Cannot open database \"" + database + "\" requested by the login. The login failed.", 11);
                 Done(0xFD, 2, 0, false);
                 Flush();
                 return false;
