@@ -52,6 +52,7 @@ CREATE SCHEMA IF NOT EXISTS sqlsrv;
 CREATE SCHEMA IF NOT EXISTS master;
 CREATE TABLE IF NOT EXISTS master.__procs (name text PRIMARY KEY, body text);
 CREATE TABLE IF NOT EXISTS sqlsrv.names (lname text PRIMARY KEY, name text NOT NULL);
+CREATE TABLE IF NOT EXISTS sqlsrv.kinds (lname text PRIMARY KEY, kind text NOT NULL);
 DO $$ BEGIN CREATE DOMAIN sqlsrv.bit AS smallint; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.money AS numeric(19,4); EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.rowversion AS bytea; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
@@ -60,6 +61,7 @@ CREATE OR REPLACE FUNCTION sqlsrv.rowversion() RETURNS trigger LANGUAGE plpgsql 
 BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || lpad(to_hex(nextval('sqlsrv.rv')), 16, '0'))); RETURN NEW; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
 CREATE OR REPLACE FUNCTION sqlsrv.scope_identity() RETURNS numeric LANGUAGE plpgsql AS $$
 BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$

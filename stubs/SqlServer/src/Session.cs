@@ -57,6 +57,9 @@ namespace SqlServer
             new NpgsqlCommand(bootstrapSql, c).ExecuteNonQuery();
             using var r = new NpgsqlCommand("SELECT lname, name FROM sqlsrv.names", c).ExecuteReader();
             while (r.Read()) names[r.GetString(0)] = r.GetString(1);
+            r.Close();
+            using var k = new NpgsqlCommand("SELECT lname, kind FROM sqlsrv.kinds", c).ExecuteReader();
+            while (k.Read()) Translator.ColumnKinds[k.GetString(0)] = k.GetString(1);
         }
 
         public static string Text(object v) => v switch
@@ -341,6 +344,8 @@ namespace SqlServer
         {
             foreach (var (k, v) in names)
                 Pg("INSERT INTO sqlsrv.names VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
+            foreach (var (k, v) in Translator.ColumnKinds)
+                Pg("INSERT INTO sqlsrv.kinds VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
         }
 
         // the SQL Server type of each result column, from PostgreSQL's type and the column's domain
@@ -367,6 +372,9 @@ namespace SqlServer
                     var d when d.EndsWith("bit") => "bit",
                     _ => "nvarchar",
                 };
+                // what the query implies, where PostgreSQL's type is only the nearest (bit as smallint, SUM(int) as bigint)
+                if (t != null && t.Kinds.TryGetValue(s.ColumnName, out var hint) && (hint, c.Kind) is ("bit", "smallint" or "int") or ("int", "bigint") or ("money", "decimal") or ("tinyint" or "smallint", "int"))
+                    c.Kind = hint;
                 if (c.Kind == "decimal")
                 {
                     c.Precision = s.NumericPrecision is int p && p > 0 ? p : 38;

@@ -27,6 +27,8 @@ namespace SqlServer
         QuerySpecification outer;
         int unnamed;
         public readonly Dictionary<string, string> Names = new Dictionary<string, string>(); // result column: as written
+        public readonly Dictionary<string, string> Kinds = new Dictionary<string, string>(); // result column: SQL Server type the query implies
+        public static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> ColumnKinds = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
         public readonly List<string> Assign = new List<string>();                          // SELECT @v = ...: the variables
         public readonly List<(string table, string column)> RowVersions = new List<(string, string)>();
 
@@ -135,6 +137,7 @@ namespace SqlServer
                         if (!IsOuter(s)) return name != null && s.ColumnName != null ? e + " AS " + Q(name) : e;
                         string alias = name?.ToLowerInvariant() ?? "__c" + unnamed++;
                         Names.TryAdd(alias, name ?? "");
+                        if (Kind(s.Expression) is string k) Kinds.TryAdd(alias, k);
                         return e + " AS " + Q(alias);
                     }
                 case SelectSetVariable v:
@@ -168,6 +171,18 @@ namespace SqlServer
             throw new InvalidOperationException(f.GetType().Name);
         }
 
+        // the type SQL Server gives an expression where PostgreSQL's differs (bit, int sums, money)
+        static string Kind(ScalarExpression e) => e switch
+        {
+            CastCall c => c.DataType.Name.BaseIdentifier.Value.ToLowerInvariant(),
+            ConvertCall c => c.DataType.Name.BaseIdentifier.Value.ToLowerInvariant(),
+            ParenthesisExpression p => Kind(p.Expression),
+            ColumnReferenceExpression c when c.MultiPartIdentifier != null => ColumnKinds.GetValueOrDefault(c.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant()),
+            FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "max" or "min" => Kind(f.Parameters[0]),
+            FunctionCall f when f.FunctionName.Value.ToLowerInvariant() == "sum" => Kind(f.Parameters[0]) is "int" or "smallint" or "tinyint" ? "int" : Kind(f.Parameters[0]),
+            _ => null,
+        };
+
         bool IsOuter(SelectElement e) => outer != null && outer.SelectElements.Contains(e);
 
         string Function(FunctionCall f)
@@ -187,6 +202,8 @@ namespace SqlServer
                 case "newid": return "gen_random_uuid()";
                 case "charindex": return "strpos(" + a[1] + ", " + a[0] + ")";
                 case "datalength": return "octet_length(" + a[0] + ")";
+                case "replicate": return "repeat(" + a[0] + ", " + a[1] + ")";
+                case "dateadd": return "(" + a[2] + " + (" + a[1] + ") * interval '1 " + f.Parameters[0].ScriptTokenStream[f.Parameters[0].FirstTokenIndex].Text.ToLowerInvariant() + "')";
             }
             return name + "(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a) + ")" + (f.OverClause != null ? " " + Emit(f.OverClause) : "");
         }
@@ -233,6 +250,7 @@ namespace SqlServer
         {
             string name = d.ColumnIdentifier.Value;
             Names.TryAdd(name.ToLowerInvariant(), name);
+            ColumnKinds.TryAdd(name.ToLowerInvariant(), d.DataType?.Name.BaseIdentifier.Value.ToLowerInvariant() ?? "");
             if (d.ComputedColumnExpression != null) throw new NotSupportedException("computed column " + name);
             var type = Type(d.DataType, false);
             if (type == "sqlsrv.rowversion") RowVersions.Add((table, name.ToLowerInvariant()));
