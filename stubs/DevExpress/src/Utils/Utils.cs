@@ -1,0 +1,215 @@
+// Stand-in for the DevExpress WinForms suite: DevExpress.Utils (appearance, tool tips, formats) as plain settable objects.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, Fixed }
+    public enum Locations { Default, Top, Bottom, Left, Right }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    /// <summary>Colours and font of one element; the controls read the values they can show.</summary>
+    public class AppearanceObject
+    {
+        public Font Font { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public Image Image { get; set; }
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public void Assign(AppearanceObject other)
+        {
+            Font = other.Font; ForeColor = other.ForeColor; BackColor = other.BackColor; BackColor2 = other.BackColor2; BorderColor = other.BorderColor;
+        }
+        public void Reset() { Font = null; ForeColor = Color.Empty; BackColor = Color.Empty; BackColor2 = Color.Empty; }
+        public Font GetFont() => Font ?? Control.DefaultFont;
+        public Color GetForeColor() => ForeColor;
+        public Color GetBackColor() => BackColor;
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds)
+        {
+            using (var b = new SolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor)) cache.Graphics.DrawString(text, GetFont(), b, bounds);
+        }
+        public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds)
+        {
+            using (var b = new SolidBrush(BackColor)) cache.Graphics.FillRectangle(b, bounds);
+        }
+    }
+
+    public class SerializableAppearanceObject : AppearanceObject { }
+    public class AppearanceDefault : AppearanceObject { }
+
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+        public IFormatProvider Format { get; set; }
+        /// <summary>Formats a value as the editors and grid columns show it.</summary>
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            if (!string.IsNullOrEmpty(FormatString) && value is IFormattable f)
+            {
+                return FormatString.Contains("{") ? string.Format(Format, FormatString, value) : f.ToString(FormatString, Format);
+            }
+            return Convert.ToString(value);
+        }
+    }
+
+    public class ToolTipItem
+    {
+        public string Text { get; set; }
+        public Image Image { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowHtmlText { get; set; }
+        public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
+        public int LeftIndent { get; set; }
+    }
+    public class ToolTipItemImageOptions { public Image Image { get; set; } }
+    public class ToolTipTitleItem : ToolTipItem { }
+    public class ToolTipSeparatorItem : ToolTipItem { }
+
+    public class SuperToolTip
+    {
+        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public bool AllowHtmlText { get; set; }
+        public int MaxWidth { get; set; }
+        public override string ToString() => string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text));
+    }
+
+    public class ToolTipController : Component
+    {
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
+        public bool AllowHtmlText { get; set; }
+        public bool Rounded { get; set; }
+        public bool ShowBeak { get; set; }
+        public int AutoPopDelay { get; set; }
+        public int InitialDelay { get; set; }
+        public int ReshowDelay { get; set; }
+        public bool CloseOnClick { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public ToolTipLocation ToolTipLocation { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
+        private readonly ToolTip tip = new ToolTip();
+        public void ShowHint(string text, Point location) => ShowHint(text, "", location);
+        public void ShowHint(string text, string title, Point location)
+        {
+            var f = Form.ActiveForm;
+            if (f != null) tip.Show(text, f, f.PointToClient(location), 3000);
+        }
+        public void ShowHint(string text) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(Cursor.Position), 3000); }
+        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
+        public void SetToolTip(Control control, string text) => tip.SetToolTip(control, text);
+        public void SetSuperTip(Control control, SuperToolTip superTip) => tip.SetToolTip(control, superTip?.ToString());
+        public void SetTitle(Control control, string title) { }
+        public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
+        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
+    }
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public Point ControlMousePosition { get; set; }
+        public object Info { get; set; }
+        public object SelectedObject { get; set; }
+    }
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+        public object Object { get; }
+        public string Text { get; set; }
+    }
+    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string ToolTip { get; set; }
+        public string Title { get; set; }
+        public object SelectedObject { get; set; }
+    }
+
+    public class KeyShortcut
+    {
+        public KeyShortcut() { }
+        public KeyShortcut(Keys key) { Key = key; }
+        public Keys Key { get; set; }
+        public static KeyShortcut Empty => new KeyShortcut();
+        public bool IsExist => Key != Keys.None;
+        public override string ToString() => Key == Keys.None ? "" : Key.ToString();
+    }
+
+    /// <summary>A list of images taken by index; the designer's stream is not kept.</summary>
+    public class ImageCollection : Component
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public List<Image> Images { get; } = new List<Image>();
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public object ImageStream { get; set; }
+        public void AddImage(Image image) => Images.Add(image);
+        public void AddImage(Image image, string name) => Images.Add(image);
+        public void SetKeyName(int index, string name) { }
+        public static Image GetImageListImage(object images, int index) => (images as ImageCollection)?.Images[index] ?? (images as ImageList)?.Images[index];
+    }
+    public class SvgImageCollection : ImageCollection { }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons b, int clicks, int x, int y, int delta) : base(b, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+    }
+
+    public static class ResourceImageHelper
+    {
+        public static Image CreateImageFromResources(string name, System.Reflection.Assembly asm)
+        {
+            using (var s = asm.GetManifestResourceStream(name)) return s == null ? null : Image.FromStream(s);
+        }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public enum TextOrientation { Default, Horizontal, VerticalUpwards, VerticalDownwards }
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics g) { Graphics = g; }
+        public Graphics Graphics { get; }
+        public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
+        public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
+        public void DrawString(string text, Font font, Brush brush, Rectangle r, StringFormat f) => Graphics.DrawString(text, font, brush, r, f);
+        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
+        public void Dispose() { }
+    }
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+}

@@ -1,0 +1,207 @@
+// Stand-in for the DevExpress WinForms suite: BarManager, bars, dock controls and popup menus, shown as ToolStrips on the form.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class BarOptions
+    {
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool UseWholeRow { get; set; }
+        public bool DrawDragBorder { get; set; } = true;
+        public bool AllowRename { get; set; }
+        public bool DisableCustomization { get; set; }
+        public bool DisableClose { get; set; }
+        public bool Hidden { get; set; }
+        public bool MultiLine { get; set; }
+        public bool DrawSizeGrip { get; set; }
+        public bool AllowCollapse { get; set; }
+        public bool DrawBorder { get; set; } = true;
+        public bool RotateWhenVertical { get; set; } = true;
+        public bool AllowDelete { get; set; }
+    }
+
+    /// <summary>A toolbar, main menu or status bar: its links become a ToolStrip in the matching dock control.</summary>
+    public class Bar
+    {
+        public Bar() { ItemLinks = new BarItemLinkCollection(this); }
+        public Bar(BarManager manager) : this() { manager?.Bars.Add(this); }
+        public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
+        public BarManager Manager { get; internal set; }
+        public string BarName { get; set; } = "";
+        public string Text { get; set; } = "";
+        public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
+        public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+        public int DockRow { get; set; }
+        public int DockCol { get; set; }
+        public int Offset { get; set; }
+        public Point FloatLocation { get; set; }
+        public Size FloatSize { get; set; }
+        public bool Visible { get; set; } = true;
+        public BarOptions OptionsBar { get; } = new BarOptions();
+        public StateAppearances BarAppearance { get; } = new StateAppearances();
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public BarItemLinkCollection ItemLinks { get; }
+        public Control StandaloneBarDockControl { get; set; }
+        public bool IsMainMenu => Manager?.MainMenu == this;
+        public bool IsStatusBar => Manager?.StatusBar == this;
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void ApplyDockRowCol() { }
+        internal IEnumerable<BarItemLink> AllLinks() => LinksPersistInfo.Select(l => new BarItemLink(l.Item) { BeginGroup = l.BeginGroup }).Concat(ItemLinks);
+        internal ToolStrip Strip;
+    }
+    public class Bars : List<Bar>
+    {
+        private readonly BarManager manager;
+        public Bars(BarManager m) { manager = m; }
+        public new void Add(Bar b) { b.Manager = manager; base.Add(b); }
+        public void AddRange(Bar[] bars) { foreach (var b in bars) Add(b); }
+        public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
+    }
+    public class BarItems : List<BarItem>
+    {
+        private readonly BarManager manager;
+        public BarItems(BarManager m) { manager = m; }
+        public new void Add(BarItem i) { i.Manager = manager; base.Add(i); }
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
+        public BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
+    }
+    public class BarDockControls : List<BarDockControl> { public void AddRange(BarDockControl[] c) => base.AddRange(c); }
+
+    public class BarManager : Component, ISupportInitialize
+    {
+        private Control form;
+        private int init;
+        public BarManager() { Bars = new Bars(this); Items = new BarItems(this); }
+        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public Control Form { get => form; set { form = value; if (form != null) form.HandleCreated += (s, e) => Build(); } }
+        public Bars Bars { get; }
+        public BarItems Items { get; }
+        public BarDockControls DockControls { get; } = new BarDockControls();
+        public Bar MainMenu { get; set; }
+        public Bar StatusBar { get; set; }
+        public int MaxItemId { get; set; }
+        public bool AllowCustomization { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool AllowShowToolbarsPopup { get; set; } = true;
+        public bool AllowMoveBarOnToolbar { get; set; } = true;
+        public bool ShowScreenTipsInToolbars { get; set; } = true;
+        public bool ShowFullMenus { get; set; }
+        public bool ShowFullMenusAfterDelay { get; set; }
+        public bool CloseButtonAffectAllTabs { get; set; }
+        public bool TransparentEditors { get; set; }
+        public DefaultBoolean RightToLeft { get; set; }
+        public object Images { get; set; }
+        public object LargeImages { get; set; }
+        public object Controller { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public DevExpress.XtraBars.Docking.DockManager DockManager { get; set; }
+        public DevExpress.XtraBars.Docking2010.DocumentManager DocumentManager2 { get; set; }
+        public object MdiMenuMergeStyle { get; set; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public bool IsCustomizing => false;
+        public event ItemClickEventHandler ItemClick;
+        public event ItemClickEventHandler ItemPress;
+        internal void RaiseItemClick(ItemClickEventArgs e) { ItemPress?.Invoke(this, e); ItemClick?.Invoke(this, e); }
+        public void BeginInit() { init++; }
+        public void EndInit() { if (--init <= 0) { init = 0; if (form != null && form.IsHandleCreated) Build(); } }
+        public void BeginUpdate() { init++; }
+        public void EndUpdate() => EndInit();
+        public void ForceInitialize() => Build();
+        public void ForceLinkCreate() => Build();
+        public void SaveLayoutToXml(string path) => new XDocument(new XElement("Bars", Bars.Select(b => new XElement("Bar", new XAttribute("Name", b.BarName ?? ""), new XAttribute("Visible", b.Visible))))).Save(path);
+        public void RestoreLayoutFromXml(string path)
+        {
+            foreach (var e in XDocument.Load(path).Root.Elements("Bar")) { var b = Bars[(string)e.Attribute("Name")]; if (b != null) b.Visible = (bool?)e.Attribute("Visible") ?? true; }
+        }
+        public void SaveLayoutToStream(Stream s) { }
+        public void RestoreLayoutFromStream(Stream s) { }
+        public void SaveToRegistry() { }
+        public void RestoreFromRegistry() { }
+        public int GetNewItemId() => ++MaxItemId;
+        public void SetPopupContextMenu(Control control, PopupMenu menu) { if (control != null && menu != null) control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu.ShowPopup(control.PointToScreen(e.Location)); }; }
+        public PopupMenu GetPopupContextMenu(Control control) => null;
+
+        /// <summary>Builds one ToolStrip per visible bar inside the dock control on its side (or the form).</summary>
+        internal void Build()
+        {
+            if (form == null || init > 0) return;
+            foreach (var b in Bars)
+            {
+                if (b.Strip != null) { b.Strip.Parent?.Controls.Remove(b.Strip); b.Strip.Dispose(); b.Strip = null; }
+                if (!b.Visible || b.OptionsBar.Hidden) continue;
+                ToolStrip strip = b == MainMenu ? new MenuStrip() : b == StatusBar ? new StatusStrip() : new ToolStrip();
+                strip.RightToLeft = RightToLeft == DefaultBoolean.True ? System.Windows.Forms.RightToLeft.Yes : form.RightToLeft;
+                BarStrip.Fill(strip.Items, b.AllLinks(), b == MainMenu);
+                var dock = b.DockStyle == BarDockStyle.Bottom || b == StatusBar ? DockStyle.Bottom : b.DockStyle == BarDockStyle.Left ? DockStyle.Left : b.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
+                strip.Dock = dock;
+                Control host = b.StandaloneBarDockControl ?? DockControls.FirstOrDefault(d => d.Dock == dock) ?? form;
+                host.Controls.Add(strip);
+                if (host is BarDockControl dc) { if (dock == DockStyle.Top || dock == DockStyle.Bottom) dc.Height = Math.Max(dc.Height, dc.Controls.Cast<Control>().Sum(c => c.Height)); else dc.Width = Math.Max(dc.Width, strip.Width); }
+                b.Strip = strip;
+            }
+            if (form is Form f) f.KeyPreview = true;
+            if (form != null && !hooked) { hooked = true; form.KeyDown += ShortcutKeyDown; }
+        }
+        private bool hooked;
+        private void ShortcutKeyDown(object sender, KeyEventArgs e)
+        {
+            foreach (var i in Items) if (i.ItemShortcut != null && i.ItemShortcut.IsExist && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.IsShown) { i.PerformClick(); e.Handled = true; return; }
+        }
+    }
+
+    public class BarDockControl : Panel
+    {
+        public BarDockControl() { Height = 0; }
+        public BarManager Manager { get; set; }
+    }
+    public class StandaloneBarDockControl : BarDockControl { public bool AutoSize2 { get; set; } public bool IsVertical { get; set; } }
+
+    /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
+    public class PopupMenu : Component
+    {
+        public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); }
+        public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public PopupMenu(BarManager manager) : this() { Manager = manager; }
+        public BarManager Manager { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
+        public string Name { get; set; }
+        public string MenuCaption { get; set; }
+        public bool ShowCaption { get; set; }
+        public MenuDrawMode MenuDrawMode { get; set; }
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public BarItemLinkCollection ItemLinks { get; }
+        public bool Visible => strip != null && strip.Visible;
+        public event CancelEventHandler BeforePopup;
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void ClearLinks() { ItemLinks.Clear(); LinksPersistInfo.Clear(); }
+        private ContextMenuStrip strip;
+        public void ShowPopup(Point screenPoint)
+        {
+            var c = new CancelEventArgs(); BeforePopup?.Invoke(this, c); if (c.Cancel) return;
+            HidePopup();
+            strip = new ContextMenuStrip();
+            if (Manager?.RightToLeft == DefaultBoolean.True) strip.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            BarStrip.Fill(strip.Items, LinksPersistInfo.Select(l => new BarItemLink(l.Item) { BeginGroup = l.BeginGroup }).Concat(ItemLinks), true);
+            strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+            Popup?.Invoke(this, EventArgs.Empty);
+            strip.Show(screenPoint);
+        }
+        public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
+        public void ShowPopup(Point screenPoint, object link) => ShowPopup(screenPoint);
+        public void HidePopup() { strip?.Close(); }
+    }
+}

@@ -1,0 +1,313 @@
+// Stand-in for the DevExpress WinForms suite: dock panels (plain docked panels), the document manager (MDI children), alerts and header buttons.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars.Docking
+{
+    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum TabsPosition { Bottom, Top, Left, Right }
+    public class DockPanelOptions
+    {
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowAutoHideButton { get; set; } = true;
+        public bool ShowMaximizeButton { get; set; } = true;
+        public bool AllowDockFill { get; set; } = true;
+        public bool AllowFloating { get; set; } = true;
+        public bool AllowDockBottom { get; set; } = true;
+        public bool AllowDockTop { get; set; } = true;
+        public bool AllowDockLeft { get; set; } = true;
+        public bool AllowDockRight { get; set; } = true;
+        public bool AllowDockAsTabbedDocument { get; set; }
+        public bool FloatOnDblClick { get; set; } = true;
+    }
+    public class ControlContainer : Panel { }
+    public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
+    public class CustomHeaderButtonImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } }
+
+    /// <summary>A dock panel: a Panel docked on the side Dock names; Visibility Hidden hides it.</summary>
+    public class DockPanel : Panel
+    {
+        private DockingStyle dock = DockingStyle.Left;
+        private DockVisibility visibility;
+        public DockPanel() { }
+        public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
+        public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; } }
+        public Guid ID { get; set; }
+        public Size OriginalSize { get; set; }
+        public Point FloatLocation { get; set; }
+        public Size FloatSize { get; set; }
+        public bool FloatVertical { get; set; }
+        public DockingStyle SavedDock { get; set; }
+        public int SavedIndex { get; set; }
+        public DockPanel SavedParent { get; set; }
+        public bool SavedTabbed { get; set; }
+        public bool Tabbed { get; set; }
+        public TabsPosition TabsPosition { get; set; }
+        public string TabText { get; set; }
+        public string Hint { get; set; }
+        public DockPanelOptions Options { get; } = new DockPanelOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.FormIconOptions ImageOptions { get; } = new DevExpress.XtraEditors.FormIconOptions();
+        public DockManager DockManager { get; internal set; }
+        public ControlContainer ControlContainer => Controls.OfType<ControlContainer>().FirstOrDefault();
+        public DockPanel ParentPanel => Parent as DockPanel;
+        public bool DockedAsTabbedDocument { get; set; }
+        public bool IsActive => ContainsFocus;
+        public int Index { get; set; }
+        public List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton> CustomHeaderButtons { get; } = new List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton>();
+        public new void Show() { Visibility = DockVisibility.Visible; }
+        public new void Hide() { Visibility = DockVisibility.Hidden; }
+        public void HideImmediately() => Hide();
+        public void Close() { var e = new DockPanelCancelEventArgs(this); DockManager?.RaiseClosing(e); if (e.Cancel) return; Hide(); DockManager?.RaiseClosed(new DockPanelEventArgs(this)); }
+        public void ShowSliding() => Show();
+        public void HideSliding() => Hide();
+        public void Restore() => Show();
+        public void DockTo(DockingStyle style) => Dock = style;
+        public void DockTo(DockManager m, DockingStyle style) => Dock = style;
+        public void DockTo(DockPanel panel) { }
+        public void DockAsTab(DockPanel panel) { }
+        public DockPanel AddPanel() { var p = new DockPanel(); Controls.Add(p); return p; }
+        public void MakeFloat() => Dock = DockingStyle.Float;
+        public void MakeFloat(Point p) => Dock = DockingStyle.Float;
+        public event DockPanelCancelEventHandler ClosingPanel;
+        public event DockPanelEventHandler ClosedPanel;
+    }
+    public class DockPanelEventArgs : EventArgs { public DockPanelEventArgs(DockPanel p) { Panel = p; } public DockPanel Panel { get; } }
+    public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
+    public class DockPanelCancelEventArgs : DockPanelEventArgs { public DockPanelCancelEventArgs(DockPanel p) : base(p) { } public bool Cancel { get; set; } }
+    public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
+    public class DockPanelCollection : List<DockPanel> { public void AddRange(DockPanel[] p) => base.AddRange(p); public DockPanel this[string name] => this.FirstOrDefault(x => x.Name == name || x.Text == name); }
+    public class DockingOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } = true; public bool HideImmediatelyOnAutoHide { get; set; } public bool FloatOnDblClick { get; set; } = true; public bool CloseActiveTabOnly { get; set; } = true; }
+
+    public class DockManager : Component, ISupportInitialize
+    {
+        private ContainerControl form;
+        public DockManager() { }
+        public DockManager(IContainer container) { container?.Add(this); }
+        public ContainerControl Form { get => form; set { form = value; foreach (var p in RootPanels) Place(p); } }
+        public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
+        public DockPanelCollection Panels => new DockPanelCollection { };
+        public List<string> TopZIndexControls { get; } = new List<string>();
+        public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
+        public DockingOptions DockingOptions { get; } = new DockingOptions();
+        public object MenuManager { get; set; }
+        public object Controller { get; set; }
+        public object Images { get; set; }
+        public DockPanel ActivePanel { get; set; }
+        public event DockPanelCancelEventHandler ClosingPanel;
+        public event DockPanelEventHandler ClosedPanel;
+        internal void RaiseClosing(DockPanelCancelEventArgs e) => ClosingPanel?.Invoke(this, e);
+        internal void RaiseClosed(DockPanelEventArgs e) => ClosedPanel?.Invoke(this, e);
+        public void BeginInit() { }
+        public void EndInit() { foreach (var p in RootPanels) Place(p); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public void ForceInitialize() => EndInit();
+        private void Place(DockPanel p) { p.DockManager = this; if (form != null && p.Parent == null) form.Controls.Add(p); }
+        public DockPanel AddPanel(DockingStyle style) { var p = new DockPanel { Dock = style, ID = Guid.NewGuid() }; p.Controls.Add(new ControlContainer { Dock = DockStyle.Fill }); RootPanels.Add(p); Place(p); return p; }
+        public DockPanel AddPanel(DockingStyle style, DockPanel panel) => AddPanel(style);
+        public void RemovePanel(DockPanel p) { RootPanels.Remove(p); p.Parent?.Controls.Remove(p); p.Dispose(); }
+        public void SaveLayoutToXml(string path) => new XDocument(new XElement("Dock", RootPanels.Select(p => new XElement("Panel", new XAttribute("Name", p.Name ?? ""), new XAttribute("Visibility", p.Visibility), new XAttribute("Width", p.Width), new XAttribute("Height", p.Height))))).Save(path);
+        public void RestoreLayoutFromXml(string path)
+        {
+            foreach (var e in XDocument.Load(path).Root.Elements("Panel"))
+            {
+                var p = RootPanels.FirstOrDefault(x => x.Name == (string)e.Attribute("Name"));
+                if (p == null) continue;
+                if (Enum.TryParse((string)e.Attribute("Visibility"), out DockVisibility v)) p.Visibility = v;
+                p.Width = (int?)e.Attribute("Width") ?? p.Width; p.Height = (int?)e.Attribute("Height") ?? p.Height;
+            }
+        }
+        public void SaveLayoutToStream(Stream s) { }
+        public void RestoreLayoutFromStream(Stream s) { }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010
+{
+    public enum ButtonStyle { PushButton, CheckButton }
+    public class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; } }
+    public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
+    public class BaseButtonCheckedEventArgs : BaseButtonEventArgs { public BaseButtonCheckedEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton b) : base(b) { } }
+    public delegate void BaseButtonCheckedEventHandler(object sender, BaseButtonEventArgs e);
+
+    /// <summary>Shows the child forms of MdiParent as MDI children (the parent becomes an MDI container).</summary>
+    public class DocumentManager : Component, ISupportInitialize
+    {
+        private Form mdiParent;
+        public DocumentManager() { }
+        public DocumentManager(IContainer container) { container?.Add(this); }
+        public Form MdiParent { get => mdiParent; set { mdiParent = value; if (value != null) value.IsMdiContainer = true; } }
+        public Views.BaseView View { get; set; }
+        public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
+        public Control ContainerControl { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowThumbnailsInTaskBar { get; set; }
+        public bool ShowToolTips { get; set; }
+        public object BarAndDockingController { get; set; }
+        public Control ClientControl { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void ForceInitialize() { }
+        public Views.BaseDocument GetDocument(Control c) => View?.Documents.FirstOrDefault(d => d.Control == c);
+    }
+}
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    public class BaseDocument { public Control Control { get; set; } public Form Form => Control as Form; public string Caption { get; set; } public Image Image { get; set; } public object Tag { get; set; } public bool IsVisible => Control?.Visible ?? false; }
+    public class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
+    public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
+    public class DocumentCancelEventArgs : DocumentEventArgs { public DocumentCancelEventArgs(BaseDocument d) : base(d) { } public bool Cancel { get; set; } }
+    public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
+    public class QueryControlEventArgs : DocumentEventArgs { public QueryControlEventArgs(BaseDocument d) : base(d) { } public Control Control { get; set; } }
+    public delegate void QueryControlEventHandler(object sender, QueryControlEventArgs e);
+    public class BaseView : Component
+    {
+        public BaseView() { }
+        public BaseView(IContainer c) { c?.Add(this); }
+        public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
+        public BaseDocument ActiveDocument => Documents.FirstOrDefault(d => d.Form != null && d.Form.MdiParent?.ActiveMdiChild == d.Form);
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.DefaultBoolean UseDocumentSelector { get; set; }
+        public void ActivateDocument(Control c) { (c as Form)?.Activate(); }
+        public void AddDocument(Control c) { Documents.Add(new BaseDocument { Control = c, Caption = c.Text }); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public event DocumentEventHandler DocumentActivated;
+        public event DocumentEventHandler DocumentAdded;
+        public event DocumentEventHandler DocumentRemoved;
+        public event DocumentEventHandler DocumentClosed;
+        public event DocumentCancelEventHandler DocumentClosing;
+        public event QueryControlEventHandler QueryControl;
+    }
+}
+namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
+{
+    public class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView
+    {
+        public TabbedView() { }
+        public TabbedView(IContainer c) : base(c) { }
+        public List<DocumentGroup> DocumentGroups { get; } = new List<DocumentGroup>();
+        public DevExpress.Utils.DefaultBoolean AllowHtmlDrawHeaders { get; set; }
+        public object DocumentProperties { get; set; }
+    }
+    public class DocumentGroup { public List<DevExpress.XtraBars.Docking2010.Views.BaseDocument> Items { get; } = new List<DevExpress.XtraBars.Docking2010.Views.BaseDocument>(); }
+    public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { }
+}
+namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi { public class NativeMdiView : DevExpress.XtraBars.Docking2010.Views.BaseView { public NativeMdiView() { } public NativeMdiView(System.ComponentModel.IContainer c) : base(c) { } } }
+
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public interface IBaseButton
+    {
+        string Caption { get; set; }
+        object Tag { get; set; }
+        bool Visible { get; set; }
+        bool Enabled { get; set; }
+        bool Checked { get; set; }
+    }
+}
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public class ButtonImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; public object ImageUri { get; set; } }
+    public class GroupBoxButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
+    {
+        public GroupBoxButton() { }
+        public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)
+        { Caption = caption; UseCaption = useCaption; ImageOptions = imageOptions ?? new ButtonImageOptions(); Style = style; ToolTip = toolTip; Width = width; Enabled = enabled; Checked = isChecked; Visible = visible; Tag = tag; GroupIndex = groupIndex; }
+        public GroupBoxButton(string caption, Image image) { Caption = caption; ImageOptions.Image = image; }
+        public string Caption { get; set; }
+        public bool UseCaption { get; set; } = true;
+        public ButtonImageOptions ImageOptions { get; } = new ButtonImageOptions();
+        public DevExpress.XtraBars.Docking2010.ButtonStyle Style { get; set; }
+        public string ToolTip { get; set; }
+        public int Width { get; set; } = -1;
+        public bool Enabled { get; set; } = true;
+        public bool Checked { get; set; }
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public int GroupIndex { get; set; } = -1;
+    }
+    public class GroupBoxButtonCollection : List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>
+    {
+        public event EventHandler CollectionChanged;
+        public void AddRange(DevExpress.XtraEditors.ButtonPanel.IBaseButton[] b) { base.AddRange(b); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        public new void Add(DevExpress.XtraEditors.ButtonPanel.IBaseButton b) { base.Add(b); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+    }
+}
+
+namespace DevExpress.XtraBars.Alerter
+{
+    public enum AlertFormLocation { BottomRight, BottomLeft, TopRight, TopLeft }
+    public enum AlertFormShowingEffect { FadeIn, SlideHorizontal, SlideVertical, MoveHorizontal, MoveVertical }
+    public enum AlertFormControlBoxPosition { Top, Right }
+    public class AlertInfo
+    {
+        public AlertInfo(string caption, string text) { Caption = caption; Text = text; }
+        public AlertInfo(string caption, string text, Image image) : this(caption, text) { Image = image; }
+        public AlertInfo(string caption, string text, string hotTrackedText) : this(caption, text) { HotTrackedText = hotTrackedText; }
+        public AlertInfo(string caption, string text, string hotTrackedText, Image image, object tag) : this(caption, text) { HotTrackedText = hotTrackedText; Image = image; Tag = tag; }
+        public AlertInfo(string caption, string text, string hotTrackedText, Image image) : this(caption, text) { HotTrackedText = hotTrackedText; Image = image; }
+        public string Caption { get; set; }
+        public string Text { get; set; }
+        public string HotTrackedText { get; set; }
+        public Image Image { get; set; }
+        public object Tag { get; set; }
+    }
+    public class AlertClickEventArgs : EventArgs { public AlertClickEventArgs(AlertInfo info) { Info = info; } public AlertInfo Info { get; } }
+    public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
+    public class AlertButtonCollection : List<object> { public void AddRange(object[] b) => base.AddRange(b); }
+
+    /// <summary>Shows each alert as a small window in a screen corner that closes after AutoFormDelay.</summary>
+    public class AlertControl : Component
+    {
+        public AlertControl() { }
+        public AlertControl(IContainer c) { c?.Add(this); }
+        public AppearanceObject AppearanceText { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHotTrackedText { get; } = new AppearanceObject();
+        public bool AutoHeight { get; set; }
+        public int AutoFormDelay { get; set; } = 7000;
+        public int FormMaxCount { get; set; }
+        public AlertFormLocation FormLocation { get; set; }
+        public AlertFormShowingEffect FormShowingEffect { get; set; }
+        public DevExpress.XtraBars.Alerter.AlertFormDisplaySpeed FormDisplaySpeed { get; set; }
+        public AlertFormControlBoxPosition ControlBoxPosition { get; set; }
+        public bool ShowPinButton { get; set; } = true;
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowToolTips { get; set; } = true;
+        public bool AllowHtmlText { get; set; }
+        public bool AllowHotTrack { get; set; } = true;
+        public AlertButtonCollection Buttons { get; } = new AlertButtonCollection();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public event AlertClickEventHandler AlertClick;
+        public void Show(Form owner, AlertInfo info)
+        {
+            var f = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, Text = info.Caption, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(300, 110), TopMost = true };
+            var l = new Label { Dock = DockStyle.Fill, Text = info.Text, Font = AppearanceText.Font ?? Control.DefaultFont };
+            l.Click += (s, e) => AlertClick?.Invoke(this, new AlertClickEventArgs(info));
+            f.Controls.Add(l);
+            var wa = Screen.PrimaryScreen.WorkingArea;
+            f.Location = new Point(FormLocation == AlertFormLocation.BottomLeft || FormLocation == AlertFormLocation.TopLeft ? wa.Left : wa.Right - f.Width, FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight ? wa.Top : wa.Bottom - f.Height);
+            var t = new Timer { Interval = Math.Max(1, AutoFormDelay) };
+            t.Tick += (s, e) => { t.Dispose(); f.Close(); };
+            f.FormClosed += (s, e) => t.Dispose();
+            f.Show(owner);
+            t.Start();
+        }
+        public void Show(Form owner, string caption, string text) => Show(owner, new AlertInfo(caption, text));
+        public void Show(Form owner, string caption, string text, Image image) => Show(owner, new AlertInfo(caption, text, image));
+        public void Show(Form owner, string caption, string text, string hotTrackedText) => Show(owner, new AlertInfo(caption, text, hotTrackedText));
+        public void Show(Form owner, string caption, string text, string hotTrackedText, Image image) => Show(owner, new AlertInfo(caption, text, hotTrackedText, image));
+        public void Show(Form owner, string caption, string text, string hotTrackedText, Image image, object tag) => Show(owner, new AlertInfo(caption, text, hotTrackedText, image, tag));
+    }
+    public enum AlertFormDisplaySpeed { Slow, Moderate, Fast }
+}

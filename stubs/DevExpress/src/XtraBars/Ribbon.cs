@@ -1,0 +1,208 @@
+// Stand-in for the DevExpress WinForms suite: the ribbon, shown as a menu strip (one menu per page, its groups' items as entries).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, Office2019, OfficeUniversal }
+    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum RibbonToolbarLocation { Default, Above, Below, Hidden }
+    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+
+    public class RibbonPageGroup
+    {
+        public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this); }
+        public RibbonPageGroup(string text) : this() { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool ShowCaptionButton { get; set; } = true;
+        public bool AllowTextClipping { get; set; } = true;
+        public object Tag { get; set; }
+        public BarItemLinkCollection ItemLinks { get; }
+        public Image Glyph { get; set; }
+        public RibbonPageGroupImageOptions ImageOptions { get; } = new RibbonPageGroupImageOptions();
+        public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
+        public RibbonPage Page { get; internal set; }
+        public string KeyTip { get; set; }
+        public event EventHandler CaptionButtonClick;
+    }
+    public class RibbonPageGroupImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } }
+    public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
+    public class RibbonPageGroupCollection : List<RibbonPageGroup>
+    {
+        private readonly RibbonPage page;
+        public RibbonPageGroupCollection(RibbonPage p) { page = p; }
+        public new void Add(RibbonPageGroup g) { g.Page = page; base.Add(g); }
+        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
+        public RibbonPageGroup this[string text] => this.FirstOrDefault(g => g.Text == text || g.Name == text);
+    }
+    public class RibbonPage
+    {
+        public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
+        public RibbonPage(string text) : this() { Text = text; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public RibbonPageGroupCollection Groups { get; }
+        public Image Image { get; set; }
+        public RibbonPageGroupImageOptions ImageOptions { get; } = new RibbonPageGroupImageOptions();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string KeyTip { get; set; }
+        public RibbonControl Ribbon { get; internal set; }
+    }
+    public class RibbonPageCollection : List<RibbonPage>
+    {
+        private readonly RibbonControl ribbon;
+        public RibbonPageCollection(RibbonControl r) { ribbon = r; }
+        public new void Add(RibbonPage p) { p.Ribbon = ribbon; base.Add(p); }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
+        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text || p.Name == text);
+    }
+    public class RibbonPageCategory { public string Text { get; set; } public bool Visible { get; set; } = true; public Color Color { get; set; } public RibbonPageCollection Pages { get; } = new RibbonPageCollection(null); }
+    public class RibbonPageCategoryCollection : List<RibbonPageCategory> { public void AddRange(RibbonPageCategory[] c) => base.AddRange(c); }
+
+    /// <summary>The ribbon: every visible page is a menu whose entries are its groups' items; entries raise ItemClick.</summary>
+    public class RibbonControl : Control, ISupportInitialize
+    {
+        private readonly MenuStrip strip = new MenuStrip { Dock = DockStyle.Fill };
+        private int init;
+        private RibbonPage selected;
+        public RibbonControl()
+        {
+            Pages = new RibbonPageCollection(this);
+            Items = new BarItems(Manager);
+            Dock = DockStyle.Top;
+            Height = 26;
+            Controls.Add(strip);
+        }
+        public RibbonPageCollection Pages { get; }
+        public BarItems Items { get; }
+        public BarManager Manager { get; } = new BarManager();
+        public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
+        public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public object ApplicationButtonDropDownControl { get; set; }
+        public string ApplicationButtonText { get; set; }
+        public string ApplicationCaption { get; set; }
+        public string ApplicationDocumentCaption { get; set; }
+        public Image ApplicationIcon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection(null);
+        public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
+        public int MaxItemId { get; set; }
+        public DefaultBoolean ShowApplicationButton { get; set; }
+        public RibbonControlStyle RibbonStyle { get; set; }
+        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+        public bool ShowToolbarCustomizeItem { get; set; }
+        public DefaultBoolean ShowExpandCollapseButton { get; set; }
+        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
+        public bool ShowCategoryInCaption { get; set; }
+        public bool ShowItemCaptionsInPageHeader { get; set; }
+        public DefaultBoolean ShowSearchItem { get; set; }
+        public DefaultBoolean ShowQatLocationSelector { get; set; }
+        public bool AllowMinimizeRibbon { get; set; } = true;
+        public bool Minimized { get; set; }
+        public bool AllowKeyTips { get; set; } = true;
+        public bool AllowCustomization { get; set; }
+        public bool AutoSizeItems { get; set; }
+        public DefaultBoolean DrawGroupCaptions { get; set; }
+        public DefaultBoolean DrawGroupsBorder { get; set; }
+        public RibbonControlColorScheme ColorScheme { get; set; }
+        public object Images { get; set; }
+        public object LargeImages { get; set; }
+        public object MdiMergeStyle { get; set; }
+        public object Controller { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public DevExpress.XtraBars.Ribbon.RibbonOptionsExpandCollapseMenu OptionsExpandCollapseMenu { get; } = new RibbonOptionsExpandCollapseMenu();
+        public RibbonPage SelectedPage { get => selected ?? Pages.FirstOrDefault(p => p.Visible); set { selected = value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } }
+        public event ItemClickEventHandler ItemClick { add => Manager.ItemClick += value; remove => Manager.ItemClick -= value; }
+        public event EventHandler SelectedPageChanged;
+        public event EventHandler MinimizedChanged;
+        public event EventHandler ApplicationButtonClick;
+        public void BeginInit() { init++; }
+        public void EndInit() { if (--init <= 0) { init = 0; Build(); } }
+        public void ForceInitialize() => Build();
+        public void HideApplicationButtonContentControl() { }
+        public void ShowApplicationButtonContentControl() { }
+        public RibbonPage GetPageByText(string text) => Pages[text];
+        public void MergeRibbon(RibbonControl other) { }
+        public void UnMergeRibbon() { }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
+
+        /// <summary>Fills the menu strip from the pages, their groups and their items.</summary>
+        public void Build()
+        {
+            if (init > 0) return;
+            foreach (var it in Items) it.Manager = Manager;
+            foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
+            strip.Items.Clear();
+            foreach (var page in Pages.Where(p => p.Visible))
+            {
+                var menu = new ToolStripMenuItem(page.Text) { Tag = page };
+                foreach (var g in page.Groups.Where(g => g.Visible))
+                {
+                    if (menu.DropDownItems.Count > 0) menu.DropDownItems.Add(new ToolStripSeparator());
+                    int start = menu.DropDownItems.Count;
+                    BarStrip.Fill(menu.DropDownItems, g.ItemLinks, true);
+                    if (!g.Enabled) for (int i = start; i < menu.DropDownItems.Count; i++) menu.DropDownItems[i].Enabled = false;
+                }
+                menu.DropDownOpening += (s, e) => SelectedPage = page;
+                strip.Items.Add(menu);
+            }
+            if (StatusBar != null) StatusBar.Build();
+        }
+    }
+    public enum RibbonControlColorScheme { Default, Yellow, Blue, Green, Orange, Purple, Red, DarkBlue, Teal }
+    public class RibbonOptionsExpandCollapseMenu { }
+    public class RibbonQuickAccessToolbar { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public bool ShowCustomizeItem { get; set; } }
+
+    public class RibbonStatusBar : Control
+    {
+        private readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+        public RibbonStatusBar() { ItemLinks = new BarItemLinkCollection(this); Dock = DockStyle.Bottom; Height = 24; Controls.Add(strip); ItemLinks.CollectionChanged += (s, e) => Build(); }
+        public RibbonControl Ribbon { get; set; }
+        public BarItemLinkCollection ItemLinks { get; }
+        public bool ShowSizeGrip { get; set; }
+        internal void Build()
+        {
+            foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
+            strip.Items.Clear();
+            BarStrip.Fill(strip.Items, ItemLinks, false);
+        }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
+    }
+
+    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+        public bool AllowDisplayRibbon { get; set; } = true;
+        public RibbonVisibility RibbonVisibility { get; set; }
+    }
+    public enum RibbonVisibility { Auto, Visible, Hidden }
+
+    public class ApplicationMenu : PopupMenu
+    {
+        public ApplicationMenu() { }
+        public ApplicationMenu(IContainer c) : base(c) { }
+        public Control BottomPaneControlContainer { get; set; }
+        public Control RightPaneControlContainer { get; set; }
+        public bool ShowRightPane { get; set; }
+        public int RightPaneWidth { get; set; }
+    }
+    public class PopupControlContainer : Panel { public BarManager Manager { get; set; } public RibbonControl Ribbon { get; set; } public void ShowPopup(Point p) { } public void HidePopup() { } }
+    public class GalleryDropDown : PopupMenu { public GalleryDropDown() { } public GalleryDropDown(IContainer c) : base(c) { } }
+    public class RibbonGalleryBarItem : BarItem { }
+    public class BackstageViewControl : Control { }
+}

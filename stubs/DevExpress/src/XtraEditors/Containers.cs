@@ -1,0 +1,346 @@
+// Stand-in for the DevExpress WinForms suite: forms, labels, buttons, panels, groups, splitters, dialogs and the error provider.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormShowMode FormShowMode { get; set; }
+        public bool AllowFormSkin { get; set; } = true;
+        public bool AllowMdiBar { get; set; }
+        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
+        public FormIconOptions IconOptions { get; } = new FormIconOptions();
+        public string HtmlText { get => Text; set => Text = value; }
+        public Color ActiveGlowColor { get; set; }
+        public Color InactiveGlowColor { get; set; }
+        public FormBorderEffect FormBorderEffect { get; set; }
+        public static bool SuppressDeactivation { get; set; }
+    }
+    public enum FormShowMode { Default, AfterInitialization }
+    public enum FormBorderEffect { Default, None, Shadow, Glow }
+    public class FormIconOptions { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; public object SvgImage { get; set; } }
+
+    public class XtraUserControl : UserControl
+    {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool FireScrollEventOnMouseWheel { get; set; }
+    }
+
+    public class LabelControl : Label, ISupportInitialize
+    {
+        public LabelControl() { AutoSize = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public LabelAutoSizeMode AutoSizeMode { get => AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; set => AutoSize = value != LabelAutoSizeMode.None; }
+        public LabelLineOrientation LineOrientation { get; set; }
+        public bool LineVisible { get; set; }
+        public LabelLineStyle LineStyle { get; set; }
+        public Color LineColor { get; set; }
+        public DefaultBoolean AllowHtmlString { get; set; }
+        public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        /// <summary>Puts the appearance the code set (font, colours, alignment) on the label when it is shown.</summary>
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Apply(); }
+        private void Apply()
+        {
+            if (Appearance.Font != null) Font = Appearance.Font;
+            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
+            if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
+            if (Appearance.TextOptions.HAlignment == HorzAlignment.Center) TextAlign = ContentAlignment.MiddleCenter;
+            else if (Appearance.TextOptions.HAlignment == HorzAlignment.Far) TextAlign = ContentAlignment.MiddleRight;
+            if (ImageOptions.Image != null) Image = ImageOptions.Image;
+        }
+    }
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+    public enum LabelLineStyle { Default, Solid, Dash, Dot }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public class LabelControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public object Images { get; set; } public ContentAlignment Alignment { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+
+    public class SimpleButtonImageOptions
+    {
+        public Image Image { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public object ImageList { get; set; }
+        public object SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public DevExpress.XtraEditors.ImageLocation Location { get; set; }
+        public int ImageToTextIndent { get; set; }
+    }
+
+    public class SimpleButton : Button, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
+        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public BorderStyles ButtonStyle { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+        public PaintStyles PaintStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (Appearance.Font != null) Font = Appearance.Font;
+            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
+            if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
+            if (ImageOptions.Image != null && Image == null) { Image = ImageOptions.Image; TextImageRelation = TextImageRelation.ImageBeforeText; }
+        }
+    }
+    public enum PaintStyles { Default, Light }
+
+    /// <summary>A button with a drop-down part: the arrow shows DropDownControl (a PopupMenu) under it.</summary>
+    public class DropDownButton : SimpleButton
+    {
+        public object DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public DropDownArrowStyle DropDownArrowStyle { get; set; }
+        public object MenuManager { get; set; }
+        public event EventHandler ShowDropDownControl;
+        public void ShowDropDown()
+        {
+            ShowDropDownControl?.Invoke(this, EventArgs.Empty);
+            if (DropDownControl is DevExpress.XtraBars.PopupMenu pm) pm.ShowPopup(PointToScreen(new Point(0, Height)));
+        }
+        protected override void OnClick(EventArgs e) { if (ActAsDropDown) ShowDropDown(); else base.OnClick(e); }
+    }
+    public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public new BorderStyles BorderStyle { get; set; }
+        public Image ContentImage { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor; }
+    }
+
+    /// <summary>A panel with a caption bar at its top.</summary>
+    public class GroupControl : PanelControl
+    {
+        public GroupControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public Locations CaptionLocation { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
+        public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonChecked;
+        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonUnchecked;
+        public GroupStyle GroupStyle { get; set; }
+        [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        private int CaptionHeight => ShowCaption ? (AppearanceCaption.Font ?? Font).Height + 6 : 0;
+        public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; return new Rectangle(r.X, r.Y + CaptionHeight, r.Width, Math.Max(0, r.Height - CaptionHeight)); } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!ShowCaption) return;
+            var bar = new Rectangle(0, 0, Width, CaptionHeight);
+            e.Graphics.FillRectangle(SystemBrushes.ControlLight, bar);
+            TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, bar, AppearanceCaption.ForeColor.IsEmpty ? ForeColor : AppearanceCaption.ForeColor, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+        }
+        /// <summary>Raises CustomButtonClick for one of the header buttons (the caption bar shows no buttons).</summary>
+        public void PerformCustomButtonClick(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
+    }
+    public enum GroupStyle { Default, Light, Title, Card, Inherited }
+    public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+
+    public class SeparatorControl : Control { public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
+
+    public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+
+    /// <summary>Two panels and a splitter, kept in a Windows Forms SplitContainer.</summary>
+    public class SplitContainerControl : BaseControl
+    {
+        private readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
+        private SplitPanelVisibility visibility;
+        public SplitContainerControl()
+        {
+            Controls.Add(split);
+            split.Panel1.Controls.Add(Panel1);
+            split.Panel2.Controls.Add(Panel2);
+            split.SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+            Size = new Size(400, 200);
+        }
+        public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+        public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>True puts the panels side by side (the default), false one above the other.</summary>
+        public bool Horizontal { get => split.Orientation == Orientation.Vertical; set => split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        public int SplitterPosition { get => split.SplitterDistance; set { try { split.SplitterDistance = Math.Max(split.Panel1MinSize, value); } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { } } }
+        public SplitFixedPanel FixedPanel { get => (SplitFixedPanel)split.FixedPanel; set => split.FixedPanel = (FixedPanel)value; }
+        public SplitPanelVisibility PanelVisibility { get => visibility; set { visibility = value; split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; } }
+        public bool Collapsed { get => split.Panel1Collapsed && CollapsePanel == SplitCollapsePanel.Panel1 || split.Panel2Collapsed && CollapsePanel == SplitCollapsePanel.Panel2; set { if (CollapsePanel == SplitCollapsePanel.Panel1) split.Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) split.Panel2Collapsed = value; } }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public bool IsSplitterFixed { get => split.IsSplitterFixed; set => split.IsSplitterFixed = value; }
+        public DefaultBoolean ShowSplitGlyph { get; set; }
+        public Rectangle SplitterBounds => split.SplitterRectangle;
+        public event EventHandler SplitterPositionChanged;
+        public event EventHandler SplitterMoved { add => split.SplitterMoved += (s, e) => value(this, e); remove { } }
+        public void SetPanelCollapsed(bool collapsed) => Collapsed = collapsed;
+        public SplitContainer InnerSplitContainer => split;
+    }
+
+    public class XtraOpenFileDialog : Component
+    {
+        private readonly OpenFileDialog d = new OpenFileDialog();
+        public XtraOpenFileDialog() { }
+        public XtraOpenFileDialog(IContainer c) { c?.Add(this); }
+        public string FileName { get => d.FileName; set => d.FileName = value; }
+        public string[] FileNames => d.FileNames;
+        public string Filter { get => d.Filter; set => d.Filter = value; }
+        public int FilterIndex { get => d.FilterIndex; set => d.FilterIndex = value; }
+        public string Title { get => d.Title; set => d.Title = value; }
+        public string InitialDirectory { get => d.InitialDirectory; set => d.InitialDirectory = value; }
+        public bool Multiselect { get => d.Multiselect; set => d.Multiselect = value; }
+        public bool RestoreDirectory { get => d.RestoreDirectory; set => d.RestoreDirectory = value; }
+        public bool CheckFileExists { get => d.CheckFileExists; set => d.CheckFileExists = value; }
+        public string DefaultExt { get => d.DefaultExt; set => d.DefaultExt = value; }
+        public DialogResult ShowDialog() => d.ShowDialog();
+        public DialogResult ShowDialog(IWin32Window owner) => d.ShowDialog(owner);
+    }
+    public class XtraSaveFileDialog : Component
+    {
+        private readonly SaveFileDialog d = new SaveFileDialog();
+        public XtraSaveFileDialog() { }
+        public XtraSaveFileDialog(IContainer c) { c?.Add(this); }
+        public string FileName { get => d.FileName; set => d.FileName = value; }
+        public string Filter { get => d.Filter; set => d.Filter = value; }
+        public int FilterIndex { get => d.FilterIndex; set => d.FilterIndex = value; }
+        public string Title { get => d.Title; set => d.Title = value; }
+        public string InitialDirectory { get => d.InitialDirectory; set => d.InitialDirectory = value; }
+        public bool RestoreDirectory { get => d.RestoreDirectory; set => d.RestoreDirectory = value; }
+        public string DefaultExt { get => d.DefaultExt; set => d.DefaultExt = value; }
+        public DialogResult ShowDialog() => d.ShowDialog();
+        public DialogResult ShowDialog(IWin32Window owner) => d.ShowDialog(owner);
+    }
+    public class XtraFolderBrowserDialog : Component
+    {
+        private readonly FolderBrowserDialog d = new FolderBrowserDialog();
+        public XtraFolderBrowserDialog() { }
+        public XtraFolderBrowserDialog(IContainer c) { c?.Add(this); }
+        public string SelectedPath { get => d.SelectedPath; set => d.SelectedPath = value; }
+        public string Description { get => d.Description; set => d.Description = value; }
+        public bool ShowNewFolderButton { get => d.ShowNewFolderButton; set => d.ShowNewFolderButton = value; }
+        public DialogResult ShowDialog() => d.ShowDialog();
+        public DialogResult ShowDialog(IWin32Window owner) => d.ShowDialog(owner);
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    /// <summary>Error marks on controls, shown through a Windows Forms ErrorProvider.</summary>
+    public class DXErrorProvider : Component
+    {
+        private readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        private readonly System.Collections.Generic.Dictionary<Control, string> errors = new System.Collections.Generic.Dictionary<Control, string>();
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) { container?.Add(this); }
+        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+        public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
+        public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text; }
+        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
+        public ErrorType GetErrorType(Control control) => errors.ContainsKey(control) ? ErrorType.Default : ErrorType.None;
+        public bool HasErrors => errors.Count > 0;
+        public void ClearErrors() { foreach (var c in errors.Keys) provider.SetError(c, ""); errors.Clear(); }
+        public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
+        public void UpdateBinding() { }
+        public Control[] GetControlsWithError() { var l = new Control[errors.Count]; errors.Keys.CopyTo(l, 0); return l; }
+    }
+    public class DXValidationProvider : Component
+    {
+        private readonly System.Collections.Generic.Dictionary<Control, ValidationRule> rules = new System.Collections.Generic.Dictionary<Control, ValidationRule>();
+        private readonly DXErrorProvider errors = new DXErrorProvider();
+        public DXValidationProvider() { }
+        public DXValidationProvider(IContainer c) { c?.Add(this); }
+        public ValidationMode ValidationMode { get; set; }
+        public void SetValidationRule(Control control, ValidationRule rule) { if (rule == null) rules.Remove(control); else rules[control] = rule; }
+        public ValidationRule GetValidationRule(Control control) => rules.TryGetValue(control, out var r) ? r : null;
+        public bool Validate()
+        {
+            bool ok = true;
+            foreach (var p in rules) ok &= Validate(p.Key);
+            return ok;
+        }
+        public bool Validate(Control control)
+        {
+            if (!rules.TryGetValue(control, out var r)) return true;
+            object value = control is BaseEdit be ? be.EditValue : control.Text;
+            bool valid = r.Validate(control, value);
+            errors.SetError(control, valid ? null : r.ErrorText);
+            return valid;
+        }
+        public void RemoveControlError(Control control) => errors.SetError(control, null);
+        public Control[] GetInvalidControls() => errors.GetControlsWithError();
+    }
+    public enum ValidationMode { Auto, Manual }
+    public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
+    public class ValidationRule
+    {
+        public string ErrorText { get; set; }
+        public ErrorType ErrorType { get; set; }
+        public virtual bool Validate(Control control, object value) => true;
+    }
+    public class ValidationRuleBase : ValidationRule { }
+    public class ConditionValidationRule : ValidationRule
+    {
+        public ConditionValidationRule() { }
+        public ConditionValidationRule(string name, ConditionOperator op) { ConditionOperator = op; }
+        public ConditionOperator ConditionOperator { get; set; }
+        public object Value1 { get; set; }
+        public bool CaseSensitive { get; set; }
+        public override bool Validate(Control control, object value)
+        {
+            bool blank = value == null || value == DBNull.Value || Convert.ToString(value).Trim().Length == 0;
+            switch (ConditionOperator)
+            {
+                case ConditionOperator.IsNotBlank: return !blank;
+                case ConditionOperator.IsBlank: return blank;
+                case ConditionOperator.Equals: return DevExpress.Data.ListHelper.ValuesEqual(value, Value1);
+                case ConditionOperator.NotEquals: return !DevExpress.Data.ListHelper.ValuesEqual(value, Value1);
+                default: return true;
+            }
+        }
+    }
+}

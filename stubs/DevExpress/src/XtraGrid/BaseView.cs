@@ -1,0 +1,717 @@
+// Stand-in for the DevExpress WinForms suite: grid views (BaseView, ColumnView) working over the bound data source.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        private GridControl gridControl;
+        protected int InitCount;
+        public GridControl GridControl { get => gridControl; set => gridControl = value; }
+        public string Name { get; set; } = "";
+        public string ViewCaption { get; set; } = "";
+        public object Tag { get; set; }
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
+        public OptionsPrint OptionsPrint { get; } = new OptionsPrint();
+        public bool IsDetailView => false;
+        public bool IsLoading => InitCount > 0;
+        public BaseView ParentView => null;
+        public DevExpress.XtraGrid.Views.Base.ViewPrintOptionsBase OptionsPrintBase => null;
+        public virtual object DataSource => gridControl?.ResolvedSource;
+        internal virtual void Attach(GridControl g) { gridControl = g; Bind(); }
+        internal virtual void Detach() { }
+        internal virtual void Bind() { }
+        public virtual void BeginInit() { InitCount++; }
+        public virtual void EndInit() { if (InitCount > 0) InitCount--; if (InitCount == 0) Bind(); }
+        public void BeginUpdate() { InitCount++; }
+        public void EndUpdate() { EndInit(); }
+        public void BeginDataUpdate() { }
+        public void EndDataUpdate() => RefreshData();
+        public void BeginSort() { }
+        public void EndSort() { }
+        public virtual void RefreshData() => Bind();
+        public void LayoutChanged() => gridControl?.Grid.Invalidate();
+        public void Invalidate() => gridControl?.Grid.Invalidate();
+        public void InvalidateRow(int rowHandle) => gridControl?.Grid.Invalidate();
+        public void InvalidateRows() => gridControl?.Grid.Invalidate();
+        public void Focus() => gridControl?.Grid.Focus();
+        public bool IsFocusedView => gridControl?.Grid.Focused ?? false;
+        public void ShowLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.WaitCursor; }
+        public void HideLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.Default; }
+        public void ShowPrintPreview() => GridPrinter.Preview(this as ColumnView);
+        public void ShowRibbonPrintPreview() => GridPrinter.Preview(this as ColumnView);
+        public void Print() => GridPrinter.Print(this as ColumnView);
+        public void PrintDialog() => GridPrinter.Print(this as ColumnView);
+        public void ExportToXlsx(string path) => GridExporter.Xlsx(this as ColumnView, path);
+        public void ExportToXlsx(string path, object options) => ExportToXlsx(path);
+        public void ExportToXls(string path) => GridExporter.Xlsx(this as ColumnView, path);
+        public void ExportToXls(string path, object options) => ExportToXls(path);
+        public void ExportToCsv(string path) => GridExporter.Text(this as ColumnView, path, ",");
+        public void ExportToText(string path) => GridExporter.Text(this as ColumnView, path, "\t");
+        public void ExportToHtml(string path) => GridExporter.Html(this as ColumnView, path);
+        public void ExportToPdf(string path) => GridExporter.Html(this as ColumnView, path);
+        public void ExportToRtf(string path) => GridExporter.Html(this as ColumnView, path);
+        public void ExportToDocx(string path) => GridExporter.Html(this as ColumnView, path);
+
+        public virtual void SaveLayoutToXml(string path) => SaveLayoutToXml(path, null);
+        public virtual void SaveLayoutToXml(string path, OptionsLayoutBase options) { using (var s = File.Create(path)) SaveLayoutToStream(s, options); }
+        public virtual void RestoreLayoutFromXml(string path) => RestoreLayoutFromXml(path, null);
+        public virtual void RestoreLayoutFromXml(string path, OptionsLayoutBase options) { using (var s = File.OpenRead(path)) RestoreLayoutFromStream(s, options); }
+        public void SaveLayoutToStream(Stream stream) => SaveLayoutToStream(stream, null);
+        public virtual void SaveLayoutToStream(Stream stream, OptionsLayoutBase options) => new XDocument(new XElement("View", new XAttribute("Name", Name ?? ""))).Save(stream);
+        public void RestoreLayoutFromStream(Stream stream) => RestoreLayoutFromStream(stream, null);
+        public virtual void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options) { }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler Layout;
+        protected void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        protected void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        protected void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        protected void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+        protected void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
+        protected void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        protected void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
+        protected void RaiseGotFocus() => GotFocus?.Invoke(this, EventArgs.Empty);
+        protected void RaiseLostFocus() => LostFocus?.Invoke(this, EventArgs.Empty);
+        protected void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
+    }
+    public class ViewPrintOptionsBase { }
+
+    public class OptionsLayoutBase { public bool StoreAllOptions { get; set; } public string LayoutVersion { get; set; } public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase(); }
+    public class OptionsColumnLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreLayout2 { get; set; } }
+    public class OptionsLayoutGrid : OptionsLayoutBase
+    {
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreVisualOptions { get; set; } = true;
+        public bool StoreFormatRules { get; set; }
+        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
+    }
+    public class OptionsPrint
+    {
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
+        public bool ExpandAllGroups { get; set; } = true;
+        public bool PrintFilterInfo { get; set; }
+        public bool PrintVertLines { get; set; } = true;
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+        public bool PrintGroupFooter { get; set; } = true;
+        public bool PrintSelectedRowsOnly { get; set; }
+        public bool PrintPreview { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool AutoWidth { get; set; } = true;
+        public bool AllowMultilineHeaders { get; set; }
+        public bool UsePrintStyles { get; set; } = true;
+        public bool PrintBandHeader { get; set; } = true;
+        public bool ShowPrintExportProgress { get; set; } = true;
+        public bool AllowCancelPrintExport { get; set; } = true;
+        public bool SplitCellPreviewAcrossPages { get; set; }
+        public bool SplitDataCellAcrossPages { get; set; }
+        public bool PrintFooterAlignment { get; set; }
+        public string RtfPageHeader { get; set; }
+        public string RtfPageFooter { get; set; }
+        public string RtfReportHeader { get; set; }
+        public string RtfReportFooter { get; set; }
+    }
+    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+
+    /// <summary>A row/column view over GridControl.DataSource: row handles are positions in the bound (sorted, filtered) list.</summary>
+    public class ColumnView : BaseView
+    {
+        internal readonly BindingSource Source = new BindingSource();
+        private readonly HashSet<int> selected = new HashSet<int>();
+        private readonly Dictionary<Tuple<object, string>, object> unbound = new Dictionary<Tuple<object, string>, object>();
+        private int lastFocused = GridControl.InvalidRowHandle;
+        private bool rowModified, syncing, built;
+        private string activeFilter = "";
+        private string findText = "";
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection(this);
+            Source.PositionChanged += (s, e) => FocusChanged();
+            Source.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted) { RowCountChanged?.Invoke(this, EventArgs.Empty); UpdateFooter(); } };
+        }
+
+        public GridColumnCollection Columns { get; }
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+        public FormatRuleCollection FormatRules { get; } = new FormatRuleCollection();
+        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
+        public ColumnViewSortInfo SortInfo => new ColumnViewSortInfo(this);
+        public virtual GridColumn CreateColumn() => new GridColumn();
+        internal int NextVisibleIndex() => Columns.Cast<GridColumn>().Where(c => c.Visible && c != null).Select(c => c.VisibleIndex).DefaultIfEmpty(-1).Max() + 1;
+        internal DataGridView Grid => GridControl?.MainView == this ? GridControl.Grid : null;
+
+        // ---- binding and the shown grid ----
+        internal override void Bind()
+        {
+            if (GridControl == null || GridControl.MainView != this || InitCount > 0) return;
+            object src = GridControl.ResolvedSource;
+            syncing = true;
+            try
+            {
+                Source.DataSource = src;
+                if (Columns.Count == 0 && src != null) PopulateColumns();
+                ApplyFilter();
+                built = true;
+                BuildGrid();
+            }
+            catch (ArgumentException) { }
+            finally { syncing = false; }
+            RaiseDataSourceChanged();
+            FocusChanged();
+            UpdateFooter();
+        }
+
+        internal void ColumnsChanged() { if (built && !syncing && InitCount == 0) BuildGrid(); }
+
+        private void BuildGrid()
+        {
+            var g = Grid;
+            if (g == null) return;
+            if (g.DataSource != Source) { Hook(g); g.DataSource = Source; }
+            var fields = new HashSet<string>(ListHelper.Fields(Source.DataSource ?? (object)Source.List), StringComparer.OrdinalIgnoreCase);
+            g.Columns.Clear();
+            foreach (var c in Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                DataGridViewColumn dc;
+                if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
+                else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && !lk.ReadOnly && c.OptionsColumn.AllowEdit)
+                {
+                    var cb = new DataGridViewComboBoxColumn { DisplayMember = "Text", ValueMember = "Key", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    Type t = (Source.DataSource as DataTable ?? (Source.DataSource as DataView)?.Table)?.Columns[c.FieldName]?.DataType ?? typeof(object);
+                    cb.DataSource = lk.GetRows().Select(r => new LookupPair(ListHelper.ToType(lk.GetKeyValue(r), t), lk.GetRowDisplayText(r))).ToList();
+                    dc = cb;
+                }
+                else if (c.ColumnEdit is RepositoryItemComboBox cbi && !(c.ColumnEdit is RepositoryItemImageComboBox) && c.OptionsColumn.AllowEdit)
+                {
+                    var cb = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
+                    foreach (var i in cbi.Items) cb.Items.Add(i);
+                    dc = cb;
+                }
+                else dc = new DataGridViewTextBoxColumn();
+                dc.Tag = c;
+                dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
+                dc.HeaderText = c.GetCaption();
+                dc.Width = Math.Max(c.Width, 20);
+                dc.SortMode = DataGridViewColumnSortMode.Automatic;
+                if (fields.Contains(c.FieldName)) dc.DataPropertyName = c.FieldName;
+                dc.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || !fields.Contains(c.FieldName);
+                if (c.AppearanceCell.Font != null) dc.DefaultCellStyle.Font = c.AppearanceCell.Font;
+                if (!c.AppearanceCell.BackColor.IsEmpty) dc.DefaultCellStyle.BackColor = c.AppearanceCell.BackColor;
+                if (!c.AppearanceCell.ForeColor.IsEmpty) dc.DefaultCellStyle.ForeColor = c.AppearanceCell.ForeColor;
+                g.Columns.Add(dc);
+            }
+            ApplyOptions(g);
+        }
+
+        protected virtual void ApplyOptions(DataGridView g)
+        {
+            g.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            g.MultiSelect = OptionsSelection.MultiSelect;
+            g.AllowUserToDeleteRows = false;
+        }
+
+        private sealed class LookupPair { public LookupPair(object k, string t) { Key = k; Text = t; } public object Key { get; } public string Text { get; } }
+
+        private void Hook(DataGridView g)
+        {
+            if (g.Tag == this) return;
+            g.Tag = this;
+            g.CellFormatting += (s, e) => FormatCell(e);
+            g.CellValueChanged += (s, e) => { if (syncing || e.RowIndex < 0 || e.ColumnIndex < 0) return; rowModified = true; var c = ColumnOf(e.ColumnIndex); RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c))); };
+            g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, ColumnOf(g.CurrentCell.ColumnIndex), g.EditingControl?.Text)); };
+            g.CellBeginEdit += (s, e) =>
+            {
+                var c = ColumnOf(e.ColumnIndex);
+                if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || c == null || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) { e.Cancel = true; return; }
+                var ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel;
+                if (!e.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
+            g.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            g.CellValidating += (s, e) =>
+            {
+                if (!g.IsCurrentCellInEditMode || ValidatingEditor == null) return;
+                var ve = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
+                ValidatingEditor(this, ve);
+                if (!ve.Valid) { e.Cancel = true; MessageBox.Show(ve.ErrorText ?? "Invalid value"); }
+            };
+            g.RowValidating += (s, e) =>
+            {
+                if (!rowModified || e.RowIndex < 0) return;
+                var ve = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+                ValidateRow?.Invoke(this, ve);
+                if (ve.Valid) { rowModified = false; return; }
+                var ie = new InvalidRowExceptionEventArgs(ve.ErrorText, GetRow(e.RowIndex));
+                InvalidRowException?.Invoke(this, ie);
+                if (ie.ExceptionMode == ExceptionMode.DisplayError) MessageBox.Show(ie.ErrorText, ie.WindowCaption);
+                if (ie.ExceptionMode != ExceptionMode.Ignore) e.Cancel = true;
+            };
+            g.CurrentCellChanged += (s, e) => { var c = FocusedColumn; if (c != lastColumn) { var prev = lastColumn; lastColumn = c; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, c)); } };
+            g.SelectionChanged += (s, e) => { if (syncing) return; selected.Clear(); foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index); SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); };
+            g.KeyDown += (s, e) => { RaiseKeyDown(e); if (!e.Handled) GridControl?.RaiseKeyDown(e); };
+            g.KeyUp += (s, e) => RaiseKeyUp(e);
+            g.KeyPress += (s, e) => RaiseKeyPress(e);
+            g.Click += (s, e) => { RaiseClick(e); GridControl?.RaiseClick(e); };
+            g.DoubleClick += (s, e) => { var me = e as MouseEventArgs ?? new MouseEventArgs(MouseButtons.Left, 2, g.PointToClient(Cursor.Position).X, g.PointToClient(Cursor.Position).Y, 0); RaiseDoubleClick(DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(me)); GridControl?.RaiseDoubleClick(e); };
+            g.MouseDown += (s, e) => { RaiseMouseDown(e); GridControl?.RaiseMouseDown(e); };
+            g.MouseUp += (s, e) => { RaiseMouseUp(e); GridControl?.RaiseMouseUp(e); if (e.Button == MouseButtons.Right) OnRightClick(e); };
+            g.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) OnRowClick(e); };
+            g.GotFocus += (s, e) => RaiseGotFocus();
+            g.LostFocus += (s, e) => RaiseLostFocus();
+            g.DataError += (s, e) => e.ThrowException = false;
+        }
+        private GridColumn lastColumn;
+        protected virtual void OnRowClick(DataGridViewCellMouseEventArgs e) { }
+        protected virtual void OnRightClick(MouseEventArgs e) { }
+        protected virtual void FormatCell(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var c = ColumnOf(e.ColumnIndex);
+            if (c == null) return;
+            var cell = Grid.Columns[e.ColumnIndex];
+            if (!(cell is DataGridViewCheckBoxColumn) && !(cell is DataGridViewComboBoxColumn))
+            {
+                e.Value = GetRowCellDisplayText(e.RowIndex, c);
+                e.FormattingApplied = true;
+            }
+            ApplyCellStyle(e.RowIndex, c, e.CellStyle);
+        }
+        protected virtual void ApplyCellStyle(int rowHandle, GridColumn c, DataGridViewCellStyle style) { }
+        internal GridColumn ColumnOf(int gridColumnIndex) => gridColumnIndex < 0 || Grid == null || gridColumnIndex >= Grid.Columns.Count ? null : Grid.Columns[gridColumnIndex].Tag as GridColumn;
+
+        // ---- rows ----
+        public int RowCount => Source.Count;
+        public int DataRowCount => Source.Count;
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < Source.Count;
+        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        public bool IsGroupRow(int rowHandle) => false;
+        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
+        public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
+        public bool IsEditorFocused => IsEditing;
+        public bool IsFirstRow => FocusedRowHandle == 0;
+        public bool IsLastRow => FocusedRowHandle == Source.Count - 1;
+        public bool IsEmpty => Source.Count == 0;
+        public int GetVisibleIndex(int rowHandle) => rowHandle;
+        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
+        public int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < Source.Count ? visibleIndex + 1 : GridControl.InvalidRowHandle;
+        public int GetPrevVisibleRow(int visibleIndex) => visibleIndex - 1;
+        public int TopRowIndex { get => Grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (Grid != null && value >= 0 && value < Grid.Rows.Count) Grid.FirstDisplayedScrollingRowIndex = value; } }
+
+        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : null;
+        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row is DataRowView rv) return rv.Row.Table.Rows.IndexOf(rv.Row);
+            var list = (Source.DataSource as IList) ?? (Source.DataSource as IListSource)?.GetList();
+            return row == null ? GridControl.InvalidRowHandle : list?.IndexOf(row) ?? rowHandle;
+        }
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            for (int i = 0; i < Source.Count; i++) if (GetDataSourceRowIndex(i) == dataSourceIndex) return i;
+            return GridControl.InvalidRowHandle;
+        }
+        public int LocateByValue(string fieldName, object value) { for (int i = 0; i < Source.Count; i++) if (ListHelper.ValuesEqual(GetRowCellValue(i, fieldName), value)) return i; return GridControl.InvalidRowHandle; }
+        public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int i = Math.Max(0, startRowHandle); i < Source.Count; i++) if (ListHelper.ValuesEqual(GetRowCellValue(i, column), value)) return i; return GridControl.InvalidRowHandle; }
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text) { for (int i = Math.Max(0, startRowHandle); i < Source.Count; i++) if (GetRowCellDisplayText(i, column) == text) return i; return GridControl.InvalidRowHandle; }
+
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), fieldName);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column, column.FieldName);
+        private object GetRowCellValue(int rowHandle, GridColumn column, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return null;
+            if (column != null && column.UnboundType != UnboundColumnType.Bound && !HasField(fieldName))
+            {
+                var e = new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), row, null, true);
+                CustomUnboundColumnData?.Invoke(this, e);
+                if (CustomUnboundColumnData != null) return e.Value;
+                return unbound.TryGetValue(Tuple.Create(row, fieldName), out var v) ? v : null;
+            }
+            if (!HasField(fieldName)) return unbound.TryGetValue(Tuple.Create(row, fieldName), out var u) ? u : null;
+            return ListHelper.GetValue(row, fieldName);
+        }
+        private bool HasField(string fieldName) => ListHelper.Fields(Source.DataSource ?? (object)Source.List).Contains(fieldName, StringComparer.OrdinalIgnoreCase);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName });
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            object v = GetRowCellValue(rowHandle, column);
+            string text = column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(v) : column.DisplayFormat.GetDisplayText(v);
+            if (CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(column, v, text, GetDataSourceRowIndex(rowHandle), rowHandle);
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) => GetRowCellValue(GetRowHandle(listSourceRowIndex), fieldName);
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetRowCellValue(GetRowHandle(listSourceRowIndex), column);
+
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value);
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return;
+            if (HasField(column.FieldName))
+            {
+                if (row is DataRowView rv) ListHelper.SetValue(rv.Row, column.FieldName, value);
+                else { ListHelper.SetValue(row, column.FieldName, value); Source.ResetItem(rowHandle); }
+            }
+            else
+            {
+                unbound[Tuple.Create(row, column.FieldName)] = value;
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), row, value, false));
+                Grid?.InvalidateRow(rowHandle);
+            }
+            rowModified = true;
+            RaiseCellValueChanged(new CellValueChangedEventArgs(rowHandle, column, value));
+            UpdateFooter();
+        }
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+        public void SetFocusedValue(object value) => SetRowCellValue(FocusedRowHandle, FocusedColumn, value);
+        public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
+        public object GetFocusedValue() => FocusedValue;
+        public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
+        public object EditingValue { get => Grid?.EditingControl != null ? Grid.EditingControl.Text : FocusedValue; set { if (Grid?.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } }
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        public ViewFilter ActiveFilter => new ViewFilter(this);
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = value?.ToString(); }
+        public string FindFilterText { get => findText; set { findText = value ?? ""; ApplyFilter(); } }
+        public void ApplyFindFilter(string text) => FindFilterText = text;
+        public void ClearFindFilter() => FindFilterText = "";
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        public bool IsFindPanelVisible => false;
+        public void ClearColumnsFilter() => ActiveFilterString = "";
+        public void ClearSorting() { foreach (GridColumn c in Columns) { c.SortOrder = ColumnSortOrder.None; c.SortIndex = -1; } if (Source.SupportsSorting) Source.RemoveSort(); }
+        private void ApplyFilter()
+        {
+            if (!Source.SupportsFiltering) return;
+            var parts = new List<string>();
+            if (activeFilter.Length > 0 && ActiveFilterEnabled) parts.Add("(" + activeFilter + ")");
+            if (findText.Length > 0)
+            {
+                var t = (Source.DataSource as DataTable) ?? (Source.DataSource as DataView)?.Table;
+                var cols = Columns.Cast<GridColumn>().Where(c => c.Visible && t != null && t.Columns.Contains(c.FieldName)).Select(c => "CONVERT([" + c.FieldName + "], 'System.String') LIKE '%" + findText.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'").ToList();
+                if (cols.Count > 0) parts.Add("(" + string.Join(" OR ", cols) + ")");
+            }
+            try { Source.Filter = parts.Count == 0 ? null : string.Join(" AND ", parts); }
+            catch (Exception ex) when (ex is EvaluateException || ex is SyntaxErrorException || ex is InvalidOperationException) { Source.Filter = null; }
+        }
+
+        public int FocusedRowHandle
+        {
+            get => Source.Count == 0 ? GridControl.InvalidRowHandle : Source.Position;
+            set
+            {
+                if (!IsDataRow(value)) return;
+                Source.Position = value;
+                var g = Grid;
+                if (g != null && value < g.Rows.Count && g.Columns.Count > 0)
+                {
+                    var cell = g.CurrentCell != null && g.CurrentCell.ColumnIndex >= 0 ? g.Rows[value].Cells[g.CurrentCell.ColumnIndex] : g.Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                    try { if (cell != null) g.CurrentCell = cell; } catch (InvalidOperationException) { }
+                }
+                FocusChanged();
+            }
+        }
+        private void FocusChanged()
+        {
+            if (syncing) return;
+            int now = FocusedRowHandle;
+            if (now == lastFocused) return;
+            int prev = lastFocused;
+            lastFocused = now;
+            if (!OptionsSelection.MultiSelect) { selected.Clear(); if (IsDataRow(now)) selected.Add(now); }
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(now, GetRow(now)));
+        }
+        public GridColumn FocusedColumn
+        {
+            get { var g = Grid; return g?.CurrentCell == null ? lastColumn ?? Columns.Cast<GridColumn>().FirstOrDefault(c => c.Visible) : ColumnOf(g.CurrentCell.ColumnIndex); }
+            set
+            {
+                var g = Grid;
+                if (g == null || value == null) { lastColumn = value; return; }
+                foreach (DataGridViewColumn dc in g.Columns)
+                    if (dc.Tag == value && IsDataRow(FocusedRowHandle) && FocusedRowHandle < g.Rows.Count) { try { g.CurrentCell = g.Rows[FocusedRowHandle].Cells[dc.Index]; } catch (InvalidOperationException) { } }
+            }
+        }
+        public void MoveFirst() => FocusedRowHandle = 0;
+        public void MoveLast() => FocusedRowHandle = Source.Count - 1;
+        public void MoveNext() => FocusedRowHandle = Math.Min(Source.Count - 1, FocusedRowHandle + 1);
+        public void MovePrev() => FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1);
+        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(Source.Count - 1, FocusedRowHandle + delta));
+        public void MoveLastVisible() => MoveLast();
+        public void MoveNextPage() => MoveBy(10);
+        public void MovePrevPage() => MoveBy(-10);
+
+        public void AddNewRow()
+        {
+            if (!Source.AllowNew) return;
+            Source.AddNew();
+            int h = Source.Count - 1;
+            rowModified = true;
+            FocusedRowHandle = h;
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
+        }
+        public void DeleteRow(int rowHandle)
+        {
+            if (!IsDataRow(rowHandle)) return;
+            var row = GetRow(rowHandle);
+            Source.RemoveAt(rowHandle);
+            RowDeleted?.Invoke(this, new RowDeletedEventArgs(rowHandle, row));
+            UpdateFooter();
+        }
+        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+        public bool PostEditor() { Grid?.EndEdit(); return true; }
+        public void CloseEditor() { Grid?.EndEdit(); }
+        public void HideEditor() { Grid?.EndEdit(); }
+        public void ShowEditor() { Grid?.BeginEdit(true); }
+        public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
+        public bool UpdateCurrentRow()
+        {
+            Grid?.EndEdit();
+            try { Source.EndEdit(); } catch (Exception ex) when (ex is ConstraintException || ex is NoNullAllowedException) { MessageBox.Show(ex.Message); return false; }
+            UpdateFooter();
+            return true;
+        }
+        public void CancelUpdateCurrentRow() { Grid?.CancelEdit(); Source.CancelEdit(); }
+        public void RefreshRow(int rowHandle) { if (IsDataRow(rowHandle)) Source.ResetItem(rowHandle); }
+        public override void RefreshData() { if (Source.DataSource == null || GridControl?.ResolvedSource != Source.DataSource) Bind(); else { Source.ResetBindings(false); UpdateFooter(); } }
+
+        // ---- selection ----
+        public int[] GetSelectedRows()
+        {
+            if (!OptionsSelection.MultiSelect) return IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : new int[0];
+            var s = selected.Where(IsDataRow).OrderBy(h => h).ToArray();
+            return s.Length == 0 && IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : s;
+        }
+        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
+        public void SelectRow(int rowHandle) { if (!IsDataRow(rowHandle)) return; selected.Add(rowHandle); SetGridSelected(rowHandle, true); SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
+        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); SetGridSelected(rowHandle, false); SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
+        public void SelectRows(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
+        public void SelectRange(int start, int end) => SelectRows(start, end);
+        public void SelectAll() { for (int i = 0; i < Source.Count; i++) SelectRow(i); }
+        public void ClearSelection() { selected.Clear(); syncing = true; Grid?.ClearSelection(); syncing = false; }
+        public void InvertRowSelection(int rowHandle) { if (selected.Contains(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+        private void SetGridSelected(int h, bool on) { var g = Grid; if (g != null && h < g.Rows.Count) { syncing = true; g.Rows[h].Selected = on; syncing = false; } }
+
+        public void PopulateColumns() => PopulateColumns(GridControl?.ResolvedSource);
+        public void PopulateColumns(object source)
+        {
+            syncing = true;
+            Columns.Clear();
+            int i = 0;
+            foreach (var f in ListHelper.Fields(source)) { var c = CreateColumn(); c.FieldName = f; c.Caption = f; c.Name = "col" + f; c.VisibleIndex = i++; Columns.Add(c); }
+            syncing = false;
+            if (built) BuildGrid();
+        }
+        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex));
+        public GridColumnReadOnlyCollection SortedColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None));
+        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Columns.Cast<GridColumn>().Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex));
+        public int GroupCount => GroupedColumns.Count;
+        public GridColumn GetVisibleColumn(int index) => VisibleColumns.ElementAtOrDefault(index);
+
+        // ---- summaries ----
+        internal object CalcSummary(SummaryItemType type, string fieldName)
+        {
+            var values = new List<object>();
+            for (int i = 0; i < Source.Count; i++) { var v = string.IsNullOrEmpty(fieldName) ? GetRow(i) : GetRowCellValue(i, fieldName); if (v != null && v != DBNull.Value) values.Add(v); }
+            switch (type)
+            {
+                case SummaryItemType.Count: return Source.Count;
+                case SummaryItemType.Sum: return values.Sum(v => ToDecimal(v));
+                case SummaryItemType.Average: return values.Count == 0 ? 0m : values.Average(v => ToDecimal(v));
+                case SummaryItemType.Min: return values.Count == 0 ? null : values.Min();
+                case SummaryItemType.Max: return values.Count == 0 ? null : values.Max();
+                case SummaryItemType.Custom:
+                    var e = new CustomSummaryEventArgs { SummaryProcess = CustomSummaryProcess.Start };
+                    CustomSummaryCalculate?.Invoke(this, e);
+                    for (int i = 0; i < Source.Count; i++) { e.SummaryProcess = CustomSummaryProcess.Calculate; e.RowHandle = i; e.FieldValue = GetRowCellValue(i, fieldName); CustomSummaryCalculate?.Invoke(this, e); }
+                    e.SummaryProcess = CustomSummaryProcess.Finalize; CustomSummaryCalculate?.Invoke(this, e);
+                    return e.TotalValue;
+                default: return null;
+            }
+        }
+        private static decimal ToDecimal(object v) { try { return Convert.ToDecimal(v); } catch (FormatException) { return 0; } catch (InvalidCastException) { return 0; } }
+        protected virtual void UpdateFooter() { }
+
+        // ---- events ----
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event InitNewRowEventHandler InitNewRow;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event EventHandler RowCountChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event RowDeletedEventHandler RowDeleted;
+        public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event RowObjectEventHandler RowUpdated;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event CustomColumnSortEventHandler CustomColumnSort;
+        public event EventHandler EndSorting;
+        public event EventHandler StartSorting;
+        public event EventHandler ColumnPositionChanged;
+        protected void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
+    }
+
+    public class ColumnViewSortInfo
+    {
+        private readonly ColumnView view;
+        public ColumnViewSortInfo(ColumnView view) { this.view = view; }
+        public int Count => view.SortedColumns.Count;
+        public void Clear() => view.ClearSorting();
+        public void ClearAndAddRange(GridColumnSortInfo[] infos) { view.ClearSorting(); AddRange(infos); }
+        public void ClearAndAddRange(GridColumnSortInfo[] infos, int groupCount) => ClearAndAddRange(infos);
+        public void AddRange(GridColumnSortInfo[] infos)
+        {
+            int i = 0;
+            foreach (var s in infos) { s.Column.SortOrder = s.SortOrder; s.Column.SortIndex = i++; }
+            if (view.Source.SupportsSorting) view.Source.Sort = string.Join(",", infos.Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")));
+        }
+        public void Add(GridColumnSortInfo info) => AddRange(new[] { info });
+    }
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder order) { Column = column; SortOrder = order; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+
+    public class ViewFilter { private readonly ColumnView v; public ViewFilter(ColumnView v) { this.v = v; } public void Clear() => v.ClearColumnsFilter(); public string Expression => v.ActiveFilterString; public string NonColumnFilter { get => v.ActiveFilterString; set => v.ActiveFilterString = value; } }
+    public class FormatRuleCollection : List<DevExpress.XtraGrid.GridFormatRule> { }
+    public class StyleFormatConditionCollection : List<DevExpress.XtraGrid.StyleFormatCondition> { public void AddRange(DevExpress.XtraGrid.StyleFormatCondition[] c) => base.AddRange(c); }
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AutoSelectAllInEditor { get; set; } = true;
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public bool SmartVertScrollBar { get; set; } = true;
+        public EditorShowMode EditorShowMode { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowPixelScrolling { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public bool AllowPartialRedrawOnScrolling { get; set; }
+        public bool AllowValidationErrors { get; set; }
+        public bool ParmidaSearchArabicSupport { get; set; }
+        public bool WelleniaSearchArabicSupport { get => ParmidaSearchArabicSupport; set => ParmidaSearchArabicSupport = value; }
+        public DefaultBoolean AllowSortAnimation { get; set; }
+    }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
+    public class ColumnViewOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+        public DefaultBoolean ResetSelectionClickOutsideCheckboxSelector { get; set; }
+    }
+    public class ColumnViewOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public FindPanelBehavior Behavior { get; set; }
+        public string FindNullPrompt { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowFindButton { get; set; } = true;
+        public bool ShowClearButton { get; set; } = true;
+        public bool HighlightFindResults { get; set; } = true;
+        public int FindDelay { get; set; }
+        public FindMode FindMode { get; set; }
+        public string FindFilterColumns { get; set; } = "*";
+        public bool AllowFindPanel { get; set; } = true;
+        public bool ClearFindOnClose { get; set; } = true;
+        public DevExpress.Data.Filtering.FilterCondition Condition { get; set; }
+        public DefaultBoolean ShowSearchNavButtons { get; set; }
+        public DefaultBoolean SearchInPreview { get; set; }
+    }
+    public enum FindPanelBehavior { Default, Filter, Search }
+    public enum FindMode { Default, Always, FindClick }
+    public class ColumnViewOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool ShowAllTableValuesInFilterPopup { get; set; }
+        public DefaultBoolean ShowAllTableValuesInCheckedFilterPopup { get; set; }
+        public int ColumnFilterPopupRowCount { get; set; }
+        public bool UseNewCustomFilterDialog { get; set; }
+        public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
+        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; }
+        public DevExpress.XtraEditors.FilterEditorViewMode DefaultFilterEditorView { get; set; }
+        public DevExpress.XtraGrid.Columns.FilterPopupMode ColumnFilterPopupMode { get; set; }
+    }
+}
+namespace DevExpress.Data.Filtering { public enum FilterCondition { Default, Contains, StartsWith, Like, Equals } }
+namespace DevExpress.XtraEditors { public enum FilterEditorViewMode { Visual, Text, VisualAndText, TextAndVisual } }

@@ -1,0 +1,181 @@
+// Stand-in for the DevExpress WinForms suite: GridControl, shown through a Windows Forms DataGridView driven by its MainView.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The grid: DataSource is read by its MainView; the rows are shown in a DataGridView.</summary>
+    public class GridControl : BaseControl
+    {
+        public const int InvalidRowHandle = -2147483648;
+        public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
+
+        internal readonly DataGridView Grid = new DataGridView
+        {
+            Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
+        };
+        internal readonly Label Footer = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false };
+        private object dataSource;
+        private string dataMember = "";
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            Controls.Add(Grid);
+            Controls.Add(Footer);
+            Controls.Add(EmbeddedNavigator);
+            EmbeddedNavigator.Owner = this;
+            Grid.DataError += (s, e) => e.ThrowException = false;
+            Size = new Size(400, 200);
+        }
+
+        public object DataSource { get => dataSource; set { dataSource = value; mainView?.Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public string DataMember { get => dataMember; set { dataMember = value ?? ""; mainView?.Bind(); } }
+        public event EventHandler DataSourceChanged;
+
+        public BaseView MainView
+        {
+            get => mainView;
+            set
+            {
+                if (mainView == value) return;
+                mainView?.Detach();
+                mainView = value;
+                if (value != null) { if (!ViewCollection.Contains(value)) ViewCollection.Add(value); value.Attach(this); }
+            }
+        }
+        public BaseView DefaultView => mainView;
+        public BaseView FocusedView { get => mainView; set { } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public ViewRepositoryCollection Views => ViewCollection;
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public PersistentRepository ExternalRepository { get; set; }
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get => EmbeddedNavigator.Visible; set => EmbeddedNavigator.Visible = value; }
+        public object MenuManager { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public bool UseDisabledStatePainter { get; set; }
+        /// <summary>The unfiltered list the rows come from (a DataTable's DefaultView for a table).</summary>
+        internal object ResolvedSource
+        {
+            get
+            {
+                object s = dataSource;
+                if (s is System.Data.DataSet set) return dataMember.Length > 0 && set.Tables.Contains(dataMember) ? set.Tables[dataMember] : (set.Tables.Count > 0 ? set.Tables[0] : null);
+                return s;
+            }
+        }
+
+        public void ForceInitialize() { mainView?.Bind(); }
+        public void RefreshDataSource() { mainView?.Bind(); }
+        public new void BeginUpdate() { }
+        public new void EndUpdate() { mainView?.Bind(); }
+        public void ShowPrintPreview() => mainView?.ShowPrintPreview();
+        public void ShowRibbonPrintPreview() => mainView?.ShowRibbonPrintPreview();
+        public void Print() => mainView?.Print();
+        public void ExportToXlsx(string path) => mainView?.ExportToXlsx(path);
+        public void ExportToXlsx(string path, object options) => mainView?.ExportToXlsx(path);
+        public void ExportToXls(string path) => mainView?.ExportToXls(path);
+        public void ExportToXls(string path, object options) => mainView?.ExportToXls(path);
+        public void ExportToCsv(string path) => mainView?.ExportToCsv(path);
+        public void ExportToPdf(string path) => mainView?.ExportToPdf(path);
+        public void ExportToHtml(string path) => mainView?.ExportToHtml(path);
+        public void ExportToText(string path) => mainView?.ExportToCsv(path);
+        public void ExportToRtf(string path) => mainView?.ExportToHtml(path);
+        public void ExportToDocx(string path) => mainView?.ExportToHtml(path);
+        public bool IsPrintingAvailable => true;
+        public new bool Focus() => Grid.Focus();
+        public BaseView GetViewAt(Point p) => mainView;
+        public DataGridView InnerGrid => Grid;
+        internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
+        internal void RaiseDoubleClick(EventArgs e) => OnDoubleClick(e);
+        internal void RaiseClick(EventArgs e) => OnClick(e);
+        internal void RaiseMouseDown(MouseEventArgs e) => OnMouseDown(e);
+        internal void RaiseMouseUp(MouseEventArgs e) => OnMouseUp(e);
+        public event KeyEventHandler ProcessGridKey;
+        internal void RaiseProcessGridKey(KeyEventArgs e) => ProcessGridKey?.Invoke(this, e);
+    }
+
+    public class ViewRepositoryCollection : CollectionBase
+    {
+        public BaseView this[int index] => (BaseView)List[index];
+        public int Add(BaseView v) => List.Add(v);
+        public void AddRange(BaseView[] views) { foreach (var v in views) if (!List.Contains(v)) List.Add(v); }
+        public bool Contains(BaseView v) => List.Contains(v);
+        public void Remove(BaseView v) => List.Remove(v);
+    }
+
+    public class GridLevelNode
+    {
+        public GridLevelNode() { }
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
+    }
+    public class GridLevelNodeCollection : List<GridLevelNode>
+    {
+        public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
+        public void AddRange(GridLevelNode[] nodes) => base.AddRange(nodes);
+    }
+
+    /// <summary>The grid's navigator bar: its buttons raise ButtonClick; unhandled presses move the focused row.</summary>
+    public class ControlNavigator : FlowLayoutPanel
+    {
+        internal GridControl Owner;
+        public ControlNavigator()
+        {
+            Dock = DockStyle.Bottom; Height = 26; Visible = false;
+            foreach (NavigatorButtonType t in new[] { NavigatorButtonType.First, NavigatorButtonType.PrevPage, NavigatorButtonType.Prev, NavigatorButtonType.Next, NavigatorButtonType.NextPage, NavigatorButtonType.Last })
+            {
+                var nb = new NavigatorButton(t);
+                var b = new Button { Text = t == NavigatorButtonType.First ? "|<" : t == NavigatorButtonType.PrevPage ? "<<" : t == NavigatorButtonType.Prev ? "<" : t == NavigatorButtonType.Next ? ">" : t == NavigatorButtonType.NextPage ? ">>" : ">|", Width = 30, Height = 22 };
+                b.Click += (s, e) => Press(nb);
+                Controls.Add(b);
+            }
+        }
+        public NavigatorButtonsCollection Buttons { get; } = new NavigatorButtonsCollection();
+        public string TextStringFormat { get; set; }
+        public event NavigatorButtonClickEventHandler ButtonClick;
+        public void Press(NavigatorButton button)
+        {
+            var e = new NavigatorButtonClickEventArgs(button);
+            ButtonClick?.Invoke(this, e);
+            if (e.Handled || !(Owner?.MainView is ColumnView v)) return;
+            switch (button.ButtonType)
+            {
+                case NavigatorButtonType.First: v.MoveFirst(); break;
+                case NavigatorButtonType.Prev: v.MovePrev(); break;
+                case NavigatorButtonType.Next: v.MoveNext(); break;
+                case NavigatorButtonType.Last: v.MoveLast(); break;
+                case NavigatorButtonType.PrevPage: v.MoveBy(-10); break;
+                case NavigatorButtonType.NextPage: v.MoveBy(10); break;
+            }
+        }
+    }
+    public class NavigatorButtonsCollection
+    {
+        public NavigatorButton First { get; } = new NavigatorButton(NavigatorButtonType.First);
+        public NavigatorButton Prev { get; } = new NavigatorButton(NavigatorButtonType.Prev);
+        public NavigatorButton Next { get; } = new NavigatorButton(NavigatorButtonType.Next);
+        public NavigatorButton Last { get; } = new NavigatorButton(NavigatorButtonType.Last);
+        public NavigatorButton PrevPage { get; } = new NavigatorButton(NavigatorButtonType.PrevPage);
+        public NavigatorButton NextPage { get; } = new NavigatorButton(NavigatorButtonType.NextPage);
+        public NavigatorButton Append { get; } = new NavigatorButton(NavigatorButtonType.Append);
+        public NavigatorButton Remove { get; } = new NavigatorButton(NavigatorButtonType.Remove);
+        public NavigatorButton Edit { get; } = new NavigatorButton(NavigatorButtonType.Edit);
+        public NavigatorButton EndEdit { get; } = new NavigatorButton(NavigatorButtonType.EndEdit);
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton(NavigatorButtonType.CancelEdit);
+        public List<NavigatorButton> CustomButtons { get; } = new List<NavigatorButton>();
+    }
+}
