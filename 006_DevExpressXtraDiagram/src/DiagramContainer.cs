@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Diagram.Core;
 using DevExpress.XtraDiagram.ViewInfo;
 using DevExpress.Diagram.Core.Native;
-using DevExpress.XtraDiagram.Base;
 using DevExpress.XtraDiagram.Paint;
 using DevExpress.XtraDiagram.Extensions;
 using DevExpress.XtraDiagram.Utils;

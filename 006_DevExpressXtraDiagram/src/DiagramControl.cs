@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Utils.Commands;
-using DevExpress.XtraDiagram.Bars;
 using DevExpress.XtraEditors.Drawing;
 
 namespace DevExpress.XtraDiagram {
