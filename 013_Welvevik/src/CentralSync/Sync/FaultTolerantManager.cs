@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DBO;
 
 namespace Welvevik.CentralSync.Sync
 {

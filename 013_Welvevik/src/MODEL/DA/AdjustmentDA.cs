@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Dapper;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.DataModel;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms;

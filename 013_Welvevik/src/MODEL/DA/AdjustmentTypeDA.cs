@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Dapper;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.DataModel;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.DataModel;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.SharedClasses;
 using Dapper;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DTO;

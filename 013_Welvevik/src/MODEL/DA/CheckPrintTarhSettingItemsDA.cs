@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms;
 namespace Welvevik.MODEL.DA
 {

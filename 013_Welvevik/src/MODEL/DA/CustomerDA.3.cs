@@ -11,9 +11,8 @@ namespace Welvevik.MODEL.DA
     /// <summary>
     /// کلاس عمومیات  مشتریان
     /// </summary>
-    public class CustomerDA
+    public partial class CustomerDA
     {
-        private string _ConSTR;
 
 
         #region Insert

@@ -10,10 +10,9 @@ using System.Text.Json;
 
 namespace Welvevik.MODEL.DA
 {
-    public class CustomerDA
+    public partial class CustomerDA
     {
         
-        private string _ConSTR;
 
         public Welvevik.MODEL.DATA.CustomerData GetByColMoienTafziliBestankaran(string colcode, string moiencode, string tafzilicode)
         {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using FirebirdSql.Data.Firebird;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using System.Net;

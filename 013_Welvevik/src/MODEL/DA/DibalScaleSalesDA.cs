@@ -4,10 +4,8 @@ using System.Data.SqlClient;
 using System.Data;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using System.Net;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.UserControls.Settings;
 
 namespace Welvevik.MODEL.DA
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Classes;
 using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraEditors;

@@ -7,7 +7,6 @@ using System.Security.AccessControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.SyvoRia.Model;
-using Welvevik.CLASS;
 
 namespace Welvevik.MODEL.DA
 {

@@ -12,9 +12,8 @@ namespace Welvevik.MODEL.DA
     /// Data access for invoices. The method below writes a warehouse transfer as two linked
     /// invoices.
     /// </summary>
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        string _ConSTR;
 
         //------------------------------------------------------------------------
         public bool InsertForHavaleh(InvoiceData Invoice_Data , InvoiceData Invoice_DataDest)

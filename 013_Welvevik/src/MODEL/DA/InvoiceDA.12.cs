@@ -1,6 +1,5 @@
 using Welvevik.Extentions;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms;
 using SolriVel;
 using System;

@@ -6,15 +6,11 @@ using System.Windows.Forms;
 using Dapper;
 using DevExpress.XtraEditors;
 using Welvevik.Extentions;
-using Welvevik.MODEL.ENTITY;
-using ComponentModel;
-using Welvevik.EndPoints.HtmlWebApi;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        private string _ConSTR;
 
         #region new style of View Design with SP
         public void UpdatePurchasePriceInForooshInvoiceUnlimitDateTime(int _AnbarId, int _ProductId,

@@ -6,13 +6,7 @@ using Welvevik.MODEL.DATA;
 using System.Net.Http;
 using Welvevik.Extentions;
 using Newtonsoft.Json;
-using Welvevik.MODEL.DA.services;
-using Welvevik.Services.Models.BindingModel;
-using Welvevik.Services.Models.GetInvoice;
-using Welvevik.Services.Models;
 using RestSharp;
-using Welvevik.MODEL.DA.MahakServices;
-using Welvevik.MODEL.DA.DigitalCommerceService;
 using System.ComponentModel.DataAnnotations;
 using TosanProtocol;
 

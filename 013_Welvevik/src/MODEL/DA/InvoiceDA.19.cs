@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using Dapper;
 using Welvevik.WinUI.Forms;
 using DevExpress.Utils;
-using Welvevik.WinUI.malDasti.DashboardMultiCashDesk;
 namespace Welvevik.MODEL.DA
 {
     public partial class InvoiceDA

@@ -5,9 +5,8 @@ using System.Data.SqlClient;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        private string _ConSTR;
 
 
         #region FindInvoiceFDataSetDTO

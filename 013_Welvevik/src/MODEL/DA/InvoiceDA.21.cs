@@ -8,7 +8,7 @@ using System.Collections.Generic;
 namespace Welvevik.MODEL.DA
 {
 
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         ///<summary>
         /// فرمت ساعت ثانیه برای زمان حال سیستم
@@ -52,7 +52,6 @@ namespace Welvevik.MODEL.DA
             return myhour + ":" + mymin + ":" + mysec;
         }
 
-        private string _ConSTR;
         /// <summary>
         /// آیا خدمات استفاده شده است
         /// </summary>

@@ -11,9 +11,8 @@ using Welvevik.WinUI.Forms;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        string _ConSTR;
         public void GetMaliatAvarezPishLandevaniFromInvoice(out decimal SumMaliat, out decimal SumAvarez, DateTime FromMiladiDate, DateTime ToMiladiDate)
         {
             SumMaliat = 0;

@@ -1,6 +1,5 @@
 using Dapper;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DapperMODEL;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,14 +1,13 @@
 using Dapper;
 using Welvevik.Extentions;
 using Welvevik.MODEL.DATA;
-using Welvevik.View;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         /// <summary>
         /// Copies the invoice, its items, adjustments, broker commissions, voucher, voucher lines,

@@ -3,15 +3,12 @@ using System.Data.SqlClient;
 using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Welvevik.DTO;
-using Welvevik.Entity;
 using System.Data;
 using Dapper;
 using Newtonsoft.Json;
 using Welvevik.MODEL.DapperDTO;
 using System.Linq;
 using Welvevik.Extentions;
-using Welvevik.BASE;
 
 namespace Welvevik.MODEL.DA
 {

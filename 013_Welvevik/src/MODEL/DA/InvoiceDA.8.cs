@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Data;
-using Welvevik.MODEL.ClassBase;
 using Dapper;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms;
@@ -14,11 +13,10 @@ using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
       
 
-        string _ConSTR;
 
 
 

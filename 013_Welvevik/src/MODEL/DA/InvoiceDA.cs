@@ -9,7 +9,7 @@ using InvoiceDTO = Welvevik.MODEL.DTO.InvoiceDTO;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
         private string _ConSTR;
         public InvoiceDA()

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Data;
-using Welvevik.MODEL.Utility;
 
 namespace Welvevik.MODEL.DA
 {

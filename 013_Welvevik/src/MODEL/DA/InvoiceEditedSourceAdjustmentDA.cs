@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Utility;
 
 namespace Welvevik.MODEL.DA
 {

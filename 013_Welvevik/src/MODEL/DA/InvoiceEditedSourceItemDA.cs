@@ -3,10 +3,8 @@ using System.Data.SqlClient;
 using System.Windows;
 using System.Data;
 using System.Windows.Forms;
-using Welvevik.MODEL.DALModel;
 
 using Welvevik.MODEL.DATA;
-using SpDataAccess;
 
 using Welvevik.WinUI.Forms;
 using Stimulsoft.Report.Dictionary;

@@ -7,11 +7,8 @@ using Welvevik.MODEL.DTO;
 using DevExpress.XtraEditors;
 using Dapper;
 using System.Linq;
-using Welvevik.MODEL.DapperDATA.MinMax;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperDATA.InventoryModel;
 using System.Collections;
-using Welvevik.MODEL.DapperDATA.TrnInvoice;
 using System.Windows.Forms;
 
 namespace Welvevik.MODEL.DA

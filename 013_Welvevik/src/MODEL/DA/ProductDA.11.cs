@@ -10,9 +10,8 @@ using Welvevik;
 
 namespace Welvevik.MODEL.DA
 {
-    public class ProductDA
+    public partial class ProductDA
     {
-        private string _ConSTR;
 
         public IList<ProductForLSGDTO> FindProductForLSGDTO(string Criteria)
         {

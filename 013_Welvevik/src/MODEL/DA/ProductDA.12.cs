@@ -15,7 +15,6 @@ using System.Net.Http.Headers;
 using DevExpress.XtraBars;
 using Newtonsoft.Json.Linq;
 using Welvevik;
-using Welvevik.Forms;
 using SolriVel;
 using Commander;
 using SadrPosScale;
@@ -27,7 +26,6 @@ using System.Security.Principal;
 using System.Management;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
-using NewDLL.Forms;
 using System.Dynamic;
 
 namespace Welvevik.MODEL.DA

@@ -10,9 +10,8 @@ using System.Windows.Forms;
 
 namespace Welvevik.MODEL.DA
 {
-    public class ProductDA
+    public partial class ProductDA
     {
-        private string _ConSTR;
 
         public List<ProductSearchInInvoiceDDapperDTO> FindProductSearchInInvoiceDDTOByDapper(string Criteria1 ,string Criteria2,string CriteriaForEditMode ) 
         {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Welvevik.MODEL.BusinessProcess;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using System.Linq;
@@ -15,10 +14,9 @@ using Welvevik.WinUI.Forms;
 
 namespace Welvevik.MODEL.DA
 {
-   public class ProductDA
+   public partial class ProductDA
     
     {
-        private String _ConSTR;
 
         /// <summary>
         /// Reads the product's warehouse id. It returns 0 for a null column, a missing row or a

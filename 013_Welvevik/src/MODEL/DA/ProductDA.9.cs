@@ -13,10 +13,9 @@ using Dapper;
 
 namespace Welvevik.MODEL.DA
 {
-    public class ProductDA
+    public partial class ProductDA
     {
 
-        private String _ConSTR;
 
 
         #region MyRedingAndCreating

@@ -1,9 +1,6 @@
 using Dapper;
 using DevExpress.XtraEditors;
-using Welvevik.BL;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Entities;
-using Welvevik.MODEL.POS;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms;
 using System.Data;
-using Welvevik.MODEL.DaSicuence;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 

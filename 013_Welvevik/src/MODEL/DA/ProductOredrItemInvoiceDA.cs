@@ -2,7 +2,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using Welvevik.WinUI.Forms;
-using Welvevik.MODEL.DaSicuence;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 

@@ -1,6 +1,4 @@
-using Welvevik.MODEL.Datasets.DatasetOtherTableAdapters;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Common;
 using Dapper;
 using DevExpress.XtraEditors;
 using System;

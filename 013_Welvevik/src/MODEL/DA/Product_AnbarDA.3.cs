@@ -10,9 +10,8 @@ using System.Linq;
 
 namespace Welvevik.MODEL.DA
 {
-    public class Product_AnbarDA
+    public partial class Product_AnbarDA
     {
-        private string _ConSTR = CLASSES.Class_BasicOperation.ConnectionString;
         public Product_AnbarDATA GetMinMaxValue_Exist_ReorderPoint_ByAnbarIdProductId(int _AnbarId, int _ProductId)
         {
             Product_AnbarDATA ProductItem = new Product_AnbarDATA();

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
-using Welvevik.Common;
 using Welvevik.MODEL.DTO;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;

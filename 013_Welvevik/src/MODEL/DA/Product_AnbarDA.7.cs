@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.Entities;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Interface;
 using Dapper;
 using static Welvevik.WinUI.Forms.SplashForm;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Welvevik.MODEL.CustomDataTypes;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

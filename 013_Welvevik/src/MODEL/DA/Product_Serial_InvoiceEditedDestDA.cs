@@ -2,7 +2,6 @@ using System;
 
 using System.Data;
 using System.Data.SqlClient;
-using Welvevik.MODEL.CustomDataTypes;
 using Welvevik.MODEL.DATA;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

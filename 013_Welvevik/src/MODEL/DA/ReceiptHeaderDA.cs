@@ -7,12 +7,9 @@ using System.Windows.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Welvevik.MODEL;
-using Welvevik.MODEL.DAOPL;
 using Welvevik.MODEL.DapperDTO;
 using Dapper;
 using Welvevik.WinUI;
-using Welvevik.MODEL.PL;
-using Welvevik.MODEL.OPL;
 using DevExpress.XtraEditors;
 using System.Net;
 

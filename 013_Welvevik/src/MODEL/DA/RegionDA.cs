@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 
-using Welvevik.MODEL.DAOPL;
 using Welvevik.MODEL.DapperDTO;
 using Dapper;
 using DevExpress.XtraEditors;

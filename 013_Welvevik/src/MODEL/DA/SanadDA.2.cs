@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Dapper;
 namespace Welvevik.MODEL.DA
 {
 

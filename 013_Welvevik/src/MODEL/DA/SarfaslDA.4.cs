@@ -10,6 +10,8 @@ using Welvevik.MODEL.DATA;
 using Dapper;
 using System.Linq;
 using Welvevik.MODEL.DapperDTO;
+using SarfaslDTO = Welvevik.MODEL.DTO.SarfaslDTO;
+using BankSandoghAvvaleDorehDTO = Welvevik.MODEL.DTO.BankSandoghAvvaleDorehDTO;
 using System.Windows.Forms;
 
 namespace Welvevik.MODEL.DA

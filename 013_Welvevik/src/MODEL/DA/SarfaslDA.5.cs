@@ -6,13 +6,10 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.FunctionHelper;
-using Welvevik.Core.Server.HttpClientWapper;
 using Dapper;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.VeiwModel;
 namespace Welvevik.MODEL.DA
 {
     public partial class SarfaslDA

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Welvevik.MODEL.DA
 {
-    public  class SarfaslDA
+    public partial class SarfaslDA
     {
         private string _ConSTR;
         public SarfaslDA()

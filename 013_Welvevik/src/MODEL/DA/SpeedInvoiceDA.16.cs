@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
-using ZK.Utils;
 
 namespace Welvevik.MODEL.DA
 {

@@ -5,7 +5,6 @@ using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
-using Welvevik.MyMODAL;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.Data.Async.Helpers;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Welvevik.MODEL.UTILITY;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using Welvevik.MODEL.CMNUtility;
 using Stimulsoft.Base.Json;
 using Padding = System.Windows.Forms.Padding;
 using System.Windows.Forms.VisualStyles;

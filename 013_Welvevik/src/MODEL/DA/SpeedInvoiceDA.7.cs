@@ -28,7 +28,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Stimulsoft.Base.Json;
 
 
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 namespace Welvevik.MODEL.DA
 {

@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors;
-using Welvevik.DA;
-using Welvevik.DTO;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using Dapper;
 using System.Data;
 using System.Linq;
 using Welvevik.WinUI.Forms;
-using Welvevik.MODEL.BE;
 using System.Data.OleDb;
 
 

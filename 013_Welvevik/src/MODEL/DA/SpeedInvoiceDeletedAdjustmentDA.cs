@@ -5,7 +5,6 @@ namespace Welvevik.MODEL.DA
     using System.Linq;
     using System.Windows.Forms;
     using Welvevik.MODEL.DATA;
-    using Welvevik.MODEL.DALCore;
     using Welvevik.WinUI.Forms;
     using System.Data;
     using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 using Welvevik.MODEL.DATA;
-using MahakCSharpCommonDesign;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -3,9 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Dapper;
-using Welvevik.MODEL.Views;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.Models;
 
 namespace Welvevik.MODEL.DA
 {

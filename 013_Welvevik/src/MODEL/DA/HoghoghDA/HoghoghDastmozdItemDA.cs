@@ -8,14 +8,12 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.MODEL.DTO.HoghoghDTO;
 
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DATA.HoghoghData;
-using Welvevik.MODEL.DATA.CustomerData;
 
 namespace Welvevik.MODEL.DA.HoghoghDA
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient ; 
 using DevExpress.XtraEditors; 
-using Welvevik.MODEL.BL;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;

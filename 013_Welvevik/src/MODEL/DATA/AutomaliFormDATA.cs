@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+
+namespace Welvevik.MODEL.DATA
+{
+    /// <summary>
+    /// Written from its callers in the model layer: the members they read and set.
+    /// </summary>
+    public class AutomaliFormDATA
+    {
+        public List<CheckDATA> theCheck { get; set; }
+        public int CustomerId { get; set; }
+        public string theFromSarfasl { get; set; }
+        public List<CheckKharjiDTO> theCheckKharji { get; set; }
+        public string theToSarfasl { get; set; }
+        public IList<MultiCardInSanadDATA> TheMultiCardInSanad { get; set; }
+        public int SanadType { get; set; }
+        public string theToBankAccount { get; set; }
+        public string theFromBankAccount { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+
+namespace Welvevik.MODEL.DTO
+{
+    /// <summary>
+    /// Written from its callers in the model layer: the members they read and set.
+    /// </summary>
+    public class AmarCustomerDTO
+    {
+        public string CustomerName { get; set; }
+        public decimal Sum_Mandeh { get; set; }
+    }
+}

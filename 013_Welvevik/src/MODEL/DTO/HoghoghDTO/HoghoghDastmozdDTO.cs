@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+
+namespace Welvevik.MODEL.DTO.HoghoghDTO
+{
+    /// <summary>
+    /// Written from its callers in the model layer: the members they read and set.
+    /// </summary>
+    public class HoghoghDastmozdDTO
+    {
+        public int HoghoghDastmozdId { get; set; }
+        public int Year { get; set; }
+        public int Month { get; set; }
+        public DateTime TanzimDate { get; set; }
+        public decimal MoafAzMaliatValue { get; set; }
+        public decimal ZaribMaliat { get; set; }
+        public decimal SaghfeBimeh { get; set; }
+        public string UserName { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+
+namespace Welvevik.MODEL.DapperDTO
+{
+    /// <summary>
+    /// Written from its callers in the model layer: the members they read and set.
+    /// </summary>
+    public class ProductSearchInInvoiceSDapperDTO
+    {
+    }
+}
