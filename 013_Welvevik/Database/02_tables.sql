@@ -12,7 +12,7 @@ CREATE TABLE [dbo].[Adjustment] (
 )
 GO
 CREATE TABLE [dbo].[AdjustmentType] (
-    [AdjustmentTypeId] int IDENTITY(1, 1) NOT NULL,
+    [AdjustmentTypeId] int NOT NULL,
     [AdjustmentTypeName] nvarchar(100) NULL,
     CONSTRAINT [PK_AdjustmentType] PRIMARY KEY ([AdjustmentTypeId])
 )
@@ -68,7 +68,7 @@ CREATE TABLE [dbo].[AnbarGardani] (
 )
 GO
 CREATE TABLE [dbo].[AnbargardaniFromAndroid] (
-    [AnbargardaniFromAndroidId] int IDENTITY(1, 1) NOT NULL,
+    [AnbargardaniFromAndroidId] int NOT NULL,
     [AnbargardaniNumber] int NULL,
     [AnbargadaniDate] datetime NULL,
     [AnbargardaniTime] nvarchar(400) NULL,
@@ -96,7 +96,7 @@ CREATE TABLE [dbo].[AnbarGardaniItem] (
 )
 GO
 CREATE TABLE [dbo].[AnbargardaniItemFromAndroid] (
-    [AnbargardaniItemFromAndroidId] int IDENTITY(1, 1) NOT NULL,
+    [AnbargardaniItemFromAndroidId] int NOT NULL,
     [AnbargardaniFromAndroidId] int NULL,
     [ProductId] int NULL,
     [ProductCode] nvarchar(100) NULL,
@@ -112,6 +112,7 @@ CREATE TABLE [dbo].[AnbargardaniTajmiTemp] (
     [ProductId] int NULL,
     [ProductMainGroupName] nvarchar(100) NULL,
     [ProductSubGroupName] nvarchar(100) NULL,
+    [ProductCode] nvarchar(100) NULL,
     [ProductFanniCode] nvarchar(100) NULL,
     [ProductName] nvarchar(100) NULL,
     [UOMName] nvarchar(100) NULL,
@@ -126,8 +127,8 @@ CREATE TABLE [dbo].[Android_VisitorMasir] (
 )
 GO
 CREATE TABLE [dbo].[AndroidDevices] (
-    [AndroidDeviceId] nvarchar(50) NOT NULL,
-    [TabadolKey] nvarchar(50) NOT NULL,
+    [AndroidDeviceId] nvarchar(100) NOT NULL,
+    [TabadolKey] nvarchar(100) NOT NULL,
     [ProduceTabadolDate] datetime NULL,
     [ProduceTabadolTime] nvarchar(400) NULL,
     [Lastlatitude] decimal(24, 6) NULL DEFAULT (0),
@@ -138,7 +139,7 @@ CREATE TABLE [dbo].[AndroidDevices] (
 )
 GO
 CREATE TABLE [dbo].[AndroidDevicesLocationInMoreTimes] (
-    [AndroidDeviceId] nvarchar(50) NOT NULL,
+    [AndroidDeviceId] nvarchar(100) NOT NULL,
     [Latitude] decimal(24, 6) NULL DEFAULT (0),
     [Longitude] decimal(24, 6) NULL DEFAULT (0),
     [Provider] nvarchar(400) NULL,
@@ -149,8 +150,8 @@ CREATE TABLE [dbo].[AndroidDevicesLocationInMoreTimes] (
 GO
 CREATE TABLE [dbo].[AndroidDevicesPermision] (
     [AndroidDevicesPermisionId] int IDENTITY(1, 1) NOT NULL,
-    [AndroidDeviceId] nvarchar(50) NULL,
-    [TabadolKey] nvarchar(50) NULL,
+    [AndroidDeviceId] nvarchar(100) NULL,
+    [TabadolKey] nvarchar(100) NULL,
     [VasetehId] int NULL,
     [NewInvoice] bit NULL DEFAULT (0),
     [EditInvoice] bit NULL DEFAULT (0),
@@ -175,7 +176,7 @@ CREATE TABLE [dbo].[AndroidDevicesPermision] (
 )
 GO
 CREATE TABLE [dbo].[AndroidGetFromCustomer] (
-    [AndroidGetFromCustomerId] int IDENTITY(1, 1) NOT NULL,
+    [AndroidGetFromCustomerId] int NOT NULL,
     [VisitorId] int NULL,
     [GetFromCustomerDate] datetime NULL,
     [GetFromCustomerTime] nvarchar(400) NULL,
@@ -214,7 +215,7 @@ CREATE TABLE [dbo].[AndroidGetFromCustomerMultiCart] (
 )
 GO
 CREATE TABLE [dbo].[AndroidHavaleh] (
-    [AndroidHavalehId] int IDENTITY(1, 1) NOT NULL,
+    [AndroidHavalehId] int NOT NULL,
     [VisitorId] int NULL,
     [StatusId] int NULL,
     [HavalehDate] datetime NULL,
@@ -228,7 +229,7 @@ CREATE TABLE [dbo].[AndroidHavaleh] (
 )
 GO
 CREATE TABLE [dbo].[AndroidHavalehItem] (
-    [HavalehItemId] int IDENTITY(1, 1) NOT NULL,
+    [HavalehItemId] int NOT NULL,
     [ProductCode] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [AnbarId] int NULL,
@@ -241,7 +242,7 @@ CREATE TABLE [dbo].[AndroidHavalehItem] (
 )
 GO
 CREATE TABLE [dbo].[AndroidInvoice] (
-    [AndroidInvoiceId] int IDENTITY(1, 1) NOT NULL,
+    [AndroidInvoiceId] int NOT NULL,
     [CustomerId] int NULL,
     [VisitorId] int NULL,
     [InvoiceId] int NULL,
@@ -277,7 +278,7 @@ CREATE TABLE [dbo].[AndroidInvoice] (
 )
 GO
 CREATE TABLE [dbo].[AndroidInvoiceCheck] (
-    [CheckId] int IDENTITY(1, 1) NOT NULL,
+    [CheckId] int NOT NULL,
     [CustomerSourceId] int NULL,
     [InvoiceId] int NULL,
     [BackNumber] int NULL,
@@ -294,12 +295,13 @@ CREATE TABLE [dbo].[AndroidInvoiceCheck] (
 )
 GO
 CREATE TABLE [dbo].[AndroidInvoiceItem] (
-    [InvoiceItemId] bigint IDENTITY(1, 1) NOT NULL,
+    [InvoiceItemId] bigint NOT NULL,
     [VasetehId] int NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
     [BaseUOMId] int NULL,
     [UOMId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [FewInUOM] decimal(24, 6) NULL DEFAULT (0),
     [Price] decimal(24, 6) NULL DEFAULT (0),
@@ -491,7 +493,7 @@ CREATE TABLE [dbo].[Bim_Wage] (
 )
 GO
 CREATE TABLE [dbo].[Branches] (
-    [BranchSerial] nvarchar(50) NOT NULL,
+    [BranchSerial] nvarchar(100) NOT NULL,
     [CustomerId] int NULL,
     [BranchName] nvarchar(100) NULL,
     [BranchAddress] nvarchar(max) NULL,
@@ -516,7 +518,7 @@ CREATE TABLE [dbo].[Branches] (
 )
 GO
 CREATE TABLE [dbo].[BranchInvoice] (
-    [BranchSerial] nvarchar(50) NULL,
+    [BranchSerial] nvarchar(100) NULL,
     [InvoiceId] int NULL,
     [Receipt] bit NULL DEFAULT (0)
 )
@@ -524,13 +526,13 @@ GO
 CREATE TABLE [dbo].[BranchMessage] (
     [BranchMessageId] bigint IDENTITY(1, 1) NOT NULL,
     [SenderBranchMessageId] bigint NULL,
-    [SenderSerial] nvarchar(50) NULL,
+    [SenderSerial] nvarchar(100) NULL,
     [SenderUserName] nvarchar(100) NULL,
     [MessageBody] nvarchar(max) NULL,
     [MessageBody2] nvarchar(max) NULL,
     [SendDate] datetime NULL,
     [SendTime] nvarchar(400) NULL,
-    [ReaderSerial] nvarchar(50) NULL,
+    [ReaderSerial] nvarchar(100) NULL,
     [ReaderUserName] nvarchar(100) NULL,
     [ReadDate] datetime NULL,
     [ReadTime] nvarchar(400) NULL,
@@ -541,6 +543,7 @@ GO
 CREATE TABLE [dbo].[BranchProductExist] (
     [BranchProductExistId] bigint IDENTITY(1, 1) NOT NULL,
     [BranchSerialRequest] nvarchar(100) NULL,
+    [ProductCode] nvarchar(100) NULL,
     [SelfExist] decimal(24, 6) NULL DEFAULT (0),
     [RequestDate] datetime NULL,
     [RequestTime] nvarchar(400) NULL,
@@ -551,7 +554,7 @@ CREATE TABLE [dbo].[BranchProductExist] (
 GO
 CREATE TABLE [dbo].[BranchSefaresh] (
     [BranchSefareshId] int IDENTITY(1, 1) NOT NULL,
-    [BranchSerial] nvarchar(50) NULL,
+    [BranchSerial] nvarchar(100) NULL,
     [BranchSefareshNumber] int NULL,
     [BranchSefareshDate] datetime NULL,
     [BranchSefareshTime] nvarchar(400) NULL,
@@ -909,7 +912,7 @@ CREATE TABLE [dbo].[CheckTazmini] (
 )
 GO
 CREATE TABLE [dbo].[City] (
-    [CityCode] nvarchar(50) NOT NULL,
+    [CityCode] int NOT NULL,
     [StateName] nvarchar(100) NULL,
     [CityName] nvarchar(100) NULL,
     [StateCode] nvarchar(100) NULL,
@@ -997,7 +1000,7 @@ CREATE TABLE [dbo].[Customer] (
     [Email] nvarchar(400) NULL,
     [WebSite] nvarchar(400) NULL,
     [CodePosti] nvarchar(100) NULL,
-    [CityCode] nvarchar(50) NULL,
+    [CityCode] int NULL,
     [PakhshCenterId] int NULL,
     [Col_Code_Bed] nvarchar(100) NULL,
     [Moien_Code_Bed] nvarchar(100) NULL,
@@ -1165,7 +1168,7 @@ CREATE TABLE [dbo].[CustomerPakatSetting] (
 )
 GO
 CREATE TABLE [dbo].[CustomerRFID] (
-    [RFID] nvarchar(50) NOT NULL,
+    [RFID] nvarchar(100) NOT NULL,
     [CustomerId] int NULL,
     [TakhfifPersent] decimal(24, 6) NULL DEFAULT (0),
     [IsActive] bit NULL DEFAULT (0),
@@ -1184,7 +1187,7 @@ CREATE TABLE [dbo].[CustomerSalaryItems] (
 )
 GO
 CREATE TABLE [dbo].[CustomerWork] (
-    [CustomerWorkId] int IDENTITY(1, 1) NOT NULL,
+    [CustomerWorkId] int NOT NULL,
     [CustomerWorkName] nvarchar(100) NULL,
     [CustomerWorkCode] nvarchar(100) NULL,
     [myTimeStamp] rowversion,
@@ -1192,7 +1195,7 @@ CREATE TABLE [dbo].[CustomerWork] (
 )
 GO
 CREATE TABLE [dbo].[CustomerWorkType] (
-    [CustomerWorkTypeId] int IDENTITY(1, 1) NOT NULL,
+    [CustomerWorkTypeId] int NOT NULL,
     [CustomerWorkTypeName] nvarchar(100) NULL,
     [CustomerWorkTypeCode] nvarchar(100) NULL,
     [myTimeStamp] rowversion,
@@ -1568,7 +1571,7 @@ CREATE TABLE [dbo].[EdariSectionErjaaatOfSefareshChapResult] (
 )
 GO
 CREATE TABLE [dbo].[EdariSubSection] (
-    [EdariSubSectionId] int IDENTITY(1, 1) NOT NULL,
+    [EdariSubSectionId] int NOT NULL,
     [EdariSubSectionName] nvarchar(100) NULL,
     [EdariSectionId] int NULL,
     [UserId] int NULL,
@@ -1580,13 +1583,13 @@ CREATE TABLE [dbo].[EdariSubSection] (
 )
 GO
 CREATE TABLE [dbo].[Essence_Groups] (
-    [Eccense_GroupId] int IDENTITY(1, 1) NOT NULL,
+    [Eccense_GroupId] int NOT NULL,
     [Eccense_GroupName] nvarchar(100) NULL,
     CONSTRAINT [PK_Essence_Groups] PRIMARY KEY ([Eccense_GroupId])
 )
 GO
 CREATE TABLE [dbo].[EventViewer] (
-    [EventId] int IDENTITY(1, 1) NOT NULL,
+    [EventId] int NOT NULL,
     [Comment] nvarchar(max) NULL,
     [SabtDate] datetime NULL,
     [SabtTime] nvarchar(400) NULL,
@@ -1718,12 +1721,12 @@ CREATE TABLE [dbo].[Groups] (
 )
 GO
 CREATE TABLE [dbo].[GroupType] (
-    [GroupTypeId] int IDENTITY(1, 1) NOT NULL,
+    [GroupTypeId] int NOT NULL,
     CONSTRAINT [PK_GroupType] PRIMARY KEY ([GroupTypeId])
 )
 GO
 CREATE TABLE [dbo].[GroupUpside] (
-    [GroupUpsideId] int IDENTITY(1, 1) NOT NULL,
+    [GroupUpsideId] int NOT NULL,
     [GroupUpsideName] nvarchar(100) NULL,
     [GroupTypeId] int NULL,
     CONSTRAINT [PK_GroupUpside] PRIMARY KEY ([GroupUpsideId])
@@ -1752,7 +1755,7 @@ CREATE TABLE [dbo].[HoghoghColFormul] (
 )
 GO
 CREATE TABLE [dbo].[HoghoghColFormulDefault] (
-    [Id] bigint IDENTITY(1, 1) NOT NULL,
+    [Id] bigint NOT NULL,
     [IndexNumber] int NULL,
     [Type] int NULL,
     [Value] decimal(24, 6) NULL DEFAULT (0),
@@ -1778,7 +1781,7 @@ CREATE TABLE [dbo].[HoghoghColumn] (
 )
 GO
 CREATE TABLE [dbo].[HoghoghColumnDefault] (
-    [HoghoghColumnId] int IDENTITY(1, 1) NOT NULL,
+    [HoghoghColumnId] int NOT NULL,
     CONSTRAINT [PK_HoghoghColumnDefault] PRIMARY KEY ([HoghoghColumnId])
 )
 GO
@@ -1994,13 +1997,13 @@ CREATE TABLE [dbo].[Invoice_TolidInnerFormulItem] (
     [Invoice_TolidInnerFormulId] int NOT NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [BaseUOMId] int NULL,
     [UOMId] int NULL,
     [FewInUOM] decimal(24, 6) NULL DEFAULT (0),
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [AvePurchasePrice] decimal(24, 6) NULL DEFAULT (0),
     [Description] nvarchar(max) NULL,
-    [ProductCode] nvarchar(100) NULL,
     CONSTRAINT [PK_Invoice_TolidInnerFormulItem] PRIMARY KEY ([Invoice_TolidInnerFormulId])
 )
 GO
@@ -2458,9 +2461,9 @@ CREATE TABLE [dbo].[InvoiceEditedSourceVaseteh] (
 )
 GO
 CREATE TABLE [dbo].[InvoiceFromMarkaz] (
-    [InvoiceFromMarkazId] int IDENTITY(1, 1) NOT NULL,
+    [InvoiceFromMarkazId] int NOT NULL,
     [InvoiceId] int NULL,
-    [BranchSerial] nvarchar(50) NULL,
+    [BranchSerial] nvarchar(100) NULL,
     [LoadInvoice] bit NULL DEFAULT (0),
     [InvoiceIdInserting] int NULL,
     [UserOfLoadingInvoice] nvarchar(400) NULL,
@@ -2679,6 +2682,7 @@ CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
     [InvoiceItemId] bigint NULL,
     [AnbarName] nvarchar(100) NULL,
     [ProductSubGroupId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [ProductFanniCode] nvarchar(100) NULL,
     [ProductName] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
@@ -2699,7 +2703,7 @@ CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
 )
 GO
 CREATE TABLE [dbo].[InvoiceItemsFromMarkaz] (
-    [InvoiceItemsFromMarkazId] int IDENTITY(1, 1) NOT NULL,
+    [InvoiceItemsFromMarkazId] int NOT NULL,
     [InvoiceFromMarkazId] int NULL,
     [ProductCode] nvarchar(100) NULL,
     [AnbarId] int NULL,
@@ -2754,14 +2758,14 @@ CREATE TABLE [dbo].[InvoiceOfBranchOffline] (
 )
 GO
 CREATE TABLE [dbo].[InvoicePrintSetup] (
-    [Name] nvarchar(50) NOT NULL,
-    [IntegerValue] decimal(24, 6) NULL DEFAULT (0),
+    [Name] nvarchar(100) NOT NULL,
+    [IntegerValue] int NULL,
     [DecimalValue] decimal(24, 6) NULL DEFAULT (0),
-    [BooleanValue] decimal(24, 6) NULL DEFAULT (0),
-    [FloatValue] decimal(24, 6) NULL DEFAULT (0),
+    [BooleanValue] bit NULL DEFAULT (0),
+    [FloatValue] float NULL,
     [DateValue] datetime NULL,
-    [StringValueLow] decimal(24, 6) NULL DEFAULT (0),
-    [StringValueBig] decimal(24, 6) NULL DEFAULT (0),
+    [StringValueLow] nvarchar(400) NULL,
+    [StringValueBig] nvarchar(max) NULL,
     CONSTRAINT [PK_InvoicePrintSetup] PRIMARY KEY ([Name])
 )
 GO
@@ -2774,7 +2778,7 @@ CREATE TABLE [dbo].[InvoiceVaseteh] (
     [Price] decimal(24, 6) NULL DEFAULT (0),
     [Value_Porsant] decimal(24, 6) NULL DEFAULT (0),
     [CommentLinePlus] nvarchar(max) NULL,
-    [HazinehSarfaslCode] nvarchar(50) NULL,
+    [HazinehSarfaslCode] nvarchar(100) NULL,
     [SefareshCakeId] int NULL,
     CONSTRAINT [PK_InvoiceVaseteh] PRIMARY KEY ([InvoiceVasetehId])
 )
@@ -3092,7 +3096,7 @@ CREATE TABLE [dbo].[MizanNetShopname] (
 )
 GO
 CREATE TABLE [dbo].[MizanNetTotal] (
-    [TotalID] int IDENTITY(1, 1) NOT NULL,
+    [TotalID] int NOT NULL,
     [TotalBarcode] nvarchar(100) NULL,
     [ScaleID] int NULL,
     [WelvevikAutoSabt] nvarchar(400) NULL,
@@ -3171,11 +3175,11 @@ CREATE TABLE [dbo].[MultimediaPlayListItem] (
 )
 GO
 CREATE TABLE [dbo].[MyPcDefault] (
-    [PcName] nvarchar(50) NOT NULL,
-    [Name] nvarchar(50) NOT NULL,
+    [PcName] nvarchar(100) NOT NULL,
+    [Name] nvarchar(100) NOT NULL,
     [StringValue] nvarchar(400) NULL,
-    [BooleanValue] decimal(24, 6) NULL DEFAULT (0),
-    [IntegerValue] decimal(24, 6) NULL DEFAULT (0),
+    [BooleanValue] bit NULL DEFAULT (0),
+    [IntegerValue] int NULL,
     CONSTRAINT [PK_MyPcDefault] PRIMARY KEY ([PcName], [Name])
 )
 GO
@@ -3187,7 +3191,7 @@ CREATE TABLE [dbo].[Nesbat] (
 )
 GO
 CREATE TABLE [dbo].[NoSefareshCustomerByVisitor] (
-    [NoSefareshCustomerByVisitorId] int IDENTITY(1, 1) NOT NULL,
+    [NoSefareshCustomerByVisitorId] int NOT NULL,
     [CustomerId] int NULL,
     [VisitorId] int NULL,
     [NoSefareshOfCustomerReasonId] int NULL,
@@ -3215,7 +3219,7 @@ CREATE TABLE [dbo].[NoteMozo] (
 )
 GO
 CREATE TABLE [dbo].[NovisitCustomerByVisitor] (
-    [NovisitCustomerByVisitorId] int IDENTITY(1, 1) NOT NULL,
+    [NovisitCustomerByVisitorId] int NOT NULL,
     [CustomerId] int NULL,
     [VisitorId] int NULL,
     [NovisitOfCustomerReasonId] int NULL,
@@ -3337,6 +3341,7 @@ CREATE TABLE [dbo].[OldSpeedInvoiceItemOfBranchOffline] (
     [OldSpeedInvoiceItemId] varbinary(max) NULL,
     [AnbarName] nvarchar(100) NULL,
     [ProductSubGroupId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [ProductFanniCode] nvarchar(100) NULL,
     [ProductName] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
@@ -3812,7 +3817,7 @@ CREATE TABLE [dbo].[Product_Anbar] (
 )
 GO
 CREATE TABLE [dbo].[Product_PaperSize] (
-    [PaperSizeId] int IDENTITY(1, 1) NOT NULL,
+    [PaperSizeId] int NOT NULL,
     CONSTRAINT [PK_Product_PaperSize] PRIMARY KEY ([PaperSizeId])
 )
 GO
@@ -3960,6 +3965,7 @@ CREATE TABLE [dbo].[ProductEshantionItems] (
 GO
 CREATE TABLE [dbo].[ProductExcel] (
     [SalePrice] decimal(24, 6) NULL DEFAULT (0),
+    [ProductCode] nvarchar(100) NULL,
     [ProductName] nvarchar(100) NULL
 )
 GO
@@ -4101,7 +4107,7 @@ CREATE TABLE [dbo].[Region] (
 )
 GO
 CREATE TABLE [dbo].[RemoteOrder] (
-    [RemoteOrderId] int IDENTITY(1, 1) NOT NULL,
+    [RemoteOrderId] int NOT NULL,
     [OrderDate] datetime NULL,
     [OrderTime] nvarchar(400) NULL,
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -4112,8 +4118,9 @@ CREATE TABLE [dbo].[RemoteOrder] (
 )
 GO
 CREATE TABLE [dbo].[RemoteOrderItem] (
-    [RemoteOrderItemId] int IDENTITY(1, 1) NOT NULL,
+    [RemoteOrderItemId] int NOT NULL,
     [RemoteOrderId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [Price] decimal(24, 6) NULL DEFAULT (0),
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -4121,7 +4128,6 @@ CREATE TABLE [dbo].[RemoteOrderItem] (
     [ProductId] int NULL,
     [UOMId] int NULL,
     [Description] nvarchar(max) NULL,
-    [ProductCode] nvarchar(100) NULL,
     CONSTRAINT [PK_RemoteOrderItem] PRIMARY KEY ([RemoteOrderItemId])
 )
 GO
@@ -4165,7 +4171,7 @@ CREATE TABLE [dbo].[Rest_ProductMenuItem] (
 )
 GO
 CREATE TABLE [dbo].[RestInvoiceComment] (
-    [RestInvoiceCommentId] int IDENTITY(1, 1) NOT NULL,
+    [RestInvoiceCommentId] int NOT NULL,
     [RestInvoiceComment] nvarchar(max) NULL,
     [myTimeStamp] rowversion,
     [PriceAddedValue] decimal(24, 6) NULL DEFAULT (0),
@@ -4173,7 +4179,7 @@ CREATE TABLE [dbo].[RestInvoiceComment] (
 )
 GO
 CREATE TABLE [dbo].[RestInvoiceCommentMenu] (
-    [RestInvoiceCommentMenuId] int IDENTITY(1, 1) NOT NULL,
+    [RestInvoiceCommentMenuId] int NOT NULL,
     [TabName] nvarchar(100) NULL,
     [TabOrder] int NULL,
     [IsActive] bit NULL DEFAULT (0),
@@ -4220,7 +4226,7 @@ CREATE TABLE [dbo].[RFID] (
 )
 GO
 CREATE TABLE [dbo].[Room] (
-    [RoomNumber] nvarchar(50) NOT NULL,
+    [RoomNumber] nvarchar(100) NOT NULL,
     [RoomPriceInOneDay] decimal(24, 6) NULL DEFAULT (0),
     [FewTakht] int NULL,
     [RoomStatus] int NULL,
@@ -4246,7 +4252,7 @@ CREATE TABLE [dbo].[Room_Customer] (
     [Mabda] nvarchar(400) NULL,
     [Maghsad] nvarchar(400) NULL,
     [CountryId] int NULL,
-    [RoomNumber] nvarchar(50) NULL,
+    [RoomNumber] nvarchar(100) NULL,
     [FewHamrah] int NULL,
     [FewEghamat] int NULL,
     [RoomPriceInOneDay] decimal(24, 6) NULL DEFAULT (0),
@@ -4370,7 +4376,7 @@ CREATE TABLE [dbo].[Room_CustomerTemp] (
 GO
 CREATE TABLE [dbo].[RoomPazireshPricing] (
     [RoomPazireshPricingId] int IDENTITY(1, 1) NOT NULL,
-    [RoomNumber] nvarchar(50) NULL,
+    [RoomNumber] nvarchar(100) NULL,
     [RoomPazireshTypeId] int NULL,
     [Price] decimal(24, 6) NULL DEFAULT (0),
     [myTimeStamp] rowversion,
@@ -4385,7 +4391,7 @@ CREATE TABLE [dbo].[RoomPazireshType] (
 )
 GO
 CREATE TABLE [dbo].[SADR_Detail] (
-    [DetailID] int IDENTITY(1, 1) NOT NULL,
+    [DetailID] int NOT NULL,
     [TotalID] int NULL,
     [TotalBarcode] nvarchar(100) NULL,
     [ItemBarcode] nvarchar(100) NULL,
@@ -4491,9 +4497,9 @@ CREATE TABLE [dbo].[SanadDetail] (
     [SanadDetailId] bigint IDENTITY(1, 1) NOT NULL,
     [Bed] decimal(24, 6) NULL DEFAULT (0),
     [Bes] decimal(24, 6) NULL DEFAULT (0),
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
     [SanadId] int NULL,
     [ExpenseCenterId] int NULL,
     [CommentLine] nvarchar(max) NULL,
@@ -4510,9 +4516,9 @@ GO
 CREATE TABLE [dbo].[SanadDetailDeleted] (
     [SanadDetailDeletedId] int IDENTITY(1, 1) NOT NULL,
     [SanadDeletedId] int NULL,
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
     [CommentLine] nvarchar(max) NULL,
     [Bed] decimal(24, 6) NULL DEFAULT (0),
     [Bes] decimal(24, 6) NULL DEFAULT (0),
@@ -4527,9 +4533,9 @@ CREATE TABLE [dbo].[SanadDetailEditedDest] (
     [Bed] decimal(24, 6) NULL DEFAULT (0),
     [Bes] decimal(24, 6) NULL DEFAULT (0),
     [SanadEditedDestId] int NULL,
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
     [ExpenseCenterId] int NULL,
     [TypeLine] nvarchar(400) NULL,
     CONSTRAINT [PK_SanadDetailEditedDest] PRIMARY KEY ([SanadDetailEditedDestId])
@@ -4538,9 +4544,9 @@ GO
 CREATE TABLE [dbo].[SanadDetailEditedSource] (
     [SanadDetailEditedSourceId] int IDENTITY(1, 1) NOT NULL,
     [SanadEditedSourceId] int NULL,
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
     [CommentLine] nvarchar(max) NULL,
     [Bed] decimal(24, 6) NULL DEFAULT (0),
     [Bes] decimal(24, 6) NULL DEFAULT (0),
@@ -4552,9 +4558,9 @@ GO
 CREATE TABLE [dbo].[SanadDetailFromBanch] (
     [SanadDetailFromBanchId] bigint IDENTITY(1, 1) NOT NULL,
     [SanadFromBanchId] int NULL,
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
     [CommentLine] nvarchar(max) NULL,
     [Bed] decimal(24, 6) NULL DEFAULT (0),
     [Bes] decimal(24, 6) NULL DEFAULT (0),
@@ -4614,7 +4620,7 @@ CREATE TABLE [dbo].[SanadEditedSource] (
 GO
 CREATE TABLE [dbo].[SanadFromBanch] (
     [SanadFromBanchId] int IDENTITY(1, 1) NOT NULL,
-    [BranchSerial] nvarchar(50) NULL,
+    [BranchSerial] nvarchar(100) NULL,
     [Comment] nvarchar(max) NULL,
     [SanadDate] datetime NULL,
     [SanadTime] nvarchar(400) NULL,
@@ -4661,10 +4667,10 @@ GO
 CREATE TABLE [dbo].[Sarfasl] (
     [SarfaslId] int IDENTITY(1, 1) NOT NULL,
     [SarfaslName] nvarchar(100) NULL,
-    [Col_Code] nvarchar(50) NULL,
-    [Moien_Code] nvarchar(50) NULL,
-    [Tafzili_Code] nvarchar(50) NULL,
-    [SarfaslCode] nvarchar(50) NULL,
+    [Col_Code] nvarchar(100) NULL,
+    [Moien_Code] nvarchar(100) NULL,
+    [Tafzili_Code] nvarchar(100) NULL,
+    [SarfaslCode] nvarchar(100) NULL,
     [Eccense_GroupId] int NULL,
     [GroupsId] int NULL,
     [CanDelete] bit NULL DEFAULT (0),
@@ -4673,8 +4679,8 @@ CREATE TABLE [dbo].[Sarfasl] (
     [ExpenseCenterId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Sarfasl] PRIMARY KEY ([SarfaslId]),
-    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode]),
-    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code])
+    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code]),
+    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode])
 )
 GO
 CREATE TABLE [dbo].[SavedGridViewLayout] (
@@ -4791,22 +4797,22 @@ CREATE TABLE [dbo].[SellType] (
 )
 GO
 CREATE TABLE [dbo].[Setup1] (
-    [Name] nvarchar(50) NOT NULL,
-    [IntegerValue] decimal(24, 6) NULL DEFAULT (0),
+    [Name] nvarchar(100) NOT NULL,
+    [IntegerValue] int NULL,
     [DecimalValue] decimal(24, 6) NULL DEFAULT (0),
-    [BooleanValue] decimal(24, 6) NULL DEFAULT (0),
+    [BooleanValue] bit NULL DEFAULT (0),
     [DateValue] datetime NULL,
-    [StringValue] decimal(24, 6) NULL DEFAULT (0),
-    [BigStringValue] decimal(24, 6) NULL DEFAULT (0),
+    [StringValue] nvarchar(400) NULL,
+    [BigStringValue] nvarchar(max) NULL,
     CONSTRAINT [PK_Setup1] PRIMARY KEY ([Name])
 )
 GO
 CREATE TABLE [dbo].[SetupNet] (
     [UserId] int NOT NULL,
-    [Name] nvarchar(50) NOT NULL,
-    [BooleanValue] decimal(24, 6) NULL DEFAULT (0),
-    [IntegerValue] decimal(24, 6) NULL DEFAULT (0),
-    [StringValue] decimal(24, 6) NULL DEFAULT (0),
+    [Name] nvarchar(100) NOT NULL,
+    [BooleanValue] bit NULL DEFAULT (0),
+    [IntegerValue] int NULL,
+    [StringValue] nvarchar(400) NULL,
     [DecimalValue] decimal(24, 6) NULL DEFAULT (0),
     [DateValue] datetime NULL,
     CONSTRAINT [PK_SetupNet] PRIMARY KEY ([UserId], [Name])
@@ -4951,7 +4957,7 @@ CREATE TABLE [dbo].[SpeedInvoiceAdjustment] (
 GO
 CREATE TABLE [dbo].[SpeedInvoiceAdjustmentEditedDest] (
     [SpeedInvoiceAdjustmentEditedDestId] bigint IDENTITY(1, 1) NOT NULL,
-    [SpeedInvoiceEditedDestId] varbinary(max) NULL,
+    [SpeedInvoiceEditedDestId] bigint NULL,
     [AdjustmentId] int NULL,
     [IsPercent] bit NULL DEFAULT (0),
     [BaseValue] decimal(24, 6) NULL DEFAULT (0),
@@ -5062,7 +5068,7 @@ CREATE TABLE [dbo].[SpeedInvoiceDeletedVaseteh] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceEditedDest] (
-    [SpeedInvoiceEditedDestId] varbinary(max) NOT NULL,
+    [SpeedInvoiceEditedDestId] bigint IDENTITY(1, 1) NOT NULL,
     [CustomerId] int NULL,
     [InvoiceVasetehId] int NULL,
     [SpeedInvoiceEditedSourceId] bigint NULL,
@@ -5101,7 +5107,7 @@ CREATE TABLE [dbo].[SpeedInvoiceEditedDest] (
 GO
 CREATE TABLE [dbo].[SpeedInvoiceEditedDestItem] (
     [SpeedInvoiceEditedDestItemId] varbinary(max) NOT NULL,
-    [SpeedInvoiceEditedDestId] varbinary(max) NULL,
+    [SpeedInvoiceEditedDestId] bigint NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
     [ProductCode] nvarchar(100) NULL,
@@ -5238,6 +5244,7 @@ CREATE TABLE [dbo].[SpeedInvoiceItemOfBranchOffline] (
     [SpeedInvoiceItemId] varbinary(max) NULL,
     [AnbarName] nvarchar(100) NULL,
     [ProductSubGroupId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [ProductFanniCode] nvarchar(100) NULL,
     [ProductName] nvarchar(100) NULL,
     [Few] decimal(24, 6) NULL DEFAULT (0),
@@ -5310,7 +5317,7 @@ GO
 CREATE TABLE [dbo].[SpeedInvoiceVasetehEditedDest] (
     [SpeedInvoiceVasetehEditedDestId] bigint IDENTITY(1, 1) NOT NULL,
     [VasetehId] int NULL,
-    [SpeedInvoiceEditedDestId] varbinary(max) NULL,
+    [SpeedInvoiceEditedDestId] bigint NULL,
     [Darsad_Porsant] decimal(24, 6) NULL DEFAULT (0),
     [Price] decimal(24, 6) NULL DEFAULT (0),
     [Value_Porsant] decimal(24, 6) NULL DEFAULT (0),
@@ -5403,7 +5410,7 @@ CREATE TABLE [dbo].[TaeedSandoghForEmail] (
 )
 GO
 CREATE TABLE [dbo].[TaxAdvantage] (
-    [TaxAdvantageId] bigint IDENTITY(1, 1) NOT NULL,
+    [TaxAdvantageId] bigint NOT NULL,
     [IsEzharNameh] bit NULL DEFAULT (0),
     [FromDate] datetime NULL,
     [ToDate] datetime NULL,
@@ -5488,12 +5495,12 @@ CREATE TABLE [dbo].[TolidFormulInFormulaItem] (
     [TolidFormulInFormulaId] int NOT NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
+    [ProductCode] nvarchar(100) NULL,
     [BaseUOMId] int NULL,
     [UOMId] int NULL,
     [FewInUOM] decimal(24, 6) NULL DEFAULT (0),
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [Description] nvarchar(max) NULL,
-    [ProductCode] nvarchar(100) NULL,
     CONSTRAINT [PK_TolidFormulInFormulaItem] PRIMARY KEY ([TolidFormulInFormulaId])
 )
 GO
@@ -5560,7 +5567,7 @@ CREATE TABLE [dbo].[Users] (
     [UserPassword] nvarchar(400) NULL,
     [SuperVisor] bit NULL DEFAULT (0),
     [IsActive] bit NULL DEFAULT (0),
-    [FewGuest] decimal(24, 6) NULL DEFAULT (0),
+    [FewGuest] bit NULL DEFAULT (0),
     [FirstDoreh] bit NULL DEFAULT (0),
     [SarfaslHesabDariFirstDoreh] bit NULL DEFAULT (0),
     [NewSarfaslHesabDariFirstDoreh] bit NULL DEFAULT (0),
@@ -5587,18 +5594,18 @@ CREATE TABLE [dbo].[Users] (
     [SayerProductFirstDoreh] bit NULL DEFAULT (0),
     [OtherAnbarProductFirstDoreh] bit NULL DEFAULT (0),
     [PrintBarcodeProductFirstDoreh] bit NULL DEFAULT (0),
-    [BankAccountFirstDoreh] int NULL,
-    [BankAccount1FirstDoreh] int NULL,
+    [BankAccountFirstDoreh] bit NULL DEFAULT (0),
+    [BankAccount1FirstDoreh] bit NULL DEFAULT (0),
     [NewBankAccountFirstDoreh] bit NULL DEFAULT (0),
     [EditBankAccountFirstDoreh] bit NULL DEFAULT (0),
     [DeleteBankAccountFirstDoreh] bit NULL DEFAULT (0),
-    [MojodiBankSandoghFirstDoreh] decimal(24, 6) NULL DEFAULT (0),
-    [OldYearCheckInFirstDoreh] int NULL,
+    [MojodiBankSandoghFirstDoreh] bit NULL DEFAULT (0),
+    [OldYearCheckInFirstDoreh] bit NULL DEFAULT (0),
     [NewOldYearCheckInFirstDoreh] bit NULL DEFAULT (0),
     [EditOldYearCheckInFirstDoreh] bit NULL DEFAULT (0),
     [DeleteOldYearCheckInFirstDoreh] bit NULL DEFAULT (0),
     [PrintOldYearCheckInFirstDoreh] bit NULL DEFAULT (0),
-    [OldYearCheckOutFirstDoreh] int NULL,
+    [OldYearCheckOutFirstDoreh] bit NULL DEFAULT (0),
     [NewOldYearCheckOutFirstDoreh] bit NULL DEFAULT (0),
     [EditOldYearCheckOutFirstDoreh] bit NULL DEFAULT (0),
     [DeleteOldYearCheckOutFirstDoreh] bit NULL DEFAULT (0),
@@ -5623,11 +5630,11 @@ CREATE TABLE [dbo].[Users] (
     [SayerCustomer] bit NULL DEFAULT (0),
     [MoienCustomer] bit NULL DEFAULT (0),
     [EditFirstDorehCustomer] bit NULL DEFAULT (0),
-    [BankAccount] int NULL,
-    [NewBankAccount] int NULL,
-    [EditBankAccount] int NULL,
-    [DeleteBankAccount] int NULL,
-    [SayerBankAccount] int NULL,
+    [BankAccount] bit NULL DEFAULT (0),
+    [NewBankAccount] bit NULL DEFAULT (0),
+    [EditBankAccount] bit NULL DEFAULT (0),
+    [DeleteBankAccount] bit NULL DEFAULT (0),
+    [SayerBankAccount] bit NULL DEFAULT (0),
     [RizAmalkardeBank] bit NULL DEFAULT (0),
     [Adjustment] bit NULL DEFAULT (0),
     [NewAdjustment] bit NULL DEFAULT (0),
@@ -5661,86 +5668,86 @@ CREATE TABLE [dbo].[Users] (
     [ShowProductKardex] bit NULL DEFAULT (0),
     [PrintBarcode] bit NULL DEFAULT (0),
     [UpdateDibal] bit NULL DEFAULT (0),
-    [Invoice] varbinary(max) NULL,
-    [FKXYZInvoice] varbinary(max) NULL,
-    [NewInvoice] varbinary(max) NULL,
-    [NewFInvoice] varbinary(max) NULL,
-    [NewKInvoice] varbinary(max) NULL,
-    [NewYInvoice] varbinary(max) NULL,
-    [NewXInvoice] varbinary(max) NULL,
-    [NewZInvoice] varbinary(max) NULL,
-    [NewQInvoice] varbinary(max) NULL,
-    [NewRInvoice] varbinary(max) NULL,
-    [EditInvoice] varbinary(max) NULL,
-    [EditNameInvoice] varbinary(max) NULL,
-    [EditKolliInvoice] varbinary(max) NULL,
-    [PrintOneInvoice] varbinary(max) NULL,
-    [PrintResidInvoice] varbinary(max) NULL,
-    [PrintSanadInvoice] varbinary(max) NULL,
-    [DeleteInvoice] varbinary(max) NULL,
-    [PrintInvoice] varbinary(max) NULL,
-    [SayerInvoice] varbinary(max) NULL,
-    [SotooniInvoice] varbinary(max) NULL,
-    [AshkhasInvoice] varbinary(max) NULL,
-    [TasviyehInvoices] varbinary(max) NULL,
-    [TasviyehOneInvoice] varbinary(max) NULL,
-    [UndoTasviyehOneInvoice] varbinary(max) NULL,
-    [ABPInvoice] varbinary(max) NULL,
+    [Invoice] bit NULL DEFAULT (0),
+    [FKXYZInvoice] bit NULL DEFAULT (0),
+    [NewInvoice] bit NULL DEFAULT (0),
+    [NewFInvoice] bit NULL DEFAULT (0),
+    [NewKInvoice] bit NULL DEFAULT (0),
+    [NewYInvoice] bit NULL DEFAULT (0),
+    [NewXInvoice] bit NULL DEFAULT (0),
+    [NewZInvoice] bit NULL DEFAULT (0),
+    [NewQInvoice] bit NULL DEFAULT (0),
+    [NewRInvoice] bit NULL DEFAULT (0),
+    [EditInvoice] bit NULL DEFAULT (0),
+    [EditNameInvoice] bit NULL DEFAULT (0),
+    [EditKolliInvoice] bit NULL DEFAULT (0),
+    [PrintOneInvoice] bit NULL DEFAULT (0),
+    [PrintResidInvoice] bit NULL DEFAULT (0),
+    [PrintSanadInvoice] bit NULL DEFAULT (0),
+    [DeleteInvoice] bit NULL DEFAULT (0),
+    [PrintInvoice] bit NULL DEFAULT (0),
+    [SayerInvoice] bit NULL DEFAULT (0),
+    [SotooniInvoice] bit NULL DEFAULT (0),
+    [AshkhasInvoice] bit NULL DEFAULT (0),
+    [TasviyehInvoices] bit NULL DEFAULT (0),
+    [TasviyehOneInvoice] bit NULL DEFAULT (0),
+    [UndoTasviyehOneInvoice] bit NULL DEFAULT (0),
+    [ABPInvoice] bit NULL DEFAULT (0),
     [ABPSodoor] bit NULL DEFAULT (0),
-    [AInvoice] varbinary(max) NULL,
-    [BInvoice] varbinary(max) NULL,
-    [PInvoice] varbinary(max) NULL,
+    [AInvoice] bit NULL DEFAULT (0),
+    [BInvoice] bit NULL DEFAULT (0),
+    [PInvoice] bit NULL DEFAULT (0),
     [ABTasviyeh] bit NULL DEFAULT (0),
     [ATasviyeh] bit NULL DEFAULT (0),
     [BTasviyeh] bit NULL DEFAULT (0),
     [UndoOdat] bit NULL DEFAULT (0),
     [ABUndoOdat] bit NULL DEFAULT (0),
-    [ForiInvoice] varbinary(max) NULL,
-    [NewForiInvoice] varbinary(max) NULL,
-    [EditForiInvoice] varbinary(max) NULL,
-    [DeleteForiInvoice] varbinary(max) NULL,
-    [PrintSettingForiInvoice] varbinary(max) NULL,
-    [CustomerPrintSettingForiInvoice] varbinary(max) NULL,
-    [CustomerPrintSettingRasmiForiInvoice] varbinary(max) NULL,
-    [SayerForiInvoice] varbinary(max) NULL,
-    [DelMovaghatForiInvoice] varbinary(max) NULL,
-    [SaveForiInvoiceFromUser] varbinary(max) NULL,
-    [TaeedForiInvoiceFromModir] varbinary(max) NULL,
-    [Tolid] int NULL,
-    [Tolid1] int NULL,
-    [NewTolid] int NULL,
+    [ForiInvoice] bit NULL DEFAULT (0),
+    [NewForiInvoice] bit NULL DEFAULT (0),
+    [EditForiInvoice] bit NULL DEFAULT (0),
+    [DeleteForiInvoice] bit NULL DEFAULT (0),
+    [PrintSettingForiInvoice] bit NULL DEFAULT (0),
+    [CustomerPrintSettingForiInvoice] bit NULL DEFAULT (0),
+    [CustomerPrintSettingRasmiForiInvoice] bit NULL DEFAULT (0),
+    [SayerForiInvoice] bit NULL DEFAULT (0),
+    [DelMovaghatForiInvoice] bit NULL DEFAULT (0),
+    [SaveForiInvoiceFromUser] bit NULL DEFAULT (0),
+    [TaeedForiInvoiceFromModir] bit NULL DEFAULT (0),
+    [Tolid] bit NULL DEFAULT (0),
+    [Tolid1] bit NULL DEFAULT (0),
+    [NewTolid] bit NULL DEFAULT (0),
     [NewTolid1] bit NULL DEFAULT (0),
     [NewTolidFromFormula] bit NULL DEFAULT (0),
-    [EditTolid] int NULL,
-    [DeleteTolid] int NULL,
-    [PrintTolid] int NULL,
+    [EditTolid] bit NULL DEFAULT (0),
+    [DeleteTolid] bit NULL DEFAULT (0),
+    [PrintTolid] bit NULL DEFAULT (0),
     [TolidFormula] bit NULL DEFAULT (0),
     [NewTolidFormula] bit NULL DEFAULT (0),
     [EditTolidFormula] bit NULL DEFAULT (0),
     [DeleteTolidFormula] bit NULL DEFAULT (0),
     [PrintTolidFormula] bit NULL DEFAULT (0),
     [Restoran] bit NULL DEFAULT (0),
-    [RestoranInvoice] varbinary(max) NULL,
-    [RestForiInvoice] varbinary(max) NULL,
-    [NewRestForiInvoice] varbinary(max) NULL,
-    [EditRestForiInvoice] varbinary(max) NULL,
-    [DeleteRestForiInvoice] varbinary(max) NULL,
-    [PrintSettingRestForiInvoice] varbinary(max) NULL,
-    [CustomerPrintSettingRestForiInvoice] varbinary(max) NULL,
-    [CustomerPrintSettingRestRasmiForiInvoice] varbinary(max) NULL,
-    [KitchenPrintSettingRestForiInvoice] varbinary(max) NULL,
-    [SayerRestForiInvoice] varbinary(max) NULL,
-    [DelMovaghatRestForiInvoice] varbinary(max) NULL,
-    [SaveRestForiInvoiceFromUser] varbinary(max) NULL,
-    [TaeedRestForiInvoiceFromModir] varbinary(max) NULL,
+    [RestoranInvoice] bit NULL DEFAULT (0),
+    [RestForiInvoice] bit NULL DEFAULT (0),
+    [NewRestForiInvoice] bit NULL DEFAULT (0),
+    [EditRestForiInvoice] bit NULL DEFAULT (0),
+    [DeleteRestForiInvoice] bit NULL DEFAULT (0),
+    [PrintSettingRestForiInvoice] bit NULL DEFAULT (0),
+    [CustomerPrintSettingRestForiInvoice] bit NULL DEFAULT (0),
+    [CustomerPrintSettingRestRasmiForiInvoice] bit NULL DEFAULT (0),
+    [KitchenPrintSettingRestForiInvoice] bit NULL DEFAULT (0),
+    [SayerRestForiInvoice] bit NULL DEFAULT (0),
+    [DelMovaghatRestForiInvoice] bit NULL DEFAULT (0),
+    [SaveRestForiInvoiceFromUser] bit NULL DEFAULT (0),
+    [TaeedRestForiInvoiceFromModir] bit NULL DEFAULT (0),
     [RestoranSefareshi] bit NULL DEFAULT (0),
-    [RestInvoiceComment] varbinary(max) NULL,
+    [RestInvoiceComment] bit NULL DEFAULT (0),
     [Havaleh] bit NULL DEFAULT (0),
     [NewHavaleh] bit NULL DEFAULT (0),
     [EditHavaleh] bit NULL DEFAULT (0),
     [DeleteHavaleh] bit NULL DEFAULT (0),
     [PrintHavaleh] bit NULL DEFAULT (0),
-    [MHazinehHavaleh] decimal(24, 6) NULL DEFAULT (0),
+    [MHazinehHavaleh] bit NULL DEFAULT (0),
     [NewMHazinehHavaleh] bit NULL DEFAULT (0),
     [NewInMHazinehHavaleh] bit NULL DEFAULT (0),
     [NewOutMHazinehHavaleh] bit NULL DEFAULT (0),
@@ -5792,7 +5799,7 @@ CREATE TABLE [dbo].[Users] (
     [UndoVosoolGhest] bit NULL DEFAULT (0),
     [ModirSetting] bit NULL DEFAULT (0),
     [SoftwareSetting] bit NULL DEFAULT (0),
-    [InvoicePrintSetting] varbinary(max) NULL,
+    [InvoicePrintSetting] bit NULL DEFAULT (0),
     [RestoranPrintSetting] bit NULL DEFAULT (0),
     [FishPrinterSetting] bit NULL DEFAULT (0),
     [SMSSetting] bit NULL DEFAULT (0),
@@ -5805,7 +5812,7 @@ CREATE TABLE [dbo].[Users] (
     [ColMoienTafzili] bit NULL DEFAULT (0),
     [MoienSandogh] bit NULL DEFAULT (0),
     [KholaseVazeiyat] bit NULL DEFAULT (0),
-    [MizaneKoleSood] decimal(24, 6) NULL DEFAULT (0),
+    [MizaneKoleSood] bit NULL DEFAULT (0),
     [AzmayeshiTaraz] bit NULL DEFAULT (0),
     [TarazNameh] bit NULL DEFAULT (0),
     [CheckReport] bit NULL DEFAULT (0),
@@ -5815,8 +5822,8 @@ CREATE TABLE [dbo].[Users] (
     [MoienProducts] bit NULL DEFAULT (0),
     [AmaniOutKardex] bit NULL DEFAULT (0),
     [AmaniInKardex] bit NULL DEFAULT (0),
-    [MandehAmaniOut] decimal(24, 6) NULL DEFAULT (0),
-    [MandehAmaniIn] decimal(24, 6) NULL DEFAULT (0),
+    [MandehAmaniOut] bit NULL DEFAULT (0),
+    [MandehAmaniIn] bit NULL DEFAULT (0),
     [UsersForosh] bit NULL DEFAULT (0),
     [EditFirstDoreh] bit NULL DEFAULT (0),
     [AddCheckOut] bit NULL DEFAULT (0),
@@ -5837,11 +5844,11 @@ CREATE TABLE [dbo].[Users] (
     [Sarmayehgozari] bit NULL DEFAULT (0),
     [ErsalHavaleh] bit NULL DEFAULT (0),
     [KarmozdBank] bit NULL DEFAULT (0),
-    [NotAveKharid] int NULL,
+    [NotAveKharid] bit NULL DEFAULT (0),
     [SelectSandogh] bit NULL DEFAULT (0),
     [SandoghSarfaslCode] nvarchar(100) NULL,
     [EditSahmeVasetehInForm] bit NULL DEFAULT (0),
-    [EditSahmeVasetehInInvoice] varbinary(max) NULL,
+    [EditSahmeVasetehInInvoice] bit NULL DEFAULT (0),
     [EditPriceInFori] bit NULL DEFAULT (0),
     [RePrintInFori] bit NULL DEFAULT (0),
     [DelFori] bit NULL DEFAULT (0),
@@ -5849,32 +5856,32 @@ CREATE TABLE [dbo].[Users] (
     [CanChargeFori] bit NULL DEFAULT (0),
     [EditPriceInFK] bit NULL DEFAULT (0),
     [NotSaleChangeInProductForm] bit NULL DEFAULT (0),
-    [CanDiscount] decimal(24, 6) NULL DEFAULT (0),
+    [CanDiscount] bit NULL DEFAULT (0),
     [CanCharge] bit NULL DEFAULT (0),
-    [CustomerStatus] int NULL,
+    [CustomerStatus] bit NULL DEFAULT (0),
     [UserStatus] bit NULL DEFAULT (0),
-    [BankAccountStatus] int NULL,
-    [ProductStatus] int NULL,
-    [CustomerMandehInInvoice] varbinary(max) NULL,
+    [BankAccountStatus] bit NULL DEFAULT (0),
+    [ProductStatus] bit NULL DEFAULT (0),
+    [CustomerMandehInInvoice] bit NULL DEFAULT (0),
     [UserMiani] bit NULL DEFAULT (0),
-    [MovaghatSpeedInvoice] varbinary(max) NULL,
-    [MHazineh] decimal(24, 6) NULL DEFAULT (0),
+    [MovaghatSpeedInvoice] bit NULL DEFAULT (0),
+    [MHazineh] bit NULL DEFAULT (0),
     [NewMHazineh] bit NULL DEFAULT (0),
     [EditMHazineh] bit NULL DEFAULT (0),
     [DeleteMHazineh] bit NULL DEFAULT (0),
     [PrintMHazineh] bit NULL DEFAULT (0),
-    [SayerMHazineh] decimal(24, 6) NULL DEFAULT (0),
-    [MavadReportMHazineh] decimal(24, 6) NULL DEFAULT (0),
-    [KolliReportMHazineh] decimal(24, 6) NULL DEFAULT (0),
+    [SayerMHazineh] bit NULL DEFAULT (0),
+    [MavadReportMHazineh] bit NULL DEFAULT (0),
+    [KolliReportMHazineh] bit NULL DEFAULT (0),
     [NoLessInEdit] bit NULL DEFAULT (0),
     [NoDelInEdit] bit NULL DEFAULT (0),
     [RaasCheck] bit NULL DEFAULT (0),
     [Sabtevaghaye] bit NULL DEFAULT (0),
-    [ViewExist] decimal(24, 6) NULL DEFAULT (0),
-    [ViewPhiKharid] int NULL,
-    [ChangeRowDiscount] decimal(24, 6) NULL DEFAULT (0),
+    [ViewExist] bit NULL DEFAULT (0),
+    [ViewPhiKharid] bit NULL DEFAULT (0),
+    [ChangeRowDiscount] bit NULL DEFAULT (0),
     [TasviehPeik] bit NULL DEFAULT (0),
-    [CustomerRFID] int NULL,
+    [CustomerRFID] bit NULL DEFAULT (0),
     [CustomerRFIDNew] bit NULL DEFAULT (0),
     [CustomerRFIDEdit] bit NULL DEFAULT (0),
     [CustomerRFIDDelete] bit NULL DEFAULT (0),
@@ -5882,7 +5889,7 @@ CREATE TABLE [dbo].[Users] (
     [NewCheckNumbers] bit NULL DEFAULT (0),
     [EditCheckNumbers] bit NULL DEFAULT (0),
     [DeleteCheckNumbers] bit NULL DEFAULT (0),
-    [ChangeRoomPrice] decimal(24, 6) NULL DEFAULT (0),
+    [ChangeRoomPrice] bit NULL DEFAULT (0),
     [ProductEditListMenu] bit NULL DEFAULT (0),
     [Lottery] bit NULL DEFAULT (0),
     [AllowToUserForm] bit NULL DEFAULT (0),
@@ -5900,33 +5907,33 @@ CREATE TABLE [dbo].[Users] (
     [SayerRoom] bit NULL DEFAULT (0),
     [ChangeStatusRoom] bit NULL DEFAULT (0),
     [KholaseFY] bit NULL DEFAULT (0),
-    [MandehRialiAnbarByAve] decimal(24, 6) NULL DEFAULT (0),
-    [DriverInvoice] varbinary(max) NULL,
-    [NewDriverInvoice] varbinary(max) NULL,
-    [EditDriverInvoice] varbinary(max) NULL,
-    [DeleteDriverInvoice] varbinary(max) NULL,
-    [PrintDriverInvoice] varbinary(max) NULL,
-    [SayerDriverInvoice] varbinary(max) NULL,
-    [Sayer1DriverInvoice] varbinary(max) NULL,
-    [ForoshJustNesieh] decimal(24, 6) NULL DEFAULT (0),
+    [MandehRialiAnbarByAve] bit NULL DEFAULT (0),
+    [DriverInvoice] bit NULL DEFAULT (0),
+    [NewDriverInvoice] bit NULL DEFAULT (0),
+    [EditDriverInvoice] bit NULL DEFAULT (0),
+    [DeleteDriverInvoice] bit NULL DEFAULT (0),
+    [PrintDriverInvoice] bit NULL DEFAULT (0),
+    [SayerDriverInvoice] bit NULL DEFAULT (0),
+    [Sayer1DriverInvoice] bit NULL DEFAULT (0),
+    [ForoshJustNesieh] bit NULL DEFAULT (0),
     [ImportPakhshCustomerFromExcelFirstDoreh] bit NULL DEFAULT (0),
     [ImportPakhshCustomerFromExcel] bit NULL DEFAULT (0),
-    [EstelamPriceF] decimal(24, 6) NULL DEFAULT (0),
-    [EstelamPriceK] decimal(24, 6) NULL DEFAULT (0),
-    [EstelamPriceFCustomer] decimal(24, 6) NULL DEFAULT (0),
-    [EstelamPriceKCustomer] decimal(24, 6) NULL DEFAULT (0),
+    [EstelamPriceF] bit NULL DEFAULT (0),
+    [EstelamPriceK] bit NULL DEFAULT (0),
+    [EstelamPriceFCustomer] bit NULL DEFAULT (0),
+    [EstelamPriceKCustomer] bit NULL DEFAULT (0),
     [VasetehGroupForosh] bit NULL DEFAULT (0),
-    [KharidJustNesieh] decimal(24, 6) NULL DEFAULT (0),
-    [DontShowPriceInOwnSefaresh] decimal(24, 6) NULL DEFAULT (0),
-    [DontShowPriceInKharidInvoice] varbinary(max) NULL,
-    [ProductOrder] int NULL,
+    [KharidJustNesieh] bit NULL DEFAULT (0),
+    [DontShowPriceInOwnSefaresh] bit NULL DEFAULT (0),
+    [DontShowPriceInKharidInvoice] bit NULL DEFAULT (0),
+    [ProductOrder] bit NULL DEFAULT (0),
     [NewProductOrder] bit NULL DEFAULT (0),
-    [CustomerProductOrder] int NULL,
-    [OwnProductOrder] int NULL,
+    [CustomerProductOrder] bit NULL DEFAULT (0),
+    [OwnProductOrder] bit NULL DEFAULT (0),
     [EditProductOrder] bit NULL DEFAULT (0),
     [DeleteProductOrder] bit NULL DEFAULT (0),
     [PrintProductOrder] bit NULL DEFAULT (0),
-    [DayForEdittingSanad] bit NULL DEFAULT (0),
+    [DayForEdittingSanad] int NULL,
     [ChartReports] bit NULL DEFAULT (0),
     [MahanehChartReport] bit NULL DEFAULT (0),
     [DailyChartReport] bit NULL DEFAULT (0),
@@ -5934,12 +5941,12 @@ CREATE TABLE [dbo].[Users] (
     [ChangeOneMainSubGroup] bit NULL DEFAULT (0),
     [ChangeMultiMainSubGroup] bit NULL DEFAULT (0),
     [Hidden] bit NULL DEFAULT (0),
-    [UsersKharid] int NULL,
-    [InvisiblePricesInTaeedSandogh] decimal(24, 6) NULL DEFAULT (0),
-    [UserForoshGroupBySubGroupId] int NULL,
+    [UsersKharid] bit NULL DEFAULT (0),
+    [InvisiblePricesInTaeedSandogh] bit NULL DEFAULT (0),
+    [UserForoshGroupBySubGroupId] bit NULL DEFAULT (0),
     [DontEditOtherAsnad] bit NULL DEFAULT (0),
     [DontDeleteOtherAsnad] bit NULL DEFAULT (0),
-    [MizaneKoleSoodProductGroup] decimal(24, 6) NULL DEFAULT (0),
+    [MizaneKoleSoodProductGroup] bit NULL DEFAULT (0),
     [VasetehBedehkaran] bit NULL DEFAULT (0),
     [ForiArshiveS] bit NULL DEFAULT (0),
     [AnbarGardani] bit NULL DEFAULT (0),
@@ -5947,9 +5954,9 @@ CREATE TABLE [dbo].[Users] (
     [EditAnbarGardani] bit NULL DEFAULT (0),
     [DeleteAnbarGardani] bit NULL DEFAULT (0),
     [TaeedAnbarGardani] bit NULL DEFAULT (0),
-    [TakhfifKolli] decimal(24, 6) NULL DEFAULT (0),
-    [DontShowPriceInForoshInvoice] varbinary(max) NULL,
-    [LimitPercentTakhfifKolli] decimal(24, 6) NULL DEFAULT (0),
+    [TakhfifKolli] bit NULL DEFAULT (0),
+    [DontShowPriceInForoshInvoice] bit NULL DEFAULT (0),
+    [LimitPercentTakhfifKolli] bit NULL DEFAULT (0),
     [LimitPercentTakhfifKolliValue] decimal(24, 6) NULL DEFAULT (0),
     [ForiKamelToNaghes] bit NULL DEFAULT (0),
     [ProductSerial] bit NULL DEFAULT (0),
@@ -5958,47 +5965,47 @@ CREATE TABLE [dbo].[Users] (
     [ProductSerialDelete] bit NULL DEFAULT (0),
     [ProductSerialKardex] bit NULL DEFAULT (0),
     [ForiDefaultAnbarId] int NULL,
-    [SeeInvoiceMovaggatOfOtherUsers] varbinary(max) NULL,
-    [NoAccessToInvoiceF] varbinary(max) NULL,
-    [NoAccessToInvoiceY] varbinary(max) NULL,
-    [NoAccessToInvoiceK] varbinary(max) NULL,
-    [NoAccessToInvoiceX] varbinary(max) NULL,
-    [NoAccessToInvoiceZ] varbinary(max) NULL,
-    [NoAccessToInvoiceQ] varbinary(max) NULL,
-    [CanResendAnbargardaniFromAndroid] int NULL,
+    [SeeInvoiceMovaggatOfOtherUsers] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceF] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceY] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceK] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceX] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceZ] bit NULL DEFAULT (0),
+    [NoAccessToInvoiceQ] bit NULL DEFAULT (0),
+    [CanResendAnbargardaniFromAndroid] bit NULL DEFAULT (0),
     [ForiArshiveD] bit NULL DEFAULT (0),
     [LimitPercentTakhfifSatriValue] decimal(24, 6) NULL DEFAULT (0),
     [AutomaliCommentForced] bit NULL DEFAULT (0),
-    [InvoiceItemHavalehIn] varbinary(max) NULL,
-    [NewInvoiceItemHavalehIn] varbinary(max) NULL,
-    [EditInvoiceItemHavalehIn] varbinary(max) NULL,
-    [DeleteInvoiceItemHavalehIn] varbinary(max) NULL,
-    [PrintInvoiceItemHavalehIn] varbinary(max) NULL,
-    [SayerInvoiceItemHavalehIn] varbinary(max) NULL,
-    [AttachmentInvoiceItemHavalehIn] varbinary(max) NULL,
-    [ChangeInvoiceItemHavalehInTime] varbinary(max) NULL,
-    [InvoiceItemHavalehOut] varbinary(max) NULL,
-    [NewInvoiceItemHavalehOut] varbinary(max) NULL,
-    [EditInvoiceItemHavalehOut] varbinary(max) NULL,
-    [DeleteInvoiceItemHavalehOut] varbinary(max) NULL,
-    [PrintInvoiceItemHavalehOut] varbinary(max) NULL,
-    [SayerInvoiceItemHavalehOut] varbinary(max) NULL,
-    [AttachmentInvoiceItemHavalehOut] varbinary(max) NULL,
-    [ChangeInvoiceItemHavalehOutTime] varbinary(max) NULL,
-    [InvoiceItemHavalehAmaniListi] varbinary(max) NULL,
-    [PrintInvoiceItemHavalehAmaniListi] varbinary(max) NULL,
-    [DayAfterNowSabteSanad] bit NULL DEFAULT (0),
-    [DayBeforeNowSabteSanad] bit NULL DEFAULT (0),
-    [ChangeClockOfInvoice] varbinary(max) NULL,
+    [InvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [NewInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [EditInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [DeleteInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [PrintInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [SayerInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [AttachmentInvoiceItemHavalehIn] bit NULL DEFAULT (0),
+    [ChangeInvoiceItemHavalehInTime] bit NULL DEFAULT (0),
+    [InvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [NewInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [EditInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [DeleteInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [PrintInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [SayerInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [AttachmentInvoiceItemHavalehOut] bit NULL DEFAULT (0),
+    [ChangeInvoiceItemHavalehOutTime] bit NULL DEFAULT (0),
+    [InvoiceItemHavalehAmaniListi] bit NULL DEFAULT (0),
+    [PrintInvoiceItemHavalehAmaniListi] bit NULL DEFAULT (0),
+    [DayAfterNowSabteSanad] int NULL,
+    [DayBeforeNowSabteSanad] int NULL,
+    [ChangeClockOfInvoice] bit NULL DEFAULT (0),
     [RakedCustomer] bit NULL DEFAULT (0),
     [NoRakedCustomer] bit NULL DEFAULT (0),
     [CustomerAttachment] bit NULL DEFAULT (0),
     [SingleSMS] bit NULL DEFAULT (0),
     [GroupSMS] bit NULL DEFAULT (0),
     [SMSFromTXTFile] bit NULL DEFAULT (0),
-    [CalcMaliatBarAvarezAfzoodeh] decimal(24, 6) NULL DEFAULT (0),
+    [CalcMaliatBarAvarezAfzoodeh] bit NULL DEFAULT (0),
     [UserForooshGroupedByProductAgeGroupName] bit NULL DEFAULT (0),
-    [LoadInvoiceFromMarkazMoreThanOne] varbinary(max) NULL,
+    [LoadInvoiceFromMarkazMoreThanOne] bit NULL DEFAULT (0),
     [TransferAsnad] bit NULL DEFAULT (0),
     CONSTRAINT [PK_Users] PRIMARY KEY ([UserId])
 )
@@ -6068,7 +6075,7 @@ CREATE TABLE [dbo].[VasetehLevelProduct] (
 )
 GO
 CREATE TABLE [dbo].[VisitorsLocations] (
-    [VisitorId] int IDENTITY(1, 1) NOT NULL,
+    [VisitorId] int NOT NULL,
     [SabtDate] datetime NULL,
     [SabtTime] nvarchar(400) NULL,
     [Latitude] decimal(24, 6) NULL DEFAULT (0),
@@ -6094,7 +6101,7 @@ CREATE TABLE [dbo].[VisitorsOfTablet] (
 )
 GO
 CREATE TABLE [dbo].[YektaNumberInAutoBarcode] (
-    [YektaNumberInAutoBarcodeId] nvarchar(50) NOT NULL,
+    [YektaNumberInAutoBarcodeId] nvarchar(100) NOT NULL,
     [UserIdRequest] int NULL,
     CONSTRAINT [PK_YektaNumberInAutoBarcode] PRIMARY KEY ([YektaNumberInAutoBarcodeId])
 )

@@ -131,7 +131,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBranchSefaresh]
-    @BranchSerial nvarchar(50),
+    @BranchSerial nvarchar(100),
     @BranchSefareshNumber int,
     @BranchSefareshDate datetime,
     @BranchSefareshTime nvarchar(400),
@@ -660,7 +660,7 @@ CREATE PROCEDURE [dbo].[InsertToInvoiceVaseteh]
     @Price decimal(24, 6),
     @Value_Porsant decimal(24, 6),
     @CommentLinePlus nvarchar(max),
-    @HazinehSarfaslCode nvarchar(50)
+    @HazinehSarfaslCode nvarchar(100)
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceVaseteh] ([InvoiceId], [SanadId], [VasetehId], [Darsad_Porsant], [Price], [Value_Porsant], [CommentLinePlus], [HazinehSarfaslCode])
@@ -1308,9 +1308,9 @@ END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetail]
     @SanadId int,
-    @Col_Code nvarchar(50),
-    @Moien_Code nvarchar(50),
-    @Tafzili_Code nvarchar(50),
+    @Col_Code nvarchar(100),
+    @Moien_Code nvarchar(100),
+    @Tafzili_Code nvarchar(100),
     @CommentLine nvarchar(max),
     @Bed decimal(24, 6),
     @Bes decimal(24, 6),
@@ -1332,9 +1332,9 @@ END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetailDeleted]
     @SanadDeletedId int,
-    @Col_Code nvarchar(50),
-    @Moien_Code nvarchar(50),
-    @Tafzili_Code nvarchar(50),
+    @Col_Code nvarchar(100),
+    @Moien_Code nvarchar(100),
+    @Tafzili_Code nvarchar(100),
     @CommentLine nvarchar(max),
     @Bed decimal(24, 6),
     @Bes decimal(24, 6),
@@ -1348,9 +1348,9 @@ END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetailFromBanch]
     @SanadFromBanchId int,
-    @Col_Code nvarchar(50),
-    @Moien_Code nvarchar(50),
-    @Tafzili_Code nvarchar(50),
+    @Col_Code nvarchar(100),
+    @Moien_Code nvarchar(100),
+    @Tafzili_Code nvarchar(100),
     @CommentLine nvarchar(max),
     @Bed decimal(24, 6),
     @Bes decimal(24, 6),
@@ -1362,7 +1362,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadFromBanch]
-    @BranchSerial nvarchar(50),
+    @BranchSerial nvarchar(100),
     @InvoiceId int,
     @Comment nvarchar(max),
     @SanadDate datetime,
@@ -1398,12 +1398,12 @@ END
 GO
 CREATE PROCEDURE [dbo].[InsertToSarfasl]
     @SarfaslName nvarchar(100),
-    @SarfaslCode nvarchar(50),
+    @SarfaslCode nvarchar(100),
     @Eccense_GroupId int,
     @GroupsId int,
-    @Col_Code nvarchar(50),
-    @Moien_Code nvarchar(50),
-    @Tafzili_Code nvarchar(50),
+    @Col_Code nvarchar(100),
+    @Moien_Code nvarchar(100),
+    @Tafzili_Code nvarchar(100),
     @CanDelete bit,
     @Mandeh decimal(24, 6),
     @ExpenseCenterId int,
