@@ -2699,6 +2699,10 @@ CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
     [Vazn] decimal(24, 6) NULL DEFAULT (0),
     [FewBox] int NULL,
     [BranchSerial] nvarchar(100) NULL,
+    [InvoiceId] int NULL,
+    [Exist] decimal(24, 6) NULL DEFAULT (0),
+    [RealExist] decimal(24, 6) NULL DEFAULT (0),
+    [SumFewInSpeedInvoiceItem] varbinary(max) NULL,
     CONSTRAINT [PK_InvoiceItemOfBranchOffline] PRIMARY KEY ([InvoiceItemOfBranchOfflineId])
 )
 GO
@@ -2754,6 +2758,16 @@ CREATE TABLE [dbo].[InvoiceOfBranchOffline] (
     [TotalVazn] decimal(24, 6) NULL DEFAULT (0),
     [SumFewBox] decimal(24, 6) NULL DEFAULT (0),
     [Shenaseh_Taeed] nvarchar(100) NULL,
+    [BranchName] nvarchar(100) NULL,
+    [LastUpdateDate] datetime NULL,
+    [LastUpdateTime] datetime NULL,
+    [ShamsiDate] datetime NULL,
+    [ShamsiSeasonIndex] int NULL,
+    [ShamsiSeasonName] nvarchar(100) NULL,
+    [ShamsiMonthIndex] int NULL,
+    [ShamsiMonthName] nvarchar(100) NULL,
+    [ShamsiDayOfWeekIndex] int NULL,
+    [ShamsiDayOfWeekName] nvarchar(100) NULL,
     CONSTRAINT [PK_InvoiceOfBranchOffline] PRIMARY KEY ([InvoiceOfBranchOfflineId])
 )
 GO
@@ -3325,6 +3339,7 @@ CREATE TABLE [dbo].[OldSpeedInvoiceItem] (
     [Vazn] decimal(24, 6) NULL DEFAULT (0),
     [FewBox] int NULL,
     [MasrafkonandehPrice] decimal(24, 6) NULL DEFAULT (0),
+    [Id] bigint NULL,
     [KitchenId] int NULL,
     [OtherKitchen] int NULL,
     CONSTRAINT [PK_OldSpeedInvoiceItem] PRIMARY KEY ([OldspeedInvoiceItemId])
@@ -3358,6 +3373,9 @@ CREATE TABLE [dbo].[OldSpeedInvoiceItemOfBranchOffline] (
     [Vazn] decimal(24, 6) NULL DEFAULT (0),
     [FewBox] int NULL,
     [BranchSerial] nvarchar(100) NULL,
+    [Exist] decimal(24, 6) NULL DEFAULT (0),
+    [RealExist] decimal(24, 6) NULL DEFAULT (0),
+    [SumFewInSpeedInvoiceItem] varbinary(max) NULL,
     CONSTRAINT [PK_OldSpeedInvoiceItemOfBranchOffline] PRIMARY KEY ([OldSpeedInvoiceItemOfBranchOfflineId])
 )
 GO
@@ -3389,6 +3407,14 @@ CREATE TABLE [dbo].[OldSpeedInvoiceOfBranchOffline] (
     [TotalVazn] decimal(24, 6) NULL DEFAULT (0),
     [SumFewBox] decimal(24, 6) NULL DEFAULT (0),
     [Shenaseh_Taeed] nvarchar(100) NULL,
+    [BranchName] nvarchar(100) NULL,
+    [ShamsiDate] datetime NULL,
+    [ShamsiSeasonIndex] int NULL,
+    [ShamsiSeasonName] nvarchar(100) NULL,
+    [ShamsiMonthIndex] int NULL,
+    [ShamsiMonthName] nvarchar(100) NULL,
+    [ShamsiDayOfWeekIndex] int NULL,
+    [ShamsiDayOfWeekName] nvarchar(100) NULL,
     CONSTRAINT [PK_OldSpeedInvoiceOfBranchOffline] PRIMARY KEY ([OldSpeedInvoiceOfBranchOfflineId])
 )
 GO
