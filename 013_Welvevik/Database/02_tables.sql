@@ -509,9 +509,9 @@ CREATE TABLE [dbo].[Branches] (
     [BranchFax] nvarchar(400) NULL,
     [SalePercent] decimal(24, 6) NULL DEFAULT (0),
     [IsActive] bit NULL DEFAULT (0),
-    [GetBranchInvoicesOffline] varbinary(max) NULL,
-    [GetBranchSpeedInvoicesOffline] varbinary(max) NULL,
-    [GetBranchOldSpeedInvoicesOffline] varbinary(max) NULL,
+    [GetBranchInvoicesOffline] bit NULL DEFAULT (0),
+    [GetBranchSpeedInvoicesOffline] bit NULL DEFAULT (0),
+    [GetBranchOldSpeedInvoicesOffline] bit NULL DEFAULT (0),
     [BranchOfflineDatabaseName] nvarchar(100) NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Branches] PRIMARY KEY ([BranchSerial])
@@ -2034,7 +2034,7 @@ CREATE TABLE [dbo].[InvoiceAdjustment] (
 )
 GO
 CREATE TABLE [dbo].[InvoiceArm] (
-    [InvoiceArm] varbinary(max) NULL
+    [InvoiceArm] nvarchar(400) NULL
 )
 GO
 CREATE TABLE [dbo].[InvoiceAutoSave] (
@@ -2673,8 +2673,8 @@ CREATE TABLE [dbo].[InvoiceItemHavalehOutItem] (
 )
 GO
 CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
-    [InvoiceItemOfBranchOfflineId] varbinary(max) NOT NULL,
-    [InvoiceOfBranchOfflineId] varbinary(max) NULL,
+    [InvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
+    [InvoiceOfBranchOfflineId] int NULL,
     [TransferdToOfflineDB] nvarchar(400) NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -2702,7 +2702,7 @@ CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
     [InvoiceId] int NULL,
     [Exist] decimal(24, 6) NULL DEFAULT (0),
     [RealExist] decimal(24, 6) NULL DEFAULT (0),
-    [SumFewInSpeedInvoiceItem] varbinary(max) NULL,
+    [SumFewInSpeedInvoiceItem] decimal(24, 6) NULL DEFAULT (0),
     CONSTRAINT [PK_InvoiceItemOfBranchOffline] PRIMARY KEY ([InvoiceItemOfBranchOfflineId])
 )
 GO
@@ -2729,12 +2729,12 @@ CREATE TABLE [dbo].[InvoiceItemsFromMarkaz] (
 )
 GO
 CREATE TABLE [dbo].[InvoiceOfBranchOffline] (
-    [InvoiceOfBranchOfflineId] varbinary(max) NOT NULL,
+    [InvoiceOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [TransferdToOfflineDB] nvarchar(400) NULL,
     [BranchSerial] nvarchar(100) NULL,
     [InvoiceId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [InvoiceNumber] int NULL,
     [InvoiceDate] datetime NULL,
     [TimeUser] nvarchar(20) NULL,
@@ -2896,7 +2896,7 @@ CREATE TABLE [dbo].[Kitchen] (
     [PaperName] nvarchar(100) NULL,
     [myTimeStamp] rowversion,
     [PrintOtherOrder] bit NULL DEFAULT (0),
-    [JustPrintInvoiceNumber] varbinary(max) NULL,
+    [JustPrintInvoiceNumber] int NULL,
     [EndComment1] nvarchar(max) NULL,
     [EndComment1FontName] nvarchar(max) NULL,
     [EndComment1FontStyle] nvarchar(max) NULL,
@@ -3270,7 +3270,7 @@ CREATE TABLE [dbo].[OldSpeedInvoice] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -3282,10 +3282,10 @@ CREATE TABLE [dbo].[OldSpeedInvoice] (
     [GerdShodeh] decimal(24, 6) NULL DEFAULT (0),
     [SumMaliat] decimal(24, 6) NULL DEFAULT (0),
     [SumAvarez] decimal(24, 6) NULL DEFAULT (0),
-    [SpeedInvoiceMobileId] varbinary(max) NULL,
+    [SpeedInvoiceMobileId] int NULL,
     [SourceSpeedInvoiceIdForBonBes] int NULL,
     [SourceSpeedInvoiceDateForBonBes] datetime NULL,
-    [SourceSpeedInvoiceTimeForBonBes] varbinary(max) NULL,
+    [SourceSpeedInvoiceTimeForBonBes] nvarchar(400) NULL,
     [TotalVazn] decimal(24, 6) NULL DEFAULT (0),
     [SumTakhfifSatri] decimal(24, 6) NULL DEFAULT (0),
     [Shenaseh_Taeed] nvarchar(100) NULL,
@@ -3309,7 +3309,7 @@ CREATE TABLE [dbo].[OldSpeedInvoiceAdjustment] (
     [BaseValue] decimal(24, 6) NULL DEFAULT (0),
     [Amount] decimal(24, 6) NULL DEFAULT (0),
     [CommentLine] nvarchar(max) NULL,
-    [SpeedInvoiceAdjustmentModel] varbinary(max) NULL,
+    [SpeedInvoiceAdjustmentModel] nvarchar(400) NULL,
     CONSTRAINT [PK_OldSpeedInvoiceAdjustment] PRIMARY KEY ([OldSpeedInvoiceAdjustmentId])
 )
 GO
@@ -3346,14 +3346,14 @@ CREATE TABLE [dbo].[OldSpeedInvoiceItem] (
 )
 GO
 CREATE TABLE [dbo].[OldSpeedInvoiceItemOfBranchOffline] (
-    [OldSpeedInvoiceItemOfBranchOfflineId] varbinary(max) NOT NULL,
-    [OldSpeedInvoiceOfBranchOfflineId] varbinary(max) NULL,
+    [OldSpeedInvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
+    [OldSpeedInvoiceOfBranchOfflineId] int NULL,
     [TransferdToOfflineDB] nvarchar(400) NULL,
     [OldSpeedInvoiceId] bigint NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [Description] nvarchar(max) NULL,
-    [OldSpeedInvoiceItemId] varbinary(max) NULL,
+    [OldSpeedInvoiceItemId] int NULL,
     [AnbarName] nvarchar(100) NULL,
     [ProductSubGroupId] int NULL,
     [ProductCode] nvarchar(100) NULL,
@@ -3375,12 +3375,12 @@ CREATE TABLE [dbo].[OldSpeedInvoiceItemOfBranchOffline] (
     [BranchSerial] nvarchar(100) NULL,
     [Exist] decimal(24, 6) NULL DEFAULT (0),
     [RealExist] decimal(24, 6) NULL DEFAULT (0),
-    [SumFewInSpeedInvoiceItem] varbinary(max) NULL,
+    [SumFewInSpeedInvoiceItem] decimal(24, 6) NULL DEFAULT (0),
     CONSTRAINT [PK_OldSpeedInvoiceItemOfBranchOffline] PRIMARY KEY ([OldSpeedInvoiceItemOfBranchOfflineId])
 )
 GO
 CREATE TABLE [dbo].[OldSpeedInvoiceOfBranchOffline] (
-    [OldSpeedInvoiceOfBranchOfflineId] varbinary(max) NOT NULL,
+    [OldSpeedInvoiceOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [SumMaliat] decimal(24, 6) NULL DEFAULT (0),
     [SumAvarez] decimal(24, 6) NULL DEFAULT (0),
@@ -3392,7 +3392,7 @@ CREATE TABLE [dbo].[OldSpeedInvoiceOfBranchOffline] (
     [OldSpeedInvoiceId] bigint NULL,
     [SpeedInvoiceId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalDiscount] decimal(24, 6) NULL DEFAULT (0),
     [TotalCharge] decimal(24, 6) NULL DEFAULT (0),
@@ -3653,7 +3653,7 @@ CREATE TABLE [dbo].[PreInvoice] (
 )
 GO
 CREATE TABLE [dbo].[PreInvoiceAdjustment] (
-    [PreInvoiceAdjustmentId] varbinary(max) NOT NULL,
+    [PreInvoiceAdjustmentId] int IDENTITY(1, 1) NOT NULL,
     [PreInvoiceId] int NULL,
     [AdjustmentId] int NULL,
     [IsPercent] bit NULL DEFAULT (0),
@@ -4970,14 +4970,14 @@ CREATE TABLE [dbo].[SpeedInvoice_Ghabz] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceAdjustment] (
-    [SpeedInvoiceAdjustmentId] varbinary(max) NOT NULL,
+    [SpeedInvoiceAdjustmentId] int IDENTITY(1, 1) NOT NULL,
     [SpeedInvoiceId] int NULL,
     [AdjustmentId] int NULL,
     [IsPercent] bit NULL DEFAULT (0),
     [BaseValue] decimal(24, 6) NULL DEFAULT (0),
     [Amount] decimal(24, 6) NULL DEFAULT (0),
     [CommentLine] nvarchar(max) NULL,
-    [SpeedInvoiceAdjustmentModel] varbinary(max) NULL,
+    [SpeedInvoiceAdjustmentModel] nvarchar(400) NULL,
     CONSTRAINT [PK_SpeedInvoiceAdjustment] PRIMARY KEY ([SpeedInvoiceAdjustmentId])
 )
 GO
@@ -5026,7 +5026,7 @@ CREATE TABLE [dbo].[SpeedInvoiceDeleted] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -5056,7 +5056,7 @@ CREATE TABLE [dbo].[SpeedInvoiceDeletedAdjustment] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceDeletedItem] (
-    [SpeedInvoiceDeletedItemId] varbinary(max) NOT NULL,
+    [SpeedInvoiceDeletedItemId] int IDENTITY(1, 1) NOT NULL,
     [SpeedInvoiceDeletedId] bigint NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
@@ -5084,7 +5084,7 @@ CREATE TABLE [dbo].[SpeedInvoiceDeletedItem] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceDeletedVaseteh] (
-    [SpeedInvoiceDeletedVasetehId] varbinary(max) NOT NULL,
+    [SpeedInvoiceDeletedVasetehId] int IDENTITY(1, 1) NOT NULL,
     [SpeedInvoiceDeletedId] bigint NULL,
     [VasetehId] int NULL,
     [Darsad_Porsant] decimal(24, 6) NULL DEFAULT (0),
@@ -5117,7 +5117,7 @@ CREATE TABLE [dbo].[SpeedInvoiceEditedDest] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -5132,7 +5132,7 @@ CREATE TABLE [dbo].[SpeedInvoiceEditedDest] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceEditedDestItem] (
-    [SpeedInvoiceEditedDestItemId] varbinary(max) NOT NULL,
+    [SpeedInvoiceEditedDestItemId] int IDENTITY(1, 1) NOT NULL,
     [SpeedInvoiceEditedDestId] bigint NULL,
     [AnbarId] int NULL,
     [ProductId] int NULL,
@@ -5260,14 +5260,14 @@ CREATE TABLE [dbo].[SpeedInvoiceItem] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceItemOfBranchOffline] (
-    [SpeedInvoiceItemOfBranchOfflineId] varbinary(max) NOT NULL,
-    [SpeedInvoiceOfBranchOfflineId] varbinary(max) NULL,
+    [SpeedInvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
+    [SpeedInvoiceOfBranchOfflineId] int NULL,
     [TransferdToOfflineDB] nvarchar(400) NULL,
     [SpeedInvoiceId] int NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [Description] nvarchar(max) NULL,
-    [SpeedInvoiceItemId] varbinary(max) NULL,
+    [SpeedInvoiceItemId] int NULL,
     [AnbarName] nvarchar(100) NULL,
     [ProductSubGroupId] int NULL,
     [ProductCode] nvarchar(100) NULL,
@@ -5300,13 +5300,13 @@ CREATE TABLE [dbo].[SpeedInvoiceMobile] (
 )
 GO
 CREATE TABLE [dbo].[SpeedInvoiceOfBranchOffline] (
-    [SpeedInvoiceOfBranchOfflineId] varbinary(max) NOT NULL,
+    [SpeedInvoiceOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [TransferdToOfflineDB] nvarchar(400) NULL,
     [BranchSerial] nvarchar(100) NULL,
     [SpeedInvoiceId] int NULL,
     [StatusId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] varbinary(max) NULL,
+    [InvoiceType] int NULL,
     [StartDate] datetime NULL,
     [StartTime] nvarchar(20) NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -6119,15 +6119,15 @@ CREATE TABLE [dbo].[VisitorsOfTablet] (
     [PrimaryUpdateProduct] bit NULL DEFAULT (0),
     [EtebarOfVisitor] decimal(24, 6) NULL DEFAULT (0),
     [OutOfEtebar] decimal(24, 6) NULL DEFAULT (0),
-    [CanDeleteInvoice] varbinary(max) NULL,
-    [CanEditInvoice] varbinary(max) NULL,
+    [CanDeleteInvoice] bit NULL DEFAULT (0),
+    [CanEditInvoice] bit NULL DEFAULT (0),
     [CanOptionalEshantion] bit NULL DEFAULT (0),
     [CanTakhfifSatri] bit NULL DEFAULT (0),
     [myTimeStamp] rowversion
 )
 GO
 CREATE TABLE [dbo].[YektaNumberInAutoBarcode] (
-    [YektaNumberInAutoBarcodeId] nvarchar(100) NOT NULL,
+    [YektaNumberInAutoBarcodeId] int IDENTITY(1, 1) NOT NULL,
     [UserIdRequest] int NULL,
     CONSTRAINT [PK_YektaNumberInAutoBarcode] PRIMARY KEY ([YektaNumberInAutoBarcodeId])
 )

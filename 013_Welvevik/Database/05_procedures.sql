@@ -1,34 +1,33 @@
 -- Stored procedures the program calls by name.
 CREATE PROCEDURE [dbo].[InsertToAdjustment]
-    @AdjustmentTypeId int,
-    @SarfaslId int,
-    @AdjustmentName nvarchar(100),
-    @AdjustmentAliasName nvarchar(100),
-    @IsPercent bit,
-    @BaseValue decimal(24, 6),
-    @AdjustmentId int
+    @AdjustmentTypeId int = NULL,
+    @SarfaslId int = NULL,
+    @AdjustmentName nvarchar(100) = NULL,
+    @AdjustmentAliasName nvarchar(100) = NULL,
+    @IsPercent bit = NULL,
+    @BaseValue decimal(24, 6) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[Adjustment] ([AdjustmentTypeId], [SarfaslId], [AdjustmentName], [AdjustmentAliasName], [IsPercent], [BaseValue], [AdjustmentId])
-    VALUES (@AdjustmentTypeId, @SarfaslId, @AdjustmentName, @AdjustmentAliasName, @IsPercent, @BaseValue, @AdjustmentId)
+    INSERT INTO [dbo].[Adjustment] ([AdjustmentTypeId], [SarfaslId], [AdjustmentName], [AdjustmentAliasName], [IsPercent], [BaseValue])
+    VALUES (@AdjustmentTypeId, @SarfaslId, @AdjustmentName, @AdjustmentAliasName, @IsPercent, @BaseValue)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToAdvancedPrintSetup]
-    @FieldName nvarchar(100),
-    @ColName nvarchar(100),
-    @OnvaneTitr nvarchar(400),
-    @Namayesh bit,
-    @Col nvarchar(400),
-    @GhalamName nvarchar(100),
-    @GhalamSize int,
-    @GhalamForeColorCode int,
-    @GhalamStyle nvarchar(400),
-    @JahateNamayesh int,
-    @Pahna nvarchar(400),
-    @UserId int,
-    @ReportKey nvarchar(400),
-    @ReportNameOfUser nvarchar(400)
+    @FieldName nvarchar(100) = NULL,
+    @ColName nvarchar(100) = NULL,
+    @OnvaneTitr nvarchar(400) = NULL,
+    @Namayesh bit = NULL,
+    @Col nvarchar(400) = NULL,
+    @GhalamName nvarchar(100) = NULL,
+    @GhalamSize int = NULL,
+    @GhalamForeColorCode int = NULL,
+    @GhalamStyle nvarchar(400) = NULL,
+    @JahateNamayesh int = NULL,
+    @Pahna nvarchar(400) = NULL,
+    @UserId int = NULL,
+    @ReportKey nvarchar(400) = NULL,
+    @ReportNameOfUser nvarchar(400) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[AdvancedPrintSetup] ([FieldName], [ColName], [OnvaneTitr], [Namayesh], [Col], [GhalamName], [GhalamSize], [GhalamForeColorCode], [GhalamStyle], [JahateNamayesh], [Pahna], [UserId], [ReportKey], [ReportNameOfUser])
@@ -36,9 +35,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToAnbar]
-    @AnbarName nvarchar(100),
-    @AnbarAddress nvarchar(max),
-    @Description nvarchar(max)
+    @AnbarName nvarchar(100) = NULL,
+    @AnbarAddress nvarchar(max) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Anbar] ([AnbarName], [AnbarAddress], [Description])
@@ -47,11 +46,11 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToAndroidMasir]
-    @MasirCode nvarchar(100),
-    @MasirName nvarchar(100),
-    @MasirAliasName nvarchar(100),
-    @Description nvarchar(max),
-    @IsActive bit
+    @MasirCode nvarchar(100) = NULL,
+    @MasirName nvarchar(100) = NULL,
+    @MasirAliasName nvarchar(100) = NULL,
+    @Description nvarchar(max) = NULL,
+    @IsActive bit = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[AndroidMasir] ([MasirCode], [MasirName], [MasirAliasName], [Description], [IsActive])
@@ -60,34 +59,34 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBankAccounts]
-    @BankId int,
-    @CustomerId int,
-    @AccountNumber nvarchar(100),
-    @BranchName nvarchar(100),
-    @BranchNumber nvarchar(100),
-    @Col_Code nvarchar(100),
-    @Moien_Code nvarchar(100),
-    @Tafzili_Code nvarchar(100),
-    @Jari_Hasaneh bit,
-    @Description nvarchar(max),
-    @Pos_Connected nvarchar(400),
-    @PosSerial nvarchar(100),
-    @HazinehId int,
-    @Cost decimal(24, 6),
-    @MaxCost decimal(24, 6),
-    @IsActive bit,
-    @CartNumber nvarchar(100),
-    @SahebHesab nvarchar(400),
-    @Shaba nvarchar(400),
-    @HasShaba nvarchar(400),
-    @DarJaryanVosoolColCode nvarchar(100),
-    @DarJaryanVosoolMoienCode nvarchar(100),
-    @DarJaryanVosoolTafziliCode nvarchar(100),
-    @DarJaryanVosoolCode nvarchar(100),
-    @AsnadPardakhtaniColCode nvarchar(100),
-    @AsnadPardakhtaniMoienCode nvarchar(100),
-    @AsnadPardakhtaniTafziliCode nvarchar(100),
-    @AsnadPardakhtaniCode nvarchar(100)
+    @BankId int = NULL,
+    @CustomerId int = NULL,
+    @AccountNumber nvarchar(100) = NULL,
+    @BranchName nvarchar(100) = NULL,
+    @BranchNumber nvarchar(100) = NULL,
+    @Col_Code nvarchar(100) = NULL,
+    @Moien_Code nvarchar(100) = NULL,
+    @Tafzili_Code nvarchar(100) = NULL,
+    @Jari_Hasaneh bit = NULL,
+    @Description nvarchar(max) = NULL,
+    @Pos_Connected nvarchar(400) = NULL,
+    @PosSerial nvarchar(100) = NULL,
+    @HazinehId int = NULL,
+    @Cost decimal(24, 6) = NULL,
+    @MaxCost decimal(24, 6) = NULL,
+    @IsActive bit = NULL,
+    @CartNumber nvarchar(100) = NULL,
+    @SahebHesab nvarchar(400) = NULL,
+    @Shaba nvarchar(400) = NULL,
+    @HasShaba nvarchar(400) = NULL,
+    @DarJaryanVosoolColCode nvarchar(100) = NULL,
+    @DarJaryanVosoolMoienCode nvarchar(100) = NULL,
+    @DarJaryanVosoolTafziliCode nvarchar(100) = NULL,
+    @DarJaryanVosoolCode nvarchar(100) = NULL,
+    @AsnadPardakhtaniColCode nvarchar(100) = NULL,
+    @AsnadPardakhtaniMoienCode nvarchar(100) = NULL,
+    @AsnadPardakhtaniTafziliCode nvarchar(100) = NULL,
+    @AsnadPardakhtaniCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[BankAccounts] ([BankId], [CustomerId], [AccountNumber], [BranchName], [BranchNumber], [Col_Code], [Moien_Code], [Tafzili_Code], [Jari_Hasaneh], [Description], [Pos_Connected], [PosSerial], [HazinehId], [Cost], [MaxCost], [IsActive], [CartNumber], [SahebHesab], [Shaba], [HasShaba], [DarJaryanVosoolColCode], [DarJaryanVosoolMoienCode], [DarJaryanVosoolTafziliCode], [DarJaryanVosoolCode], [AsnadPardakhtaniColCode], [AsnadPardakhtaniMoienCode], [AsnadPardakhtaniTafziliCode], [AsnadPardakhtaniCode])
@@ -96,33 +95,33 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBanks]
-    @BankId int
+    @BankName nvarchar(100) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[Banks] ([BankId])
-    VALUES (@BankId)
+    INSERT INTO [dbo].[Banks] ([BankName])
+    VALUES (@BankName)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBarcodeSetting]
-    @ReportName nvarchar(100),
-    @BarcodeType int,
-    @BarcodeSize int,
-    @FewCol int,
-    @FewRow int,
-    @TopMargin int,
-    @RightMargin int,
-    @BottomMargin int,
-    @LeftMargin int,
-    @LableWitdh nvarchar(400),
-    @LableHeight int,
-    @HorGap int,
-    @VerGap int,
-    @TopLableText nvarchar(max),
-    @UnitPrice nvarchar(400),
-    @LableBorder bit,
-    @PrinterName nvarchar(100),
-    @PaperName nvarchar(100)
+    @ReportName nvarchar(100) = NULL,
+    @BarcodeType int = NULL,
+    @BarcodeSize int = NULL,
+    @FewCol int = NULL,
+    @FewRow int = NULL,
+    @TopMargin int = NULL,
+    @RightMargin int = NULL,
+    @BottomMargin int = NULL,
+    @LeftMargin int = NULL,
+    @LableWitdh nvarchar(400) = NULL,
+    @LableHeight int = NULL,
+    @HorGap int = NULL,
+    @VerGap int = NULL,
+    @TopLableText nvarchar(max) = NULL,
+    @UnitPrice nvarchar(400) = NULL,
+    @LableBorder bit = NULL,
+    @PrinterName nvarchar(100) = NULL,
+    @PaperName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[BarcodeSetting] ([ReportName], [BarcodeType], [BarcodeSize], [FewCol], [FewRow], [TopMargin], [RightMargin], [BottomMargin], [LeftMargin], [LableWitdh], [LableHeight], [HorGap], [VerGap], [TopLableText], [UnitPrice], [LableBorder], [PrinterName], [PaperName])
@@ -131,17 +130,17 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBranchSefaresh]
-    @BranchSerial nvarchar(100),
-    @BranchSefareshNumber int,
-    @BranchSefareshDate datetime,
-    @BranchSefareshTime nvarchar(400),
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @Description nvarchar(max),
-    @UserNameOfBranch nvarchar(400),
-    @ForBranches bit,
-    @SumFewBox int,
-    @TotalVazn decimal(24, 6)
+    @BranchSerial nvarchar(100) = NULL,
+    @BranchSefareshNumber int = NULL,
+    @BranchSefareshDate datetime = NULL,
+    @BranchSefareshTime nvarchar(400) = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @UserNameOfBranch nvarchar(400) = NULL,
+    @ForBranches bit = NULL,
+    @SumFewBox int = NULL,
+    @TotalVazn decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[BranchSefaresh] ([BranchSerial], [BranchSefareshNumber], [BranchSefareshDate], [BranchSefareshTime], [SumMaliat], [SumAvarez], [Description], [UserNameOfBranch], [ForBranches], [SumFewBox], [TotalVazn])
@@ -150,25 +149,25 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToBranchSefareshItem]
-    @BranchSefareshId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @Few decimal(24, 6),
-    @BaseUOMId int,
-    @UOMId int,
-    @FewInUOM decimal(24, 6),
-    @Price decimal(24, 6),
-    @SubTotalPrice decimal(24, 6),
-    @DiscountPercent decimal(24, 6),
-    @DiscountValue decimal(24, 6),
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max),
-    @RealExistInBranch decimal(24, 6),
-    @FewBox int,
-    @Vazn decimal(24, 6)
+    @BranchSefareshId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @BaseUOMId int = NULL,
+    @UOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @RealExistInBranch decimal(24, 6) = NULL,
+    @FewBox int = NULL,
+    @Vazn decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[BranchSefareshItem] ([BranchSefareshId], [AnbarId], [ProductId], [ProductCode], [Few], [BaseUOMId], [UOMId], [FewInUOM], [Price], [SubTotalPrice], [DiscountPercent], [DiscountValue], [Maliat], [Avarez], [TotalPrice], [Description], [RealExistInBranch], [FewBox], [Vazn])
@@ -176,8 +175,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCakeKhamehType]
-    @CakeKhamehTypeName nvarchar(100),
-    @PriceAddedValue decimal(24, 6)
+    @CakeKhamehTypeName nvarchar(100) = NULL,
+    @PriceAddedValue decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CakeKhamehType] ([CakeKhamehTypeName], [PriceAddedValue])
@@ -186,8 +185,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCakeMaghzType]
-    @CakeMaghzTypeName nvarchar(100),
-    @PriceAddedValue decimal(24, 6)
+    @CakeMaghzTypeName nvarchar(100) = NULL,
+    @PriceAddedValue decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CakeMaghzType] ([CakeMaghzTypeName], [PriceAddedValue])
@@ -196,8 +195,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCakeSponchType]
-    @CakeSponchTypeName nvarchar(100),
-    @PriceAddedValue decimal(24, 6)
+    @CakeSponchTypeName nvarchar(100) = NULL,
+    @PriceAddedValue decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CakeSponchType] ([CakeSponchTypeName], [PriceAddedValue])
@@ -206,8 +205,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCakeType]
-    @CakeTypeName nvarchar(100),
-    @PriceAddedValue decimal(24, 6)
+    @CakeTypeName nvarchar(100) = NULL,
+    @PriceAddedValue decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CakeType] ([CakeTypeName], [PriceAddedValue])
@@ -216,14 +215,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCallerIdLog]
-    @LineNumber int,
-    @CustomerId int,
-    @TelConnect nvarchar(100),
-    @CallDate datetime,
-    @CallTime nvarchar(400),
-    @UserId int,
-    @PazireshShod bit,
-    @PcName nvarchar(100)
+    @LineNumber int = NULL,
+    @CustomerId int = NULL,
+    @TelConnect nvarchar(100) = NULL,
+    @CallDate datetime = NULL,
+    @CallTime nvarchar(400) = NULL,
+    @UserId int = NULL,
+    @PazireshShod bit = NULL,
+    @PcName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CallerIdLog] ([LineNumber], [CustomerId], [TelConnect], [CallDate], [CallTime], [UserId], [PazireshShod], [PcName])
@@ -232,33 +231,33 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCheck]
-    @BackNumber int,
-    @SodoorDate datetime,
-    @SarresidDate datetime,
-    @BankId int,
-    @BranchName nvarchar(100),
-    @BranchNumber nvarchar(100),
-    @AccountNumber nvarchar(100),
-    @CheckNumber nvarchar(100),
-    @Price decimal(24, 6),
-    @Comment nvarchar(max),
-    @AccountIdSource int,
-    @AccountIdDest int,
-    @CustomerSourceId int,
-    @CustomerDestId int,
-    @LandevanSanadId int,
-    @PardakhtSanadId int,
-    @VosoolSanadId int,
-    @KharjSanadId int,
-    @BargashtSanadId int,
-    @SarfaslDestId int,
-    @SarfaslSourceId int,
-    @BankToBank bit,
-    @ShenasehSayyad nvarchar(100),
-    @SahebCheckName nvarchar(100),
-    @SahebCheckMobile nvarchar(100),
-    @SahebCheckNationCode nvarchar(100),
-    @SahebCheckType int
+    @BackNumber int = NULL,
+    @SodoorDate datetime = NULL,
+    @SarresidDate datetime = NULL,
+    @BankId int = NULL,
+    @BranchName nvarchar(100) = NULL,
+    @BranchNumber nvarchar(100) = NULL,
+    @AccountNumber nvarchar(100) = NULL,
+    @CheckNumber nvarchar(100) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Comment nvarchar(max) = NULL,
+    @AccountIdSource int = NULL,
+    @AccountIdDest int = NULL,
+    @CustomerSourceId int = NULL,
+    @CustomerDestId int = NULL,
+    @LandevanSanadId int = NULL,
+    @PardakhtSanadId int = NULL,
+    @VosoolSanadId int = NULL,
+    @KharjSanadId int = NULL,
+    @BargashtSanadId int = NULL,
+    @SarfaslDestId int = NULL,
+    @SarfaslSourceId int = NULL,
+    @BankToBank bit = NULL,
+    @ShenasehSayyad nvarchar(100) = NULL,
+    @SahebCheckName nvarchar(100) = NULL,
+    @SahebCheckMobile nvarchar(100) = NULL,
+    @SahebCheckNationCode nvarchar(100) = NULL,
+    @SahebCheckType int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Check] ([BackNumber], [SodoorDate], [SarresidDate], [BankId], [BranchName], [BranchNumber], [AccountNumber], [CheckNumber], [Price], [Comment], [AccountIdSource], [AccountIdDest], [CustomerSourceId], [CustomerDestId], [LandevanSanadId], [PardakhtSanadId], [VosoolSanadId], [KharjSanadId], [BargashtSanadId], [SarfaslDestId], [SarfaslSourceId], [BankToBank], [ShenasehSayyad], [SahebCheckName], [SahebCheckMobile], [SahebCheckNationCode], [SahebCheckType])
@@ -267,30 +266,30 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCheckDeleted]
-    @BackNumber int,
-    @SodoorDate datetime,
-    @SarresidDate datetime,
-    @BankId int,
-    @BranchName nvarchar(100),
-    @BranchNumber nvarchar(100),
-    @AccountNumber nvarchar(100),
-    @CheckNumber nvarchar(100),
-    @Price decimal(24, 6),
-    @Comment nvarchar(max),
-    @AccountIdSource int,
-    @AccountIdDest int,
-    @CustomerSourceId int,
-    @CustomerDestId int,
-    @LandevanSanadId int,
-    @PardakhtSanadId int,
-    @SarfaslDestId int,
-    @SarfaslSourceId int,
-    @BankToBank bit,
-    @ShenasehSayyad nvarchar(100),
-    @SahebCheckName nvarchar(100),
-    @SahebCheckMobile nvarchar(100),
-    @SahebCheckNationCode nvarchar(100),
-    @SahebCheckType int
+    @BackNumber int = NULL,
+    @SodoorDate datetime = NULL,
+    @SarresidDate datetime = NULL,
+    @BankId int = NULL,
+    @BranchName nvarchar(100) = NULL,
+    @BranchNumber nvarchar(100) = NULL,
+    @AccountNumber nvarchar(100) = NULL,
+    @CheckNumber nvarchar(100) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Comment nvarchar(max) = NULL,
+    @AccountIdSource int = NULL,
+    @AccountIdDest int = NULL,
+    @CustomerSourceId int = NULL,
+    @CustomerDestId int = NULL,
+    @LandevanSanadId int = NULL,
+    @PardakhtSanadId int = NULL,
+    @SarfaslDestId int = NULL,
+    @SarfaslSourceId int = NULL,
+    @BankToBank bit = NULL,
+    @ShenasehSayyad nvarchar(100) = NULL,
+    @SahebCheckName nvarchar(100) = NULL,
+    @SahebCheckMobile nvarchar(100) = NULL,
+    @SahebCheckNationCode nvarchar(100) = NULL,
+    @SahebCheckType int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CheckDeleted] ([BackNumber], [SodoorDate], [SarresidDate], [BankId], [BranchName], [BranchNumber], [AccountNumber], [CheckNumber], [Price], [Comment], [AccountIdSource], [AccountIdDest], [CustomerSourceId], [CustomerDestId], [LandevanSanadId], [PardakhtSanadId], [SarfaslDestId], [SarfaslSourceId], [BankToBank], [ShenasehSayyad], [SahebCheckName], [SahebCheckMobile], [SahebCheckNationCode], [SahebCheckType])
@@ -299,21 +298,21 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCheckPrintTarhSetting]
-    @ReportName nvarchar(100),
-    @UseFilledChar bit,
-    @FilledChar nvarchar(400),
-    @FewFilledChar decimal(24, 6),
-    @TopMargin decimal(24, 6),
-    @RightMargin decimal(24, 6),
-    @BottomMargin decimal(24, 6),
-    @LeftMargin decimal(24, 6),
-    @PrintMoadel bit,
-    @Comment1 nvarchar(max),
-    @Comment2 nvarchar(max),
-    @SaderKonandeh nvarchar(400),
-    @CheckImage varbinary(max),
-    @CheckWidth decimal(24, 6),
-    @CheckHeight decimal(24, 6)
+    @ReportName nvarchar(100) = NULL,
+    @UseFilledChar bit = NULL,
+    @FilledChar nvarchar(400) = NULL,
+    @FewFilledChar decimal(24, 6) = NULL,
+    @TopMargin decimal(24, 6) = NULL,
+    @RightMargin decimal(24, 6) = NULL,
+    @BottomMargin decimal(24, 6) = NULL,
+    @LeftMargin decimal(24, 6) = NULL,
+    @PrintMoadel bit = NULL,
+    @Comment1 nvarchar(max) = NULL,
+    @Comment2 nvarchar(max) = NULL,
+    @SaderKonandeh nvarchar(400) = NULL,
+    @CheckImage varbinary(max) = NULL,
+    @CheckWidth decimal(24, 6) = NULL,
+    @CheckHeight decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CheckPrintTarhSetting] ([ReportName], [UseFilledChar], [FilledChar], [FewFilledChar], [TopMargin], [RightMargin], [BottomMargin], [LeftMargin], [PrintMoadel], [Comment1], [Comment2], [SaderKonandeh], [CheckImage], [CheckWidth], [CheckHeight])
@@ -322,14 +321,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToClientCash]
-    @CashCode nvarchar(100),
-    @CashName nvarchar(100),
-    @CashPCIp nvarchar(400),
-    @CashPcName nvarchar(100),
-    @CashDbUserName nvarchar(100),
-    @CashDbPassword nvarchar(400),
-    @CashDbCompanyName nvarchar(100),
-    @IsActive bit
+    @CashCode nvarchar(100) = NULL,
+    @CashName nvarchar(100) = NULL,
+    @CashPCIp nvarchar(400) = NULL,
+    @CashPcName nvarchar(100) = NULL,
+    @CashDbUserName nvarchar(100) = NULL,
+    @CashDbPassword nvarchar(400) = NULL,
+    @CashDbCompanyName nvarchar(100) = NULL,
+    @IsActive bit = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ClientCash] ([CashCode], [CashName], [CashPCIp], [CashPcName], [CashDbUserName], [CashDbPassword], [CashDbCompanyName], [IsActive])
@@ -338,8 +337,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCustomerGroup]
-    @CustomerGroupName nvarchar(100),
-    @CustomerGroupCode nvarchar(100)
+    @CustomerGroupName nvarchar(100) = NULL,
+    @CustomerGroupCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CustomerGroup] ([CustomerGroupName], [CustomerGroupCode])
@@ -348,16 +347,16 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToCustomerPakatSetting]
-    @ReportName nvarchar(100),
-    @TopMargin int,
-    @RightMargin int,
-    @BottomMargin int,
-    @LeftMargin int,
-    @Ferestandeh nvarchar(400),
-    @Comment nvarchar(max),
-    @BackImage varbinary(max),
-    @BackWidth int,
-    @BackHeight int
+    @ReportName nvarchar(100) = NULL,
+    @TopMargin int = NULL,
+    @RightMargin int = NULL,
+    @BottomMargin int = NULL,
+    @LeftMargin int = NULL,
+    @Ferestandeh nvarchar(400) = NULL,
+    @Comment nvarchar(max) = NULL,
+    @BackImage varbinary(max) = NULL,
+    @BackWidth int = NULL,
+    @BackHeight int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CustomerPakatSetting] ([ReportName], [TopMargin], [RightMargin], [BottomMargin], [LeftMargin], [Ferestandeh], [Comment], [BackImage], [BackWidth], [BackHeight])
@@ -366,17 +365,17 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToDiscountInSeasons]
-    @DiscountType int,
-    @FromDate datetime,
-    @ToDate datetime,
-    @DiscountPercent decimal(24, 6),
-    @DiscountTypeValue int,
-    @DiscountTypeValueText nvarchar(max),
-    @DiscountTypeText nvarchar(max),
-    @IsActive bit,
-    @DiscountBySalePrice bit,
-    @SalePriceLowerChecker decimal(24, 6),
-    @SalePriceUpperChecker decimal(24, 6)
+    @DiscountType int = NULL,
+    @FromDate datetime = NULL,
+    @ToDate datetime = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountTypeValue int = NULL,
+    @DiscountTypeValueText nvarchar(max) = NULL,
+    @DiscountTypeText nvarchar(max) = NULL,
+    @IsActive bit = NULL,
+    @DiscountBySalePrice bit = NULL,
+    @SalePriceLowerChecker decimal(24, 6) = NULL,
+    @SalePriceUpperChecker decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[DiscountInSeasons] ([DiscountType], [FromDate], [ToDate], [DiscountPercent], [DiscountTypeValue], [DiscountTypeValueText], [DiscountTypeText], [IsActive], [DiscountBySalePrice], [SalePriceLowerChecker], [SalePriceUpperChecker])
@@ -385,9 +384,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToExpenseCenter]
-    @ExpenseCenterName nvarchar(100),
-    @LastDate datetime,
-    @CustomerId int
+    @ExpenseCenterName nvarchar(100) = NULL,
+    @LastDate datetime = NULL,
+    @CustomerId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ExpenseCenter] ([ExpenseCenterName], [LastDate], [CustomerId])
@@ -395,41 +394,40 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGhabz]
-    @UserId int,
-    @GhabzNumber int,
-    @GhabzDate datetime,
-    @GhabzTime nvarchar(400),
-    @TotalProduct decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max),
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @RFIDId int,
-    @RFIDId int
+    @UserId int = NULL,
+    @GhabzNumber int = NULL,
+    @GhabzDate datetime = NULL,
+    @GhabzTime nvarchar(400) = NULL,
+    @TotalProduct decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @RFIDId int = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[Ghabz] ([UserId], [GhabzNumber], [GhabzDate], [GhabzTime], [TotalProduct], [TotalPrice], [Description], [SumMaliat], [SumAvarez], [RFIDId], [RFIDId])
-    VALUES (@UserId, @GhabzNumber, @GhabzDate, @GhabzTime, @TotalProduct, @TotalPrice, @Description, @SumMaliat, @SumAvarez, @RFIDId, @RFIDId)
+    INSERT INTO [dbo].[Ghabz] ([UserId], [GhabzNumber], [GhabzDate], [GhabzTime], [TotalProduct], [TotalPrice], [Description], [SumMaliat], [SumAvarez], [RFIDId])
+    VALUES (@UserId, @GhabzNumber, @GhabzDate, @GhabzTime, @TotalProduct, @TotalPrice, @Description, @SumMaliat, @SumAvarez, @RFIDId)
     SELECT CAST(SCOPE_IDENTITY() AS bigint)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGhabzItem]
-    @GhabzId bigint,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @BaseUOMId int,
-    @FewInUOM decimal(24, 6),
-    @Few decimal(24, 6),
-    @Price decimal(24, 6),
-    @SubTotalPrice decimal(24, 6),
-    @DiscountPercent decimal(24, 6),
-    @DiscountValue decimal(24, 6),
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max)
+    @GhabzId bigint = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @BaseUOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[GhabzItem] ([GhabzId], [AnbarId], [ProductId], [ProductCode], [UOMId], [BaseUOMId], [FewInUOM], [Few], [Price], [SubTotalPrice], [DiscountPercent], [DiscountValue], [Maliat], [Avarez], [TotalPrice], [Description])
@@ -437,13 +435,13 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGhest]
-    @IsOut bit,
-    @CustomerId int,
-    @GhestDate datetime,
-    @Descriptoin nvarchar(400),
-    @UserId int,
-    @Price decimal(24, 6),
-    @Nerkh decimal(24, 6)
+    @IsOut bit = NULL,
+    @CustomerId int = NULL,
+    @GhestDate datetime = NULL,
+    @Descriptoin nvarchar(400) = NULL,
+    @UserId int = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Nerkh decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Ghest] ([IsOut], [CustomerId], [GhestDate], [Descriptoin], [UserId], [Price], [Nerkh])
@@ -452,14 +450,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGhestItem]
-    @GhestId int,
-    @GhestNO int,
-    @GhestDate datetime,
-    @Price decimal(24, 6),
-    @Vosool bit,
-    @LandevanSanadId int,
-    @TakhirSanadId int,
-    @PriceJarimeh decimal(24, 6)
+    @GhestId int = NULL,
+    @GhestNO int = NULL,
+    @GhestDate datetime = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Vosool bit = NULL,
+    @LandevanSanadId int = NULL,
+    @TakhirSanadId int = NULL,
+    @PriceJarimeh decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[GhestItem] ([GhestId], [GhestNO], [GhestDate], [Price], [Vosool], [LandevanSanadId], [TakhirSanadId], [PriceJarimeh])
@@ -467,9 +465,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGhestZamen]
-    @GhestId int,
-    @ZamenId int,
-    @MoarefId int
+    @GhestId int = NULL,
+    @ZamenId int = NULL,
+    @MoarefId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[GhestZamen] ([GhestId], [ZamenId], [MoarefId])
@@ -477,9 +475,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToGroups]
-    @GroupsName nvarchar(100),
-    @GroupupsideId int,
-    @Eccense_GroupId int
+    @GroupsName nvarchar(100) = NULL,
+    @GroupupsideId int = NULL,
+    @Eccense_GroupId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Groups] ([GroupsName], [GroupUpsideId], [Eccense_GroupId])
@@ -487,60 +485,60 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoice]
-    @CustomerId int,
-    @SanadId int,
-    @StatusId int,
-    @UserId int,
-    @InvoiceType nchar(1),
-    @InvoiceNumber int,
-    @InvoiceDate datetime,
-    @FNaghd decimal(24, 6),
-    @FCart decimal(24, 6),
-    @FCheck decimal(24, 6),
-    @FNesieh decimal(24, 6),
-    @SubTotalPrice decimal(24, 6),
-    @TotalDiscount decimal(24, 6),
-    @TotalCharge decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @TotalProduct decimal(24, 6),
-    @Description nvarchar(max),
-    @TasviehDate datetime,
-    @EndComment nvarchar(max),
-    @TimeUser nvarchar(400),
-    @HasTasviehDate bit,
-    @CaschId int,
-    @BankAccountIdForCart int,
-    @DeskNumber decimal(24, 6),
-    @Outer_Order bit,
-    @ShiftId int,
-    @RestCustom bit,
-    @LocationId int,
-    @Bon decimal(24, 6),
-    @BonBes decimal(24, 6),
-    @SarfaslIdForBon int,
-    @FewGuest int,
-    @Personeli bit,
-    @ExpenseCenterId int,
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @GerdShodeh decimal(24, 6),
-    @MohlatTasviyehRaas int,
-    @BranchSerial nvarchar(100),
-    @RFID nvarchar(400),
-    @TakhfifPersent decimal(24, 6),
-    @TotalVazn decimal(24, 6),
-    @PreInvoiceId int,
-    @SumTakhfifSatri decimal(24, 6),
-    @SumFewBox int,
-    @QC bit,
-    @Shenaseh_Taeed int,
-    @ShamsiDate nvarchar(400),
-    @ShamsiSeasonIndex int,
-    @ShamsiSeasonName nvarchar(100),
-    @ShamsiMonthIndex int,
-    @ShamsiMonthName nvarchar(100),
-    @ShamsiDayOfWeekIndex int,
-    @ShamsiDayOfWeekName nvarchar(100)
+    @CustomerId int = NULL,
+    @SanadId int = NULL,
+    @StatusId int = NULL,
+    @UserId int = NULL,
+    @InvoiceType nchar(1) = NULL,
+    @InvoiceNumber int = NULL,
+    @InvoiceDate datetime = NULL,
+    @FNaghd decimal(24, 6) = NULL,
+    @FCart decimal(24, 6) = NULL,
+    @FCheck decimal(24, 6) = NULL,
+    @FNesieh decimal(24, 6) = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @TotalDiscount decimal(24, 6) = NULL,
+    @TotalCharge decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @TotalProduct decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TasviehDate datetime = NULL,
+    @EndComment nvarchar(max) = NULL,
+    @TimeUser nvarchar(400) = NULL,
+    @HasTasviehDate bit = NULL,
+    @CaschId int = NULL,
+    @BankAccountIdForCart int = NULL,
+    @DeskNumber decimal(24, 6) = NULL,
+    @Outer_Order bit = NULL,
+    @ShiftId int = NULL,
+    @RestCustom bit = NULL,
+    @LocationId int = NULL,
+    @Bon decimal(24, 6) = NULL,
+    @BonBes decimal(24, 6) = NULL,
+    @SarfaslIdForBon int = NULL,
+    @FewGuest int = NULL,
+    @Personeli bit = NULL,
+    @ExpenseCenterId int = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @GerdShodeh decimal(24, 6) = NULL,
+    @MohlatTasviyehRaas int = NULL,
+    @BranchSerial nvarchar(100) = NULL,
+    @RFID nvarchar(400) = NULL,
+    @TakhfifPersent decimal(24, 6) = NULL,
+    @TotalVazn decimal(24, 6) = NULL,
+    @PreInvoiceId int = NULL,
+    @SumTakhfifSatri decimal(24, 6) = NULL,
+    @SumFewBox int = NULL,
+    @QC bit = NULL,
+    @Shenaseh_Taeed int = NULL,
+    @ShamsiDate nvarchar(400) = NULL,
+    @ShamsiSeasonIndex int = NULL,
+    @ShamsiSeasonName nvarchar(100) = NULL,
+    @ShamsiMonthIndex int = NULL,
+    @ShamsiMonthName nvarchar(100) = NULL,
+    @ShamsiDayOfWeekIndex int = NULL,
+    @ShamsiDayOfWeekName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Invoice] ([CustomerId], [SanadId], [StatusId], [UserId], [InvoiceType], [InvoiceNumber], [InvoiceDate], [FNaghd], [Fcart], [FCheck], [FNesieh], [SubTotalPrice], [TotalDiscount], [TotalCharge], [TotalPrice], [TotalProduct], [Description], [TasviehDate], [EndComment], [TimeUser], [HasTasviehDate], [CaschId], [BankAccountIdForCart], [DeskNumber], [Outer_Order], [ShiftId], [RestCustom], [LocationId], [Bon], [BonBes], [SarfaslIdForBon], [FewGuest], [Personeli], [ExpenseCenterId], [SumMaliat], [SumAvarez], [GerdShodeh], [MohlatTasviyehRaas], [BranchSerial], [RFID], [TakhfifPersent], [TotalVazn], [PreInvoiceId], [SumTakhfifSatri], [SumFewBox], [QC], [Shenaseh_Taeed], [ShamsiDate], [ShamsiSeasonIndex], [ShamsiSeasonName], [ShamsiMonthIndex], [ShamsiMonthName], [ShamsiDayOfWeekIndex], [ShamsiDayOfWeekName])
@@ -549,19 +547,19 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoice_Tolid]
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @InvoiceType nchar(1),
-    @InvoiceNumber int,
-    @InvoiceDate datetime,
-    @InvoiceTime nvarchar(400),
-    @Few decimal(24, 6),
-    @Price decimal(24, 6),
-    @Comment nvarchar(max),
-    @UserId int,
-    @TolidFormulaId int
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @InvoiceType nchar(1) = NULL,
+    @InvoiceNumber int = NULL,
+    @InvoiceDate datetime = NULL,
+    @InvoiceTime nvarchar(400) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Comment nvarchar(max) = NULL,
+    @UserId int = NULL,
+    @TolidFormulaId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Invoice_Tolid] ([AnbarId], [ProductId], [ProductCode], [UOMId], [InvoiceType], [InvoiceNumber], [InvoiceDate], [InvoiceTime], [Few], [Price], [Comment], [UserId], [TolidFormulaId])
@@ -570,16 +568,16 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoice_TolidItem]
-    @Invoice_TolidId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @BaseUOMId int,
-    @FewInUOM decimal(24, 6),
-    @Few decimal(24, 6),
-    @AvePurchasePrice decimal(24, 6),
-    @Description nvarchar(max)
+    @Invoice_TolidId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @BaseUOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @AvePurchasePrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Invoice_TolidItem] ([Invoice_TolidId], [AnbarId], [ProductId], [ProductCode], [UOMId], [BaseUOMId], [FewInUOM], [Few], [AvePurchasePrice], [Description])
@@ -587,12 +585,12 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoiceAdjustment]
-    @InvoiceId int,
-    @AdjustmentId int,
-    @Ispercent bit,
-    @BaseValue decimal(24, 6),
-    @Amount decimal(24, 6),
-    @CommentLine nvarchar(max)
+    @InvoiceId int = NULL,
+    @AdjustmentId int = NULL,
+    @Ispercent bit = NULL,
+    @BaseValue decimal(24, 6) = NULL,
+    @Amount decimal(24, 6) = NULL,
+    @CommentLine nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceAdjustment] ([InvoiceId], [AdjustmentId], [IsPercent], [BaseValue], [Amount], [CommentLine])
@@ -601,50 +599,50 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoiceItem]
-    @InvoiceId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @BaseUOMId int,
-    @FewInUOM decimal(24, 6),
-    @Few decimal(24, 6),
-    @Mazad decimal(24, 6),
-    @Kasri decimal(24, 6),
-    @ProductOrderId int,
-    @ProductOrderItemId int,
-    @UOM2Value decimal(24, 6),
-    @Price decimal(24, 6),
-    @DiscountPercent decimal(24, 6),
-    @DiscountValue decimal(24, 6),
-    @SubTotalPrice decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max),
-    @PurchasePrice decimal(24, 6),
-    @AvePurchasePrice decimal(24, 6),
-    @VasetehId int,
-    @SahmVaseteh decimal(24, 6),
-    @Porsant decimal(24, 6),
-    @ExpenseCenterId int,
-    @SarfaslMHazinehId int,
-    @UOMId2 int,
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @SarfaslIdForHazinehZayeat int,
-    @SeriSakht nvarchar(400),
-    @PExpireDate datetime,
-    @SarfaslIdForMasrafi int,
-    @TimeWork nvarchar(20),
-    @MohlatTasviyeh nvarchar(400),
-    @Vazn decimal(24, 6),
-    @FewBox int,
-    @ProductArea decimal(24, 6),
-    @Arz decimal(24, 6),
-    @Tool decimal(24, 6),
-    @MasrafkonandehPrice decimal(24, 6),
-    @PhiTolidKonandeh decimal(24, 6),
-    @TolidKonandehSoodPercent decimal(24, 6),
-    @KhordehForoshiSoodPercent decimal(24, 6)
+    @InvoiceId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @BaseUOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @Mazad decimal(24, 6) = NULL,
+    @Kasri decimal(24, 6) = NULL,
+    @ProductOrderId int = NULL,
+    @ProductOrderItemId int = NULL,
+    @UOM2Value decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @PurchasePrice decimal(24, 6) = NULL,
+    @AvePurchasePrice decimal(24, 6) = NULL,
+    @VasetehId int = NULL,
+    @SahmVaseteh decimal(24, 6) = NULL,
+    @Porsant decimal(24, 6) = NULL,
+    @ExpenseCenterId int = NULL,
+    @SarfaslMHazinehId int = NULL,
+    @UOMId2 int = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @SarfaslIdForHazinehZayeat int = NULL,
+    @SeriSakht nvarchar(400) = NULL,
+    @PExpireDate datetime = NULL,
+    @SarfaslIdForMasrafi int = NULL,
+    @TimeWork nvarchar(20) = NULL,
+    @MohlatTasviyeh nvarchar(400) = NULL,
+    @Vazn decimal(24, 6) = NULL,
+    @FewBox int = NULL,
+    @ProductArea decimal(24, 6) = NULL,
+    @Arz decimal(24, 6) = NULL,
+    @Tool decimal(24, 6) = NULL,
+    @MasrafkonandehPrice decimal(24, 6) = NULL,
+    @PhiTolidKonandeh decimal(24, 6) = NULL,
+    @TolidKonandehSoodPercent decimal(24, 6) = NULL,
+    @KhordehForoshiSoodPercent decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceItem] ([InvoiceId], [AnbarId], [ProductId], [ProductCode], [UOMId], [BaseUOMId], [FewInUOM], [Few], [Mazad], [Kasri], [ProductOrderId], [ProductOrderItemId], [UOM2Value], [Price], [DiscountPercent], [DiscountValue], [SubTotalPrice], [TotalPrice], [Description], [PurchasePrice], [AvePurchasePrice], [VasetehId], [SahmVaseteh], [Porsant], [ExpenseCenterId], [SarfaslMHazinehId], [UOMId2], [Maliat], [Avarez], [SarfaslIdForHazinehZayeat], [SeriSakht], [PExpireDate], [SarfaslIdForMasrafi], [TimeWork], [MohlatTasviyeh], [Vazn], [FewBox], [ProductArea], [Arz], [Tool], [MasrafkonandehPrice], [PhiTolidKonandeh], [TolidKonandehSoodPercent], [KhordehForoshiSoodPercent])
@@ -653,14 +651,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToInvoiceVaseteh]
-    @InvoiceId int,
-    @SanadId int,
-    @VasetehId int,
-    @Darsad_Porsant decimal(24, 6),
-    @Price decimal(24, 6),
-    @Value_Porsant decimal(24, 6),
-    @CommentLinePlus nvarchar(max),
-    @HazinehSarfaslCode nvarchar(100)
+    @InvoiceId int = NULL,
+    @SanadId int = NULL,
+    @VasetehId int = NULL,
+    @Darsad_Porsant decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Value_Porsant decimal(24, 6) = NULL,
+    @CommentLinePlus nvarchar(max) = NULL,
+    @HazinehSarfaslCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceVaseteh] ([InvoiceId], [SanadId], [VasetehId], [Darsad_Porsant], [Price], [Value_Porsant], [CommentLinePlus], [HazinehSarfaslCode])
@@ -669,11 +667,11 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToKar_Spec]
-    @Kar_Code nvarchar(100),
-    @Kar_Name nvarchar(100),
-    @Kar_Mang nvarchar(400),
-    @Kar_Adrs nvarchar(400),
-    @Kar_Rate int
+    @Kar_Code nvarchar(100) = NULL,
+    @Kar_Name nvarchar(100) = NULL,
+    @Kar_Mang nvarchar(400) = NULL,
+    @Kar_Adrs nvarchar(400) = NULL,
+    @Kar_Rate int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Kar_Spec] ([Kar_Code], [Kar_Name], [Kar_Mang], [Kar_Adrs], [Kar_Rate])
@@ -682,22 +680,22 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToKitchen]
-    @KitchenName nvarchar(100),
-    @Description nvarchar(max),
-    @PrinterName nvarchar(100),
-    @PaperName nvarchar(100),
-    @FewPrint int,
-    @PrintOtherOrder bit,
-    @OrderPrint nvarchar(400),
-    @JustPrintInvoiceNumber varbinary(max),
-    @EndComment1 nvarchar(max),
-    @EndComment1FontName nvarchar(max),
-    @EndComment1FontStyle nvarchar(max),
-    @EndComment1FontSize decimal(24, 6),
-    @EndComment2 nvarchar(max),
-    @EndComment2FontName nvarchar(max),
-    @EndComment2FontStyle nvarchar(max),
-    @EndComment2FontSize decimal(24, 6)
+    @KitchenName nvarchar(100) = NULL,
+    @Description nvarchar(max) = NULL,
+    @PrinterName nvarchar(100) = NULL,
+    @PaperName nvarchar(100) = NULL,
+    @FewPrint int = NULL,
+    @PrintOtherOrder bit = NULL,
+    @OrderPrint nvarchar(400) = NULL,
+    @JustPrintInvoiceNumber int = NULL,
+    @EndComment1 nvarchar(max) = NULL,
+    @EndComment1FontName nvarchar(max) = NULL,
+    @EndComment1FontStyle nvarchar(max) = NULL,
+    @EndComment1FontSize decimal(24, 6) = NULL,
+    @EndComment2 nvarchar(max) = NULL,
+    @EndComment2FontName nvarchar(max) = NULL,
+    @EndComment2FontStyle nvarchar(max) = NULL,
+    @EndComment2FontSize decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Kitchen] ([KitchenName], [Description], [PrinterName], [PaperName], [FewPrint], [PrintOtherOrder], [OrderPrint], [JustPrintInvoiceNumber], [EndComment1], [EndComment1FontName], [EndComment1FontStyle], [EndComment1FontSize], [EndComment2], [EndComment2FontName], [EndComment2FontStyle], [EndComment2FontSize])
@@ -706,18 +704,20 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToLotteryNumbers]
-    @IsActive bit,
-    @LotteryId int
+    @SpeedInvoiceId int = NULL,
+    @StartDate datetime = NULL,
+    @StartTime nvarchar(20) = NULL,
+    @IsActive bit = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[LotteryNumbers] ([IsActive], [LotteryId])
-    VALUES (@IsActive, @LotteryId)
+    INSERT INTO [dbo].[LotteryNumbers] ([SpeedInvoiceId], [StartDate], [StartTime], [IsActive])
+    VALUES (@SpeedInvoiceId, @StartDate, @StartTime, @IsActive)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToMobileNumber]
-    @MobileNumber nvarchar(100),
-    @Description nvarchar(max)
+    @MobileNumber nvarchar(100) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[MobileNumber] ([MobileNumber], [Description])
@@ -726,8 +726,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPakhshCenter]
-    @PakhshCenterName nvarchar(100),
-    @PakhshCenterCode nvarchar(100)
+    @PakhshCenterName nvarchar(100) = NULL,
+    @PakhshCenterCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PakhshCenter] ([PakhshCenterName], [PakhshCenterCode])
@@ -736,8 +736,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPakhshZone]
-    @PakhshZoneName nvarchar(100),
-    @PakhshZoneCode nvarchar(100)
+    @PakhshZoneName nvarchar(100) = NULL,
+    @PakhshZoneCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PakhshZone] ([PakhshZoneName], [PakhshZoneCode])
@@ -746,57 +746,57 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPaziraeeUnit]
-    @PaziraeeUnitCode nvarchar(100),
-    @UnitType int,
-    @UnitName nvarchar(100),
-    @DegreeGroup nvarchar(400),
-    @TasisDate datetime,
-    @BahrebardariDate datetime,
-    @MalekId int,
-    @ModirId int,
-    @EducationPersonel nvarchar(400),
-    @FewBisavad decimal(24, 6),
-    @FewKamSavad decimal(24, 6),
-    @FewDiplom decimal(24, 6),
-    @FewKardan decimal(24, 6),
-    @FewKarshenas decimal(24, 6),
-    @FewKarshenasArshad decimal(24, 6),
-    @FewDoctora decimal(24, 6),
-    @UnitZaminArea decimal(24, 6),
-    @UnitBanaArea decimal(24, 6),
-    @FewSalon decimal(24, 6),
-    @FewMizSalon decimal(24, 6),
-    @FewSandaliSalon decimal(24, 6),
-    @FewRest decimal(24, 6),
-    @FewMizRest decimal(24, 6),
-    @FewSandaliRest decimal(24, 6),
-    @FewFastFood decimal(24, 6),
-    @FewMizFastFood decimal(24, 6),
-    @FewSandaliFastFood decimal(24, 6),
-    @FewCofeeShop decimal(24, 6),
-    @FewMizCofeeShop decimal(24, 6),
-    @FewSandaliCofeeShop decimal(24, 6),
-    @HammamKarkonan nvarchar(400),
-    @ServiceBehdashtiOmomi nvarchar(400),
-    @NamazKhaneh nvarchar(400),
-    @Ashpazkhaneh nvarchar(400),
-    @AbdarKhaneh nvarchar(400),
-    @SardKhaneh nvarchar(400),
-    @AnbarMavadGhazaee nvarchar(400),
-    @LebasShooee nvarchar(400),
-    @TajhizateImeni nvarchar(400),
-    @SafarCartSystem nvarchar(400),
-    @Rayaneh nvarchar(400),
-    @Parking nvarchar(400),
-    @WebSite nvarchar(400),
-    @Email nvarchar(400),
-    @Internet nvarchar(400),
-    @CofeeNet nvarchar(400),
-    @AberBank nvarchar(400),
-    @Address nvarchar(max),
-    @CodePosti nvarchar(100),
-    @Tel nvarchar(100),
-    @Fax nvarchar(400)
+    @PaziraeeUnitCode nvarchar(100) = NULL,
+    @UnitType int = NULL,
+    @UnitName nvarchar(100) = NULL,
+    @DegreeGroup nvarchar(400) = NULL,
+    @TasisDate datetime = NULL,
+    @BahrebardariDate datetime = NULL,
+    @MalekId int = NULL,
+    @ModirId int = NULL,
+    @EducationPersonel nvarchar(400) = NULL,
+    @FewBisavad decimal(24, 6) = NULL,
+    @FewKamSavad decimal(24, 6) = NULL,
+    @FewDiplom decimal(24, 6) = NULL,
+    @FewKardan decimal(24, 6) = NULL,
+    @FewKarshenas decimal(24, 6) = NULL,
+    @FewKarshenasArshad decimal(24, 6) = NULL,
+    @FewDoctora decimal(24, 6) = NULL,
+    @UnitZaminArea decimal(24, 6) = NULL,
+    @UnitBanaArea decimal(24, 6) = NULL,
+    @FewSalon decimal(24, 6) = NULL,
+    @FewMizSalon decimal(24, 6) = NULL,
+    @FewSandaliSalon decimal(24, 6) = NULL,
+    @FewRest decimal(24, 6) = NULL,
+    @FewMizRest decimal(24, 6) = NULL,
+    @FewSandaliRest decimal(24, 6) = NULL,
+    @FewFastFood decimal(24, 6) = NULL,
+    @FewMizFastFood decimal(24, 6) = NULL,
+    @FewSandaliFastFood decimal(24, 6) = NULL,
+    @FewCofeeShop decimal(24, 6) = NULL,
+    @FewMizCofeeShop decimal(24, 6) = NULL,
+    @FewSandaliCofeeShop decimal(24, 6) = NULL,
+    @HammamKarkonan nvarchar(400) = NULL,
+    @ServiceBehdashtiOmomi nvarchar(400) = NULL,
+    @NamazKhaneh nvarchar(400) = NULL,
+    @Ashpazkhaneh nvarchar(400) = NULL,
+    @AbdarKhaneh nvarchar(400) = NULL,
+    @SardKhaneh nvarchar(400) = NULL,
+    @AnbarMavadGhazaee nvarchar(400) = NULL,
+    @LebasShooee nvarchar(400) = NULL,
+    @TajhizateImeni nvarchar(400) = NULL,
+    @SafarCartSystem nvarchar(400) = NULL,
+    @Rayaneh nvarchar(400) = NULL,
+    @Parking nvarchar(400) = NULL,
+    @WebSite nvarchar(400) = NULL,
+    @Email nvarchar(400) = NULL,
+    @Internet nvarchar(400) = NULL,
+    @CofeeNet nvarchar(400) = NULL,
+    @AberBank nvarchar(400) = NULL,
+    @Address nvarchar(max) = NULL,
+    @CodePosti nvarchar(100) = NULL,
+    @Tel nvarchar(100) = NULL,
+    @Fax nvarchar(400) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PaziraeeUnit] ([PaziraeeUnitCode], [UnitType], [UnitName], [DegreeGroup], [TasisDate], [BahrebardariDate], [MalekId], [ModirId], [EducationPersonel], [FewBisavad], [FewKamSavad], [FewDiplom], [FewKardan], [FewKarshenas], [FewKarshenasArshad], [FewDoctora], [UnitZaminArea], [UnitBanaArea], [FewSalon], [FewMizSalon], [FewSandaliSalon], [FewRest], [FewMizRest], [FewSandaliRest], [FewFastFood], [FewMizFastFood], [FewSandaliFastFood], [FewCofeeShop], [FewMizCofeeShop], [FewSandaliCofeeShop], [HammamKarkonan], [ServiceBehdashtiOmomi], [NamazKhaneh], [Ashpazkhaneh], [AbdarKhaneh], [SardKhaneh], [AnbarMavadGhazaee], [LebasShooee], [TajhizateImeni], [SafarCartSystem], [Rayaneh], [Parking], [WebSite], [Email], [Internet], [CofeeNet], [AberBank], [Address], [CodePosti], [Tel], [Fax])
@@ -805,8 +805,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPaziraeeUnitNerkh]
-    @NerkhDate datetime,
-    @PaziraeeUnitId int
+    @NerkhDate datetime = NULL,
+    @PaziraeeUnitId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PaziraeeUnitNerkh] ([NerkhDate], [PaziraeeUnitId])
@@ -815,10 +815,10 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPaziraeeUnitNerkhItem]
-    @PaziraeeUnitNerkhId int,
-    @FoodName nvarchar(100),
-    @Sharh nvarchar(max),
-    @Price decimal(24, 6)
+    @PaziraeeUnitNerkhId int = NULL,
+    @FoodName nvarchar(100) = NULL,
+    @Sharh nvarchar(max) = NULL,
+    @Price decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PaziraeeUnitNerkhItem] ([PaziraeeUnitNerkhId], [FoodName], [Sharh], [Price])
@@ -826,28 +826,28 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPaziraeeUnitPerosnel]
-    @PaziraeeUnitId int,
-    @FirstName nvarchar(100),
-    @LastName nvarchar(100),
-    @FullName nvarchar(100),
-    @FatherName nvarchar(100),
-    @ShenasnamehNo int,
-    @CodeMelli nvarchar(100),
-    @Sex nvarchar(400),
-    @BirthDay int,
-    @Tahsilat nvarchar(400),
-    @Reshteh nvarchar(400),
-    @NoeTakhassos nvarchar(400),
-    @OnvaneShoghli nvarchar(400),
-    @StartWorkingDate datetime,
-    @MizaneSabegheKar nvarchar(400),
-    @NoeMaharat nvarchar(400),
-    @SatheMaharat nvarchar(400),
-    @AshnaeeBeZabanType int,
-    @Bimeh nvarchar(400),
-    @TaahholStatus int,
-    @FewFarzand decimal(24, 6),
-    @Mobile nvarchar(100)
+    @PaziraeeUnitId int = NULL,
+    @FirstName nvarchar(100) = NULL,
+    @LastName nvarchar(100) = NULL,
+    @FullName nvarchar(100) = NULL,
+    @FatherName nvarchar(100) = NULL,
+    @ShenasnamehNo int = NULL,
+    @CodeMelli nvarchar(100) = NULL,
+    @Sex nvarchar(400) = NULL,
+    @BirthDay int = NULL,
+    @Tahsilat nvarchar(400) = NULL,
+    @Reshteh nvarchar(400) = NULL,
+    @NoeTakhassos nvarchar(400) = NULL,
+    @OnvaneShoghli nvarchar(400) = NULL,
+    @StartWorkingDate datetime = NULL,
+    @MizaneSabegheKar nvarchar(400) = NULL,
+    @NoeMaharat nvarchar(400) = NULL,
+    @SatheMaharat nvarchar(400) = NULL,
+    @AshnaeeBeZabanType int = NULL,
+    @Bimeh nvarchar(400) = NULL,
+    @TaahholStatus int = NULL,
+    @FewFarzand decimal(24, 6) = NULL,
+    @Mobile nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PaziraeeUnitPerosnel] ([PaziraeeUnitId], [FirstName], [LastName], [FullName], [FatherName], [ShenasnamehNo], [CodeMelli], [Sex], [BirthDay], [Tahsilat], [Reshteh], [NoeTakhassos], [OnvaneShoghli], [StartWorkingDate], [MizaneSabegheKar], [NoeMaharat], [SatheMaharat], [AshnaeeBeZabanType], [Bimeh], [TaahholStatus], [FewFarzand], [Mobile])
@@ -856,11 +856,11 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPPC_ProductMenu]
-    @PPC_ProductMenuCategoryId int,
-    @TabName nvarchar(100),
-    @TabOrder int,
-    @IsActive bit,
-    @Shenaseh int
+    @PPC_ProductMenuCategoryId int = NULL,
+    @TabName nvarchar(100) = NULL,
+    @TabOrder int = NULL,
+    @IsActive bit = NULL,
+    @Shenaseh int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PPC_ProductMenu] ([PPC_ProductMenuCategoryId], [TabName], [TabOrder], [IsActive], [Shenaseh])
@@ -869,31 +869,31 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPreInvoice]
-    @CustomerId int,
-    @SanadId int,
-    @StatusId int,
-    @UserId int,
-    @PreInvoiceType nchar(1),
-    @PreInvoiceNumber int,
-    @PreInvoiceDate datetime,
-    @SubTotalPrice decimal(24, 6),
-    @TotalDiscount decimal(24, 6),
-    @TotalCharge decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @TotalProduct decimal(24, 6),
-    @Description nvarchar(max),
-    @TimeUser nvarchar(400),
-    @VasetehId int,
-    @VasetehPorsant decimal(24, 6),
-    @TotalVazn decimal(24, 6),
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @CustomerDiscount decimal(24, 6),
-    @DiscountHajmi decimal(24, 6),
-    @DiscountNaghdi decimal(24, 6),
-    @DiscountHajmiPercent decimal(24, 6),
-    @CustomerDiscountPercent decimal(24, 6),
-    @SumTakhfifSatri decimal(24, 6)
+    @CustomerId int = NULL,
+    @SanadId int = NULL,
+    @StatusId int = NULL,
+    @UserId int = NULL,
+    @PreInvoiceType nchar(1) = NULL,
+    @PreInvoiceNumber int = NULL,
+    @PreInvoiceDate datetime = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @TotalDiscount decimal(24, 6) = NULL,
+    @TotalCharge decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @TotalProduct decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TimeUser nvarchar(400) = NULL,
+    @VasetehId int = NULL,
+    @VasetehPorsant decimal(24, 6) = NULL,
+    @TotalVazn decimal(24, 6) = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @CustomerDiscount decimal(24, 6) = NULL,
+    @DiscountHajmi decimal(24, 6) = NULL,
+    @DiscountNaghdi decimal(24, 6) = NULL,
+    @DiscountHajmiPercent decimal(24, 6) = NULL,
+    @CustomerDiscountPercent decimal(24, 6) = NULL,
+    @SumTakhfifSatri decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PreInvoice] ([CustomerId], [SanadId], [StatusId], [UserId], [PreInvoiceType], [PreInvoiceNumber], [PreInvoiceDate], [SubTotalPrice], [TotalDiscount], [TotalCharge], [TotalPrice], [TotalProduct], [Description], [TimeUser], [VasetehId], [VasetehPorsant], [TotalVazn], [SumMaliat], [SumAvarez], [CustomerDiscount], [DiscountHajmi], [DiscountNaghdi], [DiscountHajmiPercent], [CustomerDiscountPercent], [SumTakhfifSatri])
@@ -902,29 +902,30 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPreInvoiceAdjustment]
-    @PreInvoiceId int,
-    @AdjustmentId int,
-    @Ispercent bit,
-    @BaseValue decimal(24, 6),
-    @Amount decimal(24, 6),
-    @CommentLine nvarchar(max)
+    @PreInvoiceId int = NULL,
+    @AdjustmentId int = NULL,
+    @Ispercent bit = NULL,
+    @BaseValue decimal(24, 6) = NULL,
+    @Amount decimal(24, 6) = NULL,
+    @CommentLine nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PreInvoiceAdjustment] ([PreInvoiceId], [AdjustmentId], [IsPercent], [BaseValue], [Amount], [CommentLine])
     VALUES (@PreInvoiceId, @AdjustmentId, @Ispercent, @BaseValue, @Amount, @CommentLine)
+    SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPreInvoiceResid]
-    @CustomerId int,
-    @Few decimal(24, 6),
-    @InvoiceId int,
-    @PreInvoiceItemId bigint,
-    @PreInvoiceResidDate datetime,
-    @PreInvoiceResidNumber int,
-    @PreInvoiceResidTime nvarchar(400),
-    @Price decimal(24, 6),
-    @ResidType nchar(1),
-    @UserId int
+    @CustomerId int = NULL,
+    @Few decimal(24, 6) = NULL,
+    @InvoiceId int = NULL,
+    @PreInvoiceItemId bigint = NULL,
+    @PreInvoiceResidDate datetime = NULL,
+    @PreInvoiceResidNumber int = NULL,
+    @PreInvoiceResidTime nvarchar(400) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @ResidType nchar(1) = NULL,
+    @UserId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[PreInvoiceResid] ([CustomerId], [Few], [InvoiceId], [PreInvoiceItemId], [PreInvoiceResidDate], [PreInvoiceResidNumber], [PreInvoiceResidTime], [Price], [ResidType], [UserId])
@@ -933,9 +934,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPro_SellType]
-    @ProductId int,
-    @SellTypeId int,
-    @Price decimal(24, 6)
+    @ProductId int = NULL,
+    @SellTypeId int = NULL,
+    @Price decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Pro_SellType] ([ProductId], [SellTypeId], [Price])
@@ -943,13 +944,13 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToPro_UOM]
-    @ProductId int,
-    @UOMId int,
-    @ConvertionFactor decimal(24, 6),
-    @SalePrice decimal(24, 6),
-    @ProductCode nvarchar(100),
-    @PercentDiscount decimal(24, 6),
-    @MasrafkonandehPrice decimal(24, 6)
+    @ProductId int = NULL,
+    @UOMId int = NULL,
+    @ConvertionFactor decimal(24, 6) = NULL,
+    @SalePrice decimal(24, 6) = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @PercentDiscount decimal(24, 6) = NULL,
+    @MasrafkonandehPrice decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Pro_UOM] ([ProductId], [UOMId], [ConvertionFactor], [SalePrice], [ProductCode], [PercentDiscount], [MasrafkonandehPrice])
@@ -957,104 +958,100 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProduct]
-    @AnbarId int,
-    @ProductSubGroupId int,
-    @UOMId int,
-    @ProductCode nvarchar(100),
-    @ProductName nvarchar(100),
-    @SalePrice decimal(24, 6),
-    @LastSalePrice decimal(24, 6),
-    @FirstPurchasePrice decimal(24, 6),
-    @PurchasePrice decimal(24, 6),
-    @AvePurchasePrice decimal(24, 6),
-    @IsActive bit,
-    @Model nvarchar(400),
-    @P_Country nvarchar(400),
-    @Description nvarchar(max),
-    @KitchenId int,
-    @KitchenId int,
-    @DefaultPro_UOMId int,
-    @DefaultPro_UOMId int,
-    @PlaceId int,
-    @UserId int,
-    @VasetehPercent decimal(24, 6),
-    @IsSaleWithDiscount bit,
-    @SalePriceWithDiscount decimal(24, 6),
-    @SoodType int,
-    @Personeli bit,
-    @PluNo int,
-    @WeightUnit int,
-    @Tarazoee bit,
-    @UOMId2 int,
-    @UOM2Value decimal(24, 6),
-    @Include_MaliatAvarez bit,
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @SarfaslIdForHazinehZayeat int,
-    @ProductFanniCode nvarchar(100),
-    @BarcodeForScale nvarchar(100),
-    @Makan nvarchar(400),
-    @PercentDiscount decimal(24, 6),
-    @PhiTamamShodehAfterMaliatAvarez decimal(24, 6),
-    @ProductSize nvarchar(400),
-    @ProductColor nvarchar(400),
-    @SortCode int,
-    @SarfaslIdForForosh int,
-    @SarfaslIdForKharid int,
-    @SarfaslIdForBarForosh int,
-    @SarfaslIdForBarKharid int,
-    @MohlatTasviyeh int,
-    @HasOtherKitchen bit,
-    @OtherKitchenId int,
-    @Vazn decimal(24, 6),
-    @CountryId int,
-    @BrandId int,
-    @TaminkonandehBarcode nvarchar(100),
-    @Taminkonandehcode nvarchar(100),
-    @PagePLU int,
-    @PLUKey int,
-    @ForFishPrinting bit,
-    @ProductArea decimal(24, 6),
-    @MasrafkonandehPrice decimal(24, 6),
-    @Picture varbinary(max),
-    @Picture varbinary(max),
-    @SarfaslIdForKhadamat int,
-    @SarfaslIdForMasrafi int,
-    @Tool decimal(24, 6),
-    @Arz decimal(24, 6),
-    @Jens nvarchar(400),
-    @PaperOfChap bit,
-    @IsCake bit,
-    @DiscountValue decimal(24, 6),
-    @ForceDiscountByValue bit,
-    @ProductSizeCode nvarchar(100),
-    @ProductColorCode nvarchar(100),
-    @SectionOfDibal int,
-    @PhiTolidKonandeh decimal(24, 6),
-    @TolidKonandehSoodPercent decimal(24, 6),
-    @KhordehForoshiSoodPercent decimal(24, 6),
-    @Shenaseh nvarchar(100),
-    @ProductAgeGroupId int,
-    @ProductAgeGroupId int
+    @AnbarId int = NULL,
+    @ProductSubGroupId int = NULL,
+    @UOMId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @ProductName nvarchar(100) = NULL,
+    @SalePrice decimal(24, 6) = NULL,
+    @LastSalePrice decimal(24, 6) = NULL,
+    @FirstPurchasePrice decimal(24, 6) = NULL,
+    @PurchasePrice decimal(24, 6) = NULL,
+    @AvePurchasePrice decimal(24, 6) = NULL,
+    @IsActive bit = NULL,
+    @Model nvarchar(400) = NULL,
+    @P_Country nvarchar(400) = NULL,
+    @Description nvarchar(max) = NULL,
+    @KitchenId int = NULL,
+    @DefaultPro_UOMId int = NULL,
+    @PlaceId int = NULL,
+    @UserId int = NULL,
+    @VasetehPercent decimal(24, 6) = NULL,
+    @IsSaleWithDiscount bit = NULL,
+    @SalePriceWithDiscount decimal(24, 6) = NULL,
+    @SoodType int = NULL,
+    @Personeli bit = NULL,
+    @PluNo int = NULL,
+    @WeightUnit int = NULL,
+    @Tarazoee bit = NULL,
+    @UOMId2 int = NULL,
+    @UOM2Value decimal(24, 6) = NULL,
+    @Include_MaliatAvarez bit = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @SarfaslIdForHazinehZayeat int = NULL,
+    @ProductFanniCode nvarchar(100) = NULL,
+    @BarcodeForScale nvarchar(100) = NULL,
+    @Makan nvarchar(400) = NULL,
+    @PercentDiscount decimal(24, 6) = NULL,
+    @PhiTamamShodehAfterMaliatAvarez decimal(24, 6) = NULL,
+    @ProductSize nvarchar(400) = NULL,
+    @ProductColor nvarchar(400) = NULL,
+    @SortCode int = NULL,
+    @SarfaslIdForForosh int = NULL,
+    @SarfaslIdForKharid int = NULL,
+    @SarfaslIdForBarForosh int = NULL,
+    @SarfaslIdForBarKharid int = NULL,
+    @MohlatTasviyeh int = NULL,
+    @HasOtherKitchen bit = NULL,
+    @OtherKitchenId int = NULL,
+    @Vazn decimal(24, 6) = NULL,
+    @CountryId int = NULL,
+    @BrandId int = NULL,
+    @TaminkonandehBarcode nvarchar(100) = NULL,
+    @Taminkonandehcode nvarchar(100) = NULL,
+    @PagePLU int = NULL,
+    @PLUKey int = NULL,
+    @ForFishPrinting bit = NULL,
+    @ProductArea decimal(24, 6) = NULL,
+    @MasrafkonandehPrice decimal(24, 6) = NULL,
+    @Picture varbinary(max) = NULL,
+    @SarfaslIdForKhadamat int = NULL,
+    @SarfaslIdForMasrafi int = NULL,
+    @Tool decimal(24, 6) = NULL,
+    @Arz decimal(24, 6) = NULL,
+    @Jens nvarchar(400) = NULL,
+    @PaperOfChap bit = NULL,
+    @IsCake bit = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @ForceDiscountByValue bit = NULL,
+    @ProductSizeCode nvarchar(100) = NULL,
+    @ProductColorCode nvarchar(100) = NULL,
+    @SectionOfDibal int = NULL,
+    @PhiTolidKonandeh decimal(24, 6) = NULL,
+    @TolidKonandehSoodPercent decimal(24, 6) = NULL,
+    @KhordehForoshiSoodPercent decimal(24, 6) = NULL,
+    @Shenaseh nvarchar(100) = NULL,
+    @ProductAgeGroupId int = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[Product] ([AnbarId], [ProductSubGroupId], [UOMId], [ProductCode], [ProductName], [SalePrice], [LastSalePrice], [FirstPurchasePrice], [PurchasePrice], [AvePurchasePrice], [IsActive], [Model], [P_Country], [Description], [KitchenId], [KitchenId], [DefaultPro_UOMId], [DefaultPro_UOMId], [PlaceId], [UserId], [VasetehPercent], [IsSaleWithDiscount], [SalePriceWithDiscount], [SoodType], [Personeli], [PluNo], [WeightUnit], [Tarazoee], [UOMId2], [UOM2Value], [Include_MaliatAvarez], [Maliat], [Avarez], [SarfaslIdForHazinehZayeat], [ProductFanniCode], [BarcodeForScale], [Makan], [PercentDiscount], [PhiTamamShodehAfterMaliatAvarez], [ProductSize], [ProductColor], [SortCode], [SarfaslIdForForosh], [SarfaslIdForKharid], [SarfaslIdForBarForosh], [SarfaslIdForBarKharid], [MohlatTasviyeh], [HasOtherKitchen], [OtherKitchenId], [Vazn], [CountryId], [BrandId], [TaminkonandehBarcode], [Taminkonandehcode], [PagePLU], [PLUKey], [ForFishPrinting], [ProductArea], [MasrafkonandehPrice], [Picture], [Picture], [SarfaslIdForKhadamat], [SarfaslIdForMasrafi], [Tool], [Arz], [Jens], [PaperOfChap], [IsCake], [DiscountValue], [ForceDiscountByValue], [ProductSizeCode], [ProductColorCode], [SectionOfDibal], [PhiTolidKonandeh], [TolidKonandehSoodPercent], [KhordehForoshiSoodPercent], [Shenaseh], [ProductAgeGroupId], [ProductAgeGroupId])
-    VALUES (@AnbarId, @ProductSubGroupId, @UOMId, @ProductCode, @ProductName, @SalePrice, @LastSalePrice, @FirstPurchasePrice, @PurchasePrice, @AvePurchasePrice, @IsActive, @Model, @P_Country, @Description, @KitchenId, @KitchenId, @DefaultPro_UOMId, @DefaultPro_UOMId, @PlaceId, @UserId, @VasetehPercent, @IsSaleWithDiscount, @SalePriceWithDiscount, @SoodType, @Personeli, @PluNo, @WeightUnit, @Tarazoee, @UOMId2, @UOM2Value, @Include_MaliatAvarez, @Maliat, @Avarez, @SarfaslIdForHazinehZayeat, @ProductFanniCode, @BarcodeForScale, @Makan, @PercentDiscount, @PhiTamamShodehAfterMaliatAvarez, @ProductSize, @ProductColor, @SortCode, @SarfaslIdForForosh, @SarfaslIdForKharid, @SarfaslIdForBarForosh, @SarfaslIdForBarKharid, @MohlatTasviyeh, @HasOtherKitchen, @OtherKitchenId, @Vazn, @CountryId, @BrandId, @TaminkonandehBarcode, @Taminkonandehcode, @PagePLU, @PLUKey, @ForFishPrinting, @ProductArea, @MasrafkonandehPrice, @Picture, @Picture, @SarfaslIdForKhadamat, @SarfaslIdForMasrafi, @Tool, @Arz, @Jens, @PaperOfChap, @IsCake, @DiscountValue, @ForceDiscountByValue, @ProductSizeCode, @ProductColorCode, @SectionOfDibal, @PhiTolidKonandeh, @TolidKonandehSoodPercent, @KhordehForoshiSoodPercent, @Shenaseh, @ProductAgeGroupId, @ProductAgeGroupId)
+    INSERT INTO [dbo].[Product] ([AnbarId], [ProductSubGroupId], [UOMId], [ProductCode], [ProductName], [SalePrice], [LastSalePrice], [FirstPurchasePrice], [PurchasePrice], [AvePurchasePrice], [IsActive], [Model], [P_Country], [Description], [KitchenId], [DefaultPro_UOMId], [PlaceId], [UserId], [VasetehPercent], [IsSaleWithDiscount], [SalePriceWithDiscount], [SoodType], [Personeli], [PluNo], [WeightUnit], [Tarazoee], [UOMId2], [UOM2Value], [Include_MaliatAvarez], [Maliat], [Avarez], [SarfaslIdForHazinehZayeat], [ProductFanniCode], [BarcodeForScale], [Makan], [PercentDiscount], [PhiTamamShodehAfterMaliatAvarez], [ProductSize], [ProductColor], [SortCode], [SarfaslIdForForosh], [SarfaslIdForKharid], [SarfaslIdForBarForosh], [SarfaslIdForBarKharid], [MohlatTasviyeh], [HasOtherKitchen], [OtherKitchenId], [Vazn], [CountryId], [BrandId], [TaminkonandehBarcode], [Taminkonandehcode], [PagePLU], [PLUKey], [ForFishPrinting], [ProductArea], [MasrafkonandehPrice], [Picture], [SarfaslIdForKhadamat], [SarfaslIdForMasrafi], [Tool], [Arz], [Jens], [PaperOfChap], [IsCake], [DiscountValue], [ForceDiscountByValue], [ProductSizeCode], [ProductColorCode], [SectionOfDibal], [PhiTolidKonandeh], [TolidKonandehSoodPercent], [KhordehForoshiSoodPercent], [Shenaseh], [ProductAgeGroupId])
+    VALUES (@AnbarId, @ProductSubGroupId, @UOMId, @ProductCode, @ProductName, @SalePrice, @LastSalePrice, @FirstPurchasePrice, @PurchasePrice, @AvePurchasePrice, @IsActive, @Model, @P_Country, @Description, @KitchenId, @DefaultPro_UOMId, @PlaceId, @UserId, @VasetehPercent, @IsSaleWithDiscount, @SalePriceWithDiscount, @SoodType, @Personeli, @PluNo, @WeightUnit, @Tarazoee, @UOMId2, @UOM2Value, @Include_MaliatAvarez, @Maliat, @Avarez, @SarfaslIdForHazinehZayeat, @ProductFanniCode, @BarcodeForScale, @Makan, @PercentDiscount, @PhiTamamShodehAfterMaliatAvarez, @ProductSize, @ProductColor, @SortCode, @SarfaslIdForForosh, @SarfaslIdForKharid, @SarfaslIdForBarForosh, @SarfaslIdForBarKharid, @MohlatTasviyeh, @HasOtherKitchen, @OtherKitchenId, @Vazn, @CountryId, @BrandId, @TaminkonandehBarcode, @Taminkonandehcode, @PagePLU, @PLUKey, @ForFishPrinting, @ProductArea, @MasrafkonandehPrice, @Picture, @SarfaslIdForKhadamat, @SarfaslIdForMasrafi, @Tool, @Arz, @Jens, @PaperOfChap, @IsCake, @DiscountValue, @ForceDiscountByValue, @ProductSizeCode, @ProductColorCode, @SectionOfDibal, @PhiTolidKonandeh, @TolidKonandehSoodPercent, @KhordehForoshiSoodPercent, @Shenaseh, @ProductAgeGroupId)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProduct_Anbar]
-    @ProductId int,
-    @AnbarId int,
-    @FirstExist decimal(24, 6),
-    @Exist decimal(24, 6),
-    @ReorderPoint decimal(24, 6),
-    @MinValue decimal(24, 6),
-    @MaxValue decimal(24, 6),
-    @FirstDate datetime,
-    @FirstExist2 decimal(24, 6),
-    @Exist2 decimal(24, 6),
-    @AccessInSite bit
+    @ProductId int = NULL,
+    @AnbarId int = NULL,
+    @FirstExist decimal(24, 6) = NULL,
+    @Exist decimal(24, 6) = NULL,
+    @ReorderPoint decimal(24, 6) = NULL,
+    @MinValue decimal(24, 6) = NULL,
+    @MaxValue decimal(24, 6) = NULL,
+    @FirstDate datetime = NULL,
+    @FirstExist2 decimal(24, 6) = NULL,
+    @Exist2 decimal(24, 6) = NULL,
+    @AccessInSite bit = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Product_Anbar] ([ProductId], [AnbarId], [FirstExist], [Exist], [ReorderPoint], [MinValue], [MaxValue], [FirstDate], [FirstExist2], [Exist2], [AccessInSite])
@@ -1063,10 +1060,10 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductCode]
-    @ProductCode nvarchar(100),
-    @AnbarId int,
-    @ProductId int,
-    @OriginalProductCode nvarchar(100)
+    @ProductCode nvarchar(100) = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @OriginalProductCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductCode] ([ProductCode], [AnbarId], [ProductId], [OriginalProductCode])
@@ -1074,24 +1071,24 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductDiscountCartDesign]
-    @ReportName nvarchar(100),
-    @TopMargin int,
-    @RightMargin int,
-    @BottomMargin int,
-    @LeftMargin int,
-    @Text1 nvarchar(max),
-    @Text2 nvarchar(max),
-    @Text3 nvarchar(max),
-    @Text4 nvarchar(max),
-    @BackWidth int,
-    @BackHeight int,
-    @Landscape bit,
-    @FewRow int,
-    @FewCol int,
-    @HorizontalGap int,
-    @VerticalGap int,
-    @Chideman int,
-    @ShowBox bit
+    @ReportName nvarchar(100) = NULL,
+    @TopMargin int = NULL,
+    @RightMargin int = NULL,
+    @BottomMargin int = NULL,
+    @LeftMargin int = NULL,
+    @Text1 nvarchar(max) = NULL,
+    @Text2 nvarchar(max) = NULL,
+    @Text3 nvarchar(max) = NULL,
+    @Text4 nvarchar(max) = NULL,
+    @BackWidth int = NULL,
+    @BackHeight int = NULL,
+    @Landscape bit = NULL,
+    @FewRow int = NULL,
+    @FewCol int = NULL,
+    @HorizontalGap int = NULL,
+    @VerticalGap int = NULL,
+    @Chideman int = NULL,
+    @ShowBox bit = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductDiscountCartDesign] ([ReportName], [TopMargin], [RightMargin], [BottomMargin], [LeftMargin], [Text1], [Text2], [Text3], [Text4], [BackWidth], [BackHeight], [Landscape], [FewRow], [FewCol], [HorizontalGap], [VerticalGap], [Chideman], [ShowBox])
@@ -1100,29 +1097,28 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductMainGroup]
-    @ProductMainGroupId int,
-    @ProductMainGroupName nvarchar(100),
-    @ProductMainGroupCode nvarchar(100)
+    @ProductMainGroupCode nvarchar(100) = NULL,
+    @ProductMainGroupName nvarchar(100) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[ProductMainGroup] ([ProductMainGroupId], [ProductMainGroupName], [ProductMainGroupCode])
-    VALUES (@ProductMainGroupId, @ProductMainGroupName, @ProductMainGroupCode)
+    INSERT INTO [dbo].[ProductMainGroup] ([ProductMainGroupCode], [ProductMainGroupName])
+    VALUES (@ProductMainGroupCode, @ProductMainGroupName)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductOrder]
-    @OrderNumber int,
-    @CustomerId int,
-    @UserId int,
-    @OrderDate datetime,
-    @OrderTime nvarchar(400),
-    @OrderType nchar(1),
-    @Description nvarchar(max),
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @VasetehId int,
-    @TotalPrice decimal(24, 6),
-    @TotalProduct decimal(24, 6)
+    @OrderNumber int = NULL,
+    @CustomerId int = NULL,
+    @UserId int = NULL,
+    @OrderDate datetime = NULL,
+    @OrderTime nvarchar(400) = NULL,
+    @OrderType nchar(1) = NULL,
+    @Description nvarchar(max) = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @VasetehId int = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @TotalProduct decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductOrder] ([OrderNumber], [CustomerId], [UserId], [OrderDate], [OrderTime], [OrderType], [Description], [SumMaliat], [SumAvarez], [VasetehId], [TotalPrice], [TotalProduct])
@@ -1131,7 +1127,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductOrderComments]
-    @ProductOrderComment nvarchar(max)
+    @ProductOrderComment nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductOrderComments] ([ProductOrderComment])
@@ -1139,22 +1135,22 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductOrderItem]
-    @ProductOrderId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @Few decimal(24, 6),
-    @BaseUOMId int,
-    @UOMId int,
-    @FewInUOM decimal(24, 6),
-    @Price decimal(24, 6),
-    @SubTotalPrice decimal(24, 6),
-    @DiscountPercent decimal(24, 6),
-    @DiscountValue decimal(24, 6),
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max)
+    @ProductOrderId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @BaseUOMId int = NULL,
+    @UOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductOrderItem] ([ProductOrderId], [AnbarId], [ProductId], [ProductCode], [Few], [BaseUOMId], [UOMId], [FewInUOM], [Price], [SubTotalPrice], [DiscountPercent], [DiscountValue], [Maliat], [Avarez], [TotalPrice], [Description])
@@ -1162,11 +1158,11 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToProductOredrItemInvoice]
-    @ProductOrderItemId int,
-    @InvoiceId int,
-    @ConvertToInvoiceUserId int,
-    @ConvertDate datetime,
-    @ConvertTime nvarchar(400)
+    @ProductOrderItemId int = NULL,
+    @InvoiceId int = NULL,
+    @ConvertToInvoiceUserId int = NULL,
+    @ConvertDate datetime = NULL,
+    @ConvertTime nvarchar(400) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[ProductOredrItemInvoice] ([ProductOrderItemId], [InvoiceId], [ConvertToInvoiceUserId], [ConvertDate], [ConvertTime])
@@ -1174,23 +1170,22 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRegion]
-    @RegionCode nvarchar(100),
-    @RegionName nvarchar(100),
-    @HazinehPeik decimal(24, 6),
-    @RegionId int
+    @RegionCode nvarchar(100) = NULL,
+    @RegionName nvarchar(100) = NULL,
+    @HazinehPeik decimal(24, 6) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[Region] ([RegionCode], [RegionName], [HazinehPeik], [RegionId])
-    VALUES (@RegionCode, @RegionName, @HazinehPeik, @RegionId)
+    INSERT INTO [dbo].[Region] ([RegionCode], [RegionName], [HazinehPeik])
+    VALUES (@RegionCode, @RegionName, @HazinehPeik)
     SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRemotePrinter]
-    @RemotePrinterName nvarchar(100),
-    @Description nvarchar(max),
-    @PrinterName nvarchar(100),
-    @PaperName nvarchar(100),
-    @FewPrint int
+    @RemotePrinterName nvarchar(100) = NULL,
+    @Description nvarchar(max) = NULL,
+    @PrinterName nvarchar(100) = NULL,
+    @PaperName nvarchar(100) = NULL,
+    @FewPrint int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[RemotePrinter] ([RemotePrinterName], [Description], [PrinterName], [PaperName], [FewPrint])
@@ -1199,15 +1194,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRest_ProductMenu]
-    @TabName nvarchar(100),
-    @TabOrder int,
-    @IsActive bit,
-    @Shenaseh int,
-    @BackColorR int,
-    @BackColorG int,
-    @BackColorB int,
-    @PPC_ProductMenuCategoryId int,
-    @Picture varbinary(max)
+    @TabName nvarchar(100) = NULL,
+    @TabOrder int = NULL,
+    @IsActive bit = NULL,
+    @Shenaseh int = NULL,
+    @BackColorR int = NULL,
+    @BackColorG int = NULL,
+    @BackColorB int = NULL,
+    @PPC_ProductMenuCategoryId int = NULL,
+    @Picture varbinary(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Rest_ProductMenu] ([TabName], [TabOrder], [IsActive], [Shenaseh], [BackColorR], [BackColorG], [BackColorB], [PPC_ProductMenuCategoryId], [Picture])
@@ -1216,15 +1211,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRest_ProductMenu2]
-    @TabName nvarchar(100),
-    @TabOrder int,
-    @IsActive bit,
-    @Shenaseh int,
-    @BackColorR int,
-    @BackColorG int,
-    @BackColorB int,
-    @PPC_ProductMenuCategoryId int,
-    @Picture varbinary(max)
+    @TabName nvarchar(100) = NULL,
+    @TabOrder int = NULL,
+    @IsActive bit = NULL,
+    @Shenaseh int = NULL,
+    @BackColorR int = NULL,
+    @BackColorG int = NULL,
+    @BackColorB int = NULL,
+    @PPC_ProductMenuCategoryId int = NULL,
+    @Picture varbinary(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Rest_ProductMenu] ([TabName], [TabOrder], [IsActive], [Shenaseh], [BackColorR], [BackColorG], [BackColorB], [PPC_ProductMenuCategoryId], [Picture])
@@ -1233,8 +1228,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRestInvoiceLocation]
-    @LocationName nvarchar(100),
-    @FewButton int
+    @LocationName nvarchar(100) = NULL,
+    @FewButton int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[RestInvoiceLocation] ([LocationName], [FewButton])
@@ -1243,7 +1238,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToRestShift]
-    @ShiftName nvarchar(100)
+    @ShiftName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[RestShift] ([ShiftName])
@@ -1252,19 +1247,19 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanad]
-    @SanadNumber1 int,
-    @SanadNumber2 int,
-    @SanadDate datetime,
-    @Comment nvarchar(max),
-    @End_Save bit,
-    @SaveFromInvoice bit,
-    @SaveFromAuto bit,
-    @UserId int,
-    @StatusId int,
-    @SanadType int,
-    @SanadTime nvarchar(400),
-    @VasetehId int,
-    @AtfNumber int
+    @SanadNumber1 int = NULL,
+    @SanadNumber2 int = NULL,
+    @SanadDate datetime = NULL,
+    @Comment nvarchar(max) = NULL,
+    @End_Save bit = NULL,
+    @SaveFromInvoice bit = NULL,
+    @SaveFromAuto bit = NULL,
+    @UserId int = NULL,
+    @StatusId int = NULL,
+    @SanadType int = NULL,
+    @SanadTime nvarchar(400) = NULL,
+    @VasetehId int = NULL,
+    @AtfNumber int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Sanad] ([SanadNumber1], [sanadnumber2], [SanadDate], [Comment], [End_Save], [SaveFromInvoice], [SaveFromAuto], [UserId], [StatusId], [SanadType], [SanadTime], [VasetehId], [AtfNumber])
@@ -1273,7 +1268,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadComments]
-    @SanadComment nvarchar(max)
+    @SanadComment nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadComments] ([SanadComment])
@@ -1281,24 +1276,24 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDeleted]
-    @SanadId int,
-    @SanadNumber1 int,
-    @SanadNumber2 int,
-    @SanadDate datetime,
-    @Comment nvarchar(max),
-    @End_Save bit,
-    @SaveFromInvoice bit,
-    @SaveFromAuto bit,
-    @UserId int,
-    @StatusId int,
-    @SanadType int,
-    @SanadTime nvarchar(400),
-    @VasetehId int,
-    @DeletedUserName nvarchar(100),
-    @DeletedDate datetime,
-    @DeletedTime nvarchar(400),
-    @ReasonOfDelete nvarchar(400),
-    @DeletedByPcName nvarchar(100)
+    @SanadId int = NULL,
+    @SanadNumber1 int = NULL,
+    @SanadNumber2 int = NULL,
+    @SanadDate datetime = NULL,
+    @Comment nvarchar(max) = NULL,
+    @End_Save bit = NULL,
+    @SaveFromInvoice bit = NULL,
+    @SaveFromAuto bit = NULL,
+    @UserId int = NULL,
+    @StatusId int = NULL,
+    @SanadType int = NULL,
+    @SanadTime nvarchar(400) = NULL,
+    @VasetehId int = NULL,
+    @DeletedUserName nvarchar(100) = NULL,
+    @DeletedDate datetime = NULL,
+    @DeletedTime nvarchar(400) = NULL,
+    @ReasonOfDelete nvarchar(400) = NULL,
+    @DeletedByPcName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadDeleted] ([SanadId], [SanadNumber1], [SanadNumber2], [SanadDate], [Comment], [End_Save], [SaveFromInvoice], [SaveFromAuto], [UserId], [Statusid], [SanadType], [SanadTime], [VasetehId], [DeletedUserName], [DeletedDate], [DeletedTime], [ReasonOfDelete], [DeletedByPcName])
@@ -1307,15 +1302,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetail]
-    @SanadId int,
-    @Col_Code nvarchar(100),
-    @Moien_Code nvarchar(100),
-    @Tafzili_Code nvarchar(100),
-    @CommentLine nvarchar(max),
-    @Bed decimal(24, 6),
-    @Bes decimal(24, 6),
-    @TypeLine nvarchar(400),
-    @ExpenseCenterId int
+    @SanadId int = NULL,
+    @Col_Code nvarchar(100) = NULL,
+    @Moien_Code nvarchar(100) = NULL,
+    @Tafzili_Code nvarchar(100) = NULL,
+    @CommentLine nvarchar(max) = NULL,
+    @Bed decimal(24, 6) = NULL,
+    @Bes decimal(24, 6) = NULL,
+    @TypeLine nvarchar(400) = NULL,
+    @ExpenseCenterId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadDetail] ([SanadId], [Col_Code], [Moien_Code], [Tafzili_Code], [CommentLine], [Bed], [Bes], [TypeLine], [ExpenseCenterId])
@@ -1323,7 +1318,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetailComments]
-    @SanadDetailComment nvarchar(max)
+    @SanadDetailComment nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadDetailComments] ([SanadDetailComment])
@@ -1331,15 +1326,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetailDeleted]
-    @SanadDeletedId int,
-    @Col_Code nvarchar(100),
-    @Moien_Code nvarchar(100),
-    @Tafzili_Code nvarchar(100),
-    @CommentLine nvarchar(max),
-    @Bed decimal(24, 6),
-    @Bes decimal(24, 6),
-    @TypeLine nvarchar(400),
-    @ExpenseCenterId int
+    @SanadDeletedId int = NULL,
+    @Col_Code nvarchar(100) = NULL,
+    @Moien_Code nvarchar(100) = NULL,
+    @Tafzili_Code nvarchar(100) = NULL,
+    @CommentLine nvarchar(max) = NULL,
+    @Bed decimal(24, 6) = NULL,
+    @Bes decimal(24, 6) = NULL,
+    @TypeLine nvarchar(400) = NULL,
+    @ExpenseCenterId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadDetailDeleted] ([SanadDeletedId], [Col_Code], [Moien_Code], [Tafzili_Code], [CommentLine], [Bed], [Bes], [TypeLine], [ExpenseCenterId])
@@ -1347,14 +1342,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadDetailFromBanch]
-    @SanadFromBanchId int,
-    @Col_Code nvarchar(100),
-    @Moien_Code nvarchar(100),
-    @Tafzili_Code nvarchar(100),
-    @CommentLine nvarchar(max),
-    @Bed decimal(24, 6),
-    @Bes decimal(24, 6),
-    @TypeLine nvarchar(400)
+    @SanadFromBanchId int = NULL,
+    @Col_Code nvarchar(100) = NULL,
+    @Moien_Code nvarchar(100) = NULL,
+    @Tafzili_Code nvarchar(100) = NULL,
+    @CommentLine nvarchar(max) = NULL,
+    @Bed decimal(24, 6) = NULL,
+    @Bes decimal(24, 6) = NULL,
+    @TypeLine nvarchar(400) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadDetailFromBanch] ([SanadFromBanchId], [Col_Code], [Moien_Code], [Tafzili_Code], [CommentLine], [Bed], [Bes], [TypeLine])
@@ -1362,13 +1357,13 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadFromBanch]
-    @BranchSerial nvarchar(100),
-    @InvoiceId int,
-    @Comment nvarchar(max),
-    @SanadDate datetime,
-    @SanadTime nvarchar(400),
-    @IsSend bit,
-    @Flag bit
+    @BranchSerial nvarchar(100) = NULL,
+    @InvoiceId int = NULL,
+    @Comment nvarchar(max) = NULL,
+    @SanadDate datetime = NULL,
+    @SanadTime nvarchar(400) = NULL,
+    @IsSend bit = NULL,
+    @Flag bit = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadFromBanch] ([BranchSerial], [InvoiceId], [Comment], [SanadDate], [SanadTime], [IsSend], [Flag])
@@ -1377,9 +1372,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadIndex]
-    @SanadId int,
-    @InvoiceId int,
-    @CheckId int
+    @SanadId int = NULL,
+    @InvoiceId int = NULL,
+    @CheckId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadIndex] ([SanadId], [InvoiceId], [CheckId])
@@ -1387,9 +1382,9 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSanadIndexDeleted]
-    @SanadDeletedId int,
-    @InvoiceDeletedId int,
-    @CheckDeletedId int
+    @SanadDeletedId int = NULL,
+    @InvoiceDeletedId int = NULL,
+    @CheckDeletedId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SanadIndexDeleted] ([SanadDeletedId], [InvoiceDeletedId], [CheckDeletedId])
@@ -1397,17 +1392,17 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSarfasl]
-    @SarfaslName nvarchar(100),
-    @SarfaslCode nvarchar(100),
-    @Eccense_GroupId int,
-    @GroupsId int,
-    @Col_Code nvarchar(100),
-    @Moien_Code nvarchar(100),
-    @Tafzili_Code nvarchar(100),
-    @CanDelete bit,
-    @Mandeh decimal(24, 6),
-    @ExpenseCenterId int,
-    @Description nvarchar(max)
+    @SarfaslName nvarchar(100) = NULL,
+    @SarfaslCode nvarchar(100) = NULL,
+    @Eccense_GroupId int = NULL,
+    @GroupsId int = NULL,
+    @Col_Code nvarchar(100) = NULL,
+    @Moien_Code nvarchar(100) = NULL,
+    @Tafzili_Code nvarchar(100) = NULL,
+    @CanDelete bit = NULL,
+    @Mandeh decimal(24, 6) = NULL,
+    @ExpenseCenterId int = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Eccense_GroupId], [GroupsId], [Col_Code], [Moien_Code], [Tafzili_Code], [CanDelete], [Mandeh], [ExpenseCenterId], [Description])
@@ -1416,7 +1411,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSellType]
-    @SellTypeName nvarchar(100)
+    @SellTypeName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SellType] ([SellTypeName])
@@ -1425,40 +1420,40 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSpeedInvoice]
-    @CustomerId int,
-    @InvoiceVasetehId int,
-    @UserId int,
-    @StatusId int,
-    @StartDate datetime,
-    @StartTime nvarchar(400),
-    @DeskNumber decimal(24, 6),
-    @Outer_Order bit,
-    @FNaghd decimal(24, 6),
-    @FNesieh decimal(24, 6),
-    @Bon decimal(24, 6),
-    @BonBes decimal(24, 6),
-    @SarfaslIdForBon int,
-    @SubTotalPrice decimal(24, 6),
-    @TotalDiscount decimal(24, 6),
-    @TotalCharge decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max),
-    @TotalProduct decimal(24, 6),
-    @SaveFlag bit,
-    @InvoiceType nchar(1),
-    @ShiftId int,
-    @LocationId int,
-    @Fcart decimal(24, 6),
-    @BankAccountIdForCart int,
-    @FewGuest int,
-    @Personeli bit,
-    @GerdShodeh decimal(24, 6),
-    @RFID nvarchar(400),
-    @SumMaliat decimal(24, 6),
-    @SumAvarez decimal(24, 6),
-    @TotalVazn decimal(24, 6),
-    @SumTakhfifSatri decimal(24, 6),
-    @SumFewBox int
+    @CustomerId int = NULL,
+    @InvoiceVasetehId int = NULL,
+    @UserId int = NULL,
+    @StatusId int = NULL,
+    @StartDate datetime = NULL,
+    @StartTime nvarchar(400) = NULL,
+    @DeskNumber decimal(24, 6) = NULL,
+    @Outer_Order bit = NULL,
+    @FNaghd decimal(24, 6) = NULL,
+    @FNesieh decimal(24, 6) = NULL,
+    @Bon decimal(24, 6) = NULL,
+    @BonBes decimal(24, 6) = NULL,
+    @SarfaslIdForBon int = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @TotalDiscount decimal(24, 6) = NULL,
+    @TotalCharge decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TotalProduct decimal(24, 6) = NULL,
+    @SaveFlag bit = NULL,
+    @InvoiceType nchar(1) = NULL,
+    @ShiftId int = NULL,
+    @LocationId int = NULL,
+    @Fcart decimal(24, 6) = NULL,
+    @BankAccountIdForCart int = NULL,
+    @FewGuest int = NULL,
+    @Personeli bit = NULL,
+    @GerdShodeh decimal(24, 6) = NULL,
+    @RFID nvarchar(400) = NULL,
+    @SumMaliat decimal(24, 6) = NULL,
+    @SumAvarez decimal(24, 6) = NULL,
+    @TotalVazn decimal(24, 6) = NULL,
+    @SumTakhfifSatri decimal(24, 6) = NULL,
+    @SumFewBox int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SpeedInvoice] ([CustomerId], [InvoiceVasetehId], [UserId], [StatusId], [StartDate], [StartTime], [DeskNumber], [Outer_Order], [FNaghd], [FNesieh], [Bon], [BonBes], [SarfaslIdForBon], [SubTotalPrice], [TotalDiscount], [TotalCharge], [TotalPrice], [Description], [TotalProduct], [SaveFlag], [InvoiceType], [ShiftId], [LocationId], [Fcart], [BankAccountIdForCart], [FewGuest], [Personeli], [GerdShodeh], [RFID], [SumMaliat], [SumAvarez], [TotalVazn], [SumTakhfifSatri], [SumFewBox])
@@ -1467,13 +1462,13 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceAdjustment]
-    @SpeedInvoiceId int,
-    @AdjustmentId int,
-    @Ispercent bit,
-    @BaseValue decimal(24, 6),
-    @Amount decimal(24, 6),
-    @CommentLine nvarchar(max),
-    @SpeedInvoiceAdjustmentModel varbinary(max)
+    @SpeedInvoiceId int = NULL,
+    @AdjustmentId int = NULL,
+    @Ispercent bit = NULL,
+    @BaseValue decimal(24, 6) = NULL,
+    @Amount decimal(24, 6) = NULL,
+    @CommentLine nvarchar(max) = NULL,
+    @SpeedInvoiceAdjustmentModel nvarchar(400) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SpeedInvoiceAdjustment] ([SpeedInvoiceId], [AdjustmentId], [IsPercent], [BaseValue], [Amount], [CommentLine], [SpeedInvoiceAdjustmentModel])
@@ -1481,49 +1476,48 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceItem]
-    @SpeedInvoiceId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @BaseUOMId int,
-    @UOMId int,
-    @Few decimal(24, 6),
-    @FewInUOM decimal(24, 6),
-    @Price decimal(24, 6),
-    @TotalPrice decimal(24, 6),
-    @Description nvarchar(max),
-    @PurchasePrice decimal(24, 6),
-    @AvePurchasePrice decimal(24, 6),
-    @IsSaleWithDiscount bit,
-    @SubTotalPrice decimal(24, 6),
-    @DiscountPercent decimal(24, 6),
-    @DiscountValue decimal(24, 6),
-    @FirstTime nvarchar(400),
-    @EndTime nvarchar(400),
-    @KitchenId int,
-    @KitchenId int,
-    @OtherKitchen nvarchar(400),
-    @Maliat decimal(24, 6),
-    @Avarez decimal(24, 6),
-    @PhiTolidKonandeh decimal(24, 6),
-    @TolidKonandehSoodPercent decimal(24, 6),
-    @KhordehForoshiSoodPercent decimal(24, 6),
-    @Vazn decimal(24, 6),
-    @FewBox int,
-    @MasrafkonandehPrice decimal(24, 6)
+    @SpeedInvoiceId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @BaseUOMId int = NULL,
+    @UOMId int = NULL,
+    @Few decimal(24, 6) = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL,
+    @PurchasePrice decimal(24, 6) = NULL,
+    @AvePurchasePrice decimal(24, 6) = NULL,
+    @IsSaleWithDiscount bit = NULL,
+    @SubTotalPrice decimal(24, 6) = NULL,
+    @DiscountPercent decimal(24, 6) = NULL,
+    @DiscountValue decimal(24, 6) = NULL,
+    @FirstTime nvarchar(400) = NULL,
+    @EndTime nvarchar(400) = NULL,
+    @KitchenId int = NULL,
+    @OtherKitchen nvarchar(400) = NULL,
+    @Maliat decimal(24, 6) = NULL,
+    @Avarez decimal(24, 6) = NULL,
+    @PhiTolidKonandeh decimal(24, 6) = NULL,
+    @TolidKonandehSoodPercent decimal(24, 6) = NULL,
+    @KhordehForoshiSoodPercent decimal(24, 6) = NULL,
+    @Vazn decimal(24, 6) = NULL,
+    @FewBox int = NULL,
+    @MasrafkonandehPrice decimal(24, 6) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[SpeedInvoiceItem] ([SpeedInvoiceId], [AnbarId], [ProductId], [ProductCode], [BaseUOMId], [UOMId], [Few], [FewInUOM], [Price], [TotalPrice], [Description], [PurchasePrice], [AvePurchasePrice], [IsSaleWithDiscount], [SubTotalPrice], [DiscountPercent], [DiscountValue], [FirstTime], [EndTime], [KitchenId], [KitchenId], [OtherKitchen], [Maliat], [Avarez], [PhiTolidKonandeh], [TolidKonandehSoodPercent], [KhordehForoshiSoodPercent], [Vazn], [FewBox], [MasrafkonandehPrice])
-    VALUES (@SpeedInvoiceId, @AnbarId, @ProductId, @ProductCode, @BaseUOMId, @UOMId, @Few, @FewInUOM, @Price, @TotalPrice, @Description, @PurchasePrice, @AvePurchasePrice, @IsSaleWithDiscount, @SubTotalPrice, @DiscountPercent, @DiscountValue, @FirstTime, @EndTime, @KitchenId, @KitchenId, @OtherKitchen, @Maliat, @Avarez, @PhiTolidKonandeh, @TolidKonandehSoodPercent, @KhordehForoshiSoodPercent, @Vazn, @FewBox, @MasrafkonandehPrice)
+    INSERT INTO [dbo].[SpeedInvoiceItem] ([SpeedInvoiceId], [AnbarId], [ProductId], [ProductCode], [BaseUOMId], [UOMId], [Few], [FewInUOM], [Price], [TotalPrice], [Description], [PurchasePrice], [AvePurchasePrice], [IsSaleWithDiscount], [SubTotalPrice], [DiscountPercent], [DiscountValue], [FirstTime], [EndTime], [KitchenId], [OtherKitchen], [Maliat], [Avarez], [PhiTolidKonandeh], [TolidKonandehSoodPercent], [KhordehForoshiSoodPercent], [Vazn], [FewBox], [MasrafkonandehPrice])
+    VALUES (@SpeedInvoiceId, @AnbarId, @ProductId, @ProductCode, @BaseUOMId, @UOMId, @Few, @FewInUOM, @Price, @TotalPrice, @Description, @PurchasePrice, @AvePurchasePrice, @IsSaleWithDiscount, @SubTotalPrice, @DiscountPercent, @DiscountValue, @FirstTime, @EndTime, @KitchenId, @OtherKitchen, @Maliat, @Avarez, @PhiTolidKonandeh, @TolidKonandehSoodPercent, @KhordehForoshiSoodPercent, @Vazn, @FewBox, @MasrafkonandehPrice)
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceVaseteh]
-    @SpeedInvoiceId int,
-    @SanadId int,
-    @VasetehId int,
-    @Darsad_Porsant decimal(24, 6),
-    @Price decimal(24, 6),
-    @Value_Porsant decimal(24, 6)
+    @SpeedInvoiceId int = NULL,
+    @SanadId int = NULL,
+    @VasetehId int = NULL,
+    @Darsad_Porsant decimal(24, 6) = NULL,
+    @Price decimal(24, 6) = NULL,
+    @Value_Porsant decimal(24, 6) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SpeedInvoiceVaseteh] ([SpeedInvoiceId], [SanadId], [VasetehId], [Darsad_Porsant], [Price], [Value_Porsant])
@@ -1532,7 +1526,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToStatus]
-    @StatusName nvarchar(100)
+    @StatusName nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[Status] ([StatusName])
@@ -1540,20 +1534,20 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToTableAction_SpeedInvoice]
-    @DateUser datetime,
-    @TimeUser nvarchar(400),
-    @ActionId int,
-    @UserName nvarchar(100),
-    @CustomerName nvarchar(100),
-    @Description nvarchar(max),
-    @TableNumber int,
-    @TableDate datetime,
-    @TableTime nvarchar(400),
-    @Comment nvarchar(max),
-    @TotalPrice decimal(24, 6),
-    @TotalProduct decimal(24, 6),
-    @OldUserName nvarchar(100),
-    @OrdinalTableActionId int
+    @DateUser datetime = NULL,
+    @TimeUser nvarchar(400) = NULL,
+    @ActionId int = NULL,
+    @UserName nvarchar(100) = NULL,
+    @CustomerName nvarchar(100) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TableNumber int = NULL,
+    @TableDate datetime = NULL,
+    @TableTime nvarchar(400) = NULL,
+    @Comment nvarchar(max) = NULL,
+    @TotalPrice decimal(24, 6) = NULL,
+    @TotalProduct decimal(24, 6) = NULL,
+    @OldUserName nvarchar(100) = NULL,
+    @OrdinalTableActionId int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[TableAction_SpeedInvoice] ([DateUser], [TimeUser], [ActionId], [UserName], [CustomerName], [Description], [TableNumber], [TableDate], [TableTime], [Comment], [TotalPrice], [TotalProduct], [OldUserName], [OrdinalTableActionId])
@@ -1562,13 +1556,13 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToTolidFormula]
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @Comment nvarchar(max),
-    @UserId int,
-    @TypeLine nchar(1)
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @Comment nvarchar(max) = NULL,
+    @UserId int = NULL,
+    @TypeLine nchar(1) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[TolidFormula] ([AnbarId], [ProductId], [ProductCode], [UOMId], [Comment], [UserId], [TypeLine])
@@ -1577,15 +1571,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToTolidFormulaItem]
-    @TolidFormulaId int,
-    @AnbarId int,
-    @ProductId int,
-    @ProductCode nvarchar(100),
-    @UOMId int,
-    @BaseUOMId int,
-    @FewInUOM decimal(24, 6),
-    @Few decimal(24, 6),
-    @Description nvarchar(max)
+    @TolidFormulaId int = NULL,
+    @AnbarId int = NULL,
+    @ProductId int = NULL,
+    @ProductCode nvarchar(100) = NULL,
+    @UOMId int = NULL,
+    @BaseUOMId int = NULL,
+    @FewInUOM decimal(24, 6) = NULL,
+    @Few decimal(24, 6) = NULL,
+    @Description nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[TolidFormulaItem] ([TolidFormulaId], [AnbarId], [ProductId], [ProductCode], [UOMId], [BaseUOMId], [FewInUOM], [Few], [Description])
@@ -1593,8 +1587,8 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToVasetehGroup]
-    @VasetehGroupName nvarchar(100),
-    @VasetehGroupCode nvarchar(100)
+    @VasetehGroupName nvarchar(100) = NULL,
+    @VasetehGroupCode nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[VasetehGroup] ([VasetehGroupName], [VasetehGroupCode])
@@ -1603,15 +1597,16 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[InsertToYektaNumberInAutoBarcode]
-    @UserIdRequest int
+    @UserIdRequest int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[YektaNumberInAutoBarcode] ([UserIdRequest])
     VALUES (@UserIdRequest)
+    SELECT CAST(SCOPE_IDENTITY() AS int)
 END
 GO
 CREATE PROCEDURE [dbo].[usp_InsertToCustomerComments]
-    @CustomerComment nvarchar(max)
+    @CustomerComment nvarchar(max) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[CustomerComments] ([CustomerComment])
@@ -1620,15 +1615,15 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[usp_InsertToInvoiceItemHavalehIn]
-    @AnbarId int,
-    @CustomerId int,
-    @UserId int,
-    @HavalehNumber int,
-    @HavalehDate datetime,
-    @HavalehTime nvarchar(400),
-    @Description nvarchar(max),
-    @TotalVazn decimal(24, 6),
-    @SumFewBox int
+    @AnbarId int = NULL,
+    @CustomerId int = NULL,
+    @UserId int = NULL,
+    @HavalehNumber int = NULL,
+    @HavalehDate datetime = NULL,
+    @HavalehTime nvarchar(400) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TotalVazn decimal(24, 6) = NULL,
+    @SumFewBox int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceItemHavalehIn] ([AnbarId], [CustomerId], [UserId], [HavalehNumber], [HavalehDate], [HavalehTime], [Description], [TotalVazn], [SumFewBox])
@@ -1637,16 +1632,16 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[usp_InsertToInvoiceItemHavalehOut]
-    @CustomerId int,
-    @UserId int,
-    @HavalehNumber int,
-    @HavalehDate datetime,
-    @HavalehTime nvarchar(400),
-    @Description nvarchar(max),
-    @TotalVazn decimal(24, 6),
-    @SumFewBox int,
-    @TahvilGirandeh nvarchar(400),
-    @TahvilGirandehMobile nvarchar(100)
+    @CustomerId int = NULL,
+    @UserId int = NULL,
+    @HavalehNumber int = NULL,
+    @HavalehDate datetime = NULL,
+    @HavalehTime nvarchar(400) = NULL,
+    @Description nvarchar(max) = NULL,
+    @TotalVazn decimal(24, 6) = NULL,
+    @SumFewBox int = NULL,
+    @TahvilGirandeh nvarchar(400) = NULL,
+    @TahvilGirandehMobile nvarchar(100) = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[InvoiceItemHavalehOut] ([CustomerId], [UserId], [HavalehNumber], [HavalehDate], [HavalehTime], [Description], [TotalVazn], [SumFewBox], [TahvilGirandeh], [TahvilGirandehMobile])
@@ -1679,7 +1674,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_InvoiceAutoSaveNumber]
-    @InvoiceType nchar(1)
+    @InvoiceType nchar(1) = NULL
 AS
 BEGIN
     SELECT ISNULL(MAX([InvoiceNumber]), 0) + 1 FROM [dbo].[InvoiceAutoSave] WHERE [InvoiceType] = @InvoiceType
@@ -1698,14 +1693,14 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_InvoiceNumber]
-    @InvoiceType nchar(1)
+    @InvoiceType nchar(1) = NULL
 AS
 BEGIN
     SELECT ISNULL(MAX([InvoiceNumber]), 0) + 1 FROM [dbo].[Invoice] WHERE [InvoiceType] = @InvoiceType
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_InvoiceTolidNumber]
-    @InvoiceType nchar(1)
+    @InvoiceType nchar(1) = NULL
 AS
 BEGIN
     SELECT ISNULL(MAX([InvoiceNumber]), 0) + 1 FROM [dbo].[Invoice_Tolid] WHERE [InvoiceType] = @InvoiceType
@@ -1730,7 +1725,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_OrderNumber]
-    @OrderType nchar(1)
+    @OrderType nchar(1) = NULL
 AS
 BEGIN
     SELECT ISNULL(MAX([OrderNumber]), 0) + 1 FROM [dbo].[ProductOrder] WHERE [OrderType] = @OrderType
@@ -1749,7 +1744,7 @@ BEGIN
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_PreInvoiceNumber]
-    @PreInvoiceType nchar(1)
+    @PreInvoiceType nchar(1) = NULL
 AS
 BEGIN
     SELECT ISNULL(MAX([PreInvoiceNumber]), 0) + 1 FROM [dbo].[PreInvoice] WHERE [PreInvoiceType] = @PreInvoiceType
