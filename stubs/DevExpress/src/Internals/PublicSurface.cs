@@ -3,42 +3,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace DevExpress.XtraBars
-{
-    public class BarManager : Component
-    {
-        public Form Form { get; set; }
-    }
-
-    public class ItemClickEventArgs : System.EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
-
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
-    public class BarItem : Component
-    {
-        public BarManager Manager { get; set; }
-        public string Caption { get; set; }
-        public object Tag { get; set; }
-        public bool Enabled { get; set; } = true;
-        public event ItemClickEventHandler ItemClick;
-
-        public void PerformClick()
-        {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
-        }
-    }
-
-    public class BarCheckItem : BarItem
-    {
-        public bool Checked { get; set; }
-        public int GroupIndex { get; set; }
-    }
-}
-
 namespace DevExpress.XtraPdfViewer
 {
     public class PdfViewer : Control
@@ -60,26 +24,6 @@ namespace DevExpress.Utils
     {
         public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
         public string TabName { get; }
-    }
-}
-
-namespace DevExpress.XtraEditors.Repository
-{
-    /// <summary>The settings of an in-place editor, shared by the cells that use it.</summary>
-    public class RepositoryItem : Component
-    {
-        public bool ReadOnly { get; set; }
-    }
-}
-
-namespace DevExpress.Utils.Drawing
-{
-    /// <summary>Wraps the Graphics a painter draws on.</summary>
-    public class GraphicsCache : System.IDisposable
-    {
-        public GraphicsCache(System.Drawing.Graphics graphics) { Graphics = graphics; }
-        public System.Drawing.Graphics Graphics { get; private set; }
-        public void Dispose() { Graphics = null; }
     }
 }
 
