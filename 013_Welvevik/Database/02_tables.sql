@@ -331,10 +331,10 @@ CREATE TABLE [dbo].[AndroidMasir] (
 )
 GO
 CREATE TABLE [dbo].[AndroidVasetehProductPermisions] (
-    [VasetehId] int NOT NULL,
+    [PermisionId] int NOT NULL,
+    [VasetehId] int NULL,
     [PermisionType] int NULL,
-    [PermisionId] int NULL,
-    CONSTRAINT [PK_AndroidVasetehProductPermisions] PRIMARY KEY ([VasetehId])
+    CONSTRAINT [PK_AndroidVasetehProductPermisions] PRIMARY KEY ([PermisionId])
 )
 GO
 CREATE TABLE [dbo].[AndroidVisitorMasirInWeek] (
@@ -445,7 +445,8 @@ CREATE TABLE [dbo].[BarcodeSetting] (
 )
 GO
 CREATE TABLE [dbo].[BarcodeSettingItems] (
-    [BarcodeSettingId] int NOT NULL,
+    [BarcodeSettingItemsId] int IDENTITY(1, 1) NOT NULL,
+    [BarcodeSettingId] int NULL,
     [Radif] int NULL,
     [Namayesh] bit NULL DEFAULT (0),
     [GhalamName] nvarchar(100) NULL,
@@ -456,7 +457,7 @@ CREATE TABLE [dbo].[BarcodeSettingItems] (
     [Height] int NULL,
     [FromLeft] int NULL,
     [FromTop] int NULL,
-    CONSTRAINT [PK_BarcodeSettingItems] PRIMARY KEY ([BarcodeSettingId])
+    CONSTRAINT [PK_BarcodeSettingItems] PRIMARY KEY ([BarcodeSettingItemsId])
 )
 GO
 CREATE TABLE [dbo].[BaskulInvoice] (
@@ -868,7 +869,8 @@ CREATE TABLE [dbo].[CheckPrintTarhSetting] (
 )
 GO
 CREATE TABLE [dbo].[CheckPrintTarhSettingItems] (
-    [CheckPrintTarhSettingId] int NOT NULL,
+    [CheckPrintTarhSettingItemsId] int IDENTITY(1, 1) NOT NULL,
+    [CheckPrintTarhSettingId] int NULL,
     [Radif] int NULL,
     [Namayesh] bit NULL DEFAULT (0),
     [GhalamName] nvarchar(100) NULL,
@@ -879,7 +881,7 @@ CREATE TABLE [dbo].[CheckPrintTarhSettingItems] (
     [Height] int NULL,
     [FromLeft] int NULL,
     [FromTop] int NULL,
-    CONSTRAINT [PK_CheckPrintTarhSettingItems] PRIMARY KEY ([CheckPrintTarhSettingId])
+    CONSTRAINT [PK_CheckPrintTarhSettingItems] PRIMARY KEY ([CheckPrintTarhSettingItemsId])
 )
 GO
 CREATE TABLE [dbo].[CheckTazmini] (
@@ -1560,14 +1562,15 @@ CREATE TABLE [dbo].[EdariSectionErjaaatOfSefareshChapIndex] (
 )
 GO
 CREATE TABLE [dbo].[EdariSectionErjaaatOfSefareshChapResult] (
-    [EdariSectionErjaaatOfSefareshChapId] int IDENTITY(1, 1) NOT NULL,
+    [EdariSectionErjaaatOfSefareshChapResultId] int IDENTITY(1, 1) NOT NULL,
+    [EdariSectionErjaaatOfSefareshChapId] int NULL,
     [IsBargashti] bit NULL DEFAULT (0),
     [ReasonOfBargashti] nvarchar(400) NULL,
     [MyDay] int NULL,
     [MyDate] datetime NULL,
     [MyTime] nvarchar(20) NULL,
     [UserId] int NULL,
-    CONSTRAINT [PK_EdariSectionErjaaatOfSefareshChapResult] PRIMARY KEY ([EdariSectionErjaaatOfSefareshChapId])
+    CONSTRAINT [PK_EdariSectionErjaaatOfSefareshChapResult] PRIMARY KEY ([EdariSectionErjaaatOfSefareshChapResultId])
 )
 GO
 CREATE TABLE [dbo].[EdariSubSection] (
@@ -2910,9 +2913,9 @@ CREATE TABLE [dbo].[Kitchen] (
 GO
 CREATE TABLE [dbo].[Kitchen_Product] (
     [KitchenId] int NOT NULL,
-    [ProductId] int NULL,
+    [ProductId] int NOT NULL,
     [Description] nvarchar(max) NULL,
-    CONSTRAINT [PK_Kitchen_Product] PRIMARY KEY ([KitchenId])
+    CONSTRAINT [PK_Kitchen_Product] PRIMARY KEY ([KitchenId], [ProductId])
 )
 GO
 CREATE TABLE [dbo].[LocationNumbers] (
@@ -3848,16 +3851,16 @@ CREATE TABLE [dbo].[Product_PaperSize] (
 )
 GO
 CREATE TABLE [dbo].[Product_Serial] (
-    [Product_SerialId] int IDENTITY(1, 1) NOT NULL,
-    [ProductSerial] nvarchar(100) NULL,
+    [ProductId] int NOT NULL,
+    [ProductSerial] nvarchar(100) NOT NULL,
     [ShenasehRahgiri] nvarchar(100) NULL,
     [Description] nvarchar(max) NULL,
+    [Product_SerialId] int IDENTITY(1, 1) NOT NULL,
     [AnbarId] int NULL,
-    [ProductId] int NULL,
     [IsBlock] bit NULL DEFAULT (0),
     [IsActive] bit NULL DEFAULT (0),
     [myTimeStamp] rowversion,
-    CONSTRAINT [PK_Product_Serial] PRIMARY KEY ([Product_SerialId])
+    CONSTRAINT [PK_Product_Serial_1] PRIMARY KEY ([ProductId], [ProductSerial])
 )
 GO
 CREATE TABLE [dbo].[Product_Serial_Invoice] (
@@ -3956,7 +3959,8 @@ CREATE TABLE [dbo].[ProductDiscountCartDesign] (
 )
 GO
 CREATE TABLE [dbo].[ProductDiscountCartDesignItems] (
-    [ProductDiscountCartDesignId] int NOT NULL,
+    [ProductDiscountCartDesignItemsId] int IDENTITY(1, 1) NOT NULL,
+    [ProductDiscountCartDesignId] int NULL,
     [Radif] int NULL,
     [Namayesh] bit NULL DEFAULT (0),
     [GhalamName] nvarchar(100) NULL,
@@ -3967,7 +3971,7 @@ CREATE TABLE [dbo].[ProductDiscountCartDesignItems] (
     [Height] int NULL,
     [FromLeft] int NULL,
     [FromTop] int NULL,
-    CONSTRAINT [PK_ProductDiscountCartDesignItems] PRIMARY KEY ([ProductDiscountCartDesignId])
+    CONSTRAINT [PK_ProductDiscountCartDesignItems] PRIMARY KEY ([ProductDiscountCartDesignItemsId])
 )
 GO
 CREATE TABLE [dbo].[ProductEshantion] (
@@ -4242,7 +4246,7 @@ CREATE TABLE [dbo].[RestShift] (
 GO
 CREATE TABLE [dbo].[RFID] (
     [RFIDId] int IDENTITY(1, 1) NOT NULL,
-    [RFIDValue] nvarchar(400) NULL,
+    [RFIDValue] nvarchar(100) NULL,
     [RFIDType] int NULL,
     [CreateDate] datetime NULL,
     [CreateTime] nvarchar(400) NULL,
@@ -4705,21 +4709,21 @@ CREATE TABLE [dbo].[Sarfasl] (
     [ExpenseCenterId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Sarfasl] PRIMARY KEY ([SarfaslId]),
-    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code]),
-    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode])
+    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode]),
+    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code])
 )
 GO
 CREATE TABLE [dbo].[SavedGridViewLayout] (
-    [ID] bigint NOT NULL,
-    [SavedLayoutKey] nvarchar(max) NULL,
-    [SavedLayoutName] nvarchar(max) NULL,
+    [SavedLayoutKey] nvarchar(100) NOT NULL,
+    [SavedLayoutName] nvarchar(100) NOT NULL,
+    [ID] bigint NULL,
     [GridViewLayoutFileStream] varbinary(max) NULL,
     [UserId] int NULL,
     [CreateDate] datetime NULL,
     [CreateTime] nvarchar(400) NULL,
     [Description] nvarchar(max) NULL,
     [MyTimeStamp] rowversion,
-    CONSTRAINT [PK_SavedGridViewLayout] PRIMARY KEY ([ID])
+    CONSTRAINT [PK_SavedGridViewLayout_1] PRIMARY KEY ([SavedLayoutKey], [SavedLayoutName])
 )
 GO
 CREATE TABLE [dbo].[SefareshCake] (
@@ -6101,16 +6105,17 @@ CREATE TABLE [dbo].[VasetehLevelProduct] (
 )
 GO
 CREATE TABLE [dbo].[VisitorsLocations] (
-    [VisitorId] int NOT NULL,
+    [VisitorsLocationsId] int NOT NULL,
     [SabtDate] datetime NULL,
     [SabtTime] nvarchar(400) NULL,
     [Latitude] decimal(24, 6) NULL DEFAULT (0),
     [Longitude] decimal(24, 6) NULL DEFAULT (0),
-    CONSTRAINT [PK_VisitorsLocations] PRIMARY KEY ([VisitorId])
+    [VisitorId] int NULL,
+    CONSTRAINT [PK_VisitorsLocations] PRIMARY KEY ([VisitorsLocationsId])
 )
 GO
 CREATE TABLE [dbo].[VisitorsOfTablet] (
-    [VisitorId] int NULL,
+    [VisitorId] int NOT NULL,
     [AnbarIdForSard] int NULL,
     [IsActive] bit NULL DEFAULT (0),
     [Sahmiyeh] decimal(24, 6) NULL DEFAULT (0),
@@ -6123,7 +6128,8 @@ CREATE TABLE [dbo].[VisitorsOfTablet] (
     [CanEditInvoice] bit NULL DEFAULT (0),
     [CanOptionalEshantion] bit NULL DEFAULT (0),
     [CanTakhfifSatri] bit NULL DEFAULT (0),
-    [myTimeStamp] rowversion
+    [myTimeStamp] rowversion,
+    CONSTRAINT [PK_VisitorsOfTablet] PRIMARY KEY ([VisitorId])
 )
 GO
 CREATE TABLE [dbo].[YektaNumberInAutoBarcode] (

@@ -1,4 +1,4 @@
--- Foreign keys, by the names the year-end closing drops and re-adds.
+-- Foreign keys by the names the year-end closing drops and re-adds; the unique keys whose names the code looks for in error messages.
 ALTER TABLE [dbo].[Adjustment] WITH CHECK ADD CONSTRAINT [FK_Adjustment_AdjustmentType] FOREIGN KEY ([AdjustmentTypeId]) REFERENCES [dbo].[AdjustmentType] ([AdjustmentTypeId])
 GO
 ALTER TABLE [dbo].[Adjustment] WITH CHECK ADD CONSTRAINT [FK_Adjustment_Sarfasl] FOREIGN KEY ([SarfaslId]) REFERENCES [dbo].[Sarfasl] ([SarfaslId])
@@ -660,4 +660,32 @@ GO
 ALTER TABLE [dbo].[UserDailyNoteAttachment] WITH CHECK ADD CONSTRAINT [FK_UserDailyNoteAttachment_UserDailyNote] FOREIGN KEY ([UserDailyNoteId]) REFERENCES [dbo].[UserDailyNote] ([UserDailyNoteId])
 GO
 ALTER TABLE [dbo].[VisitorsOfTablet] WITH CHECK ADD CONSTRAINT [FK_VisitorsOfTablet_Customer] FOREIGN KEY ([VisitorId]) REFERENCES [dbo].[Customer] ([CustomerId])
+GO
+ALTER TABLE [dbo].[CashBackEvent] ADD CONSTRAINT [IX_CashBackEvent] UNIQUE ([BranchSerial], [CashBackEventIndex])
+GO
+ALTER TABLE [dbo].[CashBackProductItems] ADD CONSTRAINT [IX_CashBackProductItems] UNIQUE ([CashBackSettingId], [ProductId])
+GO
+ALTER TABLE [dbo].[CashBackProductMainGroupItems] ADD CONSTRAINT [IX_CashBackProductMainGroupItems] UNIQUE ([CashBackSettingId], [ProductMainGroupId])
+GO
+ALTER TABLE [dbo].[CashBackProductSubGroupItems] ADD CONSTRAINT [IX_CashBackProductSubGroupItems] UNIQUE ([CashBackSettingId], [ProductSubGroupId])
+GO
+ALTER TABLE [dbo].[CustomerSalaryItems] ADD CONSTRAINT [IX_CustomerSalaryItems] UNIQUE ([CustomerId], [SalaryItemsId])
+GO
+ALTER TABLE [dbo].[DiscountCodeItem] ADD CONSTRAINT [IX_DiscountCodeItem] UNIQUE ([DiscountCode])
+GO
+ALTER TABLE [dbo].[DiscountCodeSMS] ADD CONSTRAINT [IX_DiscountCodeSMS] UNIQUE ([DiscountCodeId], [SmsTypeIndex])
+GO
+ALTER TABLE [dbo].[PersonelDiscount] ADD CONSTRAINT [IX_PersonelDiscount] UNIQUE ([ProductSubGroupId])
+GO
+ALTER TABLE [dbo].[Pro_SellType] ADD CONSTRAINT [IX_Pro_SellType] UNIQUE ([ProductId], [SellTypeId])
+GO
+ALTER TABLE [dbo].[ProductSubGroupReorderPoint] ADD CONSTRAINT [IX_ProductSubGroupReorderPoint] UNIQUE ([ProductSubGroupId])
+GO
+ALTER TABLE [dbo].[RFID] ADD CONSTRAINT [IX_RFID] UNIQUE ([RFIDValue])
+GO
+ALTER TABLE [dbo].[Rest_ProductMenuItem] ADD CONSTRAINT [IX_Rest_ProductMenuItem_UniquButtonNo] UNIQUE ([Rest_ProductMenuId], [ButtonNo])
+GO
+ALTER TABLE [dbo].[SolriVel] ADD CONSTRAINT [IX_ScaleIdInMahak] UNIQUE ([ScaleId])
+GO
+CREATE UNIQUE INDEX [IX_Product_Serial_ShenasehRahgiri] ON [dbo].[Product_Serial] ([ShenasehRahgiri]) WHERE [ShenasehRahgiri] <> ''
 GO
