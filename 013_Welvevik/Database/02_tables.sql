@@ -2885,7 +2885,6 @@ CREATE TABLE [dbo].[KartonParvandeh] (
     [SabtDay] int NULL,
     [UserId] int NULL,
     [myTimeStamp] rowversion,
-    [KartonParvandehRadif] int NULL,
     CONSTRAINT [PK_KartonParvandeh] PRIMARY KEY ([KartonParvandehId])
 )
 GO
@@ -3541,7 +3540,6 @@ CREATE TABLE [dbo].[PaziraeeUnitNerkhItem] (
     [FoodName] nvarchar(100) NULL,
     [Sharh] nvarchar(max) NULL,
     [Price] decimal(24, 6) NULL DEFAULT (0),
-    [PaziraeeUnitId] int NULL,
     CONSTRAINT [PK_PaziraeeUnitNerkhItem] PRIMARY KEY ([PaziraeeUnitNerkhItemId])
 )
 GO
@@ -4709,8 +4707,8 @@ CREATE TABLE [dbo].[Sarfasl] (
     [ExpenseCenterId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Sarfasl] PRIMARY KEY ([SarfaslId]),
-    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode]),
-    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code])
+    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code]),
+    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode])
 )
 GO
 CREATE TABLE [dbo].[SavedGridViewLayout] (
@@ -5492,8 +5490,6 @@ CREATE TABLE [dbo].[TolidFormula_HazinehSarfasl] (
     [TolidFormulaId] int NULL,
     [HazinehSarfaslId] int NULL,
     [myTimeStamp] rowversion,
-    [SarfaslCode] nvarchar(100) NULL,
-    [SarfaslName] nvarchar(100) NULL,
     CONSTRAINT [PK_TolidFormula_HazinehSarfasl] PRIMARY KEY ([TolidFormula_HazinehSarfaslId])
 )
 GO
@@ -6091,7 +6087,6 @@ CREATE TABLE [dbo].[VasetehLevel] (
     [LevelName] nvarchar(100) NULL,
     [LevelCode] nvarchar(100) NULL,
     [ParentVasetehLevelId] int NULL,
-    [VasetehLevelCode] int NULL,
     CONSTRAINT [PK_VasetehLevel] PRIMARY KEY ([VasetehLevelId])
 )
 GO

@@ -1709,7 +1709,7 @@ GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_KartonParvandehRadif]
 AS
 BEGIN
-    SELECT ISNULL(MAX([KartonParvandehRadif]), 0) + 1 FROM [dbo].[KartonParvandeh]
+    SELECT ISNULL(MAX([Radif]), 0) + 1 FROM [dbo].[KartonParvandeh]
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_MessageId]
@@ -1795,7 +1795,7 @@ GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_VasetehLevelCode]
 AS
 BEGIN
-    SELECT ISNULL(MAX([VasetehLevelCode]), 0) + 1 FROM [dbo].[VasetehLevel]
+    SELECT CAST(ISNULL(MAX(CAST([LevelCode] AS int)), 0) + 1 AS nvarchar(50)) FROM [dbo].[VasetehLevel]
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_MOIENCODE]
