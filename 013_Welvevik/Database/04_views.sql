@@ -2,8 +2,8 @@
 CREATE VIEW [dbo].[ProductKardexAll]
 AS
 SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, i.InvoiceType, i.InvoiceNumber,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN ISNULL(ii.Few, 0) ELSE 0 END AS Varedeh,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few, 0) END AS Sadereh,
+    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN ISNULL(ii.Few * ISNULL(NULLIF(ii.FewInUOM, 0), 1), 0) ELSE 0 END AS Varedeh,
+    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few * ISNULL(NULLIF(ii.FewInUOM, 0), 1), 0) END AS Sadereh,
     CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.Price, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.AvePurchasePrice, 0) ELSE 0 END AS PhiVaredeh,
     CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.TotalPrice, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.Few * ii.AvePurchasePrice, 0) ELSE 0 END AS PhiKolVaredeh,
     CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.AvePurchasePrice, 0) END AS PhiSadereh,
@@ -34,7 +34,7 @@ FROM dbo.Invoice_Tolid AS t
     LEFT OUTER JOIN dbo.Users AS u ON t.UserId = u.UserId
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, ti.AnbarId, ti.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
-    0, ISNULL(ti.Few, 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
+    0, ISNULL(ti.Few * ISNULL(NULLIF(ti.FewInUOM, 0), 1), 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
     p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, NULL, NULL
 FROM dbo.Invoice_TolidItem AS ti
     INNER JOIN dbo.Invoice_Tolid AS t ON ti.Invoice_TolidId = t.Invoice_TolidId
@@ -83,25 +83,46 @@ FROM dbo.Product AS p
 GO
 CREATE VIEW [dbo].[SarfaslMandeh]
 AS
-SELECT s.SarfaslId, s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code,
-    CASE WHEN ISNULL(s.Moien_Code, '') = '' THEN 1 WHEN ISNULL(s.Tafzili_Code, '') = '' THEN 2 ELSE 3 END AS sarfaslType,
-    ISNULL(SUM(d.Bed), 0) AS sumBed, ISNULL(SUM(d.Bes), 0) AS sumBes, ISNULL(SUM(d.Bed), 0) - ISNULL(SUM(d.Bes), 0) AS sum_mandeh
-FROM dbo.Sarfasl AS s
-    LEFT OUTER JOIN dbo.SanadDetail AS d ON d.Col_Code = s.Col_Code
-        AND (ISNULL(s.Moien_Code, '') = '' OR d.Moien_Code = s.Moien_Code)
-        AND (ISNULL(s.Tafzili_Code, '') = '' OR d.Tafzili_Code = s.Tafzili_Code)
-GROUP BY s.SarfaslId, s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code
+SELECT d.Col_Code, d.Moien_Code, d.Tafzili_Code, '3' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code + d.Moien_Code + d.Tafzili_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE d.Moien_Code <> '' AND d.Tafzili_Code <> '' AND h.StatusId = 1
+GROUP BY d.Col_Code, d.Moien_Code, d.Tafzili_Code
+UNION ALL
+SELECT d.Col_Code, d.Moien_Code, '' AS Tafzili_Code, '2' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code + d.Moien_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE d.Moien_Code <> '' AND h.StatusId = 1
+GROUP BY d.Col_Code, d.Moien_Code
+UNION ALL
+SELECT d.Col_Code, '' AS Moien_Code, '' AS Tafzili_Code, '1' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE h.StatusId = 1
+GROUP BY d.Col_Code
 GO
 CREATE VIEW [dbo].[SarfaslMandehWithDate]
 AS
-SELECT s.SarfaslId, s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code, h.SanadDate,
-    SUM(d.Bed) AS sumBed, SUM(d.Bes) AS sumBes, SUM(d.Bed) - SUM(d.Bes) AS sum_mandeh
-FROM dbo.Sarfasl AS s
-    INNER JOIN dbo.SanadDetail AS d ON d.Col_Code = s.Col_Code
-        AND (ISNULL(s.Moien_Code, '') = '' OR d.Moien_Code = s.Moien_Code)
-        AND (ISNULL(s.Tafzili_Code, '') = '' OR d.Tafzili_Code = s.Tafzili_Code)
-    INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
-GROUP BY s.SarfaslId, s.SarfaslCode, s.SarfaslName, s.Col_Code, s.Moien_Code, s.Tafzili_Code, h.SanadDate
+SELECT s.SarfaslId, s.SarfaslName, m.SarfaslCode, m.Col_Code, m.Moien_Code, m.Tafzili_Code, m.SanadDate, m.sarfaslType, m.sumBed, m.sumBes, m.sum_mandeh
+FROM (
+SELECT d.Col_Code, d.Moien_Code, d.Tafzili_Code, h.SanadDate, '3' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code + d.Moien_Code + d.Tafzili_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE d.Moien_Code <> '' AND d.Tafzili_Code <> '' AND h.StatusId = 1
+GROUP BY d.Col_Code, d.Moien_Code, d.Tafzili_Code, h.SanadDate
+UNION ALL
+SELECT d.Col_Code, d.Moien_Code, '' AS Tafzili_Code, h.SanadDate, '2' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code + d.Moien_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE d.Moien_Code <> '' AND h.StatusId = 1
+GROUP BY d.Col_Code, d.Moien_Code, h.SanadDate
+UNION ALL
+SELECT d.Col_Code, '' AS Moien_Code, '' AS Tafzili_Code, h.SanadDate, '1' AS sarfaslType, SUM(ISNULL(d.Bed, 0)) AS sumBed, SUM(ISNULL(d.Bes, 0)) AS sumBes,
+    SUM(ISNULL(d.Bed, 0)) - SUM(ISNULL(d.Bes, 0)) AS sum_mandeh, d.Col_Code AS SarfaslCode
+FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+WHERE h.StatusId = 1
+GROUP BY d.Col_Code, h.SanadDate
+) AS m INNER JOIN dbo.Sarfasl AS s ON s.SarfaslCode = m.SarfaslCode
 GO
 CREATE VIEW [dbo].[ViewCustomer]
 AS
@@ -117,7 +138,7 @@ SELECT c.CustomerId, c.CustomerCode, v.Col_Code + v.Moien_Code + v.Tafzili_Code 
 FROM dbo.ViewCustomer AS v
     INNER JOIN dbo.Customer AS c ON v.CustomerId = c.CustomerId
     INNER JOIN dbo.SanadDetail AS d ON d.Col_Code = v.Col_Code AND d.Moien_Code = v.Moien_Code AND d.Tafzili_Code = v.Tafzili_Code
-    INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+    INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId AND h.StatusId = 1
     LEFT OUTER JOIN dbo.Region AS r ON c.RegionId = r.RegionId
 GROUP BY c.CustomerId, c.CustomerCode, v.Col_Code, v.Moien_Code, v.Tafzili_Code, c.FullName, h.SanadDate, r.RegionName, c.Job, c.Reserve1, c.Reserve2, c.Reserve3, c.Reserve4
 GO
@@ -125,7 +146,8 @@ CREATE VIEW [dbo].[CustomerMandeh]
 AS
 SELECT v.CustomerId, ISNULL(SUM(d.Bed), 0) - ISNULL(SUM(d.Bes), 0) AS Mandeh
 FROM dbo.ViewCustomer AS v
-    LEFT OUTER JOIN dbo.SanadDetail AS d ON d.Col_Code = v.Col_Code AND d.Moien_Code = v.Moien_Code AND d.Tafzili_Code = v.Tafzili_Code
+    LEFT OUTER JOIN (SELECT sd.Col_Code, sd.Moien_Code, sd.Tafzili_Code, sd.Bed, sd.Bes FROM dbo.SanadDetail AS sd INNER JOIN dbo.Sanad AS sh ON sd.SanadId = sh.SanadId WHERE sh.StatusId = 1) AS d
+        ON d.Col_Code = v.Col_Code AND d.Moien_Code = v.Moien_Code AND d.Tafzili_Code = v.Tafzili_Code
 GROUP BY v.CustomerId
 GO
 CREATE VIEW [dbo].[CustomerMandehAll]
