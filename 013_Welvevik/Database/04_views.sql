@@ -2,8 +2,8 @@
 CREATE VIEW [dbo].[ProductKardexAll]
 AS
 SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, i.InvoiceType, i.InvoiceNumber,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN ISNULL(ii.Few * ISNULL(NULLIF(ii.FewInUOM, 0), 1), 0) ELSE 0 END AS Varedeh,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few * ISNULL(NULLIF(ii.FewInUOM, 0), 1), 0) END AS Sadereh,
+    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN ISNULL(ii.Few * CASE WHEN ISNULL(ii.FewInUOM, 0) = 0 THEN 1 ELSE ii.FewInUOM END, 0) ELSE 0 END AS Varedeh,
+    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few * CASE WHEN ISNULL(ii.FewInUOM, 0) = 0 THEN 1 ELSE ii.FewInUOM END, 0) END AS Sadereh,
     CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.Price, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.AvePurchasePrice, 0) ELSE 0 END AS PhiVaredeh,
     CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.TotalPrice, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.Few * ii.AvePurchasePrice, 0) ELSE 0 END AS PhiKolVaredeh,
     CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.AvePurchasePrice, 0) END AS PhiSadereh,
@@ -34,7 +34,7 @@ FROM dbo.Invoice_Tolid AS t
     LEFT OUTER JOIN dbo.Users AS u ON t.UserId = u.UserId
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, ti.AnbarId, ti.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
-    0, ISNULL(ti.Few * ISNULL(NULLIF(ti.FewInUOM, 0), 1), 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
+    0, ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
     p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, NULL, NULL
 FROM dbo.Invoice_TolidItem AS ti
     INNER JOIN dbo.Invoice_Tolid AS t ON ti.Invoice_TolidId = t.Invoice_TolidId

@@ -1802,9 +1802,8 @@ CREATE PROCEDURE [dbo].[RETURN_MAX_MOIENCODE]
     @ColCode nvarchar(50)
 AS
 BEGIN
-    DECLARE @n int
-    SELECT @n = ISNULL(MAX(CAST([Moien_Code] AS int)), 0) + 1 FROM [dbo].[Sarfasl] WHERE [Col_Code] = @ColCode AND ISNULL([Moien_Code], '') <> ''
-    SELECT REPLICATE('0', 4 - LEN(CAST(@n AS varchar(10)))) + CAST(@n AS varchar(10))
+    SELECT REPLICATE('0', 4 - LEN(CAST(ISNULL(MAX(CAST([Moien_Code] AS int)), 0) + 1 AS varchar(10)))) + CAST(ISNULL(MAX(CAST([Moien_Code] AS int)), 0) + 1 AS varchar(10))
+    FROM [dbo].[Sarfasl] WHERE [Col_Code] = @ColCode AND ISNULL([Moien_Code], '') <> ''
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_TAFZILICODE]
@@ -1812,9 +1811,8 @@ CREATE PROCEDURE [dbo].[RETURN_MAX_TAFZILICODE]
     @MoienCode nvarchar(50)
 AS
 BEGIN
-    DECLARE @n int
-    SELECT @n = ISNULL(MAX(CAST([Tafzili_Code] AS int)), 0) + 1 FROM [dbo].[Sarfasl] WHERE [Col_Code] = @ColCode AND [Moien_Code] = @MoienCode AND ISNULL([Tafzili_Code], '') <> ''
-    SELECT REPLICATE('0', 4 - LEN(CAST(@n AS varchar(10)))) + CAST(@n AS varchar(10))
+    SELECT REPLICATE('0', 4 - LEN(CAST(ISNULL(MAX(CAST([Tafzili_Code] AS int)), 0) + 1 AS varchar(10)))) + CAST(ISNULL(MAX(CAST([Tafzili_Code] AS int)), 0) + 1 AS varchar(10))
+    FROM [dbo].[Sarfasl] WHERE [Col_Code] = @ColCode AND [Moien_Code] = @MoienCode AND ISNULL([Tafzili_Code], '') <> ''
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_RestInvoiceNumber]
