@@ -4707,14 +4707,14 @@ CREATE TABLE [dbo].[Sarfasl] (
     [ExpenseCenterId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Sarfasl] PRIMARY KEY ([SarfaslId]),
-    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code]),
-    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode])
+    CONSTRAINT [UQ_Sarfasl_SarfaslCode] UNIQUE ([SarfaslCode]),
+    CONSTRAINT [UQ_Sarfasl_Col_Code_Moien_Code_Tafzili_Code] UNIQUE ([Col_Code], [Moien_Code], [Tafzili_Code])
 )
 GO
 CREATE TABLE [dbo].[SavedGridViewLayout] (
     [SavedLayoutKey] nvarchar(100) NOT NULL,
     [SavedLayoutName] nvarchar(100) NOT NULL,
-    [ID] bigint NULL,
+    [ID] uniqueidentifier NULL,
     [GridViewLayoutFileStream] varbinary(max) NULL,
     [UserId] int NULL,
     [CreateDate] datetime NULL,
