@@ -12,7 +12,8 @@ namespace SqlServer
     {
         static void Main()
         {
-            Session.ConnectionString = Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Username=postgres;Password=sqlserver;Database=sqlserver";
+            Session.ConnectionString = new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Username=postgres;Password=sqlserver;Database=sqlserver")
+            { IncludeErrorDetail = true }.ConnectionString;
             Session.DataDir = Environment.GetEnvironmentVariable("SQLSERVER_DATA") ?? "/var/opt/sqlserver/data";
             Session.Start(Bootstrap.Replace("DATADIR", Session.DataDir.Replace("'", "''")));
             new Thread(Browser) { IsBackground = true }.Start();

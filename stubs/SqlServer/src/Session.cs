@@ -215,6 +215,7 @@ namespace SqlServer
                         Pg("CREATE TABLE IF NOT EXISTS " + Translator.Q(db) + ".__procs (name text PRIMARY KEY, body text); INSERT INTO " + Translator.Q(db) + ".__procs VALUES (@n, @b) ON CONFLICT (name) DO UPDATE SET body = @b",
                             ("n", n.BaseIdentifier.Value.ToLowerInvariant()), ("b", text));
                         Name(n.BaseIdentifier.Value);
+                        SaveNames();
                         return Flow.Next;
                     }
                 case DropProcedureStatement dp:
@@ -389,16 +390,19 @@ namespace SqlServer
         // PostgreSQL's errors in SQL Server's words, keeping constraint names
         SqlError Map(PostgresException e, TSqlStatement st)
         {
-            string table = e.TableName == null ? "" : names.TryGetValue(e.TableName, out var n) ? n : e.TableName;
+            string table = e.Detail != null && Regex.Match(e.Detail, "table \"(.*?)\"") is { Success: true } m ? m.Groups[1].Value : e.TableName ?? "";
+            table = names.TryGetValue(table, out var n) ? n : table;
+            string column = e.Detail == null ? "" : Regex.Match(e.Detail, @"Key \((.*?)\)").Groups[1].Value;
+            column = names.TryGetValue(column, out n) ? n : column;
             string value = e.Detail == null ? "" : Regex.Match(e.Detail, @"=\((.*)\)").Groups[1].Value;
             switch (e.SqlState)
             {
                 case "23503":
                     {
-                        string verb = st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : "INSERT";
+                        string verb = st is DeleteStatement ? "DELETE" : st is UpdateStatement ? "UPDATE" : st is AlterTableStatement ? "ALTER TABLE" : "INSERT";
                         bool reference = e.MessageText.StartsWith("update or delete");
                         return new SqlError(547, "The " + verb + " statement conflicted with the " + (reference ? "REFERENCE" : "FOREIGN KEY") + " constraint \"" + e.ConstraintName
-                            + "\". The conflict occurred in database \"" + database + "\", table \"dbo." + table + "\".\r\nThe statement has been terminated.");
+                            + "\". The conflict occurred in database \"" + database + "\", table \"dbo." + table + "\", column '" + column + "'.\r\nThe statement has been terminated.");
                     }
                 case "23505":
                     if (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))

@@ -134,7 +134,11 @@ namespace SqlServer
                     {
                         var e = Emit(s.Expression);
                         string name = s.ColumnName?.Value ?? (s.Expression as ColumnReferenceExpression)?.MultiPartIdentifier?.Identifiers.Last().Value;
-                        if (!IsOuter(s)) return name != null && s.ColumnName != null ? e + " AS " + Q(name) : e;
+                        if (!IsOuter(s))
+                        {
+                            if (name != null) Names.TryAdd(name.ToLowerInvariant(), name);
+                            return name != null && s.ColumnName != null ? e + " AS " + Q(name) : e;
+                        }
                         string alias = name?.ToLowerInvariant() ?? "__c" + unnamed++;
                         Names.TryAdd(alias, name ?? "");
                         if (Kind(s.Expression) is string k) Kinds.TryAdd(alias, k);
