@@ -8,7 +8,7 @@ using System.Data;
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None, Avg = Average }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
     public enum SummaryMode { AllRows, Selection, Mixed }

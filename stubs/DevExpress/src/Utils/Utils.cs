@@ -15,6 +15,9 @@ namespace DevExpress.Utils
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, Fixed }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
     public enum Locations { Default, Top, Bottom, Left, Right }
 
     public class TextOptions
@@ -23,6 +26,7 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
+        public RightToLeft RightToLeftFixed { get; set; }
     }
 
     public class AppearanceOptions
@@ -101,7 +105,8 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public void Setup(SuperToolTipSetupArgs args) { Items.Clear(); if (!string.IsNullOrEmpty(args.Title.Text)) Items.Add(new ToolTipTitleItem { Text = args.Title.Text }); if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(new ToolTipItem { Text = args.Contents.Text }); if (!string.IsNullOrEmpty(args.Footer.Text)) Items.Add(new ToolTipItem { Text = args.Footer.Text }); }
         public int MaxWidth { get; set; }
         public override string ToString() => string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text));
     }
@@ -136,7 +141,12 @@ namespace DevExpress.Utils
         public void SetTitle(Control control, string title) { }
         public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
+        public event HyperlinkClickEventHandler HyperlinkClick;
+        public bool KeepWhileHovered { get; set; }
     }
+    public class SuperToolTipSetupArgs { public ToolTipItem Title { get; } = new ToolTipTitleItem(); public ToolTipItem Contents { get; } = new ToolTipItem(); public ToolTipItem Footer { get; } = new ToolTipItem(); public bool ShowFooterSeparator { get; set; } public bool AllowHtmlText { get; set; } }
+    public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } public MouseEventArgs MouseArgs { get; set; } }
+    public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
         public Point ControlMousePosition { get; set; }

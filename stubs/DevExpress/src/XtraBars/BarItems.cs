@@ -94,7 +94,7 @@ namespace DevExpress.XtraBars
         public StateAppearances ItemAppearance { get; } = new StateAppearances();
         public StateAppearances ItemInMenuAppearance { get; } = new StateAppearances();
         public AppearanceObject Appearance => ItemAppearance.Normal;
-        public BarItemBorderStyle Border { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles Border { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarManager Manager { get; set; }
@@ -157,6 +157,7 @@ namespace DevExpress.XtraBars
         public bool Down { get; set; }
         public int GroupIndex { get; set; }
         public bool RememberLastCommand { get; set; }
+        public DefaultBoolean ShowItemShortcut { get; set; }
         public event EventHandler DownChanged;
         protected override void OnClick(ItemClickEventArgs e)
         {
@@ -206,6 +207,9 @@ namespace DevExpress.XtraBars
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; }
         public bool CanOpenEdit { get; set; } = true;
+        public bool AutoFillWidth { get; set; }
+        public DefaultBoolean AutoFillWidthInMenu { get; set; }
+        public HorzAlignment CaptionAlignment { get; set; }
         public DevExpress.XtraEditors.BaseEdit Editor { get; private set; }
         public object EditValue
         {

@@ -27,10 +27,12 @@ namespace DevExpress.XtraBars
         public bool DrawBorder { get; set; } = true;
         public bool RotateWhenVertical { get; set; } = true;
         public bool AllowDelete { get; set; }
+        public BarAutoPopupMode AutoPopupMode { get; set; }
     }
 
     /// <summary>A toolbar, main menu or status bar: its links become a ToolStrip in the matching dock control.</summary>
-    public class Bar
+    public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
+    public class Bar : Component
     {
         public Bar() { ItemLinks = new BarItemLinkCollection(this); }
         public Bar(BarManager manager) : this() { manager?.Bars.Add(this); }
@@ -100,6 +102,7 @@ namespace DevExpress.XtraBars
         public bool ShowFullMenusAfterDelay { get; set; }
         public bool CloseButtonAffectAllTabs { get; set; }
         public bool TransparentEditors { get; set; }
+        public Font DockWindowTabFont { get; set; }
         public DefaultBoolean RightToLeft { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
@@ -160,6 +163,7 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public AppearanceObject AppearanceMenu { get; } = new AppearanceObject(); }
     public class BarDockControl : Panel
     {
         public BarDockControl() { Height = 0; }
@@ -178,6 +182,9 @@ namespace DevExpress.XtraBars
         public string Name { get; set; }
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
+        public DevExpress.XtraBars.MenuAppearance MenuAppearance { get; } = new MenuAppearance();
+        public void BeginInit() { }
+        public void EndInit() { }
         public MenuDrawMode MenuDrawMode { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }

@@ -27,6 +27,7 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowDockRight { get; set; } = true;
         public bool AllowDockAsTabbedDocument { get; set; }
         public bool FloatOnDblClick { get; set; } = true;
+        public object ResizeDirection { get; set; }
     }
     public class ControlContainer : Panel { }
     public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
@@ -60,6 +61,11 @@ namespace DevExpress.XtraBars.Docking
         public ControlContainer ControlContainer => Controls.OfType<ControlContainer>().FirstOrDefault();
         public DockPanel ParentPanel => Parent as DockPanel;
         public bool DockedAsTabbedDocument { get; set; }
+        public Form FloatForm => null;
+        public bool TabsScroll { get; set; }
+        public string Header { get; set; }
+        public string Footer { get; set; }
+        public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonClick;
         public bool IsActive => ContainsFocus;
         public int Index { get; set; }
         public List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton> CustomHeaderButtons { get; } = new List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton>();
@@ -102,6 +108,8 @@ namespace DevExpress.XtraBars.Docking
         public object Controller { get; set; }
         public object Images { get; set; }
         public DockPanel ActivePanel { get; set; }
+        public int DockModeVS2005FadeSpeed { get; set; }
+        public event EventHandler StartDocking;
         public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
         internal void RaiseClosing(DockPanelCancelEventArgs e) => ClosingPanel?.Invoke(this, e);
@@ -138,6 +146,9 @@ namespace DevExpress.XtraBars.Docking2010
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
     public class BaseButtonCheckedEventArgs : BaseButtonEventArgs { public BaseButtonCheckedEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton b) : base(b) { } }
     public delegate void BaseButtonCheckedEventHandler(object sender, BaseButtonEventArgs e);
+    public interface IButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton { }
+    public class ButtonEventArgs : EventArgs { public ButtonEventArgs(IButton button) { Button = button; } public IButton Button { get; } }
+    public delegate void ButtonEventHandler(object sender, ButtonEventArgs e);
 
     /// <summary>Shows the child forms of MdiParent as MDI children (the parent becomes an MDI container).</summary>
     public class DocumentManager : Component, ISupportInitialize
@@ -182,6 +193,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public event DocumentEventHandler DocumentActivated;
+        public event DocumentEventHandler DocumentUnpinned;
         public event DocumentEventHandler DocumentAdded;
         public event DocumentEventHandler DocumentRemoved;
         public event DocumentEventHandler DocumentClosed;
@@ -206,13 +218,20 @@ namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi { public class NativeM
 
 namespace DevExpress.XtraEditors.ButtonPanel
 {
-    public interface IBaseButton
+    public interface IButtonProperties
     {
         string Caption { get; set; }
         object Tag { get; set; }
         bool Visible { get; set; }
         bool Enabled { get; set; }
         bool Checked { get; set; }
+        System.Drawing.Image Image { get; set; }
+        void BeginUpdate();
+        void EndUpdate();
+    }
+    public interface IBaseButton : IButtonProperties
+    {
+        IButtonProperties Properties { get; }
     }
 }
 namespace DevExpress.XtraEditors.ButtonsPanelControl
@@ -235,6 +254,10 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public int GroupIndex { get; set; } = -1;
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
+        public DevExpress.XtraEditors.ButtonPanel.IButtonProperties Properties => this;
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
     public class GroupBoxButtonCollection : List<DevExpress.XtraEditors.ButtonPanel.IBaseButton>
     {
@@ -264,6 +287,8 @@ namespace DevExpress.XtraBars.Alerter
     }
     public class AlertClickEventArgs : EventArgs { public AlertClickEventArgs(AlertInfo info) { Info = info; } public AlertInfo Info { get; } }
     public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
+    public class AlertButtonClickEventArgs : EventArgs { public string ButtonName { get; set; } public object Button { get; set; } public AlertInfo Info { get; set; } }
+    public delegate void AlertButtonClickEventHandler(object sender, AlertButtonClickEventArgs e);
     public class AlertButtonCollection : List<object> { public void AddRange(object[] b) => base.AddRange(b); }
 
     /// <summary>Shows each alert as a small window in a screen corner that closes after AutoFormDelay.</summary>
@@ -289,6 +314,7 @@ namespace DevExpress.XtraBars.Alerter
         public AlertButtonCollection Buttons { get; } = new AlertButtonCollection();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event AlertClickEventHandler AlertClick;
+        public event AlertButtonClickEventHandler ButtonClick;
         public void Show(Form owner, AlertInfo info)
         {
             var f = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, Text = info.Caption, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(300, 110), TopMost = true };

@@ -97,6 +97,10 @@ namespace DevExpress.XtraBars.Ribbon
         public Image ApplicationIcon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection(null);
+        public BarItemLinkCollection QuickToolbarItemLinks => Toolbar.ItemLinks;
+        public List<object> MiniToolbars { get; } = new List<object>();
+        public RibbonOptionsStubGlyphs OptionsStubGlyphs { get; } = new RibbonOptionsStubGlyphs();
+        public event EventHandler CustomDrawItem;
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public int MaxItemId { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
@@ -165,6 +169,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public enum RibbonControlColorScheme { Default, Yellow, Blue, Green, Orange, Purple, Red, DarkBlue, Teal }
     public class RibbonOptionsExpandCollapseMenu { }
+    public class RibbonOptionsStubGlyphs { public DefaultBoolean AllowStubGlyphs { get; set; } }
     public class RibbonQuickAccessToolbar { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public bool ShowCustomizeItem { get; set; } }
 
     public class RibbonStatusBar : Control

@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
+        public object MenuManager { get; set; }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -23,7 +24,6 @@ namespace DevExpress.XtraEditors
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); }
     }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>
     /// An editor: EditValue is its value, Properties its settings; a Windows Forms control inside

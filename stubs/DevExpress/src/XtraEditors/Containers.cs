@@ -39,36 +39,60 @@ namespace DevExpress.XtraEditors
         public bool FireScrollEventOnMouseWheel { get; set; }
     }
 
-    public class LabelControl : Label, ISupportInitialize
+    public class BaseStyleControl : BaseControl
     {
-        public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+    }
+
+    /// <summary>A text label drawing its own text (appearance font, colours and alignment); sizes itself to the text when AutoSize.</summary>
+    public class LabelControl : BaseStyleControl
+    {
+        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+        public LabelControl() { SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true); SetStyle(ControlStyles.Selectable, false); BackColor = Color.Transparent; TabStop = false; }
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get => AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; set => AutoSize = value != LabelAutoSizeMode.None; }
+        public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; FitText(); } }
+        public override bool AutoSize { get => autoSizeMode != LabelAutoSizeMode.None && autoSizeMode != LabelAutoSizeMode.Vertical; set => AutoSizeMode = value ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; }
         public LabelLineOrientation LineOrientation { get; set; }
         public bool LineVisible { get; set; }
         public LabelLineStyle LineStyle { get; set; }
         public Color LineColor { get; set; }
+        public LineLocation LineLocation { get; set; }
         public DefaultBoolean AllowHtmlString { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
-        /// <summary>Puts the appearance the code set (font, colours, alignment) on the label when it is shown.</summary>
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Apply(); }
-        private void Apply()
+        public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Invalidate(); } }
+        public bool UseMnemonic { get; set; } = true;
+        public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); FitText(); }
+        private Font TextFont => Appearance.Font ?? Font;
+        private void FitText()
         {
-            if (Appearance.Font != null) Font = Appearance.Font;
-            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
-            if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
-            if (Appearance.TextOptions.HAlignment == HorzAlignment.Center) TextAlign = ContentAlignment.MiddleCenter;
-            else if (Appearance.TextOptions.HAlignment == HorzAlignment.Far) TextAlign = ContentAlignment.MiddleRight;
-            if (ImageOptions.Image != null) Image = ImageOptions.Image;
+            if (autoSizeMode == LabelAutoSizeMode.None || autoSizeMode == LabelAutoSizeMode.Vertical && Width <= 0) return;
+            var sz = TextRenderer.MeasureText(Text ?? "", TextFont, autoSizeMode == LabelAutoSizeMode.Vertical ? new Size(Width, int.MaxValue) : Size.Empty, autoSizeMode == LabelAutoSizeMode.Vertical ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            int w = sz.Width + 2 + (ImageOptions.Image?.Width ?? 0), h = Math.Max(sz.Height, ImageOptions.Image?.Height ?? 0) + 2;
+            if (autoSizeMode == LabelAutoSizeMode.Vertical) Height = h;
+            else if (RightToLeft == RightToLeft.Yes && Parent != null && (Anchor & AnchorStyles.Right) != 0) SetBounds(Right - w, Top, w, h);
+            else Size = new Size(w, h);
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var a = Appearance;
+            if (!a.BackColor.IsEmpty) using (var b = new SolidBrush(a.BackColor)) e.Graphics.FillRectangle(b, ClientRectangle);
+            var r = ClientRectangle;
+            if (ImageOptions.Image != null) { e.Graphics.DrawImage(ImageOptions.Image, RightToLeft == RightToLeft.Yes ? r.Right - ImageOptions.Image.Width : 0, (r.Height - ImageOptions.Image.Height) / 2); if (RightToLeft == RightToLeft.Yes) r.Width -= ImageOptions.Image.Width; else { r.X += ImageOptions.Image.Width; r.Width -= ImageOptions.Image.Width; } }
+            var flags = TextFormatFlags.VerticalCenter | (autoSizeMode == LabelAutoSizeMode.Vertical || a.TextOptions.WordWrap == WordWrap.Wrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            var h = a.TextOptions.HAlignment;
+            flags |= h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : (h == HorzAlignment.Far) != (RightToLeft == RightToLeft.Yes) ? TextFormatFlags.Right : TextFormatFlags.Left;
+            if (RightToLeft == RightToLeft.Yes) flags |= TextFormatFlags.RightToLeft;
+            var fore = !Enabled ? SystemColors.GrayText : a.ForeColor.IsEmpty ? ForeColor : a.ForeColor;
+            TextRenderer.DrawText(e.Graphics, Text, TextFont, r, fore, flags);
+            if (BorderStyle != BorderStyles.NoBorder && BorderStyle != BorderStyles.Default) ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.SunkenOuter);
         }
     }
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
@@ -88,32 +112,53 @@ namespace DevExpress.XtraEditors
         public int ImageToTextIndent { get; set; }
     }
 
-    public class SimpleButton : Button, ISupportInitialize
+    /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
+    public class SimpleButton : BaseStyleControl, IButtonControl
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+        public SimpleButton()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+            Controls.Add(Inner);
+            Inner.Click += (s, e) => OnClick(e);
+            Inner.MouseDown += (s, e) => OnMouseDown(e);
+            Inner.MouseUp += (s, e) => OnMouseUp(e);
+            Inner.KeyDown += (s, e) => OnKeyDown(e);
+            Inner.MouseEnter += (s, e) => OnMouseEnter(e);
+            Inner.MouseLeave += (s, e) => OnMouseLeave(e);
+            Size = new Size(75, 23);
+        }
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; ApplyLook(); } }
+        public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
+        public object ImageList { get => ImageOptions.ImageList; set => ImageOptions.ImageList = value; }
+        public ImageLocation ImageLocation { get => ImageOptions.Location; set => ImageOptions.Location = value; }
         public BorderStyles ButtonStyle { get; set; }
-        public bool AllowFocus { get; set; } = true;
+        public bool AllowFocus { get => Inner.TabStop; set => Inner.TabStop = value; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
+        public bool ShowFocusRectangle { get; set; }
         public PaintStyles PaintStyle { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
-        protected override void OnHandleCreated(EventArgs e)
+        public DialogResult DialogResult { get => Inner.DialogResult; set => Inner.DialogResult = value; }
+        public bool Checked { get; set; }
+        public override string Text { get => Inner.Text; set { Inner.Text = value; base.Text = value; } }
+        public new bool Focus() => Inner.Focus();
+        public override bool Focused => Inner.Focused;
+        protected override void Select(bool directed, bool forward) => Inner.Select();
+        public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
+        public void PerformClick() { if (Enabled && Visible) OnClick(EventArgs.Empty); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
+        private void ApplyLook()
         {
-            base.OnHandleCreated(e);
-            if (Appearance.Font != null) Font = Appearance.Font;
-            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
-            if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
-            if (ImageOptions.Image != null && Image == null) { Image = ImageOptions.Image; TextImageRelation = TextImageRelation.ImageBeforeText; }
+            if (Appearance.Font != null) Inner.Font = Appearance.Font;
+            if (!Appearance.ForeColor.IsEmpty) Inner.ForeColor = Appearance.ForeColor;
+            if (!Appearance.BackColor.IsEmpty) Inner.BackColor = Appearance.BackColor;
+            var img = ImageOptions.Image ?? (ImageOptions.ImageList is ImageList il && ImageOptions.ImageIndex >= 0 && ImageOptions.ImageIndex < il.Images.Count ? il.Images[ImageOptions.ImageIndex] : null);
+            if (img != null) { Inner.Image = img; Inner.TextImageRelation = string.IsNullOrEmpty(Inner.Text) ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText; }
         }
     }
     public enum PaintStyles { Default, Light }
@@ -121,6 +166,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button with a drop-down part: the arrow shows DropDownControl (a PopupMenu) under it.</summary>
     public class DropDownButton : SimpleButton
     {
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
@@ -178,12 +224,11 @@ namespace DevExpress.XtraEditors
     }
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }
-    public enum GroupElementLocation { Default, BeforeText, AfterText }
 
     public class SeparatorControl : Control { public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
 
     public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitPanelVisibility { Both, Panel1, Panel2, Neither }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
@@ -210,6 +255,13 @@ namespace DevExpress.XtraEditors
         public SplitPanelVisibility PanelVisibility { get => visibility; set { visibility = value; split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; } }
         public bool Collapsed { get => split.Panel1Collapsed && CollapsePanel == SplitCollapsePanel.Panel1 || split.Panel2Collapsed && CollapsePanel == SplitCollapsePanel.Panel2; set { if (CollapsePanel == SplitCollapsePanel.Panel1) split.Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) split.Panel2Collapsed = value; } }
         public SplitCollapsePanel CollapsePanel { get; set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
+        public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
+        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
+        public bool FireScrollEventOnMouseWheel { get; set; }
+        public bool ShowCaption { get; set; }
+        public Image ContentImage { get; set; }
         public bool IsSplitterFixed { get => split.IsSplitterFixed; set => split.IsSplitterFixed = value; }
         public DefaultBoolean ShowSplitGlyph { get; set; }
         public Rectangle SplitterBounds => split.SplitterRectangle;
@@ -232,6 +284,8 @@ namespace DevExpress.XtraEditors
         public string InitialDirectory { get => d.InitialDirectory; set => d.InitialDirectory = value; }
         public bool Multiselect { get => d.Multiselect; set => d.Multiselect = value; }
         public bool RestoreDirectory { get => d.RestoreDirectory; set => d.RestoreDirectory = value; }
+        public bool ValidateNames { get => d.ValidateNames; set => d.ValidateNames = value; }
+        public string SafeFileName => d.SafeFileName;
         public bool CheckFileExists { get => d.CheckFileExists; set => d.CheckFileExists = value; }
         public string DefaultExt { get => d.DefaultExt; set => d.DefaultExt = value; }
         public DialogResult ShowDialog() => d.ShowDialog();

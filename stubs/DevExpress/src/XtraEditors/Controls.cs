@@ -12,19 +12,20 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, Delete, OK, Plus, Minus, Redo, Undo, Clear, Search, DropDown, SpinUp, SpinDown, SpinRight, SpinLeft, Separator }
     public enum BorderStyles { Default, NoBorder, Flat, HotFlat, UltraFlat, Simple, Office2003, Style3D }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum PopupFilterMode { Default, StartsWith, Contains }
-    public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
+    public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch, AutoFillAutoSearch }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum HighlightStyle { Default, Standard, Skinned }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
     public enum CheckStyles { Standard, Radio, UserDefined }
-    public enum PopupCloseMode { Normal, Immediate, ButtonClick, CloseUpKey, Cancel }
     public enum DateOnError { Today, NullDate, Undo }
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum EditValueChangedFiringMode { Default, Buffered }
+    public enum StyleIndeterminate { Unchecked, Checked, Inactive, InactiveChecked, Indeterminate }
+    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public class EditorCaptionOptions { public string Text { get; set; } public ContentAlignment Alignment { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+    public class SpinEventArgs : EventArgs { public SpinEventArgs(bool isUp) { IsSpinUp = isUp; } public bool IsSpinUp { get; } public bool Handled { get; set; } }
+    public delegate void SpinEventHandler(object sender, SpinEventArgs e);
 
     public class EditorButtonImageOptions { public Image Image { get; set; } public Size? ImageSize { get; set; } public ImageLocation Location { get; set; } }
 
@@ -57,7 +58,6 @@ namespace DevExpress.XtraEditors.Controls
         /// <summary>The text the button shows: its caption, else a sign for its kind.</summary>
         internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : "v";
     }
-    public enum ToolTipAnchor { Default, Object, Cursor }
 
     public class EditorButtonCollection : CollectionBase
     {
@@ -256,8 +256,15 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors
 {
+    public enum PopupFilterMode { Default, StartsWith, Contains }
+    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
+    public enum PopupCloseMode { Normal, Immediate, ButtonClick, CloseUpKey, Cancel }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum FindPanelBehavior { Default, Filter, Search }
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
+    public enum LineLocation { Default, Left, Right, Center, Top, Bottom }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public class NavigatorButton { public NavigatorButton(DevExpress.XtraEditors.Controls.NavigatorButtonType t) { ButtonType = t; } public DevExpress.XtraEditors.Controls.NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } }
+    public class NavigatorButton { public NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } }
     public class NavigatorButtonClickEventArgs : EventArgs
     {
         public NavigatorButtonClickEventArgs(NavigatorButton button) { Button = button; }
@@ -276,6 +283,8 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
     public class QueryResultValueEventArgs : EventArgs { public object Value { get; set; } }
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
+    public class BaseContainerValidateEditorEventArgs : EventArgs { public BaseContainerValidateEditorEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
     public class QueryDisplayTextEventArgs : EventArgs { public object EditValue { get; set; } public string DisplayText { get; set; } }
     public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 }

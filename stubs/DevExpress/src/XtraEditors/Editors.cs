@@ -107,6 +107,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
         public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
         public event EventHandler Closed { add => Properties.Closed += value; remove => Properties.Closed -= value; }
+        public event CancelEventHandler QueryCloseUp { add => Properties.QueryCloseUp += value; remove => Properties.QueryCloseUp -= value; }
         public override void ShowPopup() { if (Inner is ComboBox c) c.DroppedDown = true; Properties.RaisePopup(this); }
         public override void ClosePopup() { if (Inner is ComboBox c) c.DroppedDown = false; Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true)); }
         public new bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
@@ -300,25 +301,31 @@ namespace DevExpress.XtraEditors
             Inner.Text = string.Join(Properties.SeparatorChar + " ", texts);
         }
         protected override void OnInnerChanged() { }
+        private DevExpress.XtraEditors.Popup.CheckedPopupContainerForm popupForm;
+        /// <summary>The drop-down window; the code may hook its OkButton before it opens.</summary>
+        public DevExpress.XtraEditors.Popup.CheckedPopupContainerForm GetPopupEditForm()
+        {
+            if (popupForm == null || popupForm.IsDisposed) popupForm = new DevExpress.XtraEditors.Popup.CheckedPopupContainerForm { OwnerEdit = this };
+            return popupForm;
+        }
         public override void ShowPopup()
         {
-            using (var f = new Form { Text = "", StartPosition = FormStartPosition.Manual, FormBorderStyle = FormBorderStyle.SizableToolWindow, Size = new Size(Math.Max(Width, 200), 250), Location = PointToScreen(new Point(0, Height)) })
+            var f = GetPopupEditForm();
+            var list = f.CheckedList;
+            var items = new List<CheckedListBoxItem>(Items());
+            var current = new HashSet<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), s => s.Trim()));
+            list.Items.Clear();
+            foreach (var i in items) list.Items.Add(i.ToString(), current.Contains(Convert.ToString(i.Value)));
+            f.Width = Math.Max(Width, 200);
+            f.Location = IsHandleCreated ? PointToScreen(new Point(0, Height)) : Point.Empty;
+            Properties.RaisePopup(this);
+            if (f.ShowDialog(this) == DialogResult.OK)
             {
-                var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
-                var items = new List<CheckedListBoxItem>(Items());
-                var current = new HashSet<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), s => s.Trim()));
-                foreach (var i in items) list.Items.Add(i.ToString(), current.Contains(Convert.ToString(i.Value)));
-                var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                f.Controls.Add(list); f.Controls.Add(ok); f.AcceptButton = ok;
-                Properties.RaisePopup(this);
-                if (f.ShowDialog(this) == DialogResult.OK)
-                {
-                    var vals = new List<string>();
-                    for (int i = 0; i < items.Count; i++) if (list.GetItemChecked(i)) vals.Add(Convert.ToString(items[i].Value));
-                    EditValue = string.Join(Properties.SeparatorChar + " ", vals);
-                }
-                Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true));
+                var vals = new List<string>();
+                for (int i = 0; i < items.Count; i++) if (list.GetItemChecked(i)) vals.Add(Convert.ToString(items[i].Value));
+                EditValue = string.Join(Properties.SeparatorChar + " ", vals);
             }
+            Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true));
         }
         protected internal override void PropertiesChanged()
         {
@@ -384,6 +391,7 @@ namespace DevExpress.XtraEditors
     }
     public class GridLookUpEdit : GridLookUpEditBase
     {
+        public void ForceInitialize() { }
         protected override RepositoryItem CreateProperties() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
     }
@@ -451,6 +459,7 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerChanged() { }
         public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
         public override string Text { get => ""; set { } }
+        public event EventHandler ContextButtonClick;
     }
 
     public class ProgressBarControl : BaseEdit
@@ -462,6 +471,7 @@ namespace DevExpress.XtraEditors
         public void PerformStep() => Position = Math.Min(Properties.Maximum, Position + Properties.Step);
         public void Increment(int value) => Position = Math.Min(Properties.Maximum, Position + value);
         public void ResetProgress() => Position = Properties.Minimum;
+        public bool ShowProgressInTaskBar { get; set; }
         protected internal override void PropertiesChanged() { var p = (ProgressBar)Inner; p.Minimum = Properties.Minimum; p.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); p.Step = Properties.Step; base.PropertiesChanged(); }
         protected override void UpdateInner(object value) { var p = (ProgressBar)Inner; int v = value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value); p.Value = Math.Max(p.Minimum, Math.Min(p.Maximum, v)); }
         protected override void OnInnerChanged() { }

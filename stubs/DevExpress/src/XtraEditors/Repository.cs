@@ -97,7 +97,8 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; Changed(); } }
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
+        public event SpinEventHandler Spin;
         public DefaultBoolean AllowNullInputDefault { get; set; }
         public bool AutoSelectAllText { get; set; }
         public HorzAlignment HAlignment { get; set; }
@@ -143,6 +144,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemPopupBase() { Buttons[0].Kind = ButtonPredefines.Combo; }
         public Size PopupFormSize { get; set; }
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public int DropDownItemHeight { get; set; }
         public Size PopupFormMinSize { get; set; }
         public int PopupWidth { get; set; }
         public bool ShowPopupShadow { get; set; }
@@ -235,6 +238,7 @@ namespace DevExpress.XtraEditors.Repository
         public TimeEditStyle TimeEditStyle { get; set; }
         public DefaultBoolean TouchUIMaxValue { get; set; }
         public TimeFormat TimeFormat { get; set; }
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public override BaseEdit CreateEditor() => new TimeEdit();
     }
     public enum TimeEditStyle { SpinButtons, TouchUI }
@@ -265,6 +269,8 @@ namespace DevExpress.XtraEditors.Repository
         public HorzAlignment GlyphVAlignment { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public bool FullFocusRect { get; set; }
+        public bool AutoWidth { get; set; }
+        public StyleIndeterminate NullStyle { get; set; }
         public Image ImageChecked { get; set; }
         public Image ImageUnchecked { get; set; }
         public event EventHandler CheckedChanged;
@@ -294,13 +300,12 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new RadioGroup();
     }
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public bool ShowCameraMenuItem { get; set; }
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public bool ShowZoomSubMenu { get; set; }
         public int ZoomPercent { get; set; } = 100;
         public PictureStoreMode PictureStoreMode { get; set; }
@@ -308,6 +313,7 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraEditors.Controls.PictureInterpolationMode PictureInterpolationMode { get; set; }
         public Image InitialImage { get; set; }
         public Image ErrorImage { get; set; }
+        public EditorCaptionOptions Caption { get; } = new EditorCaptionOptions();
         public ContentAlignment PictureAlignmentContent { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
@@ -344,7 +350,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase { public bool StoreColorAsInteger { get; set; } public bool ShowWebColors { get; set; } public bool ShowSystemColors { get; set; } public override BaseEdit CreateEditor() => new ColorEdit(); }
-    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { public override BaseEdit CreateEditor() => new ColorPickEdit(); }
+    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { public Color AutomaticColor { get; set; } public override BaseEdit CreateEditor() => new ColorPickEdit(); }
     public class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; public int TickFrequency { get; set; } = 1; public int SmallChange { get; set; } = 1; public int LargeChange { get; set; } = 5; public Orientation Orientation { get; set; } public TickStyle TickStyle { get; set; } public bool ShowValueToolTip { get; set; } public override BaseEdit CreateEditor() => new TrackBarControl(); }
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
@@ -357,7 +363,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new PopupContainerEdit();
     }
     public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { }
+    public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { public PictureSizeMode SizeMode { get; set; } }
     public class RepositoryItemRichTextEdit : RepositoryItem { }
     public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
     public class RepositoryItemRatingControl : RepositoryItem { }
@@ -419,7 +425,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowLines { get; set; } = true;
         public bool HotTrackItems { get; set; } = true;
         public HighlightStyle HighlightedItemStyle { get; set; }
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public override BaseEdit CreateEditor() => new LookUpEdit();
     }
@@ -429,7 +434,8 @@ namespace DevExpress.XtraEditors.Repository
         private DevExpress.XtraGrid.Views.Grid.GridView view;
         public DevExpress.XtraGrid.Views.Grid.GridView View { get => view ?? (view = new DevExpress.XtraGrid.Views.Grid.GridView()); set => view = value; }
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView => View;
-        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public event QueryProcessKeyEventHandler QueryProcessKey;
+        public object GetRowByKeyValue(object key) => GetDataSourceRowByKeyValue(key);
         public bool ShowAddNewButton { get; set; }
         public bool AutoComplete { get; set; }
         public event EventHandler AddNewValue;

@@ -13,6 +13,9 @@ using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -31,6 +34,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public BaseView ParentView => null;
         public DevExpress.XtraGrid.Views.Base.ViewPrintOptionsBase OptionsPrintBase => null;
         public virtual object DataSource => gridControl?.ResolvedSource;
+        public int DataRowCount => (this as ColumnView)?.Source.Count ?? 0;
+        public object GetRow(int rowHandle) => (this as ColumnView)?.RowAt(rowHandle);
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+        public object Controller { get; set; }
         internal virtual void Attach(GridControl g) { gridControl = g; Bind(); }
         internal virtual void Detach() { }
         internal virtual void Bind() { }
@@ -313,7 +320,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows ----
         public int RowCount => Source.Count;
-        public int DataRowCount => Source.Count;
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < Source.Count;
         public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
@@ -331,7 +337,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetPrevVisibleRow(int visibleIndex) => visibleIndex - 1;
         public int TopRowIndex { get => Grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (Grid != null && value >= 0 && value < Grid.Rows.Count) Grid.FirstDisplayedScrollingRowIndex = value; } }
 
-        public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : null;
+        internal object RowAt(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -416,7 +422,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedValue() => FocusedValue;
         public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
         public object EditingValue { get => Grid?.EditingControl != null ? Grid.EditingControl.Text : FocusedValue; set { if (Grid?.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } }
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
         public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public ViewFilter ActiveFilter => new ViewFilter(this);
         public bool ActiveFilterEnabled { get; set; } = true;
@@ -696,7 +701,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean ShowSearchNavButtons { get; set; }
         public DefaultBoolean SearchInPreview { get; set; }
     }
-    public enum FindPanelBehavior { Default, Filter, Search }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowOnlyInEditor, ShowForFocusedCell }
     public enum FindMode { Default, Always, FindClick }
     public class ColumnViewOptionsFilter
     {

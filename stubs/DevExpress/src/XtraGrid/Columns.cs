@@ -31,6 +31,7 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean Printable { get; set; }
         public DefaultBoolean ImmediateUpdateRowPosition { get; set; }
         public bool AllowCellMerge { get; set; }
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
     }
     public class OptionsColumnFilter
     {
@@ -94,6 +95,8 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem RealColumnEdit => columnEdit;
         public Type ColumnType => typeof(object);
         public bool Printable { get; set; } = true;
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public string FieldNameSortGroup { get; set; }
         public void BestFit() { }
         public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
         public string GetTextCaption() => GetCaption();

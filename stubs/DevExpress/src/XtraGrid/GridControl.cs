@@ -42,6 +42,8 @@ namespace DevExpress.XtraGrid
         public object DataSource { get => dataSource; set { dataSource = value; mainView?.Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; mainView?.Bind(); } }
         public event EventHandler DataSourceChanged;
+        public event EventHandler Load;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Load?.Invoke(this, EventArgs.Empty); }
 
         public BaseView MainView
         {

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowOnlyInEditor, ShowForFocusedCell }
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
@@ -208,6 +207,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
         public GridViewInfo GetViewInfo() => new GridViewInfo(this);
         public void ExpandAllGroups() { }
+        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
+        public int GetRelationCount(int rowHandle) => 0;
+        public void CollapseAllDetails() { }
         public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { }
         public void CollapseGroupRow(int rowHandle) { }
@@ -372,7 +374,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn Column { get; }
         public GridFooterCellInfoArgs Info { get; }
     }
-    public class GridFooterCellInfoArgs { public string DisplayText { get; set; } public object Value { get; set; } public GridSummaryItem SummaryItem { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+    public class GridFooterCellInfoArgs { public GridColumn Column { get; set; } public string DisplayText { get; set; } public object Value { get; set; } public GridSummaryItem SummaryItem { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs { public ColumnHeaderCustomDrawEventArgs(GridColumn column) : base(null, Rectangle.Empty, new AppearanceObject()) { Column = column; } public GridColumn Column { get; } }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);

@@ -19,8 +19,16 @@ namespace DevExpress.Data
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+}
+
 namespace DevExpress.XtraGrid.Views.Base
 {
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraGrid.Views.Grid;
     public class FocusedRowChangedEventArgs : EventArgs
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
@@ -73,10 +81,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
     public class InvalidValueExceptionEventArgs : ExceptionEventArgs { public InvalidValueExceptionEventArgs(string errorText, object value) : base(errorText, null) { Value = value; } public object Value { get; } }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
-    public class BaseContainerValidateEditorEventArgs : EventArgs { public BaseContainerValidateEditorEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
-    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
     public class CustomColumnDataEventArgs : EventArgs
     {
         public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGet; }

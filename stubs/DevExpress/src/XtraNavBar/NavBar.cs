@@ -38,7 +38,7 @@ namespace DevExpress.XtraNavBar
         public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
-        internal void RaiseClicked(NavBarItemLink link) { var e = new NavLinkEventArgs(link); LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
+        internal void RaiseClicked(NavBarItemLink link) { var e = new NavBarLinkEventArgs(link); LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
     }
     public class NavBarItemLink
     {
@@ -50,8 +50,8 @@ namespace DevExpress.XtraNavBar
         public bool Enabled => Item.Enabled;
         public void PerformClick() { if (!Item.Enabled) return; Item.RaiseClicked(this); Group?.Owner?.RaiseLinkClicked(this); }
     }
-    public class NavLinkEventArgs : EventArgs { public NavLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
-    public delegate void NavBarLinkEventHandler(object sender, NavLinkEventArgs e);
+    public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
+    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
     public class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup g) { Group = g; } public NavBarGroup Group { get; } }
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
     public class NavBarItemLinkCollection : List<NavBarItemLink>
@@ -68,6 +68,8 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup() { ItemLinks = new NavBarItemLinkCollection(this); }
         public NavBarGroup(string caption) : this() { Caption = caption; }
         public NavBarItemLinkCollection ItemLinks { get; }
+        public int TopVisibleLinkIndex { get; set; }
+        public List<NavBarItemLink> VisibleItemLinks => ItemLinks.Where(l => l.Visible && l.Item.Visible).ToList();
         public bool Visible { get => visible; set { visible = value; Owner?.Build(); } }
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Build(); } }
         public NavBarGroupStyle GroupStyle { get; set; }
@@ -145,7 +147,7 @@ namespace DevExpress.XtraNavBar
         public event NavBarGroupEventHandler ActiveGroupChanged;
         public event NavBarGroupEventHandler GroupExpanded;
         public event NavBarGroupEventHandler GroupCollapsed;
-        internal void RaiseLinkClicked(NavBarItemLink l) { SelectedLink = l; var e = new NavLinkEventArgs(l); LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
+        internal void RaiseLinkClicked(NavBarItemLink l) { SelectedLink = l; var e = new NavBarLinkEventArgs(l); LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
         public void BeginInit() { init++; }
         public void EndInit() { if (--init <= 0) { init = 0; Build(); } }
         public void BeginUpdate() { init++; }

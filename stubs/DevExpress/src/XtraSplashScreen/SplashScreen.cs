@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace DevExpress.XtraSplashScreen
 {
     public enum SplashFormStartPosition { Default, Manual }
-    public enum ParentFormState { Unlocked, Locked }
+    public enum ParentFormState { Unlocked, Locked, Default = Unlocked }
 
     public class SplashScreenManager : Component
     {

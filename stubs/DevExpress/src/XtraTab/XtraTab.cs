@@ -35,6 +35,7 @@ namespace DevExpress.XtraTab
         public string Tooltip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public int TabPageWidth { get; set; }
+        public bool AllowTouchScroll { get; set; }
         public XtraTabControl TabControl => Owner;
         internal XtraTabControl Owner;
     }

@@ -73,6 +73,7 @@ namespace DevExpress.XtraTreeList
         public Rectangle CustomizationFormBounds { get; set; }
         public DevExpress.XtraTreeList.ShowButtonModeEnum ShowButtonMode { get; set; }
         public object StateImageList { get; set; }
+        public int MinWidth { get; set; }
         public object SelectImageList { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; LoadFromSource(); } }
         public int AllNodesCount => GetNodeList().Count;
@@ -209,6 +210,7 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
         public void ExpandAll() => ViewNode?.ExpandAll();
+        public void Remove() => (ParentNode?.Nodes ?? tree.Nodes).Remove(this);
         public bool IsVisible => Visible;
     }
     public class TreeListNodes : List<TreeListNode>
@@ -256,7 +258,7 @@ namespace DevExpress.XtraTreeList.Columns
         public object Tag { get; set; }
         public int AbsoluteIndex => Tree?.Columns.IndexOf(this) ?? -1;
         public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
-        public DevExpress.XtraGrid.Columns.OptionsColumn OptionsColumn { get; } = new DevExpress.XtraGrid.Columns.OptionsColumn();
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
         public DevExpress.Utils.AppearanceObject AppearanceCell { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.FormatInfo Format { get; } = new DevExpress.Utils.FormatInfo();
@@ -266,6 +268,7 @@ namespace DevExpress.XtraTreeList.Columns
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
     }
+    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool AllowMoveToCustomizationForm { get; set; } = true; public bool FixedWidth { get; set; } }
     public class TreeListColumnCollection : List<TreeListColumn>
     {
         private readonly DevExpress.XtraTreeList.TreeList tree;
