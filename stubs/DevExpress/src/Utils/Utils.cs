@@ -92,6 +92,7 @@ namespace DevExpress.Utils
     public class ToolTipItem
     {
         public string Text { get; set; }
+        public Font Font { get; set; }
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }

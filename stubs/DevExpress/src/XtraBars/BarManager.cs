@@ -31,7 +31,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A toolbar, main menu or status bar: its links become a ToolStrip in the matching dock control.</summary>
-    public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
+    public enum BarAutoPopupMode { Default, All, OnlyMenus, None }
     public class Bar : Component
     {
         public Bar() { ItemLinks = new BarItemLinkCollection(this); }

@@ -109,7 +109,7 @@ namespace DevExpress.XtraBars.Docking
         public object Images { get; set; }
         public DockPanel ActivePanel { get; set; }
         public int DockModeVS2005FadeSpeed { get; set; }
-        public event EventHandler StartDocking;
+        public event DockPanelCancelEventHandler StartDocking;
         public event DockPanelCancelEventHandler ClosingPanel;
         public event DockPanelEventHandler ClosedPanel;
         internal void RaiseClosing(DockPanelCancelEventArgs e) => ClosingPanel?.Invoke(this, e);
@@ -157,7 +157,8 @@ namespace DevExpress.XtraBars.Docking2010
         public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
         public Form MdiParent { get => mdiParent; set { mdiParent = value; if (value != null) value.IsMdiContainer = true; } }
-        public Views.BaseView View { get; set; }
+        private Views.BaseView view;
+        public Views.BaseView View { get => view; set { view = value; if (value != null) value.Manager = this; } }
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
         public Control ContainerControl { get; set; }
         public object MenuManager { get; set; }
@@ -173,6 +174,7 @@ namespace DevExpress.XtraBars.Docking2010
 }
 namespace DevExpress.XtraBars.Docking2010.Views
 {
+    using DevExpress.XtraBars.Docking2010;
     public class BaseDocument { public Control Control { get; set; } public Form Form => Control as Form; public string Caption { get; set; } public Image Image { get; set; } public object Tag { get; set; } public bool IsVisible => Control?.Visible ?? false; }
     public class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
@@ -180,11 +182,22 @@ namespace DevExpress.XtraBars.Docking2010.Views
     public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
     public class QueryControlEventArgs : DocumentEventArgs { public QueryControlEventArgs(BaseDocument d) : base(d) { } public Control Control { get; set; } }
     public delegate void QueryControlEventHandler(object sender, QueryControlEventArgs e);
+    /// <summary>Closes and activates the MDI children the manager shows.</summary>
+    public class DocumentController
+    {
+        private readonly BaseView view;
+        public DocumentController(BaseView v) { view = v; }
+        public void CloseAll() { var p = view.Manager?.MdiParent; if (p == null) return; foreach (var f in p.MdiChildren) f.Close(); }
+        public void Close(BaseDocument d) => d?.Form?.Close();
+        public void Activate(BaseDocument d) => d?.Form?.Activate();
+    }
     public class BaseView : Component
     {
         public BaseView() { }
         public BaseView(IContainer c) { c?.Add(this); }
         public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
+        internal DocumentManager Manager;
+        public DocumentController Controller => new DocumentController(this);
         public BaseDocument ActiveDocument => Documents.FirstOrDefault(d => d.Form != null && d.Form.MdiParent?.ActiveMdiChild == d.Form);
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.DefaultBoolean UseDocumentSelector { get; set; }

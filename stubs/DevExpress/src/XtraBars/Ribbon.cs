@@ -169,7 +169,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public enum RibbonControlColorScheme { Default, Yellow, Blue, Green, Orange, Purple, Red, DarkBlue, Teal }
     public class RibbonOptionsExpandCollapseMenu { }
-    public class RibbonOptionsStubGlyphs { public DefaultBoolean AllowStubGlyphs { get; set; } }
+    public class RibbonOptionsStubGlyphs { public DefaultBoolean AllowStubGlyphs { get; set; } public Font Font { get; set; } public bool UseFont { get; set; } }
     public class RibbonQuickAccessToolbar { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public bool ShowCustomizeItem { get; set; } }
 
     public class RibbonStatusBar : Control

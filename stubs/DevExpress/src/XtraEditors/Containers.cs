@@ -66,6 +66,7 @@ namespace DevExpress.XtraEditors
         public ImageAlignToText ImageAlignToText { get; set; }
         public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Invalidate(); } }
         public bool UseMnemonic { get; set; } = true;
+        public bool AutoEllipsis { get; set; }
         public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); FitText(); }

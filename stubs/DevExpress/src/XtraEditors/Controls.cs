@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckStyles { Standard, Radio, UserDefined }
     public enum DateOnError { Today, NullDate, Undo }
     public enum EditValueChangedFiringMode { Default, Buffered }
-    public enum StyleIndeterminate { Unchecked, Checked, Inactive, InactiveChecked, Indeterminate }
+    public enum StyleIndeterminate { Unchecked, Checked, Inactive, InactiveChecked, Indeterminate, Grayed }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public class EditorCaptionOptions { public string Text { get; set; } public ContentAlignment Alignment { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class SpinEventArgs : EventArgs { public SpinEventArgs(bool isUp) { IsSpinUp = isUp; } public bool IsSpinUp { get; } public bool Handled { get; set; } }
@@ -34,9 +34,9 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption) { Kind = kind; Caption = caption; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, DefaultBoolean enableImageTransparency)
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, DevExpress.XtraEditors.ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, DefaultBoolean enableImageTransparency)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
         public EditorButton(object tag, ButtonPredefines kind) { Tag = tag; Kind = kind; }
         public ButtonPredefines Kind { get; set; }
@@ -256,11 +256,11 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors
 {
-    public enum PopupFilterMode { Default, StartsWith, Contains }
+    public enum PopupFilterMode { Default, StartsWith, Contains, Equal }
     public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
     public enum PopupCloseMode { Normal, Immediate, ButtonClick, CloseUpKey, Cancel }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum FindPanelBehavior { Default, Filter, Search }
+    public enum FindPanelBehavior { Default, Filter, Search, VisualAndSearch, ClearOnClose, Modern, Dynamic }
     public enum RadioGroupItemsLayout { Default, Column, Flow }
     public enum LineLocation { Default, Left, Right, Center, Top, Bottom }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }

@@ -104,6 +104,7 @@ namespace DevExpress.XtraTreeList
         public void ClearNodes() { Nodes.Clear(); View.Nodes.Clear(); }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) => AppendNode(nodeData, parentNode, null);
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, FindNodeByID(parentNodeId));
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag) => AppendNode(nodeData, FindNodeByID(parentNodeId), tag);
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
         {
             var n = new TreeListNode(this, nodeData as object[] ?? (nodeData is System.Data.DataRow r ? r.ItemArray : new[] { nodeData })) { Tag = tag };
