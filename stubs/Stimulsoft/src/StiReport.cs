@@ -1,6 +1,5 @@
 // Stand-in for the Stimulsoft report engine: StiReport keeps its template as loaded and renders the registered data plainly.
 using System;
-using System.Collections;
 using System.Data;
 using System.Drawing.Printing;
 using System.IO;
@@ -12,6 +11,12 @@ using Stimulsoft.Report.Engine;
 
 namespace Stimulsoft.Report
 {
+    /// <summary>The printer a report prints to (the system's default printer when PrinterName is empty).</summary>
+    public class StiPrinterSettings
+    {
+        public string PrinterName { get; set; }
+    }
+
     /// <summary>
     /// A report. The template (a file, bytes from the database or the ReportSource string) is kept
     /// as it came and handed back by Save; this engine does not interpret it. Render, Show, Print,
@@ -38,7 +43,7 @@ namespace Stimulsoft.Report
         public bool StoreImagesInResources { get; set; }
         public bool UseProgressInThread { get; set; }
         public string[] ReferencedAssemblies { get; set; }
-        public PrinterSettings PrinterSettings { get; } = new PrinterSettings();
+        public StiPrinterSettings PrinterSettings { get; } = new StiPrinterSettings();
 
         /// <summary>The file the template was loaded from.</summary>
         public string ReportFile { get; set; }
@@ -63,9 +68,6 @@ namespace Stimulsoft.Report
 
         /// <summary>The registered data (the dictionary's data sources).</summary>
         public StiDataSourcesCollection DataSources => Dictionary.DataSources;
-
-        /// <summary>True once Render has run.</summary>
-        public bool IsRendered { get; private set; }
 
         public event EventHandler Paint;
         public event EventHandler Printing;
@@ -133,7 +135,6 @@ namespace Stimulsoft.Report
         public void RegData(string name, object data)
         {
             Dictionary.DataSources.Register(new StiDataSource { Name = name, Item = data });
-            IsRendered = false;
         }
 
         /// <summary>Report scripts are not run by this engine; there is nothing to compile.</summary>
@@ -141,20 +142,21 @@ namespace Stimulsoft.Report
         {
         }
 
+        /// <summary>
+        /// The document is made when the report is shown, printed or exported, from the data and
+        /// variables registered by then; there is nothing to do ahead of that.
+        /// </summary>
         public void Render()
         {
-            Render(false);
         }
 
         public void Render(bool showProgress)
         {
-            IsRendered = true;
         }
 
         /// <summary>The rendered document: the variables and one table per registered data table.</summary>
         internal StiRenderedDocument RenderDocument()
         {
-            Render(false);
             var document = new StiRenderedDocument(ReportName);
             foreach (StiVariable variable in Dictionary.Variables)
                 document.Variables.Add(new[] { variable.Alias ?? variable.Name, Convert.ToString(variable.Value) });
@@ -220,9 +222,17 @@ namespace Stimulsoft.Report
             using (var printDocument = new PrintDocument())
             {
                 printDocument.DocumentName = ReportName;
-                if (!string.IsNullOrEmpty(PrinterSettings.PrinterName))
-                    printDocument.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
-                printDocument.PrinterSettings.Copies = copies;
+                try
+                {
+                    if (!string.IsNullOrEmpty(PrinterSettings.PrinterName))
+                        printDocument.PrinterSettings.PrinterName = PrinterSettings.PrinterName;
+                    printDocument.PrinterSettings.Copies = copies;
+                }
+                catch (Exception e) when (!(e is InvalidPrinterException))
+                {
+                    // Mono without a print system fails inside the printer lookup.
+                    throw new InvalidPrinterException(new PrinterSettings { Copies = copies });
+                }
                 if (showPrintDialog)
                 {
                     using (var dialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
