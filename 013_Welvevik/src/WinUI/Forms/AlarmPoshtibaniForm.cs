@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.VIEW;
 using Welvevik.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms

@@ -4,7 +4,6 @@ using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.ListSP;
 using System;
 using System.Collections;
 using System.Collections.Generic;

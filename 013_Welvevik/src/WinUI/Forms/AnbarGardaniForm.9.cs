@@ -4,11 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.Common;
-using Welvevik.Common.Config;
-using Welvevik.Entities;
-using Welvevik.Entities.Entities;
-using Welvevik.Services;
 using Welvevik.WinUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -16,8 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.Entity.Entities;
-using Welvevik.Service.Services;
 
 
 namespace Welvevik.WinUI.Forms

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Welvevik.MODEL.DTO;
-using DevExpress.XtraLayout.Filtering.Templates;
 
 namespace Welvevik.WinUI.Forms
 {

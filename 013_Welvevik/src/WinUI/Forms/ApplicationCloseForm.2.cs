@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.MyClasses;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;

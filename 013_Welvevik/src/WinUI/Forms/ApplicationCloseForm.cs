@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Welvevik.MODEL.BD;
 using RestSharp;
 using Welvevik.MODEL.DA;
 using System.Threading;

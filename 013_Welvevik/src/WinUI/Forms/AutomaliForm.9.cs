@@ -4,24 +4,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using System;
 using System.Windows.Forms;
-using DevExpress.SyvoRia.Commands;
-using Welvevik.WinUI.ReportClasses;
-using Welvevik.MODEL.BLL;
-using Welvevik.WinUI.Coding;
-using Welvevik.MODEL.Entities.Common;
 using RestSharp;
 using Newtonsoft.Json.Linq;
-using Welvevik.MODEL.Entities.Others;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.WinUI.Forms.ShopRepeatOrderLandevanForm;
-using Welvevik.WinUI.Forms.ChequeBookDTForm;
-using Welvevik.WinUI.Forms.PosCreditForm;
-using Welvevik.WinUI.Forms.BankAccountsForm;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.FunctionClasses;
 
 namespace Welvevik.WinUI.Forms
 {

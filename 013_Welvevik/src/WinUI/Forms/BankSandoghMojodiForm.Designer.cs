@@ -1,4 +1,3 @@
-using Welvevik.WinUI.CustomXtraClasses;
 using System.Drawing;
 
 namespace Welvevik.WinUI.Forms

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Welvevik.Domains;
-using Welvevik.WinUI.CustomXtraClasses;
-using Welvevik.WinUI.DataSets;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.Model;
 using Welvevik.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms

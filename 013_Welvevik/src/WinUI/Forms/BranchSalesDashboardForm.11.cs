@@ -1,5 +1,4 @@
 using Welvevik.CentralSync.Sync;
-using Welvevik.MODEL.CentralSyncDataContext;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using System;

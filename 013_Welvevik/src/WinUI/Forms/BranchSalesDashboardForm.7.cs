@@ -13,9 +13,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -27,11 +25,9 @@ using System.IO;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Spreadsheet;
 using System.Text.Json;
 using System.Net.Http;
 using DevExpress.DashboardCommon.Native;
-using Welvevik.MODEL.BEL;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -12,7 +12,6 @@ using DevExpress.DashboardWin;
 
 using Welvevik.CentralSync.Sync;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.GlobalFunctions;
 using Welvevik.MODEL.DapperDTO;
 
 namespace Welvevik.WinUI.Forms

@@ -1,12 +1,7 @@
-using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.SyvoRia.Model;
-using Welvevik.Helpers;
-using Welvevik.LiteUtilities;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.Properties;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DATA.Helper;
-using Welvevik.MODEL.ENUMS;
 using System;
 using System.Linq;
 

@@ -8,14 +8,10 @@ using DevExpress;using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.Events;
 
-using DevExpress.XtraEditors.ViewInfo;
 
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -24,9 +20,7 @@ using Welvevik.MODEL.DTO;
 using System.Net;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using Welvevik.MODEL.DE;
 using System.Collections.Generic;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using System.Data.Common;
 

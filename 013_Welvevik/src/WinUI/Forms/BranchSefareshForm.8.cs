@@ -1,5 +1,4 @@
 using DevExpress.LookAndFeel;
-using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -13,7 +12,6 @@ using DevExpress.XtraTab;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

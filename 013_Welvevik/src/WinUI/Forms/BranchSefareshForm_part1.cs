@@ -4,20 +4,12 @@ using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using System.Data.SqlClient;
-using Welvevik.Common;
-using Welvevik.ModelSeller;
 using Welvevik.WinUI.Forms;
-using Welvevik.Api;
 using static Welvevik.WinUI.Forms.MySimpleForms;
-using Welvevik.Data;
 using DevExpress.XtraEditors;
-using Welvevik.COMMON.Constants;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.COMMON;
-using Welvevik.Entity.MasterTables.ClassHelper;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms
 {

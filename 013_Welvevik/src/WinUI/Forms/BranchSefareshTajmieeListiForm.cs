@@ -7,12 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using Welvevik.MODEL.DA;
-using Welvevik.Model.DataSetModel;
 using System.Data.SqlClient;
 using System.IO;
 using System.Threading.Tasks;
-using WinUI.Forms;
-using Welvevik.MODEL.BA;
 using Welvevik.WinUI.Forms.stiDataSet;
 
 namespace Welvevik.WinUI.Forms

@@ -8,11 +8,7 @@ using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using Welvevik.PersianUtilities.General;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.INTERFACE;
-using Welvevik.DATA.SQL;
-using Welvevik.WinUI.General;
 using DevExpress.XtraEditors.Controls;
 
 namespace Welvevik.WinUI.Forms

@@ -5,10 +5,6 @@ using System.Net.Sockets;
 using System.IO.Ports;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json.Linq;
-using Welvevik.Entity.WelvevikDB;
-using Welvevik.DB;
-using Welvevik.Utility.Extentions;
-using Welvevik.DB.BasicInfo;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -5,8 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.Parmida.BaseControls;
-using Welvevik.Parmida_ActivePlus;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 namespace Welvevik.WinUI.Forms

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Managers;
 using Welvevik.MODEL.DA;
 using System.Threading.Tasks;
 

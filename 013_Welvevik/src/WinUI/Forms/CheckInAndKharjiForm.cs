@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Utility;
 // ReSharper disable LocalizableElement
 
 namespace Welvevik.WinUI.Forms

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BL;
-using Welvevik.WinUI.UserControls;
 using DevExpress.XtraGrid.Columns;
 
 

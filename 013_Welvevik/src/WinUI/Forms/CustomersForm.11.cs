@@ -1,9 +1,5 @@
 namespace Welvevik.WinUI.Forms
 {
-    using Welvevik.WinUI.Layouts;
-    using Welvevik.Data.Models;
-    using Welvevik.Data.Repositories;
-    using Welvevik.Data.Repositories.Abstract;
 
     public partial class CustomersForm : MyNavigatedBasedForm
     {

@@ -2,23 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Welvevik.MODEL.Common;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.Reporting.Enums;
-using Welvevik.WinUI.Core;
-using Welvevik.WinUI.Helpers;
-using Welvevik.WinUI.UserControls.Base;
-using Welvevik.WinUI.UserControls.Customers;
-using Welvevik.WinUI.Utilities;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.UserControls.Patients;
-using Welvevik.WinUI.Forms.SarfaslAccount;
 using DevExpress.XtraEditors.Repository;
 
 namespace Welvevik.WinUI.Forms

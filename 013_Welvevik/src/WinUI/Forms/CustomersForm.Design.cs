@@ -3,10 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Wellenia.WinUI.UserControls;
 using DevExpress.XtraBars;
-using Wellenia.WinUI.Forms;
-using Welvevik.WinUI.UserControls;
 namespace Welvevik.WinUI.Forms
 {
     public partial class CustomersForm : MyNavigatedBasedForm

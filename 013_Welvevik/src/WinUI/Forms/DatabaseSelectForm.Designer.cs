@@ -1,4 +1,3 @@
-using Welvevik.WinUI.Controls;
 namespace Welvevik.WinUI.Forms
 {
     partial class DatabaseSelectForm

@@ -1,6 +1,5 @@
 using System;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DB;
 
 namespace Welvevik.WinUI.Forms {
 /// <summary>

@@ -2,7 +2,6 @@ namespace Welvevik.WinUI.Forms
 {
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DapperDATA;
-    using Welvevik.WinUI.Classes;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Repository;
-using Wellenia.Base;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
-using Welvevik.Classes;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -5,20 +5,15 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 
 using Welvevik.MODEL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DATA.TTMSDATA;
-using Welvevik.MODEL.BIZ;
-using Welvevik.MODEL.DATA.ENUM;
 using System.Net.Http;
 using System.Data.OleDb;
 using BData = Welvevik.MODEL.BIZ.Data;
-using Welvevik.Dll.INIFileControl;
-using Welvevik.MODEL.ADO;
 
 namespace Welvevik.WinUI.Forms
 {

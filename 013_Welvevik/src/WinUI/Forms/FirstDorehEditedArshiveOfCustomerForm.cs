@@ -1,7 +1,6 @@
 namespace Welvevik.WinUI.Forms
 {
     using Welvevik.MODEL.DA;
-    using Welvevik.WinUI.Classes;
     using System;
     using System.ComponentModel;
     using System.Drawing;

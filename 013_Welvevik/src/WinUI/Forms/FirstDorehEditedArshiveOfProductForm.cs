@@ -11,9 +11,7 @@ using Welvevik.WinUI;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using DevExpress.XtraGrid;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,9 +1,6 @@
-using DevExpress.XtraRichEdit.Import.Html;
-using Welvevik.Common;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DATA.Enum;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.PreviewReport;
 using System;

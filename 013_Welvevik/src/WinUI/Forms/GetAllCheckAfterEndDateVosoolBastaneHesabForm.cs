@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.ExtentionsClasses;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms

@@ -12,14 +12,11 @@ using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.ModalForms;
-using DevExpress.XtraGrid.Drawing;
 using System.Drawing.Imaging;
 using DevExpress.XtraBars;
 using System.Net;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.General;
 
 namespace Welvevik.WinUI.Forms
 {

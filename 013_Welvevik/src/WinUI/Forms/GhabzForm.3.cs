@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Welvevik.WinUI.Reports;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraEditors;
@@ -11,7 +10,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using System.IO;
 
 

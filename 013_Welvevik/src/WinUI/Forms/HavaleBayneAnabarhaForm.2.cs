@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Rows;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;

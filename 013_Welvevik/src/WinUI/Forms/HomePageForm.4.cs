@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
 using System.Data.SqlClient;
 using System.IO.Ports;

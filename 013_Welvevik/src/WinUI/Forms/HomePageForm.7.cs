@@ -3,14 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using Welvevik.BaseInfo;
-using Welvevik.BaseInfo.LookupBLL;
-using Welvevik.Common;
-using Welvevik.Common.LogDesk;
-using Welvevik.Contracts.BaseInfo.LookupContracts;
-using Welvevik.Dashboard.WinUI.Forms;
-using Welvevik.Db.DAL.LookupDA;
-using Welvevik.MapControl.WinUI.Forms;
 
 namespace Welvevik.WinUI.Forms;
 

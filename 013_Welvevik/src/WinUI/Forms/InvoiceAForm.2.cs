@@ -1,14 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.MODEL.Common;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
-using Welvevik.User.Interface;
-using Welvevik.MODEL.Enums;
-using Welvevik.MODEL.Pos;
-using Welvevik.MODEL.WcfDTO;
-using Welvevik.MODEL.WcfDataContracts;
 using Welvevik.WinUI.Forms;
 using System;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.ENUM;
-using Welvevik.WinUI.Classes;
 using Kiccc.Ing.PcPos;
 using PosInterface;
 using System;

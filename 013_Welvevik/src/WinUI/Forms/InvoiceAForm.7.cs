@@ -1,6 +1,5 @@
 #region Using Directives
 
-using DevExpress.Export;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -10,11 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
-using Welvevik.Common.LogClient;
-using Welvevik.MODEL.BLL;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using NewDLL;

@@ -20,8 +20,6 @@ using DevExpress.Utils;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.XtraPrinting;
 
 using System.Timers;
 using System.Net;

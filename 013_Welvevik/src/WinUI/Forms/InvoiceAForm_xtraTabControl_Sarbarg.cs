@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.COMMON.Common;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;

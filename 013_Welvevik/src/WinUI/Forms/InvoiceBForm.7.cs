@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.Net;
 
 using DevExpress.Data;
-using DevExpress.Accessibility;
-using DevExpress.XtraPrinting;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;

@@ -7,12 +7,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data;
-using Welvevik.MODEL.DATA.Extensions;
-using Welvevik.MODEL.META.Enums;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.META.Classes;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DA.HOO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DTO;
 

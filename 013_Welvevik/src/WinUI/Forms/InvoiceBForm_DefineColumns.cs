@@ -11,10 +11,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.MODEL.Shared.Entities;
 using System.Collections.Generic;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Shared.Jsons;
 using Newtonsoft.Json;
 
 namespace Welvevik.WinUI.Forms

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -9,8 +8,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.MyLibrary;
-using Welvevik.WinUI.Reports.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data;

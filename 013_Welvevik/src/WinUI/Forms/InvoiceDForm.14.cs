@@ -6,8 +6,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DocMaker;
-using Welvevik.WinUI.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,15 +7,8 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.WinUI.Forms.Settings;
-using Welvevik.MODEL.DATA.Report;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.MODEL.BL;
-using Welvevik.Exceptions;
 using Welvevik.MODEL.DapperDATA;
-using DevExpress.XtraPrinting;
-using Welvevik.WinUI.Report.Sale;
-using Welvevik.WinUI.Report.Sale.ReceiptPrint;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -15,16 +15,12 @@ using Welvevik.MODEL.DA;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System.Management;
-using MODEL;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.Utils;
 using System.Net.Http;
 using RestSharp;
-using DevExpress.Spreadsheet;
 using DevExpress.LookAndFeel;
 using System.Net;
-using Welvevik.WinUI.WorkWithServerCafeLocal;
-using Welvevik.WinUI.WorkWithPrinterCafeLocal;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Tools.ClassTools;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using System.Drawing.Printing;
 using Welvevik.MODEL.DTO;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 
 namespace Welvevik.WinUI.Forms

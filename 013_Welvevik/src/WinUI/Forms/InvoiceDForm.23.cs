@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Net;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BC;
 using System.Net.Http;
 
 

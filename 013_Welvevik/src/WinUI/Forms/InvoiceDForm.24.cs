@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting;
 using Dapper;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;

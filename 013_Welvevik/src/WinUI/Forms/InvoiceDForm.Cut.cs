@@ -1,10 +1,5 @@
-using Welvevik.BLL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DB;
-using Welvevik.ScaleDLL;
-using Welvevik.TFManager;
-using Welvevik.WinUI.Controles;
 using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report.Dictionary;
@@ -16,17 +11,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using Welvevik.Forms;
 using System.Xml.Linq;
 using System.Net.Http;
 using RestSharp;
-using Welvevik.TFManager.SerializeEntiyModel;
-using Welvevik.Model;
-using Welvevik.WinUI.Forms.stiDataSet.Take_Away_StimulReport_DataSetTableAdapters;
-using Welvevik.Forms.WinUI;
-using Welvevik.DP.WelvevikDataSetTableAdapters;
 using System.Collections.Generic;
-using Welvevik.PublicClasses;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -19,7 +19,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using SolriVel;
 using Newtonsoft.Json;
-using Welvevik.MODEL.DATA.CustomMethod;
 using Application = System.Windows.Forms.Application;
 
 namespace Welvevik.WinUI.Forms

@@ -11,11 +11,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DBMODEL;
 using EllaLin;
-using EllaLin.Resource;
-using EllaLin.Resource.FarsiLibrary.Win.Controls;
-using Welvevik.WinUI.Repository;
 using NewDLL;
 
 namespace Welvevik.WinUI.Forms

@@ -10,17 +10,12 @@ using DevExpress.XtraGrid.Views.Base;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
-using Welvevik.MODEL.BL;
-using Welvevik.WinUI.Controls;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Reports;
 using Welvevik.MODEL.DA;
 using DevExpress.Data;
 using Welvevik.MODEL.DapperDATA;
 
 using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraRichEdit.Import;
 using System.Media;
 
 

@@ -1,13 +1,11 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using WelvevikPlus.AccountingCLS;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.BLL;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using Welvevik.MODEL.DA;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Net.NetworkInformation;
 using System.Net;
 using Stimulsoft.Report;

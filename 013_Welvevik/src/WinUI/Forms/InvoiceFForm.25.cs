@@ -1,20 +1,15 @@
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Forms.Print;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.MODEL.Log4Net;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.WinUI.Forms.Repeaters;
 using DevExpress.XtraLayout.Utils;
-using Welvevik.WinUI.Forms.POPUPS;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using RestSharp;
 using Kiccc.Ing.PcPos;
 using TosanProtocol;
-using Welvevik.WinUI.Forms.POPUPS.WIN_POPUPS;
 using DevExpress.Utils;
 
 

@@ -10,17 +10,11 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
-using Welvevik.WinUI.BLL;
-using Welvevik.WinUI.DLL;
-using Welvevik.WinUI.Util;
 using Microsoft.SqlServer.Server;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
 using System.Text.Json;
-using DevExpress.DataProcessing.InMemoryDataProcessor;
 using static Stimulsoft.Report.StiOptions;
-using DevExpress.XtraTreeList.Handlers;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -2,18 +2,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.BussinessLayer.BussinessServices;
-using Welvevik.Core.Helpers;
-using Welvevik.MODEL.BO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.Helper;
-using Welvevik.MODEL.IDA;
-using Welvevik.MODEL.IDAL;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Classes.Design;
-using Welvevik.WinUI.Forms.Input;
 using System;
 using System.Windows.Forms;
 

@@ -13,23 +13,16 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.BLL.BLL;
 using SolriVel;
-using Welvevik.BLL.FFF;
-using Welvevik.DAL.DA;
-using Welvevik.MODEL.ACCOUNTS.ACCOUNTDATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.MyUserControls;
 using CheckButton = Welvevik.WinUI.MyUserControls.CheckButton;
-using DevExpress.Printing.Native;
 namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceFForm : MySimpleBasedSizableForm

@@ -4,24 +4,12 @@ using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.MODEL.Utility;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
-using Welvevik.WinUI.App.Forms;
-using DevExpress.XtraPrinting;
-using Welvevik.WinUI.App.Reports.Report.Invoice;
 using Welvevik.MODEL.DapperDATA;
-using DevExpress.XtraReports.UI;
 using Welvevik.MODEL.DA;
-using DevExpress.XtraPrinting.Drawing;
-using Welvevik.MODEL.PersianDate;
-using Welvevik.WinUI.App.Reports.Report;
 using System.Net.Http;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraReports.Parameters;
 using Welvevik.WinUI.Forms;
-using Welvevik.MODEL.ViewModels;
-using Welvevik.MODEL.DA.Base;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraSplashScreen;
-using Welvevik.Models.FinancialDocument;
-using Welvevik.Models.Stock;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;

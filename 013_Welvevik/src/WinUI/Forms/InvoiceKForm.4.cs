@@ -4,8 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.Domain;
-using Welvevik.WinUI.GSCD;
 using System;
 using System.ComponentModel;
 using System.Drawing;

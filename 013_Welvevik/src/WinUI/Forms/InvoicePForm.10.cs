@@ -5,11 +5,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.BL;
-using Welvevik.MODEL.IDA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DTO;
 using System.Collections.Generic;
 using System.Collections;
@@ -29,7 +26,6 @@ using System.Net.Http.Headers;
 using System.Media;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Runtime.CompilerServices;
-using DevExpress.XtraPrinting;
 using System.Security.Policy;
 
 namespace Welvevik.WinUI.Forms

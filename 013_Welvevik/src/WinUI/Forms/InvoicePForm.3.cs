@@ -6,16 +6,10 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
-using DevExpress.XtraGrid.Views.BaseGridView;
-using DevExpress.XtraGrid.Views.BaseGridView.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
-using Welvevik.EF.Versions;
-using Welvevik.WinUI.Configs.AppEventArg;
 using System.Windows.Forms;
 using static Welvevik.WinUI.Enums.PublicEnums;
 

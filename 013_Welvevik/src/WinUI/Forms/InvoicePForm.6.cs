@@ -6,18 +6,12 @@ using Stimulsoft.Report;
 using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using Welvevik.WinUI.Misc;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperModel;
-using Welvevik.WinUI.RepositoryItems;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.MyCustomControls;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Tile.ViewInfo;
 
 namespace Welvevik.WinUI.Forms
 {

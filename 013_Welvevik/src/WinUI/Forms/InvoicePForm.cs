@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using System.Data.OleDb;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
@@ -14,12 +13,9 @@ using RestSharp;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using System.Net.Http.Headers;
-using DevExpress.XtraLayout.Helpers;
-using Welvevik.ClassLibrary;
 using DevExpress.XtraSplashScreen;
 
 
-using DevExpress.XtraPdfViewer.Bars;
 using System.Runtime.Remoting.Lifetime;
 
 using System.Runtime.Remoting;

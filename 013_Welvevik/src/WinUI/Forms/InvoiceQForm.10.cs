@@ -20,9 +20,6 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout.Utils;
-    using DevExpress.XtraManager;
-    using DevExpress.XtraPrintingLinks;
-    using DevExpress.XtraRichEdit;
     using DevExpress.XtraSplashScreen;
     using DevExpress.XtraTab;
     using DevExpress.XtraTreeList;

@@ -6,25 +6,15 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Skins;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.DataBaseConnectivity;
-using Welvevik.Interface;
-using Welvevik.Model;
-using Welvevik.MultiPurposeUtility.Model;
-using Welvevik.Services.IService;
-using Welvevik.WinUI.PartialForms;
 
 namespace Welvevik.WinUI.Forms
 {

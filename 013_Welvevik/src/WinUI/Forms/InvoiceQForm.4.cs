@@ -7,16 +7,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.Utility;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraRichEdit;
 using System.Net.Http;
 using System.IO;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.Dialog;
 using DevExpress.Skins;
 using System.Windows.Forms.VisualStyles;
 

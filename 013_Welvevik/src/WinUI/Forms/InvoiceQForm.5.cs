@@ -7,16 +7,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTab;
-using Welvevik.BusinessLogics;
-using Welvevik.BusinessObjects;
-using Welvevik.DataAccessLayer;
-using Welvevik.MODEL.BOL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.DataSets;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.Tools;
-using Welvevik.WinUI.UserControls;
 using Newtonsoft.Json;
 using NewDLL;
 using Stimulsoft.Report;
@@ -37,7 +29,6 @@ using System.ComponentModel;
 using System.Collections;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPdfViewer;
-using Welvevik.WinUI.CostumTools;
 namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceQForm : MySimpleBasedSizableForm

@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using Welvevik.BLLMethods;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Basis;
 using System;
 using System.Timers;
 using System.Windows.Forms;

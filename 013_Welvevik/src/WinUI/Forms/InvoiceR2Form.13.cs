@@ -1,5 +1,4 @@
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DA.Import_System_tables;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DTO;
@@ -23,7 +22,6 @@ using System.IO.Compression;
 using NewDLL;
 using System.Management;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.WinUI.Forms.Head_Departemens;
 
 namespace Welvevik.WinUI.Forms
 {

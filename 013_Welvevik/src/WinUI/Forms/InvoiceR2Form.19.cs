@@ -3,12 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.ReportLib;
 using System.Data.SqlClient;
-using Welvevik.UTILITIES;
 
 namespace Welvevik.WinUI.Forms
 {

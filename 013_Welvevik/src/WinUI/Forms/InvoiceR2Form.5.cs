@@ -5,14 +5,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using Welvevik.WinUI.Helper;
-using Welvevik.MODEL.Common;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.IssueTracking;
 
 using DevExpress.Utils;
 using System.Data.SqlClient;
@@ -20,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Net;
 using Welvevik.MODEL.DapperDATA;
 using Newtonsoft.Json;
-using DevExpress.Data.PivotGrid;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -19,13 +18,8 @@ using System.Collections;
 using SSP1126.PcPos;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
-using Welvevik.DA;
 using Welvevik.MODEL.DapperDTO;
-using DevExpress.XtraScheduler.Native;
 using Welvevik.MODEL.DapperDATA;
-using DevExpress.XtraPdfViewer.Controls;
-using DevExpress.XtraRichEdit.Model;
-using Welvevik.CLASSES;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -6,9 +6,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Enum;
-using Welvevik.MODEL.Tools;
-using Welvevik.WinUI.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +16,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DapperDATA;
 using Stimulsoft.Report;
 using DevExpress.XtraBars;
-using Welvevik.WinUI.Tools.RS232;
 using Stimulsoft.Report.Design;
 namespace Welvevik.WinUI.Forms
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Resources;
-using welvevik;
 using System.Data.Sql;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
@@ -13,10 +12,7 @@ using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Engine;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.CORE.Helper;
 using Stimulsoft.Report.Components;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
-using Welvevik.MODEL.DA.BaseCrud;
 
 namespace Welvevik.WinUI.Forms
 {

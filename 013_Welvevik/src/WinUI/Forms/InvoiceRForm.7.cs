@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.InfrastructureLayer.HelperClasses;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Common;
 using Newtonsoft.Json;
 using System;
 using System.Collections;

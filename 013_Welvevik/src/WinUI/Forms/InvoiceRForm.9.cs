@@ -9,8 +9,6 @@ using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Controls;
-using Welvevik.WinUI.Controls.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

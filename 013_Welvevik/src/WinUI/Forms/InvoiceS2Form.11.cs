@@ -10,10 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DataBase;
-using Welvevik.MODEL.DATA.ProjectReport;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DA.DapperRepository;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -23,7 +20,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
-using DevExpress.XtraRichEdit.Commands;
 using System.Drawing.Imaging;
 
 namespace Welvevik.WinUI.Forms

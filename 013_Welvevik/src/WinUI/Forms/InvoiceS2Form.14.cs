@@ -8,8 +8,6 @@ using System.Management;
 using System.Net;//For Get IPAddress
 
 
-using Welvevik.Common;
-using Welvevik.MODEL.SP;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 
@@ -24,18 +22,11 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using DevExpress.XtraEditors.SearchControl;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraRichEdit.Controls;
 
-using DevExpress.SyvoRia;
-using DevExpress.Export;
-using DevExpress.XtraPrinting;
-using DevExpress.CodeParser;
 
-using DevExpress.Spreadsheet;
 
 
 using System.Net.Http;//HttpClient

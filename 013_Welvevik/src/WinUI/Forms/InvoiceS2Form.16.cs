@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using Welvevik.MODEL.BO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;

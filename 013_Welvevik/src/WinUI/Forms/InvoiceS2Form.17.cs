@@ -8,19 +8,11 @@ using System.Net;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
-using DevExpress.SyvoRia.Model;
 using Stimulsoft.Report.Dictionary;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System.Data;
-using Welvevik.WINUI.Forms.CSMessageBoxtDataSetTableAdapters;
 using Stimulsoft.Report.Events;
-using Welvevik.WINUI.Forms;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.WINUI.Forms.PosServiceGetExchangeRateSoapService;
-using DevExpress.SyvoRia.Forms.DialogForms;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
-using DevExpress.Pdf;
-using DevExpress.XtraEditors.ViewInfo;
 using static Welvevik.WINUI.Forms.StockDistributionForm;
 
 namespace Welvevik.WinUI.Forms

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -12,11 +12,7 @@ using DevExpress.XtraLayout.Utils;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Controls;
 using EllaLin;
-using DevExpress.Docs;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.Spreadsheet;
 using System.Data.SqlClient;
 using DevExpress.Utils.Drawing;
 
@@ -25,9 +21,7 @@ using DevExpress.Utils;
 using System.Net;
 using System.Net.Http;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting.Native;
 using Microsoft.Win32.SafeHandles;
-using VelmeRia.Libraries;
 
 
 namespace Welvevik.WinUI.Forms

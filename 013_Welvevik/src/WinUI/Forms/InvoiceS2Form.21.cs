@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;

@@ -3,13 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.Core.ExtentionMethods;
-using Welvevik.Core.ViewModels;
 using System.Drawing;
-using Welvevik.Core.Common;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using Welvevik.Service.controller.SendToApi.Entity;
 using DevExpress.XtraLayout;
 
 namespace Welvevik.WinUI.Forms

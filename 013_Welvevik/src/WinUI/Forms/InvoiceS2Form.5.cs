@@ -1,5 +1,4 @@
 using Welvevik.WinUI;
-using Welvevik.WinUI.Other.ItemForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Design;
@@ -14,11 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Data;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Other.Report;
-using Welvevik.WinUI.Persistent;
 using System.Net;
-using Welvevik.MODEL.DataSet;
-using Welvevik.MODEL.DapperDataSet;
 using Welvevik.WinUI.Forms.UsControl;
 using SadrPosScale;
 

@@ -1,8 +1,5 @@
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Models;
 using SolriVel;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -8,7 +8,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.UserControls;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;

@@ -9,32 +9,18 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.Helpers;
-using Welvevik.WinUI.Forms.Reports.InvoiceS.Print;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Welvevik.WinUI.FormFindLists;
 using System.Drawing.Imaging;
-using Welvevik.WinUI.Services.Forooshgah;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraDialogs;
 using System.Security.Cryptography;
 using DevExpress.LookAndFeel;
-using Welvevik.WinUI.Forms.Reports.InvoiceS.Buttons;
-using Welvevik.WinUI.Services;
 using static DevExpress.XtraEditors.Mask.ComplexMask.Pattern;
-using Welvevik.WinUI.Forms.TellMe;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraGrid;
 using System.Diagnostics.PerformanceData;
 using System.Net;
-using Welvevik.WinUI.Forms.Reports.InvoiceS.Gooshti;
-using Welvevik.WinUI.Forms.Reports.InvoiceS.Print._80mmBon;
-using Welvevik.WinUI.Services.RadinScale;
 using System.Drawing.Drawing2D;
 using DevExpress.DashboardCommon.Native;
-using DevExpress.XtraGrid.Repository;
-using Welvevik.WinUI.Forms.Reports.InvoiceAs;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -20,7 +20,6 @@ using Stimulsoft.Report.Components;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Net;
 using System.IO.Ports;
-using Welvevik.WinUI.Forms.DialogForm;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,7 +1,5 @@
-using DevExpress.Printing;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -10,12 +10,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Timers;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.ButtonPanel;
-using DevExpress.XtraPrinting.BarCode.Native;
 using System.IO.Ports;
 using System.Drawing.Printing;
 using System.IO.Compression;
-using DevExpress.XtraTreeList.Localization;
-using DevExpress.XtraPrinting.BarCode;
 using System.Net;
 
 namespace Welvevik.WinUI.Forms

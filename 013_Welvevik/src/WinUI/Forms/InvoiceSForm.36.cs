@@ -12,25 +12,12 @@ using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Frames;
 using DevExpress.Utils.Design;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.ToolTipControl;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using Welvevik.BLL.Enums;
-using Welvevik.BLL.SpcJmd;
-using Welvevik.BLL.SnfRpt;
-using Welvevik.Core_Classes;
 using SolriVel;
 using Newtonsoft.Json;
-using Welvevik.BLL.Rest.Payload.Request;
-using Welvevik.BLL.OprSys;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -9,20 +9,14 @@ using System.Timers;
 using System.Runtime.InteropServices;
 
 
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Classes.Machines;
 
 
 using DevEx = DevExpress.XtraEditors;
-using DevExpress.Printing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;//need for addnewcard
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraBars;
-using DevExpress.DataAccess.Sql;
 using DevExpress.XtraEditors;
 
 

@@ -2,14 +2,10 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;
-using DevExpress.XtraDialogs;
-using WinUI.Classes;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using System.Management;
 using DevExpress.XtraPdfViewer;
-using DevExpress.SyvoRia;
-using DevExpress.Spreadsheet;
 using System.Net.Http;
 using Newtonsoft.Json;
 using TosanProtocol;
@@ -19,8 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using SolriVel;
 using Commander;
 using VPCPOS;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.SyvoRia.Menu;
 using DevExpress.XtraEditors.Mask;
 
 namespace Welvevik.WinUI.Forms

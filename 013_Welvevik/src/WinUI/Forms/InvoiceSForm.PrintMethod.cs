@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using Stimulsoft.Report;

@@ -1,12 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.Framework.Services.ExtentionService;
-using Welvevik.Framework.Widgets.ExtentionHelper;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DAO;
-using Welvevik.MODEL.ExceptionHandlings;
-using Welvevik.SERVICE.ExceptionHandlings;
-using Model;
 using System;
 using System.ComponentModel;
 using System.Drawing;

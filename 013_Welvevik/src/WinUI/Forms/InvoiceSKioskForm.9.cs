@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.BL;
 using Welvevik.MODEL.DA;
 using System.Net.Sockets;
 using Welvevik.MODEL.DATA;

@@ -15,23 +15,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DAPPER;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using DevExpress.Export;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Operator;
-using MODEL.DAPPER;
 using System.Security.Policy;
-using DevExpress.XtraBars.Helpers;
-using Welvevik.MODEL.DapperDA;
-using Welvevik.WinUI.ExtraForms;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -18,7 +18,6 @@ using DevExpress.XtraBars;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 namespace Welvevik.WinUI.Forms
 {

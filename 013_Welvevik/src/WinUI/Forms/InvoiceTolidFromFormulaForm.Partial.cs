@@ -1,21 +1,15 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.Common;
-using Welvevik.MODEL.BL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Enum;
-using Welvevik.MODEL.HardCode;
-using Welvevik.WinUI.Forms.CommonForm;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Welvevik.WinUI.Forms.ParentRepositories_Forms;
 
 namespace Welvevik.WinUI.Forms
 {

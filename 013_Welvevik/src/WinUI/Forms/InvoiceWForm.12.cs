@@ -1,9 +1,7 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Welvevik.BLL.DA.Welvevik.BLL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.MyUserControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -11,14 +11,12 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Utilities.DateUtil;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using System.Collections.Generic;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System.Net.Http;
 using Newtonsoft.Json;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 
 namespace Welvevik.WinUI.Forms

@@ -10,8 +10,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.LookUP;
-using Welvevik.PrintDocEngine;
 using SolriVel;
 using NewDLL;
 using RestSharp;

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using DevExpress.XtraPrinting;
 using Stimulsoft.Report;
 using DevExpress.XtraEditors;
 using System.Drawing.Printing;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraRichEdit.API.Native;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraNavBar;
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms
 {

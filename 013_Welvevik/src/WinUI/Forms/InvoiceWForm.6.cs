@@ -12,8 +12,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Functions;
-using Welvevik.WinUI.Forms.Products;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using DevExpress.XtraBars;
 using Welvevik.WinUI.Forms.UsControl;
-using Welvevik.WinUI.Forms.Classes;
 using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms

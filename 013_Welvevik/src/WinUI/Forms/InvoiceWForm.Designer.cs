@@ -9,10 +9,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Utility;
-using Welvevik.WinUI.WC;
-using Welvevik.WinUI.WC.DesignPattern;
-using Welvevik.WinUI.XtraDC;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,47 +1,18 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using DevExpress.Menu;
 using DevExpress.Utils;
-using DevExpress.Utils.Svg;
-using Welvevik.WinUI.Controls;
-using Welvevik.Enums;
-using Welvevik.Enums.InvoiceTypeEnum;
-using Welvevik.Interfaces;
-using Welvevik.ManagerTasks;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DATA.QS;
-using Welvevik.Utility;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using Welvevik.WinUI.Controls.Products;
 using Kiccc.Ing.PcPos;
 using PosInterface;
 using Stimulsoft.Report;
-using Welvevik.Business.Forms.Reports;
-using Welvevik.Enums.ConfigEnum;
-using Welvevik.Enums.CustomerEnum;
-using Welvevik.Enums.PriceTypeEnum;
-using Welvevik.Interfaces.Customers;
-using Welvevik.MODEL.DATA.LMPS;
 using Converter = Welvevik.Business.Utilities.Converter.Converter;
-using Welvevik.Enums.KServiceEnums;
-using Welvevik.BI.AFunctions;
-using Welvevik.BI.Services;
-using Welvevik.BI.Services.Kharid;
-using Welvevik.BI.Services.TheInvoice;
-using Welvevik.Database;
-using Welvevik.Enums.KASEnums;
-using Welvevik.Enums.Mod.Link;
-using Welvevik.Enums.UserEnum;
-using Welvevik.Interfaces.KAS;
-using Welvevik.Interfaces.LMPS;
-using Welvevik.MODEL.DATA.BOM;
-using Welvevik.MODEL.DATA.KAS.InKAS;
 
 namespace Welvevik.WinUI.Forms
 {

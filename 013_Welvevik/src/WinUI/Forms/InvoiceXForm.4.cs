@@ -4,19 +4,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.IO;
-using Welvevik.MODEL.CustomClasses;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Forms.Static_Classes_and_Templates;
-using Welvevik.WinUI.Forms.Static_Classes_and_Templates.Static_Classes;
-using Welvevik.WinUI.Forms.UI_Controls;
-using Welvevik.WinUI.Forms.BarCodingAndScanner.BarCodeClasses;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Forms.Financials.Report;
-using Welvevik.WinUI.Forms.StimulsoftMultiLangReports;
 
 #endregion
 namespace Welvevik.WinUI.Forms

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.SystemRoutines;
-using Welvevik.MODEL.WebApi_Bll;
 using System.Management;
 
 namespace Welvevik.WinUI.Forms

@@ -9,23 +9,14 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.WelvevikHelperClasses;
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DATA;
-using Welvevik.DA;
-using WinUI;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraTreeList;
 using System.Management;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using System.Xml.Linq;
 using System.Net.NetworkInformation;
-using Welvevik.DA.MyExceptions;
 using RestSharp;
-using Welvevik.MODEL.SmsModels.Recieve;
-using Welvevik.MODEL.SmsModels.Send;
 using SolriVel;
 
 namespace Welvevik.WinUI.Forms

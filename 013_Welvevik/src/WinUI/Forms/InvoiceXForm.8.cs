@@ -7,9 +7,7 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Welvevik.MODEL.DotNetFrameworkExtention;
 using Newtonsoft.Json;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Welvevik.WinUI.Forms
 {

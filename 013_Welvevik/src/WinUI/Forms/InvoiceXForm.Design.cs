@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.WinUI.Controls;
-using Welvevik.Library;
 namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceXForm : MySimpleBasedSizableForm

@@ -9,13 +9,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 
-using Welvevik.Service.DA;
-using Welvevik.Service.DP;
-using Welvevik.Service.DF;
-using Welvevik.Service;
-using Welvevik.Service.Settings;
 
-using Welvevik.Service.Dapper;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 

@@ -1,4 +1,3 @@
-using DevExpress.XtraTab.ViewInfo;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -7,14 +7,10 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.UserControls;
-using Welvevik.Mag.Model.DA;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.Services.Helpers;
 using System.Collections.Generic;
 using Stimulsoft.Report;
-using Welvevik.MODEL.DaData;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraEditors.Controls;
 

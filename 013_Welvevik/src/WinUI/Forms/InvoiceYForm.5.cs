@@ -6,7 +6,6 @@ using Welvevik.MODEL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperDA;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using SolriVel;

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
-using DevExpress.Spreadsheet;
-using Welvevik.MODEL.Base;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
@@ -19,7 +17,6 @@ using Welvevik.MODEL.DTO;
 using System.Net.Http;
 using Newtonsoft.Json;
 using RestSharp;
-using Welvevik.MODEL.Model;
 using Stimulsoft.Report;
 
 using Welvevik.MODEL.DapperDATA;

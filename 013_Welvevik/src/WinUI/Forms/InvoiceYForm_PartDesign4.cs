@@ -1,9 +1,7 @@
-using DevExpress.Printing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
-using Welvevik.Entity;
 using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms

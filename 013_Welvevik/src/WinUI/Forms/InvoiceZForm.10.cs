@@ -7,7 +7,6 @@ using TextBox = System.Windows.Forms.TextBox;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DTO;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.MODEL.EntityFrameworkDATA;
 using System.IO.Ports;
 using DevExpress.XtraGrid.Columns;
 

@@ -5,16 +5,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.API.Native;
-using Welvevik.Resources;
 using System.Data.Entity;
 using DevExpress.Utils.Menu;
-using Welvevik.Validation.Model;
 using DevExpress.XtraSplashScreen;
 
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
 using System.Net.NetworkInformation;
 using System.Net;
@@ -24,10 +19,7 @@ using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Stimulsoft.Report;
-using Welvevik.MODEL.PriceEstelam;
-using Welvevik.Resources.HelperClasses;
 using System.Net.Sockets;
-using Welvevik.Resources.Helpers;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -15,7 +15,6 @@ using Welvevik.WinUI.Forms.PreviewReportResult;
 using System.Windows;
 using System.Drawing.Printing;
 using System.Drawing;
-using Welvevik.MODEL.Calculator;
 using System.Net.Http;
 
 namespace Welvevik.WinUI.Forms

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DOMAIN;
-using Welvevik.MODEL.DA.WELLENIA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.MyModul;
 using DevExpress.Utils;
-using Welvevik.MODEL.COMMON;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 namespace Welvevik.WinUI.Forms

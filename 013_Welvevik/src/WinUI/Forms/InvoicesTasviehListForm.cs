@@ -5,7 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using EllaLin;
-using Welvevik.WinUI.Tools;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Model;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
@@ -12,17 +11,12 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Kit;
-using Welvevik.MODEL.DapperInterfaceDA;
-using Welvevik.MODEL.DapperDA;
 using System.Security.Policy;
 using System.Collections;
 using System.IO;
 using System.Threading.Tasks;
-using DevExpress.XtraExport;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraTab;
-using Kit.Extentions;
 using System.ComponentModel.DataAnnotations;
 
 

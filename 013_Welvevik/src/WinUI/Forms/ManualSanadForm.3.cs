@@ -16,21 +16,14 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraPrinting;
 using System.Collections;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Data.SqlClient;
-using DevExpress.XtraRichEdit;
 using System.Resources;
 using DevExpress.XtraBars;
 using SolriVel;
 using Stimulsoft.Report;
-using DevExpress.XtraGrid.Columns.Filter;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Filtering.Templates;
 using System.Media;
-using DevExpress.SyvoRia.Commands;
 using Welvevik.MODEL;
 
 namespace Welvevik.WinUI.Forms

@@ -7,7 +7,6 @@ using System.Collections;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.CLASSES.PUBCLASS;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -1,13 +1,8 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.ACCountingObject.Classes;
-using Welvevik.Classes;
-using Welvevik.ENOM;
 using Welvevik.MODEL.DATA;
 using System.Linq;
 using System.Windows.Forms;
-using Welvevik._Core;
-using Welvevik.Commerce.WinUI.Forms;
 
 namespace Welvevik.WinUI.Forms
 {

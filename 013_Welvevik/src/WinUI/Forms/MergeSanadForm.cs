@@ -11,7 +11,6 @@ using Welvevik.MODEL.DA;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using System.Windows.Forms.VisualStyles;
-using Welvevik.MODEL.DB;
 namespace Welvevik.WinUI.Forms
 {
     public partial class MergeSanadForm : MyBasedSizableWithGridViewForm

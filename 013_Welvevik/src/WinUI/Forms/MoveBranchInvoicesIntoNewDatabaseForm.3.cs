@@ -2,8 +2,6 @@ using System;
 
 using DevExpress.XtraEditors;
 
-using Welvevik.Common.Data;
-using Welvevik.UI.Common;
 
 
 namespace Welvevik.WinUI.Forms

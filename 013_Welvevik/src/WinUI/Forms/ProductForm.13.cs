@@ -3,21 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.Class.DevExpressBase;
-using Welvevik.Class.Helpers;
-using Welvevik.Class.IDB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using Welvevik.Class.BLL;
-using Welvevik.Class.DAL;
 using SolriVel;
 using Kiccc.Ing.PcPos;
 using PcPosClassLibrary;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing.Imaging;
 using System.Linq.Expressions;
-using Welvevik.Class.Models;
 
 namespace Welvevik.WinUI.Forms
 {

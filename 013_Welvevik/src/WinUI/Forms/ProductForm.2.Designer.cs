@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Docs;
 
 namespace Welvevik.WinUI.Forms
 {

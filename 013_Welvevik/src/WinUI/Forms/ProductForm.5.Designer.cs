@@ -2,7 +2,6 @@ using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraScheduler;
 
 namespace Welvevik.WinUI.Forms
 {

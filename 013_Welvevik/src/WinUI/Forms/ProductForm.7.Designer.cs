@@ -1,6 +1,3 @@
-using Welvevik.DomainClasses;
-using Welvevik.WinUI.Reports;
-using WelvevikPlus.WinUI;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

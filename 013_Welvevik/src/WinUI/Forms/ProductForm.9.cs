@@ -7,7 +7,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using System.Collections;
-using Welvevik.WinUI.Forms.Search;
 namespace Welvevik.WinUI.Forms
 {
     /// <summary>

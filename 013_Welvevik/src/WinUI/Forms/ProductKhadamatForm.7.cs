@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using System.IO;
-using Welvevik.WinUI.Report;
 using Welvevik.MODEL.DTO;
 
 namespace Welvevik.WinUI.Forms

@@ -1,4 +1,3 @@
-using Welvevik.WinUI.Controls.BasedControls;
 
 namespace Welvevik.WinUI.Forms
 {

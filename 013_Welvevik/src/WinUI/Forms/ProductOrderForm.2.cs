@@ -4,14 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.UIT.DIALOGS;
-using Welvevik.WinUI.UIT.ErrorSuccess;
-using Welvevik.WinUI.UIT.FactoryMethod.LookUp;
-using Welvevik.WinUI.UIT.FactoryMethod.Repository;
-using Welvevik.WinUI.UIT.FactoryMethod.ToolTip;
-using Welvevik.WinUI.UIT.MessageResults;
-using Welvevik.WinUI.UIT.MessageResults.ErrorSuccess;
-using Welvevik.WinUI.UIT.UTILITY;
 using System;
 
 namespace Welvevik.WinUI.Forms

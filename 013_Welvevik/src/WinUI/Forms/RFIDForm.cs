@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Enums;
 using Welvevik.WinUI.List;
 
 namespace Welvevik.WinUI.Forms

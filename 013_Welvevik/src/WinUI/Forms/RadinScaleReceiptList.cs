@@ -18,10 +18,8 @@ using System.Windows.Forms;
 
 
 using System.Data.SqlClient;
-using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DA;
 
-using Welvevik.WinUI.Reports;
 using SolriVel;
 using System.Net.Http;
 using System.Drawing.Imaging;

@@ -7,13 +7,10 @@ using Welvevik.MODEL.DATA;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data.Filtering;
 using System.Threading.Tasks;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Utils.Gesture;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraPrinting.Preview;
 
 namespace Welvevik.WinUI.Forms
 {

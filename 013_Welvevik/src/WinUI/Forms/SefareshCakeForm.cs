@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Classes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
@@ -11,9 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 using DevExpress.Utils;
-using DevExpress.XtraPrinting;
 using System.ServiceProcess;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Linq;
 using System.Drawing.Drawing2D;
 

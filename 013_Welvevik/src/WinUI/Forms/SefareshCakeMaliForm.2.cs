@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Welvevik.WinUI.DataSet;
 using Newtonsoft.Json.Linq;
 
 namespace Welvevik.WinUI.Forms

@@ -1,17 +1,8 @@
-using DevExpress.XtraDialogs.Native;
-using DevExpress.XtraRichEdit.Commands;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DapperRepository;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.INTERFACES;
-using Welvevik.MODEL.MyDapperUOW;
-using Welvevik.MODEL.Report;
-using Welvevik.MODEL.VIEW;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Forms.Shared;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,7 +12,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
-using DevExpress.XtraRichEdit.Layout;
 namespace Welvevik.WinUI.Forms
 {
     public partial class SefareshChapForm : MyNavigatedBasedForm

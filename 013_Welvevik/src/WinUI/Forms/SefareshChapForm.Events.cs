@@ -6,16 +6,12 @@ using Welvevik.WinUI.Forms;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.Helper;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraGrid.Columns;
 

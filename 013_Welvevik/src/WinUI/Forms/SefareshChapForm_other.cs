@@ -2,7 +2,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
-using Welvevik.MODEL.DAO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using System;

@@ -1,6 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Gesture;
-using DevExpress.XtraEditors.DxErrorProvider;
 
 namespace Welvevik.WinUI.Forms
 {

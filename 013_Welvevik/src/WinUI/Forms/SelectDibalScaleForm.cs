@@ -8,14 +8,11 @@ using Welvevik.MODEL.DTO;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
-using Welvevik.CTL;
 using System.Linq;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Printing;
-using Welvevik.MODEL.DTO.Helpers;
 using System.Threading.Tasks;
 
 namespace Welvevik.WinUI.Forms

@@ -9,17 +9,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Utilities;
-using Welvevik.Repository.Controllers;
 using System.IO;
-using Welvevik.MODEL.POCO;
-using Welvevik.MODEL.DataBaseExtraModule;
 using Welvevik;
 using Welvevik.WinUI.Forms;
-using Welvevik.Repository;
 using Welvevik.MODEL.DapperDATA;
 using System.Linq;
-using DevExpress.XtraGrid.Views.BandedGrid;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Entity;
-using Welvevik.WinUI.Forms.Base;
 
 namespace Welvevik.WinUI.Forms
 {

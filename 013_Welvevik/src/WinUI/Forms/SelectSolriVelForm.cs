@@ -1,6 +1,5 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using System.ComponentModel;
@@ -9,9 +8,7 @@ using System.Linq;
 using System;
 using DevExpress.Utils.Serializing;
 using System.Windows.Forms;
-using Welvevik.WinUI.Properties;
 using DevExpress.XtraBars;
-using DevExpress.Data.Helpers;
 using System.Net.Sockets;
 using System.Net;
 

@@ -9,7 +9,6 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using Welvevik.MODEL.DA;
-    using MyClasses;
     using System.Threading.Tasks;
     using DevExpress.XtraLayout;
     using DevExpress.XtraEditors.Repository;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperEntities;
 using Welvevik.WinUI.Forms;
 
 namespace Welvevik.WinUI.Forms

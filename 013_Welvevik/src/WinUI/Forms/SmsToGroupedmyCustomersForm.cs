@@ -10,14 +10,12 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Newtonsoft.Json;
-using Wellenia.BaseClasses.Forms;
 using RestSharp;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
-using Wellenia.BaseClasses.General;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Docking2010;
 

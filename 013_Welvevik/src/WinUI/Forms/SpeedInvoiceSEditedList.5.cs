@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.Common.Utils;
 using Welvevik.MODEL.DA;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors.Controls;
-using Welvevik.Common;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Dto;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -16,11 +16,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
 
-using Welvevik.BULL.UOW_BULL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.UserControlForms;
 using System.IO;
 
 public partial class TajziyehFormulaForm : MySimpleBasedSizableForm

@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 using System.Windows.Forms;
-using DevExpress.Data.Mask;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;

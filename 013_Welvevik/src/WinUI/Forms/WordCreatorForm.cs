@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
 
 namespace Welvevik.WinUI.Forms
 {

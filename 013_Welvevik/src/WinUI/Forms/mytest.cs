@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraScheduler;
 
 namespace Welvevik.WinUI.Forms
 {

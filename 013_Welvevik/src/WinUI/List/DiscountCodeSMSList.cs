@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using System.Data.SqlClient;
-using DevExpress.DataAccess.Sql;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 

@@ -8,8 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.BSL.Finance;
-using Welvevik.Classes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using EllaLin;

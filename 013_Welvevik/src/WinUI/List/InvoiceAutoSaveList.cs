@@ -10,9 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using System.IO;
 using Welvevik.MODEL;
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DATA;
-using DevExpress.XtraGrid.Views.Layout;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DA;
 

@@ -7,15 +7,11 @@ using System.Windows.Forms;
 using Welvevik.WinUI.Forms;
 using System.IO;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
-using DevExpress.XtraMap.Native;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Layer_Service;
-using Welvevik.MODEL.Utilities;
 namespace Welvevik.WinUI.List
 {
     public partial class InvoiceCommentsList : MySimpleBaseList

@@ -7,7 +7,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.ReportsDS;
 using Stimulsoft.Report;
 using System;
 using System.Collections.Generic;

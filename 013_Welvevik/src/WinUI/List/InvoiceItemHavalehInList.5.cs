@@ -1,10 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DTO.PurchaseAndDistribution;
 using Welvevik.WinUI;
 using System;
 using System.Collections.Generic;

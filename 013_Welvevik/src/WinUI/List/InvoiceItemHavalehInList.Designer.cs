@@ -9,10 +9,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraBars.Docking;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Filter;
 
 namespace Welvevik.WinUI.List
 {

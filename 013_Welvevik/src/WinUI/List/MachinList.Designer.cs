@@ -15,21 +15,17 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using System;
-using Welvevik.WinUI.ReportForms;
-using Welvevik.WinUI.ReportForms.Property1;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraPdfViewer;
 
 using DevExpress.XtraEditors.Repository;
 
-using DevExpress.XtraGrid.Repository;
 
 using Stimulsoft.Report;
 using System.Collections.Generic;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
-using DevExpress.XtraDialogs;
 
 namespace Welvevik.WinUI.List;
 

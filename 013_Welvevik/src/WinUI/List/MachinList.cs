@@ -10,13 +10,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.ReportForms;
-using Welvevik.WinUI.ReportForms.Property1;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;

@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Localization;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -9,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Tools;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DapperDTO;
 

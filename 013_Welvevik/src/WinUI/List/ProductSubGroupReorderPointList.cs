@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DBModel;
 using Welvevik.WinUI.Forms;
 
 namespace Welvevik.WinUI.List

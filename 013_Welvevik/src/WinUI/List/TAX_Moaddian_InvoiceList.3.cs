@@ -1,5 +1,3 @@
-using Welvevik.Framework.VO;
-using Welvevik.BLL.Services;
 using Welvevik.MODEL.DA;
 using System;
 using System.Collections.Generic;
@@ -11,32 +9,17 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data.SqlClient;
-using DevExpress.Dashboard;
-using DevExpress.XtraPrinting;
 using Welvevik.WinUI.Forms;
-using Welvevik.Utility.Common;
 using System.Threading.Tasks;
-using Welvevik.WinUI.Helper;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.Hardware.Printer;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using Welvevik.WinUI.Accounting_Forms;
-using Welvevik.WinUI.WeighPrint;
-using Welvevik.Utility.Core;
-using Welvevik.Framework.Services;
 
 using System.Net.Http;
 
 using System.IO.Compression;
-using DevExpress.Export;
 
-using Welvevik.Common.Core.Threads;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using Welvevik.WinUI.Forms.Tax;
 
 
 namespace Welvevik.WinUI.List

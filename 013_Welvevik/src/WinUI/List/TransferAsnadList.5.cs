@@ -12,18 +12,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 
 using Stimulsoft.Report;
 
-using Welvevik.MODEL.AllEnum;
-using Welvevik.MODEL.AllClass;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Class;
 using Welvevik.WinUI.List;
 using Welvevik.MODEL.DapperDTO;
 

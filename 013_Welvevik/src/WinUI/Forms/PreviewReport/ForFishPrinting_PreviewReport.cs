@@ -8,7 +8,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using System.Net;
 using Stimulsoft.Report;

@@ -7,7 +7,6 @@ using Stimulsoft.Report.Events;
 using Stimulsoft.Report.Design;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms.StiUserReport;
-using Welvevik.WinUI.Forms.Setting;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 //------------------------------------------------------

@@ -1,6 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.SpeedInvoice;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.StiUserReport;
 using System;

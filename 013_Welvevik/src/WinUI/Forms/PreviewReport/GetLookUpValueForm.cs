@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Code;
 
 
 namespace Welvevik.WinUI.Forms.PreviewReport

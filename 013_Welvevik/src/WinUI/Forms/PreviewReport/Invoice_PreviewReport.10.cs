@@ -5,7 +5,6 @@ using Welvevik.MODEL.DTO;
 using System.Data;
 using System.Data.SqlClient;
 using System;
-using DevExpress.XtraPrinting;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;

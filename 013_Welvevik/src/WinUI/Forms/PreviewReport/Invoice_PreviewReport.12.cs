@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using DevExpress.XtraReports.UI;
 
 using System.Data.SqlClient;
 
 using Welvevik.MODEL.DA;
 
-using DevExpress.XtraPrinting;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

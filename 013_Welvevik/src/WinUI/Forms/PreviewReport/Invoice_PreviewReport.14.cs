@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
 

@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Forms.Common;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System.Data.SqlClient;
 using System;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.CL;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.PreviewReport;
 

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting.BarCode;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;

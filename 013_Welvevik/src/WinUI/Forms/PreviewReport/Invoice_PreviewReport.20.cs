@@ -5,7 +5,6 @@
  using DevExpress.XtraEditors;
  using Welvevik.MODEL;
  using Welvevik.MODEL.DA;
- using Welvevik.MODEL.Dto;
  using System.Data.SqlClient;
  using Welvevik.WinUI.Forms.stiDataSet;
  namespace Welvevik.WinUI.Forms.PreviewReport

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -3,18 +3,13 @@ using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.ViewInfo;
 using System.Windows.Forms;
-using Welvevik.MODEL.SharedClass;
-using Welvevik.MODEL.DA.V1;
-using Welvevik.MODEL.DBContext;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Welvevik.Common;
 using Welvevik.MODEL.DA;
 
 namespace Welvevik.WinUI.Forms.PreviewReport

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using SolriVel;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraPrinting;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report;
 using DevExpress.XtraEditors;
@@ -13,9 +12,6 @@ using DevExpress.XtraEditors;
 
 using Welvevik.MODEL.DA;
 using DevExpress.XtraBars;
-using DevExpress.SyvoRia.Services.Implementation;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace Welvevik.WinUI.Forms.PreviewReport {
   public partial class Invoice_PreviewReport : MyBase_PreviewReport {

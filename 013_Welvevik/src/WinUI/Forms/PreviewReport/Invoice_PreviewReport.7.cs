@@ -1,7 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.StartUP;
-using Welvevik.WinUI.Forms.MyClase;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System;
 using System.Data;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

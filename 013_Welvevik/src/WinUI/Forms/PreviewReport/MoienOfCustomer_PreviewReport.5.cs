@@ -9,14 +9,11 @@ using System.Net;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BL;
 using DevExpress.XtraLayout;
 using Newtonsoft.Json.Linq;
 using Welvevik.WinUI.Forms;
 using Stimulsoft.Report;
 using Welvevik.WinUI.Forms.stiDataSet;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Control;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Welvevik.Model.Authentication;
 using Welvevik.MODEL.DA;
 
 namespace Welvevik.WinUI.Forms.PreviewReport

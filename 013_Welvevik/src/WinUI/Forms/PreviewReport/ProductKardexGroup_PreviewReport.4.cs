@@ -1,4 +1,3 @@
-using DevExpress.XtraDialogs;
 using System;
 using System.Net;
 using System.Net.Http;

@@ -1,7 +1,4 @@
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Controls;
-using Welvevik.WinUI.Facade;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;

@@ -1,7 +1,6 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Model;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using System;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.BL;
-using Welvevik.MODEL.BL.Tools;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Stimulsoft.Report;

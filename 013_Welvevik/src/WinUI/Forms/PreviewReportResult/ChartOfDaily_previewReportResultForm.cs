@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraToolbox;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
 

@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSplashScreen;
-using Welvevik.DAL;
-using Welvevik.Forms;
 using Welvevik.WinUI.Forms.Salary;
 using SolriVel;
 using NewDLL;

@@ -1,14 +1,7 @@
-using Welvevik.Enums;
-using Welvevik.Models;
-using Welvevik.WinUI.CrystalReportSource;
-using DevExpress.XtraGrid.Views.Layout;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.Services.AppMain;
-using Welvevik.BL.AppMain;
-using Welvevik.WinUI.Utility;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

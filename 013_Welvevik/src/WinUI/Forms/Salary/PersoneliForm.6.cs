@@ -5,11 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Drawing;
-using DevExpress.XtraScheduler.UI;
-using Welvevik.BLL;
-using Welvevik.Forms.Salary;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

@@ -5,18 +5,11 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.DAL;
-using Welvevik.WinUI.Framework;
 using Stimulsoft.Report;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.BarCodes;
-using Welvevik.Library;
-using Welvevik.Library.Dates;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.DAL.Models.Salary;
 using static Welvevik.DAL.Models.Salary.PersoneliModel;
 
 namespace Welvevik.WinUI.Forms.Salary

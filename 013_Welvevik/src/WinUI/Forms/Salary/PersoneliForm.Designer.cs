@@ -5,9 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using Welvevik.Classes;
-using Welvevik.Models.Database;
-using Welvevik.WinUI.Common;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

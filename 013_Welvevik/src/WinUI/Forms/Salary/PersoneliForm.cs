@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTab;
-using Welvevik.DLL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Newtonsoft.Json.Linq;

@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.Entities;
-using Welvevik.MODEL.Classes;
 using Welvevik.MODEL.DA;
 using System;
 using System.Windows.Forms;
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

@@ -1,4 +1,3 @@
-using Welvevik.Utils.SolriVelCommonTools;
 using NewDLL;
 
 namespace Welvevik.WinUI.Forms.SolriVelForms

@@ -19,8 +19,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraPrinting;
-    using DevExpress.XtraRichEdit.Layout;
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DATA;
     using Welvevik.WinUI.Forms.stiDataSet;

@@ -10,7 +10,6 @@ using Stimulsoft.Report.Design;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.StockModule;
 
 
 namespace Welvevik.WinUI.Forms.StiUserReport

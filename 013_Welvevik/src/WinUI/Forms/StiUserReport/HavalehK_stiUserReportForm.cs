@@ -17,7 +17,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Design;
-using Welvevik.KTools;
 using System.Net;
 
 namespace Welvevik.WinUI.Forms.StiUserReport

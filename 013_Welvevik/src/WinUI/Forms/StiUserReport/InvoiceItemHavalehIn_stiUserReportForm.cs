@@ -18,7 +18,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraPrinting;
     using DevExpress.XtraBars;
 
 

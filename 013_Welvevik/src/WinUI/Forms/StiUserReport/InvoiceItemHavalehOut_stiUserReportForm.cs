@@ -19,7 +19,6 @@ using Stimulsoft.Report.Design;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
-using MODEL;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Repository;
 

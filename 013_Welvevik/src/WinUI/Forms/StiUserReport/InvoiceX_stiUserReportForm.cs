@@ -16,12 +16,9 @@ using Stimulsoft.Report.Design;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraPrinting.Preview;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {

@@ -11,7 +11,6 @@ using System;
 using System.Net;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraPrinting;
 using System.IO;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;

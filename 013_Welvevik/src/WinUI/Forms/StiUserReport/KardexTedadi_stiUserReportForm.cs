@@ -11,7 +11,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.MyBase;
 
 // ReSharper disable InconsistentNaming
 

@@ -16,8 +16,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Threading;
 using System.Threading.Tasks;
-using Welvevik.WinUI.Forms.StiRpt;
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {

@@ -18,7 +18,6 @@ using Stimulsoft.Report.Dictionary;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using System.IO;
-using Welvevik.WinUI.Forms.Common;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {

@@ -20,7 +20,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {

@@ -11,9 +11,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraExport;
-using DevExpress.XtraExport.Helpers;
 using DevExpress.XtraNavBar;
 
 

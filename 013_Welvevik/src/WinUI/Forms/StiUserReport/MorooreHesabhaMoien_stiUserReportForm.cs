@@ -13,13 +13,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO;
 using System.Data;
-using DevExpress.XtraGrid.Blending;
 using System.Xml;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraLayout.Helpers;
 using System.Windows.Forms;
 
 using DevExpress.Data.Filtering;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Forms.StockQuantityRemain;
 using System.Security.AccessControl;
 using System.Security.Principal;
 

@@ -12,7 +12,6 @@ using System.IO;
 using System.Threading;
 using DevExpress.XtraSplashScreen;
 using System.Net;
-using DevExpress.XtraScheduler;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;

@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using MyClasses;
 #endregion
 
 namespace Welvevik.WinUI.Forms.StiUserReport

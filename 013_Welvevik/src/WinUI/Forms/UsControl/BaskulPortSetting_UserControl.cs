@@ -1,9 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Welvevik.WinUI.Common;
-using Welvevik.WinUI.Common.ExtraClass;
-using Welvevik.WinUI.Common.Interface;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

@@ -1,8 +1,5 @@
 using Welvevik.MODEL.DA;
 using System;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.SLib;
 using System.Windows.Forms;
 using System.Management;
 using System.Timers;

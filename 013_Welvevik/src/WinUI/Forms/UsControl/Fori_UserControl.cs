@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Forms.BaseForm;
 using Welvevik.WinUI.Forms.PreviewReport;
 
 namespace Welvevik.WinUI.Forms.UsControl

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Welvevik.WinUI.Forms.FixPrintPage;
-using Welvevik.WinUI.Forms.Normal;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.VO;
 using System;
 using System.Windows.Forms;
 

@@ -4,17 +4,12 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
-using Welvevik.WinData;
 using DevExpress.XtraTreeList;
 
 using System.Data.SqlClient;
-using DevExpress.Dashboard;
-using DevExpress.XtraBars.Docking2010.Base;
-using DevExpress.XtraRichEdit.Commands;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraNavBar.ViewInfo;
 
 using System.Net;
 using System.Net.Security;
@@ -25,7 +20,6 @@ using TosanProtocol;
 
 using PosInterface;
 
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

@@ -1,16 +1,12 @@
 using System;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Forms.MyUserControlBase;
-using Welvevik.Common.Classes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DA.SqlP;
 
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 
-using Welvevik.WinUI.Forms.InformationForms;
 using Welvevik.WinUI.Forms.PreviewReport;
 
 

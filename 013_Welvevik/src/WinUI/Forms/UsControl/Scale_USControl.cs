@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.CLS;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

@@ -1,12 +1,10 @@
 using DevExpress.DashboardCommon;
-using DevExpress.DashboardWin.Bars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Classes;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,9 +15,7 @@ using DevExpress.XtraBars.Alerter;
 using Welvevik.MODEL.DA;
 using System.Threading.Tasks;
 using Welvevik.MODEL;
-using Welvevik.WinUI.Classes.DxToExcell;
 using System.Net.NetworkInformation;
-using Welvevik.WinUI.Classes.SaleIntelligenceList;
 
 namespace Welvevik.WinUI.List.Branch
 {

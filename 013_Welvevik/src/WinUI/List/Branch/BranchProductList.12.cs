@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.IO;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.DA;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;

@@ -2,8 +2,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Class;
-using Welvevik.WinUI.Class.Branch;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;

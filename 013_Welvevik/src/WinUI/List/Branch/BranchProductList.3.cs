@@ -1,7 +1,6 @@
 using DevExpress.DashboardCommon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
-using Welvevik.AppUtils.ExtentionMethod;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;

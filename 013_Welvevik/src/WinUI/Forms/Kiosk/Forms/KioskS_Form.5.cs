@@ -1,12 +1,8 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Welvevik.DTO.ComLogic.Concrete;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.PrintInvoice;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Forms.Controls;
-using Welvevik.WinUI.Forms.Dtos;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System;
 using System.Collections.Generic;
