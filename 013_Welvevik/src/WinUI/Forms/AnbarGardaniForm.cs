@@ -28,7 +28,7 @@ using System.Media;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class AnbarGardaniForm : Welvevik.WinUI.Classes.MySimpleBasedSizableForm
+    public partial class AnbarGardaniForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         #region variables
 

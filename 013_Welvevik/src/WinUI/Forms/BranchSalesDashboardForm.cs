@@ -62,28 +62,28 @@ namespace Welvevik.WinUI.Forms
         /// Layout files carry the user's id, so each user keeps separate grid and dock layouts on a
         /// shared machine.
         /// </summary>
-        string SavedGridView_LogsLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridView_Logs" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridView_LogsLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridView_Logs" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         string reportNameSeleted = "";
-        string mListLayout = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormLayout" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string myDockLayout = SplashForm.mySaveLayoutPath + "\\dokManagerInBranchSalesDashboardForm" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string mListLayout = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string myDockLayout = SplashForm.mySaveLayoutPath + "\\dokManagerInBranchSalesDashboardForm" + HomePageForm.CurrentUser_Data.UserId + ".xml";
 
-        string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridView" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewListiLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridViewListi" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewDetailLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridViewDetail" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewListiLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridViewListi" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewDetailLayoutFileName = SplashForm.mySaveLayoutPath + "\\BranchSalesDashboardFormGridViewDetail" + HomePageForm.CurrentUser_Data.UserId + ".xml";
 
 
         /// <summary>
         /// Each invoice kind has its own set of layout files, so switching kinds does not overwrite
         /// another kind's column layout.
         /// </summary>
-        string SavedGridViewLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridView" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewListiLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridViewListi" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewDetailLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridViewDetail" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewListiLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridViewListi" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewDetailLayoutSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchSpeedSalesDashboardFormGridViewDetail" + HomePageForm.CurrentUser_Data.UserId + ".xml";
 
 
-        string SavedGridViewLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridView" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewListiLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridViewListi" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
-        string SavedGridViewDetailLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridViewDetail" + MODEL.HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewListiLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridViewListi" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        string SavedGridViewDetailLayoutOldSpeedFileName = SplashForm.mySaveLayoutPath + "\\BranchOldSpeedSalesDashboardFormGridViewDetail" + HomePageForm.CurrentUser_Data.UserId + ".xml";
 
 
         bool conditionForShowingcheckEdit_GetRealExist = false;

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.COMMOM.Functions;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraBars;
-using static Welvevik.WinUI.SplashForm;
+using static Welvevik.WinUI.Forms.SplashForm;
 using DATA = Welvevik.MODEL.DATA;
 using DTO = Welvevik.MODEL.DapperDTO;
 

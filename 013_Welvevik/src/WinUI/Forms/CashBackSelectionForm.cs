@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class CashBackSelectionForm : Wellenia.MySimpleBasedFixedNoButtonForm
+    public partial class CashBackSelectionForm : Welvevik.WinUI.Forms.MySimpleBasedFixedNoButtonForm
     {
         #region Variable 
 

@@ -10,7 +10,7 @@ using POS_PC_v3;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceDForm : MyWinForm.MySimpleBasedSizableForm
+    public partial class InvoiceDForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         /// <summary>
         /// Starts one card-terminal sale for the amount in textEdit_Pos, using the terminal

@@ -16,7 +16,7 @@ using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceFForm : MyDevExpressBased.MySimpleBasedSizableForm
+    public partial class InvoiceFForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         #region فرستادن فاکتور به چاپگر
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceRForm : Welvevik.WinUI.Forms.MyBasedForms.MySimpleBasedSizableForm
+    public partial class InvoiceRForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         /// <summary>
         /// Sets up the invoice item grid. Key columns are hidden and locked out of the column

@@ -20,7 +20,7 @@ using Welvevik.WinUI.List;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceTajziyehFromFormulaForm : Welvevik.WinUI.Classes.MySimpleBasedSizableForm
+    public partial class InvoiceTajziyehFromFormulaForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         private void InvoiceTajziyehFromFormulaForm_Load(object sender, EventArgs e)
         {

@@ -28,7 +28,7 @@ using Welvevik.WinUI.Forms.Repositories;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.UsControl;
 using Process = System.Diagnostics.Process;
-using SplashForm = Welvevik.WinUI.Forms.Utils.SplashForm;
+using SplashForm = Welvevik.WinUI.Forms.SplashForm;
 using Welvevik.WinUI.Forms.ReportClass;
 using Point = System.Drawing.Point;
 using System.Linq;

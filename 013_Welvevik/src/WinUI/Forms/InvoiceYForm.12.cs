@@ -15,7 +15,7 @@ using DevExpress.Data.Filtering;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceYForm : MainForms.MySimpleBasedSizableForm
+    public partial class InvoiceYForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         /// <summary>
         /// Builds every in-cell editor of the item grid, binds each to its column in gridView1 and

@@ -22,7 +22,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class ManualSanadForm : Kit.MySimpleBasedSizableForm
+    public partial class ManualSanadForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         private void RepositoryItemGridLookUpEdit_SarfaslId_QueryProcessKey(object sender, DevExpress.XtraEditors.Controls.QueryProcessKeyEventArgs e)
         {

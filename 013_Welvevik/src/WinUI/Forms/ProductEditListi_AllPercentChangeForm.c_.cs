@@ -10,7 +10,7 @@ using Welvevik.MODEL.DA;
 
 namespace Welvevik.WinUI.Forms
 {
-    public class ProductEditListi_AllPercentChangeForm : Welvevik.OTHER.UserControls.MySimpleBaseFixedForm
+    public class ProductEditListi_AllPercentChangeForm : Welvevik.WinUI.Forms.MySimpleBaseFixedForm
     {
         public decimal _AllDiscount;
         /// <summary>

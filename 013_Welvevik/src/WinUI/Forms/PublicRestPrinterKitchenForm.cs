@@ -61,7 +61,7 @@ namespace Welvevik.WinUI.Forms
         {
             // The check uses "> 0", so "TopMost" at the very start of _Kit does not make the form
             // topmost.
-            if (Welvevik.WinUI.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             {
                 this.TopMost = true;
             }

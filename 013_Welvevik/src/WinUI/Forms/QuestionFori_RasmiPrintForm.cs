@@ -39,7 +39,7 @@ namespace Welvevik.WinUI.Forms
         #region Form
         private void QuestionFori_RasmiPrintForm_Load(object sender, EventArgs e)
         {
-            if (Welvevik.WinUI.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             {
                 this.TopMost = true;
             }

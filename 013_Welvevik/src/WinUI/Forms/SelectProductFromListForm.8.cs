@@ -18,7 +18,7 @@ using System.Windows.Forms;
 using static Welvevik.WinUI.Forms.InvoiceKFunction;
 namespace Welvevik.WinUI.Forms
 {
-    public partial class SelectProductFromListForm : Welvevik.FrameWorkUI.Forms.MySimpleBasedSizableForm
+    public partial class SelectProductFromListForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         /// <summary>
         /// Rebinds the lower grid to the chosen invoice items, fills the unit and warehouse

@@ -1,6 +1,6 @@
 namespace Welvevik.WinUI.Forms
 {
-    public partial class UserForm : Welvevik.WinUI.Default.Base.MySimpleBasedSizableForm
+    public partial class UserForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         private void InitializeComponent()
         {

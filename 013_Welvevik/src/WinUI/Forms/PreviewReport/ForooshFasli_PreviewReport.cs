@@ -75,7 +75,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void ForooshFasli_PreviewReport_Load(object sender, EventArgs e)
         {
             // IndexOf returns 0 for a match at the start, and the > 0 test does not count that.
-            if (Welvevik.WinUI.Forms.Sepehr.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
                 this.TopMost = true;
         }
 

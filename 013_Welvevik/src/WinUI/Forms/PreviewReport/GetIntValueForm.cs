@@ -5,7 +5,7 @@ using Welvevik.MODEL.DA;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
-    public partial class GetIntValueForm : Welvevik.WinUI.Forms.PreviewReport.MySimpleBaseFixedForm
+    public partial class GetIntValueForm : Welvevik.WinUI.Forms.MySimpleBaseFixedForm
     {
 
         /// <summary>

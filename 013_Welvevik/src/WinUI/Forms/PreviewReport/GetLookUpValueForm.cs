@@ -9,7 +9,7 @@ using Welvevik.MODEL.DapperDTO;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
-    public partial class GetLookUpValueForm : Welvevik.WinUI.Forms.PreviewReport.MySimpleBaseFixedForm
+    public partial class GetLookUpValueForm : Welvevik.WinUI.Forms.MySimpleBaseFixedForm
     {
         private SetupNetDA m_SetupNetDA ;
 

@@ -294,7 +294,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void MorooreHesabhaSoorateRiz_PreviewReport_Load(object sender, EventArgs e)
         {
-           if (Welvevik.WinUI.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true;
+           if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0) TopMost = true;
         }
 
     }

@@ -15,7 +15,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
     /// constructor. The grid layout and window bounds are saved per user when the window closes,
     /// and the restore-to-default button deletes both files.
     /// </summary>
-    public class CustomerBedBes_PreviewReportResultForm : Welvevik.WinUI.Base.MyBasedSizableWithGridViewNoButtonForm
+    public class CustomerBedBes_PreviewReportResultForm : Welvevik.WinUI.Forms.MyBasedSizableWithGridViewNoButtonForm
     {
         //----------------------------------------------- Data Access Begin
         private MODEL.DA.CustomerDA m_CustomerDA;

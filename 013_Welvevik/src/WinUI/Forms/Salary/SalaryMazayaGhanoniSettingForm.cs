@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms.Salary
 {
-    public partial class SalaryMazayaGhanoniSettingForm : Welvevik.WinUI.MySimpleBasedSizableForm
+    public partial class SalaryMazayaGhanoniSettingForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     /// workstation's active design, and restore a stock template; the grid layout and window
     /// position are stored per user in XML files.
     /// </summary>
-    public class ColMoienTafziliShowKolInRow_stiUserReportForm : Welvevik.WinUI.Forms.MyBase_AdvancedStiUserReportForm
+    public class ColMoienTafziliShowKolInRow_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         private readonly CommonDA m_CommonDA = null;
         private readonly StiUserReportDA m_StiUserReportDA = null;

@@ -21,7 +21,7 @@ using InvoiceTolid_J_FromFormul_DataSet = Welvevik.WinUI.Forms.stiDataSet.Invoic
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    public partial class InvoiceTolid_J_Fromformul_stiUserReportForm : Welvevik.WinUI.Forms.MyBase_AdvancedStiUserReportForm
+    public partial class InvoiceTolid_J_Fromformul_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         private CommonDA              m_CommonDA = null;
         private StiUserReportDA       m_StiUserReportDA = null;

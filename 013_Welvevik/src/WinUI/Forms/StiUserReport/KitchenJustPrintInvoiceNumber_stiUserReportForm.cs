@@ -16,7 +16,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    public partial class KitchenJustPrintInvoiceNumber_stiUserReportForm : Welvevik.WinUI.Forms.MyBase_AdvancedStiUserReportForm
+    public partial class KitchenJustPrintInvoiceNumber_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         CommonDA m_CommonDA;
         StiUserReportDA m_StiUserReportDA;

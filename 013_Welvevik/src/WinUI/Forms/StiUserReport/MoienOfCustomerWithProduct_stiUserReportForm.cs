@@ -14,7 +14,7 @@ using Welvevik.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    public partial class MoienOfCustomerWithProduct_stiUserReportForm : MyClasses.MyForms.MyBase_AdvancedStiUserReportForm
+    public partial class MoienOfCustomerWithProduct_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         #region Variables
         private Welvevik.MODEL.DA.CommonDA m_CommonDA;

@@ -18,7 +18,7 @@ using Stimulsoft.Report.Design;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    public partial class SpeedInvoiceDRasmi_stiUserReportForm : Welvevik.WinUI.Utilities.MyBase_AdvancedStiUserReportForm
+    public partial class SpeedInvoiceDRasmi_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         #region " Define "
 
@@ -175,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             }
             // The result must be greater than 0, so "TopMost" only counts when it is not at the
             // very start of the string.
-            if (Welvevik.WinUI.Utilities.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             {
                 this.TopMost = true;
             }

@@ -14,7 +14,7 @@ namespace Welvevik.WinUI.Forms.UsControl
     /// Settings panel for caller-ID on this computer. Every value is read and saved under the
     /// trimmed, lower-cased host name, so a write and a later read must build the key the same way.
     /// </summary>
-    public class CallerId_UserControl : Welvevik.UserControlBase.myBaseUserControl
+    public class CallerId_UserControl : Welvevik.WinUI.Forms.UsControl.myBaseUserControl
     {
         public Welvevik.MODEL.DATA.CallerIdDATA CallerId_Data;
         MODEL.DA.MyPcDefaultDA m_MyPcDefaultDA;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {
-    public partial class KioskSetting_UserControl : Welvevik.Utility.myBaseUserControl
+    public partial class KioskSetting_UserControl : Welvevik.WinUI.Forms.UsControl.myBaseUserControl
     {
         /// <summary>
         /// Settings for this panel are stored per computer and keyed by the lower-cased, trimmed
