@@ -63,8 +63,6 @@ BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || l
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
-CREATE OR REPLACE FUNCTION sqlsrv.scope_identity() RETURNS numeric LANGUAGE plpgsql AS $$
-BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint;
 BEGIN
@@ -78,7 +76,8 @@ CREATE OR REPLACE FUNCTION sqlsrv.object_id(n text, k text DEFAULT NULL) RETURNS
 DECLARE p text[] := string_to_array(replace(replace(n, '[', ''), ']', ''), '.'); s text; o text;
 BEGIN
   o := lower(p[array_length(p, 1)]);
-  s := CASE WHEN array_length(p, 1) >= 3 AND p[1] NOT IN ('', 'tempdb') THEN lower(p[1]) ELSE current_schema() END;
+  s := CASE WHEN p[1] = 'tempdb' THEN (SELECT nspname FROM pg_namespace WHERE oid = pg_my_temp_schema())
+    WHEN array_length(p, 1) >= 3 AND p[1] <> '' THEN lower(p[1]) ELSE current_schema() END;
   k := upper(trim(k));
   RETURN coalesce(
     (SELECT c.oid::int FROM pg_class c JOIN pg_namespace ns ON ns.oid = c.relnamespace WHERE ns.nspname = s AND lower(c.relname) = o

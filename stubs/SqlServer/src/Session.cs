@@ -38,6 +38,7 @@ namespace SqlServer
         Dictionary<string, Var> vars = new Dictionary<string, Var>();
         long tx;
         int depth, rowcount, ret;
+        object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
         bool rpc;
 
         public Session(Tds tds, string db)
@@ -230,16 +231,18 @@ namespace SqlServer
                     foreach (var d in dd.Databases) Pg("DROP SCHEMA " + Translator.Q(d.Value) + " CASCADE");
                     return Flow.Next;
                 case BackupDatabaseStatement b:
-                    Dump(b.DatabaseName.Value, Literal(b.Devices[0].PhysicalDevice));
+                    Dump(Name(b.DatabaseName), Literal(b.Devices[0].PhysicalDevice));
                     return Flow.Next;
                 case RestoreStatement r:
-                    Restore(r.DatabaseName.Value, Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
+                    Restore(Name(r.DatabaseName), Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
                     return Flow.Next;
                 default: Query(st); return Flow.Next;
             }
         }
 
         string Literal(ScalarExpression e) => Text(Eval(e, null));
+
+        string Name(IdentifierOrValueExpression n) => n.ValueExpression != null ? Literal(n.ValueExpression) : n.Value;
 
         // 'db.dbo.T' as a PostgreSQL name
         static string PgName(string name)
@@ -258,9 +261,10 @@ namespace SqlServer
         NpgsqlCommand Command(string sql, (string, object)[] extra)
         {
             var c = new NpgsqlCommand(sql, pg) { CommandTimeout = 0 };
-            foreach (var (k, v) in vars)
-                if (sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
+            foreach (var (k, v) in vars) // the T-SQL variables, unless this is one of the stand-in's own queries
+                if (extra.Length == 0 && sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
             if (sql.Contains("@__rowcount")) c.Parameters.Add(new NpgsqlParameter("__rowcount", rowcount));
+            if (sql.Contains("@__identity")) c.Parameters.Add(new NpgsqlParameter("__identity", NpgsqlDbType.Numeric) { Value = identity ?? DBNull.Value });
             foreach (var (k, v) in extra) c.Parameters.Add(new NpgsqlParameter(k, v));
             return c;
         }
@@ -298,12 +302,16 @@ namespace SqlServer
         void Query(TSqlStatement st)
         {
             var t = Translator.Of(st, out var sql);
+            var into = ((st as InsertStatement)?.InsertSpecification.Target as NamedTableReference)?.SchemaObject;
+            var ident = into == null ? null : Pg("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attidentity <> ''", ("t", Translator.Object(into)));
+            if (ident != null) sql += " RETURNING " + Translator.Q((string)ident);
             var rows = new List<object[]>();
             IReadOnlyList<NpgsqlDbColumn> schema = null;
             int affected;
             try
             {
-                using var c = Command(sql, Array.Empty<(string, object)>());
+                // in a transaction a failed statement is undone alone, as in SQL Server, not the whole transaction
+                using var c = Command(tx != 0 ? "SAVEPOINT tds; " + sql + "; RELEASE SAVEPOINT tds" : sql, Array.Empty<(string, object)>());
                 using var r = c.ExecuteReader();
                 do
                 {
@@ -319,7 +327,11 @@ namespace SqlServer
                 r.Close();
                 affected = r.RecordsAffected;
             }
-            catch (PostgresException e) { throw Map(e, st); }
+            catch (PostgresException e)
+            {
+                if (tx != 0) Pg("ROLLBACK TO SAVEPOINT tds");
+                throw Map(e, st);
+            }
             foreach (var n in t.Names.Values) if (st is not SelectStatement && n != "") Name(n);
             if (st is CreateTableStatement ct) Name(ct.SchemaObjectName.BaseIdentifier.Value);
             if (st is CreateViewStatement cv) Name(cv.SchemaObjectName.BaseIdentifier.Value);
@@ -336,6 +348,7 @@ namespace SqlServer
                 rowcount = rows.Count;
                 return;
             }
+            if (ident != null) { schema = null; affected = rows.Count; if (rows.Count > 0) identity = Convert.ToDecimal(rows[^1][0]); }
             if (schema != null) { tds.Result(Columns(schema, rows, t), rows); rowcount = rows.Count; }
             else rowcount = Math.Max(affected, 0);
             tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, rowcount, schema != null || st is InsertStatement or UpdateStatement or DeleteStatement or MergeStatement, select);
@@ -405,8 +418,9 @@ namespace SqlServer
                             + "\". The conflict occurred in database \"" + database + "\", table \"dbo." + table + "\", column '" + column + "'.\r\nThe statement has been terminated.");
                     }
                 case "23505":
-                    if (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))
-                        return new SqlError(2627, "Violation of " + (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + e.ConstraintName
+                    bool pk = e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.EndsWith("_pkey");
+                    if (pk || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))
+                        return new SqlError(2627, "Violation of " + (pk ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + e.ConstraintName
                             + "'. Cannot insert duplicate key in object 'dbo." + table + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
                     return new SqlError(2601, "Cannot insert duplicate key row in object 'dbo." + table + "' with unique index '" + e.ConstraintName + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
                 case "23502":

@@ -24,6 +24,7 @@ namespace SqlServer
         readonly IList<TSqlParserToken> toks;
         readonly Dictionary<int, List<TSqlFragment>> starts = new Dictionary<int, List<TSqlFragment>>();
         readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
+        readonly HashSet<int> names = new HashSet<int>(); // tokens that are names (other identifier tokens are keywords: USING, MATCHED)
         QuerySpecification outer;
         int unnamed;
         public readonly Dictionary<string, string> Names = new Dictionary<string, string>(); // result column: as written
@@ -53,6 +54,7 @@ namespace SqlServer
 
         public override void Visit(TSqlFragment f)
         {
+            if (f is Identifier) names.Add(f.FirstTokenIndex);
             if (!Rewritten.Contains(f.GetType()) || f.FirstTokenIndex < 0) return;
             if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new List<TSqlFragment>();
             l.Add(f);
@@ -69,7 +71,7 @@ namespace SqlServer
                 if (starts.TryGetValue(i, out var l))
                     foreach (var f in l)
                         if (!active.Contains(f) && f.LastTokenIndex <= last && (best == null || f.LastTokenIndex > best.LastTokenIndex)) best = f;
-                if (best == null) { sb.Append(Token(toks[i++])); continue; }
+                if (best == null) { sb.Append(toks[i].TokenType == TSqlTokenType.Identifier && !names.Contains(i) ? toks[i].Text : Token(toks[i])); i++; continue; }
                 active.Add(best);
                 sb.Append(Rule(best));
                 active.Remove(best);
@@ -154,7 +156,7 @@ namespace SqlServer
                     return Q(a.Column.MultiPartIdentifier.Identifiers.Last().Value) + " = " + Emit(a.NewValue);
                 case DataTypeReference t: return Type(t, false);
                 case BinaryLiteral b: return "'\\x" + b.Value.Substring(2) + "'::bytea";
-                case GlobalVariableExpression g: return g.Name.ToLowerInvariant() == "@@identity" ? "sqlsrv.scope_identity()" : "@__" + g.Name.Substring(2).ToLowerInvariant();
+                case GlobalVariableExpression g: return g.Name.ToLowerInvariant() == "@@identity" ? "CAST(@__identity AS numeric(38,0))" : "@__" + g.Name.Substring(2).ToLowerInvariant();
                 case CreateTableStatement c: return CreateTable(c);
                 case AlterTableAddTableElementStatement a:
                     return "ALTER TABLE " + Object(a.SchemaObjectName) + " " + string.Join(", ",
@@ -197,7 +199,7 @@ namespace SqlServer
             {
                 case "isnull": return "coalesce(" + a[0] + ", " + a[1] + ")";
                 case "getdate": return "localtimestamp(3)";
-                case "scope_identity": return "sqlsrv.scope_identity()";
+                case "scope_identity": return "CAST(@__identity AS numeric(38,0))";
                 case "len": return "length(rtrim(" + a[0] + "))";
                 case "count": return "count(" + (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + a[0] + ")" + (f.OverClause != null ? " " + Emit(f.OverClause) : "") + "::int";
                 case "object_id": return "sqlsrv.object_id(" + string.Join(", ", a) + ")";
@@ -244,7 +246,7 @@ namespace SqlServer
         {
             string table = Object(c.SchemaObjectName);
             var items = c.Definition.ColumnDefinitions.Select(d => ColumnDef(table, d)).Concat(c.Definition.TableConstraints.Select(Constraint));
-            var sql = "CREATE TABLE " + table + " (" + string.Join(", ", items) + ")";
+            var sql = "CREATE " + (table.StartsWith("\"#") ? "TEMP " : "") + "TABLE " + table + " (" + string.Join(", ", items) + ")";
             foreach (var (t, col) in RowVersions)
                 sql += "; CREATE TRIGGER \"rowversion\" BEFORE INSERT OR UPDATE ON " + t + " FOR EACH ROW EXECUTE FUNCTION sqlsrv.rowversion('" + col + "')";
             return sql;
