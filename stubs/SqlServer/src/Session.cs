@@ -27,7 +27,7 @@ namespace SqlServer
         public static string ConnectionString;
         public static string DataDir;
         static readonly ConcurrentDictionary<string, string> names = new ConcurrentDictionary<string, string>(); // lower case -> as created
-        static readonly ConcurrentDictionary<(uint, int), string> domains = new ConcurrentDictionary<(uint, int), string>();
+        static readonly ConcurrentDictionary<(uint, int), string> domains = new ConcurrentDictionary<(uint, int), string>(); // column: its type, "+" if identity
         static long transactions;
         enum Flow { Next, Break, Continue, Return }
 
@@ -39,6 +39,8 @@ namespace SqlServer
         long tx;
         int depth, rowcount, ret;
         object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
+        bool fmtOnly;    // SET FMTONLY ON: result sets without rows
+        (string table, List<string> columns) bulk; // INSERT BULK: where the next bulk load goes
         bool rpc;
 
         public Session(Tds tds, string db)
@@ -187,11 +189,17 @@ namespace SqlServer
                         vars[name] = new Var(Eval(s.Expression, type), type);
                         return Flow.Next;
                     }
+                case PredicateSetStatement ps:
+                    if (ps.Options.HasFlag(SetOptions.FmtOnly)) fmtOnly = ps.IsOn;
+                    return Flow.Next;
                 case PrintStatement:
                 case AlterDatabaseSetStatement:
                 case AlterIndexStatement:
                 case SetCommandStatement:
-                case PredicateSetStatement:
+                    return Flow.Next;
+                case InsertBulkStatement ib:
+                    bulk = (Translator.Object(ib.To), ib.ColumnDefinitions.Select(c => Translator.Q(c.Column.ColumnIdentifier.Value)).ToList());
+                    tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, 0, false);
                     return Flow.Next;
                 case UseStatement u: Use(u.DatabaseName.Value); return Flow.Next;
                 case BeginTransactionStatement: Transaction("BEGIN"); return Flow.Next;
@@ -264,6 +272,7 @@ namespace SqlServer
             foreach (var (k, v) in vars) // the T-SQL variables, unless this is one of the stand-in's own queries
                 if (extra.Length == 0 && sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
             if (sql.Contains("@__rowcount")) c.Parameters.Add(new NpgsqlParameter("__rowcount", rowcount));
+            if (sql.Contains("@__trancount")) c.Parameters.Add(new NpgsqlParameter("__trancount", tx != 0 ? 1 : 0));
             if (sql.Contains("@__identity")) c.Parameters.Add(new NpgsqlParameter("__identity", NpgsqlDbType.Numeric) { Value = identity ?? DBNull.Value });
             foreach (var (k, v) in extra) c.Parameters.Add(new NpgsqlParameter(k, v));
             return c;
@@ -302,6 +311,7 @@ namespace SqlServer
         void Query(TSqlStatement st)
         {
             var t = Translator.Of(st, out var sql);
+            if (fmtOnly && st is SelectStatement) sql = "SELECT * FROM (" + sql + ") fmtonly LIMIT 0";
             var into = ((st as InsertStatement)?.InsertSpecification.Target as NamedTableReference)?.SchemaObject;
             var ident = into == null ? null : Pg("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attidentity <> ''", ("t", Translator.Object(into)));
             if (ident != null) sql += " RETURNING " + Translator.Q((string)ident);
@@ -354,6 +364,27 @@ namespace SqlServer
             tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, rowcount, schema != null || st is InsertStatement or UpdateStatement or DeleteStatement or MergeStatement, select);
         }
 
+        public void Bulk(List<string> columns, List<Var[]> rows)
+        {
+            End(Guard(() =>
+            {
+                if (bulk.table == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
+                var sql = "INSERT INTO " + bulk.table + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
+                using var batch = new NpgsqlBatch(pg);
+                foreach (var row in rows)
+                {
+                    var b = new NpgsqlBatchCommand(sql);
+                    for (int i = 0; i < row.Length; i++) b.Parameters.Add(Param("p" + i, row[i]));
+                    batch.BatchCommands.Add(b);
+                }
+                try { if (rows.Count > 0) batch.ExecuteNonQuery(); }
+                catch (PostgresException e) { throw Map(e, null); }
+                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk.table));
+                bulk = default;
+                tds.Done(0xFD, 1, rows.Count, true);
+            }));
+        }
+
         void SaveNames()
         {
             foreach (var (k, v) in names)
@@ -370,10 +401,11 @@ namespace SqlServer
             {
                 var s = schema[i];
                 string dom = s.TableOID != 0 && s.ColumnAttributeNumber > 0
-                    ? domains.GetOrAdd((s.TableOID, s.ColumnAttributeNumber.Value), k => (string)Pg("SELECT t.typname::text FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = @o AND a.attnum = @n", ("o", (long)k.Item1), ("n", (short)k.Item2)) ?? "")
+                    ? domains.GetOrAdd((s.TableOID, s.ColumnAttributeNumber.Value), k => (string)Pg("SELECT t.typname || CASE WHEN a.attidentity <> '' THEN '+' ELSE '' END FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = @o AND a.attnum = @n", ("o", (long)k.Item1), ("n", (short)k.Item2)) ?? "")
                     : "";
                 string name = t != null && t.Names.TryGetValue(s.ColumnName, out var n) ? n : names.TryGetValue(s.ColumnName, out n) ? n : s.ColumnName;
-                var c = new Column { Name = name };
+                var c = new Column { Name = name, Identity = dom.EndsWith("+") };
+                dom = dom.TrimEnd('+');
                 int at = i;
                 c.Kind = s.DataTypeName switch
                 {

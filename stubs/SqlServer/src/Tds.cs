@@ -83,6 +83,7 @@ namespace SqlServer
                             else TransactionManager(r);
                             break;
                         case 0x06: Done(0xFD, 0x20, 0, false); break;
+                        case 0x07: BulkLoad(data); break;
                         default: throw new InvalidDataException("TDS packet type " + type);
                     }
                     Flush();
@@ -156,7 +157,7 @@ namespace SqlServer
                 {
                     string name = Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2));
                     r.ReadByte(); // status
-                    args.Add((name, ReadValue(r)));
+                    args.Add((name, ReadData(r, ReadType(r))));
                 }
                 if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
                 {
@@ -172,19 +173,34 @@ namespace SqlServer
 
         static readonly DateTime Base1900 = new DateTime(1900, 1, 1);
 
-        // TYPE_INFO followed by the value, as SqlClient sends RPC parameters
-        static Var ReadValue(BinaryReader r)
+        // TYPE_INFO (of an RPC parameter or a bulk-load column): the type, its length, precision and scale
+        record TypeInfo(byte Type, int Length, int Scale);
+
+        static TypeInfo ReadType(BinaryReader r)
         {
             byte t = r.ReadByte();
             switch (t)
             {
-                case 0x26: { r.ReadByte(); int n = r.ReadByte(); return new Var(n switch { 0 => null, 1 => (short)r.ReadByte(), 2 => r.ReadInt16(), 4 => r.ReadInt32(), _ => (object)r.ReadInt64() }, n == 8 ? "bigint" : n == 4 ? "integer" : "smallint"); }
-                case 0x68: { r.ReadByte(); int n = r.ReadByte(); return new Var(n == 0 ? null : (short)r.ReadByte(), "smallint"); }
-                case 0x6D: { r.ReadByte(); int n = r.ReadByte(); return new Var(n == 0 ? null : n == 4 ? r.ReadSingle() : r.ReadDouble(), "double precision"); }
-                case 0x6E: { r.ReadByte(); int n = r.ReadByte(); return new Var(n == 0 ? null : n == 4 ? r.ReadInt32() / 10000m : (((long)r.ReadInt32() << 32) | r.ReadUInt32()) / 10000m, "numeric"); }
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: return new TypeInfo(t, r.ReadByte(), 0);
+                case 0x6A: case 0x6C: { int n = r.ReadByte(); r.ReadByte(); return new TypeInfo(t, n, r.ReadByte()); }
+                case 0xA7: case 0xAF: case 0xE7: case 0xEF: { int n = r.ReadUInt16(); r.ReadBytes(5); return new TypeInfo(t, n, 0); }
+                case 0xA5: case 0xAD: return new TypeInfo(t, r.ReadUInt16(), 0);
+                case 0x22: case 0x23: case 0x63: { int n = r.ReadInt32(); if (t != 0x22) r.ReadBytes(5); return new TypeInfo(t, n, 0); }
+                default: throw new InvalidDataException("TDS type 0x" + t.ToString("X2"));
+            }
+        }
+
+        static Var ReadData(BinaryReader r, TypeInfo ti)
+        {
+            switch (ti.Type)
+            {
+                case 0x26: { int n = r.ReadByte(); return new Var(n switch { 0 => null, 1 => (short)r.ReadByte(), 2 => r.ReadInt16(), 4 => r.ReadInt32(), _ => (object)r.ReadInt64() }, ti.Length == 8 ? "bigint" : ti.Length == 4 ? "integer" : "smallint"); }
+                case 0x68: { int n = r.ReadByte(); return new Var(n == 0 ? null : (short)r.ReadByte(), "smallint"); }
+                case 0x6D: { int n = r.ReadByte(); return new Var(n == 0 ? null : n == 4 ? r.ReadSingle() : r.ReadDouble(), "double precision"); }
+                case 0x6E: { int n = r.ReadByte(); return new Var(n == 0 ? null : n == 4 ? r.ReadInt32() / 10000m : (((long)r.ReadInt32() << 32) | r.ReadUInt32()) / 10000m, "numeric"); }
                 case 0x6F:
                     {
-                        r.ReadByte(); int n = r.ReadByte();
+                        int n = r.ReadByte();
                         if (n == 0) return new Var(null, "timestamp");
                         if (n == 4) return new Var(Base1900.AddDays(r.ReadUInt16()).AddMinutes(r.ReadUInt16()), "timestamp");
                         return new Var(Base1900.AddDays(r.ReadInt32()).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3)), "timestamp");
@@ -192,36 +208,41 @@ namespace SqlServer
                 case 0x6A:
                 case 0x6C:
                     {
-                        r.ReadByte(); r.ReadByte(); int scale = r.ReadByte(), n = r.ReadByte();
+                        int n = r.ReadByte();
                         if (n == 0) return new Var(null, "numeric");
                         bool pos = r.ReadByte() == 1;
-                        var m = new BigInteger(r.ReadBytes(n - 1), true);
-                        var v = (decimal)m / (decimal)BigInteger.Pow(10, scale);
+                        var v = (decimal)new BigInteger(r.ReadBytes(n - 1), true) / (decimal)BigInteger.Pow(10, ti.Scale);
                         return new Var(pos ? v : -v, "numeric");
                     }
-                case 0x24: { r.ReadByte(); int n = r.ReadByte(); return new Var(n == 0 ? null : new Guid(r.ReadBytes(16)), "uuid"); }
-                case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
+                case 0x24: { int n = r.ReadByte(); return new Var(n == 0 ? null : new Guid(r.ReadBytes(16)), "uuid"); }
+                default:
                     {
-                        int max = r.ReadUInt16();
-                        bool text = t != 0xA5 && t != 0xAD;
-                        if (text) r.ReadBytes(5);
                         byte[] b;
-                        if (max == 0xFFFF) b = ReadPlp(r);
+                        if (ti.Type is 0x22 or 0x23 or 0x63) { int n = r.ReadInt32(); b = n == -1 ? null : r.ReadBytes(n); }
+                        else if (ti.Length == 0xFFFF) b = ReadPlp(r);
                         else { int n = r.ReadUInt16(); b = n == 0xFFFF ? null : r.ReadBytes(n); }
-                        if (!text) return new Var(b, "bytea");
-                        return new Var(b == null ? null : (t == 0xE7 || t == 0xEF ? Encoding.Unicode : Encoding.Latin1).GetString(b), null);
+                        if (ti.Type is 0xA5 or 0xAD or 0x22) return new Var(b, "bytea");
+                        return new Var(b == null ? null : (ti.Type is 0xE7 or 0xEF or 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(b), null);
                     }
-                case 0x22: case 0x23: case 0x63:
-                    {
-                        r.ReadInt32();
-                        if (t != 0x22) r.ReadBytes(5);
-                        int n = r.ReadInt32();
-                        var b = n == -1 ? null : r.ReadBytes(n);
-                        if (t == 0x22) return new Var(b, "bytea");
-                        return new Var(b == null ? null : (t == 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(b), null);
-                    }
-                default: throw new InvalidDataException("RPC parameter type 0x" + t.ToString("X2"));
             }
+        }
+
+        // BulkLoad (SqlBulkCopy): COLMETADATA, then ROW tokens, for the table of the INSERT BULK before it
+        void BulkLoad(byte[] data)
+        {
+            var r = new BinaryReader(new MemoryStream(data), Encoding.Unicode);
+            if (r.ReadByte() != 0x81) throw new InvalidDataException("bulk load without COLMETADATA");
+            var cols = new List<(string name, TypeInfo type)>();
+            for (int n = r.ReadUInt16(); n > 0; n--)
+            {
+                r.ReadInt32(); r.ReadUInt16();
+                var ti = ReadType(r);
+                if (ti.Type is 0x22 or 0x23 or 0x63) r.ReadBytes(r.ReadUInt16() * 2);
+                cols.Add((Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2)), ti));
+            }
+            var rows = new List<Var[]>();
+            while (r.ReadByte() == 0xD1) rows.Add(cols.Select(c => ReadData(r, c.type)).ToArray());
+            db.Bulk(cols.Select(c => c.name).ToList(), rows);
         }
 
         static byte[] ReadPlp(BinaryReader r)
@@ -288,7 +309,7 @@ namespace SqlServer
             W.Write((byte)0x81); W.Write((ushort)cols.Count);
             foreach (var c in cols)
             {
-                W.Write(0); W.Write((ushort)(c.Kind == "rowversion" ? 0 : 1));
+                W.Write(0); W.Write((ushort)(c.Kind == "rowversion" ? 0 : c.Identity ? 0x11 : 1));
                 switch (c.Kind)
                 {
                     case "bit": W.Write((byte)0x68); W.Write((byte)1); break;
@@ -301,7 +322,7 @@ namespace SqlServer
                     case "money": W.Write((byte)0x6E); W.Write((byte)8); break;
                     case "datetime": W.Write((byte)0x6F); W.Write((byte)8); break;
                     case "uniqueidentifier": W.Write((byte)0x24); W.Write((byte)16); break;
-                    case "decimal": W.Write((byte)0x6A); W.Write((byte)DecLen(c.Precision)); W.Write((byte)c.Precision); W.Write((byte)c.Scale); break;
+                    case "decimal": W.Write((byte)0x6A); W.Write((byte)17); W.Write((byte)c.Precision); W.Write((byte)c.Scale); break;
                     case "varbinary": case "rowversion": W.Write((byte)0xA5); W.Write((ushort)(c.Max ? 0xFFFF : 8000)); break;
                     default: W.Write((byte)0xE7); W.Write((ushort)(c.Max ? 0xFFFF : 8000)); W.Write(Collation); break;
                 }
@@ -373,6 +394,6 @@ namespace SqlServer
     {
         public string Name, Kind; // Kind: the SQL Server type name sent
         public int Precision, Scale;
-        public bool Max;
+        public bool Max, Identity;
     }
 }
