@@ -195,6 +195,7 @@ namespace SqlServer
                 case PrintStatement:
                 case AlterDatabaseSetStatement:
                 case AlterIndexStatement:
+                case AlterTableConstraintModificationStatement:
                 case SetCommandStatement:
                     return Flow.Next;
                 case InsertBulkStatement ib:

@@ -127,8 +127,12 @@ namespace SqlServer
                     {
                         var s = Emit(q.FirstTokenIndex, q.LastTokenIndex);
                         var top = q.TopRowFilter;
-                        if (top == null || top.Percent) return s; // TOP (n) PERCENT: the code writes TOP (100) PERCENT
-                        return s + " LIMIT " + Emit(top.Expression);
+                        if (top == null) return s;
+                        var n = Emit(top.Expression).Trim('(', ')', ' ');
+                        if (!top.Percent) return s + " LIMIT " + n;
+                        if (n == "100") return s;
+                        return s + " LIMIT (SELECT ceil(count(*) * (" + n + ") / 100.0) FROM (SELECT 1 " + Emit(q.FromClause) + " " + Emit(q.WhereClause) + " "
+                            + Emit(q.GroupByClause) + " " + Emit(q.HavingClause) + ") AS top_percent)";
                     }
                 case TopRowFilter: return "";
                 case ExpressionWithSortOrder o: return Emit(o.Expression) + (o.SortOrder == SortOrder.Descending ? " DESC NULLS LAST" : " NULLS FIRST");
@@ -197,7 +201,8 @@ namespace SqlServer
             string name = f.FunctionName.Value.ToLowerInvariant();
             switch (name)
             {
-                case "isnull": return "coalesce(" + a[0] + ", " + a[1] + ")";
+                case "isnull": // the second argument takes the first one's type: '' is 0 for a number
+                    return "coalesce(" + a[0] + ", " + (a[1] == "''" && Kind(f.Parameters[0]) is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "float" ? "0" : a[1]) + ")";
                 case "getdate": return "localtimestamp(3)";
                 case "scope_identity": return "CAST(@__identity AS numeric(38,0))";
                 case "len": return "length(rtrim(" + a[0] + "))";
