@@ -96,6 +96,16 @@ CREATE OR REPLACE VIEW sqlsrv.sys_indexes AS
 CREATE OR REPLACE VIEW sqlsrv.sys_tables AS
   SELECT coalesce(n.name, c.relname)::public.citext AS name, c.oid::int AS object_id FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
   WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind = 'r' AND c.relname <> '__procs';
+CREATE OR REPLACE VIEW sqlsrv.sysobjects AS
+  SELECT c.oid::int AS id, coalesce(n.name, c.relname)::public.citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' ELSE 'V' END)::public.citext AS xtype
+  FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v') AND c.relname <> '__procs';
+CREATE OR REPLACE VIEW sqlsrv.syscolumns AS
+  SELECT a.attrelid::int AS id, coalesce(n.name, a.attname)::public.citext AS name,
+    CASE format_type(a.atttypid, NULL) WHEN 'citext' THEN 231 WHEN 'integer' THEN 56 WHEN 'bigint' THEN 127 WHEN 'smallint' THEN 52 WHEN 'bit' THEN 104
+      WHEN 'numeric' THEN 106 WHEN 'money' THEN 60 WHEN 'double precision' THEN 62 WHEN 'bytea' THEN 165 WHEN 'uuid' THEN 36 ELSE 61 END AS xtype
+  FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid LEFT JOIN sqlsrv.names n ON n.lname = a.attname
+  WHERE c.relnamespace = current_schema()::regnamespace AND a.attnum > 0 AND NOT a.attisdropped;
 ";
     }
 }

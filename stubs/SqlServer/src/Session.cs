@@ -41,6 +41,8 @@ namespace SqlServer
         object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
         bool fmtOnly;    // SET FMTONLY ON: result sets without rows
         (string table, List<string> columns) bulk; // INSERT BULK: where the next bulk load goes
+        readonly Dictionary<string, Queue<object[]>> cursors = new Dictionary<string, Queue<object[]>>();
+        int fetchStatus = -1;
         bool rpc;
 
         public Session(Tds tds, string db)
@@ -122,10 +124,7 @@ namespace SqlServer
             try { a(); return false; }
             catch (SqlError e) { tds.Error(e.Number, e.Message, 16); }
             catch (PostgresException e) { var m = Map(e, null); tds.Error(m.Number, m.Message, 16); }
-            catch (Exception e) when (e is NotSupportedException or InvalidOperationException or NpgsqlException or FormatException or InvalidCastException or IOException)
-            {
-                tds.Error(50000, e.Message, 16);
-            }
+            catch (Exception e) when (e is not IOException) { tds.Error(50000, e.Message, 16); }
             return true;
         }
 
@@ -202,6 +201,31 @@ namespace SqlServer
                     bulk = (Translator.Object(ib.To), ib.ColumnDefinitions.Select(c => Translator.Q(c.Column.ColumnIdentifier.Value)).ToList());
                     tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, 0, false);
                     return Flow.Next;
+                case DeclareCursorStatement dc:
+                    {
+                        var rows = new Queue<object[]>();
+                        using (var c = Command(Translator.Sql(dc.CursorDefinition.Select), Array.Empty<(string, object)>()))
+                        using (var r = c.ExecuteReader())
+                            while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Enqueue(row); }
+                        cursors[dc.Name.Value.ToLowerInvariant()] = rows;
+                        return Flow.Next;
+                    }
+                case FetchCursorStatement fc:
+                    {
+                        var rows = cursors[fc.Cursor.Name.Value.ToLowerInvariant()];
+                        fetchStatus = rows.Count > 0 ? 0 : -1;
+                        if (rows.Count > 0 && rows.Dequeue() is var row)
+                            for (int i = 0; i < fc.IntoVariables.Count; i++)
+                            {
+                                var n = fc.IntoVariables[i].Name.Substring(1).ToLowerInvariant();
+                                vars[n] = new Var(row[i] is DBNull ? null : row[i], vars.TryGetValue(n, out var o) ? o.PgType : null);
+                            }
+                        return Flow.Next;
+                    }
+                case DeallocateCursorStatement dca: cursors.Remove(dca.Cursor.Name.Value.ToLowerInvariant()); return Flow.Next;
+                case OpenCursorStatement:
+                case CloseCursorStatement:
+                    return Flow.Next;
                 case UseStatement u: Use(u.DatabaseName.Value); return Flow.Next;
                 case BeginTransactionStatement: Transaction("BEGIN"); return Flow.Next;
                 case CommitTransactionStatement: Transaction("COMMIT"); return Flow.Next;
@@ -273,6 +297,7 @@ namespace SqlServer
             foreach (var (k, v) in vars) // the T-SQL variables, unless this is one of the stand-in's own queries
                 if (extra.Length == 0 && sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
             if (sql.Contains("@__rowcount")) c.Parameters.Add(new NpgsqlParameter("__rowcount", rowcount));
+            if (sql.Contains("@__fetch_status")) c.Parameters.Add(new NpgsqlParameter("__fetch_status", fetchStatus));
             if (sql.Contains("@__trancount")) c.Parameters.Add(new NpgsqlParameter("__trancount", tx != 0 ? 1 : 0));
             if (sql.Contains("@__identity")) c.Parameters.Add(new NpgsqlParameter("__identity", NpgsqlDbType.Numeric) { Value = identity ?? DBNull.Value });
             foreach (var (k, v) in extra) c.Parameters.Add(new NpgsqlParameter(k, v));

@@ -91,6 +91,7 @@ namespace SqlServer
             }
             catch (EndOfStreamException) { }
             catch (IOException) { }
+            catch (Exception e) { Console.Error.WriteLine(e); } // a request it cannot read ends this connection only
             finally { db?.Dispose(); s.Dispose(); }
         }
 
