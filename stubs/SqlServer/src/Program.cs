@@ -35,14 +35,18 @@ namespace SqlServer
             using var udp = new UdpClient(new IPEndPoint(IPAddress.Any, 1434));
             while (true)
             {
-                IPEndPoint from = null;
-                var request = udp.Receive(ref from);
-                if (request.Length == 0 || request[0] > 4) continue;
-                var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
-                var answer = new byte[text.Length + 3];
-                answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
-                text.CopyTo(answer, 3);
-                udp.Send(answer, answer.Length, from);
+                try
+                {
+                    IPEndPoint from = null;
+                    var request = udp.Receive(ref from);
+                    if (request.Length == 0 || request[0] > 4) continue;
+                    var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
+                    var answer = new byte[text.Length + 3];
+                    answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
+                    text.CopyTo(answer, 3);
+                    udp.Send(answer, answer.Length, from);
+                }
+                catch (SocketException) { }
             }
         }
 

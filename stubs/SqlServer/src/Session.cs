@@ -226,7 +226,11 @@ namespace SqlServer
                 case OpenCursorStatement:
                 case CloseCursorStatement:
                     return Flow.Next;
-                case UseStatement u: Use(u.DatabaseName.Value); return Flow.Next;
+                case UseStatement u:
+                    var was = database;
+                    Use(u.DatabaseName.Value);
+                    tds.EnvChange(1, database, was);
+                    return Flow.Next;
                 case BeginTransactionStatement: Transaction("BEGIN"); return Flow.Next;
                 case CommitTransactionStatement: Transaction("COMMIT"); return Flow.Next;
                 case RollbackTransactionStatement: Transaction("ROLLBACK"); return Flow.Next;
