@@ -100,6 +100,12 @@ CREATE OR REPLACE VIEW sqlsrv.sys_indexes AS
 CREATE OR REPLACE VIEW sqlsrv.sys_tables AS
   SELECT coalesce(n.name, c.relname)::public.citext AS name, c.oid::int AS object_id FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
   WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind = 'r' AND c.relname <> '__procs';
+CREATE OR REPLACE VIEW sqlsrv.sys_objects AS
+  SELECT c.oid::int AS object_id, coalesce(n.name, c.relname)::public.citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'PK' END)::public.citext AS type
+  FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v', 'i') AND c.relname <> '__procs'
+  UNION ALL SELECT oid::int, conname::public.citext, (CASE contype WHEN 'f' THEN 'F' WHEN 'c' THEN 'C' ELSE 'UQ' END)::public.citext
+  FROM pg_constraint WHERE connamespace = current_schema()::regnamespace AND contype IN ('f', 'c', 'u');
 CREATE OR REPLACE VIEW sqlsrv.sysobjects AS
   SELECT c.oid::int AS id, coalesce(n.name, c.relname)::public.citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' ELSE 'V' END)::public.citext AS xtype
   FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname

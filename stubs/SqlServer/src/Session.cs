@@ -415,12 +415,17 @@ namespace SqlServer
             }));
         }
 
+        static readonly ConcurrentDictionary<string, bool> saved = new ConcurrentDictionary<string, bool>();
+
+        // names as written and column types, kept in PostgreSQL for the next start
         void SaveNames()
         {
-            foreach (var (k, v) in names)
-                Pg("INSERT INTO sqlsrv.names VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
-            foreach (var (k, v) in Translator.ColumnKinds)
-                Pg("INSERT INTO sqlsrv.kinds VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
+            foreach (var (table, map) in new[] { ("names", (IEnumerable<KeyValuePair<string, string>>)names), ("kinds", Translator.ColumnKinds) })
+            {
+                var fresh = map.Where(p => saved.TryAdd(table + ":" + p.Key, true)).ToList();
+                if (fresh.Count > 0)
+                    Pg("INSERT INTO sqlsrv." + table + " SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
+            }
         }
 
         // the SQL Server type of each result column, from PostgreSQL's type and the column's domain

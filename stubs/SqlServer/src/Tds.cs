@@ -291,6 +291,7 @@ namespace SqlServer
 
         public void Error(int number, string message, byte cls) => Token(0xAA, w =>
         {
+            Console.Error.WriteLine("error " + number + ": " + message);
             w.Write(number); w.Write((byte)1); w.Write(cls);
             w.Write((ushort)message.Length); w.Write(Encoding.Unicode.GetBytes(message));
             BVarchar(w, Environment.MachineName.ToUpperInvariant() + "\\SERVERWELVEVIK"); BVarchar(w, ""); w.Write(1);

@@ -210,6 +210,7 @@ namespace SqlServer
                 case "object_id": return "sqlsrv.object_id(" + string.Join(", ", a) + ")";
                 case "nchar": case "char": return "chr(" + a[0] + ")";
                 case "db_name": return "current_schema()";
+                case "db_id": return "(SELECT oid::int FROM pg_namespace WHERE nspname = lower(" + a[0] + "))";
                 case "newid": return "gen_random_uuid()";
                 case "charindex": return "strpos(" + a[1] + ", " + a[0] + ")";
                 case "datalength": return "octet_length(" + a[0] + ")";
