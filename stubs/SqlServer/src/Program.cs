@@ -35,14 +35,18 @@ namespace SqlServer
             using var udp = new UdpClient(new IPEndPoint(IPAddress.Any, 1434));
             while (true)
             {
-                IPEndPoint from = null;
-                var request = udp.Receive(ref from);
-                if (request.Length == 0 || request[0] > 4) continue;
-                var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
-                var answer = new byte[text.Length + 3];
-                answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
-                text.CopyTo(answer, 3);
-                udp.Send(answer, answer.Length, from);
+                try
+                {
+                    IPEndPoint from = null;
+                    var request = udp.Receive(ref from);
+                    if (request.Length == 0 || request[0] > 4) continue;
+                    var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
+                    var answer = new byte[text.Length + 3];
+                    answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
+                    text.CopyTo(answer, 3);
+                    udp.Send(answer, answer.Length, from);
+                }
+                catch (SocketException) { }
             }
         }
 
@@ -63,8 +67,6 @@ BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || l
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
-CREATE OR REPLACE FUNCTION sqlsrv.scope_identity() RETURNS numeric LANGUAGE plpgsql AS $$
-BEGIN RETURN lastval(); EXCEPTION WHEN others THEN RETURN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint;
 BEGIN
@@ -78,7 +80,8 @@ CREATE OR REPLACE FUNCTION sqlsrv.object_id(n text, k text DEFAULT NULL) RETURNS
 DECLARE p text[] := string_to_array(replace(replace(n, '[', ''), ']', ''), '.'); s text; o text;
 BEGIN
   o := lower(p[array_length(p, 1)]);
-  s := CASE WHEN array_length(p, 1) >= 3 AND p[1] NOT IN ('', 'tempdb') THEN lower(p[1]) ELSE current_schema() END;
+  s := CASE WHEN p[1] = 'tempdb' THEN (SELECT nspname FROM pg_namespace WHERE oid = pg_my_temp_schema())
+    WHEN array_length(p, 1) >= 3 AND p[1] <> '' THEN lower(p[1]) ELSE current_schema() END;
   k := upper(trim(k));
   RETURN coalesce(
     (SELECT c.oid::int FROM pg_class c JOIN pg_namespace ns ON ns.oid = c.relnamespace WHERE ns.nspname = s AND lower(c.relname) = o
@@ -97,6 +100,22 @@ CREATE OR REPLACE VIEW sqlsrv.sys_indexes AS
 CREATE OR REPLACE VIEW sqlsrv.sys_tables AS
   SELECT coalesce(n.name, c.relname)::public.citext AS name, c.oid::int AS object_id FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
   WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind = 'r' AND c.relname <> '__procs';
+CREATE OR REPLACE VIEW sqlsrv.sys_objects AS
+  SELECT c.oid::int AS object_id, coalesce(n.name, c.relname)::public.citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' WHEN 'v' THEN 'V' ELSE 'PK' END)::public.citext AS type
+  FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v', 'i') AND c.relname <> '__procs'
+  UNION ALL SELECT oid::int, conname::public.citext, (CASE contype WHEN 'f' THEN 'F' WHEN 'c' THEN 'C' ELSE 'UQ' END)::public.citext
+  FROM pg_constraint WHERE connamespace = current_schema()::regnamespace AND contype IN ('f', 'c', 'u');
+CREATE OR REPLACE VIEW sqlsrv.sysobjects AS
+  SELECT c.oid::int AS id, coalesce(n.name, c.relname)::public.citext AS name, (CASE c.relkind WHEN 'r' THEN 'U' ELSE 'V' END)::public.citext AS xtype
+  FROM pg_class c LEFT JOIN sqlsrv.names n ON n.lname = c.relname
+  WHERE c.relnamespace = current_schema()::regnamespace AND c.relkind IN ('r', 'v') AND c.relname <> '__procs';
+CREATE OR REPLACE VIEW sqlsrv.syscolumns AS
+  SELECT a.attrelid::int AS id, coalesce(n.name, a.attname)::public.citext AS name,
+    CASE format_type(a.atttypid, NULL) WHEN 'citext' THEN 231 WHEN 'integer' THEN 56 WHEN 'bigint' THEN 127 WHEN 'smallint' THEN 52 WHEN 'bit' THEN 104
+      WHEN 'numeric' THEN 106 WHEN 'money' THEN 60 WHEN 'double precision' THEN 62 WHEN 'bytea' THEN 165 WHEN 'uuid' THEN 36 ELSE 61 END AS xtype
+  FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid LEFT JOIN sqlsrv.names n ON n.lname = a.attname
+  WHERE c.relnamespace = current_schema()::regnamespace AND a.attnum > 0 AND NOT a.attisdropped;
 ";
     }
 }
