@@ -10,6 +10,7 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None, Avg = Average }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public static class DataController { public const int InvalidRow = -2147483648; }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
     public enum SummaryMode { AllRows, Selection, Mixed }
 

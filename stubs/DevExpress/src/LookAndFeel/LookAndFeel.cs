@@ -29,6 +29,11 @@ namespace DevExpress.LookAndFeel
         public void Assign(UserLookAndFeel other) { SkinName = other.SkinName; Style = other.Style; }
         public UserLookAndFeel ActiveLookAndFeel => this;
     }
+    public static class DXSkinColors
+    {
+        public static class FillColors { public static Color Primary => Color.FromArgb(0x45, 0x7F, 0xCA); public static Color Danger => Color.FromArgb(0xD4, 0x3F, 0x3A); public static Color Warning => Color.FromArgb(0xF0, 0xAD, 0x4E); public static Color Success => Color.FromArgb(0x5C, 0xB8, 0x5C); public static Color Question => Color.FromArgb(0x5B, 0xC0, 0xDE); }
+        public static class ForeColors { public static Color Information => Color.FromArgb(0x31, 0x70, 0x8F); public static Color Critical => Color.FromArgb(0xA9, 0x44, 0x42); public static Color Warning => Color.FromArgb(0x8A, 0x6D, 0x3B); public static Color Question => Color.FromArgb(0x31, 0x70, 0x8F); }
+    }
     public class SkinStyle { public SkinStyle(string name) { Name = name; } public string Name { get; } public static SkinStyle Bezier { get; } = new SkinStyle("The Bezier"); public static SkinStyle Office2019Colorful { get; } = new SkinStyle("Office 2019 Colorful"); public override string ToString() => Name; }
     public class DefaultLookAndFeel : Component
     {

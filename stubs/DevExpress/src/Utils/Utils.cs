@@ -168,6 +168,11 @@ namespace DevExpress.Utils
         public object SelectedObject { get; set; }
     }
 
+    public class ImageOptions { public Image Image { get; set; } }
+    public class ImageCollectionStreamer { }
+    public enum ContextItemVisibility { Auto, Visible, Hidden }
+    public class ContextItemClickEventArgs : EventArgs { public object Item { get; set; } public object DataItem { get; set; } }
+    public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
     public class KeyShortcut
     {
         public KeyShortcut() { }
@@ -185,7 +190,7 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public object ImageStream { get; set; }
+        public ImageCollectionStreamer ImageStream { get; set; }
         public void AddImage(Image image) => Images.Add(image);
         public void AddImage(Image image, string name) => Images.Add(image);
         public void SetKeyName(int index, string name) { }
@@ -222,5 +227,6 @@ namespace DevExpress.Utils.Drawing
         public Brush GetSolidBrush(Color color) => new SolidBrush(color);
         public void Dispose() { }
     }
+    public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, StretchHorizontal, StretchVertical, Squeeze, MiddleCenter, TopLeft }
     public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
 }

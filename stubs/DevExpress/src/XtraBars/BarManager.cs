@@ -164,6 +164,9 @@ namespace DevExpress.XtraBars
     }
 
     public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public AppearanceObject AppearanceMenu { get; } = new AppearanceObject(); }
+    public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public object RibbonItemInfo { get; set; } public bool Handled { get; set; } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
+    public delegate void BarItemCustomDrawEventHandler(object sender, BarItemCustomDrawEventArgs e);
+    public class SkinRibbonGalleryBarItem : BarItem { }
     public class BarDockControl : Panel
     {
         public BarDockControl() { Height = 0; }
@@ -172,22 +175,26 @@ namespace DevExpress.XtraBars
     public class StandaloneBarDockControl : BarDockControl { public bool AutoSize2 { get; set; } public bool IsVertical { get; set; } }
 
     /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
-    public class PopupMenu : Component
+    public class PopupMenuBase : Component
     {
-        public PopupMenu() { ItemLinks = new BarItemLinkCollection(this); }
+        public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
+        public BarManager Manager { get; set; }
+        public string Name { get; set; }
+        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
+        public BarItemLinkCollection ItemLinks { get; }
+    }
+    public class PopupMenu : PopupMenuBase
+    {
+        public PopupMenu() { }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
-        public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
-        public string Name { get; set; }
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public DevExpress.XtraBars.MenuAppearance MenuAppearance { get; } = new MenuAppearance();
         public void BeginInit() { }
         public void EndInit() { }
         public MenuDrawMode MenuDrawMode { get; set; }
-        public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; }
         public bool Visible => strip != null && strip.Visible;
         public event CancelEventHandler BeforePopup;
         public event EventHandler Popup;

@@ -31,6 +31,14 @@ namespace DevExpress.XtraBars.Docking
     }
     public class ControlContainer : Panel { }
     public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
+    public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
+    {
+        public CustomHeaderButton() { }
+        public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)
+            : base(caption, useCaption, null, style, toolTip, width, enabled, superTip, useImage, isChecked, visible, tag, groupIndex) { ImageOptions.Image = imageOptions?.Image; }
+    }
+    public class VisibilityChangedEventArgs : DockPanelEventArgs { public VisibilityChangedEventArgs(DockPanel p, DockVisibility v, DockVisibility old) : base(p) { Visibility = v; OldVisibility = old; } public DockVisibility Visibility { get; } public DockVisibility OldVisibility { get; } }
+    public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
     public class CustomHeaderButtonImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } }
 
     /// <summary>A dock panel: a Panel docked on the side Dock names; Visibility Hidden hides it.</summary>
@@ -40,7 +48,8 @@ namespace DevExpress.XtraBars.Docking
         private DockVisibility visibility;
         public DockPanel() { }
         public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
-        public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; } }
+        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; Visible = value != DockVisibility.Hidden; if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
+        public event VisibilityChangedEventHandler VisibilityChanged;
         public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
         public Point FloatLocation { get; set; }
@@ -68,7 +77,7 @@ namespace DevExpress.XtraBars.Docking
         public event DevExpress.XtraBars.Docking2010.ButtonEventHandler CustomButtonClick;
         public bool IsActive => ContainsFocus;
         public int Index { get; set; }
-        public List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton> CustomHeaderButtons { get; } = new List<DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton>();
+        public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
         public new void Show() { Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         public void HideImmediately() => Hide();

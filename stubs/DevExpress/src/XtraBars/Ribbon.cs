@@ -100,7 +100,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection QuickToolbarItemLinks => Toolbar.ItemLinks;
         public List<object> MiniToolbars { get; } = new List<object>();
         public RibbonOptionsStubGlyphs OptionsStubGlyphs { get; } = new RibbonOptionsStubGlyphs();
-        public event EventHandler CustomDrawItem;
+        public event BarItemCustomDrawEventHandler CustomDrawItem;
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
         public int MaxItemId { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; }
@@ -209,5 +209,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class PopupControlContainer : Panel { public BarManager Manager { get; set; } public RibbonControl Ribbon { get; set; } public void ShowPopup(Point p) { } public void HidePopup() { } }
     public class GalleryDropDown : PopupMenu { public GalleryDropDown() { } public GalleryDropDown(IContainer c) : base(c) { } }
     public class RibbonGalleryBarItem : BarItem { }
+    public class RibbonMiniToolbar : Component { public RibbonMiniToolbar() { } public RibbonMiniToolbar(IContainer c) { c?.Add(this); } public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public RibbonControl Ribbon { get; set; } public Control ParentControl { get; set; } public void Show(Point p) { } public void Hide() { } }
     public class BackstageViewControl : Control { }
 }

@@ -101,9 +101,8 @@ namespace DevExpress.XtraEditors
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public class LabelControlImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public object Images { get; set; } public ContentAlignment Alignment { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } }
 
-    public class SimpleButtonImageOptions
+    public class SimpleButtonImageOptions : DevExpress.Utils.ImageOptions
     {
-        public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object ImageList { get; set; }
         public object SvgImage { get; set; }
@@ -114,7 +113,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
-    public class SimpleButton : BaseStyleControl, IButtonControl
+    public class BaseButton : BaseStyleControl { }
+    public class SimpleButton : BaseButton, IButtonControl
     {
         protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
         public SimpleButton()
@@ -226,6 +226,12 @@ namespace DevExpress.XtraEditors
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }
 
+    public class HyperlinkLabelControl : LabelControl
+    {
+        public HyperlinkLabelControl() { Cursor = Cursors.Hand; ForeColor = Color.Blue; }
+        public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
+        protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new DevExpress.Utils.HyperlinkClickEventArgs { Text = Text, Link = Text }); }
+    }
     public class SeparatorControl : Control { public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
 
     public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }

@@ -255,7 +255,8 @@ namespace DevExpress.XtraEditors.Repository
     }
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase { public int Precision { get; set; } public override BaseEdit CreateEditor() => new CalcEdit(); }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit { public override BaseEdit CreateEditor() => new CheckEdit(); }
+    public class BaseRepositoryItemCheckEdit : RepositoryItem
     {
         private string caption = "";
         public string Caption { get => caption; set { caption = value; Changed(); } }

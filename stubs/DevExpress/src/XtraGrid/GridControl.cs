@@ -10,6 +10,11 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 
+namespace DevExpress.XtraEditors
+{
+    public class NavigatorBase : System.Windows.Forms.FlowLayoutPanel { public string TextStringFormat { get; set; } }
+}
+
 namespace DevExpress.XtraGrid
 {
     /// <summary>The grid: DataSource is read by its MainView; the rows are shown in a DataGridView.</summary>
@@ -132,7 +137,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>The grid's navigator bar: its buttons raise ButtonClick; unhandled presses move the focused row.</summary>
-    public class ControlNavigator : FlowLayoutPanel
+    public class ControlNavigator : NavigatorBase
     {
         internal GridControl Owner;
         public ControlNavigator()
@@ -147,7 +152,6 @@ namespace DevExpress.XtraGrid
             }
         }
         public NavigatorButtonsCollection Buttons { get; } = new NavigatorButtonsCollection();
-        public string TextStringFormat { get; set; }
         public event NavigatorButtonClickEventHandler ButtonClick;
         public void Press(NavigatorButton button)
         {

@@ -24,7 +24,8 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
-        public DevExpress.XtraEditors.Controls.CheckBoxStyle CheckBoxStyle { get; set; }
+        public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
+        public DefaultNodeCheckBoxStyle RootCheckBoxStyle { get; set; }
         
     }
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowRecursiveNodeChecking { get; set; } public bool EnableFiltering { get; set; } public bool AllowIndeterminateCheckState { get; set; } }
@@ -153,6 +154,7 @@ namespace DevExpress.XtraTreeList
             EndUnboundLoad();
         }
     }
+    public enum DefaultNodeCheckBoxStyle { Default, Check, Radio }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowOnlyInEditor, ShowForFocusedCell }
 }
 
