@@ -24,7 +24,9 @@ namespace DevExpress.DashboardCommon
         public DimensionSortMode SortMode { get; set; }
         public Measure SortByMeasure { get; set; }
         public object DateTimeGroupInterval { get; set; }
+        public DimensionTopNOptions TopNOptions { get; } = new DimensionTopNOptions();
     }
+    public class DimensionTopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public Measure Measure { get; set; } public bool ShowOthers { get; set; } }
     public class Measure : DataItem
     {
         public Measure() { }
@@ -111,6 +113,7 @@ namespace DevExpress.DashboardWin
         public string Caption { get; set; }
         public Action<DashboardToolbarItemClickEventArgs> ClickAction { get; set; }
         public Image SvgImage { get; set; }
+        public string Tooltip { get; set; }
     }
     public class DashboardDataSourceOptions { public DevExpress.DataAccess.DocumentLoadingBehavior ObjectDataSourceLoadingBehavior { get; set; } }
 

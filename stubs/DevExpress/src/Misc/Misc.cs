@@ -56,7 +56,8 @@ namespace DevExpress.XtraEditors.Controls
         public bool AllowLooping { get; set; } = true;
         public int AnimationTime { get; set; }
         public DevExpress.Utils.Drawing.ImageLayoutMode LayoutMode { get; set; }
-        public ScrollButtonVisibility ScrollButtonVisibility { get; set; }
+        public DevExpress.Utils.DefaultBoolean ScrollButtonVisibility { get; set; }
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public void SlideNext() { if (Images.Count == 0) return; index = index + 1 < Images.Count ? index + 1 : (AllowLooping ? 0 : index); Image = Images[index]; }
         public void SlidePrev() { if (Images.Count == 0) return; index = index > 0 ? index - 1 : (AllowLooping ? Images.Count - 1 : 0); Image = Images[index]; }
         public void BeginInit() { }
@@ -93,9 +94,9 @@ namespace DevExpress.XtraBars.ToastNotifications
         public string ApplicationId { get; set; }
         public string ApplicationName { get; set; }
         public List<IToastNotificationProperties> Notifications { get; } = new List<IToastNotificationProperties>();
-        public event UserCancelledToastNotificationHandler UserCancelled;
-        public event UpdateToastContentEventHandler UpdateToastContent;
-        public event UserCancelledToastNotificationHandler Activated;
+        public event EventHandler<ToastNotificationEventArgs> UserCancelled;
+        public event EventHandler<UpdateToastContentEventArgs> UpdateToastContent;
+        public event EventHandler<ToastNotificationEventArgs> Activated;
         public void ShowNotification(object id)
         {
             var n = Notifications.FirstOrDefault(x => Equals(x.ID, id)) ?? Notifications.FirstOrDefault();
@@ -145,7 +146,7 @@ namespace DevExpress.XtraScheduler
 
 namespace DevExpress.XtraMap
 {
-    public enum BingMapKind { Area, Road, Hybrid }
+    public enum BingMapKind { Area, Road, Hybrid, Aerial }
     public class CoordPoint { }
     public class GeoPoint : CoordPoint { public GeoPoint() { } public GeoPoint(double lat, double lon) { Latitude = lat; Longitude = lon; } public double Latitude { get; set; } public double Longitude { get; set; } }
     public class MapDataProviderBase { }
@@ -153,7 +154,7 @@ namespace DevExpress.XtraMap
     public class BingGeocodeDataProvider : MapDataProviderBase { public string BingKey { get; set; } public int MaxVisibleResultCount { get; set; } public bool ProcessMouseEvents { get; set; } }
     public class LayerBase { public string Name { get; set; } }
     public class ImageLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
-    public class InformationLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
+    public class InformationLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } public bool OKCREATED { get; set; } }
     public class MapPrintOptions { public bool PrintMiniMap { get; set; } public bool PrintNavigationPanel { get; set; } public bool PrintOverlays { get; set; } public object SizeMode { get; set; } }
     public class MapControl : Panel, ISupportInitialize
     {

@@ -31,7 +31,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A toolbar, main menu or status bar: its links become a ToolStrip in the matching dock control.</summary>
-    public enum BarAutoPopupMode { Default, All, OnlyMenus, None }
+    public enum BarAutoPopupMode { Default, All, OnlyMenus, None, OnlyMenu = OnlyMenus }
     public class Bar : Component
     {
         public Bar() { ItemLinks = new BarItemLinkCollection(this); }
@@ -163,8 +163,8 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public AppearanceObject AppearanceMenu { get; } = new AppearanceObject(); }
-    public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public object RibbonItemInfo { get; set; } public bool Handled { get; set; } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
+    public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public StateAppearances AppearanceMenu { get; } = new StateAppearances(); }
+    public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public object RibbonItemInfo { get; set; } public string Text { get; set; } public bool Handled { get; set; } public void DrawArrow() { } public void DrawBorder() { } public void DrawCheckBox() { } public void DrawDropDownBackground() { } public void DrawEditor() { } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
     public delegate void BarItemCustomDrawEventHandler(object sender, BarItemCustomDrawEventArgs e);
     public class SkinRibbonGalleryBarItem : BarItem { }
     public class BarDockControl : Panel

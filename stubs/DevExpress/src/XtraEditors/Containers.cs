@@ -113,10 +113,13 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
-    public class BaseButton : BaseStyleControl { }
-    public class SimpleButton : BaseButton, IButtonControl
+    public class BaseButton : BaseStyleControl
     {
         protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+        public DialogResult DialogResult { get => Inner.DialogResult; set => Inner.DialogResult = value; }
+    }
+    public class SimpleButton : BaseButton, IButtonControl
+    {
         public SimpleButton()
         {
             SetStyle(ControlStyles.Selectable, false);
@@ -143,7 +146,6 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public bool ShowFocusRectangle { get; set; }
         public PaintStyles PaintStyle { get; set; }
-        public DialogResult DialogResult { get => Inner.DialogResult; set => Inner.DialogResult = value; }
         public bool Checked { get; set; }
         public override string Text { get => Inner.Text; set { Inner.Text = value; base.Text = value; } }
         public new bool Focus() => Inner.Focus();

@@ -459,7 +459,7 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerChanged() { }
         public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
         public override string Text { get => ""; set { } }
-        public event EventHandler ContextButtonClick;
+        public event DevExpress.Utils.ContextItemClickEventHandler ContextButtonClick;
     }
 
     public class ProgressBarControl : BaseEdit

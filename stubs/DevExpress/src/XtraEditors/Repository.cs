@@ -46,7 +46,7 @@ namespace DevExpress.XtraEditors.Repository
         public event KeyPressEventHandler KeyPress;
         public event EventHandler Enter;
         public event EventHandler Leave;
-        public event EventHandler Validating;
+        public event CancelEventHandler Validating;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;

@@ -13,6 +13,9 @@ namespace DevExpress.XtraEditors
     public enum TileControlScrollMode { Default, None, ScrollBar, ScrollButtons, Touch }
     public enum TileItemSize { Default, Small, Medium, Wide, Large }
     public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); }
+    public enum TileItemImageScaleMode { Default, NoScale, Stretch, StretchHorizontal, StretchVertical, ZoomInside, ZoomOutside, Squeeze }
+    public enum ImageBorder { Default, None, SingleLine, Shadow }
+    public class TileItemImageOptions { public Image Image { get; set; } public Size ImageSize { get; set; } public TileItemContentAlignment ImageAlignment { get; set; } public TileItemImageScaleMode ImageScaleMode { get; set; } public object SvgImage { get; set; } }
     public class TileItemElement
     {
         public TileItemElement() { }
@@ -24,6 +27,9 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
         public TileItemAppearances Appearance { get; } = new TileItemAppearances();
         public int MaxWidth { get; set; }
+        public Size ImageSize { get; set; }
+        public TileItemImageScaleMode ImageScaleMode { get; set; }
+        public ImageBorder ImageBorder { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
     }
@@ -37,6 +43,8 @@ namespace DevExpress.XtraEditors
         public string Text { get => Elements.Count > 0 ? Elements[0].Text : null; set { if (Elements.Count == 0) Elements.Add(new TileItemElement()); Elements[0].Text = value; } }
         public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
+        public TileItemAppearances Appearance => AppearanceItem;
+        public TileItemImageOptions ImageOptions { get; } = new TileItemImageOptions();
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool Checked { get; set; }

@@ -10,6 +10,13 @@ using System.Windows.Forms;
 namespace DevExpress.XtraGauges.Core.Base { public struct PointF2D { public PointF2D(float x, float y) { X = x; Y = y; } public float X { get; set; } public float Y { get; set; } } }
 namespace DevExpress.XtraGauges.Core.Drawing { public class BrushObject { } public class SolidBrushObject : BrushObject { public SolidBrushObject() { } public SolidBrushObject(string colorText) { ColorText = colorText; } public SolidBrushObject(Color color) { Color = color; } public Color Color { get; set; } public string ColorText { get; set; } } }
 namespace DevExpress.XtraGauges.Core.Model { public enum DigitalBackgroundShapeSetType { Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16, Style17, Style18, Style19, Style20, Style21, Style22 } }
+namespace DevExpress.XtraGauges.Core.Styles { public class StyleCollection : System.Collections.Generic.List<object> { } }
+namespace DevExpress.XtraGauges.Presets.Styles { public static class StyleLoader { public static DevExpress.XtraGauges.Core.Styles.StyleCollection Load(string gaugeType, string styleName, string tag) => new DevExpress.XtraGauges.Core.Styles.StyleCollection(); } }
+namespace DevExpress.XtraGauges.Core
+{
+    /// <summary>The style chooser: no gauge styles come with the stand-in, so nothing is chosen.</summary>
+    public static class StyleManager { public static bool Show(object gaugeContainer) => false; }
+}
 namespace DevExpress.XtraGauges.Base { public interface IGauge { string Name { get; set; } } }
 namespace DevExpress.XtraGauges.Win.Gauges.Circular { public class CircularGauge : Component, DevExpress.XtraGauges.Base.IGauge { public string Name { get; set; } } }
 namespace DevExpress.XtraGauges.Win.Gauges.Digital
@@ -38,6 +45,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Digital
         public DigitalAppearance AppearanceOff { get; } = new DigitalAppearance();
         public List<DigitalBackgroundLayerComponent> BackgroundLayers { get; } = new List<DigitalBackgroundLayerComponent>();
         public event EventHandler Changed;
+        public void ApplyStyles(DevExpress.XtraGauges.Core.Styles.StyleCollection styles) { }
         public void BeginInit() { }
         public void EndInit() { }
     }

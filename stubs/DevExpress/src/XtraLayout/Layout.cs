@@ -60,9 +60,9 @@ namespace DevExpress.XtraLayout
         public LayoutControlItemImageOptions ImageOptions { get; } = new LayoutControlItemImageOptions();
     }
     public class LayoutControlItemImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } }
-    public class EmptySpaceItem : BaseLayoutItem { }
-    public class SimpleLabelItem : BaseLayoutItem { }
-    public class SimpleSeparator : BaseLayoutItem { }
+    public class EmptySpaceItem : LayoutControlItem { }
+    public class SimpleLabelItem : LayoutControlItem { }
+    public class SimpleSeparator : LayoutControlItem { }
     public class SplitterItem : BaseLayoutItem { }
 
     public class LayoutGroupItemCollection : List<BaseLayoutItem>
