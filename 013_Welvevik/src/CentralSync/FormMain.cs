@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Repository;
 using Welvevik.CentralSync.Sync;
 using Welvevik.WinUI.Forms;
 using System;

@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
 using System.Linq.Expressions;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Linq;
-using DevExpress.Data.Linq.Helpers;
 
 namespace Welvevik.CentralSync.Sync
 {

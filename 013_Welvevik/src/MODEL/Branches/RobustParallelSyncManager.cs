@@ -6,6 +6,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
+using Welvevik.CentralSync.Sync;
+using Welvevik.MODEL.DTO;
+
 namespace Welvevik.MODEL.Branches
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraEditors;
 
 using Dapper;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using Welvevik;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;

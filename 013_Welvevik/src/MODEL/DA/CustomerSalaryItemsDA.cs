@@ -8,11 +8,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 
 using System.Windows.Forms;
-using DevExpress.XtraGrid;
-using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Grid;
   
-using DevExpress.XtraGrid.Columns;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;

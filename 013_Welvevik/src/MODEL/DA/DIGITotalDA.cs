@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;

@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Security.AccessControl;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.SyvoRia.Model;
 
 namespace Welvevik.MODEL.DA
 {

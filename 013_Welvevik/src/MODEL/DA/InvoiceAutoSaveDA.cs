@@ -1,5 +1,4 @@
 using Dapper;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DapperDATA;
 using System;

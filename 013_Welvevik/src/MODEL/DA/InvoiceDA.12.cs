@@ -1,7 +1,6 @@
 using Welvevik.Extentions;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using SolriVel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

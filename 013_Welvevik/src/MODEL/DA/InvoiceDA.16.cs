@@ -1,6 +1,5 @@
 using System;
 using Welvevik.MODEL.DATA;
-using DevExpress.Utils;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms;

@@ -8,7 +8,6 @@ using Welvevik.Extentions;
 using Newtonsoft.Json;
 using RestSharp;
 using System.ComponentModel.DataAnnotations;
-using TosanProtocol;
 
 namespace Welvevik.MODEL.DA
 {

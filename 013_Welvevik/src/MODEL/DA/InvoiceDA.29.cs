@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Dapper;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Data.SqlClient;

@@ -10,10 +10,6 @@ using Newtonsoft.Json;
 using System.Data.OleDb;
 using System.Net.Http;
 using Welvevik.MODEL.DapperDATA;
-using Customer = Welvevik.MODEL.Entity.Customer;
-using CustomerAddress = Welvevik.MODEL.Entity.CustomerAddress;
-using Status = Welvevik.MODEL.Entity.Status;
-using Tax = Welvevik.MODEL.Entity.Tax;
 
 namespace Welvevik.MODEL.DA
 {

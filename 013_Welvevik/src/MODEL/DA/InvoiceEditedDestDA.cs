@@ -5,7 +5,6 @@ using Dapper;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
 using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
 

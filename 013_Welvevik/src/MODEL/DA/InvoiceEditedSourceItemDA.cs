@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
 
 using Welvevik.WinUI.Forms;
-using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Base.Json.Linq;
 
 
 

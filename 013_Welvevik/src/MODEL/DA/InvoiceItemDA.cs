@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 using Dapper;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI;

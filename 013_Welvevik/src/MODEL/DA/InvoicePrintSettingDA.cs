@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraPrinting;
 using System.Drawing;
-using DevExpress.XtraPrinting.BarCode;
-using DevExpress.Data.Filtering;
 
 namespace Welvevik.MODEL.DA
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using System.Data.SqlTypes;

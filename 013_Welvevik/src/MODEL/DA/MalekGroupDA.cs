@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.SyvoRia.Layout;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using System;

@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.Data;
 using Dapper;
 
 

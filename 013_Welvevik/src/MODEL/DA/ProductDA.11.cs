@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data;
-using DevExpress.XtraSplashScreen;
 using Welvevik.MODEL.DTO;
 using Welvevik;
 

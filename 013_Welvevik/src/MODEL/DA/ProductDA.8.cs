@@ -8,7 +8,6 @@ using System.Linq;
 
 using Dapper;
 using Welvevik.MODEL.DapperDATA;
-using SolriVel;
 using Welvevik.WinUI.Forms;
 
 

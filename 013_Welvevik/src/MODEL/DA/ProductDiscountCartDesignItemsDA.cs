@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Columns;
 
 namespace Welvevik.MODEL.DA
 {

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using Dapper;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
-using DevExpress.Utils;
 using Dapper;
 using Welvevik.MODEL.DTO;
 

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 

@@ -6,7 +6,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using Welvevik.MODEL.DTO;
 
 namespace Welvevik.MODEL.DA

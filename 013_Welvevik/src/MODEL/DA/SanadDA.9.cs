@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 
 namespace Welvevik.MODEL.DA

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 using System.Net;
 
 namespace Welvevik.MODEL.DA

@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using DevExpress.Skins;
-using DevExpress.LookAndFeel;
-using DevExpress.UserSkins;
 using System.Data.SqlClient;
 
 

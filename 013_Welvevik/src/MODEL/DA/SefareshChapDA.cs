@@ -5,8 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Columns;
 using Welvevik.WinUI.Forms;
 using System.Collections;
 using Welvevik.MODEL.DATA;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
 namespace Welvevik.MODEL.DA
 {
     public partial class SpeedInvoiceDA

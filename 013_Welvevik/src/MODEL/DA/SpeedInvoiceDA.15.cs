@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
-using DevExpress.XtraTreeList;
 
 namespace Welvevik.MODEL.DA
 {

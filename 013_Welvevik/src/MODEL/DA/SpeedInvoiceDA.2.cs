@@ -3,10 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTreeList.Nodes.Operations;
-using DevExpress.Data.Async.Helpers;
 
 namespace Welvevik.MODEL.DA
 {

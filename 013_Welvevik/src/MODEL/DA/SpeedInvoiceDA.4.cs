@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraPrinting;
-using Stimulsoft.Base.Json;
 using Padding = System.Windows.Forms.Padding;
 using System.Windows.Forms.VisualStyles;
 

@@ -5,27 +5,15 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using Stimulsoft.Base.Json.Linq;
 
-using Stimulsoft.Base.Drawing;
-using Stimulsoft.Report;
-using Stimulsoft.Report.Dictionary;
  
 using System.Data;
-using DevExpress.Data;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 
-using DevExpress.XtraGrid;
 using Application = System.Windows.Forms.Application;
 using Control = System.Windows.Forms.Control;
 
 using System.Drawing.Printing;
 
-using DevExpress.XtraGrid.Views.Base;
-using Stimulsoft.Base.Json;
 
 
 using Welvevik.MODEL.DapperDATA;

@@ -19,5 +19,7 @@ namespace Welvevik.MODEL.DATA
         public int SanadType { get; set; }
         public string theToBankAccount { get; set; }
         public string theFromBankAccount { get; set; }
+        public IList<int> CheckIdListForDelete { get; set; }
+        public int SanadId { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace Welvevik.MODEL.DATA
         public string BranchName { get; set; }
         public string BranchNumber { get; set; }
         public string AccountNumber { get; set; }
-        public string Jari_Hasaneh { get; set; }
+        public bool Jari_Hasaneh { get; set; }
         public string CartNumber { get; set; }
         public string SahebHesab { get; set; }
         public string Shaba { get; set; }
@@ -29,5 +29,20 @@ namespace Welvevik.MODEL.DATA
         public string DarJaryanVosoolColCode { get; set; }
         public string DarJaryanVosoolMoienCode { get; set; }
         public string DarJaryanVosoolTafziliCode { get; set; }
+        public string DarJaryanVosoolCode { get; set; }
+        public string AsnadPardakhtaniCode { get; set; }
+        public int CustomerId { get; set; }
+        public string Descrition { get; set; }
+        public bool Pos_Connected { get; set; }
+        public string PosSerial { get; set; }
+        public int HazinehId { get; set; }
+        public decimal Cost { get; set; }
+        public decimal MaxCost { get; set; }
+        public bool IsActive { get; set; }
+        public BankAccount_PosDATA TheBankAccount_Pos { get; set; }
+        public byte[] MyTimeStamp { get; set; }
+        public BanksDATA theBank { get; set; }
+        public CustomerData theCustomer { get; set; }
+        public SarfaslDATA TheHazineh { get; set; }
     }
 }

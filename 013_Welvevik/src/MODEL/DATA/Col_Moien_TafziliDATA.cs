@@ -10,5 +10,8 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class Col_Moien_TafziliDATA
     {
+        public string Col_Code { get; set; }
+        public string Moien_Code { get; set; }
+        public string Tafzili_Code { get; set; }
     }
 }

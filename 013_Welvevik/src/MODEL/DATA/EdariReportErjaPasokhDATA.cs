@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class EdariReportErjaPasokhDATA
     {
-        public string EdariReportErjaPasokhId { get; set; }
+        public List<EdariReportErjaPasokhAttachmentDATA> EdariReportErjaPasokhId { get; set; }
         public byte[] MyTimeStamp { get; set; }
         public string Pasokh { get; set; }
         public string PasokhDay { get; set; }

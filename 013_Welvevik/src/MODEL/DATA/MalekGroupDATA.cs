@@ -10,5 +10,10 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class MalekGroupDATA
     {
+        public byte[] MyTimeStamp { get; set; }
+        public int MalekGroupId { get; set; }
+        public IList<MalekGroupItemsDATA> TheMalekGroupItems { get; set; }
+        public string MalekGroupName { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace Welvevik.MODEL.DTO
     /// </summary>
     public class BranchSerialGetDbSpecDTO
     {
+        public string BranchSerial { get; set; }
+        public string BranchName { get; set; }
+        public string ConnectionString { get; set; }
     }
 }

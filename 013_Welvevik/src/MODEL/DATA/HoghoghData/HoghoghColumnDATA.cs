@@ -24,6 +24,6 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public string LatinTitleName { get; set; }
         public string AliasName { get; set; }
         public int ColumnType { get; set; }
-        public int HoghoghColumnId { get; set; }
+        public string HoghoghColumnId { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public string TitleInHoghoghFish { get; set; }
         public bool IsActive { get; set; }
         public string TheHoghoghColFormulDefault { get; set; }
-        public int HoghoghColumnId { get; set; }
+        public string HoghoghColumnId { get; set; }
         public int ColumnCode { get; set; }
         public string TilteName { get; set; }
     }

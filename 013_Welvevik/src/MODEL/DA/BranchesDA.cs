@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Welvevik.WinUI.Forms;
+using Welvevik.MODEL.DATA;
+using DevExpress.XtraEditors;
+using Dapper;
+
+namespace Welvevik.MODEL.DA
+{
+    /// <summary>
+    /// Branches of a multi-branch install (table Branches, keyed by BranchSerial), written from its
+    /// callers: read a branch and build a tested connection string to its database.
+    /// </summary>
+    public class BranchesDA
+    {
+        private string _ConSTR;
+
+        public BranchesDA()
+        {
+            _ConSTR = SplashForm.ConStr;
+        }
+        public BranchesDA(string connectionString)
+        {
+            _ConSTR = connectionString;
+        }
+
+        /// <summary> null when no branch has this serial or the read fails </summary>
+        public BranchesDATA GetByBranchSerialByDapper(string branchSerial, bool withMessage = true)
+        {
+            BranchesDATA Branches_Data = null;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect =
+                        "select BranchSerial,BranchName,BranchAddress,BranchDistanceByKM,WelvevikDbName,BranchIp,BranchPort,InstanceName,DbUserId,DbPassword," +
+                        " BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive,CustomerId,myTimeStamp from Branches where BranchSerial=@BranchSerial ";
+
+                    Branches_Data = con.Query<BranchesDATA>(SQLSelect, new { BranchSerial = branchSerial }).FirstOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                if (withMessage)
+                    DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return Branches_Data;
+        }
+
+        /// <summary>
+        /// The connection string of the branch's database (its server, instance, port and SQL login),
+        /// or "" when it cannot be opened; ErrMessage then says why.
+        /// </summary>
+        public string GetRemoteConnectionStringWithTestConnection(BranchesDATA Branches_Data, out string ErrMessage)
+        {
+            ErrMessage = "";
+            string DataSource = Branches_Data.BranchIp;
+            if (!string.IsNullOrEmpty(Branches_Data.InstanceName))
+                DataSource += @"\" + Branches_Data.InstanceName;
+            if (!string.IsNullOrEmpty(Branches_Data.BranchPort))
+                DataSource += "," + Branches_Data.BranchPort;
+
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            builder.DataSource = DataSource;
+            builder.InitialCatalog = Branches_Data.WelvevikDbName;
+            builder.IntegratedSecurity = false;
+            builder.UserID = Branches_Data.DbUserId;
+            builder.Password = Branches_Data.DbPassword;
+            builder.ConnectTimeout = 15;
+
+            try
+            {
+                using (SqlConnection con = new SqlConnection(builder.ConnectionString))
+                {
+                    con.Open();
+                }
+            }
+            catch (Exception e)
+            {
+                ErrMessage = e.Message;
+                return "";
+            }
+            return builder.ConnectionString;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Threading.Tasks;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Welvevik.WinUI.Forms;
+using Welvevik.MODEL.DATA;
+using DevExpress.XtraEditors;
+using Dapper;
+
+namespace Welvevik.MODEL.DA
+{
+    /// <summary>
+    /// Product subgroups (table ProductSubGroup), written from its callers: read one subgroup by id.
+    /// </summary>
+    public class ProductSubGroupDA
+    {
+        private string _ConSTR;
+
+        public ProductSubGroupDA()
+        {
+            _ConSTR = SplashForm.ConStr;
+        }
+        public ProductSubGroupDA(string connectionString)
+        {
+            _ConSTR = connectionString;
+        }
+
+        public ProductSubGroupDATA GetByIdByDapper(int productSubGroupId)
+        {
+            ProductSubGroupDATA ProductSubGroup_Data = new ProductSubGroupDATA();
+
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect =
+                        "select ProductSubGroupId,ProductMainGroupId,ProductSubGroupCode,ProductSubGroupName,myTimeStamp from ProductSubGroup where ProductSubGroupId=@ProductSubGroupId ";
+
+                    ProductSubGroup_Data = con.Query<ProductSubGroupDATA>(SQLSelect, new { ProductSubGroupId = productSubGroupId }).FirstOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+
+            return ProductSubGroup_Data;
+        }
+
+        public async Task<(int ProductMainGroupId, int ProductSubGroupId, string ProductSubGroupCode, string ProductSubGroupName)>
+           GetProductSubGroupsync(int productSubGroupId)
+        {
+            string ProductSubGroupCode = "";
+            string ProductSubGroupName = "";
+            int ProductSubGroupId = 0;
+            int ProductMainGroupId = 0;
+
+            using (SqlConnection conn = new SqlConnection(_ConSTR))
+            {
+                string SQLSelect =
+                "Select ProductMainGroupId, ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName " +
+                " From dbo.ProductSubGroup " +
+                " Where (ProductSubGroupId=@ProductSubGroupId) ";
+
+                using (SqlCommand cmd = new SqlCommand(SQLSelect, conn))
+                {
+                    cmd.Parameters.AddWithValue("@ProductSubGroupId", productSubGroupId);
+                    try
+                    {
+                        await conn.OpenAsync();
+                        using (SqlDataReader reader = await cmd.ExecuteReaderAsync())
+                        {
+                            if (await reader.ReadAsync())
+                            {
+                                if (!reader.IsDBNull(0))
+                                    ProductMainGroupId = Convert.ToInt32(reader[0]);
+                                if (!reader.IsDBNull(1))
+                                    ProductSubGroupId = Convert.ToInt32(reader[1]);
+                                if (!reader.IsDBNull(2))
+                                    ProductSubGroupCode = Convert.ToString(reader[2]);
+                                if (!reader.IsDBNull(3))
+                                    ProductSubGroupName = Convert.ToString(reader[3]);
+                            }
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        XtraMessageBox.Show(e.Message);
+                    }
+                }
+            }
+
+            return (ProductMainGroupId, ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName);
+        }
+    }
+}

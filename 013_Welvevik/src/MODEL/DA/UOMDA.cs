@@ -1,0 +1,100 @@
+using System;
+using System.Threading.Tasks;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Welvevik.WinUI.Forms;
+using Welvevik.MODEL.DATA;
+using DevExpress.XtraEditors;
+using Dapper;
+
+namespace Welvevik.MODEL.DA
+{
+    /// <summary>
+    /// Units of measure (table UOM), written from its callers: read one unit by id.
+    /// </summary>
+    public class UOMDA
+    {
+        private string _ConSTR;
+
+        public UOMDA()
+        {
+            _ConSTR = SplashForm.ConStr;
+        }
+        public UOMDA(string connectionString)
+        {
+            _ConSTR = connectionString;
+        }
+
+        public UOMData GetByIdByDapper(int uOMId)
+        {
+            UOMData UOM_Data = new UOMData();
+
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect =
+                        "select UOMId,UOMName,ShenasehInTAX,myTimeStamp from UOM where UOMId=@UOMId ";
+
+                    UOM_Data = con.Query<UOMData>(SQLSelect, new { UOMId = uOMId }).FirstOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+
+            return UOM_Data;
+        }
+
+        public async Task<(int UOMId, string UOMName, string ShenasehInTAX)> GetUOMAsync(int uOMId)
+        {
+            string UOMName = "";
+            string ShenasehInTAX = "";
+            int UOMId = 0;
+
+            using (SqlConnection conn = new SqlConnection(_ConSTR))
+            {
+                string SQLSelect =
+                "Select UOMId, UOMName, ShenasehInTAX " +
+                " From dbo.UOM " +
+                " Where (UOMId=@UOMId) ";
+
+                using (SqlCommand cmd = new SqlCommand(SQLSelect, conn))
+                {
+                    cmd.Parameters.AddWithValue("@UOMId", uOMId);
+                    try
+                    {
+                        await conn.OpenAsync();
+                        using (SqlDataReader reader = await cmd.ExecuteReaderAsync())
+                        {
+                            int UOMId_col_pos = reader.GetOrdinal("UOMId");
+                            int UOMName_col_pos = reader.GetOrdinal("UOMName");
+                            int ShenasehInTAX_col_pos = reader.GetOrdinal("ShenasehInTAX");
+
+                            if (await reader.ReadAsync())
+                            {
+                                if (!reader.IsDBNull(UOMId_col_pos))
+                                    UOMId = Convert.ToInt32(reader[UOMId_col_pos]);
+                                if (!reader.IsDBNull(UOMName_col_pos))
+                                    UOMName = Convert.ToString(reader[UOMName_col_pos]);
+                                if (!reader.IsDBNull(ShenasehInTAX_col_pos))
+                                    ShenasehInTAX = Convert.ToString(reader[ShenasehInTAX_col_pos]);
+                            }
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        XtraMessageBox.Show(e.Message);
+                    }
+                }
+            }
+
+            return (UOMId, UOMName, ShenasehInTAX);
+        }
+    }
+}
