@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.DataSet;
+using Welvevik.WinUI.Forms.stiDataSet;
 
 namespace Welvevik.MODEL.DA
 {

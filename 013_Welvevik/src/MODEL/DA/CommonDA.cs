@@ -711,6 +711,14 @@ namespace Welvevik.MODEL.DA
         // Index 0 is Saturday, the first day of the Persian week
         private static readonly string[] DayNames = { "شنبه", "یکشنبه", "دوشنبه", "سه شنبه", "چهارشنبه", "پنجشنبه", "جمعه" };
 
+        /// <summary> MiladiToShamsi of a date that may be missing; "" for none </summary>
+        public string MiladiToShamsiifNull(DateTime? MiladiDate)
+        {
+            if (MiladiDate == null)
+                return "";
+            return MiladiToShamsi(MiladiDate.Value);
+        }
+
         public int GetShamsiYear(DateTime MiladiDate)
         {
             return new PersianCalendar().GetYear(MiladiDate);

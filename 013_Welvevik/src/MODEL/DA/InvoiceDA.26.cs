@@ -16,7 +16,7 @@ namespace Welvevik.MODEL.DA
         /// row 2 is the net row (row 0 minus row 1). A _UserId or _VasetehId of 0 or less turns
         /// that filter off. Each id in _MyCustomerList is excluded from every figure.
         /// </summary>
-        public stiDataSet.KholasehFYWithDetail_DataSet KholaseFYWithDetail(DateTime _StartDate, DateTime _EndDate, int _UserId, int _VasetehId, IList<int> _MyCustomerList)
+        public WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet KholaseFYWithDetail(DateTime _StartDate, DateTime _EndDate, int _UserId, int _VasetehId, IList<int> _MyCustomerList)
         {
             stiDataSet.KholasehFYWithDetail_DataSet prdDataSet = new stiDataSet.KholasehFYWithDetail_DataSet();
             string sql = "";

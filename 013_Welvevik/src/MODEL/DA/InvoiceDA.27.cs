@@ -145,7 +145,7 @@ namespace Welvevik.MODEL.DA
             return myDS;
         }
 
-        public stiDataSet.EmtenaeFasli_DataSet FindEmtenaeFasliDS(string myWhere)
+        public WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet FindEmtenaeFasliDS(string myWhere)
         {
             stiDataSet.EmtenaeFasli_DataSet myDS = new stiDataSet.EmtenaeFasli_DataSet();
             using (var myCon = new SqlConnection(_ConSTR))

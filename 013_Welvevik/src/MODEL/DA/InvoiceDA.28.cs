@@ -7,7 +7,7 @@ using Welvevik.MODEL.DATA;
 using System.Collections;
 using System.Windows.Forms;
 using static System.Windows.Forms.LinkLabel;
-using static Welvevik.WinUI.Forms.stiDataSet;
+using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
 namespace Welvevik.MODEL.DA

@@ -1293,9 +1293,9 @@ namespace Welvevik.MODEL.DA
             theCommand.ExecuteNonQuery();
         }
         #region Traffic
-        public WinUI.Forms.DataSet.TolidTajziyehTajammoee_DataSet GetTajammoeiHavale(string Criteria)
+        public WinUI.Forms.stiDataSet.TolidTajziyehTajammoee_DataSet GetTajammoeiHavale(string Criteria)
         {
-            WinUI.Forms.DataSet.TolidTajziyehTajammoee_DataSet theTmpDataSet = new WinUI.Forms.DataSet.TolidTajziyehTajammoee_DataSet();
+            WinUI.Forms.stiDataSet.TolidTajziyehTajammoee_DataSet theTmpDataSet = new WinUI.Forms.stiDataSet.TolidTajziyehTajammoee_DataSet();
             using (SqlConnection _Connection = new SqlConnection(this._ConSTR))
             {
                 using (SqlCommand theSqlCommand = new SqlCommand())

@@ -340,7 +340,7 @@ namespace Welvevik.MODEL.DA
                                 " (dbo.Invoice.CustomerId = @CustomerId) AND " +
                                 " (dbo.Invoice.InvoiceDate <= @InvoiceDate) ";
 
-            Welvevik.WinUI.Forms.DataSet.GardeshOfMazadKasri_DataSet ds = new Welvevik.WinUI.Forms.DataSet.GardeshOfMazadKasri_DataSet();
+            Welvevik.WinUI.Forms.stiDataSet.GardeshOfMazadKasri_DataSet ds = new Welvevik.WinUI.Forms.stiDataSet.GardeshOfMazadKasri_DataSet();
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand cmd = new SqlCommand())

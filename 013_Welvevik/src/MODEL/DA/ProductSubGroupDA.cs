@@ -51,6 +51,56 @@ namespace Welvevik.MODEL.DA
             return ProductSubGroup_Data;
         }
 
+        /// <summary> the next free subgroup code (procedure RETURN_MAX_ProductSubGroupCode, as for the main groups) </summary>
+        public string RetMaxProductSubGroupCodeByDapper()
+        {
+            string MaxCode = "";
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQlInq =
+                        "RETURN_MAX_ProductSubGroupCode";
+
+                    MaxCode = con.Query<string>(SQlInq).FirstOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return MaxCode;
+        }
+
+        /// <summary> adds a subgroup (procedure InsertToProductSubGroup) and returns its new id, 0 on failure </summary>
+        public int InsertByDapper(ProductSubGroupDATA SubGroupData)
+        {
+            int retVal = 0;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    retVal = con.QuerySingle<int>("InsertToProductSubGroup", new
+                    {
+                        ProductMainGroupId = SubGroupData.ProductMainGroupId,
+                        ProductSubGroupCode = SubGroupData.ProductSubGroupCode,
+                        ProductSubGroupName = SubGroupData.ProductSubGroupName
+                    },
+                        commandType: CommandType.StoredProcedure
+                    );
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return retVal;
+        }
+
         public async Task<(int ProductMainGroupId, int ProductSubGroupId, string ProductSubGroupCode, string ProductSubGroupName)>
            GetProductSubGroupsync(int productSubGroupId)
         {

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.DataSet;
+using Welvevik.WinUI.Forms.stiDataSet;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Forms.DataSet;
+using Welvevik.WinUI.Forms.stiDataSet;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;

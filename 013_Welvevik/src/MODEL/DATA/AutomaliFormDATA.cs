@@ -12,13 +12,13 @@ namespace Welvevik.MODEL.DATA
     {
         public List<CheckDATA> theCheck { get; set; }
         public int CustomerId { get; set; }
-        public string theFromSarfasl { get; set; }
-        public List<CheckKharjiDTO> theCheckKharji { get; set; }
-        public string theToSarfasl { get; set; }
+        public SarfaslDATA theFromSarfasl { get; set; }
+        public List<CheckDATA> theCheckKharji { get; set; }
+        public SarfaslDATA theToSarfasl { get; set; }
         public IList<MultiCardInSanadDATA> TheMultiCardInSanad { get; set; }
         public int SanadType { get; set; }
-        public string theToBankAccount { get; set; }
-        public string theFromBankAccount { get; set; }
+        public BankAccountsDATA theToBankAccount { get; set; }
+        public BankAccountsDATA theFromBankAccount { get; set; }
         public IList<int> CheckIdListForDelete { get; set; }
         public int SanadId { get; set; }
     }

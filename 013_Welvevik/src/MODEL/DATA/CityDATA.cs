@@ -10,5 +10,7 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class CityDATA
     {
+        public string StateName { get; set; }
+        public string CityName { get; set; }
     }
 }

@@ -10,5 +10,11 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class CustomerHesabdariCodeDATA
     {
+        public string Col_Code_Bed { get; set; }
+        public string Moien_Code_Bed { get; set; }
+        public string Tafzili_Code_Bed { get; set; }
+        public string Col_Code_Bes { get; set; }
+        public string Moien_Code_Bes { get; set; }
+        public string Tafzili_Code_Bes { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class EdariReportErjaPasokhDATA
     {
-        public List<EdariReportErjaPasokhAttachmentDATA> EdariReportErjaPasokhId { get; set; }
+        public int EdariReportErjaPasokhId { get; set; }
         public byte[] MyTimeStamp { get; set; }
         public string Pasokh { get; set; }
         public string PasokhDay { get; set; }
@@ -22,7 +22,7 @@ namespace Welvevik.MODEL.DATA
         public string SabtTime { get; set; }
         public DateTime SabtDate { get; set; }
         public bool Finished { get; set; }
-        public List<EdariReportErjaPasokhAttachmentDATA> TheEdariReportErjaPasokhAttachment { get; set; }
+        public IList<EdariReportErjaPasokhAttachmentDATA> TheEdariReportErjaPasokhAttachment { get; set; }
         public int EdariReportErjaToKarmandId { get; set; }
         public int PasokhNumber { get; set; }
     }

@@ -15,7 +15,7 @@ namespace Welvevik.MODEL.DATA
         public byte[] MyTimeStamp { get; set; }
         public DateTime SabtDate { get; set; }
         public string SabtTime { get; set; }
-        public string TheEdariSubSection { get; set; }
+        public EdariSubSectionDATA TheEdariSubSection { get; set; }
         public string EdariSectionName { get; set; }
         public string SabtDay { get; set; }
         public int EdariSectionId { get; set; }

@@ -22,7 +22,7 @@ namespace Welvevik.MODEL.DATA
         public string CodeMelli { get; set; }
         public int Sex { get; set; }
         public DateTime BirthDay { get; set; }
-        public string Tahsilat { get; set; }
+        public int Tahsilat { get; set; }
         public string Reshteh { get; set; }
         public string NoeTakhassos { get; set; }
         public string OnvaneShoghli { get; set; }
@@ -30,7 +30,7 @@ namespace Welvevik.MODEL.DATA
         public string MizaneSabegheKar { get; set; }
         public string NoeMaharat { get; set; }
         public string SatheMaharat { get; set; }
-        public int AshnaeeBeZabanType { get; set; }
+        public string AshnaeeBeZabanType { get; set; }
         public string Bimeh { get; set; }
         public string TaahholStatus { get; set; }
         public decimal FewFarzand { get; set; }

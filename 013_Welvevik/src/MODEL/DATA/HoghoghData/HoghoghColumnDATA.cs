@@ -16,7 +16,7 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public string TitleInHoghoghFish { get; set; }
         public bool IsActive { get; set; }
         public byte[] MyTimeStamp { get; set; }
-        public string TheHoghoghColFormul { get; set; }
+        public IList<HoghoghColFormulDATA> TheHoghoghColFormul { get; set; }
         public int ColumnCode { get; set; }
         public int Year { get; set; }
         public int Month { get; set; }
@@ -24,6 +24,6 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public string LatinTitleName { get; set; }
         public string AliasName { get; set; }
         public int ColumnType { get; set; }
-        public string HoghoghColumnId { get; set; }
+        public int HoghoghColumnId { get; set; }
     }
 }

@@ -18,8 +18,8 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public bool ShowInHoghoghFish { get; set; }
         public string TitleInHoghoghFish { get; set; }
         public bool IsActive { get; set; }
-        public string TheHoghoghColFormulDefault { get; set; }
-        public string HoghoghColumnId { get; set; }
+        public IList<HoghoghColFormulDefaultDATA> TheHoghoghColFormulDefault { get; set; }
+        public int HoghoghColumnId { get; set; }
         public int ColumnCode { get; set; }
         public string TilteName { get; set; }
     }

@@ -15,6 +15,6 @@ namespace Welvevik.MODEL.DATA.MyClient
         public decimal DecimalValue { get; set; }
         public string StringValue { get; set; }
         public string Name { get; set; }
-        public decimal DateValue { get; set; }
+        public DateTime DateValue { get; set; }
     }
 }

@@ -1,0 +1,17 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class InvoiceTasvieh_DataSet : System.Data.DataSet
+    {
+        public InvoiceTasvieh_DataSet()
+        {
+            DataSetName = "InvoiceTasvieh_DataSet";
+            DataTable table0 = Tables.Add("اطلاعات فاکتور");
+            DataTable table1 = Tables.Add("اطلاعات اقلام فاکتور");
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class MororeHesabHaRiz_DataSet : System.Data.DataSet
+    {
+        public MororeHesabHaRiz_DataSet()
+        {
+            DataSetName = "MororeHesabHaRiz_DataSet";
+            DataTable table0 = Tables.Add("اطلاعات اسناد");
+            table0.Columns.Add("Tashkhis", typeof(object));
+            table0.Columns.Add("Mandeh", typeof(object));
+            table0.Columns.Add("Bed", typeof(object));
+            table0.Columns.Add("Bes", typeof(object));
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Data;
+
+namespace Welvevik.WinUI.Forms.stiDataSet
+{
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class ProductKardexTedadi_DataSet : System.Data.DataSet
+    {
+        public ProductKardexTedadi_DataSet()
+        {
+            DataSetName = "ProductKardexTedadi_DataSet";
+            DataTable table0 = Tables.Add("اطلاعات فاکتور");
+            table0.Columns.Add("InvoiceId", typeof(object));
+            table0.Columns.Add("SanadId", typeof(object));
+            table0.Columns.Add("AnbarId", typeof(object));
+            table0.Columns.Add("ProductId", typeof(object));
+            table0.Columns.Add("InvoiceDate", typeof(object));
+            table0.Columns.Add("TimeUser", typeof(object));
+            table0.Columns.Add("Varedeh", typeof(object));
+            table0.Columns.Add("Sadereh", typeof(object));
+            table0.Columns.Add("Mandeh", typeof(object));
+            table0.Columns.Add("Description", typeof(object));
+            table0.Columns.Add("InvoiceDescription", typeof(object));
+            table0.Columns.Add("CustomerName", typeof(object));
+            table0.Columns.Add("ProductCode", typeof(object));
+            table0.Columns.Add("UserName", typeof(object));
+            table0.Columns.Add("NoeSanad", typeof(object));
+            table0.Columns.Add("ProductName", typeof(object));
+            table0.Columns.Add("AnbarName", typeof(object));
+            table0.Columns.Add("UOMName", typeof(object));
+            DataTable table1 = Tables.Add("Product_Anbar");
+            table1.Columns.Add("ProductId", typeof(object));
+            table1.Columns.Add("ProductCode", typeof(object));
+            DataTable table2 = Tables.Add("AmarProduct");
+            DataTable table3 = Tables.Add("Invoice");
+            table3.Columns.Add("ProductId", typeof(object));
+            table3.Columns.Add("UOMId", typeof(object));
+            table3.Columns.Add("Few", typeof(object));
+            table3.Columns.Add("price", typeof(object));
+            table3.Columns.Add("DiscountValue", typeof(object));
+            table3.Columns.Add("InvoiceType", typeof(object));
+        }
+    }
+}
