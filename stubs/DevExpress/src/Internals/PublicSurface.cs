@@ -45,18 +45,6 @@ namespace DevExpress.XtraMap
     using System.Collections.Generic;
     using DevExpress.Map.Native;
 
-    public class GeoPoint
-    {
-        public GeoPoint() { }
-        public GeoPoint(double latitude, double longitude)
-        {
-            Latitude = latitude;
-            Longitude = longitude;
-        }
-        public double Latitude { get; set; }
-        public double Longitude { get; set; }
-    }
-
     public abstract class MapDisposableObject : IDisposable
     {
         public bool IsDisposed { get; private set; }
@@ -88,8 +76,6 @@ namespace DevExpress.XtraMap
     {
         MapItem CreateClusterItem(IList<MapItem> objects);
     }
-
-    public enum BingMapKind { Area, Road, Hybrid }
 
     public interface IBingMapKindProvider
     {
