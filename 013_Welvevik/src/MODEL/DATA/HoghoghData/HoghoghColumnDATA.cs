@@ -16,7 +16,7 @@ namespace Welvevik.MODEL.DATA.HoghoghData
         public string TitleInHoghoghFish { get; set; }
         public bool IsActive { get; set; }
         public byte[] MyTimeStamp { get; set; }
-        public string TheHoghoghColFormul { get; set; }
+        public IList<HoghoghColFormulDATA> TheHoghoghColFormul { get; set; }
         public int ColumnCode { get; set; }
         public int Year { get; set; }
         public int Month { get; set; }

@@ -2,17 +2,19 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: Sanad, اطلاعات سند, MergeSanadSanadDT, MergeSanadDetailDT, جدول چک; columns are added by the fill unless listed.</summary>
-    public class AutoMaliResid_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
+    /// </summary>
+    public class AutoMaliResid_DataSet : System.Data.DataSet
     {
         public AutoMaliResid_DataSet()
         {
             DataSetName = "AutoMaliResid_DataSet";
-            Tables.Add("Sanad");
-            Tables.Add("اطلاعات سند");
-            Tables.Add("MergeSanadSanadDT");
-            Tables.Add("MergeSanadDetailDT");
-            Tables.Add("جدول چک");
+            DataTable table0 = Tables.Add("Sanad");
+            DataTable table1 = Tables.Add("اطلاعات سند");
+            DataTable table2 = Tables.Add("جدول چک");
+            DataTable table3 = Tables.Add("MergeSanadSanadDT");
+            DataTable table4 = Tables.Add("MergeSanadDetailDT");
         }
     }
 }

@@ -2,13 +2,15 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: BaskulInvoiceDT; columns are added by the fill unless listed.</summary>
-    public class BaskulInvoice_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class BaskulInvoice_DataSet : System.Data.DataSet
     {
         public BaskulInvoice_DataSet()
         {
             DataSetName = "BaskulInvoice_DataSet";
-            Tables.Add("BaskulInvoiceDT");
+            DataTable table0 = Tables.Add("BaskulInvoiceDT");
         }
     }
 }

@@ -2,14 +2,16 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: اطلاعات سفارش, اطلاعات اقلام سفارش; columns are added by the fill unless listed.</summary>
-    public class BranchSefareshListi_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
+    /// </summary>
+    public class BranchSefareshListi_DataSet : System.Data.DataSet
     {
         public BranchSefareshListi_DataSet()
         {
             DataSetName = "BranchSefareshListi_DataSet";
-            Tables.Add("اطلاعات سفارش");
-            Tables.Add("اطلاعات اقلام سفارش");
+            DataTable table0 = Tables.Add("اطلاعات سفارش");
+            DataTable table1 = Tables.Add("اطلاعات اقلام سفارش");
         }
     }
 }

@@ -2,12 +2,16 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: اطلاعات اقلام سفارش, اطلاعات سفارش, stiUserReportDT; columns are added by the fill unless listed.</summary>
-    public class BranchSefaresh_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
+    /// </summary>
+    public class BranchSefaresh_DataSet : System.Data.DataSet
     {
         public BranchSefaresh_DataSet()
         {
             DataSetName = "BranchSefaresh_DataSet";
+            DataTable table0 = Tables.Add("اطلاعات سفارش");
+            table0.Columns.Add("BranchSefareshId", typeof(object));
             DataTable table1 = Tables.Add("اطلاعات اقلام سفارش");
             table1.Columns.Add("AnbarId", typeof(object));
             table1.Columns.Add("BaseUOMName", typeof(object));
@@ -18,11 +22,9 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table1.Columns.Add("ProductId", typeof(object));
             table1.Columns.Add("RealExist", typeof(object));
             table1.Columns.Add("UnitMoadel", typeof(object));
-            DataTable table2 = Tables.Add("اطلاعات سفارش");
-            table2.Columns.Add("BranchSefareshId", typeof(object));
-            DataTable table3 = Tables.Add("stiUserReportDT");
-            table3.Columns.Add("ReportKey", typeof(object));
-            table3.Columns.Add("ReportName", typeof(object));
+            DataTable table2 = Tables.Add("stiUserReportDT");
+            table2.Columns.Add("ReportKey", typeof(object));
+            table2.Columns.Add("ReportName", typeof(object));
         }
     }
 }

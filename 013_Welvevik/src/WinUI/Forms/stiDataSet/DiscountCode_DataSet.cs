@@ -2,16 +2,18 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: اطلاعات اصلی کد تخفیف, اطلاعات جزیی کد تخفیف; columns are added by the fill unless listed.</summary>
-    public class DiscountCode_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
+    /// </summary>
+    public class DiscountCode_DataSet : System.Data.DataSet
     {
         public DiscountCode_DataSet()
         {
             DataSetName = "DiscountCode_DataSet";
-            DataTable table1 = Tables.Add("اطلاعات اصلی کد تخفیف");
+            DataTable table0 = Tables.Add("اطلاعات اصلی کد تخفیف");
+            table0.Columns.Add("DiscountCodeId", typeof(object));
+            DataTable table1 = Tables.Add("اطلاعات جزیی کد تخفیف");
             table1.Columns.Add("DiscountCodeId", typeof(object));
-            DataTable table2 = Tables.Add("اطلاعات جزیی کد تخفیف");
-            table2.Columns.Add("DiscountCodeId", typeof(object));
         }
     }
 }

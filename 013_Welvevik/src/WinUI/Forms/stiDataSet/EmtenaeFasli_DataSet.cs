@@ -2,14 +2,16 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: Invoice, اطلاعات امتناع; columns are added by the fill unless listed.</summary>
-    public class EmtenaeFasli_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class EmtenaeFasli_DataSet : System.Data.DataSet
     {
         public EmtenaeFasli_DataSet()
         {
             DataSetName = "EmtenaeFasli_DataSet";
-            Tables.Add("Invoice");
-            Tables.Add("اطلاعات امتناع");
+            DataTable table0 = Tables.Add("Invoice");
+            DataTable table1 = Tables.Add("اطلاعات امتناع");
         }
     }
 }

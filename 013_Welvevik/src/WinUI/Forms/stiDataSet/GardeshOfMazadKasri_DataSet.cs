@@ -2,17 +2,19 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: GardeshMazadKasriDT; columns are added by the fill unless listed.</summary>
-    public class GardeshOfMazadKasri_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class GardeshOfMazadKasri_DataSet : System.Data.DataSet
     {
         public GardeshOfMazadKasri_DataSet()
         {
             DataSetName = "GardeshOfMazadKasri_DataSet";
-            DataTable table1 = Tables.Add("GardeshMazadKasriDT");
-            table1.Columns.Add("CustomerId", typeof(object));
-            table1.Columns.Add("Kasri", typeof(object));
-            table1.Columns.Add("Mandeh", typeof(object));
-            table1.Columns.Add("Mazad", typeof(object));
+            DataTable table0 = Tables.Add("GardeshMazadKasriDT");
+            table0.Columns.Add("Mazad", typeof(object));
+            table0.Columns.Add("Kasri", typeof(object));
+            table0.Columns.Add("Mandeh", typeof(object));
+            table0.Columns.Add("CustomerId", typeof(object));
         }
     }
 }

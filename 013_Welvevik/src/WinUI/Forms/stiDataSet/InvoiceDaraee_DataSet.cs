@@ -2,17 +2,19 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: اطلاعات طرف حساب, اطلاعات فاکتور, اطلاعات اقلام فاکتور; columns are added by the fill unless listed.</summary>
-    public class InvoiceDaraee_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class InvoiceDaraee_DataSet : System.Data.DataSet
     {
         public InvoiceDaraee_DataSet()
         {
             DataSetName = "InvoiceDaraee_DataSet";
-            DataTable table1 = Tables.Add("اطلاعات طرف حساب");
-            table1.Columns.Add("CustomerId", typeof(object));
-            table1.Columns.Add("Mandeh", typeof(object));
-            Tables.Add("اطلاعات فاکتور");
-            Tables.Add("اطلاعات اقلام فاکتور");
+            DataTable table0 = Tables.Add("اطلاعات فاکتور");
+            DataTable table1 = Tables.Add("اطلاعات اقلام فاکتور");
+            DataTable table2 = Tables.Add("اطلاعات طرف حساب");
+            table2.Columns.Add("CustomerId", typeof(object));
+            table2.Columns.Add("Mandeh", typeof(object));
         }
     }
 }

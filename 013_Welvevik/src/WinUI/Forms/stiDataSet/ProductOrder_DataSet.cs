@@ -2,18 +2,71 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: اطلاعات اقلام سفارش, اطلاعات سفارش, اطلاعات طرف حساب, اطلاعات واسطه, stiUserReportDT; columns are added by the fill unless listed.</summary>
-    public class ProductOrder_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
+    /// </summary>
+    public class ProductOrder_DataSet : System.Data.DataSet
     {
         public ProductOrder_DataSet()
         {
             DataSetName = "ProductOrder_DataSet";
+            DataTable table0 = Tables.Add("اطلاعات سفارش");
+            table0.Columns.Add("CustomerId", typeof(object));
+            table0.Columns.Add("VasetehId", typeof(object));
+            table0.Columns.Add("Address", typeof(object));
+            table0.Columns.Add("AliasName", typeof(object));
+            table0.Columns.Add("AnbarName", typeof(object));
+            table0.Columns.Add("Avarez", typeof(object));
+            table0.Columns.Add("BaseUOMName", typeof(object));
+            table0.Columns.Add("CityName", typeof(object));
+            table0.Columns.Add("CodePosti", typeof(object));
+            table0.Columns.Add("CustomerCode", typeof(object));
+            table0.Columns.Add("CustomerName", typeof(object));
+            table0.Columns.Add("Description", typeof(object));
+            table0.Columns.Add("DiscountPercent", typeof(object));
+            table0.Columns.Add("DiscountValue", typeof(object));
+            table0.Columns.Add("EconomicCode", typeof(object));
+            table0.Columns.Add("Email", typeof(object));
+            table0.Columns.Add("FaxNo", typeof(object));
+            table0.Columns.Add("Few", typeof(object));
+            table0.Columns.Add("FewInUOM", typeof(object));
+            table0.Columns.Add("Maliat", typeof(object));
+            table0.Columns.Add("Mandeh", typeof(object));
+            table0.Columns.Add("NationCode", typeof(object));
+            table0.Columns.Add("OfficeMobile", typeof(object));
+            table0.Columns.Add("OfficeTel", typeof(object));
+            table0.Columns.Add("OrderDate", typeof(object));
+            table0.Columns.Add("OrderNumber", typeof(object));
+            table0.Columns.Add("OrderTime", typeof(object));
+            table0.Columns.Add("Price", typeof(object));
+            table0.Columns.Add("ProductCode", typeof(object));
+            table0.Columns.Add("ProductMainGroupName", typeof(object));
+            table0.Columns.Add("ProductName", typeof(object));
+            table0.Columns.Add("ProductOrderId", typeof(object));
+            table0.Columns.Add("ProductOrderItemId", typeof(object));
+            table0.Columns.Add("ProductSubGroupName", typeof(object));
+            table0.Columns.Add("ReportKey", typeof(object));
+            table0.Columns.Add("ReportName", typeof(object));
+            table0.Columns.Add("StateName", typeof(object));
+            table0.Columns.Add("SubTotalPrice", typeof(object));
+            table0.Columns.Add("SumAvarez", typeof(object));
+            table0.Columns.Add("SumMaliat", typeof(object));
+            table0.Columns.Add("TotalPrice", typeof(object));
+            table0.Columns.Add("TotalProduct", typeof(object));
+            table0.Columns.Add("UOMName", typeof(object));
+            table0.Columns.Add("UnitMoadel", typeof(object));
+            table0.Columns.Add("UserName", typeof(object));
+            table0.Columns.Add("VasetehName", typeof(object));
+            table0.Columns.Add("WebSite", typeof(object));
             DataTable table1 = Tables.Add("اطلاعات اقلام سفارش");
+            table1.Columns.Add("UnitMoadel", typeof(object));
+            table1.Columns.Add("Few", typeof(object));
+            table1.Columns.Add("FewInUOM", typeof(object));
+            table1.Columns.Add("BaseUOMName", typeof(object));
             table1.Columns.Add("Address", typeof(object));
             table1.Columns.Add("AliasName", typeof(object));
             table1.Columns.Add("AnbarName", typeof(object));
             table1.Columns.Add("Avarez", typeof(object));
-            table1.Columns.Add("BaseUOMName", typeof(object));
             table1.Columns.Add("CityName", typeof(object));
             table1.Columns.Add("CodePosti", typeof(object));
             table1.Columns.Add("CustomerCode", typeof(object));
@@ -25,8 +78,6 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table1.Columns.Add("EconomicCode", typeof(object));
             table1.Columns.Add("Email", typeof(object));
             table1.Columns.Add("FaxNo", typeof(object));
-            table1.Columns.Add("Few", typeof(object));
-            table1.Columns.Add("FewInUOM", typeof(object));
             table1.Columns.Add("Maliat", typeof(object));
             table1.Columns.Add("Mandeh", typeof(object));
             table1.Columns.Add("NationCode", typeof(object));
@@ -51,12 +102,12 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table1.Columns.Add("TotalPrice", typeof(object));
             table1.Columns.Add("TotalProduct", typeof(object));
             table1.Columns.Add("UOMName", typeof(object));
-            table1.Columns.Add("UnitMoadel", typeof(object));
             table1.Columns.Add("UserName", typeof(object));
             table1.Columns.Add("VasetehId", typeof(object));
             table1.Columns.Add("VasetehName", typeof(object));
             table1.Columns.Add("WebSite", typeof(object));
-            DataTable table2 = Tables.Add("اطلاعات سفارش");
+            DataTable table2 = Tables.Add("اطلاعات طرف حساب");
+            table2.Columns.Add("Mandeh", typeof(object));
             table2.Columns.Add("Address", typeof(object));
             table2.Columns.Add("AliasName", typeof(object));
             table2.Columns.Add("AnbarName", typeof(object));
@@ -76,7 +127,6 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table2.Columns.Add("Few", typeof(object));
             table2.Columns.Add("FewInUOM", typeof(object));
             table2.Columns.Add("Maliat", typeof(object));
-            table2.Columns.Add("Mandeh", typeof(object));
             table2.Columns.Add("NationCode", typeof(object));
             table2.Columns.Add("OfficeMobile", typeof(object));
             table2.Columns.Add("OfficeTel", typeof(object));
@@ -104,7 +154,7 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table2.Columns.Add("VasetehId", typeof(object));
             table2.Columns.Add("VasetehName", typeof(object));
             table2.Columns.Add("WebSite", typeof(object));
-            DataTable table3 = Tables.Add("اطلاعات طرف حساب");
+            DataTable table3 = Tables.Add("اطلاعات واسطه");
             table3.Columns.Add("Address", typeof(object));
             table3.Columns.Add("AliasName", typeof(object));
             table3.Columns.Add("AnbarName", typeof(object));
@@ -152,7 +202,7 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table3.Columns.Add("VasetehId", typeof(object));
             table3.Columns.Add("VasetehName", typeof(object));
             table3.Columns.Add("WebSite", typeof(object));
-            DataTable table4 = Tables.Add("اطلاعات واسطه");
+            DataTable table4 = Tables.Add("stiUserReportDT");
             table4.Columns.Add("Address", typeof(object));
             table4.Columns.Add("AliasName", typeof(object));
             table4.Columns.Add("AnbarName", typeof(object));
@@ -200,54 +250,6 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table4.Columns.Add("VasetehId", typeof(object));
             table4.Columns.Add("VasetehName", typeof(object));
             table4.Columns.Add("WebSite", typeof(object));
-            DataTable table5 = Tables.Add("stiUserReportDT");
-            table5.Columns.Add("Address", typeof(object));
-            table5.Columns.Add("AliasName", typeof(object));
-            table5.Columns.Add("AnbarName", typeof(object));
-            table5.Columns.Add("Avarez", typeof(object));
-            table5.Columns.Add("BaseUOMName", typeof(object));
-            table5.Columns.Add("CityName", typeof(object));
-            table5.Columns.Add("CodePosti", typeof(object));
-            table5.Columns.Add("CustomerCode", typeof(object));
-            table5.Columns.Add("CustomerId", typeof(object));
-            table5.Columns.Add("CustomerName", typeof(object));
-            table5.Columns.Add("Description", typeof(object));
-            table5.Columns.Add("DiscountPercent", typeof(object));
-            table5.Columns.Add("DiscountValue", typeof(object));
-            table5.Columns.Add("EconomicCode", typeof(object));
-            table5.Columns.Add("Email", typeof(object));
-            table5.Columns.Add("FaxNo", typeof(object));
-            table5.Columns.Add("Few", typeof(object));
-            table5.Columns.Add("FewInUOM", typeof(object));
-            table5.Columns.Add("Maliat", typeof(object));
-            table5.Columns.Add("Mandeh", typeof(object));
-            table5.Columns.Add("NationCode", typeof(object));
-            table5.Columns.Add("OfficeMobile", typeof(object));
-            table5.Columns.Add("OfficeTel", typeof(object));
-            table5.Columns.Add("OrderDate", typeof(object));
-            table5.Columns.Add("OrderNumber", typeof(object));
-            table5.Columns.Add("OrderTime", typeof(object));
-            table5.Columns.Add("Price", typeof(object));
-            table5.Columns.Add("ProductCode", typeof(object));
-            table5.Columns.Add("ProductMainGroupName", typeof(object));
-            table5.Columns.Add("ProductName", typeof(object));
-            table5.Columns.Add("ProductOrderId", typeof(object));
-            table5.Columns.Add("ProductOrderItemId", typeof(object));
-            table5.Columns.Add("ProductSubGroupName", typeof(object));
-            table5.Columns.Add("ReportKey", typeof(object));
-            table5.Columns.Add("ReportName", typeof(object));
-            table5.Columns.Add("StateName", typeof(object));
-            table5.Columns.Add("SubTotalPrice", typeof(object));
-            table5.Columns.Add("SumAvarez", typeof(object));
-            table5.Columns.Add("SumMaliat", typeof(object));
-            table5.Columns.Add("TotalPrice", typeof(object));
-            table5.Columns.Add("TotalProduct", typeof(object));
-            table5.Columns.Add("UOMName", typeof(object));
-            table5.Columns.Add("UnitMoadel", typeof(object));
-            table5.Columns.Add("UserName", typeof(object));
-            table5.Columns.Add("VasetehId", typeof(object));
-            table5.Columns.Add("VasetehName", typeof(object));
-            table5.Columns.Add("WebSite", typeof(object));
         }
     }
 }

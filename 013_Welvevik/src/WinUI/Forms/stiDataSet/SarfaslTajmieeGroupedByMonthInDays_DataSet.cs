@@ -2,19 +2,21 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: SarfaslTajmieeGroupedByMonthInDaysDT; columns are added by the fill unless listed.</summary>
-    public class SarfaslTajmieeGroupedByMonthInDays_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class SarfaslTajmieeGroupedByMonthInDays_DataSet : System.Data.DataSet
     {
         public SarfaslTajmieeGroupedByMonthInDays_DataSet()
         {
             DataSetName = "SarfaslTajmieeGroupedByMonthInDays_DataSet";
-            DataTable table1 = Tables.Add("SarfaslTajmieeGroupedByMonthInDaysDT");
-            table1.Columns.Add("Bed", typeof(object));
-            table1.Columns.Add("Bes", typeof(object));
-            table1.Columns.Add("Mandeh", typeof(object));
-            table1.Columns.Add("MonthIndex", typeof(object));
-            table1.Columns.Add("Root", typeof(object));
-            table1.Columns.Add("Title", typeof(object));
+            DataTable table0 = Tables.Add("SarfaslTajmieeGroupedByMonthInDaysDT");
+            table0.Columns.Add("MonthIndex", typeof(object));
+            table0.Columns.Add("Root", typeof(object));
+            table0.Columns.Add("Title", typeof(object));
+            table0.Columns.Add("Bed", typeof(object));
+            table0.Columns.Add("Bes", typeof(object));
+            table0.Columns.Add("Mandeh", typeof(object));
         }
     }
 }

@@ -2,17 +2,19 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: Invoice_TolidDT, Invoice_TolidItemDT, Invoice_TolidHazinehSarfaslDT, Invoice_Tolid, TolidTajziyehTajammoeeDT; columns are added by the fill unless listed.</summary>
-    public class TolidTajziyehTajammoee_DataSet : DataSet
+    /// <summary>
+    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// </summary>
+    public class TolidTajziyehTajammoee_DataSet : System.Data.DataSet
     {
         public TolidTajziyehTajammoee_DataSet()
         {
             DataSetName = "TolidTajziyehTajammoee_DataSet";
-            Tables.Add("Invoice_TolidDT");
-            Tables.Add("Invoice_TolidItemDT");
-            Tables.Add("Invoice_TolidHazinehSarfaslDT");
-            Tables.Add("Invoice_Tolid");
-            Tables.Add("TolidTajziyehTajammoeeDT");
+            DataTable table0 = Tables.Add("Invoice_TolidDT");
+            DataTable table1 = Tables.Add("Invoice_TolidItemDT");
+            DataTable table2 = Tables.Add("Invoice_TolidHazinehSarfaslDT");
+            DataTable table3 = Tables.Add("Invoice_Tolid");
+            DataTable table4 = Tables.Add("TolidTajziyehTajammoeeDT");
         }
     }
 }
