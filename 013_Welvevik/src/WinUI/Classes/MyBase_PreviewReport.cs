@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
     /// <summary>
-    /// Base of the report previews: a settings tab (xtraTabControl_Setting/xtraTabPage1) where the
-    /// derived form puts its report choice, and the bottom panel with the print options (direct
-    /// print, number of copies, printer chosen through printDialog1) and the buttons confirm
+    /// Base of the report previews: a settings tab (xtraTabControl_Setting/xtraTabPage1) holding the
+    /// derived form's report choice and the direct-print option with the printer (chosen through
+    /// printDialog1), and the bottom panel with the number of copies and the buttons confirm
     /// (print/show), advanced form and list view. The derived form wires every button.
     /// </summary>
     public class MyBase_PreviewReport : Welvevik.WinUI.Forms.MySimpleBasedSizableNoButtonForm
@@ -49,6 +49,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.xtraTabControl_Setting.Dock = DockStyle.Fill;
             this.xtraTabControl_Setting.Name = "xtraTabControl_Setting";
             this.xtraTabControl_Setting.TabPages.Add(this.xtraTabPage1);
+            this.xtraTabPage1.Controls.Add(this.checkEdit_DirectPrint);
+            this.xtraTabPage1.Controls.Add(this.panelControl_SelectPrinter);
 
             this.labelControl_PrinterName.Location = new Point(330, 10);
             this.labelControl_PrinterName.Name = "labelControl_PrinterName";
@@ -60,41 +62,39 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.simpleButton_SelectPrinter.Name = "simpleButton_SelectPrinter";
             this.simpleButton_SelectPrinter.Size = new Size(40, 24);
             this.simpleButton_SelectPrinter.Text = "...";
-            this.panelControl_SelectPrinter.Dock = DockStyle.Top;
+            this.panelControl_SelectPrinter.Dock = DockStyle.Bottom;
             this.panelControl_SelectPrinter.Name = "panelControl_SelectPrinter";
             this.panelControl_SelectPrinter.Size = new Size(400, 34);
             this.panelControl_SelectPrinter.Controls.Add(this.labelControl_PrinterName);
             this.panelControl_SelectPrinter.Controls.Add(this.textEdit_PrinterName);
             this.panelControl_SelectPrinter.Controls.Add(this.simpleButton_SelectPrinter);
 
-            this.checkEdit_DirectPrint.Location = new Point(260, 42);
+            this.checkEdit_DirectPrint.Location = new Point(260, 10);
             this.checkEdit_DirectPrint.Name = "checkEdit_DirectPrint";
             this.checkEdit_DirectPrint.Properties.Caption = "چاپ مستقیم";
             this.checkEdit_DirectPrint.Size = new Size(130, 20);
-            this.labelControl_FewPrint.Location = new Point(200, 45);
+            this.labelControl_FewPrint.Location = new Point(330, 10);
             this.labelControl_FewPrint.Name = "labelControl_FewPrint";
             this.labelControl_FewPrint.Text = "تعداد چاپ :";
             this.spinEdit_FewPrint.EditValue = 1;
-            this.spinEdit_FewPrint.Location = new Point(130, 42);
+            this.spinEdit_FewPrint.Location = new Point(260, 7);
             this.spinEdit_FewPrint.Name = "spinEdit_FewPrint";
             this.spinEdit_FewPrint.Size = new Size(60, 20);
-            this.simpleButton_Taeed.Location = new Point(5, 70);
+            this.simpleButton_Taeed.Location = new Point(5, 35);
             this.simpleButton_Taeed.Name = "simpleButton_Taeed";
             this.simpleButton_Taeed.Size = new Size(120, 44);
             this.simpleButton_Taeed.Text = "پیش نمایش";
-            this.simpleButton_AdvancedForm.Location = new Point(131, 70);
+            this.simpleButton_AdvancedForm.Location = new Point(131, 35);
             this.simpleButton_AdvancedForm.Name = "simpleButton_AdvancedForm";
             this.simpleButton_AdvancedForm.Size = new Size(120, 44);
             this.simpleButton_AdvancedForm.Text = "فرم پیشرفته";
-            this.simpleButton_ShowListi.Location = new Point(257, 70);
+            this.simpleButton_ShowListi.Location = new Point(257, 35);
             this.simpleButton_ShowListi.Name = "simpleButton_ShowListi";
             this.simpleButton_ShowListi.Size = new Size(120, 44);
             this.simpleButton_ShowListi.Text = "نمایش لیستی";
             this.panelControl_Bottom.Dock = DockStyle.Bottom;
             this.panelControl_Bottom.Name = "panelControl_Bottom";
-            this.panelControl_Bottom.Size = new Size(400, 120);
-            this.panelControl_Bottom.Controls.Add(this.panelControl_SelectPrinter);
-            this.panelControl_Bottom.Controls.Add(this.checkEdit_DirectPrint);
+            this.panelControl_Bottom.Size = new Size(400, 85);
             this.panelControl_Bottom.Controls.Add(this.labelControl_FewPrint);
             this.panelControl_Bottom.Controls.Add(this.spinEdit_FewPrint);
             this.panelControl_Bottom.Controls.Add(this.simpleButton_Taeed);
