@@ -179,7 +179,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     #region
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
 
@@ -534,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(FullReportNULLPath, DestinationFileName, true);
 
-                            Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
 

@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region New
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
                         if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it also affects
@@ -581,7 +581,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(DefaultFileName, StartupFileName, true);
-                                Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
                                 // The name is asked for after the copy. Cancelling leaves
                                 // Report\<reportKey>.mrt on disk.
                                 if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)

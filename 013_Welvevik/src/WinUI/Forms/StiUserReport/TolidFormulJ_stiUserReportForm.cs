@@ -205,7 +205,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // ابتدا پیغام پرسیدن نام فایل گزارش را نمایش می دهیم
 
 
-                    Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm(reportKey);
+                    Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                        
@@ -629,7 +629,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                           
 
-                            Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm(reportKey);
+                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
 
                             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
