@@ -249,7 +249,7 @@ namespace SqlServer
                 case ProcedureStatementBody p when p is CreateProcedureStatement or AlterProcedureStatement or CreateOrAlterProcedureStatement:
                     {
                         var n = p.ProcedureReference.Name;
-                        string db = n.DatabaseIdentifier?.Value.ToLowerInvariant() ?? database, text = p.ScriptTokenStream.Skip(p.FirstTokenIndex).Take(p.LastTokenIndex - p.FirstTokenIndex + 1).Aggregate("", (a, t) => a + t.Text);
+                        string db = n.DatabaseIdentifier?.Value.ToLowerInvariant() ?? database, text = string.Concat(p.ScriptTokenStream.Skip(p.FirstTokenIndex).Take(p.LastTokenIndex - p.FirstTokenIndex + 1).Select(t => t.Text));
                         Pg("CREATE TABLE IF NOT EXISTS " + Translator.Q(db) + ".__procs (name text PRIMARY KEY, body text); INSERT INTO " + Translator.Q(db) + ".__procs VALUES (@n, @b) ON CONFLICT (name) DO UPDATE SET body = @b",
                             ("n", n.BaseIdentifier.Value.ToLowerInvariant()), ("b", text));
                         Name(n.BaseIdentifier.Value);
@@ -493,7 +493,9 @@ namespace SqlServer
                 case "23502":
                     return new SqlError(515, "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + database + ".dbo." + table + "'; column does not allow nulls. " + (st is UpdateStatement ? "UPDATE" : "INSERT") + " fails.\r\nThe statement has been terminated.");
                 case "42P01": return new SqlError(208, "Invalid object name '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "'.");
-                case "42703": return new SqlError(207, "Invalid column name '" + Regex.Match(e.MessageText, "column \"?(.*?)\"? does not exist").Groups[1].Value.Split('.').Last() + "'.");
+                case "42703":
+                    var col = Regex.Match(e.MessageText, "column \"?(.*?)\"? does not exist").Groups[1].Value.Split('.').Last();
+                    return new SqlError(207, "Invalid column name '" + (names.TryGetValue(col, out n) ? n : col) + "'.");
                 case "42P07": return new SqlError(2714, "There is already an object named '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "' in the database.");
                 case "22012": return new SqlError(8134, "Divide by zero error encountered.");
             }

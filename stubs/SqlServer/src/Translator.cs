@@ -201,8 +201,13 @@ namespace SqlServer
             string name = f.FunctionName.Value.ToLowerInvariant();
             switch (name)
             {
-                case "isnull": // the second argument takes the first one's type: '' is 0 for a number
-                    return "coalesce(" + a[0] + ", " + (a[1] == "''" && Kind(f.Parameters[0]) is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "float" ? "0" : a[1]) + ")";
+                case "isnull": // the second argument takes the first one's type: '' is 0 for a number, 0 is '0' for a string
+                    {
+                        var k = Kind(f.Parameters[0]);
+                        if (a[1] == "''" && k is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "float") a[1] = "0";
+                        if (f.Parameters[1] is IntegerLiteral or NumericLiteral && k is "nvarchar" or "varchar" or "nchar" or "char" or "ntext" or "text") a[1] = "'" + a[1] + "'";
+                        return "coalesce(" + a[0] + ", " + a[1] + ")";
+                    }
                 case "getdate": return "localtimestamp(3)";
                 case "scope_identity": return "CAST(@__identity AS numeric(38,0))";
                 case "len": return "length(rtrim(" + a[0] + "))";
