@@ -159,10 +159,10 @@ namespace SqlServer
             {
                 case BeginEndBlockStatement b: return Run(b.StatementList.Statements);
                 case IfStatement i:
-                    var branch = Truth(i.Predicate) ? i.ThenStatement : i.ElseStatement;
+                    var branch = Truth(i, i.Predicate) ? i.ThenStatement : i.ElseStatement;
                     return branch == null ? Flow.Next : Run(branch);
                 case WhileStatement w:
-                    while (Truth(w.Predicate))
+                    while (Truth(w, w.Predicate))
                     {
                         var f = Run(w.Statement);
                         if (f == Flow.Break) break;
@@ -288,9 +288,18 @@ namespace SqlServer
             return (p.Length >= 3 && p[0] != "" && p[0].ToLowerInvariant() != "tempdb" ? Translator.Q(p[0]) + "." : "") + Translator.Q(p[^1]);
         }
 
-        bool Truth(BooleanExpression b) => Convert.ToInt32(Pg("SELECT CASE WHEN " + Translator.Sql(b) + " THEN 1 ELSE 0 END")) == 1;
+        // IF/WHILE's condition, read from the keyword on: ScriptDom leaves a leading EXISTS out of the predicate
+        bool Truth(TSqlStatement st, BooleanExpression b) => Convert.ToInt32(Checked("SELECT CASE WHEN " + Translator.Sql(b, st.FirstTokenIndex + 1) + " THEN 1 ELSE 0 END")) == 1;
 
-        object Eval(ScalarExpression e, string type) => Pg("SELECT " + (type == null ? Translator.Sql(e) : "CAST(" + Translator.Sql(e) + " AS " + type + ")"));
+        object Eval(ScalarExpression e, string type) => Checked("SELECT " + (type == null ? Translator.Sql(e) : "CAST(" + Translator.Sql(e) + " AS " + type + ")"));
+
+        // in a transaction a failing evaluation is undone alone, as in SQL Server
+        object Checked(string sql)
+        {
+            if (tx == 0) return Pg(sql);
+            try { return Pg("SAVEPOINT tds; " + sql + "; RELEASE SAVEPOINT tds"); }
+            catch (PostgresException) { Pg("ROLLBACK TO SAVEPOINT tds"); throw; }
+        }
 
         void Name(string name) => names.TryAdd(name.ToLowerInvariant(), name);
 
@@ -342,6 +351,7 @@ namespace SqlServer
         {
             var t = Translator.Of(st, out var sql);
             if (fmtOnly && st is SelectStatement) sql = "SELECT * FROM (" + sql + ") fmtonly LIMIT 0";
+            if (st is MergeStatement) sql = Regex.Replace(sql, @"^\s*MERGE\s+(?!INTO\b)", "MERGE INTO ", RegexOptions.IgnoreCase);
             var into = ((st as InsertStatement)?.InsertSpecification.Target as NamedTableReference)?.SchemaObject;
             var ident = into == null ? null : Pg("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attidentity <> ''", ("t", Translator.Object(into)));
             if (ident != null) sql += " RETURNING " + Translator.Q((string)ident);
@@ -498,6 +508,7 @@ namespace SqlServer
                     return new SqlError(207, "Invalid column name '" + (names.TryGetValue(col, out n) ? n : col) + "'.");
                 case "42P07": return new SqlError(2714, "There is already an object named '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "' in the database.");
                 case "22012": return new SqlError(8134, "Divide by zero error encountered.");
+                case "22P02": return new SqlError(245, "Conversion failed: " + e.MessageText);
             }
             return new SqlError(50000, e.MessageText);
         }

@@ -50,7 +50,7 @@ namespace SqlServer
             return t;
         }
 
-        public static string Sql(TSqlFragment f) => new Translator(f).Emit(f);
+        public static string Sql(TSqlFragment f, int first = -1) => new Translator(f).Emit(first < 0 ? f.FirstTokenIndex : first, f.LastTokenIndex);
 
         public override void Visit(TSqlFragment f)
         {
