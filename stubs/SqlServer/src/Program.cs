@@ -57,7 +57,6 @@ CREATE SCHEMA IF NOT EXISTS sqlsrv;
 CREATE SCHEMA IF NOT EXISTS master;
 CREATE TABLE IF NOT EXISTS master.__procs (name text PRIMARY KEY, body text);
 CREATE TABLE IF NOT EXISTS sqlsrv.names (lname text PRIMARY KEY, name text NOT NULL);
-CREATE TABLE IF NOT EXISTS sqlsrv.kinds (lname text PRIMARY KEY, kind text NOT NULL);
 DO $$ BEGIN CREATE DOMAIN sqlsrv.bit AS smallint; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.money AS numeric(19,4); EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.rowversion AS bytea; EXCEPTION WHEN duplicate_object THEN NULL; END $$;

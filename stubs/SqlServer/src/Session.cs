@@ -63,8 +63,16 @@ namespace SqlServer
             using var r = new NpgsqlCommand("SELECT lname, name FROM sqlsrv.names", c).ExecuteReader();
             while (r.Read()) names[r.GetString(0)] = r.GetString(1);
             r.Close();
-            using var k = new NpgsqlCommand("SELECT lname, kind FROM sqlsrv.kinds", c).ExecuteReader();
-            while (k.Read()) Translator.ColumnKinds[k.GetString(0)] = k.GetString(1);
+            // the SQL Server type of every column there is, from its PostgreSQL type
+            using var k = new NpgsqlCommand("SELECT c.relname::text, a.attname::text, format_type(a.atttypid, NULL) FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid "
+                + "JOIN pg_namespace n ON n.oid = c.relnamespace WHERE c.relkind = 'r' AND a.attnum > 0 AND NOT a.attisdropped AND n.nspname NOT LIKE 'pg\\_%' "
+                + "AND n.nspname NOT IN ('information_schema', 'sqlsrv')", c).ExecuteReader();
+            while (k.Read())
+                Translator.AddKind(k.GetString(0), k.GetString(1), k.GetString(2).Replace("sqlsrv.", "").Trim('"') switch
+                {
+                    "integer" => "int", "numeric" => "decimal", "double precision" => "float", "citext" or "text" or "character varying" => "nvarchar",
+                    "bytea" => "varbinary", "uuid" => "uniqueidentifier", var t when t.StartsWith("timestamp") => "datetime", var t => t,
+                });
         }
 
         public static string Text(object v) => v switch
@@ -427,15 +435,12 @@ namespace SqlServer
 
         static readonly ConcurrentDictionary<string, bool> saved = new ConcurrentDictionary<string, bool>();
 
-        // names as written and column types, kept in PostgreSQL for the next start
+        // names as written, kept in PostgreSQL for the next start
         void SaveNames()
         {
-            foreach (var (table, map) in new[] { ("names", (IEnumerable<KeyValuePair<string, string>>)names), ("kinds", Translator.ColumnKinds) })
-            {
-                var fresh = map.Where(p => saved.TryAdd(table + ":" + p.Key, true)).ToList();
-                if (fresh.Count > 0)
-                    Pg("INSERT INTO sqlsrv." + table + " SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
-            }
+            var fresh = names.Where(p => saved.TryAdd(p.Key, true)).ToList();
+            if (fresh.Count > 0)
+                Pg("INSERT INTO sqlsrv.names SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
         }
 
         // the SQL Server type of each result column, from PostgreSQL's type and the column's domain

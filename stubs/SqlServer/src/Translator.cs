@@ -24,12 +24,20 @@ namespace SqlServer
         readonly IList<TSqlParserToken> toks;
         readonly Dictionary<int, List<TSqlFragment>> starts = new Dictionary<int, List<TSqlFragment>>();
         readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
-        readonly HashSet<int> names = new HashSet<int>(); // tokens that are names (other identifier tokens are keywords: USING, MATCHED)
+        readonly HashSet<int> names = new HashSet<int>();
+        readonly Dictionary<string, string> tables = new Dictionary<string, string>(); // tables of the statement, by name and alias // tokens that are names (other identifier tokens are keywords: USING, MATCHED)
         QuerySpecification outer;
         int unnamed;
         public readonly Dictionary<string, string> Names = new Dictionary<string, string>(); // result column: as written
         public readonly Dictionary<string, string> Kinds = new Dictionary<string, string>(); // result column: SQL Server type the query implies
-        public static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> ColumnKinds = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
+        // column types by "table.column", and by "column" where every table agrees ("?" where they do not)
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> kinds = new System.Collections.Concurrent.ConcurrentDictionary<string, string>();
+
+        public static void AddKind(string table, string column, string kind)
+        {
+            kinds[table.ToLowerInvariant() + "." + column.ToLowerInvariant()] = kind;
+            kinds.AddOrUpdate(column.ToLowerInvariant(), kind, (_, old) => old == kind ? old : "?");
+        }
         public readonly List<string> Assign = new List<string>();                          // SELECT @v = ...: the variables
         public readonly List<(string table, string column)> RowVersions = new List<(string, string)>();
 
@@ -55,6 +63,12 @@ namespace SqlServer
         public override void Visit(TSqlFragment f)
         {
             if (f is Identifier) names.Add(f.FirstTokenIndex);
+            if (f is NamedTableReference t)
+            {
+                var table = t.SchemaObject.BaseIdentifier.Value.ToLowerInvariant();
+                tables[table] = table;
+                if (t.Alias != null) tables[t.Alias.Value.ToLowerInvariant()] = table;
+            }
             if (!Rewritten.Contains(f.GetType()) || f.FirstTokenIndex < 0) return;
             if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new List<TSqlFragment>();
             l.Add(f);
@@ -182,16 +196,26 @@ namespace SqlServer
         }
 
         // the type SQL Server gives an expression where PostgreSQL's differs (bit, int sums, money)
-        static string Kind(ScalarExpression e) => e switch
+        string Kind(ScalarExpression e) => e switch
         {
             CastCall c => c.DataType.Name.BaseIdentifier.Value.ToLowerInvariant(),
             ConvertCall c => c.DataType.Name.BaseIdentifier.Value.ToLowerInvariant(),
             ParenthesisExpression p => Kind(p.Expression),
-            ColumnReferenceExpression c when c.MultiPartIdentifier != null => ColumnKinds.GetValueOrDefault(c.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant()),
+            ColumnReferenceExpression c when c.MultiPartIdentifier?.Identifiers is { Count: > 0 } p => ColumnKind(p),
             FunctionCall f when f.FunctionName.Value.ToLowerInvariant() is "isnull" or "max" or "min" => Kind(f.Parameters[0]),
             FunctionCall f when f.FunctionName.Value.ToLowerInvariant() == "sum" => Kind(f.Parameters[0]) is "int" or "smallint" or "tinyint" ? "int" : Kind(f.Parameters[0]),
             _ => null,
         };
+
+        // a column's type: from its table (named, by alias, or the first table of the statement that has it)
+        string ColumnKind(IList<Identifier> p)
+        {
+            string col = p[^1].Value.ToLowerInvariant();
+            var from = p.Count > 1 ? new[] { tables.GetValueOrDefault(p[^2].Value.ToLowerInvariant()) ?? p[^2].Value.ToLowerInvariant() } : tables.Values.Distinct();
+            foreach (var t in from)
+                if (kinds.TryGetValue(t + "." + col, out var k)) return k;
+            return kinds.GetValueOrDefault(col) is var c && c != "?" ? c : null;
+        }
 
         bool IsOuter(SelectElement e) => outer != null && outer.SelectElements.Contains(e);
 
@@ -205,7 +229,9 @@ namespace SqlServer
                     {
                         var k = Kind(f.Parameters[0]);
                         if (a[1] == "''" && k is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "float") a[1] = "0";
-                        if (f.Parameters[1] is IntegerLiteral or NumericLiteral && k is "nvarchar" or "varchar" or "nchar" or "char" or "ntext" or "text") a[1] = "'" + a[1] + "'";
+                        // a whole number as an untyped literal takes the column's type in PostgreSQL too
+                        if (f.Parameters[1] is IntegerLiteral && f.Parameters[0] is not VariableReference and not Literal
+                            || f.Parameters[1] is NumericLiteral && k is "nvarchar" or "varchar" or "nchar" or "char" or "ntext" or "text") a[1] = "'" + a[1] + "'";
                         return "coalesce(" + a[0] + ", " + a[1] + ")";
                     }
                 case "getdate": return "localtimestamp(3)";
@@ -267,7 +293,7 @@ namespace SqlServer
         {
             string name = d.ColumnIdentifier.Value;
             Names.TryAdd(name.ToLowerInvariant(), name);
-            ColumnKinds.TryAdd(name.ToLowerInvariant(), d.DataType?.Name.BaseIdentifier.Value.ToLowerInvariant() ?? "");
+            if (d.DataType != null) AddKind(table.Split('.')[^1].Trim('"'), name, d.DataType.Name.BaseIdentifier.Value.ToLowerInvariant());
             if (d.ComputedColumnExpression != null) throw new NotSupportedException("computed column " + name);
             var type = Type(d.DataType, false);
             if (type == "sqlsrv.rowversion") RowVersions.Add((table, name.ToLowerInvariant()));
