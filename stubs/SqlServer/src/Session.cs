@@ -509,7 +509,7 @@ namespace SqlServer
                     return new SqlError(515, "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + database + ".dbo." + table + "'; column does not allow nulls. " + (st is UpdateStatement ? "UPDATE" : "INSERT") + " fails.\r\nThe statement has been terminated.");
                 case "42P01": return new SqlError(208, "Invalid object name '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "'.");
                 case "42703":
-                    var col = Regex.Match(e.MessageText, "column \"?(.*?)\"? does not exist").Groups[1].Value.Split('.').Last();
+                    var col = Regex.Match(e.MessageText, "column \"?([^\"\\s]*)").Groups[1].Value.Split('.').Last();
                     return new SqlError(207, "Invalid column name '" + (names.TryGetValue(col, out n) ? n : col) + "'.");
                 case "42P07": return new SqlError(2714, "There is already an object named '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "' in the database.");
                 case "22012": return new SqlError(8134, "Divide by zero error encountered.");

@@ -48,14 +48,17 @@ namespace SqlServer
 
         void Flush(byte type = 4)
         {
+            if (buf.Length == 0) return; // a message is never empty
             var d = buf.ToArray();
             buf.SetLength(0);
             int max = packetSize - 8, o = 0, id = 1;
             do
             {
                 int n = Math.Min(max, d.Length - o);
-                var h = new byte[] { type, (byte)(o + n >= d.Length ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), 0, 0, (byte)id++, 0 };
-                s.Write(h); s.Write(d, o, n);
+                var p = new byte[n + 8];
+                p[0] = type; p[1] = (byte)(o + n >= d.Length ? 1 : 0); p[2] = (byte)((n + 8) >> 8); p[3] = (byte)(n + 8); p[6] = (byte)id++;
+                Array.Copy(d, o, p, 8, n);
+                s.Write(p);
                 o += n;
             } while (o < d.Length);
             s.Flush();
