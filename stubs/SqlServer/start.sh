@@ -2,6 +2,7 @@
 # Starts the SQL Server stand-in: PostgreSQL (Debian's package), then stubs/SqlServer on port 1433 (and the
 # SQL Browser on UDP 1434), and waits until it answers. Windows logins (Integrated Security) need
 # NTLM_USER_FILE set to the file this writes, in the shell that runs the programs (see the last line).
+# Its log is /var/opt/sqlserver/sqlserver.log; kill $(cat /var/opt/sqlserver/sqlserver.pid) stops it.
 set -euo pipefail
 cd "$(dirname "$0")"
 data=${SQLSERVER_DATA:-/var/opt/sqlserver/data}
@@ -14,6 +15,7 @@ echo "WORKGROUP:$(id -un):welvevik" > "$data/../ntlm_user"
 # built into its own folder, so that building the solution later does not overwrite the running program
 dotnet build SqlServer.csproj -c Release -nologo -o "$data/../bin" > "$data/../build.log" 2>&1 || { cat "$data/../build.log"; exit 1; }
 SQLSERVER_DATA="$data" nohup dotnet "$data/../bin/SqlServer.dll" > "$data/../sqlserver.log" 2>&1 &
+echo $! > "$data/../sqlserver.pid"
 for i in $(seq 60); do
   if (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null; then break; fi
   sleep 1
