@@ -40,7 +40,7 @@ namespace SqlServer
         int depth, rowcount, ret;
         object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
         bool fmtOnly;    // SET FMTONLY ON: result sets without rows
-        (string table, List<string> columns) bulk; // INSERT BULK: where the next bulk load goes
+        string bulk; // INSERT BULK: the table the next bulk load goes to
         readonly Dictionary<string, Queue<object[]>> cursors = new Dictionary<string, Queue<object[]>>();
         int fetchStatus = -1;
         bool rpc;
@@ -50,7 +50,8 @@ namespace SqlServer
             this.tds = tds;
             pg = new NpgsqlConnection(ConnectionString);
             pg.Open();
-            Use(loginDb = db);
+            try { Use(loginDb = db); }
+            catch { pg.Dispose(); throw; }
         }
 
         public void Dispose() => pg.Dispose();
@@ -206,7 +207,7 @@ namespace SqlServer
                 case SetCommandStatement:
                     return Flow.Next;
                 case InsertBulkStatement ib:
-                    bulk = (Translator.Object(ib.To), ib.ColumnDefinitions.Select(c => Translator.Q(c.Column.ColumnIdentifier.Value)).ToList());
+                    bulk = Translator.Object(ib.To);
                     tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, 0, false);
                     return Flow.Next;
                 case DeclareCursorStatement dc:
@@ -416,8 +417,8 @@ namespace SqlServer
         {
             End(Guard(() =>
             {
-                if (bulk.table == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
-                var sql = "INSERT INTO " + bulk.table + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
+                if (bulk == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
+                var sql = "INSERT INTO " + bulk + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
                 using var batch = new NpgsqlBatch(pg);
                 foreach (var row in rows)
                 {
@@ -427,8 +428,8 @@ namespace SqlServer
                 }
                 try { if (rows.Count > 0) batch.ExecuteNonQuery(); }
                 catch (PostgresException e) { throw Map(e, null); }
-                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk.table));
-                bulk = default;
+                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk));
+                bulk = null;
                 tds.Done(0xFD, 1, rows.Count, true);
             }));
         }
