@@ -13,12 +13,12 @@ su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'sqlserver'\""
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = 'sqlserver'\"" | grep -q 1 || su postgres -c "createdb sqlserver"
 echo "WORKGROUP:$(id -un):welvevik" > "$data/../ntlm_user"
 # built into its own folder, so that building the solution later does not overwrite the running program
-dotnet build SqlServer.csproj -c Release -nologo -o "$data/../bin" > "$data/../build.log" 2>&1 || { cat "$data/../build.log"; exit 1; }
+dotnet build SqlServer.csproj -c Release -nologo -o "$data/../bin" > "$data/../build.log" 2>&1 || { cat "$data/../build.log" >&2; exit 1; }
 SQLSERVER_DATA="$data" nohup dotnet "$data/../bin/SqlServer.dll" > "$data/../sqlserver.log" 2>&1 &
 echo $! > "$data/../sqlserver.pid"
 for i in $(seq 60); do
   if (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null; then break; fi
   sleep 1
 done
-(echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null || { cat "$data/../sqlserver.log"; exit 1; }
+(echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null || { cat "$data/../sqlserver.log" >&2; exit 1; }
 echo "export NTLM_USER_FILE=$(cd "$data/.." && pwd)/ntlm_user"
