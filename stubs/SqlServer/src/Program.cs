@@ -65,6 +65,17 @@ CREATE OR REPLACE FUNCTION sqlsrv.rowversion() RETURNS trigger LANGUAGE plpgsql 
 BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || lpad(to_hex(nextval('sqlsrv.rv')), 16, '0'))); RETURN NEW; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- a string compared with a whole number is compared as a number
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric = b';
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::text::numeric';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric <> b';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a <> b::text::numeric';
+DO $$ BEGIN
+  CREATE OPERATOR sqlsrv.= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.= (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ne);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.ne);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint;
