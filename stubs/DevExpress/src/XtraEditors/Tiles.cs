@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors
         public string Text { get => Elements.Count > 0 ? Elements[0].Text : null; set { if (Elements.Count == 0) Elements.Add(new TileItemElement()); Elements[0].Text = value; } }
         public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
-        public TileItemAppearances Appearance => AppearanceItem;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public TileItemImageOptions ImageOptions { get; } = new TileItemImageOptions();
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;

@@ -169,6 +169,30 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public GridColumnCollection Columns { get; }
+        /// <summary>Writes the columns' field, visibility, order, width, caption and sorting.</summary>
+        public override void SaveLayoutToStream(Stream stream, OptionsLayoutBase options)
+        {
+            new XDocument(new XElement("View", new XAttribute("Name", Name ?? ""), new XAttribute("Filter", activeFilter), Columns.Cast<GridColumn>().Select(c => new XElement("Column", new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName), new XAttribute("Caption", c.Caption), new XAttribute("Visible", c.Visible), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width), new XAttribute("SortOrder", c.SortOrder), new XAttribute("GroupIndex", c.GroupIndex))))).Save(stream);
+        }
+        /// <summary>Puts back what SaveLayoutToStream wrote, matching columns by name, then by field.</summary>
+        public override void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options)
+        {
+            var root = XDocument.Load(stream).Root;
+            syncing = true;
+            foreach (var e in root.Elements("Column"))
+            {
+                string name = (string)e.Attribute("Name"), field = (string)e.Attribute("FieldName");
+                var c = (string.IsNullOrEmpty(name) ? null : Columns.ColumnByName(name)) ?? Columns.ColumnByFieldName(field);
+                if (c == null) continue;
+                c.Width = (int?)e.Attribute("Width") ?? c.Width;
+                c.VisibleIndex = (int?)e.Attribute("VisibleIndex") ?? c.VisibleIndex;
+                c.Visible = (bool?)e.Attribute("Visible") ?? c.Visible;
+                if (Enum.TryParse((string)e.Attribute("SortOrder"), out ColumnSortOrder so)) c.SortOrder = so;
+                c.GroupIndex = (int?)e.Attribute("GroupIndex") ?? c.GroupIndex;
+            }
+            syncing = false;
+            ColumnsChanged();
+        }
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();

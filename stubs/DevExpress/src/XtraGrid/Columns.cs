@@ -145,12 +145,14 @@ namespace DevExpress.XtraGrid
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat; }
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag) : this(type, fieldName, displayFormat) { Tag = tag; }
         internal ColumnView View;
+        internal DevExpress.XtraGrid.Columns.GridColumn Column;
+        private ColumnView OwnerView => View ?? Column?.OwnerView;
         public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
         public object Tag { get; set; }
         public SummaryMode Mode { get; set; }
-        public object SummaryValue => View == null ? null : View.CalcSummary(SummaryType, FieldName);
+        public object SummaryValue => OwnerView == null ? null : OwnerView.CalcSummary(SummaryType, string.IsNullOrEmpty(FieldName) ? Column?.FieldName : FieldName);
         public virtual string GetDisplayText(object value, bool isFooter) => string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat.Contains("{") ? DisplayFormat : "{0:" + DisplayFormat + "}", value);
         public string GetDefaultDisplayFormat() => "{0}";
         public void SetSummary(SummaryItemType type, string displayFormat) { SummaryType = type; DisplayFormat = displayFormat; }
@@ -175,7 +177,7 @@ namespace DevExpress.XtraGrid
     {
         private readonly DevExpress.XtraGrid.Columns.GridColumn column;
         public GridColumnSummaryItemCollection(DevExpress.XtraGrid.Columns.GridColumn column) { this.column = column; }
-        public new void Add(GridColumnSummaryItem item) { if (string.IsNullOrEmpty(item.FieldName)) item.FieldName = column.FieldName; item.View = column.OwnerView; base.Add(item); }
+        public new void Add(GridColumnSummaryItem item) { item.Column = column; base.Add(item); }
         public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
         public GridColumnSummaryItem Add(SummaryItemType type) { var i = new GridColumnSummaryItem(type, column.FieldName, ""); Add(i); return i; }
         public void AddRange(GridColumnSummaryItem[] items) { foreach (var i in items) Add(i); }
