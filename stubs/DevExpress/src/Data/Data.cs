@@ -31,8 +31,12 @@ namespace DevExpress.Data
         public static object GetValue(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
-            if (row is DataRowView rv) return rv.Row.Table.Columns.Contains(member) ? rv[member] : null;
-            if (row is DataRow r) return r.Table.Columns.Contains(member) ? r[member] : null;
+            try
+            {
+                if (row is DataRowView rv) return rv.Row.Table.Columns.Contains(member) ? rv[member] : null;
+                if (row is DataRow r) return r.Table.Columns.Contains(member) ? r[member] : null;
+            }
+            catch (Exception e) when (e is RowNotInTableException || e is DeletedRowInaccessibleException) { return null; }
             if (row is IDictionary d) return d.Contains(member) ? d[member] : null;
             var p = TypeDescriptor.GetProperties(row).Find(member, true);
             return p?.GetValue(row);

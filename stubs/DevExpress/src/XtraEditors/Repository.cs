@@ -375,7 +375,21 @@ namespace DevExpress.XtraEditors.Repository
     {
         private object dataSource;
         private string displayMember = "", valueMember = "";
-        public object DataSource { get => dataSource; set { dataSource = value; Changed(); } }
+        private IBindingList watched;
+        /// <summary>The rows; when the source is a bindable list (a table's view) its changes refill the editor.</summary>
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (watched != null) watched.ListChanged -= SourceChanged;
+                dataSource = value;
+                watched = (value is System.Data.DataTable t ? t.DefaultView : value is IListSource ls ? ls.GetList() : value) as IBindingList;
+                if (watched != null) watched.ListChanged += SourceChanged;
+                Changed();
+            }
+        }
+        private void SourceChanged(object sender, ListChangedEventArgs e) => Changed();
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; Changed(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; Changed(); } }
         public bool ShowFooter { get; set; }
