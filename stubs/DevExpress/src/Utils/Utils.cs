@@ -128,7 +128,7 @@ namespace DevExpress.Utils
         public ToolTipLocation ToolTipLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
-        private readonly ToolTip tip = new ToolTip();
+        private readonly System.Windows.Forms.ToolTip tip = new System.Windows.Forms.ToolTip();
         public void ShowHint(string text, Point location) => ShowHint(text, "", location);
         public void ShowHint(string text, string title, Point location)
         {
