@@ -195,6 +195,8 @@ namespace DevExpress.XtraTreeList.Localization { internal static class Namespace
 namespace DevExpress.XtraVerticalGrid { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraVerticalGrid.Rows { internal static class NamespaceMarker { } }
 
+namespace DevExpress.UserSkins { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraTreeList.Nodes.Operations { internal static class NamespaceMarker { } }
 // Types the files import with using static, using none of their members.
 namespace DevExpress.Utils.Drawing.Helpers { public static class NativeMethods { } }
 namespace DevExpress.XtraEditors.Mask.ComplexMask { public static class Pattern { } }

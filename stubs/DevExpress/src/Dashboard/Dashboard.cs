@@ -23,7 +23,6 @@ namespace DevExpress.DashboardCommon
         public DimensionSortOrder SortOrder { get; set; }
         public DimensionSortMode SortMode { get; set; }
         public Measure SortByMeasure { get; set; }
-        public object DateTimeGroupInterval { get; set; }
         public DimensionTopNOptions TopNOptions { get; } = new DimensionTopNOptions();
     }
     public class DimensionTopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public Measure Measure { get; set; } public bool ShowOthers { get; set; } }
@@ -90,8 +89,6 @@ namespace DevExpress.DashboardCommon
         public DashboardTitle Title { get; } = new DashboardTitle();
         public DataSourceCollection DataSources { get; } = new DataSourceCollection();
         public List<DashboardItem> Items { get; } = new List<DashboardItem>();
-        public object LayoutRoot { get; set; }
-        public void RebuildLayout() { }
         public void Dispose() { }
     }
 }

@@ -113,7 +113,6 @@ namespace DevExpress.Data.Filtering
         public override string ToString() => Text;
         public static CriteriaOperator And(params CriteriaOperator[] ops) => new GroupOperator(GroupOperatorType.And, ops);
         public static CriteriaOperator Or(params CriteriaOperator[] ops) => new GroupOperator(GroupOperatorType.Or, ops);
-        public static bool ReferenceEqualsNull(CriteriaOperator c) => ReferenceEquals(c, null);
     }
     public enum GroupOperatorType { And, Or }
     public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like }
@@ -141,15 +140,11 @@ namespace DevExpress.Data.Linq
     public class LinqServerModeSource : Component, IListSource
     {
         public string KeyExpression { get; set; }
-        public string DefaultSorting { get; set; }
-        public Type ElementType { get; set; }
         public System.Linq.IQueryable QueryableSource { get; set; }
         public bool ContainsListCollection => false;
         public IList GetList() { var l = new ArrayList(); if (QueryableSource != null) foreach (var o in QueryableSource) l.Add(o); return l; }
         public void Reload() { }
     }
-    public class EntityServerModeSource : LinqServerModeSource { }
-    public class LinqInstantFeedbackSource : LinqServerModeSource { }
 }
 namespace DevExpress.Data.Linq.Helpers { public static class CriteriaToExpressionConverter { } }
 namespace DevExpress.Data.Async.Helpers { public class ReadonlyThreadSafeProxyForObjectFromAnotherThread { public object OriginalRow { get; set; } } }

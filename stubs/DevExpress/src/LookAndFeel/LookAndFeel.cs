@@ -6,28 +6,17 @@ using System.Drawing;
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-    public enum ActiveLookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "DevExpress Style";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
-        public string ActiveSkinName => SkinName;
-        public ActiveLookAndFeelStyle ActiveStyle => (ActiveLookAndFeelStyle)Style;
-        public Color SkinMaskColor { get; set; }
-        public Color SkinMaskColor2 { get; set; }
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string paletteName) => SetSkinStyle(skinName);
         public void SetSkinStyle(SkinStyle style) => SetSkinStyle(style?.Name);
-        public void SetDefaultStyle() => SkinName = "DevExpress Style";
-        public void SetFlatStyle() => Style = LookAndFeelStyle.Flat;
-        public void SetUltraFlatStyle() => Style = LookAndFeelStyle.UltraFlat;
-        public void SetStyle3D() => Style = LookAndFeelStyle.Style3D;
         public void Assign(UserLookAndFeel other) { SkinName = other.SkinName; Style = other.Style; }
-        public UserLookAndFeel ActiveLookAndFeel => this;
     }
     public static class DXSkinColors
     {
@@ -45,39 +34,21 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.Skins
 {
-    public static class SkinManager
-    {
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-        public static void DisableFormSkins() { }
-        public static DevExpress.LookAndFeel.UserLookAndFeel Default => DevExpress.LookAndFeel.UserLookAndFeel.Default;
-        public static bool AllowFormSkins => true;
-    }
     public class SkinContainer { public SkinContainer(string name) { SkinName = name; } public string SkinName { get; } }
 }
 
 namespace DevExpress.UserSkins
 {
-    public static class BonusSkins { public static void Register() { } }
-    public static class OfficeSkins { public static void Register() { } }
 }
 
 namespace DevExpress.XtraEditors
 {
     public static class WindowsFormsSettings
     {
-        public static bool AllowAutoScale { get; set; }
-        public static DevExpress.Utils.DefaultBoolean AllowDpiScale { get; set; }
         public static DevExpress.Utils.DefaultBoolean AllowPixelScrolling { get; set; }
         public static System.Drawing.Font DefaultFont { get; set; }
-        public static System.Drawing.Font DefaultMenuFont { get; set; }
         public static DevExpress.LookAndFeel.UserLookAndFeel DefaultLookAndFeel => DevExpress.LookAndFeel.UserLookAndFeel.Default;
         public static DevExpress.Utils.DefaultBoolean RightToLeft { get; set; }
         public static DevExpress.Utils.DefaultBoolean RightToLeftLayout { get; set; }
-        public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
-        public static void ForceDirectXPaint() { }
-        public static void SetDPIAware() { }
-        public static void LoadApplicationSettings() { }
     }
 }

@@ -18,9 +18,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
         public RepositoryItemSearchControl() { Buttons.Clear(); }
-        public bool ShowSearchButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
-        public bool ShowMRUButton { get; set; }
         public bool ParmidaSearchArabicSupport { get; set; }
         public int FindDelay { get; set; }
         public override BaseEdit CreateEditor() => new SearchControl();
@@ -59,7 +57,6 @@ namespace DevExpress.XtraEditors.Controls
         public DevExpress.Utils.DefaultBoolean ScrollButtonVisibility { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public void SlideNext() { if (Images.Count == 0) return; index = index + 1 < Images.Count ? index + 1 : (AllowLooping ? 0 : index); Image = Images[index]; }
-        public void SlidePrev() { if (Images.Count == 0) return; index = index > 0 ? index - 1 : (AllowLooping ? Images.Count - 1 : 0); Image = Images[index]; }
         public void BeginInit() { }
         public void EndInit() { if (Images.Count > 0 && Image == null) Image = Images[0]; }
     }
@@ -83,20 +80,16 @@ namespace DevExpress.XtraBars.ToastNotifications
         public ToastNotificationSound Sound { get; set; }
     }
     public class ToastNotificationEventArgs : EventArgs { public ToastNotificationEventArgs(object id) { NotificationID = id; } public object NotificationID { get; } }
-    public delegate void UserCancelledToastNotificationHandler(object sender, ToastNotificationEventArgs e);
     public class UpdateToastContentEventArgs : EventArgs { public object NotificationID { get; set; } public System.Xml.XmlDocument ToastContent { get; set; } }
-    public delegate void UpdateToastContentEventHandler(object sender, UpdateToastContentEventArgs e);
     /// <summary>Shows a notification as a short alert window (no Windows toast service here).</summary>
     public class ToastNotificationsManager : Component
     {
         public ToastNotificationsManager() { }
         public ToastNotificationsManager(IContainer c) { c?.Add(this); }
         public string ApplicationId { get; set; }
-        public string ApplicationName { get; set; }
         public List<IToastNotificationProperties> Notifications { get; } = new List<IToastNotificationProperties>();
         public event EventHandler<ToastNotificationEventArgs> UserCancelled;
         public event EventHandler<UpdateToastContentEventArgs> UpdateToastContent;
-        public event EventHandler<ToastNotificationEventArgs> Activated;
         public void ShowNotification(object id)
         {
             var n = Notifications.FirstOrDefault(x => Equals(x.ID, id)) ?? Notifications.FirstOrDefault();
@@ -105,7 +98,6 @@ namespace DevExpress.XtraBars.ToastNotifications
             new DevExpress.XtraBars.Alerter.AlertControl().Show(Form.ActiveForm, n.Header, n.Body + (string.IsNullOrEmpty(n.Body2) ? "" : Environment.NewLine + n.Body2));
         }
         public void ShowNotification(IToastNotificationProperties n) => ShowNotification(n?.ID);
-        public void HideNotification(object id) { }
     }
 }
 

@@ -76,5 +76,4 @@ namespace DevExpress.Utils.Menu
         public new DXMenuItem Add(DXMenuItem item) { base.Add(item); return item; }
         public void AddRange(DXMenuItem[] items) => base.AddRange(items);
     }
-    public static class MenuManagerHelper { public static object GetMenuManager(object lookAndFeel) => null; }
 }

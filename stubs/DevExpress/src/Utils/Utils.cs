@@ -47,7 +47,6 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceOptions Options { get; } = new AppearanceOptions();
@@ -57,8 +56,6 @@ namespace DevExpress.Utils
         }
         public void Reset() { Font = null; ForeColor = Color.Empty; BackColor = Color.Empty; BackColor2 = Color.Empty; }
         public Font GetFont() => Font ?? Control.DefaultFont;
-        public Color GetForeColor() => ForeColor;
-        public Color GetBackColor() => BackColor;
         public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds)
         {
             using (var b = new SolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor)) cache.Graphics.DrawString(text, GetFont(), b, bounds);
@@ -70,7 +67,6 @@ namespace DevExpress.Utils
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceDefault : AppearanceObject { }
 
     public class FormatInfo
     {
@@ -120,10 +116,6 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
         public bool ShowBeak { get; set; }
-        public int AutoPopDelay { get; set; }
-        public int InitialDelay { get; set; }
-        public int ReshowDelay { get; set; }
-        public bool CloseOnClick { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -136,31 +128,19 @@ namespace DevExpress.Utils
             if (f != null) tip.Show(text, f, f.PointToClient(location), 3000);
         }
         public void ShowHint(string text) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(Cursor.Position), 3000); }
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         public void SetToolTip(Control control, string text) => tip.SetToolTip(control, text);
-        public void SetSuperTip(Control control, SuperToolTip superTip) => tip.SetToolTip(control, superTip?.ToString());
-        public void SetTitle(Control control, string title) { }
-        public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
-        public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         public event HyperlinkClickEventHandler HyperlinkClick;
         public bool KeepWhileHovered { get; set; }
     }
     public class SuperToolTipSetupArgs { public ToolTipItem Title { get; } = new ToolTipTitleItem(); public ToolTipItem Contents { get; } = new ToolTipItem(); public ToolTipItem Footer { get; } = new ToolTipItem(); public bool ShowFooterSeparator { get; set; } public bool AllowHtmlText { get; set; } }
     public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } public MouseEventArgs MouseArgs { get; set; } }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
-    {
-        public Point ControlMousePosition { get; set; }
-        public object Info { get; set; }
-        public object SelectedObject { get; set; }
-    }
     public class ToolTipControlInfo
     {
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
         public object Object { get; }
         public string Text { get; set; }
     }
-    public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
     public class ToolTipControllerShowEventArgs : EventArgs
     {
         public string ToolTip { get; set; }
@@ -170,7 +150,6 @@ namespace DevExpress.Utils
 
     public class ImageOptions { public Image Image { get; set; } }
     public class ImageCollectionStreamer { }
-    public enum ContextItemVisibility { Auto, Visible, Hidden }
     public class ContextItemClickEventArgs : EventArgs { public object Item { get; set; } public object DataItem { get; set; } }
     public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
     public class KeyShortcut
@@ -194,9 +173,7 @@ namespace DevExpress.Utils
         public void AddImage(Image image) => Images.Add(image);
         public void AddImage(Image image, string name) => Images.Add(image);
         public void SetKeyName(int index, string name) { }
-        public static Image GetImageListImage(object images, int index) => (images as ImageCollection)?.Images[index] ?? (images as ImageList)?.Images[index];
     }
-    public class SvgImageCollection : ImageCollection { }
 
     public class DXMouseEventArgs : MouseEventArgs
     {
@@ -205,11 +182,25 @@ namespace DevExpress.Utils
         public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
     }
 
-    public static class ResourceImageHelper
+}
+
+namespace DevExpress.Utils.Paint
+{
+    public class XPaint
     {
-        public static Image CreateImageFromResources(string name, System.Reflection.Assembly asm)
+        public static XPaint Graphics { get; } = new XPaint();
+        /// <summary>Draws the text and marks the part equal to <paramref name="match"/> (from <paramref name="start"/>) with the highlight colour.</summary>
+        public void DrawMultiColorString(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds, string text, string match, AppearanceObject appearance, Color highlightFore, Color highlightBack, bool caseSensitive, int start)
         {
-            using (var s = asm.GetManifestResourceStream(name)) return s == null ? null : Image.FromStream(s);
+            var font = appearance.GetFont();
+            int i = string.IsNullOrEmpty(match) ? -1 : text.IndexOf(match, Math.Max(0, start), caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase);
+            if (i >= 0)
+            {
+                int x = bounds.X + TextRenderer.MeasureText(text.Substring(0, i), font).Width;
+                var size = TextRenderer.MeasureText(match, font);
+                using (var b = new SolidBrush(highlightBack)) cache.Graphics.FillRectangle(b, x, bounds.Y, size.Width, bounds.Height);
+            }
+            TextRenderer.DrawText(cache.Graphics, text, font, bounds, appearance.ForeColor.IsEmpty ? highlightFore : appearance.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
         }
     }
 }
@@ -224,7 +215,6 @@ namespace DevExpress.Utils.Drawing
         public void FillRectangle(Brush brush, Rectangle r) => Graphics.FillRectangle(brush, r);
         public void FillRectangle(Color color, Rectangle r) { using (var b = new SolidBrush(color)) Graphics.FillRectangle(b, r); }
         public void DrawString(string text, Font font, Brush brush, Rectangle r, StringFormat f) => Graphics.DrawString(text, font, brush, r, f);
-        public Brush GetSolidBrush(Color color) => new SolidBrush(color);
         public void Dispose() { }
     }
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, StretchHorizontal, StretchVertical, Squeeze, MiddleCenter, TopLeft }

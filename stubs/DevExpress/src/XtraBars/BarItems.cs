@@ -14,7 +14,6 @@ namespace DevExpress.XtraBars
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
     public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
     public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarItemBorderStyle { None, Single, Raised, Lowered, Default }
     public enum BarCheckStyles { Standard, Radio }
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
     public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
@@ -39,14 +38,11 @@ namespace DevExpress.XtraBars
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
-        public Image DisabledImage { get; set; }
-        public Image DisabledLargeImage { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public object SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public bool AllowGlyphSkinning { get; set; }
-        public DefaultBoolean AllowStubGlyph { get; set; }
     }
     public class StateAppearances
     {
@@ -85,7 +81,6 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get => ImageOptions.ImageIndex; set => ImageOptions.ImageIndex = value; }
         public int LargeImageIndex { get => ImageOptions.LargeImageIndex; set => ImageOptions.LargeImageIndex = value; }
         public BarShortcut ItemShortcut { get; set; } = new BarShortcut();
-        public string ShortcutKeyDisplayString { get; set; }
         public string Hint { get; set; }
         public string Description { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -98,14 +93,9 @@ namespace DevExpress.XtraBars
         public BarItemLinkAlignment Alignment { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarManager Manager { get; set; }
-        public string AccessibleName { get; set; }
-        public string AccessibleDescription { get; set; }
-        public int MergeOrder { get; set; }
-        public BarMenuMerge MergeType { get; set; }
         public bool CausesValidation { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
         public DefaultBoolean AllowHtmlText { get; set; }
-        public bool CloseSubMenuOnClick { get; set; } = true;
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection(null);
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
@@ -138,10 +128,8 @@ namespace DevExpress.XtraBars
             return t;
         }
         public void Refresh() { }
-        public void ResetImageOptions() { }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon => null;
     }
-    public enum BarMenuMerge { Add, MergeItems, Remove, Replace }
 
     public class BarButtonItem : BarItem
     {
@@ -151,12 +139,8 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get; set; }
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-        public bool AllowAllUp { get; set; }
-        public DefaultBoolean AllowDrawArrow { get; set; }
         public bool Down { get; set; }
         public int GroupIndex { get; set; }
-        public bool RememberLastCommand { get; set; }
         public DefaultBoolean ShowItemShortcut { get; set; }
         public event EventHandler DownChanged;
         protected override void OnClick(ItemClickEventArgs e)
@@ -165,7 +149,6 @@ namespace DevExpress.XtraBars
             if (ActAsDropDown && DropDownControl is PopupMenu pm) pm.ShowPopup(Cursor.Position);
         }
     }
-    public class BarLargeButtonItem : BarButtonItem { public Size MinSize { get; set; } }
 
     public class BarCheckItem : BarItem
     {
@@ -191,9 +174,7 @@ namespace DevExpress.XtraBars
         public BarStaticItemSize AutoSize { get; set; }
         public int Width { get; set; }
         public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         public StringAlignment TextAlignment { get; set; }
-        public bool ShowImageInToolbar { get; set; }
         internal override ToolStripItem CreateStripItem(bool inMenu) { var t = new ToolStripLabel(Caption, ImageOptions.Image); t.Click += (s, e) => PerformClick(); return Register(t); }
     }
     public enum BarStaticItemSize { None, Content, Spring }
@@ -206,7 +187,6 @@ namespace DevExpress.XtraBars
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
         public int EditHeight { get; set; }
-        public bool CanOpenEdit { get; set; } = true;
         public bool AutoFillWidth { get; set; }
         public DefaultBoolean AutoFillWidthInMenu { get; set; }
         public HorzAlignment CaptionAlignment { get; set; }
@@ -246,7 +226,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public string MenuCaption { get; set; }
-        public bool ShowMenuCaption { get; set; }
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); LinksPersistInfo.Clear(); }
@@ -268,30 +247,7 @@ namespace DevExpress.XtraBars
             return Register(t);
         }
     }
-    public class BarLinkContainerItem : BarSubItem { }
-    public class BarLinkContainerExItem : BarSubItem { }
-    public class SkinBarSubItem : BarSubItem { }
-    public class BarMdiChildrenListItem : BarSubItem { }
-    public class BarToolbarsListItem : BarSubItem { }
-    public class BarDockingMenuItem : BarSubItem { }
-    public class BarWorkspaceMenuItem : BarSubItem { public object WorkspaceManager { get; set; } }
-    public class SkinPaletteDropDownButtonItem : BarButtonItem { }
-    public class SkinDropDownButtonItem : BarButtonItem { }
-    public class BarListItem : BarItem
-    {
-        public System.Collections.Specialized.StringCollection Strings { get; } = new System.Collections.Specialized.StringCollection();
-        public int ItemIndex { get; set; } = -1;
-        public bool ShowChecks { get; set; }
-        public event ListItemClickEventHandler ListItemClick;
-        internal override ToolStripItem CreateStripItem(bool inMenu)
-        {
-            var t = new ToolStripMenuItem(Caption);
-            for (int i = 0; i < Strings.Count; i++) { int k = i; t.DropDownItems.Add(Strings[i], null, (s, e) => { ItemIndex = k; ListItemClick?.Invoke(this, new ListItemClickEventArgs(k)); PerformClick(); }); }
-            return Register(t);
-        }
-    }
     public class ListItemClickEventArgs : EventArgs { public ListItemClickEventArgs(int index) { Index = index; } public int Index { get; } }
-    public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
 
     public class BarItemLink
     {
@@ -300,13 +256,9 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public string Caption { get => Item.Caption; set { } }
         public bool Visible { get; set; } = true;
-        public BarLinkUserDefines UserDefine { get; set; }
-        public BarItemPaintStyle UserPaintStyle { get; set; }
         public string KeyTip { get; set; }
         public int Width { get; set; }
         public Rectangle Bounds => Rectangle.Empty;
-        public Rectangle ScreenBounds => Rectangle.Empty;
-        public object LinkedObject => null;
         public void Focus() { }
     }
     public class BarItemLinkCollection : List<BarItemLink>

@@ -23,10 +23,7 @@ namespace DevExpress.XtraBars
         public bool Hidden { get; set; }
         public bool MultiLine { get; set; }
         public bool DrawSizeGrip { get; set; }
-        public bool AllowCollapse { get; set; }
         public bool DrawBorder { get; set; } = true;
-        public bool RotateWhenVertical { get; set; } = true;
-        public bool AllowDelete { get; set; }
         public BarAutoPopupMode AutoPopupMode { get; set; }
     }
 
@@ -53,11 +50,8 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
         public Control StandaloneBarDockControl { get; set; }
-        public bool IsMainMenu => Manager?.MainMenu == this;
-        public bool IsStatusBar => Manager?.StatusBar == this;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ApplyDockRowCol() { }
         internal IEnumerable<BarItemLink> AllLinks() => LinksPersistInfo.Select(l => new BarItemLink(l.Item) { BeginGroup = l.BeginGroup }).Concat(ItemLinks);
         internal ToolStrip Strip;
     }
@@ -96,12 +90,6 @@ namespace DevExpress.XtraBars
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowScreenTipsInToolbars { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool ShowFullMenusAfterDelay { get; set; }
-        public bool CloseButtonAffectAllTabs { get; set; }
-        public bool TransparentEditors { get; set; }
         public Font DockWindowTabFont { get; set; }
         public DefaultBoolean RightToLeft { get; set; }
         public object Images { get; set; }
@@ -109,10 +97,7 @@ namespace DevExpress.XtraBars
         public object Controller { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public DevExpress.XtraBars.Docking.DockManager DockManager { get; set; }
-        public DevExpress.XtraBars.Docking2010.DocumentManager DocumentManager2 { get; set; }
-        public object MdiMenuMergeStyle { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public bool IsCustomizing => false;
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemPress?.Invoke(this, e); ItemClick?.Invoke(this, e); }
@@ -121,7 +106,6 @@ namespace DevExpress.XtraBars
         public void BeginUpdate() { init++; }
         public void EndUpdate() => EndInit();
         public void ForceInitialize() => Build();
-        public void ForceLinkCreate() => Build();
         public void SaveLayoutToXml(string path) => new XDocument(new XElement("Bars", Bars.Select(b => new XElement("Bar", new XAttribute("Name", b.BarName ?? ""), new XAttribute("Visible", b.Visible))))).Save(path);
         public void RestoreLayoutFromXml(string path)
         {
@@ -129,11 +113,7 @@ namespace DevExpress.XtraBars
         }
         public void SaveLayoutToStream(Stream s) { }
         public void RestoreLayoutFromStream(Stream s) { }
-        public void SaveToRegistry() { }
-        public void RestoreFromRegistry() { }
-        public int GetNewItemId() => ++MaxItemId;
         public void SetPopupContextMenu(Control control, PopupMenu menu) { if (control != null && menu != null) control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu.ShowPopup(control.PointToScreen(e.Location)); }; }
-        public PopupMenu GetPopupContextMenu(Control control) => null;
 
         /// <summary>Builds one ToolStrip per visible bar inside the dock control on its side (or the form).</summary>
         internal void Build()
@@ -164,7 +144,8 @@ namespace DevExpress.XtraBars
     }
 
     public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public StateAppearances AppearanceMenu { get; } = new StateAppearances(); }
-    public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public object RibbonItemInfo { get; set; } public string Text { get; set; } public bool Handled { get; set; } public void DrawArrow() { } public void DrawBorder() { } public void DrawCheckBox() { } public void DrawDropDownBackground() { } public void DrawEditor() { } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
+    public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public RibbonItemInfo RibbonItemInfo { get; set; } public string Text { get; set; } public bool Handled { get; set; } public void DrawArrow() { } public void DrawBorder() { } public void DrawCheckBox() { } public void DrawDropDownBackground() { } public void DrawEditor() { } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
+    public class RibbonItemInfo { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public delegate void BarItemCustomDrawEventHandler(object sender, BarItemCustomDrawEventArgs e);
     public class SkinRibbonGalleryBarItem : BarItem { }
     public class BarDockControl : Panel

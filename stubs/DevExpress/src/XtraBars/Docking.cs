@@ -27,7 +27,7 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowDockRight { get; set; } = true;
         public bool AllowDockAsTabbedDocument { get; set; }
         public bool FloatOnDblClick { get; set; } = true;
-        public object ResizeDirection { get; set; }
+        public DevExpress.XtraBars.Docking.Helpers.ResizeDirection ResizeDirection { get; set; }
     }
     public class ControlContainer : Panel { }
     public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
@@ -57,19 +57,14 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatVertical { get; set; }
         public DockingStyle SavedDock { get; set; }
         public int SavedIndex { get; set; }
-        public DockPanel SavedParent { get; set; }
-        public bool SavedTabbed { get; set; }
         public bool Tabbed { get; set; }
         public TabsPosition TabsPosition { get; set; }
-        public string TabText { get; set; }
         public string Hint { get; set; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.FormIconOptions ImageOptions { get; } = new DevExpress.XtraEditors.FormIconOptions();
         public DockManager DockManager { get; internal set; }
         public ControlContainer ControlContainer => Controls.OfType<ControlContainer>().FirstOrDefault();
-        public DockPanel ParentPanel => Parent as DockPanel;
-        public bool DockedAsTabbedDocument { get; set; }
         public Form FloatForm => null;
         public bool TabsScroll { get; set; }
         public string Header { get; set; }
@@ -80,15 +75,11 @@ namespace DevExpress.XtraBars.Docking
         public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
         public new void Show() { Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
-        public void HideImmediately() => Hide();
         public void Close() { var e = new DockPanelCancelEventArgs(this); DockManager?.RaiseClosing(e); if (e.Cancel) return; Hide(); DockManager?.RaiseClosed(new DockPanelEventArgs(this)); }
-        public void ShowSliding() => Show();
-        public void HideSliding() => Hide();
         public void Restore() => Show();
         public void DockTo(DockingStyle style) => Dock = style;
         public void DockTo(DockManager m, DockingStyle style) => Dock = style;
         public void DockTo(DockPanel panel) { }
-        public void DockAsTab(DockPanel panel) { }
         public DockPanel AddPanel() { var p = new DockPanel(); Controls.Add(p); return p; }
         public void MakeFloat() => Dock = DockingStyle.Float;
         public void MakeFloat(Point p) => Dock = DockingStyle.Float;
@@ -116,7 +107,6 @@ namespace DevExpress.XtraBars.Docking
         public object MenuManager { get; set; }
         public object Controller { get; set; }
         public object Images { get; set; }
-        public DockPanel ActivePanel { get; set; }
         public int DockModeVS2005FadeSpeed { get; set; }
         public event DockPanelCancelEventHandler StartDocking;
         public event DockPanelCancelEventHandler ClosingPanel;
@@ -148,13 +138,14 @@ namespace DevExpress.XtraBars.Docking
     }
 }
 
+namespace DevExpress.XtraBars.Docking.Helpers { public enum ResizeDirection { None, Horizontal, Vertical, Both } }
+
 namespace DevExpress.XtraBars.Docking2010
 {
     public enum ButtonStyle { PushButton, CheckButton }
     public class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; } }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
     public class BaseButtonCheckedEventArgs : BaseButtonEventArgs { public BaseButtonCheckedEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton b) : base(b) { } }
-    public delegate void BaseButtonCheckedEventHandler(object sender, BaseButtonEventArgs e);
     public interface IButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton { }
     public class ButtonEventArgs : EventArgs { public ButtonEventArgs(IButton button) { Button = button; } public IButton Button { get; } }
     public delegate void ButtonEventHandler(object sender, ButtonEventArgs e);
@@ -171,14 +162,10 @@ namespace DevExpress.XtraBars.Docking2010
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
         public Control ContainerControl { get; set; }
         public object MenuManager { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowThumbnailsInTaskBar { get; set; }
         public bool ShowToolTips { get; set; }
-        public object BarAndDockingController { get; set; }
-        public Control ClientControl { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public void ForceInitialize() { }
-        public Views.BaseDocument GetDocument(Control c) => View?.Documents.FirstOrDefault(d => d.Control == c);
     }
 }
 namespace DevExpress.XtraBars.Docking2010.Views
@@ -188,9 +175,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
     public class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
     public class DocumentCancelEventArgs : DocumentEventArgs { public DocumentCancelEventArgs(BaseDocument d) : base(d) { } public bool Cancel { get; set; } }
-    public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
     public class QueryControlEventArgs : DocumentEventArgs { public QueryControlEventArgs(BaseDocument d) : base(d) { } public Control Control { get; set; } }
-    public delegate void QueryControlEventHandler(object sender, QueryControlEventArgs e);
     /// <summary>Closes and activates the MDI children the manager shows.</summary>
     public class DocumentController
     {
@@ -207,20 +192,12 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
         internal DocumentManager Manager;
         public DocumentController Controller => new DocumentController(this);
-        public BaseDocument ActiveDocument => Documents.FirstOrDefault(d => d.Form != null && d.Form.MdiParent?.ActiveMdiChild == d.Form);
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.DefaultBoolean UseDocumentSelector { get; set; }
-        public void ActivateDocument(Control c) { (c as Form)?.Activate(); }
         public void AddDocument(Control c) { Documents.Add(new BaseDocument { Control = c, Caption = c.Text }); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public event DocumentEventHandler DocumentActivated;
         public event DocumentEventHandler DocumentUnpinned;
-        public event DocumentEventHandler DocumentAdded;
-        public event DocumentEventHandler DocumentRemoved;
         public event DocumentEventHandler DocumentClosed;
-        public event DocumentCancelEventHandler DocumentClosing;
-        public event QueryControlEventHandler QueryControl;
     }
 }
 namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
@@ -229,11 +206,9 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
     {
         public TabbedView() { }
         public TabbedView(IContainer c) : base(c) { }
-        public List<DocumentGroup> DocumentGroups { get; } = new List<DocumentGroup>();
         public DevExpress.Utils.DefaultBoolean AllowHtmlDrawHeaders { get; set; }
         public object DocumentProperties { get; set; }
     }
-    public class DocumentGroup { public List<DevExpress.XtraBars.Docking2010.Views.BaseDocument> Items { get; } = new List<DevExpress.XtraBars.Docking2010.Views.BaseDocument>(); }
     public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { }
 }
 namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi { public class NativeMdiView : DevExpress.XtraBars.Docking2010.Views.BaseView { public NativeMdiView() { } public NativeMdiView(System.ComponentModel.IContainer c) : base(c) { } } }
@@ -293,7 +268,6 @@ namespace DevExpress.XtraBars.Alerter
 {
     public enum AlertFormLocation { BottomRight, BottomLeft, TopRight, TopLeft }
     public enum AlertFormShowingEffect { FadeIn, SlideHorizontal, SlideVertical, MoveHorizontal, MoveVertical }
-    public enum AlertFormControlBoxPosition { Top, Right }
     public class AlertInfo
     {
         public AlertInfo(string caption, string text) { Caption = caption; Text = text; }
@@ -320,14 +294,10 @@ namespace DevExpress.XtraBars.Alerter
         public AlertControl(IContainer c) { c?.Add(this); }
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotTrackedText { get; } = new AppearanceObject();
         public bool AutoHeight { get; set; }
         public int AutoFormDelay { get; set; } = 7000;
-        public int FormMaxCount { get; set; }
         public AlertFormLocation FormLocation { get; set; }
         public AlertFormShowingEffect FormShowingEffect { get; set; }
-        public DevExpress.XtraBars.Alerter.AlertFormDisplaySpeed FormDisplaySpeed { get; set; }
-        public AlertFormControlBoxPosition ControlBoxPosition { get; set; }
         public bool ShowPinButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowToolTips { get; set; } = true;
@@ -357,5 +327,4 @@ namespace DevExpress.XtraBars.Alerter
         public void Show(Form owner, string caption, string text, string hotTrackedText, Image image) => Show(owner, new AlertInfo(caption, text, hotTrackedText, image));
         public void Show(Form owner, string caption, string text, string hotTrackedText, Image image, object tag) => Show(owner, new AlertInfo(caption, text, hotTrackedText, image, tag));
     }
-    public enum AlertFormDisplaySpeed { Slow, Moderate, Fast }
 }

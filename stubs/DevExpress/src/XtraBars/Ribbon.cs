@@ -13,8 +13,6 @@ namespace DevExpress.XtraBars.Ribbon
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, TabletOffice, Office2019, OfficeUniversal }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
-    public enum RibbonToolbarLocation { Default, Above, Below, Hidden }
-    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
 
     public class RibbonPageGroup
     {
@@ -33,7 +31,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public RibbonPage Page { get; internal set; }
         public string KeyTip { get; set; }
-        public event EventHandler CaptionButtonClick;
     }
     public class RibbonPageGroupImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
@@ -68,8 +65,6 @@ namespace DevExpress.XtraBars.Ribbon
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
         public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text || p.Name == text);
     }
-    public class RibbonPageCategory { public string Text { get; set; } public bool Visible { get; set; } = true; public Color Color { get; set; } public RibbonPageCollection Pages { get; } = new RibbonPageCollection(null); }
-    public class RibbonPageCategoryCollection : List<RibbonPageCategory> { public void AddRange(RibbonPageCategory[] c) => base.AddRange(c); }
 
     /// <summary>The ribbon: every visible page is a menu whose entries are its groups' items; entries raise ItemClick.</summary>
     public class RibbonControl : Control, ISupportInitialize
@@ -88,15 +83,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; }
         public BarItems Items { get; }
         public BarManager Manager { get; } = new BarManager();
-        public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
         public BarItem ExpandCollapseItem { get; } = new BarButtonItem();
-        public object ApplicationButtonDropDownControl { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public string ApplicationCaption { get; set; }
-        public string ApplicationDocumentCaption { get; set; }
-        public Image ApplicationIcon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection(null);
         public BarItemLinkCollection QuickToolbarItemLinks => Toolbar.ItemLinks;
         public List<object> MiniToolbars { get; } = new List<object>();
         public RibbonOptionsStubGlyphs OptionsStubGlyphs { get; } = new RibbonOptionsStubGlyphs();
@@ -106,42 +94,22 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean ShowApplicationButton { get; set; }
         public RibbonControlStyle RibbonStyle { get; set; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
-        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public bool ShowCategoryInCaption { get; set; }
-        public bool ShowItemCaptionsInPageHeader { get; set; }
-        public DefaultBoolean ShowSearchItem { get; set; }
-        public DefaultBoolean ShowQatLocationSelector { get; set; }
-        public bool AllowMinimizeRibbon { get; set; } = true;
-        public bool Minimized { get; set; }
-        public bool AllowKeyTips { get; set; } = true;
         public bool AllowCustomization { get; set; }
         public bool AutoSizeItems { get; set; }
-        public DefaultBoolean DrawGroupCaptions { get; set; }
-        public DefaultBoolean DrawGroupsBorder { get; set; }
-        public RibbonControlColorScheme ColorScheme { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public object MdiMergeStyle { get; set; }
         public object Controller { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public DevExpress.XtraBars.Ribbon.RibbonOptionsExpandCollapseMenu OptionsExpandCollapseMenu { get; } = new RibbonOptionsExpandCollapseMenu();
         public RibbonPage SelectedPage { get => selected ?? Pages.FirstOrDefault(p => p.Visible); set { selected = value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } }
         public event ItemClickEventHandler ItemClick { add => Manager.ItemClick += value; remove => Manager.ItemClick -= value; }
         public event EventHandler SelectedPageChanged;
-        public event EventHandler MinimizedChanged;
         public event EventHandler ApplicationButtonClick;
         public void BeginInit() { init++; }
         public void EndInit() { if (--init <= 0) { init = 0; Build(); } }
         public void ForceInitialize() => Build();
-        public void HideApplicationButtonContentControl() { }
-        public void ShowApplicationButtonContentControl() { }
-        public RibbonPage GetPageByText(string text) => Pages[text];
-        public void MergeRibbon(RibbonControl other) { }
-        public void UnMergeRibbon() { }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
 
         /// <summary>Fills the menu strip from the pages, their groups and their items.</summary>
@@ -167,8 +135,6 @@ namespace DevExpress.XtraBars.Ribbon
             if (StatusBar != null) StatusBar.Build();
         }
     }
-    public enum RibbonControlColorScheme { Default, Yellow, Blue, Green, Orange, Purple, Red, DarkBlue, Teal }
-    public class RibbonOptionsExpandCollapseMenu { }
     public class RibbonOptionsStubGlyphs { public DefaultBoolean AllowStubGlyphs { get; set; } public Font Font { get; set; } public bool UseFont { get; set; } }
     public class RibbonQuickAccessToolbar { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public bool ShowCustomizeItem { get; set; } }
 
@@ -178,7 +144,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonStatusBar() { ItemLinks = new BarItemLinkCollection(this); Dock = DockStyle.Bottom; Height = 24; Controls.Add(strip); ItemLinks.CollectionChanged += (s, e) => Build(); }
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; }
-        public bool ShowSizeGrip { get; set; }
         internal void Build()
         {
             foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
@@ -192,7 +157,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowDisplayRibbon { get; set; } = true;
         public RibbonVisibility RibbonVisibility { get; set; }
     }
     public enum RibbonVisibility { Auto, Visible, Hidden }
@@ -201,14 +165,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer c) : base(c) { }
-        public Control BottomPaneControlContainer { get; set; }
-        public Control RightPaneControlContainer { get; set; }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
     }
-    public class PopupControlContainer : Panel { public BarManager Manager { get; set; } public RibbonControl Ribbon { get; set; } public void ShowPopup(Point p) { } public void HidePopup() { } }
     public class GalleryDropDown : PopupMenu { public GalleryDropDown() { } public GalleryDropDown(IContainer c) : base(c) { } }
-    public class RibbonGalleryBarItem : BarItem { }
     public class RibbonMiniToolbar : Component { public RibbonMiniToolbar() { } public RibbonMiniToolbar(IContainer c) { c?.Add(this); } public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public RibbonControl Ribbon { get; set; } public Control ParentControl { get; set; } public void Show(Point p) { } public void Hide() { } }
-    public class BackstageViewControl : Control { }
 }

@@ -65,7 +65,6 @@ namespace DevExpress.XtraEditors
         public bool Wellenia_ActivePlusMultiKeys { get; set; }
         public bool Parmida_ActivePlusMultiKeys { get => Wellenia_ActivePlusMultiKeys; set => Wellenia_ActivePlusMultiKeys = value; }
         public bool IsModified { get; set; }
-        public bool InplaceType { get; set; }
         public object OldEditValue { get; private set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ErrorText { get; set; }
@@ -139,13 +138,11 @@ namespace DevExpress.XtraEditors
         public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; if (Inner != null) Inner.ForeColor = value; } }
         public virtual void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
         public void Reset() => EditValue = null;
-        public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public void SendKey(KeyEventArgs e) => OnKeyDown(e);
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         public virtual void CancelPopup() { }
         public bool IsPopupOpen => false;
-        public void RefreshEditValue() => ShowValue();
         public virtual string GetDisplayText(object value) => properties.GetDisplayText(value);
     }
 }

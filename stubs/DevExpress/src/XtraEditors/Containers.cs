@@ -13,25 +13,13 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormShowMode FormShowMode { get; set; }
-        public bool AllowFormSkin { get; set; } = true;
-        public bool AllowMdiBar { get; set; }
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public string HtmlText { get => Text; set => Text = value; }
-        public Color ActiveGlowColor { get; set; }
-        public Color InactiveGlowColor { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
-        public static bool SuppressDeactivation { get; set; }
     }
     public enum FormShowMode { Default, AfterInitialization }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
     public class FormIconOptions { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; public object SvgImage { get; set; } }
 
-    public class XtraUserControl : UserControl
-    {
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-    }
     public class XtraScrollableControl : ScrollableControl
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -61,11 +49,9 @@ namespace DevExpress.XtraEditors
         public LabelLineStyle LineStyle { get; set; }
         public Color LineColor { get; set; }
         public LineLocation LineLocation { get; set; }
-        public DefaultBoolean AllowHtmlString { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
         public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Invalidate(); } }
-        public bool UseMnemonic { get; set; } = true;
         public bool AutoEllipsis { get; set; }
         public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
@@ -107,9 +93,7 @@ namespace DevExpress.XtraEditors
         public object ImageList { get; set; }
         public object SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public ImageAlignToText ImageToTextAlignment { get; set; }
         public DevExpress.XtraEditors.ImageLocation Location { get; set; }
-        public int ImageToTextIndent { get; set; }
     }
 
     /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
@@ -144,7 +128,6 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => Inner.TabStop; set => Inner.TabStop = value; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
-        public bool ShowFocusRectangle { get; set; }
         public PaintStyles PaintStyle { get; set; }
         public bool Checked { get; set; }
         public override string Text { get => Inner.Text; set { Inner.Text = value; base.Text = value; } }
@@ -190,7 +173,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
         public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -207,8 +189,6 @@ namespace DevExpress.XtraEditors
         public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
         public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
-        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonChecked;
-        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonUnchecked;
         public GroupStyle GroupStyle { get; set; }
         [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
         private int CaptionHeight => ShowCaption ? (AppearanceCaption.Font ?? Font).Height + 6 : 0;
@@ -223,7 +203,6 @@ namespace DevExpress.XtraEditors
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
         }
         /// <summary>Raises CustomButtonClick for one of the header buttons (the caption bar shows no buttons).</summary>
-        public void PerformCustomButtonClick(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
     }
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }
@@ -272,12 +251,8 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; }
         public Image ContentImage { get; set; }
         public bool IsSplitterFixed { get => split.IsSplitterFixed; set => split.IsSplitterFixed = value; }
-        public DefaultBoolean ShowSplitGlyph { get; set; }
-        public Rectangle SplitterBounds => split.SplitterRectangle;
         public event EventHandler SplitterPositionChanged;
         public event EventHandler SplitterMoved { add => split.SplitterMoved += (s, e) => value(this, e); remove { } }
-        public void SetPanelCollapsed(bool collapsed) => Collapsed = collapsed;
-        public SplitContainer InnerSplitContainer => split;
     }
 
     public class XtraOpenFileDialog : Component
@@ -343,13 +318,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string DataMember { get; set; }
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text; }
-        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
-        public ErrorType GetErrorType(Control control) => errors.ContainsKey(control) ? ErrorType.Default : ErrorType.None;
-        public bool HasErrors => errors.Count > 0;
-        public void ClearErrors() { foreach (var c in errors.Keys) provider.SetError(c, ""); errors.Clear(); }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
-        public void UpdateBinding() { }
-        public Control[] GetControlsWithError() { var l = new Control[errors.Count]; errors.Keys.CopyTo(l, 0); return l; }
     }
     public class DXValidationProvider : Component
     {
@@ -358,8 +327,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXValidationProvider() { }
         public DXValidationProvider(IContainer c) { c?.Add(this); }
         public ValidationMode ValidationMode { get; set; }
-        public void SetValidationRule(Control control, ValidationRule rule) { if (rule == null) rules.Remove(control); else rules[control] = rule; }
-        public ValidationRule GetValidationRule(Control control) => rules.TryGetValue(control, out var r) ? r : null;
         public bool Validate()
         {
             bool ok = true;
@@ -374,8 +341,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             errors.SetError(control, valid ? null : r.ErrorText);
             return valid;
         }
-        public void RemoveControlError(Control control) => errors.SetError(control, null);
-        public Control[] GetInvalidControls() => errors.GetControlsWithError();
     }
     public enum ValidationMode { Auto, Manual }
     public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
@@ -385,14 +350,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ErrorType ErrorType { get; set; }
         public virtual bool Validate(Control control, object value) => true;
     }
-    public class ValidationRuleBase : ValidationRule { }
     public class ConditionValidationRule : ValidationRule
     {
         public ConditionValidationRule() { }
         public ConditionValidationRule(string name, ConditionOperator op) { ConditionOperator = op; }
         public ConditionOperator ConditionOperator { get; set; }
         public object Value1 { get; set; }
-        public bool CaseSensitive { get; set; }
         public override bool Validate(Control control, object value)
         {
             bool blank = value == null || value == DBNull.Value || Convert.ToString(value).Trim().Length == 0;

@@ -45,7 +45,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public Image Image { get; set; }
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
@@ -128,18 +127,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         public QueryProcessKeyEventArgs(Keys keyData) { KeyData = keyData; }
         public Keys KeyData { get; }
-        public bool IsNeededKey { get; set; }
     }
     public delegate void QueryProcessKeyEventHandler(object sender, QueryProcessKeyEventArgs e);
 
-    public class GetNotInListValueEventArgs : EventArgs
-    {
-        public string FieldName { get; set; }
-        public int RecordIndex { get; set; }
-        public object Value { get; set; }
-    }
 
-    public class ListChangedEventArgsEx : EventArgs { }
 
     public class RadioGroupItem
     {
@@ -208,7 +199,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
-        public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
@@ -285,6 +275,4 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
     public class BaseContainerValidateEditorEventArgs : EventArgs { public BaseContainerValidateEditorEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-    public class QueryDisplayTextEventArgs : EventArgs { public object EditValue { get; set; } public string DisplayText { get; set; } }
-    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 }

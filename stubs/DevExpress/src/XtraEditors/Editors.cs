@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors
         public void Undo() => Box?.Undo();
         public void AppendText(string text) { Box?.AppendText(text); }
         public bool CanUndo => Box?.CanUndo ?? false;
-        public object MaskBox => Inner;
         protected internal override void PropertiesChanged()
         {
             var p = Properties;
@@ -97,7 +96,6 @@ namespace DevExpress.XtraEditors
         public string[] Lines { get => Box.Lines; set => Box.Lines = value; }
         protected internal override void PropertiesChanged() { base.PropertiesChanged(); Box.ScrollBars = Properties.ScrollBars; Box.WordWrap = Properties.WordWrap; }
     }
-    public class MemoExEdit : MemoEdit { }
 
     public class PopupBaseEdit : ButtonEdit
     {
@@ -264,7 +262,6 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnInnerChanged() { if (!filling && Combo.DropDownStyle == ComboBoxStyle.DropDown && Combo.SelectedIndex < 0) TakeInnerValue(Combo.Text.Length == 0 ? null : Combo.Text); }
     }
-    public class MRUEdit : ComboBoxEdit { }
 
     public class ImageComboBoxEdit : ComboBoxEdit
     {
@@ -287,7 +284,6 @@ namespace DevExpress.XtraEditors
                 yield return new CheckedListBoxItem(DevExpress.Data.ListHelper.GetValue(r, Properties.ValueMember), Convert.ToString(DevExpress.Data.ListHelper.GetValue(r, Properties.DisplayMember)));
         }
         public void CheckAll() => SetChecked(true);
-        public void UnCheckAll() => SetChecked(false);
         private void SetChecked(bool on) { foreach (var i in Properties.Items) i.CheckState = on ? CheckState.Checked : CheckState.Unchecked; SyncValue(); }
         public void SetEditValue(object value) => EditValue = value;
         private void SyncValue() { var vals = new List<string>(); foreach (var i in Properties.Items) if (i.CheckState == CheckState.Checked) vals.Add(Convert.ToString(i.Value)); EditValue = string.Join(Properties.SeparatorChar + " ", vals); }
@@ -354,7 +350,6 @@ namespace DevExpress.XtraEditors
         public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
         public int ItemIndex { get => Properties.GetIndexByKeyValue(EditValue); set => EditValue = value >= 0 && value < rows.Count ? Properties.GetKeyValue(rows[value]) : null; }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : DevExpress.Data.ListHelper.GetValue(r, fieldName); }
         public override string Text { get => Properties.GetDisplayTextByKeyValue(EditValue); set { var k = Properties.GetKeyValueByDisplayText(value); if (k != null) EditValue = k; } }
         protected internal override void PropertiesChanged()
         {
@@ -457,7 +452,6 @@ namespace DevExpress.XtraEditors
             else pb.Image = null;
         }
         protected override void OnInnerChanged() { }
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
         public override string Text { get => ""; set { } }
         public event DevExpress.Utils.ContextItemClickEventHandler ContextButtonClick;
     }
@@ -468,9 +462,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemProgressBar();
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => EditValue == null ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
-        public void PerformStep() => Position = Math.Min(Properties.Maximum, Position + Properties.Step);
         public void Increment(int value) => Position = Math.Min(Properties.Maximum, Position + value);
-        public void ResetProgress() => Position = Properties.Minimum;
         public bool ShowProgressInTaskBar { get; set; }
         protected internal override void PropertiesChanged() { var p = (ProgressBar)Inner; p.Minimum = Properties.Minimum; p.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); p.Step = Properties.Step; base.PropertiesChanged(); }
         protected override void UpdateInner(object value) { var p = (ProgressBar)Inner; int v = value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value); p.Value = Math.Max(p.Minimum, Math.Min(p.Maximum, v)); }

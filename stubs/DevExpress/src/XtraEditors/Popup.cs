@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.Popup
         public PopupBaseForm() { FormBorderStyle = FormBorderStyle.SizableToolWindow; StartPosition = FormStartPosition.Manual; ShowInTaskbar = false; }
         public PopupBaseEdit OwnerEdit { get; internal set; }
     }
-    public class PopupContainerForm : PopupBaseForm { }
 
     /// <summary>The list of check boxes the checked combo box opens; OkButton closes it keeping the ticks.</summary>
     public class CheckedPopupContainerForm : PopupBaseForm

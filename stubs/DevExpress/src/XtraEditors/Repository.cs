@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; } = true;
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public BorderStyles BorderStyle { get; set; }
-        public BorderStyles LookAndFeelBorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
@@ -33,10 +32,8 @@ namespace DevExpress.XtraEditors.Repository
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public ContextMenuStrip ContextMenuStrip { get; set; }
-        public string ExportMode { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public event EventHandler Click;
@@ -49,7 +46,6 @@ namespace DevExpress.XtraEditors.Repository
         public event CancelEventHandler Validating;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
@@ -83,7 +79,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void Assign(RepositoryItem item) { readOnly = item.readOnly; NullText = item.NullText; }
         public virtual BaseEdit CreateEditor() => new TextEdit();
         public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
-        public bool IsDisposing => false;
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -99,11 +94,7 @@ namespace DevExpress.XtraEditors.Repository
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public DefaultBoolean AllowNullInput { get; set; }
         public event SpinEventHandler Spin;
-        public DefaultBoolean AllowNullInputDefault { get; set; }
-        public bool AutoSelectAllText { get; set; }
         public HorzAlignment HAlignment { get; set; }
-        public bool UseReadOnlyAppearance { get; set; } = true;
-        public bool AdvancedModeOptions { get; set; }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
@@ -123,7 +114,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         private TextEditStyles textEditStyle;
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; Changed(); } }
-        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
@@ -135,26 +125,17 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() => new MemoEdit();
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public RepositoryItemPopupBase() { Buttons[0].Kind = ButtonPredefines.Combo; }
-        public Size PopupFormSize { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public int DropDownItemHeight { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public int PopupWidth { get; set; }
-        public bool ShowPopupShadow { get; set; }
-        public bool ImmediatePopup { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
         public PopupCloseMode CloseUpKey { get; set; }
         public bool PopupSizeable { get; set; }
-        public ResizeMode PopupResizeMode { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Closed;
         public event EventHandler Popup;
@@ -164,7 +145,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaisePopup(object sender) { BeforePopup?.Invoke(sender, EventArgs.Empty); Popup?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); Closed?.Invoke(sender, EventArgs.Empty); }
     }
-    public enum ResizeMode { Default, FrameResize, LiveResize }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
@@ -172,8 +152,6 @@ namespace DevExpress.XtraEditors.Repository
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
         public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; }
-        public bool UseCtrlScroll { get; set; }
         public HighlightStyle HighlightedItemStyle { get; set; }
         public bool AutoComplete { get; set; } = true;
         public event EventHandler SelectedIndexChanged;
@@ -181,7 +159,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
-    public class RepositoryItemMRUEdit : RepositoryItemComboBox { }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
@@ -202,12 +179,8 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
         public string SelectAllItemCaption { get; set; }
         public int DropDownRows { get; set; }
-        public bool ShowButtons { get; set; } = true;
-        public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
-        public CheckedListBoxItemCollection GetItems() => Items;
         public override BaseEdit CreateEditor() => new CheckedComboBoxEdit();
     }
 
@@ -217,15 +190,9 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public DateTime NullDate { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
-        public bool ShowClear { get; set; }
         public DateOnError DateOnError { get; set; }
         public DevExpress.XtraEditors.Repository.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public CalendarView CalendarView { get; set; }
-        public bool ShowWeekNumbers { get; set; }
         public DayOfWeek FirstDayOfWeek { get; set; }
         public override BaseEdit CreateEditor() => new DateEdit();
     }
@@ -236,7 +203,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemTimeEdit() { Buttons[0].Kind = ButtonPredefines.SpinUp; }
         public TimeEditStyle TimeEditStyle { get; set; }
-        public DefaultBoolean TouchUIMaxValue { get; set; }
         public TimeFormat TimeFormat { get; set; }
         public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public override BaseEdit CreateEditor() => new TimeEdit();
@@ -249,8 +215,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
-        public bool IsFloatValue { get; set; } = true;
-        public bool AllowMouseWheel { get; set; } = true;
         public override BaseEdit CreateEditor() => new SpinEdit();
     }
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase { public int Precision { get; set; } public override BaseEdit CreateEditor() => new CalcEdit(); }
@@ -267,13 +231,8 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public HorzAlignment GlyphVAlignment { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
-        public bool FullFocusRect { get; set; }
         public bool AutoWidth { get; set; }
         public StyleIndeterminate NullStyle { get; set; }
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
@@ -283,7 +242,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
-        public bool ShowText { get; set; } = true;
         public event EventHandler Toggled;
         internal void RaiseToggled(object sender) => Toggled?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new ToggleSwitch();
@@ -294,7 +252,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => Changed(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public event EventHandler SelectedIndexChanged;
@@ -307,15 +264,9 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
-        public int ZoomPercent { get; set; } = 100;
         public PictureStoreMode PictureStoreMode { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
         public DevExpress.XtraEditors.Controls.PictureInterpolationMode PictureInterpolationMode { get; set; }
-        public Image InitialImage { get; set; }
-        public Image ErrorImage { get; set; }
         public EditorCaptionOptions Caption { get; } = new EditorCaptionOptions();
-        public ContentAlignment PictureAlignmentContent { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
     public enum PictureStoreMode { Default, Image, ByteArray }
@@ -333,7 +284,6 @@ namespace DevExpress.XtraEditors.Repository
         public ProgressKind ProgressKind { get; set; }
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
-        public bool FlowAnimationEnabled { get; set; }
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
     public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar { public int MarqueeAnimationSpeed { get; set; } public bool Stopped { get; set; } }
@@ -344,7 +294,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string Caption { get; set; }
         public bool SingleClick { get; set; }
-        public Color LinkColor { get; set; }
         public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e) => OpenLink?.Invoke(sender, e);
         public override BaseEdit CreateEditor() => new HyperLinkEdit();
@@ -356,19 +305,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool CloseOnLostFocus { get; set; } = true;
         public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
-        public event DevExpress.XtraEditors.Controls.QueryDisplayTextEventHandler QueryDisplayText;
         internal object QueryResult(object sender, object value) { var e = new DevExpress.XtraEditors.Controls.QueryResultValueEventArgs { Value = value }; QueryResultValue?.Invoke(sender, e); return e.Value; }
         public override BaseEdit CreateEditor() => new PopupContainerEdit();
     }
     public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
     public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { public PictureSizeMode SizeMode { get; set; } }
-    public class RepositoryItemRichTextEdit : RepositoryItem { }
-    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
-    public class RepositoryItemRatingControl : RepositoryItem { }
-    public class RepositoryItemImageEditBase : RepositoryItemPopupBase { }
 
     /// <summary>The lookup editors' source: rows of DataSource, shown by DisplayMember, valued by ValueMember.</summary>
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -395,11 +337,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; }
         public bool ShowHeader { get; set; } = true;
         public int DropDownRows { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public event ProcessNewValueEventHandler ProcessNewValue;
-        public event EventHandler<GetNotInListValueEventArgs> GetNotInListValue;
 
         /// <summary>The rows of the data source, as the grid and lists see them.</summary>
         public IList<object> GetRows() => DevExpress.Data.ListHelper.Rows(dataSource);
@@ -418,12 +358,8 @@ namespace DevExpress.XtraEditors.Repository
             return -1;
         }
         public object GetDataSourceRowByKeyValue(object key) { int i = GetIndexByKeyValue(key); return i < 0 ? null : GetRows()[i]; }
-        public object GetDisplayValueByKeyValue(object key) { var r = GetDataSourceRowByKeyValue(key); return r == null ? null : GetRowValue(r, string.IsNullOrEmpty(displayMember) ? valueMember : displayMember); }
         public string GetDisplayTextByKeyValue(object key) { var r = GetDataSourceRowByKeyValue(key); return r == null ? "" : GetRowDisplayText(r); }
         public object GetKeyValueByDisplayText(string text) { foreach (var r in GetRows()) if (GetRowDisplayText(r) == text) return GetKeyValue(r); return null; }
-        public object GetKeyValueByDisplayValue(object display) => GetKeyValueByDisplayText(Convert.ToString(display));
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var rows = GetRows(); return rowIndex < 0 || rowIndex >= rows.Count ? null : GetRowValue(rows[rowIndex], fieldName); }
-        public object GetDataSourceRowByDisplayValue(object display) { foreach (var r in GetRows()) if (GetRowDisplayText(r) == Convert.ToString(display)) return r; return null; }
         public override string GetDisplayText(object value) { var r = GetDataSourceRowByKeyValue(value); return r == null ? (value == null || value == DBNull.Value ? NullText : Convert.ToString(value)) : GetRowDisplayText(r); }
         internal bool RaiseProcessNewValue(object sender, ProcessNewValueEventArgs e) { ProcessNewValue?.Invoke(sender, e); return e.Handled; }
         public void ForceInitialize() { }
@@ -436,9 +372,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public SearchMode SearchMode { get; set; }
         public int AutoSearchColumnIndex { get; set; }
-        public int SortColumnIndex { get; set; }
-        public bool ShowLines { get; set; } = true;
-        public bool HotTrackItems { get; set; } = true;
         public HighlightStyle HighlightedItemStyle { get; set; }
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
         public override BaseEdit CreateEditor() => new LookUpEdit();
@@ -451,9 +384,7 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView => View;
         public event QueryProcessKeyEventHandler QueryProcessKey;
         public object GetRowByKeyValue(object key) => GetDataSourceRowByKeyValue(key);
-        public bool ShowAddNewButton { get; set; }
         public bool AutoComplete { get; set; }
-        public event EventHandler AddNewValue;
     }
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { public override BaseEdit CreateEditor() => new GridLookUpEdit(); }
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
@@ -490,18 +421,13 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
     }
     public class MaskSettings
     {
-        public string MaskExpression { get; set; }
-        public string MaskManagerType { get; set; }
         public void Set(string name, object value) { }
     }
 }

@@ -100,7 +100,6 @@ namespace DevExpress.XtraEditors
         public bool AllowSelectedItem { get; set; }
         public Orientation Orientation { get; set; }
         public int WideTileWidth { get; set; }
-        public int MaxId { get; set; }
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }

@@ -29,10 +29,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public OptionsPrint OptionsPrint { get; } = new OptionsPrint();
-        public bool IsDetailView => false;
-        public bool IsLoading => InitCount > 0;
         public BaseView ParentView => null;
-        public DevExpress.XtraGrid.Views.Base.ViewPrintOptionsBase OptionsPrintBase => null;
         public virtual object DataSource => gridControl?.ResolvedSource;
         public int DataRowCount => (this as ColumnView)?.Source.Count ?? 0;
         public object GetRow(int rowHandle) => (this as ColumnView)?.RowAt(rowHandle);
@@ -45,17 +42,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { if (InitCount > 0) InitCount--; if (InitCount == 0) Bind(); }
         public void BeginUpdate() { InitCount++; }
         public void EndUpdate() { EndInit(); }
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() => RefreshData();
-        public void BeginSort() { }
-        public void EndSort() { }
         public virtual void RefreshData() => Bind();
-        public void LayoutChanged() => gridControl?.Grid.Invalidate();
         public void Invalidate() => gridControl?.Grid.Invalidate();
         public void InvalidateRow(int rowHandle) => gridControl?.Grid.Invalidate();
-        public void InvalidateRows() => gridControl?.Grid.Invalidate();
         public void Focus() => gridControl?.Grid.Focus();
-        public bool IsFocusedView => gridControl?.Grid.Focused ?? false;
         public void ShowLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.Default; }
         public void ShowPrintPreview() => GridPrinter.Preview(this as ColumnView);
@@ -81,8 +71,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void SaveLayoutToStream(Stream stream, OptionsLayoutBase options) => new XDocument(new XElement("View", new XAttribute("Name", Name ?? ""))).Save(stream);
         public void RestoreLayoutFromStream(Stream stream) => RestoreLayoutFromStream(stream, null);
         public virtual void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
 
         public event KeyEventHandler KeyDown;
         public event KeyEventHandler KeyUp;
@@ -91,7 +79,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseMove;
         public event EventHandler GotFocus;
         public event EventHandler LostFocus;
         public event EventHandler DataSourceChanged;
@@ -107,15 +94,12 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void RaiseLostFocus() => LostFocus?.Invoke(this, EventArgs.Empty);
         protected void RaiseDataSourceChanged() => DataSourceChanged?.Invoke(this, EventArgs.Empty);
     }
-    public class ViewPrintOptionsBase { }
 
     public class OptionsLayoutBase { public bool StoreAllOptions { get; set; } public string LayoutVersion { get; set; } public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase(); }
     public class OptionsColumnLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreLayout2 { get; set; } }
     public class OptionsLayoutGrid : OptionsLayoutBase
     {
         public bool StoreAppearance { get; set; }
-        public bool StoreDataSettings { get; set; } = true;
-        public bool StoreVisualOptions { get; set; } = true;
         public bool StoreFormatRules { get; set; }
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
@@ -136,17 +120,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceEvenRow { get; set; }
         public bool AutoWidth { get; set; } = true;
         public bool AllowMultilineHeaders { get; set; }
-        public bool UsePrintStyles { get; set; } = true;
-        public bool PrintBandHeader { get; set; } = true;
-        public bool ShowPrintExportProgress { get; set; } = true;
-        public bool AllowCancelPrintExport { get; set; } = true;
-        public bool SplitCellPreviewAcrossPages { get; set; }
-        public bool SplitDataCellAcrossPages { get; set; }
-        public bool PrintFooterAlignment { get; set; }
-        public string RtfPageHeader { get; set; }
-        public string RtfPageFooter { get; set; }
-        public string RtfReportHeader { get; set; }
-        public string RtfReportFooter { get; set; }
     }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
 
@@ -197,9 +170,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
-        public FormatRuleCollection FormatRules { get; } = new FormatRuleCollection();
-        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
-        public ColumnViewSortInfo SortInfo => new ColumnViewSortInfo(this);
         public virtual GridColumn CreateColumn() => new GridColumn();
         internal int NextVisibleIndex() => Columns.Cast<GridColumn>().Where(c => c.Visible && c != null).Select(c => c.VisibleIndex).DefaultIfEmpty(-1).Max() + 1;
         internal DataGridView Grid => GridControl?.MainView == this ? GridControl.Grid : null;
@@ -344,21 +314,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- rows ----
         public int RowCount => Source.Count;
-        public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < Source.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public bool IsGroupRow(int rowHandle) => false;
-        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
-        public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
-        public bool IsEditorFocused => IsEditing;
-        public bool IsFirstRow => FocusedRowHandle == 0;
-        public bool IsLastRow => FocusedRowHandle == Source.Count - 1;
         public bool IsEmpty => Source.Count == 0;
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
-        public int GetNextVisibleRow(int visibleIndex) => visibleIndex + 1 < Source.Count ? visibleIndex + 1 : GridControl.InvalidRowHandle;
-        public int GetPrevVisibleRow(int visibleIndex) => visibleIndex - 1;
         public int TopRowIndex { get => Grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (Grid != null && value >= 0 && value < Grid.Rows.Count) Grid.FirstDisplayedScrollingRowIndex = value; } }
 
         internal object RowAt(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : null;
@@ -379,7 +337,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public int LocateByValue(string fieldName, object value) { for (int i = 0; i < Source.Count; i++) if (ListHelper.ValuesEqual(GetRowCellValue(i, fieldName), value)) return i; return GridControl.InvalidRowHandle; }
         public int LocateByValue(int startRowHandle, GridColumn column, object value) { for (int i = Math.Max(0, startRowHandle); i < Source.Count; i++) if (ListHelper.ValuesEqual(GetRowCellValue(i, column), value)) return i; return GridControl.InvalidRowHandle; }
-        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text) { for (int i = Math.Max(0, startRowHandle); i < Source.Count; i++) if (GetRowCellDisplayText(i, column) == text) return i; return GridControl.InvalidRowHandle; }
 
         public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), fieldName);
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column, column.FieldName);
@@ -443,19 +400,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void SetFocusedValue(object value) => SetRowCellValue(FocusedRowHandle, FocusedColumn, value);
         public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
-        public object GetFocusedValue() => FocusedValue;
-        public string GetFocusedDisplayText() => GetRowCellDisplayText(FocusedRowHandle, FocusedColumn);
         public object EditingValue { get => Grid?.EditingControl != null ? Grid.EditingControl.Text : FocusedValue; set { if (Grid?.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } }
         public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
-        public ViewFilter ActiveFilter => new ViewFilter(this);
         public bool ActiveFilterEnabled { get; set; } = true;
         public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = value?.ToString(); }
         public string FindFilterText { get => findText; set { findText = value ?? ""; ApplyFilter(); } }
         public void ApplyFindFilter(string text) => FindFilterText = text;
-        public void ClearFindFilter() => FindFilterText = "";
         public void ShowFindPanel() { }
         public void HideFindPanel() { }
-        public bool IsFindPanelVisible => false;
         public void ClearColumnsFilter() => ActiveFilterString = "";
         public void ClearSorting() { foreach (GridColumn c in Columns) { c.SortOrder = ColumnSortOrder.None; c.SortIndex = -1; } if (Source.SupportsSorting) Source.RemoveSort(); }
         private void ApplyFilter()
@@ -516,9 +468,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveNext() => FocusedRowHandle = Math.Min(Source.Count - 1, FocusedRowHandle + 1);
         public void MovePrev() => FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1);
         public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(Source.Count - 1, FocusedRowHandle + delta));
-        public void MoveLastVisible() => MoveLast();
-        public void MoveNextPage() => MoveBy(10);
-        public void MovePrevPage() => MoveBy(-10);
 
         public void AddNewRow()
         {
@@ -537,12 +486,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RowDeleted?.Invoke(this, new RowDeletedEventArgs(rowHandle, row));
             UpdateFooter();
         }
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-        public bool PostEditor() { Grid?.EndEdit(); return true; }
-        public void CloseEditor() { Grid?.EndEdit(); }
         public void HideEditor() { Grid?.EndEdit(); }
         public void ShowEditor() { Grid?.BeginEdit(true); }
-        public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
         public bool UpdateCurrentRow()
         {
             Grid?.EndEdit();
@@ -550,7 +495,6 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateFooter();
             return true;
         }
-        public void CancelUpdateCurrentRow() { Grid?.CancelEdit(); Source.CancelEdit(); }
         public void RefreshRow(int rowHandle) { if (IsDataRow(rowHandle)) Source.ResetItem(rowHandle); }
         public override void RefreshData() { if (Source.DataSource == null || GridControl?.ResolvedSource != Source.DataSource) Bind(); else { Source.ResetBindings(false); UpdateFooter(); } }
 
@@ -561,14 +505,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var s = selected.Where(IsDataRow).OrderBy(h => h).ToArray();
             return s.Length == 0 && IsDataRow(FocusedRowHandle) ? new[] { FocusedRowHandle } : s;
         }
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
         public void SelectRow(int rowHandle) { if (!IsDataRow(rowHandle)) return; selected.Add(rowHandle); SetGridSelected(rowHandle, true); SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
-        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); SetGridSelected(rowHandle, false); SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); }
-        public void SelectRows(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) SelectRow(i); }
-        public void SelectRange(int start, int end) => SelectRows(start, end);
         public void SelectAll() { for (int i = 0; i < Source.Count; i++) SelectRow(i); }
         public void ClearSelection() { selected.Clear(); syncing = true; Grid?.ClearSelection(); syncing = false; }
-        public void InvertRowSelection(int rowHandle) { if (selected.Contains(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
         private void SetGridSelected(int h, bool on) { var g = Grid; if (g != null && h < g.Rows.Count) { syncing = true; g.Rows[h].Selected = on; syncing = false; } }
 
         public void PopulateColumns() => PopulateColumns(GridControl?.ResolvedSource);
@@ -621,7 +560,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
-        public event InvalidValueExceptionEventHandler InvalidValueException;
         public event InitNewRowEventHandler InitNewRow;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
@@ -632,12 +570,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event RowDeletedEventHandler RowDeleted;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
-        public event RowObjectEventHandler RowUpdated;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event EventHandler EndSorting;
-        public event EventHandler StartSorting;
-        public event EventHandler ColumnPositionChanged;
         protected void RaiseCellValueChanged(CellValueChangedEventArgs e) => CellValueChanged?.Invoke(this, e);
     }
 
@@ -665,81 +600,38 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public class ViewFilter { private readonly ColumnView v; public ViewFilter(ColumnView v) { this.v = v; } public void Clear() => v.ClearColumnsFilter(); public string Expression => v.ActiveFilterString; public string NonColumnFilter { get => v.ActiveFilterString; set => v.ActiveFilterString = value; } }
-    public class FormatRuleCollection : List<DevExpress.XtraGrid.GridFormatRule> { }
-    public class StyleFormatConditionCollection : List<DevExpress.XtraGrid.StyleFormatCondition> { public void AddRange(DevExpress.XtraGrid.StyleFormatCondition[] c) => base.AddRange(c); }
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
-        public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
         public bool AllowIncrementalSearch { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public DefaultBoolean AllowFixedGroups { get; set; }
         public DefaultBoolean AllowPixelScrolling { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool AllowPartialRedrawOnScrolling { get; set; }
-        public bool AllowValidationErrors { get; set; }
         public bool ParmidaSearchArabicSupport { get; set; }
         public bool WelleniaSearchArabicSupport { get => ParmidaSearchArabicSupport; set => ParmidaSearchArabicSupport = value; }
-        public DefaultBoolean AllowSortAnimation { get; set; }
     }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
-        public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
-        public int CheckBoxSelectorColumnWidth { get; set; }
-        public DefaultBoolean ResetSelectionClickOutsideCheckboxSelector { get; set; }
     }
     public class ColumnViewOptionsFind
     {
-        public bool AlwaysVisible { get; set; }
         public FindPanelBehavior Behavior { get; set; }
         public string FindNullPrompt { get; set; }
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
-        public bool HighlightFindResults { get; set; } = true;
         public int FindDelay { get; set; }
         public FindMode FindMode { get; set; }
-        public string FindFilterColumns { get; set; } = "*";
-        public bool AllowFindPanel { get; set; } = true;
-        public bool ClearFindOnClose { get; set; } = true;
         public DevExpress.Data.Filtering.FilterCondition Condition { get; set; }
-        public DefaultBoolean ShowSearchNavButtons { get; set; }
-        public DefaultBoolean SearchInPreview { get; set; }
     }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowOnlyInEditor, ShowForFocusedCell }
     public enum FindMode { Default, Always, FindClick }
     public class ColumnViewOptionsFilter
     {
-        public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
-        public DefaultBoolean ShowAllTableValuesInCheckedFilterPopup { get; set; }
-        public int ColumnFilterPopupRowCount { get; set; }
-        public bool UseNewCustomFilterDialog { get; set; }
-        public DefaultBoolean AllowFilterIncrementalSearch { get; set; }
-        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; }
-        public DevExpress.XtraEditors.FilterEditorViewMode DefaultFilterEditorView { get; set; }
-        public DevExpress.XtraGrid.Columns.FilterPopupMode ColumnFilterPopupMode { get; set; }
     }
 }
 namespace DevExpress.Data.Filtering { public enum FilterCondition { Default, Contains, StartsWith, Like, Equals } }

@@ -24,9 +24,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowInExpressionEditor { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
-        public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public DefaultBoolean Printable { get; set; }
         public DefaultBoolean ImmediateUpdateRowPosition { get; set; }
@@ -37,11 +35,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
         public DevExpress.XtraGrid.Columns.FilterPopupMode FilterPopupMode { get; set; }
-        public DefaultBoolean AllowFilterModeChanging { get; set; }
-        public bool ShowEmptyDateFilter { get; set; }
     }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
     public enum FilterPopupMode { Default, List, CheckedList, DateSmart, DateAlt, Date, Excel }
@@ -57,7 +52,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; } = "";
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = OwnerView?.NextVisibleIndex() ?? 0; if (!value) visibleIndex = -1; Changed(); } }
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
@@ -72,35 +66,25 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
-        public Type UnboundDataType { get; set; }
-        public bool ShowUnboundExpressionMenu { get; set; }
         public GridColumnSummaryItemCollection Summary { get; }
         public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return Summary[0]; } }
         public int GroupIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
-        public DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
         public object Tag { get; set; }
         public int AbsoluteIndex => OwnerView?.Columns.IndexOf(this) ?? -1;
-        public int ColumnHandle => AbsoluteIndex;
         public ColumnView View => OwnerView;
         public Image Image { get; set; }
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public StringAlignment ImageAlignment { get; set; }
-        public HorzAlignment HeaderImageAlignment { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public ViewColumnFilterInfo FilterInfo { get; set; }
-        public RepositoryItem RealColumnEdit => columnEdit;
         public Type ColumnType => typeof(object);
         public bool Printable { get; set; } = true;
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public string FieldNameSortGroup { get; set; }
         public void BestFit() { }
         public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
-        public string GetTextCaption() => GetCaption();
-        public void ClearFilter() { FilterInfo = null; }
         public override string ToString() => GetCaption();
         private void Changed() => OwnerView?.ColumnsChanged();
     }
@@ -136,7 +120,6 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid
 {
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
 
     /// <summary>A summary (sum, count, min, max, average) of a field over the view's rows, worked out when read.</summary>
     public class GridSummaryItem
@@ -154,8 +137,6 @@ namespace DevExpress.XtraGrid
         public SummaryMode Mode { get; set; }
         public object SummaryValue => OwnerView == null ? null : OwnerView.CalcSummary(SummaryType, string.IsNullOrEmpty(FieldName) ? Column?.FieldName : FieldName);
         public virtual string GetDisplayText(object value, bool isFooter) => string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat.Contains("{") ? DisplayFormat : "{0:" + DisplayFormat + "}", value);
-        public string GetDefaultDisplayFormat() => "{0}";
-        public void SetSummary(SummaryItemType type, string displayFormat) { SummaryType = type; DisplayFormat = displayFormat; }
         public void Assign(GridSummaryItem other) { SummaryType = other.SummaryType; FieldName = other.FieldName; DisplayFormat = other.DisplayFormat; }
     }
     public class GridColumnSummaryItem : GridSummaryItem
@@ -171,7 +152,6 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, DevExpress.XtraGrid.Columns.GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public DevExpress.XtraGrid.Columns.GridColumn ShowInGroupColumnFooter { get; set; }
-        public string ShowInGroupColumnFooterName { get; set; }
     }
     public class GridColumnSummaryItemCollection : List<GridColumnSummaryItem>
     {
@@ -181,7 +161,6 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
         public GridColumnSummaryItem Add(SummaryItemType type) { var i = new GridColumnSummaryItem(type, column.FieldName, ""); Add(i); return i; }
         public void AddRange(GridColumnSummaryItem[] items) { foreach (var i in items) Add(i); }
-        public object ActiveCount => Count;
     }
     public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem>
     {

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraGrid
 {
     public enum FormatConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
-    public class GridFormatRule { public string Name { get; set; } public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } public DevExpress.XtraGrid.Columns.GridColumn ColumnApplyTo { get; set; } public bool ApplyToRow { get; set; } public object Rule { get; set; } public bool Enabled { get; set; } = true; }
     public class StyleFormatCondition
     {
         public StyleFormatCondition() { }
@@ -15,7 +14,6 @@ namespace DevExpress.XtraGrid
         public object Value1 { get; set; }
         public object Value2 { get; set; }
         public string Expression { get; set; }
-        public bool ApplyToRow { get; set; }
         public bool Enabled { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }

@@ -66,13 +66,10 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public ViewRepositoryCollection Views => ViewCollection;
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool UseEmbeddedNavigator { get => EmbeddedNavigator.Visible; set => EmbeddedNavigator.Visible = value; }
         public object MenuManager { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool UseDisabledStatePainter { get; set; }
         /// <summary>The unfiltered list the rows come from (a DataTable's DefaultView for a table).</summary>
         internal object ResolvedSource
         {
@@ -101,10 +98,7 @@ namespace DevExpress.XtraGrid
         public void ExportToText(string path) => mainView?.ExportToCsv(path);
         public void ExportToRtf(string path) => mainView?.ExportToHtml(path);
         public void ExportToDocx(string path) => mainView?.ExportToHtml(path);
-        public bool IsPrintingAvailable => true;
         public new bool Focus() => Grid.Focus();
-        public BaseView GetViewAt(Point p) => mainView;
-        public DataGridView InnerGrid => Grid;
         internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
         internal void RaiseDoubleClick(EventArgs e) => OnDoubleClick(e);
         internal void RaiseClick(EventArgs e) => OnClick(e);
@@ -182,6 +176,5 @@ namespace DevExpress.XtraGrid
         public NavigatorButton Edit { get; } = new NavigatorButton(NavigatorButtonType.Edit);
         public NavigatorButton EndEdit { get; } = new NavigatorButton(NavigatorButtonType.EndEdit);
         public NavigatorButton CancelEdit { get; } = new NavigatorButton(NavigatorButtonType.CancelEdit);
-        public List<NavigatorButton> CustomButtons { get; } = new List<NavigatorButton>();
     }
 }

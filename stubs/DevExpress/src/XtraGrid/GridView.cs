@@ -15,7 +15,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum NewItemRowPosition { None, Top, Bottom }
-    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
@@ -34,10 +33,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowPreviewRowLines { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowGroupPanelColumnsAsSingleRow { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
-        public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public DefaultBoolean ShowErrorPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
@@ -49,15 +44,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; } = true;
-        public bool AutoCalcPreviewLineCount { get; set; }
-        public int BestFitMaxRowCount { get; set; } = -1;
-        public DevExpress.XtraGrid.Views.Grid.GridViewAnimationType AnimationType { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GroupDrawMode GroupDrawMode { get; set; }
         public DevExpress.XtraGrid.Views.Grid.HeaderFilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public DevExpress.XtraEditors.WaitAnimationOptions WaitAnimationOptions { get; set; }
     }
-    public enum GridViewAnimationType { Default, NeverAnimate, AnimateAllContent, AnimateFocusedItem }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
     public enum HeaderFilterButtonShowMode { Default, Button, SmartTag }
     public class GridOptionsCustomization
@@ -66,63 +56,36 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowGroup { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowRowSizing { get; set; }
-        public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
-        public DefaultBoolean AllowMergedGroupSummaries { get; set; }
         public DevExpress.XtraGrid.Views.Grid.CustomizationFormSearchBoxVisibility CustomizationFormSearchBoxVisibility { get; set; }
     }
     public enum CustomizationFormSearchBoxVisibility { Default, Visible, Hidden }
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
         public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool EnableGroupRowMenu { get; set; }
         public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
         public bool ShowConditionalFormattingItem { get; set; }
         public bool ShowGroupSummaryEditorItem { get; set; }
-        public DefaultBoolean ShowAddNewSummaryItem { get; set; }
-        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
-        public bool ShowSplitItem { get; set; } = true;
         public bool ShowFooterItem { get; set; }
     }
     public class GridOptionsNavigation
     {
         public bool EnterMoveNextColumn { get; set; }
         public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool UseTabKey { get; set; } = true;
-        public bool UseOfficePageNavigation { get; set; } = true;
     }
     public class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
-        public bool SmartDetailHeight { get; set; }
-        public bool AutoZoomDetail { get; set; }
-        public DefaultBoolean ShowEmbeddedDetailIndent { get; set; }
         public DevExpress.XtraGrid.Views.Grid.DetailMode DetailMode { get; set; }
     }
     public enum DetailMode { Default, Classic, Embedded }
-    public class GridOptionsClipboard { public DefaultBoolean AllowCopy { get; set; } public DefaultBoolean CopyColumnHeaders { get; set; } public DefaultBoolean AllowExcelFormat { get; set; } }
-    public class GridOptionsImageLoad { public bool AsyncLoad { get; set; } }
-    public class GridOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
 
     public class GridViewAppearances
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
@@ -140,16 +103,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject DetailTip { get; } = new AppearanceObject();
         public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
         public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject HorzLine { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject FixedLine { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
-        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
     }
 
     public class GridView : ColumnView
@@ -157,37 +116,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView() { GroupSummary.View = this; }
         public GridView(GridControl grid) : this() { GridControl = grid; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
-        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
-        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
-        public GridOptionsImageLoad OptionsImageLoad { get; } = new GridOptionsImageLoad();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public int IndicatorWidth { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
         public int DetailHeight { get; set; } = 350;
-        public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
-        public int HorzScrollStep { get; set; }
-        public int LevelIndent { get; set; } = -1;
-        public int PreviewIndent { get; set; } = -1;
-        public int PreviewLineCount { get; set; } = -1;
-        public string PreviewFieldName { get; set; }
-        public string GroupPanelText { get; set; }
-        public string GroupFormat { get; set; }
-        public string NewItemRowText { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public ScrollStyleFlags ScrollStyle { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
-        public int DefaultRelationIndex { get; set; }
         public int FixedLineWidth { get; set; } = 2;
-        public bool IsGroupRowHandle(int rowHandle) => false;
 
         /// <summary>Which part of the grid a point (in grid coordinates) falls on.</summary>
         public GridHitInfo CalcHitInfo(Point p)
@@ -210,31 +149,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
         public int GetRelationCount(int rowHandle) => 0;
         public void CollapseAllDetails() { }
-        public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseMasterRow(int rowHandle) { }
         public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public bool GetMasterRowExpanded(int rowHandle) => false;
         public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
         public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void BestFitColumns(bool useRowsLimit) => BestFitColumns();
         public void MakeRowVisible(int rowHandle) { TopRowIndex = rowHandle; }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
-        public void CopyToClipboard() { var g = Grid; if (g != null && g.GetCellCount(DataGridViewElementStates.Selected) > 0) Clipboard.SetDataObject(g.GetClipboardContent()); }
-        public void ShowCustomization() { }
-        public void DestroyCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public GridColumn GetNearestCanFocusedColumn(GridColumn c) => c;
-        public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
-        public int GetChildRowCount(int rowHandle) => 0;
-        public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
-        public int GetRowLevel(int rowHandle) => 0;
-        public object GetGroupRowValue(int rowHandle) => null;
-        public object GetGroupRowDisplayText(int rowHandle) => "";
-        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item) => null;
-        public string GetGroupSummaryText(int rowHandle) => "";
 
         protected override void ApplyOptions(DataGridView g)
         {
@@ -311,33 +233,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
-        public event CustomDrawEventHandler CustomDrawFooter;
-        public event CustomDrawEventHandler CustomDrawEmptyForeground;
-        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
-        public event RowObjectCustomDrawEventHandler CustomDrawGroupRow;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event CustomMasterRowEventHandler MasterRowExpanded;
         public event CustomMasterRowEventHandler MasterRowCollapsed;
-        public event MasterRowCanExpandEventHandler MasterRowExpanding;
         public event MasterRowCanExpandEventHandler MasterRowCollapsing;
-        public event MasterRowEmptyEventHandler MasterRowEmpty;
-        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
-        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
-        public event MasterRowGetLevelDefaultViewEventHandler MasterRowGetLevelDefaultView;
-        public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
-        public event CalcRowHeightEventHandler CalcRowHeight;
-        public event RowEventHandler GroupRowExpanded;
-        public event RowEventHandler GroupRowCollapsed;
-        public event RowAllowEventHandler GroupRowCollapsing;
-        public event CustomDrawEventHandler CustomDrawGroupPanel;
-        public event EventHandler ColumnWidthChanged;
     }
-    public enum ScrollStyleFlags { None, LiveVertScroll, LiveHorzScroll, LiveScroll }
-    public enum ScrollVisibility { Never, Always, Auto }
 
     public class RowCellStyleEventArgs : EventArgs
     {
@@ -355,7 +258,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
         public GridRowCellState State => GridRowCellState.Default;
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -377,9 +279,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridFooterCellInfoArgs { public GridColumn Column { get; set; } public string DisplayText { get; set; } public object Value { get; set; } public GridSummaryItem SummaryItem { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
     public class ColumnHeaderCustomDrawEventArgs : CustomDrawEventArgs { public ColumnHeaderCustomDrawEventArgs(GridColumn column) : base(null, Rectangle.Empty, new AppearanceObject()) { Column = column; } public GridColumn Column { get; } }
-    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
     public class RowObjectCustomDrawEventArgs : CustomDrawEventArgs { public RowObjectCustomDrawEventArgs(int rowHandle) : base(null, Rectangle.Empty, new AppearanceObject()) { RowHandle = rowHandle; } public int RowHandle { get; } public object Info { get; set; } }
-    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 
     public class PopupMenuShowingEventArgs : EventArgs
     {
@@ -389,7 +289,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo HitInfo { get; }
         public Point Point { get; }
         public bool Allow { get; set; } = true;
-        public void ShowCustomMenu(ContextMenuStrip m) { m.Show(HitInfo.View?.GridControl ?? (Control)Form.ActiveForm, Point); Allow = false; }
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public class RowClickEventArgs : DXMouseEventArgs
@@ -412,15 +311,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class MasterRowCanExpandEventArgs : CustomMasterRowEventArgs { public MasterRowCanExpandEventArgs(int rowHandle, int relationIndex) : base(rowHandle, relationIndex) { } public bool Allow { get; set; } = true; }
     public delegate void MasterRowCanExpandEventHandler(object sender, MasterRowCanExpandEventArgs e);
     public class MasterRowEmptyEventArgs : CustomMasterRowEventArgs { public MasterRowEmptyEventArgs(int h, int r) : base(h, r) { } public bool IsEmpty { get; set; } }
-    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
     public class MasterRowGetChildListEventArgs : CustomMasterRowEventArgs { public MasterRowGetChildListEventArgs(int h, int r) : base(h, r) { } public System.Collections.IList ChildList { get; set; } }
-    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
     public class MasterRowGetRelationNameEventArgs : CustomMasterRowEventArgs { public MasterRowGetRelationNameEventArgs(int h, int r) : base(h, r) { } public string RelationName { get; set; } }
-    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
-    public class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
-    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
     public class MasterRowGetLevelDefaultViewEventArgs : CustomMasterRowEventArgs { public MasterRowGetLevelDefaultViewEventArgs(int h, int r) : base(h, r) { } public BaseView DefaultView { get; set; } }
-    public delegate void MasterRowGetLevelDefaultViewEventHandler(object sender, MasterRowGetLevelDefaultViewEventArgs e);
     public class CustomRowCellEditEventArgs : EventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, DevExpress.XtraEditors.Repository.RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
@@ -429,12 +322,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class RowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
-    public delegate void CalcRowHeightEventHandler(object sender, RowHeightEventArgs e);
     public class RowEventArgs : EventArgs { public RowEventArgs(int h) { RowHandle = h; } public int RowHandle { get; } }
-    public delegate void RowEventHandler(object sender, RowEventArgs e);
     public class RowAllowEventArgs : RowEventArgs { public RowAllowEventArgs(int h) : base(h) { } public bool Allow { get; set; } = true; }
-    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
     /// <summary>The menu the code fills in PopupMenuShowing; shown as a context menu of its items.</summary>
     public class GridViewMenu : DXPopupMenu
@@ -459,10 +348,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InDataRow => InRow && RowHandle >= 0;
         public bool InGroupRow => false;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool InFooter => HitTest == GridHitTest.Footer;
-        public bool InGroupPanel => false;
-        public bool InFilterPanel => false;
         public bool IsValid => true;
     }
     public class GridViewInfo
@@ -470,10 +355,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         private readonly GridView view;
         public GridViewInfo(GridView view) { this.view = view; }
         public GridHitInfo CalcHitInfo(Point p) => view.CalcHitInfo(p);
-        public GridRowInfo GetGridRowInfo(int rowHandle) => new GridRowInfo { RowHandle = rowHandle };
-        public GridViewRects ViewRects => new GridViewRects();
     }
-    public class GridViewRects { public Rectangle Rows { get; set; } public Rectangle ColumnPanel { get; set; } public Rectangle Footer { get; set; } public Rectangle Bounds { get; set; } }
-    public class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } }
     public class GridCellInfo { public int RowHandle { get; set; } public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } public Rectangle Bounds { get; set; } }
 }

@@ -57,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; }
         public int GroupRowHandle => RowHandle;
         public int RowHandle { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public class ValidateRowEventArgs : EventArgs
@@ -80,7 +79,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public class InvalidRowExceptionEventArgs : ExceptionEventArgs { public InvalidRowExceptionEventArgs(string errorText, object row) : base(errorText, null) { Row = row; } public object Row { get; } public int RowHandle { get; set; } }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
     public class InvalidValueExceptionEventArgs : ExceptionEventArgs { public InvalidValueExceptionEventArgs(string errorText, object value) : base(errorText, null) { Value = value; } public object Value { get; } }
-    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
     public class CustomColumnDataEventArgs : EventArgs
     {
         public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGet; }
@@ -89,24 +87,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
     public class RowDeletedEventArgs : EventArgs { public RowDeletedEventArgs(int h, object row) { RowHandle = h; Row = row; } public int RowHandle { get; } public object Row { get; } }
     public delegate void RowDeletedEventHandler(object sender, RowDeletedEventArgs e);
     public class RowObjectEventArgs : EventArgs { public RowObjectEventArgs(int h, object row) { RowHandle = h; Row = row; } public int RowHandle { get; } public object Row { get; } }
-    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
     public class CustomSummaryEventArgs : EventArgs
     {
         public DevExpress.Data.CustomSummaryProcess SummaryProcess { get; set; }
         public object FieldValue { get; set; }
         public object TotalValue { get; set; }
-        public bool TotalValueReady { get; set; }
         public int RowHandle { get; set; }
         public object Item { get; set; }
-        public bool IsTotalSummary => true;
-        public bool IsGroupSummary => false;
-        public int GroupLevel => 0;
         public int GroupRowHandle => 0;
         public object GetValue(string fieldName) => null;
     }
@@ -125,7 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
         public void DefaultDraw() { }
     }
-    public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
     public class RowCellCustomDrawEventArgs : CustomDrawEventArgs
     {
         public RowCellCustomDrawEventArgs(GraphicsCache cache, int rowHandle, GridColumn column, object value, string text, Rectangle bounds, AppearanceObject appearance) : base(cache, bounds, appearance) { RowHandle = rowHandle; Column = column; CellValue = value; DisplayText = text; }

@@ -32,8 +32,6 @@ namespace DevExpress.XtraLayout
         public Point Location { get; set; }
         public Size Size { get; set; }
         public Rectangle Bounds => new Rectangle(Location, Size);
-        public Size MinSize { get; set; }
-        public Size MaxSize { get; set; }
         public bool TextVisible { get; set; } = true;
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; } = 5;
@@ -41,16 +39,12 @@ namespace DevExpress.XtraLayout
         public TextAlignModeItem TextAlignMode { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowHtmlStringInCaption { get; set; }
         public object Tag { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; } = new DevExpress.XtraLayout.Utils.Padding(2);
-        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; } = new DevExpress.XtraLayout.Utils.Padding(0);
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.Arrange(); } }
         public bool IsHidden => visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization;
         public LayoutControlGroup Parent { get; internal set; }
-        public void HideToCustomization() => Visibility = LayoutVisibility.Never;
-        public void RestoreFromCustomization() => Visibility = LayoutVisibility.Always;
     }
     public class LayoutControlItem : BaseLayoutItem
     {
@@ -63,7 +57,6 @@ namespace DevExpress.XtraLayout
     public class EmptySpaceItem : LayoutControlItem { }
     public class SimpleLabelItem : LayoutControlItem { }
     public class SimpleSeparator : LayoutControlItem { }
-    public class SplitterItem : BaseLayoutItem { }
 
     public class LayoutGroupItemCollection : List<BaseLayoutItem>
     {
@@ -112,9 +105,6 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() { init++; }
         public void EndUpdate() => EndInit();
         public void BestFit() { }
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
-        public LayoutControlItem GetItemByControl(Control c) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
         public LayoutControlGroup AddGroup(string text) => root.AddGroup(text);
         public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Arrange(); }

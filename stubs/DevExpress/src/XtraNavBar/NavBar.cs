@@ -24,7 +24,6 @@ namespace DevExpress.XtraNavBar
         public Image SmallImage { get => ImageOptions.SmallImage; set => ImageOptions.SmallImage = value; }
         public Image LargeImage { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHotTracked { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
     }
     public class NavBarItem : NavElement
@@ -34,7 +33,6 @@ namespace DevExpress.XtraNavBar
         public NavBarItem(string caption) { Caption = caption; }
         public bool Visible { get => visible; set { visible = value; Owner?.Build(); } }
         public bool Enabled { get => enabled; set { enabled = value; Owner?.Build(); } }
-        public bool CanDrag { get; set; }
         public List<NavBarItemLink> Links { get; } = new List<NavBarItemLink>();
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
@@ -73,15 +71,10 @@ namespace DevExpress.XtraNavBar
         public bool Visible { get => visible; set { visible = value; Owner?.Build(); } }
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Build(); } }
         public NavBarGroupStyle GroupStyle { get; set; }
-        public NavBarImage GroupCaptionUseImage { get; set; }
         public Control ControlContainer { get; set; }
-        public int GroupClientHeight { get; set; }
-        public bool UseSmallImage { get; set; } = true;
-        public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
         public NavBarItemLink AddItem() { var i = new NavBarItem(); Owner?.Items.Add(i); return ItemLinks.Add(i); }
     }
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
-    public enum NavBarImage { Default, Small, Large }
     public class NavBarGroupCollection : List<NavBarGroup>
     {
         private readonly NavBarControl owner;
@@ -103,23 +96,14 @@ namespace DevExpress.XtraNavBar
     {
         public AppearanceObject Item { get; } = new AppearanceObject();
         public AppearanceObject ItemActive { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
         public AppearanceObject GroupHeader { get; } = new AppearanceObject();
         public AppearanceObject GroupHeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeaderPressed { get; } = new AppearanceObject();
         public AppearanceObject GroupBackground { get; } = new AppearanceObject();
         public AppearanceObject Background { get; } = new AppearanceObject();
-        public AppearanceObject NavigationPaneHeader { get; } = new AppearanceObject();
     }
     public class NavPaneOptions { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } = true; public bool ShowExpandButton { get; set; } = true; public bool AllowOptionsMenuItem { get; set; } public DefaultBoolean ShowGroupImageInHeader { get; set; } public NavPaneState NavPaneState { get; set; } }
     public enum NavPaneState { Expanded, Collapsed }
     public class NavBarViewInfoRegistrator { }
-    public class ExplorerBarViewInfoRegistrator : NavBarViewInfoRegistrator { }
-    public class NavigationPaneViewInfoRegistrator : NavBarViewInfoRegistrator { }
-    public class SkinExplorerBarViewInfoRegistrator : NavBarViewInfoRegistrator { }
-    public class SkinNavigationPaneViewInfoRegistrator : NavBarViewInfoRegistrator { }
 
     /// <summary>The groups as headings (click folds them) and their visible items as links that raise LinkClicked.</summary>
     public class NavBarControl : Panel, ISupportInitialize
@@ -132,14 +116,10 @@ namespace DevExpress.XtraNavBar
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
         public NavBarViewKind PaintStyleKind { get; set; }
-        public string PaintStyleName { get; set; }
         public NavBarViewInfoRegistrator View { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowSelectedLink { get; set; }
-        public bool ShowGroupHint { get; set; }
-        public bool ShowLinkHint { get; set; }
         public NavBarGroup ActiveGroup { get => active ?? Groups.FirstOrDefault(); set { active = value; ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value)); } }
         public NavBarItemLink SelectedLink { get; set; }
         public event NavBarLinkEventHandler LinkClicked;

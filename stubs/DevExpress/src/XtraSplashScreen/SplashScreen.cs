@@ -43,12 +43,9 @@ namespace DevExpress.XtraSplashScreen
         public static void CloseForm(bool throwOnNotShown, int delay, Form parent) => CloseForm(throwOnNotShown);
         public static void ShowDefaultWaitForm() => ShowDefaultWaitForm("", "");
         public static void ShowDefaultWaitForm(string caption, string description) { if (IsSplashFormVisible) return; shown = new DevExpress.XtraWaitForm.ProgressWaitForm(); ((DevExpress.XtraWaitForm.WaitForm)shown).SetCaption(caption); ((DevExpress.XtraWaitForm.WaitForm)shown).SetDescription(description); shown.Show(); }
-        public static void CloseDefaultWaitForm() => CloseForm(false);
         public void ShowWaitForm() => ShowDefaultWaitForm();
         public void CloseWaitForm() => CloseForm(false);
-        public void SetWaitFormCaption(string caption) { if (shown is DevExpress.XtraWaitForm.WaitForm w) w.SetCaption(caption); }
         public void SetWaitFormDescription(string description) { if (shown is DevExpress.XtraWaitForm.WaitForm w) w.SetDescription(description); }
-        public void SendCommand(Enum cmd, object arg) { if (shown is DevExpress.XtraWaitForm.WaitForm w) w.ProcessCommand(cmd, arg); }
     }
     public class SplashScreen : DevExpress.XtraEditors.XtraForm
     {
@@ -66,10 +63,7 @@ namespace DevExpress.XtraWaitForm
         public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceDescription { get; } = new DevExpress.Utils.AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
-        public int ImageHorzOffset { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public object WaitAnimationType { get; set; }
         protected override void OnPaint(PaintEventArgs e) { TextRenderer.DrawText(e.Graphics, Caption + Environment.NewLine + Description, Font, ClientRectangle, ForeColor); }
     }
     /// <summary>A small window with a caption and a description the code updates.</summary>

@@ -10,14 +10,11 @@ using DevExpress.Utils;
 namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabOrientation { Default, Horizontal, Vertical }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
     public class XtraTabPageImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public object SvgImage { get; set; } public Size SvgImageSize { get; set; } }
@@ -67,7 +64,6 @@ namespace DevExpress.XtraTab
     public class TabPageChangingEventArgs : TabPageChangedEventArgs { public TabPageChangingEventArgs(XtraTabPage prev, XtraTabPage page) : base(prev, page) { } public bool Cancel { get; set; } }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
     public class TabPageCancelEventArgs : CancelEventArgs { public TabPageCancelEventArgs(XtraTabPage page, int index) { Page = page; PageIndex = index; } public XtraTabPage Page { get; } public int PageIndex { get; } }
-    public delegate void TabPageCancelEventHandler(object sender, TabPageCancelEventArgs e);
 
     /// <summary>Pages shown as tabs; PageVisible=false takes a page off the tabs without forgetting it.</summary>
     public class XtraTabControl : TabControl, ISupportInitialize
@@ -90,11 +86,8 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }
-        public TabOrientation HeaderOrientation { get; set; }
         public DefaultBoolean HeaderAutoFill { get; set; }
         public DefaultBoolean MultiLine { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
-        public DefaultBoolean ShowTabHeader { get; set; }
-        public DefaultBoolean ShowHeaderFocus { get; set; }
         public DefaultBoolean ShowToolTips { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
@@ -105,7 +98,6 @@ namespace DevExpress.XtraTab
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() { SuspendLayout(); }

@@ -19,13 +19,11 @@ namespace DevExpress.XtraTreeList
         public bool ShowSummaryFooter { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowCaption { get; set; }
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
         public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
-        public DefaultNodeCheckBoxStyle RootCheckBoxStyle { get; set; }
         
     }
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowRecursiveNodeChecking { get; set; } public bool EnableFiltering { get; set; } public bool AllowIndeterminateCheckState { get; set; } }
@@ -66,18 +64,14 @@ namespace DevExpress.XtraTreeList
         public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
-        public object RootValue { get; set; } = 0;
         public TreeListViewStyle ViewStyle { get; set; }
         public int TreeLevelWidth { get; set; }
         public int RowHeight { get; set; }
         public string Caption { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
         public DevExpress.XtraTreeList.ShowButtonModeEnum ShowButtonMode { get; set; }
-        public object StateImageList { get; set; }
         public int MinWidth { get; set; }
-        public object SelectImageList { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; LoadFromSource(); } }
-        public int AllNodesCount => GetNodeList().Count;
         public TreeListNode FocusedNode
         {
             get => focused;
@@ -94,8 +88,6 @@ namespace DevExpress.XtraTreeList
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterCheckNode;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event NodeEventHandler AfterExpand;
-        public event NodeEventHandler AfterCollapse;
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() { View.BeginUpdate(); }
@@ -113,21 +105,14 @@ namespace DevExpress.XtraTreeList
             return n;
         }
         public TreeListNode FindNodeByID(int id) => GetNodeList().FirstOrDefault(n => n.Id == id);
-        public TreeListNode FindNodeByFieldValue(string field, object value) => GetNodeList().FirstOrDefault(n => ListHelper.ValuesEqual(n.GetValue(field), value));
-        public TreeListNode FindNodeByKeyID(object key) => FindNodeByFieldValue(KeyFieldName, key);
         public List<TreeListNode> GetNodeList() { var l = new List<TreeListNode>(); void Walk(TreeListNodes ns) { foreach (var n in ns) { l.Add(n); Walk(n.Nodes); } } Walk(Nodes); return l; }
-        public List<TreeListNode> GetAllCheckedNodes() => GetNodeList().Where(n => n.Checked).ToList();
         public void CheckAll() { foreach (var n in GetNodeList()) n.Checked = true; }
         public void UncheckAll() { foreach (var n in GetNodeList()) n.Checked = false; }
         public void ExpandAll() => View.ExpandAll();
         public void CollapseAll() => View.CollapseAll();
         public void RefreshDataSource() => LoadFromSource();
         public void PopulateColumns() { Columns.Clear(); foreach (var f in ListHelper.Fields(dataSource)) Columns.AddField(f).Visible = true; }
-        public void SetNodeIndex(TreeListNode n, int index) { }
-        public void DeleteNode(TreeListNode n) => (n.ParentNode?.Nodes ?? Nodes).Remove(n);
         public void ForceInitialize() { }
-        public void SetFocusedNode(TreeListNode n) => FocusedNode = n;
-        public object GetDataRecordByNode(TreeListNode n) => n?.DataRow;
         public void ShowPrintPreview() { }
         public void ExportToXlsx(string path) { }
         internal void RaiseCellValueChanged(TreeListNode n, TreeListColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(n, c, v));
@@ -174,15 +159,12 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; internal set; }
         public DevExpress.XtraTreeList.TreeList TreeList => tree;
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
         public bool Expanded { get => ViewNode?.IsExpanded ?? false; set { if (value) ViewNode?.Expand(); else ViewNode?.Collapse(); } }
         public bool Visible { get; set; } = true;
         public bool Selected { get => tree.FocusedNode == this; set { if (value) tree.FocusedNode = this; } }
         public bool Checked { get => CheckedValue; set { CheckedValue = value; if (ViewNode != null) ViewNode.Checked = value; } }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public int ImageIndex { get; set; } = -1;
-        public int SelectImageIndex { get; set; } = -1;
-        public int StateImageIndex { get; set; } = -1;
         public TreeListNode FirstNode => Nodes.FirstOrDefault();
         public TreeListNode NextNode { get { var s = ParentNode?.Nodes ?? tree.Nodes; int i = s.IndexOf(this); return i >= 0 && i + 1 < s.Count ? s[i + 1] : null; } }
         public TreeListNode PrevNode { get { var s = ParentNode?.Nodes ?? tree.Nodes; int i = s.IndexOf(this); return i > 0 ? s[i - 1] : null; } }
@@ -223,7 +205,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeListNodes(DevExpress.XtraTreeList.TreeList tree, TreeListNode owner) { this.tree = tree; this.owner = owner; }
         public TreeListNode ParentNode => owner;
         public TreeListNode FirstNode => this.FirstOrDefault();
-        public TreeListNode LastNode => this.LastOrDefault();
         internal void AddNode(TreeListNode n)
         {
             n.ParentNode = owner;
@@ -239,11 +220,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Nodes.Operations
 {
-    public abstract class TreeListOperation
-    {
-        public abstract void Execute(DevExpress.XtraTreeList.Nodes.TreeListNode node);
-        public virtual bool NeedsVisitChildren(DevExpress.XtraTreeList.Nodes.TreeListNode node) => true;
-    }
 }
 
 namespace DevExpress.XtraTreeList.Columns
@@ -266,8 +242,6 @@ namespace DevExpress.XtraTreeList.Columns
         public DevExpress.Utils.AppearanceObject AppearanceHeader { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.FormatInfo Format { get; } = new DevExpress.Utils.FormatInfo();
         public DevExpress.XtraGrid.Columns.GridColumnImageOptions ImageOptions { get; } = new DevExpress.XtraGrid.Columns.GridColumnImageOptions();
-        public DevExpress.Data.SummaryItemType SummaryFooter { get; set; }
-        public string SummaryFooterStrFormat { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
     }
