@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite: forms, labels, buttons, panels, groups, splitters, dialogs and the error provider.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -182,7 +183,31 @@ namespace DevExpress.XtraEditors
     /// <summary>A panel with a caption bar at its top.</summary>
     public class GroupControl : PanelControl
     {
-        public GroupControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        private readonly List<Button> headerButtons = new List<Button>();
+        public GroupControl() { SetStyle(ControlStyles.ResizeRedraw, true); CustomHeaderButtons.CollectionChanged += (s, e) => ShowHeaderButtons(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowHeaderButtons(); }
+        /// <summary>Puts a small button in the caption bar for each visible header button; pressing it raises CustomButtonClick.</summary>
+        private void ShowHeaderButtons()
+        {
+            foreach (var b in headerButtons) { Controls.Remove(b); b.Dispose(); }
+            headerButtons.Clear();
+            if (!ShowCaption) return;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            int x = rtl ? 2 : Width - 2, h = Math.Max(16, CaptionHeight - 4);
+            foreach (var hb in CustomHeaderButtons)
+            {
+                if (!hb.Visible) continue;
+                var b = new Button { Text = hb.Caption, Image = hb.Image, Enabled = hb.Enabled, Height = h, TabStop = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Anchor = AnchorStyles.Top | (rtl ? AnchorStyles.Left : AnchorStyles.Right), TextImageRelation = TextImageRelation.ImageBeforeText };
+                var k = hb;
+                b.Click += (s, e) => { if (k is DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton g && g.Style == DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton) k.Checked = !k.Checked; CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(k)); };
+                Controls.Add(b);
+                int w = b.PreferredSize.Width;
+                x = rtl ? x : x - w;
+                b.Location = new Point(x, 2);
+                if (rtl) x += w + 2; else x -= 2;
+                headerButtons.Add(b);
+            }
+        }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public Locations CaptionLocation { get; set; }
         public bool ShowCaption { get; set; } = true;
@@ -202,7 +227,6 @@ namespace DevExpress.XtraEditors
             TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, bar, AppearanceCaption.ForeColor.IsEmpty ? ForeColor : AppearanceCaption.ForeColor, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
         }
-        /// <summary>Raises CustomButtonClick for one of the header buttons (the caption bar shows no buttons).</summary>
     }
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }

@@ -221,6 +221,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     foreach (var i in cbi.Items) cb.Items.Add(i);
                     dc = cb;
                 }
+                else if (c.ColumnEdit != null && c.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit) && !fields.Contains(c.FieldName)) dc = new DataGridViewButtonColumn { Text = ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons.Count > 0 ? ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons[0].Face : "...", UseColumnTextForButtonValue = true };
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Tag = c;
                 dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
@@ -289,11 +290,24 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseDown += (s, e) => { RaiseMouseDown(e); GridControl?.RaiseMouseDown(e); };
             g.MouseUp += (s, e) => { RaiseMouseUp(e); GridControl?.RaiseMouseUp(e); if (e.Button == MouseButtons.Right) OnRightClick(e); };
             g.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) OnRowClick(e); };
+            g.CellContentClick += (s, e) => { if (e.RowIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) PressCellButton(e.RowIndex, ColumnOf(e.ColumnIndex)); };
+            g.CellDoubleClick += (s, e) => { var c = ColumnOf(e.ColumnIndex); if (e.RowIndex >= 0 && c?.ColumnEdit is RepositoryItemButtonEdit && !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) && !(g.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)) PressCellButton(e.RowIndex, c); };
             g.GotFocus += (s, e) => RaiseGotFocus();
             g.LostFocus += (s, e) => RaiseLostFocus();
             g.DataError += (s, e) => e.ThrowException = false;
         }
         private GridColumn lastColumn;
+        /// <summary>A press of a cell's editor button: the code gets an editor holding the cell's value; a value it puts there goes back to the cell.</summary>
+        private void PressCellButton(int rowHandle, GridColumn c)
+        {
+            var item = (RepositoryItemButtonEdit)c.ColumnEdit;
+            FocusedRowHandle = rowHandle;
+            var editor = new DevExpress.XtraEditors.ButtonEdit();
+            object before = GetRowCellValue(rowHandle, c);
+            editor.EditValue = before;
+            item.RaiseButtonClick(editor, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(item.Buttons.Count > 0 ? item.Buttons[0] : new DevExpress.XtraEditors.Controls.EditorButton()));
+            if (!Equals(editor.EditValue, before)) SetRowCellValue(rowHandle, c, editor.EditValue);
+        }
         protected virtual void OnRowClick(DataGridViewCellMouseEventArgs e) { }
         protected virtual void OnRightClick(MouseEventArgs e) { }
         protected virtual void FormatCell(DataGridViewCellFormattingEventArgs e)
