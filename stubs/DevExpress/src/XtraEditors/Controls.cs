@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
         public EditorButton(object tag, ButtonPredefines kind) { Tag = tag; Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
@@ -55,7 +55,7 @@ namespace DevExpress.XtraEditors.Controls
         public int Index { get; internal set; }
         internal EditorButtonCollection Collection;
         /// <summary>The text the button shows: its caption, else a sign for its kind.</summary>
-        internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : "v";
+        internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : Kind == ButtonPredefines.Glyph ? "" : Kind == ButtonPredefines.OK ? "OK" : "v";
     }
 
     public class EditorButtonCollection : CollectionBase

@@ -316,7 +316,7 @@ namespace DevExpress.XtraGrid.Views.Base
             var c = ColumnOf(e.ColumnIndex);
             if (c == null) return;
             var cell = Grid.Columns[e.ColumnIndex];
-            if (!(cell is DataGridViewCheckBoxColumn) && !(cell is DataGridViewComboBoxColumn))
+            if (!(cell is DataGridViewCheckBoxColumn) && !(cell is DataGridViewComboBoxColumn) && !(cell is DataGridViewButtonColumn))
             {
                 e.Value = GetRowCellDisplayText(e.RowIndex, c);
                 e.FormattingApplied = true;

@@ -147,7 +147,7 @@ namespace DevExpress.XtraNavBar
                 if (g.ControlContainer != null) { g.ControlContainer.Dock = DockStyle.Top; list.Add(g.ControlContainer); continue; }
                 foreach (var l in g.ItemLinks.Where(l => l.Visible && l.Item.Visible))
                 {
-                    var link = new LinkLabel { Text = l.Item.Caption, Dock = DockStyle.Top, Height = 22, Enabled = l.Item.Enabled, Padding = new Padding(8, 2, 8, 2), Font = Appearance.Item.Font ?? Font, Tag = l };
+                    var link = new LinkLabel { Text = l.Item.Caption, Dock = DockStyle.Top, Height = 22, Enabled = l.Item.Enabled, TextAlign = ContentAlignment.MiddleLeft, Font = Appearance.Item.Font ?? Font, Tag = l };
                     var k = l;
                     link.LinkClicked += (s, e) => k.PerformClick();
                     list.Add(link);
