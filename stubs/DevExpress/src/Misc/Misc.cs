@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.Utils.Svg { public class SvgImage { public static SvgImage FromFile(string path) => new SvgImage(); public static SvgImage FromStream(System.IO.Stream s) => new SvgImage(); public double Width { get; set; } public double Height { get; set; } } }
-namespace DevExpress.Utils.Behaviors { public class BehaviorManager : Component { public BehaviorManager() { } public BehaviorManager(IContainer c) { c?.Add(this); } public void Attach<T>(Control c, Action<T> setup) { } public void Detach(Control c) { } } }
+namespace DevExpress.Utils.Behaviors { public class BehaviorManager : Component, ISupportInitialize { public void BeginInit() { } public void EndInit() { } public BehaviorManager() { } public BehaviorManager(IContainer c) { c?.Add(this); } public void Attach<T>(Control c, Action<T> setup) { } public void Detach(Control c) { } } }
 
 namespace DevExpress.XtraEditors.Repository
 {

@@ -163,8 +163,10 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images taken by index; the designer's stream is not kept.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public List<Image> Images { get; } = new List<Image>();

@@ -156,8 +156,10 @@ namespace DevExpress.XtraBars
     public class StandaloneBarDockControl : BarDockControl { public bool AutoSize2 { get; set; } public bool IsVertical { get; set; } }
 
     /// <summary>A context menu of bar items, shown as a ContextMenuStrip.</summary>
-    public class PopupMenuBase : Component
+    public class PopupMenuBase : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
         public BarManager Manager { get; set; }
         public string Name { get; set; }
@@ -173,8 +175,6 @@ namespace DevExpress.XtraBars
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public DevExpress.XtraBars.MenuAppearance MenuAppearance { get; } = new MenuAppearance();
-        public void BeginInit() { }
-        public void EndInit() { }
         public MenuDrawMode MenuDrawMode { get; set; }
         public bool Visible => strip != null && strip.Visible;
         public event CancelEventHandler BeforePopup;

@@ -237,7 +237,7 @@ namespace DevExpress.XtraEditors
         public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
         protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new DevExpress.Utils.HyperlinkClickEventArgs { Text = Text, Link = Text }); }
     }
-    public class SeparatorControl : Control { public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
+    public class SeparatorControl : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
 
     public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }
     public enum SplitPanelVisibility { Both, Panel1, Panel2, Neither }
@@ -331,7 +331,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
     /// <summary>Error marks on controls, shown through a Windows Forms ErrorProvider.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
         private readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         private readonly System.Collections.Generic.Dictionary<Control, string> errors = new System.Collections.Generic.Dictionary<Control, string>();
@@ -342,6 +342,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string DataMember { get; set; }
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
     }
     public class DXValidationProvider : Component

@@ -23,8 +23,10 @@ namespace DevExpress.XtraGauges.Win.Gauges.Digital
 {
     using DevExpress.XtraGauges.Core.Base;
     using DevExpress.XtraGauges.Core.Drawing;
-    public class DigitalBackgroundLayerComponent : Component
+    public class DigitalBackgroundLayerComponent : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string Name { get; set; }
         public PointF2D TopLeft { get; set; }
         public PointF2D BottomRight { get; set; }

@@ -22,8 +22,10 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, CustomSize, AutoSize }
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private LayoutVisibility visibility;
         internal LayoutControl Owner;
         public string Name { get; set; } = "";
