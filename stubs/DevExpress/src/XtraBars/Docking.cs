@@ -29,7 +29,7 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatOnDblClick { get; set; } = true;
         public DevExpress.XtraBars.Docking.Helpers.ResizeDirection ResizeDirection { get; set; }
     }
-    public class ControlContainer : Panel { }
+    public class ControlContainer : Panel { public ControlContainer() { Dock = DockStyle.Fill; } }
     public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
     public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
     {
@@ -46,7 +46,18 @@ namespace DevExpress.XtraBars.Docking
     {
         private DockingStyle dock = DockingStyle.Left;
         private DockVisibility visibility;
-        public DockPanel() { }
+        public DockPanel() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        private int CaptionHeight => Font.Height + 6;
+        public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; return new Rectangle(r.X, r.Y + CaptionHeight, r.Width, Math.Max(0, r.Height - CaptionHeight)); } }
+        public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
+        /// <summary>Draws the panel's caption bar with its Text.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var bar = new Rectangle(0, 0, Width, CaptionHeight);
+            e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, bar);
+            TextRenderer.DrawText(e.Graphics, Text, Font, bar, SystemColors.ActiveCaptionText, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
+        }
         public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
         public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; Visible = value != DockVisibility.Hidden; if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
         public event VisibilityChangedEventHandler VisibilityChanged;
