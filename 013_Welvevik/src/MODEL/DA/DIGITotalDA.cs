@@ -1,8 +1,7 @@
 using System;
 using System.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using System.Net;

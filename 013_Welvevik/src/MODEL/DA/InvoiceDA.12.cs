@@ -1,8 +1,6 @@
 using Welvevik.Extentions;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms;
-using SolriVel;
 using System;
 using System.Data;
 using System.Data.SqlClient;

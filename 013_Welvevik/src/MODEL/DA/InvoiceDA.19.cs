@@ -8,8 +8,6 @@ using Welvevik.Extentions;
 using DevExpress.XtraEditors;
 using Dapper;
 using Welvevik.WinUI.Forms;
-using DevExpress.Utils;
-using Welvevik.WinUI.malDasti.DashboardMultiCashDesk;
 namespace Welvevik.MODEL.DA
 {
     public partial class InvoiceDA

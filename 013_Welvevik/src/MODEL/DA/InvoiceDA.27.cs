@@ -11,9 +11,8 @@ using Welvevik.WinUI.Forms;
 
 namespace Welvevik.MODEL.DA
 {
-    public class InvoiceDA
+    public partial class InvoiceDA
     {
-        string _ConSTR;
         public void GetMaliatAvarezPishLandevaniFromInvoice(out decimal SumMaliat, out decimal SumAvarez, DateTime FromMiladiDate, DateTime ToMiladiDate)
         {
             SumMaliat = 0;
@@ -146,7 +145,7 @@ namespace Welvevik.MODEL.DA
             return myDS;
         }
 
-        public stiDataSet.EmtenaeFasli_DataSet FindEmtenaeFasliDS(string myWhere)
+        public WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet FindEmtenaeFasliDS(string myWhere)
         {
             stiDataSet.EmtenaeFasli_DataSet myDS = new stiDataSet.EmtenaeFasli_DataSet();
             using (var myCon = new SqlConnection(_ConSTR))

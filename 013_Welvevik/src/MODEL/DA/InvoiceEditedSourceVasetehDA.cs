@@ -3,14 +3,10 @@ using System.Data.SqlClient;
 using System.Windows;
 using System.Data;
 using System.Windows.Forms;
-using Welvevik.MODEL.DALModel;
 
 using Welvevik.MODEL.DATA;
-using SpDataAccess;
 
 using Welvevik.WinUI.Forms;
-using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Base.Json.Linq;
 
 
 

@@ -12,22 +12,12 @@ using Dapper;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
-using DevExpress.XtraBars;
 using Newtonsoft.Json.Linq;
 using Welvevik;
-using Welvevik.Forms;
-using SolriVel;
-using Commander;
-using SadrPosScale;
-using POS_PC_v3;
-using SSP1126.PcPos;
-using TosanProtocol;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Management;
-using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
-using NewDLL.Forms;
 using System.Dynamic;
 
 namespace Welvevik.MODEL.DA

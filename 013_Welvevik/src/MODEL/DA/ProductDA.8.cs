@@ -2,23 +2,20 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Welvevik.MODEL.BusinessProcess;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using System.Linq;
 
 using Dapper;
 using Welvevik.MODEL.DapperDATA;
-using SolriVel;
 using Welvevik.WinUI.Forms;
 
 
 namespace Welvevik.MODEL.DA
 {
-   public class ProductDA
+   public partial class ProductDA
     
     {
-        private String _ConSTR;
 
         /// <summary>
         /// Reads the product's warehouse id. It returns 0 for a null column, a missing row or a

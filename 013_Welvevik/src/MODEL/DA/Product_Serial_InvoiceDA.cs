@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Welvevik.MODEL.CustomDataTypes;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
-using DevExpress.Utils;
 using Dapper;
 using Welvevik.MODEL.DTO;
 
