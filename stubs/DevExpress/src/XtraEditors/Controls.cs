@@ -54,6 +54,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public int Index { get; internal set; }
         internal EditorButtonCollection Collection;
+        /// <summary>The button a new editor starts with; buttons the designer adds take its place.</summary>
+        internal bool Implicit;
         /// <summary>The text the button shows: its caption, else a sign for its kind.</summary>
         internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : Kind == ButtonPredefines.Glyph ? "" : Kind == ButtonPredefines.OK ? "OK" : "v";
     }
@@ -62,7 +64,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler Changed;
         public EditorButton this[int index] => (EditorButton)List[index];
-        public int Add(EditorButton b) { b.Collection = this; b.Index = List.Count; int i = List.Add(b); Changed?.Invoke(this, EventArgs.Empty); return i; }
+        public int Add(EditorButton b) { if (List.Count == 1 && this[0].Implicit && !b.Implicit) List.Clear(); b.Collection = this; b.Index = List.Count; int i = List.Add(b); Changed?.Invoke(this, EventArgs.Empty); return i; }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
         public void Insert(int index, EditorButton b) { b.Collection = this; List.Insert(index, b); Renumber(); }
         public void Remove(EditorButton b) { List.Remove(b); Renumber(); }

@@ -75,7 +75,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible || OwnArrow(eb)) continue;
-                var btn = new Button { Text = eb.Face, Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, TabStop = false, Tag = eb };
+                var btn = new Button { Text = eb.Face, Image = eb.Image ?? eb.ImageOptions.Image, Dock = eb.IsLeft != (RightToLeft == RightToLeft.Yes) ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, TabStop = false, Tag = eb, Padding = Padding.Empty, Font = new Font(Font.FontFamily, 7f) };
                 var b = eb;
                 btn.Click += (s, e) => PerformClick(b);
                 shown.Add(btn);
@@ -85,6 +85,7 @@ namespace DevExpress.XtraEditors
             base.PropertiesChanged();
             if (Box != null && Properties.TextEditStyle != TextEditStyles.Standard) Box.ReadOnly = true;
         }
+        protected override void OnRightToLeftChanged(EventArgs e) { base.OnRightToLeftChanged(e); PropertiesChanged(); }
         public void PerformClick(EditorButton button) { if (!Properties.ReadOnly || true) Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button)); }
     }
 

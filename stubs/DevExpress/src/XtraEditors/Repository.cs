@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
-        public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => Changed(); Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => Changed(); Buttons.Add(new EditorButton { Implicit = true }); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         private TextEditStyles textEditStyle;
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; Changed(); } }
