@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
         protected readonly Control Inner;
         private readonly RepositoryItem properties;
         private object editValue;
-        private bool updating;
+        private bool updating, fromInner;
 
         public BaseEdit()
         {
@@ -53,7 +53,7 @@ namespace DevExpress.XtraEditors
             Inner.MouseUp += (s, e) => OnMouseUp(e);
             Inner.TextChanged += (s, e) => { OnTextChanged(e); if (!updating) OnInnerChanged(); };
             Inner.Enter += (s, e) => properties.RaiseEnter(this);
-            Inner.Leave += (s, e) => properties.RaiseLeave(this);
+            Inner.Leave += (s, e) => { ShowValue(); properties.RaiseLeave(this); };
             Size = DefaultSize;
         }
 
@@ -84,7 +84,7 @@ namespace DevExpress.XtraEditors
                 if (e.Cancel) { ShowValue(); return; }
                 OldEditValue = editValue;
                 editValue = e.NewValue;
-                ShowValue();
+                if (!fromInner || !Equals(e.NewValue, value)) ShowValue();
                 IsModified = true;
                 OnEditValueChanged();
             }
@@ -98,7 +98,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Sets the value from what the inner control holds after the user changed it.</summary>
-        protected void TakeInnerValue(object value) => EditValue = value;
+        /// <summary>The text being typed stays as typed; the value is shown formatted again when the editor is left.</summary>
+        protected void TakeInnerValue(object value) { fromInner = true; try { EditValue = value; } finally { fromInner = false; } }
 
         protected virtual void UpdateInner(object value) { Inner.Text = properties.GetDisplayText(value); }
         protected virtual void OnInnerChanged() => TakeInnerValue(properties.Parse(Inner.Text));

@@ -104,6 +104,15 @@ namespace DevExpress.XtraEditors.Repository
         public bool Wellenia_CheckEmptyFillDateOnEnter { get; set; }
         public bool Parmida_CheckDateOnLeave { get => Wellenia_CheckDateOnLeave; set => Wellenia_CheckDateOnLeave = value; }
         public bool Parmida_CheckEmptyFillDateOnEnter { get => Wellenia_CheckEmptyFillDateOnEnter; set => Wellenia_CheckEmptyFillDateOnEnter = value; }
+        /// <summary>A numeric mask used as display format shows the value with the mask's format ("n0" gives 1,234).</summary>
+        public override string GetDisplayText(object value)
+        {
+            if (Mask.UseMaskAsDisplayFormat && Mask.MaskType == MaskType.Numeric && string.IsNullOrEmpty(DisplayFormat.FormatString) && value is IFormattable f && DevExpress.Data.ListHelper.IsNumber(value) && !string.IsNullOrEmpty(Mask.EditMask))
+            {
+                try { value = f.ToString(Mask.EditMask, Mask.Culture); } catch (FormatException) { }
+            }
+            return base.GetDisplayText(value);
+        }
         public override BaseEdit CreateEditor() => new TextEdit();
     }
     public class ContextImageOptions { public Image Image { get; set; } }
