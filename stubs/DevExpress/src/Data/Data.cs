@@ -71,15 +71,11 @@ namespace DevExpress.Data
             PropertyDescriptorCollection props = null;
             if (source is ITypedList tl) props = tl.GetItemProperties(null);
             else if (source is IListSource ls && ls.GetList() is ITypedList tl2) props = tl2.GetItemProperties(null);
-            else
+            else if (source != null)
             {
-                var rows = Rows(source);
-                if (rows.Count > 0) props = TypeDescriptor.GetProperties(rows[0]);
-                else if (source != null)
-                {
-                    var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-                    if (it != null) props = TypeDescriptor.GetProperties(it);
-                }
+                var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+                if (it != null && it != typeof(object)) props = TypeDescriptor.GetProperties(it);
+                else { var rows = Rows(source); if (rows.Count > 0) props = TypeDescriptor.GetProperties(rows[0]); }
             }
             if (props != null) foreach (PropertyDescriptor p in props) names.Add(p.Name);
             return names;

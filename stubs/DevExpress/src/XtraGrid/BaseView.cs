@@ -138,7 +138,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Columns = new GridColumnCollection(this);
             Source.PositionChanged += (s, e) => FocusChanged();
-            Source.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted) { RowCountChanged?.Invoke(this, EventArgs.Empty); UpdateFooter(); } };
+            Source.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) fieldCache = null; if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted) { RowCountChanged?.Invoke(this, EventArgs.Empty); UpdateFooter(); } };
         }
 
         public GridColumnCollection Columns { get; }
@@ -182,6 +182,7 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
+                fieldCache = null;
                 Source.DataSource = src;
                 if (Columns.Count == 0 && src != null) PopulateColumns();
                 ApplyFilter();
@@ -368,7 +369,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!HasField(fieldName)) return unbound.TryGetValue(Tuple.Create(row, fieldName), out var u) ? u : null;
             return ListHelper.GetValue(row, fieldName);
         }
-        private bool HasField(string fieldName) => ListHelper.Fields(Source.DataSource ?? (object)Source.List).Contains(fieldName, StringComparer.OrdinalIgnoreCase);
+        private HashSet<string> fieldCache;
+        private bool HasField(string fieldName) => (fieldCache ?? (fieldCache = new HashSet<string>(ListHelper.Fields(Source.DataSource ?? (object)Source.List), StringComparer.OrdinalIgnoreCase))).Contains(fieldName ?? "");
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
