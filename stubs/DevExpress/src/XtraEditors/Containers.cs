@@ -136,7 +136,8 @@ namespace DevExpress.XtraEditors
         public override bool Focused => Inner.Focused;
         protected override void Select(bool directed, bool forward) => Inner.Select();
         public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
-        public void PerformClick() { if (Enabled && Visible) OnClick(EventArgs.Empty); }
+        /// <summary>A press from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
+        public void PerformClick() { if (!Enabled) return; var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; OnClick(EventArgs.Empty); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
         private void ApplyLook()
