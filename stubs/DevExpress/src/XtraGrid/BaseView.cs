@@ -296,6 +296,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.GotFocus += (s, e) => RaiseGotFocus();
             g.LostFocus += (s, e) => RaiseLostFocus();
             g.DataError += (s, e) => e.ThrowException = false;
+            g.HandleCreated += (s, e) => ApplyOptions(g);
         }
         private GridColumn lastColumn;
         /// <summary>A press of a cell's editor button: the code gets an editor holding the cell's value; a value it puts there goes back to the cell.</summary>
