@@ -111,6 +111,8 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit() { if (--init <= 0) { init = 0; Build(); } }
         public void ForceInitialize() => Build();
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
+        /// <summary>The ribbon is as tall as its menu, whatever height the designer gave it.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) => base.SetBoundsCore(x, y, width, Math.Max(strip.GetPreferredSize(Size.Empty).Height, 24), specified);
 
         /// <summary>Fills the menu strip from the pages, their groups and their items.</summary>
         public void Build()
@@ -133,6 +135,7 @@ namespace DevExpress.XtraBars.Ribbon
                 strip.Items.Add(menu);
             }
             if (StatusBar != null) StatusBar.Build();
+            Height = strip.GetPreferredSize(Size.Empty).Height;
         }
     }
     public class RibbonOptionsStubGlyphs { public DefaultBoolean AllowStubGlyphs { get; set; } public Font Font { get; set; } public bool UseFont { get; set; } }
