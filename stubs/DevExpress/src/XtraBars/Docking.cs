@@ -30,7 +30,33 @@ namespace DevExpress.XtraBars.Docking
         public DevExpress.XtraBars.Docking.Helpers.ResizeDirection ResizeDirection { get; set; }
     }
     public class ControlContainer : Panel { public ControlContainer() { Dock = DockStyle.Fill; } }
-    public class AutoHideContainer : Panel { public DockingStyle Position { get; set; } }
+    /// <summary>The strip an auto-hidden panel waits in: clicking the strip opens the panel to its own size, clicking again folds it.</summary>
+    public class AutoHideContainer : Panel
+    {
+        private Size folded;
+        private bool open;
+        public DockingStyle Position { get; set; }
+        public AutoHideContainer() { Cursor = Cursors.Hand; }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is DockPanel p) { p.Dock = DockingStyle.Fill; p.Visible = false; } }
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var p = Controls.OfType<DockPanel>().FirstOrDefault();
+            if (p == null) return;
+            if (!open) { folded = Size; var want = p.OriginalSize.IsEmpty ? new Size(250, 250) : p.OriginalSize; if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = want.Width; else Height = want.Height; }
+            else Size = folded;
+            open = !open;
+            p.Visible = open;
+            if (open) p.Click += FoldOnClick;
+        }
+        private void FoldOnClick(object sender, EventArgs e) { ((Control)sender).Click -= FoldOnClick; if (open) OnClick(e); }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var p = Controls.OfType<DockPanel>().FirstOrDefault();
+            if (p != null && !open) TextRenderer.DrawText(e.Graphics, p.Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
+    }
     public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
     {
         public CustomHeaderButton() { }
@@ -59,7 +85,7 @@ namespace DevExpress.XtraBars.Docking
             TextRenderer.DrawText(e.Graphics, Text, Font, bar, SystemColors.ActiveCaptionText, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
         }
         public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
-        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; Visible = value != DockVisibility.Hidden; if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
+        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; Visible = value == DockVisibility.Visible || value == DockVisibility.AutoHide && !(Parent is AutoHideContainer); if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
         public event VisibilityChangedEventHandler VisibilityChanged;
         public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
