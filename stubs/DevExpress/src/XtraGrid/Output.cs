@@ -97,7 +97,7 @@ namespace DevExpress.XtraGrid
             };
             return doc;
         }
-        public static void Preview(ColumnView v) { if (v == null) return; using (var d = new PrintPreviewDialog { Document = Document(v) }) d.ShowDialog(); }
+        public static void Preview(ColumnView v) { if (v == null) return; var d = new PrintPreviewDialog { Document = Document(v) }; d.FormClosed += (s, e) => d.Dispose(); d.Show(); }
         public static void Print(ColumnView v) { if (v == null) return; using (var d = new PrintDialog { Document = Document(v) }) if (d.ShowDialog() == DialogResult.OK) d.Document.Print(); }
     }
 }
