@@ -31,8 +31,12 @@ namespace DevExpress.Data
         public static object GetValue(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
-            if (row is DataRowView rv) return rv.Row.Table.Columns.Contains(member) ? rv[member] : null;
-            if (row is DataRow r) return r.Table.Columns.Contains(member) ? r[member] : null;
+            try
+            {
+                if (row is DataRowView rv) return rv.Row.Table.Columns.Contains(member) ? rv[member] : null;
+                if (row is DataRow r) return r.Table.Columns.Contains(member) ? r[member] : null;
+            }
+            catch (Exception e) when (e is RowNotInTableException || e is DeletedRowInaccessibleException) { return null; }
             if (row is IDictionary d) return d.Contains(member) ? d[member] : null;
             var p = TypeDescriptor.GetProperties(row).Find(member, true);
             return p?.GetValue(row);
@@ -67,15 +71,11 @@ namespace DevExpress.Data
             PropertyDescriptorCollection props = null;
             if (source is ITypedList tl) props = tl.GetItemProperties(null);
             else if (source is IListSource ls && ls.GetList() is ITypedList tl2) props = tl2.GetItemProperties(null);
-            else
+            else if (source != null)
             {
-                var rows = Rows(source);
-                if (rows.Count > 0) props = TypeDescriptor.GetProperties(rows[0]);
-                else if (source != null)
-                {
-                    var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-                    if (it != null) props = TypeDescriptor.GetProperties(it);
-                }
+                var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+                if (it != null && it != typeof(object)) props = TypeDescriptor.GetProperties(it);
+                else { var rows = Rows(source); if (rows.Count > 0) props = TypeDescriptor.GetProperties(rows[0]); }
             }
             if (props != null) foreach (PropertyDescriptor p in props) names.Add(p.Name);
             return names;
@@ -109,7 +109,6 @@ namespace DevExpress.Data.Filtering
         public override string ToString() => Text;
         public static CriteriaOperator And(params CriteriaOperator[] ops) => new GroupOperator(GroupOperatorType.And, ops);
         public static CriteriaOperator Or(params CriteriaOperator[] ops) => new GroupOperator(GroupOperatorType.Or, ops);
-        public static bool ReferenceEqualsNull(CriteriaOperator c) => ReferenceEquals(c, null);
     }
     public enum GroupOperatorType { And, Or }
     public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like }
@@ -137,15 +136,11 @@ namespace DevExpress.Data.Linq
     public class LinqServerModeSource : Component, IListSource
     {
         public string KeyExpression { get; set; }
-        public string DefaultSorting { get; set; }
-        public Type ElementType { get; set; }
         public System.Linq.IQueryable QueryableSource { get; set; }
         public bool ContainsListCollection => false;
         public IList GetList() { var l = new ArrayList(); if (QueryableSource != null) foreach (var o in QueryableSource) l.Add(o); return l; }
         public void Reload() { }
     }
-    public class EntityServerModeSource : LinqServerModeSource { }
-    public class LinqInstantFeedbackSource : LinqServerModeSource { }
 }
 namespace DevExpress.Data.Linq.Helpers { public static class CriteriaToExpressionConverter { } }
 namespace DevExpress.Data.Async.Helpers { public class ReadonlyThreadSafeProxyForObjectFromAnotherThread { public object OriginalRow { get; set; } } }

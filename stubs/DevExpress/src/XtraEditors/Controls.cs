@@ -39,13 +39,12 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
         public EditorButton(object tag, ButtonPredefines kind) { Tag = tag; Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public Image Image { get; set; }
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
@@ -55,15 +54,17 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public int Index { get; internal set; }
         internal EditorButtonCollection Collection;
+        /// <summary>The button a new editor starts with; buttons the designer adds take its place.</summary>
+        internal bool Implicit;
         /// <summary>The text the button shows: its caption, else a sign for its kind.</summary>
-        internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : "v";
+        internal string Face => !string.IsNullOrEmpty(Caption) ? Caption : Kind == ButtonPredefines.Ellipsis ? "..." : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Close || Kind == ButtonPredefines.Clear ? "x" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Search ? "?" : Kind == ButtonPredefines.Glyph ? "" : Kind == ButtonPredefines.OK ? "OK" : "v";
     }
 
     public class EditorButtonCollection : CollectionBase
     {
         public event EventHandler Changed;
         public EditorButton this[int index] => (EditorButton)List[index];
-        public int Add(EditorButton b) { b.Collection = this; b.Index = List.Count; int i = List.Add(b); Changed?.Invoke(this, EventArgs.Empty); return i; }
+        public int Add(EditorButton b) { if (List.Count == 1 && this[0].Implicit && !b.Implicit) List.Clear(); b.Collection = this; b.Index = List.Count; int i = List.Add(b); Changed?.Invoke(this, EventArgs.Empty); return i; }
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
         public void Insert(int index, EditorButton b) { b.Collection = this; List.Insert(index, b); Renumber(); }
         public void Remove(EditorButton b) { List.Remove(b); Renumber(); }
@@ -128,18 +129,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         public QueryProcessKeyEventArgs(Keys keyData) { KeyData = keyData; }
         public Keys KeyData { get; }
-        public bool IsNeededKey { get; set; }
     }
     public delegate void QueryProcessKeyEventHandler(object sender, QueryProcessKeyEventArgs e);
 
-    public class GetNotInListValueEventArgs : EventArgs
-    {
-        public string FieldName { get; set; }
-        public int RecordIndex { get; set; }
-        public object Value { get; set; }
-    }
 
-    public class ListChangedEventArgsEx : EventArgs { }
 
     public class RadioGroupItem
     {
@@ -208,7 +201,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
-        public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
@@ -285,6 +277,4 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
     public class BaseContainerValidateEditorEventArgs : EventArgs { public BaseContainerValidateEditorEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-    public class QueryDisplayTextEventArgs : EventArgs { public object EditValue { get; set; } public string DisplayText { get; set; } }
-    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 }

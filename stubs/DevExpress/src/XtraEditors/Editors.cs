@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected TextBox Box => Inner as TextBox;
+        public TextEdit() { Inner.KeyPress += (s, e) => { if (Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && ".,-/\u066B\u066C".IndexOf(e.KeyChar) < 0) e.Handled = true; }; }
         public int SelectionStart { get => Box?.SelectionStart ?? 0; set { if (Box != null) Box.SelectionStart = value; } }
         public int SelectionLength { get => Box?.SelectionLength ?? 0; set { if (Box != null) Box.SelectionLength = value; } }
         public string SelectedText { get => Box?.SelectedText ?? ""; set { if (Box != null) Box.SelectedText = value; } }
@@ -29,7 +30,6 @@ namespace DevExpress.XtraEditors
         public void Undo() => Box?.Undo();
         public void AppendText(string text) { Box?.AppendText(text); }
         public bool CanUndo => Box?.CanUndo ?? false;
-        public object MaskBox => Inner;
         protected internal override void PropertiesChanged()
         {
             var p = Properties;
@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible || OwnArrow(eb)) continue;
-                var btn = new Button { Text = eb.Face, Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, TabStop = false, Tag = eb };
+                var btn = new Button { Text = eb.Face, Image = eb.Image ?? eb.ImageOptions.Image, Dock = eb.IsLeft != (RightToLeft == RightToLeft.Yes) ? DockStyle.Left : DockStyle.Right, Width = eb.Width > 0 ? eb.Width : 20, Enabled = eb.Enabled, TabStop = false, Tag = eb, Padding = Padding.Empty, Font = new Font(Font.FontFamily, 7f) };
                 var b = eb;
                 btn.Click += (s, e) => PerformClick(b);
                 shown.Add(btn);
@@ -86,6 +86,7 @@ namespace DevExpress.XtraEditors
             base.PropertiesChanged();
             if (Box != null && Properties.TextEditStyle != TextEditStyles.Standard) Box.ReadOnly = true;
         }
+        protected override void OnRightToLeftChanged(EventArgs e) { base.OnRightToLeftChanged(e); PropertiesChanged(); }
         public void PerformClick(EditorButton button) { if (!Properties.ReadOnly || true) Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button)); }
     }
 
@@ -97,7 +98,6 @@ namespace DevExpress.XtraEditors
         public string[] Lines { get => Box.Lines; set => Box.Lines = value; }
         protected internal override void PropertiesChanged() { base.PropertiesChanged(); Box.ScrollBars = Properties.ScrollBars; Box.WordWrap = Properties.WordWrap; }
     }
-    public class MemoExEdit : MemoEdit { }
 
     public class PopupBaseEdit : ButtonEdit
     {
@@ -264,7 +264,6 @@ namespace DevExpress.XtraEditors
         }
         protected override void OnInnerChanged() { if (!filling && Combo.DropDownStyle == ComboBoxStyle.DropDown && Combo.SelectedIndex < 0) TakeInnerValue(Combo.Text.Length == 0 ? null : Combo.Text); }
     }
-    public class MRUEdit : ComboBoxEdit { }
 
     public class ImageComboBoxEdit : ComboBoxEdit
     {
@@ -287,7 +286,6 @@ namespace DevExpress.XtraEditors
                 yield return new CheckedListBoxItem(DevExpress.Data.ListHelper.GetValue(r, Properties.ValueMember), Convert.ToString(DevExpress.Data.ListHelper.GetValue(r, Properties.DisplayMember)));
         }
         public void CheckAll() => SetChecked(true);
-        public void UnCheckAll() => SetChecked(false);
         private void SetChecked(bool on) { foreach (var i in Properties.Items) i.CheckState = on ? CheckState.Checked : CheckState.Unchecked; SyncValue(); }
         public void SetEditValue(object value) => EditValue = value;
         private void SyncValue() { var vals = new List<string>(); foreach (var i in Properties.Items) if (i.CheckState == CheckState.Checked) vals.Add(Convert.ToString(i.Value)); EditValue = string.Join(Properties.SeparatorChar + " ", vals); }
@@ -354,7 +352,6 @@ namespace DevExpress.XtraEditors
         public event ProcessNewValueEventHandler ProcessNewValue { add => Properties.ProcessNewValue += value; remove => Properties.ProcessNewValue -= value; }
         public int ItemIndex { get => Properties.GetIndexByKeyValue(EditValue); set => EditValue = value >= 0 && value < rows.Count ? Properties.GetKeyValue(rows[value]) : null; }
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue);
-        public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : DevExpress.Data.ListHelper.GetValue(r, fieldName); }
         public override string Text { get => Properties.GetDisplayTextByKeyValue(EditValue); set { var k = Properties.GetKeyValueByDisplayText(value); if (k != null) EditValue = k; } }
         protected internal override void PropertiesChanged()
         {
@@ -457,7 +454,6 @@ namespace DevExpress.XtraEditors
             else pb.Image = null;
         }
         protected override void OnInnerChanged() { }
-        public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) EditValue = Image.FromFile(d.FileName); }
         public override string Text { get => ""; set { } }
         public event DevExpress.Utils.ContextItemClickEventHandler ContextButtonClick;
     }
@@ -468,9 +464,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemProgressBar();
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         public int Position { get => EditValue == null ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
-        public void PerformStep() => Position = Math.Min(Properties.Maximum, Position + Properties.Step);
         public void Increment(int value) => Position = Math.Min(Properties.Maximum, Position + value);
-        public void ResetProgress() => Position = Properties.Minimum;
         public bool ShowProgressInTaskBar { get; set; }
         protected internal override void PropertiesChanged() { var p = (ProgressBar)Inner; p.Minimum = Properties.Minimum; p.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); p.Step = Properties.Step; base.PropertiesChanged(); }
         protected override void UpdateInner(object value) { var p = (ProgressBar)Inner; int v = value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value); p.Value = Math.Max(p.Minimum, Math.Min(p.Maximum, v)); }
