@@ -18,7 +18,7 @@ namespace Welvevik.MODEL.DA
         /// </summary>
         public WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet KholaseFYWithDetail(DateTime _StartDate, DateTime _EndDate, int _UserId, int _VasetehId, IList<int> _MyCustomerList)
         {
-            stiDataSet.KholasehFYWithDetail_DataSet prdDataSet = new stiDataSet.KholasehFYWithDetail_DataSet();
+            WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet prdDataSet = new WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet();
             string sql = "";
             // Each excluded customer adds one "AND (CustomerId <> n)" clause. An empty list adds
             // nothing. The same fragment is appended to every query below, so all counts and sums

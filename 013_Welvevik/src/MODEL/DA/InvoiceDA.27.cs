@@ -147,7 +147,7 @@ namespace Welvevik.MODEL.DA
 
         public WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet FindEmtenaeFasliDS(string myWhere)
         {
-            stiDataSet.EmtenaeFasli_DataSet myDS = new stiDataSet.EmtenaeFasli_DataSet();
+            WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet myDS = new WinUI.Forms.stiDataSet.EmtenaeFasli_DataSet();
             using (var myCon = new SqlConnection(_ConSTR))
             {
                 using (var myCmd = new SqlCommand())

@@ -342,7 +342,7 @@ namespace Welvevik.MODEL.DA
                 {
 
                     BankAccountsDA thebankaccountDal = new BankAccountsDA();
-                    BankAccountList theBankAccountlistdata = thebankaccountDal.GetById(theInvoicedata.BankAccountIdForCart);
+                    BankAccountsDATA theBankAccountlistdata = thebankaccountDal.GetById(theInvoicedata.BankAccountIdForCart);
                     theInvoicedata.TheBankAccountForCart = theBankAccountlistdata;
                 }
             }

@@ -10,6 +10,7 @@ using Dapper;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
+using SarfaslDTO = Welvevik.MODEL.DTO.SarfaslDTO;
 namespace Welvevik.MODEL.DA
 {
     public partial class SarfaslDA

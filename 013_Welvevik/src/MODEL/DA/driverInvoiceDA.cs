@@ -395,7 +395,7 @@ namespace Welvevik.MODEL.DA
                 {
                     string qry = " select   myTimeStamp  from DriverInvoice " +
                                  "  where DriverInvoiceId=@DriverInvoiceId";
-                    MyTimeStamp = cnn.Query<byte[]>(qry, new dr<int>(DriverInvoiceId)
+                    MyTimeStamp = cnn.Query<byte[]>(qry, new { DriverInvoiceId }
                              , commandType: CommandType.Text).FirstOrDefault();
                 }
             }

@@ -27,12 +27,12 @@ namespace Welvevik.MODEL.DATA
         public string NoeTakhassos { get; set; }
         public string OnvaneShoghli { get; set; }
         public DateTime StartWorkingDate { get; set; }
-        public string MizaneSabegheKar { get; set; }
+        public int MizaneSabegheKar { get; set; }
         public string NoeMaharat { get; set; }
         public string SatheMaharat { get; set; }
         public string AshnaeeBeZabanType { get; set; }
         public string Bimeh { get; set; }
-        public string TaahholStatus { get; set; }
+        public int TaahholStatus { get; set; }
         public decimal FewFarzand { get; set; }
         public int PaziraeeUnitPerosnelId { get; set; }
     }
