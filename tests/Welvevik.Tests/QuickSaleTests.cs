@@ -1,0 +1,48 @@
+using System;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Xunit;
+
+namespace Welvevik.Tests
+{
+    [Collection("database")]
+    public class QuickSaleTests
+    {
+        readonly Database db;
+        public QuickSaleTests(Database db) { this.db = db; }
+
+        int Id(string insert) => Convert.ToInt32(db.Scalar(insert + " select scope_identity()"));
+
+        [Fact]
+        public void QuickSaleIsSavedWithItsItemsAndReadBack()
+        {
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice) values (N'قند', 'P-30', " + uom + ", " + anbar + ", 1000)");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int customer = Id("insert into Customer (CustomerCode, FullName) values ('C-30', N'مشتری متفرقه')");
+
+            var sale = new SpeedInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'S',
+                StartDate = DateTime.Today, StartTime = "10:00:00",
+                FNaghd = 2000, SubTotalPrice = 2000, TotalPrice = 2000, TotalProduct = 2
+            };
+            sale.theSpeedInvoiceItem.Add(new SpeedInvoiceItemDATA
+            {
+                ProductId = product, AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = "P-30",
+                Few = 2, FewInUOM = 1, Price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
+            });
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            int id = speedInvoiceDA.Insert(sale);
+
+            SpeedInvoiceDATA read = speedInvoiceDA.GetById(id);
+            Assert.Equal(customer, read.CustomerId);
+            Assert.Equal(2000m, read.TotalPrice);
+            Assert.Equal(2000m, read.FNaghd);
+            SpeedInvoiceItemDATA item = Assert.Single(read.theSpeedInvoiceItem);
+            Assert.Equal(product, item.ProductId);
+            Assert.Equal(2m, item.Few);
+        }
+    }
+}
