@@ -27,7 +27,7 @@ namespace SqlServer
         public static string ConnectionString;
         public static string DataDir;
         static readonly ConcurrentDictionary<string, string> names = new ConcurrentDictionary<string, string>(); // lower case -> as created
-        static readonly ConcurrentDictionary<(uint, int), string> domains = new ConcurrentDictionary<(uint, int), string>();
+        static readonly ConcurrentDictionary<(uint, int), string> domains = new ConcurrentDictionary<(uint, int), string>(); // column: its type, "+" if identity
         static long transactions;
         enum Flow { Next, Break, Continue, Return }
 
@@ -38,6 +38,11 @@ namespace SqlServer
         Dictionary<string, Var> vars = new Dictionary<string, Var>();
         long tx;
         int depth, rowcount, ret;
+        object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
+        bool fmtOnly;    // SET FMTONLY ON: result sets without rows
+        (string table, List<string> columns) bulk; // INSERT BULK: where the next bulk load goes
+        readonly Dictionary<string, Queue<object[]>> cursors = new Dictionary<string, Queue<object[]>>();
+        int fetchStatus = -1;
         bool rpc;
 
         public Session(Tds tds, string db)
@@ -119,10 +124,7 @@ namespace SqlServer
             try { a(); return false; }
             catch (SqlError e) { tds.Error(e.Number, e.Message, 16); }
             catch (PostgresException e) { var m = Map(e, null); tds.Error(m.Number, m.Message, 16); }
-            catch (Exception e) when (e is NotSupportedException or InvalidOperationException or NpgsqlException or FormatException or InvalidCastException or IOException)
-            {
-                tds.Error(50000, e.Message, 16);
-            }
+            catch (Exception e) when (e is not IOException) { tds.Error(50000, e.Message, 16); }
             return true;
         }
 
@@ -186,13 +188,49 @@ namespace SqlServer
                         vars[name] = new Var(Eval(s.Expression, type), type);
                         return Flow.Next;
                     }
+                case PredicateSetStatement ps:
+                    if (ps.Options.HasFlag(SetOptions.FmtOnly)) fmtOnly = ps.IsOn;
+                    return Flow.Next;
                 case PrintStatement:
                 case AlterDatabaseSetStatement:
                 case AlterIndexStatement:
+                case AlterTableConstraintModificationStatement:
                 case SetCommandStatement:
-                case PredicateSetStatement:
                     return Flow.Next;
-                case UseStatement u: Use(u.DatabaseName.Value); return Flow.Next;
+                case InsertBulkStatement ib:
+                    bulk = (Translator.Object(ib.To), ib.ColumnDefinitions.Select(c => Translator.Q(c.Column.ColumnIdentifier.Value)).ToList());
+                    tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, 0, false);
+                    return Flow.Next;
+                case DeclareCursorStatement dc:
+                    {
+                        var rows = new Queue<object[]>();
+                        using (var c = Command(Translator.Sql(dc.CursorDefinition.Select), Array.Empty<(string, object)>()))
+                        using (var r = c.ExecuteReader())
+                            while (r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Enqueue(row); }
+                        cursors[dc.Name.Value.ToLowerInvariant()] = rows;
+                        return Flow.Next;
+                    }
+                case FetchCursorStatement fc:
+                    {
+                        var rows = cursors[fc.Cursor.Name.Value.ToLowerInvariant()];
+                        fetchStatus = rows.Count > 0 ? 0 : -1;
+                        if (rows.Count > 0 && rows.Dequeue() is var row)
+                            for (int i = 0; i < fc.IntoVariables.Count; i++)
+                            {
+                                var n = fc.IntoVariables[i].Name.Substring(1).ToLowerInvariant();
+                                vars[n] = new Var(row[i] is DBNull ? null : row[i], vars.TryGetValue(n, out var o) ? o.PgType : null);
+                            }
+                        return Flow.Next;
+                    }
+                case DeallocateCursorStatement dca: cursors.Remove(dca.Cursor.Name.Value.ToLowerInvariant()); return Flow.Next;
+                case OpenCursorStatement:
+                case CloseCursorStatement:
+                    return Flow.Next;
+                case UseStatement u:
+                    var was = database;
+                    Use(u.DatabaseName.Value);
+                    tds.EnvChange(1, database, was);
+                    return Flow.Next;
                 case BeginTransactionStatement: Transaction("BEGIN"); return Flow.Next;
                 case CommitTransactionStatement: Transaction("COMMIT"); return Flow.Next;
                 case RollbackTransactionStatement: Transaction("ROLLBACK"); return Flow.Next;
@@ -230,16 +268,18 @@ namespace SqlServer
                     foreach (var d in dd.Databases) Pg("DROP SCHEMA " + Translator.Q(d.Value) + " CASCADE");
                     return Flow.Next;
                 case BackupDatabaseStatement b:
-                    Dump(b.DatabaseName.Value, Literal(b.Devices[0].PhysicalDevice));
+                    Dump(Name(b.DatabaseName), Literal(b.Devices[0].PhysicalDevice));
                     return Flow.Next;
                 case RestoreStatement r:
-                    Restore(r.DatabaseName.Value, Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
+                    Restore(Name(r.DatabaseName), Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
                     return Flow.Next;
                 default: Query(st); return Flow.Next;
             }
         }
 
         string Literal(ScalarExpression e) => Text(Eval(e, null));
+
+        string Name(IdentifierOrValueExpression n) => n.ValueExpression != null ? Literal(n.ValueExpression) : n.Value;
 
         // 'db.dbo.T' as a PostgreSQL name
         static string PgName(string name)
@@ -258,9 +298,12 @@ namespace SqlServer
         NpgsqlCommand Command(string sql, (string, object)[] extra)
         {
             var c = new NpgsqlCommand(sql, pg) { CommandTimeout = 0 };
-            foreach (var (k, v) in vars)
-                if (sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
+            foreach (var (k, v) in vars) // the T-SQL variables, unless this is one of the stand-in's own queries
+                if (extra.Length == 0 && sql.Contains("@" + k)) c.Parameters.Add(Param(k, v));
             if (sql.Contains("@__rowcount")) c.Parameters.Add(new NpgsqlParameter("__rowcount", rowcount));
+            if (sql.Contains("@__fetch_status")) c.Parameters.Add(new NpgsqlParameter("__fetch_status", fetchStatus));
+            if (sql.Contains("@__trancount")) c.Parameters.Add(new NpgsqlParameter("__trancount", tx != 0 ? 1 : 0));
+            if (sql.Contains("@__identity")) c.Parameters.Add(new NpgsqlParameter("__identity", NpgsqlDbType.Numeric) { Value = identity ?? DBNull.Value });
             foreach (var (k, v) in extra) c.Parameters.Add(new NpgsqlParameter(k, v));
             return c;
         }
@@ -298,12 +341,17 @@ namespace SqlServer
         void Query(TSqlStatement st)
         {
             var t = Translator.Of(st, out var sql);
+            if (fmtOnly && st is SelectStatement) sql = "SELECT * FROM (" + sql + ") fmtonly LIMIT 0";
+            var into = ((st as InsertStatement)?.InsertSpecification.Target as NamedTableReference)?.SchemaObject;
+            var ident = into == null ? null : Pg("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attidentity <> ''", ("t", Translator.Object(into)));
+            if (ident != null) sql += " RETURNING " + Translator.Q((string)ident);
             var rows = new List<object[]>();
             IReadOnlyList<NpgsqlDbColumn> schema = null;
             int affected;
             try
             {
-                using var c = Command(sql, Array.Empty<(string, object)>());
+                // in a transaction a failed statement is undone alone, as in SQL Server, not the whole transaction
+                using var c = Command(tx != 0 ? "SAVEPOINT tds; " + sql + "; RELEASE SAVEPOINT tds" : sql, Array.Empty<(string, object)>());
                 using var r = c.ExecuteReader();
                 do
                 {
@@ -319,7 +367,11 @@ namespace SqlServer
                 r.Close();
                 affected = r.RecordsAffected;
             }
-            catch (PostgresException e) { throw Map(e, st); }
+            catch (PostgresException e)
+            {
+                if (tx != 0) Pg("ROLLBACK TO SAVEPOINT tds");
+                throw Map(e, st);
+            }
             foreach (var n in t.Names.Values) if (st is not SelectStatement && n != "") Name(n);
             if (st is CreateTableStatement ct) Name(ct.SchemaObjectName.BaseIdentifier.Value);
             if (st is CreateViewStatement cv) Name(cv.SchemaObjectName.BaseIdentifier.Value);
@@ -336,17 +388,44 @@ namespace SqlServer
                 rowcount = rows.Count;
                 return;
             }
+            if (ident != null) { schema = null; affected = rows.Count; if (rows.Count > 0) identity = Convert.ToDecimal(rows[^1][0]); }
             if (schema != null) { tds.Result(Columns(schema, rows, t), rows); rowcount = rows.Count; }
             else rowcount = Math.Max(affected, 0);
             tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, rowcount, schema != null || st is InsertStatement or UpdateStatement or DeleteStatement or MergeStatement, select);
         }
 
+        public void Bulk(List<string> columns, List<Var[]> rows)
+        {
+            End(Guard(() =>
+            {
+                if (bulk.table == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
+                var sql = "INSERT INTO " + bulk.table + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
+                using var batch = new NpgsqlBatch(pg);
+                foreach (var row in rows)
+                {
+                    var b = new NpgsqlBatchCommand(sql);
+                    for (int i = 0; i < row.Length; i++) b.Parameters.Add(Param("p" + i, row[i]));
+                    batch.BatchCommands.Add(b);
+                }
+                try { if (rows.Count > 0) batch.ExecuteNonQuery(); }
+                catch (PostgresException e) { throw Map(e, null); }
+                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk.table));
+                bulk = default;
+                tds.Done(0xFD, 1, rows.Count, true);
+            }));
+        }
+
+        static readonly ConcurrentDictionary<string, bool> saved = new ConcurrentDictionary<string, bool>();
+
+        // names as written and column types, kept in PostgreSQL for the next start
         void SaveNames()
         {
-            foreach (var (k, v) in names)
-                Pg("INSERT INTO sqlsrv.names VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
-            foreach (var (k, v) in Translator.ColumnKinds)
-                Pg("INSERT INTO sqlsrv.kinds VALUES (@k, @v) ON CONFLICT DO NOTHING", ("k", k), ("v", v));
+            foreach (var (table, map) in new[] { ("names", (IEnumerable<KeyValuePair<string, string>>)names), ("kinds", Translator.ColumnKinds) })
+            {
+                var fresh = map.Where(p => saved.TryAdd(table + ":" + p.Key, true)).ToList();
+                if (fresh.Count > 0)
+                    Pg("INSERT INTO sqlsrv." + table + " SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
+            }
         }
 
         // the SQL Server type of each result column, from PostgreSQL's type and the column's domain
@@ -357,10 +436,11 @@ namespace SqlServer
             {
                 var s = schema[i];
                 string dom = s.TableOID != 0 && s.ColumnAttributeNumber > 0
-                    ? domains.GetOrAdd((s.TableOID, s.ColumnAttributeNumber.Value), k => (string)Pg("SELECT t.typname::text FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = @o AND a.attnum = @n", ("o", (long)k.Item1), ("n", (short)k.Item2)) ?? "")
+                    ? domains.GetOrAdd((s.TableOID, s.ColumnAttributeNumber.Value), k => (string)Pg("SELECT t.typname || CASE WHEN a.attidentity <> '' THEN '+' ELSE '' END FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = @o AND a.attnum = @n", ("o", (long)k.Item1), ("n", (short)k.Item2)) ?? "")
                     : "";
                 string name = t != null && t.Names.TryGetValue(s.ColumnName, out var n) ? n : names.TryGetValue(s.ColumnName, out n) ? n : s.ColumnName;
-                var c = new Column { Name = name };
+                var c = new Column { Name = name, Identity = dom.EndsWith("+") };
+                dom = dom.TrimEnd('+');
                 int at = i;
                 c.Kind = s.DataTypeName switch
                 {
@@ -405,8 +485,9 @@ namespace SqlServer
                             + "\". The conflict occurred in database \"" + database + "\", table \"dbo." + table + "\", column '" + column + "'.\r\nThe statement has been terminated.");
                     }
                 case "23505":
-                    if (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))
-                        return new SqlError(2627, "Violation of " + (e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + e.ConstraintName
+                    bool pk = e.ConstraintName.StartsWith("PK", StringComparison.OrdinalIgnoreCase) || e.ConstraintName.EndsWith("_pkey");
+                    if (pk || e.ConstraintName.StartsWith("UQ", StringComparison.OrdinalIgnoreCase))
+                        return new SqlError(2627, "Violation of " + (pk ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint '" + e.ConstraintName
                             + "'. Cannot insert duplicate key in object 'dbo." + table + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
                     return new SqlError(2601, "Cannot insert duplicate key row in object 'dbo." + table + "' with unique index '" + e.ConstraintName + "'. The duplicate key value is (" + value + ").\r\nThe statement has been terminated.");
                 case "23502":
