@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+using BastaneHesabha.Model.DA;
+using BastaneHesabha.WinUI.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.Tests;
+using Xunit;
+
+namespace BastaneHesabha.Tests
+{
+    /// <summary>
+    /// Closing a year of a small company database: vouchers, a purchase, a customer's balance,
+    /// stock and a received cheque still open, as the form's button does it (CreateOldDB, then
+    /// Enteghal, DeleteOldDB when posting fails).
+    /// </summary>
+    public class CloseYearTests
+    {
+        readonly List<string> messages = new List<string>();
+
+        public CloseYearTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            XtraMessageBox.Answer = (text, caption, buttons) => { messages.Add(text); return DialogResult.OK; };
+        }
+
+        static DataBaseDA Start()
+        {
+            DataBaseDA da = new DataBaseDA(false);
+            HomePageForm._ConSTR = da.ConStr;
+            return da;
+        }
+
+        static bool Close(DataBaseDA da, string db)
+        {
+            SarfaslDA sarfasl = new SarfaslDA();
+            return da.Enteghal(db, "1403", "1404/01/01", "سند افتتاحیه", "سند افتتاحیه", "1403/12/30", "سند اختتامیه", "سند اختتامیه",
+                0, 0, 0, 0, 0, 0, 0, 0, 0, 0, sarfasl.GetHazinehList(db), sarfasl.GetDaramadList(db), sarfasl.GetJariShorakaList(db));
+        }
+
+        static void Year(string db)
+        {
+            CompanyDatabase.Exec(db,
+                "SET IDENTITY_INSERT dbo.ExpenseCenter ON; INSERT INTO dbo.ExpenseCenter (ExpenseCenterId, ExpenseCenterName) VALUES (0, N'-'); SET IDENTITY_INSERT dbo.ExpenseCenter OFF; " +
+                "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE Col_Code = '005') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'005', '005', '005', '', ''); " +
+                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'a', '1010001', '101', '0001', ''); " +
+                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'b', '1030001', '103', '0001', ''); " +
+                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'c', '10300010001', '103', '0001', '0001'); " +
+                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'd', '1040001', '104', '0001', ''); " +
+                "INSERT INTO dbo.Anbar (AnbarName) VALUES (N'A'); INSERT INTO dbo.ProductMainGroup (ProductMainGroupName) VALUES (N'M'); " +
+                "INSERT INTO dbo.ProductSubGroup (ProductSubGroupName, ProductMainGroupId) VALUES (N'S', 1); " +
+                "INSERT INTO dbo.Product (ProductName, ProductSubGroupId, Model, FirstPurchasePrice) VALUES (N'P', 1, '', 10); " +
+                "INSERT INTO dbo.Product_Anbar (AnbarId, ProductId, FirstExist) VALUES (1, 1, 5); " +
+                "INSERT INTO dbo.Invoice (InvoiceType, InvoiceDate, TimeUser) VALUES ('K', '2025-01-10', '10:00:00'); " +
+                "INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, ExpenseCenterId) VALUES (1, 1, 1, 3, 1, 0); " +
+                "INSERT INTO dbo.Customer (FirstName, LastName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, FirstBedBes) VALUES (N'C', N'D', '103', '0001', '0001', '', '', '', 0); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (1, 0, '2025-01-10', 1); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (2, 0, '2025-01-11', 1); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '103', '0001', '0001', 500, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '101', '0001', '', 0, 500); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '104', '0001', '', 200, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '103', '0001', '0001', 0, 200); " +
+                "INSERT INTO dbo.[Check] (CheckNumber, Price, LandevanSanadId) VALUES ('11', 200, 2); " +
+                "INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (2, 0, 1);");
+        }
+
+        [Fact]
+        public void ClosingAYear_ArchivesItAndOpensTheNewYearWithItsBalances()
+        {
+            using (CompanyDatabase db = new CompanyDatabase("welvevikbh1"))
+            {
+                Year(db.Name);
+                DataBaseDA da = Start();
+                string err;
+                try
+                {
+                    Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
+                    Assert.True(Close(da, db.Name), string.Join(" | ", messages));
+
+                    Assert.True(CompanyDatabase.Exists("welvevikbh1_1403"));
+                    // the archive keeps the year and closes it to zero
+                    Assert.Equal(0m, Convert.ToDecimal(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT SUM(Bed - Bes) FROM dbo.SanadDetail WHERE Col_Code = '103'")));
+                    Assert.Equal(1, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT COUNT(*) FROM dbo.Invoice")));
+
+                    // the new year: only opening vouchers 1 and 2, each balanced on 005
+                    Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Invoice")));
+                    Assert.Equal("1,2", Convert.ToString(db.Scalar("SELECT CAST(MIN(SanadId) AS varchar(5)) + ',' + CAST(MAX(SanadId) AS varchar(5)) FROM dbo.Sanad")));
+                    Assert.Equal(300m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '103'")));
+                    Assert.Equal(200m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '104'")));
+                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '005'")));
+                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '101'")));
+                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '005'")));
+                    // the customer's balance, the stock and the open cheque are carried
+                    Assert.Equal(300m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
+                    Assert.Equal(8m, Convert.ToDecimal(db.Scalar("SELECT FirstExist FROM dbo.Product_Anbar")));
+                    Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT LandevanSanadId FROM dbo.[Check]")));
+                    Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.SanadIndex WHERE SanadId = 1 AND CheckId = 1")));
+                }
+                finally
+                {
+                    CompanyDatabase.Drop("welvevikbh1_1403");
+                }
+            }
+        }
+
+        [Fact]
+        public void ClosingChecks_NoVouchers_TitleTaken_FailedPostDeletesTheArchive()
+        {
+            using (CompanyDatabase db = new CompanyDatabase("welvevikbh2"))
+            {
+                DataBaseDA da = Start();
+                string err;
+                try
+                {
+                    // no voucher: the latest voucher date is unknown, so an undated close is refused
+                    Assert.Equal(DateTime.MaxValue, new SanadDA().GetMaxSanadDate(db.Name));
+
+                    Year(db.Name);
+                    Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
+                    Assert.False(da.CreateOldDB(db.Name, "1403", out err));
+                    Assert.NotEqual("", err);
+
+                    // posting fails (the voucher procedure is gone): nothing changes, the archive goes
+                    CompanyDatabase.Exec(db.Name, "DROP PROCEDURE dbo.InsertToSanadDetail");
+                    messages.Clear();
+                    Assert.False(Close(da, db.Name));
+                    Assert.NotEmpty(messages);
+                    da.DeleteOldDB(db.Name, "1403");
+                    Assert.False(CompanyDatabase.Exists("welvevikbh2_1403"));
+                    Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Invoice")));
+                    Assert.Equal(0m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
+                }
+                finally
+                {
+                    CompanyDatabase.Drop("welvevikbh2_1403");
+                }
+            }
+        }
+    }
+}
