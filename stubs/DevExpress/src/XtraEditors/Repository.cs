@@ -46,7 +46,7 @@ namespace DevExpress.XtraEditors.Repository
         public event KeyPressEventHandler KeyPress;
         public event EventHandler Enter;
         public event EventHandler Leave;
-        public event EventHandler Validating;
+        public event CancelEventHandler Validating;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         public event ConvertEditValueEventHandler ParseEditValue;
         public event ConvertEditValueEventHandler FormatEditValue;
@@ -255,7 +255,8 @@ namespace DevExpress.XtraEditors.Repository
     }
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase { public int Precision { get; set; } public override BaseEdit CreateEditor() => new CalcEdit(); }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit { public override BaseEdit CreateEditor() => new CheckEdit(); }
+    public class BaseRepositoryItemCheckEdit : RepositoryItem
     {
         private string caption = "";
         public string Caption { get => caption; set { caption = value; Changed(); } }
