@@ -100,7 +100,7 @@ namespace BastaneHesabha.Tests
                 }
                 finally
                 {
-                    CompanyDatabase.Drop("welvevikbh1_1403");
+                    try { CompanyDatabase.Drop("welvevikbh1_1403"); } catch (Exception) { }
                 }
             }
         }
@@ -134,7 +134,7 @@ namespace BastaneHesabha.Tests
                 }
                 finally
                 {
-                    CompanyDatabase.Drop("welvevikbh2_1403");
+                    try { CompanyDatabase.Drop("welvevikbh2_1403"); } catch (Exception) { }
                 }
             }
         }

@@ -72,10 +72,11 @@ namespace Welvevik.Tests
             if (Exists(db)) Exec("master", "DROP DATABASE [" + db + "]");
         }
 
+        /// <summary>Drops the database; a failure here never hides the test's own.</summary>
         public void Dispose()
         {
             SqlConnection.ClearAllPools();
-            Drop(Name);
+            try { Drop(Name); } catch (Exception) { }
         }
     }
 }
