@@ -56,14 +56,17 @@ namespace BastaneHesabha.Tests
                 "INSERT INTO dbo.Invoice (InvoiceType, InvoiceDate, TimeUser) VALUES ('K', '2025-01-10', '10:00:00'); " +
                 "INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, ExpenseCenterId) VALUES (1, 1, 1, 3, 1, 0); " +
                 "INSERT INTO dbo.Customer (FirstName, LastName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, FirstBedBes) VALUES (N'C', N'D', '103', '0001', '0001', '', '', '', 0); " +
-                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (1, 0, '2025-01-10', 1); " +
-                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (2, 0, '2025-01-11', 1); " +
-                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '103', '0001', '0001', 500, 0); " +
-                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '101', '0001', '', 0, 500); " +
-                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '104', '0001', '', 200, 0); " +
-                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '103', '0001', '0001', 0, 200); " +
-                "INSERT INTO dbo.[Check] (CheckNumber, Price, LandevanSanadId) VALUES ('11', 200, 2); " +
-                "INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (2, 0, 1);");
+                // opening vouchers 1 and 2 of the year (empty), then two vouchers: a sale on credit and a cheque received for part of it
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (1, 0, '2024-03-20', 1); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (2, 0, '2024-03-20', 1); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (3, 0, '2025-01-10', 1); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (4, 0, '2025-01-11', 1); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (3, '103', '0001', '0001', 500, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (3, '101', '0001', '', 0, 500); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (4, '104', '0001', '', 200, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (4, '103', '0001', '0001', 0, 200); " +
+                "INSERT INTO dbo.[Check] (CheckNumber, Price, LandevanSanadId) VALUES ('11', 200, 4); " +
+                "INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (4, 0, 1);");
         }
 
         [Fact]
