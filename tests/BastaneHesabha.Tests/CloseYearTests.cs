@@ -109,6 +109,36 @@ namespace BastaneHesabha.Tests
         }
 
         [Fact]
+        public void ClosingAtAnEndDate_KeepsWhatFollowsItInTheNewYear()
+        {
+            using (CompanyDatabase db = new CompanyDatabase("welvevikbh3"))
+            {
+                Year(db.Name);
+                DataBaseDA da = Start();
+                SarfaslDA sarfasl = new SarfaslDA();
+                string err;
+                try
+                {
+                    Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
+                    Assert.True(da.EnteghalWithDate(db.Name, "1403", "1403/10/21", "", "", "1403/10/20", "", "", 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, "2025/01/10",
+                        sarfasl.GetHazinehList(db.Name), sarfasl.GetDaramadList(db.Name), sarfasl.GetJariShorakaList(db.Name)), string.Join(" | ", messages));
+
+                    // the cheque voucher after the end date stays in the new year, the customer opens with 500
+                    Assert.Equal(3, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Sanad")));
+                    Assert.Equal(4, Convert.ToInt32(db.Scalar("SELECT LandevanSanadId FROM dbo.[Check]")));
+                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
+                    // the archive keeps only what precedes it
+                    Assert.Equal(0, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh3_1403", "SELECT COUNT(*) FROM dbo.[Check]")));
+                    Assert.Equal(0, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh3_1403", "SELECT COUNT(*) FROM dbo.Sanad WHERE SanadId = 4")));
+                }
+                finally
+                {
+                    try { CompanyDatabase.Drop("welvevikbh3_1403"); } catch (Exception) { }
+                }
+            }
+        }
+
+        [Fact]
         public void ClosingChecks_NoVouchers_TitleTaken_FailedPostDeletesTheArchive()
         {
             using (CompanyDatabase db = new CompanyDatabase("welvevikbh2"))
