@@ -7,7 +7,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Classes;
-using Stimulsoft.Base.Design;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Engine;
@@ -29,7 +28,7 @@ using System.Media;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class AnbarGardaniForm : Welvevik.WinUI.Classes.MySimpleBasedSizableForm
+    public partial class AnbarGardaniForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         #region variables
 

@@ -12,26 +12,14 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.Common.Classes;
-using Welvevik.Common.Interfaces;
-using Welvevik.Gozar;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.Models;
-using Welvevik.Qeratkhari;
-using Welvevik.Qeratkhari.Classes;
-using Welvevik.Qeratkhari.Interfaces;
-using Welvevik.Qeratkhari.ServiceReference;
-using Welvevik.Qeratkhari.Utils;
-using Welvevik.WinUI.Classes;
 using SolriVel;
 using NewDLL;
-using pcpos;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms
 {

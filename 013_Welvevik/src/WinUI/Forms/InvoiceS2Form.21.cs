@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
@@ -17,7 +16,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDATA;
-using Stimulsoft.Report.Export;
 using Stimulsoft.Report.Components;
 namespace Welvevik.WinUI.Forms
 {

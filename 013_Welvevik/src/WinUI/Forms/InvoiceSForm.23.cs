@@ -15,13 +15,11 @@ using Welvevik.WinUI.Forms.stiDataSet;
 
 
 
-using Stimulsoft.Base.Localization;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Net;
 using System.IO.Ports;
-using Welvevik.WinUI.Forms.DialogForm;
 
 namespace Welvevik.WinUI.Forms
 {

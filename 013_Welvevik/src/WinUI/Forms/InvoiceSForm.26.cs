@@ -1,7 +1,5 @@
-using DevExpress.Printing;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -10,7 +8,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Newtonsoft.Json.Linq;
 using PcPosClassLibrary;
-using SAREH_Service;
 using SSP1126.PcPos;
 using SSP1126.PcPos.Infrastructure;
 using System;

@@ -19,18 +19,13 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.BaseClass;
-using Welvevik.WinUI.Proxies;
-using Welvevik.WinUI.Reports;
 using NewDLL;
 using SSP1126.PcPos;
 using static System.Convert;
 using static System.Windows.Forms.Keys;
 using Point = System.Drawing.Point;
-using SadrLSG_InterfaceClient;
 using System.IO.Ports;
 using Stimulsoft.Report;
-using SQLDataAccess;
 using System.Net;
 
 

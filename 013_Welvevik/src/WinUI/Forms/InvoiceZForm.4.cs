@@ -5,39 +5,21 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.API.Native;
-using Welvevik.Resources;
 using System.Data.Entity;
 using DevExpress.Utils.Menu;
-using PersianDateControls;
-using Welvevik.Validation.Model;
 using DevExpress.XtraSplashScreen;
 
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
 using System.Net.NetworkInformation;
 using System.Net;
-using AxVPCPOSLib;
-using POS_PC.Helper;
 using System.Net.Http;
 using RestSharp;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using Kasra_PcPos_Class;
-using Kiccc.Communication;
-using Commander.Kiccc.Pos;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
-using MealManagement;
-using Welvevik.MODEL.PriceEstelam;
-using Welvevik.Resources.HelperClasses;
-using SolriVelLib;
 using System.Net.Sockets;
-using Welvevik.Resources.Helpers;
-using M8820_DLL;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Model;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
@@ -12,28 +11,18 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using NewDLL.Helper;
-using PersianDate.Standard;
-using SPPC;
-using Kit;
-using Welvevik.MODEL.DapperInterfaceDA;
-using Welvevik.MODEL.DapperDA;
 using System.Security.Policy;
 using System.Collections;
 using System.IO;
 using System.Threading.Tasks;
-using DevExpress.XtraExport;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraTab;
-using Kit.Extentions;
-using PersianDate;
-using NewDLL.Datetime;
 using System.ComponentModel.DataAnnotations;
 
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class ManualSanadForm : Kit.MySimpleBasedSizableForm
+    public partial class ManualSanadForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         private void RepositoryItemGridLookUpEdit_SarfaslId_QueryProcessKey(object sender, DevExpress.XtraEditors.Controls.QueryProcessKeyEventArgs e)
         {

@@ -21,6 +21,11 @@ namespace DevExpress.XtraEditors
     public enum FormBorderEffect { Default, None, Shadow, Glow }
     public class FormIconOptions { public Image Image { get; set; } public Icon Icon { get; set; } public bool ShowIcon { get; set; } = true; public object SvgImage { get; set; } }
 
+    public class XtraUserControl : UserControl
+    {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
     public class XtraScrollableControl : ScrollableControl
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();

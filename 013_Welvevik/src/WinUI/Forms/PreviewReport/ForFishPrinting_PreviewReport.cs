@@ -8,14 +8,10 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using System.Net;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Print;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Base;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

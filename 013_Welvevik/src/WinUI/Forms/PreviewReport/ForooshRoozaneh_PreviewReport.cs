@@ -1,6 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.SpeedInvoice;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.StiUserReport;
 using System;
@@ -15,7 +14,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

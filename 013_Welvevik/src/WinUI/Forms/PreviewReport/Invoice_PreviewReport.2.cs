@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting.BarCode;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
@@ -10,8 +9,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using Stimulsoft.Base;
-using Stimulsoft.Base.Design;
 using Stimulsoft.Report.Design;
 using StiUserReportDA = Welvevik.MODEL.DA.StiUserReportDA;
 

@@ -7,14 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraSplashScreen;
-using Welvevik.DAL;
-using Welvevik.Forms;
 using Welvevik.WinUI.Forms.Salary;
 using SolriVel;
-using MyNetUtility;
-using MyNetUtility.Win;
 using NewDLL;
-using PersianDate.Standard;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

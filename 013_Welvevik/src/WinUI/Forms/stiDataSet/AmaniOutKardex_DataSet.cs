@@ -3,7 +3,7 @@ using System.Data;
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
     /// <summary>
-    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
     /// </summary>
     public class AmaniOutKardex_DataSet : System.Data.DataSet
     {
@@ -16,6 +16,8 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table0.Columns.Add("Mandeh", typeof(object));
             table0.Columns.Add("Few", typeof(object));
             table0.Columns.Add("PreInvoiceType", typeof(object));
+            DataTable table1 = Tables.Add("PreInvoice");
+            table1.Columns.Add("CustomerId", typeof(object));
         }
     }
 }

@@ -3,7 +3,7 @@ using System.Data;
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
     /// <summary>
-    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
     /// </summary>
     public class ProductKardex_DataSet : System.Data.DataSet
     {
@@ -39,6 +39,8 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table0.Columns.Add("ForeColorR", typeof(object));
             table0.Columns.Add("ForeColorG", typeof(object));
             table0.Columns.Add("ForeColorB", typeof(object));
+            table0.Columns.Add("InvoiceId", typeof(object));
+            table0.Columns.Add("UOMName", typeof(object));
         }
     }
 }
