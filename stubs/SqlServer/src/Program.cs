@@ -10,8 +10,9 @@ namespace SqlServer
 {
     static class Program
     {
-        static void Main()
+        static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "load") return Load.Run(args);
             Session.ConnectionString = new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Username=postgres;Password=sqlserver;Database=sqlserver")
             { IncludeErrorDetail = true }.ConnectionString;
             Session.DataDir = Environment.GetEnvironmentVariable("SQLSERVER_DATA") ?? "/var/opt/sqlserver/data";
