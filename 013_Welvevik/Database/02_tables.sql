@@ -480,7 +480,7 @@ CREATE TABLE [dbo].[Bim_Spec] (
     [Per_IdNo] int NULL,
     [Per_IdPl1] nvarchar(400) NULL,
     [Per_BDate] datetime NULL,
-    [Per_Sex] nvarchar(400) NULL,
+    [Per_Sex] bit NULL,
     [Per_Nat] nvarchar(400) NULL,
     [Job_Id] int NULL
 )
@@ -1493,7 +1493,7 @@ CREATE TABLE [dbo].[EdariReportErjaPasokh] (
     [UserId] int NULL,
     [SabtDay] int NULL,
     [SabtTime] nvarchar(20) NULL,
-    [Finished] nvarchar(400) NULL,
+    [Finished] bit NULL,
     [SabtDate] datetime NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_EdariReportErjaPasokh] PRIMARY KEY ([EdariReportErjaPasokhId])
@@ -2678,7 +2678,7 @@ GO
 CREATE TABLE [dbo].[InvoiceItemOfBranchOffline] (
     [InvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [InvoiceOfBranchOfflineId] int NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [Description] nvarchar(max) NULL,
@@ -2733,11 +2733,11 @@ CREATE TABLE [dbo].[InvoiceItemsFromMarkaz] (
 GO
 CREATE TABLE [dbo].[InvoiceOfBranchOffline] (
     [InvoiceOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [BranchSerial] nvarchar(100) NULL,
     [InvoiceId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [InvoiceNumber] int NULL,
     [InvoiceDate] datetime NULL,
     [TimeUser] nvarchar(20) NULL,
@@ -2812,6 +2812,7 @@ CREATE TABLE [dbo].[JHMA_Logs] (
 )
 GO
 CREATE TABLE [dbo].[Kalam] (
+    [Kalam] nvarchar(400) NULL,
     [SahebKalam] nvarchar(400) NULL,
     [NUM] int NULL
 )
@@ -2989,7 +2990,7 @@ GO
 CREATE TABLE [dbo].[MeetingAaza] (
     [MeetingAazaId] int IDENTITY(1, 1) NOT NULL,
     [MeetingId] int NULL,
-    [HazerGhayeb] nvarchar(400) NULL,
+    [HazerGhayeb] bit NULL,
     [ReasonOfGhayeb] nvarchar(400) NULL,
     [KarmandId] int NULL,
     CONSTRAINT [PK_MeetingAaza] PRIMARY KEY ([MeetingAazaId])
@@ -3272,7 +3273,7 @@ CREATE TABLE [dbo].[OldSpeedInvoice] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -3350,7 +3351,7 @@ GO
 CREATE TABLE [dbo].[OldSpeedInvoiceItemOfBranchOffline] (
     [OldSpeedInvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [OldSpeedInvoiceOfBranchOfflineId] int NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [OldSpeedInvoiceId] bigint NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -3390,11 +3391,11 @@ CREATE TABLE [dbo].[OldSpeedInvoiceOfBranchOffline] (
     [BranchSerial] nvarchar(100) NULL,
     [StartTime] nvarchar(20) NULL,
     [StartDate] datetime NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [OldSpeedInvoiceId] bigint NULL,
     [SpeedInvoiceId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalDiscount] decimal(24, 6) NULL DEFAULT (0),
     [TotalCharge] decimal(24, 6) NULL DEFAULT (0),
@@ -5028,7 +5029,7 @@ CREATE TABLE [dbo].[SpeedInvoiceDeleted] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -5119,7 +5120,7 @@ CREATE TABLE [dbo].[SpeedInvoiceEditedDest] (
     [Description] nvarchar(max) NULL,
     [TotalProduct] decimal(24, 6) NULL DEFAULT (0),
     [SaveFlag] bit NULL DEFAULT (0),
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [ShiftId] int NULL,
     [Fcart] decimal(24, 6) NULL DEFAULT (0),
     [BankAccountIdForCart] int NULL,
@@ -5264,7 +5265,7 @@ GO
 CREATE TABLE [dbo].[SpeedInvoiceItemOfBranchOffline] (
     [SpeedInvoiceItemOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
     [SpeedInvoiceOfBranchOfflineId] int NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [SpeedInvoiceId] int NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
     [TotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -5303,12 +5304,12 @@ CREATE TABLE [dbo].[SpeedInvoiceMobile] (
 GO
 CREATE TABLE [dbo].[SpeedInvoiceOfBranchOffline] (
     [SpeedInvoiceOfBranchOfflineId] int IDENTITY(1, 1) NOT NULL,
-    [TransferdToOfflineDB] nvarchar(400) NULL,
+    [TransferdToOfflineDB] bit NULL,
     [BranchSerial] nvarchar(100) NULL,
     [SpeedInvoiceId] int NULL,
     [StatusId] int NULL,
     [FullName] nvarchar(100) NULL,
-    [InvoiceType] int NULL,
+    [InvoiceType] nchar(1) NULL,
     [StartDate] datetime NULL,
     [StartTime] nvarchar(20) NULL,
     [SubTotalPrice] decimal(24, 6) NULL DEFAULT (0),
@@ -5379,6 +5380,16 @@ CREATE TABLE [dbo].[StiUserReport] (
     [Description] nvarchar(max) NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_StiUserReport] PRIMARY KEY ([ID])
+)
+GO
+CREATE TABLE [dbo].[SyncLog] (
+    [TableName] nvarchar(200) NULL,
+    [SourceDatabase] nvarchar(200) NULL,
+    [StartTime] datetime NULL,
+    [EndTime] datetime NULL,
+    [Status] nvarchar(50) NULL,
+    [RecordsAffected] int NULL,
+    [Message] nvarchar(max) NULL
 )
 GO
 CREATE TABLE [dbo].[Tab_Job] (
@@ -5554,7 +5565,7 @@ GO
 CREATE TABLE [dbo].[UserDailyNote] (
     [UserDailyNoteId] int IDENTITY(1, 1) NOT NULL,
     [KarmandId] int NULL,
-    [PublicNote] nvarchar(max) NULL,
+    [PublicNote] bit NULL,
     [NoteNumberKol] nvarchar(max) NULL,
     [DailyNoteNumber] int NULL,
     [NoteDay] int NULL,
