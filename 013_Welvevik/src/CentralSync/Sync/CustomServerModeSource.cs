@@ -1,5 +1,8 @@
 using System.Data.SqlClient;
 using System.Linq.Expressions;
+using DevExpress.Data.Filtering;
+using DevExpress.Data.Linq;
+using DevExpress.Data.Linq.Helpers;
 
 namespace Welvevik.CentralSync.Sync
 {

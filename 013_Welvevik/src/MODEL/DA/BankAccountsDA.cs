@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace Welvevik.MODEL.DA
 {

@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using SolriVel;
 
 namespace Welvevik.MODEL.DA
 {

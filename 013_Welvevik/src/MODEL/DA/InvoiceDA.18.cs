@@ -8,6 +8,7 @@ using Welvevik.Extentions;
 using Newtonsoft.Json;
 using RestSharp;
 using System.ComponentModel.DataAnnotations;
+using TosanProtocol;
 
 namespace Welvevik.MODEL.DA
 {

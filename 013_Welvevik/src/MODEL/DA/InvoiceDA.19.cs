@@ -8,6 +8,7 @@ using Welvevik.Extentions;
 using DevExpress.XtraEditors;
 using Dapper;
 using Welvevik.WinUI.Forms;
+using DevExpress.Utils;
 namespace Welvevik.MODEL.DA
 {
     public partial class InvoiceDA

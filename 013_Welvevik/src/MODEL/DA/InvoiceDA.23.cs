@@ -8,6 +8,9 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms;
 using Dapper;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace Welvevik.MODEL.DA
 {

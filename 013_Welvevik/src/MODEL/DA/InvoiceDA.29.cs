@@ -11,6 +11,7 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 using System.Data.OleDb;
+using DevExpress.XtraNavBar;
 
 namespace Welvevik.MODEL.DA
 {

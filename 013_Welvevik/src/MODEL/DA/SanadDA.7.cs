@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Popup;
 
 namespace Welvevik.MODEL.DA
 {

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using Welvevik.MODEL.DATA;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
 
 namespace Welvevik.MODEL.DA
 {

@@ -12,6 +12,8 @@ using Welvevik.MODEL.DA;
 
 using Welvevik.MODEL.DTO;
 using Dapper;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
 namespace Welvevik.MODEL.DA
 {
     public class SefareshChapDA
