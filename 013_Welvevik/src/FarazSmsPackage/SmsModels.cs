@@ -47,7 +47,7 @@ namespace Welvevik.FarazSmsPackage
     /// <summary> One row of OTPTable: a one-time code sent to a mobile number, kept as a hash until it expires. </summary>
     public class OTPTable
     {
-        public Guid Id { get; set; }
+        public long Id { get; set; }
         public string OtpKey { get; set; }
         public string Mobile { get; set; }
         public string CodeHash { get; set; }
