@@ -10,8 +10,9 @@ namespace SqlServer
 {
     static class Program
     {
-        static void Main()
+        static int Main(string[] args)
         {
+            if (args.Length > 0 && args[0] == "load") return Load.Run(args);
             Session.ConnectionString = new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable("SQLSERVER_PG") ?? "Host=127.0.0.1;Username=postgres;Password=sqlserver;Database=sqlserver")
             { IncludeErrorDetail = true }.ConnectionString;
             Session.DataDir = Environment.GetEnvironmentVariable("SQLSERVER_DATA") ?? "/var/opt/sqlserver/data";
@@ -57,7 +58,6 @@ CREATE SCHEMA IF NOT EXISTS sqlsrv;
 CREATE SCHEMA IF NOT EXISTS master;
 CREATE TABLE IF NOT EXISTS master.__procs (name text PRIMARY KEY, body text);
 CREATE TABLE IF NOT EXISTS sqlsrv.names (lname text PRIMARY KEY, name text NOT NULL);
-CREATE TABLE IF NOT EXISTS sqlsrv.kinds (lname text PRIMARY KEY, kind text NOT NULL);
 DO $$ BEGIN CREATE DOMAIN sqlsrv.bit AS smallint; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.money AS numeric(19,4); EXCEPTION WHEN duplicate_object THEN NULL; END $$;
 DO $$ BEGIN CREATE DOMAIN sqlsrv.rowversion AS bytea; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
@@ -66,6 +66,17 @@ CREATE OR REPLACE FUNCTION sqlsrv.rowversion() RETURNS trigger LANGUAGE plpgsql 
 BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || lpad(to_hex(nextval('sqlsrv.rv')), 16, '0'))); RETURN NEW; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- a string compared with a whole number is compared as a number
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric = b';
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::text::numeric';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric <> b';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a <> b::text::numeric';
+DO $$ BEGIN
+  CREATE OPERATOR sqlsrv.= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.= (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ne);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.ne);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint;

@@ -40,7 +40,7 @@ namespace SqlServer
         int depth, rowcount, ret;
         object identity; // SCOPE_IDENTITY(): the identity of the last row inserted
         bool fmtOnly;    // SET FMTONLY ON: result sets without rows
-        (string table, List<string> columns) bulk; // INSERT BULK: where the next bulk load goes
+        string bulk; // INSERT BULK: the table the next bulk load goes to
         readonly Dictionary<string, Queue<object[]>> cursors = new Dictionary<string, Queue<object[]>>();
         int fetchStatus = -1;
         bool rpc;
@@ -50,7 +50,8 @@ namespace SqlServer
             this.tds = tds;
             pg = new NpgsqlConnection(ConnectionString);
             pg.Open();
-            Use(loginDb = db);
+            try { Use(loginDb = db); }
+            catch { pg.Dispose(); throw; }
         }
 
         public void Dispose() => pg.Dispose();
@@ -63,8 +64,16 @@ namespace SqlServer
             using var r = new NpgsqlCommand("SELECT lname, name FROM sqlsrv.names", c).ExecuteReader();
             while (r.Read()) names[r.GetString(0)] = r.GetString(1);
             r.Close();
-            using var k = new NpgsqlCommand("SELECT lname, kind FROM sqlsrv.kinds", c).ExecuteReader();
-            while (k.Read()) Translator.ColumnKinds[k.GetString(0)] = k.GetString(1);
+            // the SQL Server type of every column there is, from its PostgreSQL type
+            using var k = new NpgsqlCommand("SELECT c.relname::text, a.attname::text, format_type(a.atttypid, NULL) FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid "
+                + "JOIN pg_namespace n ON n.oid = c.relnamespace WHERE c.relkind = 'r' AND a.attnum > 0 AND NOT a.attisdropped AND n.nspname NOT LIKE 'pg\\_%' "
+                + "AND n.nspname NOT IN ('information_schema', 'sqlsrv')", c).ExecuteReader();
+            while (k.Read())
+                Translator.AddKind(k.GetString(0), k.GetString(1), k.GetString(2).Replace("sqlsrv.", "").Trim('"') switch
+                {
+                    "integer" => "int", "numeric" => "decimal", "double precision" => "float", "citext" or "text" or "character varying" => "nvarchar",
+                    "bytea" => "varbinary", "uuid" => "uniqueidentifier", var t when t.StartsWith("timestamp") => "datetime", var t => t,
+                });
         }
 
         public static string Text(object v) => v switch
@@ -159,10 +168,10 @@ namespace SqlServer
             {
                 case BeginEndBlockStatement b: return Run(b.StatementList.Statements);
                 case IfStatement i:
-                    var branch = Truth(i.Predicate) ? i.ThenStatement : i.ElseStatement;
+                    var branch = Truth(i, i.Predicate) ? i.ThenStatement : i.ElseStatement;
                     return branch == null ? Flow.Next : Run(branch);
                 case WhileStatement w:
-                    while (Truth(w.Predicate))
+                    while (Truth(w, w.Predicate))
                     {
                         var f = Run(w.Statement);
                         if (f == Flow.Break) break;
@@ -198,7 +207,7 @@ namespace SqlServer
                 case SetCommandStatement:
                     return Flow.Next;
                 case InsertBulkStatement ib:
-                    bulk = (Translator.Object(ib.To), ib.ColumnDefinitions.Select(c => Translator.Q(c.Column.ColumnIdentifier.Value)).ToList());
+                    bulk = Translator.Object(ib.To);
                     tds.Done((byte)(depth > 0 || rpc ? 0xFF : 0xFD), 1, 0, false);
                     return Flow.Next;
                 case DeclareCursorStatement dc:
@@ -249,7 +258,7 @@ namespace SqlServer
                 case ProcedureStatementBody p when p is CreateProcedureStatement or AlterProcedureStatement or CreateOrAlterProcedureStatement:
                     {
                         var n = p.ProcedureReference.Name;
-                        string db = n.DatabaseIdentifier?.Value.ToLowerInvariant() ?? database, text = p.ScriptTokenStream.Skip(p.FirstTokenIndex).Take(p.LastTokenIndex - p.FirstTokenIndex + 1).Aggregate("", (a, t) => a + t.Text);
+                        string db = n.DatabaseIdentifier?.Value.ToLowerInvariant() ?? database, text = string.Concat(p.ScriptTokenStream.Skip(p.FirstTokenIndex).Take(p.LastTokenIndex - p.FirstTokenIndex + 1).Select(t => t.Text));
                         Pg("CREATE TABLE IF NOT EXISTS " + Translator.Q(db) + ".__procs (name text PRIMARY KEY, body text); INSERT INTO " + Translator.Q(db) + ".__procs VALUES (@n, @b) ON CONFLICT (name) DO UPDATE SET body = @b",
                             ("n", n.BaseIdentifier.Value.ToLowerInvariant()), ("b", text));
                         Name(n.BaseIdentifier.Value);
@@ -288,9 +297,18 @@ namespace SqlServer
             return (p.Length >= 3 && p[0] != "" && p[0].ToLowerInvariant() != "tempdb" ? Translator.Q(p[0]) + "." : "") + Translator.Q(p[^1]);
         }
 
-        bool Truth(BooleanExpression b) => Convert.ToInt32(Pg("SELECT CASE WHEN " + Translator.Sql(b) + " THEN 1 ELSE 0 END")) == 1;
+        // IF/WHILE's condition, read from the keyword on: ScriptDom leaves a leading EXISTS out of the predicate
+        bool Truth(TSqlStatement st, BooleanExpression b) => Convert.ToInt32(Checked("SELECT CASE WHEN " + Translator.Sql(b, st.FirstTokenIndex + 1) + " THEN 1 ELSE 0 END")) == 1;
 
-        object Eval(ScalarExpression e, string type) => Pg("SELECT " + (type == null ? Translator.Sql(e) : "CAST(" + Translator.Sql(e) + " AS " + type + ")"));
+        object Eval(ScalarExpression e, string type) => Checked("SELECT " + (type == null ? Translator.Sql(e) : "CAST(" + Translator.Sql(e) + " AS " + type + ")"));
+
+        // in a transaction a failing evaluation is undone alone, as in SQL Server
+        object Checked(string sql)
+        {
+            if (tx == 0) return Pg(sql);
+            try { return Pg("SAVEPOINT tds; " + sql + "; RELEASE SAVEPOINT tds"); }
+            catch (PostgresException) { Pg("ROLLBACK TO SAVEPOINT tds"); throw; }
+        }
 
         void Name(string name) => names.TryAdd(name.ToLowerInvariant(), name);
 
@@ -342,6 +360,7 @@ namespace SqlServer
         {
             var t = Translator.Of(st, out var sql);
             if (fmtOnly && st is SelectStatement) sql = "SELECT * FROM (" + sql + ") fmtonly LIMIT 0";
+            if (st is MergeStatement) sql = Regex.Replace(sql, @"^\s*MERGE\s+(?!INTO\b)", "MERGE INTO ", RegexOptions.IgnoreCase);
             var into = ((st as InsertStatement)?.InsertSpecification.Target as NamedTableReference)?.SchemaObject;
             var ident = into == null ? null : Pg("SELECT attname::text FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attidentity <> ''", ("t", Translator.Object(into)));
             if (ident != null) sql += " RETURNING " + Translator.Q((string)ident);
@@ -398,8 +417,8 @@ namespace SqlServer
         {
             End(Guard(() =>
             {
-                if (bulk.table == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
-                var sql = "INSERT INTO " + bulk.table + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
+                if (bulk == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
+                var sql = "INSERT INTO " + bulk + " (" + string.Join(", ", columns.Select(Translator.Q)) + ") VALUES (" + string.Join(", ", columns.Select((_, i) => "@p" + i)) + ")";
                 using var batch = new NpgsqlBatch(pg);
                 foreach (var row in rows)
                 {
@@ -409,23 +428,20 @@ namespace SqlServer
                 }
                 try { if (rows.Count > 0) batch.ExecuteNonQuery(); }
                 catch (PostgresException e) { throw Map(e, null); }
-                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk.table));
-                bulk = default;
+                Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", bulk));
+                bulk = null;
                 tds.Done(0xFD, 1, rows.Count, true);
             }));
         }
 
         static readonly ConcurrentDictionary<string, bool> saved = new ConcurrentDictionary<string, bool>();
 
-        // names as written and column types, kept in PostgreSQL for the next start
+        // names as written, kept in PostgreSQL for the next start
         void SaveNames()
         {
-            foreach (var (table, map) in new[] { ("names", (IEnumerable<KeyValuePair<string, string>>)names), ("kinds", Translator.ColumnKinds) })
-            {
-                var fresh = map.Where(p => saved.TryAdd(table + ":" + p.Key, true)).ToList();
-                if (fresh.Count > 0)
-                    Pg("INSERT INTO sqlsrv." + table + " SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
-            }
+            var fresh = names.Where(p => saved.TryAdd(p.Key, true)).ToList();
+            if (fresh.Count > 0)
+                Pg("INSERT INTO sqlsrv.names SELECT * FROM unnest(@k, @v) ON CONFLICT DO NOTHING", ("k", fresh.Select(p => p.Key).ToArray()), ("v", fresh.Select(p => p.Value).ToArray()));
         }
 
         // the SQL Server type of each result column, from PostgreSQL's type and the column's domain
@@ -493,9 +509,12 @@ namespace SqlServer
                 case "23502":
                     return new SqlError(515, "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + database + ".dbo." + table + "'; column does not allow nulls. " + (st is UpdateStatement ? "UPDATE" : "INSERT") + " fails.\r\nThe statement has been terminated.");
                 case "42P01": return new SqlError(208, "Invalid object name '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "'.");
-                case "42703": return new SqlError(207, "Invalid column name '" + Regex.Match(e.MessageText, "column \"?(.*?)\"? does not exist").Groups[1].Value.Split('.').Last() + "'.");
+                case "42703":
+                    var col = Regex.Match(e.MessageText, "column \"?([^\"\\s]*)").Groups[1].Value.Split('.').Last();
+                    return new SqlError(207, "Invalid column name '" + (names.TryGetValue(col, out n) ? n : col) + "'.");
                 case "42P07": return new SqlError(2714, "There is already an object named '" + Regex.Match(e.MessageText, "\"(.*?)\"").Groups[1].Value + "' in the database.");
                 case "22012": return new SqlError(8134, "Divide by zero error encountered.");
+                case "22P02": return new SqlError(245, "Conversion failed: " + e.MessageText);
             }
             return new SqlError(50000, e.MessageText);
         }
