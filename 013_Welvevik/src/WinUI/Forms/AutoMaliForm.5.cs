@@ -1,22 +1,11 @@
-using DevExpress.XtraGrid.Editors;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using Welvevik.WinUI.PosMiddleWare;
 using System;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Welvevik.BusinessLayer.MainBuss;
 using DevExpress.XtraEditors;
 using System.Xml;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.WinUI.Forms.CodingForms;
-using Welvevik.BusinessLayer.ContactBuss.CustomerFormBuss;
 using PosInterface;
-using Welvevik.MODEL.DAS;
-using Welvevik.MODEL.EntityModel;
-using Welvevik.DataLayer.DAL;
-using Welvevik.AppCode;
 using NewDLL;
 using PcPosClassLibrary;
 using Welvevik.MODEL.DATA;
@@ -33,7 +22,6 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Welvevik.WinUI.UtilityForms.PopupForms;
 
 namespace Welvevik.WinUI.Forms
 {

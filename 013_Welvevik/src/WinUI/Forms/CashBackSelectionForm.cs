@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
-using Welvevik.BLL;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Forms.UsControl;
-using Wellenia;
 using System;
 using System.Windows.Forms;
 

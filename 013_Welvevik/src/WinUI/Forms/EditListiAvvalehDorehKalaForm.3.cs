@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Controls;
 using Welvevik.WinUI.Forms.PreviewReport;
 
 namespace Welvevik.WinUI.Forms

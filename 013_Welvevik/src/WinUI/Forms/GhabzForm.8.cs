@@ -23,8 +23,6 @@ using RestSharp;
 using System.Net.Http;
 using System.Drawing.Printing;
 using DevExpress.Utils;
-using DevExpress.XtraTab.ViewInfo;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
 using DevExpress.XtraGrid;
 
 namespace Welvevik.WinUI.Forms

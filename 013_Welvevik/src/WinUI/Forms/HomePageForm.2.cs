@@ -1,5 +1,4 @@
 using AxTINYLib;
-using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -9,9 +8,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Welvevik.MODEL.DA;
-using Welvevik.Report;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.MessageBox;
 using NewDLL;
 using System;
 using System.IO.Compression;

@@ -1,10 +1,8 @@
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReport;

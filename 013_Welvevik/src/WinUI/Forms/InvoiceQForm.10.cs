@@ -1,16 +1,9 @@
 namespace Welvevik.WinUI.Forms
 {
-    using global::Welvevik.Contracts;
     using global::Welvevik.MODEL.DATA;
     using global::Welvevik.MODEL.DapperDATA;
-    using global::Welvevik.MODEL.EntityFrameworkClasses;
-    using global::Welvevik.WebService.UI;
     using global::Welvevik.WinUI;
-    using global::Welvevik.WinUI.Classes;
     using global::Welvevik.WinUI.Forms;
-    using global::VelmeRia.MODEL.DATA;
-    using global::VelmeRia.WinUI.Forms;
-    using global::VelmeRia.WinUI.Forms.TextToSpeach;
     using DevExpress.Data;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;

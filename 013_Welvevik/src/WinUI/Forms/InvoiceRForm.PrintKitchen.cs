@@ -3,7 +3,6 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraEditors;
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DATA;
-    using Welvevik.WinUI.Forms.Utility;
     using Welvevik.WinUI.Forms.stiDataSet;
     using Stimulsoft.Report;
     using Stimulsoft.Report.Design;

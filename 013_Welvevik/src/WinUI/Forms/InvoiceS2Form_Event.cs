@@ -9,12 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraLayout.Customization;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.SP;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.UsControl;
 

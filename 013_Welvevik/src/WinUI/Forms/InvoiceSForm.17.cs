@@ -4,21 +4,17 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DTO.POS;
 using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.Forms.Forosh;
-using Welvevik.WinUI.Forms.SoftwareEstelam;
 using System.Drawing.Imaging;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.WinUI.MyController;
 
 namespace Welvevik.WinUI.Forms
 {

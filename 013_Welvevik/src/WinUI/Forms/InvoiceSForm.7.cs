@@ -1,8 +1,6 @@
-using Welvevik.DA.SQL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DapperVIEW;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars;
-using Welvevik.WinUI.Binder;
 using Welvevik.WinUI.Forms;
 using System;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.DA.Intf;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.MODEL.DA;

@@ -10,8 +10,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Program;
-using Welvevik.WinUI.Forms.heshabdariDataSetTableAdapters;
 using Intek.PcPosLibrary;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Net;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using Welvevik.MODEL.DapperDATA;
 using DevExpress.XtraBars;
 using Welvevik.WinUI.Forms.PreviewReport;

@@ -11,7 +11,6 @@ using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using MODEL;
 namespace Welvevik.WinUI.Forms
 {
     public partial class MalekinDefineForm : MySimpleBasedSizableForm

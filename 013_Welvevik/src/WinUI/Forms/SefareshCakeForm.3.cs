@@ -10,7 +10,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
-using Welvevik.MODEL.Utility;
 namespace Welvevik.WinUI.Forms
 {
     public partial class SefareshCakeForm : MySimpleBaseFixedForm

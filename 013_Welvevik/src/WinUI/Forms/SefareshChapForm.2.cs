@@ -25,26 +25,16 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraGrid.Menu;
-using DevExpress.XtraGrid.Views.Card;
 using System.Net.Http;
-using DevExpress.XtraEditors.TablePanel;
-using DevExpress.XtraLayout.Converter;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -11,30 +11,19 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPdfViewer;
-using DevExpress.SyvoRia.Menu;
-using Welvevik.WinUI.Forms.Office.InvoiceForms;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraScheduler.Drawing;
 using Welvevik.MODEL.DTO;
 using System.ComponentModel;
 using DevExpress.XtraBars;
-using Welvevik.WinUI.Forms.Office.InvoiceForms.PopupInvoiceForms;
 using PosInterface;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using SSP1126.PcPos;
-using Welvevik.MODEL.DapperSpDTO;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DAPPER;
-using Welvevik.MODEL.Financial.FDDA;
-using Welvevik.WinUI.Forms.Financial.FDForms;
-using Welvevik.MODEL.DapperMDTO;
-using Welvevik.WinUI.Forms.Office;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraGrid.Layout;
 
 namespace Welvevik.WinUI.Forms
 {

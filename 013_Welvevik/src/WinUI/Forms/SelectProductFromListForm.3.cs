@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Controls;
 using System;
 using System.Collections.Generic;
 using System.Media;

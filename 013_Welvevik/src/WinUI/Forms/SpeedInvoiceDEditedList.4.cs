@@ -13,24 +13,18 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL;
 using System.Data.SqlClient;
-using DevExpress.XtraDataLayout;
 using System.Data.OleDb;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.BLL;
 using Newtonsoft.Json;
 using RestSharp;
 using System.Drawing.Printing;
 using Stimulsoft.Report.Design;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Welvevik.MODEL.DATA.Costome;
-using Welvevik.Common;
 using POS_PC_v3;
 using PcPosClassLibrary;
-using DevExpress.XtraDialogs;
 using Microsoft.Win32;
 using DevExpress.XtraEditors.Repository;
 using Newtonsoft.Json.Linq;
-using DevExpress.XtraRichEdit.API.Native;
 using Stimulsoft.Report;
 using System.IO.Compression;
 using DevExpress.XtraGrid.Views.Base;
@@ -39,10 +33,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using System.Management;
 using JsonSerializer = System.Text.Json.JsonSerializer;
-using DevExpress.XtraRichEdit;
 using static Welvevik.Common.TamsInvoice;
 using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
-using DevExpress.DataProcessing.InMemoryDataProcessor;
 
 
 namespace Welvevik.WinUI.Forms

@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet.Functions;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using DevExpress.XtraSplashScreen;
 using EllaLin;
-using EllaLin.Message;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using System.Net;

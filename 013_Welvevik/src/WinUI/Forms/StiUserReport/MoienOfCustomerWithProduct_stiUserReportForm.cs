@@ -4,11 +4,9 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
-using MyClasses.MoneyToStrClass;
 using Stimulsoft.Report;
 using Welvevik.MODEL.DATA;
 

@@ -1,5 +1,4 @@
 using System.IO.Ports;
-using DevExpress.XtraRichEdit.Forms;
 using System.Net.NetworkInformation;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

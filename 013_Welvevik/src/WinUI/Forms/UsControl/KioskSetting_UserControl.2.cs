@@ -5,7 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.BL;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

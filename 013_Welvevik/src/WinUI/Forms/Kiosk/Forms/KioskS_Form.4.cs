@@ -1,7 +1,3 @@
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Forms.BackGround_Forms;
-using Welvevik.WinUI.Forms.Classes;
-using Welvevik.WinUI.Forms.ScaleForms;
 using Welvevik.WinUI.Forms.stiDataSet;
 using DevExpress.XtraEditors;
 using System;
@@ -11,8 +7,6 @@ using System.Net;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.INTERFACE;
-using Welvevik.WinUI.Classes.ClassInternetConnection;
 using Newtonsoft.Json;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Events;
