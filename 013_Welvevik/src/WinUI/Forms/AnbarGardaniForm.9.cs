@@ -106,16 +106,11 @@ namespace Welvevik.WinUI.Forms
         /// It sits above the grid rather than being docked.
         /// </summary>
         private PopupContainerControl popupContainerControl_ProductCode;
-        private GridControl gridControl_PopupContainerEdit_ProductCode;
-        private GridView gridView_PopupContainerEdit_ProductCode;
-        private PanelControl panelControl2;
         /// <summary>
         /// RightToLeft is No here, unlike the popup grid, so left-to-right product codes are typed
         /// in that direction.
         /// </summary>
         private TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
-        private LabelControl labelControl1;
-        private PanelControl panelControl1;
         /// <summary>
         /// DialogResult is OK, and the caption advertises F3 as the key for the same confirm
         /// action.

@@ -52,15 +52,6 @@ namespace Welvevik.WinUI.Forms
         private VasetehGroupDA m_VasetehGroupDA = new VasetehGroupDA();
 
         /// <summary>
-        /// The constructor only builds the controls. All state checks and defaults are applied
-        /// later, in CustomersForm_Shown.
-        /// </summary>
-        public CustomersForm()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// These fields are static, so every CustomersForm instance shares them. Whichever form
         /// assigned them last is the one that other code reaches through these fields. When two
         /// forms are open, each one overwrites the other's grid references.

@@ -33,25 +33,6 @@ namespace Welvevik.WinUI.Forms
         #region Variables
 
         private CommonDA m_CommonDA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private SetupNetDA m_SetupNetDA;
-        private Product_AnbarDA m_Product_AnbarDA;
-        private Pro_UOMDA m_Pro_UOMDA;
-        private GhabzDATA my_GhabzData;
-        private GhabzDA m_GhabzDA;
-        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        private StiUserReportDA m_StiUserReportDA;
-        private RFIDDA m_RFIDDA;
-        private bool NewMode;
-        private TextEdit textEdit_InvoiceDescription;
-        private BarCheckItem barCheckItem_Print0;
-        private BarCheckItem barCheckItem_Print1;
-        private BarCheckItem barCheckItem_Print2;
-        private BarCheckItem barCheckItem_Print3;
-        private BarCheckItem barCheckItem_Print4;
-        private BarCheckItem barCheckItem_Print5;
-        private BarCheckItem barCheckItem_Print6;
-        private StiReport stiReport_Ghabz;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 
         #endregion Variables

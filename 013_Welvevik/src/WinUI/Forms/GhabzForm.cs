@@ -56,7 +56,6 @@ namespace Welvevik.WinUI.Forms
         /// other open forms.
         /// </summary>
         SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
-        CommonDA m_CommonDA = new CommonDA();
         MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
         PPC_ProductMenuCategoryDA m_PPC_ProductMenuCategoryDA = new PPC_ProductMenuCategoryDA();
         SetupNetDA m_SetupNetDA = new SetupNetDA();
@@ -348,7 +347,6 @@ namespace Welvevik.WinUI.Forms
         private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
         private Welvevik.WinUI.Forms.stiDataSet.Ghabz_DataSet ghabz_DataSet1;
         private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_AutoFilterRow;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_FindPanel;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_GroupPanel;

@@ -18,9 +18,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceAForm : MySimpleBasedSizableForm
     {
-
-        private bool FewOneAtInvoice;
-        private bool myNegativeSale;
         private bool mySumTekrariInOwnRow;
         private bool UseDijiBarCode;
         private bool GotoLastRowInSpeedInvoice;
@@ -35,8 +32,6 @@ namespace Welvevik.WinUI.Forms
         private Pro_UOMDA m_ProUOMDA = new Pro_UOMDA();
         private Pro_SellTypeDA m_Pro_SellTypeDA = new Pro_SellTypeDA();
         private Pro_UOMDA m_Pro_UOMDA = new Pro_UOMDA();
-       
-        private PreInvoiceDATA my_PreInvoiceDATA = new PreInvoiceDATA();
  
        
 
@@ -49,16 +44,7 @@ namespace Welvevik.WinUI.Forms
 
         private DevExpress.XtraEditors.DateEdit dateEdit_InvoiceDate;
         
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_Customer;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        
         #endregion Fields 
- 
-
-      
-       
-        private bool _KeyPressInInvoice = false;
 
 
     

@@ -97,7 +97,6 @@ namespace Welvevik.WinUI.Forms
         /// When false, this form works with negative sales disabled.
         /// </summary>
         bool myNegativeSale = false;
-        bool mySumTekrariInOwnRow;
         bool showMandehInResid;
 
         bool InsertMySpecInMali = false;
@@ -120,21 +119,16 @@ namespace Welvevik.WinUI.Forms
         bool _HazGhabzJamFlagCode;
 
         bool UseBarCodeReader;
-        bool UseDijiBarCode;
         bool UseTajmiOfDIGI;
         bool UseTajmiOfDIBAL;
         bool UseTajmiOfLSG;
         bool UseTajmiOfRadin;
-        bool GotoLastRowInSpeedInvoice;
 
         /// <summary>
         /// The consignment warehouse id that is filtered out of the warehouse list when the
         /// InvoiceTahvil module is present.
         /// </summary>
         int AnbarAmaniId_InvoiceTahvil;
-
-        string FewFlagCode;
-        string VaznFlagCode;
         string DIBALJamFlagCode;
         string LSGJamFlagCode;
         string GhabzJamFlagCode;
@@ -216,14 +210,8 @@ namespace Welvevik.WinUI.Forms
         private DriverPreInvoiceItemDA m_DriverPreInvoiceItemDA;
         private SMSCenterDA m_SMSCenterDA;
         private MobileNumberDA m_MobileNumberDA;
-        private CustomerDA m_CustomerDA;
         private InvoiceDA m_InvoiceDA;
-        private SoftwareSettingDA m_SoftwareSettingDA;
         private UserDA m_UserDA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private CommonDA m_CommonDA;
-        private Product_AnbarDA m_Product_AnbarDA;
-        private Pro_UOMDA m_ProUOMDA;
         private DriverInvoiceDA m_DriverInvoiceDA;
         private DriverInvoiceItemDA m_DriverInvoiceItemDA;
         private InvoicePrintSettingDA m_InvoicePrintSettingDA;
@@ -231,7 +219,6 @@ namespace Welvevik.WinUI.Forms
 
         private AnbarDA m_AnbarDA;
         private UOMDA m_UOMDA;
-        private Pro_SellTypeDA m_Pro_SellTypeDA;
         private ProductDA m_ProductDA;
         private SanadDA m_SanadDA;
         private TaxAdvantageDA m_TaxAdvantageDA;
@@ -246,7 +233,6 @@ namespace Welvevik.WinUI.Forms
         private Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
         private GhabzDA m_GhabzDA;
         private ProductCodeDA m_ProductCodeDA;
-        private Pro_UOMDA m_Pro_UOMDA;
         private MizanNetScaleDA m_MizanNetScaleDA;
         private MizanNetTotalDA m_MizanNetTotalDA;
         private RadinScaleDA m_RadinScaleDA;
@@ -285,8 +271,6 @@ namespace Welvevik.WinUI.Forms
         private bool _KeyPressInInvoice=true;
 
         string MySTR = "";
-
-        string _EshantionText;
 
         private System.Media.SoundPlayer Player = new System.Media.SoundPlayer();
 
@@ -327,7 +311,6 @@ namespace Welvevik.WinUI.Forms
         #region Designer Controls
 
         private DevExpress.XtraEditors.SimpleButton b;
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Docking.DockManager dockManager1;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel_ProductMenu;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
@@ -340,7 +323,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraEditors.TextEdit textEdit_User;
         private DevExpress.XtraEditors.LabelControl labelControl_CustomerMandehTashkhis;
         private DevExpress.XtraEditors.LabelControl labelControl_CustomerMandeh;
-        private DevExpress.XtraEditors.DateEdit dateEdit_InvoiceDate;
         private DevExpress.XtraEditors.TextEdit textEdit_CustomerMandeh;
         private DevExpress.XtraEditors.LabelControl labelControl_InvoiceDate;
         private DevExpress.XtraEditors.SimpleButton simpleButton_CustomerCode;

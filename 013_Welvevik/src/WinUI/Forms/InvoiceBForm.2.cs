@@ -23,11 +23,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceBForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private CommonDA m_CommonDA;
-        private Product_AnbarDA m_Product_AnbarDA;
-        private ProductDA m_ProductDA;
-        private DockManager dockManager1;
         private DevExpress.XtraBars.BarStaticItem barStaticItem_TitleText;
         private DevExpress.XtraBars.BarStaticItem barStaticItem_Today;
         private DevExpress.XtraBars.BarSubItem barSubItem_EstelamPrice;
@@ -39,20 +34,8 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ChangeSpecificationOfProduct;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_MoienOfCustomer;
         private int Last_Product_AnbarId_Selected = 0;
-        private GridControl gridControl1;
-        private GridView gridView1;
-        private GridControl gridControl_PopupContainerEdit_ProductCode;
-        protected GridView gridView_PopupContainerEdit_ProductCode;
         private DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
-        private string focusedColumnInpopupContainerControl;
-        private System.Media.SoundPlayer Player;
         #region "LayoutControl"
-
-        private string SavedGridViewLayoutFileName;
-        private string myDockLayout;
-        private string mListLayout;
-        private string SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName;
-        private string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
 
 
         #endregion

@@ -25,11 +25,6 @@ namespace Welvevik.WinUI.Forms
 
         #region Data Accesses
         SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
-        MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
-        Product_AnbarDA m_Product_AnbarDA = new Product_AnbarDA();
-        ProductDA m_ProductDA = new ProductDA();
-        ProductCodeDA m_ProductCodeDA = new ProductCodeDA();
-        Pro_UOMDA m_Pro_UOMDA = new Pro_UOMDA();
         #endregion
         #region Data
         PreInvoiceDATA my_PreInvoiceDATA = new PreInvoiceDATA();

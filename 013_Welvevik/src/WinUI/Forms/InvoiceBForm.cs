@@ -85,8 +85,6 @@ namespace Welvevik.WinUI.Forms
 
         int DefaultCustIdForFac;
 
-        private Welvevik.MODEL.DATA.PreInvoiceDATA my_PreInvoiceDATA;
-
         private char myInvoiceType;
 
         private DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo downHitInfo;
@@ -145,8 +143,6 @@ namespace Welvevik.WinUI.Forms
         private Welvevik.MODEL.DA.CustomerDA m_CustomerDA;
 
         private Welvevik.MODEL.DA.InvoiceDA m_InvoiceDA;
-
-        private Welvevik.MODEL.DA.SoftwareSettingDA m_SoftwareSettingDA;
 
         private Welvevik.MODEL.DA.UserDA m_UserDA;
 
@@ -275,8 +271,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_TitleText;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Today;
         private DevExpress.XtraBars.BarStaticItem barStaticItem_UserName;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
@@ -284,20 +278,13 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarButtonItem barButtonItem_PreInvoiceToInvoice;
         private DevExpress.XtraBars.BarSubItem barSubItem1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ConvertAndroidInvoiceToInvoice;
-        private DevExpress.XtraBars.BarSubItem barSubItem_EstelamPrice;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_EstelamPriceF;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_EstelamPriceK;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_EstelamPriceFCustomer;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_EstelamPriceKCustomer;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_SelectFromListMenu;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_SelectVaseteh;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_DelOneRow;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_DelAllRow;
         private DevExpress.XtraBars.BarButtonItem barButtonItem5;
         private DevExpress.XtraBars.BarButtonItem barButtonItem6;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_SoftwareSetting;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_PrintBarcode;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_ChangeSpecificationOfProduct;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_DefineInOtherAnbar;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Calculator;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Kardex;
@@ -328,15 +315,11 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Sabegheh;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_DecreaseFewInvoiceItem;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_LoadFromSefareshChap;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_MoienOfCustomer;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_DelRowComment;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
-        private DevExpress.XtraBars.PopupMenu popupMenu1;
         private System.Windows.Forms.ImageList imageList_Menu;
         private DevExpress.Utils.ToolTipController toolTipController_MenuButtons;
         private DevExpress.XtraBars.Docking.AutoHideContainer hideContainerRight;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_AutoFilterRow;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_FindPanel;
         private DevExpress.XtraBars.BarCheckItem barCheckItem_GroupPanel;
@@ -349,7 +332,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraGrid.GridControl gridControl_PopupContainerEdit_ProductCode;
         protected DevExpress.XtraGrid.Views.Grid.GridView gridView_PopupContainerEdit_ProductCode;
         private DevExpress.XtraEditors.PanelControl panelControl2;
-        private DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
         private DevExpress.XtraEditors.LabelControl labelControl_ProductCodeInpopupContainerControlProductCode;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         protected DevExpress.XtraEditors.SimpleButton simpleButton_PopupContainerEdit_ProductCode_Taeed;

@@ -252,7 +252,6 @@ namespace Welvevik.WinUI.Forms {
 
 
         private DevExpress.XtraEditors.SimpleButton b;
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Docking.DockManager dockManager1;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel_ProductMenu;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;

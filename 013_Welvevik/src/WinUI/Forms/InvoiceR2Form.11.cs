@@ -32,14 +32,9 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceR2Form : MySimpleBasedSizableForm
     {
-        private InvoiceAutoSaveDapperDATA my_InvoiceAutoSaveDapperDATA;
-        private InvoiceAutoSaveDA m_InvoiceAutoSaveDA;
-        private long InvoiceAutoSaveId;
         private bool _RestoreFormClick;
         private string _ShomarehFerestandeh;
         private bool showMandehInResid;
-        private CustomerData TelCustomer;
-        private int Line1NumbersOfCallerId;
         private int Line1CustomerId;
         private int Line1CallerIdLodId;
         private int Line2NumbersOfCallerId;
@@ -53,18 +48,7 @@ namespace Welvevik.WinUI.Forms
         private int Line4CallerIdLodId;
         private int _ActiveCallerIdLodId;
 
-        private SMSCenterDA m_SMSCenterDA;
-        private MobileNumberDA m_MobileNumberDA;
-        private CustomerDA m_CustomerDA;
-        private SoftwareSettingDA m_SoftwareSettingDA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private CommonDA m_CommonDA;
-        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        private StiUserReportDA m_StiUserReportDA;
-
         private bool NewMode;
-        private DevExpress.XtraEditors.TextEdit textEdit_CustomerCallerId;
-        private Stimulsoft.Report.StiReport stiReport_InvoiceFResid;
         /// <summary>
         /// Queues a thank-you SMS for one mobile number. An empty number returns silently. Nothing
         /// is sent here: the row is stored with SendSMS false for later sending.

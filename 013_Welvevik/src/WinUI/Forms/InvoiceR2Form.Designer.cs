@@ -2357,7 +2357,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DevExpress.XtraEditors.PopupContainerControl popupContainerControl_ProductCode;
         private DevExpress.XtraGrid.GridControl gridControl_PopupContainerEdit_ProductCode;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView_PopupContainerEdit_ProductCode;
         private DevExpress.XtraEditors.CheckEdit checkEdit_PersoneliFood;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Peik;
         private DevExpress.XtraEditors.LookUpEdit lookUpEdit_Peik;
@@ -2483,7 +2482,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
         private DevExpress.XtraEditors.LabelControl labelControl_ProductCodeInpopupContainerControlProductCode;
         private DevExpress.XtraEditors.PanelControl panelControl2;
-        private DevExpress.XtraEditors.SimpleButton simpleButton_PopupContainerEdit_ProductCode_Taeed;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraBars.Docking.AutoHideContainer hideContainerTop;
         private DevExpress.Utils.ToolTipController toolTipController_MenuButtons;

@@ -20,13 +20,8 @@ namespace Welvevik.WinUI.Forms
 {
     public class InvoiceRForm : MySimpleBasedSizableForm
     {
-        public InvoiceData my_InvoiceDATA;
 
         private bool _RestoreFormClick;
-
-        private CustomerData TelCustomer;
-
-        private int Line1NumbersOfCallerId;
 
         private int Line1CustomerId;
 
@@ -74,14 +69,6 @@ namespace Welvevik.WinUI.Forms
 
         private int Line8CallerIdLodId;
 
-        private int _ActiveCallerIdLodId;
-
-        private CustomerDA m_CustomerDA;
-
-        private CommonDA m_CommonDA;
-
-        private CallerIdLogDA m_CallerIdLogDA;
-
         private GridControl gridControl1;
 
         private GridView gridView1;
@@ -107,18 +94,6 @@ namespace Welvevik.WinUI.Forms
         private SimpleButton simpleButton_Line1;
 
         private PopupMenu popupMenu1;
-
-        private string SavedGridViewLayoutFileName;
-
-        private string myDockLayout;
-
-        private string myBarLayout;
-
-        private string myMaliLayoutControl;
-
-        private string SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName;
-
-        private string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
 
         private void simpleButton_CallerIdCancel_Click(object sender, EventArgs e)
         {

@@ -199,8 +199,6 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         bool _ForceClose;
 
-        bool _RestoreFormClick;
-
         bool _FaktorSabtShod;
 
         bool _DiscountWithRFID;
@@ -321,36 +319,6 @@ namespace Welvevik.WinUI.Forms
         /// three fields and a button.
         /// </summary>
         Int32 Line1NumbersOfCallerId;
-        Int32 Line1CustomerId;
-        Int32 Line1CallerIdLodId;
-
-        Int32 Line2NumbersOfCallerId;
-        Int32 Line2CustomerId;
-        Int32 Line2CallerIdLodId;
-
-        Int32 Line3NumbersOfCallerId;
-        Int32 Line3CustomerId;
-        Int32 Line3CallerIdLodId;
-
-        Int32 Line4NumbersOfCallerId;
-        Int32 Line4CustomerId;
-        Int32 Line4CallerIdLodId;
-
-        Int32 Line5NumbersOfCallerId;
-        Int32 Line5CustomerId;
-        Int32 Line5CallerIdLodId;
-
-        Int32 Line6NumbersOfCallerId;
-        Int32 Line6CustomerId;
-        Int32 Line6CallerIdLodId;
-
-        Int32 Line7NumbersOfCallerId;
-        Int32 Line7CustomerId;
-        Int32 Line7CallerIdLodId;
-
-        Int32 Line8NumbersOfCallerId;
-        Int32 Line8CustomerId;
-        Int32 Line8CallerIdLodId;
 
         /// <summary>
         /// Holds null until a number is assigned.
@@ -493,20 +461,8 @@ namespace Welvevik.WinUI.Forms
         LabelControl labelControl_InvoiceDescription;
         TextEdit textEdit_InvoiceDescription;
         GroupControl groupControl_Invoice;
-        GridControl gridControl1;
-        GridView gridView1;
-        PanelControl panelControl_CallerId;
         SimpleButton simpleButton_CallerIdCancel;
         SimpleButton simpleButton_CallerIdAccept;
-        SimpleButton simpleButton_Line8;
-        SimpleButton simpleButton_Line7;
-        SimpleButton simpleButton_Line6;
-        SimpleButton simpleButton_Line5;
-        SimpleButton simpleButton_Line4;
-        SimpleButton simpleButton_Line3;
-        SimpleButton simpleButton_Line2;
-        TextEdit textEdit_CustomerCallerId;
-        SimpleButton simpleButton_Line1;
         BarDockControl barDockControlLeft;
         BarManager barManager1;
         Bar bar1;
@@ -564,7 +520,6 @@ namespace Welvevik.WinUI.Forms
         BarButtonItem barButtonItem_MoienOfCustomer;
         BarButtonItem barButtonItem_DelRowComment;
         BarButtonItem barButtonItem1;
-        PopupMenu popupMenu1;
         ImageList imageList_Menu;
         DevExpress.Utils.ToolTipController toolTipController_MenuButtons;
         /// <summary>

@@ -10,7 +10,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceS2Form : MySimpleBasedSizableForm
     {
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
 
         private bool ActiveRepeatEndBarcodeOfDibaService,
     RadinScaleMotefareghePriceZarbdar10;

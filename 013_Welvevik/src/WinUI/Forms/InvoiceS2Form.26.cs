@@ -636,18 +636,5 @@ namespace Welvevik.WinUI.Forms
                 }
             }
         }
-
-        /// <summary>
-        /// Disposes designer components only when called from Dispose(), not from the finalizer,
-        /// then passes the call to the base form.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

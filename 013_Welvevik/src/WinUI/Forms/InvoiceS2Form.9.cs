@@ -29,11 +29,6 @@ namespace Welvevik.WinUI.Forms
         /// Replaced on every line-button click, so it holds the last line chosen.
         /// </summary>
         private CustomerData TelCustomer = null;
-        /// <summary>
-        /// A line button acts only when both its count and its customer id are above zero; it then
-        /// copies that line's log id into _ActiveCallerIdLodId.
-        /// </summary>
-        private int Line1NumbersOfCallerId = 0;
         private int Line1CustomerId = 0;
         private int Line1CallerIdLodId = 0;
         private int Line2NumbersOfCallerId = 0;
@@ -57,27 +52,10 @@ namespace Welvevik.WinUI.Forms
         private int Line8NumbersOfCallerId = 0;
         private int Line8CustomerId = 0;
         private int Line8CallerIdLodId = 0;
-        private int _ActiveCallerIdLodId = 0;
         private CustomerDA m_CustomerDA = new CustomerDA();
         /// <summary>
         /// Settings are keyed by the trimmed, lower-case host name.
         /// </summary>
         private MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
-        private DevExpress.XtraBars.Docking.DockManager dockManager1;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraEditors.TextEdit textEdit_CustomerCallerId;
-        private DevExpress.XtraBars.BarManager barManager1;
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel_ProductMenu;
-        private DevExpress.XtraEditors.LabelControl labelControl_CustomerMandehTashkhis;
-        private DevExpress.XtraEditors.DateEdit dateEdit_InvoiceDate;
-        private DevExpress.XtraEditors.TextEdit textEdit_CustomerMandeh;
-        private DevExpress.XtraEditors.TextEdit textEdit_OfficeTel;
-        private DevExpress.XtraEditors.TextEdit textEdit_OfficeMobile;
-        private DevExpress.XtraEditors.TextEdit textEdit_Address;
-        private DevExpress.XtraEditors.TextEdit textEdit_CustomerCode;
-        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_Customer;
-        protected DevExpress.XtraGrid.Views.Grid.GridView gridView_PopupContainerEdit_ProductCode;
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel_PosScaleDibal;
-        private DevExpress.XtraEditors.ButtonEdit buttonEdit_InvoiceDescription;
     }
 }

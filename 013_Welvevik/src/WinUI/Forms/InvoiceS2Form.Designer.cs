@@ -419,17 +419,9 @@ namespace Welvevik.WinUI.Forms
 
         #endregion
         #endregion
-        private string SavedGridViewLayoutFileName = "";
-        private string myDockLayout = "";
-        private string myBarLayout = "";
-        private string mListLayout;
-        private string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName = "";
-        private SadrPosScale.PosScaleDevice PosScale_TozinSadr = null;
         private bool UsePosScaleTozinSadr = false;
 
         private MODEL.DA.InvoiceAutoSaveDA m_InvoiceAutoSaveDA = null;
-        private long InvoiceAutoSaveId = 0;
         public Welvevik.WinUI.Forms.UsControl.PosScaleDibalFloatPanel_UserControl PosScaleDibalFloatPanel_USControl = null;
-        const String GetLiveWeight = "#WL#";
     }
 }

@@ -35,7 +35,6 @@ namespace Welvevik.WinUI.Forms
         /// false, so this device is only in play once that flag is set.
         /// </summary>
         PosScaleDevice PosScale_TozinSadr;
-        bool UsePosScaleTozinSadr = false;
         string PortNameOfPosScaleTozinSadr;
 
 
@@ -51,14 +50,11 @@ namespace Welvevik.WinUI.Forms
         DiscountBySubGroupToPersonelDA m_DiscountBySubGroupToPersonelDA;
 
         private InvoiceAutoSaveDapperDATA my_InvoiceAutoSaveDapperDATA;
-        private InvoiceAutoSaveDA m_InvoiceAutoSaveDA;
         private InvoiceItemAutoSaverDA m_InvoiceItemAutoSaverDA;
         /// <summary>
         /// This is a long rather than an int, unlike most of the other ids on this form.
         /// </summary>
         private long InvoiceAutoSaveId;
-
-        public Welvevik.WinUI.Forms.UsControl.PosScaleDibalFloatPanel_UserControl PosScaleDibalFloatPanel_USControl;
 
 
 
@@ -154,7 +150,6 @@ namespace Welvevik.WinUI.Forms
         bool ShowSpeedInvoiceIdMovaghat;
         bool ForiHasDefaultAnbar;
         int ForiDefaultAnbarId;
-        public SpeedInvoiceDATA my_SpeedInvoiceDATA;
         bool ForiService;
         bool ForiAfzoodeh;
         bool ForiTakhfif;
@@ -162,7 +157,6 @@ namespace Welvevik.WinUI.Forms
         int ForiAfzoodehAdjustmentId;
         int ForiTakhfifAdjustmentId;
         bool _ForceClose;
-        bool _RestoreFormClick = false;
         bool _FaktorSabtShod;
         bool _DiscountWithRFID;
         int _CurrentSpeedInvoiceIdForTopButtons;
@@ -252,9 +246,6 @@ namespace Welvevik.WinUI.Forms
         /// This list is created empty and holds ids as long values.
         /// </summary>
         List<long> myGhabzIdList = new List<long>();
-
-
-        bool UsePosScaleDibal;
         bool UseBarCodeReader;
         bool UseDijiBarCode;
         /// <summary>
@@ -293,7 +284,6 @@ namespace Welvevik.WinUI.Forms
         string LSGJamFlagCode;
         string GhabzJamFlagCode;
         #region پشتیبانی و تماس
-        CustomerData TelCustomer;
 
 
         /// <summary>
@@ -302,43 +292,6 @@ namespace Welvevik.WinUI.Forms
         /// Adding a line means adding all three fields and a matching simpleButton_Line field.
         /// </summary>
         int Line1NumbersOfCallerId = 0;
-        int Line1CustomerId = 0;
-        int Line1CallerIdLodId = 0;
-
-
-        int Line2NumbersOfCallerId = 0;
-        int Line2CustomerId = 0;
-        int Line2CallerIdLodId = 0;
-
-
-        int Line3NumbersOfCallerId = 0;
-        int Line3CustomerId = 0;
-        int Line3CallerIdLodId = 0;
-
-
-        int Line4NumbersOfCallerId = 0;
-        int Line4CustomerId = 0;
-        int Line4CallerIdLodId = 0;
-
-
-        int Line5NumbersOfCallerId = 0;
-        int Line5CustomerId = 0;
-        int Line5CallerIdLodId = 0;
-
-
-        int Line6NumbersOfCallerId = 0;
-        int Line6CustomerId = 0;
-        int Line6CallerIdLodId = 0;
-
-
-        int Line7NumbersOfCallerId = 0;
-        int Line7CustomerId = 0;
-        int Line7CallerIdLodId = 0;
-
-
-        int Line8NumbersOfCallerId = 0;
-        int Line8CustomerId = 0;
-        int Line8CallerIdLodId = 0;
 
 
         string PhoneNumber;
@@ -374,13 +327,8 @@ namespace Welvevik.WinUI.Forms
         DriverPreInvoiceItemDA m_DriverPreInvoiceItemDA;
         SMSCenterDA m_SMSCenterDA;
         MobileNumberDA m_MobileNumberDA;
-        CustomerDA m_CustomerDA;
         InvoiceDA m_InvoiceDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
         UserDA m_UserDA;
-        MyPcDefaultDA m_MyPcDefaultDA;
-        CommonDA m_CommonDA;
-        Product_AnbarDA m_Product_AnbarDA;
         private Pro_UOMDA m_ProUOMDA;
         private DriverInvoiceDA m_DriverInvoiceDA;
         private DriverInvoiceItemDA m_DriverInvoiceItemDA;
@@ -390,8 +338,6 @@ namespace Welvevik.WinUI.Forms
 
         AnbarDA m_AnbarDA;
         UOMDA m_UOMDA;
-        Pro_SellTypeDA m_Pro_SellTypeDA;
-        ProductDA m_ProductDA;
         SanadDA m_SanadDA;
         TaxAdvantageDA m_TaxAdvantageDA;
         InvoiceItemDA m_InvoiceItemDA;
@@ -404,8 +350,6 @@ namespace Welvevik.WinUI.Forms
         Rest_ProductMenuDA m_Rest_ProductMenuDA;
         Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
         GhabzDA m_GhabzDA;
-        ProductCodeDA m_ProductCodeDA;
-        Pro_UOMDA m_Pro_UOMDA;
         MizanNetScaleDA m_MizanNetScaleDA;
         MizanNetTotalDA m_MizanNetTotalDA;
         RadinScaleDA m_RadinScaleDA;
@@ -421,7 +365,6 @@ namespace Welvevik.WinUI.Forms
 
         CustomerRFIDDA m_CustomerRFIDDA;
         PPC_ProductMenuCategoryDA m_PPC_ProductMenuCategoryDA;
-        DibalScaleItemesDA m_DibalScaleItemesDA;
         DiscountInSeasonsDA m_DiscountInSeasonsDA;
 
         StiUserReportDA m_StiUserReportDA;
@@ -432,7 +375,6 @@ namespace Welvevik.WinUI.Forms
 
         private SpeedInvoiceAdjustmentDA m_SpeedInvoiceAdjustmentDA;
         private ReceiptHeaderDA m_ReceiptHeaderDA;
-        private DibalScaleDA m_DibalScaleDA;
 
         private ProductSubGroupReorderPointDA m_ProductSubGroupReorderPointDA;
 
@@ -461,8 +403,6 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         SimpleButton b;
         bool SendFromF12 = false;
-
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Docking.DockManager dockManager1;
         private DevExpress.XtraEditors.PanelControl panelControl_BottomInvoice;
         private DevExpress.XtraEditors.LabelControl labelControl_InvoiceDescription;

@@ -43,7 +43,6 @@ namespace Welvevik.WinUI.Forms
         /// both constructors have to be kept in step when one is added or removed.
         /// </summary>
         Welvevik.MODEL.DA.DiscountBySubGroupToPersonelDA m_DiscountBySubGroupToPersonelDA;
-        private MODEL.DapperDATA.InvoiceAutoSaveDapperDATA my_InvoiceAutoSaveDapperDATA;
         InvoiceAutoSaveDA m_InvoiceAutoSaveDA;
         InvoiceItemAutoSaverDA m_InvoiceItemAutoSaverDA;
         /// <summary>
@@ -52,7 +51,6 @@ namespace Welvevik.WinUI.Forms
         /// before lines are saved.
         /// </summary>
         private long InvoiceAutoSaveId = 0;
-        Welvevik.MODEL.DA.CheckDA m_CheckDA;
         AndroidInvoiceDA m_AndroidInvoiceDA;
         Welvevik.MODEL.DA.InvoiceFromMarkazDA m_InvoiceFromMarkazDA;
         Welvevik.MODEL.DA.DriverPreInvoiceItemDA m_DriverPreInvoiceItemDA;
@@ -101,9 +99,7 @@ namespace Welvevik.WinUI.Forms
         Welvevik.MODEL.DA.BankAccountsDA m_BankAccountsDA;
         Welvevik.MODEL.DA.SpeedInvoiceItemDA m_SpeedInvoiceItemDA;
         Welvevik.MODEL.DA.CustomerRFIDDA m_CustomerRFIDDA;
-        Welvevik.MODEL.DA.PPC_ProductMenuCategoryDA m_PPC_ProductMenuCategoryDA;
         Welvevik.MODEL.DA.DibalScaleItemesDA m_DibalScaleItemesDA;
-        Welvevik.MODEL.DA.DiscountInSeasonsDA m_DiscountInSeasonsDA;
         Welvevik.MODEL.DA.StiUserReportDA m_StiUserReportDA;
         Welvevik.MODEL.DA.KalamDA m_KalamDA;
         Welvevik.MODEL.DA.SpeedInvoiceAdjustmentDA m_SpeedInvoiceAdjustmentDA;
@@ -122,7 +118,6 @@ namespace Welvevik.WinUI.Forms
 
         string SaveddigitalGauge_ComScaleStyleManageFileName = SplashForm.mySaveLayoutPath + "\\InvoiceSgaugeControl_WeigthFromComScaleStyleManage" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         string fileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + "myfile.bmp";
-        private char myInvoiceType;
         private string focusedColumnInpopupContainerControl = "";
         System.Windows.Forms.TextBox txt_raw_resp = new System.Windows.Forms.TextBox();
         System.Windows.Forms.TextBox txt_resp = new System.Windows.Forms.TextBox();
@@ -139,81 +134,6 @@ namespace Welvevik.WinUI.Forms
         string myBarLayout = SplashForm.mySaveLayoutPath + @"\barManagerInInvoiceSForm" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         string myMaliLayoutControl = SplashForm.mySaveLayoutPath + @"\MaliLayoutControlInInvoiceSForm" + HomePageForm.CurrentUser_Data.UserId + ".xml";
         string mListLayout = SplashForm.mySaveLayoutPath + @"\InvoiceSFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
-
-        /// <summary>
-        /// Opens the form for a new quick sale. myInvoiceType is set to 'S' before
-        /// SetNewInvoiceForm runs, so anything that method reads from the type sees 'S'.
-        /// </summary>
-        public InvoiceSForm()
-        {
-            InitializeComponent();
-
-            m_CheckDA = new Welvevik.MODEL.DA.CheckDA();
-            m_AndroidInvoiceDA = new AndroidInvoiceDA();
-            m_InvoiceFromMarkazDA = new Welvevik.MODEL.DA.InvoiceFromMarkazDA();
-            m_DriverPreInvoiceItemDA = new Welvevik.MODEL.DA.DriverPreInvoiceItemDA();
-            m_SMSCenterDA = new Welvevik.MODEL.DA.SMSCenterDA();
-            m_MobileNumberDA = new Welvevik.MODEL.DA.MobileNumberDA();
-            m_CustomerDA = new Welvevik.MODEL.DA.CustomerDA();
-            m_InvoiceDA = new Welvevik.MODEL.DA.InvoiceDA();
-            m_SoftwareSettingDA = new Welvevik.MODEL.DA.SoftwareSettingDA();
-            m_UserDA = new Welvevik.MODEL.DA.UserDA();
-            m_MyPcDefaultDA = new Welvevik.MODEL.DA.MyPcDefaultDA();
-            m_CommonDA = new Welvevik.MODEL.DA.CommonDA();
-            m_Product_AnbarDA = new Welvevik.MODEL.DA.Product_AnbarDA();
-            m_ProUOMDA = new Welvevik.MODEL.DA.Pro_UOMDA();
-            m_DriverInvoiceDA = new Welvevik.MODEL.DA.DriverInvoiceDA();
-            m_DriverInvoiceItemDA = new Welvevik.MODEL.DA.DriverInvoiceItemDA();
-            m_InvoicePrintSettingDA = new Welvevik.MODEL.DA.InvoicePrintSettingDA();
-            m_SetupNetDA = new Welvevik.MODEL.DA.SetupNetDA();
-            m_AnbarDA = new Welvevik.MODEL.DA.AnbarDA();
-            m_UOMDA = new Welvevik.MODEL.DA.UOMDA();
-            m_Pro_SellTypeDA = new Welvevik.MODEL.DA.Pro_SellTypeDA();
-            m_ProductDA = new Welvevik.MODEL.DA.ProductDA();
-            m_SanadDA = new Welvevik.MODEL.DA.SanadDA();
-            m_TaxAdvantageDA = new Welvevik.MODEL.DA.TaxAdvantageDA();
-            m_InvoiceItemDA = new Welvevik.MODEL.DA.InvoiceItemDA();
-            m_PreInvoiceDA = new Welvevik.MODEL.DA.PreInvoiceDA();
-            m_SefareshChapDA = new Welvevik.MODEL.DA.SefareshChapDA();
-            m_SanadDetailDA = new Welvevik.MODEL.DA.SanadDetailDA();
-            m_SpeedInvoiceDA = new Welvevik.MODEL.DA.SpeedInvoiceDA();
-            m_ExpenseCenterDA = new Welvevik.MODEL.DA.ExpenseCenterDA();
-            m_ProductOrderDA = new Welvevik.MODEL.DA.ProductOrderDA();
-            m_Rest_ProductMenuDA = new Welvevik.MODEL.DA.Rest_ProductMenuDA();
-            m_Rest_ProductMenuItemDA = new Welvevik.MODEL.DA.Rest_ProductMenuItemDA();
-            m_GhabzDA = new Welvevik.MODEL.DA.GhabzDA();
-            m_ProductCodeDA = new Welvevik.MODEL.DA.ProductCodeDA();
-            m_Pro_UOMDA = new Welvevik.MODEL.DA.Pro_UOMDA();
-            m_MizanNetScaleDA = new Welvevik.MODEL.DA.MizanNetScaleDA();
-            m_MizanNetTotalDA = new Welvevik.MODEL.DA.MizanNetTotalDA();
-            m_RadinScaleDA = new Welvevik.MODEL.DA.RadinScaleDA();
-            m_DibalScaleSalesDA = new Welvevik.MODEL.DA.DibalScaleSalesDA();
-            m_SADR_DetailDA = new Welvevik.MODEL.DA.SADR_DetailDA();
-            m_CallerIdLogDA = new Welvevik.MODEL.DA.CallerIdLogDA();
-            m_Product_Serial_InvoiceDA = new Welvevik.MODEL.DA.Product_Serial_InvoiceDA();
-            m_InvoiceVasetehDA = new Welvevik.MODEL.DA.InvoiceVasetehDA();
-            m_CityDA = new Welvevik.MODEL.DA.CityDA();
-            m_AdjustmentDA = new Welvevik.MODEL.DA.AdjustmentDA();
-            m_BankAccountsDA = new Welvevik.MODEL.DA.BankAccountsDA();
-            m_SpeedInvoiceItemDA = new Welvevik.MODEL.DA.SpeedInvoiceItemDA();
-            m_CustomerRFIDDA = new Welvevik.MODEL.DA.CustomerRFIDDA();
-            m_PPC_ProductMenuCategoryDA = new Welvevik.MODEL.DA.PPC_ProductMenuCategoryDA();
-            m_DibalScaleItemesDA = new Welvevik.MODEL.DA.DibalScaleItemesDA();
-            m_DiscountInSeasonsDA = new Welvevik.MODEL.DA.DiscountInSeasonsDA();
-            m_StiUserReportDA = new Welvevik.MODEL.DA.StiUserReportDA();
-            m_KalamDA = new Welvevik.MODEL.DA.KalamDA();
-            m_SpeedInvoiceAdjustmentDA = new Welvevik.MODEL.DA.SpeedInvoiceAdjustmentDA();
-            m_InvoiceAutoSaveDA = new InvoiceAutoSaveDA();
-            m_InvoiceItemAutoSaverDA = new InvoiceItemAutoSaverDA();
-            m_DiscountBySubGroupToPersonelDA = new Welvevik.MODEL.DA.DiscountBySubGroupToPersonelDA();
-            m_ReceiptHeaderDA = new Welvevik.MODEL.DA.ReceiptHeaderDA();
-            m_DibalScaleDA = new Welvevik.MODEL.DA.DibalScaleDA();
-            m_ProductSubGroupReorderPointDA = new Welvevik.MODEL.DA.ProductSubGroupReorderPointDA();
-            m_SMSPooyaDA = new Welvevik.MODEL.DA.SMSPooyaDA();
-            _baseResponseViewModel = new BaseResponseViewModel();
-            myInvoiceType = 'S';
-            SetNewInvoiceForm();
-        }
 
         /// <summary>
         /// Opens the form to edit an existing invoice. Unlike the parameterless constructor, this

@@ -79,8 +79,6 @@ namespace Welvevik.WinUI.Forms
 
         #region DiscountBySubGroupToPersonel
 
-        DiscountBySubGroupToPersonelDA m_DiscountBySubGroupToPersonelDA;
-
         #endregion DiscountBySubGroupToPersonel
 
         #region رزومه داده های فاکتور
@@ -89,15 +87,6 @@ namespace Welvevik.WinUI.Forms
         /// waiting to be restored.
         /// </summary>
         Welvevik.MODEL.DapperDATA.InvoiceAutoSaveDapperDATA my_InvoiceAutoSaveDapperDATA;
-
-        InvoiceAutoSaveDA m_InvoiceAutoSaveDA;
-        InvoiceItemAutoSaverDA m_InvoiceItemAutoSaverDA;
-
-        /// <summary>
-        /// Set only by Populete_myInvoice_From_MachineDown, and so only when the user chooses to
-        /// restore. Otherwise it stays 0.
-        /// </summary>
-        long InvoiceAutoSaveId;
         #endregion رزومه داده های فاکتور
 
         #region ACC    WithHoldDeviceActivationForRealizationTutorial
@@ -504,72 +493,12 @@ namespace Welvevik.WinUI.Forms
 
         #region Welvevik.MODEL.DABase
         CheckDA m_CheckDA;
-        AndroidInvoiceDA m_AndroidInvoiceDA;
-        
-        InvoiceFromMarkazDA m_InvoiceFromMarkazDA;
-        DriverPreInvoiceItemDA m_DriverPreInvoiceItemDA;
-        SMSCenterDA m_SMSCenterDA;
-        MobileNumberDA m_MobileNumberDA;
-        CustomerDA m_CustomerDA;
-        InvoiceDA m_InvoiceDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
-        UserDA m_UserDA;
-        MyPcDefaultDA m_MyPcDefaultDA;
-        CommonDA m_CommonDA;
-        Product_AnbarDA m_Product_AnbarDA;
-        Pro_UOMDA m_ProUOMDA;
-        DriverInvoiceDA m_DriverInvoiceDA;
-        DriverInvoiceItemDA m_DriverInvoiceItemDA;
-        InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        SetupNetDA m_SetupNetDA;
-        AnbarDA m_AnbarDA;
-        UOMDA m_UOMDA;
-        Pro_SellTypeDA m_Pro_SellTypeDA;
-        ProductDA m_ProductDA;
-        SanadDA m_SanadDA;
-        TaxAdvantageDA m_TaxAdvantageDA; 
-        InvoiceItemDA m_InvoiceItemDA;
-        PreInvoiceDA m_PreInvoiceDA;
-        SefareshChapDA m_SefareshChapDA;
-        SanadDetailDA m_SanadDetailDA;
-        SpeedInvoiceDA m_SpeedInvoiceDA;
-        ExpenseCenterDA m_ExpenseCenterDA;
-        ProductOrderDA m_ProductOrderDA;
-        Rest_ProductMenuDA m_Rest_ProductMenuDA;
-        Rest_ProductMenuItemDA m_Rest_ProductMenuItemDA;
-        GhabzDA m_GhabzDA;
-        ProductCodeDA m_ProductCodeDA;
-        Pro_UOMDA m_Pro_UOMDA;
-        MizanNetScaleDA m_MizanNetScaleDA;
-        MizanNetTotalDA m_MizanNetTotalDA;
-        RadinScaleDA m_RadinScaleDA;
-        DibalScaleSalesDA m_DibalScaleSalesDA;
-        SADR_DetailDA m_SADR_DetailDA;
-        CallerIdLogDA m_CallerIdLogDA;
-        Product_Serial_InvoiceDA m_Product_Serial_InvoiceDA;
-        InvoiceVasetehDA m_InvoiceVasetehDA;
-        CityDA m_CityDA;
-        AdjustmentDA m_AdjustmentDA;
-        BankAccountsDA m_BankAccountsDA;
-
-        SpeedInvoiceItemDA m_SpeedInvoiceItemDA;
-
-        CustomerRFIDDA m_CustomerRFIDDA;
 
         #region Rest_ProductMenu
         PPC_ProductMenuCategoryDA m_PPC_ProductMenuCategoryDA;
-        DibalScaleItemesDA m_DibalScaleItemesDA;
         #endregion Rest_ProductMenu
 
         DiscountInSeasonsDA m_DiscountInSeasonsDA;
-        StiUserReportDA m_StiUserReportDA;
-        KalamDA m_KalamDA;
-        SpeedInvoiceAdjustmentDA m_SpeedInvoiceAdjustmentDA;
-        ReceiptHeaderDA m_ReceiptHeaderDA;
-        DibalScaleDA m_DibalScaleDA;
-        ProductSubGroupReorderPointDA m_ProductSubGroupReorderPointDA;
-        
-        SMSPooyaDA m_SMSPooyaDA;
         #endregion Welvevik.MODEL.DABase
 
         #region OmoomiVariables
@@ -614,7 +543,6 @@ namespace Welvevik.WinUI.Forms
         #endregion Fields
 
         #region Controls
-        System.ComponentModel.IContainer components;
         DevExpress.XtraBars.Docking.DockManager dockManager1;
         DevExpress.XtraEditors.PanelControl panelControl_BottomInvoice;
         DevExpress.XtraEditors.LabelControl labelControl_InvoiceDescription;

@@ -17,11 +17,9 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceXForm : MySimpleBasedSizableForm
     {
-        bool AutoPrintBarKharid;
         DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repositoryItemGridLookUpEdit_Product_AnbarId;
         private SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
         private MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
-        bool NewMode = false;
 
         #region عمومی
         /// <summary>
@@ -260,21 +258,10 @@ namespace Welvevik.WinUI.Forms
 
 
         private DevExpress.XtraBars.Docking.DockManager dockManager1;
-        private DockPanel dockPanel_ProductMenu;
-        private LabelControl labelControl_CustomerMandehTashkhis;
-        private LabelControl labelControl_CustomerMandeh;
-        private TextEdit textEdit_CustomerMandeh;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_PriceValueChange;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_TakhfifPercentChange;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_TakhfifValueChange;
-        private CheckEdit checkEdit_PrintInvoiceInPakhshJustNesieh;
-        private LookUpEdit lookUpEdit_VasetehSatriForAllRow;
-        private SimpleButton simpleButton_VasetehSatriForAllRowAccept;
-        private SimpleButton simpleButton_VasetehSatriCodeForAllRow;
-        private TextEdit textEdit_VasetehSatriCodeForAllRow;
-        private LabelControl labelControl_VasetehSatriCodeForAllRow;
-        private SimpleButton simpleButton_VasetehSatriForAllRow;
         protected DevExpress.XtraGrid.Views.Grid.GridView gridView_PopupContainerEdit_ProductCode;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl_ProductMenu;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Category;

@@ -99,7 +99,6 @@ namespace Welvevik.WinUI.Forms
         DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_FewBox;
         DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_ProductFanniCode;
         DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_ProductCode;
-        DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit repositoryItemGridLookUpEdit_Product_AnbarId;
         DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit_ProductCode;
         #endregion 
         bool UseBarCodeReader;
@@ -144,9 +143,7 @@ namespace Welvevik.WinUI.Forms
         MobileNumberDA m_MobileNumberDA;
         CustomerDA m_CustomerDA;
         InvoiceDA m_InvoiceDA;
-        SoftwareSettingDA m_SoftwareSettingDA;
         UserDA m_UserDA;
-        MyPcDefaultDA m_MyPcDefaultDA;
         CommonDA m_CommonDA;
         Product_AnbarDA m_Product_AnbarDA;
         Pro_UOMDA m_ProUOMDA;
@@ -265,7 +262,6 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private bool viewInMdiParent;
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraBars.Docking.DockManager dockManager1;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel_BottomInvoice;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel3_Container;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel_ProductMenu;
@@ -307,7 +303,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraEditors.LabelControl labelControl_VasetehCode;
         private DevExpress.XtraEditors.GroupControl groupControl_Invoice;
         private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraEditors.PanelControl panelControl_BottomInvoice;
         private DevExpress.XtraEditors.LabelControl labelControl_InvoiceDescription;
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
@@ -352,9 +347,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarButtonItem barButtonItem25;
         private DevExpress.XtraBars.BarSubItem barSubItem_ColumnValueChange;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_FewColChange;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_PriceValueChange;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_TakhfifPercentChange;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_TakhfifValueChange;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ChangeDarsadasiFewCol;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_PrintBarcodeListi;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_GardeshMazadKasriItem;
@@ -392,7 +384,6 @@ namespace Welvevik.WinUI.Forms
         private stiDataSet.HavalehX_DataSet havalehX_DataSet1;
         private DevExpress.XtraEditors.PopupContainerControl popupContainerControl_ProductCode;
         private DevExpress.XtraGrid.GridControl gridControl_PopupContainerEdit_ProductCode;
-        protected DevExpress.XtraGrid.Views.Grid.GridView gridView_PopupContainerEdit_ProductCode;
         private DevExpress.XtraEditors.PanelControl panelControl2;
         private DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
         private DevExpress.XtraEditors.LabelControl labelControl_ProductCodeInpopupContainerControlProductCode;
@@ -424,9 +415,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraEditors.LabelControl labelControl_ProductCodeInpopupContainerControlProductName;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.ButtonEdit buttonEdit_InvoiceDescription;
-        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl_ProductMenu;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl_Category;
-        private DevExpress.XtraTab.XtraTabControl xtraTabControl_Sarbarg;
         private DevExpress.XtraEditors.RadioGroup radioGroup_InnerSearchTypeInPartialName;
         private DevExpress.XtraBars.Docking.AutoHideContainer hideContainerTop;
         private DevExpress.XtraEditors.PanelControl panelControl_VasetehSatriForAllRow;

@@ -38,7 +38,6 @@ namespace Welvevik.WinUI.Forms
     public partial class InvoiceZForm : MySimpleBasedSizableForm
     {
         readonly InvoiceAutoSaveDA m_InvoiceAutoSaveDA = new InvoiceAutoSaveDA();
-        long InvoiceAutoSaveId;
 
         readonly InvoiceDA m_InvoiceDA = new InvoiceDA();
         readonly MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
@@ -46,7 +45,6 @@ namespace Welvevik.WinUI.Forms
         readonly CommonDA m_CommonDA = new CommonDA();
         readonly Product_Serial_InvoiceDA m_Product_Serial_InvoiceDA = new Product_Serial_InvoiceDA();
         readonly StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
-        readonly InvoiceData my_InvoiceDATA = new InvoiceData();
         private void barButtonItem_SelectFromProductList_ItemClick(object sender, ItemClickEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = gridView1;
@@ -170,16 +168,10 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        private readonly string myProductSerialLevel1GridLayoutFileName = Application.StartupPath + @"\myProductSerialLevel1GridLayoutFileName.xml";
-
 
 
         DevExpress.XtraEditors.TextEdit textEdit_InvoiceNumber;
-        DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        StiReport stiReport_InvoiceZ;
-        StiReport stiReport_HavalehZ;
         DevExpress.XtraEditors.PopupContainerControl popupContainerControl_ProductCode;
-        DevExpress.XtraGrid.GridControl gridControl_PopupContainerEdit_ProductCode;
         DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
         DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductName;
 

@@ -43,8 +43,6 @@ namespace Welvevik.WinUI.Forms
 
         InvoiceAutoSaveDapperDATA my_InvoiceAutoSaveDapperDATA;
 
-        InvoiceAutoSaveDA m_InvoiceAutoSaveDA;
-
         InvoiceItemAutoSaverDA m_InvoiceItemAutoSaverDA;
 
         /// <summary>
@@ -274,15 +272,9 @@ namespace Welvevik.WinUI.Forms
 
         private CustomerDA m_CustomerDA;
 
-        private InvoiceDA m_InvoiceDA;
-
         private SoftwareSettingDA m_SoftwareSettingDA;
 
         private UserDA m_UserDA;
-
-        private MyPcDefaultDA m_MyPcDefaultDA;
-
-        private CommonDA m_CommonDA;
 
         private Product_AnbarDA m_Product_AnbarDA;
 
@@ -344,13 +336,9 @@ namespace Welvevik.WinUI.Forms
 
         private CallerIdLogDA m_CallerIdLogDA;
 
-        private Product_Serial_InvoiceDA m_Product_Serial_InvoiceDA;
-
         private InvoiceVasetehDA m_InvoiceVasetehDA;
 
         private CityDA m_CityDA;
-
-        private StiUserReportDA m_StiUserReportDA;
 
         private Product_SerialDA m_Product_SerialDA;
         #endregion LoadPopupEdits
@@ -402,8 +390,6 @@ namespace Welvevik.WinUI.Forms
         private DateEdit dateEdit_InvoiceDate;
 
         private LabelControl labelControl_InvoiceDate;
-
-        private TextEdit textEdit_InvoiceNumber;
 
         private LabelControl labelControl_InvoiceNumber;
 
@@ -557,15 +543,11 @@ namespace Welvevik.WinUI.Forms
 
         private HavalehZ_DataSet havalehZ_DataSet1;
 
-        private PopupContainerControl popupContainerControl_ProductCode;
-
         private DevExpress.XtraGrid.GridControl gridControl_PopupContainerEdit_ProductCode;
 
         protected GridView gridView_PopupContainerEdit_ProductCode;
 
         private PanelControl panelControl2;
-
-        private TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
 
         private LabelControl labelControl_ProductCodeInpopupContainerControlProductCode;
 
@@ -602,12 +584,10 @@ namespace Welvevik.WinUI.Forms
 
         #region popupContainerControl_ProductCode
         private LabelControl labelControl1;
-        private TextEdit textEdit_ProductCodeInpopupContainerControlProductName;
         private LabelControl labelControl_ProductCodeInpopupContainerControlProductName;
         #endregion popupContainerControl_ProductCode
 
         private LabelControl labelControl2;
-        private ButtonEdit buttonEdit_InvoiceDescription;
         private SplitContainerControl splitContainerControl_ProductMenu;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Category;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Sarbarg;

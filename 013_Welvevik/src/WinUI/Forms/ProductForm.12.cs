@@ -22,13 +22,8 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class ProductForm : MyNavigatedBasedForm
     {
-        ProductDA m_ProductDA;
-        public Product_AnbarDATA ProductAnbar_Data;
-        Pro_UOMDA m_Pro_UOMDA;
-        ProductCodeDA m_ProductCodeDA;
         Pro_SellTypeDA m_Pro_SellTypeDA;
         KitchenDA m_KitchenDA;
-        private LookUpEdit lookUpEdit_BaseUOM;
         private TextEdit textEdit_Exist;
         private LookUpEdit lookUpEdit_Kitchen;
         private LookUpEdit lookUpEdit_OtherKitchenId;

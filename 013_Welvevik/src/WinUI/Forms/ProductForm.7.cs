@@ -23,10 +23,8 @@ namespace Welvevik.WinUI.Forms
     {
         #region MyRegion
         private ProductDA m_ProductDA = new ProductDA();
-        public Product_AnbarDATA ProductAnbar_Data = null;
         Pro_UOMDA m_Pro_UOMDA = new Pro_UOMDA();
         ProductCodeDA m_ProductCodeDA = new ProductCodeDA();
-        bool NewMode;
         CommonDA m_CommonDA=new CommonDA();
         SarfaslDA m_SarfaslDA = new SarfaslDA();
         CountryDA m_CountryDA = new CountryDA();

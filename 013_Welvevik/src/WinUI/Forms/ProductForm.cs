@@ -32,17 +32,13 @@ namespace Welvevik.WinUI.Forms
         ProductMainGroupDA m_MainDA;
         ProductSubGroupDA m_SubDA;
         UOMDA m_UOMDA;
-        ProductDA m_ProductDA;
         Product_AnbarDA m_Product_AnbarDA;
         /// <summary>
         /// This field is public, so code outside the form can read or replace it. Any change to its
         /// type or name reaches those callers too.
         /// </summary>
         public Product_AnbarDATA ProductAnbar_Data;
-        Pro_UOMDA m_Pro_UOMDA;
-        ProductCodeDA m_ProductCodeDA;
         SanadDA m_SanadDA;
-        Pro_SellTypeDA m_Pro_SellTypeDA;
         /// <summary>
         /// Starts false and belongs to the form instance. Every path that sets it to true must
         /// clear it again before the next attempt, or later actions will still see the old error.
@@ -53,14 +49,12 @@ namespace Welvevik.WinUI.Forms
         /// with the state of the fields.
         /// </summary>
         bool NewMode = false;
-        CommonDA m_CommonDA;
         AnbarDA m_AnbarDA;
         /// <summary>
         /// Public and false by default. A caller opening the form sets it before showing it, so the
         /// form knows which path it came from.
         /// </summary>
         public bool _IsFromInvoice = false;
-        KitchenDA m_KitchenDA;
         bool _IsFirstDoreh = false;
         SoftwareSettingDA m_SoftwareSettingDA;
         /// <summary>
@@ -68,7 +62,6 @@ namespace Welvevik.WinUI.Forms
         /// unit recorded", not as a real id.
         /// </summary>
         int _OldUOMId = -1;
-        SarfaslDA m_SarfaslDA;
         SetupNetDA m_SetupNetDA;
         ProductAgeGroupDA m_ProductAgeGroupDA;
         /// <summary>
@@ -93,8 +86,6 @@ namespace Welvevik.WinUI.Forms
         /// Public and -1 until the opener assigns it. While it is -1 it refers to no product.
         /// </summary>
         public int _ProductIdForTextFile = -1;
-        CountryDA m_CountryDA;
-        BrandDA m_BrandDA;
         ProductSizeDA m_ProductSizeDA;
         ProductColorDA m_ProductColorDA;
         /// <summary>
@@ -139,7 +130,6 @@ namespace Welvevik.WinUI.Forms
         private LabelControl labelControl_BaseUOM;
         private LabelControl labelControl_SalePrice;
         private TextEdit textEdit_ExistWithFori;
-        private TextEdit textEdit_Exist;
         private TextEdit textEdit_SalePrice;
         private LabelControl labelControl_Exist;
         private LabelControl labelControl_ExistWithFori;
@@ -209,8 +199,6 @@ namespace Welvevik.WinUI.Forms
         private CheckEdit checkEdit_ForFishPrinting;
         private CheckEdit checkEdit_Personeli;
         private GroupControl groupControl_Makan;
-        private LookUpEdit lookUpEdit_Kitchen;
-        private LookUpEdit lookUpEdit_OtherKitchenId;
         private RadioGroup radioGroup_Kitchen;
         private TextEdit textEdit_Description;
         private LabelControl labelControl_Description;
@@ -276,13 +264,10 @@ namespace Welvevik.WinUI.Forms
         private LabelControl labelControl_TaminkonandehBarcode;
         private GroupControl groupControl_SubUOM;
         private GridControl gridControl_SubUOM;
-        private GridView gridView_SubUOM;
         private GroupControl groupControl_SayerCodeha;
         private GridControl gridControl_SayerCodeha;
-        private GridView gridView_SayerCodeha;
         private GroupControl groupControl_OtherPrice;
         private GridControl gridControl_OtherPrice;
-        private GridView gridView_OtherPrice;
         private LabelControl labelControl_ProductNameBottom;
         private SimpleButton simpleButton_OtherKitchen;
         private SimpleButton simpleButton_Kitchen;

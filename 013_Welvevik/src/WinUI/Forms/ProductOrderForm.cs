@@ -274,8 +274,6 @@ namespace Welvevik.WinUI.Forms
         #endregion
 
         #region Controls
-
-        System.ComponentModel.IContainer components;
         DevExpress.XtraBars.Docking.DockManager dockManager1;
         DevExpress.XtraBars.Docking.DockPanel dockPanel_ProductMenu;
         DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;

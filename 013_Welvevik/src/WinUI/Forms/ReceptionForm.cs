@@ -88,7 +88,6 @@ namespace Welvevik.WinUI.Forms
 
         #region controls
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.LabelControl labelControl_PazireshDate;
         private DevExpress.XtraEditors.DateEdit dateEdit_PazireshDate;
         private DevExpress.XtraEditors.TextEdit textEdit_PazireshNumber;
         private DevExpress.XtraEditors.LabelControl labelControl_PazireshNumber;

@@ -15,22 +15,6 @@ namespace Welvevik.WinUI.Forms
     {
         #region My Region
 
-        SefareshChapDATA _mySefareshChapData = new SefareshChapDATA();
-        SefareshChapDA m_SefareshChapDA = new SefareshChapDA();
-
-        CustomerDA m_CustomerDA = new CustomerDA();
-        BankAccountsDA m_BankAccountsDA = new BankAccountsDA();
-        SarfaslDA m_SarfaslDA = new SarfaslDA();
-        CommonDA m_CommonDA = new CommonDA();
-        SanadDA m_SanadDA = new SanadDA();
-        bool NewMode = true;
-        TolidFormulaDA m_TolidFormulaDA = new TolidFormulaDA();
-
-        ProductDA m_ProductDA = new ProductDA();
-        AnbarDA m_AnbarDA = new AnbarDA();
-        Invoice_TolidDA m_Invoice_TolidDA = new Invoice_TolidDA();
-        UOMDA m_UOMDA = new UOMDA();
-
         #endregion
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)

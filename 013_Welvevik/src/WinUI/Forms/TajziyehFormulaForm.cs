@@ -30,7 +30,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
     {
-        private string focusedColumnInpopupContainerControl = "";
         DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit_Few;
         DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit_AnbarName;
         DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit_UOMName;

@@ -27,33 +27,6 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
         #region Properties
 
         string focusedColumnInpopupContainerControl;
-        
-        RepositoryItemTextEdit repositoryItemTextEdit_Few;
-
-        // DropDowns
-        RepositoryItemLookUpEdit repositoryItemLookUpEdit_AnbarName;
-        RepositoryItemLookUpEdit repositoryItemLookUpEdit_UOMName;
-        
-        // GridLookUpEdits
-        RepositoryItemTextEdit repositoryItemTextEdit_ProductFanniCode;
-        RepositoryItemTextEdit repositoryItemTextEdit_ProductCode;
-
-        RepositoryItemGridLookUpEdit repositoryItemGridLookUpEdit_Product_AnbarId;
-        RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit_ProductCode;
-
-        ProductDA m_ProductDA;
-        string  SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
-
-
-
-        private GridControl gridControl1;
-        private GridView gridView1;
-
-        PopupContainerControl popupContainerControl_ProductCode;
-        GridControl gridControl_PopupContainerEdit_ProductCode;
-        protected GridView gridView_PopupContainerEdit_ProductCode;
-        private TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
-        private LabelControl labelControl_ProductCodeInpopupContainerControlProductCode;
         #endregion
 
         #region RepositoryItems

@@ -52,8 +52,6 @@ namespace Welvevik.WinUI.List
         string myBarLayout = Forms.SplashForm.mySaveLayoutPath + @"\barManagerInInvoiceItemHavalehInList" + Forms.HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
         string mListLayout = Forms.SplashForm.mySaveLayoutPath + @"\InvoiceItemHavalehInListLayout" + Forms.HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
         private bool _RestoreFormClick;
-
-        private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DevExpress.XtraEditors.LookUpEdit lookUpEdit_Customer;

@@ -17,9 +17,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Data Member(Private)
 
         private CustomerDA m_CustomerDA;
-        private CommonDA m_CommonDA;
         private Product_Serial_InvoiceDA m_Product_Serial_InvoiceDA;
-        List<int> myInvoiceIdList;
 
         #endregion Data Member(Private)
 

@@ -11,13 +11,8 @@
  {
      public partial class Invoice_PreviewReport : MyBase_PreviewReport
      {
-         CustomerDA m_CustomerDA = new CustomerDA(SplashForm.ConStr);
          CommonDA m_CommonDA = new CommonDA(SplashForm.ConStr);
          Product_Serial_InvoiceEditedSourceDA m_Product_Serial_InvoiceEditedSourceDA = new Product_Serial_InvoiceEditedSourceDA(SplashForm.ConStr);
-         /// <summary>
-         /// Ids of the invoices to print. Every query below inlines them into its IN list.
-         /// </summary>
-         List<int> myInvoiceIdList;
 
         /// <summary>
         /// Builds one typed data set for printing every invoice in myInvoiceIdList. Each section

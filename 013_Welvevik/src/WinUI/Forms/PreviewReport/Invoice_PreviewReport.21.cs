@@ -10,8 +10,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 {
     public partial class Invoice_PreviewReport : MyBase_PreviewReport
     {
-        private MODEL.DA.CustomerDA m_CustomerDA = null;
-        private MODEL.DA.CommonDA m_CommonDA = null;
         private MODEL.DA.Product_Serial_InvoiceEditedDestDA m_Product_Serial_InvoiceEditedDestDA;
 
         /// <summary>

@@ -32,21 +32,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         MyPcDefaultDA m_MyPcDefaultDA;
         InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        CustomerDA m_CustomerDA;
-        CommonDA m_CommonDA;
         InvoiceVasetehDA m_InvoiceVasetehDA;
-        Product_Serial_InvoiceDA m_Product_Serial_InvoiceDA;
         Product_Serial_InvoiceDeletedDA m_Product_Serial_InvoiceDeletedDA;
-        Product_Serial_InvoiceEditedSourceDA m_Product_Serial_InvoiceEditedSourceDA;
-        Product_Serial_InvoiceEditedDestDA m_Product_Serial_InvoiceEditedDestDA;
         InvoiceDA m_InvoiceDA;
         StiUserReportDA m_StiUserReportDA;
         SoftwareSettingDA m_SoftwareSettingDA;
         InvoiceDeletedDA m_InvoiceDeletedDA;
         InvoiceEditedSourceDA m_InvoiceEditedSourceDA;
         InvoiceEditedDestDA m_InvoiceEditedDestDA;
-
-        List<int> myInvoiceIdList;
         private IContainer components;
         private StiReport stiReport_InvoiceF;
         private StiReportDataSource stiReportDataSource1;

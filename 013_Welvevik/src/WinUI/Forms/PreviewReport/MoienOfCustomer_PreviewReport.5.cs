@@ -354,14 +354,5 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         }
         #endregion
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -243,11 +243,6 @@ namespace Welvevik.WinUI.Forms.UsControl
                 this.textEdit_Vazn.Text = "0" + this.textEdit_Vazn.Text;
         }
 
-        private void textEdit_Vazn_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
         private void textEdit_Few_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Uses the same two-character padding as the weight field.
@@ -255,11 +250,6 @@ namespace Welvevik.WinUI.Forms.UsControl
                 this.textEdit_Few.Text = "00";
             else if (this.textEdit_Few.Text.Length == 1)
                 this.textEdit_Few.Text = "0" + this.textEdit_Few.Text;
-        }
-
-        private void textEdit_Few_TextChanged(object sender, EventArgs e)
-        {
-           
         }
 
         private void textEdit_DIBALJamFlagCode_Validating(object sender, System.ComponentModel.CancelEventArgs e)

@@ -26,11 +26,6 @@ namespace Welvevik.WinUI.Forms.UsControl
         //نوع فایل کانفیگ
         decimal ConfigType = 0;
 
-        /// <summary>
-        /// Owns toolTipController1, which is built with this container.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         private DevExpress.XtraEditors.GroupControl groupControl_ScaleOffline;
         private DevExpress.XtraEditors.PanelControl panelControl_ScaleOffline;
         private DevExpress.XtraEditors.LabelControl labelControl13;
@@ -40,10 +35,6 @@ namespace Welvevik.WinUI.Forms.UsControl
         /// </summary>
         private DevExpress.XtraEditors.SpinEdit spinEdit_ScaleGeramLength;
         private DevExpress.XtraEditors.SimpleButton simpleButton_SetSefaultScaleOffline;
-        /// <summary>
-        /// Product code length is 1..5 digits.
-        /// </summary>
-        private DevExpress.XtraEditors.SpinEdit spinEdit_ScaleOfflineProductCodeLength;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraEditors.LabelControl labelControl9;
@@ -79,10 +70,6 @@ namespace Welvevik.WinUI.Forms.UsControl
         private DevExpress.XtraEditors.PanelControl panelControl_DIBALResidIndexSetting;
         private DevExpress.XtraEditors.SimpleButton simpleButton_DefaultDibalIndex;
         private DevExpress.Utils.ToolTipController toolTipController1;
-        /// <summary>
-        /// Scale number length is 0..9 and starts at 0.
-        /// </summary>
-        private DevExpress.XtraEditors.SpinEdit spinEdit_DIBALScaleNOLength;
         private DevExpress.XtraEditors.LabelControl labelControl_DIBALScaleNOLengthRagham;
         private DevExpress.XtraEditors.LabelControl labelControl_DIBALRecieptNOStartIndex;
         private DevExpress.XtraEditors.LabelControl labelControl_DIBALScaleNOLength;
@@ -180,7 +167,6 @@ namespace Welvevik.WinUI.Forms.UsControl
         private DevExpress.XtraEditors.GroupControl groupControl_DibalPosScale;
         private DevExpress.XtraEditors.CheckEdit checkEdit_UseDibalPosScale;
         private DevExpress.XtraEditors.GroupControl groupControl_TozinSadrPosScale;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_PortNameOfPosScaleTozinSadr;
         private DevExpress.XtraEditors.LabelControl labelControl_PortNameOfTozinSadrPosScale;
         private DevExpress.XtraEditors.CheckEdit checkEdit_UsePosScaleTozinSadr;
         private DevExpress.XtraEditors.GroupControl groupControl_ComScale;
@@ -201,38 +187,6 @@ namespace Welvevik.WinUI.Forms.UsControl
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_PortNameOfComScale;
         private DevExpress.XtraEditors.LabelControl labelControl_PortNameOfComScale;
         private DevExpress.XtraEditors.CheckEdit checkEdit_UseComScale;
-
-        /// <summary>
-        /// The layout is built here. Config values and access rules are applied later, in Load.
-        /// </summary>
-        public Scale_USControl()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
-        /// بارگزاری کاربر کنترل
-        /// </summary>   
-        private void ScaleUSControl_Load(object sender, EventArgs e)
-        {
-            // These four snapshots are read before the DesignMode check, so they are taken in the
-            // designer too. They hold the editor text as it stands at Load, before CheckConFigData
-            // runs.
-            LastScaleOfflineWeightLength = spinEdit_ScaleOfflineWeightLength.Text;
-            LastScaleOfflineWeightStartIndex = spinEdit_ScaleOfflineWeightStartIndex.Text;
-            LastScaleOfflineProductCodeLength = spinEdit_ScaleOfflineProductCodeLength.Text;
-            LastScaleOfflineProductCodeStartIndex = spinEdit_ScaleOfflineProductCodeStartIndex.Text;
-            // In the designer there is no config file or user, so reading config and applying
-            // access rules is skipped there.
-            if (DesignMode == false)
-            {
-                //نوع فایل کانفیگ
-                CheckConFigData();
-
-                //بررسی دسترسی فرم
-                SubClassNameControl();
-            }
-        }
 
         /// <summary>
         /// برنامه نویسی سطع دسترسی
@@ -272,18 +226,6 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         #region BasicEvents
 
-        private void checkEdit_UseDijiBarcode_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_Vazn_Validating(object sender, CancelEventArgs e)
-        {
-        }
-
-        private void textEdit_Vazn_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
         private void textEdit_Vazn_TextChanged(object sender, EventArgs e)
         {
             // The CheckedChanged handler is detached while the check runs, so a checkbox change
@@ -298,23 +240,6 @@ namespace Welvevik.WinUI.Forms.UsControl
             checkEdit_UseDijiBarcode.CheckedChanged += new System.EventHandler(checkEdit_UseDijiBarcode_CheckedChanged);
         }
 
-        /// <summary>
-        /// EditValueChanged runs the same check without detaching the checkbox handler, unlike the
-        /// TextChanged path.
-        /// </summary>
-        private void textEdit_Vazn_EditValueChanged(object sender, EventArgs e)
-        {
-            CreateDigitalScalePricingFormatError();
-        }
-
-        private void textEdit_Few_Validating(object sender, CancelEventArgs e)
-        {
-        }
-
-        private void textEdit_Few_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
         private void textEdit_Few_TextChanged(object sender, EventArgs e)
         {
             // Same detach and reattach rule as the weight flag box, for the count flag.
@@ -323,11 +248,6 @@ namespace Welvevik.WinUI.Forms.UsControl
             CreateDigitalScalePricingFormatError();
 
             checkEdit_UseDijiBarcode.CheckedChanged += new System.EventHandler(checkEdit_UseDijiBarcode_CheckedChanged);
-        }
-
-        private void textEdit_Few_EditValueChanged(object sender, EventArgs e)
-        {
-            CreateDigitalScalePricingFormatError();
         }
 
         private void CreateDigitalScalePricingFormatError()
@@ -342,138 +262,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             return null;
         }
 
-        private void checkEdit_UseTajmiOfDIGI_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_SetPriceFromDigiScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_DifPriceWithDIGI_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void spinEdit_DIBALRecieptNOLength_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void spinEdit_DIBALRecieptNOStartIndex_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void spinEdit_DIBALScaleNOLength_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void spinEdit_DIBALScaleNOStartIndex_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UseDibaService_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void comboBoxEdit_ShopnameFSize_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_ShopnameText_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_ShopnameText_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_SQLinstance_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_SQLinstance_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void lookUpEdit_AutoSabtSpeedInvoiceInDibalPos_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void lookUpEdit_AutoSabtSpeedInvoiceInDibalPos_QueryPopUp(object sender, CancelEventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// شروع و پایان سرویس - بالانس ترازو آنلاین
-        /// </summary>
-        private void simpleButton_MizanNetService_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UseTajmiOfDIBAL_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_SetPriceFromDibalScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_DifPriceWithDibal_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_DIBALJamFlagCode_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_DIBALJamFlagCode_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_DIBALJamFlagCode_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void textEdit_DIBALJamFlagCode_Validating(object sender, CancelEventArgs e)
-        {
-        }
-
-        private void checkEdit_ActiveRepeatEndBarcodeOfDibaService_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
         private void simpleButton_LSGTotalbarcodeHelp_MouseOver(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_LSGJamFlagCode_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_LSGJamFlagCode_EditValueChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void textEdit_LSGJamFlagCode_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void textEdit_LSGJamFlagCode_Validating(object sender, CancelEventArgs e)
-        {
-        }
-
-        private void checkEdit_UseTajmiOfLSG_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_SetPriceFromLSGScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_DifPriceWithLSG_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UseRFIDRadinMKII_CheckedChanged(object sender, EventArgs e)
         {
         }
 
@@ -486,69 +275,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
         }
 
-        private void simpleButton_RADINWazniProduct_AnbarIdMotefareghe_Click(object sender, EventArgs e)
-        {
-
-        }
-
-        private void checkEdit_DontAllowRepeatedRadinInvoice_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_SetPriceFromRadinScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_DifPriceWithRadin_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UseTajmiOfRadin_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void simpleButton_RADINTedadiProduct_AnbarIdMotefareghe_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_RadinScaleMotefareghePriceZarbdar10_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void simpleButton_DeleteRADINProductMotefareghe_Click(object sender, EventArgs e)
-        {
-        }
-
         private void ModifiedData()
-        {
-        }
-
-        private void checkEdit_UseDibalPosScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UsePosScaleTozinSadr_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void comboBoxEdit_PortNameOfPosScaleTozinSadr_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void checkEdit_UseComScale_CheckedChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void comboBoxEdit_ComScaleType_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-
-        private void comboBoxEdit_BoudRateOfComScale_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void comboBoxEdit_PortNameOfComScale_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
