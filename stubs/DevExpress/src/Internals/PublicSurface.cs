@@ -5,9 +5,26 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
+    using System.Collections.Generic;
+    using System.Drawing;
+    using DevExpress.Utils;
+
     public class BarManager : Component
     {
         public Form Form { get; set; }
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public DefaultBoolean RightToLeft { get; set; }
+        public BarItemLink SelectedLink { get; private set; }
+        public event HighlightedLinkChangedEventHandler PressedLinkChanged;
+
+        public void SelectLink(BarItemLink link) { SelectedLink = link; }
+
+        /// <summary>A press on a link: the link is told to the PressedLinkChanged handlers.</summary>
+        public void PressLink(BarItemLink link)
+        {
+            PressedLinkChanged?.Invoke(this, new HighlightedLinkChangedEventArgs(link, null));
+        }
     }
 
     public class ItemClickEventArgs : System.EventArgs
@@ -18,12 +35,23 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
+    public class BarShortcut
+    {
+        public static readonly BarShortcut Empty = new BarShortcut(Keys.None);
+        public BarShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+    }
+
     public class BarItem : Component
     {
         public BarManager Manager { get; set; }
         public string Caption { get; set; }
+        public string Name { get; set; }
+        public string Hint { get; set; }
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
+        public Image Glyph { get; set; }
+        public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
         public event ItemClickEventHandler ItemClick;
 
         public void PerformClick()
@@ -36,6 +64,65 @@ namespace DevExpress.XtraBars
     {
         public bool Checked { get; set; }
         public int GroupIndex { get; set; }
+    }
+
+    /// <summary>An item's place in a bar or menu; BeginGroup draws a separator before it.</summary>
+    public class BarItemLink
+    {
+        public BarItemLink(BarItem item, Bar bar, bool beginGroup)
+        {
+            Item = item;
+            Bar = bar;
+            BeginGroup = beginGroup;
+        }
+        public BarItem Item { get; }
+        public Bar Bar { get; }
+        public bool BeginGroup { get; set; }
+    }
+
+    public abstract class BarLinksHolder
+    {
+        public List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();
+
+        public BarItemLink AddItem(BarItem item, bool beginGroup)
+        {
+            var link = new BarItemLink(item, this as Bar, beginGroup);
+            ItemLinks.Add(link);
+            return link;
+        }
+    }
+
+    public class Bar : BarLinksHolder
+    {
+        public Bar() { }
+        public Bar(BarManager manager, string text)
+        {
+            Manager = manager;
+            Text = text;
+            manager?.Bars.Add(this);
+        }
+        public BarManager Manager { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class HighlightedLinkChangedEventArgs : System.EventArgs
+    {
+        public HighlightedLinkChangedEventArgs(BarItemLink link, BarItemLink prevLink)
+        {
+            Link = link;
+            PrevLink = prevLink;
+        }
+        public BarItemLink Link { get; }
+        public BarItemLink PrevLink { get; }
+    }
+
+    public delegate void HighlightedLinkChangedEventHandler(object sender, HighlightedLinkChangedEventArgs e);
+
+    /// <summary>A window shown below an item when it drops down.</summary>
+    public class PopupControl : Component
+    {
+        public event System.EventHandler BeforePopup;
+        protected void RaiseBeforePopup() { BeforePopup?.Invoke(this, System.EventArgs.Empty); }
     }
 }
 
@@ -74,6 +161,74 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.Utils.Drawing
 {
+    [System.Flags]
+    public enum ObjectState
+    {
+        Normal = 0,
+        Hot = 1,
+        Pressed = 2,
+        Disabled = 4,
+        Selected = 8
+    }
+
+    /// <summary>What a painter needs to lay out or draw one element.</summary>
+    public class ObjectInfoArgs
+    {
+        public ObjectInfoArgs() { }
+        public ObjectInfoArgs(GraphicsCache cache, System.Drawing.Rectangle bounds, ObjectState state)
+        {
+            Cache = cache;
+            Bounds = bounds;
+            State = state;
+        }
+        public GraphicsCache Cache { get; set; }
+        public System.Drawing.Rectangle Bounds { get; set; }
+        public ObjectState State { get; set; }
+    }
+
+    public class StyleObjectInfoArgs : ObjectInfoArgs
+    {
+        AppearanceObject appearance = new AppearanceObject();
+
+        public StyleObjectInfoArgs() { }
+        public StyleObjectInfoArgs(GraphicsCache cache, System.Drawing.Rectangle bounds, AppearanceObject appearance, ObjectState state) : base(cache, bounds, state)
+        {
+            if (appearance != null)
+                this.appearance = appearance;
+        }
+        public AppearanceObject Appearance => appearance;
+        public virtual void SetAppearance(AppearanceObject appearance) { this.appearance = appearance ?? new AppearanceObject(); }
+    }
+
+    public class OpenCloseButtonInfoArgs : StyleObjectInfoArgs
+    {
+        public OpenCloseButtonInfoArgs(GraphicsCache cache, System.Drawing.Rectangle bounds, bool opened, AppearanceObject appearance, ObjectState state) : base(cache, bounds, appearance, state)
+        {
+            Opened = opened;
+        }
+        public bool Opened { get; }
+    }
+
+    /// <summary>Lays out and draws one kind of element.</summary>
+    public class ObjectPainter
+    {
+        public virtual System.Drawing.Rectangle CalcObjectMinBounds(ObjectInfoArgs e) { return new System.Drawing.Rectangle(e.Bounds.Location, System.Drawing.Size.Empty); }
+
+        public static System.Drawing.Rectangle CalcObjectMinBounds(GraphicsCache cache, ObjectPainter painter, ObjectInfoArgs e)
+        {
+            e.Cache = cache;
+            return painter.CalcObjectMinBounds(e);
+        }
+    }
+
+    public enum ImageLayoutMode
+    {
+        Default,
+        MiddleCenter,
+        Stretch,
+        ZoomInside
+    }
+
     /// <summary>Wraps the Graphics a painter draws on.</summary>
     public class GraphicsCache : System.IDisposable
     {
@@ -346,5 +501,229 @@ namespace DevExpress.XtraMap
             LastError = exception;
             Error?.Invoke(this, new System.IO.ErrorEventArgs(exception));
         }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean
+    {
+        True,
+        False,
+        Default
+    }
+
+    public static class DefaultBooleanExtensions
+    {
+        /// <summary>True or False as they are; Default as the given default.</summary>
+        public static bool ToBoolean(this DefaultBoolean value, bool defaultValue)
+        {
+            return value == DefaultBoolean.Default ? defaultValue : value == DefaultBoolean.True;
+        }
+    }
+
+    public enum HorzAlignment
+    {
+        Default,
+        Near,
+        Center,
+        Far
+    }
+
+    public enum Locations
+    {
+        Default,
+        Left,
+        Top,
+        Right,
+        Bottom
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public bool RightToLeft { get; set; }
+
+        public void Assign(TextOptions options)
+        {
+            HAlignment = options.HAlignment;
+            RightToLeft = options.RightToLeft;
+        }
+    }
+
+    /// <summary>Colors, font and text options of one painted element; empty values mean not set.</summary>
+    public class AppearanceObject
+    {
+        public System.Drawing.Color BackColor { get; set; }
+        public System.Drawing.Color BackColor2 { get; set; }
+        public System.Drawing.Color ForeColor { get; set; }
+        public System.Drawing.Color BorderColor { get; set; }
+        public System.Drawing.Font Font { get; set; }
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public HorzAlignment HAlignment => TextOptions.HAlignment;
+
+        public void Assign(AppearanceObject source)
+        {
+            BackColor = source.BackColor;
+            BackColor2 = source.BackColor2;
+            ForeColor = source.ForeColor;
+            BorderColor = source.BorderColor;
+            Font = source.Font;
+            TextOptions.Assign(source.TextOptions);
+        }
+    }
+
+    /// <summary>Appearance of an element in each of its states.</summary>
+    public class StateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+}
+
+namespace DevExpress.Utils.Svg
+{
+    public class SvgImage
+    {
+        public SvgImage(string name) { Name = name; }
+        public string Name { get; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum SettingsCompatibilityMode
+    {
+        v16,
+        v17,
+        v18,
+        Latest
+    }
+
+    public static class WindowsFormsSettings
+    {
+        public static SettingsCompatibilityMode DefaultSettingsCompatibilityMode { get; set; } = SettingsCompatibilityMode.Latest;
+        static bool? useAdvancedFilterEditorControl;
+        public static void SetUseAdvancedFilterEditorControl(bool value) { useAdvancedFilterEditorControl = value; }
+
+        /// <summary>Unless set, the advanced filter editor is used from v18 on.</summary>
+        public static bool GetUseAdvancedFilterEditorControl()
+        {
+            return useAdvancedFilterEditorControl ?? DefaultSettingsCompatibilityMode >= SettingsCompatibilityMode.v18;
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    public enum DockingViewStyle
+    {
+        Classic,
+        Light
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using DevExpress.Utils;
+    using DevExpress.Utils.Drawing;
+    using DevExpress.XtraBars.Ribbon.Gallery;
+
+    public class RibbonBarManager : BarManager
+    {
+    }
+
+    public class RibbonControl : Control
+    {
+        public RibbonBarManager Manager { get; } = new RibbonBarManager();
+    }
+
+    public class PopupMenuAppearance
+    {
+        public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject();
+        public StateAppearances AppearanceMenu { get; } = new StateAppearances();
+    }
+
+    public class PopupMenuBase : PopupControl
+    {
+        public RibbonControl Ribbon { get; set; }
+        public PopupMenuAppearance MenuAppearance { get; } = new PopupMenuAppearance();
+    }
+
+    public enum ShowScrollBar
+    {
+        Auto,
+        Show,
+        Hide
+    }
+
+    public class GalleryItemImageOptions
+    {
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+
+    public class GalleryItem
+    {
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Checked { get; set; }
+        public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions();
+        public StateAppearances AppearanceCaption { get; } = new StateAppearances();
+        public StateAppearances AppearanceDescription { get; } = new StateAppearances();
+    }
+
+    public class GalleryItemGroup
+    {
+        public List<GalleryItem> Items { get; } = new List<GalleryItem>();
+        public GalleryItemGroupCaptionAlignment CaptionAlignment { get; set; }
+    }
+
+    public class InDropDownGallery
+    {
+        public List<GalleryItemGroup> Groups { get; } = new List<GalleryItemGroup>();
+        public ImageLayoutMode ItemImageLayout { get; set; }
+        public Locations ItemImageLocation { get; set; }
+        public int ColumnCount { get; set; }
+        public int RowCount { get; set; }
+        public bool ShowGroupCaption { get; set; }
+        public bool ShowItemText { get; set; }
+        public bool DrawImageBackground { get; set; }
+        public ShowScrollBar ShowScrollBar { get; set; }
+        public DefaultBoolean ScaleImages { get; set; }
+        public Size ImageSize { get; set; }
+    }
+
+    public class GalleryItemClickEventArgs : EventArgs
+    {
+        public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
+        public GalleryItem Item { get; }
+    }
+
+    public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
+
+    /// <summary>A drop-down holding one gallery; clicking an item raises GalleryItemClick.</summary>
+    public class GalleryDropDown : PopupMenuBase
+    {
+        public InDropDownGallery Gallery { get; } = new InDropDownGallery();
+        public event GalleryItemClickEventHandler GalleryItemClick;
+
+        public void ShowPopup() { RaiseBeforePopup(); }
+        public void PerformItemClick(GalleryItem item) { GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(item)); }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon.Gallery
+{
+    public enum GalleryItemGroupCaptionAlignment
+    {
+        Left,
+        Center,
+        Right
     }
 }
