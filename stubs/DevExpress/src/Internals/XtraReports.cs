@@ -244,7 +244,7 @@ namespace DevExpress.XtraReports.Expressions.Native
         {
             if (report == null)
                 throw new ArgumentNullException(nameof(report));
-            PropertyDescriptorCollection properties = report.DataSource == null ? null : ListBindingHelper.GetListItemProperties(report.DataSource, report.DataMember, null);
+            PropertyDescriptorCollection properties = report.DataSource == null ? null : ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(report.DataSource, report.DataMember));
             return Regex.Replace(expression, @"\[([^\]]+)\]", m =>
             {
                 PropertyDescriptor property = properties?.Find(m.Groups[1].Value, false);
