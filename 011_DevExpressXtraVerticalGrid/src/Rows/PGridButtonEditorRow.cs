@@ -2,14 +2,11 @@ namespace DevExpress.XtraVerticalGrid.Rows {
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.Utils;
-	using DevExpress.Utils.Registrator;
 	using DevExpress.XtraVerticalGrid.Painters;
 	using DevExpress.Utils.Drawing;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.Utils.Design;
 	using DevExpress.XtraEditors.ViewInfo;
 	using System.Windows.Forms;
-	using DevExpress.Accessibility;
 	/// <summary>
 	/// Button-style row that only swaps in its own view info.
 	/// </summary>

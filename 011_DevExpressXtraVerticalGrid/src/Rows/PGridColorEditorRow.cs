@@ -1,13 +1,8 @@
 namespace DevExpress.XtraVerticalGrid.Rows {
-	using DevExpress.Accessibility;
 	using DevExpress.Utils;
 	using DevExpress.Utils.Design;
-	using DevExpress.Utils.Registrator;
-	using DevExpress.XtraEditors.Controls;
-	using DevExpress.XtraEditors.Popup;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraEditors.ViewInfo;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.XtraVerticalGrid.Rows;
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 	/// <summary>

@@ -1,12 +1,9 @@
 namespace DevExpress.XtraVerticalGrid.Rows {
 	using System.Windows.Forms;
-	using DevExpress.Accessibility;
 	using DevExpress.Utils;
 	using DevExpress.Utils.Design;
-	using DevExpress.Utils.Registrator;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraEditors.ViewInfo;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.XtraVerticalGrid.Rows;
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 

@@ -2,20 +2,13 @@ namespace DevExpress.XtraVerticalGrid.Rows {
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.Utils;
-	using DevExpress.Utils.Registrator;
 	using DevExpress.XtraVerticalGrid.Painters;
 	using DevExpress.Utils.Drawing;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.Utils.Design;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.ViewInfo;
 	using System.Windows.Forms;
-	using DevExpress.Accessibility;
-	using DevExpress.XtraEditors.Popup;
-	using DevExpress.XtraEditors.Controls;
 	using System.ComponentModel.Design.Serialization;
-	using DevExpress.Utils.Win;
-	using DevExpress.Utils.Controls;
 	/// <summary>
 	/// Uses the drop-down view info; layout still comes from the button and text view infos.
 	/// </summary>

@@ -2,10 +2,8 @@ namespace DevExpress.XtraVerticalGrid.Rows {
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.Utils;
-	using DevExpress.Utils.Registrator;
 	using DevExpress.XtraVerticalGrid.Painters;
 	using DevExpress.Utils.Drawing;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.Utils.Design;
 
 	/// <summary>

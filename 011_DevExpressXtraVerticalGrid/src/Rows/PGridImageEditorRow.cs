@@ -1,17 +1,11 @@
 namespace DevExpress.XtraVerticalGrid.Rows {
 	using System.Windows.Forms;
-	using DevExpress.Accessibility;
 	using DevExpress.Utils;
-	using DevExpress.Utils.Controls;
 	using DevExpress.Utils.Design;
 	using DevExpress.Utils.Drawing;
-	using DevExpress.Utils.Registrator;
 	using DevExpress.XtraEditors;
-	using DevExpress.XtraEditors.Controls;
-	using DevExpress.XtraEditors.Popup;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraEditors.ViewInfo;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.XtraVerticalGrid.Rows;
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 namespace DevExpress.XtraVerticalGrid.ViewInfo {
 	using DevExpress.Skins;
-	using DevExpress.LookAndFeel;
 	using DevExpress.Utils;
 	public abstract class Preferences {
 		private ISkinProvider provider;

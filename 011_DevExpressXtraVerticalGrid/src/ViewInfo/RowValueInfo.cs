@@ -5,7 +5,6 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo {
 	using System.Windows.Forms;
 	using DevExpress.Utils;
 	using DevExpress.XtraVerticalGrid;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.XtraVerticalGrid.Rows;
 	using DevExpress.XtraVerticalGrid.Painters;
 	using DevExpress.XtraEditors.Repository;

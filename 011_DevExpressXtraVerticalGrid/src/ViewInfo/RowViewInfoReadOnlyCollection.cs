@@ -8,7 +8,6 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo {
 	using DevExpress.XtraVerticalGrid.ViewInfo;
 	using System.Collections.Generic;
 	using DevExpress.XtraVerticalGrid.Painters;
-	using DevExpress.XtraVerticalGrid.Events;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraVerticalGrid.Rows;
 	using DevExpress.Utils;

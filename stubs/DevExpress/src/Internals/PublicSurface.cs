@@ -727,3 +727,156 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         Right
     }
 }
+
+namespace DevExpress.Utils
+{
+    public static class AppearanceHelper
+    {
+        /// <summary>Each value of the target is the first one set along the list (an empty colour, no font or Default alignment is unset).</summary>
+        public static void Combine(AppearanceObject target, AppearanceObject[] list)
+        {
+            foreach (AppearanceObject a in list)
+            {
+                if (a == null)
+                    continue;
+                if (target.BackColor.IsEmpty) target.BackColor = a.BackColor;
+                if (target.BackColor2.IsEmpty) target.BackColor2 = a.BackColor2;
+                if (target.ForeColor.IsEmpty) target.ForeColor = a.ForeColor;
+                if (target.BorderColor.IsEmpty) target.BorderColor = a.BorderColor;
+                if (target.Font == null) target.Font = a.Font;
+                if (target.TextOptions.HAlignment == HorzAlignment.Default) target.TextOptions.HAlignment = a.TextOptions.HAlignment;
+                target.TextOptions.RightToLeft |= a.TextOptions.RightToLeft;
+            }
+        }
+    }
+
+    public static class ScaleUtils
+    {
+        /// <summary>A length in pixels at 96 dpi, scaled to the screen's dpi.</summary>
+        public static int ScaleValue(int value)
+        {
+            return (int)System.Math.Round(value * DpiScale);
+        }
+
+        public static float DpiScale { get; set; } = 1f;
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum CalendarType
+    {
+        Gregorian,
+        Persian
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+    }
+
+    public class RepositoryItemColorPickEdit : RepositoryItem
+    {
+    }
+
+    /// <summary>Settings of a date editor; DataTypeCalendarMe and WelleniaCalendarType (this project's own) pick the calendar it shows and stores.</summary>
+    public class RepositoryItemDateEdit : RepositoryItem
+    {
+        public CalendarType DataTypeCalendarMe { get; set; }
+        public CalendarType WelleniaCalendarType { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType
+    {
+        None,
+        Default,
+        Information,
+        Warning,
+        Critical
+    }
+
+    public class ErrorInfo
+    {
+        public ErrorInfo() : this(null, ErrorType.None) { }
+        public ErrorInfo(string errorText, ErrorType errorType)
+        {
+            ErrorText = errorText;
+            ErrorType = errorType;
+        }
+        public string ErrorText { get; set; }
+        public ErrorType ErrorType { get; set; }
+    }
+
+    public class DXErrorProvider : Component
+    {
+        /// <summary>The system icon that stands for an error type (none for None).</summary>
+        public static System.Drawing.Image GetErrorIconInternal(ErrorType errorType)
+        {
+            switch (errorType)
+            {
+                case ErrorType.None: return null;
+                case ErrorType.Information: return System.Drawing.SystemIcons.Information.ToBitmap();
+                case ErrorType.Warning: return System.Drawing.SystemIcons.Warning.ToBitmap();
+                default: return System.Drawing.SystemIcons.Error.ToBitmap();
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    using System.Drawing;
+    using DevExpress.Utils;
+    using DevExpress.XtraEditors.Repository;
+
+    /// <summary>An in-place editor's layout for one cell: its item, value, bounds, appearance and error icon.</summary>
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo(RepositoryItem item) { Item = item; }
+        public RepositoryItem Item { get; }
+        public object EditValue { get; set; }
+        public Rectangle Bounds { get; set; }
+        public Point MousePosition { get; private set; }
+        public MouseButtons MouseButtons { get; private set; }
+        public bool IsReady { get; private set; }
+        public string ErrorIconText { get; set; }
+        public bool ShowErrorIcon { get; set; }
+        public Image ErrorIcon { get; set; }
+        public AppearanceObject Appearance { get; set; } = new AppearanceObject();
+        public AppearanceObject PaintAppearance { get; set; } = new AppearanceObject();
+
+        public void CalcViewInfo(Graphics g) { CalcViewInfo(g, MouseButtons.None, Point.Empty, Bounds); }
+
+        public virtual void CalcViewInfo(Graphics g, MouseButtons buttons, Point mousePosition, Rectangle bounds)
+        {
+            Bounds = bounds;
+            MouseButtons = buttons;
+            MousePosition = mousePosition;
+            IsReady = true;
+        }
+
+        public virtual void ResetCachedData() { IsReady = false; }
+    }
+
+    public class PopupBaseEditViewInfo : BaseEditViewInfo
+    {
+        public PopupBaseEditViewInfo(RepositoryItem item) : base(item) { }
+    }
+}
+
+namespace DevExpress.XtraReports.Parameters
+{
+    /// <summary>A report parameter; MyType is this project's own flag on it.</summary>
+    public class Parameter : Component
+    {
+        public string Name { get; set; }
+        public System.Type Type { get; set; } = typeof(string);
+        public object Value { get; set; }
+        public bool MyType { get; set; }
+    }
+}
