@@ -24,7 +24,324 @@ namespace DevExpress.SyvoRia.Model
     /// <summary>A document's shared format tables.</summary>
     public class DocumentCache
     {
-        public List<object> CellFormatCache { get; } = new List<object>();
+        public CellFormatCache CellFormatCache { get; } = new CellFormatCache();
+    }
+
+    public class CellFormatCache : List<CellFormatBase>
+    {
+    }
+
+    public interface ICellAlignmentInfo
+    {
+        DevExpress.Export.Xl.XlHorizontalAlignment Horizontal { get; }
+        void SetAlignmentAndResetIndent(DevExpress.Export.Xl.XlHorizontalAlignment alignment);
+    }
+
+    public class CellAlignmentInfo : ICellAlignmentInfo
+    {
+        public DevExpress.Export.Xl.XlHorizontalAlignment Horizontal { get; set; }
+        public int Indent { get; set; }
+        public void SetAlignmentAndResetIndent(DevExpress.Export.Xl.XlHorizontalAlignment alignment) { Horizontal = alignment; Indent = 0; }
+    }
+
+    public class CellFormatBase
+    {
+        public CellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
+    }
+
+    public class CellFormat : CellFormatBase
+    {
+    }
+
+    [Flags]
+    public enum DocumentModelChangeActions
+    {
+        None = 0,
+        Redraw = 1,
+        ResetAllPrimaryLayout = 2,
+        RaiseContentChanged = 4
+    }
+
+    public struct CellPosition
+    {
+        public CellPosition(int column, int row)
+        {
+            Column = column;
+            Row = row;
+        }
+        public int Column { get; }
+        public int Row { get; }
+        public bool EqualsPosition(CellPosition other) { return Column == other.Column && Row == other.Row; }
+    }
+
+    public interface ICellBase
+    {
+        CellPosition Position { get; }
+    }
+
+    public interface ICell : ICellBase
+    {
+        bool HasContent { get; }
+        int FormatIndex { get; }
+        ICellAlignmentInfo Alignment { get; }
+        DocumentModel DocumentModel { get; }
+        void ClearContent();
+        void ApplyFormatIndex(int formatIndex);
+    }
+
+    public interface IErrorHandler
+    {
+    }
+
+    public class CellCollection
+    {
+        public void RemoveAtModelIndex(int columnIndex) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class Row : DevExpress.Office.MultiIndexObject<Row, DocumentModelChangeActions>
+    {
+        public static DevExpress.Office.IIndexAccessor<Row, CellFormat, DocumentModelChangeActions> CellFormatIndexAccessor { get; set; }
+        public int Index { get; set; }
+        public int FormatIndex { get; set; }
+        public int InfoIndex { get; set; }
+        public bool ApplyStyle { get; set; }
+        public ICellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
+        public CellCollection Cells { get; } = new CellCollection();
+        public bool IsDefaultEmptyRow() { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class Column : DevExpress.Office.MultiIndexObject<Column, DocumentModelChangeActions>
+    {
+        public static DevExpress.Office.IIndexAccessor<Column, CellFormat, DocumentModelChangeActions> CellFormatIndexAccessor { get; set; }
+        public int Index => StartIndex;
+        public int StartIndex { get; set; }
+        public int EndIndex { get; set; }
+        public int FormatIndex { get; set; }
+        public int InfoIndex { get; set; }
+        public int WidthIndex { get; set; }
+        public ICellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
+    }
+
+    /// <summary>Finds a column run by column index.</summary>
+    public class ColumnComparable : IComparable<Column>
+    {
+        readonly int index;
+        public ColumnComparable(int index) { this.index = index; }
+        public int CompareTo(Column other) { return index < other.StartIndex ? -1 : index > other.EndIndex ? 1 : 0; }
+    }
+
+    public class RowCollection
+    {
+        public Row this[int index] { get { throw SpreadsheetEngine.Missing(); } }
+        public IEnumerable<Row> GetExistingRows(int top, int bottom, bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+        public IEnumerable<Row> GetOrCreateAllRows(int top, int bottom) { throw SpreadsheetEngine.Missing(); }
+        public Row TryGetRow(int index) { throw SpreadsheetEngine.Missing(); }
+        public void Remove(int index) { throw SpreadsheetEngine.Missing(); }
+        public void CheckForEmptyRows(int top, int bottom) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class ColumnCollection
+    {
+        public List<Column> InnerList { get; } = new List<Column>();
+        public Column Last => InnerList.Count == 0 ? null : InnerList[InnerList.Count - 1];
+        public Column TryGetColumn(int index) { throw SpreadsheetEngine.Missing(); }
+        public IList<Column> GetColumnRangesEnsureExist(int start, int end) { throw SpreadsheetEngine.Missing(); }
+        public IEnumerator<Column> GetExistingColumnsEnumerator(int start, int end, bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+        public void MergeSameColumns(int start, int end) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class StyleSheet
+    {
+        public int DefaultCellFormatIndex { get; set; }
+    }
+
+    public class CalculationChain
+    {
+        public void MarkupDependentsForRecalculation(ICell cell) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    /// <summary>The workbook model.</summary>
+    public class DocumentModel
+    {
+        public StyleSheet StyleSheet { get; } = new StyleSheet();
+        public DocumentCache Cache { get; } = new DocumentCache();
+        public DevExpress.SyvoRia.Model.History.SpreadsheetHistory History { get; } = new DevExpress.SyvoRia.Model.History.SpreadsheetHistory();
+        public CalculationChain CalculationChain { get; } = new CalculationChain();
+    }
+
+    public class Worksheet
+    {
+        public DocumentModel Workbook { get; set; }
+        public RowCollection Rows { get; } = new RowCollection();
+        public ColumnCollection Columns { get; } = new ColumnCollection();
+        public ICell TryGetCell(int column, int row) { throw SpreadsheetEngine.Missing(); }
+        public ICell this[CellPosition position] { get { throw SpreadsheetEngine.Missing(); } }
+    }
+
+    public abstract class CellRangeBase
+    {
+        public Worksheet Worksheet { get; protected set; }
+    }
+
+    public class CellRange : CellRangeBase
+    {
+        public CellRange(Worksheet sheet, CellPosition topLeft, CellPosition bottomRight)
+        {
+            Worksheet = sheet;
+            TopLeft = topLeft;
+            BottomRight = bottomRight;
+        }
+        public CellPosition TopLeft { get; }
+        public CellPosition BottomRight { get; }
+        public int LeftColumnIndex => TopLeft.Column;
+        public int RightColumnIndex => BottomRight.Column;
+        public int TopRowIndex => TopLeft.Row;
+        public int BottomRowIndex => BottomRight.Row;
+        public IEnumerable<ICellBase> GetAllCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
+        public IEnumerable<ICellBase> GetExistingCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
+        public IEnumerable<ICellBase> GetExistingCellsEnumerable(bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public enum RangeFormatModifierType
+    {
+        Range,
+        Row,
+        Column,
+        Sheet
+    }
+
+    public interface IRangeFormatModifier
+    {
+        RangeFormatModifierType Type { get; }
+        void Apply(RangeFormatModifierCollection modifiers);
+    }
+
+    public class RangeFormatModifierCollection : List<IRangeFormatModifier>
+    {
+    }
+
+    /// <summary>A change of the formats of one part (cells, rows, columns, sheet) of a range.</summary>
+    public abstract class RangeFormatModifierBase : IRangeFormatModifier
+    {
+        protected RangeFormatModifierBase(int index, CellRange range)
+        {
+            Index = index;
+            Range = range;
+        }
+        public int Index { get; }
+        public CellRange Range { get; }
+        protected Worksheet Sheet => Range.Worksheet;
+        protected RowCollection Rows => Sheet.Rows;
+        protected ColumnCollection Columns => Sheet.Columns;
+        public abstract RangeFormatModifierType Type { get; }
+        public abstract void Apply(RangeFormatModifierCollection modifiers);
+    }
+
+    public abstract class ClearFormatModifierBase : RangeFormatModifierBase
+    {
+        protected ClearFormatModifierBase(int index, CellRange range) : base(index, range) { }
+        public List<CellRange> FilteredRanges { get; set; }
+        public override void Apply(RangeFormatModifierCollection modifiers) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class ClearColumnsFormatModifier : ClearFormatModifierBase
+    {
+        public ClearColumnsFormatModifier(int index, CellRange range) : base(index, range) { }
+        public override RangeFormatModifierType Type => RangeFormatModifierType.Column;
+    }
+
+    public class ClearSheetFormatModifier : ClearFormatModifierBase
+    {
+        public ClearSheetFormatModifier(int index, CellRange range) : base(index, range) { }
+        public override RangeFormatModifierType Type => RangeFormatModifierType.Sheet;
+    }
+
+    public class ClearRowsFormatModifier : ClearFormatModifierBase
+    {
+        public ClearRowsFormatModifier(int index, CellRange range) : base(index, range) { }
+        public override RangeFormatModifierType Type => RangeFormatModifierType.Row;
+    }
+
+    public class ClearRangeFormatModifier : ClearFormatModifierBase
+    {
+        public ClearRangeFormatModifier(int index, CellRange range) : base(index, range) { }
+        public override RangeFormatModifierType Type => RangeFormatModifierType.Range;
+    }
+
+    /// <summary>Splits a range into the modifiers for its whole columns, whole rows, whole sheet or plain cells.</summary>
+    public abstract class RangeFormatModifiersBuilderBase
+    {
+        protected abstract IRangeFormatModifier CreateColumnsModifier(int index, CellRange columnRange, CellRange sourceRange);
+        protected abstract IRangeFormatModifier CreateSheetModifier(int index, CellRange sheetRange, CellRange sourceRange);
+        protected abstract IRangeFormatModifier CreateRowsModifier(int index, CellRange rowRange, CellRange sourceRange);
+        protected abstract IRangeFormatModifier CreateRangeModifier(int index, CellRange sourceRange);
+    }
+
+    /// <summary>A format change over ranges, done by the modifiers its builder makes.</summary>
+    public abstract class ChangeRangeFormatCommandBase
+    {
+        protected ChangeRangeFormatCommandBase(CellRangeBase ranges, IErrorHandler errorHandler)
+        {
+            Ranges = ranges;
+            ErrorHandler = errorHandler;
+        }
+        public CellRangeBase Ranges { get; }
+        public IErrorHandler ErrorHandler { get; }
+        protected internal virtual bool Validate() { return Ranges != null; }
+        protected abstract RangeFormatModifiersBuilderBase CreateBuilder();
+    }
+}
+
+namespace DevExpress.SyvoRia.Model.History
+{
+    using DevExpress.Office.History;
+
+    public class SpreadsheetHistory
+    {
+        public List<HistoryItem> Items { get; } = new List<HistoryItem>();
+        public void Add(HistoryItem item) { Items.Add(item); }
+    }
+
+    public class SpreadsheetColumnRangeClearedHistoryItem : HistoryItem
+    {
+        public SpreadsheetColumnRangeClearedHistoryItem(Worksheet sheet, int index, int count)
+        {
+            Sheet = sheet;
+            ColumnIndex = index;
+            Count = count;
+        }
+        public Worksheet Sheet { get; }
+        public int ColumnIndex { get; }
+        public int Count { get; }
+        protected override void RedoCore() { Sheet.Columns.InnerList.RemoveRange(ColumnIndex, Count); }
+        protected override void UndoCore() { throw SpreadsheetEngine.Missing(); }
+    }
+}
+
+namespace DevExpress.SyvoRia.Utils
+{
+    public static class IndicesChecker
+    {
+        public const int MaxColumnCount = 16384;
+        public const int MaxRowCount = 1048576;
+    }
+
+    /// <summary>An enumerable over the enumerator a function makes.</summary>
+    public class Enumerable<T> : IEnumerable<T>
+    {
+        readonly Func<IEnumerator<T>> getEnumerator;
+        public Enumerable(Func<IEnumerator<T>> getEnumerator) { this.getEnumerator = getEnumerator; }
+        public IEnumerator<T> GetEnumerator() { return getEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+}
+
+namespace DevExpress.SyvoRia
+{
+    /// <summary>The spreadsheet engine's work that this stand-in does not hold.</summary>
+    static class SpreadsheetEngine
+    {
+        public static NotImplementedException Missing() { return new NotImplementedException("The spreadsheet engine is not part of this stand-in."); }
     }
 }
 
