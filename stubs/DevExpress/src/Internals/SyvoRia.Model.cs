@@ -81,7 +81,10 @@ namespace DevExpress.SyvoRia.Model
 
     public interface ICell : ICellBase
     {
+        Worksheet Sheet { get; }
         bool HasContent { get; }
+        bool HasFormula { get; }
+        string FormulaBody { get; }
         int FormatIndex { get; }
         ICellAlignmentInfo Alignment { get; }
         DocumentModel DocumentModel { get; }
@@ -167,10 +170,15 @@ namespace DevExpress.SyvoRia.Model
         public DocumentCache Cache { get; } = new DocumentCache();
         public DevExpress.SyvoRia.Model.History.SpreadsheetHistory History { get; } = new DevExpress.SyvoRia.Model.History.SpreadsheetHistory();
         public CalculationChain CalculationChain { get; } = new CalculationChain();
+        public List<Worksheet> Sheets { get; } = new List<Worksheet>();
+        public MailMergeProcessor MailMergeProcessor { get; set; }
+        public SharedStringTable SharedStringTable { get; } = new SharedStringTable();
+        public Worksheet GetSheetByName(string name) { return Sheets.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase)); }
     }
 
     public class Worksheet
     {
+        public string Name { get; set; }
         public DocumentModel Workbook { get; set; }
         public RowCollection Rows { get; } = new RowCollection();
         public ColumnCollection Columns { get; } = new ColumnCollection();
@@ -178,9 +186,30 @@ namespace DevExpress.SyvoRia.Model
         public ICell this[CellPosition position] { get { throw SpreadsheetEngine.Missing(); } }
     }
 
+    public enum CellRangeType
+    {
+        SingleRange,
+        UnionRange,
+        ReferenceRange
+    }
+
     public abstract class CellRangeBase
     {
         public Worksheet Worksheet { get; protected set; }
+        public abstract CellRangeType RangeType { get; }
+        public abstract CellRange GetFirstInnerCellRange();
+    }
+
+    public class CellUnion : CellRangeBase
+    {
+        public CellUnion(Worksheet sheet, IList<CellRangeBase> innerCellRanges)
+        {
+            Worksheet = sheet;
+            InnerCellRanges = innerCellRanges;
+        }
+        public IList<CellRangeBase> InnerCellRanges { get; }
+        public override CellRangeType RangeType => CellRangeType.UnionRange;
+        public override CellRange GetFirstInnerCellRange() { return InnerCellRanges[0].GetFirstInnerCellRange(); }
     }
 
     public class CellRange : CellRangeBase
@@ -197,6 +226,9 @@ namespace DevExpress.SyvoRia.Model
         public int RightColumnIndex => BottomRight.Column;
         public int TopRowIndex => TopLeft.Row;
         public int BottomRowIndex => BottomRight.Row;
+        public override CellRangeType RangeType => CellRangeType.SingleRange;
+        public override CellRange GetFirstInnerCellRange() { return this; }
+        public ICellBase TryGetCellRelative(int columnOffset, int rowOffset) { return Worksheet.TryGetCell(LeftColumnIndex + columnOffset, TopRowIndex + rowOffset); }
         public IEnumerable<ICellBase> GetAllCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
         public IEnumerable<ICellBase> GetExistingCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
         public IEnumerable<ICellBase> GetExistingCellsEnumerable(bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
