@@ -228,6 +228,24 @@ namespace DevExpress.SyvoRia.Model
         public int BottomRowIndex => BottomRight.Row;
         public override CellRangeType RangeType => CellRangeType.SingleRange;
         public override CellRange GetFirstInnerCellRange() { return this; }
+        public int Width => RightColumnIndex - LeftColumnIndex + 1;
+        public int Height => BottomRowIndex - TopRowIndex + 1;
+        public bool Intersects(CellRange other)
+        {
+            return other.Worksheet == Worksheet && other.LeftColumnIndex <= RightColumnIndex && LeftColumnIndex <= other.RightColumnIndex && other.TopRowIndex <= BottomRowIndex && TopRowIndex <= other.BottomRowIndex;
+        }
+        public VariantValue IntersectionWith(CellRange other)
+        {
+            if (!Intersects(other))
+                return VariantValue.ErrorInvalidValueInFunction;
+            return VariantValue.Create(new CellRange(Worksheet,
+                new CellPosition(Math.Max(LeftColumnIndex, other.LeftColumnIndex), Math.Max(TopRowIndex, other.TopRowIndex)),
+                new CellPosition(Math.Min(RightColumnIndex, other.RightColumnIndex), Math.Min(BottomRowIndex, other.BottomRowIndex))));
+        }
+        public CellRange GetSubRange(int left, int top, int right, int bottom)
+        {
+            return new CellRange(Worksheet, new CellPosition(LeftColumnIndex + left, TopRowIndex + top), new CellPosition(LeftColumnIndex + right, TopRowIndex + bottom));
+        }
         public ICellBase TryGetCellRelative(int columnOffset, int rowOffset) { return Worksheet.TryGetCell(LeftColumnIndex + columnOffset, TopRowIndex + rowOffset); }
         public IEnumerable<ICellBase> GetAllCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
         public IEnumerable<ICellBase> GetExistingCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
