@@ -94,3 +94,84 @@ namespace DevExpress.Export.Xl
         Distributed
     }
 }
+
+namespace DevExpress.Office.Drawing
+{
+    /// <summary>A 2D placement: offset, size, rotation and flips.</summary>
+    public class Transform2D
+    {
+        public float OffsetX { get; set; }
+        public float OffsetY { get; set; }
+        public float Rotation { get; set; }
+        public bool FlipH { get; set; }
+        public bool FlipV { get; set; }
+    }
+
+    public class DrawingParagraphProperties
+    {
+        public bool ApplyDefaultCharacterProperties { get; set; }
+    }
+
+    public class DrawingTextParagraph
+    {
+        public DrawingTextParagraph(object documentModel) { DocumentModel = documentModel; }
+        public object DocumentModel { get; }
+        public bool ApplyParagraphProperties { get; set; }
+        public DrawingParagraphProperties ParagraphProperties { get; } = new DrawingParagraphProperties();
+    }
+
+    /// <summary>Metrics of a font as the layout uses them.</summary>
+    public class FontInfo
+    {
+        public int SpaceWidth { get; set; }
+    }
+}
+
+namespace DevExpress.Office.Layout
+{
+    /// <summary>Converts screen pixels to the document's layout units.</summary>
+    public class DocumentLayoutUnitConverter
+    {
+        public DocumentLayoutUnitConverter(float layoutUnitsPerInch, float screenDpi)
+        {
+            LayoutUnitsPerInch = layoutUnitsPerInch;
+            ScreenDpi = screenDpi;
+        }
+        public float LayoutUnitsPerInch { get; }
+        public float ScreenDpi { get; }
+        public int PixelsToLayoutUnits(int pixels) { return (int)Math.Round(pixels * LayoutUnitsPerInch / ScreenDpi); }
+        public int Pixels96DPIToLayoutUnits(int pixels, float dpi) { return (int)Math.Round(pixels * dpi / 96f * LayoutUnitsPerInch / dpi); }
+    }
+}
+
+namespace DevExpress.Office.Model
+{
+    public abstract class DocumentModelBase<TFormat>
+    {
+        public static float DpiX { get; set; } = 96f;
+        public static float DpiY { get; set; } = 96f;
+    }
+}
+
+namespace DevExpress.Office.Utils
+{
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+
+    public static class RectangleUtils
+    {
+        /// <summary>The smallest rectangle holding a rectangle after a transform.</summary>
+        public static Rectangle BoundingRectangle(Rectangle rect, Matrix transform)
+        {
+            Point[] corners = { rect.Location, new Point(rect.Right, rect.Top), new Point(rect.Right, rect.Bottom), new Point(rect.Left, rect.Bottom) };
+            transform.TransformPoints(corners);
+            int left = int.MaxValue, top = int.MaxValue, right = int.MinValue, bottom = int.MinValue;
+            foreach (Point p in corners)
+            {
+                left = Math.Min(left, p.X); top = Math.Min(top, p.Y);
+                right = Math.Max(right, p.X); bottom = Math.Max(bottom, p.Y);
+            }
+            return Rectangle.FromLTRB(left, top, right, bottom);
+        }
+    }
+}

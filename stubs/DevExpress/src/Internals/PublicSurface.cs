@@ -880,3 +880,16 @@ namespace DevExpress.XtraReports.Parameters
         public bool MyType { get; set; }
     }
 }
+
+namespace DevExpress.Spreadsheet
+{
+    public enum DocumentFormat
+    {
+        Undefined,
+        Xlsx,
+        Xls,
+        Xlsm,
+        Csv,
+        Text
+    }
+}

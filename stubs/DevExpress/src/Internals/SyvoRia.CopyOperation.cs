@@ -50,6 +50,12 @@ namespace DevExpress.SyvoRia.Model
 
     public class ParsedExpression : List<ParsedThingBase>
     {
+        public ParsedExpression Clone()
+        {
+            var copy = new ParsedExpression();
+            copy.AddRange(this);
+            return copy;
+        }
     }
 
     /// <summary>A marker for things the engine inserts while working out a formula.</summary>
@@ -80,31 +86,198 @@ namespace DevExpress.SyvoRia.Model
         public string TableName { get; set; }
     }
 
+    public class ParsedThingNameX : ParsedThingBase { }
+    public class ParsedThingUnknownFuncExt : ParsedThingBase { }
+    public class ParsedThingError : ParsedThingBase { }
+
+    public class ReplaceThingsPRNVisitorResult
+    {
+        public ReplaceThingsPRNVisitorResult(ParsedExpression expression) { Expression = expression; }
+        public ParsedExpression Expression { get; }
+    }
+
+    /// <summary>Visits each thing of a parsed formula (by its kind) and gives the formula back, changed where a visit changed it.</summary>
+    public class ReplaceThingsPRNVisitor : IParsedThingVisitor
+    {
+        public ReplaceThingsPRNVisitorResult Process(ParsedExpression expression)
+        {
+            foreach (ParsedThingBase thing in expression)
+                thing.Visit(this);
+            return new ReplaceThingsPRNVisitorResult(expression);
+        }
+
+        public void Visit(ParsedThingBase thing)
+        {
+            if (thing is ParsedThingTable) Visit((ParsedThingTable)thing);
+            else if (thing is ParsedThingNameX) Visit((ParsedThingNameX)thing);
+            else if (thing is ParsedThingUnknownFuncExt) Visit((ParsedThingUnknownFuncExt)thing);
+        }
+
+        public virtual void Visit(ParsedThingTable thing) { }
+        public virtual void Visit(ParsedThingNameX expression) { }
+        public virtual void Visit(ParsedThingUnknownFuncExt expression) { }
+    }
+
     /// <summary>Walks the parsed formulas of a workbook; a visit may change a thing and say so in FormulaChanged.</summary>
-    public class WorkbookFormulaWalker : IParsedThingVisitor
+    public class WorkbookFormulaWalker : ReplaceThingsPRNVisitor
     {
         public WorkbookFormulaWalker(WorkbookDataContext dataContext) { DataContext = dataContext; }
         public WorkbookDataContext DataContext { get; }
         public bool FormulaChanged { get; protected set; }
-
-        public void Visit(ParsedThingBase thing)
-        {
-            var table = thing as ParsedThingTable;
-            if (table != null)
-                Visit(table);
-        }
-
-        public virtual void Visit(ParsedThingTable thing) { }
-
-        public void Walk(ParsedExpression expression)
-        {
-            foreach (ParsedThingBase thing in expression)
-                thing.Visit(this);
-        }
     }
 
-    public class ChartDataReference
+    /// <summary>A walker over the sheet definitions (sheet references) of formulas.</summary>
+    public abstract class SheetDefinitionWalkerBase : WorkbookFormulaWalker
     {
+        protected SheetDefinitionWalkerBase(WorkbookDataContext context) : base(context) { }
+        protected WorkbookDataContext Context => DataContext;
+        public bool IsValidFormula { get; protected set; } = true;
+        protected abstract int ProcessSheetDefinition(int sheetDefinitionIndex);
+    }
+
+    /// <summary>Where a formula points to another sheet or sheets, maybe of another workbook.</summary>
+    public class SheetDefinition
+    {
+        public string SheetNameStart { get; set; }
+        public string SheetNameEnd { get; set; }
+        public int ExternalReferenceIndex { get; set; }
+        public bool IsExternalReference => ExternalReferenceIndex > 0;
+        public bool Is3DReference => !string.IsNullOrEmpty(SheetNameEnd);
+        public bool ValidReference { get; set; } = true;
+        public SheetDefinition Clone() { return (SheetDefinition)MemberwiseClone(); }
+    }
+
+    public class FormulaData
+    {
+        public ParsedExpression Expression { get; set; } = new ParsedExpression();
+        public string FormulaBody { get; private set; }
+        public void SetFormulaBodyTemporarily(string body) { FormulaBody = body; }
+    }
+
+    public interface IDataReference { }
+    public interface IChartText { }
+
+    public interface IChart
+    {
+        DocumentModel DocumentModel { get; }
+    }
+
+    public class Chart : IChart
+    {
+        public DocumentModel DocumentModel { get; set; }
+    }
+
+    public class ChartTextRef : IChartText
+    {
+        public ChartTextRef(IChart parent) { Parent = parent; }
+        public IChart Parent { get; }
+        public FormulaData FormulaData { get; } = new FormulaData();
+        public string FormulaBody => FormulaData.FormulaBody;
+        public string CachedValue { get; set; }
+        public string PlainText => CachedValue;
+    }
+
+    public class ChartTextValue : IChartText
+    {
+        public ChartTextValue(IChart parent) { Parent = parent; }
+        public IChart Parent { get; }
+        public string PlainText { get; set; }
+    }
+
+    public class ChartRichText : IChartText
+    {
+        public ChartRichText(IChart parent) { Parent = parent; }
+        public IChart Parent { get; }
+        public string PlainText { get; set; }
+        public List<DevExpress.Office.Drawing.DrawingTextParagraph> Paragraphs { get; } = new List<DevExpress.Office.Drawing.DrawingTextParagraph>();
+    }
+
+    /// <summary>Calls back for every data reference and text of a chart's series.</summary>
+    public class SeriesFormulaDataWalker
+    {
+        readonly Action<IDataReference> processDataReference;
+        readonly Action<IChartText> processChartText;
+        public SeriesFormulaDataWalker(Action<IDataReference> processDataReference, Action<IChartText> processChartText)
+        {
+            this.processDataReference = processDataReference;
+            this.processChartText = processChartText;
+        }
+        public void Walk(Chart chart) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class CellBase
+    {
+        public VariantValue Value { get; set; }
+    }
+
+    public interface IFormatStringAccessor
+    {
+        string FormatString { get; set; }
+    }
+
+    public class ChartCacheCell : CellBase, IFormatStringAccessor
+    {
+        public string FormatString { get; set; }
+    }
+
+    public interface ISheetBase
+    {
+        string Name { get; }
+        DocumentModel Workbook { get; }
+    }
+
+    public class Chartsheet : ISheetBase
+    {
+        public string Name { get; set; }
+        public DocumentModel Workbook { get; set; }
+        public Chart InnerChart { get; } = new Chart();
+    }
+
+    public class WorksheetCopyOptions
+    {
+        public Dictionary<string, string> ReferencedSheetMappings { get; } = new Dictionary<string, string>();
+    }
+
+    /// <summary>A change of the model done in one step (and one history transaction).</summary>
+    public abstract class SpreadsheetModelCommand
+    {
+        protected SpreadsheetModelCommand(ISheetBase sheet) { Sheet = sheet; }
+        public ISheetBase Sheet { get; }
+        public void Execute() { ExecuteCore(); }
+        protected internal abstract void ExecuteCore();
+    }
+
+    public static class HighDpiUnitCalculator
+    {
+        public static int GetCorrectedSize(int size) { return (int)Math.Round(size * DevExpress.Utils.ScaleUtils.DpiScale); }
+    }
+
+    public class SheetViewSelectionBase
+    {
+        public object CurrentContainer { get; set; }
+        public List<int> SelectedDrawingIndexes { get; } = new List<int>();
+    }
+
+    public class DrawingObject
+    {
+        public Worksheet Sheet { get; set; }
+        public DevExpress.Office.Drawing.Transform2D GetActualTransform2D() { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public interface IDrawingObject
+    {
+        DrawingObject DrawingObject { get; }
+    }
+
+    public class GroupShape : IDrawingObject
+    {
+        public DrawingObject DrawingObject { get; } = new DrawingObject();
+        public IList<IDrawingObject> GetInnerObjects() { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public class ChartDataReference : IDataReference
+    {
+        public FormulaData FormulaData { get; } = new FormulaData();
         public string FormatCode { get; private set; }
         public void SetFormatCodeCore(string formatCode) { FormatCode = formatCode; }
     }
@@ -140,8 +313,77 @@ namespace DevExpress.SyvoRia.Commands
     }
 }
 
+namespace DevExpress.SyvoRia.Model.External
+{
+    public interface IWorksheet
+    {
+        string Name { get; }
+    }
+
+    public class ExternalWorksheet : IWorksheet
+    {
+        public ExternalWorksheet(ExternalWorkbook workbook, string name)
+        {
+            Workbook = workbook;
+            Name = name;
+        }
+        public ExternalWorkbook Workbook { get; }
+        public string Name { get; }
+        public bool RefreshFailed { get; set; }
+    }
+
+    public class ExternalWorksheetCollection : List<IWorksheet>
+    {
+        public int GetSheetIndexByName(string name)
+        {
+            int index = FindIndex(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
+            return index < 0 ? int.MinValue : index;
+        }
+    }
+
+    public class ExternalWorkbook
+    {
+        public string FilePath { get; set; }
+        public ExternalWorksheetCollection Sheets { get; } = new ExternalWorksheetCollection();
+    }
+
+    public class ExternalLink
+    {
+        public ExternalLink(DocumentModel documentModel) { DocumentModel = documentModel; }
+        public DocumentModel DocumentModel { get; }
+        public ExternalWorkbook Workbook { get; } = new ExternalWorkbook();
+    }
+
+    /// <summary>A workbook's links to other workbooks; an index is the link's place (a sheet definition counts from 1).</summary>
+    public class ExternalLinkCollection
+    {
+        readonly List<ExternalLink> links = new List<ExternalLink>();
+        public int Count => links.Count;
+        public ExternalLink this[int index] => links[index];
+        public int IndexOf(string filePath) { return links.FindIndex(l => string.Equals(l.Workbook.FilePath, filePath, StringComparison.OrdinalIgnoreCase)); }
+        public void Add(ExternalLink link, bool raiseChanged) { links.Add(link); }
+    }
+
+}
+
 namespace DevExpress.SyvoRia.Model.CopyOperation
 {
+    public interface ISourceWorkbookFilePathOwner
+    {
+        string SourceWorkbookFilePath { get; }
+    }
+
+    public interface ITargetWorkbookFilePathOwner
+    {
+        string ExternalDocumentFilePath { get; }
+    }
+
+    public class ExternalDocumentFilePathOwner : ISourceWorkbookFilePathOwner
+    {
+        public ExternalDocumentFilePathOwner(string path) { SourceWorkbookFilePath = path; }
+        public string SourceWorkbookFilePath { get; }
+    }
+
     public interface ICellsStore
     {
     }
@@ -151,19 +393,8 @@ namespace DevExpress.SyvoRia.Model.CopyOperation
         bool TryGetNewTableName(string oldName, out string newName);
     }
 
-    public class PrepareTargetParsedExpressionVisitor
+    public class PrepareTargetParsedExpressionVisitor : ReplaceThingsPRNVisitor
     {
-    }
-
-    public class ReplaceThingsPRNVisitorResult
-    {
-        public ReplaceThingsPRNVisitorResult(ParsedExpression expression) { Expression = expression; }
-        public ParsedExpression Expression { get; }
-    }
-
-    public class ReplaceThingsPRNVisitor
-    {
-        public ReplaceThingsPRNVisitorResult Process(ParsedExpression expression) { throw SpreadsheetEngine.Missing(); }
     }
 
     public interface IFormulaModificationPart
@@ -254,8 +485,44 @@ namespace DevExpress.SyvoRia.Model.CopyOperation
 
 namespace DevExpress.SyvoRia.Import.OpenXml
 {
-    public class StringPoint { }
-    public class NumberPoint { }
+    public class StringPoint
+    {
+        public StringPoint() { }
+        public StringPoint(int index, string value)
+        {
+            Index = index;
+            Value = value;
+        }
+        public int Index { get; }
+        public string Value { get; }
+    }
+
+    public class NumberPoint
+    {
+        public NumberPoint() { }
+        public NumberPoint(int index, string value, string formatCode)
+        {
+            Index = index;
+            Value = value;
+            FormatCode = formatCode;
+        }
+        public int Index { get; }
+        public string Value { get; }
+        public string FormatCode { get; }
+    }
+
+    /// <summary>Chart data read from a document as a formula plus the points cached with it.</summary>
+    public abstract class OpenXmlChartDataReference<TPoint>
+    {
+        public string FormulaBody { get; set; }
+        public List<TPoint> Points { get; } = new List<TPoint>();
+        protected virtual void ApplyToDataReference(ChartDataReference reference) { }
+        protected virtual void ApplyDataToCell(ChartCacheCell cell, TPoint point, WorkbookDataContext context) { }
+        protected virtual void FillCommonData(ChartDataReference dataReference) { FormulaBody = dataReference.FormulaData.FormulaBody; }
+        protected abstract TPoint CreatePoint(VariantValue value, int index, WorkbookDataContext context);
+        protected abstract TPoint CreatePoint(CellBase cell, int index, WorkbookDataContext context);
+        protected abstract TPoint CreatePointFromErrorValue(VariantValue value, int index, WorkbookDataContext context);
+    }
 
     /// <summary>Literal chart data read from a document: each point's text becomes a value.</summary>
     public abstract class OpenXmlChartDataLiteral<TPoint>
@@ -286,6 +553,7 @@ namespace DevExpress.SyvoRia.Layout
     /// <summary>Hit-tests one shape against its laid-out geometry.</summary>
     public abstract class WinShapeHitTestProcessorBase<TShape>
     {
+        IShapeLayoutInfo layout;
         protected WinShapeHitTestProcessorBase(TShape shape, Rectangle bounds)
         {
             Shape = shape;
@@ -293,6 +561,58 @@ namespace DevExpress.SyvoRia.Layout
         }
         public TShape Shape { get; }
         public Rectangle Bounds { get; }
+        protected IShapeLayoutInfo ShapeLayoutInfo => layout ?? (layout = CreateLayout(Shape, Bounds));
+        protected virtual int SelectionMargin => 4;
         protected abstract IShapeLayoutInfo CreateLayout(TShape shape, Rectangle bounds);
+        protected virtual bool IsSelected() { return false; }
+        protected virtual bool SelectionHitTest(Point logicalPoint)
+        {
+            Rectangle r = ShapeLayoutInfo.Bounds;
+            r.Inflate(SelectionMargin, SelectionMargin);
+            return IsSelected() && r.Contains(logicalPoint);
+        }
+    }
+
+    public enum DisplayTextIndentType
+    {
+        None,
+        Pivot,
+        Icon
+    }
+
+    public interface IGroupShapeHitTestProcessor
+    {
+        int GetInnerDrawingIndex(Point logicalPoint);
+        Rectangle GetInnerDrawingBounds(int index);
+    }
+}
+
+namespace DevExpress.SyvoRia.Drawing
+{
+    using DevExpress.Office.Drawing;
+
+    /// <summary>The layout of one shape: its bounds before and after its transform.</summary>
+    public class ShapeLayoutInfo : IShapeLayoutInfo
+    {
+        public Rectangle Bounds { get; set; }
+        public Rectangle InitialBounds { get; set; }
+        public Matrix ShapeTransform { get; set; }
+        public bool HitTest(Point logicalPoint) { return Bounds.Contains(logicalPoint); }
+        public bool SelectionHitTest(Point logicalPoint) { Rectangle r = Bounds; r.Inflate(4, 4); return r.Contains(logicalPoint); }
+    }
+
+    public class GroupShapeLayoutInfo : ShapeLayoutInfo
+    {
+        public Dictionary<int, ShapeLayoutInfo> InnerDrawingsOrder { get; } = new Dictionary<int, ShapeLayoutInfo>();
+    }
+
+    public static class SpreadsheetGroupShapesPainter
+    {
+        public static IShapeLayoutInfo CreateLayout(GroupShape shape, Rectangle bounds, Matrix transform, bool forPrinting) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public static class ShapeRenderHelper
+    {
+        public static Matrix CreateShapeTransform(Transform2D transform, Rectangle bounds, object parent) { throw SpreadsheetEngine.Missing(); }
     }
 }

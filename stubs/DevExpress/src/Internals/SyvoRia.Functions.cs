@@ -127,6 +127,20 @@ namespace DevExpress.SyvoRia.Model
             }
         }
 
+        public VariantValue ToNumeric(WorkbookDataContext context)
+        {
+            switch (type)
+            {
+                case VariantValueType.Numeric: return this;
+                case VariantValueType.Boolean: return numeric;
+                case VariantValueType.Empty: return 0d;
+                case VariantValueType.InlineText:
+                    double d;
+                    return double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? (VariantValue)d : ErrorInvalidValueInFunction;
+                default: return IsError ? this : ErrorInvalidValueInFunction;
+            }
+        }
+
         public VariantValue ToText(WorkbookDataContext context)
         {
             switch (type)
@@ -170,6 +184,16 @@ namespace DevExpress.SyvoRia.Model
         public DocumentModel Workbook { get; }
         public object CurrentWorkbook => Workbook;
         public ICell CurrentCell { get; set; }
+        public Worksheet CurrentWorksheet { get; set; }
+        public SharedStringTable StringTable => Workbook.SharedStringTable;
+        public List<SheetDefinition> SheetDefinitions { get; } = new List<SheetDefinition>();
+        public SheetDefinition GetSheetDefinition(int index) { return SheetDefinitions[index]; }
+        public bool ContainsSheetDefinition(SheetDefinition definition) { return SheetDefinitions.Contains(definition); }
+        public int RegisterSheetDefinition(SheetDefinition definition)
+        {
+            SheetDefinitions.Add(definition);
+            return SheetDefinitions.Count - 1;
+        }
     }
 
     /// <summary>A worksheet function: its name, code, parameters and how it works out its value.</summary>

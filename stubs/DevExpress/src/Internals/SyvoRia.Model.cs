@@ -163,6 +163,11 @@ namespace DevExpress.SyvoRia.Model
         public void MarkupDependentsForRecalculation(ICell cell) { throw SpreadsheetEngine.Missing(); }
     }
 
+    public class DocumentSaveOptions
+    {
+        public string CurrentFileName { get; set; }
+    }
+
     /// <summary>The workbook model.</summary>
     public class DocumentModel
     {
@@ -174,11 +179,18 @@ namespace DevExpress.SyvoRia.Model
         public MailMergeProcessor MailMergeProcessor { get; set; }
         public SharedStringTable SharedStringTable { get; } = new SharedStringTable();
         public Worksheet GetSheetByName(string name) { return Sheets.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase)); }
+        public List<DevExpress.SyvoRia.Model.External.IWorksheet> GetSheets() { return Sheets.ConvertAll(s => (DevExpress.SyvoRia.Model.External.IWorksheet)s); }
+        public DevExpress.SyvoRia.Model.External.ExternalLinkCollection ExternalLinks { get; } = new DevExpress.SyvoRia.Model.External.ExternalLinkCollection();
+        public DevExpress.SyvoRia.Model.External.ExternalWorkbook GetExternalWorkbookByIndex(int index) { return ExternalLinks[index - 1].Workbook; }
+        public WorkbookDataContext DataContext => dataContext ?? (dataContext = new WorkbookDataContext(this));
+        WorkbookDataContext dataContext;
+        public DocumentSaveOptions DocumentSaveOptions { get; } = new DocumentSaveOptions();
     }
 
-    public class Worksheet
+    public class Worksheet : ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet
     {
         public string Name { get; set; }
+        public SheetViewSelectionBase Selection { get; } = new SheetViewSelectionBase();
         public DocumentModel Workbook { get; set; }
         public RowCollection Rows { get; } = new RowCollection();
         public ColumnCollection Columns { get; } = new ColumnCollection();
@@ -398,7 +410,7 @@ namespace DevExpress.SyvoRia
 namespace DevExpress.SyvoRia.Model.CopyOperation
 {
     /// <summary>Which target sheet each source sheet definition maps to while sheets are copied.</summary>
-    public class SourceSheetDefinitionToTargetCache
+    public class SourceSheetDefinitionToTargetCache : Dictionary<SheetDefinition, int>
     {
     }
 
