@@ -175,3 +175,11 @@ namespace DevExpress.Office.Utils
         }
     }
 }
+
+namespace DevExpress.Office
+{
+    /// <summary>A document model of one of the office document controls.</summary>
+    public interface IDocumentModel
+    {
+    }
+}

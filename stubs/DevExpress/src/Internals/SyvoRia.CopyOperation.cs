@@ -50,6 +50,16 @@ namespace DevExpress.SyvoRia.Model
 
     public class ParsedExpression : List<ParsedThingBase>
     {
+        /// <summary>Whether two formulas of different workbooks say the same (the same things in order).</summary>
+        public bool IsEqualDiffWorkbooks(ParsedExpression other, WorkbookDataContext thisContext, WorkbookDataContext otherContext)
+        {
+            if (other == null || other.Count != Count)
+                return false;
+            for (int i = 0; i < Count; i++)
+                if (this[i].GetType() != other[i].GetType())
+                    return false;
+            return true;
+        }
         public ParsedExpression Clone()
         {
             var copy = new ParsedExpression();
@@ -86,7 +96,11 @@ namespace DevExpress.SyvoRia.Model
         public string TableName { get; set; }
     }
 
-    public class ParsedThingNameX : ParsedThingBase { }
+    public class ParsedThingNameX : ParsedThingBase
+    {
+        public int SheetDefinitionIndex { get; set; }
+        public string DefinedName { get; set; }
+    }
     public class ParsedThingUnknownFuncExt : ParsedThingBase { }
     public class ParsedThingError : ParsedThingBase { }
 
@@ -322,6 +336,8 @@ namespace DevExpress.SyvoRia.Model.External
 
     public class ExternalWorksheet : IWorksheet
     {
+        public int SheetId { get; set; }
+        public DevExpress.SyvoRia.Model.DefinedNameCollection DefinedNames { get; } = new DevExpress.SyvoRia.Model.DefinedNameCollection();
         public ExternalWorksheet(ExternalWorkbook workbook, string name)
         {
             Workbook = workbook;
@@ -334,6 +350,7 @@ namespace DevExpress.SyvoRia.Model.External
 
     public class ExternalWorksheetCollection : List<IWorksheet>
     {
+        public ExternalWorksheet this[string name] { get { return (ExternalWorksheet)Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase)); } }
         public int GetSheetIndexByName(string name)
         {
             int index = FindIndex(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
@@ -341,9 +358,11 @@ namespace DevExpress.SyvoRia.Model.External
         }
     }
 
-    public class ExternalWorkbook
+    public class ExternalWorkbook : DevExpress.SyvoRia.Model.IModelWorkbook
     {
         public string FilePath { get; set; }
+        public DevExpress.SyvoRia.Model.DefinedNameCollection DefinedNames { get; } = new DevExpress.SyvoRia.Model.DefinedNameCollection();
+        public IWorksheet GetSheetByName(string name) { return Sheets[name]; }
         public ExternalWorksheetCollection Sheets { get; } = new ExternalWorksheetCollection();
     }
 
@@ -395,6 +414,7 @@ namespace DevExpress.SyvoRia.Model.CopyOperation
 
     public class PrepareTargetParsedExpressionVisitor : ReplaceThingsPRNVisitor
     {
+        public CellPositionOffset Offset { get; set; }
     }
 
     public interface IFormulaModificationPart
@@ -444,8 +464,41 @@ namespace DevExpress.SyvoRia.Model.CopyOperation
         protected virtual bool CalculateIsReversedHorizontalEnumerator(CellRange sourceRange, CellRange targetRange) { return false; }
     }
 
+    public class RangeCopyInfo
+    {
+        public RangeCopyInfo(CellRange sourceRange, CellRange targetBigRange)
+        {
+            SourceRange = sourceRange;
+            TargetBigRange = targetBigRange;
+        }
+        public CellRange SourceRange { get; }
+        public CellRange TargetBigRange { get; }
+        public ModelErrorType ErrorType { get; set; }
+        public List<CellRange> TargetRanges { get; } = new List<CellRange>();
+        public List<CellRange> SelectedRanges { get; } = new List<CellRange>();
+    }
+
+    /// <summary>Works out, for one source range, where it lands in each target area.</summary>
+    public class SourceTargetRangeForCopyCalculator
+    {
+        public SourceTargetRangeForCopyCalculator(CellRange sourceRange) { SourceRange = sourceRange; }
+        public CellRange SourceRange { get; }
+        public int SourceRangeWidth => SourceRange.Width;
+        public int SourceRangeHeight => SourceRange.Height;
+        public virtual List<RangeCopyInfo> Process(CellRangeBase target) { throw SpreadsheetEngine.Missing(); }
+    }
+
     public class SourceTargetRangesForCopy
     {
+        public SourceTargetRangesForCopy(CellRange source, CellRangeBase target)
+        {
+            Source = source;
+            Target = target;
+        }
+        public CellRange Source { get; }
+        public CellRangeBase Target { get; }
+        public List<RangeCopyInfo> Calculate() { return GetCalculator(Source).Process(Target); }
+        protected virtual SourceTargetRangeForCopyCalculator GetCalculator(CellRange sourceRangeAbs) { return new SourceTargetRangeForCopyCalculator(sourceRangeAbs); }
     }
 
     public interface ITargetRangeCalculatorOwner

@@ -187,6 +187,40 @@ namespace DevExpress.SyvoRia.Model
         public Worksheet CurrentWorksheet { get; set; }
         public SharedStringTable StringTable => Workbook.SharedStringTable;
         public List<SheetDefinition> SheetDefinitions { get; } = new List<SheetDefinition>();
+        readonly Stack<DefinedNameBase> definedNames = new Stack<DefinedNameBase>();
+        readonly Stack<DevExpress.SyvoRia.Model.External.IWorksheet> worksheets = new Stack<DevExpress.SyvoRia.Model.External.IWorksheet>();
+        readonly Stack<IModelWorkbook> workbooks = new Stack<IModelWorkbook>();
+        public void PushDefinedNameProcessing(DefinedNameBase name) { definedNames.Push(name); }
+        public void PopDefinedNameProcessing() { definedNames.Pop(); }
+        public void PushCurrentWorksheet(DevExpress.SyvoRia.Model.External.IWorksheet sheet) { worksheets.Push(sheet); }
+        public void PopCurrentWorksheet() { worksheets.Pop(); }
+        public void PushCurrentWorkbook(IModelWorkbook workbook) { workbooks.Push(workbook); }
+        public void PopCurrentWorkbook() { workbooks.Pop(); }
+
+        /// <summary>A name of the current sheet, else of the workbook.</summary>
+        public DefinedNameBase GetDefinedName(string name)
+        {
+            DefinedNameBase result;
+            var sheet = worksheets.Count > 0 ? worksheets.Peek() as Worksheet : CurrentWorksheet;
+            if (sheet != null && sheet.DefinedNames.TryGetItemByName(name, out result))
+                return result;
+            return GetDefinedNameForWorkbook(name, Workbook);
+        }
+
+        public DefinedNameBase GetDefinedName(string name, SheetDefinition sheetDefinition)
+        {
+            DefinedNameBase result;
+            Worksheet sheet = string.IsNullOrEmpty(sheetDefinition?.SheetNameStart) ? null : Workbook.GetSheetByName(sheetDefinition.SheetNameStart);
+            if (sheet != null && sheet.DefinedNames.TryGetItemByName(name, out result))
+                return result;
+            return GetDefinedNameForWorkbook(name, Workbook);
+        }
+
+        public DefinedNameBase GetDefinedNameForWorkbook(string name, DocumentModel workbook)
+        {
+            DefinedNameBase result;
+            return workbook.DefinedNames.TryGetItemByName(name, out result) ? result : null;
+        }
         public SheetDefinition GetSheetDefinition(int index) { return SheetDefinitions[index]; }
         public bool ContainsSheetDefinition(SheetDefinition definition) { return SheetDefinitions.Contains(definition); }
         public int RegisterSheetDefinition(SheetDefinition definition)

@@ -169,8 +169,22 @@ namespace DevExpress.SyvoRia.Model
     }
 
     /// <summary>The workbook model.</summary>
-    public class DocumentModel
+    public class DocumentModel : IModelWorkbook, DevExpress.Office.IDocumentModel
     {
+        readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
+        public void AddService<T>(T service) where T : class { services[typeof(T)] = service; }
+        public T GetService<T>() where T : class { object s; return services.TryGetValue(typeof(T), out s) ? (T)s : null; }
+        public DefinedNameCollection DefinedNames { get; } = new DefinedNameCollection();
+        public List<string> TableNames { get; } = new List<string>();
+        public List<string> GetTableNames() { return new List<string>(TableNames); }
+        public List<SheetDefinition> SheetDefinitions => DataContext.SheetDefinitions;
+        public DefinedName CreateDefinedName(string name, ParsedExpression expression)
+        {
+            var definedName = new DefinedName(name, expression, -1);
+            DefinedNames.Add(definedName);
+            return definedName;
+        }
+        DevExpress.SyvoRia.Model.External.IWorksheet IModelWorkbook.GetSheetByName(string name) { return GetSheetByName(name); }
         public StyleSheet StyleSheet { get; } = new StyleSheet();
         public DocumentCache Cache { get; } = new DocumentCache();
         public DevExpress.SyvoRia.Model.History.SpreadsheetHistory History { get; } = new DevExpress.SyvoRia.Model.History.SpreadsheetHistory();
@@ -190,6 +204,15 @@ namespace DevExpress.SyvoRia.Model
     public class Worksheet : ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet
     {
         public string Name { get; set; }
+        public int SheetId { get; set; }
+        public DefinedNameCollection DefinedNames { get; } = new DefinedNameCollection();
+        public WorkbookDataContext DataContext => Workbook.DataContext;
+        public DefinedName CreateDefinedName(string name, ParsedExpression expression)
+        {
+            var definedName = new DefinedName(name, expression, SheetId);
+            DefinedNames.Add(definedName);
+            return definedName;
+        }
         public SheetViewSelectionBase Selection { get; } = new SheetViewSelectionBase();
         public DocumentModel Workbook { get; set; }
         public RowCollection Rows { get; } = new RowCollection();
@@ -210,6 +233,7 @@ namespace DevExpress.SyvoRia.Model
         public Worksheet Worksheet { get; protected set; }
         public abstract CellRangeType RangeType { get; }
         public abstract CellRange GetFirstInnerCellRange();
+        public abstract IEnumerable<CellRange> GetAreasEnumerable();
     }
 
     public class CellUnion : CellRangeBase
@@ -222,6 +246,12 @@ namespace DevExpress.SyvoRia.Model
         public IList<CellRangeBase> InnerCellRanges { get; }
         public override CellRangeType RangeType => CellRangeType.UnionRange;
         public override CellRange GetFirstInnerCellRange() { return InnerCellRanges[0].GetFirstInnerCellRange(); }
+        public override IEnumerable<CellRange> GetAreasEnumerable()
+        {
+            foreach (CellRangeBase inner in InnerCellRanges)
+                foreach (CellRange area in inner.GetAreasEnumerable())
+                    yield return area;
+        }
     }
 
     public class CellRange : CellRangeBase
@@ -239,6 +269,9 @@ namespace DevExpress.SyvoRia.Model
         public int TopRowIndex => TopLeft.Row;
         public int BottomRowIndex => BottomRight.Row;
         public override CellRangeType RangeType => CellRangeType.SingleRange;
+        public override IEnumerable<CellRange> GetAreasEnumerable() { yield return this; }
+        public bool IsWholeWorksheetRange() { return LeftColumnIndex == 0 && TopRowIndex == 0 && RightColumnIndex == DevExpress.SyvoRia.Utils.IndicesChecker.MaxColumnCount - 1 && BottomRowIndex == DevExpress.SyvoRia.Utils.IndicesChecker.MaxRowCount - 1; }
+        public bool IsColumnRangeInterval() { return (this as CellIntervalRange)?.IsColumnInterval ?? false; }
         public override CellRange GetFirstInnerCellRange() { return this; }
         public int Width => RightColumnIndex - LeftColumnIndex + 1;
         public int Height => BottomRowIndex - TopRowIndex + 1;
@@ -262,6 +295,27 @@ namespace DevExpress.SyvoRia.Model
         public IEnumerable<ICellBase> GetAllCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
         public IEnumerable<ICellBase> GetExistingCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
         public IEnumerable<ICellBase> GetExistingCellsEnumerable(bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+    }
+
+    public enum ModelErrorType
+    {
+        None,
+        CopyAreaCannotOverlapUnlessSameSizeAndShape,
+        CopyAreaCannotBeFitIntoThePasteArea
+    }
+
+    /// <summary>One step of a connector route search, ordered by its cost.</summary>
+    public class RoutingPathInfo : IComparable<RoutingPathInfo>
+    {
+        public long Cost { get; set; }
+        public int CompareTo(RoutingPathInfo other) { return Cost.CompareTo(other.Cost); }
+    }
+
+    /// <summary>Whole columns or whole rows.</summary>
+    public class CellIntervalRange : CellRange
+    {
+        public CellIntervalRange(Worksheet sheet, CellPosition topLeft, CellPosition bottomRight, bool isColumnInterval) : base(sheet, topLeft, bottomRight) { IsColumnInterval = isColumnInterval; }
+        public bool IsColumnInterval { get; }
     }
 
     public enum RangeFormatModifierType
