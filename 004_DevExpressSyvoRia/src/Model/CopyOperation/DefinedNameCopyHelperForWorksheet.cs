@@ -29,7 +29,7 @@ namespace DevExpress.SyvoRia.Model.CopyOperation {
 				CopyDefinedName(name, sourceDefinedName, isLocalDefinedName, offset);
 				return RegisterDefinedName(sourceDefinedName, name);
 			}
-			DefinedName localTargetDefinedName = GetDefinedName(name, TargetWorksheet);
+			DefinedName localTargetDefinedName = (DefinedName)GetDefinedName(name, TargetWorksheet);
 			DefinedNameBase globalTargetDefinedName = Args.TargetDataContext.GetDefinedNameForWorkbook(name, Args.TargetDataContext.Workbook);
 			bool localTargetDefinedNameIsNull = localTargetDefinedName == null;
 			bool isSameInternalNameIntoTwoPlaces = globalTargetDefinedName != null && localTargetDefinedName != null &&
