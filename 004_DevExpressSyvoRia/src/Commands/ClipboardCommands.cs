@@ -1,11 +1,5 @@
 using DevExpress.Spreadsheet;
-using DevExpress.XtraExport.Xls;
 using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraRichEdit.Utils;
-using DevExpress.XtraRichEdit.Utils.Html;
-using DevExpress.SyvoRia.Export.Rtf;
-using DevExpress.SyvoRia.Forms;
-using DevExpress.SyvoRia.Internal;
 using System.IO.Compression;
 namespace DevExpress.SyvoRia.Commands
 {
@@ -110,25 +104,12 @@ namespace DevExpress.SyvoRia.Commands
 	using DevExpress.Spreadsheet;
 	using DevExpress.Utils.Commands;
 	using DevExpress.SyvoRia.Localization;
-	using DevExpress.Services;
 	using DevExpress.Office.Utils;
 	using DevExpress.SyvoRia.Model;
-	using DevExpress.SyvoRia.Internal;
-	using DevExpress.SyvoRia.Utils.Commands;
-	using DataValidationRule = DevExpress.SyvoRia.Model.DataValidationRule;
-	using DevExpress.Charts.Native;
-	using DevExpress.Charts.Model;
 	using DevExpress.SyvoRia.Commands.Internal;
-	using DevExpress.SyvoRia.Commands.Internal.Charts;
 	using DevExpress.SyvoRia.Utils;
 	using DevExpress.Office.Model;
-	using DevExpress.Office.Commands;
-	using DevExpress.SyvoRia.Commands.Export;
 	using DevExpress.Office.History;
-	using DevExpress.Charts.Utils;
-	using DevExpress.SyvoRia.Internal.Commands;
-	using DevExpress.Office.Internal;
-	using DevExpress.SyvoRia.Commands.Internal.Chart;
 	/// <summary>
 	/// Holds a chart series position as a series index and a count of series per view.
 	/// </summary>

@@ -6,17 +6,13 @@ using DevExpress.Office;
 using DevExpress.Office.History;
 using DevExpress.Utils;
 using DevExpress.Utils.Commands;
-using DevExpress.Utils.Controls;
-using DevExpress.Utils.Menu;
 using DevExpress.Utils.Serializing;
 using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.SyvoRia.Commands;
 using DevExpress.SyvoRia.Commands.Internal;
-using DevExpress.SyvoRia.Forms;
 using DevExpress.SyvoRia.Localization;
 using DevExpress.SyvoRia.Model;
 using DevExpress.SyvoRia.Model.History;
-using DevExpress.SyvoRia.Printing;
 using DevExpress.SyvoRia.Utils;
 namespace DevExpress.SyvoRia.Commands {
 	#region SelectionExpandPageDownCommand

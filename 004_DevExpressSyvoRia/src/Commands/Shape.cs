@@ -1,7 +1,6 @@
 using DevExpress.Utils.Commands;
 using DevExpress.SyvoRia.Localization;
 using DevExpress.Office.History;
-using DevExpress.Office.Services;
 using DevExpress.Office.Drawing;
 using DevExpress.SyvoRia.Model.History;
 namespace DevExpress.SyvoRia.Commands {

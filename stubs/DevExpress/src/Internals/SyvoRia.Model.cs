@@ -175,6 +175,10 @@ namespace DevExpress.SyvoRia.Model
         public void AddService<T>(T service) where T : class { services[typeof(T)] = service; }
         public T GetService<T>() where T : class { object s; return services.TryGetValue(typeof(T), out s) ? (T)s : null; }
         public DefinedNameCollection DefinedNames { get; } = new DefinedNameCollection();
+        public Worksheet ActiveSheet { get; set; }
+        public bool IsReadOnly { get; set; }
+        public UnitConverter UnitConverter { get; } = new UnitConverter();
+        public List<InternalSheetBase> GetVisibleSheets() { return Sheets.ConvertAll(s => (InternalSheetBase)s); }
         public List<string> TableNames { get; } = new List<string>();
         public List<string> GetTableNames() { return new List<string>(TableNames); }
         public List<SheetDefinition> SheetDefinitions => DataContext.SheetDefinitions;
@@ -201,10 +205,16 @@ namespace DevExpress.SyvoRia.Model
         public DocumentSaveOptions DocumentSaveOptions { get; } = new DocumentSaveOptions();
     }
 
-    public class Worksheet : ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet
+    public class Worksheet : InternalSheetBase, ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet
     {
-        public string Name { get; set; }
         public int SheetId { get; set; }
+        public SheetView ActiveView { get; } = new SheetView();
+        public DrawingObjectBase GetDrawingObject(int index) { throw SpreadsheetEngine.Missing(); }
+        public void DeselectAllShapes() { Selection.SelectedDrawingIndexes.Clear(); }
+        public void SelectAllShapes() { throw SpreadsheetEngine.Missing(); }
+        public void SelectNextShape() { throw SpreadsheetEngine.Missing(); }
+        public void SelectPreviousShape() { throw SpreadsheetEngine.Missing(); }
+        public void MoveDrawingInPixels(int index, int dx, int dy, bool checkBounds) { throw SpreadsheetEngine.Missing(); }
         public DefinedNameCollection DefinedNames { get; } = new DefinedNameCollection();
         public WorkbookDataContext DataContext => Workbook.DataContext;
         public DefinedName CreateDefinedName(string name, ParsedExpression expression)
@@ -213,7 +223,7 @@ namespace DevExpress.SyvoRia.Model
             DefinedNames.Add(definedName);
             return definedName;
         }
-        public SheetViewSelectionBase Selection { get; } = new SheetViewSelectionBase();
+        public SheetViewSelection Selection { get; } = new SheetViewSelection();
         public DocumentModel Workbook { get; set; }
         public RowCollection Rows { get; } = new RowCollection();
         public ColumnCollection Columns { get; } = new ColumnCollection();
