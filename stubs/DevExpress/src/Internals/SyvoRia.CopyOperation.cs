@@ -21,8 +21,19 @@ namespace DevExpress.SyvoRia.Model
         All = Values | Formulas | FormatAndStyle | Comments
     }
 
-    public class PivotCache { }
-    public class PivotTable { public string Name { get; set; } public PivotCache Cache { get; set; } }
+    public class PivotCache
+    {
+        public PivotCacheFieldCollection CacheFields { get; } = new PivotCacheFieldCollection();
+    }
+
+    public class PivotTable
+    {
+        public string Name { get; set; }
+        public PivotCache Cache { get; set; } = new PivotCache();
+        public List<PivotDataField> DataFields { get; } = new List<PivotDataField>();
+        public Worksheet Worksheet { get; set; }
+        public DocumentModel DocumentModel => Worksheet?.Workbook;
+    }
     public class Slicer { public string Name { get; set; } }
     public class Picture { }
 

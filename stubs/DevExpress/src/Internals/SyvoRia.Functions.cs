@@ -83,6 +83,8 @@ namespace DevExpress.SyvoRia.Model
 
         public static readonly VariantValue ErrorInvalidValueInFunction = Error("#VALUE!");
         public static readonly VariantValue ErrorValueNotAvailable = Error("#N/A");
+        /// <summary>No value at all (an empty cell of a pivot table).</summary>
+        public static readonly VariantValue Missing = new VariantValue();
 
         static VariantValue Error(string name) { return new VariantValue { type = VariantValueType.Error, text = name }; }
 
@@ -185,6 +187,8 @@ namespace DevExpress.SyvoRia.Model
         public object CurrentWorkbook => Workbook;
         public ICell CurrentCell { get; set; }
         public Worksheet CurrentWorksheet { get; set; }
+        public PivotTable CurrentPivotTable { get; set; }
+        public PivotCellCalculationContext CurrentPivotCellCalculationContext { get; set; }
         public SharedStringTable StringTable => Workbook.SharedStringTable;
         public List<SheetDefinition> SheetDefinitions { get; } = new List<SheetDefinition>();
         readonly Stack<DefinedNameBase> definedNames = new Stack<DefinedNameBase>();

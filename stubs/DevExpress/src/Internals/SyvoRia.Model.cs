@@ -79,9 +79,22 @@ namespace DevExpress.SyvoRia.Model
         CellPosition Position { get; }
     }
 
-    public interface ICell : ICellBase
+    public class CellProtectionInfo
+    {
+        public bool Locked { get; set; } = true;
+        public bool Hidden { get; set; }
+    }
+
+    /// <summary>A row, column or cell whose format can say it is locked.</summary>
+    public interface IFormatBaseBatchUpdateable
+    {
+        CellProtectionInfo ActualProtection { get; }
+    }
+
+    public interface ICell : ICellBase, IFormatBaseBatchUpdateable
     {
         Worksheet Sheet { get; }
+        int ColumnIndex { get; }
         bool HasContent { get; }
         bool HasFormula { get; }
         string FormulaBody { get; }
@@ -96,25 +109,65 @@ namespace DevExpress.SyvoRia.Model
     {
     }
 
-    public class CellCollection
+    /// <summary>A cell of a worksheet: its value, formula, format index and protection.</summary>
+    public class Cell : ICell
     {
-        public void RemoveAtModelIndex(int columnIndex) { throw SpreadsheetEngine.Missing(); }
+        public Cell(Worksheet sheet, CellPosition position)
+        {
+            Sheet = sheet;
+            Position = position;
+        }
+        public Worksheet Sheet { get; }
+        public CellPosition Position { get; }
+        public int ColumnIndex => Position.Column;
+        public VariantValue Value { get; set; }
+        public string FormulaBody { get; set; }
+        public bool HasFormula => !string.IsNullOrEmpty(FormulaBody);
+        public bool HasContent => !Value.IsEmpty || HasFormula;
+        public int FormatIndex { get; set; }
+        public ICellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
+        public CellProtectionInfo ActualProtection { get; } = new CellProtectionInfo();
+        public DocumentModel DocumentModel => Sheet.Workbook;
+        public void ClearContent() { Value = new VariantValue(); FormulaBody = null; }
+        public void ApplyFormatIndex(int formatIndex) { FormatIndex = formatIndex; }
     }
 
-    public class Row : DevExpress.Office.MultiIndexObject<Row, DocumentModelChangeActions>
+    /// <summary>The existing cells of a row, by column.</summary>
+    public class CellCollection
+    {
+        readonly SortedList<int, ICell> cells = new SortedList<int, ICell>();
+        public bool IsEmpty => cells.Count == 0;
+        public int Count => cells.Count;
+        public void Add(ICell cell) { cells[cell.ColumnIndex] = cell; }
+        public ICell TryGetCell(int column) { ICell cell; return cells.TryGetValue(column, out cell) ? cell : null; }
+        public void RemoveAtModelIndex(int columnIndex) { cells.Remove(columnIndex); }
+
+        public IEnumerator<ICell> GetExistingCellsEnumerator(int startColumn, int endColumn)
+        {
+            foreach (KeyValuePair<int, ICell> pair in cells)
+                if (pair.Key >= startColumn && pair.Key <= endColumn)
+                    yield return pair.Value;
+        }
+    }
+
+    public class Row : DevExpress.Office.MultiIndexObject<Row, DocumentModelChangeActions>, IFormatBaseBatchUpdateable
     {
         public static DevExpress.Office.IIndexAccessor<Row, CellFormat, DocumentModelChangeActions> CellFormatIndexAccessor { get; set; }
         public int Index { get; set; }
         public int FormatIndex { get; set; }
         public int InfoIndex { get; set; }
         public bool ApplyStyle { get; set; }
+        public Worksheet Sheet { get; set; }
+        public DocumentModel DocumentModel => Sheet?.Workbook;
         public ICellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
         public CellCollection Cells { get; } = new CellCollection();
-        public bool IsDefaultEmptyRow() { throw SpreadsheetEngine.Missing(); }
+        public CellProtectionInfo ActualProtection { get; } = new CellProtectionInfo();
+        public bool IsDefaultEmptyRow() { return Cells.IsEmpty && InfoIndex == 0 && FormatIndex == (DocumentModel?.StyleSheet.DefaultCellFormatIndex ?? 0); }
     }
 
-    public class Column : DevExpress.Office.MultiIndexObject<Column, DocumentModelChangeActions>
+    public class Column : DevExpress.Office.MultiIndexObject<Column, DocumentModelChangeActions>, IFormatBaseBatchUpdateable
     {
+        public CellProtectionInfo ActualProtection { get; } = new CellProtectionInfo();
         public static DevExpress.Office.IIndexAccessor<Column, CellFormat, DocumentModelChangeActions> CellFormatIndexAccessor { get; set; }
         public int Index => StartIndex;
         public int StartIndex { get; set; }
@@ -133,23 +186,97 @@ namespace DevExpress.SyvoRia.Model
         public int CompareTo(Column other) { return index < other.StartIndex ? -1 : index > other.EndIndex ? 1 : 0; }
     }
 
+    /// <summary>The existing rows of a sheet, by index; a row is made when first asked for by index.</summary>
     public class RowCollection
     {
-        public Row this[int index] { get { throw SpreadsheetEngine.Missing(); } }
-        public IEnumerable<Row> GetExistingRows(int top, int bottom, bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
-        public IEnumerable<Row> GetOrCreateAllRows(int top, int bottom) { throw SpreadsheetEngine.Missing(); }
-        public Row TryGetRow(int index) { throw SpreadsheetEngine.Missing(); }
-        public void Remove(int index) { throw SpreadsheetEngine.Missing(); }
-        public void CheckForEmptyRows(int top, int bottom) { throw SpreadsheetEngine.Missing(); }
+        readonly Worksheet sheet;
+        readonly SortedList<int, Row> rows = new SortedList<int, Row>();
+        public RowCollection(Worksheet sheet) { this.sheet = sheet; }
+        public int Count => rows.Count;
+
+        public Row this[int index]
+        {
+            get
+            {
+                Row row;
+                if (!rows.TryGetValue(index, out row))
+                    rows[index] = row = new Row { Index = index, Sheet = sheet, FormatIndex = sheet.Workbook?.StyleSheet.DefaultCellFormatIndex ?? 0 };
+                return row;
+            }
+        }
+
+        public Row TryGetRow(int index) { Row row; return rows.TryGetValue(index, out row) ? row : null; }
+        public void Remove(int index) { rows.Remove(index); }
+
+        public IEnumerable<Row> GetExistingRows(int top, int bottom, bool reverseOrder)
+        {
+            var list = new List<Row>();
+            foreach (KeyValuePair<int, Row> pair in rows)
+                if (pair.Key >= top && pair.Key <= bottom)
+                    list.Add(pair.Value);
+            if (reverseOrder)
+                list.Reverse();
+            return list;
+        }
+
+        public IEnumerator<Row> GetExistingRowsEnumerator(int top, int bottom) { return GetExistingRows(top, bottom, false).GetEnumerator(); }
+
+        public IEnumerable<Row> GetOrCreateAllRows(int top, int bottom)
+        {
+            for (int i = top; i <= bottom; i++)
+                yield return this[i];
+        }
+
+        public void CheckForEmptyRows(int top, int bottom)
+        {
+            foreach (Row row in GetExistingRows(top, bottom, false))
+                if (row.IsDefaultEmptyRow())
+                    rows.Remove(row.Index);
+        }
     }
 
+    /// <summary>The column runs of a sheet (each run shares one format), in order.</summary>
     public class ColumnCollection
     {
         public List<Column> InnerList { get; } = new List<Column>();
         public Column Last => InnerList.Count == 0 ? null : InnerList[InnerList.Count - 1];
-        public Column TryGetColumn(int index) { throw SpreadsheetEngine.Missing(); }
-        public IList<Column> GetColumnRangesEnsureExist(int start, int end) { throw SpreadsheetEngine.Missing(); }
-        public IEnumerator<Column> GetExistingColumnsEnumerator(int start, int end, bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+        public Column TryGetColumn(int index) { return InnerList.Find(c => c.StartIndex <= index && index <= c.EndIndex); }
+
+        public Column Add(int startIndex, int endIndex)
+        {
+            var column = new Column { StartIndex = startIndex, EndIndex = endIndex };
+            InnerList.Add(column);
+            InnerList.Sort((a, b) => a.StartIndex.CompareTo(b.StartIndex));
+            return column;
+        }
+
+        public IList<Column> GetColumnRangesEnsureExist(int start, int end)
+        {
+            var result = new List<Column>();
+            int next = start;
+            foreach (Column column in InnerList.ToArray())
+            {
+                if (column.EndIndex < start || column.StartIndex > end)
+                    continue;
+                if (column.StartIndex > next)
+                    result.Add(Add(next, column.StartIndex - 1));
+                result.Add(column);
+                next = column.EndIndex + 1;
+            }
+            if (next <= end)
+                result.Add(Add(next, end));
+            result.Sort((a, b) => a.StartIndex.CompareTo(b.StartIndex));
+            return result;
+        }
+
+        public IEnumerator<Column> GetExistingColumnsEnumerator(int start, int end, bool reverseOrder)
+        {
+            List<Column> list = InnerList.FindAll(c => c.EndIndex >= start && c.StartIndex <= end);
+            if (reverseOrder)
+                list.Reverse();
+            return list.GetEnumerator();
+        }
+
         public void MergeSameColumns(int start, int end) { throw SpreadsheetEngine.Missing(); }
     }
 
@@ -225,10 +352,30 @@ namespace DevExpress.SyvoRia.Model
         }
         public SheetViewSelection Selection { get; } = new SheetViewSelection();
         public DocumentModel Workbook { get; set; }
-        public RowCollection Rows { get; } = new RowCollection();
+        public Worksheet() { Rows = new RowCollection(this); }
+        public Worksheet(DocumentModel workbook, string name) : this()
+        {
+            Workbook = workbook;
+            Name = name;
+            workbook?.Sheets.Add(this);
+        }
+        public bool IsProtected { get; set; }
+        public RowCollection Rows { get; }
         public ColumnCollection Columns { get; } = new ColumnCollection();
-        public ICell TryGetCell(int column, int row) { throw SpreadsheetEngine.Missing(); }
-        public ICell this[CellPosition position] { get { throw SpreadsheetEngine.Missing(); } }
+        public ICell TryGetCell(int column, int row) { return Rows.TryGetRow(row)?.Cells.TryGetCell(column); }
+
+        /// <summary>The cell at a position, made if it does not exist yet.</summary>
+        public ICell this[CellPosition position]
+        {
+            get
+            {
+                Row row = Rows[position.Row];
+                ICell cell = row.Cells.TryGetCell(position.Column);
+                if (cell == null)
+                    row.Cells.Add(cell = new Cell(this, position) { FormatIndex = row.FormatIndex });
+                return cell;
+            }
+        }
     }
 
     public enum CellRangeType
@@ -302,9 +449,28 @@ namespace DevExpress.SyvoRia.Model
             return new CellRange(Worksheet, new CellPosition(LeftColumnIndex + left, TopRowIndex + top), new CellPosition(LeftColumnIndex + right, TopRowIndex + bottom));
         }
         public ICellBase TryGetCellRelative(int columnOffset, int rowOffset) { return Worksheet.TryGetCell(LeftColumnIndex + columnOffset, TopRowIndex + rowOffset); }
-        public IEnumerable<ICellBase> GetAllCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
-        public IEnumerable<ICellBase> GetExistingCellsEnumerable() { throw SpreadsheetEngine.Missing(); }
-        public IEnumerable<ICellBase> GetExistingCellsEnumerable(bool reverseOrder) { throw SpreadsheetEngine.Missing(); }
+        public IEnumerable<ICellBase> GetAllCellsEnumerable()
+        {
+            for (int r = TopRowIndex; r <= BottomRowIndex; r++)
+                for (int c = LeftColumnIndex; c <= RightColumnIndex; c++)
+                    yield return Worksheet[new CellPosition(c, r)];
+        }
+
+        public IEnumerable<ICellBase> GetExistingCellsEnumerable() { return GetExistingCellsEnumerable(false); }
+
+        public IEnumerable<ICellBase> GetExistingCellsEnumerable(bool reverseOrder)
+        {
+            var list = new List<ICellBase>();
+            foreach (Row row in Worksheet.Rows.GetExistingRows(TopRowIndex, BottomRowIndex, false))
+            {
+                IEnumerator<ICell> cells = row.Cells.GetExistingCellsEnumerator(LeftColumnIndex, RightColumnIndex);
+                while (cells.MoveNext())
+                    list.Add(cells.Current);
+            }
+            if (reverseOrder)
+                list.Reverse();
+            return list;
+        }
     }
 
     public enum ModelErrorType
