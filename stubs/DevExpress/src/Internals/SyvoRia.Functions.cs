@@ -188,6 +188,8 @@ namespace DevExpress.SyvoRia.Model
         public ICell CurrentCell { get; set; }
         public Worksheet CurrentWorksheet { get; set; }
         public PivotTable CurrentPivotTable { get; set; }
+        public bool SuppressSameNumberFormatChecks { get; set; }
+        public DevExpress.SyvoRia.Model.NumberFormatting.NumberFormat ParseNumberFormat(string formatCode) { return DevExpress.SyvoRia.Model.NumberFormatting.NumberFormat.Parse(formatCode); }
         public PivotCellCalculationContext CurrentPivotCellCalculationContext { get; set; }
         public SharedStringTable StringTable => Workbook.SharedStringTable;
         public List<SheetDefinition> SheetDefinitions { get; } = new List<SheetDefinition>();
