@@ -150,7 +150,7 @@ namespace DevExpress.SyvoRia.Model
         }
     }
 
-    public class Row : DevExpress.Office.MultiIndexObject<Row, DocumentModelChangeActions>, IFormatBaseBatchUpdateable
+    public class Row : DevExpress.Office.MultiIndexObject<Row, DocumentModelChangeActions>, IFormatBaseBatchUpdateable, IRowBase, DevExpress.SyvoRia.Utils.IIndexedObject
     {
         public static DevExpress.Office.IIndexAccessor<Row, CellFormat, DocumentModelChangeActions> CellFormatIndexAccessor { get; set; }
         public int Index { get; set; }
@@ -160,7 +160,10 @@ namespace DevExpress.SyvoRia.Model
         public Worksheet Sheet { get; set; }
         public DocumentModel DocumentModel => Sheet?.Workbook;
         public ICellAlignmentInfo Alignment { get; } = new CellAlignmentInfo();
-        public CellCollection Cells { get; } = new CellCollection();
+        public CellCollection Cells { get; } = new ShiftableCellCollection();
+        /// <summary>The collection the row works through while a copy swaps in its own.</summary>
+        public ICellCollection ActiveCells { get; private set; }
+        public void ReplaceCellCollection(ICellCollection cells) { ActiveCells = cells; }
         public CellProtectionInfo ActualProtection { get; } = new CellProtectionInfo();
         public bool IsDefaultEmptyRow() { return Cells.IsEmpty && InfoIndex == 0 && FormatIndex == (DocumentModel?.StyleSheet.DefaultCellFormatIndex ?? 0); }
     }
