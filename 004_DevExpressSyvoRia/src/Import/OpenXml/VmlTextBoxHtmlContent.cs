@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Office;
 using DevExpress.Utils;
-using DevExpress.SyvoRia.Internal;
 using DevExpress.SyvoRia.Model;
 using System.Linq;
 using System.Xml;

@@ -893,3 +893,13 @@ namespace DevExpress.Spreadsheet
         Text
     }
 }
+
+namespace DevExpress.Utils
+{
+    public static class DXColor
+    {
+        public static readonly System.Drawing.Color Black = System.Drawing.Color.Black;
+        public static readonly System.Drawing.Color White = System.Drawing.Color.White;
+        public static readonly System.Drawing.Color Empty = System.Drawing.Color.Empty;
+    }
+}

@@ -286,6 +286,8 @@ namespace DevExpress.SyvoRia.Model
     public class StyleSheet
     {
         public int DefaultCellFormatIndex { get; set; }
+        /// <summary>The workbook's indexed colours.</summary>
+        public List<System.Drawing.Color> Palette { get; } = new List<System.Drawing.Color>();
     }
 
     public class CalculationChain
