@@ -19,6 +19,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.SyvoRia.Model.NumberFormatting
 {
+    /// <summary>What a format symbol means; the three AM/PM spellings are kinds of AmPm.</summary>
     [Flags]
     public enum NumberFormatDesignator : long
     {
@@ -28,7 +29,7 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting
         DateSeparator = 1L << 2,
         TimeSeparator = 1L << 3,
         FractionOrDateSeparator = 1L << 4,
-        AmPmChinese = 1L << 5,
+        AmPmChinese = (1L << 5) | AmPm,
         Asterisk = 1L << 6,
         At = 1L << 7,
         Backslash = 1L << 8,
@@ -53,8 +54,8 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting
         JapaneseEra = 1L << 27,
         DayOfWeek = 1L << 28,
         Hour = 1L << 29,
-        AmPmLower = 1L << 30,
-        AmPmUpper = 1L << 31,
+        AmPmLower = (1L << 30) | AmPm,
+        AmPmUpper = (1L << 31) | AmPm,
         MinuteOrMonth = Minute | Month
     }
 
