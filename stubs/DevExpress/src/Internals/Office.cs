@@ -18,11 +18,32 @@ namespace DevExpress.Office.Utils
 
 namespace DevExpress.Office.Model
 {
-    /// <summary>An image held by a document.</summary>
+    public enum OfficeImageFormat
+    {
+        None,
+        Bmp,
+        Png,
+        Jpeg,
+        Gif,
+        Emf,
+        Wmf
+    }
+
+    /// <summary>An image held by a document: its bytes as stored.</summary>
     public class OfficeImage
     {
         public OfficeImage(byte[] data) { Data = data; }
         public byte[] Data { get; }
+        public byte[] GetImageBytes(OfficeImageFormat format) { return Data; }
+
+        public static OfficeImage CreateImage(System.IO.Stream stream)
+        {
+            using (var copy = new System.IO.MemoryStream())
+            {
+                stream.CopyTo(copy);
+                return new OfficeImage(copy.ToArray());
+            }
+        }
     }
 }
 
@@ -82,6 +103,13 @@ namespace DevExpress.Office.History
 
 namespace DevExpress.Export.Xl
 {
+    public enum XlReadingOrder
+    {
+        Context,
+        LeftToRight,
+        RightToLeft
+    }
+
     public enum XlHorizontalAlignment
     {
         General,
@@ -107,9 +135,10 @@ namespace DevExpress.Office.Drawing
         public bool FlipV { get; set; }
     }
 
-    public class DrawingParagraphProperties
+    public class DrawingTextParagraphProperties
     {
         public bool ApplyDefaultCharacterProperties { get; set; }
+        public bool RightToLeft { get; set; }
     }
 
     public class DrawingTextParagraph
@@ -117,7 +146,8 @@ namespace DevExpress.Office.Drawing
         public DrawingTextParagraph(object documentModel) { DocumentModel = documentModel; }
         public object DocumentModel { get; }
         public bool ApplyParagraphProperties { get; set; }
-        public DrawingParagraphProperties ParagraphProperties { get; } = new DrawingParagraphProperties();
+        public DrawingTextParagraphProperties ParagraphProperties { get; } = new DrawingTextParagraphProperties();
+        public DrawingTextRunCollection Runs { get; } = new DrawingTextRunCollection();
     }
 
     /// <summary>Metrics of a font as the layout uses them.</summary>
@@ -181,5 +211,6 @@ namespace DevExpress.Office
     /// <summary>A document model of one of the office document controls.</summary>
     public interface IDocumentModel
     {
+        DevExpress.Office.Model.OfficeImage CreateImage(System.IO.Stream stream);
     }
 }

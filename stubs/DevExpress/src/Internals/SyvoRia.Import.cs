@@ -130,6 +130,16 @@ namespace DevExpress.SyvoRia.Model
         public bool FontStrikethrough { get; set; }
         public bool FontSuperscript { get; set; }
         public bool FontSubscript { get; set; }
+        public DevExpress.Export.Xl.XlReadingOrder TextDirection { get; set; }
+        public VmlTextBoxInset Inset { get; } = new VmlTextBoxInset();
+    }
+
+    public class VmlTextBoxInset
+    {
+        public int LeftMargin { get; set; }
+        public int TopMargin { get; set; }
+        public int RightMargin { get; set; }
+        public int BottomMargin { get; set; }
     }
 }
 

@@ -321,6 +321,7 @@ namespace DevExpress.SyvoRia.Model
             return definedName;
         }
         DevExpress.SyvoRia.Model.External.IWorksheet IModelWorkbook.GetSheetByName(string name) { return GetSheetByName(name); }
+        public DevExpress.Office.Model.OfficeImage CreateImage(System.IO.Stream stream) { return DevExpress.Office.Model.OfficeImage.CreateImage(stream); }
         public StyleSheet StyleSheet { get; } = new StyleSheet();
         public DocumentCache Cache { get; } = new DocumentCache();
         public DevExpress.SyvoRia.Model.History.SpreadsheetHistory History { get; } = new DevExpress.SyvoRia.Model.History.SpreadsheetHistory();
