@@ -69,6 +69,8 @@ namespace DevExpress.Office.Drawing
 
     public class ShapeProperties
     {
+        public static readonly object ShapeTypePropertyKey = new object();
+        public static readonly object PresetAdjustListPropertyKey = new object();
         public OutlineType OutlineType { get; set; }
         public Outline Outline { get; } = new Outline();
     }

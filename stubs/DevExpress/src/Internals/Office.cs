@@ -125,14 +125,36 @@ namespace DevExpress.Export.Xl
 
 namespace DevExpress.Office.Drawing
 {
-    /// <summary>A 2D placement: offset, size, rotation and flips.</summary>
+    public class OfficePropertyChangedEventArgs : EventArgs
+    {
+        public OfficePropertyChangedEventArgs(object propertyKey) { PropertyKey = propertyKey; }
+        public object PropertyKey { get; }
+    }
+
+    /// <summary>A 2D placement: offset, rotation (in 60000ths of a degree) and flips.</summary>
     public class Transform2D
     {
+        int rotation;
+        public static readonly object RotationPropertyKey = new object();
         public float OffsetX { get; set; }
         public float OffsetY { get; set; }
-        public float Rotation { get; set; }
         public bool FlipH { get; set; }
         public bool FlipV { get; set; }
+        public event EventHandler<OfficePropertyChangedEventArgs> PropertyChanged;
+
+        public int Rotation
+        {
+            get { return rotation; }
+            set
+            {
+                if (rotation == value)
+                    return;
+                rotation = value;
+                PropertyChanged?.Invoke(this, new OfficePropertyChangedEventArgs(RotationPropertyKey));
+            }
+        }
+
+        public float GetRotationAngleInDegrees() { return rotation / 60000f; }
     }
 
     public class DrawingTextParagraphProperties
@@ -212,5 +234,83 @@ namespace DevExpress.Office
     public interface IDocumentModel
     {
         DevExpress.Office.Model.OfficeImage CreateImage(System.IO.Stream stream);
+    }
+}
+
+namespace DevExpress.Office
+{
+    public interface ICloneable<T>
+    {
+        T Clone();
+    }
+
+    public interface ISupportsCopyFrom<T>
+    {
+        void CopyFrom(T value);
+    }
+
+    public interface ISupportsSizeOf
+    {
+        int SizeOf();
+    }
+
+    public interface IBatchUpdateable
+    {
+        void BeginUpdate();
+        void EndUpdate();
+        bool IsUpdateLocked { get; }
+    }
+
+    public static class DXMarshal
+    {
+        public static int SizeOf(Type type) { return type.IsValueType ? System.Runtime.InteropServices.Marshal.SizeOf(type) : IntPtr.Size; }
+    }
+
+    /// <summary>Converts the document's model units (1/300 inch), EMUs and degrees.</summary>
+    public interface IDocumentModelUnitConverter
+    {
+        double ModelUnitsToEmuD(float value);
+        long ModelUnitsToEmuF(float value);
+        float EmuToModelUnitsD(double value);
+    }
+
+    /// <summary>A part of a document that applies its own changes.</summary>
+    public interface IDocumentModelPartWithApplyChanges
+    {
+    }
+
+    /// <summary>Keeps one copy of each distinct item; the default item is made first.</summary>
+    public abstract class UniqueItemsCache<T>
+    {
+        readonly List<T> items = new List<T>();
+        protected UniqueItemsCache(IDocumentModelUnitConverter unitConverter)
+        {
+            UnitConverter = unitConverter;
+            items.Add(CreateDefaultItem(unitConverter));
+        }
+        public IDocumentModelUnitConverter UnitConverter { get; }
+        public int Count => items.Count;
+        public T this[int index] => items[index];
+        public T DefaultItem => items[0];
+        protected abstract T CreateDefaultItem(IDocumentModelUnitConverter unitConverter);
+
+        public int GetItemIndex(T item)
+        {
+            int index = items.IndexOf(item);
+            if (index >= 0)
+                return index;
+            items.Add(item);
+            return items.Count - 1;
+        }
+    }
+}
+
+namespace DevExpress.Office.History
+{
+    /// <summary>A document's undo history.</summary>
+    public class DocumentHistory
+    {
+        public List<HistoryItem> Items { get; } = new List<HistoryItem>();
+        public void Add(HistoryItem item) { Items.Add(item); }
     }
 }

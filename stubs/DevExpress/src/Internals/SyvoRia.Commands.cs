@@ -100,10 +100,14 @@ namespace DevExpress.SyvoRia
 
 namespace DevExpress.SyvoRia.Model
 {
-    public class UnitConverter
+    /// <summary>Model units are 1/300 inch (an inch is 914400 EMUs); angles are kept in 60000ths of a degree.</summary>
+    public class UnitConverter : DevExpress.Office.IDocumentModelUnitConverter
     {
-        /// <summary>Angles are kept in 60000ths of a degree.</summary>
+        const double EmuPerModelUnit = 914400.0 / 300.0;
         public int DegreeToModelUnits(float degrees) { return (int)Math.Round(degrees * 60000); }
+        public double ModelUnitsToEmuD(float value) { return value * EmuPerModelUnit; }
+        public long ModelUnitsToEmuF(float value) { return (long)Math.Round(value * EmuPerModelUnit); }
+        public float EmuToModelUnitsD(double value) { return (float)(value / EmuPerModelUnit); }
     }
 
     public abstract class InternalSheetBase

@@ -283,10 +283,110 @@ namespace DevExpress.SyvoRia.Model
         public List<int> SelectedDrawingIndexes { get; } = new List<int>();
     }
 
+    public enum AnchorType { TwoCell, OneCell, Absolute }
+
+    public class AnchorPoint
+    {
+        public AnchorPoint(int column, int row, float columnOffset, float rowOffset)
+        {
+            Column = column;
+            Row = row;
+            ColumnOffset = columnOffset;
+            RowOffset = rowOffset;
+        }
+        public int Column { get; }
+        public int Row { get; }
+        public float ColumnOffset { get; }
+        public float RowOffset { get; }
+    }
+
+    public class AnchorPointPair
+    {
+        public AnchorPointPair(AnchorPoint from, AnchorPoint to)
+        {
+            From = from;
+            To = to;
+        }
+        public AnchorPoint From { get; }
+        public AnchorPoint To { get; }
+    }
+
+    public interface IGraphicFrameInfo { }
+
+    public class DrawingLocks
+    {
+        public bool NoChangeAspect { get; set; }
+    }
+
+    public class DrawingObjectProperties
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class DrawingObjectMovedEventArgs : EventArgs
+    {
+        public DrawingObjectMovedEventArgs(float realOffsetY, float realOffsetX)
+        {
+            RealOffsetY = realOffsetY;
+            RealOffsetX = realOffsetX;
+        }
+        public float RealOffsetY { get; }
+        public float RealOffsetX { get; }
+    }
+
+    /// <summary>The drawings of a sheet or group: their z-order, rotation and removal.</summary>
+    public interface IFloatingContainer
+    {
+        int GetZOrder(object floatingObject);
+        void DeleteFloatingObject(object floatingObject);
+        void SetRotation(DrawingObject drawingObject, int rotation);
+    }
+
+    /// <summary>Where a drawing sits (its anchor and box) and how it may move.</summary>
     public class DrawingObject
     {
         public Worksheet Sheet { get; set; }
-        public DevExpress.Office.Drawing.Transform2D GetActualTransform2D() { throw SpreadsheetEngine.Missing(); }
+        public Worksheet Worksheet => Sheet;
+        public IFloatingContainer ParentContainer { get; set; }
+        public IFloatingContainer Container => ParentContainer;
+        public object FloatingContainerParent { get; set; }
+        public object Parent { get; set; }
+        public GroupShape ParentGroup { get; set; }
+        public float Width { get; set; }
+        public float Height { get; set; }
+        public float CoordinateX { get; set; }
+        public float CoordinateY { get; set; }
+        public bool LocksWithSheet { get; set; } = true;
+        public bool PrintsWithSheet { get; set; } = true;
+        public AnchorType AnchorType { get; set; }
+        public AnchorType ResizingBehavior { get; set; }
+        public AnchorPoint From { get; set; }
+        public AnchorPoint To { get; set; }
+        public IGraphicFrameInfo GraphicFrameInfo { get; set; }
+        public DrawingLocks Locks { get; } = new DrawingLocks();
+        public DrawingObjectProperties Properties { get; } = new DrawingObjectProperties();
+        public DevExpress.Office.Drawing.Transform2D Transform2D { get; } = new DevExpress.Office.Drawing.Transform2D();
+        public event EventHandler<DrawingObjectMovedEventArgs> DrawingObjectMoved;
+        public DevExpress.Office.Drawing.Transform2D GetActualTransform2D() { return Transform2D; }
+
+        public void Move(float offsetY, float offsetX)
+        {
+            CoordinateX += offsetX;
+            CoordinateY += offsetY;
+            DrawingObjectMoved?.Invoke(this, new DrawingObjectMovedEventArgs(offsetY, offsetX));
+        }
+
+        public void MoveOnDrag(float angleInDegrees, float offsetY, float offsetX) { Move(offsetY, offsetX); }
+        public void SetIndependentWidth(float width) { Width = width; }
+        public void SetIndependentHeight(float height) { Height = height; }
+        public void EnlargeWidth(float scale) { Width *= 1 + scale; }
+        public void EnlargeHeight(float scale) { Height *= 1 + scale; }
+        public void ReduceWidth(float scale) { Width *= 1 - scale; }
+        public void ReduceHeight(float scale) { Height *= 1 - scale; }
+
+        /// <summary>A box turned by 45 to 135 (or 225 to 315) degrees is kept with its width and height swapped.</summary>
+        public void CheckRotationAndSwapBox() { throw SpreadsheetEngine.Missing(); }
     }
 
     public interface IDrawingObject
@@ -296,6 +396,8 @@ namespace DevExpress.SyvoRia.Model
 
     public class GroupShape : IDrawingObject
     {
+        public int InnerChangeCount { get; private set; }
+        public void OnInnerDrawingChanged() { InnerChangeCount++; }
         public DrawingObject DrawingObject { get; } = new DrawingObject();
         public IList<IDrawingObject> GetInnerObjects() { throw SpreadsheetEngine.Missing(); }
     }

@@ -301,12 +301,16 @@ namespace DevExpress.SyvoRia.Model
     }
 
     /// <summary>The workbook model.</summary>
-    public class DocumentModel : IModelWorkbook, DevExpress.Office.IDocumentModel
+    public class DocumentModel : IModelWorkbook, DevExpress.Office.IDocumentModel, DevExpress.Office.IDocumentModelPartWithApplyChanges
     {
         readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
         public void AddService<T>(T service) where T : class { services[typeof(T)] = service; }
         public T GetService<T>() where T : class { object s; return services.TryGetValue(typeof(T), out s) ? (T)s : null; }
         public DefinedNameCollection DefinedNames { get; } = new DefinedNameCollection();
+        int updateCount;
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0) updateCount--; }
+        public bool IsUpdateLocked => updateCount > 0;
         public Worksheet ActiveSheet { get; set; }
         public bool IsReadOnly { get; set; }
         public UnitConverter UnitConverter { get; } = new UnitConverter();
@@ -338,7 +342,7 @@ namespace DevExpress.SyvoRia.Model
         public DocumentSaveOptions DocumentSaveOptions { get; } = new DocumentSaveOptions();
     }
 
-    public class Worksheet : InternalSheetBase, ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet
+    public class Worksheet : InternalSheetBase, ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet, DevExpress.Office.IDocumentModelPartWithApplyChanges
     {
         public int SheetId { get; set; }
         public SheetView ActiveView { get; } = new SheetView();
@@ -594,10 +598,8 @@ namespace DevExpress.SyvoRia.Model.History
 {
     using DevExpress.Office.History;
 
-    public class SpreadsheetHistory
+    public class SpreadsheetHistory : DocumentHistory
     {
-        public List<HistoryItem> Items { get; } = new List<HistoryItem>();
-        public void Add(HistoryItem item) { Items.Add(item); }
     }
 
     public class SpreadsheetColumnRangeClearedHistoryItem : HistoryItem
