@@ -27,6 +27,7 @@ namespace DevExpress.Utils
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
         public RightToLeft RightToLeftFixed { get; set; }
+        public bool RightToLeft { get; set; }
     }
 
     public class AppearanceOptions
@@ -49,6 +50,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public Image Image { get; set; }
         public TextOptions TextOptions { get; } = new TextOptions();
+        public HorzAlignment HAlignment => TextOptions.HAlignment;
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public void Assign(AppearanceObject other)
         {

@@ -29,9 +29,19 @@ namespace DevExpress.XtraBars
 
     /// <summary>A toolbar, main menu or status bar: its links become a ToolStrip in the matching dock control.</summary>
     public enum BarAutoPopupMode { Default, All, OnlyMenus, None, OnlyMenu = OnlyMenus }
-    public class Bar : Component
+
+    /// <summary>Something that holds item links (a bar).</summary>
+    public abstract class BarLinksHolder : Component
     {
-        public Bar() { ItemLinks = new BarItemLinkCollection(this); }
+        protected BarLinksHolder() { ItemLinks = new BarItemLinkCollection(this); }
+        public BarItemLinkCollection ItemLinks { get; }
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+        public BarItemLink AddItem(BarItem item, bool beginGroup) => ItemLinks.Add(item, beginGroup);
+    }
+
+    public class Bar : BarLinksHolder
+    {
+        public Bar() { }
         public Bar(BarManager manager) : this() { manager?.Bars.Add(this); }
         public Bar(BarManager manager, string name) : this(manager) { BarName = name; Text = name; }
         public BarManager Manager { get; internal set; }
@@ -48,9 +58,7 @@ namespace DevExpress.XtraBars
         public BarOptions OptionsBar { get; } = new BarOptions();
         public StateAppearances BarAppearance { get; } = new StateAppearances();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
-        public BarItemLinkCollection ItemLinks { get; }
         public Control StandaloneBarDockControl { get; set; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         internal IEnumerable<BarItemLink> AllLinks() => LinksPersistInfo.Select(l => new BarItemLink(l.Item) { BeginGroup = l.BeginGroup }).Concat(ItemLinks);
         internal ToolStrip Strip;
@@ -100,7 +108,14 @@ namespace DevExpress.XtraBars
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
-        internal void RaiseItemClick(ItemClickEventArgs e) { ItemPress?.Invoke(this, e); ItemClick?.Invoke(this, e); }
+        public event HighlightedLinkChangedEventHandler PressedLinkChanged;
+        public BarItemLink SelectedLink { get; private set; }
+        public void SelectLink(BarItemLink link) { SelectedLink = link; }
+        internal void RaiseItemClick(ItemClickEventArgs e)
+        {
+            if (e.Link != null) PressedLinkChanged?.Invoke(this, new HighlightedLinkChangedEventArgs(e.Link, null));
+            ItemPress?.Invoke(this, e); ItemClick?.Invoke(this, e);
+        }
         public void BeginInit() { init++; }
         public void EndInit() { if (--init <= 0) { init = 0; if (form != null && form.IsHandleCreated) Build(); } }
         public void BeginUpdate() { init++; }
@@ -143,6 +158,14 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public class HighlightedLinkChangedEventArgs : EventArgs
+    {
+        public HighlightedLinkChangedEventArgs(BarItemLink link, BarItemLink prevLink) { Link = link; PrevLink = prevLink; }
+        public BarItemLink Link { get; }
+        public BarItemLink PrevLink { get; }
+    }
+    public delegate void HighlightedLinkChangedEventHandler(object sender, HighlightedLinkChangedEventArgs e);
+
     public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject SideStrip { get; } = new AppearanceObject(); public StateAppearances AppearanceMenu { get; } = new StateAppearances(); }
     public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public RibbonItemInfo RibbonItemInfo { get; set; } public string Text { get; set; } public bool Handled { get; set; } public void DrawArrow() { } public void DrawBorder() { } public void DrawCheckBox() { } public void DrawDropDownBackground() { } public void DrawEditor() { } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
     public class RibbonItemInfo { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
@@ -162,6 +185,7 @@ namespace DevExpress.XtraBars
         public void EndInit() { }
         public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this); }
         public BarManager Manager { get; set; }
+        public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public string Name { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; }
@@ -171,7 +195,6 @@ namespace DevExpress.XtraBars
         public PopupMenu() { }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
-        public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public DevExpress.XtraBars.MenuAppearance MenuAppearance { get; } = new MenuAppearance();
@@ -191,6 +214,7 @@ namespace DevExpress.XtraBars
             strip = new ContextMenuStrip();
             if (Manager?.RightToLeft == DefaultBoolean.True) strip.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             BarStrip.Fill(strip.Items, LinksPersistInfo.Select(l => new BarItemLink(l.Item) { BeginGroup = l.BeginGroup }).Concat(ItemLinks), true);
+            FillMore(strip.Items);
             strip.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             Popup?.Invoke(this, EventArgs.Empty);
             strip.Show(screenPoint);
@@ -198,5 +222,6 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
         public void ShowPopup(Point screenPoint, object link) => ShowPopup(screenPoint);
         public void HidePopup() { strip?.Close(); }
+        internal virtual void FillMore(ToolStripItemCollection items) { }
     }
 }

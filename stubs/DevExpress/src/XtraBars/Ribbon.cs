@@ -169,6 +169,71 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer c) : base(c) { }
     }
-    public class GalleryDropDown : PopupMenu { public GalleryDropDown() { } public GalleryDropDown(IContainer c) : base(c) { } }
+    /// <summary>A drop-down holding one gallery: its items are shown as menu entries; clicking one raises GalleryItemClick.</summary>
+    public class GalleryDropDown : PopupMenu
+    {
+        public GalleryDropDown() { }
+        public GalleryDropDown(IContainer c) : base(c) { }
+        public InDropDownGallery Gallery { get; } = new InDropDownGallery();
+        public event GalleryItemClickEventHandler GalleryItemClick;
+        public void PerformItemClick(GalleryItem item) { GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(item)); }
+        internal override void FillMore(ToolStripItemCollection items)
+        {
+            foreach (var g in Gallery.Groups)
+                foreach (var item in g.Items)
+                {
+                    var i = item;
+                    var t = new ToolStripMenuItem(i.Caption) { Checked = i.Checked };
+                    t.Click += (s, e) => PerformItemClick(i);
+                    items.Add(t);
+                }
+        }
+    }
+
+    public enum ShowScrollBar { Auto, Show, Hide }
+    public class GalleryItemImageOptions
+    {
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+    }
+    public class GalleryItem
+    {
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Checked { get; set; }
+        public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions();
+        public StateAppearances AppearanceCaption { get; } = new StateAppearances();
+        public StateAppearances AppearanceDescription { get; } = new StateAppearances();
+    }
+    public class GalleryItemGroup
+    {
+        public List<GalleryItem> Items { get; } = new List<GalleryItem>();
+        public DevExpress.XtraBars.Ribbon.Gallery.GalleryItemGroupCaptionAlignment CaptionAlignment { get; set; }
+    }
+    public class InDropDownGallery
+    {
+        public List<GalleryItemGroup> Groups { get; } = new List<GalleryItemGroup>();
+        public DevExpress.Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
+        public Locations ItemImageLocation { get; set; }
+        public int ColumnCount { get; set; }
+        public int RowCount { get; set; }
+        public bool ShowGroupCaption { get; set; }
+        public bool ShowItemText { get; set; }
+        public bool DrawImageBackground { get; set; }
+        public ShowScrollBar ShowScrollBar { get; set; }
+        public DefaultBoolean ScaleImages { get; set; }
+        public Size ImageSize { get; set; }
+    }
+    public class GalleryItemClickEventArgs : EventArgs
+    {
+        public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
+        public GalleryItem Item { get; }
+    }
+    public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
     public class RibbonMiniToolbar : Component { public RibbonMiniToolbar() { } public RibbonMiniToolbar(IContainer c) { c?.Add(this); } public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public RibbonControl Ribbon { get; set; } public Control ParentControl { get; set; } public void Show(Point p) { } public void Hide() { } }
+}
+
+namespace DevExpress.XtraBars.Ribbon.Gallery
+{
+    public enum GalleryItemGroupCaptionAlignment { Left, Center, Right }
 }
