@@ -157,5 +157,44 @@ namespace Fragments.Tests
             Assert.False(helper.IsSheetWillBeExternalSheet("Rates"));
             Assert.True(helper.IsSheetWillBeExternalSheet("Costs"));
         }
+    
+
+        [Fact]
+        public void TileExporter_PrintsHeadingsAndOnePageBreakPerPage()
+        {
+            Worksheet sheet = Sheet(out DocumentModel workbook);
+            sheet.PrintSetup.PrintHeadings = true;
+            sheet.PrintSetup.Orientation = ModelPageOrientation.Landscape;
+            sheet.Properties.Margins.Top = -300;
+            var layout = new DevExpress.SyvoRia.TileLayout.WorksheetLayout(sheet);
+            layout.PageInfo.ClientBounds = new System.Drawing.Rectangle(0, 0, 900, 600);
+            layout.PageInfo.Size = new System.Drawing.Size(1000, 700);
+            layout.PageInfo.HeadingSize = new System.Drawing.Size(40, 20);
+            layout.GridColumns.All.Add(new DevExpress.SyvoRia.TileLayout.GridItem(0, 100));
+            layout.GridColumns.All.Add(new DevExpress.SyvoRia.TileLayout.GridItem(1, 80));
+            for (int i = 0; i < 2; i++)
+            {
+                var page = new DevExpress.SyvoRia.TileLayout.Page();
+                page.Panes.Add(new DevExpress.SyvoRia.TileLayout.Print.Pane { Bounds = new System.Drawing.Rectangle(0, 0, 180, 300), BottomRight = new DevExpress.SyvoRia.TileLayout.LayoutPosition(1, 5) });
+                layout.Pages.Add(page);
+            }
+            var ps = new DevExpress.XtraPrinting.PrintingSystemBase();
+            var exporter = new DevExpress.SyvoRia.Printing.PrintingTileDocumentExporter(workbook, ps);
+            var document = new DevExpress.SyvoRia.TileLayout.DocumentLayout { SheetLayouts = new DevExpress.SyvoRia.TileLayout.ISheetLayout[] { null, layout } };
+
+            exporter.Export(document);
+            Assert.Equal(new[] { true, true }, ps.PageBreaks.Select(b => b.Landscape));
+            Assert.Equal(100, ps.PageSettings.Margins.Top);
+            Assert.Equal(2, ps.Document.Bands.Count);
+            var headings = ((DevExpress.XtraPrinting.PanelBrick)ps.Document.Bands[0].Bricks[0]).Bricks.Cast<DevExpress.XtraPrinting.TextBrick>();
+            Assert.Equal(new[] { "A:0", "B:100" }, headings.Select(b => b.Text + ":" + b.Rect.X));
+
+            workbook.Properties.UseR1C1ReferenceStyle = true;
+            exporter.Export(document);
+            Assert.Equal("1", ((DevExpress.XtraPrinting.TextBrick)((DevExpress.XtraPrinting.PanelBrick)ps.Document.Bands[2].Bricks[0]).Bricks[0]).Text);
+
+            workbook.OperationCancelled = true;
+            Assert.Throws<System.OperationCanceledException>(() => exporter.Export(document));
+        }
     }
 }

@@ -173,7 +173,7 @@ namespace DevExpress.Office.Drawing
     }
 
     /// <summary>Metrics of a font as the layout uses them.</summary>
-    public class FontInfo
+    public partial class FontInfo
     {
         public int SpaceWidth { get; set; }
     }
@@ -182,7 +182,7 @@ namespace DevExpress.Office.Drawing
 namespace DevExpress.Office.Layout
 {
     /// <summary>Converts screen pixels to the document's layout units.</summary>
-    public class DocumentLayoutUnitConverter
+    public partial class DocumentLayoutUnitConverter
     {
         public DocumentLayoutUnitConverter(float layoutUnitsPerInch, float screenDpi)
         {

@@ -101,7 +101,7 @@ namespace DevExpress.SyvoRia
 namespace DevExpress.SyvoRia.Model
 {
     /// <summary>Model units are 1/300 inch (an inch is 914400 EMUs); angles are kept in 60000ths of a degree.</summary>
-    public class UnitConverter : DevExpress.Office.IDocumentModelUnitConverter
+    public partial class UnitConverter : DevExpress.Office.DocumentModelUnitConverter, DevExpress.Office.IDocumentModelUnitConverter
     {
         const double EmuPerModelUnit = 914400.0 / 300.0;
         public int DegreeToModelUnits(float degrees) { return (int)Math.Round(degrees * 60000); }
@@ -110,7 +110,7 @@ namespace DevExpress.SyvoRia.Model
         public float EmuToModelUnitsD(double value) { return (float)(value / EmuPerModelUnit); }
     }
 
-    public abstract class InternalSheetBase
+    public abstract partial class InternalSheetBase
     {
         public string Name { get; set; }
     }

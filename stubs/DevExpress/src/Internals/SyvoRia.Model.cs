@@ -301,7 +301,7 @@ namespace DevExpress.SyvoRia.Model
     }
 
     /// <summary>The workbook model.</summary>
-    public class DocumentModel : IModelWorkbook, DevExpress.Office.IDocumentModel, DevExpress.Office.IDocumentModelPartWithApplyChanges
+    public partial class DocumentModel : IModelWorkbook, DevExpress.Office.IDocumentModel, DevExpress.Office.IDocumentModelPartWithApplyChanges
     {
         readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
         public void AddService<T>(T service) where T : class { services[typeof(T)] = service; }
@@ -342,7 +342,7 @@ namespace DevExpress.SyvoRia.Model
         public DocumentSaveOptions DocumentSaveOptions { get; } = new DocumentSaveOptions();
     }
 
-    public class Worksheet : InternalSheetBase, ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet, DevExpress.Office.IDocumentModelPartWithApplyChanges
+    public partial class Worksheet : InternalSheetBase, ISheetBase, DevExpress.SyvoRia.Model.External.IWorksheet, DevExpress.Office.IDocumentModelPartWithApplyChanges
     {
         public int SheetId { get; set; }
         public SheetView ActiveView { get; } = new SheetView();
@@ -361,7 +361,6 @@ namespace DevExpress.SyvoRia.Model
             return definedName;
         }
         public SheetViewSelection Selection { get; } = new SheetViewSelection();
-        public DocumentModel Workbook { get; set; }
         public Worksheet() { Rows = new RowCollection(this); }
         public Worksheet(DocumentModel workbook, string name) : this()
         {

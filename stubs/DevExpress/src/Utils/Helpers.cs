@@ -70,5 +70,7 @@ namespace DevExpress.Utils
         public static readonly System.Drawing.Color Black = System.Drawing.Color.Black;
         public static readonly System.Drawing.Color White = System.Drawing.Color.White;
         public static readonly System.Drawing.Color Empty = System.Drawing.Color.Empty;
+        public static readonly System.Drawing.Color Transparent = System.Drawing.Color.Transparent;
+        public static bool IsTransparentOrEmpty(System.Drawing.Color color) { return color.IsEmpty || color.A == 0; }
     }
 }
