@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PecPcPosLib;
-using Welvevik.MODEL.BD;
 using RestSharp;
 using Welvevik.MODEL.DA;
 using System.Threading;
 using System.Data.SqlClient;
 using System.Management;
 using DevExpress.XtraEditors;
-using PSS.SharedService.Printer;
 using Welvevik.WinUI;
 namespace Welvevik.WinUI.Forms
 {

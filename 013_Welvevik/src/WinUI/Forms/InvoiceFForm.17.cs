@@ -8,7 +8,6 @@ using Welvevik.MODEL.DA;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Net.NetworkInformation;
 using System.Net;
 using Stimulsoft.Report;
@@ -17,7 +16,7 @@ using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.WinUI.Forms
 {
-    public partial class InvoiceFForm : MyDevExpressBased.MySimpleBasedSizableForm
+    public partial class InvoiceFForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm
     {
         #region فرستادن فاکتور به چاپگر
         /// <summary>

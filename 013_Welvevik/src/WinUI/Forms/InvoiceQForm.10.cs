@@ -20,16 +20,12 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout.Utils;
-    using DevExpress.XtraManager;
-    using DevExpress.XtraPrintingLinks;
-    using DevExpress.XtraRichEdit;
     using DevExpress.XtraSplashScreen;
     using DevExpress.XtraTab;
     using DevExpress.XtraTreeList;
     using SolriVel;
     using Microsoft.VisualBasic;
     using Newtonsoft.Json;
-    using pec.pcpos;
     using System;
     using System.Data;
     using System.Data.OleDb;
@@ -37,7 +33,6 @@ namespace Welvevik.WinUI.Forms
     using System.Drawing.Drawing2D;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using TOSANPACAKGE;
 
     public partial class InvoiceQForm : MySimpleBasedSizableForm
     {

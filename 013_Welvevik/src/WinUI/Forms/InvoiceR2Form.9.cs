@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -12,25 +11,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using System.Security.Policy;
-using MahdiPecPos;
-using SadrPcPos610;
 using System.IO.Ports;
 using POS_PC;
 using System.Linq;
 using System.Collections;
 using SSP1126.PcPos;
-using Kiccc.Ing.PcPos.ExternalApplicationHelpers;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
-using Welvevik.DA;
 using Welvevik.MODEL.DapperDTO;
-using DevExpress.XtraScheduler.Native;
-using Person;
-using SPPlayer;
 using Welvevik.MODEL.DapperDATA;
-using DevExpress.XtraPdfViewer.Controls;
-using DevExpress.XtraRichEdit.Model;
-using Welvevik.CLASSES;
 
 namespace Welvevik.WinUI.Forms
 {

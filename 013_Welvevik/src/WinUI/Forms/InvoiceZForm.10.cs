@@ -7,7 +7,6 @@ using TextBox = System.Windows.Forms.TextBox;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DTO;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.MODEL.EntityFrameworkDATA;
 using System.IO.Ports;
 using DevExpress.XtraGrid.Columns;
 
@@ -19,9 +18,7 @@ using System.Collections.Concurrent;
 using System.Net.NetworkInformation;
 using System.Net;
 using Commander;
-using PosInterface.Library;
 
-using AutoCompleteRepository.FilteredTextBox;
 using System.Security.AccessControl;
 using Welvevik.MODEL.DapperDATA;
 using Microsoft.Win32;

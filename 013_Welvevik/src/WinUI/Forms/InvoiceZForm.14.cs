@@ -7,20 +7,10 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Services;
-using Welvevik.MODEL.Validation.Utilities;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Welvevik.WinUI.Kernel.TextFile;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Loading;
-using Welvevik.WinUI.SolriVel;
-using Momentum.WinUI.Kernel.BarCode;
-using Momentum.WinUI.Kernel.TextFile;
 using SadrPosScale;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components.TextFormats;
-using ssp;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,7 +19,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TosanPCPOS.IZC;
 
 namespace Welvevik.WinUI.Forms {
     public partial class InvoiceZForm : MySimpleBasedSizableForm {

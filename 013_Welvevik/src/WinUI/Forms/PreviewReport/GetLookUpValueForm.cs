@@ -5,12 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Code;
 
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
-    public partial class GetLookUpValueForm : Welvevik.WinUI.Forms.PreviewReport.MySimpleBaseFixedForm
+    public partial class GetLookUpValueForm : Welvevik.WinUI.Forms.MySimpleBaseFixedForm
     {
         private SetupNetDA m_SetupNetDA ;
 

@@ -5,18 +5,13 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using SolriVel;
 using DevExpress.Data.Filtering;
-using DevExpress.XtraPrinting;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Export;
 using Stimulsoft.Report;
 using DevExpress.XtraEditors;
 
 
 using Welvevik.MODEL.DA;
 using DevExpress.XtraBars;
-using DevExpress.SyvoRia.Services.Implementation;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace Welvevik.WinUI.Forms.PreviewReport {
   public partial class Invoice_PreviewReport : MyBase_PreviewReport {

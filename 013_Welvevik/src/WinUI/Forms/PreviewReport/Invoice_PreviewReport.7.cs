@@ -1,7 +1,5 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.StartUP;
-using Welvevik.WinUI.Forms.MyClase;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System;
 using System.Data;
@@ -9,7 +7,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Viewer;
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {

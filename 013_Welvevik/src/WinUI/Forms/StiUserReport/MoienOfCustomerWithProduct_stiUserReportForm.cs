@@ -10,12 +10,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using MyClasses.MoneyToStrClass;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Print;
 using Welvevik.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    public partial class MoienOfCustomerWithProduct_stiUserReportForm : MyClasses.MyForms.MyBase_AdvancedStiUserReportForm
+    public partial class MoienOfCustomerWithProduct_stiUserReportForm : Welvevik.WinUI.Forms.StiUserReport.MyBase_AdvancedStiUserReportForm
     {
         #region Variables
         private Welvevik.MODEL.DA.CommonDA m_CommonDA;
@@ -192,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region New
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
                         if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it also affects
@@ -582,7 +581,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(DefaultFileName, StartupFileName, true);
-                                Welvevik.WinUI.Forms.StiUserReport.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
                                 // The name is asked for after the copy. Cancelling leaves
                                 // Report\<reportKey>.mrt on disk.
                                 if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
