@@ -43,7 +43,6 @@ namespace BastaneHesabha.Tests
         static void Year(string db)
         {
             CompanyDatabase.Exec(db,
-                "SET IDENTITY_INSERT dbo.ExpenseCenter ON; INSERT INTO dbo.ExpenseCenter (ExpenseCenterId, ExpenseCenterName) VALUES (0, N'-'); SET IDENTITY_INSERT dbo.ExpenseCenter OFF; " +
                 "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE Col_Code = '005') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'005', '005', '005', '', ''); " +
                 "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'a', '1010001', '101', '0001', ''); " +
                 "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'b', '1030001', '103', '0001', ''); " +
@@ -54,7 +53,7 @@ namespace BastaneHesabha.Tests
                 "INSERT INTO dbo.Product (ProductName, ProductSubGroupId, Model, FirstPurchasePrice) VALUES (N'P', 1, '', 10); " +
                 "INSERT INTO dbo.Product_Anbar (AnbarId, ProductId, FirstExist) VALUES (1, 1, 5); " +
                 "INSERT INTO dbo.Invoice (InvoiceType, InvoiceDate, TimeUser) VALUES ('K', '2025-01-10', '10:00:00'); " +
-                "INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, ExpenseCenterId) VALUES (1, 1, 1, 3, 1, 0); " +
+                "INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, ExpenseCenterId) VALUES (1, 1, 1, 3, 1, NULL); " +
                 "INSERT INTO dbo.Customer (FirstName, LastName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, FirstBedBes) VALUES (N'C', N'D', '103', '0001', '0001', '', '', '', 0); " +
                 // opening vouchers 1 and 2 of the year (empty), then two vouchers: a sale on credit and a cheque received for part of it
                 "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (1, 0, '2024-03-20', 1); " +
