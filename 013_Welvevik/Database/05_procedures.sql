@@ -632,8 +632,8 @@ CREATE PROCEDURE [dbo].[InsertToInvoiceItem]
     @SeriSakht nvarchar(400) = NULL,
     @PExpireDate datetime = NULL,
     @SarfaslIdForMasrafi int = NULL,
-    @TimeWork nvarchar(20) = NULL,
-    @MohlatTasviyeh nvarchar(400) = NULL,
+    @TimeWork decimal(24, 6) = NULL,
+    @MohlatTasviyeh int = NULL,
     @Vazn decimal(24, 6) = NULL,
     @FewBox int = NULL,
     @ProductArea decimal(24, 6) = NULL,
@@ -1468,7 +1468,7 @@ CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceAdjustment]
     @BaseValue decimal(24, 6) = NULL,
     @Amount decimal(24, 6) = NULL,
     @CommentLine nvarchar(max) = NULL,
-    @SpeedInvoiceAdjustmentModel nvarchar(400) = NULL
+    @SpeedInvoiceAdjustmentModel int = NULL
 AS
 BEGIN
     INSERT INTO [dbo].[SpeedInvoiceAdjustment] ([SpeedInvoiceId], [AdjustmentId], [IsPercent], [BaseValue], [Amount], [CommentLine], [SpeedInvoiceAdjustmentModel])
@@ -1496,7 +1496,7 @@ CREATE PROCEDURE [dbo].[InsertToSpeedInvoiceItem]
     @FirstTime nvarchar(400) = NULL,
     @EndTime nvarchar(400) = NULL,
     @KitchenId int = NULL,
-    @OtherKitchen nvarchar(400) = NULL,
+    @OtherKitchen int = NULL,
     @Maliat decimal(24, 6) = NULL,
     @Avarez decimal(24, 6) = NULL,
     @PhiTolidKonandeh decimal(24, 6) = NULL,

@@ -66,6 +66,9 @@ CREATE OR REPLACE FUNCTION sqlsrv.rowversion() RETURNS trigger LANGUAGE plpgsql 
 BEGIN NEW := jsonb_populate_record(NEW, jsonb_build_object(TG_ARGV[0], '\x' || lpad(to_hex(nextval('sqlsrv.rv')), 16, '0'))); RETURN NEW; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a text, b text) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a || b)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- two strings as such, so that a string and an untyped value are not taken for the string-and-number addition below
+CREATE OR REPLACE FUNCTION sqlsrv.concat(a public.citext, b public.citext) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a::text || b::text)::public.citext';
+DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = public.citext, RIGHTARG = public.citext, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 -- a string compared with a whole number is compared as a number
 CREATE OR REPLACE FUNCTION sqlsrv.eq(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric = b';
 CREATE OR REPLACE FUNCTION sqlsrv.eq(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::text::numeric';
@@ -77,6 +80,19 @@ DO $$ BEGIN
   CREATE OPERATOR sqlsrv.<> (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ne);
   CREATE OPERATOR sqlsrv.<> (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.ne);
 EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- a string and a whole number added, or ordered, as numbers (SQL Server converts the string to int)
+CREATE OR REPLACE FUNCTION sqlsrv.add(a public.citext, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT a::text::int + b';
+CREATE OR REPLACE FUNCTION sqlsrv.add(a integer, b public.citext) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT a + b::text::int';
+CREATE OR REPLACE FUNCTION sqlsrv.lt(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric < b';
+CREATE OR REPLACE FUNCTION sqlsrv.gt(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric > b';
+CREATE OR REPLACE FUNCTION sqlsrv.le(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric <= b';
+CREATE OR REPLACE FUNCTION sqlsrv.ge(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric >= b';
+DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.add); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.add); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR sqlsrv.< (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.lt); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR sqlsrv.> (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.gt); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR sqlsrv.<= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.le); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+DO $$ BEGIN CREATE OPERATOR sqlsrv.>= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ge); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint;

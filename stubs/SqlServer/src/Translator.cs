@@ -14,7 +14,7 @@ namespace SqlServer
         {
             typeof(SchemaObjectName), typeof(ColumnReferenceExpression), typeof(FunctionCall), typeof(CastCall), typeof(ConvertCall),
             typeof(QuerySpecification), typeof(TopRowFilter), typeof(ExpressionWithSortOrder), typeof(SelectScalarExpression),
-            typeof(SelectSetVariable), typeof(DeleteSpecification), typeof(InsertSpecification), typeof(AssignmentSetClause),
+            typeof(SelectSetVariable), typeof(DeleteSpecification), typeof(UpdateSpecification), typeof(InsertSpecification), typeof(AssignmentSetClause),
             typeof(SqlDataTypeReference), typeof(UserDataTypeReference), typeof(BinaryLiteral), typeof(GlobalVariableExpression),
             typeof(CreateTableStatement), typeof(AlterTableAddTableElementStatement), typeof(AlterTableDropTableElementStatement),
             typeof(AlterTableAlterColumnStatement), typeof(CreateIndexStatement), typeof(TruncateTableStatement),
@@ -168,6 +168,16 @@ namespace SqlServer
                     Assign.Add(v.Variable.Name.ToLowerInvariant());
                     return Emit(v.Expression) + " AS \"__v" + Assign.Count + "\"";
                 case DeleteSpecification d: return "DELETE FROM " + Emit(d.Target) + " " + Emit(d.WhereClause);
+                case UpdateSpecification u when u.FromClause != null:
+                    {
+                        // UPDATE x SET ... FROM ... JOIN ...: x is a table or an alias of the FROM clause; its row there is the one updated
+                        var target = (u.Target as NamedTableReference)?.SchemaObject.BaseIdentifier.Value;
+                        var source = u.FromClause.TableReferences.SelectMany(Tables).FirstOrDefault(t => string.Equals(t.Alias?.Value ?? t.SchemaObject.BaseIdentifier.Value, target, StringComparison.OrdinalIgnoreCase));
+                        if (source == null) return Emit(u.FirstTokenIndex, u.LastTokenIndex);
+                        return "UPDATE " + Object(source.SchemaObject) + " AS \"__u\" SET " + string.Join(", ", u.SetClauses.Select(Emit)) + " " + Emit(u.FromClause)
+                            + " WHERE \"__u\".ctid = " + Q(target) + ".ctid" + (u.WhereClause != null ? " AND (" + Emit(u.WhereClause.SearchCondition) + ")" : "");
+                    }
+                case UpdateSpecification u: return Emit(u.FirstTokenIndex, u.LastTokenIndex);
                 case InsertSpecification i:
                     return "INSERT INTO " + Emit(i.Target) + (i.Columns.Count > 0 ? " (" + string.Join(", ", i.Columns.Select(c => Q(c.MultiPartIdentifier.Identifiers.Last().Value))) + ")" : "") + " " + Emit(i.InsertSource);
                 case AssignmentSetClause a:
@@ -217,6 +227,15 @@ namespace SqlServer
             return kinds.GetValueOrDefault(col) is var c && c != "?" ? c : null;
         }
 
+        // the named tables of a FROM clause item, through its joins
+        static IEnumerable<NamedTableReference> Tables(TableReference t) => t switch
+        {
+            NamedTableReference n => new[] { n },
+            JoinTableReference j => Tables(j.FirstTableReference).Concat(Tables(j.SecondTableReference)),
+            JoinParenthesisTableReference p => Tables(p.Join),
+            _ => Enumerable.Empty<NamedTableReference>(),
+        };
+
         bool IsOuter(SelectElement e) => outer != null && outer.SelectElements.Contains(e);
 
         string Function(FunctionCall f)
@@ -225,10 +244,11 @@ namespace SqlServer
             string name = f.FunctionName.Value.ToLowerInvariant();
             switch (name)
             {
-                case "isnull": // the second argument takes the first one's type: '' is 0 for a number, 0 is '0' for a string
+                case "isnull": // the second argument takes the first one's type: '' is 0 for a number (1900-01-01 for a date), 0 is '0' for a string
                     {
                         var k = Kind(f.Parameters[0]);
                         if (a[1] == "''" && k is "int" or "bigint" or "smallint" or "tinyint" or "bit" or "decimal" or "numeric" or "money" or "float") a[1] = "0";
+                        if (a[1] == "''" && k is "datetime" or "smalldatetime" or "datetime2" or "date") a[1] = "'1900-01-01'"; // '' is day 0 as a date
                         // a whole number as an untyped literal takes the column's type in PostgreSQL too
                         if (f.Parameters[1] is IntegerLiteral && f.Parameters[0] is not VariableReference and not Literal
                             || f.Parameters[1] is NumericLiteral && k is "nvarchar" or "varchar" or "nchar" or "char" or "ntext" or "text") a[1] = "'" + a[1] + "'";
