@@ -1,6 +1,5 @@
 #region Using Directives
 
-using DevExpress.Export;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -10,22 +9,13 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraPrinting;
-using Welvevik.Common.LogClient;
-using Welvevik.MODEL.BLL;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using MyUI.Helper;
 using NewDLL;
-using NewDLL.General_Functions;
-using NewDLL.LangResource;
 using Newtonsoft.Json;
 using PosInterface;
-using PersianDate.Standard;
 using RestSharp;
-using RestSharp.Serialization.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,7 +26,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using NewDLL.DataBaseConnection;
 
 
 #endregion

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting;
 using Dapper;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -14,7 +13,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DataRow = System.Data.DataRow;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;

@@ -3,17 +3,9 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.BL.BL;
-using Welvevik.BL.Services;
-using Welvevik.DAL.DAL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Services;
-using Welvevik.Properties;
-using Welvevik.WebService;
-using Welvevik.WebService.Rest.ApiModels;
-using KickBackAndroid.DAO;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using System;
@@ -25,7 +17,6 @@ using System.Net;
 using System.Net.Http;
 using System.Windows.Forms;
 using VPCPOS;
-using VPCPOS.Forms.SendFactor;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -2,19 +2,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Editors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
-using Welvevik.MODEL.CLASS;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Printing.BarCodePrinting;
 using SolriVel;
 using SSP1126.PcPos;
-using Stimulsoft.Blockly.Model;
 using Stimulsoft.Report.Components;
 using System;
 using System.Collections.Generic;
@@ -24,8 +20,6 @@ using System.Media;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
-using TosanProtocol.BLL.Commands.TP1122.Config;
-using WMPLib;
 using View = System.Windows.Forms.View;
 
 namespace Welvevik.WinUI.Forms

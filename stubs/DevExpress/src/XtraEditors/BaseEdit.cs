@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
         protected readonly Control Inner;
         private readonly RepositoryItem properties;
         private object editValue;
-        private bool updating;
+        private bool updating, fromInner;
 
         public BaseEdit()
         {
@@ -53,7 +53,7 @@ namespace DevExpress.XtraEditors
             Inner.MouseUp += (s, e) => OnMouseUp(e);
             Inner.TextChanged += (s, e) => { OnTextChanged(e); if (!updating) OnInnerChanged(); };
             Inner.Enter += (s, e) => properties.RaiseEnter(this);
-            Inner.Leave += (s, e) => properties.RaiseLeave(this);
+            Inner.Leave += (s, e) => { ShowValue(); properties.RaiseLeave(this); };
             Size = DefaultSize;
         }
 
@@ -65,7 +65,6 @@ namespace DevExpress.XtraEditors
         public bool Wellenia_ActivePlusMultiKeys { get; set; }
         public bool Parmida_ActivePlusMultiKeys { get => Wellenia_ActivePlusMultiKeys; set => Wellenia_ActivePlusMultiKeys = value; }
         public bool IsModified { get; set; }
-        public bool InplaceType { get; set; }
         public object OldEditValue { get; private set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ErrorText { get; set; }
@@ -85,7 +84,7 @@ namespace DevExpress.XtraEditors
                 if (e.Cancel) { ShowValue(); return; }
                 OldEditValue = editValue;
                 editValue = e.NewValue;
-                ShowValue();
+                if (!fromInner || !Equals(e.NewValue, value)) ShowValue();
                 IsModified = true;
                 OnEditValueChanged();
             }
@@ -99,7 +98,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Sets the value from what the inner control holds after the user changed it.</summary>
-        protected void TakeInnerValue(object value) => EditValue = value;
+        /// <summary>The text being typed stays as typed; the value is shown formatted again when the editor is left.</summary>
+        protected void TakeInnerValue(object value) { fromInner = true; try { EditValue = value; } finally { fromInner = false; } }
 
         protected virtual void UpdateInner(object value) { Inner.Text = properties.GetDisplayText(value); }
         protected virtual void OnInnerChanged() => TakeInnerValue(properties.Parse(Inner.Text));
@@ -139,13 +139,11 @@ namespace DevExpress.XtraEditors
         public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; if (Inner != null) Inner.ForeColor = value; } }
         public virtual void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
         public void Reset() => EditValue = null;
-        public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         public void SendKey(KeyEventArgs e) => OnKeyDown(e);
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         public virtual void CancelPopup() { }
         public bool IsPopupOpen => false;
-        public void RefreshEditValue() => ShowValue();
         public virtual string GetDisplayText(object value) => properties.GetDisplayText(value);
     }
 }

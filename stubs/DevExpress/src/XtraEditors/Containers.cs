@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite: forms, labels, buttons, panels, groups, splitters, dialogs and the error provider.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,15 +14,8 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormShowMode FormShowMode { get; set; }
-        public bool AllowFormSkin { get; set; } = true;
-        public bool AllowMdiBar { get; set; }
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
-        public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public string HtmlText { get => Text; set => Text = value; }
-        public Color ActiveGlowColor { get; set; }
-        public Color InactiveGlowColor { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
-        public static bool SuppressDeactivation { get; set; }
     }
     public enum FormShowMode { Default, AfterInitialization }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
@@ -61,11 +55,9 @@ namespace DevExpress.XtraEditors
         public LabelLineStyle LineStyle { get; set; }
         public Color LineColor { get; set; }
         public LineLocation LineLocation { get; set; }
-        public DefaultBoolean AllowHtmlString { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
         public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Invalidate(); } }
-        public bool UseMnemonic { get; set; } = true;
         public bool AutoEllipsis { get; set; }
         public override string Text { get => base.Text; set { base.Text = value; FitText(); Invalidate(); } }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitText(); }
@@ -107,9 +99,7 @@ namespace DevExpress.XtraEditors
         public object ImageList { get; set; }
         public object SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public ImageAlignToText ImageToTextAlignment { get; set; }
         public DevExpress.XtraEditors.ImageLocation Location { get; set; }
-        public int ImageToTextIndent { get; set; }
     }
 
     /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
@@ -144,7 +134,6 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => Inner.TabStop; set => Inner.TabStop = value; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
-        public bool ShowFocusRectangle { get; set; }
         public PaintStyles PaintStyle { get; set; }
         public bool Checked { get; set; }
         public override string Text { get => Inner.Text; set { Inner.Text = value; base.Text = value; } }
@@ -152,7 +141,8 @@ namespace DevExpress.XtraEditors
         public override bool Focused => Inner.Focused;
         protected override void Select(bool directed, bool forward) => Inner.Select();
         public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
-        public void PerformClick() { if (Enabled && Visible) OnClick(EventArgs.Empty); }
+        /// <summary>A press from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
+        public void PerformClick() { if (!Enabled) return; var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; OnClick(EventArgs.Empty); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
         private void ApplyLook()
@@ -190,7 +180,6 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
         public Image ContentImage { get; set; }
-        public ContentAlignment ContentImageAlignment { get; set; }
         public bool AllowTouchScroll { get; set; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -200,15 +189,37 @@ namespace DevExpress.XtraEditors
     /// <summary>A panel with a caption bar at its top.</summary>
     public class GroupControl : PanelControl
     {
-        public GroupControl() { SetStyle(ControlStyles.ResizeRedraw, true); }
+        private readonly List<Button> headerButtons = new List<Button>();
+        public GroupControl() { SetStyle(ControlStyles.ResizeRedraw, true); CustomHeaderButtons.CollectionChanged += (s, e) => ShowHeaderButtons(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ShowHeaderButtons(); }
+        /// <summary>Puts a small button in the caption bar for each visible header button; pressing it raises CustomButtonClick.</summary>
+        private void ShowHeaderButtons()
+        {
+            foreach (var b in headerButtons) { Controls.Remove(b); b.Dispose(); }
+            headerButtons.Clear();
+            if (!ShowCaption) return;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            int x = rtl ? 2 : Width - 2, h = Math.Max(16, CaptionHeight - 4);
+            foreach (var hb in CustomHeaderButtons)
+            {
+                if (!hb.Visible) continue;
+                var b = new Button { Text = hb.Caption, Image = hb.Image, Enabled = hb.Enabled, Height = h, TabStop = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Anchor = AnchorStyles.Top | (rtl ? AnchorStyles.Left : AnchorStyles.Right), TextImageRelation = TextImageRelation.ImageBeforeText };
+                var k = hb;
+                b.Click += (s, e) => { if (k is DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton g && g.Style == DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton) k.Checked = !k.Checked; CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(k)); };
+                Controls.Add(b);
+                int w = b.PreferredSize.Width;
+                x = rtl ? x : x - w;
+                b.Location = new Point(x, 2);
+                if (rtl) x += w + 2; else x -= 2;
+                headerButtons.Add(b);
+            }
+        }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public Locations CaptionLocation { get; set; }
         public bool ShowCaption { get; set; } = true;
         public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
         public DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButtonCollection();
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
-        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonChecked;
-        public event DevExpress.XtraBars.Docking2010.BaseButtonCheckedEventHandler CustomButtonUnchecked;
         public GroupStyle GroupStyle { get; set; }
         [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
         private int CaptionHeight => ShowCaption ? (AppearanceCaption.Font ?? Font).Height + 6 : 0;
@@ -222,8 +233,6 @@ namespace DevExpress.XtraEditors
             TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, bar, AppearanceCaption.ForeColor.IsEmpty ? ForeColor : AppearanceCaption.ForeColor, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
             e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
         }
-        /// <summary>Raises CustomButtonClick for one of the header buttons (the caption bar shows no buttons).</summary>
-        public void PerformCustomButtonClick(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) => CustomButtonClick?.Invoke(this, new DevExpress.XtraBars.Docking2010.BaseButtonEventArgs(button));
     }
     public enum GroupStyle { Default, Light, Title, Card, Inherited }
     public class GroupCaptionImageOptions { public Image Image { get; set; } public object SvgImage { get; set; } public Size SvgImageSize { get; set; } public GroupElementLocation Location { get; set; } }
@@ -234,7 +243,7 @@ namespace DevExpress.XtraEditors
         public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
         protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new DevExpress.Utils.HyperlinkClickEventArgs { Text = Text, Link = Text }); }
     }
-    public class SeparatorControl : Control { public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
+    public class SeparatorControl : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
 
     public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }
     public enum SplitPanelVisibility { Both, Panel1, Panel2, Neither }
@@ -272,12 +281,8 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; }
         public Image ContentImage { get; set; }
         public bool IsSplitterFixed { get => split.IsSplitterFixed; set => split.IsSplitterFixed = value; }
-        public DefaultBoolean ShowSplitGlyph { get; set; }
-        public Rectangle SplitterBounds => split.SplitterRectangle;
         public event EventHandler SplitterPositionChanged;
         public event EventHandler SplitterMoved { add => split.SplitterMoved += (s, e) => value(this, e); remove { } }
-        public void SetPanelCollapsed(bool collapsed) => Collapsed = collapsed;
-        public SplitContainer InnerSplitContainer => split;
     }
 
     public class XtraOpenFileDialog : Component
@@ -332,7 +337,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
     /// <summary>Error marks on controls, shown through a Windows Forms ErrorProvider.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
         private readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         private readonly System.Collections.Generic.Dictionary<Control, string> errors = new System.Collections.Generic.Dictionary<Control, string>();
@@ -343,13 +348,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public string DataMember { get; set; }
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type) { provider.SetError(control, text ?? ""); if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text; }
-        public string GetError(Control control) => errors.TryGetValue(control, out var t) ? t : "";
-        public ErrorType GetErrorType(Control control) => errors.ContainsKey(control) ? ErrorType.Default : ErrorType.None;
-        public bool HasErrors => errors.Count > 0;
-        public void ClearErrors() { foreach (var c in errors.Keys) provider.SetError(c, ""); errors.Clear(); }
+        public void BeginInit() { }
+        public void EndInit() { }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
-        public void UpdateBinding() { }
-        public Control[] GetControlsWithError() { var l = new Control[errors.Count]; errors.Keys.CopyTo(l, 0); return l; }
     }
     public class DXValidationProvider : Component
     {
@@ -358,8 +359,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXValidationProvider() { }
         public DXValidationProvider(IContainer c) { c?.Add(this); }
         public ValidationMode ValidationMode { get; set; }
-        public void SetValidationRule(Control control, ValidationRule rule) { if (rule == null) rules.Remove(control); else rules[control] = rule; }
-        public ValidationRule GetValidationRule(Control control) => rules.TryGetValue(control, out var r) ? r : null;
         public bool Validate()
         {
             bool ok = true;
@@ -374,8 +373,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             errors.SetError(control, valid ? null : r.ErrorText);
             return valid;
         }
-        public void RemoveControlError(Control control) => errors.SetError(control, null);
-        public Control[] GetInvalidControls() => errors.GetControlsWithError();
     }
     public enum ValidationMode { Auto, Manual }
     public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
@@ -385,14 +382,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public ErrorType ErrorType { get; set; }
         public virtual bool Validate(Control control, object value) => true;
     }
-    public class ValidationRuleBase : ValidationRule { }
     public class ConditionValidationRule : ValidationRule
     {
         public ConditionValidationRule() { }
         public ConditionValidationRule(string name, ConditionOperator op) { ConditionOperator = op; }
         public ConditionOperator ConditionOperator { get; set; }
         public object Value1 { get; set; }
-        public bool CaseSensitive { get; set; }
         public override bool Validate(Control control, object value)
         {
             bool blank = value == null || value == DBNull.Value || Convert.ToString(value).Trim().Length == 0;

@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Code;
 
 
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
-    public partial class GetIntValueForm : Welvevik.WinUI.Forms.PreviewReport.MySimpleBaseFixedForm
+    public partial class GetIntValueForm : Welvevik.WinUI.Forms.MySimpleBaseFixedForm
     {
 
         /// <summary>

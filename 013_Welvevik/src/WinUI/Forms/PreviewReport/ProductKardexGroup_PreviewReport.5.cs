@@ -1,12 +1,7 @@
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Controls;
-using Welvevik.WinUI.Facade;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Print;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,7 @@ using System.Data;
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
     /// <summary>
-    /// Report data set: the tables and columns the model layer fills (the report templates read them by these names).
+    /// Report data set: the tables and columns the model layer and the screens fill (the report templates read them by these names).
     /// </summary>
     public class BranchSefaresh_DataSet : System.Data.DataSet
     {
@@ -11,7 +11,20 @@ namespace Welvevik.WinUI.Forms.stiDataSet
         {
             DataSetName = "BranchSefaresh_DataSet";
             DataTable table0 = Tables.Add("اطلاعات سفارش");
+            table0.Columns.Add("BranchSefareshId", typeof(object));
             DataTable table1 = Tables.Add("اطلاعات اقلام سفارش");
+            table1.Columns.Add("AnbarId", typeof(object));
+            table1.Columns.Add("BaseUOMName", typeof(object));
+            table1.Columns.Add("BranchSefareshId", typeof(object));
+            table1.Columns.Add("Exist", typeof(object));
+            table1.Columns.Add("Few", typeof(object));
+            table1.Columns.Add("FewInUOM", typeof(object));
+            table1.Columns.Add("ProductId", typeof(object));
+            table1.Columns.Add("RealExist", typeof(object));
+            table1.Columns.Add("UnitMoadel", typeof(object));
+            DataTable table2 = Tables.Add("stiUserReportDT");
+            table2.Columns.Add("ReportKey", typeof(object));
+            table2.Columns.Add("ReportName", typeof(object));
         }
     }
 }
