@@ -1,5 +1,6 @@
 -- First-start rows: the administrator, the settings read by name, and the fixed accounts, warehouse and status rows.
-INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive]) VALUES (N'admin', N'admin', 1, 1)
+-- the password 'admin' as UserDA stores it: EncryptionDA.Encrypt("admin", "ENCRYPTION_KEY_PLACEHOLDER")
+INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive]) VALUES (N'admin', N'9rynRgFW9pYN0HUMGD7fzA==', 1, 1)
 GO
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('_Kit', '')
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('CurrentShamsiDate', '')
