@@ -126,7 +126,7 @@ namespace SqlServer
                         return 0;
                     }
                 case "sp_attach_db": Restore(Arg("@dbname", 0), Arg("@filename1", 1), false); return 0;
-                case "sp_resetstatus": return 0;
+                case "sp_resetstatus": Exists(Arg("@DBName", 0)); return 0;
                 case "sp_tablecollations_100": // SqlBulkCopy asks for each column's collation: none is sent, the strings are Unicode
                     Result("SELECT attnum::int AS colid, attname::text AS name, NULL::bytea AS tds_collation_100, "
                         + "NULL::text AS collation_100 FROM pg_attribute WHERE attrelid = to_regclass(@t) AND attnum > 0 AND NOT attisdropped ORDER BY attnum", ("t", PgName(Arg("@object", 0))));

@@ -95,12 +95,14 @@ DO $$ BEGIN CREATE OPERATOR sqlsrv.<= (LEFTARG = public.citext, RIGHTARG = integ
 DO $$ BEGIN CREATE OPERATOR sqlsrv.>= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ge); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
-DECLARE c text; m bigint;
+DECLARE c text; m bigint; lo bigint;
 BEGIN
   SELECT attname INTO c FROM pg_attribute WHERE attrelid = t AND attidentity <> '';
   IF c IS NULL THEN RETURN; END IF;
   IF v IS NULL THEN EXECUTE format('SELECT max(%I) FROM %s', c, t) INTO m; ELSE m := v; END IF;
-  IF m IS NULL THEN PERFORM setval(pg_get_serial_sequence(t::text, c), 1, false);
+  -- below the seed (RESEED 0, or only a row 0 inserted): the next row takes the seed
+  SELECT seqmin INTO lo FROM pg_sequence WHERE seqrelid = pg_get_serial_sequence(t::text, c)::regclass;
+  IF m IS NULL OR m < lo THEN PERFORM setval(pg_get_serial_sequence(t::text, c), lo, false);
   ELSE PERFORM setval(pg_get_serial_sequence(t::text, c), m, true); END IF;
 END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.object_id(n text, k text DEFAULT NULL) RETURNS int LANGUAGE plpgsql STABLE AS $$

@@ -82,11 +82,16 @@ namespace SqlServer
             _ => Convert.ToString(v, CultureInfo.InvariantCulture),
         };
 
+        void Exists(string db)
+        {
+            if (Pg("SELECT 1 FROM pg_namespace WHERE nspname = @n", ("n", db.Trim().ToLowerInvariant())) == null)
+                throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+        }
+
         void Use(string db)
         {
             db = db.Trim().ToLowerInvariant();
-            if (Pg("SELECT 1 FROM pg_namespace WHERE nspname = @n", ("n", db)) == null)
-                throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+            Exists(db);
             Pg("SET search_path = " + Translator.Q(db) + ", sqlsrv, public");
             database = db;
         }
@@ -200,8 +205,10 @@ namespace SqlServer
                 case PredicateSetStatement ps:
                     if (ps.Options.HasFlag(SetOptions.FmtOnly)) fmtOnly = ps.IsOn;
                     return Flow.Next;
+                case AlterDatabaseSetStatement ad: // its options mean nothing here; the database must be there
+                    Exists(ad.DatabaseName.Value);
+                    return Flow.Next;
                 case PrintStatement:
-                case AlterDatabaseSetStatement:
                 case AlterIndexStatement:
                 case AlterTableConstraintModificationStatement:
                 case SetCommandStatement:
