@@ -150,6 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetRelationCount(int rowHandle) => 0;
         public void CollapseAllDetails() { }
         public void ExpandMasterRow(int rowHandle) { }
+        public void ExpandMasterRow(int rowHandle, int relationIndex) { }
         public void CollapseMasterRow(int rowHandle) { }
         public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
         public BaseView GetDetailView(int rowHandle, int relationIndex) => null;
