@@ -336,6 +336,17 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    public class ErrorInfo
+    {
+        public ErrorInfo() : this(null, ErrorType.None) { }
+        public ErrorInfo(string errorText, ErrorType errorType)
+        {
+            ErrorText = errorText;
+            ErrorType = errorType;
+        }
+        public string ErrorText { get; set; }
+        public ErrorType ErrorType { get; set; }
+    }
     /// <summary>Error marks on controls, shown through a Windows Forms ErrorProvider.</summary>
     public class DXErrorProvider : Component, ISupportInitialize
     {
@@ -351,6 +362,17 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void BeginInit() { }
         public void EndInit() { }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
+        /// <summary>The system icon that stands for an error type (none for None).</summary>
+        public static Image GetErrorIconInternal(ErrorType errorType)
+        {
+            switch (errorType)
+            {
+                case ErrorType.None: return null;
+                case ErrorType.Information: return SystemIcons.Information.ToBitmap();
+                case ErrorType.Warning: return SystemIcons.Warning.ToBitmap();
+                default: return SystemIcons.Error.ToBitmap();
+            }
+        }
     }
     public class DXValidationProvider : Component
     {

@@ -11,6 +11,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
+    public enum CalendarType { Gregorian, Persian }
     public class TextEdit : BaseEdit
     {
         protected override RepositoryItem CreateProperties() => new RepositoryItemTextEdit();

@@ -1,44 +1,4 @@
-// Stands in for the DevExpress suite's public WinForms surface: the few public types the fragments
-// 003_..012_ need that the suite stand-in did not yet hold when they were brought in (to be joined with it).
-using System.ComponentModel;
-using System.Windows.Forms;
-
-namespace DevExpress.XtraPdfViewer
-{
-    public class PdfViewer : Control
-    {
-        public PdfOutlineViewerSettings OutlineViewerSettings { get; set; } = new PdfOutlineViewerSettings();
-    }
-}
-
-namespace DevExpress.Utils
-{
-    [System.AttributeUsage(System.AttributeTargets.Class)]
-    public class DXToolboxItemAttribute : ToolboxItemAttribute
-    {
-        public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { }
-    }
-
-    [System.AttributeUsage(System.AttributeTargets.Class)]
-    public class ToolboxTabNameAttribute : System.Attribute
-    {
-        public ToolboxTabNameAttribute(string tabName) { TabName = tabName; }
-        public string TabName { get; }
-    }
-}
-
-namespace DevExpress.Utils
-{
-    public static class Guard
-    {
-        public static void ArgumentNotNull(object argument, string name)
-        {
-            if (argument == null)
-                throw new System.ArgumentNullException(name);
-        }
-    }
-}
-
+// Stand-in for the DevExpress WinForms suite: map data classes (addresses, geocode and route answers, items) the map fragment (007) builds.
 namespace DevExpress.XtraMap
 {
     using System;
