@@ -286,6 +286,15 @@ namespace SqlServer
                 case BackupDatabaseStatement b:
                     Dump(Name(b.DatabaseName), Literal(b.Devices[0].PhysicalDevice));
                     return Flow.Next;
+                case RestoreStatement r when r.Kind == RestoreStatementKind.FileListOnly: // the dump's one data file, named after its database
+                    {
+                        var file = LocalPath(Literal(r.Devices[0].PhysicalDevice));
+                        if (!File.Exists(file)) throw new SqlError(3201, "Cannot open backup device '" + file + "'. Operating system error 2(The system cannot find the file specified.).");
+                        var source = Regex.Match(Tool("pg_restore", "-l", file), @"SCHEMA - (\S+)").Groups[1].Value;
+                        Result("SELECT @n::text AS \"LogicalName\", @p::text AS \"PhysicalName\", 'D'::text AS \"Type\", 'PRIMARY'::text AS \"FileGroupName\", 1::bigint AS \"FileId\"",
+                            ("n", source), ("p", Path.Combine(DataDir, source + ".mdf")));
+                        return Flow.Next;
+                    }
                 case RestoreStatement r:
                     Restore(Name(r.DatabaseName), Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
                     return Flow.Next;

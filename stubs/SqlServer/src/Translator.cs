@@ -27,6 +27,7 @@ namespace SqlServer
         readonly HashSet<int> names = new HashSet<int>();
         readonly Dictionary<string, string> tables = new Dictionary<string, string>(); // tables of the statement, by name and alias // tokens that are names (other identifier tokens are keywords: USING, MATCHED)
         QuerySpecification outer;
+        string ownerDb; // the database of the table a key is added to: the key's referenced table is in it too
         int unnamed;
         public readonly Dictionary<string, string> Names = new Dictionary<string, string>(); // result column: as written
         public readonly Dictionary<string, string> Kinds = new Dictionary<string, string>(); // result column: SQL Server type the query implies
@@ -187,6 +188,7 @@ namespace SqlServer
                 case GlobalVariableExpression g: return g.Name.ToLowerInvariant() == "@@identity" ? "CAST(@__identity AS numeric(38,0))" : "@__" + g.Name.Substring(2).ToLowerInvariant();
                 case CreateTableStatement c: return CreateTable(c);
                 case AlterTableAddTableElementStatement a:
+                    ownerDb = a.SchemaObjectName.DatabaseIdentifier?.Value;
                     return "ALTER TABLE " + Object(a.SchemaObjectName) + " " + string.Join(", ",
                         a.Definition.ColumnDefinitions.Select(c => "ADD COLUMN " + ColumnDef(Object(a.SchemaObjectName), c))
                         .Concat(a.Definition.TableConstraints.Select(c => c is DefaultConstraintDefinition df && df.Column != null
@@ -302,6 +304,7 @@ namespace SqlServer
         string CreateTable(CreateTableStatement c)
         {
             string table = Object(c.SchemaObjectName);
+            ownerDb = c.SchemaObjectName.DatabaseIdentifier?.Value;
             var items = c.Definition.ColumnDefinitions.Select(d => ColumnDef(table, d)).Concat(c.Definition.TableConstraints.Select(Constraint));
             var sql = "CREATE " + (table.StartsWith("\"#") ? "TEMP " : "") + "TABLE " + table + " (" + string.Join(", ", items) + ")";
             foreach (var (t, col) in RowVersions)
@@ -341,7 +344,7 @@ namespace SqlServer
                 case UniqueConstraintDefinition u:
                     return s + (u.IsPrimaryKey ? "PRIMARY KEY" : "UNIQUE") + Cols(u.Columns.Select(c => c.Column.MultiPartIdentifier.Identifiers.Last().Value));
                 case ForeignKeyConstraintDefinition f:
-                    return s + (column == null ? "FOREIGN KEY" + Cols(f.Columns.Select(c => c.Value)) + " " : "") + "REFERENCES " + Object(f.ReferenceTableName)
+                    return s + (column == null ? "FOREIGN KEY" + Cols(f.Columns.Select(c => c.Value)) + " " : "") + "REFERENCES " + (f.ReferenceTableName.DatabaseIdentifier == null && ownerDb != null ? Q(ownerDb) + "." : "") + Object(f.ReferenceTableName)
                         + Cols(f.ReferencedTableColumns.Select(c => c.Value)) + Action("DELETE", f.DeleteAction) + Action("UPDATE", f.UpdateAction);
                 case CheckConstraintDefinition ch: return s + "CHECK (" + Emit(ch.CheckCondition) + ")";
                 case DefaultConstraintDefinition df: return "DEFAULT " + Emit(df.Expression);
