@@ -28,6 +28,8 @@ namespace Welvevik.Tests
             string dir = FindSchema();
             foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
                 Run(ConStr, File.ReadAllText(Path.Combine(dir, file)));
+            // the company's opening voucher, saved for good: SanadDA takes vouchers only after the last such one
+            Run(ConStr, "insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
 
             SplashForm.ConStr = ConStr;
             SplashForm.myDataBase = Name;

@@ -27,6 +27,8 @@ namespace Welvevik.MODEL.DA
         public int Insert(InvoiceData Invoice_Data, bool _IsTasviyehInMarkaz = false, string _MiladiFromDate = "", bool _BaskulInvoice = false)
         {
             SetShamsiFields(Invoice_Data);
+            SanadDATA sanad;
+            if (!PrepareSave(Invoice_Data, out sanad)) return 0;
             int InvoiceId = 0;
             using (var con = new SqlConnection(_ConSTR))
             {
@@ -48,7 +50,7 @@ namespace Welvevik.MODEL.DA
                             InvoiceId = Convert.ToInt32(cmd.ExecuteScalar());
                             Invoice_Data.InvoiceId = InvoiceId;
 
-                            if (!SaveParts(Invoice_Data, _IsTasviyehInMarkaz, _BaskulInvoice, cmd))
+                            if (!SaveParts(Invoice_Data, sanad, _IsTasviyehInMarkaz, _BaskulInvoice, cmd))
                             {
                                 trans.Rollback();
                                 return 0;
@@ -99,6 +101,12 @@ namespace Welvevik.MODEL.DA
                 }
             }
             SetShamsiFields(Invoice_Data);
+            SanadDATA sanad;
+            if (!PrepareSave(Invoice_Data, out sanad))
+            {
+                NetWorkCode = -2;
+                return;
+            }
             InvoiceEditedSourceDATA editedSource = null;
             if (_WriteEditLog && oldInvoice.theSanad != null)
                 editedSource = ConvertInvoiceToInvoiceEditedSource(oldInvoice);
@@ -127,7 +135,7 @@ namespace Welvevik.MODEL.DA
                             cmd.Parameters.AddWithValue("@LastUpdateTime", (object)Invoice_Data.LastUpdateTime ?? DBNull.Value);
                             cmd.ExecuteNonQuery();
 
-                            if (!SaveParts(Invoice_Data, _IsTasviyehInMarkaz, _BaskulInvoice, cmd))
+                            if (!SaveParts(Invoice_Data, sanad, _IsTasviyehInMarkaz, _BaskulInvoice, cmd))
                             {
                                 trans.Rollback();
                                 NetWorkCode = -2;
@@ -138,7 +146,7 @@ namespace Welvevik.MODEL.DA
                             {
                                 InvoiceEditedDestDATA editedDest = ConvertInvoiceToInvoiceEditedDest(Invoice_Data);
                                 int sanadEditedSourceId;
-                                new InvoiceEditedSourceDA().Insert(editedSource, out sanadEditedSourceId, cmd);
+                                editedDest.InvoiceEditedSourceId = new InvoiceEditedSourceDA().Insert(editedSource, out sanadEditedSourceId, cmd);
                                 new InvoiceEditedDestDA().Insert(editedDest, sanadEditedSourceId, cmd);
                             }
                             trans.Commit();
@@ -156,6 +164,29 @@ namespace Welvevik.MODEL.DA
                     NetWorkCode = -2;
                     XtraMessageBox.Show(ex.Message);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Reads what the save needs (the items' products, the accounts of the voucher) before the
+        /// transaction opens, so no read waits on the rows the transaction holds.
+        /// </summary>
+        bool PrepareSave(InvoiceData Invoice_Data, out SanadDATA sanad)
+        {
+            sanad = null;
+            try
+            {
+                var productDA = new ProductDA();
+                foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
+                    if (item.TheProduct == null || item.TheProduct.ProductId != item.ProductId)
+                        item.TheProduct = productDA.GetByIdByDapper(item.ProductId);
+                sanad = BuildSanad(Invoice_Data);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return false;
             }
         }
 
@@ -262,10 +293,9 @@ namespace Welvevik.MODEL.DA
             if (sign == 0 || Invoice_Data.ExpenseCenterId != 0) return;
             var pro_UOMDA = new Pro_UOMDA();
             var product_AnbarDA = new Product_AnbarDA();
-            var productDA = new ProductDA();
             foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
             {
-                ProductData product = item.TheProduct ?? productDA.GetByIdByDapper(item.ProductId);
+                ProductData product = item.TheProduct;
                 if (product != null && product.Model == "#*Not_Article*#") continue;
                 Pro_UOMDATA uom = pro_UOMDA.GetByProductId_UOMId(item.ProductId, item.UOMId, cmd);
                 decimal factor = uom.Pro_UOMId == 0 ? 1 : uom.ConvertionFactor;
@@ -287,7 +317,7 @@ namespace Welvevik.MODEL.DA
         /// Everything of the invoice after its row: items and serials, stock, adjustments, intermediaries,
         /// the voucher with its cheques and card payments, the branch and weighbridge rows.
         /// </summary>
-        bool SaveParts(InvoiceData Invoice_Data, bool _IsTasviyehInMarkaz, bool _BaskulInvoice, SqlCommand cmd)
+        bool SaveParts(InvoiceData Invoice_Data, SanadDATA sanad, bool _IsTasviyehInMarkaz, bool _BaskulInvoice, SqlCommand cmd)
         {
             var invoiceItemDA = new InvoiceItemDA();
             var serialInvoiceDA = new Product_Serial_InvoiceDA();
@@ -321,7 +351,6 @@ namespace Welvevik.MODEL.DA
                 vasetehDA.Insert(vaseteh, cmd);
             }
 
-            SanadDATA sanad = BuildSanad(Invoice_Data);
             if (sanad != null)
             {
                 var sanadDA = new SanadDA();
@@ -417,8 +446,8 @@ namespace Welvevik.MODEL.DA
             if (type == 'Q' || type == 'Z' || Invoice_Data.CustomerId == 0 || Invoice_Data.ExpenseCenterId != 0) return null;
             bool paying = IsPaying(type);
             var sarfaslDA = new SarfaslDA();
-            var productDA = new ProductDA();
-            CustomerData customer = Invoice_Data.theCustomer ?? new CustomerDA().GetByIdByDapper(Invoice_Data.CustomerId);
+            // the reference properties hand out an empty object when nothing was loaded: the ids decide
+            CustomerData customer = Invoice_Data.theCustomer.CustomerId == Invoice_Data.CustomerId ? Invoice_Data.theCustomer : new CustomerDA().GetByIdByDapper(Invoice_Data.CustomerId);
             string[] customerCodes = customer.Col_Code_Bed != ""
                 ? new[] { customer.Col_Code_Bed, customer.Moien_Code_Bed, customer.Tafzili_Code_Bed }
                 : new[] { customer.Col_Code_Bes, customer.Moien_Code_Bes, customer.Tafzili_Code_Bes };
@@ -430,7 +459,7 @@ namespace Welvevik.MODEL.DA
                 StatusId = 1,
                 UserId = Invoice_Data.UserId,
                 SaveFromInvoice = true,
-                End_Save = true,
+                End_Save = false,
                 SanadType = 0,
                 Comment = "فاکتور شماره " + Invoice_Data.InvoiceNumber + " - " + customer.FullName
             };
@@ -454,7 +483,7 @@ namespace Welvevik.MODEL.DA
             decimal lines = 0;
             foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
             {
-                ProductData product = item.TheProduct != null && item.TheProduct.ProductId == item.ProductId ? item.TheProduct : productDA.GetByIdByDapper(item.ProductId);
+                ProductData product = item.TheProduct;
                 int sarfaslId = type == 'K' ? product.SarfaslIdForKharid
                               : type == 'Y' ? product.SarfaslIdForBarForosh
                               : type == 'X' ? product.SarfaslIdForBarKharid
@@ -475,26 +504,26 @@ namespace Welvevik.MODEL.DA
                 line(new[] { first.Col_Code, first.Moien_Code, first.Tafzili_Code }, adjust, -1, "اضافات و کسورات فاکتور");
             }
             if (Invoice_Data.SumMaliatSatri != 0)
-                line(codesOf(Invoice_Data.Sarfasl_Tax ?? throw new InvalidOperationException("حساب مالیات تعریف نشده است")), Invoice_Data.SumMaliatSatri, -1, "مالیات");
+                line(codesOf(Invoice_Data.Sarfasl_Tax != null && Invoice_Data.Sarfasl_Tax.SarfaslId > 0 ? Invoice_Data.Sarfasl_Tax : throw new InvalidOperationException("حساب مالیات تعریف نشده است")), Invoice_Data.SumMaliatSatri, -1, "مالیات");
             if (Invoice_Data.SumAvarezSatri != 0)
-                line(codesOf(Invoice_Data.Sarfasl_Avarez ?? throw new InvalidOperationException("حساب عوارض تعریف نشده است")), Invoice_Data.SumAvarezSatri, -1, "عوارض");
+                line(codesOf(Invoice_Data.Sarfasl_Avarez != null && Invoice_Data.Sarfasl_Avarez.SarfaslId > 0 ? Invoice_Data.Sarfasl_Avarez : throw new InvalidOperationException("حساب عوارض تعریف نشده است")), Invoice_Data.SumAvarezSatri, -1, "عوارض");
 
             // settled at once: off the customer's account, onto the cash box, the bank account, the bon account
             if (Invoice_Data.FNaghd != 0)
             {
-                SarfaslDATA casch = Invoice_Data.theCasch ?? sarfaslDA.GetByIdByDapper(Invoice_Data.CaschId);
+                SarfaslDATA casch = Invoice_Data.theCasch.SarfaslId == Invoice_Data.CaschId ? Invoice_Data.theCasch : sarfaslDA.GetByIdByDapper(Invoice_Data.CaschId);
                 line(codesOf(casch), Invoice_Data.FNaghd, 1, "نقد");
                 line(customerCodes, Invoice_Data.FNaghd, -1, "نقد");
             }
             if (Invoice_Data.FCart != 0)
             {
-                BankAccountsDATA bank = Invoice_Data.TheBankAccountForCart ?? new BankAccountsDA().GetById(Invoice_Data.BankAccountIdForCart);
+                BankAccountsDATA bank = Invoice_Data.TheBankAccountForCart.AccountId == Invoice_Data.BankAccountIdForCart ? Invoice_Data.TheBankAccountForCart : new BankAccountsDA().GetById(Invoice_Data.BankAccountIdForCart);
                 line(new[] { bank.Col_Code, bank.Moien_Code, bank.Tafzili_Code }, Invoice_Data.FCart, 1, "کارت");
                 line(customerCodes, Invoice_Data.FCart, -1, "کارت");
             }
             if (Invoice_Data.Bon != 0)
             {
-                SarfaslDATA bon = Invoice_Data.TheSarfaslForBon ?? sarfaslDA.GetByIdByDapper(Invoice_Data.SarfaslIdForBon);
+                SarfaslDATA bon = Invoice_Data.TheSarfaslForBon.SarfaslId == Invoice_Data.SarfaslIdForBon ? Invoice_Data.TheSarfaslForBon : sarfaslDA.GetByIdByDapper(Invoice_Data.SarfaslIdForBon);
                 line(codesOf(bon), Invoice_Data.Bon, 1, "بن");
                 line(customerCodes, Invoice_Data.Bon, -1, "بن");
             }
@@ -528,11 +557,9 @@ namespace Welvevik.MODEL.DA
             foreach (CheckDATA kharji in oldInvoice.theFCheckKharji)
             {
                 // a cheque held from someone else goes back to being held
-                CheckDATA held = checkDA.GetByIdByDapper(kharji.CheckId);
-                if (held == null) continue;
-                held.KharjSanadId = 0;
-                held.CustomerDestId = 0;
-                checkDA.Update(held, cmd);
+                kharji.KharjSanadId = 0;
+                kharji.CustomerDestId = 0;
+                checkDA.Update(kharji, cmd);
             }
             foreach (int checkId in checkIds)
             {
