@@ -142,7 +142,8 @@ namespace DevExpress.XtraEditors
         protected override void Select(bool directed, bool forward) => Inner.Select();
         public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
         /// <summary>A press from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
-        public void PerformClick() { if (!Enabled) return; var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; OnClick(EventArgs.Empty); }
+        /// Mono closes a modal form as soon as its DialogResult is set, so the click's handler runs first (as it does before the close under .NET).
+        public void PerformClick() { if (!Enabled) return; OnClick(EventArgs.Empty); var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
         private void ApplyLook()

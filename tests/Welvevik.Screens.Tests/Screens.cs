@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.WinUI.Forms;
+using Xunit;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary>
+    /// A company database of its own (built from 013_Welvevik/Database by the model tests' Run), the start's
+    /// settings pointed at it and the user read from its Users table, as after a good start.
+    /// </summary>
+    public class Screens
+    {
+        // no underscore: a name with one counts as a secondary database, whose lists offer no new/edit/delete
+        public const string Name = "WelvevikScreens";
+        public readonly string ConStr = global::Welvevik.Tests.Database.Server + "Initial Catalog=" + Name + ";";
+        public readonly List<string> Messages = new List<string>();
+        /// <summary> the answer the next message boxes get </summary>
+        public DialogResult Answer = DialogResult.OK;
+
+        public Screens()
+        {
+            global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + Name + "') IS NOT NULL DROP DATABASE [" + Name + "]\nGO\nCREATE DATABASE [" + Name + "]");
+            string dir = Path.GetDirectoryName(typeof(Screens).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
+            foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
+                global::Welvevik.Tests.Database.Run(ConStr, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", file)));
+
+            SplashForm.ConStr = ConStr;
+            SplashForm.myDataBase = Name;
+            SplashForm._Kit = "";
+            SplashForm.mySaveLayoutPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Name)).FullName;
+            XtraMessageBox.Answer = (text, caption, buttons) => { Messages.Add(text); return Answer; };
+            // UserDA.GetById reads Users.myTimeStamp, a column the schema's Users table lacks: the row is read here
+            using (var con = new System.Data.SqlClient.SqlConnection(ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select UserId, UserName, SuperVisor from Users where UserName = N'admin'", con))
+            {
+                con.Open();
+                using (var r = cmd.ExecuteReader())
+                {
+                    r.Read();
+                    HomePageForm.CurrentUser_Data = new Welvevik.MODEL.DATA.UserDATA { UserId = r.GetInt32(0), UserName = r.GetString(1), SuperVisor = r.GetBoolean(2) };
+                }
+            }
+        }
+
+        public void Sql(string sql) => global::Welvevik.Tests.Database.Run(ConStr, sql);
+
+        /// <summary> a control or field of a screen by its name </summary>
+        public static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary> the list shown as the menu shows it, its rows loaded </summary>
+        public static T Open<T>(T list) where T : Form
+        {
+            list.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            var view = Get<GridView>(list, "gridView1");
+            while (view.Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+            return list;
+        }
+
+        /// <summary>
+        /// presses a toolbar button of the list; the dialog it opens gets the steps, one at a time, each after the
+        /// dialog has handled the one before (a step runs only while the dialog is still open)
+        /// </summary>
+        public static void Press<TForm>(Form list, string button, params Action<TForm>[] steps) where TForm : Form
+        {
+            var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
+            object shown = grid.DataSource;
+            int done = 0;
+            var next = DateTime.MinValue;
+            EventHandler idle = (s, e) =>
+            {
+                if (done == steps.Length || DateTime.Now < next) return;
+                foreach (Form f in Application.OpenForms)
+                    if (f is TForm form && f.Visible) { next = DateTime.Now.AddMilliseconds(300); steps[done++](form); return; }
+            };
+            Application.Idle += idle;
+            Get<BarButtonItem>(list, button).PerformClick();
+            Application.Idle -= idle;
+            var until = DateTime.Now.AddSeconds(10);
+            while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
+        }
+
+        /// <summary> focuses the grid row whose <paramref name="column"/> shows <paramref name="text"/> </summary>
+        public static void Focus(Form list, string column, string text)
+        {
+            var view = Get<GridView>(list, "gridView1");
+            for (int i = 0; i < view.DataRowCount; i++)
+                if (view.GetRowCellDisplayText(i, view.Columns[column]) == text) { view.FocusedRowHandle = i; return; }
+            throw new Exception(text + " not in the list");
+        }
+
+        public static List<string> Column(Form list, string column)
+        {
+            var view = Get<GridView>(list, "gridView1");
+            var all = new List<string>();
+            for (int i = 0; i < view.DataRowCount; i++) all.Add(view.GetRowCellDisplayText(i, view.Columns[column]));
+            return all;
+        }
+    }
+
+    [CollectionDefinition("screens")]
+    public class ScreensCollection : ICollectionFixture<Screens>
+    {
+    }
+}
