@@ -253,6 +253,8 @@ namespace DevExpress.XtraBars
     {
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
+        /// <summary>The bar the link stands in (none for menus and ribbon groups).</summary>
+        public Bar Bar { get; internal set; }
         public bool BeginGroup { get; set; }
         public string Caption { get => Item.Caption; set { } }
         public bool Visible { get; set; } = true;
@@ -267,10 +269,10 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection(object owner) { this.owner = owner; }
         public event EventHandler CollectionChanged;
         public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup }; base.Add(l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup, Bar = owner as Bar }; base.Add(l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
         public BarItemLink Add(BarItem item, string keyTip) => Add(item);
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item); base.Insert(index, l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item) { Bar = owner as Bar }; base.Insert(index, l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
         public void Remove(BarItem item) { RemoveAll(l => l.Item == item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public new void Clear() { base.Clear(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
