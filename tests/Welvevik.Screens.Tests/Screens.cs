@@ -51,6 +51,17 @@ namespace Welvevik.Screens.Tests
             }
         }
 
+        /// <summary> a party, made as the model tests make one </summary>
+        public int Customer(string code)
+        {
+            Sql("if not exists (select * from City where CityCode = 1) insert into City (CityCode, CityName, StateCode, StateName) values (1, N'تهران', 1, N'تهران')");
+            return new CustomerDA().InsertByDapper(new Welvevik.MODEL.DATA.CustomerData
+            {
+                CityCode = 1, CreateByUserId = 1, Col_Code_Bed = "", Col_Code_Bes = "", ContactDate = DateTime.Today, BirthDay = DateTime.Today,
+                CustomerCode = code, FirstName = "علی", LastName = "رضایی", FullName = "علی رضایی", IsActive = true, Foroosh = true
+            });
+        }
+
         public void Sql(string sql) => global::Welvevik.Tests.Database.Run(ConStr, sql);
 
         /// <summary> a control or field of a screen by its name </summary>
@@ -95,6 +106,42 @@ namespace Welvevik.Screens.Tests
             Application.Idle -= idle;
             var until = DateTime.Now.AddSeconds(10);
             while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
+        }
+
+        /// <summary>
+        /// the list's round: New with <paramref name="field"/> left empty must be refused (the dialog stays open),
+        /// then <paramref name="name"/> is saved, changed to <paramref name="renamed"/> through Edit (in
+        /// <paramref name="editField"/> when the record's key is not to change) and deleted; each step is checked on
+        /// the list's reloaded rows
+        /// </summary>
+        public static void NewEditDelete<TForm>(Form list, string column, string field, string name, string renamed,
+            Action<TForm> more = null, string editColumn = null, string editField = null) where TForm : Form
+        {
+            bool refused = false;
+            Press<TForm>(list, "barButtonItem_New", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), form =>
+            {
+                refused = true;
+                Get<TextEdit>(form, field).EditValue = name;
+                more?.Invoke(form);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "an empty " + field + " is refused");
+            Assert.Contains(name, Column(list, column));
+
+            Focus(list, column, name);
+            Press<TForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, editField ?? field).EditValue = renamed;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains(renamed, Column(list, editColumn ?? column));
+            if (editColumn == null) Assert.DoesNotContain(name, Column(list, column));
+
+            string key = editColumn == null ? renamed : name;
+            Focus(list, column, key);
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain(key, Column(list, column));
+            list.Close();
         }
 
         /// <summary> focuses the grid row whose <paramref name="column"/> shows <paramref name="text"/> </summary>
