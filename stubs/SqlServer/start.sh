@@ -8,6 +8,11 @@ cd "$(dirname "$0")"
 data=${SQLSERVER_DATA:-/var/opt/sqlserver/data}
 mkdir -p "$data"
 ver=$(ls /usr/lib/postgresql | sort -n | tail -1)
+# dropping a company database drops a schema of some thousand objects in one transaction
+if [ "$(pg_conftool "$ver" main show max_locks_per_transaction 2>/dev/null | grep -o '[0-9]*$')" != 4096 ]; then
+  pg_conftool "$ver" main set max_locks_per_transaction 4096
+  pg_ctlcluster "$ver" main restart 2>/dev/null || true
+fi
 pg_ctlcluster "$ver" main start 2>/dev/null || pg_ctlcluster "$ver" main status >/dev/null
 su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'sqlserver'\""
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname = 'sqlserver'\"" | grep -q 1 || su postgres -c "createdb sqlserver"
