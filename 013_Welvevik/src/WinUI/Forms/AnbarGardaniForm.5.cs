@@ -9,15 +9,12 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using Welvevik.BLL.Tools;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.ME;
 using EllaLin;
 using Welvevik.WinUI.List;
-using Welvevik.BLL.Helpers;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 

@@ -8,7 +8,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 
-using Welvevik.WinUI.FormHelper;
 using Welvevik.WinUI.List;
 using Welvevik.WinUI.Forms;
 

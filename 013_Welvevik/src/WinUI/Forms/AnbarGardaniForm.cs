@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Classes;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Engine;
-using Welvevik.MODEL.Classes;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
@@ -23,7 +21,6 @@ using DevExpress.XtraGrid;
 using Newtonsoft.Json;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperClasses;
 using System.Media;
 
 namespace Welvevik.WinUI.Forms

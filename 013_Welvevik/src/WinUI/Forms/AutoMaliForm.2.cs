@@ -6,14 +6,12 @@ using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.StaticItems;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.GridLayoutSaver;
 using SolriVel;
 
 namespace Welvevik.WinUI.Forms

@@ -6,7 +6,6 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Utility;
 using Welvevik.WinUI.List;
 using System;
 using System.Collections.Generic;

@@ -17,8 +17,6 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraTab;
-    using Welvevik.WinUI.ControlCenter.CustomControl;
-    using Wellenia.Base.Class;
 
     #endregion using
     public partial class AutoMaliForm : MySimpleBaseFixedForm        

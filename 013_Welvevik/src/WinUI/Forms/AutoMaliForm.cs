@@ -9,7 +9,6 @@ using System.Collections;
 using DevExpress.XtraRichEdit.Commands.Internal;
 using DevExpress.XtraExport.Helpers;
 using System.Net;
-using Welvevik.MODEL.Helpers.Utilities;
 using System.Threading;
 #endregion
 

@@ -6,8 +6,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
-using Welvevik.SERVICE.Enums;
-using Welvevik.Services.Commons;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.EntityFramework;
-using Welvevik.WinUI.Implemenatation;
 using Welvevik.WinUI.List;
 using DevExpress.XtraEditors;
 

@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.BL.SystemSoftware;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Forms.PreviewReport;

@@ -13,14 +13,11 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BL;
 using Welvevik.MODEL.DapperDTO;
 
 using Welvevik.MODEL.DapperDATA;
 
-using Welvevik.Utility;
 using DevExpress.XtraSplashScreen;
-using Welvevik.MODEL.Repositories;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -21,11 +21,7 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Logic;
-using Welvevik.MODEL.Mapper;
 using SolriVel;
-using Welvevik.WinUI.ReportForms;
-using Welvevik.WinUI.Utilities;
 using NewDLL;
 
 namespace Welvevik.WinUI.Forms

@@ -7,14 +7,12 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.CommonGlobalFuncs.InvoicePrint;
 using Welvevik.WinUI.List;
 using DevExpress.XtraDialogs;
 using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using System.IO;
-using Welvevik.WinUI.CommonGlobalFuncs.RuleBalance;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -9,7 +9,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     using Welvevik.WinUI.Forms.StiUserReport;
     using Welvevik.WinUI.Forms.PreviewReportResult;
     using Welvevik.WinUI.Forms.stiDataSet;
-    using Welvevik.WinUI.GiftCardForms;
     using Newtonsoft.Json;
     using RestSharp;
     using Stimulsoft.Report;

@@ -15,17 +15,13 @@ using Welvevik.MODEL.Enums;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using System.Data;
-using Welvevik.BusinessLogicLayer.BLL;
 using DevExpress.XtraGrid.Columns;
 using System.Net;
-using Welvevik.WinUI.Forms.CommonForms;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.Forms.FixSume;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.StiUserReport;
 using System.Text.Json;
-using Welvevik.MODEL.Custom1DATA;
 
 #endregion
 

@@ -13,7 +13,6 @@ using Stimulsoft.Report.Events;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report.Design;
 using System.Security.Cryptography;
-using Welvevik.MODEL.BA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.StiUserReport;
 

@@ -14,12 +14,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     using DevExpress.XtraDialogs;
     using System.Drawing.Printing;
 
-    using Welvevik.BLL;
-    using Welvevik.DAL;
-    using Welvevik.DAL.Model;
-    using Welvevik.GLOBAL;
     using Welvevik.MODEL.DA;
-    using Welvevik.WinUI.Forms.SearchTree;
     using System.Net.Http;
     using Newtonsoft.Json;
     using Welvevik.WinUI.Forms.PreviewReportResult;

@@ -9,8 +9,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Welvevik.tools.Getter;
-using Wellenia_DB;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 

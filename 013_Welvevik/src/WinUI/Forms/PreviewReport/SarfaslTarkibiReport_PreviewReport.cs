@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Forms.CustomClass;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Welvevik.WinUI.Forms.stiDataSet;

@@ -8,10 +8,8 @@ using System.Linq;
 using Welvevik.MODEL;
 
 
-using Welvevik.CLS;
 
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Tables;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using Welvevik.WinUI.Forms.PreviewReportResult;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReportResult;
-using Wellenia.XtraEditors;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using EditorButton = DevExpress.XtraEditors.Controls.EditorButton;

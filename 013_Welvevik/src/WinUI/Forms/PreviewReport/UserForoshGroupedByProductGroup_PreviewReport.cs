@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using EllaLin;
-using EllaLin.Others;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Welvevik.WinUI.Forms.stiDataSet;

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.Loading;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.stiDataSet;
 using System.Threading.Tasks;
