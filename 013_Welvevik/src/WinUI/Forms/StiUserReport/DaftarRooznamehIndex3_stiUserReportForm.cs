@@ -496,8 +496,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The name is asked for after the copy is made. If the dialog is
                             // cancelled, the copy stays in the Report folder until the next run of
                             // this branch overwrites it.
-                            RequsetStiReportFileNameForm frm1 = new RequsetStiReportFileNameForm(this.reportKey);
-                            if (frm1.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm frm12 = new RequsetStiReportFileNameForm(this.reportKey);
+                            if (frm12.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport stiReport1 = new StiReport();
@@ -520,13 +520,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     stiReportData.ReportKey = this.reportKey;
                                     // The chosen name is used as entered, without ".mrt" added,
                                     // unlike the new-layout branch.
-                                    stiReportData.ReportName = frm1.myReportFileName;
+                                    stiReportData.ReportName = frm12.myReportFileName;
                                     stiReportData.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string mShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     stiReportData.CreateDate = m_CommonDA.ShamsiToMiladi(mShamsiDate);
                                     stiReportData.CreateTime = m_CommonDA.CurrentTimeLong();
                                     stiReportData.Description = this.Text;
-                                    string AddTempFileName = Application.StartupPath + @"\" + @"Report\" + frm1.myReportFileName;
+                                    string AddTempFileName = Application.StartupPath + @"\" + @"Report\" + frm12.myReportFileName;
                                     stiReport1.Save(AddTempFileName);
                                     stiReportData.StiReportFileStream = File.ReadAllBytes(AddTempFileName);
                                     File.Delete(AddTempFileName);

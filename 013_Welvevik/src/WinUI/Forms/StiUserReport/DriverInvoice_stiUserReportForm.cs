@@ -260,7 +260,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The current date is converted to Shamsi and back so that CreateDate
                             // is stored as a long in the format ShamsiToMiladi returns.
                             var ShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                            long MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
+                            DateTime MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
                             newStiUserReportDATA.CreateDate = MiladiDate;
                             newStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                             newStiUserReportDATA.Description = this.Text;
@@ -486,7 +486,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         newStiUserReportDATA.ReportName = xtraOpenFileDialog1.SafeFileName;
                         newStiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                         var ShamsiDateO = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                        long MiladiDateO = m_CommonDA.ShamsiToMiladi(ShamsiDateO);
+                        DateTime MiladiDateO = m_CommonDA.ShamsiToMiladi(ShamsiDateO);
                         newStiUserReportDATA.CreateDate = MiladiDateO;
                         newStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         newStiUserReportDATA.Description = this.Text;
@@ -590,7 +590,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     newStiUserReportDATA.ReportName = RequsetStiReportFileNameForm.myReportFileName;
                                     newStiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     var ShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
-                                    long MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
+                                    DateTime MiladiDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
                                     newStiUserReportDATA.CreateDate = MiladiDate;
                                     newStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                     newStiUserReportDATA.Description = this.Text;

@@ -519,8 +519,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             System.IO.File.Copy(defaultReport, defaultReportLocal, true);
 
                             //************** طراحی مجدد گزارش پیش فرض
-                            RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
-                            if (frm.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                            if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 //بارگذاری طرح جدید
@@ -555,13 +555,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     System.IO.File.Delete(defaultReportLocal);
                                     StiUserReportDATA sti = new StiUserReportDATA();
                                     sti.ReportKey = reportKey;
-                                    sti.ReportName = frm.myReportFileName;
+                                    sti.ReportName = frm2.myReportFileName;
                                     sti.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     var nowShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     sti.CreateDate = m_CommonDA.ShamsiToMiladi(nowShamsiDate);
                                     sti.CreateTime = m_CommonDA.CurrentTimeLong();
                                     sti.Description = Text;
-                                    string filePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                    string filePath = Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
                                     report.Save(filePath);
                                     sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
                                     System.IO.File.Delete(filePath);

@@ -532,8 +532,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites any working copy left from an earlier run.
                             File.Copy(ReportNulFileName, _ReportFileName_, true);
 
-                            var frmReqReportFileName = new RequsetStiReportFileNameForm(reportKey);
-                            if (frmReqReportFileName.ShowDialog() == DialogResult.OK)
+                            var frmReqReportFileName2 = new RequsetStiReportFileNameForm(reportKey);
+                            if (frmReqReportFileName2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport myreport = new StiReport();
@@ -568,13 +568,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     _DATA.ReportKey = this.reportKey;
                                     // Here the name is stored exactly as the dialog returned it,
                                     // with no ".mrt" added.
-                                    _DATA.ReportName = frmReqReportFileName.myReportFileName;
+                                    _DATA.ReportName = frmReqReportFileName2.myReportFileName;
                                     _DATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string CurrentDate = this.m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     _DATA.CreateDate = this.m_CommonDA.ShamsiToMiladi(CurrentDate);
                                     _DATA.CreateTime = this.m_CommonDA.CurrentTimeLong();
                                     _DATA.Description = this.Text;
-                                    string savedfileName = Application.StartupPath + @"\Report\" + frmReqReportFileName.myReportFileName;
+                                    string savedfileName = Application.StartupPath + @"\Report\" + frmReqReportFileName2.myReportFileName;
                                     myreport.Save(savedfileName);
                                     _DATA.StiReportFileStream = File.ReadAllBytes(savedfileName);
                                     File.Delete(savedfileName);

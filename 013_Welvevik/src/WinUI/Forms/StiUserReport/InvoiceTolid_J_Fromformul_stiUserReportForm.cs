@@ -275,7 +275,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // Today's date is converted to Shamsi and back, which gives the integer
                         // date form stored in CreateDate.
                         string _currentShamsiDate                 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                        int    _currentMiladiDate                 = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
+                        DateTime    _currentMiladiDate                 = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
 
                         _StiUserReportDATA.CreateDate             = _currentMiladiDate;
                         _StiUserReportDATA.CreateTime             = m_CommonDA.CurrentTimeLong();
@@ -570,7 +570,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _StiUserReportDATA.UserId             = HomePageForm.CurrentUser_Data.UserId;
 
                         string _currentShamsiDate             = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                        int _currentMiladiDate                = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
+                        DateTime _currentMiladiDate                = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
 
                         _StiUserReportDATA.CreateDate         = _currentMiladiDate;
                         _StiUserReportDATA.CreateTime         = m_CommonDA.CurrentTimeLong();
@@ -672,9 +672,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             System.IO.File.Copy(DefaultReportPath, SourReportPath, true);
 
-                            RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            RequsetStiReportFileNameForm _RequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
 
-                            if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
+                            if (_RequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
@@ -716,17 +716,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiUserReportDATA _StiUserReportDATA      = new StiUserReportDATA();
 
                                     _StiUserReportDATA.ReportKey              = reportKey;
-                                    _StiUserReportDATA.ReportName             = _RequsetStiReportFileNameForm.myReportFileName;
+                                    _StiUserReportDATA.ReportName             = _RequsetStiReportFileNameForm2.myReportFileName;
                                     _StiUserReportDATA.UserId                 = HomePageForm.CurrentUser_Data.UserId;
 
                                     string _currentShamsiDate                 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
-                                    int    _currentMiladiDate                 = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
+                                    DateTime    _currentMiladiDate                 = m_CommonDA.ShamsiToMiladi(_currentShamsiDate);
 
                                     _StiUserReportDATA.CreateDate             = _currentMiladiDate;
                                     _StiUserReportDATA.CreateTime             = m_CommonDA.CurrentTimeLong();
                                     _StiUserReportDATA.Description            = this.Text;
 
-                                    string _fileSrompath                      = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
+                                    string _fileSrompath                      = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm2.myReportFileName;
 
                                     report.Save(_fileSrompath);
 

@@ -489,8 +489,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(file1, file2, true);
 
-                            RequsetStiReportFileNameForm RSRFNFobj = new RequsetStiReportFileNameForm(reportKey);
-                            if (RSRFNFobj.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm RSRFNFobj2 = new RequsetStiReportFileNameForm(reportKey);
+                            if (RSRFNFobj2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 StiReport report = new StiReport();
@@ -516,7 +516,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                     StiUserReportDATA StiUserReport = new StiUserReportDATA();
                                     StiUserReport.ReportKey = reportKey;
-                                    StiUserReport.ReportName = RSRFNFobj.myReportFileName;
+                                    StiUserReport.ReportName = RSRFNFobj2.myReportFileName;
                                     StiUserReport.UserId = HomePageForm.CurrentUser_Data.UserId;
 
                                     string d10 = m_CommonDA.MiladiToShamsi(DateTime.Now);
@@ -524,7 +524,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiUserReport.CreateTime = m_CommonDA.CurrentTimeLong();
                                     StiUserReport.Description = this.Text;
 
-                                    string fName = System.Windows.Forms.Application.StartupPath + @"\Report\" + RSRFNFobj.myReportFileName;
+                                    string fName = System.Windows.Forms.Application.StartupPath + @"\Report\" + RSRFNFobj2.myReportFileName;
                                     report.Save(fName);
                                     StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
                                     File.Delete(fName);

@@ -609,8 +609,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // from a previous run.
                             System.IO.File.Copy(m_Folder, m_Folder1, true);
                             
-                            RequsetStiReportFileNameForm NewFileFrm = new RequsetStiReportFileNameForm(this.reportKey);
-                            if (NewFileFrm.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm NewFileFrm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            if (NewFileFrm2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport stiReport = new StiReport();
@@ -652,13 +652,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                     StiUserReportDATA stiUserReport_Data = new StiUserReportDATA();
                                     stiUserReport_Data.ReportKey = this.reportKey;
-                                    stiUserReport_Data.ReportName = NewFileFrm.myReportFileName;
+                                    stiUserReport_Data.ReportName = NewFileFrm2.myReportFileName;
                                     stiUserReport_Data.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string m_Date = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                     stiUserReport_Data.CreateDate = m_CommonDA.ShamsiToMiladi(m_Date);
                                     stiUserReport_Data.CreateTime = m_CommonDA.CurrentTimeLong();
                                     stiUserReport_Data.Description = this.Text;
-                                    string filename = System.Windows.Forms.Application.StartupPath + "\\Report\\" + NewFileFrm.myReportFileName;
+                                    string filename = System.Windows.Forms.Application.StartupPath + "\\Report\\" + NewFileFrm2.myReportFileName;
                                     stiReport.Save(filename);
                                     stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
                                     System.IO.File.Delete(filename);

@@ -560,8 +560,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Any earlier copy of the default layout is overwritten.
                             System.IO.File.Copy(sourceFileName, destFileName, true);
 
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj = new RequsetStiReportFileNameForm(this.reportKey);
-                            if (RequsetStiReportFileNameFormobj.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            if (RequsetStiReportFileNameFormobj2.ShowDialog() == DialogResult.OK)
                             {
                                 // Set true 'DontAskSaveReport' property of Stimulsoft.Report.Design.StiDesigner. For prevent
                                 // to show message "Do you want to save document".
@@ -593,14 +593,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                     StiUserReportDATA StiUserReportobj = new StiUserReportDATA();
                                     StiUserReportobj.ReportKey = this.reportKey;
-                                    StiUserReportobj.ReportName = RequsetStiReportFileNameFormobj.myReportFileName;
+                                    StiUserReportobj.ReportName = RequsetStiReportFileNameFormobj2.myReportFileName;
                                     StiUserReportobj.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     String ShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     StiUserReportobj.CreateDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
                                     StiUserReportobj.CreateTime = m_CommonDA.CurrentTimeLong();
                                     StiUserReportobj.Description = this.Text;
 
-                                    string TemppFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameFormobj.myReportFileName;
+                                    string TemppFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameFormobj2.myReportFileName;
                                     report.Save(TemppFile);
                                     StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(TemppFile);
                                     System.IO.File.Delete(TemppFile);

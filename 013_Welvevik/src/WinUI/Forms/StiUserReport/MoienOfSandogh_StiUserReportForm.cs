@@ -583,8 +583,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							File.Copy(FilePath1, FilePath2, true);
 
 
-							RequsetStiReportFileNameForm ParentForm = new RequsetStiReportFileNameForm(reportKey);
-							if (ParentForm.ShowDialog() == DialogResult.OK)
+							RequsetStiReportFileNameForm ParentForm2 = new RequsetStiReportFileNameForm(reportKey);
+							if (ParentForm2.ShowDialog() == DialogResult.OK)
 							{
 								StiDesigner.DontAskSaveReport = true;
 								StiReport _StiReport = new StiReport();
@@ -624,14 +624,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 									StiUserReportDATA _StiUserReportDATA = new StiUserReportDATA();
 									_StiUserReportDATA.ReportKey = reportKey;
-									_StiUserReportDATA.ReportName = ParentForm.myReportFileName;
+									_StiUserReportDATA.ReportName = ParentForm2.myReportFileName;
 									_StiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
 									string _Date = m_CommonDA.MiladiToShamsi(DateTime.Now);
 									_StiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(_Date);
 									_StiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
 									_StiUserReportDATA.Description = this.Text;
 
-									string _FilePath = Application.StartupPath + "\\" + "Report" + "\\" + ParentForm.myReportFileName;
+									string _FilePath = Application.StartupPath + "\\" + "Report" + "\\" + ParentForm2.myReportFileName;
 									_StiReport.Save(_FilePath);
 
 									_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePath);

@@ -467,8 +467,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is allowed so an earlier copy left in the folder does not
                             // stop the copy.
                             File.Copy(defaultPath, destPath, true);
-                            RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
-                            if (frm.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 StiReport newStiReport = new StiReport();
@@ -490,13 +490,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     File.Delete(destPath);
                                     StiUserReportDATA stiDataSetsDataRow = new StiUserReportDATA();
                                     stiDataSetsDataRow.ReportKey = reportKey;
-                                    stiDataSetsDataRow.ReportName = frm.myReportFileName;
+                                    stiDataSetsDataRow.ReportName = frm2.myReportFileName;
                                     stiDataSetsDataRow.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string currentMiladiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     stiDataSetsDataRow.CreateDate =  m_CommonDA.ShamsiToMiladi(currentMiladiDate);
                                     stiDataSetsDataRow.CreateTime =  m_CommonDA.CurrentTimeLong();
                                     stiDataSetsDataRow.Description = this.Text;
-                                    string tempPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                    string tempPath = Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
                                     newStiReport.Save(tempPath);
                                     stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(tempPath);
                                     File.Delete(tempPath);

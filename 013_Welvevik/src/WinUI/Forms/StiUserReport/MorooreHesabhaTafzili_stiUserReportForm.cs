@@ -472,8 +472,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             // The copy overwrites any leftover temporary copy from an earlier run.
                             File.Copy(DefaultMrtReportFile, TempMrtReportFile, true);
-                            RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
-                            if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            if (frmRequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport myStiReport = new StiReport();
@@ -495,13 +495,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     File.Delete(TempMrtReportFile);
                                     StiUserReportDATA objStiUserReportDATA = new StiUserReportDATA();
                                     objStiUserReportDATA.ReportKey = this.reportKey;
-                                    objStiUserReportDATA.ReportName = frmRequsetStiReportFileNameForm.myReportFileName;
+                                    objStiUserReportDATA.ReportName = frmRequsetStiReportFileNameForm2.myReportFileName;
                                     objStiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string CurrentShamsiDate = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     objStiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(CurrentShamsiDate);
                                     objStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                     objStiUserReportDATA.Description = this.Text;
-                                    string myReportPatch = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm.myReportFileName;
+                                    string myReportPatch = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm2.myReportFileName;
                                     myStiReport.Save(myReportPatch);
                                     objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myReportPatch);
                                     File.Delete(myReportPatch);

@@ -553,8 +553,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites an existing working file of the same name,
                             // because the third argument is true.
                             File.Copy(ReportNULFilePath, ReportFilePath, true);
-                            RequsetStiReportFileNameForm f0 = new RequsetStiReportFileNameForm(reportKey);
-                            if (f0.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm f02 = new RequsetStiReportFileNameForm(reportKey);
+                            if (f02.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 Stimulsoft.Report.StiReport stiReport;
@@ -588,7 +588,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     //-----------------------------
                                     Welvevik.MODEL.DATA.StiUserReportDATA stiUserReportData = new Welvevik.MODEL.DATA.StiUserReportDATA();
                                     stiUserReportData.ReportKey = reportKey;
-                                    stiUserReportData.ReportName = f0.myReportFileName;
+                                    stiUserReportData.ReportName = f02.myReportFileName;
                                     stiUserReportData.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     //---------------------------
                                     string Today;
@@ -597,7 +597,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     stiUserReportData.CreateTime = m_CommonDA.CurrentTimeLong();
                                     stiUserReportData.Description = this.Text;
                                     //--------------------------
-                                    string TemPath = Application.StartupPath + "\\Report\\" + f0.myReportFileName;
+                                    string TemPath = Application.StartupPath + "\\Report\\" + f02.myReportFileName;
                                     stiReport.Save(TemPath);
                                     stiUserReportData.StiReportFileStream = File.ReadAllBytes(TemPath);
                                     File.Delete(TemPath);

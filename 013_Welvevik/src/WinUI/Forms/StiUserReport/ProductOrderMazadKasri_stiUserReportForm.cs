@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Windows.Forms;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
@@ -510,8 +511,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(DirectoryReport, directorySecurity);
                             }
                             File.Copy(LocateNullFileName, TempFileName, true);
-                            RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
-                            if (mRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            RequsetStiReportFileNameForm mRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+                            if (mRequsetStiReportFileNameForm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport Stireport = new StiReport();
@@ -531,13 +532,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     File.Delete(TempFileName);
                                     StiUserReportDATA mStiUserReportDATA = new StiUserReportDATA();
                                     mStiUserReportDATA.ReportKey = reportKey;
-                                    mStiUserReportDATA.ReportName = mRequsetStiReportFileNameForm.myReportFileName;
+                                    mStiUserReportDATA.ReportName = mRequsetStiReportFileNameForm2.myReportFileName;
                                     mStiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string mShamsi = m_CommonDA.MiladiToShamsi(DateTime.Now);
                                     mStiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(mShamsi);
                                     mStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                     mStiUserReportDATA.Description = Text;
-                                    string NewTempFilePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm.myReportFileName;
+                                    string NewTempFilePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm2.myReportFileName;
                                     Stireport.Save(NewTempFilePath);
                                     mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(NewTempFilePath);
                                     File.Delete(NewTempFilePath);

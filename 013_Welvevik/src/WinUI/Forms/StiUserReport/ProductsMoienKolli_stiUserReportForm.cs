@@ -531,8 +531,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any earlier copy. The copy is made before the name
                             // dialog, so cancelling that dialog leaves the copy in place.
                             File.Copy(DefaultTextReport, DefaultStiReport, true);
-                            RequsetStiReportFileNameForm frm1New = new RequsetStiReportFileNameForm(reportKey);
-                            if (frm1New.ShowDialog() == DialogResult.OK)
+                            RequsetStiReportFileNameForm frm1New2 = new RequsetStiReportFileNameForm(reportKey);
+                            if (frm1New2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 var report = new Stimulsoft.Report.StiReport();
@@ -558,7 +558,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
                                     var StiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
                                     StiUserReportDATA.ReportKey = reportKey;
-                                    StiUserReportDATA.ReportName = frm1New.myReportFileName;
+                                    StiUserReportDATA.ReportName = frm1New2.myReportFileName;
                                     StiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     var ShamsiDate = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                     StiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
@@ -566,7 +566,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiUserReportDATA.Description = Text;
                                     // If the chosen name matches the group key's file name, this
                                     // save reuses the path of the template copy just deleted.
-                                    var saveStiLocation = Application.StartupPath + "\\Report\\" + frm1New.myReportFileName;
+                                    var saveStiLocation = Application.StartupPath + "\\Report\\" + frm1New2.myReportFileName;
                                     report.Save(saveStiLocation);
                                     StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(saveStiLocation);
                                     File.Delete(saveStiLocation);

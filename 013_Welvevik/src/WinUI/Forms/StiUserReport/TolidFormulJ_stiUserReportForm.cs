@@ -629,9 +629,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                           
 
-                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm2 = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
 
-                            if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            if (frm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
 
@@ -659,7 +659,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                     MODEL.DATA.StiUserReportDATA stiUserRepDATA = new MODEL.DATA.StiUserReportDATA();
                                     stiUserRepDATA.ReportKey = reportKey;
-                                    stiUserRepDATA.ReportName = frm.myReportFileName;
+                                    stiUserRepDATA.ReportName = frm2.myReportFileName;
                                     stiUserRepDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
 
                                     string mm;
@@ -672,7 +672,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                     //convert to byte array
 
-                                    string saveReportDir = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                    string saveReportDir = Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
                                     // If Save, the read or Insert throws, the outer catch shows
                                     // the message and nothing is inserted.
                                     stiReport4.Save(saveReportDir);

@@ -552,10 +552,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  }
                                  // The copy overwrites any earlier copy with the same name.
                                  System.IO.File.Copy(accessFileName, NEWaccessFileName, true);
-                                 RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                                 RequsetStiReportFileNameForm f2 = new RequsetStiReportFileNameForm(reportKey);
                                  // The copy is made before asking for a name, so cancelling that
                                  // dialog leaves the copied file in Report.
-                                 if (f.ShowDialog() == DialogResult.OK)
+                                 if (f2.ShowDialog() == DialogResult.OK)
                                  {
                                      StiDesigner.DontAskSaveReport = true;
                                      StiReport myStiReport = new StiReport();
@@ -585,13 +585,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                          System.IO.File.Delete(NEWaccessFileName);
                                          StiUserReportDATA stiUserReportDATA1 = new StiUserReportDATA();
                                          stiUserReportDATA1.ReportKey = reportKey;
-                                         stiUserReportDATA1.ReportName = f.myReportFileName;
+                                         stiUserReportDATA1.ReportName = f2.myReportFileName;
                                          stiUserReportDATA1.UserId = HomePageForm.CurrentUser_Data.UserId;
                                          string ShamsiDate1 = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                          stiUserReportDATA1.CreateDate = m_CommonDA.ShamsiToMiladi(ShamsiDate1);
                                          stiUserReportDATA1.CreateTime = m_CommonDA.CurrentTimeLong();
                                          stiUserReportDATA1.Description = this.Text;
-                                         string accessFileName1 = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                         string accessFileName1 = Application.StartupPath + "\\Report\\" + f2.myReportFileName;
                                          myStiReport.Save(accessFileName1);
                                          stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(accessFileName1);
                                          File.Delete(accessFileName1);

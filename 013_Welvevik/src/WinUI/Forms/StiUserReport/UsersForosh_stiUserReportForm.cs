@@ -727,9 +727,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // template stays untouched.
                             System.IO.File.Copy(m_Template, m_TargetSTI, true);
                             //
-                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                            RequsetStiReportFileNameForm frm22 = new RequsetStiReportFileNameForm(reportKey);
                             //
-                            if (frm2.ShowDialog() == DialogResult.OK)
+                            if (frm22.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport rep = new StiReport();
@@ -792,7 +792,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     File.Delete(m_TargetSTI);
                                     StiUserReportDATA myDATA = new StiUserReportDATA();
                                     myDATA.ReportKey = reportKey;
-                                    myDATA.ReportName = frm2.myReportFileName;
+                                    myDATA.ReportName = frm22.myReportFileName;
                                     //
                                     myDATA.UserId = Welvevik.WinUI.Forms.HomePageForm.CurrentUser_Data.UserId;
                                     //
@@ -803,7 +803,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     myDATA.Description = this.Text;
                                     try
                                     {
-                                        string mySaveReportFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
+                                        string mySaveReportFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm22.myReportFileName;
                                         rep.Save(mySaveReportFileName);
                                         myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mySaveReportFileName);
                                         System.IO.File.Delete(mySaveReportFileName);
