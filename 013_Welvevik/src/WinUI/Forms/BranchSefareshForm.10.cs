@@ -2,7 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.Framework;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;

@@ -4,12 +4,9 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Login;
-using Welvevik.WinUI.Properties;
 using System;
 using System.Net;
 using System.Windows.Forms;
-using Welvevik.WinUI.Admin_PoultryFarmin.HelperForms.Search;
 
 namespace Welvevik.WinUI.Forms
 {

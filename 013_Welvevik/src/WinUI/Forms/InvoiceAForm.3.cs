@@ -20,14 +20,11 @@ using DevExpress.XtraPdfViewer;
 using DevExpress.XtraPrintingLinks.Native;
 using DevExpress.SyvoRia.Utils;
 using DevExpress.XtraSplashScreen;
-using Welvevik.MODEL.BasicDATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Funcs;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Funcs;
 using Kiccc.Ing.PcPos;
 
 namespace Welvevik.WinUI.Forms

@@ -13,7 +13,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms.CommonForms;
 using System;
 using System.IO;
 using System.Collections.Generic;

@@ -18,8 +18,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.Utility;
-using Welvevik.Utility;
 using System.Net;
 using DevExpress.XtraGrid.Columns;
 using System.Collections;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.MODEL.BL;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;

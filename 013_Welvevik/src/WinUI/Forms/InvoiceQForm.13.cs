@@ -21,7 +21,6 @@ using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.List;
 using Stimulsoft.Report;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.WinUI.Tools;
 using DevExpress.XtraBars;
 using Kiccc.Ing.PcPos;
 using DevExpress.Dialogs.Core;

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars.Alerter;
-using Welvevik.WinUI.Resources;
 
 namespace Welvevik.WinUI.Forms
 {

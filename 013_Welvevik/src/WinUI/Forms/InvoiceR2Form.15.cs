@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel; // need to use CancelEvent Args
 using System.Data;
 using System.IO;
-using Welvevik.Library;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;

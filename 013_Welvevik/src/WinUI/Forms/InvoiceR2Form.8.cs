@@ -28,11 +28,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.InputForm;
-using Welvevik.WinUI.Forms.ReportForm;
-using Welvevik.WinUI.Report;
 using Newtonsoft.Json;
-using Welvevik.WinUI.Forms.ReportForm.Prints;
 
 namespace Welvevik.WinUI.Forms
 {

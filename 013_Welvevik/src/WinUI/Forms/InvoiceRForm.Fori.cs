@@ -3,22 +3,17 @@ using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.TOOL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.SearchLookUp;
 using System.Net;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
-using Welvevik.RestAPI;
 using System.Runtime;
 using Newtonsoft.Json.Linq;
 
-using Welvevik.WinUI.Forms.RestAPI;
 using DevExpress.XtraDashboardLayout;
 using SSP1126.PcPos;
-using Welvevik.BL.Controller;
-using Welvevik.WinUI.Forms.DataModel;
 using System.Collections.Concurrent;
 
 using System.Management;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.WinUI.UserControls;
 using DevExpress.XtraEditors;
 using System.IO;
 using Welvevik.WinUI.List;
@@ -21,18 +20,14 @@ using DevExpress.XtraBars;
 using DevExpress.XtraPrinting.Drawing;
 using System.Net.NetworkInformation;
 using System.Net;
-using Welvevik.WinUI.UserControls.DealerInfo;
 using DevExpress.XtraPrinting.Preview;
 using System.Diagnostics;
-using Welvevik.WinUI.Forms.stiDataSetTableAdapters;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Dictionary;
 using System.Drawing.Printing;
 using Welvevik.WinUI.Forms.stiDataSet;
-using Welvevik.MODEL.DATA.Grids;
 using System.Linq;
-using Welvevik.WinUI.Forms.IIS;
 
 namespace Welvevik.WinUI.Forms
 {

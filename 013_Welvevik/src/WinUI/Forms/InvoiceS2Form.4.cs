@@ -28,7 +28,6 @@ using Welvevik.MODEL.DTO;
 using DevExpress.Internal;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
-using Welvevik.WinUI.Forms.Sell;
 using System.Media;
 
 

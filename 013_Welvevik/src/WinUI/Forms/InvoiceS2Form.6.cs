@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.BaseForms;
 using System.Media;
 using System.Net;
 using System.IO.Ports;

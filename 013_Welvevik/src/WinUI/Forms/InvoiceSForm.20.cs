@@ -7,14 +7,9 @@ using Newtonsoft.Json;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
-using Welvevik.BL;
-using Welvevik.MODEL.DAL;
-using Welvevik.MODEL.DapperDAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Class;
 using RestSharp;
-using Welvevik.BL.Class;
 using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.WinUI.Forms

@@ -1,7 +1,6 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.APIs;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

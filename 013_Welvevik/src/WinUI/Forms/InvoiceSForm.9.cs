@@ -1,11 +1,8 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.BOL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.Services;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -4,7 +4,6 @@ using DevExpress.XtraBars.Alerter;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.WinUI.Forms.Reports;
 using RestSharp;
 using Welvevik.MODEL.DATA;
 using Newtonsoft.Json;

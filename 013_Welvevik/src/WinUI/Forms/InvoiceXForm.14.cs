@@ -21,7 +21,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Stimulsoft.Report;

@@ -19,7 +19,6 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DapperDA;
 using DevExpress.XtraPrinting;
 
 namespace Welvevik.WinUI.Forms

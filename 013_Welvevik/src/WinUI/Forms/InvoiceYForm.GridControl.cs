@@ -1,7 +1,6 @@
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.Utilities;
 using DevExpress.XtraEditors;
 using System;
 using DevExpress.XtraGrid.Columns;
@@ -10,7 +9,6 @@ using DevExpress.XtraNavBar.ViewInfo;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.WinUI.Shared;
 using System.Net;
 
 namespace Welvevik.WinUI.Forms

@@ -6,9 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Tools;
 using Welvevik.WinUI.Forms.PreviewReport;
-using Welvevik.MODEL.DA.Interface;
 using System.Collections;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
