@@ -1,0 +1,65 @@
+using System;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Xunit;
+
+namespace Welvevik.Tests
+{
+    [Collection("database")]
+    public class StockTests
+    {
+        readonly Database db;
+        public StockTests(Database db) { this.db = db; }
+
+        int Id(string insert) => Convert.ToInt32(db.Scalar(insert + " select scope_identity()"));
+
+        [Fact]
+        public void ProductIsSavedInItsWarehouseAndReadBack()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار کالا')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'مواد غذایی', '01')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) values (N'قند و شکر', " + main + ", '0101')");
+            int uom = Id("insert into UOM (UOMName) values (N'کیلو')");
+            var product = new ProductData
+            {
+                AnbarId = anbar, UOMId = uom, ProductCode = "P-500", ProductName = "شکر", SalePrice = 1200, IsActive = true,
+                P_Country = "", Description = "", ProductFanniCode = "", BarcodeForScale = "", Makan = "",
+                ProductSize = "", ProductColor = "", Jens = ""
+            };
+            product.theProductSubGroup.ProductSubGroupId = sub;
+
+            int productAnbarId = new Product_AnbarDA().Insert1(new Product_AnbarDATA { AnbarId = anbar, Exist = 5, FirstExist = 5, FirstDate = DateTime.Today, TheProduct = product });
+            Assert.True(productAnbarId > 0, string.Join("\n", db.Messages));
+            Product_AnbarDATA read = new Product_AnbarDA().GetByIdByDapper(productAnbarId);
+            Assert.Equal(5m, read.Exist);
+            ProductData readProduct = new ProductDA().GetByIdByDapper(read.ProductId);
+            Assert.Equal("P-500", readProduct.ProductCode);
+            Assert.Equal("شکر", readProduct.ProductName);
+            Assert.Equal(1200m, readProduct.SalePrice);
+        }
+
+        [Fact]
+        public void StockCountIsSavedWithItsCountedQuantities()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار شمارش')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لوازم')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'لوازم', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId) values (N'لیوان', 'P-600', " + uom + ", " + anbar + ", " + sub + ")");
+            db.Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+
+            var count = new AnbarGardaniDATA { SabtDate = DateTime.Today, UserId = 1, Description = "شمارش پایان سال", ExistDate = DateTime.Today };
+            count.TheAnbarGardaniItem.Add(new AnbarGardaniItemDATA { AnbarId = anbar, ProductId = product, ProductCode = "P-600", ProductFanniCode = "", Exist = 10, Shomaresh = 7 });
+            var anbarGardaniDA = new AnbarGardaniDA();
+            int id = anbarGardaniDA.Insert(count);
+
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            AnbarGardaniDATA read = anbarGardaniDA.GetAnbarGardaniSimpleByDapper(id);
+            Assert.Equal("شمارش پایان سال", read.Description);
+            Assert.False(read.TaeedShodeh);
+            var item = Assert.Single(read.TheAnbargardaniItemGridByDapper);
+            Assert.Equal(10m, item.Exist);
+            Assert.Equal(7m, item.Shomaresh);
+        }
+    }
+}
