@@ -82,11 +82,16 @@ namespace SqlServer
             _ => Convert.ToString(v, CultureInfo.InvariantCulture),
         };
 
+        void Exists(string db)
+        {
+            if (Pg("SELECT 1 FROM pg_namespace WHERE nspname = @n", ("n", db.Trim().ToLowerInvariant())) == null)
+                throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+        }
+
         void Use(string db)
         {
             db = db.Trim().ToLowerInvariant();
-            if (Pg("SELECT 1 FROM pg_namespace WHERE nspname = @n", ("n", db)) == null)
-                throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+            Exists(db);
             Pg("SET search_path = " + Translator.Q(db) + ", sqlsrv, public");
             database = db;
         }
@@ -200,8 +205,10 @@ namespace SqlServer
                 case PredicateSetStatement ps:
                     if (ps.Options.HasFlag(SetOptions.FmtOnly)) fmtOnly = ps.IsOn;
                     return Flow.Next;
+                case AlterDatabaseSetStatement ad: // its options mean nothing here; the database must be there
+                    Exists(ad.DatabaseName.Value);
+                    return Flow.Next;
                 case PrintStatement:
-                case AlterDatabaseSetStatement:
                 case AlterIndexStatement:
                 case AlterTableConstraintModificationStatement:
                 case SetCommandStatement:
@@ -279,6 +286,15 @@ namespace SqlServer
                 case BackupDatabaseStatement b:
                     Dump(Name(b.DatabaseName), Literal(b.Devices[0].PhysicalDevice));
                     return Flow.Next;
+                case RestoreStatement r when r.Kind == RestoreStatementKind.FileListOnly: // the dump's one data file, named after its database
+                    {
+                        var file = LocalPath(Literal(r.Devices[0].PhysicalDevice));
+                        if (!File.Exists(file)) throw new SqlError(3201, "Cannot open backup device '" + file + "'. Operating system error 2(The system cannot find the file specified.).");
+                        var source = Regex.Match(Tool("pg_restore", "-l", file), @"SCHEMA - (\S+)").Groups[1].Value;
+                        Result("SELECT @n::text AS \"LogicalName\", @p::text AS \"PhysicalName\", 'D'::text AS \"Type\", 'PRIMARY'::text AS \"FileGroupName\", 1::bigint AS \"FileId\"",
+                            ("n", source), ("p", Path.Combine(DataDir, source + ".mdf")));
+                        return Flow.Next;
+                    }
                 case RestoreStatement r:
                     Restore(Name(r.DatabaseName), Literal(r.Devices[0].PhysicalDevice), r.Options.Any(o => o.OptionKind == RestoreOptionKind.Replace));
                     return Flow.Next;

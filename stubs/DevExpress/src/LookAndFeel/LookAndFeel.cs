@@ -43,8 +43,14 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.XtraEditors
 {
+    public enum SettingsCompatibilityMode { v16, v17, v18, Latest }
     public static class WindowsFormsSettings
     {
+        public static SettingsCompatibilityMode DefaultSettingsCompatibilityMode { get; set; } = SettingsCompatibilityMode.Latest;
+        static bool? useAdvancedFilterEditorControl;
+        public static void SetUseAdvancedFilterEditorControl(bool value) { useAdvancedFilterEditorControl = value; }
+        /// <summary>Unless set, the advanced filter editor is used from v18 on.</summary>
+        public static bool GetUseAdvancedFilterEditorControl() => useAdvancedFilterEditorControl ?? DefaultSettingsCompatibilityMode >= SettingsCompatibilityMode.v18;
         public static DevExpress.Utils.DefaultBoolean AllowPixelScrolling { get; set; }
         public static System.Drawing.Font DefaultFont { get; set; }
         public static DevExpress.LookAndFeel.UserLookAndFeel DefaultLookAndFeel => DevExpress.LookAndFeel.UserLookAndFeel.Default;

@@ -208,6 +208,7 @@ namespace DevExpress.XtraBars.Docking2010
 namespace DevExpress.XtraBars.Docking2010.Views
 {
     using DevExpress.XtraBars.Docking2010;
+    public enum DockingViewStyle { Classic, Light }
     public class BaseDocument { public Control Control { get; set; } public Form Form => Control as Form; public string Caption { get; set; } public Image Image { get; set; } public object Tag { get; set; } public bool IsVisible => Control?.Visible ?? false; }
     public class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);

@@ -142,7 +142,8 @@ namespace DevExpress.XtraEditors
         protected override void Select(bool directed, bool forward) => Inner.Select();
         public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
         /// <summary>A press from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
-        public void PerformClick() { if (!Enabled) return; var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; OnClick(EventArgs.Empty); }
+        /// Mono closes a modal form as soon as its DialogResult is set, so the click's handler runs first (as it does before the close under .NET).
+        public void PerformClick() { if (!Enabled) return; OnClick(EventArgs.Empty); var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
         private void ApplyLook()
@@ -336,6 +337,17 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+    public class ErrorInfo
+    {
+        public ErrorInfo() : this(null, ErrorType.None) { }
+        public ErrorInfo(string errorText, ErrorType errorType)
+        {
+            ErrorText = errorText;
+            ErrorType = errorType;
+        }
+        public string ErrorText { get; set; }
+        public ErrorType ErrorType { get; set; }
+    }
     /// <summary>Error marks on controls, shown through a Windows Forms ErrorProvider.</summary>
     public class DXErrorProvider : Component, ISupportInitialize
     {
@@ -351,6 +363,17 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void BeginInit() { }
         public void EndInit() { }
         public void SetIconAlignment(Control control, ErrorIconAlignment a) => provider.SetIconAlignment(control, a);
+        /// <summary>The system icon that stands for an error type (none for None).</summary>
+        public static Image GetErrorIconInternal(ErrorType errorType)
+        {
+            switch (errorType)
+            {
+                case ErrorType.None: return null;
+                case ErrorType.Information: return SystemIcons.Information.ToBitmap();
+                case ErrorType.Warning: return SystemIcons.Warning.ToBitmap();
+                default: return SystemIcons.Error.ToBitmap();
+            }
+        }
     }
     public class DXValidationProvider : Component
     {

@@ -195,6 +195,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        /// <summary>This project's own: the calendar the editor shows and the one it stores.</summary>
+        public CalendarType DataTypeCalendarMe { get; set; }
+        public CalendarType WelleniaCalendarType { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
