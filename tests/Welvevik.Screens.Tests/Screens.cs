@@ -104,7 +104,7 @@ namespace Welvevik.Screens.Tests
             Application.Idle += idle;
             Get<BarButtonItem>(list, button).PerformClick();
             Application.Idle -= idle;
-            var until = DateTime.Now.AddSeconds(10);
+            var until = DateTime.Now.AddSeconds(5);
             while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
         }
 
@@ -141,6 +141,40 @@ namespace Welvevik.Screens.Tests
             Focus(list, column, key);
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
             Assert.DoesNotContain(key, Column(list, column));
+            list.Close();
+        }
+
+        /// <summary>
+        /// the round of a list whose form saves itself (a navigated form; its confirm button also closes it): an
+        /// empty <paramref name="field"/> and, answered Cancel, the name of <paramref name="existing"/> save nothing;
+        /// then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
+        /// </summary>
+        public void SavedRound<TForm>(Form list, string column, string field, string existing, string name, string renamed, Action<TForm> more = null) where TForm : Form
+        {
+            Action<string, string> save = (button, value) => Press<TForm>(list, button, form =>
+            {
+                Get<TextEdit>(form, field).EditValue = value;
+                if (button == "barButtonItem_New") more?.Invoke(form);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            int rows = Column(list, column).Count;
+            save("barButtonItem_New", "");
+            Answer = DialogResult.Cancel;
+            save("barButtonItem_New", existing);
+            Answer = DialogResult.OK;
+            Assert.Equal(rows, Column(list, column).Count);
+            Assert.Contains(Messages, m => m.Contains("تکراری"));
+
+            save("barButtonItem_New", name);
+            Assert.True(Column(list, column).Contains(name), string.Join("\n", Messages));
+            Focus(list, column, name);
+            save("barButtonItem_Edit", renamed);
+            Assert.Contains(renamed, Column(list, column));
+            Assert.DoesNotContain(name, Column(list, column));
+
+            Focus(list, column, renamed);
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain(renamed, Column(list, column));
             list.Close();
         }
 

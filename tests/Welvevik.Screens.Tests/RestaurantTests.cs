@@ -1,0 +1,38 @@
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the restaurant's serving places and the Radin scales: lists whose forms save themselves </summary>
+    [Collection("screens")]
+    public class RestaurantTests
+    {
+        readonly Screens db;
+        public RestaurantTests(Screens db) { this.db = db; }
+
+        [Fact]
+        public void ServingPlacesAreKeptThroughTheirList()
+        {
+            db.Sql("insert into RestInvoiceLocation (LocationName, FewButton) values (N'سالن یک', 0)");
+            var list = Open(new RestInvoiceLocationList(false));
+            Assert.Contains("سالن یک", Column(list, "LocationName"));
+            db.SavedRound<RestInvoiceLocationForm>(list, "LocationName", "textEdit_LocationName", "سالن یک", "سالن دو", "حیاط");
+        }
+
+        [Fact]
+        public void RadinScalesAreKeptThroughTheirList()
+        {
+            db.Sql("insert into RadinScale (RadinScaleIp, RadinScalePort, Workstation_number) values (N'127.0.0.1', 5001, 1)");
+            var list = Open(new RadinScaleList(false));
+            Assert.Contains("127.0.0.1", Column(list, "RadinScaleIp"));
+            db.SavedRound<RadinScaleForm>(list, "RadinScaleIp", "textEdit_RadinScaleIp", "127.0.0.1", "127.0.0.2", "127.0.0.3", form =>
+            {
+                Get<TextEdit>(form, "textEdit_RadinScalePort").EditValue = "5001";
+                Get<TextEdit>(form, "textEdit_Workstation_number").EditValue = "2";
+            });
+        }
+    }
+}
