@@ -85,14 +85,9 @@ namespace Welvevik.Screens.Tests
             return list;
         }
 
-        /// <summary>
-        /// presses a toolbar button of the list; the dialog it opens gets the steps, one at a time, each after the
-        /// dialog has handled the one before (a step runs only while the dialog is still open)
-        /// </summary>
-        public static void Press<TForm>(Form list, string button, params Action<TForm>[] steps) where TForm : Form
+        /// <summary> runs <paramref name="open"/>, which shows a dialog; the dialog gets the steps one at a time, each after it handled the one before </summary>
+        public static void Dialog<TForm>(Action open, params Action<TForm>[] steps) where TForm : Form
         {
-            var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
-            object shown = grid.DataSource;
             int done = 0;
             var next = DateTime.MinValue;
             EventHandler idle = (s, e) =>
@@ -102,8 +97,19 @@ namespace Welvevik.Screens.Tests
                     if (f is TForm form && f.Visible) { next = DateTime.Now.AddMilliseconds(300); steps[done++](form); return; }
             };
             Application.Idle += idle;
-            Get<BarButtonItem>(list, button).PerformClick();
-            Application.Idle -= idle;
+            try { open(); }
+            finally { Application.Idle -= idle; }
+        }
+
+        /// <summary>
+        /// presses a toolbar button of the list; the dialog it opens gets the steps, one at a time, each after the
+        /// dialog has handled the one before (a step runs only while the dialog is still open)
+        /// </summary>
+        public static void Press<TForm>(Form list, string button, params Action<TForm>[] steps) where TForm : Form
+        {
+            var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
+            object shown = grid.DataSource;
+            Dialog(() => Get<BarButtonItem>(list, button).PerformClick(), steps);
             var until = DateTime.Now.AddSeconds(5);
             while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
         }

@@ -1,0 +1,37 @@
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the status bar's lock: only the user's password or leaving the program ends it </summary>
+    [Collection("screens")]
+    public class SessionTests
+    {
+        readonly Screens db;
+        public SessionTests(Screens db) { this.db = db; }
+
+        [Fact]
+        public void TheLockOpensOnlyToThePassword()
+        {
+            HomePageForm.CurrentUser_Data.UserPassword = "1234";
+            bool stayed = false;
+            var unlock = new myLockForm();
+            Dialog<myLockForm>(() => unlock.ShowDialog(),
+                form => { Get<TextEdit>(form, "textEdit_Password").EditValue = "9"; Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); },
+                form => { Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick(); },
+                form => { stayed = true; Get<TextEdit>(form, "textEdit_Password").EditValue = "1234"; Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); });
+            Assert.True(stayed, "a wrong password, and exit answered No, keep the lock");
+            Assert.False(unlock._Exit || myLockForm.forceclose);
+
+            db.Answer = DialogResult.Yes;
+            var leave = new myLockForm();
+            Dialog<myLockForm>(() => leave.ShowDialog(), form => Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick());
+            db.Answer = DialogResult.OK;
+            Assert.True(leave._Exit && myLockForm.forceclose);
+            myLockForm.forceclose = false;
+        }
+    }
+}
