@@ -2,7 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Welvevik.Mahak.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.UsControl;
@@ -16,11 +15,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        /// <summary>
-        /// This static code is read by the chart-of-accounts navigation handler to decide which
-        /// form to open.
-        /// </summary>
-        public static string TAG_CODE;
         
        
 

@@ -7,7 +7,6 @@ using Welvevik.MODEL;
 using System;
 using Welvevik.MODEL.DATA;
 using Stimulsoft.Report;
-using Welvevik.WinUI.DataEntry;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Drawing.Printing;
@@ -56,12 +55,6 @@ namespace Welvevik.WinUI.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, Ex.Message);
             }
         }
-        /// <summary>
-        /// Shared by all instances because it is static. The chart-of-accounts handler switches on
-        /// its string value, so it must hold one of the codes listed there for that link to open
-        /// anything.
-        /// </summary>
-        public static string TAG_CODE;
         private void ModirMianiToUserForm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 

@@ -7,19 +7,11 @@ using DevExpress.XtraNavBar;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DATA.ServiceDATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DTO.RestDTO;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Forms.Accounting;
-using Welvevik.WinUI.Forms.Base;
-using Welvevik.WinUI.Forms.Notification;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.Salary;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Services;
-using Welvevik.WinUI.Services.AccountingDocService;
-using Welvevik.WinUI.Services.DibaService;
 using Newtonsoft.Json;
 using RestSharp;
 using System;
@@ -32,10 +24,7 @@ namespace Welvevik.WinUI.Forms
     {
 
 
-        #region <<< Attributes >>>
-        public static string mySerial;
 
-        #endregion
 
 
 

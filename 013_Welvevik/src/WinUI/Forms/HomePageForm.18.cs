@@ -11,6 +11,10 @@ namespace Welvevik.WinUI.Forms
         public static bool RedayPosScaleDibal = false;
         public static string ActiveForm_ListText = "Main";
 
+        /// <summary>
+        /// Filled by CheckTinyHID from the dongle's partition. A key missing from the partition
+        /// gives whatever Pars_lock reads at that position.
+        /// </summary>
         public static string TAG_CODE = "19";
         public static string TAG_SERIAL = "";
         public static string TAG_ACTIVE = "";

@@ -26,12 +26,6 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         public static NewDLL.NewSolriVel _solriVel { get; set; }
         /// <summary>
-        /// Filled by CheckTinyHID from the dongle's partition. A key missing from the partition
-        /// gives whatever Pars_lock reads at that position.
-        /// </summary>
-        public static string TAG_CODE, TAG_SERIAL, TAG_ACTIVE, TAG_ADMIN, TAG_KIT;
-        public static string mySerial;
-        /// <summary>
         /// Returns true on failure and false when the dongle passes. Each rejection shows its own
         /// message before returning. The local and network branches run the same checks in the same
         /// order. They differ in how the lock is reached and in which failures also set Initialize

@@ -1,7 +1,6 @@
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking2010.Views;
-using Welvevik.Print;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

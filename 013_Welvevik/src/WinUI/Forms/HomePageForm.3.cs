@@ -11,11 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
 using DevExpress.SyvoRia.Commands.Internal;
 
-using Welvevik.Entity;
-using Welvevik.MaliYadakchi.DataAccessLayer;
-using Welvevik.MaliYadakchi.EntityLayer;
-using Welvevik.Report;
-using Welvevik.WinUI.Report;
 
 
 

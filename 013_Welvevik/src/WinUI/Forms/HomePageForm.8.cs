@@ -20,12 +20,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        #region Fields
-
-        public static string TAG_CODE;
-
-        #endregion Fields
-
         private void ExitSoftwareFirstDoreh_ItemClick(object sender, ItemClickEventArgs e)
         {
             Close();

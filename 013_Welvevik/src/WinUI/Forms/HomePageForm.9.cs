@@ -18,12 +18,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        /// <summary>
-        /// This static code selects which chart-of-accounts screen SarfaslHesabdari_ItemClick
-        /// opens. It is shared across all instances and must be set before that menu item is used.
-        /// </summary>
-        public static string TAG_CODE;
-
         private void SoftwareSettingFirstDoreh_ItemClick(object sender, ItemClickEventArgs e)
         {
             try

@@ -645,5 +645,580 @@ namespace Welvevik.WinUI.Forms
 			this.AmaniCheck.Caption = "چکهای امانی";
 			this.AmaniCheck.Id = 83;
 		}
+
+		/// <summary>
+		/// The ribbon items between AmaniCheck and barButtonItem_SecondMonitorSetting: captions,
+		/// ids, names and the ItemClick wiring to their handlers. Called from InitializeComponent
+		/// between Part2 and Part4.
+		/// </summary>
+		private void InitializeComponentPart3() {
+			this.AmaniCheck.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AmaniCheck.ItemAppearance.Normal.Options.UseFont = true;
+			this.AmaniCheck.Name = "AmaniCheck";
+			this.AmaniCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AmaniCheck_ItemClick);
+			// 
+			// EditCheckSpecification
+			// 
+			this.EditCheckSpecification.Id = 84;
+			this.EditCheckSpecification.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.EditCheckSpecification.ItemAppearance.Normal.Options.UseFont = true;
+			this.EditCheckSpecification.Name = "EditCheckSpecification";
+			// 
+			// PrintCheck
+			// 
+			this.PrintCheck.Caption = "چاپ چک";
+			this.PrintCheck.Id = 85;
+			this.PrintCheck.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PrintCheck.ItemAppearance.Normal.Options.UseFont = true;
+			this.PrintCheck.Name = "PrintCheck";
+			this.PrintCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintCheck_ItemClick);
+			// 
+			// GroupCheck
+			// 
+			this.GroupCheck.Caption = "صدور چک بصورت گروهی";
+			this.GroupCheck.Id = 86;
+			this.GroupCheck.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.GroupCheck.ItemAppearance.Normal.Options.UseFont = true;
+			this.GroupCheck.Name = "GroupCheck";
+			this.GroupCheck.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GroupCheck_ItemClick);
+			// 
+			// CalcMaliatBarAvarezAfzoodeh
+			// 
+			this.CalcMaliatBarAvarezAfzoodeh.Caption = "محاسبه و تسویه مالیات بر ارزش افزوده";
+			this.CalcMaliatBarAvarezAfzoodeh.Id = 87;
+			this.CalcMaliatBarAvarezAfzoodeh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.CalcMaliatBarAvarezAfzoodeh.ItemAppearance.Normal.Options.UseFont = true;
+			this.CalcMaliatBarAvarezAfzoodeh.Name = "CalcMaliatBarAvarezAfzoodeh";
+			this.CalcMaliatBarAvarezAfzoodeh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CalcMaliatBarAvarezAfzoodeh_ItemClick);
+			// 
+			// CommonReports
+			// 
+			this.CommonReports.Caption = "گزارشات عمومی";
+			this.CommonReports.Id = 88;
+			this.CommonReports.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.CommonReports.ItemAppearance.Normal.Options.UseFont = true;
+			this.CommonReports.Name = "CommonReports";
+			this.CommonReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CommonReports_ItemClick);
+			// 
+			// AmariReports
+			// 
+			this.AmariReports.Caption = "گزارشات آماری";
+			this.AmariReports.Id = 89;
+			this.AmariReports.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AmariReports.ItemAppearance.Normal.Options.UseFont = true;
+			this.AmariReports.Name = "AmariReports";
+			this.AmariReports.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AmariReports_ItemClick);
+			// 
+			// MororeHesabha
+			// 
+			this.MororeHesabha.Caption = "مرور حسابها";
+			this.MororeHesabha.Id = 90;
+			this.MororeHesabha.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MororeHesabha.ItemAppearance.Normal.Options.UseFont = true;
+			this.MororeHesabha.Name = "MororeHesabha";
+			this.MororeHesabha.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MororeHesabha_ItemClick);
+			// 
+			// UsersActions
+			// 
+			this.UsersActions.Id = 91;
+			this.UsersActions.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.UsersActions.ItemAppearance.Normal.Options.UseFont = true;
+			this.UsersActions.Name = "UsersActions";
+			// 
+			// MahanehChartReport
+			// 
+			this.MahanehChartReport.Caption = "خرید و فروش ماهانه";
+			this.MahanehChartReport.Id = 92;
+			this.MahanehChartReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MahanehChartReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.MahanehChartReport.Name = "MahanehChartReport";
+			this.MahanehChartReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MahanehChartReport_ItemClick);
+			// 
+			// DailyChartReport
+			// 
+			this.DailyChartReport.Caption = "فروش روزانه";
+			this.DailyChartReport.Id = 93;
+			this.DailyChartReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.DailyChartReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.DailyChartReport.Name = "DailyChartReport";
+			this.DailyChartReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DailyChartReport_ItemClick);
+			// 
+			// HourlyChartReport
+			// 
+			this.HourlyChartReport.Caption = "فروش در هر ساعت از روز";
+			this.HourlyChartReport.Id = 94;
+			this.HourlyChartReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.HourlyChartReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.HourlyChartReport.Name = "HourlyChartReport";
+			this.HourlyChartReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HourlyChartReport_ItemClick);
+			// 
+			// Rooznameh
+			// 
+			this.Rooznameh.Caption = "دفتر روزنامه";
+			this.Rooznameh.Id = 95;
+			this.Rooznameh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Rooznameh.ItemAppearance.Normal.Options.UseFont = true;
+			this.Rooznameh.Name = "Rooznameh";
+			this.Rooznameh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Rooznameh_ItemClick);
+			// 
+			// ColMoienTafzili
+			// 
+			this.ColMoienTafzili.Caption = "دفتر کل/معین/تفضیلی";
+			this.ColMoienTafzili.Id = 96;
+			this.ColMoienTafzili.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ColMoienTafzili.ItemAppearance.Normal.Options.UseFont = true;
+			this.ColMoienTafzili.Name = "ColMoienTafzili";
+			this.ColMoienTafzili.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ColMoienTafzili_ItemClick);
+			// 
+			// MoienCustomer
+			// 
+			this.MoienCustomer.Caption = "معین اشخاص";
+			this.MoienCustomer.Id = 97;
+			this.MoienCustomer.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MoienCustomer.ItemAppearance.Normal.Options.UseFont = true;
+			this.MoienCustomer.Name = "MoienCustomer";
+			this.MoienCustomer.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoienCustomer_ItemClick);
+			// 
+			// MoienSandogh
+			// 
+			this.MoienSandogh.Caption = "معین صندوق";
+			this.MoienSandogh.Id = 98;
+			this.MoienSandogh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MoienSandogh.ItemAppearance.Normal.Options.UseFont = true;
+			this.MoienSandogh.Name = "MoienSandogh";
+			this.MoienSandogh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoienSandogh_ItemClick);
+			// 
+			// RizAmalkardeBank
+			// 
+			this.RizAmalkardeBank.Caption = "ریز عملکرد بانک";
+			this.RizAmalkardeBank.Id = 99;
+			this.RizAmalkardeBank.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RizAmalkardeBank.ItemAppearance.Normal.Options.UseFont = true;
+			this.RizAmalkardeBank.Name = "RizAmalkardeBank";
+			this.RizAmalkardeBank.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RizAmalkardeBank_ItemClick);
+			// 
+			// KholaseVazeiyat
+			// 
+			this.KholaseVazeiyat.Caption = "خلاصه وضعیت دفتری";
+			this.KholaseVazeiyat.Id = 100;
+			this.KholaseVazeiyat.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.KholaseVazeiyat.ItemAppearance.Normal.Options.UseFont = true;
+			this.KholaseVazeiyat.Name = "KholaseVazeiyat";
+			this.KholaseVazeiyat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.KholaseVazeiyat_ItemClick);
+			// 
+			// MizaneKoleSood
+			// 
+			this.MizaneKoleSood.Caption = "میزان کل سود";
+			this.MizaneKoleSood.Id = 101;
+			this.MizaneKoleSood.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MizaneKoleSood.ItemAppearance.Normal.Options.UseFont = true;
+			this.MizaneKoleSood.Name = "MizaneKoleSood";
+			this.MizaneKoleSood.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MizaneKoleSood_ItemClick);
+			// 
+			// MizaneKoleSoodProductGroup
+			// 
+			this.MizaneKoleSoodProductGroup.Caption = "میزان کل سود ناخالص گروهی کالا";
+			this.MizaneKoleSoodProductGroup.Id = 102;
+			this.MizaneKoleSoodProductGroup.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MizaneKoleSoodProductGroup.ItemAppearance.Normal.Options.UseFont = true;
+			this.MizaneKoleSoodProductGroup.Name = "MizaneKoleSoodProductGroup";
+			this.MizaneKoleSoodProductGroup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MizaneKoleSoodProductGroup_ItemClick);
+			// 
+			// AzmayeshiTaraz
+			// 
+			this.AzmayeshiTaraz.Caption = "تراز آزمایشی";
+			this.AzmayeshiTaraz.Id = 103;
+			this.AzmayeshiTaraz.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AzmayeshiTaraz.ItemAppearance.Normal.Options.UseFont = true;
+			this.AzmayeshiTaraz.Name = "AzmayeshiTaraz";
+			this.AzmayeshiTaraz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AzmayeshiTaraz_ItemClick);
+			// 
+			// TarazNameh
+			// 
+			this.TarazNameh.Caption = "نمایش ترازنامه";
+			this.TarazNameh.Id = 104;
+			this.TarazNameh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.TarazNameh.ItemAppearance.Normal.Options.UseFont = true;
+			this.TarazNameh.Name = "TarazNameh";
+			this.TarazNameh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.TarazNameh_ItemClick);
+			// 
+			// CheckInAndKharji
+			// 
+			this.CheckInAndKharji.Caption = "چکهای دریافتی و خرج شده";
+			this.CheckInAndKharji.Id = 105;
+			this.CheckInAndKharji.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.CheckInAndKharji.ItemAppearance.Normal.Options.UseFont = true;
+			this.CheckInAndKharji.Name = "CheckInAndKharji";
+			this.CheckInAndKharji.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckInAndKharji_ItemClick);
+			// 
+			// CheckOut
+			// 
+			this.CheckOut.Caption = "چکهای پرداختی";
+			this.CheckOut.Id = 106;
+			this.CheckOut.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.CheckOut.ItemAppearance.Normal.Options.UseFont = true;
+			this.CheckOut.Name = "CheckOut";
+			this.CheckOut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CheckOut_ItemClick);
+			// 
+			// ShowProductKardex
+			// 
+			this.ShowProductKardex.Caption = "کاردکس کالا";
+			this.ShowProductKardex.Id = 107;
+			this.ShowProductKardex.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ShowProductKardex.ItemAppearance.Normal.Options.UseFont = true;
+			this.ShowProductKardex.Name = "ShowProductKardex";
+			this.ShowProductKardex.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowProductKardex_ItemClick);
+			// 
+			// ShowProductKardexGroup
+			// 
+			this.ShowProductKardexGroup.Caption = "کاردکس گروهی کالا";
+			this.ShowProductKardexGroup.Id = 108;
+			this.ShowProductKardexGroup.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ShowProductKardexGroup.ItemAppearance.Normal.Options.UseFont = true;
+			this.ShowProductKardexGroup.Name = "ShowProductKardexGroup";
+			this.ShowProductKardexGroup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowProductKardexGroup_ItemClick);
+			// 
+			// MandehRialiAnbarByAve
+			// 
+			this.MandehRialiAnbarByAve.Caption = "مانده ریالی انبار در یک تاریخ";
+			this.MandehRialiAnbarByAve.Id = 109;
+			this.MandehRialiAnbarByAve.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MandehRialiAnbarByAve.ItemAppearance.Normal.Options.UseFont = true;
+			this.MandehRialiAnbarByAve.Name = "MandehRialiAnbarByAve";
+			this.MandehRialiAnbarByAve.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MandehRialiAnbarByAve_ItemClick);
+			// 
+			// MojodiAnbarha
+			// 
+			this.MojodiAnbarha.Caption = "موجودی واقعی انبارها ( + - امانی )";
+			this.MojodiAnbarha.Id = 110;
+			this.MojodiAnbarha.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MojodiAnbarha.ItemAppearance.Normal.Options.UseFont = true;
+			this.MojodiAnbarha.Name = "MojodiAnbarha";
+			this.MojodiAnbarha.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MojodiAnbarha_ItemClick);
+			// 
+			// MoienProducts
+			// 
+			this.MoienProducts.Caption = "معین کالاها";
+			this.MoienProducts.Id = 111;
+			this.MoienProducts.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MoienProducts.ItemAppearance.Normal.Options.UseFont = true;
+			this.MoienProducts.Name = "MoienProducts";
+			this.MoienProducts.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MoienProducts_ItemClick);
+			// 
+			// GardeshKoliKala
+			// 
+			this.GardeshKoliKala.Caption = "گزارشات کلی گردش کالا";
+			this.GardeshKoliKala.Id = 112;
+			this.GardeshKoliKala.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.GardeshKoliKala.ItemAppearance.Normal.Options.UseFont = true;
+			this.GardeshKoliKala.Name = "GardeshKoliKala";
+			this.GardeshKoliKala.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GardeshKoliKala_ItemClick);
+			// 
+			// ProductSumTedadi
+			// 
+			this.ProductSumTedadi.Caption = "گزارش گروهی کالا";
+			this.ProductSumTedadi.Id = 113;
+			this.ProductSumTedadi.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ProductSumTedadi.ItemAppearance.Normal.Options.UseFont = true;
+			this.ProductSumTedadi.Name = "ProductSumTedadi";
+			this.ProductSumTedadi.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProductSumTedadi_ItemClick);
+			// 
+			// AmaniOutKardex
+			// 
+			this.AmaniOutKardex.Caption = "کاردکس امانیهای پرداختی";
+			this.AmaniOutKardex.Id = 114;
+			this.AmaniOutKardex.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AmaniOutKardex.ItemAppearance.Normal.Options.UseFont = true;
+			this.AmaniOutKardex.Name = "AmaniOutKardex";
+			this.AmaniOutKardex.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AmaniOutKardex_ItemClick);
+			// 
+			// AmaniInKardex
+			// 
+			this.AmaniInKardex.Caption = "کاردکس امانیهای دریافتی";
+			this.AmaniInKardex.Id = 115;
+			this.AmaniInKardex.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.AmaniInKardex.ItemAppearance.Normal.Options.UseFont = true;
+			this.AmaniInKardex.Name = "AmaniInKardex";
+			this.AmaniInKardex.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.AmaniInKardex_ItemClick);
+			// 
+			// MandehAmaniOut
+			// 
+			this.MandehAmaniOut.Caption = "مانده امانی پرداختی";
+			this.MandehAmaniOut.Id = 116;
+			this.MandehAmaniOut.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MandehAmaniOut.ItemAppearance.Normal.Options.UseFont = true;
+			this.MandehAmaniOut.Name = "MandehAmaniOut";
+			this.MandehAmaniOut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MandehAmaniOut_ItemClick);
+			// 
+			// MandehAmaniIn
+			// 
+			this.MandehAmaniIn.Caption = "مانده امانی دریافتی";
+			this.MandehAmaniIn.Id = 117;
+			this.MandehAmaniIn.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.MandehAmaniIn.ItemAppearance.Normal.Options.UseFont = true;
+			this.MandehAmaniIn.Name = "MandehAmaniIn";
+			this.MandehAmaniIn.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MandehAmaniIn_ItemClick);
+			// 
+			// RFIDKardexReport
+			// 
+			this.RFIDKardexReport.Caption = "گزارش گردش کارت تخفیف";
+			this.RFIDKardexReport.Id = 118;
+			this.RFIDKardexReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RFIDKardexReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.RFIDKardexReport.Name = "RFIDKardexReport";
+			this.RFIDKardexReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RFIDKardexReport_ItemClick);
+			// 
+			// UsersForosh
+			// 
+			this.UsersForosh.Caption = "گزارش فاکتور کاربران";
+			this.UsersForosh.Id = 119;
+			this.UsersForosh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.UsersForosh.ItemAppearance.Normal.Options.UseFont = true;
+			this.UsersForosh.Name = "UsersForosh";
+			this.UsersForosh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UsersForosh_ItemClick);
+			// 
+			// KholaseFY
+			// 
+			this.KholaseFY.Caption = "گزارش خلاصه فروش و برگشت از فروش کاربران";
+			this.KholaseFY.Id = 120;
+			this.KholaseFY.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.KholaseFY.ItemAppearance.Normal.Options.UseFont = true;
+			this.KholaseFY.Name = "KholaseFY";
+			this.KholaseFY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.KholaseFY_ItemClick);
+			// 
+			// VasetehGroupForosh
+			// 
+			this.VasetehGroupForosh.Caption = "گزارش فروش گروه های واسطه";
+			this.VasetehGroupForosh.Id = 121;
+			this.VasetehGroupForosh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.VasetehGroupForosh.ItemAppearance.Normal.Options.UseFont = true;
+			this.VasetehGroupForosh.Name = "VasetehGroupForosh";
+			this.VasetehGroupForosh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VasetehGroupForosh_ItemClick);
+			// 
+			// UserForoshByProductGrouped
+			// 
+			this.UserForoshByProductGrouped.Caption = "گزارش  گروه بندی شده فروش بر اساس گروه اصلی یا گروه فرعی";
+			this.UserForoshByProductGrouped.Id = 122;
+			this.UserForoshByProductGrouped.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.UserForoshByProductGrouped.ItemAppearance.Normal.Options.UseFont = true;
+			this.UserForoshByProductGrouped.Name = "UserForoshByProductGrouped";
+			this.UserForoshByProductGrouped.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UserForoshByProductGrouped_ItemClick);
+			// 
+			// VasetehBedehkaranReport
+			// 
+			this.VasetehBedehkaranReport.Caption = "گزارش بدهکاران یک واسطه";
+			this.VasetehBedehkaranReport.Id = 123;
+			this.VasetehBedehkaranReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.VasetehBedehkaranReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.VasetehBedehkaranReport.Name = "VasetehBedehkaranReport";
+			this.VasetehBedehkaranReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.VasetehBedehkaranReport_ItemClick);
+			// 
+			// NoSefareshCustomerByVisitor
+			// 
+			this.NoSefareshCustomerByVisitor.Caption = "گزارش مشتریان عدم سفارش از طریق تبلت";
+			this.NoSefareshCustomerByVisitor.Id = 124;
+			this.NoSefareshCustomerByVisitor.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.NoSefareshCustomerByVisitor.ItemAppearance.Normal.Options.UseFont = true;
+			this.NoSefareshCustomerByVisitor.Name = "NoSefareshCustomerByVisitor";
+			this.NoSefareshCustomerByVisitor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.NoSefareshCustomerByVisitor_ItemClick);
+			// 
+			// NovisitCustomerByVisitor
+			// 
+			this.NovisitCustomerByVisitor.Caption = "گزارش مشتریان عدم ویزیت از طریق تبلت";
+			this.NovisitCustomerByVisitor.Id = 125;
+			this.NovisitCustomerByVisitor.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.NovisitCustomerByVisitor.ItemAppearance.Normal.Options.UseFont = true;
+			this.NovisitCustomerByVisitor.Name = "NovisitCustomerByVisitor";
+			this.NovisitCustomerByVisitor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.NovisitCustomerByVisitor_ItemClick);
+			// 
+			// barButtonItem_WelvevikWebSite
+			// 
+			this.barButtonItem_WelvevikWebSite.Id = 126;
+			this.barButtonItem_WelvevikWebSite.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_WelvevikWebSite.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_WelvevikWebSite.Name = "barButtonItem_WelvevikWebSite";
+			this.barButtonItem_WelvevikWebSite.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_WelvevikWebSite_ItemClick);
+			// 
+			// barButtonItem_WelvevikSMSWebSite
+			// 
+			this.barButtonItem_WelvevikSMSWebSite.Id = 127;
+			this.barButtonItem_WelvevikSMSWebSite.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_WelvevikSMSWebSite.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_WelvevikSMSWebSite.Name = "barButtonItem_WelvevikSMSWebSite";
+			this.barButtonItem_WelvevikSMSWebSite.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_WelvevikSMSWebSite_ItemClick);
+			// 
+			// barButtonItem_Shenasnameh
+			// 
+			this.barButtonItem_Shenasnameh.Caption = "شناسنامه نرم افزار";
+			this.barButtonItem_Shenasnameh.Id = 128;
+			this.barButtonItem_Shenasnameh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_Shenasnameh.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_Shenasnameh.Name = "barButtonItem_Shenasnameh";
+			this.barButtonItem_Shenasnameh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Shenasnameh_ItemClick);
+			// 
+			// barButtonItem6
+			// 
+			this.barButtonItem6.Id = 129;
+			this.barButtonItem6.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem6.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem6.Name = "barButtonItem6";
+			// 
+			// barButtonItem1
+			// 
+			this.barButtonItem1.Id = 130;
+			this.barButtonItem1.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem1.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem1.Name = "barButtonItem1";
+			// 
+			// barButtonItem2
+			// 
+			this.barButtonItem2.Id = 131;
+			this.barButtonItem2.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem2.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem2.Name = "barButtonItem2";
+			// 
+			// EdariReport
+			// 
+			this.EdariReport.Caption = "فرمهای اداری";
+			this.EdariReport.Id = 132;
+			this.EdariReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.EdariReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.EdariReport.Name = "EdariReport";
+			this.EdariReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EdariReport_ItemClick);
+			// 
+			// UserDailyNote
+			// 
+			this.UserDailyNote.Caption = "یادداشتهای روزانه";
+			this.UserDailyNote.Id = 133;
+			this.UserDailyNote.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.UserDailyNote.ItemAppearance.Normal.Options.UseFont = true;
+			this.UserDailyNote.Name = "UserDailyNote";
+			this.UserDailyNote.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UserDailyNote_ItemClick);
+			// 
+			// Ghabz
+			// 
+			this.Ghabz.Caption = "قبض";
+			this.Ghabz.Id = 134;
+			this.Ghabz.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Ghabz.ItemAppearance.Normal.Options.UseFont = true;
+			this.Ghabz.Name = "Ghabz";
+			this.Ghabz.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Ghabz_ItemClick);
+			// 
+			// RestoranPrintSetting
+			// 
+			this.RestoranPrintSetting.Caption = "تنظیمات چاپ رستوران";
+			this.RestoranPrintSetting.Id = 135;
+			this.RestoranPrintSetting.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.RestoranPrintSetting.ItemAppearance.Normal.Options.UseFont = true;
+			this.RestoranPrintSetting.Name = "RestoranPrintSetting";
+			this.RestoranPrintSetting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RestoranPrintSetting_ItemClick);
+			// 
+			// PrintingHouse
+			// 
+			this.PrintingHouse.Caption = "سفارش چاپخانه";
+			this.PrintingHouse.Id = 136;
+			this.PrintingHouse.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.PrintingHouse.ItemAppearance.Normal.Options.UseFont = true;
+			this.PrintingHouse.Name = "PrintingHouse";
+			this.PrintingHouse.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintingHouse_ItemClick);
+			// 
+			// ModirMianiToUserForm
+			// 
+			this.ModirMianiToUserForm.Caption = "مدیریت کاربر و فرمها";
+			this.ModirMianiToUserForm.Id = 137;
+			this.ModirMianiToUserForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.ModirMianiToUserForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.ModirMianiToUserForm.Name = "ModirMianiToUserForm";
+			this.ModirMianiToUserForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ModirMianiToUserForm_ItemClick);
+			// 
+			// barButtonItem_Scheduler
+			// 
+			this.barButtonItem_Scheduler.Id = 138;
+			this.barButtonItem_Scheduler.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_Scheduler.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_Scheduler.Name = "barButtonItem_Scheduler";
+			this.barButtonItem_Scheduler.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Scheduler_ItemClick);
+			// 
+			// barButtonItem_Dashboard
+			// 
+			this.barButtonItem_Dashboard.Id = 139;
+			this.barButtonItem_Dashboard.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_Dashboard.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_Dashboard.Name = "barButtonItem_Dashboard";
+			this.barButtonItem_Dashboard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Dashboard_ItemClick);
+			// 
+			// barButtonItem_Player
+			// 
+			this.barButtonItem_Player.Caption = "آلبوم موزیک";
+			this.barButtonItem_Player.Id = 140;
+			this.barButtonItem_Player.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_Player.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_Player.Name = "barButtonItem_Player";
+			this.barButtonItem_Player.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Player_ItemClick);
+			// 
+			// skinRibbonGalleryBarItem1
+			// 
+			this.skinRibbonGalleryBarItem1.Id = 141;
+			this.skinRibbonGalleryBarItem1.Name = "skinRibbonGalleryBarItem1";
+			// 
+			// barButtonItem_RestoreDefault
+			// 
+			this.barButtonItem_RestoreDefault.Id = 142;
+			this.barButtonItem_RestoreDefault.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_RestoreDefault.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_RestoreDefault.Name = "barButtonItem_RestoreDefault";
+			this.barButtonItem_RestoreDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreDefault_ItemClick);
+			// 
+			// barButtonItem_CustomersMap
+			// 
+			this.barButtonItem_CustomersMap.Id = 143;
+			this.barButtonItem_CustomersMap.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_CustomersMap.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_CustomersMap.Name = "barButtonItem_CustomersMap";
+			this.barButtonItem_CustomersMap.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Map_ItemClick);
+			// 
+			// barEditItem_SearchInTopMenu
+			// 
+			this.barEditItem_SearchInTopMenu.Id = 144;
+			this.barEditItem_SearchInTopMenu.Edit = this.repositoryItemSearchControl1;
+			this.barEditItem_SearchInTopMenu.Name = "barEditItem_SearchInTopMenu";
+			this.barEditItem_SearchInTopMenu.EditValueChanged += new System.EventHandler(this.barEditItem1_EditValueChanged);
+			// 
+			// barEditItem1
+			// 
+			this.barEditItem1.Id = 145;
+			this.barEditItem1.Edit = this.repositoryItemSearchControl2;
+			this.barEditItem1.Name = "barEditItem1";
+			// 
+			// Branches
+			// 
+			this.Branches.Caption = "شعبات";
+			this.Branches.Id = 146;
+			this.Branches.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Branches.ItemAppearance.Normal.Options.UseFont = true;
+			this.Branches.Name = "Branches";
+			this.Branches.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Branches_ItemClick);
+			// 
+			// barButtonItem5
+			// 
+			this.barButtonItem5.Id = 147;
+			this.barButtonItem5.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem5.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem5.Name = "barButtonItem5";
+			this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem5_ItemClick);
+			// 
+			// barButtonItem_BranchSefaresh
+			// 
+			this.barButtonItem_BranchSefaresh.Caption = "سفارشات شعبه";
+			this.barButtonItem_BranchSefaresh.Id = 148;
+			this.barButtonItem_BranchSefaresh.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_BranchSefaresh.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_BranchSefaresh.Name = "barButtonItem_BranchSefaresh";
+			this.barButtonItem_BranchSefaresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_BranchSefaresh_ItemClick);
+			// 
+			// barButtonItem_SecondMonitorSetting
+			// 
+			this.barButtonItem_SecondMonitorSetting.Id = 160;
+		}
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using AxTINYLib;
 using DevExpress.XtraBars;
@@ -215,45 +216,9 @@ namespace Welvevik.WinUI.Forms
 
 		private RibbonPage ribbonPage2;
 
-		private BarButtonItem SarfaslHesabDariFirstDoreh;
-
-		private BarButtonItem CustomerFirstDoreh;
-
-		private BarButtonItem ProductFirstDoreh;
-
-		private BarButtonItem BankAccount1FirstDoreh;
-
-		private BarButtonItem MojodiBankSandoghAccountFirstDoreh;
-
-		private BarButtonItem OldYearCheckInFirstDoreh;
-
-		private BarButtonItem OldYearCheckOutFirstDoreh;
-
-		private BarButtonItem TolidFormulaFirstDoreh;
-
-		private BarButtonItem AdjustmentFirstDoreh;
-
-		private BarButtonItem KitchenFirstDoreh;
-
-		private BarButtonItem DigiScaleAvvaleDoreh;
-
-		private BarButtonItem SoftwareSettingFirstDoreh;
-
-		private BarButtonItem ImportPakhshCustomerFromExcelFirstDoreh;
-
-		private BarButtonItem ImportProductFromExcelFirstDoreh;
-
-		private BarButtonItem EndDorehFirstDoreh;
-
-		private BarButtonItem GetBackupFirstDoreh;
-
-		private BarButtonItem barButtonItem14;
-
 		private RibbonPageGroup ribbonPageGroup_SayerAmaliyatFirstDoreh;
 
 		private RibbonPageGroup ribbonPageGroup_GetBackupFirstDoreh;
-
-		private BarButtonItem ExitSoftwareFirstDoreh;
 
 		private RibbonPageGroup ribbonPageGroup_ExitFirstDoreh;
 
@@ -268,62 +233,6 @@ namespace Welvevik.WinUI.Forms
 		/// on the UI thread, so handlers may touch controls directly.
 		/// </summary>
 		private Timer timer_KhoshAmadGoee;
-
-		private BarButtonItem Customer;
-
-		private BarButtonItem BankAccount;
-
-		private BarButtonItem Adjustment;
-
-		private BarButtonItem RaasCheck;
-
-		private BarButtonItem PublicPrinter;
-
-		private BarButtonItem MHazineh;
-
-		private BarButtonItem Sabtevaghaye;
-
-		private BarButtonItem RemotePrinter;
-
-		private BarButtonItem Kitchen;
-
-		private BarButtonItem RestLocation;
-
-		private BarButtonItem barButtonItem11;
-
-		private BarButtonItem DigiScale;
-
-		private BarButtonItem RadinScale;
-
-		private BarButtonItem barButtonItem3;
-
-		private BarButtonItem barButtonItem4;
-
-		private BarButtonItem DashboardRemoteDevices;
-
-		private BarButtonItem DefineAndroidDevices;
-
-		private BarButtonItem VisitorMasir;
-
-		private BarButtonItem Room;
-
-		private BarButtonItem PaziresheMehman;
-
-		private BarButtonItem MalekGroup;
-
-		private BarButtonItem Meeting;
-
-		private BarButtonItem KartonParvandeh;
-
-		private BarButtonItem ImportPakhshCustomerFromExcel;
-
-		private BarButtonItem ImportProductFromExcel;
-
-		private BarButtonItem GetBackup;
-
-		private BarButtonItem Tamin;
-
-		private BarButtonItem PaziraeeUnit;
 
 		private RibbonPage Parvandeh;
 
@@ -349,45 +258,7 @@ namespace Welvevik.WinUI.Forms
 
 		private RibbonPageGroup ribbonPageGroup_PaziraeeUnit;
 
-		private BarButtonItem ExitSoftware;
-
 		private RibbonPageGroup ribbonPageGroup_Exit;
-
-		private BarButtonItem Messages;
-
-		private BarButtonItem Product1;
-
-		private BarButtonItem ProductEditList;
-
-		private BarButtonItem PrintBarcodeListi;
-
-		private BarButtonItem AnbarGardani;
-
-		private BarButtonItem Havaleh;
-
-		private BarButtonItem HavalehForMHazineh;
-
-		private BarButtonItem FKXYZInvoice;
-
-		private BarButtonItem ABPInvoice;
-
-		private BarButtonItem ForiInvoice;
-
-		private BarButtonItem ForiArshiveS;
-
-		private BarButtonItem RestoranInvoice;
-
-		private BarButtonItem RestForiInvoice;
-
-		private BarButtonItem RestInvoiceComment;
-
-		private BarButtonItem ForiArshiveD;
-
-		private BarButtonItem ProductOrder;
-
-		private BarButtonItem Tolid1;
-
-		private BarButtonItem TolidFormula;
 
 		private RibbonPage Product;
 
@@ -400,14 +271,6 @@ namespace Welvevik.WinUI.Forms
 		private RibbonPageGroup ribbonPageGroup_ProductOrder;
 
 		private RibbonPageGroup ribbonPageGroup_Tolid;
-
-		private BarButtonItem AddCheckOut;
-
-		private BarButtonItem AddCheckIn;
-
-		private BarButtonItem EditSandoghAndBank;
-
-		private BarButtonItem EditListiAvvalehDorehKala;
 
 		private RibbonPage Mali;
 
@@ -431,123 +294,11 @@ namespace Welvevik.WinUI.Forms
 
 		private RibbonPageGroup ribbonPageGroup_Help;
 
-		private BarButtonItem SoftwareSetting;
-
-		private BarButtonItem InvoicePrintSetting;
-
-		private BarButtonItem SarfaslHesabdari;
-
-		private BarButtonItem Asnad;
-
-		private BarButtonItem OmorMali;
-
-		private BarButtonItem SodorSanad;
-
-		private BarButtonItem MergeSanad;
-
-		private BarButtonItem Aghsat;
-
-		private BarButtonItem AndroidInvoice;
-
-		private BarButtonItem AndroidGetFromCustomer;
-
-		private BarButtonItem AndroidPreInvoice;
-
-		private BarButtonItem AndroidHavaleh;
-
-		private BarButtonItem VosoolCheckes;
-
-		private BarButtonItem AmaniCheck;
-
-		private BarButtonItem EditCheckSpecification;
-
-		private BarButtonItem PrintCheck;
-
-		private BarButtonItem GroupCheck;
-
-		private BarButtonItem CalcMaliatBarAvarezAfzoodeh;
-
 		private RibbonPageGroup ribbonPageGroup_Android;
 
 		private RibbonPageGroup ribbonPageGroup_Checkes;
 
 		private RibbonPageGroup ribbonPageGroup_SayerAmaliyat;
-
-		private BarButtonItem CommonReports;
-
-		private BarButtonItem AmariReports;
-
-		private BarButtonItem MororeHesabha;
-
-		private BarButtonItem UsersActions;
-
-		private BarButtonItem MahanehChartReport;
-
-		private BarButtonItem DailyChartReport;
-
-		private BarButtonItem HourlyChartReport;
-
-		private BarButtonItem Rooznameh;
-
-		private BarButtonItem ColMoienTafzili;
-
-		private BarButtonItem MoienCustomer;
-
-		private BarButtonItem MoienSandogh;
-
-		private BarButtonItem RizAmalkardeBank;
-
-		private BarButtonItem KholaseVazeiyat;
-
-		private BarButtonItem MizaneKoleSood;
-
-		private BarButtonItem MizaneKoleSoodProductGroup;
-
-		private BarButtonItem AzmayeshiTaraz;
-
-		private BarButtonItem TarazNameh;
-
-		private BarButtonItem CheckInAndKharji;
-
-		private BarButtonItem CheckOut;
-
-		private BarButtonItem ShowProductKardex;
-
-		private BarButtonItem ShowProductKardexGroup;
-
-		private BarButtonItem MandehRialiAnbarByAve;
-
-		private BarButtonItem MojodiAnbarha;
-
-		private BarButtonItem MoienProducts;
-
-		private BarButtonItem GardeshKoliKala;
-
-		private BarButtonItem ProductSumTedadi;
-
-		private BarButtonItem AmaniOutKardex;
-
-		private BarButtonItem AmaniInKardex;
-
-		private BarButtonItem MandehAmaniOut;
-
-		private BarButtonItem MandehAmaniIn;
-
-		private BarButtonItem RFIDKardexReport;
-
-		private BarButtonItem UsersForosh;
-
-		private BarButtonItem KholaseFY;
-
-		private BarButtonItem VasetehGroupForosh;
-
-		private BarButtonItem UserForoshByProductGrouped;
-
-		private BarButtonItem VasetehBedehkaranReport;
-
-		private BarButtonItem NoSefareshCustomerByVisitor;
-
-		private BarButtonItem NovisitCustomerByVisitor;
 
 		private RibbonPageGroup ribbonPageGroup_ChartReports;
 
@@ -560,18 +311,6 @@ namespace Welvevik.WinUI.Forms
 		private RibbonPageGroup ribbonPageGroup_SayerReport;
 
 		private RibbonPageGroup ribbonPageGroup_Scale;
-
-		private BarButtonItem barButtonItem_WelvevikWebSite;
-
-		private BarButtonItem barButtonItem_WelvevikSMSWebSite;
-
-		private BarButtonItem barButtonItem_Shenasnameh;
-
-		private BarButtonItem barButtonItem6;
-
-		private BarButtonItem barButtonItem1;
-
-		private BarButtonItem barButtonItem2;
 
 		private BarManager barManager1;
 
@@ -594,19 +333,7 @@ namespace Welvevik.WinUI.Forms
 
 		private RibbonMiniToolbar ribbonMiniToolbar1;
 
-		private BarButtonItem EdariReport;
-
-		private BarButtonItem UserDailyNote;
-
-		private BarButtonItem Ghabz;
-
-		private BarButtonItem RestoranPrintSetting;
-
 		private RibbonPageGroup ribbonPageGroup_PrintingHouse;
-
-		private BarButtonItem PrintingHouse;
-
-		private BarButtonItem ModirMianiToUserForm;
 
 		/// <summary>
 		/// ActiveX controls from the AxTINYLib interop assembly. They need their COM component
@@ -941,23 +668,11 @@ namespace Welvevik.WinUI.Forms
 
 		private NavBarItem navBarItem_Shenasnameh;
 
-		private BarButtonItem barButtonItem_Scheduler;
-
-		private BarButtonItem barButtonItem_Dashboard;
-
-		private BarButtonItem barButtonItem_Player;
-
 		private RibbonPageGroup ribbonPageGroup_Multimedia;
 
 		private BarToggleSwitchItem barToggleSwitchItem_ChangeUser;
 
 		private BarToggleSwitchItem barToggleSwitchItem1;
-
-		private SkinRibbonGalleryBarItem skinRibbonGalleryBarItem1;
-
-		private BarButtonItem barButtonItem_RestoreDefault;
-
-		private BarButtonItem barButtonItem_CustomersMap;
 
 		private RibbonPageGroup ribbonPageGroup_Map;
 
@@ -971,17 +686,7 @@ namespace Welvevik.WinUI.Forms
 
 		private NavBarItem navBarItem_Player;
 
-		private BarEditItem barEditItem_SearchInTopMenu;
-
-		private RepositoryItemSearchControl repositoryItemSearchControl1;
-
 		private SearchControl searchControl_SearchInRightMenu;
-
-		private BarEditItem barEditItem1;
-
-		private RepositoryItemSearchControl repositoryItemSearchControl2;
-
-		private BarButtonItem Branches;
 
 		private NavBarItem navBarItem_Branches;
 
@@ -993,23 +698,11 @@ namespace Welvevik.WinUI.Forms
 
 		private ToastNotificationsManager toastNotificationsManager_BranchMessage;
 
-		private BarButtonItem barButtonItem5;
-
 		private RibbonPageGroup ribbonPageGroup8;
-
-		private BarButtonItem barButtonItem_BranchSefaresh;
 
 		private NavBarItem navBarItem_BranchSefaresh;
 
-		private BarButtonItem barButtonItem_SecondMonitorSetting;
-
-		private BarButtonItem SarfaslTarkibiReport;
-
-		private BarButtonItem DiscountCode;
-
 		private NavBarItem navBarItem_DiscountCode;
-
-		private BarButtonItem barButtonItem_TransferAsnad;
 
 		private NavBarItem navBarItem_TransferAsnad;
 
@@ -1021,15 +714,7 @@ namespace Welvevik.WinUI.Forms
 
 		private LabelControl labelControl_ScanMe;
 
-		private BarButtonItem barButtonItem_VisitorMovePath;
-
-		private BarButtonItem barButtonItem_ThirdUpMonitorSetting;
-
-		private BarButtonItem DibalScale;
-
 		private NavBarItem navBarItem_DibalScale;
-
-		private BarButtonItem Machin;
 
 		/// <summary>
 		/// Timer driving the periodic customer-birthday message check. It works alongside the
@@ -1037,29 +722,11 @@ namespace Welvevik.WinUI.Forms
 		/// </summary>
 		private Timer timer_CustomerBirthdayMessage;
 
-		private BarButtonItem barButtonItem_SalaryContract;
-
-		private BarButtonItem barButtonItem_PersonalOrder;
-
-		private BarButtonItem barButtonItem_SalaryMazayaGhanoniSetting;
-
-		private BarButtonItem barButtonItem_SalaryList;
-
 		private RibbonPage ribbonPage_Salary;
 
 		private RibbonPageGroup ribbonPageGroup_SalaryBase;
 
-		private BarButtonItem RFID;
-
-		private BarButtonItem barButtonItem_ProductSubGroupReorderPoint;
-
-		private BarButtonItem barButtonItem_InvoiceItemHavalehIn;
-
-		private BarButtonItem barButtonItem_InvoiceItemHavalehOut;
-
 		private RibbonPageGroup ribbonPageGroup_InvoiceTahvil;
-
-		private BarButtonItem barButtonItem_InvoiceItemHavalehAmaniListi;
 
 		/// <summary>
 		/// A second tabbed view. documentManager1 shows one view at a time, so switching between
@@ -1069,20 +736,80 @@ namespace Welvevik.WinUI.Forms
 
 		private DevExpress.XtraBars.Alerter.AlertControl alertControl_Message;
 
-		private BarButtonItem barButtonItem_UserForooshGroupedByProductAgeGroupName;
-
 		private NavBarItem navBarItem_UserForooshGroupedByProductAgeGroupName;
-
-		private BarButtonItem barButtonItem_RadinScaleFirstdoreh;
-
-		private BarButtonItem barButtonItem_DibalScaleFirstDoreh;
 
 		private NavBarItem navBarItem_SarfaslTarkibiReport;
 
-		private BarButtonItem barButtonItem_SolriVel;
-
 		private NavBarItem navBarItem_SolriVel;
 
-		private BarButtonItem barButtonItem_CashBackSetting;
+
+		/// <summary>
+		/// The data partition read from the lock by CheckTinyHID.
+		/// </summary>
+		private string mydata;
+
+		/// <summary>
+		/// Setup1 TimeOfSendBirthdayMessage ("HH:MM"), read on each tick of the birthday timer.
+		/// </summary>
+		private string TimeOfSendBirthdayMessage;
+
+		/// <summary>
+		/// The per-user layout files of the ribbon and its mini toolbar, one pair for the opening
+		/// period and one for the rest of the year; "restore default" deletes the pair in use.
+		/// </summary>
+		private string myMainRibbonFirstDorehLayout;
+		private string myMainMiniToolbar1FirstDorehLayout;
+		private string myMainRibbonMidDorehLayout;
+		private string myMainMiniToolbar1MidDorehLayout;
+
+		/// <summary>
+		/// The start (SplashForm, then the login) has set SplashForm.ConStr and CurrentUser_Data
+		/// before this runs: the data-access fields above copy the connection when they are made.
+		/// The lock is checked here; HomePageForm_Load reads the result as retLockERR and ends the
+		/// program when it failed.
+		/// </summary>
+		public HomePageForm()
+		{
+			InitializeComponent();
+
+			m_DatabaseDA = new DataBaseDA();
+			barStaticItem_Moshakhaseh.Caption = m_DatabaseDA.GetByDbName(SplashForm.myDataBase).DatabaseDesc ?? "";
+
+			retLockERR = CheckTinyHID();
+
+			string layoutOfUser = SplashForm.mySaveLayoutPath + "\\HomePageForm";
+			myMainRibbonFirstDorehLayout = layoutOfUser + "RibbonFirstDoreh" + CurrentUser_Data.UserId + ".xml";
+			myMainMiniToolbar1FirstDorehLayout = layoutOfUser + "MiniToolbar1FirstDoreh" + CurrentUser_Data.UserId + ".xml";
+			myMainRibbonMidDorehLayout = layoutOfUser + "RibbonMidDoreh" + CurrentUser_Data.UserId + ".xml";
+			myMainMiniToolbar1MidDorehLayout = layoutOfUser + "MiniToolbar1MidDoreh" + CurrentUser_Data.UserId + ".xml";
+
+			SetChangeUser();
+
+			timer_KhoshAmadGoee.Start();
+			timer_BranchMessage.Start();
+			timer_CustomerBirthdayMessage.Start();
+		}
+
+		/// <summary>
+		/// After a change of user: the menus and the user name from the new user's rights.
+		/// </summary>
+		private void SetFormByUser()
+		{
+			SetChangeUser();
+		}
+
+		/// <summary>
+		/// Sends one command (e.g. "#C#") to the Dibal scale's connector over WorkingSocket.
+		/// </summary>
+		private void SendMessage(string message)
+		{
+			WorkingSocket.Send(Encoding.ASCII.GetBytes(message));
+		}
+
+		private void CloseSocket()
+		{
+			WorkingSocket.Close();
+			WorkingSocket = null;
+		}
 	}
 }

@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+using Welvevik.WinUI.Forms;
+
+namespace Welvevik.WinUI
+{
+    static class Program
+    {
+        /// <summary>
+        /// The start: the splash reads the settings and opens the server, the user logs in, then
+        /// the main window opens with that user.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            SplashForm splash = new SplashForm();
+            splash.Show();
+            splash.Refresh();
+            bool ready = splash.PrepareStart();
+            splash.Close();
+            if (!ready)
+                return;
+
+            // The login is the change-user dialog with no current user: every active user may log in.
+            ChangeUserForm login = new ChangeUserForm(0);
+            if (login.ShowDialog() != DialogResult.OK)
+                return;
+            HomePageForm.CurrentUser_Data = login.User_Data;
+
+            Application.Run(new HomePageForm());
+        }
+    }
+}
