@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens3.Tests
+{
+    /// <summary> the accounting screens of the Accounts menu over saved vouchers </summary>
+    [Collection("screens")]
+    public class VoucherScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public VoucherScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        int Voucher(string comment, decimal amount)
+        {
+            var sanad = new SanadDATA
+            {
+                SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today,
+                Comment = comment, StatusId = 1, UserId = 1, SanadTime = "11:00:00"
+            };
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "102", Moien_Code = "91", Tafzili_Code = "", Bed = amount, CommentLine = comment, TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "103", Moien_Code = "91", Tafzili_Code = "", Bes = amount, CommentLine = comment, TypeLine = "" });
+            return new SanadDA().Insert(sanad);
+        }
+
+        static object Scalar(string conStr, string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(conStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        [Fact]
+        public void SavedVouchersAreListedAndMergedUnderOneNumber()
+        {
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'بانک', '10291', '102', '91', ''), (N'مشتری', '10391', '103', '91', '')");
+            int first = Voucher("سند اول", 500), second = Voucher("سند دوم", 300);
+            Assert.True(first > 0 && second > 0, string.Join("\n", db.Messages));
+
+            var form = new MergeSanadForm();
+            form.Show();
+            var view = Get<GridView>(form, "gridView1");
+            var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+            var number = Get<TextEdit>(form, "textEdit_MergeSanadNumber");
+
+            // nothing listed yet, then no merge number: both refused
+            db.Messages.Clear();
+            taeed.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+            object next = number.EditValue;
+            number.EditValue = 0;
+            taeed.PerformClick();
+            Assert.Contains("لطفا شماره سند انتخابی را وارد نمایید", db.Messages);
+            int merge = Convert.ToInt32(next) + 1;
+            number.EditValue = merge;
+
+            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+            var until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount < 2 && DateTime.Now < until) Application.DoEvents();
+            Assert.Contains(first.ToString(), Column(form, "SanadId"));
+            Assert.Contains(second.ToString(), Column(form, "SanadId"));
+
+            view.OptionsSelection.MultiSelect = true;
+            view.ClearSelection();
+            for (int i = 0; i < view.DataRowCount; i++) view.SelectRow(i);
+            db.Answer = DialogResult.Yes;
+            taeed.PerformClick();
+            db.Answer = DialogResult.OK;
+            until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount > 0 && DateTime.Now < until) Application.DoEvents();
+            Assert.Equal(2, Convert.ToInt32(Scalar(db.ConStr, "select count(*) from Sanad where MergeSanad_Number = " + merge + " and SanadId in (" + first + "," + second + ")")));
+            form.Close();
+        }
+    }
+}
