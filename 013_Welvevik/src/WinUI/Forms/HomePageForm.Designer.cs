@@ -1160,6 +1160,7 @@ namespace Welvevik.WinUI.Forms
 			// 
 			this.skinRibbonGalleryBarItem1.Id = 141;
 			this.skinRibbonGalleryBarItem1.Name = "skinRibbonGalleryBarItem1";
+			this.skinRibbonGalleryBarItem1.GalleryItemClick += new DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler(this.skinRibbonGalleryBarItem1_GalleryItemClick);
 			// 
 			// barButtonItem_RestoreDefault
 			// 
