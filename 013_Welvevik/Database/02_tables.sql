@@ -5600,6 +5600,7 @@ CREATE TABLE [dbo].[UserReportColumns] (
 GO
 CREATE TABLE [dbo].[Users] (
     [UserId] int IDENTITY(1, 1) NOT NULL,
+    [myTimeStamp] rowversion,
     [UserName] nvarchar(100) NULL,
     [UserPassword] nvarchar(400) NULL,
     [SuperVisor] bit NULL DEFAULT (0),
