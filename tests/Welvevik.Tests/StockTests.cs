@@ -39,7 +39,7 @@ namespace Welvevik.Tests
         }
 
         [Fact]
-        public void StockCountIsSavedWithItsCountedQuantities()
+        public void StockCountIsSavedWithItsCountedQuantitiesAndKeepsItsProduct()
         {
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار شمارش')");
             int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'لوازم')");
@@ -60,6 +60,10 @@ namespace Welvevik.Tests
             var item = Assert.Single(read.TheAnbargardaniItemGridByDapper);
             Assert.Equal(10m, item.Exist);
             Assert.Equal(7m, item.Shomaresh);
+
+            db.Messages.Clear();
+            Assert.False(new Product_AnbarDA().Delete(anbar, product));
+            Assert.Contains("انبارگردانی", string.Join("\n", db.Messages));
         }
     }
 }
