@@ -12,6 +12,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     using Newtonsoft.Json;
     using RestSharp;
     using Stimulsoft.Report;
+    using Stimulsoft.Report.Components;
     using Stimulsoft.Report.Design;
     using System;
     using System.Collections.Generic;
