@@ -1169,6 +1169,17 @@ BEGIN
     VALUES (@ProductOrderItemId, @InvoiceId, @ConvertToInvoiceUserId, @ConvertDate, @ConvertTime)
 END
 GO
+CREATE PROCEDURE [dbo].[InsertToProductSubGroup]
+    @ProductMainGroupId int = NULL,
+    @ProductSubGroupCode nvarchar(100) = NULL,
+    @ProductSubGroupName nvarchar(100) = NULL
+AS
+BEGIN
+    INSERT INTO [dbo].[ProductSubGroup] ([ProductMainGroupId], [ProductSubGroupCode], [ProductSubGroupName])
+    VALUES (@ProductMainGroupId, @ProductSubGroupCode, @ProductSubGroupName)
+    SELECT CAST(SCOPE_IDENTITY() AS int)
+END
+GO
 CREATE PROCEDURE [dbo].[InsertToRegion]
     @RegionCode nvarchar(100) = NULL,
     @RegionName nvarchar(100) = NULL,
@@ -1760,6 +1771,12 @@ CREATE PROCEDURE [dbo].[RETURN_MAX_ProductMainGroupCode]
 AS
 BEGIN
     SELECT CAST(ISNULL(MAX(CAST([ProductMainGroupCode] AS int)), 0) + 1 AS nvarchar(50)) FROM [dbo].[ProductMainGroup]
+END
+GO
+CREATE PROCEDURE [dbo].[RETURN_MAX_ProductSubGroupCode]
+AS
+BEGIN
+    SELECT CAST(ISNULL(MAX(CAST([ProductSubGroupCode] AS int)), 0) + 1 AS nvarchar(50)) FROM [dbo].[ProductSubGroup]
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_RegionCode]
