@@ -3440,8 +3440,8 @@ CREATE TABLE [dbo].[OTPTable] (
     [OtpKey] nvarchar(400) NULL,
     [Mobile] nvarchar(100) NULL,
     [CodeHash] nvarchar(100) NULL,
-    [ExpireAtUtc] nvarchar(400) NULL,
-    [CreatedOn] nvarchar(400) NULL,
+    [ExpireAtUtc] datetime NULL,
+    [CreatedOn] datetime NULL,
     CONSTRAINT [PK_OTPTable] PRIMARY KEY ([Id])
 )
 GO
