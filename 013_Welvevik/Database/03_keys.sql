@@ -689,3 +689,7 @@ ALTER TABLE [dbo].[SolriVel] ADD CONSTRAINT [IX_ScaleIdInMahak] UNIQUE ([ScaleId
 GO
 CREATE UNIQUE INDEX [IX_Product_Serial_ShenasehRahgiri] ON [dbo].[Product_Serial] ([ShenasehRahgiri]) WHERE [ShenasehRahgiri] <> ''
 GO
+-- one number per invoice type (InvoiceDA names this index in its duplicate-number message); restaurant
+-- invoices (R) are numbered anew each day (RETURN_MAX_RestInvoiceNumber), so they stand outside it
+CREATE UNIQUE INDEX [NC_IX_InvoiceTypeInvoiceNumber] ON [dbo].[Invoice] ([InvoiceType], [InvoiceNumber]) WHERE [InvoiceType] <> 'R'
+GO
