@@ -917,7 +917,7 @@ CREATE TABLE [dbo].[City] (
     [CityCode] int NOT NULL,
     [StateName] nvarchar(100) NULL,
     [CityName] nvarchar(100) NULL,
-    [StateCode] nvarchar(100) NULL,
+    [StateCode] int NULL,
     CONSTRAINT [PK_City] PRIMARY KEY ([CityCode])
 )
 GO

@@ -1,4 +1,4 @@
--- First-start rows: the administrator, the settings read by name, and the fixed accounts, warehouse and status rows.
+-- First-start rows: the administrator, the settings read by name, the default city, and the fixed accounts, warehouse and status rows.
 -- the password 'admin' as UserDA stores it: EncryptionDA.Encrypt("admin", "ENCRYPTION_KEY_PLACEHOLDER")
 INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive]) VALUES (N'admin', N'9rynRgFW9pYN0HUMGD7fzA==', 1, 1)
 GO
@@ -27,6 +27,9 @@ INSERT INTO [dbo].[SetupNet] ([UserId], [Name], [BooleanValue]) VALUES (1, 'SetT
 GO
 INSERT INTO [dbo].[Status] ([StatusName]) VALUES (N'تایید شده')
 INSERT INTO [dbo].[Status] ([StatusName]) VALUES (N'موقت')
+GO
+-- the city a new customer gets when no MyCityCode is set (CustomersForm: state 12, city 1218400; the printed defaults name them)
+INSERT INTO [dbo].[City] ([CityCode], [StateName], [CityName], [StateCode]) VALUES (1218400, N'مازندران', N'چالوس', 12)
 GO
 INSERT INTO [dbo].[Anbar] ([AnbarName], [AnbarAddress], [Description]) VALUES (N'انبار مرکزی', '', '')
 GO
