@@ -199,7 +199,7 @@ namespace SqlServer
                 case AlterTableAlterColumnStatement a:
                     return "ALTER TABLE " + Object(a.SchemaObjectName) + " ALTER COLUMN " + Q(a.ColumnIdentifier.Value) + " TYPE " + Type(a.DataType, false);
                 case CreateIndexStatement x:
-                    return "CREATE " + (x.Unique ? "UNIQUE " : "") + "INDEX " + QC(x.Name) + " ON " + Object(x.OnName) + " (" + string.Join(", ", x.Columns.Select(c => Emit(c.Column) + (c.SortOrder == SortOrder.Descending ? " DESC" : ""))) + ")";
+                    return "CREATE " + (x.Unique ? "UNIQUE " : "") + "INDEX " + QC(x.Name) + " ON " + Object(x.OnName) + " (" + string.Join(", ", x.Columns.Select(c => Emit(c.Column) + (c.SortOrder == SortOrder.Descending ? " DESC" : ""))) + ")" + (x.FilterPredicate != null ? " WHERE " + Emit(x.FilterPredicate) : "");
                 case TruncateTableStatement t: return "TRUNCATE TABLE " + Object(t.TableName) + " RESTART IDENTITY";
                 case CreateViewStatement v: return "CREATE VIEW " + Object(v.SchemaObjectName) + " AS " + Emit(v.SelectStatement);
                 case AlterViewStatement v: return "DROP VIEW IF EXISTS " + Object(v.SchemaObjectName) + "; CREATE VIEW " + Object(v.SchemaObjectName) + " AS " + Emit(v.SelectStatement);
