@@ -781,5 +781,192 @@ namespace Welvevik.MODEL.DA
             Array.Reverse(chars);
             return new string(chars);
         }
+
+        /// <summary>
+        /// Iranian national code (کد ملی): ten digits, not all the same; the last digit is the check digit,
+        /// from the first nine weighted 10..2, sum modulo 11: below 2 the remainder itself, otherwise 11 less it.
+        /// </summary>
+        public bool Check_NationCode(string nationCode)
+        {
+            if (nationCode == null || nationCode.Length != 10)
+                return false;
+            foreach (char c in nationCode)
+                if (c < '0' || c > '9')
+                    return false;
+            if (nationCode.Replace(nationCode[0].ToString(), "") == "")
+                return false;
+            int sum = 0;
+            for (int i = 0; i < 9; i++)
+                sum += (nationCode[i] - '0') * (10 - i);
+            int remainder = sum % 11;
+            int check = nationCode[9] - '0';
+            return remainder < 2 ? check == remainder : check == 11 - remainder;
+        }
+
+        /// <summary>
+        /// Iranian national id of a company (شناسه ملی): eleven digits; the tenth digit plus 2 is added to each
+        /// of the first ten, weighted 29,27,23,19,17 (twice), sum modulo 11 (10 counts as 0) is the last digit.
+        /// </summary>
+        public bool Check_ShenasehMelli(string shenasehMelli)
+        {
+            if (shenasehMelli == null || shenasehMelli.Length != 11)
+                return false;
+            foreach (char c in shenasehMelli)
+                if (c < '0' || c > '9')
+                    return false;
+            int[] weights = { 29, 27, 23, 19, 17, 29, 27, 23, 19, 17 };
+            int add = (shenasehMelli[9] - '0') + 2;
+            int sum = 0;
+            for (int i = 0; i < 10; i++)
+                sum += ((shenasehMelli[i] - '0') + add) * weights[i];
+            int remainder = sum % 11;
+            if (remainder == 10)
+                remainder = 0;
+            return remainder == shenasehMelli[10] - '0';
+        }
+
+        /// <summary>
+        /// Status of a Windows service ("Running", "Stopped", ...) after waiting up to timeoutMilliseconds for a
+        /// pending state to settle; the error text when the service cannot be read.
+        /// </summary>
+        public static string ServiceStatus(string serviceName, int timeoutMilliseconds)
+        {
+            try
+            {
+                using (var service = new System.ServiceProcess.ServiceController(serviceName))
+                {
+                    var status = service.Status;
+                    if (status == System.ServiceProcess.ServiceControllerStatus.StartPending)
+                        status = WaitFor(service, System.ServiceProcess.ServiceControllerStatus.Running, timeoutMilliseconds);
+                    else if (status == System.ServiceProcess.ServiceControllerStatus.StopPending)
+                        status = WaitFor(service, System.ServiceProcess.ServiceControllerStatus.Stopped, timeoutMilliseconds);
+                    return status.ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Starts a Windows service; "" when it started (or was running), else the error text. With
+        /// waitForRunning it waits up to timeoutMilliseconds for the Running state.
+        /// </summary>
+        public static string StartService(string serviceName, int timeoutMilliseconds, bool waitForRunning)
+        {
+            try
+            {
+                using (var service = new System.ServiceProcess.ServiceController(serviceName))
+                {
+                    if (service.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+                        return "";
+                    service.Start();
+                    if (waitForRunning)
+                        WaitFor(service, System.ServiceProcess.ServiceControllerStatus.Running, timeoutMilliseconds);
+                    return "";
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>Stops a Windows service and waits up to timeoutMilliseconds; "" on success, else the error text.</summary>
+        public static string StopService(string serviceName, int timeoutMilliseconds)
+        {
+            try
+            {
+                using (var service = new System.ServiceProcess.ServiceController(serviceName))
+                {
+                    if (service.Status == System.ServiceProcess.ServiceControllerStatus.Stopped)
+                        return "";
+                    service.Stop();
+                    WaitFor(service, System.ServiceProcess.ServiceControllerStatus.Stopped, timeoutMilliseconds);
+                    return "";
+                }
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        private static System.ServiceProcess.ServiceControllerStatus WaitFor(System.ServiceProcess.ServiceController service,
+            System.ServiceProcess.ServiceControllerStatus status, int timeoutMilliseconds)
+        {
+            try
+            {
+                service.WaitForStatus(status, TimeSpan.FromMilliseconds(timeoutMilliseconds));
+            }
+            catch (System.ServiceProcess.TimeoutException)
+            {
+            }
+            service.Refresh();
+            return service.Status;
+        }
+
+        /// <summary>
+        /// Reads a value under HKEY_LOCAL_MACHINE\subKey: 0 when read (value set), -1 when the key is missing,
+        /// 1 when the value is missing or the registry cannot be read.
+        /// </summary>
+        public int ReadConfig(string subKey, string valueName, out string value)
+        {
+            value = "";
+            try
+            {
+                using (var key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(subKey, false))
+                {
+                    if (key == null)
+                        return -1;
+                    object v = key.GetValue(valueName);
+                    if (v == null)
+                        return 1;
+                    value = Convert.ToString(v);
+                    return 0;
+                }
+            }
+            catch (Exception)
+            {
+                return 1;
+            }
+        }
+
+        /// <summary>Writes a value under HKEY_LOCAL_MACHINE\subKey; false when the registry refuses it.</summary>
+        public bool WriteConfig(string subKey, string valueName, string value)
+        {
+            try
+            {
+                using (var key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(subKey, true))
+                {
+                    if (key == null)
+                        return false;
+                    key.SetValue(valueName, value);
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>Creates (or overwrites) HKEY_CURRENT_USER\SOFTWARE\keyName\valueName; false when refused.</summary>
+        public bool CreateNewValue(string keyName, string valueName, string value)
+        {
+            try
+            {
+                using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\" + keyName))
+                {
+                    key.SetValue(valueName, value);
+                    return true;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }
