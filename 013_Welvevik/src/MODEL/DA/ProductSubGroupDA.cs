@@ -146,5 +146,49 @@ namespace Welvevik.MODEL.DA
 
             return (ProductMainGroupId, ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName);
         }
+            /// <summary>The sub groups of one main group, by name.</summary>
+        public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO> FindAllSubByDapper(int ProductMainGroupId)
+        {
+            var items = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO>();
+            try
+            {
+                using (IDbConnection CN = new SqlConnection(_ConSTR))
+                {
+                    string sqlQuery = "SELECT ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName FROM dbo.ProductSubGroup" +
+                                      " WHERE ProductMainGroupId=@ProductMainGroupId ORDER BY ProductSubGroupName";
+                    items = CN.Query<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO>(sqlQuery, new { ProductMainGroupId = ProductMainGroupId }, commandType: CommandType.Text).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return items;
+        }
+
+        /// <summary>
+        /// Every sub group with its main group's name ("main - sub"); Criteria follows the join (the callers
+        /// pass "" or an ORDER BY on dbo.ProductMainGroup / dbo.ProductSubGroup).
+        /// </summary>
+        public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.AllSubMainDTO> FindAllSubMainByDapper(string Criteria)
+        {
+            var items = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.AllSubMainDTO>();
+            try
+            {
+                using (IDbConnection CN = new SqlConnection(_ConSTR))
+                {
+                    string sqlQuery = "SELECT dbo.ProductSubGroup.ProductSubGroupId," +
+                                      " ISNULL(dbo.ProductMainGroup.ProductMainGroupName, N'') + N' - ' + ISNULL(dbo.ProductSubGroup.ProductSubGroupName, N'') AS MainSub" +
+                                      " FROM dbo.ProductSubGroup LEFT OUTER JOIN dbo.ProductMainGroup" +
+                                      " ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId " + Criteria;
+                    items = CN.Query<Welvevik.MODEL.DapperDTO.AllSubMainDTO>(sqlQuery, null, commandType: CommandType.Text).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return items;
+        }
     }
 }

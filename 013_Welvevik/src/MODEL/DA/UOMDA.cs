@@ -96,5 +96,68 @@ namespace Welvevik.MODEL.DA
 
             return (UOMId, UOMName, ShenasehInTAX);
         }
+            /// <summary>All units of measure, by name.</summary>
+        public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO> FindDTOByDapper(string Criteria)
+        {
+            var items = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO>();
+            try
+            {
+                using (IDbConnection CN = new SqlConnection(_ConSTR))
+                {
+                    string sqlQuery = "SELECT UOMId, UOMName, ShenasehInTAX FROM dbo.UOM " + Criteria;
+                    items = CN.Query<Welvevik.MODEL.DapperDTO.UOMDTO>(sqlQuery, null, commandType: CommandType.Text).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return items;
+        }
+
+        /// <summary>
+        /// The units a product is sold in: its own unit (Product.UOMId), its second unit (UOMId2) and the
+        /// units of its Pro_UOM rows, each once.
+        /// </summary>
+        public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO> FindAllUOMOfProduct(int ProductId)
+        {
+            var items = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO>();
+            try
+            {
+                using (IDbConnection CN = new SqlConnection(_ConSTR))
+                {
+                    string sqlQuery = "SELECT UOMId, UOMName, ShenasehInTAX FROM dbo.UOM WHERE UOMId IN (" +
+                                      " SELECT UOMId FROM dbo.Product WHERE ProductId=@ProductId" +
+                                      " UNION SELECT UOMId2 FROM dbo.Product WHERE ProductId=@ProductId" +
+                                      " UNION SELECT UOMId FROM dbo.Pro_UOM WHERE ProductId=@ProductId) ORDER BY UOMId";
+                    items = CN.Query<Welvevik.MODEL.DapperDTO.UOMDTO>(sqlQuery, new { ProductId = ProductId }, commandType: CommandType.Text).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return items;
+        }
+
+        /// <summary>All units in a DataSet table "UOM" (UOMId, UOMName) for the lookup pickers.</summary>
+        public DataSet FindUOM()
+        {
+            var ds = new DataSet();
+            try
+            {
+                using (var Conn = new SqlConnection(_ConSTR))
+                using (var cmd = new SqlCommand("SELECT UOMId, UOMName FROM dbo.UOM ORDER BY UOMName", Conn))
+                using (var adapter = new SqlDataAdapter(cmd))
+                {
+                    adapter.Fill(ds, "UOM");
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ds;
+        }
     }
 }
