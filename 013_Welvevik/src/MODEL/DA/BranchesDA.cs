@@ -87,5 +87,38 @@ namespace Welvevik.MODEL.DA
             }
             return builder.ConnectionString;
         }
+            /// <summary>
+        /// A branch's connection string asked of the central server (markaz): the REST address the settings
+        /// hold (VelmeRiaFullRestAPI_Value) is called with this install's MarkazSerial and the branch serial
+        /// and answers a BranchSerialGetDbSpecDTO. "" when no address is set or the server does not answer.
+        /// </summary>
+        public string GetSerialConStringFromMarkazByAPI(string branchSerial)
+        {
+            SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
+            string apiAddress = Convert.ToString(m_SoftwareSettingDA.GetStringByName("VelmeRiaFullRestAPI_Value")).Trim();
+            if (apiAddress == "" || string.IsNullOrEmpty(branchSerial))
+                return "";
+            string markazSerial = Convert.ToString(m_SoftwareSettingDA.GetStringByName("MarkazSerial")).Trim();
+
+            try
+            {
+                using (var client = new System.Net.Http.HttpClient())
+                {
+                    client.Timeout = TimeSpan.FromSeconds(30);
+                    string url = apiAddress.TrimEnd('/') + "/BranchSerialGetDbSpec?MarkazSerial=" + Uri.EscapeDataString(markazSerial) +
+                                 "&BranchSerial=" + Uri.EscapeDataString(branchSerial);
+                    var response = client.GetAsync(url).GetAwaiter().GetResult();
+                    if (!response.IsSuccessStatusCode)
+                        return "";
+                    string json = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+                    var spec = Newtonsoft.Json.JsonConvert.DeserializeObject<Welvevik.MODEL.DTO.BranchSerialGetDbSpecDTO>(json);
+                    return spec == null || spec.ConnectionString == null ? "" : spec.ConnectionString;
+                }
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
     }
 }
