@@ -10,6 +10,8 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class CityDATA
     {
+        public int CityCode { get; set; }
+        public int StateCode { get; set; }
         public string StateName { get; set; }
         public string CityName { get; set; }
     }
