@@ -89,16 +89,16 @@ namespace Welvevik.Screens.Tests
         public static void Dialog<TForm>(Action open, params Action<TForm>[] steps) where TForm : Form
         {
             int done = 0;
-            var next = DateTime.MinValue;
-            EventHandler idle = (s, e) =>
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
             {
-                if (done == steps.Length || DateTime.Now < next) return;
+                if (done == steps.Length) return;
                 foreach (Form f in Application.OpenForms)
-                    if (f is TForm form && f.Visible) { next = DateTime.Now.AddMilliseconds(300); steps[done++](form); return; }
+                    if (f is TForm form && f.Visible) { steps[done++](form); return; }
             };
-            Application.Idle += idle;
+            timer.Start();
             try { open(); }
-            finally { Application.Idle -= idle; }
+            finally { timer.Dispose(); }
         }
 
         /// <summary>
@@ -112,6 +112,9 @@ namespace Welvevik.Screens.Tests
             Dialog(() => Get<BarButtonItem>(list, button).PerformClick(), steps);
             var until = DateTime.Now.AddSeconds(5);
             while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
+            // a form that saves itself reloads the list too: both reloads are let in
+            until = DateTime.Now.AddMilliseconds(500);
+            while (DateTime.Now < until) Application.DoEvents();
         }
 
         /// <summary>
@@ -180,7 +183,7 @@ namespace Welvevik.Screens.Tests
 
             Focus(list, column, renamed);
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
-            Assert.DoesNotContain(renamed, Column(list, column));
+            Assert.False(Column(list, column).Contains(renamed), string.Join("\n", Messages));
             list.Close();
         }
 
