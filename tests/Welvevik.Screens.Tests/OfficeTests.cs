@@ -1,0 +1,46 @@
+using System;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the office add-on's file cartons: folders by subject, carton and row </summary>
+    [Collection("screens")]
+    public class OfficeTests
+    {
+        readonly Screens db;
+        public OfficeTests(Screens db) { this.db = db; }
+
+        void Save(System.Windows.Forms.Form list, string button, string radif, string sharh) =>
+            Press<KartonParvandehForm>(list, button, form =>
+            {
+                if (radif != null) Get<TextEdit>(form, "textEdit_Radif").EditValue = radif;
+                Get<TextEdit>(form, "textEdit_Sharh").EditValue = sharh;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+
+        [Fact]
+        public void FileCartonsAreListedAndARowNumberIsNotTakenTwice()
+        {
+            db.Sql("insert into Mozo (MozoName, MozoCode) values (N'قراردادها', N'5')");
+            db.Sql("insert into KartonParvandeh (MozoId, Radif, KartonNumber1, KartonNumber2, PooshehNo, Sharh, UserId) select MozoId, 1, N'5', N'1', 1, N'اول', "
+                   + HomePageForm.CurrentUser_Data.UserId + " from Mozo");
+            var list = Open(new KartonParvandehList(false));
+            Assert.Contains("اول", Column(list, "Sharh"));
+
+            Save(list, "barButtonItem_New", "1", "دوم");
+            Assert.DoesNotContain("دوم", Column(list, "Sharh"));
+            Assert.Contains("شماره ردیف تکراری است . ", db.Messages);
+
+            // a new folder is not saved yet: the form writes the day's name into KartonParvandeh.SabtDay, which the
+            // schema makes an int
+            Focus(list, "Sharh", "اول");
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            Assert.Empty(Column(list, "Sharh"));
+            list.Close();
+        }
+    }
+}
