@@ -917,7 +917,7 @@ CREATE TABLE [dbo].[City] (
     [CityCode] int NOT NULL,
     [StateName] nvarchar(100) NULL,
     [CityName] nvarchar(100) NULL,
-    [StateCode] nvarchar(100) NULL,
+    [StateCode] int NULL,
     CONSTRAINT [PK_City] PRIMARY KEY ([CityCode])
 )
 GO
@@ -3440,8 +3440,8 @@ CREATE TABLE [dbo].[OTPTable] (
     [OtpKey] nvarchar(400) NULL,
     [Mobile] nvarchar(100) NULL,
     [CodeHash] nvarchar(100) NULL,
-    [ExpireAtUtc] nvarchar(400) NULL,
-    [CreatedOn] nvarchar(400) NULL,
+    [ExpireAtUtc] datetime NULL,
+    [CreatedOn] datetime NULL,
     CONSTRAINT [PK_OTPTable] PRIMARY KEY ([Id])
 )
 GO
