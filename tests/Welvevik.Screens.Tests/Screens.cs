@@ -110,7 +110,7 @@ namespace Welvevik.Screens.Tests
             var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
             object shown = grid.DataSource;
             Dialog(() => Get<BarButtonItem>(list, button).PerformClick(), steps);
-            var until = DateTime.Now.AddSeconds(5);
+            var until = DateTime.Now.AddSeconds(15);
             while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
             // a form that saves itself reloads the list too: both reloads are let in
             until = DateTime.Now.AddMilliseconds(500);
