@@ -29,8 +29,8 @@ public partial class CustomersList : MySimpleBaseList
     private SetupNetDA m_SetupNetDA;
 
     /// <param name="viewBottomPanel">opened to pick a party: the confirm and cancel buttons are shown</param>
-    /// <param name="fromMenu">opened from the main menu, as a window of its own</param>
-    public CustomersList(bool viewBottomPanel, bool fromMenu)
+    /// <param name="viewInMdiParent">shown as a window of the main window (from the menu)</param>
+    public CustomersList(bool viewBottomPanel, bool viewInMdiParent)
     {
         InitializeComponent();
 
@@ -50,14 +50,18 @@ public partial class CustomersList : MySimpleBaseList
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
         DoubleClickIsForEdit = !viewBottomPanel;
-        ShowInTaskbar = fromMenu;
+        ShowInTaskbar = viewInMdiParent;
     }
 
     /// <summary> opened to pick a party, the search started with <paramref name="myChar"/> typed in the column <paramref name="ColName"/> </summary>
-    public CustomersList(bool viewBottomPanel, string ColName, string myChar, bool fromMenu) : this(viewBottomPanel, fromMenu)
+    public CustomersList(bool viewBottomPanel, string ColName, string myChar, bool viewInMdiParent) : this(viewBottomPanel, viewInMdiParent)
     {
         _ColName = ColName;
         _FirstChar = myChar;
+    }
+
+    public CustomersList(bool viewBottomPanel, string ColName, string myChar) : this(viewBottomPanel, ColName, myChar, false)
+    {
     }
 
     #region Methods

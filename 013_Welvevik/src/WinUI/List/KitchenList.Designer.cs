@@ -121,6 +121,7 @@ partial class KitchenList
         this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.simpleButton_Taeed.Appearance.Options.UseFont = true;
         this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
+        this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         // 
         // 
         this.StatusBar.BarAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -243,6 +244,7 @@ partial class KitchenList
         this.Text = "KitchenList";
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.KitchenList_FormClosed);
         this.Load += new System.EventHandler(this.KitchenList_Load);
+        this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KitchenList_KeyDown);
         ((ISupportInitialize)(barManager1)).EndInit();
         ((ISupportInitialize)(panelControl_Bottom)).EndInit();

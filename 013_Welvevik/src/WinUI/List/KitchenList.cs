@@ -21,6 +21,8 @@ namespace Welvevik.WinUI.List;
 
 public partial class KitchenList : MySimpleBaseList
 {
+    /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
+    public KitchenDATA Kitchen_Data;
     private KitchenDA m_KitchenDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
     public static GridView DvDataGridView;
@@ -46,6 +48,8 @@ public partial class KitchenList : MySimpleBaseList
         panelControl_Bottom.Visible = viewBottomPanel;
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
+        DoubleClickIsForEdit = !viewBottomPanel;
+        Kitchen_Data = new KitchenDATA();
     }
 
     #region Methods
@@ -185,6 +189,28 @@ public partial class KitchenList : MySimpleBaseList
         }
     }
 
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var KitchenId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "KitchenId"));
+        Kitchen_Data = m_KitchenDA.GetByIdByDapper(KitchenId);
+    }
+
+    private void gridView1_DoubleClick(object sender, EventArgs e)
+    {
+        if (DoubleClickIsForEdit)
+        {
+            if (gridView1.RowCount > 0) Edit();
+            return;
+        }
+
+        simpleButton_Taeed.PerformClick();
+    }
+
     protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)
     {
         var option = m_SetupNetDA.GetGridViewOptionPrintDATA();
@@ -304,6 +330,8 @@ public partial class KitchenList : MySimpleBaseList
 				HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
 
 	private bool _RestoreFormClick;
+
+    private bool DoubleClickIsForEdit;
 
     private int myGridIndicatorWidth;
 }

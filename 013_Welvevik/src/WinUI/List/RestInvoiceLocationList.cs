@@ -29,7 +29,8 @@ public partial class RestInvoiceLocationList : MySimpleBaseList
     public static GridControl DvGridControl;
     private SetupNetDA m_SetupNetDA;
 
-    public RestInvoiceLocationList(bool viewBottomPanel)
+    /// <param name="isSpeedInvoice">opened from an invoice to pick a place: the confirm and cancel buttons are shown</param>
+    public RestInvoiceLocationList(bool isSpeedInvoice)
     {
         InitializeComponent();
 
@@ -45,10 +46,10 @@ public partial class RestInvoiceLocationList : MySimpleBaseList
         DvDataGridView = gridView1;
         DvGridControl = gridControl1;
 
-        panelControl_Bottom.Visible = viewBottomPanel;
-        simpleButton_Taeed.Enabled = viewBottomPanel;
-        simpleButton_Enseraf.Enabled = viewBottomPanel;
-        DoubleClickIsForEdit = !viewBottomPanel;
+        panelControl_Bottom.Visible = isSpeedInvoice;
+        simpleButton_Taeed.Enabled = isSpeedInvoice;
+        simpleButton_Enseraf.Enabled = isSpeedInvoice;
+        DoubleClickIsForEdit = !isSpeedInvoice;
         my_RestInvoiceLocationDATA = new RestInvoiceLocationDATA();
     }
 
