@@ -21,13 +21,16 @@ namespace Welvevik.WinUI.List;
 
 public partial class RestInvoiceLocationList : MySimpleBaseList
 {
+    /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
+    public RestInvoiceLocationDATA my_RestInvoiceLocationDATA;
     private RestInvoiceLocationDA m_RestInvoiceLocationDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
     public static GridView DvDataGridView;
     public static GridControl DvGridControl;
     private SetupNetDA m_SetupNetDA;
 
-    public RestInvoiceLocationList(bool viewBottomPanel)
+    /// <param name="isSpeedInvoice">opened from an invoice to pick a place: the confirm and cancel buttons are shown</param>
+    public RestInvoiceLocationList(bool isSpeedInvoice)
     {
         InitializeComponent();
 
@@ -43,9 +46,11 @@ public partial class RestInvoiceLocationList : MySimpleBaseList
         DvDataGridView = gridView1;
         DvGridControl = gridControl1;
 
-        panelControl_Bottom.Visible = viewBottomPanel;
-        simpleButton_Taeed.Enabled = viewBottomPanel;
-        simpleButton_Enseraf.Enabled = viewBottomPanel;
+        panelControl_Bottom.Visible = isSpeedInvoice;
+        simpleButton_Taeed.Enabled = isSpeedInvoice;
+        simpleButton_Enseraf.Enabled = isSpeedInvoice;
+        DoubleClickIsForEdit = !isSpeedInvoice;
+        my_RestInvoiceLocationDATA = new RestInvoiceLocationDATA();
     }
 
     #region Methods
@@ -185,6 +190,28 @@ public partial class RestInvoiceLocationList : MySimpleBaseList
         }
     }
 
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var LocationId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "LocationId"));
+        my_RestInvoiceLocationDATA = m_RestInvoiceLocationDA.GetById(LocationId);
+    }
+
+    private void gridView1_DoubleClick(object sender, EventArgs e)
+    {
+        if (DoubleClickIsForEdit)
+        {
+            if (gridView1.RowCount > 0) Edit();
+            return;
+        }
+
+        simpleButton_Taeed.PerformClick();
+    }
+
     protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)
     {
         var option = m_SetupNetDA.GetGridViewOptionPrintDATA();
@@ -304,6 +331,8 @@ public partial class RestInvoiceLocationList : MySimpleBaseList
 				HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
 
 	private bool _RestoreFormClick;
+
+    private bool DoubleClickIsForEdit;
 
     private int myGridIndicatorWidth;
 }
