@@ -1454,7 +1454,7 @@ CREATE TABLE [dbo].[EdariReport] (
     [EdariReportMozoName] nvarchar(100) NULL,
     [Description] nvarchar(max) NULL,
     [UserId] int NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [SabtTime] nvarchar(20) NULL,
     [SabtDate] datetime NULL,
     [myTimeStamp] rowversion,
@@ -1491,7 +1491,7 @@ CREATE TABLE [dbo].[EdariReportErjaPasokh] (
     [PasokhNumber] int NULL,
     [Description] nvarchar(max) NULL,
     [UserId] int NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [SabtTime] nvarchar(20) NULL,
     [Finished] bit NULL,
     [SabtDate] datetime NULL,
@@ -1520,7 +1520,7 @@ CREATE TABLE [dbo].[EdariReportErjaToKarmand] (
     [ErjaDate] datetime NULL,
     [Description] nvarchar(max) NULL,
     [UserId] int NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [SabtTime] nvarchar(20) NULL,
     [SabtDate] datetime NULL,
     [myTimeStamp] rowversion,
@@ -1536,7 +1536,7 @@ CREATE TABLE [dbo].[EdariSection] (
     [myTimeStamp] rowversion,
     [SabtDate] datetime NULL,
     [SabtTime] nvarchar(20) NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     CONSTRAINT [PK_EdariSection] PRIMARY KEY ([EdariSectionId])
 )
 GO
@@ -2883,7 +2883,7 @@ CREATE TABLE [dbo].[KartonParvandeh] (
     [PooshehItems] nvarchar(400) NULL,
     [SabtDate] datetime NULL,
     [SabtTime] nvarchar(20) NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [UserId] int NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_KartonParvandeh] PRIMARY KEY ([KartonParvandehId])
@@ -2981,7 +2981,7 @@ CREATE TABLE [dbo].[Meeting] (
     [MeetingComment] nvarchar(max) NULL,
     [UserId] int NULL,
     [SabtDate] datetime NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [SabtTime] nvarchar(20) NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Meeting] PRIMARY KEY ([MeetingId])
@@ -5597,7 +5597,7 @@ CREATE TABLE [dbo].[UserDailyNote] (
     [NoteMozoId] int NULL,
     [Sharh] nvarchar(max) NULL,
     [UserId] int NULL,
-    [SabtDay] int NULL,
+    [SabtDay] nvarchar(400) NULL,
     [SabtTime] nvarchar(20) NULL,
     [SabtDate] datetime NULL,
     [myTimeStamp] rowversion,
