@@ -21,5 +21,16 @@ namespace Welvevik.Screens.Tests
             Assert.Contains("انبار اصلی", Column(list, "AnbarName"));
             db.SavedRound<AnbarForm>(list, "AnbarName", "textEdit_AnbarName", "انبار اصلی", "انبار دوم", "انبار سوم");
         }
+
+        [Fact]
+        public void HeadingsAreAddedUnderTheirParentRenamedAndDeleted()
+        {
+            // a new heading is made in the simple chart form under its col heading and renamed in the name form
+            var list = Open(new SarfaslList(false, 0));
+            Focus(list, "SarfaslName", "موجودی نقد");
+            int cash = System.Convert.ToInt32(Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").GetFocusedRowCellValue("SarfaslId"));
+            NewEditDelete<MySimpleBaseFixedForm>(list, "SarfaslName", "textEdit_SarfaslName", "صندوق دوم", "صندوق فروشگاه",
+                form => { if (form is SarfaslSimpleForm) Get<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEdit_Parent").EditValue = cash; });
+        }
     }
 }

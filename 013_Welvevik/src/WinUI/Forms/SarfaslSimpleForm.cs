@@ -10,8 +10,8 @@ namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// The chart of accounts of the simple editions: a new heading is added under a chosen col or
-    /// moien heading (or as a new col heading when none is chosen) and takes the next free code
-    /// at its level.
+    /// moien heading, takes its nature (Eccense_GroupId) from it and the next free code at its
+    /// level.
     /// </summary>
     public class SarfaslSimpleForm : MySimpleBaseFixedForm
     {
@@ -65,6 +65,14 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
+            if (lookUpEdit_Parent.EditValue == null || lookUpEdit_Parent.EditValue == DBNull.Value)
+            {
+                dxErrorProvider1.SetError(lookUpEdit_Parent, "لطفا سرفصل بالاتر را انتخاب نمایید");
+                _ERROR = true;
+                return;
+            }
+
+            var parentIsMoien = false;
             var sarfasl = new SarfaslDATA
             {
                 SarfaslName = textEdit_SarfaslName.Text.Trim(),
@@ -75,13 +83,9 @@ namespace Welvevik.WinUI.Forms
                 Description = ""
             };
 
-            if (lookUpEdit_Parent.EditValue == null || lookUpEdit_Parent.EditValue == DBNull.Value)
-            {
-                sarfasl.Col_Code = m_SarfaslDA.RetMaxColCode();
-            }
-            else
             {
                 var parent = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Parent.EditValue));
+                parentIsMoien = parent.Moien_Code != "";
                 sarfasl.Col_Code = parent.Col_Code;
                 sarfasl.Eccense_GroupId = parent.Eccense_GroupId;
                 sarfasl.GroupsId = parent.GroupsId;
@@ -95,8 +99,7 @@ namespace Welvevik.WinUI.Forms
             }
 
             // An empty code means the level is full (or the code could not be read).
-            if (sarfasl.Col_Code == "" || (lookUpEdit_Parent.EditValue != null && lookUpEdit_Parent.EditValue != DBNull.Value &&
-                                           sarfasl.Moien_Code == "" ) )
+            if (sarfasl.Moien_Code == "" || (sarfasl.Tafzili_Code == "" && parentIsMoien))
             {
                 XtraMessageBox.Show(this, "کد جدیدی برای این سطح وجود ندارد", " ");
                 _ERROR = true;
