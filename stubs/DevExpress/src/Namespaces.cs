@@ -80,7 +80,6 @@ namespace DevExpress.XtraBars.Docking2010.Customization { internal static class 
 namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraBars.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraBars.Ribbon.Customization { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraBars.Ribbon.ViewInfo { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraDashboard { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraDashboardLayout { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraDataLayout { internal static class NamespaceMarker { } }

@@ -112,6 +112,8 @@ namespace DevExpress.XtraBars
             Manager?.RaiseItemClick(e);
         }
         protected virtual void OnClick(ItemClickEventArgs e) { }
+        /// <summary>The link that shows this item in a bar, menu or ribbon group.</summary>
+        internal virtual BarItemLink CreateLink() => new BarItemLink(this);
         internal string Text() => Caption;
         internal virtual ToolStripItem CreateStripItem(bool inMenu)
         {
@@ -148,6 +150,7 @@ namespace DevExpress.XtraBars
             if (ButtonStyle == BarButtonStyle.Check) { Down = !Down; DownChanged?.Invoke(this, EventArgs.Empty); }
             if (ActAsDropDown && DropDownControl is PopupMenu pm) pm.ShowPopup(Cursor.Position);
         }
+        internal override BarItemLink CreateLink() => new BarButtonItemLink(this);
     }
 
     public class BarCheckItem : BarItem
@@ -263,16 +266,20 @@ namespace DevExpress.XtraBars
         public Rectangle Bounds => Rectangle.Empty;
         public void Focus() { }
     }
+    /// <summary>The link of a BarButtonItem.</summary>
+    public class BarButtonItemLink : BarItemLink { public BarButtonItemLink(BarButtonItem item) : base(item) { } }
     public class BarItemLinkCollection : List<BarItemLink>
     {
         private readonly object owner;
         public BarItemLinkCollection(object owner) { this.owner = owner; }
         public event EventHandler CollectionChanged;
         public BarItemLink Add(BarItem item) => Add(item, false);
-        public BarItemLink Add(BarItem item, bool beginGroup) { var l = new BarItemLink(item) { BeginGroup = beginGroup, Bar = owner as Bar }; base.Add(l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Add(BarItem item, bool beginGroup) { var l = item.CreateLink(); l.BeginGroup = beginGroup; l.Bar = owner as Bar; base.Add(l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
         public BarItemLink Add(BarItem item, string keyTip) => Add(item);
+        /// <summary>Adds a link with its key tips; the two flags have no effect in the stand-in.</summary>
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool flag1, bool flag2) { var l = Add(item, beginGroup); l.KeyTip = keyTip; return l; }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item) { Bar = owner as Bar }; base.Insert(index, l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Insert(int index, BarItem item) { var l = item.CreateLink(); l.Bar = owner as Bar; base.Insert(index, l); CollectionChanged?.Invoke(this, EventArgs.Empty); return l; }
         public void Remove(BarItem item) { RemoveAll(l => l.Item == item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public new void Clear() { base.Clear(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }

@@ -170,7 +170,6 @@ namespace DevExpress.XtraBars
     public class BarItemCustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public Rectangle Bounds { get; set; } public Rectangle TextBounds { get; set; } public BarItemLink Link { get; set; } public RibbonItemInfo RibbonItemInfo { get; set; } public string Text { get; set; } public bool Handled { get; set; } public void DrawArrow() { } public void DrawBorder() { } public void DrawCheckBox() { } public void DrawDropDownBackground() { } public void DrawEditor() { } public void DrawBackground() { } public void DrawGlyph() { } public void DrawText() { } public void DefaultDraw() { } }
     public class RibbonItemInfo { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public delegate void BarItemCustomDrawEventHandler(object sender, BarItemCustomDrawEventArgs e);
-    public class SkinRibbonGalleryBarItem : BarItem { }
     public class BarDockControl : Panel
     {
         public BarDockControl() { Height = 0; }

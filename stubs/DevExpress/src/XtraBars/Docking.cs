@@ -245,8 +245,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public TabbedView() { }
         public TabbedView(IContainer c) : base(c) { }
         public DevExpress.Utils.DefaultBoolean AllowHtmlDrawHeaders { get; set; }
-        public object DocumentProperties { get; set; }
+        public DocumentProperties DocumentProperties { get; } = new DocumentProperties();
     }
+    /// <summary>What the view's documents may do.</summary>
+    public class DocumentProperties { public bool AllowFloat { get; set; } = true; public bool AllowFloatOnDoubleClick { get; set; } = true; }
     public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { }
 }
 namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi { public class NativeMdiView : DevExpress.XtraBars.Docking2010.Views.BaseView { public NativeMdiView() { } public NativeMdiView(System.ComponentModel.IContainer c) : base(c) { } } }

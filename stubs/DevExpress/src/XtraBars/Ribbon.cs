@@ -199,6 +199,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class GalleryItem
     {
         public string Caption { get; set; }
+        public object Value { get; set; }
         public object Tag { get; set; }
         public bool Checked { get; set; }
         public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions();
@@ -230,7 +231,51 @@ namespace DevExpress.XtraBars.Ribbon
         public GalleryItem Item { get; }
     }
     public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
+
     public class RibbonMiniToolbar : Component { public RibbonMiniToolbar() { } public RibbonMiniToolbar(IContainer c) { c?.Add(this); } public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(null); public RibbonControl Ribbon { get; set; } public Control ParentControl { get; set; } public void Show(Point p) { } public void Hide() { } }
+}
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>The skin gallery: a drop-down of the skins the stand-in knows, each item's Value its skin name; clicking one raises GalleryItemClick.</summary>
+    public class SkinRibbonGalleryBarItem : BarItem
+    {
+        public SkinRibbonGalleryBarItem()
+        {
+            var group = new DevExpress.XtraBars.Ribbon.GalleryItemGroup();
+            foreach (var name in new[] { "DevExpress Style", DevExpress.LookAndFeel.SkinStyle.Bezier.Name, DevExpress.LookAndFeel.SkinStyle.Office2019Colorful.Name })
+                group.Items.Add(new DevExpress.XtraBars.Ribbon.GalleryItem { Caption = name, Value = name });
+            Gallery.Groups.Add(group);
+        }
+        public DevExpress.XtraBars.Ribbon.InDropDownGallery Gallery { get; } = new DevExpress.XtraBars.Ribbon.InDropDownGallery();
+        public event DevExpress.XtraBars.Ribbon.GalleryItemClickEventHandler GalleryItemClick;
+        public void PerformGalleryItemClick(DevExpress.XtraBars.Ribbon.GalleryItem item) { GalleryItemClick?.Invoke(this, new DevExpress.XtraBars.Ribbon.GalleryItemClickEventArgs(item)); }
+        internal override ToolStripItem CreateStripItem(bool inMenu)
+        {
+            ToolStripDropDownItem t = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem(Caption, ImageOptions.Image) : new ToolStripDropDownButton(Caption, ImageOptions.Image) { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
+            t.DropDownOpening += (s, e) =>
+            {
+                foreach (ToolStripItem old in t.DropDownItems.Cast<ToolStripItem>().ToList()) old.Dispose();
+                t.DropDownItems.Clear();
+                foreach (var g in Gallery.Groups)
+                    foreach (var item in g.Items)
+                    {
+                        var i = item;
+                        var m = new ToolStripMenuItem(i.Caption) { Checked = Equals(i.Value, DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName) };
+                        m.Click += (s2, e2) => PerformGalleryItemClick(i);
+                        t.DropDownItems.Add(m);
+                    }
+            };
+            t.DropDownItems.Add(new ToolStripMenuItem("..."));
+            return Register(t);
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon.ViewInfo
+{
+    /// <summary>What the ribbon knows of a drawn edit item.</summary>
+    public class RibbonEditItemViewInfo : DevExpress.XtraBars.RibbonItemInfo { }
 }
 
 namespace DevExpress.XtraBars.Ribbon.Gallery
