@@ -62,6 +62,10 @@ namespace DevExpress.Utils
         {
             using (var b = new SolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor)) cache.Graphics.DrawString(text, GetFont(), b, bounds);
         }
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds, StringFormat format)
+        {
+            using (var b = new SolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor)) cache.Graphics.DrawString(text, GetFont(), b, bounds, format);
+        }
         public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds)
         {
             using (var b = new SolidBrush(BackColor)) cache.Graphics.FillRectangle(b, bounds);

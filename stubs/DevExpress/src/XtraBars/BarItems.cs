@@ -130,6 +130,9 @@ namespace DevExpress.XtraBars
             return t;
         }
         public void Refresh() { }
+        /// <summary>Brackets a batch of changes; the stand-in applies each change at once.</summary>
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon => null;
     }
 

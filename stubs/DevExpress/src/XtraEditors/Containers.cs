@@ -26,7 +26,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class XtraScrollableControl : ScrollableControl
+    public class XtraScrollableControl : Panel
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -175,10 +175,8 @@ namespace DevExpress.XtraEditors
     }
     public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
 
-    public class PanelControl : Panel, ISupportInitialize
+    public class PanelControl : XtraScrollableControl, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
         public Image ContentImage { get; set; }
         public bool AllowTouchScroll { get; set; }

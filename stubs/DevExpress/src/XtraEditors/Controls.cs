@@ -153,11 +153,26 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     public class ComboBoxItem { public ComboBoxItem() { } public ComboBoxItem(object value) { Value = value; } public object Value { get; set; } public override string ToString() => Convert.ToString(Value); }
-    public class ComboBoxItemCollection : ObservableList<object>
+    /// <summary>A combo box's items; a CollectionBase, as callers cast it, raising CollectionChanged on each change.</summary>
+    public class ComboBoxItemCollection : CollectionBase, IEnumerable<object>
     {
+        public event EventHandler CollectionChanged;
+        public object this[int index] { get => List[index]; set => List[index] = value; }
+        public int Add(object item) => List.Add(item);
         public void AddRange(IEnumerable items) { foreach (var o in items) Add(o); }
+        public void AddRange(object[] items) { foreach (var o in items) Add(o); }
+        public void Insert(int index, object item) => List.Insert(index, item);
+        public void Remove(object item) => List.Remove(item);
+        public bool Contains(object item) => List.Contains(item);
+        public int IndexOf(object item) => List.IndexOf(item);
         public void BeginUpdate() { }
         public void EndUpdate() { }
+        IEnumerator<object> IEnumerable<object>.GetEnumerator() { foreach (var o in InnerList) yield return o; }
+        private void Changed() => CollectionChanged?.Invoke(this, EventArgs.Empty);
+        protected override void OnInsertComplete(int index, object value) => Changed();
+        protected override void OnRemoveComplete(int index, object value) => Changed();
+        protected override void OnSetComplete(int index, object oldValue, object newValue) => Changed();
+        protected override void OnClearComplete() => Changed();
     }
 
     public class CheckedListBoxItem

@@ -189,9 +189,11 @@ namespace DevExpress.XtraEditors
         protected override void OnInnerChanged() { if (decimal.TryParse(Inner.Text, out var d)) TakeInnerValue(d); }
     }
 
-    public class CheckEdit : BaseEdit
+    public class CheckEdit : BaseCheckEdit { }
+    /// <summary>A check box editor: EditValue follows Properties.ValueChecked/ValueUnchecked.</summary>
+    public class BaseCheckEdit : BaseEdit
     {
-        public CheckEdit() { Check.CheckedChanged += (s, e) => { if (!inUpdate) TakeInnerValue(Check.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : Check.Checked ? Properties.ValueChecked : Properties.ValueUnchecked); }; base.EditValue = false; }
+        public BaseCheckEdit() { Check.CheckedChanged += (s, e) => { if (!inUpdate) TakeInnerValue(Check.CheckState == CheckState.Indeterminate ? Properties.ValueGrayed : Check.Checked ? Properties.ValueChecked : Properties.ValueUnchecked); }; base.EditValue = false; }
         private bool inUpdate;
         protected override Control CreateInner() => new CheckBox { AutoSize = false };
         protected CheckBox Check => (CheckBox)Inner;

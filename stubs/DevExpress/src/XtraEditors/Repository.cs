@@ -393,7 +393,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private DevExpress.XtraGrid.Views.Grid.GridView view;
         public DevExpress.XtraGrid.Views.Grid.GridView View { get => view ?? (view = new DevExpress.XtraGrid.Views.Grid.GridView()); set => view = value; }
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView => View;
+        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get => View; set => View = value; }
         public event QueryProcessKeyEventHandler QueryProcessKey;
         public object GetRowByKeyValue(object key) => GetDataSourceRowByKeyValue(key);
         public bool AutoComplete { get; set; }

@@ -356,6 +356,15 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         private readonly GridView view;
         public GridViewInfo(GridView view) { this.view = view; }
         public GridHitInfo CalcHitInfo(Point p) => view.CalcHitInfo(p);
+        /// <summary>The cell of the row and column as shown in the grid, or null when it is not shown.</summary>
+        public GridCellInfo GetGridCellInfo(int rowHandle, DevExpress.XtraGrid.Columns.GridColumn column)
+        {
+            var g = view.Grid;
+            if (g == null || column == null || rowHandle < 0 || rowHandle >= g.Rows.Count) return null;
+            foreach (DataGridViewColumn c in g.Columns)
+                if (c.Tag == column) return new GridCellInfo { RowHandle = rowHandle, Column = column, Bounds = g.GetCellDisplayRectangle(c.Index, rowHandle, false) };
+            return null;
+        }
     }
     public class GridCellInfo { public int RowHandle { get; set; } public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } public Rectangle Bounds { get; set; } }
 }
