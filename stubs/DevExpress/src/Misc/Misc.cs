@@ -150,7 +150,7 @@ namespace DevExpress.XtraMap
     public class MapPrintOptions { public bool PrintMiniMap { get; set; } public bool PrintNavigationPanel { get; set; } public bool PrintOverlays { get; set; } public object SizeMode { get; set; } }
     public class MapControl : Panel, ISupportInitialize
     {
-        public List<LayerBase> Layers { get; } = new List<LayerBase>();
+        public LayerCollection Layers { get; } = new LayerCollection();
         public double ZoomLevel { get; set; } = 1;
         public CoordPoint CenterPoint { get; set; }
         public object MiniMap { get; set; }

@@ -175,12 +175,19 @@ namespace DevExpress.Utils
         public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageCollectionItems Images { get; } = new ImageCollectionItems();
         public Size ImageSize { get; set; } = new Size(16, 16);
         public ImageCollectionStreamer ImageStream { get; set; }
         public void AddImage(Image image) => Images.Add(image);
-        public void AddImage(Image image, string name) => Images.Add(image);
-        public void SetKeyName(int index, string name) { }
+        public void AddImage(Image image, string name) { Images.Add(image); Images.SetKeyName(Images.Count - 1, name); }
+        public void SetKeyName(int index, string name) => Images.SetKeyName(index, name);
+    }
+    /// <summary>The collection's images, each with the key name it was given.</summary>
+    public class ImageCollectionItems : List<Image>
+    {
+        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public Image this[string name] { get { foreach (var k in keys) if (k.Value == name && k.Key < Count) return this[k.Key]; return null; } }
     }
 
     public class DXMouseEventArgs : MouseEventArgs

@@ -366,5 +366,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
             return null;
         }
     }
+    public class GridGroupRowInfo { public const int InvalidRowHandle = GridControl.InvalidRowHandle; }
     public class GridCellInfo { public int RowHandle { get; set; } public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; } public Rectangle Bounds { get; set; } }
 }
