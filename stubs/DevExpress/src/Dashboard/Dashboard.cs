@@ -84,11 +84,12 @@ namespace DevExpress.DashboardCommon
         public List<Measure> Values { get; } = new List<Measure>();
         public override IEnumerable<Measure> Measures() => Values;
     }
+    public class DashboardItemCollection : List<DashboardItem> { public void AddRange(params DashboardItem[] items) => base.AddRange(items); }
     public class Dashboard : IDisposable
     {
         public DashboardTitle Title { get; } = new DashboardTitle();
         public DataSourceCollection DataSources { get; } = new DataSourceCollection();
-        public List<DashboardItem> Items { get; } = new List<DashboardItem>();
+        public DashboardItemCollection Items { get; } = new DashboardItemCollection();
         public void Dispose() { }
     }
 }
@@ -120,6 +121,7 @@ namespace DevExpress.DashboardWin
         private Dashboard dashboard;
         private readonly FlowLayoutPanel titleBar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
         public DashboardViewer() { AutoScroll = true; }
+        public DashboardViewer(System.ComponentModel.IContainer container) : this() { container?.Add(this); }
         public DashboardDataSourceOptions DataSourceOptions { get; } = new DashboardDataSourceOptions();
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public bool AllowPrintDashboardItems { get; set; }

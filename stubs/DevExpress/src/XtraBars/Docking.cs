@@ -62,6 +62,9 @@ namespace DevExpress.XtraBars.Docking
         public CustomHeaderButton() { }
         public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)
             : base(caption, useCaption, null, style, toolTip, width, enabled, superTip, useImage, isChecked, visible, tag, groupIndex) { ImageOptions.Image = imageOptions?.Image; }
+        public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, DevExpress.Utils.AppearanceObject appearance, object tag, int groupIndex)
+            : this(caption, useCaption, imageOptions, style, toolTip, width, enabled, superTip, useImage, isChecked, visible, tag, groupIndex) { Appearance = appearance; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; }
     }
     public class VisibilityChangedEventArgs : DockPanelEventArgs { public VisibilityChangedEventArgs(DockPanel p, DockVisibility v, DockVisibility old) : base(p) { Visibility = v; OldVisibility = old; } public DockVisibility Visibility { get; } public DockVisibility OldVisibility { get; } }
     public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);

@@ -242,7 +242,7 @@ namespace DevExpress.XtraEditors
         public event DevExpress.Utils.HyperlinkClickEventHandler HyperlinkClick;
         protected override void OnClick(EventArgs e) { base.OnClick(e); HyperlinkClick?.Invoke(this, new DevExpress.Utils.HyperlinkClickEventArgs { Text = Text, Link = Text }); }
     }
-    public class SeparatorControl : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public AutoSizeMode AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
+    public class SeparatorControl : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } public int LineThickness { get; set; } public Color LineColor { get; set; } public Orientation LineOrientation { get; set; } public new bool AutoSizeMode { get; set; } public LabelLineStyle LineStyle { get; set; } protected override void OnPaint(PaintEventArgs e) { e.Graphics.DrawLine(SystemPens.ControlDark, 0, Height / 2, Width, Height / 2); } }
 
     public class SplitGroupPanel : GroupControl { public SplitGroupPanel() { ShowCaption = false; Dock = DockStyle.Fill; } }
     public enum SplitPanelVisibility { Both, Panel1, Panel2, Neither }

@@ -42,7 +42,7 @@ namespace DevExpress.XtraGauges.Win.Gauges.Digital
         public string Text { get => text; set { text = value ?? ""; if (Shown != null) Shown.Text = text; Changed?.Invoke(this, EventArgs.Empty); } }
         public int DigitCount { get; set; } = 5;
         public Rectangle Bounds { get; set; }
-        public RightToLeft RightToLeft { get; set; }
+        public bool RightToLeft { get; set; }
         public DigitalAppearance AppearanceOn { get; } = new DigitalAppearance();
         public DigitalAppearance AppearanceOff { get; } = new DigitalAppearance();
         public List<DigitalBackgroundLayerComponent> BackgroundLayers { get; } = new List<DigitalBackgroundLayerComponent>();

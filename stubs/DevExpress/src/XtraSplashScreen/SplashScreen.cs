@@ -33,6 +33,9 @@ namespace DevExpress.XtraSplashScreen
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, SplashFormStartPosition position, Point location, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwOnSecond, SplashFormStartPosition position, Point location, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, throwOnSecond);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwOnSecond, SplashFormStartPosition position, Point location) => ShowForm(parent, type, useFadeIn, useFadeOut, throwOnSecond);
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, SplashFormStartPosition position, Point location) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
+        /// <summary>As the eight-argument form; the number after the location is not used by the stand-in.</summary>
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwOnSecond, SplashFormStartPosition position, Point location, int option, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, throwOnSecond);
         public static void ShowForm(Type type) => ShowForm(null, type, false, false, false);
         public static void CloseForm() => CloseForm(false);
         public static void CloseForm(bool throwOnNotShown)
