@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors
     public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); }
     public enum TileItemImageScaleMode { Default, NoScale, Stretch, StretchHorizontal, StretchVertical, ZoomInside, ZoomOutside, Squeeze }
     public enum ImageBorder { Default, None, SingleLine, Shadow }
+    public enum TileItemElementImageBorderMode { Default, None, Rectangle, Stretch }
     public class TileItemImageOptions { public Image Image { get; set; } public Size ImageSize { get; set; } public TileItemContentAlignment ImageAlignment { get; set; } public TileItemImageScaleMode ImageScaleMode { get; set; } public object SvgImage { get; set; } }
     public class TileItemElement
     {
@@ -29,7 +30,7 @@ namespace DevExpress.XtraEditors
         public int MaxWidth { get; set; }
         public Size ImageSize { get; set; }
         public TileItemImageScaleMode ImageScaleMode { get; set; }
-        public ImageBorder ImageBorder { get; set; }
+        public TileItemElementImageBorderMode ImageBorder { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
     }
