@@ -57,7 +57,7 @@ namespace DevExpress.XtraBars.Docking
             if (p != null && !open) TextRenderer.DrawText(e.Graphics, p.Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }
     }
-    public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
+    public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton, DevExpress.XtraBars.Docking2010.IButton
     {
         public CustomHeaderButton() { }
         public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)
