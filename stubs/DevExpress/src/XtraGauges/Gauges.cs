@@ -50,6 +50,8 @@ namespace DevExpress.XtraGauges.Win.Gauges.Digital
         public void ApplyStyles(DevExpress.XtraGauges.Core.Styles.StyleCollection styles) { }
         public void BeginInit() { }
         public void EndInit() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
 }
 namespace DevExpress.XtraGauges.Win
