@@ -12,7 +12,7 @@ SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUs
     CASE i.InvoiceType WHEN 'F' THEN 'فروش' WHEN 'K' THEN 'خرید' WHEN 'X' THEN 'برگشت از خرید' WHEN 'Y' THEN 'برگشت از فروش' WHEN 'Z' THEN 'ضایعات'
         WHEN 'Q' THEN 'مصرفی' WHEN 'R' THEN 'فروش رستوران' WHEN 'G' THEN 'حواله ورود به انبار' WHEN 'H' THEN 'حواله خروج از انبار'
         WHEN 'A' THEN 'امانی پرداختی' WHEN 'B' THEN 'امانی دریافتی' ELSE 'فروش' END AS NoeSanad,
-    a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, ii.ExpenseCenterId, ii.ProductArea
+    a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, ISNULL(ii.ExpenseCenterId, 0) AS ExpenseCenterId, ii.ProductArea
 FROM dbo.InvoiceItem AS ii
     INNER JOIN dbo.Invoice AS i ON ii.InvoiceId = i.InvoiceId
     INNER JOIN dbo.Product AS p ON ii.ProductId = p.ProductId
@@ -25,7 +25,7 @@ WHERE i.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z', 'Q', 'R', 'G', 'H', 'A', 'B', '
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, t.AnbarId, t.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
     ISNULL(t.Few, 0), 0, ISNULL(t.Price, 0), ISNULL(t.Few * t.Price, 0), 0, 0,
-    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, 'تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, NULL, NULL
+    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, 'تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL
 FROM dbo.Invoice_Tolid AS t
     INNER JOIN dbo.Product AS p ON t.ProductId = p.ProductId
     INNER JOIN dbo.ProductSubGroup AS sg ON p.ProductSubGroupId = sg.ProductSubGroupId
@@ -35,7 +35,7 @@ FROM dbo.Invoice_Tolid AS t
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, ti.AnbarId, ti.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
     0, ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
-    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, NULL, NULL
+    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL
 FROM dbo.Invoice_TolidItem AS ti
     INNER JOIN dbo.Invoice_Tolid AS t ON ti.Invoice_TolidId = t.Invoice_TolidId
     INNER JOIN dbo.Product AS p ON ti.ProductId = p.ProductId
