@@ -57,11 +57,14 @@ namespace DevExpress.XtraBars.Docking
             if (p != null && !open) TextRenderer.DrawText(e.Graphics, p.Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }
     }
-    public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton
+    public class CustomHeaderButton : DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton, DevExpress.XtraBars.Docking2010.IButton
     {
         public CustomHeaderButton() { }
         public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)
             : base(caption, useCaption, null, style, toolTip, width, enabled, superTip, useImage, isChecked, visible, tag, groupIndex) { ImageOptions.Image = imageOptions?.Image; }
+        public CustomHeaderButton(string caption, bool useCaption, CustomHeaderButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object superTip, bool useImage, bool isChecked, bool visible, DevExpress.Utils.AppearanceObject appearance, object tag, int groupIndex)
+            : this(caption, useCaption, imageOptions, style, toolTip, width, enabled, superTip, useImage, isChecked, visible, tag, groupIndex) { Appearance = appearance; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; }
     }
     public class VisibilityChangedEventArgs : DockPanelEventArgs { public VisibilityChangedEventArgs(DockPanel p, DockVisibility v, DockVisibility old) : base(p) { Visibility = v; OldVisibility = old; } public DockVisibility Visibility { get; } public DockVisibility OldVisibility { get; } }
     public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
@@ -245,8 +248,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public TabbedView() { }
         public TabbedView(IContainer c) : base(c) { }
         public DevExpress.Utils.DefaultBoolean AllowHtmlDrawHeaders { get; set; }
-        public object DocumentProperties { get; set; }
+        public DocumentProperties DocumentProperties { get; } = new DocumentProperties();
     }
+    /// <summary>What the view's documents may do.</summary>
+    public class DocumentProperties { public bool AllowFloat { get; set; } = true; public bool AllowFloatOnDoubleClick { get; set; } = true; }
     public class Document : DevExpress.XtraBars.Docking2010.Views.BaseDocument { }
 }
 namespace DevExpress.XtraBars.Docking2010.Views.NativeMdi { public class NativeMdiView : DevExpress.XtraBars.Docking2010.Views.BaseView { public NativeMdiView() { } public NativeMdiView(System.ComponentModel.IContainer c) : base(c) { } } }
