@@ -44,10 +44,10 @@ namespace BastaneHesabha.Tests
         {
             CompanyDatabase.Exec(db,
                 "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE Col_Code = '005') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'005', '005', '005', '', ''); " +
-                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'a', '1010001', '101', '0001', ''); " +
-                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'b', '1030001', '103', '0001', ''); " +
-                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'c', '10300010001', '103', '0001', '0001'); " +
-                "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'd', '1040001', '104', '0001', ''); " +
+                "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE SarfaslCode = '1010001') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'a', '1010001', '101', '0001', ''); " +
+                "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE SarfaslCode = '1030001') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'b', '1030001', '103', '0001', ''); " +
+                "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE SarfaslCode = '10300010001') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'c', '10300010001', '103', '0001', '0001'); " +
+                "IF NOT EXISTS (SELECT 1 FROM dbo.Sarfasl WHERE SarfaslCode = '1040001') INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) VALUES (N'd', '1040001', '104', '0001', ''); " +
                 "INSERT INTO dbo.Anbar (AnbarName) VALUES (N'A'); INSERT INTO dbo.ProductMainGroup (ProductMainGroupName) VALUES (N'M'); " +
                 "INSERT INTO dbo.ProductSubGroup (ProductSubGroupName, ProductMainGroupId) VALUES (N'S', 1); " +
                 "INSERT INTO dbo.Product (ProductName, ProductSubGroupId, Model, FirstPurchasePrice) VALUES (N'P', 1, '', 10); " +
