@@ -82,6 +82,8 @@ namespace Welvevik.Tests
 
         public void Dispose()
         {
+            SqlConnection.ClearAllPools();
+            Run(Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + Name + "]");
         }
     }
 
