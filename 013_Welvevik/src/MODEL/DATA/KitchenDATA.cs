@@ -17,9 +17,9 @@ namespace Welvevik.MODEL.DATA
         public string PrinterName { get; set; }
         public string PaperName { get; set; }
         public int FewPrint { get; set; }
-        public string PrintOtherOrder { get; set; }
+        public bool PrintOtherOrder { get; set; }
         public int OrderPrint { get; set; }
-        public int JustPrintInvoiceNumber { get; set; }
+        public bool JustPrintInvoiceNumber { get; set; }
         public string EndComment1 { get; set; }
         public string EndComment1FontName { get; set; }
         public string EndComment1FontStyle { get; set; }

@@ -12,7 +12,6 @@ using DevExpress.XtraLayout.Customization;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI;
-using Welvevik.WinUI.Properties;
 
 namespace Welvevik.WinUI.Forms
 {

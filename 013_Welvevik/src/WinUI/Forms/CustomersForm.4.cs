@@ -25,13 +25,8 @@ using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 
-using Welvevik.MODEL.Common;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DO;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Commands;
-using Welvevik.WinUI.Reports;
 using Microsoft.Win32;
 using SadrPosScale;
 

@@ -6,7 +6,6 @@ using Welvevik.WinUI.List;
 using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.StiException;
 using DevExpress.XtraEditors.Controls;
 namespace Welvevik.WinUI.Forms
 {

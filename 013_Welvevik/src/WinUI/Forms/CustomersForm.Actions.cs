@@ -15,10 +15,7 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DATA;
 using System.Management;
-using Welvevik.WinUI.QUERIES;
 using DevExpress.XtraLayout;
-using Welvevik.WinUI_New.Forms;
-using Welvevik.WinUI_New.QUERIES;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,11 +8,8 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout;
-    using Welvevik.MODEL.COMMON;
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DATA;
-    using Welvevik.MODEL.QUERYMODEL;
-    using Welvevik.WinUI.Tools;
     using System;
     using System.ComponentModel;
     using System.Drawing.Drawing2D;
