@@ -1,11 +1,3 @@
-using Welvevik.Models.BranchModels;
-using Welvevik.Models.DBModels;
-using Welvevik.Models.GeneralModels.AmariReportModels;
-using Welvevik.Services.BranchServices;
-using Welvevik.Services.Classes;
-using Welvevik.Services.GeneralClasses;
-using Welvevik.Services.GeneralServices;
-using Welvevik.WinUI.UserControls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -1,4 +1,3 @@
-using Welvevik.CLASSES.Functions;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;

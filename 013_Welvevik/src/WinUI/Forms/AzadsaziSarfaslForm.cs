@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.List;
-using Welvevik.MODEL.Interface;
-using Welvevik.MODEL.Function;
-using Welvevik.MODEL.Admin;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 

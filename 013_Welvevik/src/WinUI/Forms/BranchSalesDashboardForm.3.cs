@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL;
-using Welvevik.DAL;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DapperDTO;
 using System.IO;

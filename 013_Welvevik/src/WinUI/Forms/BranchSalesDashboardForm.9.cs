@@ -2,7 +2,6 @@ using DevExpress.DashboardCommon;
 using DevExpress.DashboardWin;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.Helper;
 using System;
 using System.Collections.Generic;
 using System.Data;

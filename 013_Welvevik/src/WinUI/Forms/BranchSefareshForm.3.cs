@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.WinUI.HelperForms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 

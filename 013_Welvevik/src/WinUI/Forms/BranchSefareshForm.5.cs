@@ -14,7 +14,6 @@ using Welvevik.MODEL.DapperDATA;
 using System.ComponentModel.DataAnnotations;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.COMMOM.Functions;
 using Welvevik.MODEL.DapperDTO;
 using DevExpress.XtraBars;
 using static Welvevik.WinUI.Forms.SplashForm;

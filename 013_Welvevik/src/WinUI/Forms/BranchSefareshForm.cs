@@ -4,7 +4,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO.Ports;
-using Welvevik.MODEL.DATA.CIDR;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -9,7 +9,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
 
-using Welvevik.BL;
 using System.Windows.Forms;
 using System.IO;
 

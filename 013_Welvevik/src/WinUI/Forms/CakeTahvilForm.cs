@@ -2,7 +2,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.List;
 using System;
 using System.Collections.Generic;

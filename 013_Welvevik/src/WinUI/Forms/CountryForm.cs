@@ -7,13 +7,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Linq;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DBCommand;
 using System.Collections.Generic;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.List;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
-using Welvevik.DA.DBCommand;
 namespace Welvevik.WinUI.Forms
 {
     public class CountryForm : MyNavigatedBasedForm

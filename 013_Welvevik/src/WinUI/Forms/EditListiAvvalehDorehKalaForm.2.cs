@@ -3,7 +3,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Methods;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

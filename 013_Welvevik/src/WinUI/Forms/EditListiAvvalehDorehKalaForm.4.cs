@@ -3,7 +3,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.Common.Application;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;

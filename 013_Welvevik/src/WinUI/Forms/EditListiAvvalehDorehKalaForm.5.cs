@@ -4,8 +4,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.BS;
-using Welvevik.Common;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;

@@ -13,7 +13,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DATA.TTMSDATA;
 using System.Net.Http;
 using System.Data.OleDb;
-using BData = Welvevik.MODEL.BIZ.Data;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -11,7 +11,6 @@ using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using System.Linq;
-using Key = Welvevik.MODEL.Methodes.Key;
 using DevExpress.Data;
 using System.IO;
 using DevExpress.XtraLayout;

@@ -1,10 +1,8 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Classes;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.PublicClasses;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.UserControls;
 using Newtonsoft.Json;
 using RestSharp;
 using System;

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Enumeration = Welvevik.WinUI.Helper.Enumeration;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Engine;
 using Welvevik.WinUI.Forms;

@@ -14,8 +14,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using static DevExpress.XtraGrid.Views.Grid.GridView;
 using DevExpress.XtraScheduler.Outlook.Interop;
-using Welvevik.MODEL.PED;
-using Welvevik.MODEL.DATA.WinODBC;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DTO;
 

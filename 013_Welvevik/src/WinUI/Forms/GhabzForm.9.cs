@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Data;
-using Welvevik.Utility;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.List;
@@ -17,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
 using DevExpress.Printing;
-using Welvevik.MODEL.VM;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraPrinting;
 

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -12,10 +12,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Welvevik.Base;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDTO;
 using System.Xml.Serialization;
 using DevExpress.XtraLayout.Utils;
@@ -25,11 +23,8 @@ using System.Threading.Tasks;
 using Welvevik.WinUI.List;
 using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
-using Welvevik.Classes;
 using Newtonsoft.Json;
 using DevExpress.XtraDialogs;
-using Welvevik.MODEL.DapperDTO.Transfer;
-using WinUI.Forms;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,17 +8,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.Utilities;
-using Welvevik.ReportingDAL.DTO;
-using Welvevik.ReportingDAL.MyClass;
-using Welvevik.ReportingDAL.Report.Common;
 using System.Linq.Dynamic.Core;
-using Welvevik.MODEL.APIUtility;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.DUMMYDATA;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.BaseForms;
 namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceAForm : MySimpleBasedSizableForm

@@ -18,7 +18,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms;
 using Welvevik;
-using Welvevik.MODEL.G;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DapperDTO;

@@ -14,7 +14,6 @@ using DevExpress.XtraTreeList.Nodes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.DevUI;
 using PcPosClassLibrary;
 using System.IO.Ports;
 using Welvevik.MODEL.DapperDATA;

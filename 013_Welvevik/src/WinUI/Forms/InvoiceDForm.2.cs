@@ -2,15 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Welvevik.Biz.Enums;
-using Welvevik.Biz.Models;
-using Welvevik.Biz.Models.Basic;
-using Welvevik.Biz.Models.Document;
-using Welvevik.Biz.Reports;
-using Welvevik.Common;
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.PrintPos;
-using Welvevik.WinUI.UCs;
 
 namespace Welvevik.WinUI.Forms
 {

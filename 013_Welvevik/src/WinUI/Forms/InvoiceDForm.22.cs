@@ -33,7 +33,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 #region Mydll...
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.MESSAGE;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 using System.IO.Ports;

@@ -4,7 +4,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Util;
 using Welvevik.MODEL.DATA;
 using DevExpress.XtraLayout;
 using System.Net;
@@ -12,7 +11,6 @@ using System.Reflection;
 using static Welvevik.UTIL.Util;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using MODEL;
 using System.Collections.Generic;
 
 namespace Welvevik.WinUI.Forms

@@ -8,19 +8,13 @@ using Welvevik.MODEL.DATA;
 using System.Net;
 using Welvevik.MODEL.DA;
 using System.Timers;
-using Welvevik.MODEL.ExtensionClasses;
-using Welvevik.PrintReports;
 using DevExpress.XtraPrinting;
 using System.Security.Principal;
 using System.IO.Ports;
 using DevExpress.XtraEditors.Registrator;
-using Welvevik.WinUI.UserControlForms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using MODEL.MODEL.ExtensionClasses;
 using Stimulsoft.Report;
-using Welvevik.QueryResultFiles;
-using MODEL.MODEL.DATA;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -11,8 +11,6 @@ using DevExpress.Data;
 using System.IO;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.RestReports;
 using System.Media;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using POS_PC_v3;

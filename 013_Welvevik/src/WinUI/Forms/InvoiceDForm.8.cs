@@ -17,7 +17,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using System.Net;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraDialogs;
 using SadrPosScale;
 using System.Linq;

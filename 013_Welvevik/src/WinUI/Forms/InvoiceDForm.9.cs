@@ -5,20 +5,16 @@ using EllaLin;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using System.Linq;
-using Welvevik.WinUI.Controls;
 using Welvevik.MODEL.DapperDATA;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.MODEL.DATA.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using System.Collections;
 using System.Drawing;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.XMLData;
 using DevExpress.XtraEditors.Repository;
 
 namespace Welvevik.WinUI.Forms

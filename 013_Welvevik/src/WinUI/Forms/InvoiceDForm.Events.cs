@@ -2,12 +2,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Reports;
-using Welvevik.WinUI.Reports.Printing;
-using Welvevik.WinUI.Utilities;
 using System;
 using System.Collections.Generic;
 

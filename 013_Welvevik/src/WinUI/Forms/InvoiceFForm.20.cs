@@ -1,8 +1,5 @@
-using Welvevik.CODE;
-using Welvevik.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.Forms.Acc;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using System.Net;

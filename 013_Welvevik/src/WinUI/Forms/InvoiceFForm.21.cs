@@ -10,7 +10,6 @@ using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.ENM;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.List;
 using System;

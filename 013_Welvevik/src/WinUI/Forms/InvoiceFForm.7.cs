@@ -8,8 +8,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.Service.Business;
-using Welvevik.Service.Security;
 
 namespace Welvevik.WinUI.Forms;
 

@@ -2,13 +2,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using Dapper;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Cache;
-using Welvevik.MODEL.Constants;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.JsonDTO;
-using Welvevik.Services;
 using NewDLL;
 using System;
 using System.Collections.Generic;
@@ -16,7 +12,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Welvevik.WinUI.Common;
 
 
 

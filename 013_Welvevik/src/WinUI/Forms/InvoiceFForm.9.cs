@@ -22,7 +22,6 @@ using SolriVel;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using CheckButton = Welvevik.WinUI.MyUserControls.CheckButton;
 namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceFForm : MySimpleBasedSizableForm

@@ -20,7 +20,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Registrator;
 using System.Data.SqlClient;
 
-using Welvevik.PcPosComponents;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Stimulsoft.Report.Components;

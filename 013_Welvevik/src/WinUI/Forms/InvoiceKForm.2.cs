@@ -10,36 +10,25 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.Common.PublicClasses;
-using Welvevik.WinUI.SolriVel;
-using Welvevik.WinUI.PClasses;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using System.Net;
 using DevExpress.Dialogs;
-using Welvevik.WinUI.Classes;
 using DevExpress.XtraGrid.Columns.Serializable;
 using DevExpress.SyvoRia.Commands;
 using System.Windows;
 using SadrPosScale;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperBLL;
-using Welvevik.MODEL.BLL;
 using DevExpress.XtraBars;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DBO;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Tile;
 using DevExpress.XtraTreeList.Nodes;
-using Welvevik.WinUI.Forms.Car;
-using Welvevik.WinUI.Forms.StimulsoftReports;
 using System.Media;
 using Stimulsoft.Report.Components;
-using Welvevik.Common;
-using Welvevik.MODEL.Tools;
 
 namespace Welvevik.WinUI.Forms
 {

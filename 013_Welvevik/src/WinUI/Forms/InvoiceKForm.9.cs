@@ -7,17 +7,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.Utilities;
-using Welvevik.WinUI.Utilities;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using Welvevik.Utilities.MyPrinter;
 using DevExpress.XtraPrinting;
 using System.Net;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.BL;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DATA;
-using Welvevik.SQLDAL;
 using Welvevik.WinUI.List;
 using Newtonsoft.Json;
 using PosInterface;

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.BindingModel.Models.Dtos;
-using Welvevik.BindingModel.Models.MaliViewModels;
-using Welvevik.WinUI.Classes;
 
 namespace Welvevik.WinUI.Forms
 {

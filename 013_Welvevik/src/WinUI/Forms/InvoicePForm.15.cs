@@ -12,12 +12,9 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraSplashScreen;
-using Welvevik.ASTool;
-using Welvevik.MODEL.BLL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.SERVICE.BLL;
 using Welvevik.WinUI;
 using Welvevik.WinUI.List;
 

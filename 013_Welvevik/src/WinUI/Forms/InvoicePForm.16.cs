@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Welvevik.MODEL.DAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using DevExpress.Utils;
@@ -12,17 +11,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using Welvevik.MODEL.Singleton;
 using DevExpress.XtraLayout.Helpers;
-using Welvevik.Reports.Printing;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.NHHelper;
-using Welvevik.WinUI.UserControls.Shared;
-using Welvevik.MODEL.Business;
-using Welvevik.MODEL.Helpers;
 using Welvevik.WinUI.List;
 namespace Welvevik.WinUI.Forms
 {

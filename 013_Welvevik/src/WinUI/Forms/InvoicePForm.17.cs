@@ -1,9 +1,6 @@
 using DevExpress.XtraEditors;
-using Welvevik.FacadeServices;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Util;
-using Welvevik.WinUI.Util.MCOMMON;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.WinUI.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -18,7 +18,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Class;
 
 namespace Welvevik.WinUI.Forms
 {

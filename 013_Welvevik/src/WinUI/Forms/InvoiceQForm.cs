@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
-using Welvevik.MODEL.Entity;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
@@ -19,7 +18,6 @@ using System.Management;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BLL;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -10,8 +10,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using Welvevik.WinUI.WelvevikControls;
-using Welvevik.WinUI.EllaLin;
 using DevExpress.XtraLayout.Utils;
 using System.Media;
 using System.Data.SqlClient;

@@ -1,8 +1,5 @@
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Welvevik.BL.GateWay;
-using Welvevik.COMMON.Classes;
-using Welvevik.COMMON.Enums;
 using Welvevik.MODEL.DATA;
 using System;
 using System.Collections.Generic;

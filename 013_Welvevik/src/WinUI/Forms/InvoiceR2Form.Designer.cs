@@ -6,14 +6,8 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.SyvoRia;
 using System.Collections.Generic;
-using Welvevik.Models.DatabaseModels;
-using Welvevik.ViewModels;
-using Welvevik.Infrastructure.Services;
-using Welvevik.Infrastructure;
 using DevExpress.XtraGrid.Views.Grid.Handler;
-using Welvevik.Infrastructure.Repositories;
 using DevExpress.XtraBars.Docking;
-using Welvevik.WinUI.SupportMethods;
 using System.Media;
 using System.Net;
 

@@ -18,7 +18,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.WinUI.Forms.AmountUOMForms;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -13,7 +13,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using DevExpress.Utils;
 using System.Data.SqlClient;
-using Welvevik.MODEL.PrintLib.A4;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
 using System.Threading;

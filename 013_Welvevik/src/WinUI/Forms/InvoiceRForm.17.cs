@@ -23,10 +23,8 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
 using Welvevik.WinUI.List.Branch;
-using Welvevik.WinUI.ShiftCalculate;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;
-using MyDateTools = Welvevik.MODEL.DA.MyDateTools;
 
 namespace Welvevik.WinUI.Forms
 {

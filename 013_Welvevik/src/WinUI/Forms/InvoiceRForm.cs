@@ -37,7 +37,6 @@ using Stimulsoft.Report.Dictionary;
 using DevExpress.XtraGrid.Design;
 using DevExpress.XtraEditors.Design;
 using System.IO.Compression;
-using Welvevik.MODEL.DATA.CIDR;
 using Newtonsoft.Json;
 using RestSharp;
 using SSP1126.PcPos.Infrastructure;

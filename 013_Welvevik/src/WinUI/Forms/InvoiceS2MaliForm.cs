@@ -14,8 +14,6 @@ using Intek.PcPosLibrary;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.MDL;
-using Welvevik.Resource;
 using Kiccc.Ing.PcPos.Serial;
 using Kiccc.Ing.PcPos.Tcp;
 using PcPosClassLibrary;

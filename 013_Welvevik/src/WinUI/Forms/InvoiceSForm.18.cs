@@ -23,10 +23,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DapperDOC;
-using Welvevik.ORM.Dapper;
 using Welvevik.WinUI.Forms.PreviewReportResult;
-using Welvevik.WinUI.Reports;
 using Newtonsoft.Json;
 
 

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.ClassHelper;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
@@ -15,12 +14,8 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
-using Welvevik.WinUI.ClassHelper.DelaySnap;
-using Welvevik.WinUI.Report;
 using System.ComponentModel;
 using Welvevik.WinUI.Forms.UsControl;
-using Welvevik.MODEL.DATA.BasicsInfoData;
-using Welvevik.WinUI.Classes;
 using static Welvevik.MODEL.DATA.ReportPreviewData;
 
 namespace Welvevik.WinUI.Forms

@@ -7,26 +7,15 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraRichEdit.Utils;
-using Welvevik.Common;
-using Welvevik.Common.Class;
-using Welvevik.Common.Class.Printer;
-using Welvevik.Common.SIU;
-using Welvevik.Common.SIU.Bank.PosbankController;
-using Welvevik.Common.SIU.POS;
-using Welvevik.DA;
-using Welvevik.DA.Adjustment;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Class;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Rpt;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using stiDataSet;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -38,7 +27,6 @@ using System.Net;
 using System.Net.Http;
 using System.Timers;
 using System.Windows.Forms;
-using Welvevik.Common.SPC.POS;
 
 namespace Welvevik.WinUI.Forms
 {

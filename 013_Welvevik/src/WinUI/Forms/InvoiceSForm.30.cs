@@ -1,15 +1,8 @@
 using DevExpress.XtraBars;
-using Welvevik.ActivationDll;
-using Welvevik.Constant;
-using Welvevik.DA.BULK;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.SolriVelViewModels;
-using Welvevik.Utils;
-using Welvevik.Utils.DateTimeProc;
-using Welvevik.Utils.SolriVelCommonTools;
-using Welvevik.Utils.PictureTools;
 using Welvevik.WinUI.List;
 using SolriVel.BaseInfo.Requests;
 using SolriVel.BaseInfo.Responses;

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace Welvevik.WinUI.Forms
 {
     using System.IO.Compression;
-    using Welvevik.WinUI.DevXcoreLib;
 
     using RestSharp;
 

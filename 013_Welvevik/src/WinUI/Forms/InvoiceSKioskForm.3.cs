@@ -17,7 +17,6 @@ using DevExpress.XtraTab;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.Utilities;
 using Welvevik.WinUI.Forms.UsControl;
 
 namespace Welvevik.WinUI.Forms

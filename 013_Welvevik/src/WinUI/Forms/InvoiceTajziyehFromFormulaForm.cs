@@ -18,7 +18,6 @@ namespace Welvevik.WinUI.Forms
     using DevExpress.XtraLayout;
     using MODEL.DapperDTO;
     using MODEL.DTO;
-    using MODEL.EN;
     using Stimulsoft.Report;
     using Stimulsoft.Report.Dictionary;
 

@@ -16,8 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.WinUI.Code;
-using Welvevik.WinUI.ConstantVariable;
 using SolriVel;
 using System.ServiceProcess;
 using PosInterface;

@@ -19,7 +19,6 @@ using System.Xml.XPath;
 
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.BLL;
 
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.List;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Welvevik.WinUI.Classes;
-using Welvevik.WinUI.Classes.MenuButtonsControl;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReport;

@@ -5,19 +5,15 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using Welvevik.MODEL.ViewModel;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.UserControls;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraNavBar;
-using Welvevik.MODEL.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading.Tasks;
-using Welvevik.MODEL.CodingEntity;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,13 +1,10 @@
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.BU;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.WinUI.Search;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DAL;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using  Welvevik.WinUI.List;

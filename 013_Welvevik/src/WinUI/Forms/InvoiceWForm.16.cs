@@ -18,7 +18,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.NMC;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Kiccc.Ing.PcPos;
 using SolriVel;

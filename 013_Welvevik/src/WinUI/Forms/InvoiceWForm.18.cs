@@ -22,17 +22,12 @@ using Welvevik.MODEL.DapperDATA;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.WinUI.Forms.DataSet;
-using Welvevik.WinUI.Forms.Report;
-using Welvevik.WinUI.Forms.Repositories;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.Forms.UsControl;
 using Process = System.Diagnostics.Process;
 using SplashForm = Welvevik.WinUI.Forms.SplashForm;
-using Welvevik.WinUI.Forms.ReportClass;
 using Point = System.Drawing.Point;
 using System.Linq;
-using Welvevik.WinUI.Forms.BankApi;
 
 namespace Welvevik.WinUI.Forms
 {

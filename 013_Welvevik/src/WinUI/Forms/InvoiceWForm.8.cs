@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Welvevik.MODEL.Helper_Model;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Report;
 using System.Linq;
-using Welvevik.MODEL.UnitOfWork;
-using Welvevik.WinUI.Operation;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Core;
 using System.IO;
@@ -21,17 +17,14 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraRichEdit;
 using Welvevik.WinUI.Forms.UsControl;
 using System.Threading;
-using Welvevik.WinUI.Utility;
 using System.Drawing;
 using System.Diagnostics;
 using Welvevik.WinUI.Forms;
 using DevExpress.XtraBars;
-using Welvevik.WinUI.Forms.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Controls;
-using VelmeRia.UI.Presentation;
 using System.Text;
 
 namespace Welvevik.WinUI.Forms

@@ -16,7 +16,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.EnumLibrary;
 using Welvevik.WinUI.Forms.UsControl;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;

@@ -22,14 +22,11 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using comWelvevik.Roots;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReport;
-using Welvevik.MODEL.DapperDATA.APIPayment.Comment;
-using Welvevik.MODEL.DapperDATA.APIPayment.Response;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using Welvevik.Common;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DapperDA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;

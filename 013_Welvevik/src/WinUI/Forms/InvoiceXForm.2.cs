@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using VelmeRia.RestClasses;
 using System.Collections;
 using System.Collections.Generic;
 using Welvevik.MODEL.DapperDATA;

@@ -12,7 +12,6 @@ using DevExpress.XtraLayout;
 using Kiccc.Ing.PcPos;
 using PosInterface;
 using Stimulsoft.Report;
-using Converter = Welvevik.Business.Utilities.Converter.Converter;
 
 namespace Welvevik.WinUI.Forms
 {

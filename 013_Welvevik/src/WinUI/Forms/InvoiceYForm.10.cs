@@ -5,24 +5,18 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.Enum;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using Welvevik.MODEL.DATA_;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid.EditForm;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.CommonCode;
 using DevExpress.XtraSplashScreen;
-using Welvevik.MODEL.Tools;
-using WelvevikPcPos;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils.Extensions.Helpers;
-using WelvevikPlus.Forms.PrintInvoiceCopy;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -8,9 +8,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using System.Timers;
-using Welvevik.WinUI.Welvevik_Classes;
 using Welvevik.WinUI.List;
-using Welvevik.DATA.DAO;
 
 
 using DevExpress.XtraEditors;

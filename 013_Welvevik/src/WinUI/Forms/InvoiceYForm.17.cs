@@ -12,7 +12,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.LINQ;
 using Welvevik.WinUI.List;
 using System;
 using System.Collections.Generic;

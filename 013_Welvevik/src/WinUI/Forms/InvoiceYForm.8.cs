@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.RestWebSocket.Application;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.MODEL.TOOL;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 

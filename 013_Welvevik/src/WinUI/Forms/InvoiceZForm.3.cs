@@ -19,10 +19,7 @@ using DevExpress.XtraLayout;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DBOperation;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.REPOSITORY;
-using Welvevik.WinUI.UserControls;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -9,7 +9,6 @@ using Welvevik.WinUI.Forms.PreviewReport;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
-using VelmeRia.PresentationLayer.Welvevik.Welvevik.Common;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,6 +1,5 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.Classes;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;

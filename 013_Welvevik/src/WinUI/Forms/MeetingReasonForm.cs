@@ -9,8 +9,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
-using Wellenia.Classes;
-using Wellenia.WinUI.Forms;
 
 #endregion
 

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Common;
 using Welvevik.WinUI.Forms.stiDataSet;
 
 namespace Welvevik.WinUI.Forms

@@ -14,9 +14,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.WinUI.ElectronicScale;
 using DevExpress.Docs;
-using Welvevik.COMMON;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.Utility;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DA.Report;
 using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DTO;

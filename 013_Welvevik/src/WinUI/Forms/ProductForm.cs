@@ -1,15 +1,12 @@
 using DevExpress.Utils;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using VelmeRia.Property;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
-using Welvevik.MODEL.APP;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL;
-using Welvevik.WinUI.Services;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

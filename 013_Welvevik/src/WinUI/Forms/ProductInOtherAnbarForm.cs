@@ -6,7 +6,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.Properties;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -6,8 +6,6 @@ using System.Dynamic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Welvevik.Common.Class;
-using Welvevik.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;

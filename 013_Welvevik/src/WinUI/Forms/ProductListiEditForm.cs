@@ -10,12 +10,10 @@ using DevExpress.XtraGrid.Columns;
 using System.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
-using Welvevik.Common.Enum;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.Common;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Welvevik.Common;
 using Welvevik.MODEL.DA;
 using System;
 using System.IO;

@@ -17,7 +17,6 @@ using System.Net;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDATA;
-using Welvevik.MODEL.DA.Helper;
 using Welvevik.WinUI.Forms.PreviewReport;
 
 namespace Welvevik.WinUI.Forms

@@ -18,15 +18,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DataService;
-using Welvevik.MODEL.DATAService;
-using Welvevik.MODEL.GeneralClass;
-using Welvevik.MODEL.Helper;
-using Welvevik.MODEL.ModelTools;
-using Welvevik.Model.POS_AddressData;
-using Welvevik.MODEL.ViewModel;
-using Welvevik.Serial.WinUI.Forms.DeviceSettings;
-using Welvevik.WinUI.FormHelper;
 using SolriVel;
 using SolriVel.Model;
 using Newtonsoft.Json;
@@ -49,15 +40,8 @@ using System.Net.Http;
 using System.Windows.Forms;
 using SadrPosScale;
 using DevExpress.XtraLayout;
-using Welvevik.WinUI.Helper;
 using System.Threading.Tasks;
-using Welvevik.MODEL.DATAService.GITI;
-using Welvevik.Serial.ENUMURATION;
-using Welvevik.MODEL.DataService.GITIResponse;
-using Welvevik.MODEL.DATAService.Masafat;
-using Welvevik.MODEL.DATAService.StiReports;
 using File = System.IO.File;
-using Welvevik.MODEL.DATAService.POS_Ayandeh;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -20,7 +20,6 @@ using System.Net.Http;
 using RestSharp;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Welvevik.MODEL.DATA.CIDR;
 using Stimulsoft.Report.Design;
 using System.IO.Compression;
 using System.IO.Ports;

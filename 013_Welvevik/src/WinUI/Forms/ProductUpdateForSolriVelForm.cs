@@ -6,7 +6,6 @@ using System.Data;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.SolriVelViewModels;
-using Welvevik.Utils.SolriVelCommonTools;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using Welvevik.WinUI.Classes;
 
 
 namespace Welvevik.WinUI.Forms

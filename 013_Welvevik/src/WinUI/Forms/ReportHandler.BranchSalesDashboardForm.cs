@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Welvevik.DA;
-using Welvevik.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
@@ -11,15 +9,10 @@ using System.Data;
 using DevExpress.SyvoRia.Services;
 using System.Threading.Tasks;
 using DevExpress.XtraPrinting;
-using Welvevik.Library;
-using Welvevik.Library.PLCCommunicator;
-using Welvevik.Library.Utility;
-using Welvevik.Utility;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using System.Runtime.CompilerServices;
 using DevExpress.Utils;
-using Welvevik.DA.CentralDA;
 
 namespace Welvevik.WinUI.Forms
 {

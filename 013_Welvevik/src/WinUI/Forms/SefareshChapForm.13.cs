@@ -8,7 +8,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Forms.PreviewReportResult;
-using Welvevik.WinUI.HelperClasses;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using Welvevik.MODEL;
-using Welvevik.MODEL.BA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;

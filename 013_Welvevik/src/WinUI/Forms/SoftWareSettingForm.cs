@@ -3,7 +3,6 @@ using System;
 using System.Net;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms.UsControl;
-using Welvevik.WinUI.Klas;
 
 namespace Welvevik.WinUI.Forms
 {

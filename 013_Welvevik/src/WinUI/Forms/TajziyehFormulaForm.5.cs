@@ -8,7 +8,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.PreviewReport;
-using Welvevik.WinUI.Forms.PreviewReport.ReportUdf;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using System;
 using System.Collections.Generic;

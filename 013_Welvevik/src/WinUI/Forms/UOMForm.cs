@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Properties;
 using Welvevik.WinUI.List;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;

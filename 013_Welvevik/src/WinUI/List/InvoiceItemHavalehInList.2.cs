@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Card;
-using Welvevik.MODEL.BL;
-using Welvevik.MODEL.COMMON;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;

@@ -11,11 +11,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Alerter;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.UIHelper;
 using System.IO;
 using Newtonsoft.Json;
 using RestSharp;
-using Welvevik.MODEL.RestAPI;
 using DevExpress.XtraBars;
 
 namespace Welvevik.WinUI.List

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Threading;
 
 
-using Welvevik.WinUI.RDLCReports;
 
 
 using DevExpress.Utils;
@@ -33,14 +32,10 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Commonfunction;
 using System.Net.Http;
 using Welvevik.WinUI.Forms;
 using RestSharp;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.RestAPI;
-using Welvevik.DLL.BL;
-using Welvevik.WinUI.HomePageControl;
 using Newtonsoft.Json;
 using DevExpress.XtraExport;
 using System.Text.Json;

@@ -3,14 +3,12 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Welvevik.MODEL.BL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms;
 using System;
 using System.Collections.Generic;
-using Welvevik.MODEL.Utitly;
 
 namespace Welvevik.WinUI.List
 {

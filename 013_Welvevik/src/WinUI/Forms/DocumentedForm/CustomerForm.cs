@@ -1,25 +1,11 @@
 using System;
-using Welvevik.DAL;
-using Welvevik.Web;
 using System.Windows;
-using Welvevik.Utility;
 using System.Windows.Forms;
-using Welvevik.DAL.Entities;
 using DevExpress.XtraEditors;
-using Welvevik.DAL.Enums;
 
-using Welvevik.WinUI.UserControl;
-using Welvevik.WinUI.Utility;
-using Welvevik.WinUI.Forms.Parameters;
-using Welvevik.WinUI.Forms.DefinitionForms;
-using Welvevik.WinUI.Forms.EntitiesForms;
-using Welvevik.WinUI.Forms.Interface;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using Welvevik.Utility.Attribute;
-using Welvevik.DAL.Model;
 using System.ComponentModel.DataAnnotations;
-using Welvevik.Utility.Utility;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -12,7 +12,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.stiDataSet;
-using ProductKardex_previewReportResultForm = Welvevik.WinUI.Forms.PreviewReportResult.Kardex.ProductKardex_previewReportResultForm;
 
 
 namespace Welvevik.WinUI.Forms.PreviewReportResult

@@ -3,11 +3,8 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Welvevik.MODEL;
-using Welvevik.DATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.ENUM;
 using Welvevik.WinUI.List;
-using Welvevik.MODEL.REPORT;
 
 namespace Welvevik.WinUI.Forms.Salary
 {

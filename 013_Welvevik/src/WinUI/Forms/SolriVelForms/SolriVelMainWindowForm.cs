@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.SolriVelViewModels;
-using Welvevik.Utils.SolriVelCommonTools;
 using SolriVel;
 using NewDLL;
 using System;

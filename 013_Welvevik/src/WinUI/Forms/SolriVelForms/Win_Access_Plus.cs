@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.SolriVelViewModels;
 using System.Windows.Forms;
-using Welvevik.Utils.SolriVelCommonTools;
 
 namespace Welvevik.WinUI.Forms.SolriVelForms
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using K = Welvevik.MODEL.DA;
-using U = Welvevik.Utility;
 using W = Welvevik.WinUI;
 
 namespace Welvevik.WinUI.Forms.StiUserReport

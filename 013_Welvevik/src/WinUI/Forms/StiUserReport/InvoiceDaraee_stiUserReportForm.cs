@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using K = Welvevik.MODEL.DA;
 using D = Welvevik.MODEL.DATA;
-using U = Welvevik.Utility;
 using W = Welvevik.WinUI;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Design;

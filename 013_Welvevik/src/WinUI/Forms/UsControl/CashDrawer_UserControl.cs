@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using System.IO.Ports;
 using System.Net;
-using VelmeRia.Model.Enum;
 namespace Welvevik.WinUI.Forms.UsControl
 {
     public partial class CashDrawer_UserControl : myBaseUserControl

@@ -4,8 +4,6 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.Extra;
-using Welvevik.MODEL.RestAPI;
 using RestSharp;
 using System;
 using System.ComponentModel;
@@ -14,7 +12,6 @@ using System.Management;
 using Newtonsoft.Json;
 using System.IO;
 using System.Net;
-using Welvevik.MODEL.DapperSP;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.Class;
 
 namespace Welvevik.WinUI.Forms.UsControl
 {

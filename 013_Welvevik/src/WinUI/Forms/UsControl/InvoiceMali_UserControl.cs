@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DA;
-using Welvevik.WinUI.Core;
 using Welvevik.WinUI.List;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DATA;

@@ -13,7 +13,6 @@ namespace Welvevik.WinUI.Forms.UsControl
     using System.Net;
 
     using Welvevik.WinUI.Forms.PreviewReport;
-    using Welvevik.WinUI.Header;
     using Welvevik.WinUI.List;
     using Welvevik.MODEL.DA;
     using Welvevik.MODEL.DTO;

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Welvevik.FORMS.Commands;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using System;

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-using Welvevik.COMMON;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DB;
-using Welvevik.MODEL.RestAPI;
 using System;
 using System.Windows.Forms;
 

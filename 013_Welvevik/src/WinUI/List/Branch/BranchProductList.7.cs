@@ -1,9 +1,6 @@
-using Welvevik.CUI;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Dialog;
-using Welvevik.WinUI.Extentions;
 using Welvevik.WinUI.Forms;
 using DevExpress.DashboardCommon;
 using DevExpress.XtraBars.Alerter;
@@ -15,7 +12,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Header = Welvevik.WinUI.Forms.Header;
 
 namespace Welvevik.WinUI.List.Branch
 {
