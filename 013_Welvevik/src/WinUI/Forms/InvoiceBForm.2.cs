@@ -33,7 +33,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraBars.BarButtonItem barButtonItem_SoftwareSetting;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ChangeSpecificationOfProduct;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_MoienOfCustomer;
-        private int Last_Product_AnbarId_Selected = 0;
         private DevExpress.XtraEditors.TextEdit textEdit_ProductCodeInpopupContainerControlProductCode;
         #region "LayoutControl"
 

@@ -21,7 +21,6 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceBForm : MySimpleBasedSizableForm
     {
-        private bool _RestoreFormClick = false;
 
         #region Data Accesses
         SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
@@ -30,7 +29,6 @@ namespace Welvevik.WinUI.Forms
         PreInvoiceDATA my_PreInvoiceDATA = new PreInvoiceDATA();
 
         #endregion
-        private bool NewMode;
 
         private DevExpress.XtraBars.PopupMenu popupMenu1;
         private DevExpress.XtraGrid.GridControl gridControl1;

@@ -18,7 +18,7 @@ using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms
 {
-    public class InvoiceRForm : MySimpleBasedSizableForm
+    public partial class InvoiceRForm : MySimpleBasedSizableForm
     {
 
         private bool _RestoreFormClick;

@@ -11,8 +11,6 @@ namespace Welvevik.WinUI.Forms
     public partial class InvoiceS2Form : MySimpleBasedSizableForm
     {
 
-        private bool ActiveRepeatEndBarcodeOfDibaService,
-    RadinScaleMotefareghePriceZarbdar10;
 
 
         private SoftwareSettingDA m_SoftwareSettingDA;

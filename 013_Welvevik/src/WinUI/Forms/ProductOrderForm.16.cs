@@ -4,7 +4,7 @@ namespace Welvevik.WinUI.Forms
   /// <summary>
   /// Static constructor is empty, so type initialization sets no shared state.
   /// </summary>
-  public class ProductOrderForm:MySimpleBasedSizableForm
+  public partial class ProductOrderForm:MySimpleBasedSizableForm
   {
     static ProductOrderForm()
     {
