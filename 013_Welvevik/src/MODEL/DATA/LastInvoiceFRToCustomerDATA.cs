@@ -10,5 +10,11 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class LastInvoiceFRToCustomerDATA
     {
+        public int LastInvoiceIdFR { get; set; }
+        public int LastInvoiceNumberFR { get; set; }
+        public DateTime LastInvoiceDateFR { get; set; }
+        public string LastInvoiceTimeFR { get; set; }
+        public decimal LastInvoiceTotalPriceFR { get; set; }
+        public string LastInvoiceUserNameFR { get; set; }
     }
 }

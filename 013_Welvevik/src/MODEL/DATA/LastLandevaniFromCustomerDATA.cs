@@ -10,5 +10,10 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class LastLandevaniFromCustomerDATA
     {
+        public int LastLandevaniSanadId { get; set; }
+        public DateTime LastLandevaniSanadDate { get; set; }
+        public string LastLandevaniSanadTime { get; set; }
+        public decimal LastLandevaniPrice { get; set; }
+        public string LastLandevaniUserName { get; set; }
     }
 }

@@ -10,5 +10,9 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class MizanNetDetailDATA
     {
+        public int PluNo { get; set; }
+        public decimal Weight { get; set; }
+        public string QTY { get; set; }
+        public decimal Uprice { get; set; }
     }
 }
