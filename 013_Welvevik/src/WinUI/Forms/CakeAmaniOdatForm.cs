@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DapperDTO;
+using ProductDATA = Welvevik.MODEL.DATA.ProductData;
 
 namespace Welvevik.WinUI.Forms
 {
