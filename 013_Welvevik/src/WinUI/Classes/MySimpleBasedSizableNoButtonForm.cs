@@ -37,9 +37,9 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Fills the four outputs from the position file; they stay 0 when the file is missing
-        /// (the callers treat a 0 width or height as "no saved layout").
+        /// (the callers treat a 0 width or height as "no saved layout"). Answers whether the file exists.
         /// </summary>
-        protected virtual void ReadFromXML(string FileName, out int FormLeftINT, out int FormTopINT
+        protected virtual bool ReadFromXML(string FileName, out int FormLeftINT, out int FormTopINT
             , out int FormHeightINT, out int FormWidthINT)
         {
             FormLeftINT = 0;
@@ -74,7 +74,9 @@ namespace Welvevik.WinUI.Forms
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                 }
+                return true;
             }
+            return false;
         }
 
         /// <summary>Writes the layout that ReadFromXML reads back (FormDesignLayout/FormLayout).</summary>
