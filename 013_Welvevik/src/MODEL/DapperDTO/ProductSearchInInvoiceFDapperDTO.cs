@@ -10,5 +10,8 @@ namespace Welvevik.MODEL.DapperDTO
     /// </summary>
     public class ProductSearchInInvoiceFDapperDTO
     {
+        public int Product_AnbarId { get; set; }
+        public int AnbarId { get; set; }
+        public int ProductId { get; set; }
     }
 }
