@@ -260,10 +260,12 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner(object value)
         {
             filling = true;
-            int i = IndexOf(value);
+            int before = Combo.SelectedIndex, i = IndexOf(value);
             Combo.SelectedIndex = i;
             if (i < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = value == null || value == DBNull.Value ? "" : Convert.ToString(value);
             filling = false;
+            // a value set by the code moves the selection too, and says so as a pick does
+            if (i != before) { Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); }
         }
         protected override void OnInnerChanged() { if (!filling && Combo.DropDownStyle == ComboBoxStyle.DropDown && Combo.SelectedIndex < 0) TakeInnerValue(Combo.Text.Length == 0 ? null : Combo.Text); }
     }
