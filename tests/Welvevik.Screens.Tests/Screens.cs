@@ -18,8 +18,9 @@ namespace Welvevik.Screens.Tests
     /// </summary>
     public class Screens
     {
-        // no underscore: a name with one counts as a secondary database, whose lists offer no new/edit/delete
-        public const string Name = "WelvevikScreens";
+        // no underscore: a name with one counts as a secondary database, whose lists offer no new/edit/delete;
+        // one database per test assembly, so that test projects may run side by side
+        public static readonly string Name = typeof(Screens).Assembly.GetName().Name.Replace(".", "");
         public readonly string ConStr = global::Welvevik.Tests.Database.Server + "Initial Catalog=" + Name + ";";
         public readonly List<string> Messages = new List<string>();
         /// <summary> the answer the next message boxes get </summary>
