@@ -767,6 +767,29 @@ namespace Welvevik.MODEL.DA
             return DayNames[RetIndexDayOfWeak(MiladiDate) - 1];
         }
 
+        /// <summary>
+        /// 1 when the text is a valid arithmetic expression (numbers, + - * /, brackets), 0 when not.
+        /// </summary>
+        public int CheckingOfMathFormula(string formula)
+        {
+            if (string.IsNullOrWhiteSpace(formula))
+                return 0;
+            foreach (char c in formula)
+            {
+                if (!(char.IsDigit(c) || c == '.' || c == '+' || c == '-' || c == '*' || c == '/' || c == '(' || c == ')' || char.IsWhiteSpace(c)))
+                    return 0;
+            }
+            try
+            {
+                new System.Data.DataTable().Compute(formula, "");
+                return 1;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
         /// <summary> Writes Arabic Yeh and Kaf as the Persian letters, so the same word is stored one way </summary>
         public string SafeFarsiStr(string str)
         {

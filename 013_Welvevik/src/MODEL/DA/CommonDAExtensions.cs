@@ -31,6 +31,34 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
+        /// Rounds an invoice amount by the settings of the quick-sale page: RoundingType (0 not rounded,
+        /// 1 to the nearest, 2 always up, 3 always down) to 10^FewRaghamForRounding (1 to 4 digits).
+        /// </summary>
+        public static long Gerdkardan(this CommonDA commonDA, long number)
+        {
+            SoftwareSettingDA softwareSettingDA = new SoftwareSettingDA();
+            int roundingType = softwareSettingDA.GetIdByName("RoundingType");
+            int fewRagham = softwareSettingDA.GetIdByName("FewRaghamForRounding");
+            if (roundingType <= 0 || fewRagham <= 0)
+                return number;
+            long unit = 1;
+            for (int i = 0; i < fewRagham; i++)
+                unit *= 10;
+            decimal units = (decimal)number / unit;
+            switch (roundingType)
+            {
+                case 1:
+                    return (long)Math.Round(units, MidpointRounding.AwayFromZero) * unit;
+                case 2:
+                    return (long)Math.Ceiling(units) * unit;
+                case 3:
+                    return (long)Math.Floor(units) * unit;
+                default:
+                    return number;
+            }
+        }
+
+        /// <summary>
         /// True when the database server of the connection (its Data Source, without instance and port)
         /// is this machine.
         /// </summary>

@@ -40,6 +40,29 @@ namespace Welvevik.WinUI.Forms
             this.ResumeLayout(false);
         }
 
+        /// <summary>True while the form edits a record it was given (false for a new one).</summary>
+        protected bool edit;
+
+        /// <summary>Shows the current record's state on the form's buttons and fields; a record form overrides it.</summary>
+        public virtual void UpdateButtons()
+        {
+        }
+
+        /// <summary>Prepares the record navigator; a record form overrides it and calls this first.</summary>
+        public virtual void InitNavigator()
+        {
+        }
+
+        /// <summary>Runs before the record's data is reloaded (a record form shows its wait dialog here).</summary>
+        public virtual void BeginUpdateData()
+        {
+        }
+
+        /// <summary>Runs after the record's data is reloaded (a record form refreshes its fields here).</summary>
+        public virtual void EndUpdateData()
+        {
+        }
+
         /// <summary>Closes the form; a derived form that wires the cancel button may override it.</summary>
         protected virtual void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
