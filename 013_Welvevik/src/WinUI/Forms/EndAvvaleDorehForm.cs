@@ -9,6 +9,7 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using BankSandoghAvvaleDorehDTO = Welvevik.MODEL.DapperDTO.BankSandoghAvvaleDorehDTO;
 
 namespace Welvevik.WinUI.Forms
 {

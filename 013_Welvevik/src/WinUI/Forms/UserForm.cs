@@ -12,6 +12,8 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using AnbarDTO = Welvevik.MODEL.DapperDTO.AnbarDTO;
+using UserDTO = Welvevik.MODEL.DTO.UserDTO;
 
 namespace Welvevik.WinUI.Forms
 {
