@@ -53,6 +53,12 @@ System.Windows.Forms.MessageBoxDefaultButton.Button1);
             return IsValid;
         }
 
+        /// <summary>The same check without its error message (the form tells the user itself).</summary>
+        public bool IsValidBankId(string connectionString, int BankId)
+        {
+            return IsValidBankId(connectionString, BankId, false);
+        }
+
         public BanksDATA GetByIdByDapper(int Bank_Id)
         {
             BanksDATA My_Banks = new BanksDATA();

@@ -48,6 +48,12 @@ namespace Welvevik.MODEL.DA
             }
             return _IsValid;
         }
+        /// <summary>The same check without its error message (the form tells the user itself).</summary>
+        public bool IsValidCustomerId(int CustomerId)
+        {
+            return IsValidCustomerId(CustomerId, false);
+        }
+
         public bool IsValidCustomerId(int CustomerId, bool withMessage)
         {
             bool _IsValid = false;
