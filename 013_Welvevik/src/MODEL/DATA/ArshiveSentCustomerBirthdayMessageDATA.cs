@@ -13,7 +13,7 @@ namespace Welvevik.MODEL.DATA
         public int CustomerId { get; set; }
         public string Mobile { get; set; }
         public DateTime BirthDay { get; set; }
-        public string ShamsiYearOfSendingBirthdayMessage { get; set; }
+        public int ShamsiYearOfSendingBirthdayMessage { get; set; }
         public string SmsBody { get; set; }
         public string SendingMessageTime { get; set; }
         public int UserId { get; set; }
