@@ -112,6 +112,26 @@ namespace Welvevik.MODEL.DA
             }
         }
 
+        /// <summary> deletes a size by its code </summary>
+        public bool DeleteByDapper(string ProductSizeCode)
+        {
+            bool RetQR = false;
+            try
+            {
+                using (IDbConnection CN = new SqlConnection(_ConSTR))
+                {
+                    CN.Execute("Delete From dbo.ProductSize where ProductSizeCode=@ProductSizeCode", new { ProductSizeCode = ProductSizeCode });
+                    RetQR = true;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return RetQR;
+        }
+
+
         public ProductSizeDATA GetByCodeByDapper(string ProductSizeCode)
         {
             ProductSizeDATA ProductSizeData = new ProductSizeDATA();

@@ -101,6 +101,83 @@ namespace Welvevik.MODEL.DA
             return retVal;
         }
 
+        /// <summary> the subgroups matching a where clause (empty for all) </summary>
+        public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO> FindDTOByDapper(string Criteria)
+        {
+            var LI = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO>();
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect = " SELECT ProductSubGroupId,ProductSubGroupName,ProductMainGroupId,ProductSubGroupCode FROM dbo.ProductSubGroup " + Criteria;
+                    LI = con.Query<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO>(SQLSelect).ToList();
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error,
+                     MessageBoxDefaultButton.Button1);
+            }
+            return LI;
+        }
+
+        /// <summary> rewrites a ProductSubGroup row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        public void UpdateByDapper(ProductSubGroupDATA SubGroupData, out int NetWorkCode)
+        {
+            NetWorkCode = 0;
+            ProductSubGroupDATA Current = GetByIdByDapper(SubGroupData.ProductSubGroupId);
+            if (Current == null)
+            {
+                NetWorkCode = -1;
+                return;
+            }
+            if (Current.MyTimeStamp != null && SubGroupData.MyTimeStamp != null &&
+                !System.Linq.Enumerable.SequenceEqual(Current.MyTimeStamp, SubGroupData.MyTimeStamp))
+            {
+                NetWorkCode = 1;
+                return;
+            }
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId", SubGroupData);
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary> deletes a ProductSubGroup row; false (with the message) when it is still in use </summary>
+        public bool DeleteByDapper(int productSubGroupId)
+        {
+            bool RetQR = false;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    con.Execute("Delete From ProductSubGroup where ProductSubGroupId=@ProductSubGroupId", new { ProductSubGroupId = productSubGroupId });
+                    RetQR = true;
+                }
+            }
+            catch (Exception e)
+            {
+                string strErr = e.Message;
+                if (strErr.IndexOf("FK_") >= 0)
+                    strErr = "کاربر گرامی :\nبدلیل استفاده از این مورد ، نمی توانید آنرا حذف نمایید";
+                DevExpress.XtraEditors.XtraMessageBox.Show(strErr, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return RetQR;
+        }
+
+
         public async Task<(int ProductMainGroupId, int ProductSubGroupId, string ProductSubGroupCode, string ProductSubGroupName)>
            GetProductSubGroupsync(int productSubGroupId)
         {

@@ -51,6 +51,83 @@ namespace Welvevik.MODEL.DA
             return UOM_Data;
         }
 
+        /// <summary> adds a unit of measure and returns its new id, 0 on failure </summary>
+        public int InsertByDapper(UOMData UOM_Data)
+        {
+            int retVal = 0;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    retVal = con.Query<int>("insert into UOM (UOMName,ShenasehInTAX) values (@UOMName,@ShenasehInTAX); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                        new { UOMName = UOM_Data.UOMName, ShenasehInTAX = UOM_Data.ShenasehInTAX }).FirstOrDefault();
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return retVal;
+        }
+
+        /// <summary> rewrites a UOM row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        public void UpdateByDapper(UOMData UOM_Data, out int NetWorkCode)
+        {
+            NetWorkCode = 0;
+            UOMData Current = GetByIdByDapper(UOM_Data.UOMId);
+            if (Current == null)
+            {
+                NetWorkCode = -1;
+                return;
+            }
+            if (Current.MyTimeStamp != null && UOM_Data.MyTimeStamp != null &&
+                !System.Linq.Enumerable.SequenceEqual(Current.MyTimeStamp, UOM_Data.MyTimeStamp))
+            {
+                NetWorkCode = 1;
+                return;
+            }
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId", UOM_Data);
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        /// <summary> deletes a UOM row; false (with the message) when it is still in use </summary>
+        public bool DeleteByDapper(int uOMId)
+        {
+            bool RetQR = false;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    con.Execute("Delete From UOM where UOMId=@UOMId", new { UOMId = uOMId });
+                    RetQR = true;
+                }
+            }
+            catch (Exception e)
+            {
+                string strErr = e.Message;
+                if (strErr.IndexOf("FK_") >= 0)
+                    strErr = "کاربر گرامی :\nبدلیل استفاده از این مورد ، نمی توانید آنرا حذف نمایید";
+                DevExpress.XtraEditors.XtraMessageBox.Show(strErr, "خطا  ",
+                                               MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return RetQR;
+        }
+
+
         public async Task<(int UOMId, string UOMName, string ShenasehInTAX)> GetUOMAsync(int uOMId)
         {
             string UOMName = "";

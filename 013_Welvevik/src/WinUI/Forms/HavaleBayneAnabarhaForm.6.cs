@@ -57,7 +57,7 @@ private void HavaleBayneAnabarhaForm_FormClosing(object sender, FormClosingEvent
         {
 
             // A restore-to-default or forced close bypasses the confirmation prompt.
-            if (this._RestoreFormClick || this.myLockForm.forceclose) return;
+            if (this._RestoreFormClick || myLockForm.forceclose) return;
 
             // Only new-mode forms ask for confirmation before closing; other modes close without
             // asking.

@@ -151,6 +151,15 @@ namespace Welvevik.WinUI.Forms
         BarButtonItem barButtonItem_RestoreFromProductOrder;
         BarButtonItem barButtonItem_Font;
         FontDialog fontDialog1;
+        // True while a new slip is being written; false once a saved slip is opened for editing.
+        bool NewMode;
+        // The grid column (ProductCode or ProductFanniCode) whose code search popup is open.
+        string focusedColumnInpopupContainerControl = "";
+        // Per-user layout files, named in the constructor.
+        string SavedGridViewLayoutFileName;
+        string SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName;
+        string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
+        string myProductSerialLevel1GridLayoutFileName;
 
         public HavaleBayneAnabarhaForm()
         {
@@ -392,6 +401,196 @@ namespace Welvevik.WinUI.Forms
                         this.RefreshpopupGrid(System.Convert.ToInt32(lookUpEdit_FromAnbar.EditValue), mytext);
                     }
                 }
+            }
+        }
+        /// <summary>
+        /// Fills the code search popup with the products of the source warehouse whose product code
+        /// (or technical code, when the popup was opened from that column) contains the text.
+        /// </summary>
+        async void RefreshpopupGrid(int AnbarId, string myProductCode)
+        {
+            gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            var byFanniCode = focusedColumnInpopupContainerControl == "ProductFanniCode";
+            var xlist = await System.Threading.Tasks.Task.Run(() =>
+                byFanniCode ? GetproductByFanniCode(AnbarId, myProductCode) : GetproductByCode(AnbarId, myProductCode));
+
+            gridControl_PopupContainerEdit_ProductCode.DataSource = xlist;
+            gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
+            gridView_PopupContainerEdit_ProductCode.PopulateColumns(gridControl_PopupContainerEdit_ProductCode.DataSource);
+            gridView_PopupContainerEdit_ProductCode.HideLoadingPanel();
+
+            if (System.IO.File.Exists(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName))
+                gridView_PopupContainerEdit_ProductCode.RestoreLayoutFromXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+
+            foreach (var hidden in new[] { "Product_AnbarId", "AnbarId", "ProductId" })
+                if (gridView_PopupContainerEdit_ProductCode.Columns[hidden] != null)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns[hidden].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns[hidden].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns[hidden].OptionsFilter.AllowFilter = false;
+                }
+            // Purchase price and stock stay hidden from users without the rights to see them.
+            if (!HomePageForm.CurrentUser_Data.SuperVisor)
+            {
+                if (!HomePageForm.CurrentUser_Data.ViewPhiKharid && gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"] != null)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].OptionsColumn.AllowShowHide = false;
+                }
+                if (!HomePageForm.CurrentUser_Data.ViewExist && gridView_PopupContainerEdit_ProductCode.Columns["Exist"] != null)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].OptionsColumn.AllowShowHide = false;
+                }
+            }
+        }
+        /// <summary>
+        /// A product picked in the code search popup is added to the slip, as a code typed on Enter
+        /// is (repositoryItemTextEdit_ProductCode_KeyDown).
+        /// </summary>
+        void RepositoryItemPopupContainerEdit_ProductCode_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        {
+            if (e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || e.AcceptValue == false) return;
+            int focussedHandle = gridView_PopupContainerEdit_ProductCode.FocusedRowHandle;
+            if (focussedHandle == GridControl.InvalidRowHandle || focussedHandle == GridControl.AutoFilterRowHandle ||
+                !gridView_PopupContainerEdit_ProductCode.IsDataRow(focussedHandle))
+                return;
+            int productId = System.Convert.ToInt32(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(focussedHandle, "ProductId"));
+            string productCode = System.Convert.ToString(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(focussedHandle, "ProductCode"));
+            AddProductOfSourceAnbar(productId, productCode);
+            try
+            {
+                gridView_PopupContainerEdit_ProductCode.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+        /// <summary>
+        /// Adds a product of the source warehouse as a new slip row. Service items are refused; a
+        /// product the destination warehouse does not hold yet is defined there on request.
+        /// </summary>
+        void AddProductOfSourceAnbar(int productId, string productCode)
+        {
+            Product_AnbarDATA myProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_SourceAnbarId, productId);
+            if (myProduct_AnbarDATA == null)
+            {
+                XtraMessageBox.Show(this, "کالای وارد شده یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (myProduct_AnbarDATA.TheProduct.Model == "#*Not_Article*#")
+            {
+                XtraMessageBox.Show(this, " کالاهای خدماتی قابل انتقال نیستند .", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(_DestAnbarId, productId) == 0)
+            {
+                if (XtraMessageBox.Show(this, " کالای انتخاب شده در انبار مقصد تعریف نشده است . \n آیا کالای مورد نظر را در انبار مقصد تعریف شود ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+                Product_AnbarDATA myProduct_Anbar_Member = new Product_AnbarDATA();
+                myProduct_Anbar_Member.AnbarId = _DestAnbarId;
+                myProduct_Anbar_Member.ProductId = productId;
+                myProduct_Anbar_Member.Exist = 0;
+                myProduct_Anbar_Member.FirstExist = 0;
+                myProduct_Anbar_Member.Exist2 = 0;
+                myProduct_Anbar_Member.FirstExist2 = 0;
+                myProduct_Anbar_Member.MinValue = 0;
+                myProduct_Anbar_Member.MaxValue = 0;
+                myProduct_Anbar_Member.ReorderPoint = 0;
+                myProduct_Anbar_Member.FirstDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(System.DateTime.Now));
+                m_Product_AnbarDA.Insert(myProduct_Anbar_Member);
+            }
+            Last_Product_AnbarId_Selected = myProduct_AnbarDATA.Product_AnbarId;
+            insertProductIntoGridview(myProduct_AnbarDATA, productCode, false, false, 0);
+            SelectActiveRowAndColumn();
+        }
+        /// <summary>
+        /// '+' in the code cell opens the quantity dialog for the focused row instead of typing the
+        /// character.
+        /// </summary>
+        void RepositoryItemPopupContainerEdit_ProductCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!(sender is PopupContainerEdit)) return;
+            int focussedHandle = gridView1.FocusedRowHandle;
+            if (focussedHandle == GridControl.InvalidRowHandle || focussedHandle == GridControl.AutoFilterRowHandle)
+                return;
+            if (e.KeyChar == '+')
+            {
+                e.Handled = true;
+                if (!(gridView1.GetRow(focussedHandle) is HavaleBayneAnabarItemGrid_DapperDATA)) return;
+                ChangeRowFewInvoiceForm f = new ChangeRowFewInvoiceForm();
+                if (f.ShowDialog() == DialogResult.OK)
+                    gridView1.SetRowCellValue(focussedHandle, "Few", f.myNewFew);
+            }
+        }
+        /// <summary>
+        /// Restores the product lookup's saved layout and hides its id columns before it opens.
+        /// </summary>
+        void RepositoryItemGridLookUpEdit_Product_AnbarId_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            GridLookUpEdit sd = sender as GridLookUpEdit;
+            if (sd == null) return;
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                sd.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            sd.Properties.View.Appearance.Row.Font = this.gridView1.Appearance.Row.Font;
+            sd.Properties.PopulateViewColumns();
+            foreach (var hidden in new[] { "Product_AnbarId", "AnbarId", "ProductId" })
+                if (sd.Properties.PopupView.Columns[hidden] != null)
+                {
+                    sd.Properties.PopupView.Columns[hidden].Visible = false;
+                    sd.Properties.PopupView.Columns[hidden].OptionsColumn.AllowShowHide = false;
+                    sd.Properties.PopupView.Columns[hidden].OptionsFilter.AllowFilter = false;
+                }
+        }
+        /// <summary>
+        /// Saves the lookup layout on every close; an accepted pick is added to the slip.
+        /// </summary>
+        void RepositoryItemGridLookUpEdit_Product_AnbarId_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        {
+            GridLookUpEdit sd = sender as GridLookUpEdit;
+            if (sd == null) return;
+            try
+            {
+                sd.Properties.PopupView.SaveLayoutToXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+            if (e.Value == null || e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || e.AcceptValue == false) return;
+            var viewtable = sd.Properties.GetRowByKeyValue(e.Value) as ProductSearchInHavalehBayneAnbarhaDapperDTO;
+            if (viewtable == null) return;
+            // Closing on the product the focused row already holds adds nothing.
+            var focussedRow = gridView1.GetRow(gridView1.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+            if (focussedRow != null && focussedRow.Product_AnbarId == viewtable.Product_AnbarId) return;
+            AddProductOfSourceAnbar(viewtable.ProductId, viewtable.ProductCode);
+        }
+        void RepositoryItemGridLookUpEdit_Product_AnbarId_Enter(object sender, EventArgs e)
+        {
+            GridLookUpEdit sd = sender as GridLookUpEdit;
+            if (sd == null) return;
+            // Entering the editor opens the popup once the enter event has finished.
+            this.BeginInvoke(new Action(() => { sd.ShowPopup(); }));
+        }
+        void RepositoryItemGridLookUpEdit_Product_AnbarId_QueryProcessKey(object sender, DevExpress.XtraEditors.Controls.QueryProcessKeyEventArgs e)
+        {
+            GridLookUpEdit sd = sender as GridLookUpEdit;
+            if (sd == null) return;
+            // The first key typed in an empty editor opens the popup.
+            if (sd.EditValue == null)
+                this.BeginInvoke(new Action(() => { sd.ShowPopup(); }));
+        }
+        void PopupViewProduct_AnbarId_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.ListSourceRowIndex == GridControl.InvalidRowHandle || e.Value == null) return;
+            switch (e.Column.FieldName)
+            {
+                case "PurchasePrice":
+                case "SalePrice":
+                case "Exist":
+                    e.DisplayText = m_CommonDA.FixedMyNumber(e.Value.ToString());
+                    break;
             }
         }
         /// <summary>

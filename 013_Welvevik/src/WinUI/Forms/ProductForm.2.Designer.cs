@@ -61,7 +61,7 @@ namespace Welvevik.WinUI.Forms
             List.ProductSizeList _frm = new List.ProductSizeList(true);
             if (_frm.ShowDialog() == DialogResult.OK)
             {
-                List<Model.DapperDTO.ProductSizeDTO> _ProductSizeDTOs = m_ProductSizeDA.FindDTOByDapper("");
+                List<MODEL.DapperDTO.ProductSizeDTO> _ProductSizeDTOs = m_ProductSizeDA.FindDTOByDapper("");
                 lookUpEdit_ProductSize.Properties.DataSource = _ProductSizeDTOs;
                 lookUpEdit_ProductSize.Properties.DisplayMember = "ProductSizeName";
                 lookUpEdit_ProductSize.Properties.ValueMember = "ProductSizeCode";
@@ -77,7 +77,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                List<Model.DapperDTO.ProductSizeDTO> _ProductSizeDTOs = m_ProductSizeDA.FindDTOByDapper("");
+                List<MODEL.DapperDTO.ProductSizeDTO> _ProductSizeDTOs = m_ProductSizeDA.FindDTOByDapper("");
                 lookUpEdit_ProductSize.Properties.DataSource = _ProductSizeDTOs;
                 lookUpEdit_ProductSize.Properties.DisplayMember = "ProductSizeName";
                 lookUpEdit_ProductSize.Properties.ValueMember = "ProductSizeCode";
@@ -105,7 +105,7 @@ namespace Welvevik.WinUI.Forms
             List.ProductColorList _frm = new List.ProductColorList(true);
             if (_frm.ShowDialog() == DialogResult.OK)
             {
-                List<Model.DapperDTO.ProductColorDTO> _ProductColorDTOs = m_ProductColorDA.FindDTOByDapper("");
+                List<MODEL.DapperDTO.ProductColorDTO> _ProductColorDTOs = m_ProductColorDA.FindDTOByDapper("");
                 lookUpEdit_ProductColor.Properties.DataSource = _ProductColorDTOs;
                 lookUpEdit_ProductColor.Properties.DisplayMember = "ProductColorName";
                 lookUpEdit_ProductColor.Properties.ValueMember = "ProductColorCode";
@@ -121,7 +121,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                List<Model.DapperDTO.ProductColorDTO> _ProductColorDTOs = m_ProductColorDA.FindDTOByDapper("");
+                List<MODEL.DapperDTO.ProductColorDTO> _ProductColorDTOs = m_ProductColorDA.FindDTOByDapper("");
                 lookUpEdit_ProductColor.Properties.DataSource = _ProductColorDTOs;
                 lookUpEdit_ProductColor.Properties.DisplayMember = "ProductColorName";
                 lookUpEdit_ProductColor.Properties.ValueMember = "ProductColorCode";

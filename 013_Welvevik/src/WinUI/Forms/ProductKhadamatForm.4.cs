@@ -16,7 +16,6 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using static Welvevik.WinUI.List.BasicInformationList.GearList;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace Welvevik.WinUI.Forms

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static Welvevik.WinUI.Forms.InvoiceKFunction;
 namespace Welvevik.WinUI.Forms
 {
     public partial class SelectProductFromListForm : Welvevik.WinUI.Forms.MySimpleBasedSizableForm

@@ -10,7 +10,6 @@ using Stimulsoft.Report;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using static Welvevik.DAL.Models.Salary.PersoneliModel;
 
 namespace Welvevik.WinUI.Forms.Salary
 {
