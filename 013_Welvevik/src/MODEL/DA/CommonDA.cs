@@ -775,6 +775,19 @@ namespace Welvevik.MODEL.DA
             return str.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9');
         }
 
+        /// <summary>
+        /// A 13-digit EAN code from up to 12 digits: left-padded with zeros to 12, then the EAN-13
+        /// check digit (odd places times 1, even places times 3, counted from the left).
+        /// </summary>
+        public string CreateEAN13Barcode(string code12)
+        {
+            string body = (code12 ?? "").Trim().PadLeft(12, '0');
+            int sum = 0;
+            for (int i = 0; i < 12; i++)
+                sum += (body[i] - '0') * (i % 2 == 0 ? 1 : 3);
+            return body + ((10 - sum % 10) % 10).ToString();
+        }
+
         public string ReverseString(string str)
         {
             char[] chars = str.ToCharArray();

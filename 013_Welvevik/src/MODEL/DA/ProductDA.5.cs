@@ -421,6 +421,91 @@ FROM         dbo.Product INNER JOIN
             }
         }
 
+        /// <summary>
+        /// The product's average finished cost after VAT and duties: the purchase invoices' ('K')
+        /// item totals after discount plus VAT and duties, over their quantities. FromDate and
+        /// ToDate (Shamsi, empty for no limit) bound the invoice dates; 0 when nothing was bought.
+        /// </summary>
+        public decimal CalcAveTamamshodehNEW(int _ProductId, string FromDate, string ToDate)
+        {
+            decimal ave = 0;
+            try
+            {
+                var commonDA = new CommonDA();
+                string sql = " SELECT ISNULL(SUM(dbo.InvoiceItem.SubTotalPrice - dbo.InvoiceItem.DiscountValue + dbo.InvoiceItem.Maliat + dbo.InvoiceItem.Avarez), 0) AS SumPrice, " +
+                             " ISNULL(SUM(dbo.InvoiceItem.Few), 0) AS SumFew " +
+                             " FROM dbo.InvoiceItem INNER JOIN dbo.Invoice ON dbo.InvoiceItem.InvoiceId = dbo.Invoice.InvoiceId " +
+                             " WHERE (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = @ProductId) ";
+                var p = new DynamicParameters();
+                p.Add("@ProductId", _ProductId);
+                if (!string.IsNullOrWhiteSpace(FromDate))
+                {
+                    sql += " AND (dbo.Invoice.InvoiceDate >= @FromDate) ";
+                    p.Add("@FromDate", commonDA.ShamsiToMiladi(FromDate));
+                }
+                if (!string.IsNullOrWhiteSpace(ToDate))
+                {
+                    sql += " AND (dbo.Invoice.InvoiceDate <= @ToDate) ";
+                    p.Add("@ToDate", commonDA.ShamsiToMiladi(ToDate));
+                }
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    var row = dbconnection.Query(sql, p).FirstOrDefault();
+                    decimal sumFew = row == null ? 0 : Convert.ToDecimal(row.SumFew);
+                    if (sumFew != 0)
+                        ave = Math.Round(Convert.ToDecimal(row.SumPrice) / sumFew, 6);
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ave;
+        }
+
+        /// <summary> the product's Model ("#*Not_Article*#" marks a service item); "" when there is no such product </summary>
+        public string GetModelOfProductId(int _ProductId)
+        {
+            string model = "";
+            try
+            {
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    model = dbconnection.Query<string>("SELECT Model FROM dbo.Product WHERE ProductId=@ProductId",
+                        new { ProductId = _ProductId }).FirstOrDefault() ?? "";
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return model;
+        }
+
+        /// <summary> whether the product is weighed on a scale (Tarazoee) and its weight unit (WeightUnit) </summary>
+        public void GetTarazoeeWeightUnitById(int _ProductId, out bool Tarazoee, out int WeightUnit)
+        {
+            Tarazoee = false;
+            WeightUnit = 0;
+            try
+            {
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    var row = dbconnection.Query("SELECT ISNULL(Tarazoee,0) AS Tarazoee, ISNULL(WeightUnit,0) AS WeightUnit FROM dbo.Product WHERE ProductId=@ProductId",
+                        new { ProductId = _ProductId }).FirstOrDefault();
+                    if (row != null)
+                    {
+                        Tarazoee = Convert.ToBoolean(row.Tarazoee);
+                        WeightUnit = Convert.ToInt32(row.WeightUnit);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+        }
+
         public void UpdatePhiForoshInKharidInvoice(int _ProductId, decimal NewPrice, SqlCommand theCommand)
         {
             if (NewPrice > 0)

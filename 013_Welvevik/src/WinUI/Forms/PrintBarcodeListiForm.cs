@@ -71,7 +71,7 @@ namespace Welvevik.WinUI.Forms
             // to choose even when no user design has been saved for this report key.
             DataRow TempDR2 = TempDS.Tables["stiUserReportDT"].NewRow();
             TempDR2["ReportKey"] = reportKey;
-            TempDR2["ReportName"] = Welvevik.WinUI.Forms.MySimpleBasedSizableForm.SafeFarsiStr("طرح پیش فرض");
+            TempDR2["ReportName"] = SafeFarsiStr("طرح پیش فرض");
             TempDS.Tables["stiUserReportDT"].Rows.InsertAt(TempDR2, 0);
             lookUpEdit_ActiveReport.Properties.DataSource = TempDS.Tables["stiUserReportDT"];
             lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
@@ -83,11 +83,11 @@ namespace Welvevik.WinUI.Forms
             // above.
             if (CurrentReportName != "")
             {
-                lookUpEdit_ActiveReport.EditValue = MySimpleBasedSizableForm.SafeFarsiStr(CurrentReportName);
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(CurrentReportName);
             }
             else
             {
-                lookUpEdit_ActiveReport.EditValue = MySimpleBasedSizableForm.SafeFarsiStr(TempDS.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(TempDS.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
             }
             RefreshGrid();
         }
@@ -456,7 +456,7 @@ namespace Welvevik.WinUI.Forms
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // An empty name or the default-design entry uses the report built into the form; any
             // other name loads the saved design from the database.
-            if (CurrentReportName != "" && CurrentReportName != Welvevik.WinUI.Forms.MySimpleBasedSizableForm.SafeFarsiStr("طرح پیش فرض"))
+            if (CurrentReportName != "" && CurrentReportName != SafeFarsiStr("طرح پیش فرض"))
             {
                 StiUserReportDATA TempStiUserReportData = m_StiUserReportDA.GetByReportName("BarcodeLablePrint", CurrentReportName);
                 // The saved design may have been removed by another user after it was chosen in
@@ -780,7 +780,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Every change of the selected design is saved straight away, so the next print on
             // this machine uses it.
-            m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "BarcodeLablePrint_RepDefaultName", Welvevik.WinUI.Forms.MySimpleBasedSizableForm.SafeFarsiStr(Convert.ToString(lookUpEdit_ActiveReport.EditValue)));
+            m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), "BarcodeLablePrint_RepDefaultName", SafeFarsiStr(Convert.ToString(lookUpEdit_ActiveReport.EditValue)));
         }
 
         private void barButtonItem_SelectAll_ItemClick(object sender, ItemClickEventArgs e)

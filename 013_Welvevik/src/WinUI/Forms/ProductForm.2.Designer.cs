@@ -280,13 +280,13 @@ namespace Welvevik.WinUI.Forms
 
                 int _Id = Convert.ToInt32(gridView_SubUOM.GetRowCellDisplayText(gridView_SubUOM.FocusedRowHandle, gridView_SubUOM.Columns["Pro_UOMId"]));
 
-                Model.DATA.Pro_UOMDATA _Pro_UOMDATA = m_Pro_UOMDA.GetById(_Id);
+                MODEL.DATA.Pro_UOMDATA _Pro_UOMDATA = m_Pro_UOMDA.GetById(_Id);
                 if (_Pro_UOMDATA == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
-                Model.DATA.ProductData _ProductData = m_ProductDA.GetByIdByDapper(_Pro_UOMDATA.ProductId);
+                MODEL.DATA.ProductData _ProductData = m_ProductDA.GetByIdByDapper(_Pro_UOMDATA.ProductId);
 
 
 
@@ -316,13 +316,13 @@ namespace Welvevik.WinUI.Forms
 
                 int _Id = Convert.ToInt32(gridView_SayerCodeha.GetRowCellDisplayText(gridView_SayerCodeha.FocusedRowHandle, gridView_SayerCodeha.Columns["ProductCodeId"]));
 
-                Model.DATA.ProductCodeDATA _ProductCodeDATA = m_ProductCodeDA.GetById(_Id);
+                MODEL.DATA.ProductCodeDATA _ProductCodeDATA = m_ProductCodeDA.GetById(_Id);
                 if (_ProductCodeDATA == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
-                Model.DATA.ProductData _ProductData = m_ProductDA.GetByIdByDapper(_ProductCodeDATA.ProductId);
+                MODEL.DATA.ProductData _ProductData = m_ProductDA.GetByIdByDapper(_ProductCodeDATA.ProductId);
 
 
                 if (_ProductData == null)
@@ -424,14 +424,14 @@ namespace Welvevik.WinUI.Forms
 
                 int _Id = Convert.ToInt32(gridView_OtherPrice.GetRowCellDisplayText(gridView_OtherPrice.FocusedRowHandle, gridView_OtherPrice.Columns["Pro_SellTypeId"]));
 
-                Model.DATA.Pro_SellTypeDATA _Pro_SellTypeDATA = m_Pro_SellTypeDA.GetById(_Id);
+                MODEL.DATA.Pro_SellTypeDATA _Pro_SellTypeDATA = m_Pro_SellTypeDA.GetById(_Id);
                 if (_Pro_SellTypeDATA == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     return;
                 }
 
-                Model.DATA.ProductData _ProductData = _Pro_SellTypeDATA.theProduct;
+                MODEL.DATA.ProductData _ProductData = _Pro_SellTypeDATA.theProduct;
 
                 if (_ProductData == null)
                 {
@@ -525,7 +525,7 @@ namespace Welvevik.WinUI.Forms
             {
                 int _AnbarId = Convert.ToInt32(List.ProductsList.DvDataGridView.GetRowCellDisplayText(List.ProductsList.DvDataGridView.FocusedRowHandle, List.ProductsList.DvDataGridView.Columns["AnbarId"]));                
                 int _ProId = Convert.ToInt32(List.ProductsList.DvDataGridView.GetRowCellDisplayText(List.ProductsList.DvDataGridView.FocusedRowHandle, List.ProductsList.DvDataGridView.Columns["ProductId"]));
-                Model.DATA.Product_AnbarDATA _Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProId);
+                MODEL.DATA.Product_AnbarDATA _Product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProId);
                 if (_Product_AnbarDATA.TheProduct.Model != "#*Not_Article*#")
                 {
                     FillForm(_Product_AnbarDATA);

@@ -422,6 +422,15 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
+        /// The caption of label number labelId; no store of other wordings exists, so it is the
+        /// default text the caller gives.
+        /// </summary>
+        private string MyLabelText(string labelId, string defaultText)
+        {
+            return defaultText;
+        }
+
+        /// <summary>
         /// Constructor for editing an existing item, or one opened from an invoice. Unlike the
         /// parameterless constructor, it sets no defaults and fills no lookups directly;
         /// FillForm(ProductAnbar_Data) fills the form from the passed data. m_Pro_UOMDA is created
