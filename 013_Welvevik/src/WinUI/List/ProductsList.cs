@@ -35,10 +35,22 @@ public partial class ProductsList : MySimpleBaseList
     /// is the column the typed text myChar is looked up in.
     /// </summary>
     public ProductsList(bool viewBottomPanel, char invoiceType, string ColName, string myChar)
+        : this(viewBottomPanel, invoiceType, 0, ColName, myChar)
+    {
+    }
+
+    /// <summary> the list narrowed to the products of warehouse anbarId, the cursor on column ColName </summary>
+    public ProductsList(bool OpenForSelect, char invoiceType, int anbarId, string ColName)
+        : this(OpenForSelect, invoiceType, anbarId, ColName, "")
+    {
+    }
+
+    private ProductsList(bool viewBottomPanel, char invoiceType, int anbarId, string ColName, string myChar)
     {
         InitializeComponent();
 
         _InvoiceType = invoiceType;
+        _AnbarId = anbarId;
         _ColName = ColName ?? "";
         _FirstChar = myChar ?? "";
         m_Product_AnbarDA = new Product_AnbarDA();
@@ -100,7 +112,8 @@ public partial class ProductsList : MySimpleBaseList
 
     private List<Product_AnbarDTO> GetData()
     {
-        return m_Product_AnbarDA.FindDTO(" ").ToList();
+        // A warehouse of 0 means every warehouse.
+        return m_Product_AnbarDA.FindDTO(" ").Where(r => _AnbarId == 0 || r.AnbarId == _AnbarId).ToList();
     }
 
     private Product_AnbarDATA GetRowData(int rowHandle)
@@ -361,6 +374,8 @@ public partial class ProductsList : MySimpleBaseList
     private bool DoubleClickIsForEdit;
 
     private char _InvoiceType;
+
+    private int _AnbarId;
 
     private string _ColName = "";
 
