@@ -463,6 +463,23 @@ FROM         dbo.Product INNER JOIN
             return ave;
         }
 
+        /// <summary> stores the product's tax-office identifier (Shenaseh) </summary>
+        public void UpdateShenaseh(int _ProductId, string Shenaseh)
+        {
+            try
+            {
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    dbconnection.Execute("UPDATE dbo.Product SET Shenaseh=@Shenaseh WHERE ProductId=@ProductId",
+                        new { Shenaseh = Shenaseh, ProductId = _ProductId });
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+        }
+
         /// <summary> the product's Model ("#*Not_Article*#" marks a service item); "" when there is no such product </summary>
         public string GetModelOfProductId(int _ProductId)
         {

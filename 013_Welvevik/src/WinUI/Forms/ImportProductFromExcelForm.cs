@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
+using UOMDTO = Welvevik.MODEL.DapperDTO.UOMDTO;
 
 namespace Welvevik.WinUI.Forms
 {
