@@ -102,6 +102,29 @@ namespace Welvevik.MODEL.DA
             return Havalehano;
         }
 
+        /// <summary>
+        /// The id of the invoice of type InvoiceType numbered InvoiceNumber: the other half of a
+        /// transfer slip, whose two documents share one number. 0 when there is none.
+        /// </summary>
+        public int GetInvoiceIdByNumberAndType(int InvoiceNumber, char InvoiceType)
+        {
+            using (IDbConnection con = new SqlConnection(_ConSTR))
+            {
+                return con.Query<int>("SELECT TOP 1 InvoiceId FROM dbo.Invoice WHERE InvoiceNumber=@InvoiceNumber AND InvoiceType=@InvoiceType ORDER BY InvoiceId DESC",
+                    new { InvoiceNumber = InvoiceNumber, InvoiceType = InvoiceType.ToString() }).FirstOrDefault();
+            }
+        }
+
+        /// <summary> the numbers of the documents of type InvoiceType with an item in warehouse AnbarId </summary>
+        public System.Collections.Generic.List<int> FindInvoiceNumbersByTypeAndAnbar(char InvoiceType, int AnbarId)
+        {
+            using (IDbConnection con = new SqlConnection(_ConSTR))
+            {
+                return con.Query<int>("SELECT DISTINCT dbo.Invoice.InvoiceNumber FROM dbo.Invoice INNER JOIN dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId WHERE dbo.Invoice.InvoiceType=@InvoiceType AND dbo.InvoiceItem.AnbarId=@AnbarId",
+                    new { InvoiceType = InvoiceType.ToString(), AnbarId = AnbarId }).ToList();
+            }
+        }
+
         public DataSet FindDataSetHavalehMarkazHazinehDTO(string Criteria)
         {
             var Havalehano = new DataSet();

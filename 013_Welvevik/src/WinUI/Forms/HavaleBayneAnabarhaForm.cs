@@ -242,6 +242,42 @@ namespace Welvevik.WinUI.Forms
             textEdit_InvoiceNumber.Select();
             gridControl1.Select();
         }
+
+        /// <summary>
+        /// Opens a saved transfer for editing: its outgoing document (type 'H') and its incoming
+        /// document (type 'G'). The warehouses are fixed, the rows are the outgoing document's, and
+        /// the form closes without asking.
+        /// </summary>
+        public HavaleBayneAnabarhaForm(InvoiceData _InvoiceData_Source, InvoiceData _InvoiceData_Dest) : this()
+        {
+            my_InvoiceDATASource = _InvoiceData_Source;
+            my_InvoiceDATADest = _InvoiceData_Dest;
+            NewMode = false;
+            _KhorojWithoutQuestion = true;
+            Text = "اصلاح حواله بین انبارها";
+            dateEdit_InvoiceDate.EditValue = my_InvoiceDATASource.InvoiceDate;
+            textEdit_InvoiceNumber.EditValue = my_InvoiceDATASource.InvoiceNumber;
+            buttonEdit_Description.Text = my_InvoiceDATASource.Description;
+
+            myGridItemList = my_InvoiceDATASource.TheHavaleBayneAnabarItemGridByDapper ?? new List<HavaleBayneAnabarItemGrid_DapperDATA>();
+            if (myGridItemList.Count > 0)
+                lookUpEdit_FromAnbar.EditValue = myGridItemList[0].AnbarId;
+            var destItems = my_InvoiceDATADest.TheHavaleBayneAnabarItemGridByDapper;
+            if (destItems != null && destItems.Count > 0)
+                lookUpEdit_ToAnbar.EditValue = destItems[0].AnbarId;
+            _SourceAnbarId = Convert.ToInt32(lookUpEdit_FromAnbar.EditValue);
+            _DestAnbarId = Convert.ToInt32(lookUpEdit_ToAnbar.EditValue);
+
+            gridControl1.DataSource = myGridItemList.ToArray();
+            gridControl1.ForceInitialize();
+            lookUpEdit_FromAnbar.Enabled = false;
+            lookUpEdit_ToAnbar.Enabled = false;
+            simpleButton_Continue.Enabled = false;
+            simpleButton_GetFromAndroidHavaleh.Enabled = false;
+            gridControl1.Enabled = true;
+            panelControl_Description.Enabled = true;
+            RefreshEditModeProductListInRepositoryProductId(my_InvoiceDATADest.InvoiceId);
+        }
         /// <summary>
         /// This builds the in-cell editors and registers them with gridControl1. Only the Few,
         /// ProductSerial and Product_AnbarId columns get an editor assigned here.

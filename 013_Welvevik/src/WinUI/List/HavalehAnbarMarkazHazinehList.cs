@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DapperDATA;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+using Welvevik.WinUI.Forms;
+
+namespace Welvevik.WinUI.List;
+
+/// <summary>
+/// The transfer slips to cost centres: an outgoing document (type 'H') with its cost-centre half
+/// ('M') under one number, and the returns from a cost centre ('G' with 'N'). New, Edit and Delete
+/// go through HavalehMHazinehForm.
+/// </summary>
+public partial class HavalehAnbarMarkazHazinehList : MySimpleBaseList
+{
+    private InvoiceDA m_InvoiceDA;
+    private Product_AnbarDA m_Product_AnbarDA;
+    private SoftwareSettingDA m_SoftwareSettingDA;
+    private SetupNetDA m_SetupNetDA;
+
+    public HavalehAnbarMarkazHazinehList(bool viewBottomPanel)
+    {
+        InitializeComponent();
+
+        m_InvoiceDA = new InvoiceDA();
+        m_Product_AnbarDA = new Product_AnbarDA();
+        m_SoftwareSettingDA = new SoftwareSettingDA();
+        m_SetupNetDA = new SetupNetDA();
+
+        Text = "حواله های مرکز هزینه";
+        gridView1.ShowLoadingPanel();
+        RefreshGrid();
+
+        panelControl_Bottom.Visible = viewBottomPanel;
+        simpleButton_Taeed.Enabled = viewBottomPanel;
+        simpleButton_Enseraf.Enabled = viewBottomPanel;
+    }
+
+    #region Methods
+
+    private async void RefreshGrid()
+    {
+        gridView1.ViewCaption = Text;
+        var result = await Task<List<HavalehDTO>>.Run(() => { return GetData(); });
+        gridView1.HideLoadingPanel();
+        gridControl1.DataSource = result.ToArray();
+        gridControl1.ForceInitialize();
+        gridView1.PopulateColumns(gridControl1.DataSource);
+
+        try
+        {
+            if (File.Exists(SavedGridViewLayoutFileName))
+                gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+
+            gridView1.Columns["InvoiceId"].Visible = false;
+            gridView1.Columns["InvoiceId"].OptionsColumn.AllowShowHide = false;
+            gridView1.Columns["InvoiceId"].OptionsFilter.AllowFilter = false;
+
+            gridView1.IndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private List<HavalehDTO> GetData()
+    {
+        return m_InvoiceDA.FindDTOHavaleh(" WHERE ((dbo.Invoice.InvoiceType = 'H') AND EXISTS (SELECT 1 FROM dbo.Invoice AS m WHERE m.InvoiceType = 'M' AND m.InvoiceNumber = dbo.Invoice.InvoiceNumber)) " +
+                                          " OR ((dbo.Invoice.InvoiceType = 'G') AND EXISTS (SELECT 1 FROM dbo.Invoice AS n WHERE n.InvoiceType = 'N' AND n.InvoiceNumber = dbo.Invoice.InvoiceNumber)) ")
+            .OrderBy(h => h.InvoiceNumber).ToList();
+    }
+
+    /// <summary> the focused slip's two documents; false (after reloading) when it is gone </summary>
+    private bool GetFocused(out InvoiceData source, out InvoiceData dest)
+    {
+        source = dest = null;
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return false;
+
+        var invoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "InvoiceId"));
+        var number = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "InvoiceNumber"));
+        source = m_InvoiceDA.GetInvoiceGHForHavalehAnbarSimpleById(invoiceId);
+        // an outgoing slip's other half is its cost-centre document ('M'), a return's is 'N'
+        var destId = source == null ? 0 : m_InvoiceDA.GetInvoiceIdByNumberAndType(number, source.InvoiceType == 'H' ? 'M' : 'N');
+        dest = destId == 0 ? null : m_InvoiceDA.GetInvoiceGHForHavalehAnbarSimpleById(destId);
+        if (source == null || dest == null)
+        {
+            XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return false;
+        }
+        return true;
+    }
+
+    #endregion
+
+
+    #region Events
+
+    private void HavalehAnbarMarkazHazinehList_Load(object sender, EventArgs e)
+    {
+        barStaticItem_FormCaption.Caption = Text;
+
+        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
+
+        var offsetX = 0;
+        var offsetY = 0;
+        var height = 0;
+        var width = 0;
+        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
+        if (height > 0 && width > 0)
+        {
+            Left = offsetX < 0 ? 0 : offsetX;
+            Top = offsetY < 0 ? 0 : offsetY;
+            Height = height;
+            Width = width;
+        }
+
+        // A secondary database (a name with an underscore after its first character) keeps the
+        // slips as they are.
+        var editable = !(SplashForm.myDataBase.IndexOf("_") > 0);
+        barButtonItem_New.Visibility = editable ? BarItemVisibility.Always : BarItemVisibility.Never;
+        barButtonItem_New.Enabled = editable;
+        barButtonItem_Edit.Visibility = editable ? BarItemVisibility.Always : BarItemVisibility.Never;
+        barButtonItem_Edit.Enabled = editable;
+        barButtonItem_Delete.Visibility = editable ? BarItemVisibility.Always : BarItemVisibility.Never;
+        barButtonItem_Delete.Enabled = editable;
+
+        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            TopMost = true;
+    }
+
+    private void HavalehAnbarMarkazHazinehList_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        if (_RestoreFormClick) return;
+
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+            barManager1.SaveLayoutToXml(myBarLayout);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        {
+            try
+            {
+                File.Delete(SavedGridViewLayoutFileName);
+                File.Delete(myBarLayout);
+                File.Delete(mListLayout);
+                _RestoreFormClick = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+
+    private void HavalehAnbarMarkazHazinehList_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.F3)
+        {
+            simpleButton_Taeed.Focus();
+            SendKeys.Send("{ENTER}");
+        }
+    }
+
+    private void gridView1_DoubleClick(object sender, EventArgs e)
+    {
+        if (gridView1.RowCount > 0) Edit();
+    }
+
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            var form = new HavalehMHazinehForm(true);
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.RowCount > 0) Edit();
+    }
+
+    private void Edit()
+    {
+        if (!GetFocused(out var source, out var dest)) return;
+        try
+        {
+            var form = new HavalehMHazinehForm(source.InvoiceType == 'H', source, dest);
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!GetFocused(out var source, out var dest)) return;
+        if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.OK)
+        {
+            m_InvoiceDA.DeleteMHazinehHavaleh(source.InvoiceId, dest.InvoiceId);
+            RefreshGrid();
+        }
+    }
+
+    private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+    #endregion
+
+    private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\HavalehAnbarMarkazHazinehListGridView" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string myBarLayout = SplashForm.mySaveLayoutPath + "\\barManagerInHavalehAnbarMarkazHazinehList" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string mListLayout = SplashForm.mySaveLayoutPath + "\\HavalehAnbarMarkazHazinehListLayout" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private bool _RestoreFormClick;
+
+}
