@@ -14,6 +14,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
+using ProductSubGroupDTO = Welvevik.MODEL.DapperDTO.ProductSubGroupDTO;
 
 namespace Welvevik.WinUI.Forms
 {
@@ -370,6 +371,13 @@ namespace Welvevik.WinUI.Forms
                         break;
                 }
             }
+        }
+
+        /// <summary> the Tag of the result box's header buttons </summary>
+        private enum enumGroupControlButton
+        {
+            Preview = 0,
+            DefaultReturn = 1
         }
 
         private void groupControl_ExcellOutput_CustomButtonClick(object sender, DevExpress.XtraBars.Docking2010.BaseButtonEventArgs e)
