@@ -31,6 +31,63 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
+        /// Rebuilds a product's average purchase price from scratch: its warehouse's opening stock at
+        /// FirstPurchasePrice, plus each purchase ('K') row and minus each other row of its purchases
+        /// and purchase returns (price less the row's discount per unit, over the unit's conversion
+        /// factor). A net quantity of 0 stores 0. With no such rows the opening stock's price is
+        /// stored only when no production row holds the product either.
+        /// </summary>
+        public static void ChangeAveForOneProduct(this CommonDA commonDA, Welvevik.MODEL.DATA.ProductData _Mypro)
+        {
+            var m_Product_AnbarDA = new Product_AnbarDA();
+            var m_InvoiceDA = new InvoiceDA();
+            var m_ProductDA = new ProductDA();
+            decimal firstExistOld = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_Mypro.AnbarId, _Mypro.ProductId).FirstExist;
+            decimal firstAmount = _Mypro.FirstPurchasePrice * firstExistOld;
+            System.Data.DataSet m_FactorDS = m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_Mypro.AnbarId, _Mypro.ProductId);
+            var rows = m_FactorDS.Tables["Invoice"].Rows;
+            if (rows.Count != 0)
+            {
+                var m_Pro_UOMDA = new Pro_UOMDA();
+                foreach (System.Data.DataRow row in rows)
+                {
+                    var my_Pro_UOM = m_Pro_UOMDA.GetByProductId_UOMId(Convert.ToInt32(row["ProductId"]), Convert.ToInt32(row["UOMId"]));
+                    decimal convertionFactor = my_Pro_UOM.Pro_UOMId == 0 ? 1 : my_Pro_UOM.ConvertionFactor;
+                    decimal few = Convert.ToDecimal(row["Few"]);
+                    decimal sharsatt = few * (Convert.ToDecimal(row["price"]) - Convert.ToDecimal(row["DiscountValue"]) / few) / convertionFactor;
+                    if (row["InvoiceType"].ToString() == "K")
+                    {
+                        firstAmount += sharsatt;
+                        firstExistOld += few;
+                    }
+                    else
+                    {
+                        firstAmount -= sharsatt;
+                        firstExistOld -= few;
+                    }
+                }
+                if (firstExistOld == 0)
+                {
+                    firstExistOld = 1;
+                    firstAmount = 0;
+                }
+                m_ProductDA.UpdateAvePurchasePrice(_Mypro.ProductId, Math.Abs(firstAmount) / Math.Abs(firstExistOld));
+            }
+            else
+            {
+                if (firstExistOld == 0)
+                {
+                    firstExistOld = 1;
+                    firstAmount = 0;
+                }
+                var m_InvoiceTolidDA = new Invoice_TolidDA();
+                if (m_InvoiceTolidDA.TotalInvoiceT_UnLimited(_Mypro.AnbarId, _Mypro.ProductId).Tables["Invoice_Tolid"].Rows.Count == 0 &&
+                    m_InvoiceTolidDA.TotalInvoiceJ_UnLimited(_Mypro.AnbarId, _Mypro.ProductId).Tables["Invoice_Tolid"].Rows.Count == 0)
+                    m_ProductDA.UpdateAvePurchasePrice(_Mypro.ProductId, firstAmount / firstExistOld);
+            }
+        }
+
+        /// <summary>
         /// True when the database server of the connection (its Data Source, without instance and port)
         /// is this machine.
         /// </summary>
