@@ -1,10 +1,40 @@
-// Stands in for the MIFARE card reader SDK (the API.MF_* calls RFID_Management makes): the reader is
+// Stands in for the MIFARE card reader SDK (the API.MF_* calls RFID_Management and CustomerRFIDForm make): the reader is
 // there but no card is on it, so the request for a card fails and every later step, which needs a
 // selected and authenticated card, fails too. As with the SDK, 0 is success and anything else an error.
 public static class API
 {
     /// <summary> no card answered the request </summary>
     public const int NoCard = 1;
+
+    /// <summary> Opens the reader's serial port; the reader is there, so it opens. </summary>
+    public static int MF_InitComm(string portName, int baudRate)
+    {
+        return 0;
+    }
+
+    /// <summary> Closes the reader's serial port. </summary>
+    public static int MF_ExitComm()
+    {
+        return 0;
+    }
+
+    /// <summary> Puts the card in the field to sleep; with no card there is nothing to do. </summary>
+    public static int MF_Halt(int icdev)
+    {
+        return 0;
+    }
+
+    /// <summary> Sounds the reader's buzzer for the given time. </summary>
+    public static int MF_ControlBuzzer(int icdev, int time)
+    {
+        return 0;
+    }
+
+    /// <summary> Sets the reader's two lamps. </summary>
+    public static int MF_ControlLED(int icdev, int green, int red)
+    {
+        return 0;
+    }
 
     /// <summary> Asks the reader for a card in its field; none is there. </summary>
     public static int MF_Request(int icdev, int mode, ref byte cardType)

@@ -32,6 +32,7 @@ using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DA;
 using System.Collections;
 using Welvevik.MODEL.DapperDTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 
 #endregion
 

@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDTO;
+using BankAccountsDTO = Welvevik.MODEL.DTO.BankAccountsDTO;
 using Welvevik.MODEL.DATA;
 namespace Welvevik.WinUI.Forms
 {

@@ -111,6 +111,28 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
+        /// The agent-group editor follows the agent box, and is shown only in a kit with one of the
+        /// two distribution markers (as when an existing customer is filled in).
+        /// </summary>
+        private void EnableDisableVasetehGroupComboBoxEdit()
+        {
+            bool show = checkEdit_Vaseteh.Checked &&
+                        (SplashForm._Kit.IndexOf("PakhsheSard") >= 0 || SplashForm._Kit.IndexOf("PakhsheGarm") >= 0);
+            labelControl_VasetehGroupTXT.Visible = show;
+            lookUpEdit_VasetehGroup.Visible = show;
+            simpleButton_VasetehGroup.Visible = show;
+        }
+
+        /// <summary>
+        /// Bank accounts belong to a saved customer, so the bank page's buttons work only once the
+        /// form shows one.
+        /// </summary>
+        private void tabPageBank_Enter(object sender, EventArgs e)
+        {
+            groupControl_BankAccount.Enabled = !NewMode;
+        }
+
+        /// <summary>
         /// This override has an empty body and does not call base. Whatever the base form does at
         /// this point is therefore skipped for this form.
         /// </summary>
