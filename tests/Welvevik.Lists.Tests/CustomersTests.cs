@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Lists.Tests
+{
+    /// <summary> the parties' list of the Files menu and the form it opens </summary>
+    [Collection("screens")]
+    public class CustomersTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public CustomersTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        [Fact]
+        public void CustomersAreAddedEditedAndDeletedThroughCustomersForm()
+        {
+            db.Customer("1001");
+            // the form asks for a sale price type
+            db.Sql("if not exists (select * from SellType) insert into SellType (SellTypeName) values (N'قیمت یک')");
+            var list = Open(new CustomersList(false, true));
+            Assert.Contains("1001", Column(list, "CustomerCode"));
+
+            // no name, then the code of a saved party: neither is saved; then a new code is
+            db.Messages.Clear();
+            bool stayedOpen = false;
+            Press<CustomersForm>(list, "barButtonItem_New", form =>
+            {
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<TextEdit>(form, "textEdit_FirstName").EditValue = "سارا";
+                Get<TextEdit>(form, "textEdit_LastName").EditValue = "احمدی";
+                Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1001";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                stayedOpen = form.Visible;
+                Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1002";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            Assert.True(stayedOpen, string.Join("\n", db.Messages));
+            Assert.Contains(db.Messages, m => m.Contains("کد این شخص تکراری است"));
+            Assert.Single(Column(list, "FullName"), "سارا احمدی");
+            Assert.Contains("1002", Column(list, "CustomerCode"));
+
+            Focus(list, "CustomerCode", "1002");
+            Press<CustomersForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_LastName").EditValue = "کریمی";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            Assert.Contains("سارا کریمی", Column(list, "FullName"));
+            Assert.DoesNotContain("سارا احمدی", Column(list, "FullName"));
+
+            Focus(list, "CustomerCode", "1002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("1002", Column(list, "CustomerCode"));
+            Assert.Contains("1001", Column(list, "CustomerCode"));
+            list.Close();
+        }
+    }
+}
