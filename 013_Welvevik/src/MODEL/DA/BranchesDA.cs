@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -50,6 +51,99 @@ namespace Welvevik.MODEL.DA
                 MessageBoxDefaultButton.Button1);
             }
             return Branches_Data;
+        }
+
+        /// <summary> the branches for the list (BranchesList), with the linked party's name and the active flag as text </summary>
+        public List<Welvevik.MODEL.DapperDTO.BranchesDTO> FindDTOByDapper(string Criteria)
+        {
+            var Result = new List<Welvevik.MODEL.DapperDTO.BranchesDTO>();
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect =
+                        "select dbo.Branches.BranchSerial, dbo.Customer.FullName, dbo.Branches.BranchName, dbo.Branches.BranchAddress, dbo.Branches.BranchDistanceByKM," +
+                        " dbo.Branches.WelvevikDbName, dbo.Branches.BranchIp, dbo.Branches.BranchPort, dbo.Branches.BranchTel1, dbo.Branches.BranchTel2, dbo.Branches.BranchFax," +
+                        " CASE WHEN dbo.Branches.IsActive = 1 THEN N'فعال' ELSE N'غیرفعال' END AS IsActive" +
+                        " from dbo.Branches LEFT OUTER JOIN dbo.Customer ON dbo.Branches.CustomerId = dbo.Customer.CustomerId " + Criteria;
+                    Result = con.Query<Welvevik.MODEL.DapperDTO.BranchesDTO>(SQLSelect).ToList();
+                }
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return Result;
+        }
+
+        public bool InsertByDapper(BranchesDATA Branches_Data)
+        {
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLInsert =
+                        "insert into Branches (BranchSerial,CustomerId,BranchName,BranchAddress,BranchDistanceByKM,WelvevikDbName,BranchIp,BranchPort,InstanceName,DbUserId,DbPassword," +
+                        "BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive) values (@BranchSerial,@CustomerId,@BranchName,@BranchAddress,@BranchDistanceByKM,@WelvevikDbName," +
+                        "@BranchIp,@BranchPort,@InstanceName,@DbUserId,@DbPassword,@BranchTel1,@BranchTel2,@BranchFax,@SalePercent,@IsActive)";
+                    con.Execute(SQLInsert, Branches_Data);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return false;
+            }
+        }
+
+        /// <summary> NetWorkCode: -1 when the branch is gone, 1 when another user changed it since it was read, else 0 </summary>
+        public void UpdateByDapper(BranchesDATA Branches_Data, out int NetWorkCode)
+        {
+            Update(Branches_Data, out NetWorkCode,
+                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchAddress=@BranchAddress,BranchDistanceByKM=@BranchDistanceByKM," +
+                "WelvevikDbName=@WelvevikDbName,BranchIp=@BranchIp,BranchPort=@BranchPort,InstanceName=@InstanceName,DbUserId=@DbUserId,DbPassword=@DbPassword," +
+                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive where BranchSerial=@BranchSerial");
+        }
+
+        /// <summary> a sub-server changes only the party, name and distance of a branch (BranchesSubServerForm) </summary>
+        public void UpdateBySubServer(BranchesDATA Branches_Data, out int NetWorkCode)
+        {
+            Update(Branches_Data, out NetWorkCode,
+                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchDistanceByKM=@BranchDistanceByKM where BranchSerial=@BranchSerial");
+        }
+
+        private void Update(BranchesDATA Branches_Data, out int NetWorkCode, string SQLUpdate)
+        {
+            NetWorkCode = 0;
+            BranchesDATA stored = GetByBranchSerialByDapper(Branches_Data.BranchSerial);
+            if (stored == null) { NetWorkCode = -1; return; }
+            if (Branches_Data.MyTimeStamp != null && stored.MyTimeStamp != null && !stored.MyTimeStamp.SequenceEqual(Branches_Data.MyTimeStamp))
+            { NetWorkCode = 1; return; }
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                    con.Execute(SQLUpdate, Branches_Data);
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+        }
+
+        public bool DeleteByDapper(string BranchSerial)
+        {
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                    con.Execute("delete from Branches where BranchSerial=@BranchSerial", new { BranchSerial = BranchSerial });
+                return true;
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return false;
+            }
         }
 
         /// <summary>
