@@ -158,6 +158,15 @@ namespace DevExpress.XtraMap
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public MapPrintOptions PrintOptions { get; } = new MapPrintOptions();
         public CoordPoint ScreenPointToCoordPoint(Point p) => new GeoPoint();
+        /// <summary> the map as it is drawn on screen, written to the file as a picture </summary>
+        public void ExportToPdf(string path)
+        {
+            using (var bitmap = new Bitmap(Math.Max(Width, 1), Math.Max(Height, 1)))
+            {
+                DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
