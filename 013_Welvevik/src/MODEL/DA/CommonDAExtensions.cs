@@ -55,6 +55,10 @@ namespace Welvevik.MODEL.DA
                     return (long)Math.Floor(units) * unit;
                 default:
                     return number;
+            }
+        }
+
+        /// <summary>
         /// Rebuilds a product's average purchase price from scratch: its warehouse's opening stock at
         /// FirstPurchasePrice, plus each purchase ('K') row and minus each other row of its purchases
         /// and purchase returns (price less the row's discount per unit, over the unit's conversion

@@ -23,17 +23,17 @@ public partial class CountryList : MySimpleBaseList
 {
     /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
     public CountryDATA Country_Data;
-    private CountryDA m_DA;
+    private CountryDA m_CountryDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
     public static GridView DvDataGridView;
     public static GridControl DvGridControl;
     private SetupNetDA m_SetupNetDA;
 
-    public CountryList(bool admincall)
+    public CountryList(bool viewBottomPanel)
     {
         InitializeComponent();
 
-        m_DA = new CountryDA();
+        m_CountryDA = new CountryDA();
 
         m_SoftwareSettingDA = new SoftwareSettingDA();
 
@@ -45,12 +45,10 @@ public partial class CountryList : MySimpleBaseList
         DvDataGridView = gridView1;
         DvGridControl = gridControl1;
 
-        // Callers open the list with admincall to pick a row (and may add one on the way).
-        panelControl_Bottom.Visible = admincall;
-        simpleButton_Taeed.Enabled = admincall;
-        simpleButton_Enseraf.Enabled = admincall;
-        DoubleClickIsForEdit = !admincall;
-        Country_Data = new CountryDATA();
+        panelControl_Bottom.Visible = viewBottomPanel;
+        simpleButton_Taeed.Enabled = viewBottomPanel;
+        simpleButton_Enseraf.Enabled = viewBottomPanel;
+        DoubleClickIsForEdit = !viewBottomPanel;
     }
 
     #region Methods
@@ -84,7 +82,7 @@ public partial class CountryList : MySimpleBaseList
 
     private List<CountryDTO> GetData()
     {
-        return m_DA.FindDTO(" ").ToList();
+        return m_CountryDA.FindDTO(" ").ToList();
     }
 
     #endregion
@@ -197,7 +195,8 @@ public partial class CountryList : MySimpleBaseList
                                                !gridView1.IsDataRow(focusedRowHandle))
             return;
 
-        Country_Data = m_DA.GetById(Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "CountryId")));
+        var CountryId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "CountryId"));
+        Country_Data = m_CountryDA.GetById(CountryId);
     }
 
     private void gridView1_DoubleClick(object sender, EventArgs e)
@@ -258,9 +257,10 @@ public partial class CountryList : MySimpleBaseList
                                                !gridView1.IsDataRow(focusedRowHandle))
             return;
 
-        var _Id = Convert.ToInt32(
+        var CountryId =
+                            Convert.ToInt32(
             gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["CountryId"]));
-        var _Data = m_DA.GetById(_Id);
+        var _Data = m_CountryDA.GetById(CountryId);
         if (_Data == null)
         {
             XtraMessageBox.Show(this, "کشور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
@@ -287,9 +287,10 @@ public partial class CountryList : MySimpleBaseList
                                                !gridView1.IsDataRow(focusedRowHandle))
             return;
 
-        var _Id = Convert.ToInt32(
+        var CountryId =
+                            Convert.ToInt32(
             gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["CountryId"]));
-        var _Data = m_DA.GetById(_Id);
+        var _Data = m_CountryDA.GetById(CountryId);
         if (_Data == null)
         {
             XtraMessageBox.Show(this, "کشور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
@@ -300,7 +301,7 @@ public partial class CountryList : MySimpleBaseList
         if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
         {
-            m_DA.Delete(_Id);
+            m_CountryDA.Delete(CountryId);
             RefreshGrid();
         }
     }
