@@ -9,7 +9,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using static Welvevik.MODEL.DATA.Enums;
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
     public partial class Invoice_PreviewReport : MyBase_PreviewReport

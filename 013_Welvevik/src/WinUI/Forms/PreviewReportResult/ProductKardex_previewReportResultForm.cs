@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 
 namespace Welvevik.WinUI.Forms.PreviewReportResult
 {
-    public partial class ProductKardex_previewReportResultForm : Forms.MyBase_previewReportResultForm
+    public partial class ProductKardex_previewReportResultForm : MyBase_previewReportResultForm
     {
         #region Defines
         Welvevik.MODEL.DA.CommonDA m_CommonDA;

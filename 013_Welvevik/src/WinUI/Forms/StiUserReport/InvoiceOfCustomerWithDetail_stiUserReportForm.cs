@@ -14,7 +14,6 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using EllaLin;
 using Welvevik.MODEL.DA;
-using static EllaLin.Class1;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report.Design;
 using Stimulsoft.Report;

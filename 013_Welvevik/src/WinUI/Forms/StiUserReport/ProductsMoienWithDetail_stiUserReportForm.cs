@@ -23,7 +23,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     /// Screen for managing user-designed print layouts of one report key. Layouts live as saved
     /// report bytes in the database, and the grid and window layout are kept per user in XML files.
     /// </summary>
-    public class ProductsMoienWithDetail_stiUserReportForm : Forms.MyBase_AdvancedStiUserReportForm
+    public class ProductsMoienWithDetail_stiUserReportForm : MyBase_AdvancedStiUserReportForm
     {
         private readonly CommonDA m_CommonDA;
         private readonly StiUserReportDA m_StiUserReportDA;
