@@ -89,7 +89,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         private void MandehRialiAnbarByAve_PreviewReport_Load(object sender, global::System.EventArgs e) {
             // The form is made topmost only when the marker is found past the first character,
             // because a match at index 0 fails the > 0 test.
-            if (global::SplashForm._Kit.IndexOf("TopMost", global::System.StringComparison.Ordinal) > 0) {
+            if (global::Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("TopMost", global::System.StringComparison.Ordinal) > 0) {
                 base.TopMost = true;
             }
         }

@@ -4,6 +4,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using ProductSubGroupDTO = Welvevik.MODEL.DapperDTO.ProductSubGroupDTO;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Stimulsoft.Report;

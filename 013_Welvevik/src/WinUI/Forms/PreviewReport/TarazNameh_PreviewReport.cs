@@ -800,7 +800,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             #endregion
 
             #region جابا جائی حقوق صاحبان سهام
-            List<Welvevik.MODEL.DapperDTO.SumBedBesOfCol_CodeDTO> m_SumBedBes = m_SarfaslDA.FindSumBedSumBesOfColCodeList("");
+            List<Welvevik.MODEL.DTO.SumBedSumBesOfColCodeDTO> m_SumBedBes = m_SarfaslDA.FindSumBedSumBesOfColCodeList("");
             // ds2 is a freshly created dataset. The two copy loops below add only whatever rows it
             // holds.
             TarazNameh_DataSet ds2 = new TarazNameh_DataSet();

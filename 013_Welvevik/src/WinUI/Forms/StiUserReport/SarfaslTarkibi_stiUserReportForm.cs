@@ -531,8 +531,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Copying with overwrite = true replaces any older working copy of the
                             // template.
                             System.IO.File.Copy(mReportNullFolder, mReportFile, true);
-                            RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
-                            if (myRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
@@ -561,13 +561,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     System.IO.File.Delete(mReportFile);
                                     MODEL.DATA.StiUserReportDATA mStiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
                                     mStiUserReportDATA.ReportKey = reportKey;
-                                    mStiUserReportDATA.ReportName = myRequsetStiReportFileNameForm.myReportFileName;
+                                    mStiUserReportDATA.ReportName = myDefaultRequsetStiReportFileNameForm.myReportFileName;
                                     mStiUserReportDATA.UserId = HomePageForm.CurrentUser_Data.UserId;
                                     string mDateStr = m_CommonDA.MiladiToShamsi(System.DateTime.Now);
                                     mStiUserReportDATA.CreateDate = m_CommonDA.ShamsiToMiladi(mDateStr);
                                     mStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                     mStiUserReportDATA.Description = this.Text;
-                                    string TempPath = Application.StartupPath + @"\Report\" + myRequsetStiReportFileNameForm.myReportFileName;
+                                    string TempPath = Application.StartupPath + @"\Report\" + myDefaultRequsetStiReportFileNameForm.myReportFileName;
                                     myReport.Save(TempPath);
                                     mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
                                     System.IO.File.Delete(TempPath);

@@ -8,7 +8,26 @@ namespace Welvevik.WinUI.Forms.stiDataSet
         public InvoiceTitr_DataSet()
         {
             DataSetName = "InvoiceTitr_DataSet";
-            Tables.Add("اطلاعات فاکتور");
+            Tables.Add(new اطلاعات_فاکتورDataTable());
+        }
+
+        /// <summary>The invoice table; its rows are اطلاعات_فاکتورRow, so the screens may take a selection of them as such.</summary>
+        public اطلاعات_فاکتورDataTable اطلاعات_فاکتور => (اطلاعات_فاکتورDataTable)Tables["اطلاعات فاکتور"];
+
+        public class اطلاعات_فاکتورDataTable : DataTable
+        {
+            public اطلاعات_فاکتورDataTable() : base("اطلاعات فاکتور") { }
+
+            protected override DataTable CreateInstance() => new اطلاعات_فاکتورDataTable();
+
+            protected override System.Type GetRowType() => typeof(اطلاعات_فاکتورRow);
+
+            protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new اطلاعات_فاکتورRow(builder);
+        }
+
+        public class اطلاعات_فاکتورRow : DataRow
+        {
+            internal اطلاعات_فاکتورRow(DataRowBuilder builder) : base(builder) { }
         }
     }
 }
