@@ -30,6 +30,12 @@ namespace Welvevik.MODEL.DA
             return theLastId;
         }
 
+        /// <summary>Runs one statement on the program's database; false (after showing the error) when it fails.</summary>
+        public static bool RunCommand(this CommonDA commonDA, string _CommandText)
+        {
+            return new CorrectDatabseDA().RunCommand(_CommandText);
+        }
+
         /// <summary>
         /// Rounds an invoice amount by the settings of the quick-sale page: RoundingType (0 not rounded,
         /// 1 to the nearest, 2 always up, 3 always down) to 10^FewRaghamForRounding (1 to 4 digits).
