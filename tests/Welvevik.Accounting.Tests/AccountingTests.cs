@@ -1,0 +1,89 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DapperDATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Accounting.Tests
+{
+    /// <summary> the accounting screens: a manual voucher issued from the voucher list </summary>
+    [Collection("screens")]
+    public class AccountingTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public AccountingTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        /// <summary> an account of the chart the schema's first rows give </summary>
+        int Sarfasl(string code)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select SarfaslId from Sarfasl where SarfaslCode = '" + code + "'", con))
+            {
+                con.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary> a voucher line, put in as the account-code drop-down puts the account it closes on </summary>
+        static void Line(ManualSanadForm form, int sarfaslId, string code, decimal bed, decimal bes)
+        {
+            var row = new ManualSanadItemGrid_DapperDATA
+            {
+                SarfaslId = sarfaslId, SarfaslCode = code, Col_Code = code.Substring(0, 3), Moien_Code = code.Substring(3), Tafzili_Code = "",
+                CommentLine = "", Bed = bed, Bes = bes
+            };
+            typeof(ManualSanadForm).GetMethod("InsertSarfaslIntoGridView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { row, -1 });
+        }
+
+        /// <summary> the opening voucher, made permanent as the end of the opening period leaves it </summary>
+        void OpeningVoucher(int cash, int capital)
+        {
+            var sanad = new Welvevik.MODEL.DATA.SanadDATA
+            {
+                SanadNumber1 = 1, SanadDate = DateTime.Today.AddDays(-1), Comment = "سند افتتاحیه", StatusId = 1, UserId = 1, SanadTime = "08:00:00"
+            };
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bed = 100, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "506", Moien_Code = "", Tafzili_Code = "", Bes = 100, CommentLine = "", TypeLine = "" });
+            int id = new Welvevik.MODEL.DA.SanadDA().Insert(sanad);
+            db.Sql("update Sanad set End_Save = 1 where SanadId = " + id);
+        }
+
+        [Fact]
+        public void ManualVoucherIsRefusedUnbalancedThenSavedAndListed()
+        {
+            int cash = Sarfasl("1010001"), capital = Sarfasl("506");
+            OpeningVoucher(cash, capital);
+            var list = Open(new SanadList(false, true));
+            bool refused = false, empty = false;
+            db.Answer = DialogResult.Yes;
+            Press<ManualSanadForm>(list, "barButtonItem_New", form =>
+            {
+                var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+                db.Messages.Clear();
+                taeed.PerformClick();
+                empty = db.Messages.Any(m => m.Contains("هیچ سطری ثبت نشده است"));
+
+                Line(form, cash, "1010001", 700, 0);
+                Line(form, capital, "506", 0, 500);
+                Get<ButtonEdit>(form, "buttonEdit_Description").EditValue = "آورده نقدی";
+                taeed.PerformClick();
+                refused = db.Messages.Any(m => m.Contains("سند تراز نمی باشد"));
+
+                Get<GridView>(form, "gridView1").SetRowCellValue(1, "Bes", 700m);
+                Dialog<SabtSanadForm>(() => taeed.PerformClick(), sabt => sabt.Close());
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(empty, "a voucher with no lines is refused");
+            Assert.True(refused, "an unbalanced voucher is refused");
+            Assert.True(Column(list, "Comment").Contains("آورده نقدی"), string.Join("\n", db.Messages));
+            list.Close();
+        }
+    }
+}
