@@ -12,12 +12,18 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Accounting.Tests
 {
-    /// <summary> the accounting screens: a manual voucher issued from the voucher list </summary>
+    /// <summary> the accounting screens: a manual voucher issued from the voucher list; the previous year's cheques kept through their menu list </summary>
     [Collection("screens")]
     public class AccountingTests
     {
         readonly Welvevik.Screens.Tests.Screens db;
         public AccountingTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
 
         /// <summary> an account of the chart the schema's first rows give </summary>
         int Sarfasl(string code)
@@ -83,6 +89,42 @@ namespace Welvevik.Accounting.Tests
             Assert.True(empty, "a voucher with no lines is refused");
             Assert.True(refused, "an unbalanced voucher is refused");
             Assert.True(Column(list, "Comment").Contains("آورده نقدی"), string.Join("\n", db.Messages));
+            list.Close();
+        }
+
+        [Fact]
+        public void PreviousYearChequesAreKeptThroughTheirList()
+        {
+            int customer = db.Customer("AC-1");
+            db.Sql("insert into Banks (BankName) values (N'ملت')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new AvvaleDorehCheckInList(false));
+            Action<string> enter = number => Press<AvvaleDoreCheckInForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerSource").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "1001";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 2500000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            // a cheque without its number is not saved
+            enter("");
+            Assert.Empty(Column(list, "CheckNumber"));
+            enter("123456");
+            Assert.True(Column(list, "CheckNumber").Contains("123456"), string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "123456");
+            Press<AvvaleDoreCheckInForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "654321";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(new[] { "654321" }, Column(list, "CheckNumber"));
+
+            Focus(list, "CheckNumber", "654321");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
             list.Close();
         }
     }
