@@ -43,6 +43,37 @@ namespace Welvevik.MODEL.DA
             }
             return MaxCode;
         }
+
+        public string GetCustomerFullNameByCustomerId(int CustomerId)
+        {
+            string FullName = "";
+
+            using (var myConnection = new SqlConnection(_ConSTR))
+            {
+                using (var myCommand = new SqlCommand())
+                {
+                    myCommand.Connection = myConnection;
+                    myCommand.CommandType = CommandType.Text;
+                    myCommand.CommandText = "SELECT FullName FROM dbo.Customer WHERE CustomerId=@CustomerId";
+
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
+
+                    try
+                    {
+                        myConnection.Open();
+                        FullName = Convert.ToString(myCommand.ExecuteScalar());
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    }
+                }
+            }
+            return FullName;
+        }
+
         public void DelVaseteh(int custId)
         {
             using (var myConnection = new SqlConnection(_ConSTR))

@@ -8,7 +8,6 @@ using Welvevik.MODEL.DATA;
 using DevExpress.XtraLayout;
 using System.Net;
 using System.Reflection;
-using static Welvevik.UTIL.Util;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DapperDATA;
 using System.Collections.Generic;

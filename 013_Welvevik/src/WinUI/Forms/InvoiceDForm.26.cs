@@ -15,8 +15,6 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.List;
-using Welvevik.WinUI.List.Branch;
-using SolriVel.UI.Forms;
 using NewDLL;
 using PcPosClassLibrary;
 using PosInterface;

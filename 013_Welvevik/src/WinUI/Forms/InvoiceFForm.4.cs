@@ -14,7 +14,6 @@ using Microsoft.SqlServer.Server;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
 using System.Text.Json;
-using static Stimulsoft.Report.StiOptions;
 
 namespace Welvevik.WinUI.Forms
 {

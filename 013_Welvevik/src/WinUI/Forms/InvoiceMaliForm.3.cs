@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Xml;
-using static Welvevik.Common.WelvevikResources;
 using Intek;
 using Intek.PcPosLibrary;
 using SSP1126.PcPos;

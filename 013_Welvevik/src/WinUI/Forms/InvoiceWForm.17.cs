@@ -21,7 +21,6 @@ using DevExpress.XtraSplashScreen;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
 using DevExpress.XtraRichEdit.Utils;
-using Welvevik.WinUI.List.Branch;
 using Commander;
 using POS_PC;
 using Welvevik.MODEL.DapperDATA;

@@ -22,7 +22,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TosanProtocol;
-using static Welvevik.PrintDocEngine.DataBaseWelvevikPrint;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -26,9 +26,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
 using System.Runtime;
 using System.Windows.Forms;
-using static Welvevik.MODEL.Extentions.ExtensionMethodComboBox;
-using static Welvevik.MODEL.KhayamALL.clsKh_ZBarDecoder;
-using static Welvevik.WinUI.Forms.InvoiceAForm;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using System.Data.Entity;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraSplashScreen;
 

@@ -33,7 +33,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using System.Management;
 using JsonSerializer = System.Text.Json.JsonSerializer;
-using static Welvevik.Common.TamsInvoice;
 using static DevExpress.XtraPrinting.Native.ExportOptionsPropertiesNames;
 
 
