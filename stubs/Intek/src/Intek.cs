@@ -31,7 +31,7 @@ namespace Intek.PcPosLibrary
         public PcPosResponse Response { get; } = new PcPosResponse();
 
         /// <summary>Sends a sale of Amount. No terminal is connected, so it fails.</summary>
-        public void send_transaction()
+        public bool send_transaction()
         {
             Request = "amount=" + Amount + ";terminal=" + TerminalID;
             string where = ConnectionType == cnType.COM ? ComPort : Ip + ":" + Port;

@@ -27,6 +27,28 @@ namespace Welvevik.MODEL.DA
             _ConSTR = connectionString;
         }
 
+        /// <summary>The branches the criteria (a WHERE clause) selects, in table "Branches".</summary>
+        public DataSet FindAllBranch(string Criteria)
+        {
+            DataSet TheDs = new DataSet();
+            try
+            {
+                using (var myConnection = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect = "select BranchSerial,BranchName,BranchAddress,BranchTel1,BranchTel2,SalePercent,IsActive,CustomerId from Branches " + Criteria + " order by BranchName ";
+                    var myAdapter = new SqlDataAdapter(SQLSelect, myConnection);
+                    myAdapter.Fill(TheDs, "Branches");
+                }
+            }
+            catch (Exception e)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
+                                           MessageBoxButtons.OK, MessageBoxIcon.Error,
+                MessageBoxDefaultButton.Button1);
+            }
+            return TheDs;
+        }
+
         /// <summary> null when no branch has this serial or the read fails </summary>
         public BranchesDATA GetByBranchSerialByDapper(string branchSerial, bool withMessage = true)
         {

@@ -314,6 +314,81 @@ namespace Welvevik.WinUI.Forms
             SabeghehClick();
         }
 
+        private void SabeghehClick()
+        {
+            CustomerSabeghehForm frm = new CustomerSabeghehForm(Invoice_Data.theCustomer);
+            frm.ShowDialog();
+        }
+
+        private void InvoiceMaliForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F4)
+            {
+                SabeghehClick();
+            }
+
+            if (e.Control)
+            {
+                // Ctrl+P toggles printing and Ctrl+W toggles SMS, as in the pre-invoice form.
+                if (e.KeyCode == Keys.P)
+                {
+                    checkEdit_InvoicePrint.Checked = !(checkEdit_InvoicePrint.Checked);
+                }
+
+                if (e.KeyCode == Keys.W)
+                {
+                    checkEdit_SendSMS.Checked = !(checkEdit_SendSMS.Checked);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Enter moves to the next visible, enabled amount field; F2 puts the remaining balance
+        /// into this field when it is not negative and moves to the confirm button.
+        /// </summary>
+        private void AmountKeyDown(TextEdit amountEdit, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                TextEdit[] order = { textEdit_Naghd, textEdit_Pos, textEdit_Check, textEdit_KharjeCheck, textEdit_Nesieh, textEdit_Discount, textEdit_Bon, textEdit_GerdShodeh, textEdit_Description };
+                int i = Array.IndexOf(order, amountEdit);
+                for (int j = i + 1; j < order.Length; j++)
+                {
+                    if (order[j].Visible && order[j].Enabled)
+                    {
+                        order[j].Select();
+                        return;
+                    }
+                }
+                simpleButton_Taeed.Select();
+            }
+            if (e.KeyCode == Keys.F2)
+            {
+                decimal Mandeh = Convert.ToDecimal(textEdit_Mandeh.EditValue);
+                if (Mandeh >= 0)
+                {
+                    amountEdit.EditValue = Convert.ToDecimal(amountEdit.EditValue) + Mandeh;
+                }
+                simpleButton_Taeed.Select();
+            }
+        }
+
+        private void textEdit_Naghd_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Naghd, e); }
+        private void textEdit_Pos_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Pos, e); }
+        private void textEdit_Check_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Check, e); }
+        private void textEdit_KharjeCheck_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_KharjeCheck, e); }
+        private void textEdit_Nesieh_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Nesieh, e); }
+        private void textEdit_Discount_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Discount, e); }
+        private void textEdit_Bon_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_Bon, e); }
+        private void textEdit_GerdShodeh_KeyDown(object sender, KeyEventArgs e) { AmountKeyDown(textEdit_GerdShodeh, e); }
+
+        private void simpleButton_MoreVaseteh_Click(object sender, EventArgs e)
+        {
+            // The brokers of this invoice and their shares are edited on Invoice_Data itself.
+            InvoiceVasetehForm frm = new InvoiceVasetehForm(Invoice_Data);
+            frm.ShowDialog();
+        }
+
         private void checkEdit_TasviehDate_CheckedChanged(object sender, EventArgs e)
         {
             dateEdit_TasviehDate.Visible = checkEdit_TasviehDate.Checked;

@@ -551,6 +551,56 @@ namespace Welvevik.WinUI.Forms
             #endregion ===> Branch
         }
 
+        /// <summary>How a card terminal is reached; BankAccount_Pos.ConnectionType holds the value.</summary>
+        private enum PCPOSConType { Com = 0, Lan = 1 }
+        /// <summary>Bank ids the Mabna terminal protocol takes.</summary>
+        private enum banks { Mabna = 1 }
+
+        public MODEL.DATA.InvoiceData Invoice_Data;
+        public MODEL.DATA.InvoiceMaliFormDATA myFormData;
+        private bool NewMode;
+        private decimal SumMali;
+        public bool _SendSMS;
+        public bool _SendSMSKoli;
+        public bool _SendSMSMandeh;
+        public bool _DontSendSmsLinkFile;
+        public bool _IsTasviyehInMarkaz;
+        public decimal _Takhfif;
+        private List<MODEL.DTO.CheckKharjiDTO> CheckKharji_List;
+        private DataSet stiUserReportds_InvoiceActiveReport;
+        private DataSet stiUserReportds_InvoiceHavalehActiveReport;
+
+        private SarfaslDA m_SarfaslDA;
+        private CommonDA m_CommonDA;
+        private BankAccountsDA m_BankAccountsDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private CustomerDA m_CustomerDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private BranchesDA m_BranchesDA;
+        private SanadFromBanchDA m_SanadFromBanchDA;
+        private SpeedInvoiceDA m_SpeedInvoiceDA;
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        private BanksDA m_BanksDA;
+        private SanadDA m_SanadDA;
+        private AdjustmentDA m_AdjustmentDA;
+        private CheckDA m_CheckDA;
+        private InvoiceDA m_InvoiceDA;
+        private StiUserReportDA m_StiUserReportDA;
+
+        private PcPosClassLibrary.PCPOS PasargadPos;
+        private Kiccc.Ing.PcPos.Serial.SerialIngenico _IranKishPos_Serial;
+        private Kiccc.Ing.PcPos.Tcp.TcpIngenico _IranKishPos_TCP;
+        private SSP1126.PcPos.Infrastructure.MediaType _mediaType;
+        private SSP1126.PcPos.BaseClasses.PcPosFactory _PcPosFactory;
+        private bool FANAVA_BoleanInit;
+        private PcPosDll.PcPosBusiness SedadPcPos;
+        private PosInterface.PCPos AsanPardakhtPos;
+        private Intek.PcPosLibrary.PCPOS Parsian_PCPOS;
+        private bool ParsianFinished;
+        private System.Net.Sockets.TcpClient client;
+        private System.Threading.Thread tReader;
+        private System.IO.Ports.SerialPort serialPort;
+
         private bool _Closing = true;
         private TextBox txt_raw_resp = new TextBox();
         private TextBox txt_resp = new TextBox();
