@@ -1,0 +1,96 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Purchase.Tests
+{
+    /// <summary> purchases (invoice type K) and the screens of this area that read them </summary>
+    [Collection("screens")]
+    public class PurchaseTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public PurchaseTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        static object Scalar(string conStr, string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(conStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(db.ConStr, insert + " select scope_identity()"));
+        decimal Stock(int product) => Convert.ToDecimal(Scalar(db.ConStr, "select Exist from Product_Anbar where ProductId = " + product));
+
+        int anbar, uom, cash, seller, buying;
+
+        int Product(string code)
+        {
+            int p = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, SarfaslIdForKharid) values (N'کالا " + code + "', '" + code + "', " + uom + ", " + anbar + ", 1000, " + buying + ")");
+            Scalar(db.ConStr, "insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + p + ", 5)");
+            return p;
+        }
+
+        void Setup(string tag)
+        {
+            // the company's opening voucher, saved for good: vouchers are taken only after the last such one
+            Scalar(db.ConStr, "if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            anbar = Id("insert into Anbar (AnbarName) values (N'انبار " + tag + "')");
+            buying = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خرید', '501" + tag + "', '501', '" + tag + "', '')");
+            cash = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'صندوق', '101" + tag + "', '101', '" + tag + "', '')");
+            Scalar(db.ConStr, "insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروشنده', '301" + tag + "0001', '301', '" + tag + "', '0001')");
+            seller = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('S-" + tag + "', N'فروشنده', 0, 1, 1, '', '', '', '301', '" + tag + "', '0001')");
+        }
+
+        /// <summary> a purchase of two products, paid in cash </summary>
+        InvoiceData Purchase(int number, int first, int second)
+        {
+            var purchase = new InvoiceData
+            {
+                CustomerId = seller, UserId = 1, StatusId = 1, InvoiceType = 'K', InvoiceNumber = number,
+                InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:00:00",
+                CaschId = cash, FNaghd = 7000, SubTotalPrice = 7000, TotalPrice = 7000, TotalProduct = 7
+            };
+            purchase.InvoiceItem.Add(new InvoiceItemData { AnbarId = anbar, ProductId = first, UOMId = uom, BaseUOMId = uom, ProductCode = "A", Few = 3, FewInUOM = 1, price = 1000, SubTotalPrice = 3000, TotalPrice = 3000 });
+            purchase.InvoiceItem.Add(new InvoiceItemData { AnbarId = anbar, ProductId = second, UOMId = uom, BaseUOMId = uom, ProductCode = "B", Few = 4, FewInUOM = 1, price = 1000, SubTotalPrice = 4000, TotalPrice = 4000 });
+            return purchase;
+        }
+
+        [Fact]
+        public void PurchaseOfTwoItemsRaisesStockAndShowsInTheDailyPurchaseTotals()
+        {
+            Setup("81");
+            int first = Product("K-81-1"), second = Product("K-81-2");
+            int id = new InvoiceDA().Insert(Purchase(1, first, second), false, "", false);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(8m, Stock(first));
+            Assert.Equal(9m, Stock(second));
+
+            var form = new InvoiceTajmieeForm();
+            form.Show();
+            var view = Get<GridView>(form, "gridView1");
+            // purchases are the second kind of the combo
+            Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 1;
+            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+            var until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
+            Assert.Equal(1, view.DataRowCount);
+            Assert.Equal(7000m, Convert.ToDecimal(view.GetRowCellValue(0, "SumTotalPrice")));
+            Assert.Equal(7000m, Convert.ToDecimal(view.GetRowCellValue(0, "SumFNaghd")));
+
+            // the day has no sales: with zero rows hidden the sales kind shows none
+            Get<CheckEdit>(form, "checkEdit_DontshowZeroRow").Checked = true;
+            Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 0;
+            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+            until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount > 0 && DateTime.Now < until) Application.DoEvents();
+            Assert.Equal(0, view.DataRowCount);
+            form.Close();
+        }
+    }
+}
