@@ -22,8 +22,8 @@ namespace Welvevik.WinUI.Forms
 
 		#region ··«ﬂ ‘Ì‰ ⁄„·Ì« 
 		private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1,
-			bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox,
-			int thisFewBox, bool usethisPrice, decimal thisPrice,Product_SerialDATA My_Serial)
+			bool GetCodeNoScale = false, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false,
+			int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0,Product_SerialDATA My_Serial = null)
 		{
 			GridView myView = gridView1;
 			((GridView) myView).GridControl.Focus();

@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.Forms
         /// override the computed ones. Every path ends by rebinding gridControl1 to an array copy
         /// of my_InvoiceDATA.TheInvoiceYItemGridByDapper.
         /// </summary>
-        private void insertProductIntoGridview(Welvevik.MODEL.DATA.Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice, Welvevik.MODEL.DATA.Product_SerialDATA My_Serial)
+        private void insertProductIntoGridview(Welvevik.MODEL.DATA.Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale = false, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0, Welvevik.MODEL.DATA.Product_SerialDATA My_Serial = null)
         {
             var GridView = this.gridView1;
             GridView.GridControl.Focus();

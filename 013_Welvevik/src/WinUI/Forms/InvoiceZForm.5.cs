@@ -64,7 +64,7 @@ namespace Welvevik.WinUI.Forms
         /// code, which may be a scale barcode. Each usethis flag makes the matching this value win
         /// over the value worked out here.
         /// </summary>
-        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice, Product_SerialDATA My_Serial)
+        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale = false, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0, Product_SerialDATA My_Serial = null)
         {
             GridView gv = gridView1;
             gv.GridControl.Focus();
