@@ -522,7 +522,7 @@ namespace Welvevik.WinUI.Forms
                         string txt = "در حال درج " + (i + 1).ToString() + " از " + f.myProductAnbar_DataList.Count;
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription(txt);
 
-                        Product_AnbarDAData ProductAnbar_Data = f.myProductAnbar_DataList[i];
+                        Product_AnbarDATA ProductAnbar_Data = f.myProductAnbar_DataList[i];
 
                         if (ProductAnbar_Data == null)
                         {

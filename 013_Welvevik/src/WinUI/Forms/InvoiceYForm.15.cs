@@ -214,7 +214,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         var i2 = i + 1;
                         DevExpress.XtraSplashScreen.SplashScreenManager.Default.SetWaitFormDescription("در حال درج " + i2.ToString() + " از " + f.myProductAnbar_DataList.Count);
-                        ProductAnbarData ProductAnbar_Data = f.myProductAnbar_DataList[i];
+                        Product_AnbarDATA ProductAnbar_Data = f.myProductAnbar_DataList[i];
                         // A null entry means the product was deleted by someone else. The message
                         // is posted with BeginInvoke so it appears after the loop, while the wait
                         // form is still up, and the remaining products are still inserted.

@@ -91,7 +91,7 @@ namespace Welvevik.WinUI.Forms
                         for (int i = 0; i < frm.myProductAnbar_DataList.Count; i++)
                         {
                             SplashScreenManager.Default.SetWaitFormDescription("در حال درج " + (i + 1) + " از " + frm.myProductAnbar_DataList.Count + "");
-                            ProductAnbarData ProductAnbar_Data = frm.myProductAnbar_DataList[i];
+                            Product_AnbarDATA ProductAnbar_Data = frm.myProductAnbar_DataList[i];
                             // Bad entries are skipped rather than stopping the batch. Their
                             // messages are queued with BeginInvoke so they appear after the loop
                             // and do not interrupt the wait form.

@@ -439,7 +439,7 @@ namespace Welvevik.WinUI.Forms
 
                 string criteria = @" Where (dbo.Product_Serial.ProductSerial='" + (serialNo ?? "").Replace("'", "''") + "') AND (dbo.Product_Serial.AnbarId=" + m_Product_SerialsList.AnbarId + ")  AND (dbo.Product_Serial.ProductId=" + m_Product_SerialsList.ProductId + ")  AND ( ISNULL(dbo.Product_Serial.IsBlock, 0) = 0 )";
 
-                List<Product_SerialDTOByDapper> expt = m_Product_SerialDA.FindSerialDTOByDapper(criteria);
+                List<Welvevik.MODEL.DapperDTO.Product_SerialDTO> expt = m_Product_SerialDA.FindSerialDTOByDapper(criteria);
                 if (expt.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی :\n\nثبت این سریال جهت فاکتور ضایعات معتبر نمی باشد");
