@@ -74,11 +74,19 @@ namespace Welvevik.Purchase.Tests
             var form = new InvoiceTajmieeForm();
             form.Show();
             var view = Get<GridView>(form, "gridView1");
+            var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            // the totals the button asks for: the grid gets a new table once they are read
+            Action refresh = () =>
+            {
+                var until = DateTime.Now.AddSeconds(20);
+                while (grid.DataSource == null && DateTime.Now < until) Application.DoEvents();
+                object shown = grid.DataSource;
+                Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+                while (grid.DataSource == shown && DateTime.Now < until) Application.DoEvents();
+            };
             // purchases are the second kind of the combo
             Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 1;
-            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
-            var until = DateTime.Now.AddSeconds(20);
-            while (view.DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
+            refresh();
             Assert.Equal(1, view.DataRowCount);
             Assert.Equal(7000m, Convert.ToDecimal(view.GetRowCellValue(0, "SumTotalPrice")));
             Assert.Equal(7000m, Convert.ToDecimal(view.GetRowCellValue(0, "SumFNaghd")));
@@ -86,11 +94,29 @@ namespace Welvevik.Purchase.Tests
             // the day has no sales: with zero rows hidden the sales kind shows none
             Get<CheckEdit>(form, "checkEdit_DontshowZeroRow").Checked = true;
             Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 0;
-            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
-            until = DateTime.Now.AddSeconds(20);
-            while (view.DataRowCount > 0 && DateTime.Now < until) Application.DoEvents();
+            refresh();
             Assert.Equal(0, view.DataRowCount);
             form.Close();
+        }
+
+        [Fact]
+        public void ArchivedRestaurantQuickSalesAreListedAndRemoved()
+        {
+            int customer = db.Customer("C-83");
+            int user = HomePageForm.CurrentUser_Data.UserId;
+            foreach (var row in new[] { "501, 'D'", "502, 'S'" })
+                Scalar(db.ConStr, "insert into OldSpeedInvoice (SpeedInvoiceId, InvoiceType, CustomerId, UserId, StatusId, StartDate, StartTime, SubTotalPrice, TotalPrice) values (" + row + ", " + customer + ", " + user + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '12:00:00', 5000, 5000)");
+
+            var list = Open(new Welvevik.WinUI.List.OldSpeedInvoiceDList(false));
+            // the restaurant's archive only: the shop's quick sale is not listed
+            Assert.Contains("501", Column(list, "SpeedInvoiceId"));
+            Assert.DoesNotContain("502", Column(list, "SpeedInvoiceId"));
+
+            Focus(list, "SpeedInvoiceId", "501");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("501", Column(list, "SpeedInvoiceId"));
+            Assert.Equal(0, Convert.ToInt32(Scalar(db.ConStr, "select count(*) from OldSpeedInvoice where SpeedInvoiceId = 501")));
+            list.Close();
         }
     }
 }
