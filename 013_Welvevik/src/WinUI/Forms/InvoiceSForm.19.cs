@@ -16,7 +16,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using System.ComponentModel;
 using Welvevik.WinUI.Forms.UsControl;
-using static Welvevik.MODEL.DATA.ReportPreviewData;
 
 namespace Welvevik.WinUI.Forms
 {

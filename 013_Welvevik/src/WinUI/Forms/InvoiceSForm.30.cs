@@ -4,8 +4,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.SolriVelViewModels;
 using Welvevik.WinUI.List;
-using SolriVel.BaseInfo.Requests;
-using SolriVel.BaseInfo.Responses;
 using Newtonsoft.Json;
 using System;
 using System.Data;

@@ -37,7 +37,6 @@ using DevExpress.XtraLayout.Customization;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using Welvevik.MODEL.DATA.CIDR.Helpers;
 
 namespace Welvevik.WinUI.Forms
 {
