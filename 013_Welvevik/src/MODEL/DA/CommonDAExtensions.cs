@@ -1,6 +1,9 @@
 using System;
 using System.Data.SqlClient;
+using System.IO.Ports;
 using System.Net;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Welvevik.WinUI.Forms;
 
 namespace Welvevik.MODEL.DA
@@ -28,6 +31,89 @@ namespace Welvevik.MODEL.DA
                 }
             }
             return theLastId;
+        }
+
+        /// <summary>
+        /// A yes/no question whose two answers are named by yesText and noText; Yes or No comes back.
+        /// buttonWidth is the width the caller asks for the answer buttons (the message box sizes them).
+        /// </summary>
+        public static DialogResult ShowQuestion_NOCancel(this CommonDA commonDA, string message, string yesText, string noText, int buttonWidth)
+        {
+            return DevExpress.XtraEditors.XtraMessageBox.Show(message + "\n\n" + "بله : " + yesText + "\n" + "خیر : " + noText,
+                " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// Opens this PC's cash drawer when the settings (MyPcDefault) say one is used: through the
+        /// receipt printer it hangs on (CashDrawerConnectedType 0, CashDrawerPrinterName) or directly on a
+        /// serial port (CashDrawerPortName), with the ESC/POS drawer pulse. Failures reach the caller.
+        /// </summary>
+        public static void OpenCashDrawer(this CommonDA commonDA)
+        {
+            var myPcDefaultDA = new MyPcDefaultDA();
+            string pc = Dns.GetHostName().Trim().ToLower();
+            if (!myPcDefaultDA.GetBoolByName(pc, "UseCashDrawer")) return;
+
+            byte[] pulse = { 27, 112, 0, 25, 250 };
+            if (myPcDefaultDA.GetIdByName(pc, "CashDrawerConnectedType") == 0)
+            {
+                RawPrinter.Send(myPcDefaultDA.GetStringByName(pc, "CashDrawerPrinterName"), pulse);
+            }
+            else
+            {
+                using (var port = new SerialPort(myPcDefaultDA.GetStringByName(pc, "CashDrawerPortName")))
+                {
+                    port.Open();
+                    port.Write(pulse, 0, pulse.Length);
+                }
+            }
+        }
+
+        /// <summary>Sends bytes to a printer as they are (the spooler's raw data type).</summary>
+        private static class RawPrinter
+        {
+            [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
+            private class DOCINFO
+            {
+                public string pDocName = "CashDrawer";
+                public string pOutputFile;
+                public string pDataType = "RAW";
+            }
+
+            [DllImport("winspool.drv", CharSet = CharSet.Unicode, SetLastError = true)]
+            private static extern bool OpenPrinter(string printerName, out IntPtr printer, IntPtr defaults);
+            [DllImport("winspool.drv", SetLastError = true)]
+            private static extern bool ClosePrinter(IntPtr printer);
+            [DllImport("winspool.drv", CharSet = CharSet.Unicode, SetLastError = true)]
+            private static extern bool StartDocPrinter(IntPtr printer, int level, [In] DOCINFO docInfo);
+            [DllImport("winspool.drv", SetLastError = true)]
+            private static extern bool EndDocPrinter(IntPtr printer);
+            [DllImport("winspool.drv", SetLastError = true)]
+            private static extern bool StartPagePrinter(IntPtr printer);
+            [DllImport("winspool.drv", SetLastError = true)]
+            private static extern bool EndPagePrinter(IntPtr printer);
+            [DllImport("winspool.drv", SetLastError = true)]
+            private static extern bool WritePrinter(IntPtr printer, byte[] bytes, int count, out int written);
+
+            public static void Send(string printerName, byte[] bytes)
+            {
+                if (!OpenPrinter(printerName, out IntPtr printer, IntPtr.Zero))
+                    throw new InvalidOperationException("Printer not found: " + printerName);
+                try
+                {
+                    if (StartDocPrinter(printer, 1, new DOCINFO()))
+                    {
+                        StartPagePrinter(printer);
+                        WritePrinter(printer, bytes, bytes.Length, out _);
+                        EndPagePrinter(printer);
+                        EndDocPrinter(printer);
+                    }
+                }
+                finally
+                {
+                    ClosePrinter(printer);
+                }
+            }
         }
 
         /// <summary>

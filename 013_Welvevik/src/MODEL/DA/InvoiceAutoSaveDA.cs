@@ -66,6 +66,44 @@ namespace Welvevik.MODEL.DA
             }
             #endregion MaxInvoiceNumber
 
+            #region CurrentLast
+            /// <summary>
+            /// The newest invoice the current user's screens auto-saved and nobody finished or dropped (a
+            /// finished or dropped invoice removes its auto-save); null when there is none.
+            /// </summary>
+            public InvoiceAutoSaveDapperDATA GetCurrentLast_DapperDATA()
+            {
+                InvoiceAutoSaveDapperDATA result = null;
+                try
+                {
+                    using (IDbConnection connect = new SqlConnection(_ConSTR))
+                    {
+                        var sql = @" SELECT TOP (1) InvoiceAutoSaveId, ISNULL(CustomerId,0) AS CustomerId, ISNULL(UserId,0) AS UserId, " +
+                                  "  InvoiceType, ISNULL(InvoiceNumber,0) AS InvoiceNumber, InvoiceDate, TimeUser, Description " +
+                                  " FROM dbo.InvoiceAutoSave WHERE UserId=@UserId ORDER BY InvoiceAutoSaveId DESC ";
+                        result = connect.Query<InvoiceAutoSaveDapperDATA>(sql, new { UserId = WinUI.Forms.HomePageForm.CurrentUser_Data.UserId },
+                            commandType: CommandType.Text).FirstOrDefault();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return result;
+            }
+
+            /// <summary>
+            /// Drops the invoice GetCurrentLast_DapperDATA returns, when the user chooses a new invoice
+            /// instead of it. The table has no delete flag, so the auto-save is removed with its items.
+            /// </summary>
+            public void SetCurrentLast_DeleteFlag()
+            {
+                var last = GetCurrentLast_DapperDATA();
+                if (last != null)
+                    Delete(last.InvoiceAutoSaveId);
+            }
+            #endregion CurrentLast
+
 
         #endregion Select
 

@@ -354,6 +354,55 @@ namespace Welvevik.MODEL.DA
             return Shenaseh;
         }
 
+        /// <summary>
+        /// The product's Model text; a model of "#*Not_Article*#" marks a product that takes no stock
+        /// (carriage, labour). Empty when the product has none or is gone.
+        /// </summary>
+        public string GetModelOfProductId(int ProductId)
+        {
+            string Model = "";
+
+            try
+            {
+                using (IDbConnection db = new SqlConnection(_ConSTR))
+                {
+                    string Sql = @"SELECT ISNULL(Model,'') AS Model  FROM   dbo.Product   Where ProductId=@ProductId ";
+
+                    Model = db.Query<string>(Sql, new { ProductId = ProductId }, commandType: CommandType.Text).FirstOrDefault() ?? "";
+
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
+
+            return Model;
+        }
+
+        /// <summary> whether the product is weighed (Tarazoee) and its weight unit (WeightUnit, 0 when unset) </summary>
+        public void GetTarazoeeWeightUnitById(int ProductId, out bool Tarazoee, out int WeightUnit)
+        {
+            Tarazoee = false;
+            WeightUnit = 0;
+
+            try
+            {
+                using (IDbConnection db = new SqlConnection(_ConSTR))
+                {
+                    string Sql = @"SELECT ISNULL(Tarazoee,0) AS Tarazoee, ISNULL(WeightUnit,0) AS WeightUnit  FROM   dbo.Product   Where ProductId=@ProductId ";
+
+                    var row = db.Query<(bool Tarazoee, int WeightUnit)>(Sql, new { ProductId = ProductId }, commandType: CommandType.Text).FirstOrDefault();
+                    Tarazoee = row.Tarazoee;
+                    WeightUnit = row.WeightUnit;
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
+        }
+
         public void UpdateProductShenaseh(string connectionString,int ProductId ,string Shenaseh)
         {
             try

@@ -21,8 +21,8 @@ namespace Welvevik.WinUI.Forms
     public partial class InvoiceSForm : MySimpleBasedSizableForm
     {
         private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId,
-            decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox,
-            bool usethisPrice, decimal thisPrice, long ghabzId)
+            decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0,
+            bool usethisPrice = false, decimal thisPrice = 0, long ghabzId = 0)
         {
             DevExpress.XtraGrid.Views.Grid.GridView myView = gridView1 as DevExpress.XtraGrid.Views.Grid.GridView;
             myView.GridControl.Focus();

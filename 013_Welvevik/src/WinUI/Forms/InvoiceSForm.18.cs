@@ -629,8 +629,8 @@ namespace Welvevik.WinUI.Forms
             decimal TotalPrice = _Mypro.FirstPurchasePrice * MyFirstExist;
 
             DataSet myinvoice =
-                m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(MyAnbarId: _Mypro.AnbarId,
-                CurProductId: _Mypro.ProductId);
+                m_InvoiceDA.TotalInvoiceKX_UnlimitDateTime(_AnbarId: _Mypro.AnbarId,
+                _ProductId: _Mypro.ProductId);
 
             // With no invoice rows, the average is only rewritten when there are also no T or J
             // production rows; otherwise the stored average is left as it is.
@@ -648,11 +648,11 @@ namespace Welvevik.WinUI.Forms
                 Invoice_TolidDA adp_Tolid = new Invoice_TolidDA();
 
                 DataSet T =
-                    adp_Tolid.TotalInvoiceT_UnLimited(MyAnbarId: _Mypro.AnbarId,
-                    CurProductId: _Mypro.ProductId);
+                    adp_Tolid.TotalInvoiceT_UnLimited(_AnbarId: _Mypro.AnbarId,
+                    _ProductId: _Mypro.ProductId);
                 DataSet J =
-                    adp_Tolid.TotalInvoiceJ_UnLimited(MyAnbarId: _Mypro.AnbarId,
-                    CurProductId: _Mypro.ProductId);
+                    adp_Tolid.TotalInvoiceJ_UnLimited(_AnbarId: _Mypro.AnbarId,
+                    _ProductId: _Mypro.ProductId);
 
                 if (T.Tables["Invoice_Tolid"].Rows.Count == 0 &&
                                        J.Tables["Invoice_Tolid"].Rows.Count == 0)

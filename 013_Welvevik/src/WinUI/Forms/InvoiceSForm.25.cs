@@ -14,6 +14,51 @@ namespace Welvevik.WinUI.Forms
 	public partial class InvoiceSForm : MySimpleBasedSizableForm
 	{
 		/// <summary>
+		/// A reason code the terminal sends in hexadecimal, as a number (for example "E3" is 227).
+		/// </summary>
+		public static decimal ParseHexString(string hex)
+		{
+			return Convert.ToInt64(hex, 16);
+		}
+
+		/// <summary>
+		/// The Pasargad terminal's reply to a sale: shown to the user, on the UI thread.
+		/// </summary>
+		private void PasargadPos_DataReceived(object sender, string data)
+		{
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new MethodInvoker(delegate()
+				{
+					this.PasargadPos_DataReceived(sender, data);
+				}));
+				return;
+			}
+			XtraMessageBox.Show(this, data, "پاسخ کارت خوان");
+			AlertInfo info = new AlertInfo("پاسخ کارت خوان", data);
+			this.alertControl_Message.Show(this, info);
+		}
+
+		/// <summary>
+		/// The Parsian terminal's reply to send_transaction: shown to the user, parsed, on the UI thread.
+		/// </summary>
+		private void ResponseReady(string raw_response)
+		{
+			if (base.InvokeRequired)
+			{
+				base.Invoke(new MethodInvoker(delegate()
+				{
+					this.ResponseReady(raw_response);
+				}));
+				return;
+			}
+			string message = this.Parsian_PCPOS.Response.GetParsedResp(raw_response);
+			XtraMessageBox.Show(this, message, "پاسخ کارت خوان");
+			AlertInfo info = new AlertInfo("پاسخ کارت خوان", message);
+			this.alertControl_Message.Show(this, info);
+		}
+
+		/// <summary>
 		/// Sends the amount in textEdit_Pos to the card terminal set on the selected bank account,
 		/// and reports the result. Validation runs in order: a non-zero amount, a selected account,
 		/// and an account marked online. PosName is compared in lower case to pick the protocol. A
@@ -1300,7 +1345,7 @@ namespace Welvevik.WinUI.Forms
 								// attached before send_transaction so the reply is not missed.
 								this.Parsian_PCPOS.GetResponse += this.ResponseReady;
 								this.Parsian_PCPOS.send_transaction();
-								bool request = this.Parsian_PCPOS.Request;
+								string request = this.Parsian_PCPOS.Request;
 								return;
 							}
 							catch (Exception ex)
@@ -1341,7 +1386,7 @@ namespace Welvevik.WinUI.Forms
 						{
 							this.Parsian_PCPOS.GetResponse += this.ResponseReady;
 							this.Parsian_PCPOS.send_transaction();
-							bool request2 = this.Parsian_PCPOS.Request;
+							string request2 = this.Parsian_PCPOS.Request;
 							return;
 						}
 						catch (Exception ex)

@@ -69,6 +69,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         string PortNameOfComScale;
         int BoudRateOfComScale;
+        bool Round_WeightOfComScale;
+        int Round_Number_WeightOfComScale;
         /// <summary>
         /// Wrapper for the serial scale connection, opened for the port and baud rate above.
         /// </summary>
