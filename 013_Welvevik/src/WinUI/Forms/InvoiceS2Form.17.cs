@@ -13,7 +13,6 @@ using Welvevik.WinUI.Forms.stiDataSet;
 using System.Data;
 using Stimulsoft.Report.Events;
 using DevExpress.XtraEditors.Repository;
-using static Welvevik.WINUI.Forms.StockDistributionForm;
 
 namespace Welvevik.WinUI.Forms
 {

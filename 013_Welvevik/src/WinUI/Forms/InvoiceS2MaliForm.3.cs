@@ -9,14 +9,12 @@ namespace Welvevik.WinUI.Forms
     using System.IO.Ports;
     using System.Windows.Forms;
     using Welvevik.MODEL.DATA;
-    using Microsoft.Reporting.WinForms;
     using DevExpress.XtraRichEdit.API.Native;
     using DevExpress.Utils;
     using System.Resources;
     using System.Reflection;
     using System.Data.Common;
     using DevExpress.XtraDialogs;
-    using static Welvevik.WinUI.Forms.TozinForm;
     using DevExpress.Office.Utils;
     using DevExpress.PivotGrid.PrefilterControls;
     using System.Net.Http;
@@ -27,10 +25,8 @@ namespace Welvevik.WinUI.Forms
     using System.Collections.Concurrent;
     using System.Net.Sockets;
     using NewDLL;
-    using System.Windows.Documents;
     using DevExpress.XtraScheduler.Native;
     using DevExpress.XtraRichEdit.Model;
-    using System.Data.Entity;
     using System.Xml;
     using Kiccc.Ing.PcPos.Serial;
     using Kiccc.Ing.PcPos.Tcp;

@@ -1,4 +1,5 @@
 using DevExpress.XtraBars;
+using Alerter = DevExpress.XtraBars.Alerter;
 using Welvevik.WinUI.Forms;
 using System;
 using System.Windows.Forms;
@@ -10,6 +11,79 @@ namespace Welvevik.WinUI.Forms
 
 
         #region ارتباط با پوز
+        /// <summary>
+        /// A reason code the terminal sends in hexadecimal, as a number (for example "E3" is 227).
+        /// </summary>
+        private static long ParseHexString(string hex)
+        {
+            return Convert.ToInt64(hex, 16);
+        }
+
+        /// <summary>
+        /// The Pasargad terminal's reply to a sale. Only a reply known to be a success saves the
+        /// invoice; this reply is shown as a failed transaction and the card panel is closed.
+        /// </summary>
+        private void PasargadPos_DataReceived(object sender, string data)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(delegate ()
+                {
+                    PasargadPos_DataReceived(sender, data);
+                }));
+                return;
+            }
+            PullCart_UnVisible();
+            Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", data); alertControl_Message.Show(this, info);
+        }
+
+        /// <summary>
+        /// The Parsian terminal's reply: kept raw and parsed in the two response boxes, where
+        /// ParsianTimer_Tick reads the outcome.
+        /// </summary>
+        private void ResponseReady(string raw_response)
+        {
+            if (txt_raw_resp.InvokeRequired)
+            {
+                // Re-enters on the UI thread, since the text boxes may only be set there.
+                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
+            }
+            else
+            {
+                if (ParsianFinished)
+                {
+                    return;
+                }
+                txt_raw_resp.Text = raw_response;
+                txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response);
+            }
+        }
+
+        /// <summary>
+        /// Reads the Parsian reply once it has come: the status after the first three characters
+        /// of its first line (spaces removed); "00" saves the invoice, anything else is a failed
+        /// transaction.
+        /// </summary>
+        private void ParsianTimer_Tick(object sender, EventArgs e)
+        {
+            if (txt_resp.Text.Trim() != "" && !ParsianFinished)
+            {
+                ParsianFinished = true;
+                string s = txt_resp.Text.Replace(" ", "");
+                int index = s.IndexOf("\r");
+                string status = index > 3 ? s.Substring(0, index).Substring(3) : "";
+                if (status == "00")
+                {
+                    ZakhirehForiClick(); Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش موفق", "تراکنش با موفقیت انجام شد"); alertControl_Message.Show(this, info);
+                }
+                else
+                {
+                    PullCart_UnVisible();
+                    Alerter.AlertInfo info = new Alerter.AlertInfo("تراکنش ناموفق", "تراکنش با شکست مواجهه شد"); alertControl_Message.Show(this, info);
+                }
+            }
+        }
+
         /// <summary>
         /// Sends the payable amount to the terminal configured on MyAccount, using the provider
         /// named by PosName and the link chosen by ConnectionType. Synchronous providers handle the
