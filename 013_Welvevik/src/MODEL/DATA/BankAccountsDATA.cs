@@ -41,7 +41,7 @@ namespace Welvevik.MODEL.DATA
         public bool IsActive { get; set; }
         public BankAccount_PosDATA TheBankAccount_Pos { get; set; }
         public byte[] MyTimeStamp { get; set; }
-        public BanksDATA theBank { get; set; }
+        public BanksDATA theBank { get; set; } = new BanksDATA();
         public CustomerData theCustomer { get; set; }
         public SarfaslDATA TheHazineh { get; set; }
     }
