@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.Kiosk.Models;
+using Welvevik.WinUI.Forms.Kiosk.Tools;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -11,6 +11,7 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms.Kiosk.Models;
+using Welvevik.WinUI.Forms.Kiosk.Tools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
