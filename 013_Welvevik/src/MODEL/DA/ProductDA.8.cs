@@ -560,6 +560,18 @@ namespace Welvevik.MODEL.DA
 
 
         /// <summary>
+        /// The product's Model ("#*Not_Article*#" marks a service, which keeps no stock); an empty
+        /// string when the product is missing.
+        /// </summary>
+        public string GetModelOfProductId(int ProductId)
+        {
+            using (SqlConnection objConnection = new SqlConnection(_ConSTR))
+            {
+                return objConnection.QueryFirstOrDefault<string>("SELECT ISNULL(Model,'') AS Model FROM dbo.Product WHERE ProductId=@ProductId", new { ProductId }) ?? "";
+            }
+        }
+
+        /// <summary>
         /// Returns an empty string in the same three cases as GetProductCodeById.
         /// </summary>
         public String GetProductNameById(int ProductId)

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DapperDTO;
-using EllaLin.General.MyForms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

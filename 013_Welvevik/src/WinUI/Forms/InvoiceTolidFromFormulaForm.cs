@@ -372,7 +372,7 @@ namespace Welvevik.WinUI.Forms
             textEdit_TedadTolidi.EditValue = 1;
 
             // The empty filter string loads every unit.
-            List<UOMDTO> lUOM = m_UOMDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.UOMDTO> lUOM = m_UOMDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_UOMName.DataSource = lUOM;
             repositoryItemLookUpEdit_UOMName.ValueMember = "UOMId";
             repositoryItemLookUpEdit_UOMName.DisplayMember = "UOMName";
@@ -383,7 +383,7 @@ namespace Welvevik.WinUI.Forms
 
             // The empty filter string loads every warehouse. The drop-down is sized as the unit
             // list is, count plus one.
-            List<AnbarDTO> aAnbar = m_AnbarDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.AnbarDTO> aAnbar = m_AnbarDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_AnbarName.DataSource = aAnbar;
             repositoryItemLookUpEdit_AnbarName.ValueMember = "AnbarId";
             repositoryItemLookUpEdit_AnbarName.DisplayMember = "AnbarName";

@@ -25,8 +25,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
-using static Welvevik.PcPos.PcPos;
-using static Welvevik.PcPos.Tosan;
 using Size = System.Drawing.Size;
 using DevExpress.XtraGrid.Menu;
 

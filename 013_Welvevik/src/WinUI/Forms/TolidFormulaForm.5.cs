@@ -235,6 +235,7 @@ namespace Welvevik.WinUI.Forms
             switch (str)
             {
                 case "جدید":
+                {
                     // The list is rebuilt from the visible rows, and RowIndex is set to each row's
                     // position. Edits later find their row by RowIndex.
                     myTolidFormula_HazinehSarfaslList = new List<TolidFormula_HazinehSarfaslDTO>();
@@ -275,6 +276,7 @@ namespace Welvevik.WinUI.Forms
                     }
 
                     break;
+                }
                 case "اصلاح":
                     if (gridView_Hazineha.RowCount > 0)
                     {
@@ -530,7 +532,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             const_string = " AND (dbo.Product_Anbar.AnbarId<>" + AnbarAmaniId_InvoiceTahvil + ")";
                         }
-                        List<AnbarDTO> ListData = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(id), const_string);
+                        List<Welvevik.MODEL.DapperDTO.AnbarDTO> ListData = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(id), const_string);
                       
                         edit.Properties.DataSource = ListData;
                         edit.Properties.DisplayMember = "AnbarName";
@@ -540,7 +542,7 @@ namespace Welvevik.WinUI.Forms
                         edit.Properties.DropDownRows = ListData.Count + 1;
                         break;
                     case "UOMId":
-                        List<UOMDTO> ListData2 = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(id));
+                        List<Welvevik.MODEL.DapperDTO.UOMDTO> ListData2 = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(id));
                         edit.Properties.DataSource = ListData2;
                         edit.Properties.DisplayMember = "UOMName";
                         edit.Properties.ValueMember = "UOMId";
