@@ -330,7 +330,7 @@ namespace Welvevik.WinUI.Forms
             // The lookup lists are bound after DefinerepositoryItems because that method replaces
             // both editor instances; binding earlier would attach the data to editors that are
             // then discarded.
-            List<UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_UOMName.DataSource = UOMDTOList;
             repositoryItemLookUpEdit_UOMName.ValueMember = "UOMId";
             repositoryItemLookUpEdit_UOMName.DisplayMember = "UOMName";
@@ -340,7 +340,7 @@ namespace Welvevik.WinUI.Forms
             #endregion
 
             #region Anbar
-            List<AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_AnbarName.DataSource = AnbarDTOList;
             repositoryItemLookUpEdit_AnbarName.ValueMember = "AnbarId";
             repositoryItemLookUpEdit_AnbarName.DisplayMember = "AnbarName";
@@ -417,14 +417,14 @@ namespace Welvevik.WinUI.Forms
             #region UOMList
             // These are the same lookup lists as for a new invoice. They are bound after
             // DefinerepositoryItems for the same reason, because that call replaces the editors.
-            List<UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_UOMName.DataSource = UOMDTOList;
             repositoryItemLookUpEdit_UOMName.ValueMember = "UOMId";
             repositoryItemLookUpEdit_UOMName.DisplayMember = "UOMName";
             repositoryItemLookUpEdit_UOMName.DropDownRows = UOMDTOList.Count + 1;
             #endregion
             #region Anbar
-            List<AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper("");
+            List<Welvevik.MODEL.DapperDTO.AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_AnbarName.DataSource = AnbarDTOList;
             repositoryItemLookUpEdit_AnbarName.ValueMember = "AnbarId";
             repositoryItemLookUpEdit_AnbarName.DisplayMember = "AnbarName";

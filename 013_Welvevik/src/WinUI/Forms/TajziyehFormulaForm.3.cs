@@ -182,7 +182,7 @@ namespace Welvevik.WinUI.Forms
         {
             if (lookUpEdit_MainGroup.EditValue != null)
             {
-                List<ProductSubGroupDTO> dt1 = m_ProductSubGroupDA.FindAllSubByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue));
+                List<Welvevik.MODEL.DapperDTO.ProductSubGroupDTO> dt1 = m_ProductSubGroupDA.FindAllSubByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue));
                 lookUpEdit_SubGroup.Properties.DataSource = dt1;
                 lookUpEdit_SubGroup.Properties.DisplayMember = "ProductSubGroupName";
                 lookUpEdit_SubGroup.Properties.ValueMember = "ProductSubGroupId";

@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms
             RefreshNewModeProductListInRepositoryProductId();
 
             // An empty filter is passed, so the unit list is requested without a where clause.
-            List<UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper(string.Empty);
+            List<Welvevik.MODEL.DapperDTO.UOMDTO> UOMDTOList = m_UOMDA.FindDTOByDapper(string.Empty);
             repositoryItemLookUpEdit_UOMName.DataSource = UOMDTOList;
             repositoryItemLookUpEdit_UOMName.ValueMember = "UOMId";
             repositoryItemLookUpEdit_UOMName.DisplayMember = "UOMName";
@@ -243,7 +243,7 @@ namespace Welvevik.WinUI.Forms
             // inserted into the SQL text.
             if (SplashForm._Kit.IndexOf("InvoiceTahvil") > 0)
             { AnbarWhereClause = " Where (AnbarId<>" + AnbarAmaniId_InvoiceTahvil.ToString() + ")"; }
-            List<AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper(AnbarWhereClause);
+            List<Welvevik.MODEL.DapperDTO.AnbarDTO> AnbarDTOList = m_AnbarDA.FindDTOByDapper(AnbarWhereClause);
             repositoryItemLookUpEdit_AnbarName.DataSource = AnbarDTOList;
             repositoryItemLookUpEdit_AnbarName.ValueMember = "AnbarId";
             repositoryItemLookUpEdit_AnbarName.DisplayMember = "AnbarName";
