@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
-using System.Linq.Dynamic.Core;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.MODEL.DapperDATA;

@@ -5,7 +5,6 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using Welvevik.MODEL.History;
 using Welvevik.WinUI.Forms.PreviewReport;
 using System;
 using System.Collections.Generic;

@@ -24,7 +24,6 @@ using RestSharp;
 using System.Net.NetworkInformation;
 using NewDLL;
 using SolriVel;
-using static Welvevik.WinUI.Forms.InvoiceKAddListToolKitForm;
 using DevExpress.XtraGrid.Menu;
 using Stimulsoft.Report;
 

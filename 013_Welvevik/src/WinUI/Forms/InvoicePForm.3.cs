@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using System.Windows.Forms;
-using static Welvevik.WinUI.Enums.PublicEnums;
 
 namespace Welvevik.WinUI.Forms
 {

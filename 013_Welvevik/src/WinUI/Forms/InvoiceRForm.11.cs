@@ -18,7 +18,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Welvevik.MODEL.DATA.InvoiceDATA.InvoiceData;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO.Ports;
 using DevExpress.XtraScheduler.Drawing.Resize;
