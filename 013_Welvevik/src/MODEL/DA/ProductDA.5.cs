@@ -480,49 +480,6 @@ FROM         dbo.Product INNER JOIN
             }
         }
 
-        /// <summary> the product's Model ("#*Not_Article*#" marks a service item); "" when there is no such product </summary>
-        public string GetModelOfProductId(int _ProductId)
-        {
-            string model = "";
-            try
-            {
-                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
-                {
-                    model = dbconnection.Query<string>("SELECT Model FROM dbo.Product WHERE ProductId=@ProductId",
-                        new { ProductId = _ProductId }).FirstOrDefault() ?? "";
-                }
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-            }
-            return model;
-        }
-
-        /// <summary> whether the product is weighed on a scale (Tarazoee) and its weight unit (WeightUnit) </summary>
-        public void GetTarazoeeWeightUnitById(int _ProductId, out bool Tarazoee, out int WeightUnit)
-        {
-            Tarazoee = false;
-            WeightUnit = 0;
-            try
-            {
-                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
-                {
-                    var row = dbconnection.Query("SELECT ISNULL(Tarazoee,0) AS Tarazoee, ISNULL(WeightUnit,0) AS WeightUnit FROM dbo.Product WHERE ProductId=@ProductId",
-                        new { ProductId = _ProductId }).FirstOrDefault();
-                    if (row != null)
-                    {
-                        Tarazoee = Convert.ToBoolean(row.Tarazoee);
-                        WeightUnit = Convert.ToInt32(row.WeightUnit);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-            }
-        }
-
         public void UpdatePhiForoshInKharidInvoice(int _ProductId, decimal NewPrice, SqlCommand theCommand)
         {
             if (NewPrice > 0)

@@ -71,40 +71,6 @@ namespace Welvevik.MODEL.DA
         /// ISNULL in the query means the column is never DB null, so a missing row or an error is
         /// the only way to get 0.
         /// </summary>
-        /// <summary> whether the product is weighed on a scale, and its weight unit; false and 0 when it is not found </summary>
-        public void GetTarazoeeWeightUnitById(int Product_Id, out bool Tarazoee, out int WeightUnit)
-        {
-            Tarazoee = false;
-            WeightUnit = 0;
-            using (SqlConnection objConnection = new SqlConnection(_ConSTR))
-            {
-                using (SqlCommand cmd = new SqlCommand())
-                {
-                    cmd.Connection = objConnection;
-                    cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "SELECT  ISNULL(Tarazoee,0) AS Tarazoee, ISNULL(WeightUnit,0) AS WeightUnit  FROM  dbo.Product  where ProductId=@ProductId";
-                    cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@ProductId", Product_Id);
-                    try
-                    {
-                        objConnection.Open();
-                        using (SqlDataReader objReader = cmd.ExecuteReader())
-                        {
-                            if (objReader.Read())
-                            {
-                                Tarazoee = Convert.ToBoolean(objReader["Tarazoee"]);
-                                WeightUnit = Convert.ToInt32(objReader["WeightUnit"]);
-                            }
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        XtraMessageBox.Show(ex.Message);
-                    }
-                }
-            }
-        }
-
         public Decimal GetVasetehPercentById(int Product_Id)
         {
             Decimal _VasetehPercent = (decimal)0.0;
@@ -592,18 +558,6 @@ namespace Welvevik.MODEL.DA
             return _ProductCode;
         }
 
-
-        /// <summary>
-        /// The product's Model ("#*Not_Article*#" marks a service, which keeps no stock); an empty
-        /// string when the product is missing.
-        /// </summary>
-        public string GetModelOfProductId(int ProductId)
-        {
-            using (SqlConnection objConnection = new SqlConnection(_ConSTR))
-            {
-                return objConnection.QueryFirstOrDefault<string>("SELECT ISNULL(Model,'') AS Model FROM dbo.Product WHERE ProductId=@ProductId", new { ProductId }) ?? "";
-            }
-        }
 
         /// <summary>
         /// Returns an empty string in the same three cases as GetProductCodeById.
