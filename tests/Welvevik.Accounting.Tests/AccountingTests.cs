@@ -127,5 +127,29 @@ namespace Welvevik.Accounting.Tests
             Assert.Empty(Column(list, "CheckNumber"));
             list.Close();
         }
+
+        [Fact]
+        public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
+        {
+            int cash = Sarfasl("1010001"), capital = Sarfasl("506");
+            var da = new Welvevik.MODEL.DA.SanadDA();
+            var ids = new System.Collections.Generic.List<int>();
+            foreach (decimal amount in new[] { 300m, 400m })
+            {
+                var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "ادغام", StatusId = 1, UserId = 1, SanadTime = "09:00:00" };
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bed = amount, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "506", Moien_Code = "", Tafzili_Code = "", Bes = amount, CommentLine = "", TypeLine = "" });
+                ids.Add(da.Insert(sanad));
+            }
+            da.UpdateSanadForMerge(ids, 77, DateTime.Today);
+
+            var list = Open(new MergeSanadList(false));
+            Assert.Contains("77", Column(list, "MergeSanad_Number"));
+            Focus(list, "MergeSanad_Number", "77");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("77", Column(list, "MergeSanad_Number"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from Sanad where MergeSanad_Number = 77")));
+            list.Close();
+        }
     }
 }

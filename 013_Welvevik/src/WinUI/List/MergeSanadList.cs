@@ -261,7 +261,7 @@ public partial class MergeSanadList : MySimpleBaseList
         if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
         {
-            m_SanadDA.UpdateSanadForUndoMerge(m_SanadDA.FindSanadIdOfMergeSanad_Number(" WHERE (MergeSanad_Number = " + mergeNumber + ") "));
+            m_SanadDA.UpdateSanadForUndoMerge(new List<int> { mergeNumber });
             RefreshGrid();
         }
     }
