@@ -1351,7 +1351,7 @@ namespace Welvevik.WinUI.Forms
                     FRMData.SanadType = 30;
                     FRMData.SanadId = theSanad.SanadId;
                     FRMData.SanadDate = theSanad.SanadDate;
-                    FRMData.theCheck = theSanad.TheCheckOut;
+                    FRMData.theCheck = new List<CheckDATA>(theSanad.TheCheckOut);
 
                     for (int i = 0; i < FRMData.theCheck.Count; i++)
                     {
