@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class UserDailyNoteDATA
     {
-        public IList<UserDailyNoteAttachmentDATA> TheUserDailyNoteAttachmentList { get; set; }
+        public IList<UserDailyNoteAttachmentDATA> TheUserDailyNoteAttachmentList { get; set; } = new List<UserDailyNoteAttachmentDATA>();
         public int KarmandId { get; set; }
         public bool PublicNote { get; set; }
         public int NoteNumberKol { get; set; }

@@ -242,7 +242,17 @@ public partial class UserDailyNoteList : MySimpleBaseList
             // and leaves the grid unrefreshed.
             if (form_New.ShowDialog() == DialogResult.OK)
             {
-                m_UserDailyNoteDA.Insert(form_New.my_UserDailyNote);
+                // The note takes the employee's next numbers and the user and moment it was
+                // registered, as the office forms do.
+                var note = form_New.my_UserDailyNote;
+                note.NoteNumberKol = m_UserDailyNoteDA.GetNoteNumberKol(note.KarmandId);
+                note.DailyNoteNumber = m_UserDailyNoteDA.GetMaxDailyNoteNumber(note.KarmandId, note.NoteDate);
+                note.UserId = HomePageForm.CurrentUser_Data.UserId;
+                var commonDA = new CommonDA();
+                note.SabtDate = commonDA.ShamsiToMiladi(commonDA.MiladiToShamsi(DateTime.Now));
+                note.SabtTime = commonDA.CurrentTimeLong();
+                note.SabtDay = commonDA.RetDayOfWeak(note.SabtDate);
+                m_UserDailyNoteDA.Insert(note);
                 RefreshGrid();
             }
         }
