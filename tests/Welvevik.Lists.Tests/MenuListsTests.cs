@@ -8,7 +8,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Lists.Tests
 {
-    /// <summary> the branches list of the Files menu and the form it opens </summary>
+    /// <summary> lists of the main menu and the forms they open </summary>
     [Collection("screens")]
     public class MenuListsTests
     {
@@ -56,6 +56,15 @@ namespace Welvevik.Lists.Tests
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
             Assert.Equal(new[] { "B1" }, Column(list, "BranchSerial").ToArray());
             list.Close();
+        }
+
+        [Fact]
+        public void OwnerGroupsAreKeptThroughTheirList()
+        {
+            db.Sql("insert into MalekGroup (MalekGroupName) values (N'برج یک')");
+            var list = Open(new MalekGroupList(false));
+            Assert.Contains("برج یک", Column(list, "MalekGroupName"));
+            NewEditDelete<MalekGroupForm>(list, "MalekGroupName", "textEdit_MalekGroupName", "برج دو", "برج سه");
         }
     }
 }

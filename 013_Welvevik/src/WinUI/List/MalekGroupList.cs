@@ -48,6 +48,7 @@ public partial class MalekGroupList : MySimpleBaseList
         panelControl_Bottom.Visible = viewBottomPanel;
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
+        DoubleClickIsForEdit = !viewBottomPanel;
     }
 
     #region Methods
@@ -200,6 +201,12 @@ public partial class MalekGroupList : MySimpleBaseList
 
     private void gridView1_DoubleClick(object sender, EventArgs e)
     {
+        if (DoubleClickIsForEdit)
+        {
+            if (gridView1.RowCount > 0) Edit();
+            return;
+        }
+
         simpleButton_Taeed.PerformClick();
     }
 
@@ -222,6 +229,66 @@ public partial class MalekGroupList : MySimpleBaseList
         gridView1.OptionsPrint.PrintVertLines = option.GridViewPrintVertLines;
 
         gridView1.ShowRibbonPrintPreview();
+    }
+
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            var form = new MalekGroupForm();
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                m_MalekGroupDA.Insert(form.MalekGroup_Data);
+                RefreshGrid();
+            }
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.RowCount > 0) Edit();
+    }
+
+    private void Edit()
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var MalekGroupId =
+                            Convert.ToInt32(
+            gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["MalekGroupId"]));
+        var _Data = m_MalekGroupDA.GetById(MalekGroupId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "گروه مالکین مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            var form = new MalekGroupForm(_Data);
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                var rows = 0;
+                m_MalekGroupDA.Update(form.MalekGroup_Data, out rows);
+                if (rows != 0)
+                    XtraMessageBox.Show(this,
+                        "گروه مالکین مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است \n" +
+                        "لطفا فرم را بسته و جهت اصلاح گروه ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                RefreshGrid();
+            }
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
     }
 
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
@@ -273,6 +340,8 @@ public partial class MalekGroupList : MySimpleBaseList
 				HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
 
 	private bool _RestoreFormClick;
+
+    private bool DoubleClickIsForEdit;
 
     private int myGridIndicatorWidth;
 }
