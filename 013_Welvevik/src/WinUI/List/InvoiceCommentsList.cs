@@ -34,7 +34,7 @@ namespace Welvevik.WinUI.List
         #endregion
 
         #region Constructors
-        public InvoiceCommentsList(bool viewBottomPanel)
+        public InvoiceCommentsList(bool isSelect)
         {
             InitializeComponent();
 
@@ -47,9 +47,9 @@ namespace Welvevik.WinUI.List
             RefreshGrid();
             // With the bottom panel hidden its buttons are disabled too, so the form works only as
             // a list.
-            panelControl_Bottom.Visible = viewBottomPanel;
-            simpleButton_Taeed.Enabled = viewBottomPanel;
-            simpleButton_Enseraf.Enabled = viewBottomPanel;
+            panelControl_Bottom.Visible = isSelect;
+            simpleButton_Taeed.Enabled = isSelect;
+            simpleButton_Enseraf.Enabled = isSelect;
 
         }
         #endregion
