@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using DapperDTO = Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.Forms.StiUserReport;
 using Stimulsoft.Report;

@@ -1,0 +1,149 @@
+using DevExpress.XtraBars;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Windows.Forms;
+using Welvevik.MODEL.DA;
+using DevExpress.XtraEditors;
+using System.Threading.Tasks;
+
+namespace Welvevik.WinUI.Forms.PreviewReportResult
+{
+    /// <summary>
+    /// Active parties: the customers with at least one invoice matching the preview's invoice filter
+    /// (its where text on dbo.Invoice: invoice type and date, values written in).
+    /// </summary>
+    public partial class NoRakedCustomer_previewReportResultForm : MyBasedSizableWithGridViewNoButtonForm
+    {
+        private CommonDA m_CommonDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private string myWhereSTR;
+
+        string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\NoRakedCustomer_previewReportResultFormGridView" + (HomePageForm.CurrentUser_Data.UserId.ToString()) + ".xml";
+        string mListLayout = SplashForm.mySaveLayoutPath + "\\NoRakedCustomer_previewReportResultFormLayout" + (HomePageForm.CurrentUser_Data.UserId.ToString()) + ".xml";
+
+        bool _RestoreFormClick = false;
+
+        int myGridIndicatorWidth;
+
+        public NoRakedCustomer_previewReportResultForm(string _myWhereSTR)
+        {
+            InitializeComponent();
+
+            m_CommonDA = new CommonDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            myWhereSTR = _myWhereSTR;
+            this.Text = "مشتریان غیر راکد";
+            myGridIndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
+            RefreshGrid();
+        }
+
+        private void NoRakedCustomer_previewReportResultForm_Load(object sender, EventArgs e)
+        {
+            int mLeft = 0, mTop = 0, mHeight = 0, mWidth = 0;
+            ReadFromXML(mListLayout, out mLeft, out mTop, out mHeight, out mWidth);
+            if (mHeight > 0 && mWidth > 0)
+            {
+                this.Left = mLeft < 0 ? 0 : mLeft;
+                this.Top = mTop < 0 ? 0 : mTop;
+                this.Height = mHeight;
+                this.Width = mWidth;
+            }
+            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            {
+                this.TopMost = true;
+            }
+        }
+
+        private async void RefreshGrid()
+        {
+            gridView1.ViewCaption = this.Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
+            gridView1.ShowLoadingPanel();
+            DataTable myTable = await Task.Run(() => { return GetData(); });
+            gridView1.HideLoadingPanel();
+
+            gridControl1.DataSource = myTable;
+            gridControl1.ForceInitialize();
+            gridView1.PopulateColumns(gridControl1.DataSource);
+
+            try
+            {
+                if (File.Exists(SavedGridViewLayoutFileName))
+                {
+                    gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+                }
+                gridView1.Columns["CustomerId"].Visible = false;
+                gridView1.IndicatorWidth = myGridIndicatorWidth;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// The customers inside the set of invoice parties the where text selects.
+        /// </summary>
+        private DataTable GetData()
+        {
+            DataTable myTable = new DataTable("جدول مشتریان");
+            using (SqlConnection myCon = new SqlConnection(SplashForm.ConStr))
+            using (SqlCommand myCmd = new SqlCommand())
+            {
+                myCmd.Connection = myCon;
+                myCmd.CommandType = CommandType.Text;
+                myCmd.CommandText = "SELECT dbo.Customer.CustomerId, dbo.Customer.CustomerCode, dbo.Customer.FullName AS CustomerName, dbo.Customer.OfficeTel, dbo.Customer.OfficeMobile, dbo.Customer.Address FROM dbo.Customer WHERE (dbo.Customer.CustomerId IN (SELECT dbo.Invoice.CustomerId FROM dbo.Invoice " + myWhereSTR + ")) ORDER BY dbo.Customer.CustomerCode ";
+                try
+                {
+                    myCon.Open();
+                    using (SqlDataAdapter da = new SqlDataAdapter(myCmd))
+                    {
+                        da.SelectCommand.CommandTimeout = 0;
+                        da.Fill(myTable);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+            }
+            return myTable;
+        }
+
+        private void NoRakedCustomer_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (_RestoreFormClick)
+            {
+                return;
+            }
+            try
+            {
+                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            {
+                try
+                {
+                    File.Delete(SavedGridViewLayoutFileName);
+                    File.Delete(mListLayout);
+                    _RestoreFormClick = true;
+                    this.Close();
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                }
+            }
+        }
+    }
+}
