@@ -421,6 +421,65 @@ FROM         dbo.Product INNER JOIN
             }
         }
 
+        /// <summary>
+        /// The product's average finished cost after VAT and duties: the purchase invoices' ('K')
+        /// item totals after discount plus VAT and duties, over their quantities. FromDate and
+        /// ToDate (Shamsi, empty for no limit) bound the invoice dates; 0 when nothing was bought.
+        /// </summary>
+        public decimal CalcAveTamamshodehNEW(int _ProductId, string FromDate, string ToDate)
+        {
+            decimal ave = 0;
+            try
+            {
+                var commonDA = new CommonDA();
+                string sql = " SELECT ISNULL(SUM(dbo.InvoiceItem.SubTotalPrice - dbo.InvoiceItem.DiscountValue + dbo.InvoiceItem.Maliat + dbo.InvoiceItem.Avarez), 0) AS SumPrice, " +
+                             " ISNULL(SUM(dbo.InvoiceItem.Few), 0) AS SumFew " +
+                             " FROM dbo.InvoiceItem INNER JOIN dbo.Invoice ON dbo.InvoiceItem.InvoiceId = dbo.Invoice.InvoiceId " +
+                             " WHERE (dbo.Invoice.InvoiceType = 'K') AND (dbo.InvoiceItem.ProductId = @ProductId) ";
+                var p = new DynamicParameters();
+                p.Add("@ProductId", _ProductId);
+                if (!string.IsNullOrWhiteSpace(FromDate))
+                {
+                    sql += " AND (dbo.Invoice.InvoiceDate >= @FromDate) ";
+                    p.Add("@FromDate", commonDA.ShamsiToMiladi(FromDate));
+                }
+                if (!string.IsNullOrWhiteSpace(ToDate))
+                {
+                    sql += " AND (dbo.Invoice.InvoiceDate <= @ToDate) ";
+                    p.Add("@ToDate", commonDA.ShamsiToMiladi(ToDate));
+                }
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    var row = dbconnection.Query(sql, p).FirstOrDefault();
+                    decimal sumFew = row == null ? 0 : Convert.ToDecimal(row.SumFew);
+                    if (sumFew != 0)
+                        ave = Math.Round(Convert.ToDecimal(row.SumPrice) / sumFew, 6);
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ave;
+        }
+
+        /// <summary> stores the product's tax-office identifier (Shenaseh) </summary>
+        public void UpdateShenaseh(int _ProductId, string Shenaseh)
+        {
+            try
+            {
+                using (IDbConnection dbconnection = new SqlConnection(_ConSTR))
+                {
+                    dbconnection.Execute("UPDATE dbo.Product SET Shenaseh=@Shenaseh WHERE ProductId=@ProductId",
+                        new { Shenaseh = Shenaseh, ProductId = _ProductId });
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+        }
+
         public void UpdatePhiForoshInKharidInvoice(int _ProductId, decimal NewPrice, SqlCommand theCommand)
         {
             if (NewPrice > 0)
