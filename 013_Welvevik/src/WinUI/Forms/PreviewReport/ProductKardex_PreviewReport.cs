@@ -514,7 +514,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             // The warehouse–product row is read again just before reporting, so a product removed
             // by another user after it was selected is caught here.
-            MODEL.DATA.Product_AnbarSimpleDATA myProduct_AnbarSimpleDATA = m_Product_AnbarDA.GetSimpleProduct_Anbar(System.Convert.ToInt32(lookUpEdit_Anbar.EditValue), System.Convert.ToInt32(lookUpEdit_Product.EditValue));
+            MODEL.DTO.SimpleProduct_AnbarDTO myProduct_AnbarSimpleDATA = m_Product_AnbarDA.GetSimpleProduct_Anbar(System.Convert.ToInt32(lookUpEdit_Anbar.EditValue), System.Convert.ToInt32(lookUpEdit_Product.EditValue));
             if (myProduct_AnbarSimpleDATA != null)
             {
                 // Index 0 is the quantity kardex and index 1 is the value kardex. Any other index
