@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
 
 
 namespace Welvevik.WinUI.Forms.PreviewReportResult
