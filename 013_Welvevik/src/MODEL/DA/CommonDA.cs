@@ -767,12 +767,48 @@ namespace Welvevik.MODEL.DA
             return DayNames[RetIndexDayOfWeak(MiladiDate) - 1];
         }
 
+        /// <summary>
+        /// 1 when the text is a valid arithmetic expression (numbers, + - * /, brackets), 0 when not.
+        /// </summary>
+        public int CheckingOfMathFormula(string formula)
+        {
+            if (string.IsNullOrWhiteSpace(formula))
+                return 0;
+            foreach (char c in formula)
+            {
+                if (!(char.IsDigit(c) || c == '.' || c == '+' || c == '-' || c == '*' || c == '/' || c == '(' || c == ')' || char.IsWhiteSpace(c)))
+                    return 0;
+            }
+            try
+            {
+                new System.Data.DataTable().Compute(formula, "");
+                return 1;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
         /// <summary> Writes Arabic Yeh and Kaf as the Persian letters, so the same word is stored one way </summary>
         public string SafeFarsiStr(string str)
         {
             if (str == null)
                 return str;
             return str.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9');
+        }
+
+        /// <summary>
+        /// A 13-digit EAN code from up to 12 digits: left-padded with zeros to 12, then the EAN-13
+        /// check digit (odd places times 1, even places times 3, counted from the left).
+        /// </summary>
+        public string CreateEAN13Barcode(string code12)
+        {
+            string body = (code12 ?? "").Trim().PadLeft(12, '0');
+            int sum = 0;
+            for (int i = 0; i < 12; i++)
+                sum += (body[i] - '0') * (i % 2 == 0 ? 1 : 3);
+            return body + ((10 - sum % 10) % 10).ToString();
         }
 
         public string ReverseString(string str)
