@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.Forms
     {
         #region ===> Construction
 
-        public InvoiceMaliForm(MODEL.DATA.InvoiceData myInvoice, bool _NewMode, bool _IsFromAndroid, bool _IsFromBaskul)
+        public InvoiceMaliForm(MODEL.DATA.InvoiceData myInvoice, bool _NewMode, bool _IsFromAndroid, bool _IsFromBaskul = false)
         {
             InitializeComponent();
 
