@@ -392,7 +392,7 @@ namespace Welvevik.WinUI.Forms
                 // Single quotes in the code are doubled because the value is placed inside a SQL
                 // string literal. This search matches on Vaseteh = 1 only and does not check
                 // IsActive, unlike the list buttons.
-                IList<CustomerDTO> _customerDTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_VasetehCode.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
+                IList<MODEL.DTO.CustomerDTO> _customerDTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_VasetehCode.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
                 if (_customerDTOList.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "واسطه با این کد یافت نشد", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -475,7 +475,7 @@ namespace Welvevik.WinUI.Forms
                 if (textEdit_VasetehSatriCodeForAllRow.Text.Trim() == "")
                     return;
 
-                IList<CustomerDTO> _customerDTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_VasetehSatriCodeForAllRow.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
+                IList<MODEL.DTO.CustomerDTO> _customerDTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_VasetehSatriCodeForAllRow.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
                 if (_customerDTOList.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "واسطه با این کد یافت نشد", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

@@ -92,7 +92,7 @@ namespace Welvevik.WinUI.Forms
             RefreshNewModeProductListInRepositoryProductId();
 
 
-            List<UOMDTO> ListOfUOM = m_UOMDA.FindDTOByDapper("");
+            List<MODEL.DapperDTO.UOMDTO> ListOfUOM = m_UOMDA.FindDTOByDapper("");
             repositoryItemLookUpEdit_UOMName.DataSource = ListOfUOM;
             repositoryItemLookUpEdit_UOMName.ValueMember = "UOMId";
             repositoryItemLookUpEdit_UOMName.DisplayMember = "UOMName";
@@ -109,7 +109,7 @@ namespace Welvevik.WinUI.Forms
                 sqlWhere = " Where (AnbarId<>" + AnbarAmaniId_InvoiceTahvil + ")";
 
             }
-            List<AnbarDTO> ListOfAnbar = m_AnbarDA.FindDTOByDapper(sqlWhere);
+            List<MODEL.DapperDTO.AnbarDTO> ListOfAnbar = m_AnbarDA.FindDTOByDapper(sqlWhere);
 
             repositoryItemLookUpEdit_AnbarName.DataSource = ListOfAnbar;
             repositoryItemLookUpEdit_AnbarName.ValueMember = "AnbarId";

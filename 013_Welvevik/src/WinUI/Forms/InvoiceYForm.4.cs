@@ -615,7 +615,7 @@ namespace Welvevik.WinUI.Forms
 
                     // Single quotes are doubled because the code is placed inside a quoted SQL
                     // literal. Only customers marked Vaseteh match.
-                    IList<CustomerDTO> DTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(this.textEdit_VasetehCode.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
+                    IList<MODEL.DTO.CustomerDTO> DTOList = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(this.textEdit_VasetehCode.EditValue).Replace("'", "''") + "' AND (Vaseteh=1)");
                     if (DTOList.Count > 0)
                     {
                         CustomerData myCustomerData = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(DTOList[0].CustomerId));
