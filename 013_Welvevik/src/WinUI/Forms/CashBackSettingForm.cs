@@ -346,7 +346,7 @@ namespace Welvevik.WinUI.Forms
                         ProductMainGroupList productMainGroupList = new ProductMainGroupList(true);
                         if (productMainGroupList.ShowDialog() == DialogResult.OK)
                         {
-                            List<ProductMainGroupDATA> tmpList = productMainGroupList.TheProductMainGroupList;
+                            var tmpList = productMainGroupList.TheProductMainGroupList;
                             if (tmpList != null)
                             {
                                 // Each id the picker returns is inserted as a separate row. An
