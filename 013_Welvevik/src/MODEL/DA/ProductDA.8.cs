@@ -560,6 +560,17 @@ namespace Welvevik.MODEL.DA
 
 
         /// <summary>
+        /// The product's average purchase price; 0 when the product is missing.
+        /// </summary>
+        public decimal GetAvePurchasePrice(int ProductId)
+        {
+            using (SqlConnection objConnection = new SqlConnection(_ConSTR))
+            {
+                return objConnection.QueryFirstOrDefault<decimal?>("SELECT AvePurchasePrice FROM dbo.Product WHERE ProductId=@ProductId", new { ProductId }) ?? 0m;
+            }
+        }
+
+        /// <summary>
         /// Returns an empty string in the same three cases as GetProductCodeById.
         /// </summary>
         public String GetProductNameById(int ProductId)

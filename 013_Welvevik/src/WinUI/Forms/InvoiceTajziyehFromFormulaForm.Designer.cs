@@ -28,6 +28,9 @@ namespace Welvevik.WinUI.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.repositoryItemTextEdit_Few = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemLookUpEdit_AnbarName = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEdit_UOMName = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.panelControl_BottomInvoice = new DevExpress.XtraEditors.PanelControl();
             this.labelControl_Comment = new DevExpress.XtraEditors.LabelControl();
             this.textEdit_Comment = new DevExpress.XtraEditors.TextEdit();

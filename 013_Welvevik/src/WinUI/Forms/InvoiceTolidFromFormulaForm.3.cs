@@ -465,8 +465,9 @@ namespace Welvevik.WinUI.Forms
                 if (Convert.ToInt32(gridView1.GetRowCellValue(i, "AnbarId")) == Anbar_Id && _Product_Id == Product_Id)
                 {
                     // All grid rows with the same store and product are summed, so duplicate lines
-                    // are checked together against stock.
-                    result += Convert.ToDecimal(gridView1.GetRowCellValue(i, "Few")) * Convert.ToDecimal(gridView1.GetRowCellValue(i, "FewInUOM"));
+                    // are checked together against stock. NewFew is what the invoice takes (the
+                    // formula's Few times the quantity produced).
+                    result += Convert.ToDecimal(gridView1.GetRowCellValue(i, "NewFew")) * Convert.ToDecimal(gridView1.GetRowCellValue(i, "FewInUOM"));
                 }
             }
             return result;

@@ -341,7 +341,7 @@ namespace Welvevik.WinUI.Forms
 
 
                 // Single quotes are doubled so the typed code stays inside the SQL string literal.
-                IList<CustomerDTO> myCustomerDTO = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_CustomerCode.EditValue).Replace("'", "''") + "'");
+                IList<Welvevik.MODEL.DTO.CustomerDTO> myCustomerDTO = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_CustomerCode.EditValue).Replace("'", "''") + "'");
                 if (myCustomerDTO.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nطرف حسابی با این کد یافت نشد", " ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

@@ -30,6 +30,13 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.repositoryItemTextEdit_Few = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemLookUpEdit_AnbarName = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemLookUpEdit_UOMName = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repositoryItemTextEdit_ProductFanniCode = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemTextEdit_ProductCode = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemGridLookUpEdit_Product_AnbarId = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
+            this.repositoryItemPopupContainerEdit_ProductCode = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
             this.groupControl_Mahsool = new DevExpress.XtraEditors.GroupControl();
             this.textEdit_BaseUOMName = new DevExpress.XtraEditors.TextEdit();
             this.labelControl_BaseUOMName = new DevExpress.XtraEditors.LabelControl();
