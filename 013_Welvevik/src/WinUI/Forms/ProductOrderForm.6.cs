@@ -21,7 +21,7 @@ namespace Welvevik.WinUI.Forms
         /// price, discount and tax filled in. The usethisFew/usethisPrice flags make the passed
         /// thisFew/thisPrice win over values taken from the barcode, settings or product.
         /// </summary>
-        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice)
+        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0)
         {
             DevExpress.XtraGrid.Views.Grid.GridView gridView = this.gridView1;
             ((Control)((DevExpress.XtraGrid.Views.Base.BaseView)gridView).GridControl).Focus();

@@ -316,7 +316,7 @@ namespace Welvevik.WinUI.Forms
                         // warehouse is left out of the list through an extra SQL condition;
                         // otherwise the condition is a single space.
                         string MyStr = SplashForm._Kit.IndexOf("InvoiceTahvil") > 0? " AND (dbo.Product_Anbar.AnbarId<>" + this.AnbarAmaniId_InvoiceTahvil + ")" : " ";
-                        List<AnbarDTO> ls0 = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(productId), MyStr);
+                        List<Welvevik.MODEL.DapperDTO.AnbarDTO> ls0 = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(productId), MyStr);
                         edit0.Properties.DataSource = ls0;
                         edit0.Properties.DisplayMember = "AnbarName";
                         edit0.Properties.ValueMember = "AnbarId";
@@ -324,7 +324,7 @@ namespace Welvevik.WinUI.Forms
                         edit0.Properties.DropDownRows = ls0.Count + 1;
                         break;
                     case "UOMId":
-                        List<UOMDTO> ls = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(productId));
+                        List<Welvevik.MODEL.DapperDTO.UOMDTO> ls = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(productId));
                         edit0.Properties.DataSource = ls;
                         edit0.Properties.DisplayMember = "UOMName";
                         edit0.Properties.ValueMember = "UOMId";
