@@ -221,7 +221,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         if (SplashForm._Kit.IndexOf("SubServer") > 0)
                             continue;
-                        var ProductForm = new ProductForm(InsertBarcodeFromtextFileToAnbarForm.myList[i].ProductCode, InsertBarcodeFromtextFileToAnbarForm.myList[i].Few, true);
+                        var ProductForm = new Welvevik.WinUI.Forms.ProductForm(InsertBarcodeFromtextFileToAnbarForm.myList[i].ProductCode, InsertBarcodeFromtextFileToAnbarForm.myList[i].Few, true);
                         ProductForm.ShowDialog();
                         if (ProductForm._AnbarIdForTextFile <= 0 || ProductForm._ProductIdForTextFile <= 0) continue;
                         _AnbarId = ProductForm._AnbarIdForTextFile;
@@ -421,7 +421,7 @@ namespace Welvevik.WinUI.Forms
                         if (SplashForm._Kit.IndexOf("SubServer") > 0)
                             continue;
 
-                        var ProductForm = new ProductForm(GetInvoiceItemFromUserForoshTxtFileForm.myList[i].ProductCode, GetInvoiceItemFromUserForoshTxtFileForm.myList[i].SumFew, true);
+                        var ProductForm = new Welvevik.WinUI.Forms.ProductForm(GetInvoiceItemFromUserForoshTxtFileForm.myList[i].ProductCode, GetInvoiceItemFromUserForoshTxtFileForm.myList[i].SumFew, true);
                         ProductForm.ShowDialog();
                         if (ProductForm._AnbarIdForTextFile <= 0 || ProductForm._ProductIdForTextFile <= 0) continue;
                         _AnbarId = ProductForm._AnbarIdForTextFile;
@@ -499,7 +499,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         if (SplashForm._Kit.IndexOf("SubServer") > 0)
                             continue;
-                        var ProductForm = new ProductForm(InsertBarcodeFromtextFileToInvoiceForm.myList[i].ProductCode, InsertBarcodeFromtextFileToInvoiceForm.myList[i].Few, true);
+                        var ProductForm = new Welvevik.WinUI.Forms.ProductForm(InsertBarcodeFromtextFileToInvoiceForm.myList[i].ProductCode, InsertBarcodeFromtextFileToInvoiceForm.myList[i].Few, true);
                         ProductForm.ShowDialog();
                         if (ProductForm._AnbarIdForTextFile <= 0 || ProductForm._ProductIdForTextFile <= 0) continue;
                         _AnbarId = ProductForm._AnbarIdForTextFile;

@@ -208,7 +208,7 @@ namespace Welvevik.WinUI.Forms
                                 ////از فاکتور تحویل انبار امانی حذف شود
                                 MyCriteria = " AND (dbo.Product_Anbar.AnbarId<>" + AnbarAmaniId_InvoiceTahvil + ")";
                             }
-                            List<AnbarDTO> theAllAnbarOfProduct = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(tmpProductId), MyCriteria);
+                            List<Welvevik.MODEL.DapperDTO.AnbarDTO> theAllAnbarOfProduct = m_Product_AnbarDA.FindAllAnbarOfProductByDapper(Convert.ToInt32(tmpProductId), MyCriteria);
                             lookUpEdit.Properties.DataSource = theAllAnbarOfProduct;
                             lookUpEdit.Properties.DisplayMember = "AnbarName";
                             lookUpEdit.Properties.ValueMember = "AnbarId";
@@ -218,7 +218,7 @@ namespace Welvevik.WinUI.Forms
 
                     case "UOMId":
                         {
-                            List<UOMDTO> theAllUOMOfProduct = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(tmpProductId));
+                            List<Welvevik.MODEL.DapperDTO.UOMDTO> theAllUOMOfProduct = m_UOMDA.FindAllUOMOfProduct(Convert.ToInt32(tmpProductId));
                             lookUpEdit.Properties.DataSource = theAllUOMOfProduct;
                             lookUpEdit.Properties.DisplayMember = "UOMName";
                             lookUpEdit.Properties.ValueMember = "UOMId";

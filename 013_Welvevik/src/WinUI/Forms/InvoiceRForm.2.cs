@@ -171,9 +171,8 @@ namespace Welvevik.WinUI.Forms
                 lookUpEdit_Customer.Properties.DataSource = null;
             }
             dateEdit_InvoiceDate.EditValue = System.DateTime.Now;
-            // The next number is taken from my_InvoiceDATA.InvoiceType, which this method does not
-            // set, so it relies on the InvoiceData default or a value set by the constructor
-            // before this call.
+            // The next number is that of the restaurant invoices, the type this form saves.
+            my_InvoiceDATA.InvoiceType = 'R';
             textEdit_InvoiceNumber.EditValue = m_InvoiceDA.MaxInvoiceNumber(my_InvoiceDATA.InvoiceType);
 
             // The item grid is bound to an array snapshot, then columns are generated from it; the

@@ -164,7 +164,7 @@ namespace Welvevik.WinUI.Forms
             SelectActiveRowAndColumn();
         }
         private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice
-                                               ,long ghabzId)
+                                               ,long ghabzId = 0)
         {
             GridView my_view = gridView1;
             my_view.GridControl.Focus();

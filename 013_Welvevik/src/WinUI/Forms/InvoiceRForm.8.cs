@@ -118,7 +118,7 @@ namespace Welvevik.WinUI.Forms
 
                 // Single quotes are doubled so that a code containing a quote still forms a valid
                 // string literal in the filter.
-                IList<CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_CustomerCode.EditValue).Replace("'", "''") + "'");
+                IList<Welvevik.MODEL.DTO.CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where CustomerCode='" + Convert.ToString(textEdit_CustomerCode.EditValue).Replace("'", "''") + "'");
                 if (customerlst.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nطرف حسابی با این کد یافت نشد", " ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -155,7 +155,7 @@ namespace Welvevik.WinUI.Forms
 
                 // An exact match is used, so a number typed with different spacing or separators
                 // than the stored one is not found.
-                IList<CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where OfficeTel='" + Convert.ToString(textEdit_OfficeTel.EditValue).Replace("'", "''") + "'");
+                IList<Welvevik.MODEL.DTO.CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where OfficeTel='" + Convert.ToString(textEdit_OfficeTel.EditValue).Replace("'", "''") + "'");
                 if (customerlst.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nطرف حسابی با این شماره تلفن یافت نشد", " ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -186,7 +186,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     return;
                 }
-                IList<CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where OfficeMobile='" + Convert.ToString(textEdit_OfficeMobile.EditValue).Replace("'", "''") + "'");
+                IList<Welvevik.MODEL.DTO.CustomerDTO> customerlst = m_CustomerDA.FindDTO(" Where OfficeMobile='" + Convert.ToString(textEdit_OfficeMobile.EditValue).Replace("'", "''") + "'");
                 if (customerlst.Count == 0)
                 {
                     XtraMessageBox.Show(this, "کاربر گرامی : \n\nطرف حسابی با این شماره موبایل یافت نشد", " ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
