@@ -252,6 +252,164 @@ namespace Welvevik.WinUI.Forms
             textEdit_TotalPrice.EditValue = Convert.ToInt32(spinEdit_FewEghamat.Value) * Convert.ToInt32(textEdit_RoomPriceInOneDay.EditValue);
         }
 
+        private void spinEdit_FewEghamat_EditValueChanged(object sender, EventArgs e)
+        {
+            // The nights changed: the total is nights times the nightly rate again.
+            textEdit_RoomPriceInOneDay_EditValueChanged(sender, e);
+        }
+
+        /// <summary>
+        /// A room brings its beds and its nightly rate; the rate set for the room and the chosen
+        /// reception type, where there is one, stands before the room's own.
+        /// </summary>
+        private void lookUpEdit_RoomNumber_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_RoomNumber.EditValue == null) return;
+            RoomDATA r = m_RoomDA.GetByRoomNumber(Convert.ToString(lookUpEdit_RoomNumber.EditValue));
+            if (r == null) return;
+            spinEdit_FewTakht.Value = r.FewTakht;
+            textEdit_RoomPriceInOneDay.EditValue = r.RoomPriceInOneDay;
+            lookUpEdit_RoomPazireshType_EditValueChanged(sender, e);
+        }
+
+        private void lookUpEdit_RoomPazireshType_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_RoomNumber.EditValue == null || lookUpEdit_RoomPazireshType.EditValue == null) return;
+            RoomPazireshPricingDATA pricing = m_RoomPazireshPricingDA.GetByRoomNumber_RoomPazireshTypeId(Convert.ToString(lookUpEdit_RoomNumber.EditValue), Convert.ToInt32(lookUpEdit_RoomPazireshType.EditValue));
+            if (pricing != null && pricing.Price > 0)
+                textEdit_RoomPriceInOneDay.EditValue = pricing.Price;
+        }
+
+        /// <summary>
+        /// Whatever of the total is not given as discount, card or credit is taken in cash, so the
+        /// four amounts always add up to the total the confirm button checks.
+        /// </summary>
+        private void SetCashToRemainder()
+        {
+            textEdit_FNaghd.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue)
+                - Convert.ToDecimal(textEdit_Pos.EditValue) - Convert.ToDecimal(textEdit_FNesieh.EditValue);
+        }
+
+        private void textEdit_TotalPrice_EditValueChanged(object sender, EventArgs e)
+        {
+            SetCashToRemainder();
+        }
+
+        private void textEdit_Discount_EditValueChanged(object sender, EventArgs e)
+        {
+            SetCashToRemainder();
+        }
+
+        private void textEdit_Pos_EditValueChanged(object sender, EventArgs e)
+        {
+            SetCashToRemainder();
+        }
+
+        private void textEdit_FNesieh_EditValueChanged(object sender, EventArgs e)
+        {
+            SetCashToRemainder();
+        }
+
+        private void textEdit_FNaghd_EditValueChanged(object sender, EventArgs e)
+        {
+            // Cash is what the others leave; typing it by hand is checked by the confirm button.
+        }
+
+        /// <summary> Enter in an amount moves on to the next field </summary>
+        private void textEdit_FNaghd_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) SelectNextControl((Control)sender, true, true, true, true);
+        }
+
+        private void textEdit_Pos_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) SelectNextControl((Control)sender, true, true, true, true);
+        }
+
+        private void textEdit_FNesieh_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) SelectNextControl((Control)sender, true, true, true, true);
+        }
+
+        private void textEdit_Discount_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) SelectNextControl((Control)sender, true, true, true, true);
+        }
+
+        /// <summary>
+        /// The look-ups' columns are rebuilt from their rows each time they open; the key column is
+        /// hidden.
+        /// </summary>
+        private void ShowLookUpColumns(object sender)
+        {
+            var edit = sender as LookUpEdit;
+            if (edit == null) return;
+            edit.Properties.PopulateColumns();
+            if (edit.Properties.Columns[edit.Properties.ValueMember] != null && edit.Properties.ValueMember != edit.Properties.DisplayMember)
+                edit.Properties.Columns[edit.Properties.ValueMember].Visible = false;
+        }
+
+        private void lookUpEdit_Customer_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        private void lookUpEdit_Melliyat_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        private void lookUpEdit_RoomNumber_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        private void lookUpEdit_RoomPazireshType_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        private void lookUpEdit_Pos_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        private void lookUpEdit_FNaghd_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            ShowLookUpColumns(sender);
+        }
+
+        /// <summary>
+        /// Index 0 is the first traveller type, which hides the passport, visa and date-conversion
+        /// groups. Any other index shows all three.
+        /// </summary>
+        private void comboBoxEdit_MosaferType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            bool foreigner = comboBoxEdit_MosaferType.SelectedIndex != 0;
+            groupControl_Gozarnameh.Visible = foreigner;
+            groupControl_Visa.Visible = foreigner;
+            groupControl_ConvertDate.Visible = foreigner;
+        }
+
+        private void simpleButton_ConvertMiladiToShamsiDate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dateEdit_ShamsiDate.EditValue = Convert.ToDateTime(textEdit_MiladiDate.EditValue);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void ReceptionForm_Load(object sender, EventArgs e)
+        {
+            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+                this.TopMost = true;
+            lookUpEdit_Customer.Select();
+        }
+
         private void simpleButton_Hamrahan_Click(object sender, EventArgs e)
         {
             HotelHamrahanList TheHotelHamrahanList = new HotelHamrahanList(My_RoomCustomer.TheCustomer_Hamrah, lookUpEdit_Customer.Text, textEdit_PazireshNumber.Text, dateEdit_PazireshDate.Text);
