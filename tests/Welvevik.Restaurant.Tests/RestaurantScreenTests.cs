@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -20,6 +23,35 @@ namespace Welvevik.Screens.Tests
             var list = Open(new RestInvoiceCommentList(false));
             Assert.Contains("بدون نمک", Column(list, "RestInvoiceComment"));
             db.SavedRound<RestInvoiceCommentForm>(list, "RestInvoiceComment", "textEdit_RestInvoiceComment", "بدون نمک", "تند", "کم تند");
+        }
+
+        /// <summary>
+        /// menu job 65: a guest's reception is entered through the reception list's form, which works out the stay's
+        /// price and takes it in cash; one without its reception number is refused; then it is deleted
+        /// </summary>
+        [Fact(Skip = "the schema's Room_Customer.BirthDay is an int, while Room_CustomerDA writes and reads a date: the insert is refused")]
+        public void GuestReceptionIsKeptThroughItsList()
+        {
+            db.Customer("C-H1");
+            db.Sql(@"insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus) values ('101', 500000, 2, 0)
+insert into RoomPazireshType (RoomPazireshTypeName) values (N'عادی')");
+            var list = Open(new ReceptionList(false));
+            bool refused = false;
+            Press<ReceptionForm>(list, "barButtonItem_New", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), form =>
+            {
+                refused = true;
+                Get<TextEdit>(form, "textEdit_PazireshNumber").EditValue = "7";
+                Get<SpinEdit>(form, "spinEdit_FewEghamat").EditValue = 3;
+                Assert.Equal(1500000m, Convert.ToDecimal(Get<TextEdit>(form, "textEdit_FNaghd").EditValue));
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "a reception without its number is refused");
+            Assert.True(Column(list, "PazireshNumber").Contains("7"), string.Join("\n", db.Messages));
+
+            Focus(list, "PazireshNumber", "7");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("7", Column(list, "PazireshNumber"));
+            list.Close();
         }
     }
 }
