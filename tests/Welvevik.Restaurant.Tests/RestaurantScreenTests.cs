@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
+using System.Linq;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;

@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the restaurant invoice (left out of the build with InvoiceRForm until the classes it opens come in) </summary>
+    [Collection("screens")]
+    public class RestaurantInvoiceTests
+    {
+        readonly Screens db;
+        public RestaurantInvoiceTests(Screens db) { this.db = db; }
+
+        /// <summary>
+        /// menu job 30: a restaurant invoice gets its items from the menu's buttons and is saved with them; without a
+        /// party it is refused
+        /// </summary>
+        [Fact]
+        public void RestaurantInvoiceIsSavedWithTheItemsOfItsMenu()
+        {
+            int customer = db.Customer("C-R1");
+            db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
+            db.Sql(@"insert into UOM (UOMName) values (N'پرس')
+insert into Anbar (AnbarName) values (N'آشپزخانه')
+insert into RestShift (ShiftName) values (N'ناهار')");
+            // the year's books are open: their opening voucher is final
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش غذا', '9010009', '901', '0009', '')");
+            db.Sql(@"insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh) select N'چلوکباب', 'R-1', max(UOMId), max(AnbarId), 1500, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010009') from UOM, Anbar");
+            db.Sql(@"insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode = 'R-1'
+insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
+insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'غذا', 2, 1)
+insert into Rest_ProductMenu (PPC_ProductMenuCategoryId, Shenaseh, IsActive, TabName, TabOrder, BackColorR, BackColorG, BackColorB) select max(PPC_ProductMenuCategoryId), 1, 1, N'غذا', 1, 255, 255, 255 from PPC_ProductMenuCategory");
+            // the menu is this computer's: its category and its menus' mark are given to it by name
+            string pc = System.Net.Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into PcCategory (PPC_ProductMenuCategoryId, PcName) select PPC_ProductMenuCategoryId, N'" + pc + "' from PPC_ProductMenuCategory\ninsert into PCShenaseh (Shenaseh, PcName) values (1, N'" + pc + "')\n" +
+                "insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', 'UseMenuInRestInvoice', 1)\n" +
+                "insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', 'NegativeSale', 1)\n" +
+                "insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', 'FewOneAtInvoice', 1)");
+            db.Sql(@"insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive)
+select max(Rest_ProductMenuId), 1, (select Product_AnbarId from Product_Anbar pa join Product p on p.ProductId = pa.ProductId where p.ProductCode = 'R-1'), N'چلوکباب', 'R-1', 1 from Rest_ProductMenu");
+
+            // the menu buttons' look, as the restaurant's settings give it
+            db.Sql(@"insert into Setup1 (Name, IntegerValue) values ('FontSizeInRestMenu', 10)
+insert into Setup1 (Name, StringValue) values ('FontNameInRestMenu', 'Tahoma')
+insert into Setup1 (Name, IntegerValue) values ('ButtonWitdhInRestMenu', 120)
+insert into Setup1 (Name, IntegerValue) values ('HeightButtonInRestMenu', 60)
+insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
+            var form = new InvoiceRForm(false);
+            form.Show();
+            Application.DoEvents();
+            // the second category's tab is chosen: its menus come up
+            var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
+            categories.SelectedTabPage = categories.TabPages[1];
+            var menu = Get<XtraTabControl>(form, "xtraTabControl_Sarbarg");
+            Assert.True(menu.TabPages.Count == 1, string.Join("\n", db.Messages));
+            var dish = menu.TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
+            var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
+            party.EditValue = customer;
+            dish.PerformClick();
+            dish.PerformClick();
+            var save = Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint");
+
+            party.EditValue = null;
+            save.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
+            Assert.Equal(0, Count("select count(*) from Invoice where InvoiceType = 'R'"));
+
+            party.EditValue = customer;
+            // the whole bill is paid in cash
+            Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+            save.PerformClick();
+            Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
+            Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
+            Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
+            form.Close();
+        }
+
+        int Count(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con))
+            {
+                con.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+    }
+}
