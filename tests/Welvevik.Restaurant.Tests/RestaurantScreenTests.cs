@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Linq;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
