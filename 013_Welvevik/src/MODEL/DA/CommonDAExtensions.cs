@@ -33,6 +33,12 @@ namespace Welvevik.MODEL.DA
             return theLastId;
         }
 
+        /// <summary>Runs one statement on the program's database; false (after showing the error) when it fails.</summary>
+        public static bool RunCommand(this CommonDA commonDA, string _CommandText)
+        {
+            return new CorrectDatabseDA().RunCommand(_CommandText);
+        }
+
         /// <summary>
         /// A yes/no question whose two answers are named by yesText and noText; Yes or No comes back.
         /// buttonWidth is the width the caller asks for the answer buttons (the message box sizes them).
