@@ -417,7 +417,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public int SelectedIndex { get => Properties.Items.GetItemIndexByValue(EditValue); set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         public event EventHandler SelectedIndexChanged;
-        public override string Text { get { int i = SelectedIndex; return i < 0 ? "" : Properties.Items[i].Description; } set { } }
+        public override string Text { get { int i = SelectedIndex; return i < 0 ? "" : Properties.Items[i].Description ?? ""; } set { } }
         protected internal override void PropertiesChanged()
         {
             filling = true;
@@ -425,7 +425,7 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 var it = Properties.Items[i];
-                var rb = new RadioButton { Text = it.Description, AutoSize = true, Enabled = it.Enabled && !Properties.ReadOnly, Visible = it.Visible, Tag = i };
+                var rb = new RadioButton { Text = it.Description ?? "", AutoSize = true, Enabled = it.Enabled && !Properties.ReadOnly, Visible = it.Visible, Tag = i };
                 rb.CheckedChanged += (s, e) => { if (!filling && rb.Checked) SelectedIndex = (int)rb.Tag; };
                 Inner.Controls.Add(rb);
             }

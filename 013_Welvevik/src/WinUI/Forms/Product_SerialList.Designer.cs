@@ -27,7 +27,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DATA;
 
-namespace Welvevik.WinUI.List;
+namespace Welvevik.WinUI.Forms;
 
 partial class Product_SerialList
 {

@@ -8,9 +8,9 @@ using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
-using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
 
-namespace Welvevik.WinUI.List;
+namespace Welvevik.WinUI.Forms;
 
 /// <summary>
 /// The serials of one product in one warehouse, opened from an invoice or transfer-slip row to pick
