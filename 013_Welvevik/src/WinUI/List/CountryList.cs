@@ -49,6 +49,7 @@ public partial class CountryList : MySimpleBaseList
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
         DoubleClickIsForEdit = !viewBottomPanel;
+        Country_Data = new CountryDATA();
     }
 
     #region Methods
