@@ -1,0 +1,113 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Production.Tests
+{
+    /// <summary> the production menu's screens: a formula saved through its form, an invoice made from it </summary>
+    [Collection("screens")]
+    public class ProductionScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public ProductionScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        decimal Exist(int anbar, int product) => Convert.ToDecimal(Scalar("select Exist from Product_Anbar where AnbarId = " + anbar + " and ProductId = " + product));
+
+        int Product(int anbar, int sub, int uom, string code, string name, decimal exist, decimal avePrice)
+        {
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + name + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", " + avePrice + ", 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", " + exist + ")");
+            return product;
+        }
+
+        /// <summary> the product code typed into the formula grid's code cell, Enter pressed </summary>
+        static void TypeCode(Form form, string code) =>
+            form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+
+        [Fact]
+        public void FormulaSavedThroughItsFormIsProducedByAnInvoiceThatMovesStock()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار تولید')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'شیرینی')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'کیک', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int flour = Product(anbar, sub, uom, "R-1", "آرد", 10, 500);
+            int cake = Product(anbar, sub, uom, "F-1", "کیک ساده", 0, 0);
+            // an invoice may not be dated before the last permanent voucher, and the check needs one
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            // the code cell looks the code up directly (no search window on this machine)
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            var formulas = Open(new TolidFormulaList(false, ""));
+            db.Answer = DialogResult.Yes;
+            Press<TolidFormulaForm>(formulas, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = cake;
+                TypeCode(form, "R-1");
+                Get<GridView>(form, "gridView1").SetRowCellValue(0, "Few", 2m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(Column(formulas, "ProductName").Contains("کیک ساده"), string.Join("\n", db.Messages));
+            formulas.Close();
+
+            // three cakes take six of the flour; a hundred would take more than there is
+            var invoices = Open(new Invoice_TolidList(false));
+            bool refused = false;
+            db.Answer = DialogResult.Yes;
+            Press<InvoiceTolidFromFormulaForm>(invoices, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = cake;
+                Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 100;
+                db.Messages.Clear();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = db.Messages.Contains("موجودی کالا به حد کافی نیست");
+
+                Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 3;
+                Dialog<InvoiceTolidAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
+                    accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(refused, "more than the stock is refused");
+            Assert.True(Column(invoices, "ProductName").Contains("کیک ساده"), string.Join("\n", db.Messages));
+            invoices.Close();
+            Assert.Equal(4m, Exist(anbar, flour));
+            Assert.Equal(3m, Exist(anbar, cake));
+        }
+
+        [Fact]
+        public void FormulaWithoutRowsIsRefused()
+        {
+            int formulas = Convert.ToInt32(Scalar("select count(*) from TolidFormula"));
+            var form = new TolidFormulaForm();
+            form.Show();
+            db.Messages.Clear();
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            Assert.Contains("کاربر گرامی ، سطری در فرمول ثبت نشده است", db.Messages);
+            Assert.True(form.Visible);
+            Assert.Equal(formulas, Convert.ToInt32(Scalar("select count(*) from TolidFormula")));
+            db.Answer = DialogResult.Yes;
+            form.Close();
+            db.Answer = DialogResult.OK;
+        }
+    }
+}
