@@ -946,6 +946,7 @@ CREATE TABLE [dbo].[Country] (
     [CountryId] int IDENTITY(1, 1) NOT NULL,
     [CountryName] nvarchar(100) NULL,
     [CountryCode] int NULL,
+    [myTimeStamp] rowversion,
     CONSTRAINT [PK_Country] PRIMARY KEY ([CountryId])
 )
 GO
@@ -4276,7 +4277,7 @@ CREATE TABLE [dbo].[Room_Customer] (
     [Sex] int NULL,
     [SodoorLocation] nvarchar(400) NULL,
     [MosaferType] int NULL,
-    [BirthDay] int NULL,
+    [BirthDay] datetime NULL,
     [ReasonToTravel] nvarchar(400) NULL,
     [Mabda] nvarchar(400) NULL,
     [Maghsad] nvarchar(400) NULL,
@@ -5591,7 +5592,7 @@ CREATE TABLE [dbo].[UserDailyNote] (
     [PublicNote] bit NULL,
     [NoteNumberKol] nvarchar(max) NULL,
     [DailyNoteNumber] int NULL,
-    [NoteDay] int NULL,
+    [NoteDay] nvarchar(400) NULL,
     [NoteTime] nvarchar(20) NULL,
     [NoteDate] datetime NULL,
     [NoteMozoId] int NULL,

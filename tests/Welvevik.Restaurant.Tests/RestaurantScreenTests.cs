@@ -29,7 +29,7 @@ namespace Welvevik.Screens.Tests
         /// menu job 65: a guest's reception is entered through the reception list's form, which works out the stay's
         /// price and takes it in cash; one without its reception number is refused; then it is deleted
         /// </summary>
-        [Fact(Skip = "the schema's Room_Customer.BirthDay is an int, while Room_CustomerDA writes and reads a date: the insert is refused")]
+        [Fact]
         public void GuestReceptionIsKeptThroughItsList()
         {
             db.Customer("C-H1");

@@ -35,8 +35,6 @@ namespace Welvevik.Screens.Tests
             Assert.DoesNotContain("دوم", Column(list, "Sharh"));
             Assert.Contains("شماره ردیف تکراری است . ", db.Messages);
 
-            // a new folder is not saved yet: the form writes the day's name into KartonParvandeh.SabtDay, which the
-            // schema makes an int
             Focus(list, "Sharh", "اول");
             Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
             Assert.Empty(Column(list, "Sharh"));
