@@ -415,7 +415,20 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true };
         protected override RepositoryItem CreateProperties() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
-        public int SelectedIndex { get => Properties.Items.GetItemIndexByValue(EditValue); set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+        // the item chosen last: items may share a value (several null ones), so the index is kept beside EditValue
+        private int selected = -1;
+        public int SelectedIndex
+        {
+            get => selected >= 0 && selected < Properties.Items.Count && Equals(Properties.Items[selected].Value, EditValue) ? selected : Properties.Items.GetItemIndexByValue(EditValue);
+            set
+            {
+                int old = SelectedIndex;
+                object v = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+                selected = value;
+                if (!Equals(v, EditValue)) EditValue = v;
+                else if (SelectedIndex != old) { UpdateInner(v); Properties.RaiseSelectedIndexChanged(this); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+            }
+        }
         public event EventHandler SelectedIndexChanged;
         public override string Text { get { int i = SelectedIndex; return i < 0 ? "" : Properties.Items[i].Description ?? ""; } set { } }
         protected internal override void PropertiesChanged()
@@ -436,7 +449,7 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner(object value)
         {
             filling = true;
-            int i = Properties.Items.GetItemIndexByValue(value);
+            int i = SelectedIndex;
             foreach (RadioButton rb in Inner.Controls) rb.Checked = (int)rb.Tag == i;
             filling = false;
         }
