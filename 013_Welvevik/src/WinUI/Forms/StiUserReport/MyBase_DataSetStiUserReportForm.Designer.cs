@@ -1,6 +1,6 @@
 namespace Welvevik.WinUI.Forms.StiUserReport
 {
-    partial class CommonReportBedBes_stiUserReportForm
+    partial class MyBase_DataSetStiUserReportForm<TDataSet>
     {
         /// <summary>
         /// Required designer variable.
@@ -108,16 +108,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.labelControl_ActiveReport.Location = new System.Drawing.Point(522, 22);
             this.labelControl_ActiveReport.Margin = new System.Windows.Forms.Padding(3, 3, 3, 3);
             // 
-            // CommonReportBedBes_stiUserReportForm
+            // MyBase_DataSetStiUserReportForm
             // 
             this.Appearance.Options.UseFont = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 450);
-            this.Name = "CommonReportBedBes_stiUserReportForm";
-            this.Text = "CommonReportBedBes_stiUserReportForm";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CommonReportBedBes_stiUserReportForm_FormClosed);
-            this.Load += new System.EventHandler(this.CommonReportBedBes_stiUserReportForm_Load);
+            this.Name = "MyBase_DataSetStiUserReportForm";
+            this.Text = "MyBase_DataSetStiUserReportForm";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MyBase_DataSetStiUserReportForm_FormClosed);
+            this.Load += new System.EventHandler(this.MyBase_DataSetStiUserReportForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_UserReport)).EndInit();
             this.groupControl_UserReport.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
