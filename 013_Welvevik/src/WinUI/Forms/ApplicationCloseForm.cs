@@ -149,6 +149,29 @@ namespace Welvevik.WinUI.Forms
             }
            }
         /// <summary>
+        /// The found TinyPlus lock must answer its data area; a lock whose fields cannot be read is
+        /// taken as a corrupted lock structure.
+        /// </summary>
+        bool CheckQuery()
+        {
+            if (myBookPlus.GetTPlusErrorCode() != 0) return false;
+            return Convert.ToString(myBookPlus.GetTPlusData(TINYLib.EnumTPlusData.STC_SITE_NAME)).Trim().Length > 0;
+        }
+
+        /// <summary>
+        /// Rebuilds the indexes of every user table of the database before the program closes. A
+        /// failure is shown by CorrectDatabseDA and does not stop the exit.
+        /// </summary>
+        void RebuildAllIndexOfDatabase(string myDataBase)
+        {
+            m_CorrectDatabseDA.RunCommand("USE [" + myDataBase.Replace("]", "]]") + "] " +
+                "DECLARE @Table NVARCHAR(MAX) DECLARE Table_Cursor CURSOR FOR SELECT name FROM sysobjects WHERE xtype = 'u' " +
+                "OPEN Table_Cursor FETCH NEXT FROM Table_Cursor INTO @Table " +
+                "WHILE (@@FETCH_STATUS = 0) BEGIN EXEC ('ALTER INDEX ALL ON [' + @Table + '] REBUILD') FETCH NEXT FROM Table_Cursor INTO @Table END " +
+                "CLOSE Table_Cursor DEALLOCATE Table_Cursor");
+        }
+
+        /// <summary>
         /// Reads the value for _Key from text shaped like "A=12;B=3". The value ends at the next
         /// ';' or at the end of the text. The key must be present in the text.
         /// </summary>

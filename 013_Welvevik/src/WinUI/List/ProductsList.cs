@@ -23,6 +23,11 @@ public partial class ProductsList : MySimpleBaseList
 {
     /// <summary> the product rows chosen with the confirm button (or a double click) when the list is opened to pick </summary>
     public List<Product_AnbarDATA> myProductAnbar_DataList;
+    /// <summary> the products of the chosen rows, each once (a product kept in two warehouses is one product) </summary>
+    public List<int> myProductIdList
+    {
+        get { return myProductAnbar_DataList?.Select(r => r.ProductId).Distinct().ToList(); }
+    }
     private Product_AnbarDA m_Product_AnbarDA;
     private ProductDA m_ProductDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -36,6 +41,12 @@ public partial class ProductsList : MySimpleBaseList
     /// </summary>
     public ProductsList(bool viewBottomPanel, char invoiceType, string ColName, string myChar)
         : this(viewBottomPanel, invoiceType, 0, ColName, myChar)
+    {
+    }
+
+    /// <summary> the list opened to pick products for a setting (OpenFor names it, e.g. "CashBack"), in every warehouse </summary>
+    public ProductsList(bool OpenForSelect, string OpenFor)
+        : this(OpenForSelect, 'K', 0, "ProductName", "")
     {
     }
 

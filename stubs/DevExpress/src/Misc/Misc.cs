@@ -104,7 +104,37 @@ namespace DevExpress.XtraBars.ToastNotifications
 namespace DevExpress.XtraScheduler
 {
     public class TimeRuler { public string Caption { get; set; } public TimeZoneInfo TimeZone { get; set; } public bool Visible { get; set; } = true; public bool AlwaysShowTimeDesignator { get; set; } public bool ShowMinutes { get; set; } }
-    public class SchedulerViewBase { public bool Enabled { get; set; } = true; public List<TimeRuler> TimeRulers { get; } = new List<TimeRuler>(); public string DisplayName { get; set; } public object Appearance { get; set; } }
+    public class SchedulerViewBase { public bool Enabled { get; set; } = true; public List<TimeRuler> TimeRulers { get; } = new List<TimeRuler>(); public string DisplayName { get; set; } public SchedulerViewAppearance Appearance { get; } = new SchedulerViewAppearance(); }
+    /// <summary>The look of a scheduler view's elements, one appearance each.</summary>
+    public class SchedulerViewAppearance
+    {
+        public DevExpress.Utils.AppearanceObject AdditionalHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AllDayArea { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AllDayAreaSeparator { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AlternateAdditionalHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AlternateHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AlternateHeaderCaptionLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Appointment { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject CellHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject CellHeaderCaptionLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Dependency { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject HeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject HeaderCaptionLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject NavigationButton { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject NavigationButtonDisabled { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject ResourceHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject ResourceHeaderCaptionLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject SelectedAllDayArea { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject SelectedDependency { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject Selection { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TimeRuler { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TimeRulerHourLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TimeRulerLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TimeRulerNowArea { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TimeRulerNowLine { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TodayCellHeaderCaption { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject TodayCellHeaderCaptionLine { get; } = new DevExpress.Utils.AppearanceObject();
+    }
     public class SchedulerViews
     {
         public SchedulerViewBase DayView { get; } = new SchedulerViewBase();

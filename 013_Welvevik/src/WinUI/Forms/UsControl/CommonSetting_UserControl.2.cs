@@ -6,6 +6,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using RestSharp;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Management;
@@ -17,6 +18,380 @@ namespace Welvevik.WinUI.Forms.UsControl
 {
     public partial class CommonSetting_UserControl : myBaseUserControl
     {
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private SarfaslDA m_SarfaslDA;
+        private CityDA m_CityDA;
+        private CommonDA m_CommonDA;
+        private CustomerDA m_CustomerDA;
+        public CommonSettingDATA CommSetting_Data;
+        private string TAXDbName;
+        private int _OldSarafslMortabet;
+        // The automatic backup runs as a Windows service beside the SMS service
+        // (Security_UserControl's "WelvevikPlusSMSService").
+        private string VelmeRiaAutoBackupServiceName = "WelvevikPlusAutoBackupService";
+
+        public CommonSetting_UserControl()
+        {
+            InitializeComponent();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_SarfaslDA = new SarfaslDA();
+            m_CityDA = new CityDA();
+            m_CommonDA = new CommonDA();
+            m_CustomerDA = new CustomerDA();
+            // Created before Load, because Load and the change handlers it raises fill it.
+            CommSetting_Data = new CommonSettingDATA();
+        }
+
+        private struct SYSTEMTIME
+        {
+            public short wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds;
+        }
+
+        [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]
+        private static extern bool SetSystemTime(ref SYSTEMTIME st);
+
+        /// <summary>
+        /// Sets the computer's clock to the given UTC time. Windows refuses it without the right
+        /// to change the system time; the refusal is shown.
+        /// </summary>
+        private void ChangeDateAndTime(DateTime systemDateTime)
+        {
+            SYSTEMTIME st = new SYSTEMTIME();
+            st.wYear = (short)systemDateTime.Year;
+            st.wMonth = (short)systemDateTime.Month;
+            st.wDay = (short)systemDateTime.Day;
+            st.wHour = (short)systemDateTime.Hour;
+            st.wMinute = (short)systemDateTime.Minute;
+            st.wSecond = (short)systemDateTime.Second;
+            st.wMilliseconds = (short)systemDateTime.Millisecond;
+            try
+            {
+                if (!SetSystemTime(ref st))
+                    XtraMessageBox.Show(this, new System.ComponentModel.Win32Exception(System.Runtime.InteropServices.Marshal.GetLastWin32Error()).Message);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        /// <summary>Customers for the default-customer lookups, by CustomerId.</summary>
+        private void FillCustomerLookUp(LookUpEdit myedit, int CustomerId)
+        {
+            if (myedit.Properties.DataSource == null)
+            {
+                myedit.Properties.DataSource = m_CustomerDA.FindAllCustomerByDapper(" ");
+                myedit.Properties.DisplayMember = "CustomerName";
+                myedit.Properties.ValueMember = "CustomerId";
+            }
+            myedit.EditValue = CustomerId;
+        }
+
+        #region My Spec
+        private void textEdit_MyName_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyName", textEdit_MyName.Text);
+        }
+
+        private void textEdit_MyAliasName_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyAliasName", textEdit_MyAliasName.Text);
+        }
+
+        private void textEdit_MyEconomicCode_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyEconomicCode", textEdit_MyEconomicCode.Text);
+        }
+
+        private void textEdit_MyTel_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyTel", textEdit_MyTel.Text);
+        }
+
+        private void textEdit_MyMobile_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyMobile", textEdit_MyMobile.Text);
+        }
+
+        private void textEdit_MyFax_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyFax", textEdit_MyFax.Text);
+        }
+
+        private void textEdit_MyAddress_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyAddress", textEdit_MyAddress.Text);
+        }
+
+        private void textEdit_MySabtNumber_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MySabtNumber", textEdit_MySabtNumber.Text);
+        }
+
+        private void textEdit_MyPostalCode_TextChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateString("MyPostalCode", textEdit_MyPostalCode.Text);
+        }
+
+        /// <summary>A new state lists its cities and selects the first one.</summary>
+        private void lookUpEdit_State_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_State.EditValue == null) return;
+            List<Welvevik.MODEL.DapperDTO.CityDTO> myCityList = m_CityDA.FindAllCityOfStateByDapper(Convert.ToInt32(lookUpEdit_State.EditValue));
+            lookUpEdit_City.Properties.DataSource = myCityList;
+            lookUpEdit_City.Properties.DisplayMember = "CityName";
+            lookUpEdit_City.Properties.ValueMember = "CityCode";
+            if (myCityList.Count > 0)
+            {
+                lookUpEdit_City.EditValue = myCityList[0].CityCode;
+            }
+        }
+
+        private void lookUpEdit_State_QueryPopUp(object sender, CancelEventArgs e)
+        {
+            LookUpEdit myedit = sender as LookUpEdit;
+            if (myedit != null)
+            {
+                myedit.Properties.PopulateColumns();
+                if (myedit.Properties.Columns.Count > 0)
+                {
+                    myedit.Properties.Columns["StateCode"].Visible = false;
+                    myedit.Properties.Columns["StateName"].Caption = "نام استان";
+                }
+            }
+        }
+
+        private void lookUpEdit_City_QueryPopUp(object sender, CancelEventArgs e)
+        {
+            LookUpEdit myedit = sender as LookUpEdit;
+            if (myedit != null)
+            {
+                myedit.Properties.PopulateColumns();
+                if (myedit.Properties.Columns.Count > 0)
+                {
+                    myedit.Properties.Columns["CityCode"].Visible = false;
+                    myedit.Properties.Columns["CityName"].Caption = "نام شهر";
+                }
+            }
+        }
+        #endregion
+
+        #region Backup path
+        private void simpleButton_MyDefaultSave_Click(object sender, EventArgs e)
+        {
+            xtraFolderBrowserDialog1.SelectedPath = textEdit_MyDefaultSavePath.Text;
+            xtraFolderBrowserDialog1.Description = "انتخاب مسیر ذخیره ";
+            xtraFolderBrowserDialog1.ShowNewFolderButton = true;
+            if (xtraFolderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                textEdit_MyDefaultSavePath.EditValue = xtraFolderBrowserDialog1.SelectedPath;
+                CommSetting_Data.MyDefaultSave = textEdit_MyDefaultSavePath.Text;
+                m_SoftwareSettingDA.UpdateString("MyDefaultSave", CommSetting_Data.MyDefaultSave);
+            }
+        }
+        #endregion
+
+        #region General options
+        private void checkEdit_AutoShowBankSandogh_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.AutoShowBankSandogh = checkEdit_AutoShowBankSandogh.Checked;
+            m_SoftwareSettingDA.UpdateBool("AutoShowBankSandogh", CommSetting_Data.AutoShowBankSandogh);
+        }
+
+        private void checkEdit_AutoVosoolCheck_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.AutoVosoolCheck = checkEdit_AutoVosoolCheck.Checked;
+            m_SoftwareSettingDA.UpdateBool("AutoVosoolCheck", CommSetting_Data.AutoVosoolCheck);
+        }
+
+        private void spinEdit_DayOfVosoolCheckInFirstRun_EditValueChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.DayOfVosoolCheckInFirstRun = Convert.ToInt32(spinEdit_DayOfVosoolCheckInFirstRun.EditValue);
+            m_SoftwareSettingDA.UpdateId("DayOfVosoolCheckInFirstRun", CommSetting_Data.DayOfVosoolCheckInFirstRun);
+        }
+
+        private void checkEdit_KeybaordFarsi_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.KeybaordFarsi = checkEdit_KeybaordFarsi.Checked;
+            m_SoftwareSettingDA.UpdateBool("KeybaordFarsi", CommSetting_Data.KeybaordFarsi);
+        }
+
+        private void checkEdit_ShowShomareSabet_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.ShomarehSabet = checkEdit_ShowShomareSabet.Checked;
+            m_SoftwareSettingDA.UpdateBool("ShomarehSabet", CommSetting_Data.ShomarehSabet);
+        }
+
+        private void checkEdit_ShowDateTimeControlForm_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.ShowDateTimeControlForm = checkEdit_ShowDateTimeControlForm.Checked;
+            m_SoftwareSettingDA.UpdateBool("ShowDateTimeControlForm", CommSetting_Data.ShowDateTimeControlForm);
+        }
+
+        private void checkEdit_AutoTasviyehForm_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.AutoTasviyehForm = checkEdit_AutoTasviyehForm.Checked;
+            m_SoftwareSettingDA.UpdateBool("AutoTasviyehForm", CommSetting_Data.AutoTasviyehForm);
+        }
+
+        private void spinEdit_UpLimitPreInvoiceOneDay_EditValueChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.UpLimitPreInvoiceOneDay = Convert.ToInt32(spinEdit_UpLimitPreInvoiceOneDay.EditValue);
+            m_SoftwareSettingDA.UpdateId("UpLimitPreInvoiceOneDay", CommSetting_Data.UpLimitPreInvoiceOneDay);
+        }
+
+        private void comboBoxEdit_HavalehPhiType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.HavalehAnbarhaPhiType = comboBoxEdit_HavalehPhiType.SelectedIndex;
+            m_SoftwareSettingDA.UpdateId("HavalehAnbarhaPhiType", CommSetting_Data.HavalehAnbarhaPhiType);
+        }
+
+        // The date and time editors take effect only through the change-date button.
+        private void dateEdit_FirstDate_EditValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void timeEdit2_EditValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>Writes Arabic Kaf and Yeh as the Persian letters in every text column.</summary>
+        private void simpleButton2_Click(object sender, EventArgs e)
+        {
+            if (XtraMessageBox.Show(this, "آیا از تبدیل حروف عربی به فارسی مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+                return;
+            if (new CorrectDatabseDA().CorrectHoroof())
+                XtraMessageBox.Show(this, "تبدیل با موفقیت انجام شد");
+        }
+        #endregion
+
+        #region Default customers
+        private void checkEdit_DefaulCutomer_CheckedChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateBool("IsDefaultCustIdForFac", checkEdit_DefaulCutomer.Checked);
+            lookUpEdit_DefaultCustomer.Enabled = checkEdit_DefaulCutomer.Checked;
+            if (checkEdit_DefaulCutomer.Checked)
+                FillCustomerLookUp(lookUpEdit_DefaultCustomer, m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac"));
+        }
+
+        private void lookUpEdit_DefaultCustomer_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_DefaultCustomer.EditValue != null)
+                m_SoftwareSettingDA.UpdateId("DefaultCustIdForFac", Convert.ToInt32(lookUpEdit_DefaultCustomer.EditValue));
+        }
+
+        private void checkEdit_DefaulCutomerForAll_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.DefaulCutomerForAll = checkEdit_DefaulCutomerForAll.Checked;
+            m_SoftwareSettingDA.UpdateBool("DefaulCutomerForAll", CommSetting_Data.DefaulCutomerForAll);
+        }
+
+        private void checkEdit_HasCustomerOfMarkaz_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.HasCustomerOfMarkaz = checkEdit_HasCustomerOfMarkaz.Checked;
+            m_SoftwareSettingDA.UpdateBool("HasCustomerOfMarkaz", CommSetting_Data.HasCustomerOfMarkaz);
+            lookUpEdit_CustomerIdOfMarkaz.Enabled = CommSetting_Data.HasCustomerOfMarkaz;
+            if (CommSetting_Data.HasCustomerOfMarkaz)
+                FillCustomerLookUp(lookUpEdit_CustomerIdOfMarkaz, m_SoftwareSettingDA.GetIdByName("CustomerIdOfMarkaz"));
+        }
+
+        private void lookUpEdit_CustomerIdOfMarkaz_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_CustomerIdOfMarkaz.EditValue == null) return;
+            CommSetting_Data.CustomerIdOfMarkaz = Convert.ToInt32(lookUpEdit_CustomerIdOfMarkaz.EditValue);
+            m_SoftwareSettingDA.UpdateId("CustomerIdOfMarkaz", CommSetting_Data.CustomerIdOfMarkaz);
+        }
+        #endregion
+
+        #region Sefaresh Cake
+        private void checkEdit_HasDefaultOfSefareshCustomer_CheckedChanged(object sender, EventArgs e)
+        {
+            m_SoftwareSettingDA.UpdateBool("HasDefaultOfSefareshCustomer", checkEdit_HasDefaultOfSefareshCustomer.Checked);
+            lookUpEdit_CustomerOfSefaresh.Enabled = checkEdit_HasDefaultOfSefareshCustomer.Checked;
+            if (checkEdit_HasDefaultOfSefareshCustomer.Checked)
+                FillCustomerLookUp(lookUpEdit_CustomerOfSefaresh, m_SoftwareSettingDA.GetIdByName("DefaultCustomerIdOfSefaresh"));
+        }
+
+        private void lookUpEdit_CustomerOfSefaresh_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_CustomerOfSefaresh.EditValue != null)
+                m_SoftwareSettingDA.UpdateId("DefaultCustomerIdOfSefaresh", Convert.ToInt32(lookUpEdit_CustomerOfSefaresh.EditValue));
+        }
+
+        private void lookUpEdit_Beyaneh_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_Beyaneh.EditValue == null) return;
+            CommSetting_Data.SarfaslSandoghOfBeyaneh = Convert.ToInt32(lookUpEdit_Beyaneh.EditValue);
+            m_SoftwareSettingDA.UpdateId("SarfaslSandoghOfBeyaneh", CommSetting_Data.SarfaslSandoghOfBeyaneh);
+        }
+
+        // Per machine, keyed by the trimmed, lower-cased host name as Load reads them.
+        private void checkEdit_SefareshCakeInFirstRun_CheckedChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.SefareshCakeInFirstRun = checkEdit_SefareshCakeInFirstRun.Checked;
+            m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "SefareshCakeInFirstRun", CommSetting_Data.SefareshCakeInFirstRun);
+        }
+
+        private void spinEdit_DayOfSefareshCakeInFirstRun_EditValueChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.DayOfSefareshCakeInFirstRun = Convert.ToInt32(spinEdit_DayOfSefareshCakeInFirstRun.EditValue);
+            m_MyPcDefaultDA.UpdateId(Dns.GetHostName().Trim().ToLower(), "DayOfSefareshCakeInFirstRun", CommSetting_Data.DayOfSefareshCakeInFirstRun);
+        }
+
+        private void spinEdit_MinWeightOfSefareshCake_EditValueChanged(object sender, EventArgs e)
+        {
+            CommSetting_Data.MinWeightOfSefareshCake = Convert.ToInt32(spinEdit_MinWeightOfSefareshCake.EditValue);
+            m_SoftwareSettingDA.UpdateId("MinWeightOfSefareshCake", CommSetting_Data.MinWeightOfSefareshCake);
+        }
+        #endregion
+
+        #region Accounts
+        /// <summary>The expense account is saved only when it differs from the one loaded.</summary>
+        private void lookUpEdit_HazinehMortabet_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_HazinehMortabet.EditValue == null) return;
+            CommSetting_Data.HazinehMortabetExpence = Convert.ToInt32(lookUpEdit_HazinehMortabet.EditValue);
+            if (CommSetting_Data.HazinehMortabetExpence != _OldSarafslMortabet)
+            {
+                m_SoftwareSettingDA.UpdateId("HazinehMortabetExpence", CommSetting_Data.HazinehMortabetExpence);
+                _OldSarafslMortabet = CommSetting_Data.HazinehMortabetExpence;
+            }
+        }
+
+        // The lookups are bound by SarfaslId; the settings hold the account code.
+        private void lookUpEdit_SarfaslNameOfTakhfifLandevan_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_SarfaslNameOfTakhfifLandevan.EditValue == null) return;
+            SarfaslDATA mySarfasl = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_SarfaslNameOfTakhfifLandevan.EditValue));
+            if (mySarfasl == null) return;
+            CommSetting_Data.SarfaslCodeOfTakhfifLandevan = mySarfasl.SarfaslCode;
+            m_SoftwareSettingDA.UpdateString("SarfaslCodeOfTakhfifLandevan", CommSetting_Data.SarfaslCodeOfTakhfifLandevan);
+        }
+
+        private void lookUpEdit_SarfaslNameOfTakhfifPardakht_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_SarfaslNameOfTakhfifPardakht.EditValue == null) return;
+            SarfaslDATA mySarfasl = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_SarfaslNameOfTakhfifPardakht.EditValue));
+            if (mySarfasl == null) return;
+            CommSetting_Data.SarfaslCodeOfTakhfifPardakht = mySarfasl.SarfaslCode;
+            m_SoftwareSettingDA.UpdateString("SarfaslCodeOfTakhfifPardakht", CommSetting_Data.SarfaslCodeOfTakhfifPardakht);
+        }
+
+        /// <summary>
+        /// Back to the default discount accounts, the same codes AutoMaliAcceptForm falls back to
+        /// (6010007 and 7010002).
+        /// </summary>
+        private void simpleButton3_Click(object sender, EventArgs e)
+        {
+            SarfaslDATA myLandevan = m_SarfaslDA.GetSarfaslByCode("6010007");
+            if (myLandevan != null) lookUpEdit_SarfaslNameOfTakhfifLandevan.EditValue = myLandevan.SarfaslId;
+            SarfaslDATA myPardakht = m_SarfaslDA.GetSarfaslByCode("7010002");
+            if (myPardakht != null) lookUpEdit_SarfaslNameOfTakhfifPardakht.EditValue = myPardakht.SarfaslId;
+        }
+        #endregion
+
         private void SetUserPermision()
         {
             // The non-short-circuit & evaluates both flags. The sections are hidden only when the

@@ -67,8 +67,8 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.checkEdit_KeybaordFarsi = new DevExpress.XtraEditors.CheckEdit();
             this.checkEdit_AutoVosoolCheck = new DevExpress.XtraEditors.CheckEdit();
             this.checkEdit_AutoShowBankSandogh = new DevExpress.XtraEditors.CheckEdit();
-            this.textEdit_WelvevikPlusFullRestAPI_Value = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_WelvevikPlusFullRestAPI_Value = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit_VelmeRiaFullRestAPI_Value = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl_VelmeRiaFullRestAPI_Value = new DevExpress.XtraEditors.LabelControl();
             this.labelControl_MarkazSerial = new DevExpress.XtraEditors.LabelControl();
             this.textEdit_MarkazSerial = new DevExpress.XtraEditors.TextEdit();
             this.lookUpEdit_CustomerIdOfMarkaz = new DevExpress.XtraEditors.LookUpEdit();
@@ -116,17 +116,17 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.labelControl1_BranchOfflineDbServerName = new DevExpress.XtraEditors.LabelControl();
             this.timeEdit_GetInvoiceOfBranchOfflineTime = new DevExpress.XtraEditors.TimeEdit();
             this.labelControl_GetInvoiceOfBranchOfflineTime = new DevExpress.XtraEditors.LabelControl();
-            this.groupControl_WelvevikPlusAutoBackup = new DevExpress.XtraEditors.GroupControl();
-            this.simpleButton_WelvevikPlusAutoBackupService = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath = new DevExpress.XtraEditors.SimpleButton();
-            this.textEdit_WelvevikPlusAutoBackupLocalPath = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_WelvevikPlusAutoBackupLocalPath = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value = new DevExpress.XtraEditors.LabelControl();
-            this.radioGroup_WelvevikPlusAutoBackupType = new DevExpress.XtraEditors.RadioGroup();
-            this.timeEdit_WelvevikPlusAutoBackupTime = new DevExpress.XtraEditors.TimeEdit();
-            this.labelControl_WelvevikPlusAutoBackupTime = new DevExpress.XtraEditors.LabelControl();
-            this.checkEdit_WelvevikPlusAutoBackup = new DevExpress.XtraEditors.CheckEdit();
+            this.groupControl_VelmeRiaAutoBackup = new DevExpress.XtraEditors.GroupControl();
+            this.simpleButton_VelmeRiaAutoBackupService = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_VelmeRiaAutoBackupLocalPath = new DevExpress.XtraEditors.SimpleButton();
+            this.textEdit_VelmeRiaAutoBackupLocalPath = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl_VelmeRiaAutoBackupLocalPath = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit_VelmeRiaAutoBackupAPI_Value = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl_VelmeRiaAutoBackupAPI_Value = new DevExpress.XtraEditors.LabelControl();
+            this.radioGroup_VelmeRiaAutoBackupType = new DevExpress.XtraEditors.RadioGroup();
+            this.timeEdit_VelmeRiaAutoBackupTime = new DevExpress.XtraEditors.TimeEdit();
+            this.labelControl_VelmeRiaAutoBackupTime = new DevExpress.XtraEditors.LabelControl();
+            this.checkEdit_VelmeRiaAutoBackup = new DevExpress.XtraEditors.CheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl_MySpec)).BeginInit();
             this.groupControl_MySpec.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_City.Properties)).BeginInit();
@@ -160,7 +160,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_KeybaordFarsi.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_AutoVosoolCheck.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_AutoShowBankSandogh.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusFullRestAPI_Value.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaFullRestAPI_Value.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_MarkazSerial.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_CustomerIdOfMarkaz.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_HasCustomerOfMarkaz.Properties)).BeginInit();
@@ -195,13 +195,13 @@ namespace Welvevik.WinUI.Forms.UsControl
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_BranchOfflineDbPassword.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_BranchOfflineDbServerName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.timeEdit_GetInvoiceOfBranchOfflineTime.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControl_WelvevikPlusAutoBackup)).BeginInit();
-            this.groupControl_WelvevikPlusAutoBackup.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusAutoBackupAPI_Value.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_WelvevikPlusAutoBackupType.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.timeEdit_WelvevikPlusAutoBackupTime.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_WelvevikPlusAutoBackup.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl_VelmeRiaAutoBackup)).BeginInit();
+            this.groupControl_VelmeRiaAutoBackup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaAutoBackupLocalPath.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaAutoBackupAPI_Value.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_VelmeRiaAutoBackupType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeEdit_VelmeRiaAutoBackupTime.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_VelmeRiaAutoBackup.Properties)).BeginInit();
             this.SuspendLayout();
             // 
             // groupControl_MySpec
@@ -1007,33 +1007,33 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.checkEdit_AutoShowBankSandogh.ToolTip = "تنظیم سراسری";
             this.checkEdit_AutoShowBankSandogh.CheckedChanged += new System.EventHandler(this.checkEdit_AutoShowBankSandogh_CheckedChanged);
             // 
-            // textEdit_WelvevikPlusFullRestAPI_Value
+            // textEdit_VelmeRiaFullRestAPI_Value
             // 
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Location = new System.Drawing.Point(4, 49);
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Margin = new System.Windows.Forms.Padding(2);
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Name = "textEdit_WelvevikPlusFullRestAPI_Value";
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Wellenia_ActivePlusMultiKeys = false;
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Properties.Appearance.Options.UseFont = true;
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Properties.MaxLength = 150;
-            this.textEdit_WelvevikPlusFullRestAPI_Value.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textEdit_WelvevikPlusFullRestAPI_Value.Size = new System.Drawing.Size(177, 20);
-            this.textEdit_WelvevikPlusFullRestAPI_Value.TabIndex = 68;
-            this.textEdit_WelvevikPlusFullRestAPI_Value.ToolTip = "تنظیم سراسری";
-            this.textEdit_WelvevikPlusFullRestAPI_Value.EditValueChanged += new System.EventHandler(this.textEdit_WelvevikPlusFullRestAPI_Value_EditValueChanged);
+            this.textEdit_VelmeRiaFullRestAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textEdit_VelmeRiaFullRestAPI_Value.Location = new System.Drawing.Point(4, 49);
+            this.textEdit_VelmeRiaFullRestAPI_Value.Margin = new System.Windows.Forms.Padding(2);
+            this.textEdit_VelmeRiaFullRestAPI_Value.Name = "textEdit_VelmeRiaFullRestAPI_Value";
+            this.textEdit_VelmeRiaFullRestAPI_Value.Wellenia_ActivePlusMultiKeys = false;
+            this.textEdit_VelmeRiaFullRestAPI_Value.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_VelmeRiaFullRestAPI_Value.Properties.Appearance.Options.UseFont = true;
+            this.textEdit_VelmeRiaFullRestAPI_Value.Properties.MaxLength = 150;
+            this.textEdit_VelmeRiaFullRestAPI_Value.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.textEdit_VelmeRiaFullRestAPI_Value.Size = new System.Drawing.Size(177, 20);
+            this.textEdit_VelmeRiaFullRestAPI_Value.TabIndex = 68;
+            this.textEdit_VelmeRiaFullRestAPI_Value.ToolTip = "تنظیم سراسری";
+            this.textEdit_VelmeRiaFullRestAPI_Value.EditValueChanged += new System.EventHandler(this.textEdit_VelmeRiaFullRestAPI_Value_EditValueChanged);
             // 
-            // labelControl_WelvevikPlusFullRestAPI_Value
+            // labelControl_VelmeRiaFullRestAPI_Value
             // 
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Appearance.Options.UseFont = true;
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Location = new System.Drawing.Point(185, 53);
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Margin = new System.Windows.Forms.Padding(2);
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Name = "labelControl_WelvevikPlusFullRestAPI_Value";
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Size = new System.Drawing.Size(131, 13);
-            this.labelControl_WelvevikPlusFullRestAPI_Value.TabIndex = 67;
-            this.labelControl_WelvevikPlusFullRestAPI_Value.Text = "آدرس سرویس مرکز ( API ) :";
+            this.labelControl_VelmeRiaFullRestAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelControl_VelmeRiaFullRestAPI_Value.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.labelControl_VelmeRiaFullRestAPI_Value.Appearance.Options.UseFont = true;
+            this.labelControl_VelmeRiaFullRestAPI_Value.Location = new System.Drawing.Point(185, 53);
+            this.labelControl_VelmeRiaFullRestAPI_Value.Margin = new System.Windows.Forms.Padding(2);
+            this.labelControl_VelmeRiaFullRestAPI_Value.Name = "labelControl_VelmeRiaFullRestAPI_Value";
+            this.labelControl_VelmeRiaFullRestAPI_Value.Size = new System.Drawing.Size(131, 13);
+            this.labelControl_VelmeRiaFullRestAPI_Value.TabIndex = 67;
+            this.labelControl_VelmeRiaFullRestAPI_Value.Text = "آدرس سرویس مرکز ( API ) :";
             // 
             // labelControl_MarkazSerial
             // 
@@ -1634,8 +1634,8 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.groupControl_Markaz.Controls.Add(this.labelControl1_BranchOfflineDbServerName);
             this.groupControl_Markaz.Controls.Add(this.timeEdit_GetInvoiceOfBranchOfflineTime);
             this.groupControl_Markaz.Controls.Add(this.labelControl_GetInvoiceOfBranchOfflineTime);
-            this.groupControl_Markaz.Controls.Add(this.textEdit_WelvevikPlusFullRestAPI_Value);
-            this.groupControl_Markaz.Controls.Add(this.labelControl_WelvevikPlusFullRestAPI_Value);
+            this.groupControl_Markaz.Controls.Add(this.textEdit_VelmeRiaFullRestAPI_Value);
+            this.groupControl_Markaz.Controls.Add(this.labelControl_VelmeRiaFullRestAPI_Value);
             this.groupControl_Markaz.Controls.Add(this.lookUpEdit_CustomerIdOfMarkaz);
             this.groupControl_Markaz.Controls.Add(this.labelControl_MarkazSerial);
             this.groupControl_Markaz.Controls.Add(this.checkEdit_HasCustomerOfMarkaz);
@@ -1749,167 +1749,167 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.labelControl_GetInvoiceOfBranchOfflineTime.TabIndex = 69;
             this.labelControl_GetInvoiceOfBranchOfflineTime.Text = "ساعت دریافت فاکتورهای شعبات :";
             // 
-            // groupControl_WelvevikPlusAutoBackup
+            // groupControl_VelmeRiaAutoBackup
             // 
-            this.groupControl_WelvevikPlusAutoBackup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupControl_WelvevikPlusAutoBackup.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupControl_WelvevikPlusAutoBackup.Appearance.Options.UseFont = true;
-            this.groupControl_WelvevikPlusAutoBackup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.groupControl_WelvevikPlusAutoBackup.AppearanceCaption.Options.UseFont = true;
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.simpleButton_WelvevikPlusAutoBackupService);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.simpleButton_WelvevikPlusAutoBackupLocalPath);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.textEdit_WelvevikPlusAutoBackupLocalPath);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.labelControl_WelvevikPlusAutoBackupLocalPath);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.textEdit_WelvevikPlusAutoBackupAPI_Value);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.labelControl_WelvevikPlusAutoBackupAPI_Value);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.radioGroup_WelvevikPlusAutoBackupType);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.timeEdit_WelvevikPlusAutoBackupTime);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.labelControl_WelvevikPlusAutoBackupTime);
-            this.groupControl_WelvevikPlusAutoBackup.Controls.Add(this.checkEdit_WelvevikPlusAutoBackup);
-            this.groupControl_WelvevikPlusAutoBackup.Location = new System.Drawing.Point(75, 276);
-            this.groupControl_WelvevikPlusAutoBackup.Margin = new System.Windows.Forms.Padding(2);
-            this.groupControl_WelvevikPlusAutoBackup.Name = "groupControl_WelvevikPlusAutoBackup";
-            this.groupControl_WelvevikPlusAutoBackup.Size = new System.Drawing.Size(651, 154);
-            this.groupControl_WelvevikPlusAutoBackup.TabIndex = 61;
-            this.groupControl_WelvevikPlusAutoBackup.Text = "پشتیبان اتوماتیک روزانه از بانک اطلاعاتی";
+            this.groupControl_VelmeRiaAutoBackup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupControl_VelmeRiaAutoBackup.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupControl_VelmeRiaAutoBackup.Appearance.Options.UseFont = true;
+            this.groupControl_VelmeRiaAutoBackup.AppearanceCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupControl_VelmeRiaAutoBackup.AppearanceCaption.Options.UseFont = true;
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.simpleButton_VelmeRiaAutoBackupService);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.simpleButton_VelmeRiaAutoBackupLocalPath);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.textEdit_VelmeRiaAutoBackupLocalPath);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.labelControl_VelmeRiaAutoBackupLocalPath);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.textEdit_VelmeRiaAutoBackupAPI_Value);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.labelControl_VelmeRiaAutoBackupAPI_Value);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.radioGroup_VelmeRiaAutoBackupType);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.timeEdit_VelmeRiaAutoBackupTime);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.labelControl_VelmeRiaAutoBackupTime);
+            this.groupControl_VelmeRiaAutoBackup.Controls.Add(this.checkEdit_VelmeRiaAutoBackup);
+            this.groupControl_VelmeRiaAutoBackup.Location = new System.Drawing.Point(75, 276);
+            this.groupControl_VelmeRiaAutoBackup.Margin = new System.Windows.Forms.Padding(2);
+            this.groupControl_VelmeRiaAutoBackup.Name = "groupControl_VelmeRiaAutoBackup";
+            this.groupControl_VelmeRiaAutoBackup.Size = new System.Drawing.Size(651, 154);
+            this.groupControl_VelmeRiaAutoBackup.TabIndex = 61;
+            this.groupControl_VelmeRiaAutoBackup.Text = "پشتیبان اتوماتیک روزانه از بانک اطلاعاتی";
             // 
-            // simpleButton_WelvevikPlusAutoBackupService
+            // simpleButton_VelmeRiaAutoBackupService
             // 
-            this.simpleButton_WelvevikPlusAutoBackupService.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.simpleButton_WelvevikPlusAutoBackupService.Appearance.Options.UseFont = true;
-            this.simpleButton_WelvevikPlusAutoBackupService.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_WelvevikPlusAutoBackupService.ImageOptions.Image")));
-            this.simpleButton_WelvevikPlusAutoBackupService.Location = new System.Drawing.Point(16, 20);
-            this.simpleButton_WelvevikPlusAutoBackupService.Margin = new System.Windows.Forms.Padding(2);
-            this.simpleButton_WelvevikPlusAutoBackupService.Name = "simpleButton_WelvevikPlusAutoBackupService";
-            this.simpleButton_WelvevikPlusAutoBackupService.Size = new System.Drawing.Size(111, 29);
-            this.simpleButton_WelvevikPlusAutoBackupService.TabIndex = 98;
-            this.simpleButton_WelvevikPlusAutoBackupService.Text = "Start Service";
-            this.simpleButton_WelvevikPlusAutoBackupService.ToolTip = "وضعیت سرویس پشتیبان اتوماتیک روزانه";
-            this.simpleButton_WelvevikPlusAutoBackupService.Click += new System.EventHandler(this.simpleButton_WelvevikPlusAutoBackupService_Click);
+            this.simpleButton_VelmeRiaAutoBackupService.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_VelmeRiaAutoBackupService.Appearance.Options.UseFont = true;
+            this.simpleButton_VelmeRiaAutoBackupService.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_VelmeRiaAutoBackupService.ImageOptions.Image")));
+            this.simpleButton_VelmeRiaAutoBackupService.Location = new System.Drawing.Point(16, 20);
+            this.simpleButton_VelmeRiaAutoBackupService.Margin = new System.Windows.Forms.Padding(2);
+            this.simpleButton_VelmeRiaAutoBackupService.Name = "simpleButton_VelmeRiaAutoBackupService";
+            this.simpleButton_VelmeRiaAutoBackupService.Size = new System.Drawing.Size(111, 29);
+            this.simpleButton_VelmeRiaAutoBackupService.TabIndex = 98;
+            this.simpleButton_VelmeRiaAutoBackupService.Text = "Start Service";
+            this.simpleButton_VelmeRiaAutoBackupService.ToolTip = "وضعیت سرویس پشتیبان اتوماتیک روزانه";
+            this.simpleButton_VelmeRiaAutoBackupService.Click += new System.EventHandler(this.simpleButton_VelmeRiaAutoBackupService_Click);
             // 
-            // simpleButton_WelvevikPlusAutoBackupLocalPath
+            // simpleButton_VelmeRiaAutoBackupLocalPath
             // 
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Appearance.Options.UseFont = true;
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Location = new System.Drawing.Point(16, 108);
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Name = "simpleButton_WelvevikPlusAutoBackupLocalPath";
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Size = new System.Drawing.Size(22, 18);
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.TabIndex = 78;
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Text = "...";
-            this.simpleButton_WelvevikPlusAutoBackupLocalPath.Click += new System.EventHandler(this.simpleButton_WelvevikPlusAutoBackupLocalPath_Click);
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Appearance.Options.UseFont = true;
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Location = new System.Drawing.Point(16, 108);
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Name = "simpleButton_VelmeRiaAutoBackupLocalPath";
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Size = new System.Drawing.Size(22, 18);
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.TabIndex = 78;
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Text = "...";
+            this.simpleButton_VelmeRiaAutoBackupLocalPath.Click += new System.EventHandler(this.simpleButton_VelmeRiaAutoBackupLocalPath_Click);
             // 
-            // textEdit_WelvevikPlusAutoBackupLocalPath
+            // textEdit_VelmeRiaAutoBackupLocalPath
             // 
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Location = new System.Drawing.Point(42, 107);
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Name = "textEdit_WelvevikPlusAutoBackupLocalPath";
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Wellenia_ActivePlusMultiKeys = false;
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties.Appearance.Options.UseFont = true;
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties.MaxLength = 60;
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties.ReadOnly = true;
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.Size = new System.Drawing.Size(349, 20);
-            this.textEdit_WelvevikPlusAutoBackupLocalPath.TabIndex = 76;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Location = new System.Drawing.Point(42, 107);
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Name = "textEdit_VelmeRiaAutoBackupLocalPath";
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Wellenia_ActivePlusMultiKeys = false;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Properties.Appearance.Options.UseFont = true;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Properties.MaxLength = 60;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Properties.ReadOnly = true;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.textEdit_VelmeRiaAutoBackupLocalPath.Size = new System.Drawing.Size(349, 20);
+            this.textEdit_VelmeRiaAutoBackupLocalPath.TabIndex = 76;
             // 
-            // labelControl_WelvevikPlusAutoBackupLocalPath
+            // labelControl_VelmeRiaAutoBackupLocalPath
             // 
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Appearance.Options.UseFont = true;
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Location = new System.Drawing.Point(395, 111);
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Name = "labelControl_WelvevikPlusAutoBackupLocalPath";
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Size = new System.Drawing.Size(166, 13);
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.TabIndex = 77;
-            this.labelControl_WelvevikPlusAutoBackupLocalPath.Text = "مسیر ذخیره فایل پشتیبان اتوماتیک :";
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Appearance.Options.UseFont = true;
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Location = new System.Drawing.Point(395, 111);
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Margin = new System.Windows.Forms.Padding(2);
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Name = "labelControl_VelmeRiaAutoBackupLocalPath";
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Size = new System.Drawing.Size(166, 13);
+            this.labelControl_VelmeRiaAutoBackupLocalPath.TabIndex = 77;
+            this.labelControl_VelmeRiaAutoBackupLocalPath.Text = "مسیر ذخیره فایل پشتیبان اتوماتیک :";
             // 
-            // textEdit_WelvevikPlusAutoBackupAPI_Value
+            // textEdit_VelmeRiaAutoBackupAPI_Value
             // 
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Location = new System.Drawing.Point(42, 130);
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Margin = new System.Windows.Forms.Padding(2);
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Name = "textEdit_WelvevikPlusAutoBackupAPI_Value";
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Wellenia_ActivePlusMultiKeys = false;
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Properties.Appearance.Options.UseFont = true;
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Properties.MaxLength = 150;
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.Size = new System.Drawing.Size(349, 20);
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.TabIndex = 75;
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.ToolTip = "تنظیم سراسری";
-            this.textEdit_WelvevikPlusAutoBackupAPI_Value.EditValueChanged += new System.EventHandler(this.textEdit_WelvevikPlusAutoBackupAPI_Value_EditValueChanged);
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Location = new System.Drawing.Point(42, 130);
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Margin = new System.Windows.Forms.Padding(2);
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Name = "textEdit_VelmeRiaAutoBackupAPI_Value";
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Wellenia_ActivePlusMultiKeys = false;
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Properties.Appearance.Options.UseFont = true;
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Properties.MaxLength = 150;
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.Size = new System.Drawing.Size(349, 20);
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.TabIndex = 75;
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.ToolTip = "تنظیم سراسری";
+            this.textEdit_VelmeRiaAutoBackupAPI_Value.EditValueChanged += new System.EventHandler(this.textEdit_VelmeRiaAutoBackupAPI_Value_EditValueChanged);
             // 
-            // labelControl_WelvevikPlusAutoBackupAPI_Value
+            // labelControl_VelmeRiaAutoBackupAPI_Value
             // 
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Appearance.Options.UseFont = true;
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Location = new System.Drawing.Point(395, 134);
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Margin = new System.Windows.Forms.Padding(2);
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Name = "labelControl_WelvevikPlusAutoBackupAPI_Value";
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Size = new System.Drawing.Size(225, 13);
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.TabIndex = 74;
-            this.labelControl_WelvevikPlusAutoBackupAPI_Value.Text = "آدرس API مربوط به ذخیره فایل پشتیبان اتوماتیک :";
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Appearance.Options.UseFont = true;
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Location = new System.Drawing.Point(395, 134);
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Margin = new System.Windows.Forms.Padding(2);
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Name = "labelControl_VelmeRiaAutoBackupAPI_Value";
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Size = new System.Drawing.Size(225, 13);
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.TabIndex = 74;
+            this.labelControl_VelmeRiaAutoBackupAPI_Value.Text = "آدرس API مربوط به ذخیره فایل پشتیبان اتوماتیک :";
             // 
-            // radioGroup_WelvevikPlusAutoBackupType
+            // radioGroup_VelmeRiaAutoBackupType
             // 
-            this.radioGroup_WelvevikPlusAutoBackupType.Location = new System.Drawing.Point(16, 51);
-            this.radioGroup_WelvevikPlusAutoBackupType.Name = "radioGroup_WelvevikPlusAutoBackupType";
-            this.radioGroup_WelvevikPlusAutoBackupType.Wellenia_ActivePlusMultiKeys = false;
-            this.radioGroup_WelvevikPlusAutoBackupType.Properties.Columns = 1;
-            this.radioGroup_WelvevikPlusAutoBackupType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            this.radioGroup_VelmeRiaAutoBackupType.Location = new System.Drawing.Point(16, 51);
+            this.radioGroup_VelmeRiaAutoBackupType.Name = "radioGroup_VelmeRiaAutoBackupType";
+            this.radioGroup_VelmeRiaAutoBackupType.Wellenia_ActivePlusMultiKeys = false;
+            this.radioGroup_VelmeRiaAutoBackupType.Properties.Columns = 1;
+            this.radioGroup_VelmeRiaAutoBackupType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "1- پشتیبان اتوماتیک روزانه ، در مسیر مشخص شده ، ذخیره گردد"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "2- پشتیبان اتوماتیک روزانه ، از طریق API در هاست ذخیره گردد"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "3- هر دو مورد 1 و 2 انجام شوند")});
-            this.radioGroup_WelvevikPlusAutoBackupType.Size = new System.Drawing.Size(625, 55);
-            this.radioGroup_WelvevikPlusAutoBackupType.TabIndex = 73;
-            this.radioGroup_WelvevikPlusAutoBackupType.ToolTip = "روش تهیه پشتیبان اتوماتیک روزانه";
-            this.radioGroup_WelvevikPlusAutoBackupType.SelectedIndexChanged += new System.EventHandler(this.radioGroup_WelvevikPlusAutoBackupType_SelectedIndexChanged);
+            this.radioGroup_VelmeRiaAutoBackupType.Size = new System.Drawing.Size(625, 55);
+            this.radioGroup_VelmeRiaAutoBackupType.TabIndex = 73;
+            this.radioGroup_VelmeRiaAutoBackupType.ToolTip = "روش تهیه پشتیبان اتوماتیک روزانه";
+            this.radioGroup_VelmeRiaAutoBackupType.SelectedIndexChanged += new System.EventHandler(this.radioGroup_VelmeRiaAutoBackupType_SelectedIndexChanged);
             // 
-            // timeEdit_WelvevikPlusAutoBackupTime
+            // timeEdit_VelmeRiaAutoBackupTime
             // 
-            this.timeEdit_WelvevikPlusAutoBackupTime.EditValue = new System.DateTime(2019, 11, 11, 0, 0, 0, 0);
-            this.timeEdit_WelvevikPlusAutoBackupTime.Location = new System.Drawing.Point(204, 24);
-            this.timeEdit_WelvevikPlusAutoBackupTime.Margin = new System.Windows.Forms.Padding(2);
-            this.timeEdit_WelvevikPlusAutoBackupTime.Name = "timeEdit_WelvevikPlusAutoBackupTime";
-            this.timeEdit_WelvevikPlusAutoBackupTime.Wellenia_ActivePlusMultiKeys = false;
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.Appearance.Options.UseFont = true;
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.timeEdit_VelmeRiaAutoBackupTime.EditValue = new System.DateTime(2019, 11, 11, 0, 0, 0, 0);
+            this.timeEdit_VelmeRiaAutoBackupTime.Location = new System.Drawing.Point(204, 24);
+            this.timeEdit_VelmeRiaAutoBackupTime.Margin = new System.Windows.Forms.Padding(2);
+            this.timeEdit_VelmeRiaAutoBackupTime.Name = "timeEdit_VelmeRiaAutoBackupTime";
+            this.timeEdit_VelmeRiaAutoBackupTime.Wellenia_ActivePlusMultiKeys = false;
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.Appearance.Options.UseFont = true;
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.Mask.EditMask = "t";
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.Mask.UseMaskAsDisplayFormat = true;
-            this.timeEdit_WelvevikPlusAutoBackupTime.Properties.TimeEditStyle = DevExpress.XtraEditors.Repository.TimeEditStyle.TouchUI;
-            this.timeEdit_WelvevikPlusAutoBackupTime.Size = new System.Drawing.Size(75, 20);
-            this.timeEdit_WelvevikPlusAutoBackupTime.TabIndex = 72;
-            this.timeEdit_WelvevikPlusAutoBackupTime.EditValueChanged += new System.EventHandler(this.timeEdit_WelvevikPlusAutoBackupTime_EditValueChanged);
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.Mask.EditMask = "t";
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.Mask.UseMaskAsDisplayFormat = true;
+            this.timeEdit_VelmeRiaAutoBackupTime.Properties.TimeEditStyle = DevExpress.XtraEditors.Repository.TimeEditStyle.TouchUI;
+            this.timeEdit_VelmeRiaAutoBackupTime.Size = new System.Drawing.Size(75, 20);
+            this.timeEdit_VelmeRiaAutoBackupTime.TabIndex = 72;
+            this.timeEdit_VelmeRiaAutoBackupTime.EditValueChanged += new System.EventHandler(this.timeEdit_VelmeRiaAutoBackupTime_EditValueChanged);
             // 
-            // labelControl_WelvevikPlusAutoBackupTime
+            // labelControl_VelmeRiaAutoBackupTime
             // 
-            this.labelControl_WelvevikPlusAutoBackupTime.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            this.labelControl_WelvevikPlusAutoBackupTime.Appearance.Options.UseFont = true;
-            this.labelControl_WelvevikPlusAutoBackupTime.Location = new System.Drawing.Point(286, 28);
-            this.labelControl_WelvevikPlusAutoBackupTime.Margin = new System.Windows.Forms.Padding(2);
-            this.labelControl_WelvevikPlusAutoBackupTime.Name = "labelControl_WelvevikPlusAutoBackupTime";
-            this.labelControl_WelvevikPlusAutoBackupTime.Size = new System.Drawing.Size(169, 13);
-            this.labelControl_WelvevikPlusAutoBackupTime.TabIndex = 71;
-            this.labelControl_WelvevikPlusAutoBackupTime.Text = "ساعت تهیه پشتیبان اتوماتیک روزانه :";
+            this.labelControl_VelmeRiaAutoBackupTime.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
+            this.labelControl_VelmeRiaAutoBackupTime.Appearance.Options.UseFont = true;
+            this.labelControl_VelmeRiaAutoBackupTime.Location = new System.Drawing.Point(286, 28);
+            this.labelControl_VelmeRiaAutoBackupTime.Margin = new System.Windows.Forms.Padding(2);
+            this.labelControl_VelmeRiaAutoBackupTime.Name = "labelControl_VelmeRiaAutoBackupTime";
+            this.labelControl_VelmeRiaAutoBackupTime.Size = new System.Drawing.Size(169, 13);
+            this.labelControl_VelmeRiaAutoBackupTime.TabIndex = 71;
+            this.labelControl_VelmeRiaAutoBackupTime.Text = "ساعت تهیه پشتیبان اتوماتیک روزانه :";
             // 
-            // checkEdit_WelvevikPlusAutoBackup
+            // checkEdit_VelmeRiaAutoBackup
             // 
-            this.checkEdit_WelvevikPlusAutoBackup.Location = new System.Drawing.Point(494, 25);
-            this.checkEdit_WelvevikPlusAutoBackup.Margin = new System.Windows.Forms.Padding(2);
-            this.checkEdit_WelvevikPlusAutoBackup.Name = "checkEdit_WelvevikPlusAutoBackup";
-            this.checkEdit_WelvevikPlusAutoBackup.Wellenia_ActivePlusMultiKeys = false;
-            this.checkEdit_WelvevikPlusAutoBackup.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.checkEdit_WelvevikPlusAutoBackup.Properties.Appearance.Options.UseFont = true;
-            this.checkEdit_WelvevikPlusAutoBackup.Properties.AutoWidth = true;
-            this.checkEdit_WelvevikPlusAutoBackup.Properties.Caption = "تهیه پشتیبان اتوماتیک روزانه";
-            this.checkEdit_WelvevikPlusAutoBackup.Size = new System.Drawing.Size(150, 19);
-            this.checkEdit_WelvevikPlusAutoBackup.TabIndex = 51;
-            this.checkEdit_WelvevikPlusAutoBackup.ToolTip = "تنظیم سراسری";
-            this.checkEdit_WelvevikPlusAutoBackup.CheckedChanged += new System.EventHandler(this.checkEdit_WelvevikPlusAutoBackup_CheckedChanged);
+            this.checkEdit_VelmeRiaAutoBackup.Location = new System.Drawing.Point(494, 25);
+            this.checkEdit_VelmeRiaAutoBackup.Margin = new System.Windows.Forms.Padding(2);
+            this.checkEdit_VelmeRiaAutoBackup.Name = "checkEdit_VelmeRiaAutoBackup";
+            this.checkEdit_VelmeRiaAutoBackup.Wellenia_ActivePlusMultiKeys = false;
+            this.checkEdit_VelmeRiaAutoBackup.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.checkEdit_VelmeRiaAutoBackup.Properties.Appearance.Options.UseFont = true;
+            this.checkEdit_VelmeRiaAutoBackup.Properties.AutoWidth = true;
+            this.checkEdit_VelmeRiaAutoBackup.Properties.Caption = "تهیه پشتیبان اتوماتیک روزانه";
+            this.checkEdit_VelmeRiaAutoBackup.Size = new System.Drawing.Size(150, 19);
+            this.checkEdit_VelmeRiaAutoBackup.TabIndex = 51;
+            this.checkEdit_VelmeRiaAutoBackup.ToolTip = "تنظیم سراسری";
+            this.checkEdit_VelmeRiaAutoBackup.CheckedChanged += new System.EventHandler(this.checkEdit_VelmeRiaAutoBackup_CheckedChanged);
             // 
             // CommonSetting_UserControl
             // 
@@ -1917,7 +1917,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.Appearance.Options.UseFont = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.groupControl_WelvevikPlusAutoBackup);
+            this.Controls.Add(this.groupControl_VelmeRiaAutoBackup);
             this.Controls.Add(this.groupControl_Markaz);
             this.Controls.Add(this.groupControl_SefareshCake);
             this.Controls.Add(this.groupControl_Havaleh);
@@ -1967,7 +1967,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_KeybaordFarsi.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_AutoVosoolCheck.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_AutoShowBankSandogh.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusFullRestAPI_Value.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaFullRestAPI_Value.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_MarkazSerial.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lookUpEdit_CustomerIdOfMarkaz.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkEdit_HasCustomerOfMarkaz.Properties)).EndInit();
@@ -2008,15 +2008,128 @@ namespace Welvevik.WinUI.Forms.UsControl
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_BranchOfflineDbPassword.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEdit_BranchOfflineDbServerName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.timeEdit_GetInvoiceOfBranchOfflineTime.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControl_WelvevikPlusAutoBackup)).EndInit();
-            this.groupControl_WelvevikPlusAutoBackup.ResumeLayout(false);
-            this.groupControl_WelvevikPlusAutoBackup.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusAutoBackupLocalPath.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit_WelvevikPlusAutoBackupAPI_Value.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_WelvevikPlusAutoBackupType.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.timeEdit_WelvevikPlusAutoBackupTime.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_WelvevikPlusAutoBackup.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl_VelmeRiaAutoBackup)).EndInit();
+            this.groupControl_VelmeRiaAutoBackup.ResumeLayout(false);
+            this.groupControl_VelmeRiaAutoBackup.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaAutoBackupLocalPath.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit_VelmeRiaAutoBackupAPI_Value.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup_VelmeRiaAutoBackupType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timeEdit_VelmeRiaAutoBackupTime.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEdit_VelmeRiaAutoBackup.Properties)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraEditors.GroupControl groupControl_MySpec;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_GetEconomicCodeInfo;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_City;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_State;
+        private DevExpress.XtraEditors.LabelControl labelControl_City;
+        private DevExpress.XtraEditors.LabelControl labelControl_State;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyPostalCode;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyPostalCode;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyFax;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyFax;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyTel;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyTel;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyAliasName;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyAliasName;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyAddress;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyAddress;
+        private DevExpress.XtraEditors.TextEdit textEdit_MySabtNumber;
+        private DevExpress.XtraEditors.LabelControl labelControl_MySantNumber;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyMobile;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyMobile;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyEconomicCode;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyEconomicCode;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyName;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyName;
+        private DevExpress.XtraEditors.GroupControl groupControl_BackupPath;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_DropboxPath;
+        private DevExpress.XtraEditors.TextEdit textEdit_DropboxPath;
+        private DevExpress.XtraEditors.LabelControl labelControl_DropboxPath;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_WelvevikGetBackupInClient;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_MyDefaultSave;
+        private DevExpress.XtraEditors.TextEdit textEdit_MyDefaultSavePath;
+        private DevExpress.XtraEditors.LabelControl labelControl_MyDefaultSave;
+        private DevExpress.XtraEditors.GroupControl groupControl_AnavineKolli;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_myGridIndicatorWidth;
+        private DevExpress.XtraEditors.LabelControl labelControl_myGridIndicatorWidth;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_ShenasehRahgiriLength;
+        private DevExpress.XtraEditors.LabelControl labelControl_ShenasehRahgiriLength;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_ProductFanniCodeLength;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_AutoTasviyehForm;
+        private DevExpress.XtraEditors.LabelControl labelControl_ProductFanniCodeLength;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_UpLimitPreInvoiceOneDay;
+        private DevExpress.XtraEditors.LabelControl labelControl_UpLimitPreInvoiceOneDay;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_DefaultCustomer;
+        private DevExpress.XtraEditors.LabelControl labelControl_DayOfVosoolCheckInFirstRun;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_DayOfVosoolCheckInFirstRun;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_ShowShomareSabet;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_DefaulCutomerForAll;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_DefaulCutomer;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_KeybaordFarsi;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_AutoVosoolCheck;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_AutoShowBankSandogh;
+        private DevExpress.XtraEditors.TextEdit textEdit_VelmeRiaFullRestAPI_Value;
+        private DevExpress.XtraEditors.LabelControl labelControl_VelmeRiaFullRestAPI_Value;
+        private DevExpress.XtraEditors.LabelControl labelControl_MarkazSerial;
+        private DevExpress.XtraEditors.TextEdit textEdit_MarkazSerial;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_CustomerIdOfMarkaz;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_HasCustomerOfMarkaz;
+        private DevExpress.XtraEditors.GroupControl groupControl4;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_ChaneCurrentDateAndTime;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_ShowDateTimeControlForm;
+        private DevExpress.XtraEditors.DateEdit dateEdit_CurrentDate;
+        private DevExpress.XtraEditors.TimeEdit timeEdit_CurrentTime;
+        private DevExpress.XtraEditors.LabelControl labelControl13;
+        private DevExpress.XtraEditors.LabelControl labelControl15;
+        private DevExpress.XtraEditors.GroupControl groupControl5;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_ConvertArabicToPersian;
+        private DevExpress.XtraEditors.LabelControl labelControl16;
+        private DevExpress.XtraEditors.GroupControl groupControl_SarfaslMortabetBeTakhfif;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_UseSarfaslMortabetBeTakhfifInAutomali;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_UseSarfaslMortabetBeTakhfifInAutomali;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_SarfaslNameOfTakhfifPardakht;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_SarfaslNameOfTakhfifLandevan;
+        private DevExpress.XtraEditors.LabelControl labelControl_SarfaslNameOfTakhfifPardakht;
+        private DevExpress.XtraEditors.LabelControl labelControl_SarfaslNameOfTakhfifLandevan;
+        private DevExpress.XtraEditors.GroupControl groupControl_Havaleh;
+        private DevExpress.XtraEditors.LabelControl labelControl20;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_HavalehPhiType;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_HazinehMortabet;
+        private DevExpress.XtraEditors.LabelControl labelControl18;
+        private DevExpress.XtraEditors.LabelControl labelControl19;
+        private DevExpress.XtraEditors.GroupControl groupControl_SefareshCake;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_MinWeightOfSefareshCake;
+        private DevExpress.XtraEditors.LabelControl labelControl22;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_CustomerOfSefaresh;
+        private DevExpress.XtraEditors.SpinEdit spinEdit_DayOfSefareshCakeInFirstRun;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_HasDefaultOfSefareshCustomer;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_SefareshCakeInFirstRun;
+        private DevExpress.XtraEditors.LabelControl labelControl_MinWeightOfSefareshCake;
+        private DevExpress.XtraEditors.LookUpEdit lookUpEdit_Beyaneh;
+        private DevExpress.XtraEditors.LabelControl labelControl23;
+        private DevExpress.XtraEditors.XtraOpenFileDialog xtraOpenFileDialog1;
+        private DevExpress.XtraEditors.XtraFolderBrowserDialog xtraFolderBrowserDialog1;
+        private DevExpress.XtraEditors.GroupControl groupControl_Markaz;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_ShowRamz;
+        private DevExpress.XtraEditors.TextEdit textEdit_BranchOfflineDbPassword;
+        private DevExpress.XtraEditors.LabelControl labelControl_BranchOfflineDbPassword;
+        private DevExpress.XtraEditors.TextEdit textEdit_BranchOfflineDbServerName;
+        private DevExpress.XtraEditors.LabelControl labelControl1_BranchOfflineDbServerName;
+        private DevExpress.XtraEditors.TimeEdit timeEdit_GetInvoiceOfBranchOfflineTime;
+        private DevExpress.XtraEditors.LabelControl labelControl_GetInvoiceOfBranchOfflineTime;
+        private DevExpress.XtraEditors.GroupControl groupControl_VelmeRiaAutoBackup;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_VelmeRiaAutoBackupService;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_VelmeRiaAutoBackupLocalPath;
+        private DevExpress.XtraEditors.TextEdit textEdit_VelmeRiaAutoBackupLocalPath;
+        private DevExpress.XtraEditors.LabelControl labelControl_VelmeRiaAutoBackupLocalPath;
+        private DevExpress.XtraEditors.TextEdit textEdit_VelmeRiaAutoBackupAPI_Value;
+        private DevExpress.XtraEditors.LabelControl labelControl_VelmeRiaAutoBackupAPI_Value;
+        private DevExpress.XtraEditors.RadioGroup radioGroup_VelmeRiaAutoBackupType;
+        private DevExpress.XtraEditors.TimeEdit timeEdit_VelmeRiaAutoBackupTime;
+        private DevExpress.XtraEditors.LabelControl labelControl_VelmeRiaAutoBackupTime;
+        private DevExpress.XtraEditors.CheckEdit checkEdit_VelmeRiaAutoBackup;
     }
 }

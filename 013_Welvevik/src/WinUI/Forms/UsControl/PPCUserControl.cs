@@ -259,7 +259,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             // The string passed is the key under which the table-number slip layout is stored and
             // loaded by the designer form.
-            var frm = new DesignJustPrintInvoiceNumber_stiUserReportForm("KitchenJustPrintInvoiceNumber");
+            var frm = new KitchenJustPrintInvoiceNumber_stiUserReportForm("KitchenJustPrintInvoiceNumber");
             frm.ShowDialog();
         }
 

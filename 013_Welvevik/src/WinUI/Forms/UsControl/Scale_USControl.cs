@@ -31,6 +31,13 @@ namespace Welvevik.WinUI.Forms.UsControl
         /// a single panel instance.
         /// </summary>
         private string _MyMizanNetServiceName = "MizanNetService";
+        /// <summary>
+        /// Admin rights on this panel are the current user's supervisor rights.
+        /// </summary>
+        private bool IsAdminUser
+        {
+            get { return HomePageForm.CurrentUser_Data.SuperVisor; }
+        }
 
         #endregion
 

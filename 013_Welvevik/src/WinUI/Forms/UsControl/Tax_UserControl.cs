@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
 using System;
 using System.Windows.Forms;
 
