@@ -64,7 +64,6 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             myMHazinehId = MHazinehId;
             this.Text = "گزارش معین - " + SarfaslName;
             myGridIndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
-            RefreshGrid();
         }
 
         private void MoienOfSandogh_previewReportResultForm_Load(object sender, EventArgs e)
@@ -82,6 +81,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             {
                 this.TopMost = true;
             }
+            // read once a derived list has set its own account filter too
+            RefreshGrid();
         }
 
         private async void RefreshGrid()
@@ -114,6 +115,21 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             }
         }
 
+        /// <summary> the tables the lines are read from: the documents and their lines </summary>
+        protected virtual string AccountFrom()
+        {
+            return " FROM dbo.Sanad INNER JOIN dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId ";
+        }
+
+        /// <summary> the lines of the account: its col/moien/tafzili codes </summary>
+        protected virtual string AccountWhere(List<SqlParameter> myParameters)
+        {
+            myParameters.Add(new SqlParameter("@ColCode", myColCode));
+            myParameters.Add(new SqlParameter("@MoienCode", myMoienCode));
+            myParameters.Add(new SqlParameter("@TafziliCode", myTafziliCode));
+            return " AND (dbo.SanadDetail.Col_Code=@ColCode) AND (dbo.SanadDetail.Moien_Code=@MoienCode) AND (dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
+        }
+
         /// <summary>
         /// The account's document lines for the chosen range, preceded by the balance carried from
         /// before the range, and the running balance (Bed - Bes) on every row.
@@ -144,15 +160,12 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     myParameters.Add(new SqlParameter("@SanadNumber2", mySanadNumber2 ?? ""));
                     break;
             }
-            string myWhere = " WHERE (dbo.Sanad.StatusId = 1) AND (dbo.SanadDetail.Col_Code=@ColCode) AND (dbo.SanadDetail.Moien_Code=@MoienCode) AND (dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
+            string myWhere = " WHERE (dbo.Sanad.StatusId = 1) " + AccountWhere(myParameters);
             if (myMHazinehId > 0)
             {
                 myWhere = myWhere + " AND (dbo.SanadDetail.ExpenseCenterId=@ExpenseCenterId) ";
                 myParameters.Add(new SqlParameter("@ExpenseCenterId", myMHazinehId));
             }
-            myParameters.Add(new SqlParameter("@ColCode", myColCode));
-            myParameters.Add(new SqlParameter("@MoienCode", myMoienCode));
-            myParameters.Add(new SqlParameter("@TafziliCode", myTafziliCode));
 
             decimal manghoolBed = 0, manghoolBes = 0;
             using (var mySqlConnection = new SqlConnection(SplashForm.ConStr))
@@ -161,7 +174,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 mySqlCommand.Connection = mySqlConnection;
                 mySqlCommand.CommandText = "SELECT dbo.Sanad.SanadId, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2, dbo.Sanad.SanadDate, dbo.Sanad.Comment, dbo.SanadDetail.CommentLine, " +
                     " CAST(dbo.SanadDetail.Bed AS decimal) AS Bed, CAST(dbo.SanadDetail.Bes AS decimal) AS Bes " +
-                    " FROM dbo.Sanad INNER JOIN dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId " + myWhere + myRange +
+                    AccountFrom() + myWhere + myRange +
                     " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2 ";
                 mySqlCommand.Parameters.AddRange(myParameters.ToArray());
                 try
@@ -174,7 +187,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     if (!myManghoolZero && myBefore != "")
                     {
                         mySqlCommand.CommandText = "SELECT ISNULL(SUM(dbo.SanadDetail.Bed), 0) AS SumBed, ISNULL(SUM(dbo.SanadDetail.Bes), 0) AS SumBes " +
-                            " FROM dbo.Sanad INNER JOIN dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId " + myWhere + myBefore;
+                            AccountFrom() + myWhere + myBefore;
                         using (SqlDataReader dr = mySqlCommand.ExecuteReader())
                         {
                             if (dr.Read())

@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
+
+using Welvevik.WinUI.Forms;
+using Stimulsoft.Report;
+
+namespace Welvevik.WinUI.List;
+
+public partial class EdariReportBaseList : MySimpleBaseList
+{
+    /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
+    public EdariReportBaseDATA EdariReportBase_Data;
+    private EdariReportBaseDA m_EdariReportBaseDA;
+    private SoftwareSettingDA m_SoftwareSettingDA;
+    public static GridView DvDataGridView;
+    public static GridControl DvGridControl;
+    private SetupNetDA m_SetupNetDA;
+
+    public EdariReportBaseList(bool viewBottomPanel)
+    {
+        InitializeComponent();
+
+        m_EdariReportBaseDA = new EdariReportBaseDA();
+
+        m_SoftwareSettingDA = new SoftwareSettingDA();
+
+        m_SetupNetDA = new SetupNetDA();
+
+        Text = "فرمها";
+        gridView1.ShowLoadingPanel();
+        RefreshGrid();
+        DvDataGridView = gridView1;
+        DvGridControl = gridControl1;
+
+        panelControl_Bottom.Visible = viewBottomPanel;
+        simpleButton_Taeed.Enabled = viewBottomPanel;
+        simpleButton_Enseraf.Enabled = viewBottomPanel;
+        DoubleClickIsForEdit = !viewBottomPanel;
+    }
+
+    #region Methods
+
+    private async void RefreshGrid()
+    {
+        gridView1.ViewCaption = Text;
+        var result = await Task<List<Welvevik.MODEL.DTO.EdariReportBaseDTO>>.Run(() => { return GetData(); });
+        gridView1.HideLoadingPanel();
+        gridControl1.DataSource = result.ToArray();
+        gridControl1.ForceInitialize();
+        gridView1.PopulateColumns(gridControl1.DataSource);
+
+        try
+        {
+            if (File.Exists(SavedGridViewLayoutFileName))
+                gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+
+            gridView1.Columns["EdariReportBaseId"].Visible = false;
+            gridView1.Columns["EdariReportBaseId"].OptionsColumn.AllowShowHide = false;
+            gridView1.Columns["EdariReportBaseId"].OptionsFilter.AllowFilter = false;
+
+            myGridIndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
+            gridView1.IndicatorWidth = myGridIndicatorWidth;
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private List<Welvevik.MODEL.DTO.EdariReportBaseDTO> GetData()
+    {
+        return m_EdariReportBaseDA.FindDTO(" ").ToList();
+    }
+
+    #endregion
+
+
+    #region Events
+
+    private void EdariReportBaseList_Load(object sender, EventArgs e)
+    {
+        barStaticItem_FormCaption.Caption = Text;
+
+        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
+
+        if (SplashForm.myDataBase.IndexOf("_") > 0)
+        {
+            barButtonItem_New.Visibility = BarItemVisibility.Never;
+            barButtonItem_New.Enabled = false;
+            barButtonItem_Edit.Visibility = BarItemVisibility.Never;
+            barButtonItem_Edit.Enabled = false;
+            barButtonItem_Delete.Visibility = BarItemVisibility.Never;
+            barButtonItem_Delete.Enabled = false;
+        }
+        else
+        {
+            barButtonItem_New.Visibility = BarItemVisibility.Always;
+            barButtonItem_New.Enabled = true;
+            barButtonItem_Edit.Visibility = BarItemVisibility.Always;
+            barButtonItem_Edit.Enabled = true;
+            barButtonItem_Delete.Visibility = BarItemVisibility.Always;
+            barButtonItem_Delete.Enabled = true;
+        }
+
+        var offsetX = 0;
+        var offsetY = 0;
+        var height = 0;
+        var width = 0;
+        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
+        if (height > 0 && width > 0)
+        {
+            Left = offsetX < 0 ? 0 : offsetX;
+            Top = offsetY < 0 ? 0 : offsetY;
+            Height = height;
+            Width = width;
+        }
+
+        if (SplashForm.myDataBase.IndexOf("_") > 0)
+        {
+            barButtonItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            barButtonItem_New.Enabled = false;
+            barButtonItem_Edit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            barButtonItem_Edit.Enabled = false;
+            barButtonItem_Delete.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            barButtonItem_Delete.Enabled = false;
+        }
+
+        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            TopMost = true;
+    }
+
+    private void EdariReportBaseList_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        if (_RestoreFormClick) return;
+
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+            barManager1.SaveLayoutToXml(myBarLayout);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (
+            XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        {
+            try
+            {
+                File.Delete(SavedGridViewLayoutFileName);
+                File.Delete(myBarLayout);
+                File.Delete(mListLayout);
+                _RestoreFormClick = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+
+    private void EdariReportBaseList_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.F3)
+        {
+            simpleButton_Taeed.Focus();
+            SendKeys.Send("{ENTER}");
+        }
+    }
+
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var EdariReportBaseId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "EdariReportBaseId"));
+        EdariReportBase_Data = m_EdariReportBaseDA.GetById(EdariReportBaseId);
+    }
+
+    private void gridView1_DoubleClick(object sender, EventArgs e)
+    {
+        if (DoubleClickIsForEdit)
+        {
+            if (gridView1.RowCount > 0) Edit();
+            return;
+        }
+
+        simpleButton_Taeed.PerformClick();
+    }
+
+    protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var option = m_SetupNetDA.GetGridViewOptionPrintDATA();
+        gridView1.OptionsPrint.ExpandAllDetails = option.GridViewExpandAllDetails;
+        gridView1.OptionsPrint.ExpandAllGroups = option.GridViewExpandAllGroups;
+        gridView1.OptionsPrint.AllowMultilineHeaders = option.GridViewAllowMultilineHeaders;
+        gridView1.OptionsPrint.AutoWidth = option.GridViewAutoWidth;
+        gridView1.OptionsPrint.EnableAppearanceEvenRow = option.GridViewEnableAppearanceEvenRow;
+        gridView1.OptionsPrint.EnableAppearanceOddRow = option.GridViewEnableAppearanceOddRow;
+        gridView1.OptionsPrint.PrintDetails = option.GridViewPrintDetails;
+        gridView1.OptionsPrint.PrintFilterInfo = option.GridViewPrintFilterInfo;
+        gridView1.OptionsPrint.PrintFooter = option.GridViewPrintFooter;
+        gridView1.OptionsPrint.PrintGroupFooter = option.GridViewPrintGroupFooter;
+        gridView1.OptionsPrint.PrintHeader = option.GridViewPrintHeader;
+        gridView1.OptionsPrint.PrintSelectedRowsOnly = option.GridViewPrintSelectedRowsOnly;
+        gridView1.OptionsPrint.PrintHorzLines = option.GridViewPrintHorzLines;
+        gridView1.OptionsPrint.PrintVertLines = option.GridViewPrintVertLines;
+
+        gridView1.ShowRibbonPrintPreview();
+    }
+
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            var form = new EdariReportBaseForm();
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.RowCount > 0) Edit();
+    }
+
+    private void Edit()
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var EdariReportBaseId =
+                            Convert.ToInt32(
+            gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["EdariReportBaseId"]));
+        var _Data = m_EdariReportBaseDA.GetById(EdariReportBaseId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "فرم مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            var form = new EdariReportBaseForm(_Data);
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var EdariReportBaseId =
+                            Convert.ToInt32(
+            gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["EdariReportBaseId"]));
+        var _Data = m_EdariReportBaseDA.GetById(EdariReportBaseId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "فرم مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.OK)
+        {
+            m_EdariReportBaseDA.Delete(EdariReportBaseId);
+            RefreshGrid();
+        }
+    }
+
+    private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+    #endregion
+
+    private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\EdariReportBaseListGridView" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string myBarLayout = SplashForm.mySaveLayoutPath + "\\barManagerInEdariReportBaseList" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string mListLayout = SplashForm.mySaveLayoutPath + "\\EdariReportBaseListLayout" +
+				HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+	private bool _RestoreFormClick;
+
+    private bool DoubleClickIsForEdit;
+
+    private int myGridIndicatorWidth;
+}
