@@ -378,5 +378,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             return myInvoiceK_DataSet;
 
         }
+
+        /// <summary>
+        /// The sales invoices' report data set: the same parts of the saved invoices as the
+        /// purchase invoice's (headers, parties, items, cheques, intermediaries, additions,
+        /// deductions, serials), by table name into the sales layout's data set.
+        /// </summary>
+        InvoiceF_DataSet GetInvoiceFGridDtos()
+        {
+            InvoiceF_DataSet myInvoiceF_DataSet = new InvoiceF_DataSet();
+            myInvoiceF_DataSet.Merge(GetInvoiceKGridDtos());
+            return myInvoiceF_DataSet;
+        }
     }
 }

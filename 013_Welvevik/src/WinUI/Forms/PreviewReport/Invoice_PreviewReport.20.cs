@@ -11,8 +11,8 @@
  {
      public partial class Invoice_PreviewReport : MyBase_PreviewReport
      {
-         CommonDA m_CommonDA = new CommonDA(SplashForm.ConStr);
-         Product_Serial_InvoiceEditedSourceDA m_Product_Serial_InvoiceEditedSourceDA = new Product_Serial_InvoiceEditedSourceDA(SplashForm.ConStr);
+         CommonDA m_CommonDA = new CommonDA();
+         Product_Serial_InvoiceEditedSourceDA m_Product_Serial_InvoiceEditedSourceDA = new Product_Serial_InvoiceEditedSourceDA();
 
         /// <summary>
         /// Builds one typed data set for printing every invoice in myInvoiceIdList. Each section
