@@ -79,6 +79,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private Welvevik.WinUI.Forms.stiDataSet.MoienOfSandogh_DataSet moienOfSandogh_DataSet1;
         private Stimulsoft.Report.Design.StiReportDataSource stiReportDataSource1;
 
+        /// <summary> the name the ledger's print settings, user layouts and layout designer are kept under </summary>
+        protected virtual string ReportKey => "MoienOfSandogh";
+
+        /// <summary> the accounts the ledger offers </summary>
+        protected virtual string SarfaslFilter => " WHERE     Col_Code='101' and Moien_Code<>'' and Tafzili_Code='' ";
+
+        /// <summary> the designer of the user layouts </summary>
+        protected virtual Form NewAdvancedForm() => new MoienOfSandogh_stiUserReportForm(ReportKey);
+
         public MoienOfSandogh_PreviewReport()
         {
             InitializeComponent();
@@ -99,7 +108,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // Only accounts with Col_Code '101', a non-empty Moien_Code and an empty Tafzili_Code
             // are offered.
-            List<SarfaslSimpleDTO> mySarfaslSimpleDTOList = m_SarfaslDA.FindSarfaslDataSetByDapper(" WHERE     Col_Code='101' and Moien_Code<>'' and Tafzili_Code='' ");
+            List<SarfaslSimpleDTO> mySarfaslSimpleDTOList = m_SarfaslDA.FindSarfaslDataSetByDapper(SarfaslFilter);
 
             lookUpEdit_Sarfasl.Properties.DataSource = mySarfaslSimpleDTOList;
             lookUpEdit_Sarfasl.Properties.DisplayMember = "SarfaslName";
@@ -178,7 +187,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // This key must be set before Checked is assigned below. Assigning Checked can raise
             // CheckedChanged, and that handler saves the value under myDirectPrintKey, so an unset
             // key would write under an empty name.
-            myDirectPrintKey = "MoienOfSandoghDirectPrint";
+            myDirectPrintKey = ReportKey + "DirectPrint";
 
             checkEdit_DirectPrint.Checked =
                 m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
@@ -194,7 +203,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 simpleButton_Taeed.Text = "پیش نمایش  F3";
             }
 
-            mydefaultPrinterName = "DefaultMoienOfSandoghPrinterName";
+            mydefaultPrinterName = "Default" + ReportKey + "PrinterName";
             // The form-specific printer name is used first. If it is empty, the machine's general
             // "DefaultPrinterName" is used.
             string Myprintername = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
@@ -207,7 +216,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The key is set before EditValue is assigned because assigning it can raise
             // EditValueChanged, which saves the count under myFewPrintKey.
-            myFewPrintKey = "MoienOfSandoghFewPrint";
+            myFewPrintKey = ReportKey + "FewPrint";
             spinEdit_FewPrint.EditValue = m_InvoicePrintSettingDA.GetIdByName(myFewPrintKey);
             // A stored count of zero is replaced by one, so a machine with no saved setting prints
             // one copy. This assignment also raises EditValueChanged, which saves the 1.
@@ -240,7 +249,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             Text = "نمایش دفتر معین";
 
-            List<SarfaslSimpleDTO> mySarfaslSimpleDTOList = m_SarfaslDA.FindSarfaslDataSetByDapper(" WHERE     Col_Code='101' and Moien_Code<>'' and Tafzili_Code='' ");
+            List<SarfaslSimpleDTO> mySarfaslSimpleDTOList = m_SarfaslDA.FindSarfaslDataSetByDapper(SarfaslFilter);
 
             lookUpEdit_Sarfasl.Properties.DataSource = mySarfaslSimpleDTOList;
             lookUpEdit_Sarfasl.Properties.DisplayMember = "SarfaslName";
@@ -302,7 +311,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // As in the other constructor, the key is assigned before Checked so that the save
             // raised by CheckedChanged uses the right key.
-            myDirectPrintKey = "MoienOfSandoghDirectPrint";
+            myDirectPrintKey = ReportKey + "DirectPrint";
 
             checkEdit_DirectPrint.Checked =
                 m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
@@ -318,7 +327,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 simpleButton_Taeed.Text = "پیش نمایش  F3";
             }
 
-            mydefaultPrinterName = "DefaultMoienOfSandoghPrinterName";
+            mydefaultPrinterName = "Default" + ReportKey + "PrinterName";
             string Myprintername = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                 mydefaultPrinterName);
             if (Myprintername == "")
@@ -329,7 +338,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // Set before the spin edit's value so that the save raised by EditValueChanged goes
             // under this key.
-            myFewPrintKey = "MoienOfSandoghFewPrint";
+            myFewPrintKey = ReportKey + "FewPrint";
             spinEdit_FewPrint.EditValue = m_InvoicePrintSettingDA.GetIdByName(myFewPrintKey);
             if (Convert.ToInt16(spinEdit_FewPrint.EditValue) == 0)
             {
@@ -370,7 +379,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myMoienOfSandogh_DataSet = GetGridDtos();
 
             string ReprotName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
-                                   "MoienOfSandogh_RepDefaultName");
+                                   ReportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // A saved layout name other than the default layout label selects a user-designed
             // report from the database. An empty name or the default label uses the built-in
@@ -378,7 +387,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (ReprotName != "" && ReprotName != SafeFarsiStr("طرح پیش فرض"))
             {
                 StiUserReportDATA myStiUserReportDATA =
-                    m_StiUserReportDA.GetByReportName("MoienOfSandogh", ReprotName);
+                    m_StiUserReportDA.GetByReportName(ReportKey, ReprotName);
 
                 // A null result means the saved layout no longer exists. The button is re-enabled
                 // before returning so the user can retry.
@@ -812,7 +821,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MoienOfSandogh_stiUserReportForm myForm = new MoienOfSandogh_stiUserReportForm("MoienOfSandogh");
+            Form myForm = NewAdvancedForm();
             myForm.ShowDialog();
         }
 
