@@ -5,9 +5,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DapperDTO;
+using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Xunit;
+using Welvevik.WinUI.List;
 using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Reports.Tests
@@ -17,7 +20,30 @@ namespace Welvevik.Reports.Tests
     public class ReportScreenTests
     {
         readonly Welvevik.Screens.Tests.Screens db;
-        public ReportScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+        public ReportScreenTests(Welvevik.Screens.Tests.Screens db)
+        {
+            this.db = db;
+            ProgramSettings();
+        }
+
+        /// <summary>
+        /// the settings the program reads from its .config: 013_Welvevik/App.config, read in place of the test
+        /// runner's, which has none (Mono's own configuration objects, set by reflection)
+        /// </summary>
+        static void ProgramSettings()
+        {
+            if (System.Configuration.ConfigurationManager.AppSettings["viewInMdiParent"] != null) return;
+            string dir = System.IO.Path.GetDirectoryName(typeof(ReportScreenTests).Assembly.Location);
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "013_Welvevik", "App.config"))) dir = System.IO.Path.GetDirectoryName(dir);
+            const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
+            setup.ConfigurationFile = System.IO.Path.Combine(dir, "013_Welvevik", "App.config");
+            var manager = typeof(System.Configuration.ConfigurationManager);
+            manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+
+        /// <summary> the saved toolbar layouts of a form: read back without MONO_IOMAP, a saved path holding a backslash is not found </summary>
+        static void NoBarLayout(string form) => System.IO.File.Delete(SplashForm.mySaveLayoutPath + "\\barManagerIn" + form + HomePageForm.CurrentUser_Data.UserId + ".xml");
 
         static bool vouchered;
 
@@ -97,6 +123,123 @@ namespace Welvevik.Reports.Tests
             Assert.NotNull(list);
             Assert.Contains("700", string.Join(",", Column(list, "Mandeh")));
             form.Close();
+        }
+
+        static int party;
+
+        /// <summary> a party whose account (103/0090/0001) owes 250 on one voucher </summary>
+        int Party()
+        {
+            if (party > 0) return party;
+            party = db.Customer("C-90");
+            db.Sql("update Customer set Col_Code_Bed = '103', Moien_Code_Bed = '0090', Tafzili_Code_Bed = '0001', Col_Code_Bes = '103', Moien_Code_Bes = '0090', Tafzili_Code_Bes = '0001' where CustomerId = " + party +
+                "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'علی رضایی', '10300900001', '103', '0090', '0001')");
+            var sanad = new SanadDATA
+            {
+                SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today,
+                Comment = "فروش نسیه", StatusId = 1, UserId = 1, SanadTime = "12:00:00"
+            };
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "103", Moien_Code = "0090", Tafzili_Code = "0001", Bed = 250, CommentLine = "نسیه", TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "401", Moien_Code = "", Tafzili_Code = "", Bes = 250, CommentLine = "نسیه", TypeLine = "" });
+            Assert.True(new SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
+            return party;
+        }
+
+        [Fact]
+        public void PartyHistoryShowsTheBalanceAndOpensTheLedgerWithItsList()
+        {
+            int id = Party();
+            var history = new CustomerSabeghehForm(new CustomerDA().GetByIdByDapper(id));
+            history.Show();
+            Assert.Equal(250m, Convert.ToDecimal(Get<TextEdit>(history, "textEdit_Mandeh").EditValue));
+            Assert.Equal("بدهکار", Get<LabelControl>(history, "labelControl_MandehTashkhis").Text);
+
+            string[] rows = null;
+            MoienOfCustomer_previewReportResultForm list = null;
+            Dialog<MoienOfCustomer_PreviewReport>(() => Get<SimpleButton>(history, "simpleButton_ShowMoien").PerformClick(), ledger =>
+            {
+                Assert.Equal(id, Convert.ToInt32(Get<LookUpEdit>(ledger, "lookUpEdit_Customer").EditValue));
+                Get<RadioGroup>(ledger, "radioGroup_ReportType").SelectedIndex = 0;
+                rows = Shown(ledger, "simpleButton_Taeed");
+                Dialog<MoienOfCustomer_previewReportResultForm>(() => Get<SimpleButton>(ledger, "simpleButton_ShowListi").PerformClick(), f =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
+                    list = f;
+                    f.Close();
+                });
+                // no party chosen: neither the report nor the list
+                Get<LookUpEdit>(ledger, "lookUpEdit_Customer").EditValue = null;
+                db.Messages.Clear();
+                Get<SimpleButton>(ledger, "simpleButton_ShowListi").PerformClick();
+                Get<SimpleButton>(ledger, "simpleButton_Taeed").PerformClick();
+                ledger.Close();
+            });
+            Assert.NotNull(rows);
+            Assert.Contains(rows, r => r.Contains("نسیه") && r.Contains("250"));
+            Assert.DoesNotContain(rows, r => r.Contains("700"));
+            Assert.NotNull(list);
+            Assert.Equal(new[] { "250" }, Column(list, "Mandeh").Select(m => Convert.ToDecimal(m).ToString("0")).ToArray());
+            Assert.Equal(2, db.Messages.Count(m => m == "لطفا یک طرف حساب انتخاب نمایید"));
+            history.Close();
+        }
+
+        [Fact]
+        public void AnyAccountLedgerOffersTheDetailAccountsTheCashDeskLedgerLeavesOut()
+        {
+            Party();
+            int detail = SarfaslId("10300900001");
+            var cashDesk = new MoienOfSandogh_PreviewReport();
+            var anyAccount = new ColMoienTafzili_PreviewReport();
+            Func<Form, int[]> offered = f => ((System.Collections.Generic.List<SarfaslSimpleDTO>)Get<LookUpEdit>(f, "lookUpEdit_Sarfasl").Properties.DataSource).Select(a => a.SarfaslId).ToArray();
+            Assert.DoesNotContain(detail, offered(cashDesk));
+            Assert.Contains(detail, offered(anyAccount));
+            Assert.Contains(SarfaslId("1010001"), offered(anyAccount));
+            cashDesk.Dispose();
+
+            anyAccount.Show();
+            Get<LookUpEdit>(anyAccount, "lookUpEdit_Sarfasl").EditValue = detail;
+            Get<RadioGroup>(anyAccount, "radioGroup_ReportType").SelectedIndex = 0;
+            string[] rows = Shown(anyAccount, "simpleButton_Taeed");
+            Assert.Contains(rows, r => r.Contains("نسیه") && r.Contains("250"));
+            Assert.DoesNotContain(rows, r => r.Contains("700"));
+            anyAccount.Close();
+        }
+
+        [Fact]
+        public void AdministrativeFormsAreAddedRenamedAndDeletedThroughTheirList()
+        {
+            NoBarLayout("EdariReportBaseForm");
+            NoBarLayout("EdariReportBaseList");
+            var list = Open(new EdariReportBaseList(false));
+            int before = Column(list, "EdariReportBaseName").Count;
+            Action<EdariReportBaseForm, string> save = (form, name) =>
+            {
+                Get<TextEdit>(form, "textEdit_EdariReportBaseName").EditValue = name;
+                Get<TextEdit>(form, "textEdit_EdariReportBaseCreatorName").EditValue = "اداری";
+                Get<TextEdit>(form, "textEdit_EdariReportBaseMozoName").EditValue = "مرخصی";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+                NoBarLayout("EdariReportBaseForm");
+            };
+            Press<EdariReportBaseForm>(list, "barButtonItem_New", form =>
+            {
+                // no name: nothing is saved
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                save(form, "فرم مرخصی");
+            });
+            Assert.Equal(before + 1, Column(list, "EdariReportBaseName").Count);
+            Assert.Contains("فرم مرخصی", Column(list, "EdariReportBaseName"));
+
+            Focus(list, "EdariReportBaseName", "فرم مرخصی");
+            Press<EdariReportBaseForm>(list, "barButtonItem_Edit", form => save(form, "فرم ماموریت"));
+            Assert.True(Column(list, "EdariReportBaseName").Contains("فرم ماموریت"), string.Join("\n", db.Messages));
+            Assert.DoesNotContain("فرم مرخصی", Column(list, "EdariReportBaseName"));
+
+            Focus(list, "EdariReportBaseName", "فرم ماموریت");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("فرم ماموریت", Column(list, "EdariReportBaseName"));
+            list.Close();
         }
 
         [Fact]
