@@ -243,6 +243,30 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void GroupProfitOfAMainGroupIsReportedAndAGroupIsRequired()
+        {
+            db.Sql("if not exists (select * from ProductMainGroup where ProductMainGroupName = N'لبنیات') insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'لبنیات', '90')");
+            var form = new MizaneKoleSoodProductGroup_PreviewReport();
+            form.Show();
+            Assert.Equal(0, Get<RadioGroup>(form, "radioGroup_GroupType").SelectedIndex);
+            var group = Get<LookUpEdit>(form, "lookUpEdit_MainGroup");
+            group.EditValue = null;
+            db.Messages.Clear();
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            Assert.Contains("لطفا یک گروه اصلی را انتخاب نمایید", db.Messages);
+
+            group.EditValue = ((DataTable)group.Properties.DataSource).Rows.Cast<DataRow>().First(r => (string)r["ProductMainGroupName"] == "لبنیات")["ProductMainGroupId"];
+            // the two warnings (negative stock, the time it takes) answered Yes
+            db.Answer = DialogResult.Yes;
+            string[] rows;
+            try { rows = Shown(form, "simpleButton_Taeed"); }
+            finally { db.Answer = DialogResult.OK; }
+            Assert.Contains(rows, r => r.Contains("Conditions") && r.Contains("گروه اصلی = لبنیات"));
+            Assert.Contains(rows, r => r.Contains("KoleForosh"));
+            form.Close();
+        }
+
+        [Fact]
         public void DepositKardexWithoutAPartyIsRefused()
         {
             var form = new AmaniOutKardex_PreviewReport(0);
