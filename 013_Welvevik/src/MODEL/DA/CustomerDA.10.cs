@@ -400,6 +400,101 @@ namespace Welvevik.MODEL.DA
             return RetList;
         }
 
+        /// <summary>
+        /// The parties' debit, credit and balance (table CustomerBedBesDT) for the balances list:
+        /// ReportType 0 the debtors, 1 the creditors, 2 everyone (ZeroPriceNo leaves out the settled
+        /// ones). The fragments narrow the documents: WhereDate1 on dbo.Sanad (the balance),
+        /// WhereDate2 on Sanad_2 (the debit), WhereDate3 on Sanad_1 (the credit), WhereVaseteh and
+        /// WhereVasetehGroup on the party's intermediary Customer_3; MoienSarfaslCodeList, when not
+        /// empty, keeps the parties whose account is under one of those col+moien codes.
+        /// </summary>
+        public DataSet FindAllCustomerForBedBesFormDataSet(int ReportType, string WhereDate1, string WhereDate2, string WhereDate3, string WhereVaseteh,
+            string WhereVasetehGroup, IList<string> MoienSarfaslCodeList, bool ZeroPriceNo)
+        {
+            var myDataSet = new DataSet();
+            FillCustomerBedBes(myDataSet, ReportType, WhereDate1, WhereDate2, WhereDate3, WhereVaseteh + WhereVasetehGroup, MoienSarfaslCodeList, ZeroPriceNo);
+            return myDataSet;
+        }
+
+        /// <summary>
+        /// The same balances for the designed report (CommonReportForm): Where4 and Where5 narrow by
+        /// the intermediary. The undelivered-invoices option and the raw date texts come with the
+        /// call; the rows are the documents' balances either way.
+        /// </summary>
+        public Welvevik.WinUI.Forms.stiDataSet.CommonReportBedBes_DataSet FindAllCustomerForBedBesFormstiDataSet(int ReportType, string Where1, string Where2, string Where3,
+            string Where4, string Where5, IList<string> MoienSarfaslCodeList, bool ZeroPriceNo, bool NesiehOFInvoicesNoTahvilToDriver,
+            int DateType, string UpDate, string Mabayn1, string Mabayn2)
+        {
+            var myDataSet = new Welvevik.WinUI.Forms.stiDataSet.CommonReportBedBes_DataSet();
+            FillCustomerBedBes(myDataSet, ReportType, Where1, Where2, Where3, Where4 + Where5, MoienSarfaslCodeList, ZeroPriceNo);
+            return myDataSet;
+        }
+
+        private void FillCustomerBedBes(DataSet myDataSet, int ReportType, string Where1, string Where2, string Where3, string WhereVaseteh,
+            IList<string> MoienSarfaslCodeList, bool ZeroPriceNo)
+        {
+            using (SqlConnection conn = new SqlConnection(_ConSTR))
+            using (SqlCommand cmd = new SqlCommand())
+            {
+                cmd.Connection = conn;
+                cmd.CommandType = CommandType.Text;
+                string myAccounts = "";
+                if (MoienSarfaslCodeList != null && MoienSarfaslCodeList.Count > 0)
+                {
+                    var myNames = new List<string>();
+                    for (int i = 0; i < MoienSarfaslCodeList.Count; i++)
+                    {
+                        myNames.Add("@Moien" + i);
+                        cmd.Parameters.AddWithValue("@Moien" + i, MoienSarfaslCodeList[i]);
+                    }
+                    myAccounts = " AND ((ISNULL(cust.Col_Code_Bed, '') + ISNULL(cust.Moien_Code_Bed, '')) IN (" + string.Join(", ", myNames) + ") OR " +
+                                 " (ISNULL(cust.Col_Code_Bes, '') + ISNULL(cust.Moien_Code_Bes, '')) IN (" + string.Join(", ", myNames) + ")) ";
+                }
+                cmd.CommandText = "SELECT cust.CustomerId, ISNULL(cust.Col_Code_Bed, '') + ISNULL(cust.Moien_Code_Bed, '') + ISNULL(cust.Tafzili_Code_Bed, '') AS SarfaslCode, " +
+                    " cust.FullName AS CustomerName, cust.CustomerCode, cust.OfficeTel, cust.OfficeMobile, cust.Address, " +
+                    " ISNULL((SELECT SUM(SanadDetail_2.Bed) FROM dbo.ViewCustomer AS vc_2 INNER JOIN dbo.SanadDetail AS SanadDetail_2 ON SanadDetail_2.Col_Code = vc_2.Col_Code AND SanadDetail_2.Moien_Code = vc_2.Moien_Code AND SanadDetail_2.Tafzili_Code = vc_2.Tafzili_Code " +
+                    "   INNER JOIN dbo.Sanad AS Sanad_2 ON SanadDetail_2.SanadId = Sanad_2.SanadId WHERE (Sanad_2.StatusId = 1) AND (vc_2.CustomerId = cust.CustomerId) " + Where2 + "), 0) AS sumBed, " +
+                    " ISNULL((SELECT SUM(SanadDetail_1.Bes) FROM dbo.ViewCustomer AS vc_1 INNER JOIN dbo.SanadDetail AS SanadDetail_1 ON SanadDetail_1.Col_Code = vc_1.Col_Code AND SanadDetail_1.Moien_Code = vc_1.Moien_Code AND SanadDetail_1.Tafzili_Code = vc_1.Tafzili_Code " +
+                    "   INNER JOIN dbo.Sanad AS Sanad_1 ON SanadDetail_1.SanadId = Sanad_1.SanadId WHERE (Sanad_1.StatusId = 1) AND (vc_1.CustomerId = cust.CustomerId) " + Where3 + "), 0) AS sumBes, " +
+                    " ISNULL((SELECT SUM(dbo.SanadDetail.Bed - dbo.SanadDetail.Bes) FROM dbo.ViewCustomer AS vc INNER JOIN dbo.SanadDetail ON dbo.SanadDetail.Col_Code = vc.Col_Code AND dbo.SanadDetail.Moien_Code = vc.Moien_Code AND dbo.SanadDetail.Tafzili_Code = vc.Tafzili_Code " +
+                    "   INNER JOIN dbo.Sanad ON dbo.SanadDetail.SanadId = dbo.Sanad.SanadId WHERE (dbo.Sanad.StatusId = 1) AND (vc.CustomerId = cust.CustomerId) " + Where1 + "), 0) AS sum_mandeh, " +
+                    " Customer_3.FullName AS VasetehName, dbo.VasetehGroup.VasetehGroupName " +
+                    " FROM dbo.Customer AS cust LEFT OUTER JOIN dbo.Customer AS Customer_3 ON cust.VasetehCode = Customer_3.CustomerId " +
+                    " LEFT OUTER JOIN dbo.VasetehGroup ON Customer_3.VasetehGroupId = dbo.VasetehGroup.VasetehGroupId " +
+                    " WHERE ((ISNULL(cust.Col_Code_Bed, '') <> '') OR (ISNULL(cust.Col_Code_Bes, '') <> '')) " + WhereVaseteh + myAccounts +
+                    " ORDER BY cust.FullName ";
+                try
+                {
+                    conn.Open();
+                    using (SqlDataAdapter myAdapter = new SqlDataAdapter(cmd))
+                    {
+                        myAdapter.Fill(myDataSet, "CustomerBedBesDT");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+            }
+            DataTable myTable = myDataSet.Tables["CustomerBedBesDT"];
+            if (myTable == null)
+            {
+                return;
+            }
+            myTable.Columns.Add("Tashkhis", typeof(string));
+            for (int i = myTable.Rows.Count - 1; i >= 0; i--)
+            {
+                decimal mandeh = Convert.ToDecimal(myTable.Rows[i]["sum_mandeh"]);
+                bool keep = ReportType == 0 ? mandeh > 0 : ReportType == 1 ? mandeh < 0 : !(ZeroPriceNo && mandeh == 0);
+                if (!keep)
+                {
+                    myTable.Rows.RemoveAt(i);
+                    continue;
+                }
+                myTable.Rows[i]["Tashkhis"] = mandeh > 0 ? "بدهکار" : mandeh < 0 ? "بستانکار" : "---";
+            }
+        }
+
         public DataSet FindAmarVasetehDataSetDTO(string Criteria, string OrderSTR, bool FY, bool Porsant, bool FewMoshtari)
         {
             DataSet ds = new DataSet();
