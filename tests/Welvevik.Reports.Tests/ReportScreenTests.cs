@@ -267,6 +267,29 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void DebtorsListShowsThePartyThatOwesAndCreditorsListDoesNot()
+        {
+            Party();
+            Func<int, CustomerBedBes_PreviewReportResultForm> open = type =>
+            {
+                var f = new CustomerBedBes_PreviewReportResultForm(type, "", "", "", "", "", new System.Collections.Generic.List<string>(), false);
+                f.Show();
+                var until = DateTime.Now.AddSeconds(20);
+                while (Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1").DataSource == null && DateTime.Now < until) Application.DoEvents();
+                return f;
+            };
+            var debtors = open(0);
+            int row = Column(debtors, "CustomerName").IndexOf("علی رضایی");
+            Assert.True(row >= 0, string.Join("\n", db.Messages));
+            Assert.Equal(250m, Convert.ToDecimal(Column(debtors, "sum_mandeh")[row]));
+            Assert.Equal("بدهکار", Column(debtors, "Tashkhis")[row]);
+            debtors.Close();
+            var creditors = open(1);
+            Assert.DoesNotContain("علی رضایی", Column(creditors, "CustomerName"));
+            creditors.Close();
+        }
+
+        [Fact]
         public void DepositKardexWithoutAPartyIsRefused()
         {
             var form = new AmaniOutKardex_PreviewReport(0);
