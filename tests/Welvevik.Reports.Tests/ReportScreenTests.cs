@@ -290,6 +290,33 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void StatisticsShowTheMostIndebtedPartyAndTheYearsMonths()
+        {
+            Party();
+            var form = new AmariReportForm();
+            form.Show();
+            Func<string, DataTable> rows = grid =>
+            {
+                var control = Get<DevExpress.XtraGrid.GridControl>(form, grid);
+                object before = control.DataSource;
+                var until = DateTime.Now.AddSeconds(20);
+                while ((control.DataSource == null || control.DataSource == before) && DateTime.Now < until) Application.DoEvents();
+                return (DataTable)control.DataSource;
+            };
+            var tabs = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Amar");
+            tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage_Customers");
+            var balances = rows("gridControl_Customers");
+            Assert.Equal("علی رضایی", balances.Rows[0]["CustomerName"]);
+            Assert.Equal(250m, Convert.ToDecimal(balances.Rows[0]["sum_mandeh"]));
+
+            tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage_AyyamF");
+            var months = rows("gridControl_AyyamF");
+            Assert.Equal(12, months.Rows.Count);
+            Assert.Equal("فروردین", months.Rows[0]["MonthName"]);
+            form.Close();
+        }
+
+        [Fact]
         public void DepositKardexWithoutAPartyIsRefused()
         {
             var form = new AmaniOutKardex_PreviewReport(0);
