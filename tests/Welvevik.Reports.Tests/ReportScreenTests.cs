@@ -317,6 +317,50 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void BoxKardexListsTheBoxesInAndOutWithTheirBalance()
+        {
+            int party = Party();
+            Func<string, int> id = sql =>
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+            };
+            int uom = id("insert into UOM (UOMName) values (N'کارتن')");
+            int anbar = id("insert into Anbar (AnbarName) values (N'انبار کارتن')");
+            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice) values (N'آب معدنی', 'BOX-1', " + uom + ", " + anbar + ", 1000)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 0)");
+            Action<char, int, int> invoice = (type, number, boxes) =>
+            {
+                int invoiceId = id("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId) values ('" + type + "', " + number + ", '" + DateTime.Today.ToString("yyyy/MM/dd") + "', " + party + ", 1, 1)");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, FewBox) values (" + invoiceId + ", " + anbar + ", " + product + ", " + boxes * 12 + ", 1, " + boxes + ")");
+            };
+            invoice('K', 901, 5);
+            invoice('F', 902, 2);
+
+            var form = new ProductFewBoxKardex_PreviewReport(new Product_AnbarDATA { AnbarId = anbar, ProductId = product }, false);
+            form.Show();
+            Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = product;
+            Get<RadioGroup>(form, "radioGroup_Date").SelectedIndex = 0;
+            DataTable rows = null;
+            Dialog<ProductFewBoxKardex_previewReportResultForm>(() => Get<SimpleButton>(form, "simpleButton_ShowListi").PerformClick(), f =>
+            {
+                var grid = Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1");
+                var until = DateTime.Now.AddSeconds(20);
+                while (grid.DataSource == null && DateTime.Now < until) Application.DoEvents();
+                rows = (DataTable)grid.DataSource;
+                f.Close();
+            });
+            Assert.NotNull(rows);
+            Assert.Equal(new[] { "5,0,5", "0,2,3" }, rows.Rows.Cast<DataRow>().Select(r => r["VaredehBox"] + "," + r["SaderehBox"] + "," + Convert.ToDecimal(r["MandehBox"]).ToString("0")).ToArray());
+
+            // no product: no list
+            Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = null;
+            Get<SimpleButton>(form, "simpleButton_ShowListi").PerformClick();
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ProductFewBoxKardex_previewReportResultForm);
+            form.Close();
+        }
+
+        [Fact]
         public void DepositKardexWithoutAPartyIsRefused()
         {
             var form = new AmaniOutKardex_PreviewReport(0);
