@@ -1189,7 +1189,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         case 1:
 
-                            List<GridManualSanadItemDTO> myDarVazDatail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myDarVazDatail = mySanad.TheManualSanadItemGridByDapper;
                             // پيدا کردن چند چک
                             CheckList = m_SanadIndexDA.FindCheckId(mySanad.SanadId, 0);
                             // Example for type 1: with debit lines totalling 5,000,000 and linked
@@ -1241,7 +1241,7 @@ namespace Welvevik.WinUI.Forms
                             frm.ShowDialog();
                             break;
                         case 2:
-                            List<GridManualSanadItemDTO> myDarBadoonCheckDetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myDarBadoonCheckDetail = mySanad.TheManualSanadItemGridByDapper;
                             MoneyANDCart = 0;
                             for (int i = 0; i < myDarBadoonCheckDetail.Count; i++)
                             {
@@ -1275,7 +1275,7 @@ namespace Welvevik.WinUI.Forms
                             frm12.ShowDialog();
                             break;
                         case 3:
-                            List<GridManualSanadItemDTO> myPardakhtBankDetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myPardakhtBankDetail = mySanad.TheManualSanadItemGridByDapper;
                             // پيدا کردن چند چک
                             CheckList = m_SanadIndexDA.FindCheckId(mySanad.SanadId, 0);
                             for (int i = 0; i < CheckList.Count; i++)
@@ -1490,7 +1490,7 @@ namespace Welvevik.WinUI.Forms
                         }
                             break;
                         case 6:
-                            List<GridManualSanadItemDTO> myPardakhtToSarfaslDetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myPardakhtToSarfaslDetail = mySanad.TheManualSanadItemGridByDapper;
                             MoneyANDCart = 0;
                             for (int i = 0; i < myPardakhtToSarfaslDetail.Count; i++)
                             {
@@ -1541,7 +1541,7 @@ namespace Welvevik.WinUI.Forms
                             break;
 
                         case 7:
-                            List<GridManualSanadItemDTO> myLandevanFromSarfaslDetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myLandevanFromSarfaslDetail = mySanad.TheManualSanadItemGridByDapper;
                             // پيدا کردن چند چک
                             CheckList = m_SanadIndexDA.FindCheckId(mySanad.SanadId, 0);
                             for (int i = 0; i < CheckList.Count; i++)
@@ -1623,7 +1623,7 @@ namespace Welvevik.WinUI.Forms
                             frm5.ShowDialog();
                             break;
                         case 8:
-                            List<GridManualSanadItemDTO> myLandevanFromSabtResidDetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myLandevanFromSabtResidDetail = mySanad.TheManualSanadItemGridByDapper;
                             // پيدا کردن چند چک
                             CheckList = m_SanadIndexDA.FindCheckId(mySanad.SanadId, 0);
                             for (int i = 0; i < CheckList.Count; i++)
@@ -1715,7 +1715,7 @@ namespace Welvevik.WinUI.Forms
                                 }
                             }
 
-                            List<GridManualSanadItemDTO> myLandevanFromSabtResidChekDetail =
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> myLandevanFromSabtResidChekDetail =
                                 mySanad.TheManualSanadItemGridByDapper;
                             for (int i = 0; i < myLandevanFromSabtResidChekDetail.Count; i++)
                             {
@@ -1787,7 +1787,7 @@ namespace Welvevik.WinUI.Forms
                             frm7.ShowDialog();
                             break;
                         case 10:
-                            List<GridManualSanadItemDTO> mydarvazbamdetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> mydarvazbamdetail = mySanad.TheManualSanadItemGridByDapper;
 
                             MoneyANDCart = 0;
                             for (int i = 0;
@@ -1822,7 +1822,7 @@ namespace Welvevik.WinUI.Forms
                             frm8.ShowDialog();
                             break;
                         case 12:
-                            List<GridManualSanadItemDTO> mypardakhtbamdetail = mySanad.TheManualSanadItemGridByDapper;
+                            List<Welvevik.MODEL.DapperDATA.ManualSanadItemGrid_DapperDATA> mypardakhtbamdetail = mySanad.TheManualSanadItemGridByDapper;
 
                             MoneyANDCart = 0;
                             for (int i = 0;
@@ -1900,7 +1900,7 @@ namespace Welvevik.WinUI.Forms
                         myGroupData.SanadType = 30;
                         myGroupData.SanadId = mySanad.SanadId;
                         myGroupData.SanadDate = mySanad.SanadDate;
-                        myGroupData.theCheck = mySanad.TheCheckOut;
+                        myGroupData.theCheck = new List<CheckDATA>(mySanad.TheCheckOut);
                         for (int i = 0; i < myGroupData.theCheck.Count; i++)
                         {
                             GroupCheckOutDTO myGroupCheck = new GroupCheckOutDTO();
