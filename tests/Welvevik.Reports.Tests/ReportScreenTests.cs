@@ -293,6 +293,7 @@ namespace Welvevik.Reports.Tests
         public void StatisticsShowTheMostIndebtedPartyAndTheYearsMonths()
         {
             Party();
+            NoBarLayout("AmariReportForm");
             var form = new AmariReportForm();
             form.Show();
             Func<string, DataTable> rows = grid =>
