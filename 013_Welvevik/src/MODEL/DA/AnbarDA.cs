@@ -152,6 +152,9 @@ namespace Welvevik.MODEL.DA
         }
 
      
+        /// <summary> the criteria of FindDTOByDapper that selects every row </summary>
+        public string strSearchCommandAll => "";
+
         //یافتن انبار
         public List<AnbarDTO> FindDTOByDapper(string Criteria)
         {

@@ -174,6 +174,9 @@ namespace Welvevik.MODEL.DA
             return (UOMId, UOMName, ShenasehInTAX);
         }
             /// <summary>All units of measure, by name.</summary>
+        /// <summary> the criteria of FindDTOByDapper that selects every row </summary>
+        public string strSearchCommandAll => "";
+
         public System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO> FindDTOByDapper(string Criteria)
         {
             var items = new System.Collections.Generic.List<Welvevik.MODEL.DapperDTO.UOMDTO>();

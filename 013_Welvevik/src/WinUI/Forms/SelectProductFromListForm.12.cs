@@ -363,6 +363,69 @@ namespace Welvevik.WinUI.Forms
             RefreshButtonClick();
         }
 
+        /// <summary>
+        /// Lists above the products held in the chosen warehouse, narrowed to the chosen sub group,
+        /// or to the main group when no sub group is chosen; the Insert methods read each row's
+        /// AnbarId and ProductId. The invoice kinds that choose from invoice rows (isXY) refresh
+        /// through their own lists.
+        /// </summary>
+        private void RefreshButtonClick()
+        {
+            if (isXY) return;
+            gridView_Top.ShowLoadingPanel();
+            DataTable products = new DataTable("Product_Anbar");
+            if (lookUpEdit_Anbar.EditValue != null)
+            {
+                string sql = " SELECT  dbo.Product_Anbar.Product_AnbarId, dbo.Product_Anbar.AnbarId, dbo.Product_Anbar.ProductId, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName, dbo.Product.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.UOM.UOMName, dbo.Product_Anbar.Exist " +
+                             " FROM dbo.Product_Anbar INNER JOIN dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN dbo.UOM ON dbo.Product.UOMId = dbo.UOM.UOMId " +
+                             " WHERE (dbo.Product_Anbar.AnbarId = @AnbarId) ";
+                using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
+                using (SqlCommand cmd = new SqlCommand { Connection = con })
+                {
+                    cmd.Parameters.AddWithValue("@AnbarId", Convert.ToInt32(lookUpEdit_Anbar.EditValue));
+                    if (lookUpEdit_SubGroup.EditValue != null)
+                    {
+                        sql += " AND (dbo.Product.ProductSubGroupId = @ProductSubGroupId) ";
+                        cmd.Parameters.AddWithValue("@ProductSubGroupId", Convert.ToInt32(lookUpEdit_SubGroup.EditValue));
+                    }
+                    else if (lookUpEdit_MainGroup.EditValue != null)
+                    {
+                        sql += " AND (dbo.ProductSubGroup.ProductMainGroupId = @ProductMainGroupId) ";
+                        cmd.Parameters.AddWithValue("@ProductMainGroupId", Convert.ToInt32(lookUpEdit_MainGroup.EditValue));
+                    }
+                    cmd.CommandText = sql + " ORDER BY dbo.Product.ProductName ";
+                    try
+                    {
+                        new SqlDataAdapter(cmd).Fill(products);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                    }
+                }
+            }
+            gridView_Top.HideLoadingPanel();
+            gridControl_Top.DataSource = products;
+            gridControl_Top.ForceInitialize();
+            gridView_Top.PopulateColumns();
+            gridView_Top.ViewCaption = this.Text;
+            try
+            {
+                if (File.Exists(SavedGridViewTopLayoutFileName))
+                    gridControl_Top.MainView.RestoreLayoutFromXml(SavedGridViewTopLayoutFileName);
+                foreach (string id in new[] { "Product_AnbarId", "AnbarId", "ProductId" })
+                {
+                    gridView_Top.Columns[id].Visible = false;
+                    gridView_Top.Columns[id].OptionsColumn.AllowShowHide = false;
+                }
+                gridView_Top.IndicatorWidth = myGridIndicatorWidth;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
 
         private void SelectProductFromListForm_KeyDown(object sender, KeyEventArgs e)
         {

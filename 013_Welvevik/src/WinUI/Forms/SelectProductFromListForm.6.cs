@@ -7,7 +7,6 @@ using Welvevik.MODEL;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
-using Welvevik.MODEL.DTO;
 using System;
 using System.Collections.Generic;
 using System.IO;

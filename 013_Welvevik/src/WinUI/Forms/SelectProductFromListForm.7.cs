@@ -295,6 +295,73 @@ namespace Welvevik.WinUI.Forms
 
         #endregion
 
+        #region Filter for InvoiceFforI, InvoiceKforX, HavalehInInvoiceItemforO
+
+        /// <summary> the sales invoice rows (kind 'I': a receipt into the consignment warehouse) matching Criteria </summary>
+        private List<InvoiceFforIItemGrid_DapperDATA> GetByInvoiceFforIListGridDtos(string Criteria)
+        {
+            var InvoiceFforIItem_List = new List<InvoiceFforIItemGrid_DapperDATA>();
+            try
+            {
+                using (IDbConnection db = new SqlConnection(SplashForm.ConStr))
+                {
+                    string strQuery = " SELECT  dbo.Invoice.InvoiceId, dbo.InvoiceItem.InvoiceItemId, dbo.Invoice.InvoiceNumber, dbo.Invoice.InvoiceDate, dbo.Customer.FullName, dbo.InvoiceItem.AnbarId, dbo.InvoiceItem.ProductId, dbo.InvoiceItem.UOMId, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName,  dbo.InvoiceItem.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.InvoiceItem.Few,    dbo.UOM.UOMName AS BaseUOMName, dbo.InvoiceItem.FewInUOM, dbo.InvoiceItem.Description AS RowDescription,  dbo.InvoiceItem.Vazn, ISNULL(dbo.InvoiceItem.FewBox, 0) AS FewBox, dbo.Invoice.Description  FROM dbo.Invoice INNER JOIN  dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN  dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN  dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId INNER JOIN  dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN  dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN  dbo.UOM ON dbo.InvoiceItem.BaseUOMId = dbo.UOM.UOMId " + Criteria;
+
+                    InvoiceFforIItem_List = db.Query<InvoiceFforIItemGrid_DapperDATA>(strQuery).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return InvoiceFforIItem_List;
+        }
+
+        /// <summary> the purchase invoice rows (kind 'X': a purchase return) matching Criteria </summary>
+        private List<InvoiceKforXItemGrid_DapperDATA> GetByInvoiceKforXListGridDtos(string Criteria)
+        {
+            var InvoiceKforXItem_List = new List<InvoiceKforXItemGrid_DapperDATA>();
+            try
+            {
+                using (IDbConnection db = new SqlConnection(SplashForm.ConStr))
+                {
+                    string strQuery = " SELECT  dbo.Invoice.InvoiceId, dbo.InvoiceItem.InvoiceItemId, dbo.Invoice.InvoiceNumber, dbo.Invoice.InvoiceDate, dbo.Customer.FullName, dbo.InvoiceItem.AnbarId, dbo.InvoiceItem.ProductId, dbo.InvoiceItem.UOMId, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName,  dbo.InvoiceItem.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.InvoiceItem.Few,    dbo.UOM.UOMName AS BaseUOMName, dbo.InvoiceItem.FewInUOM,  dbo.InvoiceItem.Price, dbo.InvoiceItem.SubTotalPrice, dbo.InvoiceItem.DiscountPercent, dbo.InvoiceItem.DiscountValue,   dbo.InvoiceItem.SubTotalPrice - dbo.InvoiceItem.DiscountValue AS TotalBeforMaliatAvarez, dbo.InvoiceItem.Maliat, dbo.InvoiceItem.Avarez, dbo.InvoiceItem.TotalPrice, dbo.InvoiceItem.Description AS RowDescription,  dbo.InvoiceItem.Vazn, ISNULL(dbo.InvoiceItem.FewBox, 0) AS FewBox, dbo.Invoice.Description  FROM dbo.Invoice INNER JOIN  dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN  dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN  dbo.Product ON dbo.InvoiceItem.ProductId = dbo.Product.ProductId INNER JOIN  dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN  dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN  dbo.UOM ON dbo.InvoiceItem.BaseUOMId = dbo.UOM.UOMId " + Criteria;
+
+                    InvoiceKforXItem_List = db.Query<InvoiceKforXItemGrid_DapperDATA>(strQuery).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return InvoiceKforXItem_List;
+        }
+
+        /// <summary>
+        /// the rows of the receipts into the consignment warehouse matching Criteria (kind 'O': what
+        /// leaves it again), with the invoice row each came from
+        /// </summary>
+        private List<InvoiceItemHavalehInItemSelectProductFormDATA> GetByHavalehInInvoiceItemforOListGridDtos(string Criteria)
+        {
+            var HavalehInItem_List = new List<InvoiceItemHavalehInItemSelectProductFormDATA>();
+            try
+            {
+                using (IDbConnection db = new SqlConnection(SplashForm.ConStr))
+                {
+                    string strQuery = " SELECT  dbo.InvoiceItemHavalehIn.InvoiceItemHavalehInId, dbo.InvoiceItemHavalehInItem.InvoiceItemHavalehInItemId, ISNULL(dbo.InvoiceItemHavalehInItem.InvoiceItemId, 0) AS InvoiceItemId, dbo.InvoiceItemHavalehInItem.AnbarId, dbo.InvoiceItemHavalehInItem.ProductId, dbo.InvoiceItemHavalehIn.HavalehNumber, dbo.InvoiceItemHavalehIn.HavalehDate, dbo.InvoiceItemHavalehIn.HavalehTime, ISNULL(dbo.Invoice.InvoiceNumber, 0) AS InvoiceNumber, dbo.Invoice.InvoiceDate, dbo.Users.UserName AS TimeUser, dbo.Customer.FullName, dbo.Customer.OfficeTel, dbo.Customer.OfficeMobile, dbo.Customer.Address, AnbarAmani.AnbarName AS AnbarAmani, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName, dbo.InvoiceItemHavalehInItem.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.InvoiceItemHavalehInItem.Few, dbo.UOM.UOMName, dbo.InvoiceItemHavalehInItem.FewInUOM, BaseUOM.UOMName AS BaseUOMName, dbo.InvoiceItemHavalehInItem.Description AS RowDescription, dbo.InvoiceItemHavalehInItem.Vazn, ISNULL(dbo.InvoiceItemHavalehInItem.FewBox, 0) AS FewBox, dbo.InvoiceItemHavalehIn.Description, ISNULL(dbo.InvoiceItem.Few, 0) AS FewDarInvoiceItem, ISNULL(InvoiceUOM.UOMName, '') AS UOMNameDarInvoiceItem  FROM dbo.InvoiceItemHavalehIn INNER JOIN  dbo.InvoiceItemHavalehInItem ON dbo.InvoiceItemHavalehIn.InvoiceItemHavalehInId = dbo.InvoiceItemHavalehInItem.InvoiceItemHavalehInId INNER JOIN  dbo.Customer ON dbo.InvoiceItemHavalehIn.CustomerId = dbo.Customer.CustomerId INNER JOIN  dbo.Product ON dbo.InvoiceItemHavalehInItem.ProductId = dbo.Product.ProductId INNER JOIN  dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN  dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN  dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN  dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN  dbo.Anbar ON dbo.InvoiceItemHavalehInItem.AnbarId = dbo.Anbar.AnbarId LEFT OUTER JOIN  dbo.Anbar AS AnbarAmani ON dbo.InvoiceItemHavalehInItem.AnbarAmaniId = AnbarAmani.AnbarId LEFT OUTER JOIN  dbo.Users ON dbo.InvoiceItemHavalehIn.UserId = dbo.Users.UserId LEFT OUTER JOIN  dbo.InvoiceItem ON dbo.InvoiceItemHavalehInItem.InvoiceItemId = dbo.InvoiceItem.InvoiceItemId LEFT OUTER JOIN  dbo.Invoice ON dbo.InvoiceItem.InvoiceId = dbo.Invoice.InvoiceId LEFT OUTER JOIN  dbo.UOM AS InvoiceUOM ON dbo.InvoiceItem.UOMId = InvoiceUOM.UOMId " + Criteria;
+
+                    HavalehInItem_List = db.Query<InvoiceItemHavalehInItemSelectProductFormDATA>(strQuery).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return HavalehInItem_List;
+        }
+
+        #endregion
+
     }
 
 
