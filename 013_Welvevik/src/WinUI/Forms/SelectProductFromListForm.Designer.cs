@@ -233,7 +233,8 @@ namespace Welvevik.WinUI.Forms
             this.dateEdit_InvoiceDate.Size = new System.Drawing.Size(180, 20);
             this.dateEdit_InvoiceDate.Enabled = false;
             // 
-            // splitContainerControl1: what to choose from above, what is chosen below
+            // splitContainerControl1: what to choose from above, what is chosen below; its buttons open the
+            // product list (0) and let a product be chosen more than once (1)
             // 
             this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainerControl1.Horizontal = false;
@@ -241,7 +242,8 @@ namespace Welvevik.WinUI.Forms
             this.splitContainerControl1.Panel1.Controls.Add(this.gridControl_Top);
             this.splitContainerControl1.Panel2.Controls.Add(this.groupControl_InvoiceItemTahvili);
             this.splitContainerControl1.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
-            new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("لیست کالاها", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 0, -1)});
+            new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("لیست کالاها", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 0, -1),
+            new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("درج تکراری کالا", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton, "", -1, true, null, true, false, true, 1, -1)});
             this.splitContainerControl1.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler(this.splitContainerControl1_CustomButtonClick);
             this.splitContainerControl1.SplitterPosition = 250;
             this.gridControl_Top.Dock = System.Windows.Forms.DockStyle.Fill;

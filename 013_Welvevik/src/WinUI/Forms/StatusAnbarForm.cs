@@ -111,6 +111,9 @@ public partial class StatusAnbarForm : MySimpleBaseList
             Width = width;
         }
 
+        // the warehouses above take half the height, their stock below the other half
+        splitContainerControl1.SplitterPosition = splitContainerControl1.Height / 2;
+
         // a report: the stock is changed by the invoices and slips, never here
         barButtonItem_New.Visibility = BarItemVisibility.Never;
         barButtonItem_New.Enabled = false;
@@ -122,7 +125,9 @@ public partial class StatusAnbarForm : MySimpleBaseList
 
     private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
     {
-        RefreshGridDown();
+        // once the grid has moved to the new row
+        if (IsHandleCreated) BeginInvoke(new MethodInvoker(RefreshGridDown));
+        else RefreshGridDown();
     }
 
     private void StatusAnbarForm_FormClosed(object sender, FormClosedEventArgs e)

@@ -165,7 +165,9 @@ namespace DevExpress.XtraBars.Docking
         public void SaveLayoutToXml(string path) => new XDocument(new XElement("Dock", RootPanels.Select(p => new XElement("Panel", new XAttribute("Name", p.Name ?? ""), new XAttribute("Visibility", p.Visibility), new XAttribute("Width", p.Width), new XAttribute("Height", p.Height))))).Save(path);
         public void RestoreLayoutFromXml(string path)
         {
-            foreach (var e in XDocument.Load(path).Root.Elements("Panel"))
+            XDocument doc;
+            using (var s = File.OpenRead(path)) doc = XDocument.Load(s);
+            foreach (var e in doc.Root.Elements("Panel"))
             {
                 var p = RootPanels.FirstOrDefault(x => x.Name == (string)e.Attribute("Name"));
                 if (p == null) continue;
