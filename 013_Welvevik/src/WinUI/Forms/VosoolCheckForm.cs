@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
+using BankAccountsDTO = Welvevik.MODEL.DTO.BankAccountsDTO;
 using Welvevik.WinUI.List;
 using DevExpress.XtraDialogs;
 using Welvevik.WinUI.Forms.PreviewReport;
@@ -18,6 +19,92 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class VosoolCheckForm : MySimpleBasedSizableForm
     {
+        private SanadDA m_SanadDA;
+        private readonly CheckDA m_CheckDA;
+        private readonly CommonDA m_CommonDA;
+        private readonly SarfaslDA m_SarfaslDA;
+        private readonly SetupNetDA m_SetupNetDA;
+        private readonly BankAccountsDA m_BankAccountsDA;
+        private readonly CustomerDA m_CustomerDA;
+        /// <summary>The bank account the bank statuses filter on (null until one is chosen).</summary>
+        private Welvevik.MODEL.DATA.BankAccountsDATA myBankAccount;
+        /// <summary>The cash box the cash status filters on.</summary>
+        private Welvevik.MODEL.DATA.SarfaslDATA mySarfasl;
+        /// <summary>The due-date bounds appended to every status's query: empty or beginning with " AND ".</summary>
+        private string DateRange = "";
+
+        // One grid layout file per status of radioGroup_CheckType, per user.
+        private readonly string SavedGridViewIndex0LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex0GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex1LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex1GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex2LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex2GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex3LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex3GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex4LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex4GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex5LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex5GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex6LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex6GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex7LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex7GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex8LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex8GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex9LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex9GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex10LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex10GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex11LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex11GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex12LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex12GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex13LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex13GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex14LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex14GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+        private readonly string SavedGridViewIndex15LayoutFileName = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex15GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+
+        /// <summary>
+        /// The cheque statuses form: the status chosen lists its cheques, the ticked ones are
+        /// collected, deposited, bounced or undone by one voucher dated dateEdit_SanadDate.
+        /// </summary>
+        public VosoolCheckForm(bool Edit)
+        {
+            InitializeComponent();
+            edit = Edit;
+            mListLayout = SplashForm.mySaveLayoutPath + "\\VosoolCheckFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+            m_SanadDA = new SanadDA();
+            m_CheckDA = new CheckDA();
+            m_CommonDA = new CommonDA();
+            m_SarfaslDA = new SarfaslDA();
+            m_SetupNetDA = new SetupNetDA();
+            m_BankAccountsDA = new BankAccountsDA();
+            m_CustomerDA = new CustomerDA();
+
+            dateEdit_SanadDate.EditValue = DateTime.Now;
+            dateEdit_FromDate.EditValue = DateTime.Now;
+            dateEdit_ToDate.EditValue = DateTime.Now;
+            checkEdit_InsertCheckNumber.Checked = m_SetupNetDA.GetBoolByName(HomePageForm.CurrentUser_Data.UserId, "VosoolCheckInsertCheckNumber");
+            checkEdit_SelectCkeckTwoDate.Checked = m_SetupNetDA.GetBoolByName(HomePageForm.CurrentUser_Data.UserId, "VosoolCheckTwoDate");
+            // Choosing the first status shows its picker and fills the grid.
+            radioGroup_CheckType.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Lists the cheques of the chosen status with a tick column, restoring that status's
+        /// saved layout; only the tick is editable.
+        /// </summary>
+        private void RefreshGrid()
+        {
+            if (radioGroup_CheckType.SelectedIndex < 0)
+                return;
+            DataSet ds = GetData();
+            gridControl1.DataSource = ds.Tables.Count > 0 ? ds.Tables["CheckDT"] : null;
+            gridControl1.ForceInitialize();
+            gridView1.PopulateColumns();
+            string layout = SplashForm.mySaveLayoutPath + "\\VosoolCheckIndex" + radioGroup_CheckType.SelectedIndex + "GridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+            try
+            {
+                if (File.Exists(layout))
+                    gridView1.RestoreLayoutFromXml(layout);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+                column.OptionsColumn.AllowEdit = column.FieldName == "Selected";
+            if (gridView1.Columns["CheckId"] != null)
+                gridView1.Columns["CheckId"].Visible = false;
+        }
+
         /// <summary>
         /// Builds the grid's data set for the status chosen in radioGroup_CheckType, where each
         /// index maps to one fixed WHERE clause and the order is always by SarresidDate. DateRange
