@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
             _ConSTR = SplashForm.ConStr;
 		}
 
-        public bool IsValidAccountId(string connectionString, int AccountId, bool withMessage)
+        public bool IsValidAccountId(string connectionString, int AccountId, bool withMessage = true)
         {
             bool B = false;
             int a = 0;

@@ -423,7 +423,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
             return myDT;
         }
 
-        public bool IsValidProductAgeGroupId(string connectionString, int ProductAgeGroupId, bool withMessage)
+        public bool IsValidProductAgeGroupId(string connectionString, int ProductAgeGroupId, bool withMessage = true)
         {
             var isOk = false;
             var theNo = 0;
@@ -454,7 +454,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
             return isOk;
         }
 
-        public bool Insert(string connectionString, ProductAgeGroupDATA ProductAgeGroupData, bool withMessage)
+        public bool Insert(string connectionString, ProductAgeGroupDATA ProductAgeGroupData, bool withMessage = true)
         {
             var isOk = false;
 

@@ -36,7 +36,7 @@ namespace Welvevik.MODEL.DA
 
         #region IsValideProductId
 
-        public Boolean IsValidProductId(string connectionString, int ProductId, Boolean withMessage)
+        public Boolean IsValidProductId(string connectionString, int ProductId, Boolean withMessage = true)
         {
             Boolean result = false;
             int RowEffect = 0;

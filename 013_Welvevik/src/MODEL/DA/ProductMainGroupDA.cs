@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
 
         }
 
-        public bool IsValidProductMainGroupId(string connectionString, int ProductMainGroupId, bool withMessage)
+        public bool IsValidProductMainGroupId(string connectionString, int ProductMainGroupId, bool withMessage = true)
         {
             bool RetQR = false;
             int I = 0;

@@ -75,6 +75,53 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary> adds a subgroup (procedure InsertToProductSubGroup) and returns its new id, 0 on failure </summary>
+        /// <summary> whether the sub-group exists in the database of connectionString (a transfer's target) </summary>
+        public bool IsValidProductSubGroupId(string connectionString, int ProductSubGroupId)
+        {
+            int ss = 0;
+            try
+            {
+                using (IDbConnection db = new SqlConnection(connectionString))
+                {
+                    string _Query = " SELECT     ISNULL(ProductSubGroupId,0) AS ProductSubGroupId  FROM  dbo.ProductSubGroup  WHERE     (ProductSubGroupId = @ProductSubGroupId)";
+                    ss = db.Query<int>(_Query, new { ProductSubGroupId = ProductSubGroupId }).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ss > 0;
+        }
+
+        /// <summary> copies the sub-group, keeping its id, into the database of connectionString; false on failure </summary>
+        public bool InsertByDapper(string connectionString, ProductSubGroupDATA SubGroupData)
+        {
+            bool RetQR = false;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(connectionString))
+                {
+                    string SQLIns = "SET IDENTITY_INSERT dbo.ProductSubGroup ON" +
+                        " Insert Into dbo.ProductSubGroup  (ProductSubGroupId,ProductMainGroupId,ProductSubGroupCode,ProductSubGroupName)  Values  (@ProductSubGroupId,@ProductMainGroupId,@ProductSubGroupCode,@ProductSubGroupName)   " +
+                        " SET IDENTITY_INSERT dbo.ProductSubGroup OFF ";
+                    con.Execute(SQLIns, new
+                    {
+                        ProductSubGroupId = SubGroupData.ProductSubGroupId,
+                        ProductMainGroupId = SubGroupData.ProductMainGroupId,
+                        ProductSubGroupCode = SubGroupData.ProductSubGroupCode,
+                        ProductSubGroupName = SubGroupData.ProductSubGroupName
+                    });
+                    RetQR = true;
+                }
+            }
+            catch (Exception)
+            {
+                RetQR = false;
+            }
+            return RetQR;
+        }
+
         public int InsertByDapper(ProductSubGroupDATA SubGroupData)
         {
             int retVal = 0;

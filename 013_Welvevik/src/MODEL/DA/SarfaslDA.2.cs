@@ -31,7 +31,7 @@ namespace Welvevik.MODEL.DA
         /// ledger (moien), 11 is a sub-ledger (tafzili). Any other length inserts nothing and
         /// returns false.
         /// </summary>
-        public bool Insert(string connectionString, SarfaslDATA Sarfasl_Data,SarfaslDATA ColSarfasl,SarfaslDATA MoienSarfasl, bool withMessage)
+        public bool Insert(string connectionString, SarfaslDATA Sarfasl_Data,SarfaslDATA ColSarfasl,SarfaslDATA MoienSarfasl, bool withMessage = true)
 
         {
 

@@ -51,6 +51,99 @@ namespace Welvevik.MODEL.DA
             return UOM_Data;
         }
 
+        /// <summary> whether the unit exists in the database of connectionString (a transfer's target) </summary>
+        public bool IsValidUOMId(string connectionString, int UOMId)
+        {
+            int ss = 0;
+            try
+            {
+                using (IDbConnection db = new SqlConnection(connectionString))
+                {
+                    string _Query = " SELECT     ISNULL(UOMId,0) AS UOMId  FROM  dbo.UOM  WHERE     (UOMId = @UOMId)";
+                    ss = db.Query<int>(_Query, new { UOMId = UOMId }).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ss > 0;
+        }
+
+        /// <summary> copies the unit, keeping its id, into the database of connectionString; false on failure </summary>
+        public bool InsertByDapper(string connectionString, UOMData UOM_Data)
+        {
+            bool RetQR = false;
+            try
+            {
+                using (IDbConnection con = new SqlConnection(connectionString))
+                {
+                    string SQLIns = "SET IDENTITY_INSERT dbo.UOM ON" +
+                        " Insert Into dbo.UOM  (UOMId,UOMName,ShenasehInTAX)  Values  (@UOMId,@UOMName,@ShenasehInTAX)   " +
+                        " SET IDENTITY_INSERT dbo.UOM OFF ";
+                    con.Execute(SQLIns, new { UOMId = UOM_Data.UOMId, UOMName = UOM_Data.UOMName, ShenasehInTAX = UOM_Data.ShenasehInTAX });
+                    RetQR = true;
+                }
+            }
+            catch (Exception)
+            {
+                RetQR = false;
+            }
+            return RetQR;
+        }
+
+        /// <summary> the ids of every unit in the database of connectionString </summary>
+        public System.Collections.Generic.List<int> GetUOMList(string connectionString)
+        {
+            var ids = new System.Collections.Generic.List<int>();
+            try
+            {
+                using (IDbConnection db = new SqlConnection(connectionString))
+                {
+                    ids = db.Query<int>("SELECT UOMId  FROM   dbo.UOM ").ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return ids;
+        }
+
+        /// <summary> the unit's tax-system id (ShenasehInTAX) in this database, "" when it has none </summary>
+        public string GetShenaseh(int UOMId)
+        {
+            string Shenaseh = "";
+            try
+            {
+                using (IDbConnection db = new SqlConnection(_ConSTR))
+                {
+                    Shenaseh = db.Query<string>("SELECT ISNULL(ShenasehInTAX,'') AS ShenasehInTAX  FROM   dbo.UOM   Where UOMId=@UOMId ", new { UOMId = UOMId }).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+            }
+            return Shenaseh;
+        }
+
+        /// <summary> sets the unit's tax-system id in the database of connectionString </summary>
+        public void UpdateUOMShenaseh(string connectionString, int UOMId, string Shenaseh)
+        {
+            try
+            {
+                using (IDbConnection db = new SqlConnection(connectionString))
+                {
+                    db.Execute("update UOM set ShenasehInTAX=@Shenaseh where UOMId=@UOMId", new { UOMId = UOMId, Shenaseh = Shenaseh });
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+        }
+
         /// <summary> adds a unit of measure and returns its new id, 0 on failure </summary>
         public int InsertByDapper(UOMData UOM_Data)
         {
