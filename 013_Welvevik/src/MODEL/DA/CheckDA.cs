@@ -1622,9 +1622,9 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
             }
             return return_value;
         }
-        public IList<EditFirstDorehCheckOutDTO> FindFirstDorehCheckOutDTO()
+        public List<CheckHeadDashboardDTO> FindFirstDorehCheckOutDTO()
         {
-            IList<EditFirstDorehCheckOutDTO> return_value = new List<EditFirstDorehCheckOutDTO>();
+            List<CheckHeadDashboardDTO> return_value = new List<CheckHeadDashboardDTO>();
             try
             {
                 using (IDbConnection connection = new SqlConnection(_ConSTR))
@@ -1648,7 +1648,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
  dbo.Sarfasl ON dbo.[Check].SarfaslDestId = dbo.Sarfasl.SarfaslId 
  WHERE     (dbo.[Check].PardakhtSanadId = 2)
 ";
-                    return_value = connection.Query<EditFirstDorehCheckOutDTO>(SQL).ToList();
+                    return_value = connection.Query<CheckHeadDashboardDTO>(SQL).ToList();
                 }
             }
             catch (Exception ex)
@@ -1657,9 +1657,9 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
             }
             return return_value;
         }
-        public List<EditFirstDorehCheckInDTO> FindFirstDorehCheckInDTO()
+        public List<CheckHeadDashboardDTO> FindFirstDorehCheckInDTO()
         {
-            List<EditFirstDorehCheckInDTO> return_value = new List<EditFirstDorehCheckInDTO>();
+            List<CheckHeadDashboardDTO> return_value = new List<CheckHeadDashboardDTO>();
             try
             {
                 using (IDbConnection connection = new SqlConnection(_ConSTR))
@@ -1689,7 +1689,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
  dbo.Sarfasl ON dbo.[Check].SarfaslSourceId = dbo.Sarfasl.SarfaslId 
  WHERE     (dbo.[Check].LandevanSanadId = 1)
 ";
-                    return_value = connection.Query<EditFirstDorehCheckInDTO>(SQL).ToList();
+                    return_value = connection.Query<CheckHeadDashboardDTO>(SQL).ToList();
                 }
             }
             catch (Exception ex)

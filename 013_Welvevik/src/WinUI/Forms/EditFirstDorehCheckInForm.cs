@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.Forms
         /// This is set only by the edit-mode constructor. The update branch of both save handlers
         /// reads its RowId and CheckId.
         /// </summary>
-        EditFirstDorehCheckInDTO _myCheckDto;
+        CheckHeadDashboardDTO _myCheckDto;
         bool ForceEnterSahebCheckName;
         bool ForceEnterSahebCheckMobile;
         bool _Error;
@@ -101,7 +101,7 @@ namespace Welvevik.WinUI.Forms
         /// Edit-mode constructor: the form opens on an existing row of the shared list, and saving
         /// overwrites that row in place.
         /// </summary>
-        public EditFirstDorehCheckInForm(EditFirstDorehCheckInDTO myCheckDto)
+        public EditFirstDorehCheckInForm(CheckHeadDashboardDTO myCheckDto)
         {
             InitializeComponent();
             m_CustomerDA = new CustomerDA();
@@ -135,7 +135,7 @@ namespace Welvevik.WinUI.Forms
         /// This fills only the input controls; NewMode and _myCheckDto are left unchanged by this
         /// method.
         /// </summary>
-        void FillForm(EditFirstDorehCheckInDTO myCheckDto)
+        void FillForm(CheckHeadDashboardDTO myCheckDto)
         {
             textEdit_BackNumber.EditValue = myCheckDto.BackNumber;
             lookUpEdit_CustomerSource.EditValue = myCheckDto.CustomerId;
@@ -421,7 +421,7 @@ namespace Welvevik.WinUI.Forms
                 textEdit_BackNumber.EditValue = 0;
             if (NewMode)
             {
-                var myDto = new EditFirstDorehCheckInDTO();
+                var myDto = new CheckHeadDashboardDTO();
                 // New rows get a 1-based RowId equal to the list size after adding, e.g. a list of
                 // 3 rows gives RowId 4, stored at index 3. The update branch looks rows up by
                 // RowId - 1, so the list must keep insertion order for the two to stay in step.
@@ -511,9 +511,9 @@ namespace Welvevik.WinUI.Forms
             EditFirstDorehCheckInList.DvGridControl.ForceInitialize();
         }
 
-        EditFirstDorehCheckInDTO GetDTOFromList(int rowHandle)
+        CheckHeadDashboardDTO GetDTOFromList(int rowHandle)
         {
-            var myDto = new EditFirstDorehCheckInDTO();
+            var myDto = new CheckHeadDashboardDTO();
             // Both dates are read as the grid's display text, then converted with ShamsiToMiladi.
             // This is the same text-to-date path the form uses for its own date editors. The other
             // cells below are read as raw values.
@@ -716,7 +716,7 @@ namespace Welvevik.WinUI.Forms
                 textEdit_BackNumber.EditValue = 0;
             if (NewMode)
             {
-                var myDto = new EditFirstDorehCheckInDTO();
+                var myDto = new CheckHeadDashboardDTO();
                 // Same RowId rule as in simpleButton_Taeed_Click: list count + 1, 1-based.
                 myDto.RowId = EditFirstDorehCheckInList.MyEditFirstDorehCheckInDtos.Count + 1;
                 myDto.CheckId = 0;

@@ -21,7 +21,7 @@ namespace Welvevik.WinUI.Forms
     public partial class EditFirstDorehCheckOutForm : MyNavigatedBasedForm
     {
         #region فرم ساز 
-        private EditFirstDorehCheckOutDTO _myCheckDto;
+        private CheckHeadDashboardDTO _myCheckDto;
         private BankAccountsDATA myAccount;
         private readonly BanksDA m_BanksDA;
         private readonly CheckDA m_CheckDA;
@@ -111,7 +111,7 @@ namespace Welvevik.WinUI.Forms
         /// This constructor edits an existing row. Unlike the parameterless one, it does not
         /// preselect the first payee or account, and it leaves the issue and due dates to FillForm.
         /// </summary>
-        public EditFirstDorehCheckOutForm(EditFirstDorehCheckOutDTO myCheckDto)
+        public EditFirstDorehCheckOutForm(CheckHeadDashboardDTO myCheckDto)
         {
             InitializeComponent();
             m_CustomerDA = new CustomerDA();
@@ -150,7 +150,7 @@ namespace Welvevik.WinUI.Forms
         /// This copies a row's values into the editors. Setting the account EditValue fires its
         /// change handler, which refills bank and branch, so those fields are not set here.
         /// </summary>
-        private void FillForm(EditFirstDorehCheckOutDTO myCheckDto)
+        private void FillForm(CheckHeadDashboardDTO myCheckDto)
         {
             lookUpEdit_CustomerDest.EditValue = myCheckDto.CustomerId;
             dateEdit_SodoorDate.EditValue = myCheckDto.SodoorDate;
@@ -457,7 +457,7 @@ namespace Welvevik.WinUI.Forms
 
             if (NewMode)
             {
-                EditFirstDorehCheckOutDTO myCheckDto = new EditFirstDorehCheckOutDTO
+                CheckHeadDashboardDTO myCheckDto = new CheckHeadDashboardDTO
                 {
                     RowId = EditFirstDorehCheckOutList.MyEditFirstDorehCheckOutDtos.Count + 1,
                     CheckId = 0,
@@ -594,9 +594,9 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        private EditFirstDorehCheckOutDTO GetDTOFromList(int rowHandle)
+        private CheckHeadDashboardDTO GetDTOFromList(int rowHandle)
         {
-            EditFirstDorehCheckOutDTO myCheckDtoTemp = new EditFirstDorehCheckOutDTO();
+            CheckHeadDashboardDTO myCheckDtoTemp = new CheckHeadDashboardDTO();
 
             // Both dates are read from the focused row's display text, not from the rowHandle
             // argument, and are then converted from Shamsi text back to Miladi. All other fields
@@ -642,7 +642,7 @@ namespace Welvevik.WinUI.Forms
                 // handles before the grid values are read.
                 if ((rowHandle != int.MinValue) && (rowHandle != -2147483646) && (EditFirstDorehCheckOutList.DvDataGridView.IsDataRow(rowHandle)))
                 {
-                    EditFirstDorehCheckOutDTO myCheckDto = GetDTOFromList(rowHandle);
+                    CheckHeadDashboardDTO myCheckDto = GetDTOFromList(rowHandle);
                     _myCheckDto = myCheckDto;
                     FillForm(myCheckDto);
                 }
@@ -659,7 +659,7 @@ namespace Welvevik.WinUI.Forms
                 int rowHandle = EditFirstDorehCheckOutList.DvDataGridView.FocusedRowHandle;
                 if ((rowHandle != int.MinValue) && (rowHandle != -2147483646) && (EditFirstDorehCheckOutList.DvDataGridView.IsDataRow(rowHandle)))
                 {
-                    EditFirstDorehCheckOutDTO myCheckDto = GetDTOFromList(rowHandle);
+                    CheckHeadDashboardDTO myCheckDto = GetDTOFromList(rowHandle);
                     _myCheckDto = myCheckDto;
                     FillForm(myCheckDto);
                 }
@@ -676,7 +676,7 @@ namespace Welvevik.WinUI.Forms
                 int rowHandle = EditFirstDorehCheckOutList.DvDataGridView.FocusedRowHandle;
                 if ((rowHandle != int.MinValue) && (rowHandle != -2147483646) && (EditFirstDorehCheckOutList.DvDataGridView.IsDataRow(rowHandle)))
                 {
-                    EditFirstDorehCheckOutDTO myCheckDto = GetDTOFromList(rowHandle);
+                    CheckHeadDashboardDTO myCheckDto = GetDTOFromList(rowHandle);
                     _myCheckDto = myCheckDto;
                     FillForm(myCheckDto);
                 }
@@ -693,7 +693,7 @@ namespace Welvevik.WinUI.Forms
                 int rowHandle = EditFirstDorehCheckOutList.DvDataGridView.FocusedRowHandle;
                 if ((rowHandle != int.MinValue) && (rowHandle != -2147483646) && (EditFirstDorehCheckOutList.DvDataGridView.IsDataRow(rowHandle)))
                 {
-                    EditFirstDorehCheckOutDTO myCheckDto = GetDTOFromList(rowHandle);
+                    CheckHeadDashboardDTO myCheckDto = GetDTOFromList(rowHandle);
                     _myCheckDto = myCheckDto;
                     FillForm(myCheckDto);
                 }
@@ -773,7 +773,7 @@ namespace Welvevik.WinUI.Forms
 
             if (NewMode)
             {
-                EditFirstDorehCheckOutDTO myCheckDto = new EditFirstDorehCheckOutDTO
+                CheckHeadDashboardDTO myCheckDto = new CheckHeadDashboardDTO
                 {
                     RowId = EditFirstDorehCheckOutList.MyEditFirstDorehCheckOutDtos.Count + 1,
                     CheckId = 0,

@@ -1,12 +1,14 @@
 using System.ComponentModel.DataAnnotations;
 
-namespace Welvevik.MODEL.DTO
+namespace Welvevik.MODEL.DATA
 {
     /// <summary>
-    /// Incoming-cheque row for opening-balance editing, with auto-properties only; the
-    /// cheque-holder fields are not checked against each other.
+    /// A cheque row of the opening period (the cheques the dashboard and the opening-balance
+    /// lists show), incoming or outgoing, with auto-properties only; the cheque-holder fields are
+    /// not checked against each other. An outgoing cheque has no holder fields and adds
+    /// AccountIdSource. Every value is stored exactly as assigned.
     /// </summary>
-    public class EditFirstDorehCheckInDTO
+    public class CheckHeadDashboardDTO
     {
         public int RowId { get; set; }
 
@@ -33,6 +35,12 @@ namespace Welvevik.MODEL.DTO
         public string Comment { get; set; }
 
         public int BankId { get; set; }
+
+        /// <summary>
+        /// The paying account of an outgoing cheque; 0 when not set, and nothing here
+        /// distinguishes that from a real id.
+        /// </summary>
+        public int AccountIdSource { get; set; }
 
         public int CustomerId { get; set; }
 
