@@ -27,6 +27,12 @@ public partial class SanadList : MySimpleBaseList
     private SoftwareSettingDA m_SoftwareSettingDA;
     public static GridView DvDataGridView;
     public static GridControl DvGridControl;
+    /// <summary>
+    /// Set by the voucher list when it ends the program itself, so the main window's closing
+    /// handler lets it go without the exit prompt (as CustomersForm._NoSag and
+    /// AutoMaliForm._NoSagmali do for their forms).
+    /// </summary>
+    public static bool _NoSagsnd;
     private SetupNetDA m_SetupNetDA;
 
     public SanadList(bool viewBottomPanel, bool viewInMdiParent)

@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Welvevik.MODEL.DA;
+using Welvevik.WinUI.Forms;
+using BankSandoghAvvaleDorehDTO = Welvevik.MODEL.DTO.BankSandoghAvvaleDorehDTO;
+
+namespace Welvevik.WinUI.List;
+
+/// <summary>
+/// The banks' and cash desks' opening balances (SarfaslDA.FindBankSandogh): the balance column is
+/// edited in the grid and the confirm button writes the whole list into opening vouchers 1 and
+/// 2 (SarfaslDA.UpdateBankSandoghFirstBedBes). Opened for the opening period itself (true) or to
+/// correct the opening balances later (false).
+/// </summary>
+public partial class BankSandoghAvvaleDorehList : MySimpleBaseList
+{
+    private List<BankSandoghAvvaleDorehDTO> myBankSandoghList;
+    private SarfaslDA m_SarfaslDA;
+    private SoftwareSettingDA m_SoftwareSettingDA;
+
+    public BankSandoghAvvaleDorehList(bool FirstDoreh)
+    {
+        InitializeComponent();
+
+        m_SarfaslDA = new SarfaslDA();
+        m_SoftwareSettingDA = new SoftwareSettingDA();
+
+        Text = FirstDoreh ? "موجودی بانکها و صندوقها" : "اصلاح موجودی بانک و صندوق";
+        RefreshGrid();
+
+        barButtonItem_New.Visibility = BarItemVisibility.Never;
+        barButtonItem_Edit.Visibility = BarItemVisibility.Never;
+        barButtonItem_Delete.Visibility = BarItemVisibility.Never;
+        simpleButton_Taeed.DialogResult = DialogResult.None;
+        simpleButton_Taeed.Text = "ثبت موجودی";
+        simpleButton_Taeed.Click += simpleButton_Taeed_Click;
+    }
+
+    #region Methods
+
+    private void RefreshGrid()
+    {
+        gridView1.ViewCaption = Text;
+        myBankSandoghList = m_SarfaslDA.FindBankSandogh();
+        gridControl1.DataSource = myBankSandoghList;
+        gridControl1.ForceInitialize();
+        gridView1.PopulateColumns(gridControl1.DataSource);
+
+        try
+        {
+            if (File.Exists(SavedGridViewLayoutFileName))
+                gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+
+            gridView1.Columns["SarfaslId"].Visible = false;
+            gridView1.Columns["SarfaslId"].OptionsColumn.AllowShowHide = false;
+            // Only the balance is typed in; the accounts come from the chart.
+            gridView1.OptionsBehavior.Editable = true;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+                column.OptionsColumn.AllowEdit = column.FieldName == "Mandeh";
+
+            gridView1.IndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    #region Events
+
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        if (XtraMessageBox.Show("آیا از ثبت موجودی ها مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+            return;
+        try
+        {
+            m_SarfaslDA.UpdateBankSandoghFirstBedBes(myBankSandoghList);
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void BankSandoghAvvaleDorehList_Load(object sender, EventArgs e)
+    {
+        barStaticItem_FormCaption.Caption = Text;
+
+        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
+
+        ReadFromXML(mListLayout, out var offsetX, out var offsetY, out var height, out var width);
+        if (height > 0 && width > 0)
+        {
+            Left = offsetX < 0 ? 0 : offsetX;
+            Top = offsetY < 0 ? 0 : offsetY;
+            Height = height;
+            Width = width;
+        }
+
+        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            TopMost = true;
+    }
+
+    private void BankSandoghAvvaleDorehList_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        if (_RestoreFormClick) return;
+
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+            barManager1.SaveLayoutToXml(myBarLayout);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        {
+            try
+            {
+                File.Delete(SavedGridViewLayoutFileName);
+                File.Delete(myBarLayout);
+                File.Delete(mListLayout);
+                _RestoreFormClick = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+
+    private void BankSandoghAvvaleDorehList_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.F3)
+        {
+            simpleButton_Taeed.Focus();
+            SendKeys.Send("{ENTER}");
+        }
+    }
+
+    private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\BankSandoghAvvaleDorehListGridView" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string myBarLayout = SplashForm.mySaveLayoutPath + "\\barManagerInBankSandoghAvvaleDorehList" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string mListLayout = SplashForm.mySaveLayoutPath + "\\BankSandoghAvvaleDorehListLayout" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private bool _RestoreFormClick;
+}
