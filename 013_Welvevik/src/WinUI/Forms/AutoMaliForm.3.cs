@@ -6,6 +6,7 @@ using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.WinUI.List;
 using System;
 using System.Collections.Generic;

@@ -636,5 +636,38 @@ namespace Welvevik.WinUI.Forms
                 + Convert.ToDecimal(textEdit_Check.EditValue) + Convert.ToDecimal(textEdit_KharjCheck.EditValue) + Convert.ToDecimal(textEdit_Takhfif.EditValue) + Convert.ToDecimal(textEdit_Bon.EditValue));
             textEdit_Mandeh.EditValue = Mandeh;
         }
+
+        /// <summary> the balance again after any payment part changes (as the amount box does) </summary>
+        private void RefreshMandeh()
+        {
+            Mandeh = Convert.ToDecimal(textEdit_MablaghLandevaniNew.EditValue) - (Convert.ToDecimal(textEdit_Naghd.EditValue) + Convert.ToDecimal(textEdit_Pos.EditValue)
+                + Convert.ToDecimal(textEdit_Check.EditValue) + Convert.ToDecimal(textEdit_KharjCheck.EditValue) + Convert.ToDecimal(textEdit_Takhfif.EditValue) + Convert.ToDecimal(textEdit_Bon.EditValue));
+            textEdit_Mandeh.EditValue = Mandeh;
+        }
+
+        private void textEdit_Naghd_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+        private void textEdit_Pos_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+        private void textEdit_Check_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+        private void textEdit_KharjCheck_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+        private void textEdit_Takhfif_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+        private void textEdit_Bon_EditValueChanged(object sender, EventArgs e) { RefreshMandeh(); }
+
+        private void textEdit_KharjCheck_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            CkeckKharjClick();
+        }
+
+        /// <summary> the total in words under it, in the money unit of the print settings </summary>
+        private void textEdit_Total_EditValueChanged(object sender, EventArgs e)
+        {
+            labelControl_PriceToText.Text = m_CommonDA.GetFigures(Convert.ToString(textEdit_Total.EditValue)) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali") + " ";
+        }
+
+        /// <summary> a balance brought to zero clears the error the confirm button set on it </summary>
+        private void textEdit_Mandeh_EditValueChanged(object sender, EventArgs e)
+        {
+            if (Convert.ToDecimal(textEdit_Mandeh.EditValue) == 0)
+                dxErrorProvider1.SetError(textEdit_Mandeh, "");
+        }
     }
 }

@@ -198,6 +198,49 @@ namespace Welvevik.WinUI.Forms
         /// Releases the designer components container before the base form disposes. It does this
         /// only on an explicit dispose, not during finalization.
         /// </summary>
+        /// <summary>
+        /// Fills the destination code box when the destination item changes, from the table the
+        /// destination lookup holds for AutoMaliData.SanadType: bank accounts for 1 and 6, ledger
+        /// headings for 10 (the expense account, kept in theFromSarfasl) and 11 (kept in
+        /// theToSarfasl), customers for 12. Other types leave the box as it was.
+        /// </summary>
+        private void lookUpEdit_ToSarfasl_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_ToSarfasl.EditValue == null)
+            {
+                textEdit_ToSarfaslCode.Text = "";
+                return;
+            }
+            int id = Convert.ToInt32(lookUpEdit_ToSarfasl.EditValue);
+            switch (AutoMaliData.SanadType)
+            {
+                case 1:
+                case 6:
+                    {
+                        BankAccountsDATA BankAccount = m_BankAccountsDA.GetById(id);
+                        textEdit_ToSarfaslCode.Text = BankAccount.Col_Code + " " + BankAccount.Moien_Code + " " + BankAccount.Tafzili_Code;
+                        break;
+                    }
+                case 10:
+                    AutoMaliData.theFromSarfasl = m_SarfaslDA.GetByIdByDapper(id);
+                    textEdit_ToSarfaslCode.Text = AutoMaliData.theFromSarfasl.SarfaslCode;
+                    break;
+                case 11:
+                    AutoMaliData.theToSarfasl = m_SarfaslDA.GetByIdByDapper(id);
+                    textEdit_ToSarfaslCode.Text = AutoMaliData.theToSarfasl.SarfaslCode;
+                    break;
+                case 12:
+                    {
+                        CustomerData customer = m_CustomerDA.GetByIdByDapper(id);
+                        if (customer.Col_Code_Bed != "")
+                            textEdit_ToSarfaslCode.Text = customer.Col_Code_Bed + " " + customer.Moien_Code_Bed + " " + customer.Tafzili_Code_Bed;
+                        else
+                            textEdit_ToSarfaslCode.Text = customer.Col_Code_Bes + " " + customer.Moien_Code_Bes + " " + customer.Tafzili_Code_Bes;
+                        break;
+                    }
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+
+namespace Welvevik.WinUI.List;
+
+/// <summary>
+/// Received cheques still in hand, for paying with them in an automatic voucher (third-party
+/// cheques). The ticked rows become the voucher's theCheckKharji when the list is confirmed.
+/// </summary>
+public partial class AutomaliCheckKharjiList : MySimpleBaseList
+{
+    private AutomaliFormDATA AutoMali_Data;
+    private bool NewMode;
+    private CheckDA m_CheckDA;
+    private DataTable CheckTable;
+
+    public AutomaliCheckKharjiList(AutomaliFormDATA myAutoMali, bool _NewMode)
+    {
+        InitializeComponent();
+
+        m_CheckDA = new CheckDA();
+        AutoMali_Data = myAutoMali;
+        NewMode = _NewMode;
+
+        Text = "چک های خرجی";
+        panelControl_Bottom.Visible = true;
+        simpleButton_Taeed.Click += simpleButton_Taeed_Click;
+        RefreshGrid();
+    }
+
+    #region Methods
+
+    private void RefreshGrid()
+    {
+        gridView1.ViewCaption = Text;
+        // A voucher being edited also offers the cheques it already paid out.
+        DataSet myDataSet = NewMode ? m_CheckDA.FindKharjiDTO() : m_CheckDA.FindKharjiDTOForEdit(AutoMali_Data.SanadId);
+        CheckTable = myDataSet.Tables["CheckKharjiDT"];
+        if (CheckTable == null)
+            return;
+
+        DataColumn selectColumn = new DataColumn("Select", typeof(bool)) { DefaultValue = false };
+        CheckTable.Columns.Add(selectColumn);
+        selectColumn.SetOrdinal(0);
+        foreach (DataRow row in CheckTable.Rows)
+        {
+            int checkId = Convert.ToInt32(row["CheckId"]);
+            foreach (CheckDATA check in AutoMali_Data.theCheckKharji)
+            {
+                if (check.CheckId == checkId)
+                    row["Select"] = true;
+            }
+        }
+
+        gridControl1.DataSource = CheckTable;
+        gridControl1.ForceInitialize();
+        gridView1.PopulateColumns(CheckTable);
+        gridView1.OptionsBehavior.Editable = true;
+        gridView1.OptionsBehavior.ReadOnly = false;
+        foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+            column.OptionsColumn.AllowEdit = column.FieldName == "Select";
+
+        try
+        {
+            if (File.Exists(SavedGridViewLayoutFileName))
+                gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+
+            gridView1.Columns["CheckId"].Visible = false;
+            gridView1.Columns["CustomerId"].Visible = false;
+            gridView1.Columns["BankId"].Visible = false;
+            gridView1.Columns["Select"].Caption = "انتخاب";
+            gridView1.Columns["BackNumber"].Caption = "شماره پشت چک";
+            gridView1.Columns["CheckNumber"].Caption = "شماره چک";
+            gridView1.Columns["CustomerName"].Caption = "صاحب چک";
+            gridView1.Columns["Price"].Caption = "مبلغ";
+            gridView1.Columns["SarresidDate"].Caption = "تاریخ سررسید";
+            gridView1.Columns["BankName"].Caption = "بانک";
+            gridView1.Columns["ShenasehSayyad"].Caption = "شناسه صیاد";
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    #region Events
+
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        gridView1.UpdateCurrentRow();
+        AutoMali_Data.theCheckKharji.Clear();
+        if (CheckTable != null)
+        {
+            foreach (DataRow row in CheckTable.Rows)
+            {
+                if (row["Select"] != DBNull.Value && Convert.ToBoolean(row["Select"]))
+                    AutoMali_Data.theCheckKharji.Add(m_CheckDA.GetByIdByDapper(Convert.ToInt32(row["CheckId"])));
+            }
+        }
+        DialogResult = DialogResult.OK;
+    }
+
+    private void AutomaliCheckKharjiList_Load(object sender, EventArgs e)
+    {
+        barStaticItem_FormCaption.Caption = Text;
+
+        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
+
+        // Cheques are only picked here; they are defined in the cheque forms.
+        barButtonItem_New.Visibility = BarItemVisibility.Never;
+        barButtonItem_Edit.Visibility = BarItemVisibility.Never;
+        barButtonItem_Delete.Visibility = BarItemVisibility.Never;
+
+        var offsetX = 0;
+        var offsetY = 0;
+        var height = 0;
+        var width = 0;
+        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
+        if (height > 0 && width > 0)
+        {
+            Left = offsetX < 0 ? 0 : offsetX;
+            Top = offsetY < 0 ? 0 : offsetY;
+            Height = height;
+            Width = width;
+        }
+
+        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            TopMost = true;
+    }
+
+    private void AutomaliCheckKharjiList_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        if (_RestoreFormClick) return;
+
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+            barManager1.SaveLayoutToXml(myBarLayout);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (
+            XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        {
+            try
+            {
+                File.Delete(SavedGridViewLayoutFileName);
+                File.Delete(myBarLayout);
+                File.Delete(mListLayout);
+                _RestoreFormClick = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+
+    private void AutomaliCheckKharjiList_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.F3)
+        {
+            simpleButton_Taeed.Focus();
+            SendKeys.Send("{ENTER}");
+        }
+    }
+
+    private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\AutomaliCheckKharjiListGridView" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string myBarLayout = SplashForm.mySaveLayoutPath + "\\barManagerInAutomaliCheckKharjiList" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string mListLayout = SplashForm.mySaveLayoutPath + "\\AutomaliCheckKharjiListLayout" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private bool _RestoreFormClick;
+}
