@@ -92,6 +92,58 @@ namespace Welvevik.Accounting.Tests
             list.Close();
         }
 
+        /// <summary> a cheque received by a voucher of <paramref name="date"/> (no voucher lines: the list reads the cheque and its voucher's date) </summary>
+        int ReceivedCheque(string number, DateTime date, int customer, int bank)
+        {
+            var da = new Welvevik.MODEL.DA.SanadDA();
+            int sanad = da.Insert(new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(date), SanadDate = date, Comment = "دریافت چک", StatusId = 1, UserId = 1, SanadTime = "10:00:00" });
+            db.Sql("insert into [Check] (LandevanSanadId, PardakhtSanadId, KharjSanadId, VosoolSanadId, BargashtSanadId, BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, SarfaslSourceId, SarfaslDestId, BankToBank, ShenasehSayyad) values ("
+                + sanad + ", 0, 0, 0, 0, 1, '" + date.ToString("yyyy-MM-dd") + "', '" + date.ToString("yyyy-MM-dd") + "', " + bank + ", N'مرکزی', '10', '2002', '" + number + "', 900000, N'', 0, 0, " + customer + ", 0, 0, 0, 0, '')");
+            return sanad;
+        }
+
+        [Fact]
+        public void ReceivedChequeIsCollectedIntoTheCashBoxThroughVosoolCheckForm()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("VC-1");
+            db.Sql("insert into Banks (BankName) values (N'ملی')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            DateTime received = DateTime.Today.AddDays(1);
+            ReceivedCheque("777001", received, customer, bank);
+
+            var form = Open(new VosoolCheckForm(false));
+            Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
+            var view = Get<GridView>(form, "gridView1");
+            var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+            var date = Get<DateEdit>(form, "dateEdit_SanadDate");
+            db.Answer = DialogResult.Yes;
+            db.Messages.Clear();
+            // nothing ticked: refused
+            taeed.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+            // collected before the day it was received: refused, nothing saved
+            Focus(form, "CheckNumber", "777001");
+            view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
+            date.EditValue = DateTime.Today;
+            taeed.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("تاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777001'")));
+
+            Focus(form, "CheckNumber", "777001");
+            view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
+            date.EditValue = received;
+            taeed.PerformClick();
+            db.Answer = DialogResult.OK;
+            int vosool = Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777001'"));
+            Assert.True(vosool > 0, string.Join("\n", db.Messages));
+            // the cash ledger takes the cheque, the cheques receivable give it up
+            Assert.Equal(900000m, Convert.ToDecimal(Scalar("select sum(Bed) from SanadDetail where SanadId = " + vosool + " and Col_Code = '101'")));
+            Assert.Equal(900000m, Convert.ToDecimal(Scalar("select sum(Bes) from SanadDetail where SanadId = " + vosool + " and Col_Code = '104'")));
+            Assert.DoesNotContain("777001", Column(form, "CheckNumber"));
+            form.Close();
+        }
+
         [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
