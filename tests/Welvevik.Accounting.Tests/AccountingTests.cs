@@ -144,6 +144,34 @@ namespace Welvevik.Accounting.Tests
             form.Close();
         }
 
+        /// <summary> opening vouchers 1 (debits) and 2 (credits), which the opening-balance screens rewrite </summary>
+        void OpeningVouchers()
+        {
+            foreach (int id in new[] { 1, 2 })
+                db.Sql("if not exists (select * from Sanad where SanadId = " + id + ") begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SaveFromInvoice, SaveFromAuto, SanadType, SanadTime) values ("
+                    + id + ", 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, " + id + ", 1, N'سند افتتاحیه', 0, 0, 0, 0, '08:00:00'); set identity_insert Sanad off end");
+        }
+
+        [Fact]
+        public void OpeningCashBalanceIsWrittenIntoTheOpeningVoucherThroughItsList()
+        {
+            OpeningVouchers();
+            var list = Open(new BankSandoghAvvaleDorehList(true));
+            var view = Get<GridView>(list, "gridView1");
+            Focus(list, "SarfaslName", "صندوق");
+            view.SetRowCellValue(view.FocusedRowHandle, "Mandeh", 450000m);
+            Func<object> cash = () => Scalar("select sum(Bed) from SanadDetail where SanadId = 1 and Col_Code = '101' and Moien_Code = '0001'");
+            // declined: nothing written
+            db.Answer = DialogResult.No;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            Assert.Equal(DBNull.Value, cash());
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            Assert.Equal(450000m, Convert.ToDecimal(cash()));
+            list.Close();
+        }
+
         [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
