@@ -161,14 +161,52 @@ namespace Welvevik.Accounting.Tests
             Focus(list, "SarfaslName", "صندوق");
             view.SetRowCellValue(view.FocusedRowHandle, "Mandeh", 450000m);
             Func<object> cash = () => Scalar("select sum(Bed) from SanadDetail where SanadId = 1 and Col_Code = '101' and Moien_Code = '0001'");
-            // declined: nothing written
+            // declined: nothing written (voucher 1 may hold another test's lines)
+            object before = cash();
             db.Answer = DialogResult.No;
             Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
-            Assert.Equal(DBNull.Value, cash());
+            Assert.Equal(before, cash());
             db.Answer = DialogResult.Yes;
             Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
             db.Answer = DialogResult.OK;
             Assert.Equal(450000m, Convert.ToDecimal(cash()));
+            list.Close();
+        }
+
+        [Fact]
+        public void OpeningPaidChequeIsAddedThroughTheCorrectionListAndSavedIntoOpeningVoucher2()
+        {
+            OpeningVouchers();
+            db.Customer("EF-1");
+            db.Sql("insert into Banks (BankName) values (N'تجارت')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            db.Sql("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + bank + ", N'بازار', '20', 0, '3003', 1, 1, '102', '', '', '402', '', '')");
+            int account = Convert.ToInt32(Scalar("select max(AccountId) from BankAccounts"));
+
+            var list = Open(new EditFirstDorehCheckOutList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckOutDTO()));
+            Action<string> enter = number => Press<EditFirstDorehCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1200000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            db.Messages.Clear();
+            // a number not in the account's cheque book is refused
+            enter("888001");
+            Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+            Assert.Empty(Column(list, "CheckNumber"));
+
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('888001', N'', " + account + ", 1, 0, 0, 0)");
+            enter("888001");
+            Assert.Equal(new[] { "888001" }, Column(list, "CheckNumber"));
+
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            Assert.True(1200000m == Convert.ToDecimal(Scalar("select Price from [Check] where PardakhtSanadId = 2 and CheckNumber = '888001'")), string.Join("\n", db.Messages));
+            Assert.Equal(new[] { "888001" }, Column(list, "CheckNumber"));
             list.Close();
         }
 

@@ -124,7 +124,8 @@ namespace DevExpress.XtraBars
         public void SaveLayoutToXml(string path) => new XDocument(new XElement("Bars", Bars.Select(b => new XElement("Bar", new XAttribute("Name", b.BarName ?? ""), new XAttribute("Visible", b.Visible))))).Save(path);
         public void RestoreLayoutFromXml(string path)
         {
-            foreach (var e in XDocument.Load(path).Root.Elements("Bar")) { var b = Bars[(string)e.Attribute("Name")]; if (b != null) b.Visible = (bool?)e.Attribute("Visible") ?? true; }
+            XDocument doc; using (var s = File.OpenRead(path)) doc = XDocument.Load(s);
+            foreach (var e in doc.Root.Elements("Bar")) { var b = Bars[(string)e.Attribute("Name")]; if (b != null) b.Visible = (bool?)e.Attribute("Visible") ?? true; }
         }
         public void SaveLayoutToStream(Stream s) { }
         public void RestoreLayoutFromStream(Stream s) { }
