@@ -114,6 +114,266 @@ namespace Welvevik.WinUI.List
         /// empty InvoiceTypeWhereSTR aborts before any query runs. Every later clause starts with "
         /// AND ", which the constant "(1=1)" keeps valid.
         /// </summary>
+        #region Filter and lower grid
+
+        /// <summary> the selected invoices' first send to the tax-payers' system (type 1), as the correction send does it </summary>
+        private void barButtonItem_SendToTAX_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            int[] selectedRowHandles = gridView1.GetSelectedRows();
+            if (selectedRowHandles.Length == 0)
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "هیچ سطری انتخاب نشده است");
+                return;
+            }
+
+            List<int> ilist = new List<int>();
+
+            for (int i = 0; i < selectedRowHandles.Length; i++)
+            {
+                int selectedRowHandle = selectedRowHandles[i];
+                // Group-row handles are negative and are left out, so the list may end up empty,
+                // in which case nothing is sent.
+                if (selectedRowHandle >= 0)
+                {
+                    int InvoiceId = Convert.ToInt32(gridView1.GetRowCellValue(selectedRowHandle, "InvoiceId"));
+                    ilist.Add(InvoiceId);
+                }
+            }
+
+            if (ilist.Count > 0)
+            {
+                try
+                {
+                    // Exceptions from the settings checks, the HTTP calls or JSON parsing are
+                    // caught here and shown. The loading panel opened inside may then stay
+                    // visible.
+                    SendInvoices(ilist); 
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                }
+            }
+
+        }
+
+        void SendInvoices(List<int> InvoiceIdList)
+        {
+            // Each required setting is checked before the user is asked to confirm. Any missing
+            // value stops the process with its own message and sends nothing.
+            string TaxServiceAdress = m_SoftwareSettingDA.GetStringByName("TaxServiceAdress");
+            if (TaxServiceAdress == "")
+            {
+                XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "لطفا آدرس سرویس را وارد نمایید");
+                return;
+            }
+
+            string MySabtNumber = m_SoftwareSettingDA.GetStringByName("MySabtNumber");
+            if (MySabtNumber == "")
+            {
+                XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "شناسه ثبت /شماره ملی شما ، در تنظیمات نرم افزار - تنظیمات عمومی ، تنظیم نشده است");
+                return;
+            }
+
+            string PrivateKeyFileName = "";
+            string ShenasehHafezeMaliati = "";
+            string PrivateKeyFileName_Test = "";
+            string ShenasehHafezeMaliati_Test = "";
+
+            // 0 selects the real workspace settings and 1 the test workspace. Any other value
+            // stops with a request to choose the send type.
+            int SendToTaxTypeId = m_SoftwareSettingDA.GetIdByName("SendToTaxType");
+            switch (SendToTaxTypeId)
+            {
+                case 0://Real
+
+                    string PublicPrivateKeyFilePathReal = m_SoftwareSettingDA.GetStringByName("PublicPrivateKeyFilePathReal");
+                    PrivateKeyFileName = m_SoftwareSettingDA.GetStringByName("PrivateKeyFileNameReal");
+                    if (PrivateKeyFileName == "")
+                    {
+                        XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "نام فایل کلید خصوصی کارپوشه واقعی، در تنظیمات نرم افزار - سامانه مؤدیان ، تنظیم نشده است");
+                        return;
+                    }
+
+                    // The key file does not have to exist on disk if its content is stored in the
+                    // database under the setting read by GetBigStringByName. Only when both are
+                    // missing does the send stop.
+                    if (File.Exists(PrivateKeyFileName) == false)
+                    {
+                        if (m_SoftwareSettingDA.GetBigStringByName("TAXPrivateKeyFileValueReal") == "")
+                        {
+                            XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "فایل کلید خصوصی کارپوشه واقعی، در مسیر ذکر شده ، یافت نشد");
+                            return;
+                        }
+
+                    }
+
+                    ShenasehHafezeMaliati = m_SoftwareSettingDA.GetStringByName("ShenasehHafezeMaliatiReal");
+                    if (ShenasehHafezeMaliati == "")
+                    {
+                        XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "لطفا شناسه حافظه مالیاتی کارپوشه واقعی را در تنظیمات نرم افزار - سامانه مؤدیان ، وارد نمایید");
+                        return;
+                    }
+
+                    break;
+                case 1://Test
+
+                    string PrivateKeyFilePathTest = m_SoftwareSettingDA.GetStringByName("PublicPrivateKeyFilePathTest");
+                    PrivateKeyFileName_Test = m_SoftwareSettingDA.GetStringByName("PrivateKeyFileNameTest");
+                    if (PrivateKeyFileName_Test == "")
+                    {
+                        XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "نام فایل کلید خصوصی کارپوشه آزمایشی، در تنظیمات نرم افزار - سامانه مؤدیان ، تنظیم نشده است");
+                        return;
+                    }
+
+                    if (File.Exists(PrivateKeyFileName_Test) == false)
+                    {
+                        if (m_SoftwareSettingDA.GetBigStringByName("TAXPrivateKeyFileValueTest") == "")
+                        {
+                            XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "فایل کلید خصوصی کارپوشه آزمایشی، در مسیر ذکر شده ، یافت نشد");
+                            return;
+                        }
+
+                    }
+
+                    ShenasehHafezeMaliati_Test = m_SoftwareSettingDA.GetStringByName("ShenasehHafezeMaliatiTest");
+                    if (ShenasehHafezeMaliati_Test == "")
+                    {
+                        XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "لطفا شناسه حافظه مالیاتی کارپوشه آزمایشی را در تنظیمات نرم افزار - سامانه مؤدیان ، وارد نمایید");
+                        return;
+                    }
+
+                    break;
+
+                default:
+                    XtraMessageBox.Show("کاربر گرامی :" + "\n\n" + "لطفا نوع ارسال صورتحساب به سامانه مؤدیان را در تنظیمات نرم افزار - سامانه مؤدیان ، وارد نمایید");
+                    return;
+            }
+
+
+            // One confirmation covers the whole selection.
+            if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "آیا از ارسال فاکتورهای انتخاب شده به سامانه مؤدیان ، مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+
+                gridView1.ShowLoadingPanel();
+
+                // Only the memory id differs between the two cases. The key file names are checked
+                // above but are not passed on, so the service must find the key itself.
+                switch (SendToTaxTypeId)
+                {
+                    case 0:
+
+                        CAll_SEND_APIAsync(SendToTaxTypeId,
+                                                      ShenasehHafezeMaliati,
+                                                      MySabtNumber,
+                                                      TaxServiceAdress,
+                                                      InvoiceIdList);
+
+                        break;
+                    case 1:
+
+                        CAll_SEND_APIAsync(SendToTaxTypeId,
+                                                     ShenasehHafezeMaliati_Test,
+                                                     MySabtNumber,
+                                                     TaxServiceAdress,
+                                                     InvoiceIdList);
+                        break;
+                }
+
+                // This is not reached if CAll_SEND_APIAsync throws, which leaves the loading panel
+                // shown.
+                gridView1.HideLoadingPanel();
+
+                // The list is reloaded so the stored tax ids and the last update columns are
+                // shown.
+                RefreshButtonClick(gridView1.FocusedRowHandle);
+            }
+        }
+
+        private void radioGroup_Date_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Only the editor or editors for the selected mode are enabled; index 4 ("all") none.
+            dateEdit_Mosavi.Enabled = radioGroup_Date.SelectedIndex == 0;
+            dateEdit_Kamtar.Enabled = radioGroup_Date.SelectedIndex == 1;
+            dateEdit_Bishtar.Enabled = radioGroup_Date.SelectedIndex == 2;
+            dateEdit_Mabayn1.Enabled = radioGroup_Date.SelectedIndex == 3;
+            dateEdit_Mabayn2.Enabled = radioGroup_Date.SelectedIndex == 3;
+        }
+
+        /// <summary> the party filter: its list is filled when it is turned on </summary>
+        private void checkEdit_Customer_CheckedChanged(object sender, EventArgs e)
+        {
+            lookUpEdit_Customer.Enabled = checkEdit_Customer.Checked;
+            if (checkEdit_Customer.Checked && lookUpEdit_Customer.Properties.DataSource == null)
+            {
+                lookUpEdit_Customer.Properties.DataSource = m_CustomerDA.FindAllCustomerByDapper(" ");
+                lookUpEdit_Customer.Properties.DisplayMember = "CustomerName";
+                lookUpEdit_Customer.Properties.ValueMember = "CustomerId";
+            }
+        }
+
+        private void lookUpEdit_Customer_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (sender is LookUpEdit theLookUpEdit)
+            {
+                theLookUpEdit.Properties.PopulateColumns();
+                theLookUpEdit.Properties.Columns["CustomerId"].Visible = false;
+                theLookUpEdit.Properties.Columns["CustomerName"].Caption = "نام طرف حساب";
+            }
+        }
+
+        /// <summary> the invoice types' OK button sets the types the list is filtered on (hooked once per opening) </summary>
+        private void checkedComboBoxEdit_InvoiceType_Popup(object sender, EventArgs e)
+        {
+            var popupForm = (sender as CheckedComboBoxEdit).GetPopupEditForm();
+            popupForm.OkButton.Click -= InvoiceTypeOkButton_Click;
+            popupForm.OkButton.Click += InvoiceTypeOkButton_Click;
+        }
+
+        /// <summary> sales (tag 0) and returned sales (tag 1); none checked leaves the filter empty, which the refresh refuses </summary>
+        private void InvoiceTypeOkButton_Click(object sender, EventArgs e)
+        {
+            var types = new List<string>();
+            foreach (CheckedListBoxItem item in checkedComboBoxEdit_InvoiceType.Properties.Items)
+                if (item.CheckState == CheckState.Checked)
+                    types.Add(Convert.ToInt32(item.Tag) == 0 ? "dbo.Invoice.InvoiceType='F'" : "dbo.Invoice.InvoiceType='R'");
+            InvoiceTypeWhereSTR = types.Count == 0 ? "" : " AND (" + string.Join(" OR ", types) + ")  ";
+        }
+
+        private DataSet GetDownData(int myInvoiceId)
+        {
+            return m_InvoiceDA.FindInvoiceFDownDTOByDapper(myInvoiceId, false);
+        }
+
+        /// <summary> the focused invoice's items in the lower grid (split style), its saved layout restored and the ids hidden </summary>
+        private async void RefreshDownGrid(int myInvoiceId)
+        {
+            gridView_Down.ShowLoadingPanel();
+            gridView_Down.ViewCaption = "لیست اقلام فاکتور";
+            DataSet ds = await System.Threading.Tasks.Task.Run(() => GetDownData(myInvoiceId));
+            gridView_Down.HideLoadingPanel();
+            gridControl_Down.DataSource = ds.Tables["InvoiceItemDT"];
+            gridControl_Down.ForceInitialize();
+            gridView_Down.PopulateColumns(gridControl_Down.DataSource);
+            try
+            {
+                if (System.IO.File.Exists(SavedDownGridViewLayoutFileName))
+                    gridControl_Down.MainView.RestoreLayoutFromXml(SavedDownGridViewLayoutFileName);
+                foreach (var hidden in new[] { "InvoiceItemId", "InvoiceId", "AnbarId", "ProductId" })
+                {
+                    gridView_Down.Columns[hidden].VisibleIndex = -1;
+                    gridView_Down.Columns[hidden].OptionsColumn.AllowShowHide = false;
+                    gridView_Down.Columns[hidden].OptionsFilter.AllowFilter = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        #endregion
+
         void RefreshButtonClick(int focusedRowHandle)
         {
             myWhereStr = " Where (1=1) ";

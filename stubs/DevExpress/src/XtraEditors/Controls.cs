@@ -183,6 +183,8 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState state) { Value = value; Description = description; CheckState = state; }
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) { Value = value; Description = description; CheckState = state; Enabled = enabled; }
+        public CheckedListBoxItem(object value, string description, object tag) { Value = value; Description = description; Tag = tag; }
+        public CheckedListBoxItem(object value, string description, CheckState state, object tag) { Value = value; Description = description; CheckState = state; Tag = tag; }
         public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
