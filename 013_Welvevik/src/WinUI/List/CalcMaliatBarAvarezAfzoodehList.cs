@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+
+namespace Welvevik.WinUI.List;
+
+/// <summary>
+/// The value-added-tax periods (TaxAdvantageDA): a new period is calculated and saved by
+/// MohasebehMaliatAfzoodehForm, which also opens a saved one for correction. A period is kept once
+/// saved (its offset and settlement vouchers refer to it), so the list offers no delete.
+/// </summary>
+public partial class CalcMaliatBarAvarezAfzoodehList : MySimpleBaseList
+{
+    private TaxAdvantageDA m_TaxAdvantageDA;
+    private SoftwareSettingDA m_SoftwareSettingDA;
+
+    public CalcMaliatBarAvarezAfzoodehList(bool viewInMdiParent)
+    {
+        InitializeComponent();
+
+        m_TaxAdvantageDA = new TaxAdvantageDA();
+        m_SoftwareSettingDA = new SoftwareSettingDA();
+
+        Text = "محاسبه و تسویه مالیات بر ارزش افزوده";
+        RefreshGrid();
+
+        barButtonItem_Delete.Visibility = BarItemVisibility.Never;
+        // Opened from the menu inside the main window, the list has no confirm panel.
+        panelControl_Bottom.Visible = !viewInMdiParent;
+    }
+
+    #region Methods
+
+    private void RefreshGrid()
+    {
+        gridView1.ViewCaption = Text;
+        gridControl1.DataSource = m_TaxAdvantageDA.FindDTO(" ").ToArray();
+        gridControl1.ForceInitialize();
+        gridView1.PopulateColumns(gridControl1.DataSource);
+
+        try
+        {
+            if (File.Exists(SavedGridViewLayoutFileName))
+                gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
+
+            gridView1.Columns["TaxAdvantageId"].Visible = false;
+            gridView1.Columns["TaxAdvantageId"].OptionsColumn.AllowShowHide = false;
+            gridView1.Columns["TaxAdvantageId"].OptionsFilter.AllowFilter = false;
+
+            gridView1.IndicatorWidth = m_SoftwareSettingDA.GetIdByName("myGridIndicatorWidth");
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    #region Events
+
+    /// <summary> the form saves the period itself; the list reloads once it closes </summary>
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            var form = new MohasebehMaliatAfzoodehForm();
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+            !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        long id = Convert.ToInt64(gridView1.GetRowCellValue(focusedRowHandle, "TaxAdvantageId"));
+        var data = m_TaxAdvantageDA.GetById(id);
+        if (data == null)
+        {
+            XtraMessageBox.Show(this, "دوره مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            var form = new MohasebehMaliatAfzoodehForm(data);
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void CalcMaliatBarAvarezAfzoodehList_Load(object sender, EventArgs e)
+    {
+        barStaticItem_FormCaption.Caption = Text;
+
+        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
+
+        ReadFromXML(mListLayout, out var offsetX, out var offsetY, out var height, out var width);
+        if (height > 0 && width > 0)
+        {
+            Left = offsetX < 0 ? 0 : offsetX;
+            Top = offsetY < 0 ? 0 : offsetY;
+            Height = height;
+            Width = width;
+        }
+
+        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+            TopMost = true;
+    }
+
+    private void CalcMaliatBarAvarezAfzoodehList_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        if (_RestoreFormClick) return;
+
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+            barManager1.SaveLayoutToXml(myBarLayout);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        {
+            try
+            {
+                File.Delete(SavedGridViewLayoutFileName);
+                File.Delete(myBarLayout);
+                File.Delete(mListLayout);
+                _RestoreFormClick = true;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+
+    private void CalcMaliatBarAvarezAfzoodehList_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.F3)
+        {
+            simpleButton_Taeed.Focus();
+            SendKeys.Send("{ENTER}");
+        }
+    }
+
+    private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    #endregion
+
+    private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\CalcMaliatBarAvarezAfzoodehListGridView" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string myBarLayout = SplashForm.mySaveLayoutPath + "\\barManagerInCalcMaliatBarAvarezAfzoodehList" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private string mListLayout = SplashForm.mySaveLayoutPath + "\\CalcMaliatBarAvarezAfzoodehListLayout" +
+        HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+
+    private bool _RestoreFormClick;
+}
