@@ -92,6 +92,124 @@ namespace Welvevik.Accounting.Tests
             list.Close();
         }
 
+        /// <summary> a cheque received by a voucher of <paramref name="date"/> (no voucher lines: the list reads the cheque and its voucher's date) </summary>
+        int ReceivedCheque(string number, DateTime date, int customer, int bank)
+        {
+            var da = new Welvevik.MODEL.DA.SanadDA();
+            int sanad = da.Insert(new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(date), SanadDate = date, Comment = "دریافت چک", StatusId = 1, UserId = 1, SanadTime = "10:00:00" });
+            db.Sql("insert into [Check] (LandevanSanadId, PardakhtSanadId, KharjSanadId, VosoolSanadId, BargashtSanadId, BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, SarfaslSourceId, SarfaslDestId, BankToBank, ShenasehSayyad) values ("
+                + sanad + ", 0, 0, 0, 0, 1, '" + date.ToString("yyyy-MM-dd") + "', '" + date.ToString("yyyy-MM-dd") + "', " + bank + ", N'مرکزی', '10', '2002', '" + number + "', 900000, N'', 0, 0, " + customer + ", 0, 0, 0, 0, '')");
+            return sanad;
+        }
+
+        [Fact]
+        public void ReceivedChequeIsCollectedIntoTheCashBoxThroughVosoolCheckForm()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("VC-1");
+            db.Sql("insert into Banks (BankName) values (N'ملی')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            DateTime received = DateTime.Today.AddDays(1);
+            ReceivedCheque("777001", received, customer, bank);
+
+            var form = Open(new VosoolCheckForm(false));
+            Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
+            var view = Get<GridView>(form, "gridView1");
+            var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+            var date = Get<DateEdit>(form, "dateEdit_SanadDate");
+            db.Answer = DialogResult.Yes;
+            db.Messages.Clear();
+            // nothing ticked: refused
+            taeed.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("هیچ سطری انتخاب نشده است"));
+            // collected before the day it was received: refused, nothing saved
+            Focus(form, "CheckNumber", "777001");
+            view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
+            date.EditValue = DateTime.Today;
+            taeed.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("تاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777001'")));
+
+            Focus(form, "CheckNumber", "777001");
+            view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
+            date.EditValue = received;
+            taeed.PerformClick();
+            db.Answer = DialogResult.OK;
+            int vosool = Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777001'"));
+            Assert.True(vosool > 0, string.Join("\n", db.Messages));
+            // the cash ledger takes the cheque, the cheques receivable give it up
+            Assert.Equal(900000m, Convert.ToDecimal(Scalar("select sum(Bed) from SanadDetail where SanadId = " + vosool + " and Col_Code = '101'")));
+            Assert.Equal(900000m, Convert.ToDecimal(Scalar("select sum(Bes) from SanadDetail where SanadId = " + vosool + " and Col_Code = '104'")));
+            Assert.DoesNotContain("777001", Column(form, "CheckNumber"));
+            form.Close();
+        }
+
+        /// <summary> opening vouchers 1 (debits) and 2 (credits), which the opening-balance screens rewrite </summary>
+        void OpeningVouchers()
+        {
+            foreach (int id in new[] { 1, 2 })
+                db.Sql("if not exists (select * from Sanad where SanadId = " + id + ") begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SaveFromInvoice, SaveFromAuto, SanadType, SanadTime) values ("
+                    + id + ", 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, " + id + ", 1, N'سند افتتاحیه', 0, 0, 0, 0, '08:00:00'); set identity_insert Sanad off end");
+        }
+
+        [Fact]
+        public void OpeningCashBalanceIsWrittenIntoTheOpeningVoucherThroughItsList()
+        {
+            OpeningVouchers();
+            var list = Open(new BankSandoghAvvaleDorehList(true));
+            var view = Get<GridView>(list, "gridView1");
+            Focus(list, "SarfaslName", "صندوق");
+            view.SetRowCellValue(view.FocusedRowHandle, "Mandeh", 450000m);
+            Func<object> cash = () => Scalar("select sum(Bed) from SanadDetail where SanadId = 1 and Col_Code = '101' and Moien_Code = '0001'");
+            // declined: nothing written (voucher 1 may hold another test's lines)
+            object before = cash();
+            db.Answer = DialogResult.No;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            Assert.Equal(before, cash());
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            Assert.Equal(450000m, Convert.ToDecimal(cash()));
+            list.Close();
+        }
+
+        [Fact]
+        public void OpeningPaidChequeIsAddedThroughTheCorrectionListAndSavedIntoOpeningVoucher2()
+        {
+            OpeningVouchers();
+            db.Customer("EF-1");
+            db.Sql("insert into Banks (BankName) values (N'تجارت')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            db.Sql("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + bank + ", N'بازار', '20', 0, '3003', 1, 1, '102', '', '', '402', '', '')");
+            int account = Convert.ToInt32(Scalar("select max(AccountId) from BankAccounts"));
+
+            var list = Open(new EditFirstDorehCheckOutList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckOutDTO()));
+            Action<string> enter = number => Press<EditFirstDorehCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1200000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            db.Messages.Clear();
+            // a number not in the account's cheque book is refused
+            enter("888001");
+            Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+            Assert.Empty(Column(list, "CheckNumber"));
+
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('888001', N'', " + account + ", 1, 0, 0, 0)");
+            enter("888001");
+            Assert.Equal(new[] { "888001" }, Column(list, "CheckNumber"));
+
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            Assert.True(1200000m == Convert.ToDecimal(Scalar("select Price from [Check] where PardakhtSanadId = 2 and CheckNumber = '888001'")), string.Join("\n", db.Messages));
+            Assert.Equal(new[] { "888001" }, Column(list, "CheckNumber"));
+            list.Close();
+        }
+
         [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
