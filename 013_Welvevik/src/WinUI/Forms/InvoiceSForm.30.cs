@@ -1,4 +1,5 @@
 using DevExpress.XtraBars;
+using Welvevik.Utils.SolriVelCommonTools;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
