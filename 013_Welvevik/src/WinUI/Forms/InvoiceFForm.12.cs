@@ -29,7 +29,7 @@ namespace Welvevik.WinUI.Forms
         /// Rows are later addressed by grid row handle as list indexes, so the view must be
         /// unsorted, ungrouped and unfiltered before anything changes.
         /// </summary>
-        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice, Product_SerialDATA My_Serial)
+        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale = false, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0, Product_SerialDATA My_Serial = null)
         {
             GridView currentView1 = gridView1;
             currentView1.GridControl.Focus();

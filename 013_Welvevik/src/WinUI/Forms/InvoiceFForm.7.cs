@@ -113,7 +113,7 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
                         // The row is filled with the product's own unit, a quantity of 1 and its
                         // main product code. Focus stays in this column so the next code can be
                         // typed straight away.
-                        insertProductIntoGridview(aVtemp, aVtemp.TheProduct.UOMId, 1m, aVtemp.TheProduct.ProductCode, FocusToNextColumn: false);
+                        insertProductIntoGridview(aVtemp, aVtemp.TheProduct.UOMId, 1m, aVtemp.TheProduct.ProductCode);
                         SelectActiveRowAndColumn();
                     }
                 }
@@ -325,7 +325,7 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         {
             // The product's own unit and a quantity of 1 are used here too, but focus moves on to
             // the next column.
-            insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.UOMId, 1m, byAnbarIdProductIdByDapper.TheProduct.ProductCode, FocusToNextColumn: true);
+            insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.UOMId, 1m, byAnbarIdProductIdByDapper.TheProduct.ProductCode);
             SelectActiveRowAndColumn();
         }
     }

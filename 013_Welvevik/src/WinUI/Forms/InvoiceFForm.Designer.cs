@@ -70,7 +70,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     RefreshProducts();
 
-                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(Welvevik.View.Helper.myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new System.Drawing.Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
+                    DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new System.Drawing.Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
 
                     for (int i = 0; i < m_ProductsList.myProductAnbar_DataList.Count; i++)
                     {
@@ -80,7 +80,7 @@ namespace Welvevik.WinUI.Forms
                         if (ProductAnbar_Data == null) { this.BeginInvoke(new Action(() => { XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); })); continue; }
                         if (ProductAnbar_Data.TheProduct.IsActive == false) { this.BeginInvoke(new Action(() => { XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری غیر فعال شده است ", "خطای شبکه "); })); continue; }
 
-                        insertProductIntoGridview(ProductAnbar_Data: ProductAnbar_Data, EditedUOMId: ProductAnbar_Data.TheProduct.UOMId, FewInUOM: 1, ProductCode: ProductAnbar_Data.TheProduct.ProductCode);
+                        insertProductIntoGridview(ProductAnbar_Data, ProductAnbar_Data.TheProduct.UOMId, 1, ProductAnbar_Data.TheProduct.ProductCode);
 
                         SelectActiveRowAndColumn();
                     }

@@ -22,7 +22,7 @@ public partial class InvoiceCheckInList : MySimpleBaseList
     public static List<InvoiceCheckInDTO> MyInvoiceCheckInDtos = new List<InvoiceCheckInDTO>();
     public static GridControl DvGridControl;
     public static GridView DvDataGridView;
-    public InvoiceCheckInList(List<InvoiceCheckInDTO> myCheckDtos)
+    public InvoiceCheckInList(IList<InvoiceCheckInDTO> myCheckDtos)
     {
         InitializeComponent();
         MyInvoiceCheckInDtos = new List<InvoiceCheckInDTO>(myCheckDtos);

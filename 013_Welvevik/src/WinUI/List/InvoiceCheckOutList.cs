@@ -24,7 +24,7 @@ public partial class InvoiceCheckOutList : MySimpleBaseList
     public static GridView DvDataGridView;
     /// <summary> the voucher of the invoice the cheques belong to </summary>
     private int _SanadId;
-    public InvoiceCheckOutList(List<InvoiceCheckOutDTO> myCheckDtos, int sanadId)
+    public InvoiceCheckOutList(IList<InvoiceCheckOutDTO> myCheckDtos, int sanadId)
     {
         InitializeComponent();
         _SanadId = sanadId;
