@@ -707,5 +707,328 @@ namespace Welvevik.WinUI.Forms
         }
 
         #endregion
-    }
+    
+
+        private void barButtonItem_RestoreFromInvoiceF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Each restore button is guarded by its own no-access flag. A user without access gets
+            // a message and nothing is loaded.
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceF)
+            {
+                SetInvoiceItemFromInvoiceList('F');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور فروش را ندارید"); return;
+            }
+        }
+
+        private void barButtonItem_RestoreFromInvoiceY_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceY)
+            {
+                SetInvoiceItemFromInvoiceList('Y');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور برگشت از فروش را ندارید"); return;
+            }
+        }
+
+        private void barButtonItem_RestoreFromInvoiceK_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceK)
+            {
+                SetInvoiceItemFromInvoiceList('K');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور خرید را ندارید"); return;
+            }
+        }
+
+        private void barButtonItem_RestoreFromInvoiceX_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceX)
+            {
+                SetInvoiceItemFromInvoiceList('X');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور برگشت از خرید را ندارید"); return;
+            }
+        }
+
+        private void barButtonItem_RestoreFromInvoiceZ_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceZ)
+            {
+                SetInvoiceItemFromInvoiceList('Z');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور ضایعات را ندارید"); return;
+            }
+        }
+
+        private void barButtonItem_RestoreFromInvoiceQ_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.NoAccessToInvoiceQ)
+            {
+                SetInvoiceItemFromInvoiceList('Q');
+            }
+            else
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی :\n\nشما اجازه دسترسی به فاکتور مصرفی را ندارید"); return;
+            }
+        }
+
+        /// <summary>
+        /// InvoiceType picks which kind of earlier invoice is listed. The second character passed
+        /// to InvoiceList is always 'Q', for this consumption form.
+        /// </summary>
+        private void SetInvoiceItemFromInvoiceList(Char InvoiceType)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = gridView1;
+            view.GridControl.Focus();
+
+            if (view.SortedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت درج کالا در فاکتور ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ",
+                  System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+
+            if (view.GroupedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت درج کالا در فاکتور ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ",
+                  System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+
+            // The check is repeated because answering No to either prompt falls through to here.
+            // Answering Yes has already returned, so the user must start the action again once the
+            // grid is plain. Rows are only inserted when the grid is neither sorted nor grouped.
+            if (view.SortedColumns.Count > 0) { return; }
+
+            if (view.GroupedColumns.Count > 0) { return; }
+
+            try
+            {
+                InvoiceList _InvoiceList = new InvoiceList(true, InvoiceType, 'Q');
+
+                if (_InvoiceList.ShowDialog() == DialogResult.OK)
+                {
+                    // A null item list after OK means the chosen invoice no longer exists.
+                    if (_InvoiceList.invoiceQItem == null)
+                    {
+                        XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه "); return;
+                    }
+
+                    DialogResult _DialogResult = XtraMessageBox.Show(this, " آیا از فراخوانی اقلام فاکتور انتخاب شده، مطمئن هستید ؟", " ",
+                    System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
+                    if (_DialogResult == DialogResult.Yes)
+                    {
+                        // The current lines are cleared only after the user confirms. The new rows
+                        // are bound as an array copy of the loaded items.
+                        myJustDelAllRow();
+                        gridControl1.DataSource = _InvoiceList.invoiceQItem.ToArray();
+                        gridControl1.ForceInitialize();
+                        SelectActiveRowAndColumn();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_RestoreFromTextFile_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            GridView view = this.gridView1;
+            view.GridControl.Focus();
+            if (view.SortedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n" + "\n" + "جهت درج کالا در فاکتور ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید" + " " + "آیا مرتب سازی لغو گردد ؟", " ",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+
+            if (view.GroupedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n" + "\n" + "جهت درج کالا در فاکتور ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید" + " " + "آیا گروه بندی لغو گردد ؟", " ",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+            if (view.SortedColumns.Count > 0)
+                return;
+
+            if (view.GroupedColumns.Count > 0)
+                return;
+
+            SelectTextFileTypesForm theSelectTextFileTypesForm = new SelectTextFileTypesForm();
+            if (theSelectTextFileTypesForm.ShowDialog() == DialogResult.OK)
+            {
+                switch (theSelectTextFileTypesForm._TxtFileType)
+                {
+                    case 0:
+                        getTXTFromType_0();
+                        break;
+                    case 1:
+                        getTXTFromType_1();
+                        break;
+                }
+            }
+        }
+
+        private void barButtonItem_RestoreFromExcellFile_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            GridView view = this.gridView1;
+            view.GridControl.Focus();
+            if (view.SortedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n" + "\n" + "جهت درج کالا در فاکتور ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید" + " " + "آیا مرتب سازی لغو گردد ؟", " ",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+
+            if (view.GroupedColumns.Count > 0)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی  : \n" + "\n" + "جهت درج کالا در فاکتور ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید" + " " + "آیا گروه بندی لغو گردد ؟", " ",
+                                        MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید درج کالا را انجام دهید");
+                    return;
+                }
+            }
+            if (view.SortedColumns.Count > 0)
+                return;
+
+            if (view.GroupedColumns.Count > 0)
+                return;
+
+            view.ClearColumnsFilter();
+            view.ApplyFindFilter(string.Empty);
+            view.FindFilterText = string.Empty;
+
+            ImportProductFromExcelForm theImportProductFromExcelForm = new ImportProductFromExcelForm("F");
+            if (theImportProductFromExcelForm.ShowDialog() == DialogResult.OK)
+            {
+                var myProductListWithFewAfterLoadExcellFile = theImportProductFromExcelForm._ProductListWithFewAfterLoadExcellFile;
+
+
+                if (NewMode == true)
+                {
+                    RefreshNewModeProductListInRepositoryProductId();
+                }
+                else
+                {
+                    RefreshEditModeProductListInRepositoryProductId(my_InvoiceDATA.InvoiceId);
+                }
+                myJustDelAllRow();
+                RefreshGridByExcellFile(myProductListWithFewAfterLoadExcellFile);
+            }
+        }
+
+        private async void RefreshGridByExcellFile(List<MODEL.DTO.ProductListWithFewAfterLoadExcellFileDTO> MyProductListWithFewAfterLoadExcellFile)
+        {
+            gridView1.ShowLoadingPanel();
+            List<InvoiceQItemGrid_DapperDATA> AllProductList = new List<InvoiceQItemGrid_DapperDATA>();
+            await System.Threading.Tasks.Task.Run(() =>
+            {
+                AllProductList = GetDataFromExcellFile(MyProductListWithFewAfterLoadExcellFile);
+            });
+            my_InvoiceDATA.TheInvoiceQItemGridByDapper = AllProductList;
+            gridControl1.DataSource = AllProductList.ToArray();
+            gridControl1.ForceInitialize();
+            gridView1.HideLoadingPanel();
+            SelectActiveRowAndColumn();
+        }
+
+
+        /// <summary>
+        /// The rows an Excel file gives: each product in its warehouse (or its own default one), in
+        /// its base unit, at the file's price, with the consumption account the grid would give it.
+        /// </summary>
+        private List<InvoiceQItemGrid_DapperDATA> GetDataFromExcellFile(List<ProductListWithFewAfterLoadExcellFileDTO> MyProductListWithFewAfterLoadExcellFile)
+        {
+            List<InvoiceQItemGrid_DapperDATA> MyInvoiceQItemGrid_DapperDATA = new List<InvoiceQItemGrid_DapperDATA>();
+            for (int i = 0; i < MyProductListWithFewAfterLoadExcellFile.Count; i++)
+            {
+                InvoiceQItemGrid_DapperDATA MyInvoiceQItemGridDATA = new InvoiceQItemGrid_DapperDATA();
+                MyInvoiceQItemGridDATA.AnbarId = MyProductListWithFewAfterLoadExcellFile[i].AnbarId;
+                MyInvoiceQItemGridDATA.ProductId = MyProductListWithFewAfterLoadExcellFile[i].ProductId;
+                MyInvoiceQItemGridDATA.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(MyInvoiceQItemGridDATA.AnbarId, MyInvoiceQItemGridDATA.ProductId);
+                ProductData MyProductData = m_ProductDA.GetByIdByDapper(MyInvoiceQItemGridDATA.ProductId);
+                if (MyInvoiceQItemGridDATA.Product_AnbarId == 0)
+                {
+                    MyInvoiceQItemGridDATA.AnbarId = MyProductData.AnbarId;
+                    MyInvoiceQItemGridDATA.Product_AnbarId = m_Product_AnbarDA.GetProduct_AnbarIDByAnbarIdProductId(MyInvoiceQItemGridDATA.AnbarId, MyInvoiceQItemGridDATA.ProductId);
+                }
+                MyInvoiceQItemGridDATA.BaseUOMId = MyProductData.UOMId;
+                MyInvoiceQItemGridDATA.UOMId = MyProductData.UOMId;
+                MyInvoiceQItemGridDATA.ProductMainGroupName = MyProductData.theProductSubGroup.TheProductMainGroup.ProductMainGroupName;
+                MyInvoiceQItemGridDATA.ProductSubGroupName = MyProductData.theProductSubGroup.ProductSubGroupName;
+                MyInvoiceQItemGridDATA.ProductCode = MyProductData.ProductCode;
+                MyInvoiceQItemGridDATA.ProductFanniCode = MyProductData.ProductFanniCode;
+                MyInvoiceQItemGridDATA.ProductName = MyProductData.ProductName;
+                MyInvoiceQItemGridDATA.Few = MyProductListWithFewAfterLoadExcellFile[i].Few;
+                MyInvoiceQItemGridDATA.FewInUOM = decimal.One;
+                MyInvoiceQItemGridDATA.BaseUOMName = MyProductData.theUOM.UOMName;
+                MyInvoiceQItemGridDATA.Price = MyProductListWithFewAfterLoadExcellFile[i].SalePrice;
+                MyInvoiceQItemGridDATA.TotalPrice = Convert.ToDecimal(string.Format("{0:N0}", MyInvoiceQItemGridDATA.Few * MyInvoiceQItemGridDATA.Price));
+                MyInvoiceQItemGridDATA.Description = "";
+                MyInvoiceQItemGridDATA.Arz = decimal.One;
+                MyInvoiceQItemGridDATA.Tool = decimal.One;
+                MyInvoiceQItemGridDATA.ProductArea = MyInvoiceQItemGridDATA.Few;
+                MyInvoiceQItemGridDATA.PurchasePrice = MyProductData.PurchasePrice;
+                MyInvoiceQItemGridDATA.AvePurchasePrice = MyProductData.AvePurchasePrice;
+                MyInvoiceQItemGridDATA.ProductSerial = "";
+                // as a row the grid fills: the product's own consumption account (6010006 when it
+                // has none), or the form's account when its box is checked
+                if (checkEdit_SarfaslZayeatMasrafi.Checked == false)
+                {
+                    if (MyProductData.SarfaslIdForMasrafi == 0)
+                    {
+                        MyInvoiceQItemGridDATA.SarfaslIdForMasrafi = m_SarfaslDA.GetSarfaslByCode("6010006").SarfaslId;
+                    }
+                    else
+                    {
+                        MyInvoiceQItemGridDATA.SarfaslIdForMasrafi = MyProductData.SarfaslIdForMasrafi;
+                    }
+                }
+                else if (lookUpEdit_Sarfasl.EditValue != null)
+                {
+                    MyInvoiceQItemGridDATA.SarfaslIdForMasrafi = Convert.ToInt32(lookUpEdit_Sarfasl.EditValue);
+                }
+                MyInvoiceQItemGridDATA.PhiTolidKonandeh = MyProductData.PhiTolidKonandeh;
+                MyInvoiceQItemGridDATA.TolidKonandehSoodPercent = MyProductData.TolidKonandehSoodPercent;
+                MyInvoiceQItemGridDATA.KhordehForoshiSoodPercent = MyProductData.KhordehForoshiSoodPercent;
+                MyInvoiceQItemGrid_DapperDATA.Add(MyInvoiceQItemGridDATA);
+            }
+            return MyInvoiceQItemGrid_DapperDATA;
+        }
+}
 }

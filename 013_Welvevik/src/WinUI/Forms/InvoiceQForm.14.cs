@@ -76,7 +76,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         string Desc = "در حال درج " + (i + 1).ToString() + " از " + frm_ProductsList.myProductAnbar_DataList.Count;
                         SplashScreenManager.Default.SetWaitFormDescription(Desc);
-                        ProductAnbar_Data ProductAnbar_Data = frm_ProductsList.myProductAnbar_DataList[i];
+                        Product_AnbarDATA ProductAnbar_Data = frm_ProductsList.myProductAnbar_DataList[i];
 
                         // Null, inactive or non-article products are reported later through
                         // BeginInvoke so the wait form and the loop are not blocked by a modal
@@ -659,5 +659,441 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 		}
-    }
+    
+
+        /// <summary>
+        /// The query runs on a worker thread and the grid is rebound on the UI thread after the
+        /// await. Callers do not await this method, so anything they do next runs before the new
+        /// rows arrive.
+        /// </summary>
+        private async void RefreshpopupGridByProductCode(string myProductCode)
+        {
+            gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+            List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> _Products = new List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO>();
+            // If the focused search column is neither code field, an empty list is bound and the
+            // grid is cleared.
+            switch (focusedColumnInpopupContainerControl)
+            {
+                case "ProductCode":
+                    _Products = await System.Threading.Tasks.Task.Run(() => { return GetproductByCode(myProductCode); });
+                    break;
+                case "ProductFanniCode":
+                    _Products = await System.Threading.Tasks.Task.Run(() => { return GetproductByFanniCode(myProductCode); });
+                    break;
+            }
+            this.gridControl_PopupContainerEdit_ProductCode.DataSource = _Products;
+            gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
+            // Columns are rebuilt from the new data source before the saved layout is restored.
+            // The fixed hiding rules below run after the restore, so a saved layout cannot make
+            // hidden id, price or stock columns visible again.
+            gridView_PopupContainerEdit_ProductCode.PopulateColumns(gridControl_PopupContainerEdit_ProductCode.DataSource);
+            gridView_PopupContainerEdit_ProductCode.HideLoadingPanel();
+                        
+            if (System.IO.File.Exists(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName))
+            {
+                gridView_PopupContainerEdit_ProductCode.RestoreLayoutFromXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            }
+
+            // These column lookups need the DTO to expose each named field. An unknown name gives
+            // a null column, and setting its options then throws.
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].Visible = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].OptionsFilter.AllowFilter = false;
+
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].Visible = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].OptionsFilter.AllowFilter = false;
+
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].Visible = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].OptionsFilter.AllowFilter = false;
+
+            // The technical code column is shown only when the kit string contains
+            // "ProductFanniCode".
+            if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
+            {
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].Visible = false;
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].OptionsColumn.AllowShowHide = false;
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].OptionsFilter.AllowFilter = false;
+            }
+
+            // Supervisors always see purchase price and stock. Other users lose those columns
+            // unless their own view rights are granted.
+            if (!HomePageForm.CurrentUser_Data.SuperVisor)
+            {
+                if (!HomePageForm.CurrentUser_Data.ViewPhiKharid)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].OptionsFilter.AllowFilter = false;
+                }
+
+                if (!HomePageForm.CurrentUser_Data.ViewExist)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].OptionsFilter.AllowFilter = false;
+                }
+            }
+
+            // For these tag codes the warehouse name and location columns are hidden and cannot be
+            // re-shown by the user.
+            switch (HomePageForm.TAG_CODE)
+            {
+                case "10":
+                case "11":
+                case "20":
+                case "21":
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].OptionsFilter.AllowFilter = false;
+
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].OptionsFilter.AllowFilter = false;
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private async void RefreshpopupGridByPartialProductName(string myPartialProductName)
+        {
+
+            // The query runs on a worker thread so the form stays responsive. Everything after the
+            // await runs back on the UI thread, which the grid calls require.
+            gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
+
+
+
+            List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> myList = new List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO>();
+
+            myList = await System.Threading.Tasks.Task.Run(() => GetproductByPartialProductName(myPartialProductName));
+            gridControl_PopupContainerEdit_ProductCode.DataSource = myList;
+            gridControl_PopupContainerEdit_ProductCode.ForceInitialize();
+            // The columns are rebuilt from the result type before the saved layout is restored, so
+            // the layout can match them by field name.
+            gridView_PopupContainerEdit_ProductCode.PopulateColumns(gridControl_PopupContainerEdit_ProductCode.DataSource);
+
+
+            gridView_PopupContainerEdit_ProductCode.HideLoadingPanel();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName))
+            {
+                // Columns are hidden after the saved layout is restored. This way a layout saved
+                // by a user with more rights cannot bring back columns that this user must not
+                // see.
+                gridView_PopupContainerEdit_ProductCode.RestoreLayoutFromXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            }
+
+
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].Visible = false;
+            // AllowShowHide false also removes the column from the customization list, so users
+            // cannot show it again themselves.
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["Product_AnbarId"].OptionsFilter.AllowFilter = false;
+
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].Visible = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["AnbarId"].OptionsFilter.AllowFilter = false;
+
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].Visible = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].OptionsColumn.AllowShowHide = false;
+            gridView_PopupContainerEdit_ProductCode.Columns["ProductId"].OptionsFilter.AllowFilter = false;
+
+            
+
+
+            // IndexOf does a substring match on the kit string. Any occurrence of
+            // "ProductFanniCode" keeps the technical-code column.
+            if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
+            {
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].Visible = false;
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].OptionsColumn.AllowShowHide = false;
+                gridView_PopupContainerEdit_ProductCode.Columns["ProductFanniCode"].OptionsFilter.AllowFilter = false;
+            }
+
+
+            // Supervisors see purchase price and stock regardless of their view permissions.
+            if (!HomePageForm.CurrentUser_Data.SuperVisor)
+            {
+                if (!HomePageForm.CurrentUser_Data.ViewPhiKharid)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["PurchasePrice"].OptionsFilter.AllowFilter = false;
+                }
+
+                if (!HomePageForm.CurrentUser_Data.ViewExist)
+                {
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["Exist"].OptionsFilter.AllowFilter = false;
+                }
+            }
+            // For these tag codes the warehouse name and location columns are hidden for every
+            // user, supervisors included.
+            switch (HomePageForm.TAG_CODE)
+            {
+                case "10":
+                case "11":
+                case "20":
+                case "21":
+
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["AnbarName"].OptionsFilter.AllowFilter = false;
+
+
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].Visible = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].OptionsColumn.AllowShowHide = false;
+                    gridView_PopupContainerEdit_ProductCode.Columns["FindLocation"].OptionsFilter.AllowFilter = false;
+
+
+
+                    break;
+                default:
+
+
+                    break;
+            }
+
+        }
+
+        private List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
+        {
+            // Radio index 0 selects the first of the two inner search modes, and any other index
+            // selects the second.
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0);
+        }
+
+        private List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
+        {
+
+            return m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myProductCode);
+        }
+
+        private List<Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByFanniCode(string myProductCode)
+        {
+
+            return m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode);
+        }
+
+
+        /// <summary> the messages of the product-list insert, shown once the insert loop has let go </summary>
+        private void ProductNotFound(IWin32Window owner)
+        {
+            XtraMessageBox.Show(owner, "محصول یافت نشد");
+        }
+
+        private void ProductNotActive(IWin32Window owner)
+        {
+            XtraMessageBox.Show(owner, "محصول غیر فعال است");
+        }
+
+        private void ProductNotArticle(IWin32Window owner)
+        {
+            XtraMessageBox.Show(owner, "این محصول مجاز به فروش نیست");
+        }
+
+        private stiDataSet.InvoiceQ_DataSet GetInvoiceQGridDtos(int invoiceId)
+        {
+            Welvevik.WinUI.Forms.stiDataSet.InvoiceQ_DataSet myInvoiceDSTA = new Welvevik.WinUI.Forms.stiDataSet.InvoiceQ_DataSet();
+
+            using (System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
+            {
+                using (System.Data.SqlClient.SqlCommand sqlCommand1 = new System.Data.SqlClient.SqlCommand())
+                {
+                    sqlCommand1.Connection = sqlConnection1;
+                    sqlCommand1.CommandType = CommandType.Text;
+                    // SanadNumber shows sanadnumber1 alone when sanadnumber2 is 0, otherwise both
+                    // joined by a slash. For example, 120 and 0 give "120", and 120 and 3 give
+                    // "120/3". The inner joins drop invoices with no matching Sanad or Users row.
+                    sqlCommand1.CommandText = @"SELECT     dbo.Invoice.InvoiceId, dbo.Invoice.CustomerId, dbo.Invoice.SanadId, CAST((CASE WHEN sanadnumber2 = 0 THEN CAST(sanadnumber1 AS varchar(10)) ELSE CAST(sanadnumber1 AS varchar(10)) 
+                                                  + '/' + CAST(sanadnumber2 AS varchar(5)) END) AS varchar(15)) AS SanadNumber, dbo.Users.UserName, dbo.Invoice.InvoiceNumber, dbo.Invoice.InvoiceDate, dbo.Invoice.FNaghd, 
+                                                  dbo.Invoice.Fcart, dbo.Invoice.FCheck, dbo.Invoice.FNesieh, dbo.Invoice.SubTotalPrice, dbo.Invoice.TotalDiscount, dbo.Invoice.TotalCharge, dbo.Invoice.TotalPrice, dbo.Invoice.TotalProduct, 
+                                                  dbo.Invoice.SumMaliat, dbo.Invoice.SumAvarez, dbo.Invoice.TasviehDate, dbo.Invoice.EndComment, dbo.Invoice.TimeUser, dbo.Invoice.HasTasviehDate, dbo.Invoice.MohlatTasviyehRaas, 
+                                                  dbo.Invoice.Description, dbo.Invoice.TotalVazn
+
+FROM         dbo.Invoice INNER JOIN
+                      dbo.Sanad ON dbo.Invoice.SanadId = dbo.Sanad.SanadId INNER JOIN
+                      dbo.Users ON dbo.Invoice.UserId = dbo.Users.UserId 
+ WHERE (dbo.Invoice.InvoiceId = @InvoiceId) ";
+
+                    sqlCommand1.Parameters.Clear();
+                    sqlCommand1.Parameters.AddWithValue("@InvoiceId", invoiceId);
+                    try
+                    {
+                        sqlConnection1.Open();
+                        using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sqlCommand1))
+                        {
+                            da.SelectCommand = sqlCommand1;
+                            // A timeout of 0 means the command waits with no time limit.
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(myInvoiceDSTA, "اطلاعات فاکتور");
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        // The error is shown and the fill carries on, so later steps may work on
+                        // an empty or partly filled table.
+                        XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+
+
+            using (System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
+            {
+                using (System.Data.SqlClient.SqlCommand sqlCommand1 = new System.Data.SqlClient.SqlCommand())
+                {
+                    sqlCommand1.Connection = sqlConnection1;
+                    sqlCommand1.CommandType = CommandType.Text;
+                    // Items join through Product_Anbar on both AnbarId and ProductId, so a line
+                    // whose product is not registered in that warehouse is left out. Ordering by
+                    // InvoiceItemId keeps lines in entry order.
+                    sqlCommand1.CommandText = @" SELECT     dbo.InvoiceItem.InvoiceItemId, dbo.InvoiceItem.InvoiceId, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName,    
+                                                          dbo.InvoiceItem.ProductCode, dbo.Product.ProductFanniCode, dbo.Product.ProductName, dbo.UOM.UOMName AS BaseUOMName, UOM_1.UOMName, dbo.InvoiceItem.FewInUOM,    
+                                                          dbo.InvoiceItem.Few, dbo.InvoiceItem.Price, dbo.InvoiceItem.DiscountPercent, dbo.InvoiceItem.DiscountValue, dbo.InvoiceItem.SubTotalPrice, dbo.InvoiceItem.Maliat, dbo.InvoiceItem.Avarez,    
+                                                          dbo.InvoiceItem.TotalPrice, dbo.InvoiceItem.Description, dbo.InvoiceItem.MohlatTasviyeh, dbo.InvoiceItem.Vazn, dbo.InvoiceItem.FewBox, dbo.InvoiceItem.ProductArea, dbo.InvoiceItem.Tool,    
+                                                          dbo.InvoiceItem.Arz, ISNULL(dbo.InvoiceItem.MasrafkonandehPrice,0.0) AS MasrafkonandehPrice,  0.0 AS JozPrice, '' AS UnitMoadel, 0.0 AS UnitPriceAfterDiscount, 0.0 AS SoodSatriByMasrafkonandehPrice , 
+                                                          ISNULL(dbo.InvoiceItem.PhiTolidKonandeh, 0.0) AS PhiTolidKonandeh, ISNULL(dbo.InvoiceItem.TolidKonandehSoodPercent, 0.0) AS TolidKonandehSoodPercent,   
+                                                          ISNULL(dbo.InvoiceItem.KhordehForoshiSoodPercent, 0.0) AS KhordehForoshiSoodPercent   
+FROM            dbo.Invoice INNER JOIN
+                         dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId INNER JOIN
+                         dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN
+                         dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN
+                         dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN
+                         dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN
+                         dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN
+                         dbo.UOM ON dbo.InvoiceItem.BaseUOMId = dbo.UOM.UOMId INNER JOIN
+                         dbo.UOM AS UOM_1 ON dbo.InvoiceItem.UOMId = UOM_1.UOMId 
+
+ WHERE (dbo.InvoiceItem.InvoiceId = @InvoiceId)  Order By dbo.InvoiceItem.InvoiceItemId ";
+
+                    sqlCommand1.Parameters.Clear();
+                    sqlCommand1.Parameters.AddWithValue("@InvoiceId", invoiceId);
+                    try
+                    {
+                        sqlConnection1.Open();
+                        using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sqlCommand1))
+                        {
+                            da.SelectCommand = sqlCommand1;
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(myInvoiceDSTA, "اطلاعات اقلام فاکتور");
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+
+
+            // Fills the placeholder columns the item query returned as 0.0 or ''. For example, Few
+            // 2, FewInUOM 12, Price 240000, DiscountValue 20000, MasrafkonandehPrice 300000,
+            // Maliat 18000 and Avarez 0 give UnitMoadel "24 " plus the base unit, JozPrice 20000,
+            // UnitPriceAfterDiscount 230000 and SoodSatriByMasrafkonandehPrice 122000.
+            for (int i = 0; i < myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows.Count; i++)
+            {
+                // Only MasrafkonandehPrice is wrapped in ISNULL by the query. A NULL in Few,
+                // FewInUOM, Price, DiscountValue, Maliat or Avarez reaches Convert.ToDecimal as
+                // DBNull and throws InvalidCastException.
+                decimal curFew = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["Few"]);
+                decimal curFewInUOM = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["FewInUOM"]);
+                string curUOM = Convert.ToString(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["BaseUOMName"]);
+
+                decimal curPrice = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["Price"]);
+                decimal curDiscountValue = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["DiscountValue"]);
+                decimal curMasrafkonandehPrice = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["MasrafkonandehPrice"]);
+                decimal curMaliat = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["Maliat"]);
+                decimal curAvarez = Convert.ToDecimal(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["Avarez"]);
+
+
+                myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["UnitMoadel"] = m_CommonDA.FixedMyNumber(Convert.ToString(curFew * curFewInUOM)) + " " + curUOM;
+                // Decimal division, so a FewInUOM of zero throws DivideByZeroException and stops
+                // the whole fill.
+                myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["JozPrice"] = curPrice / curFewInUOM;
+                // Division binds before subtraction: the line discount is spread over Few and
+                // taken off the unit price. A Few of zero throws here.
+                myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["UnitPriceAfterDiscount"] = curPrice - curDiscountValue / curFew;
+                myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["SoodSatriByMasrafkonandehPrice"] = curFew * (curMasrafkonandehPrice - curPrice) + curDiscountValue - curMaliat - curAvarez;
+
+
+            }
+            // Runs one serial query per item line, only when the serial module is licensed.
+            // Otherwise the serial table stays empty.
+            if (SplashForm._Kit.IndexOf("ProductSerial") >= 0)
+            {
+
+                for (int i = 0; i < myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows.Count; i++)
+                {
+                    long curInvoiceItemId = Convert.ToInt64(myInvoiceDSTA.Tables["اطلاعات اقلام فاکتور"].Rows[i]["InvoiceItemId"]);
+                    System.Data.DataSet myDatasetProduct_Serial_Invoice = new System.Data.DataSet();
+                    // The filter is built from the numeric InvoiceItemId of the loaded row.
+                    myDatasetProduct_Serial_Invoice = m_Product_Serial_InvoiceDA.FindAllSeialOfInvoice(" Where (dbo.Product_Serial_Invoice.InvoiceItemId=" + curInvoiceItemId + ") ");
+
+                    // The returned DataSet must contain a table named "Product_Serial", or the
+                    // lookup fails.
+                    for (int j = 0; j < myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows.Count; j++)
+                    {
+                        System.Data.DataRow myNewRow = myInvoiceDSTA.Tables["اطلاعات سریال کالا"].NewRow();
+
+                        myNewRow["InvoiceItemId"] = Convert.ToInt64(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["InvoiceItemId"]);
+                        myNewRow["Product_SerialId"] = Convert.ToInt32(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["Product_SerialId"]);
+                        // On a fresh row this column holds only its default value, so the result
+                        // is that value followed by this serial and a space.
+                        myNewRow["ProductSerialDescription"] = myNewRow["ProductSerialDescription"] + Convert.ToString(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["ProductSerial"]) + " ";
+                        myNewRow["ProductSerial"] = Convert.ToString(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["ProductSerial"]);
+                        myNewRow["ShenasehRahgiri"] = Convert.ToString(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["ShenasehRahgiri"]);
+                        myNewRow["Description"] = Convert.ToString(myDatasetProduct_Serial_Invoice.Tables["Product_Serial"].Rows[j]["Description"]);
+
+
+                        myInvoiceDSTA.Tables["اطلاعات سریال کالا"].Rows.Add(myNewRow);
+
+                    }
+
+                }
+            }
+
+
+
+            using (System.Data.SqlClient.SqlConnection sqlConnection1 = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
+            {
+                using (System.Data.SqlClient.SqlCommand sqlCommand1 = new System.Data.SqlClient.SqlCommand())
+                {
+                    sqlCommand1.Connection = sqlConnection1;
+                    sqlCommand1.CommandType = CommandType.Text;
+                    // Returns one row per non-null attachment of each invoice's Sanad. An invoice
+                    // with several attachments appears several times.
+                    sqlCommand1.CommandText = @" SELECT dbo.Invoice.SanadId, dbo.SanadAttachment.Attachment
+FROM  dbo.Invoice INNER JOIN
+ dbo.SanadAttachment ON dbo.Invoice.SanadId = dbo.SanadAttachment.SanadId
+ WHERE (dbo.SanadAttachment.Attachment IS NOT NULL) 
+ AND (dbo.Invoice.InvoiceId = @InvoiceId)";
+
+                    sqlCommand1.Parameters.Clear();
+                    sqlCommand1.Parameters.AddWithValue("@InvoiceId", invoiceId);
+                    try
+                    {
+                        sqlConnection1.Open();
+                        using (System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter(sqlCommand1))
+                        {
+                            da.SelectCommand = sqlCommand1;
+                            da.SelectCommand.CommandTimeout = 0;
+                            da.Fill(myInvoiceDSTA, "اطلاعات پیوست سند");
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        // This message box has no owner window, unlike the two earlier ones.
+                        XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+
+            // The dataset is returned even when some queries failed and only showed an error.
+            return myInvoiceDSTA;
+        }
+}
 }

@@ -264,5 +264,313 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
         }
-    }
+    
+
+        private void RepositoryItemPopupContainerEdit_ProductCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!(sender is DevExpress.XtraEditors.PopupContainerEdit))
+            {
+                return;
+            }
+
+            int focusedRowHandle = gridView1.FocusedRowHandle;
+
+            if (focusedRowHandle == GridControl.InvalidRowHandle || focusedRowHandle == -2147483646)
+            {
+                return;
+            }
+
+            if (e.KeyChar == '+')
+            {
+                // '+' is consumed so it never reaches the editor text. It opens the quantity
+                // dialog for a row that holds a product.
+                e.Handled = true;
+
+                Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA theRow = gridView1.GetRow(focusedRowHandle) as Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA;
+                if (theRow == null)
+                {
+                    return;
+                }
+
+                ChangeRowFewInvoiceForm form2 = new ChangeRowFewInvoiceForm();
+
+                if (form2.ShowDialog() == DialogResult.OK)
+                {
+                    CallFewChanged(focusedRowHandle, form2.myNewFew);
+
+                    gridView1.GridControl.Focus();
+                    // After a quantity change, focus moves to the new-item row, ready for the next
+                    // product.
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    gridView1.SelectRow(GridControl.NewItemRowHandle);
+                }
+
+                return;
+            }
+        }
+
+        private void RepositoryItemPopupContainerEdit_ProductCode_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        { 
+            if (e.CloseMode == DevExpress.XtraEditors.PopupCloseMode.Normal && e.AcceptValue)
+            {
+                int currentFocusedRowHandle = gridView_PopupContainerEdit_ProductCode.FocusedRowHandle;
+                // The handle must be a real data row before its cells are read. Other handles
+                // leave the popup without adding anything.
+                if (currentFocusedRowHandle!=GridControl.InvalidRowHandle && currentFocusedRowHandle!=-2147483646)
+                if (gridView_PopupContainerEdit_ProductCode.IsDataRow(currentFocusedRowHandle))
+                {
+                    int Product_AnbarId1 = Convert.ToInt32(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(currentFocusedRowHandle, "Product_AnbarId"));
+                    string focusedColumn1 = Convert.ToString(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(currentFocusedRowHandle, "ProductCode"));
+                    // The choice is remembered before the lookup, so it is kept even when the
+                    // product is then rejected.
+                    Last_Product_AnbarId_Selected = Product_AnbarId1;
+
+                    Welvevik.MODEL.DATA.Product_AnbarDATA theLast_Product = m_Product_AnbarDA.GetByIdByDapper(Product_AnbarId1);
+
+                    if (theLast_Product == null)
+                    {
+                        if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
+                        {
+                            // Sound failures are ignored so that the warning below is still shown.
+                            try
+                            {
+                                Player.SoundLocation = Application.StartupPath + "\\urgent.wav";
+                                Player.Play();
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        XtraMessageBox.Show(this, "کالای وارد شده یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
+                    if (!theLast_Product.TheProduct.IsActive)
+                    {
+                        XtraMessageBox.Show(this, "کالای وارد شده غیر فعال می باشد\n" + theLast_Product.TheProduct.ProductName, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+
+                    // The row is added with a quantity of 1 in the product's own unit. The popup
+                    // layout is saved only after a successful insert.
+                    insertProductIntoGridview(theLast_Product, theLast_Product.TheProduct.UOMId, 1, focusedColumn1, true, false, 0, false, 0, false, 0, null);
+
+                    SelectActiveRowAndColumn();
+                    try
+                    {
+                        gridView_PopupContainerEdit_ProductCode.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                    }
+                }
+            }
+
+        }
+
+        private void RepositoryItemPopupContainerEdit_ProductCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            DevExpress.XtraEditors.PopupContainerEdit popupcontaineredit = sender as DevExpress.XtraEditors.PopupContainerEdit;
+
+            if (popupcontaineredit == null)
+            {
+                return;
+            }
+
+            if (e.KeyCode == Keys.Return)
+            {
+                Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA theRow = gridView1.GetRow(gridView1.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA;
+
+                // The search opens only on an empty row. A row that already holds a product
+                // ignores Enter.
+                if (theRow != null)
+                {
+                    return;
+                }
+
+                string focusedColumn1 = Convert.ToString(popupcontaineredit.EditValue);
+                if (focusedColumn1 == "")
+                {
+                    return;
+                }
+
+                // ابعاد و سایز پاپ آپ
+                int osw = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().ToLower(), "InvoiceQpopupContainerControl_ProductCodeWidth");
+                // A saved popup size per machine, keyed by host name, is applied only when both
+                // width and height are positive.
+                int osh = m_MyPcDefaultDA.GetIdByName(System.Net.Dns.GetHostName().ToLower(), "InvoiceQpopupContainerControl_ProductCodeHeight");
+
+                if (osw > 0 && osh > 0)
+                {
+                    popupContainerControl_ProductCode.Width = osw;
+                    popupContainerControl_ProductCode.Height = osh;
+                }
+
+                focusedColumnInpopupContainerControl = gridView1.FocusedColumn.FieldName;
+                if (focusedColumnInpopupContainerControl == "MultiSearchProductName")
+                {
+                    textEdit_ProductCodeInpopupContainerControlProductName.EditValue = focusedColumn1;
+                    popupcontaineredit.ShowPopup();
+                    RefreshpopupGridByPartialProductName(focusedColumn1);
+                }
+                else
+                {
+                    textEdit_ProductCodeInpopupContainerControlProductCode.EditValue = focusedColumn1;
+                    popupcontaineredit.ShowPopup();
+                    RefreshpopupGridByProductCode(focusedColumn1);
+                }
+
+            }
+
+        }
+
+        private void RepositoryItemGridLookUpEdit_Product_AnbarId_Enter(object sender, System.EventArgs e)
+        {
+            DevExpress.XtraEditors.GridLookUpEdit editor = sender as DevExpress.XtraEditors.GridLookUpEdit;
+
+            if (editor == null)
+            {
+                return;
+            }
+
+            this.BeginInvoke(new Action(() =>
+            {
+                editor.ShowPopup();
+            }));
+        }
+
+        private void RepositoryItemGridLookUpEdit_Product_AnbarId_QueryProcessKey(object sender, DevExpress.XtraEditors.Controls.QueryProcessKeyEventArgs e)
+        {
+            DevExpress.XtraEditors.GridLookUpEdit editor = sender as DevExpress.XtraEditors.GridLookUpEdit;
+
+            if (editor == null)
+            {
+                return;
+            }
+
+            if (editor.EditValue == null)
+            {
+                // The popup is opened after the current key is processed. Opening it inside the
+                // handler would run during key handling.
+                this.BeginInvoke(new Action(() =>
+                {
+                    editor.ShowPopup();
+                }));
+            }
+        }
+
+        private void PopupViewProduct_AnbarId_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+            // Price and stock columns are shown through FixedMyNumber. Other columns keep their
+            // default text.
+            if (e.ListSourceRowIndex == GridControl.InvalidRowHandle) return;
+
+            switch (e.Column.FieldName)
+            {
+                case "PurchasePrice":
+                case "SalePrice":
+                case "Exist":
+                    // گرد کردن اعداد قیمت تمام شده ، قیمت فروش و موجودی کالا
+                    e.DisplayText = m_CommonDA.FixedMyNumber(e.Value.ToString());
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// An empty quantity is turned into 0, so later arithmetic on the cell never meets an empty
+        /// string.
+        /// </summary>
+        private void RepositoryItemTextEdit_FewBox_EditValueChanged(object sender, EventArgs e)
+        {
+            if (!(sender is TextEdit textEdit))
+            {
+                return;
+            }
+            if (Convert.ToString(textEdit.EditValue) == "")
+            {
+                textEdit.EditValue = 0;
+            }
+        }
+
+        /// <summary>
+        /// Runs when the product search popup closes. The popup's column layout is always saved first,
+        /// even when the selection is then ignored.
+        /// </summary>
+        private void RepositoryItemGridLookUpEdit_Product_AnbarId_CloseUp(object sender, CloseUpEventArgs e)
+        {
+            if (!(sender is DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit))
+            {
+                return;
+            }
+            try
+            {
+                gridLookUpEdit.Properties.PopupView.SaveLayoutToXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+            _ = gridView1;
+            // Only a normal close with an accepted value whose row is a search result goes on. Escape
+            // or cancel leaves the grid untouched.
+            if (e.Value == null || e.CloseMode != PopupCloseMode.Normal || !e.AcceptValue || !(gridLookUpEdit.Properties.GetRowByKeyValue(e.Value) is Welvevik.MODEL.DapperDTO.ProductSearchInInvoiceQDapperDTO productSearchInInvoiceFDapperDTO))
+            {
+                return;
+            }
+            // Picking the product the row already holds does nothing, so the row's edited quantity and
+            // price are kept.
+            if (gridView1.GetRow(gridView1.FocusedRowHandle) is Welvevik.MODEL.DapperDATA.InvoiceQItemGrid_DapperDATA invoiceQItemGrid_DapperDATA && invoiceQItemGrid_DapperDATA.Product_AnbarId == productSearchInInvoiceFDapperDTO.Product_AnbarId)
+            {
+                return;
+            }
+            Last_Product_AnbarId_Selected = Convert.ToInt32(e.Value);
+            Welvevik.MODEL.DATA.Product_AnbarDATA byAnbarIdProductIdByDapper = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(productSearchInInvoiceFDapperDTO.AnbarId, productSearchInInvoiceFDapperDTO.ProductId);
+            if (byAnbarIdProductIdByDapper == null && Last_Product_AnbarId_Selected != -1)
+            {
+                // The warning sound is a per-machine setting, keyed by the lower-cased host name. A
+                // failure to play it is ignored so the message still shows.
+                if (m_MyPcDefaultDA.GetBoolByName(System.Net.Dns.GetHostName().Trim().ToLower(), "SystemBeep"))
+                {
+                    try
+                    {
+                        Player.SoundLocation = System.Windows.Forms.Application.StartupPath + "\\urgent.wav";
+                        Player.Play();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                XtraMessageBox.Show(this, "کالای وارد شده یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            // Inactive products are reported and never inserted.
+            if (!byAnbarIdProductIdByDapper.TheProduct.IsActive)
+            {
+                XtraMessageBox.Show(this, "کالای وارد شده غیر فعال می باشد\n" + byAnbarIdProductIdByDapper.TheProduct.ProductName, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+            }
+            else
+            {
+                // The product's own unit and a quantity of 1 are used here too, but focus moves on to
+                // the next column.
+                insertProductIntoGridview(byAnbarIdProductIdByDapper, byAnbarIdProductIdByDapper.TheProduct.UOMId, 1m, byAnbarIdProductIdByDapper.TheProduct.ProductCode);
+                SelectActiveRowAndColumn();
+            }
+        }
+
+
+        /// <summary> the consumption-account cell opens its list on entry, as the product cell does </summary>
+        private void RepositoryItemLookUpEdit_SarfaslNameForHazinehMasrafi_Enter(object sender, EventArgs e)
+        {
+            LookUpEdit editor = sender as LookUpEdit;
+            if (editor == null)
+            {
+                return;
+            }
+            this.BeginInvoke(new Action(() =>
+            {
+                editor.ShowPopup();
+            }));
+        }
+}
 }

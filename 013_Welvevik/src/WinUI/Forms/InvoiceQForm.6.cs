@@ -39,7 +39,7 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, String s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice, Product_SerialDATA My_Serial)
+        void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, String s1, bool GetCodeNoScale = false, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false, decimal thisPrice = 0, Product_SerialDATA My_Serial = null)
         {
             GridView myGridView = gridView1;
             myGridView.GridControl.Focus();

@@ -474,5 +474,59 @@ namespace Welvevik.WinUI.Forms
         }
 
         #endregion
-    }
+    
+
+        private void ChangeSpecification()
+        {
+            //اگر در شعبه فاکتور می زنیم و سمت متصل به شعبه است
+            //نمی توان مشخصات کالا تغییر داد
+
+            if (SplashForm._Kit.IndexOf("SubServer") > 0)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر نرم افزار شعبه ، اجازه تغییر مشخصات کالا را ندارید", " ");
+                return;
+            }
+            var currentInvoiceItem = gridView1.GetRow(gridView1.FocusedRowHandle) as InvoiceQItemGrid_DapperDATA;
+            if (currentInvoiceItem == null)
+            {
+                return;
+            }
+
+            Product_AnbarDATA exsitingProductCode = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(currentInvoiceItem.AnbarId, currentInvoiceItem.ProductId);
+            if (exsitingProductCode != null)
+            {
+                
+                // The model marker "#*Not_Article*#" sends the item to the service form instead of
+                // the product form.
+                if (exsitingProductCode.TheProduct.Model == "#*Not_Article*#")
+                {
+                    //موجود - پاسخ مثبت - بازکردن ویرایش کالا
+                    ProductKhadamatForm theForm = new ProductKhadamatForm(exsitingProductCode, true);
+                    theForm.ShowDialog();
+                }
+                else
+                {
+                    //موجود - پاسخ مثبت - بازکردن ویرایش کالا
+                    ProductForm theForm = new ProductForm(exsitingProductCode, true);
+                    theForm.ShowDialog();
+                }
+                // After the dialog closes, the product list in the grid editor is reloaded so that
+                // any edits show. New and edit modes reload it differently, and edit mode reloads
+                // it by this invoice's id.
+                if (NewMode)
+                {
+                    RefreshNewModeProductListInRepositoryProductId();
+                }
+                else
+                {
+                    RefreshEditModeProductListInRepositoryProductId(my_InvoiceDATA.InvoiceId);
+                }
+            }
+            else
+            {
+                //ناموجود - پاسخ منفی - متاسفانه در شبکه یافت نشد : امکان حذف کالا در شبکه وجود دارد
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            }
+        }
+}
 }
