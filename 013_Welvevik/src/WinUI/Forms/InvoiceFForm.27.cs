@@ -376,5 +376,299 @@ namespace Welvevik.WinUI.Forms
             }
             base.Dispose(disposing);
         }
+
+        private void barButtonItem_GotoLastRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = this.gridView1;
+            view.GridControl.Focus();
+            if (view.SortedColumns.Count > 0)
+            {
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ",
+                    System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                    return;
+                }
+            }
+            if (view.GroupedColumns.Count > 0)
+            {
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ",
+                    System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                    return;
+                }
+            }
+            if (view.SortedColumns.Count > 0) return;
+            if (view.GroupedColumns.Count > 0) return;
+
+            view.ClearColumnsFilter();
+            view.ApplyFindFilter(string.Empty);
+            view.FindFilterText = string.Empty;
+
+            int focusedDataSource = view.GetDataSourceRowIndex(view.FocusedRowHandle);
+            // Zero or less means the row is already last or the focus is not on a data row. Moving
+            // the last row onto itself would do nothing, so that case returns too.
+            if (focusedDataSource < 0 || focusedDataSource + 1 >= view.DataRowCount) return;
+
+            List<InvoiceFItemGrid_DapperDATA> invoiceFItemGridList = (view.GridControl.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>).ToList();
+            InvoiceFItemGrid_DapperDATA invoiceFItemGrid = view.GetRow(focusedDataSource) as InvoiceFItemGrid_DapperDATA;
+            // Insert before removing so that focusedDataSource still points at the original item.
+            // Example: with 5 rows and row 1 focused, the insert at 5 makes 6 items, then
+            // RemoveAt(1) leaves the moved item at index 4, the last place.
+            invoiceFItemGridList.Insert(view.DataRowCount, invoiceFItemGrid);
+            invoiceFItemGridList.RemoveAt(focusedDataSource);
+
+            my_InvoiceDATA.TheInvoiceFItemGridByDapper = invoiceFItemGridList;
+            view.GridControl.DataSource = invoiceFItemGridList;
+            view.GridControl.ForceInitialize();
+            // After the move, the item is the last data row.
+            view.FocusedRowHandle = view.DataRowCount - 1;
+            view.SelectRow(view.FocusedRowHandle);
+        }
+
+        private void barButtonItem_GotoCustomRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = this.gridView1;
+            view.GridControl.Focus();
+            if (view.SortedColumns.Count > 0)
+            {
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ",
+                    System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearSorting();
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                    return;
+                }
+            }
+            if (view.GroupedColumns.Count > 0)
+            {
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ",
+                    System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    view.ClearGrouping();
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                    return;
+                }
+            }
+            if (view.SortedColumns.Count > 0) return;
+            if (view.GroupedColumns.Count > 0) return;
+
+            view.ClearColumnsFilter();
+            view.ApplyFindFilter(string.Empty);
+            view.FindFilterText = string.Empty;
+
+            int focusedDataSource = view.GetDataSourceRowIndex(view.FocusedRowHandle);
+            if (focusedDataSource < 0) return;
+
+            PreviewReport.GetDecimalValueForm getDecimalValueForm = new PreviewReport.GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
+            if (getDecimalValueForm.ShowDialog() == DialogResult.OK)
+            {
+                // The decimal input is truncated by the int cast, so 2.7 becomes row 2. Zero is
+                // rejected here. A value above the row count would point past the end of the list.
+                if ((int)getDecimalValueForm.myValue == 0) return;
+                if ((int)getDecimalValueForm.myValue > view.DataRowCount) return;
+                // The row is already at the requested position, so no move is needed.
+                if (focusedDataSource == (int)getDecimalValueForm.myValue - 1) return;
+
+                List<InvoiceFItemGrid_DapperDATA> invoiceFItemGridList = (view.GridControl.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>).ToList();
+                InvoiceFItemGrid_DapperDATA invoiceFItemGrid = view.GetRow(focusedDataSource) as InvoiceFItemGrid_DapperDATA;
+                // The user enters a 1-based row number and the list is 0-based. When moving down,
+                // the item is inserted one slot past the target and then the original is removed,
+                // which shifts it back by one. Example: with 5 rows, row 1 focused and 4 entered,
+                // Insert(4) then RemoveAt(1) leaves the item at index 3, shown as row 4.
+                if (focusedDataSource < (int)getDecimalValueForm.myValue - 1)
+                {
+                    invoiceFItemGridList.Insert((int)getDecimalValueForm.myValue, invoiceFItemGrid);
+                    invoiceFItemGridList.RemoveAt(focusedDataSource);
+                }
+                else
+                {
+                    // When moving up, the insert happens above the original, which pushes the
+                    // original down one place, so it is removed at focusedDataSource + 1. Example:
+                    // with row 3 focused and 2 entered, Insert(1) then RemoveAt(4) leaves the item
+                    // at index 1.
+                    invoiceFItemGridList.Insert((int)getDecimalValueForm.myValue - 1, invoiceFItemGrid);
+                    invoiceFItemGridList.RemoveAt(focusedDataSource + 1);
+                }
+
+                my_InvoiceDATA.TheInvoiceFItemGridByDapper = invoiceFItemGridList;
+                view.GridControl.DataSource = invoiceFItemGridList;
+                view.GridControl.ForceInitialize();
+                // Focus goes to the 0-based slot that matches the 1-based row the user entered.
+                view.FocusedRowHandle = (int)getDecimalValueForm.myValue - 1;
+                view.SelectRow(view.FocusedRowHandle);
+            }
+        }
+
+        private void barButtonItem_FewColChange_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            PreviewReport.GetFloatValueForm getFloatValueForm = new PreviewReport.GetFloatValueForm("تعداد : ", "");
+            if (getFloatValueForm.ShowDialog() == DialogResult.OK)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون تعداد فاکتور مطمئن هستید ؟", "اخطار",
+                          System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    decimal few = getFloatValueForm.myValue;
+                    gridView1.GridControl.Focus();
+                    // Column filters are cleared so that DataRowCount and the loop below cover
+                    // every item, not only the visible ones.
+                    gridView1.ClearColumnsFilter();
+                    for (int i = 0; i < gridView1.DataRowCount; i++)
+                    {
+                        // Each row's quantity is changed through CallFewChanged with the same
+                        // value, one row at a time.
+                        CallFewChanged(i, few);
+                    }
+                    gridView1.GridControl.Focus();
+                    // Focus moves to the new-item row once the bulk change is finished.
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    gridView1.SelectRow(GridControl.NewItemRowHandle);
+                }
+            }
+        }
+
+        private void barButtonItem_PriceValueChange_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            PreviewReport.GetFloatValueForm getFloatValueForm = new PreviewReport.GetFloatValueForm("قیمت : ", "");
+            if (getFloatValueForm.ShowDialog() == DialogResult.OK)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون قیمت فاکتور مطمئن هستید ؟", "اخطار",
+                          System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    decimal price = getFloatValueForm.myValue;
+                    gridView1.GridControl.Focus();
+                    gridView1.ClearColumnsFilter();
+                    for (int i = 0; i < gridView1.DataRowCount; i++)
+                    {
+                        // The price is written into the cell and then passed to CallPriceChanged
+                        // for the same row.
+                        gridView1.SetRowCellValue(i, "Price", price);
+                        CallPriceChanged(i, price);
+                    }
+                    gridView1.GridControl.Focus();
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    gridView1.SelectRow(GridControl.NewItemRowHandle);
+                }
+            }
+        }
+
+        private void barButtonItem_DefineInOtherAnbar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Registering a product in other warehouses requires the matching permission or
+            // supervisor rights.
+            if (HomePageForm.CurrentUser_Data.OtherAnbar == false && HomePageForm.CurrentUser_Data.SuperVisor == false)
+                return;
+
+            object numberAnbar_obj = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, "AnbarId");
+            object idProduct_obj = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, "ProductId");
+
+            if (System.Convert.ToString(numberAnbar_obj) != "" && System.Convert.ToString(idProduct_obj) != "")
+            {
+                int idAnbar = System.Convert.ToInt32(numberAnbar_obj);
+                int idProduct = System.Convert.ToInt32(idProduct_obj);
+
+                Product_AnbarDATA product_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(idAnbar, idProduct);
+                if (product_AnbarDATA != null)
+                {
+                    // Products whose Model holds this marker are services. They are not registered
+                    // in other warehouses, and the user gets a message instead.
+                    if (product_AnbarDATA.TheProduct.Model != "#*Not_Article*#")
+                    {
+                        ProductInOtherAnbarForm ProductInOtherAnbarForm = new ProductInOtherAnbarForm(product_AnbarDATA);
+                        ProductInOtherAnbarForm.ShowDialog();
+                    }
+                    else
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(this, "کار خدماتی در سایر انبارها نیاز به تعریف ندارد");
+                    }
+                }
+                else
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            }
+        }
+
+        private void barButtonItem_ChangeSpecificationOfProduct_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.ChangeSpecification();
+        }
+
+        private void barButtonItem_DelRowComment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            object numberAnbar_obj = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, "AnbarId");
+            object idProduct_obj = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, "ProductId");
+            // The note is cleared only on rows that have both a warehouse and a product.
+            if (System.Convert.ToString(numberAnbar_obj) != "" && System.Convert.ToString(idProduct_obj) != "")
+            {
+                this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, "Description", "");
+            }
+        }
+
+        private void barButtonItem_TakhfifPercentChange_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            PreviewReport.GetFloatValueForm f = new PreviewReport.GetFloatValueForm("درصد تخفیف : ", "DiscountPercent");
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون درصد تخفیف فاکتور مطمئن هستید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    decimal v = f.myValue;
+                    gridView1.GridControl.Focus();
+                    gridView1.ClearColumnsFilter();
+                    for (int rowHandle = 0; rowHandle < gridView1.DataRowCount; rowHandle++)
+                    {
+                        // The same percentage goes to every row; the handler updates that row's
+                        // dependent amounts.
+                        gridView1.SetRowCellValue(rowHandle, "DiscountPercent", v);
+                        CallDiscountPercentChanged(rowHandle, v);
+
+                    }
+                    gridView1.GridControl.Focus();
+                    gridView1.FocusedRowHandle = -2147483647;
+                    gridView1.SelectRow(-2147483647);
+                }
+            }
+        }
+
+        private void barButtonItem_TakhfifValueChange_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            PreviewReport.GetDecimalValueForm f = new PreviewReport.GetDecimalValueForm("مبلغ تخفیف : ", "DiscountValue");
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nآیا از تغییر مقدار ستون مبلغ تخفیف فاکتور مطمئن هستید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    decimal v = f.myValue;
+
+                    gridView1.GridControl.Focus();
+                    gridView1.ClearColumnsFilter();
+                    for (int rowHandle = 0; rowHandle < gridView1.DataRowCount; rowHandle++)
+                    {
+                        // The same discount amount goes to every row, whatever the row's price.
+                        gridView1.SetRowCellValue(rowHandle, "DiscountValue", v);
+                        CallDiscountValueChanged(rowHandle, v);
+                    }
+                    gridView1.GridControl.Focus();
+                    gridView1.FocusedRowHandle = -2147483647;
+                    gridView1.SelectRow(-2147483647);
+                }
+            }
+
+        }
+
+
+        /// <summary> the grid takes no drops: nothing starts a drag to it, and the designer leaves AllowDrop off </summary>
+        private void gridControl1_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+            e.Effect = System.Windows.Forms.DragDropEffects.None;
+        }
+
+        private void gridControl1_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
+        {
+        }
     }
 }

@@ -707,7 +707,6 @@ namespace Welvevik.WinUI.Forms
         }
 
         #endregion
-    
 
         private void barButtonItem_RestoreFromInvoiceF_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -1030,5 +1029,5 @@ namespace Welvevik.WinUI.Forms
             }
             return MyInvoiceQItemGrid_DapperDATA;
         }
-}
+    }
 }

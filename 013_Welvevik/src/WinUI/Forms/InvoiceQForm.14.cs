@@ -659,7 +659,6 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 		}
-    
 
         /// <summary>
         /// The query runs on a worker thread and the grid is rebound on the UI thread after the
@@ -1095,5 +1094,5 @@ FROM  dbo.Invoice INNER JOIN
             // The dataset is returned even when some queries failed and only showed an error.
             return myInvoiceDSTA;
         }
-}
+    }
 }

@@ -264,7 +264,6 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
         }
-    
 
         private void RepositoryItemPopupContainerEdit_ProductCode_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -572,5 +571,5 @@ namespace Welvevik.WinUI.Forms
                 editor.ShowPopup();
             }));
         }
-}
+    }
 }

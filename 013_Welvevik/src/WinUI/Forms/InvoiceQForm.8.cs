@@ -474,7 +474,6 @@ namespace Welvevik.WinUI.Forms
         }
 
         #endregion
-    
 
         private void ChangeSpecification()
         {
@@ -528,5 +527,5 @@ namespace Welvevik.WinUI.Forms
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
             }
         }
-}
+    }
 }
