@@ -15,6 +15,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.List;
+using Welvevik.WinUI.List.Branch;
 using NewDLL;
 using PcPosClassLibrary;
 using PosInterface;

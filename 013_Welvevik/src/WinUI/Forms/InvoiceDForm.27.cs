@@ -308,12 +308,12 @@ namespace Welvevik.WinUI.Forms
 						// form instead of the product form.
 						if (aProduct_Anbar.TheProduct.Model == "#*Not_Article*#")
 						{
-							ProductKhadamatForm pfrom = new ProductKhadamatForm(aProduct_Anbar, isEditMode: true);
+							ProductKhadamatForm pfrom = new ProductKhadamatForm(aProduct_Anbar, true);
 							pfrom.ShowDialog();
 						}
 						else
 						{
-							ProductForm pfrom = new ProductForm(aProduct_Anbar, isEditMode: true);
+							ProductForm pfrom = new ProductForm(aProduct_Anbar, true);
 							pfrom.ShowDialog();
 						}
 						// After editing, the product list in the grid's product editor is reloaded
