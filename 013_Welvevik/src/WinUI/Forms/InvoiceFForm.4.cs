@@ -423,6 +423,7 @@ namespace Welvevik.WinUI.Forms
 
             // The consumer-price cell is likewise handled on KeyPress only.
             this.repositoryItemTextEdit_MasrafkonandehPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.RepositoryItemTextEdit_MasrafkonandehPrice_KeyPress);
+            this.repositoryItemTextEdit_MasrafkonandehPrice.EditValueChanged += new System.EventHandler(this.RepositoryItemTextEdit_MasrafkonandehPrice_EditValueChanged);
             this.gridControl1.RepositoryItems.Add(this.repositoryItemTextEdit_MasrafkonandehPrice);
             #endregion repositoryItemTextEdit_MasrafkonandehPrice
 

@@ -503,7 +503,6 @@ namespace Welvevik.WinUI.Forms
             lookUpEdit_Mhazineh.Visible = false;
             lookUpEdit_Mhazineh.QueryPopUp += new System.ComponentModel.CancelEventHandler(lookUpEdit_Mhazineh_QueryPopUp);
             textEdit_VasetehCode.KeyDown += new System.Windows.Forms.KeyEventHandler(textEdit_VasetehCode_KeyDown);
-            repositoryItemTextEdit_MasrafkonandehPrice.EditValueChanged += new System.EventHandler(RepositoryItemTextEdit_MasrafkonandehPrice_EditValueChanged);
             xtraTabControl_Sarbarg.Click += new System.EventHandler(xtraTabControl_Sarbarg_Click);
             barButtonItem_Font.Caption = "فونت";
             barButtonItem_Font.Id = 61;

@@ -262,7 +262,7 @@ namespace Welvevik.WinUI.Forms
 
         UserDA m_UserDA;
 
-        MyPcDefaultDA m_MyPcDefaultDA;
+        MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
 
         CommonDA m_CommonDA;
 
