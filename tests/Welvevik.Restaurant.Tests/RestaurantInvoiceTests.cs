@@ -4,12 +4,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> the restaurant invoice (left out of the build with InvoiceRForm until the classes it opens come in) </summary>
+    /// <summary> the restaurant invoice, opened through its list as the menu opens it </summary>
     [Collection("screens")]
     public class RestaurantInvoiceTests
     {
@@ -51,34 +52,38 @@ insert into Setup1 (Name, StringValue) values ('FontNameInRestMenu', 'Tahoma')
 insert into Setup1 (Name, IntegerValue) values ('ButtonWitdhInRestMenu', 120)
 insert into Setup1 (Name, IntegerValue) values ('HeightButtonInRestMenu', 60)
 insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
-            var form = new InvoiceRForm(false);
-            form.Show();
-            Application.DoEvents();
-            // the second category's tab is chosen: its menus come up
-            var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
-            categories.SelectedTabPage = categories.TabPages[1];
-            var menu = Get<XtraTabControl>(form, "xtraTabControl_Sarbarg");
-            Assert.True(menu.TabPages.Count == 1, string.Join("\n", db.Messages));
-            var dish = menu.TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
-            var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
-            party.EditValue = customer;
-            dish.PerformClick();
-            dish.PerformClick();
-            var save = Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint");
-
-            party.EditValue = null;
-            save.PerformClick();
+            // the list opens the form as the menu's job does; the form saves itself and the list reloads
+            var list = Open(new RestInvoiceList(false));
+            // a step that fails closes the form, so that the test ends
+            Exception failed = null;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                try
+                {
+                    // the second category's tab is chosen: its menus come up
+                    var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
+                    categories.SelectedTabPage = categories.TabPages[1];
+                    var dish = Get<XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
+                    dish.PerformClick();
+                    dish.PerformClick();
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = null;
+                    Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                }
+                catch (Exception ex) { failed = ex; form.Close(); }
+            }, form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
+            Assert.Null(failed);
             Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
-            Assert.Equal(0, Count("select count(*) from Invoice where InvoiceType = 'R'"));
-
-            party.EditValue = customer;
-            // the whole bill is paid in cash
-            Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
-            save.PerformClick();
             Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
             Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
             Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
-            form.Close();
+            Assert.Equal(1, Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").DataRowCount);
+            list.Close();
         }
 
         int Count(string sql)

@@ -292,12 +292,12 @@ namespace Welvevik.WinUI.Forms
 					XtraMessageBox.Show(this, "Failed to load POS_CIDR.DLL!");
 					this.Close();
 				}
-				this.callback_pin = new CIDR.Callback(this.CIDR_Event);
+				callback_pin = new CIDR.Callback(this.CIDR_Event);
 				// The delegate is kept in a field so the native library's callback target is not
 				// collected while the form lives; the KeepAlive call alone only guards up to this
 				// point.
-				GC.KeepAlive(this.callback_pin);
-				CIDR.CIDR_RegisterEvent(this.callback_pin, 5);
+				GC.KeepAlive(callback_pin);
+				CIDR.CIDR_RegisterEvent(callback_pin, 5);
 			}
 		}
 
