@@ -10,7 +10,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> the restaurant invoice, opened through its list as the menu opens it </summary>
+    /// <summary> the restaurant and consignment invoices, whose items come from the menu's buttons </summary>
     [Collection("screens")]
     public class RestaurantInvoiceTests
     {
@@ -24,7 +24,47 @@ namespace Welvevik.Screens.Tests
         [Fact]
         public void RestaurantInvoiceIsSavedWithTheItemsOfItsMenu()
         {
-            int customer = db.Customer("C-R1");
+            int customer = Menu();
+            // the list opens the form as the menu's job does; the form saves itself and the list reloads
+            var list = Open(new RestInvoiceList(false));
+            // a step that fails closes the form, so that the test ends
+            Exception failed = null;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                try
+                {
+                    var dish = Dish(form);
+                    dish.PerformClick();
+                    dish.PerformClick();
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = null;
+                    Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                }
+                catch (Exception ex) { failed = ex; form.Close(); }
+            }, form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
+            Assert.Null(failed);
+            Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
+            Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
+            Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
+            Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
+            Assert.Equal(1, Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").DataRowCount);
+            list.Close();
+        }
+
+        /// <summary>
+        /// the menu of one dish that this computer's invoice forms show (made once: the tests share the database);
+        /// the party that buys and sells
+        /// </summary>
+        int Menu()
+        {
+            int customer = Count("select isnull(max(CustomerId), 0) from Customer where CustomerCode = 'C-R1'");
+            if (customer > 0) return customer;
+            customer = db.Customer("C-R1");
             db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
             db.Sql(@"insert into UOM (UOMName) values (N'پرس')
 insert into Anbar (AnbarName) values (N'آشپزخانه')
@@ -52,38 +92,43 @@ insert into Setup1 (Name, StringValue) values ('FontNameInRestMenu', 'Tahoma')
 insert into Setup1 (Name, IntegerValue) values ('ButtonWitdhInRestMenu', 120)
 insert into Setup1 (Name, IntegerValue) values ('HeightButtonInRestMenu', 60)
 insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
-            // the list opens the form as the menu's job does; the form saves itself and the list reloads
-            var list = Open(new RestInvoiceList(false));
-            // a step that fails closes the form, so that the test ends
-            Exception failed = null;
-            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            return customer;
+        }
+
+        /// <summary> the dish's button on the form's menu, its category chosen as a person would </summary>
+        static SimpleButton Dish(Form form)
+        {
+            var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
+            categories.SelectedTabPage = categories.TabPages[1];
+            return Get<XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
+        }
+
+        /// <summary>
+        /// the consignment invoices (given: A, taken: B) get their item from the menu and are saved with it; without
+        /// a party they are refused
+        /// </summary>
+        [Fact]
+        public void ConsignmentInvoicesAreSavedWithTheItemsOfTheMenu()
+        {
+            int customer = Menu();
+            foreach (var form in new Form[] { new InvoiceAForm(), new InvoiceBForm() })
             {
-                try
-                {
-                    // the second category's tab is chosen: its menus come up
-                    var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
-                    categories.SelectedTabPage = categories.TabPages[1];
-                    var dish = Get<XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
-                    dish.PerformClick();
-                    dish.PerformClick();
-                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = null;
-                    Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
-                }
-                catch (Exception ex) { failed = ex; form.Close(); }
-            }, form =>
-            {
-                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
-                // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
-                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
-                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
-            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
-            Assert.Null(failed);
-            Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
-            Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
-            Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
-            Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
-            Assert.Equal(1, Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").DataRowCount);
-            list.Close();
+                form.Show();
+                Application.DoEvents();
+                var dish = Dish(form);
+                dish.PerformClick();
+                dish.PerformClick();
+                var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
+                party.EditValue = null;
+                var save = Get<SimpleButton>(form, "simpleButton_Taeed");
+                save.PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("لطفا یک طرف حساب انتخاب نمایید"));
+                party.EditValue = customer;
+                save.PerformClick();
+                form.Close();
+            }
+            Assert.True(2 == Count("select count(*) from PreInvoice where PreInvoiceType in ('A', 'B')"), string.Join("\n", db.Messages));
+            Assert.Equal(4, Count("select sum(Few) from PreInvoiceItem"));
         }
 
         int Count(string sql)

@@ -585,7 +585,7 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
                 Stimulsoft.Report.StiReport myreport = new Stimulsoft.Report.StiReport();
-                Stream streamreportInvoiceData = getUserReport.StiReportFileStream;
+                Stream streamreportInvoiceData = new MemoryStream(getUserReport.StiReportFileStream);
                 myreport.Load(streamreportInvoiceData);
 
                 myreport.ReportName = this.Text + "-" + mall1Caption + " شماره " + myPreInvoiceWithoutDetail.PreInvoiceNumber;

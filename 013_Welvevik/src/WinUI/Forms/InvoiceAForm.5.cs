@@ -49,6 +49,12 @@ namespace Welvevik.WinUI.Forms
 
     
         #region Other Methods 
+        /// <summary> a line of the chosen product in its own unit, its quantity and price as the line works them out </summary>
+        private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1)
+        {
+            insertProductIntoGridview(productAnbarData, thisUOMId, thisFewInUOM, s1, false, false, 0, false, 0, false, 0);
+        }
+
         private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM, string s1, bool GetCodeNoScale,
             bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice, decimal thisPrice)
         {

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Drawing.Printing;
 using System.IO.Ports;
 using DevExpress.XtraDialogs;
-using Welvevik.MODEL.DTO;
 using DevExpress.XtraGrid.Views.Layout;
 using System.ServiceProcess;
 using System.Net;

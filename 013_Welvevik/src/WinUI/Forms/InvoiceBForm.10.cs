@@ -134,7 +134,7 @@ namespace Welvevik.WinUI.Forms
             this.RefreshpopupGrid(strSearch);
             // Moves keyboard focus into the result grid so arrow keys and Enter work on the
             // results right away.
-            int num = this.gridControl_PopupContainerEdit_ProductCode.Select() ? 1 : 0;
+            this.gridControl_PopupContainerEdit_ProductCode.Select();
         }
 
         private void gridView_PopupContainerEdit_ProductCode_CustomColumnDisplayText(

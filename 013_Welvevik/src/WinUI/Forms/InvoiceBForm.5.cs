@@ -12,6 +12,8 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DTO;
+using AnbarDTO = Welvevik.MODEL.DapperDTO.AnbarDTO;
+using UOMDTO = Welvevik.MODEL.DapperDTO.UOMDTO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

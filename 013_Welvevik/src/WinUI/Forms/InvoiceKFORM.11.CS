@@ -5,6 +5,7 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.WinUI.Forms.PreviewReport;
 using System;
 using System.Collections.Generic;

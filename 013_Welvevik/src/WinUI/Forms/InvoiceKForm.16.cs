@@ -384,7 +384,7 @@ namespace Welvevik.WinUI.Forms
                     if (anbarId > 0 && productId > 0)
                     {
                         Product_AnbarDATA theProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, productId);
-                        insertProductIntoGridview(theProduct_AnbarDATA, theProduct_AnbarDATA.TheProduct.UOMId, 1, theProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, theProduct_AnbarDATA.TheProduct.SalePrice);
+                        insertProductIntoGridview(theProduct_AnbarDATA, theProduct_AnbarDATA.TheProduct.UOMId, 1, theProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, theProduct_AnbarDATA.TheProduct.SalePrice, null);
                     }
                     else if (SplashForm._Kit.IndexOf("SubServer") <= 0)
                     {
@@ -397,7 +397,7 @@ namespace Welvevik.WinUI.Forms
                             anbarId = theProductForm._AnbarIdForTextFile;
                             productId = theProductForm._ProductIdForTextFile;
                             Product_AnbarDATA theProduct_AnbarDATA = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, productId);
-                            insertProductIntoGridview(theProduct_AnbarDATA, theProduct_AnbarDATA.TheProduct.UOMId, 1, theProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, theProduct_AnbarDATA.TheProduct.SalePrice);
+                            insertProductIntoGridview(theProduct_AnbarDATA, theProduct_AnbarDATA.TheProduct.UOMId, 1, theProduct_AnbarDATA.TheProduct.ProductCode, true, true, few, false, 0, false, 0, theProduct_AnbarDATA.TheProduct.SalePrice, null);
                         }
                     }
                 }

@@ -12,6 +12,7 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.WinUI.List;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Base;
