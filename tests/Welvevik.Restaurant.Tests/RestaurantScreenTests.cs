@@ -27,12 +27,15 @@ namespace Welvevik.Screens.Tests
 
         /// <summary>
         /// menu job 65: a guest's reception is entered through the reception list's form, which works out the stay's
-        /// price and takes it in cash; one without its reception number is refused; then it is deleted
+        /// price and takes it in cash; one without its reception number is refused; then it is deleted. The job is
+        /// offered once the opening period has ended (the main window hides it before): the reception's voucher is
+        /// checked against the opening voucher (voucher 1) that ending the period makes
         /// </summary>
-        [Fact(Skip = "the reception's save stops on a null reference after the schema's Room_Customer columns were mended: not found yet")]
+        [Fact]
         public void GuestReceptionIsKeptThroughItsList()
         {
             db.Customer("C-H1");
+            db.Sql("if not exists (select * from Sanad where SanadId = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             db.Sql(@"insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, SarfaslIdForRent) select '101', 500000, 2, 0, max(SarfaslId) from Sarfasl
 insert into RoomPazireshType (RoomPazireshTypeName) values (N'عادی')");
             var list = Open(new ReceptionList(false));
