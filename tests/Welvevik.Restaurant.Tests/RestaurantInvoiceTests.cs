@@ -52,7 +52,18 @@ namespace Welvevik.Screens.Tests
             Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
             Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
             Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
-            Assert.Equal(1, Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1").DataRowCount);
+            var invoices = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+            Assert.Equal(1, invoices.DataRowCount);
+
+            // Edit opens the saved invoice in the form with its rows
+            invoices.FocusedRowHandle = 0;
+            int rows = -1;
+            Press<InvoiceRForm>(list, "barButtonItem_Edit", form =>
+            {
+                rows = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount;
+                form.Close();
+            });
+            Assert.Equal(Count("select count(*) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"), rows);
             list.Close();
         }
 
@@ -72,7 +83,10 @@ insert into RestShift (ShiftName) values (N'ناهار')");
             // the year's books are open: their opening voucher is final
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش غذا', '9010009', '901', '0009', '')");
-            db.Sql(@"insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh) select N'چلوکباب', 'R-1', max(UOMId), max(AnbarId), 1500, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010009') from UOM, Anbar");
+            // a product has its group, as the product form asks for one
+            db.Sql(@"insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'غذا', '1')
+insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'کباب', max(ProductMainGroupId), '1' from ProductMainGroup");
+            db.Sql(@"insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh, ProductSubGroupId) select N'چلوکباب', 'R-1', max(UOMId), max(AnbarId), 1500, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010009'), (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar");
             db.Sql(@"insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode = 'R-1'
 insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
 insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'غذا', 2, 1)

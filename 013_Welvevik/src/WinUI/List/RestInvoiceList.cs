@@ -12,10 +12,9 @@ using Welvevik.WinUI.Forms;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The invoices of one family (invoiceType 'F': sales F, purchases K, their returns Y and X and
-/// waste Z, as InvoiceDA.FindDataSetTopInvoiceFDTO lists them), narrowed by criteria: the invoices
-/// above, the items of the focused one below. New opens an empty sales invoice, Edit the focused
-/// invoice in the form of its type; the forms save the invoice, and the list reloads when they close.
+/// The restaurant invoices (InvoiceType 'R'): the invoices above, the items of the focused one below.
+/// New opens an empty restaurant invoice, Edit the focused one with its item rows; the form saves the
+/// invoice, and the list reloads when it closes.
 /// </summary>
 public partial class RestInvoiceList : MySimpleBaseList
 {
@@ -232,7 +231,7 @@ public partial class RestInvoiceList : MySimpleBaseList
             return;
 
         var invoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "InvoiceId"));
-        var invoice = m_InvoiceDA.GetById(invoiceId);
+        var invoice = m_InvoiceDA.GetInvoiceRSimpleById(invoiceId);
         if (invoice == null)
         {
             XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
@@ -292,8 +291,6 @@ public partial class RestInvoiceList : MySimpleBaseList
         HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
 
     private bool _RestoreFormClick;
-
-    /// <summary> appended to the list's Where; " " adds nothing </summary>
 
     private int myGridIndicatorWidth;
 }
