@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using ProductAnbarData = Welvevik.MODEL.DATA.Product_AnbarDATA;
 
 namespace Welvevik.WinUI.Forms
 {

@@ -13,6 +13,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using System.Net;
 using Welvevik.MODEL.DATA;
+using CustomerDATA = Welvevik.MODEL.DATA.CustomerData;
 using Welvevik.MODEL.DapperDATA;
 
 namespace Welvevik.WinUI.Forms
