@@ -12,5 +12,9 @@ namespace Welvevik.MODEL.DATA
         /// Callers must parse this text into any other type themselves.
         /// </summary>
         private string _StringValue; public string StringValue { get { return _StringValue; } set { _StringValue = value; } }
+        /// <summary>
+        /// The name of the setting that has a warning beep before a message box.
+        /// </summary>
+        public bool SystemBeep { get; set; }
     }
 }

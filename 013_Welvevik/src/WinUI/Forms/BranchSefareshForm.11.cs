@@ -533,7 +533,7 @@ namespace Welvevik.WinUI.Forms
             BranchSefareshDATA m_GetBranchSefareshDATA = new BranchSefareshDATA();
             List<BranchSefareshSimpleDTO> SelectList = m_BranchSefareshDA.FindSefareshListForBranchesDTO();
 
-            GetGridLookUpValueForm x = new GetGridLookUpValueForm("انتخاب سفارش : ", SelectList, "BranchSefaresh", "Description", "BranchSefareshId");
+            GetLookUpValueForm x = new GetLookUpValueForm("انتخاب سفارش : ", SelectList, "BranchSefaresh", "Description", "BranchSefareshId");
             if (x.ShowDialog() == DialogResult.OK)
             {
                 int BranchSefareshId = x.myValue;

@@ -234,8 +234,8 @@ namespace Welvevik.WinUI.Forms
             int thisUOMId, decimal thisFewInUOM,
             string s1, bool GetCodeNoScale,
             bool usethisFew, decimal thisFew,
-            bool usethisFewBox, int thisFewBox,
-            bool usethisPrice, decimal thisPrice
+            bool usethisFewBox = false, int thisFewBox = 0,
+            bool usethisPrice = false, decimal thisPrice = 0
             )
         {
             #region FindRowHandle

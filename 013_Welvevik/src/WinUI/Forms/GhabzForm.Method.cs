@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using Welvevik.MODEL;
 using Welvevik.MODEL.DapperDATA;
+using Welvevik.MODEL.DATA;
 using Microsoft.VisualBasic;
 using System;
 using System.ComponentModel;
@@ -27,8 +28,8 @@ namespace Welvevik.WinUI.Forms
                 // columns, since the indexers need them.
                 if (repositoryItemLookUpEdit.Properties.Columns.Count > 0)
                 {
-                    repositoryItemLookUpEdit.Properties.Columns[nameof(Anbar.AnbarId)].Visible = false;
-                    repositoryItemLookUpEdit.Properties.Columns[nameof(Anbar.AnbarName)].Caption = "نام انبار";
+                    repositoryItemLookUpEdit.Properties.Columns[nameof(AnbarDATA.AnbarId)].Visible = false;
+                    repositoryItemLookUpEdit.Properties.Columns[nameof(AnbarDATA.AnbarName)].Caption = "نام انبار";
                 }
             }
         }
@@ -56,7 +57,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     // The value is nullable and is passed on as it is, without a null check here.
                     decimal? _newFew = form.myNewFew;
-                    CallFewChanged(handle_lastrow, _newFew);
+                    CallFewChanged(handle_lastrow, (decimal)_newFew);
 
                     // Focus goes back to the grid and then to the new-item row, so the next code
                     // is typed on an empty row.

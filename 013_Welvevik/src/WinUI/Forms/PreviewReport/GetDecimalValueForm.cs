@@ -110,6 +110,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Name = "GetFloatValueForm";
         }
 
+        /// <summary>A value with no field's rule.</summary>
+        public GetFloatValueForm(string myLableCaption) : this(myLableCaption, "")
+        {
+        }
+
         protected override void CheckValue()
         {
             if (myFieldName == "DiscountPercent" && (myValue < 0 || myValue > 100))
