@@ -1,3 +1,5 @@
+using Welvevik.WinUI.List;
+
 namespace Welvevik.WinUI.Forms
 {
     public partial class HomePageForm
