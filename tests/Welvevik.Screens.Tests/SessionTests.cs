@@ -33,5 +33,20 @@ namespace Welvevik.Screens.Tests
             Assert.True(leave._Exit && myLockForm.forceclose);
             myLockForm.forceclose = false;
         }
+
+        /// <summary> the start's login (Program: the change-user dialog with no current user) </summary>
+        [Fact]
+        public void TheLoginTakesOnlyTheUsersPassword()
+        {
+            var login = new ChangeUserForm(0);
+            DialogResult result = DialogResult.None;
+            bool refused = false;
+            Dialog<ChangeUserForm>(() => result = login.ShowDialog(),
+                form => { Get<TextEdit>(form, "textEdit_Password").EditValue = "x"; Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); },
+                form => { refused = form.User_Data == null; Get<TextEdit>(form, "textEdit_Password").EditValue = "admin"; Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); });
+            Assert.True(refused, "a wrong password keeps the dialog open with no user");
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("admin", login.User_Data.UserName);
+        }
     }
 }
