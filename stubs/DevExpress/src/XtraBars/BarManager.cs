@@ -126,7 +126,6 @@ namespace DevExpress.XtraBars
         {
             XDocument doc;
             using (var s = File.OpenRead(path)) doc = XDocument.Load(s);
-            XDocument doc; using (var s = File.OpenRead(path)) doc = XDocument.Load(s);
             foreach (var e in doc.Root.Elements("Bar")) { var b = Bars[(string)e.Attribute("Name")]; if (b != null) b.Visible = (bool?)e.Attribute("Visible") ?? true; }
         }
         public void SaveLayoutToStream(Stream s) { }
