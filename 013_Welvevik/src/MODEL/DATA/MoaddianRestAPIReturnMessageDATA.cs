@@ -1,8 +1,6 @@
 namespace Welvevik.MODEL.DATA
 {
     /// <summary>
-    /// Maps the error body the tax-system service returns: a code and a message, both read as
-    /// text.
     /// Reply body of the tax-payers' (Moaddian) service that sends invoices to the tax system: on
     /// success the tax id and the invoice's serial there (Inno) with the status text in
     /// ErrorMessage; on refusal a code and a message. Names match the JSON fields as sent.
