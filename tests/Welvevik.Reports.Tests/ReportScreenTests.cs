@@ -81,12 +81,15 @@ namespace Welvevik.Reports.Tests
                 preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.GetType().Namespace == "Stimulsoft.Report");
             }
             Assert.NotNull(preview);
-            var rows = preview.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>()
-                .SelectMany(p => ((DataTable)p.Controls.OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>())
-                .Select(r => string.Join(",", r.ItemArray)).ToArray();
+            var rows = Rows(preview);
             preview.Close();
             return rows;
         }
+
+        /// <summary> the rows of a report window: all its tables' rows as text </summary>
+        static string[] Rows(Form preview) => preview.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>()
+            .SelectMany(p => p.Controls.OfType<DataGridView>().Select(g => (DataTable)g.DataSource))
+            .SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => string.Join(",", r.ItemArray)).ToArray();
 
         [Fact]
         public void JournalShowsTheDaysVoucherLines()
@@ -358,6 +361,50 @@ namespace Welvevik.Reports.Tests
             Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = null;
             Get<SimpleButton>(form, "simpleButton_ShowListi").PerformClick();
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ProductFewBoxKardex_previewReportResultForm);
+            form.Close();
+        }
+
+        [Fact]
+        public void SalesInvoicePrintsItsHeaderPartyAndItems()
+        {
+            int party = Party();
+            Func<string, int> id = sql =>
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+            };
+            string today = DateTime.Today.ToString("yyyy/MM/dd");
+            int uom = id("insert into UOM (UOMName) values (N'بسته')");
+            int anbar = id("insert into Anbar (AnbarName) values (N'انبار فروش')");
+            int main = id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'خوراکی', '95')");
+            int sub = id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شیرینی', " + main + ")");
+            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId) values (N'گز اصفهان', 'GAZ-1', " + uom + ", " + anbar + ", 4000, " + sub + ")");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int sanad = id("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (9001, 0, '" + today + "', N'فروش', 1, 1, 0, '12:30:00')");
+            int invoice = id("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, SanadId, SubTotalPrice, TotalPrice, FNaghd, TimeUser) values ('F', 77, '" + today + "', " + party + ", 1, 1, " + sanad + ", 12000, 12000, 12000, '12:30:00')");
+            db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, UOMId, BaseUOMId, ProductCode, Few, FewInUOM, Price, SubTotalPrice, TotalPrice, DiscountValue, Maliat, Avarez) values (" +
+                invoice + ", " + anbar + ", " + product + ", " + uom + ", " + uom + ", 'GAZ-1', 3, 1, 4000, 12000, 12000, 0, 0, 0)");
+
+            var form = new Invoice_PreviewReport(new System.Collections.Generic.List<int> { invoice }, 'F', false, false, false);
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+            // the invoice's preview is a dialog: its rows are read and it is closed from a timer
+            string[] rows = null;
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (o, e) =>
+            {
+                var preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "Stimulsoft.Report");
+                if (preview == null || rows != null) return;
+                rows = Rows(preview);
+                preview.Close();
+            };
+            timer.Start();
+            try { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); }
+            finally { timer.Dispose(); }
+            Assert.NotNull(rows);
+            Assert.True(rows.Any(r => r.Contains("77") && r.Contains("12000")), string.Join("\n", rows.Concat(db.Messages)));
+            Assert.Contains(rows, r => r.Contains("علی رضایی"));
+            Assert.Contains(rows, r => r.Contains("گز اصفهان") && r.Contains("4000"));
             form.Close();
         }
 

@@ -382,12 +382,27 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <summary>
         /// The sales invoices' report data set: the same parts of the saved invoices as the
         /// purchase invoice's (headers, parties, items, cheques, intermediaries, additions,
-        /// deductions, serials), by table name into the sales layout's data set.
+        /// deductions, serials), table by table into the sales layout's data set.
         /// </summary>
         InvoiceF_DataSet GetInvoiceFGridDtos()
         {
             InvoiceF_DataSet myInvoiceF_DataSet = new InvoiceF_DataSet();
-            myInvoiceF_DataSet.Merge(GetInvoiceKGridDtos());
+            // column by column: the sales data set's own columns take any value (a DataSet merge
+            // would refuse their type)
+            foreach (DataTable source in GetInvoiceKGridDtos().Tables)
+            {
+                DataTable target = myInvoiceF_DataSet.Tables[source.TableName] ?? myInvoiceF_DataSet.Tables.Add(source.TableName);
+                foreach (DataColumn column in source.Columns)
+                {
+                    if (!target.Columns.Contains(column.ColumnName)) target.Columns.Add(column.ColumnName, column.DataType);
+                }
+                foreach (DataRow row in source.Rows)
+                {
+                    DataRow newRow = target.NewRow();
+                    foreach (DataColumn column in source.Columns) newRow[column.ColumnName] = row[column];
+                    target.Rows.Add(newRow);
+                }
+            }
             return myInvoiceF_DataSet;
         }
     }
