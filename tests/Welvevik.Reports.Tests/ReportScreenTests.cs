@@ -42,9 +42,6 @@ namespace Welvevik.Reports.Tests
             manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
 
-        /// <summary> the saved toolbar layouts of a form: read back without MONO_IOMAP, a saved path holding a backslash is not found </summary>
-        static void NoBarLayout(string form) => System.IO.File.Delete(SplashForm.mySaveLayoutPath + "\\barManagerIn" + form + HomePageForm.CurrentUser_Data.UserId + ".xml");
-
         static bool vouchered;
 
         /// <summary> one voucher: 700 into the cash desk (101/0001) from the payables (401) </summary>
@@ -212,8 +209,6 @@ namespace Welvevik.Reports.Tests
         [Fact]
         public void AdministrativeFormsAreAddedRenamedAndDeletedThroughTheirList()
         {
-            NoBarLayout("EdariReportBaseForm");
-            NoBarLayout("EdariReportBaseList");
             var list = Open(new EdariReportBaseList(false));
             int before = Column(list, "EdariReportBaseName").Count;
             Action<EdariReportBaseForm, string> save = (form, name) =>
@@ -223,7 +218,6 @@ namespace Welvevik.Reports.Tests
                 Get<TextEdit>(form, "textEdit_EdariReportBaseMozoName").EditValue = "مرخصی";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 form.Close();
-                NoBarLayout("EdariReportBaseForm");
             };
             Press<EdariReportBaseForm>(list, "barButtonItem_New", form =>
             {
@@ -296,7 +290,6 @@ namespace Welvevik.Reports.Tests
         public void StatisticsShowTheMostIndebtedPartyAndTheYearsMonths()
         {
             Party();
-            NoBarLayout("AmariReportForm");
             var form = new AmariReportForm();
             form.Show();
             Func<string, DataTable> rows = grid =>
