@@ -1448,7 +1448,7 @@ CREATE TABLE [dbo].[EdariReport] (
     [Number1] int NULL,
     [Number2] nvarchar(100) NULL,
     [DaftarNumber] int NULL,
-    [CreateDay] int NULL,
+    [CreateDay] nvarchar(400) NULL,
     [CreateTime] nvarchar(20) NULL,
     [CreateDate] datetime NULL,
     [CreatorId] int NULL,

@@ -402,6 +402,29 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void AdministrativeReportIsWrittenFromItsListAndNeedsADescription()
+        {
+            int clerk = db.Customer("P-91");
+            db.Sql("update Customer set Personel = 1 where CustomerId = " + clerk +
+                "\ninsert into EdariReportBase (EdariReportBaseName, EdariReportBaseCreatorName, EdariReportBaseMozoName) values (N'نامه اداری', N'اداری', N'درخواست')");
+            var list = Open(new EdariReportList(false));
+            int before = Column(list, "EdariReportMozoName").Count;
+            Press<EdariReportForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Creator").EditValue = clerk;
+                Get<TextEdit>(form, "textEdit_EdariReportMozoName").EditValue = "درخواست مرخصی";
+                // no description: nothing is saved
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = "سه روز مرخصی";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            var subjects = Column(list, "EdariReportMozoName");
+            Assert.True(subjects.Count == before + 1 && subjects.Contains("درخواست مرخصی"), string.Join("\n", subjects.Concat(db.Messages)));
+            list.Close();
+        }
+
+        [Fact]
         public void DepositKardexWithoutAPartyIsRefused()
         {
             var form = new AmaniOutKardex_PreviewReport(0);

@@ -20,7 +20,7 @@ namespace Welvevik.MODEL.DATA
         public EdariReportBaseDATA TheEdariReportBase { get; set; }
         public int CreatorId { get; set; }
         public CustomerData TheCreator { get; set; }
-        public IList<EdariReportAttachmentDATA> TheEdariReportAttachment { get; set; }
+        public IList<EdariReportAttachmentDATA> TheEdariReportAttachment { get; set; } = new List<EdariReportAttachmentDATA>();
         public int EdariReportId { get; set; }
         public int Number1 { get; set; }
         public int Number2 { get; set; }

@@ -22,7 +22,7 @@ namespace Welvevik.MODEL.DATA
         public string SabtTime { get; set; }
         public DateTime SabtDate { get; set; }
         public bool Finished { get; set; }
-        public IList<EdariReportErjaPasokhAttachmentDATA> TheEdariReportErjaPasokhAttachment { get; set; }
+        public IList<EdariReportErjaPasokhAttachmentDATA> TheEdariReportErjaPasokhAttachment { get; set; } = new List<EdariReportErjaPasokhAttachmentDATA>();
         public int EdariReportErjaToKarmandId { get; set; }
         public int PasokhNumber { get; set; }
     }
