@@ -4,12 +4,13 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> the restaurant invoice (left out of the build with InvoiceRForm until the classes it opens come in) </summary>
+    /// <summary> the restaurant and consignment invoices, whose items come from the menu's buttons </summary>
     [Collection("screens")]
     public class RestaurantInvoiceTests
     {
@@ -23,7 +24,58 @@ namespace Welvevik.Screens.Tests
         [Fact]
         public void RestaurantInvoiceIsSavedWithTheItemsOfItsMenu()
         {
-            int customer = db.Customer("C-R1");
+            int customer = Menu();
+            // the list opens the form as the menu's job does; the form saves itself and the list reloads
+            var list = Open(new RestInvoiceList(false));
+            // a step that fails closes the form, so that the test ends
+            Exception failed = null;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                try
+                {
+                    var dish = Dish(form);
+                    dish.PerformClick();
+                    dish.PerformClick();
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = null;
+                    Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                }
+                catch (Exception ex) { failed = ex; form.Close(); }
+            }, form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
+            Assert.Null(failed);
+            Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
+            Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
+            Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
+            Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
+            var invoices = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+            Assert.Equal(1, invoices.DataRowCount);
+
+            // Edit opens the saved invoice in the form with its rows
+            invoices.FocusedRowHandle = 0;
+            int rows = -1;
+            Press<InvoiceRForm>(list, "barButtonItem_Edit", form =>
+            {
+                rows = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount;
+                form.Close();
+            });
+            Assert.Equal(Count("select count(*) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"), rows);
+            list.Close();
+        }
+
+        /// <summary>
+        /// the menu of one dish that this computer's invoice forms show (made once: the tests share the database);
+        /// the party that buys and sells
+        /// </summary>
+        int Menu()
+        {
+            int customer = Count("select isnull(max(CustomerId), 0) from Customer where CustomerCode = 'C-R1'");
+            if (customer > 0) return customer;
+            customer = db.Customer("C-R1");
             db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
             db.Sql(@"insert into UOM (UOMName) values (N'پرس')
 insert into Anbar (AnbarName) values (N'آشپزخانه')
@@ -31,7 +83,10 @@ insert into RestShift (ShiftName) values (N'ناهار')");
             // the year's books are open: their opening voucher is final
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش غذا', '9010009', '901', '0009', '')");
-            db.Sql(@"insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh) select N'چلوکباب', 'R-1', max(UOMId), max(AnbarId), 1500, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010009') from UOM, Anbar");
+            // a product has its group, as the product form asks for one
+            db.Sql(@"insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'غذا', '1')
+insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'کباب', max(ProductMainGroupId), '1' from ProductMainGroup");
+            db.Sql(@"insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh, ProductSubGroupId) select N'چلوکباب', 'R-1', max(UOMId), max(AnbarId), 1500, 1, (select SarfaslId from Sarfasl where SarfaslCode = '9010009'), (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar");
             db.Sql(@"insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode = 'R-1'
 insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
 insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'غذا', 2, 1)
@@ -51,34 +106,43 @@ insert into Setup1 (Name, StringValue) values ('FontNameInRestMenu', 'Tahoma')
 insert into Setup1 (Name, IntegerValue) values ('ButtonWitdhInRestMenu', 120)
 insert into Setup1 (Name, IntegerValue) values ('HeightButtonInRestMenu', 60)
 insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
-            var form = new InvoiceRForm(false);
-            form.Show();
-            Application.DoEvents();
-            // the second category's tab is chosen: its menus come up
+            return customer;
+        }
+
+        /// <summary> the dish's button on the form's menu, its category chosen as a person would </summary>
+        static SimpleButton Dish(Form form)
+        {
             var categories = Get<XtraTabControl>(form, "xtraTabControl_Category");
             categories.SelectedTabPage = categories.TabPages[1];
-            var menu = Get<XtraTabControl>(form, "xtraTabControl_Sarbarg");
-            Assert.True(menu.TabPages.Count == 1, string.Join("\n", db.Messages));
-            var dish = menu.TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
-            var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
-            party.EditValue = customer;
-            dish.PerformClick();
-            dish.PerformClick();
-            var save = Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint");
+            return Get<XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single(b => b.Name == "1");
+        }
 
-            party.EditValue = null;
-            save.PerformClick();
-            Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
-            Assert.Equal(0, Count("select count(*) from Invoice where InvoiceType = 'R'"));
-
-            party.EditValue = customer;
-            // the whole bill is paid in cash
-            Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
-            save.PerformClick();
-            Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
-            Assert.Equal(2, Count("select sum(Few) from InvoiceItem where InvoiceId = (select max(InvoiceId) from Invoice where InvoiceType = 'R')"));
-            Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceType = 'R'"));
-            form.Close();
+        /// <summary>
+        /// the consignment invoices (given: A, taken: B) get their item from the menu and are saved with it; without
+        /// a party they are refused
+        /// </summary>
+        [Fact]
+        public void ConsignmentInvoicesAreSavedWithTheItemsOfTheMenu()
+        {
+            int customer = Menu();
+            foreach (var form in new Form[] { new InvoiceAForm(), new InvoiceBForm() })
+            {
+                form.Show();
+                Application.DoEvents();
+                var dish = Dish(form);
+                dish.PerformClick();
+                dish.PerformClick();
+                var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
+                party.EditValue = null;
+                var save = Get<SimpleButton>(form, "simpleButton_Taeed");
+                save.PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("لطفا یک طرف حساب انتخاب نمایید"));
+                party.EditValue = customer;
+                save.PerformClick();
+                form.Close();
+            }
+            Assert.True(2 == Count("select count(*) from PreInvoice where PreInvoiceType in ('A', 'B')"), string.Join("\n", db.Messages));
+            Assert.Equal(4, Count("select sum(Few) from PreInvoiceItem"));
         }
 
         int Count(string sql)
