@@ -211,6 +211,34 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void TrustChequeIsReceivedThroughItsListAndRefusedWithoutItsNumber()
+        {
+            int customer = db.Customer("TC-1");
+            db.Sql("insert into Banks (BankName) values (N'سپه')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new TazminCheckList(true));
+            bool refused = false;
+            Press<TazminCheckForm>(list, "barSubItem_New1", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "4004";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 3000000m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                // still open: a trust cheque needs its number
+                refused = form.Visible;
+            }, form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "555001";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "a cheque without its number is refused");
+            Assert.Equal(new[] { "555001" }, Column(list, "CheckNumber"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from CheckTazmini where CheckNumber = '555001' and In_Out = 1")));
+            list.Close();
+        }
+
+        [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
             int customer = db.Customer("AC-1");
