@@ -239,6 +239,30 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void ChequesAverageDueDateIsWeightedByTheirAmounts()
+        {
+            var form = new RaaseCheckForm();
+            form.Show();
+            var mabda = new DateTime(2024, 3, 20);
+            Get<DateEdit>(form, "dateEdit_MabdaDate").EditValue = mabda;
+            var add = Get<SimpleButton>(form, "simpleButton_Add");
+            db.Messages.Clear();
+            // a cheque without its amount is refused
+            add.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("لطفا مبلغ چک را وارد نمایید"));
+            foreach (var (days, price) in new[] { (10, 1000000m), (40, 3000000m) })
+            {
+                Get<DateEdit>(form, "dateEdit_SarresidDate").EditValue = mabda.AddDays(days);
+                Get<SpinEdit>(form, "spinEdit_Price").Value = price;
+                add.PerformClick();
+            }
+            // (10 x 1,000,000 + 40 x 3,000,000) / 4,000,000 = 32.5, rounded to 33 days
+            Assert.Equal("33", Get<TextEdit>(form, "textEdit_RaasDay").Text);
+            Assert.Equal(DateEdit.ToShamsi(mabda.AddDays(33)), Get<TextEdit>(form, "textEdit_RaasDate").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
             int customer = db.Customer("AC-1");
