@@ -263,6 +263,39 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void CashFromAPartyIsSavedAsAnAutomaticVoucherThroughAutoMaliForm()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("AM-1");
+            var form = new AutoMaliForm(true);
+            form.Show();
+            Application.DoEvents();
+            Get<RadioGroup>(form, "radioGroup_Amaliyat").SelectedIndex = 3;
+            Get<LookUpEdit>(form, "lookUpEdit_FromSarfasl").EditValue = customer;
+            Get<TextEdit>(form, "textEdit_MablaghLandevaniNew").EditValue = 500000m;
+            Get<TextEdit>(form, "textEdit_Naghd").EditValue = 300000m;
+            Get<TextEdit>(form, "textEdit_Description").EditValue = "دریافت نقدی";
+            var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+            Func<int> vouchers = () => Convert.ToInt32(Scalar("select count(*) from Sanad where SaveFromAuto = 1"));
+            int before = vouchers();
+            db.Answer = DialogResult.Yes;
+            db.Messages.Clear();
+            // 200,000 of the amount left unpaid: refused
+            taeed.PerformClick();
+            Assert.Equal(before, vouchers());
+
+            Get<TextEdit>(form, "textEdit_Naghd").EditValue = 500000m;
+            Dialog<AutoMaliAcceptForm>(() => taeed.PerformClick(), accept =>
+                Dialog<SabtSanadForm>(() => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick(), sabt => sabt.Close()));
+            db.Answer = DialogResult.OK;
+            Assert.True(vouchers() == before + 1, string.Join("\n", db.Messages));
+            int sanad = Convert.ToInt32(Scalar("select max(SanadId) from Sanad where SaveFromAuto = 1"));
+            Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bed) from SanadDetail where SanadId = " + sanad + " and Col_Code = '101'")));
+            Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bes) from SanadDetail where SanadId = " + sanad)));
+            form.Close();
+        }
+
+        [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
             int customer = db.Customer("AC-1");
