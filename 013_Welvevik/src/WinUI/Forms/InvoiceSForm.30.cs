@@ -411,6 +411,10 @@ namespace Welvevik.WinUI.Forms
 
         private void popupContainerControl_ProductCode_Resize(object sender, EventArgs e)
         {
+            // A font other than the designer's scales the form inside InitializeComponent, before
+            // the constructor has made the DA: that is no user's resize, and nothing is stored.
+            if (m_MyPcDefaultDA == null)
+                return;
             int w = popupContainerControl_ProductCode.Width;
             int h = popupContainerControl_ProductCode.Height;
             // The popup size is stored per machine, keyed by lower-case host name, so each

@@ -1072,6 +1072,11 @@ namespace Welvevik.WinUI.Forms
                     m_InvoiceAutoSaveDA.SetCurrentLast_DeleteFlag();
                 }
             }
+
+            // an empty quick-sale invoice (type S, as its drafts are kept): its customer, its
+            // grid's columns and editors
+            myInvoiceType = 'S';
+            SetNewInvoiceForm();
         }
 
         /// <summary>
@@ -1183,8 +1188,8 @@ namespace Welvevik.WinUI.Forms
 
             m_SMSPooyaDA = new SMSPooyaDA();
 
-            // NewMode is set only in this constructor. The parameterless constructor leaves it at
-            // its default of false.
+            // This constructor sets NewMode itself; the parameterless one sets it through
+            // SetNewInvoiceForm.
             NewMode = true;
         }
 

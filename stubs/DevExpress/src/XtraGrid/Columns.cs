@@ -63,7 +63,8 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        /// <summary>the header shows the controls' font until it is given one of its own, so its font is never missing</summary>
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject { Font = System.Windows.Forms.Control.DefaultFont };
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public UnboundColumnType UnboundType { get; set; }
         public GridColumnSummaryItemCollection Summary { get; }
