@@ -223,7 +223,7 @@ namespace Welvevik.WinUI.Forms
 		else
 		{
 			// this form has no main-window mode: the card opens as a dialog
-			ProductKardex_PreviewReport productKardex_PreviewReport2 = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, ViewInMdiParent: false);
+			ProductKardex_PreviewReport productKardex_PreviewReport2 = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, false);
 			((System.Windows.Forms.Form)(object)productKardex_PreviewReport2).ShowDialog();
 		}
 	}

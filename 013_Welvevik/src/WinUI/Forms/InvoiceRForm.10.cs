@@ -330,13 +330,13 @@ public partial class InvoiceRForm : MySimpleBasedSizableForm
 		}
 		else if (viewInMdiParent)
 		{
-			ProductKardex_PreviewReport productKardex_PreviewReport = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, ViewInMdiParent: true);
+			ProductKardex_PreviewReport productKardex_PreviewReport = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, true);
 			((System.Windows.Forms.Form)(object)productKardex_PreviewReport).MdiParent = System.Windows.Forms.Form.ActiveForm;
 			((System.Windows.Forms.Control)(object)productKardex_PreviewReport).Show();
 		}
 		else
 		{
-			ProductKardex_PreviewReport productKardex_PreviewReport2 = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, ViewInMdiParent: false);
+			ProductKardex_PreviewReport productKardex_PreviewReport2 = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, false);
 			((System.Windows.Forms.Form)(object)productKardex_PreviewReport2).ShowDialog();
 		}
 	}
@@ -375,13 +375,13 @@ public partial class InvoiceRForm : MySimpleBasedSizableForm
 		{
 			if (viewInMdiParent)
 			{
-				MoienOfCustomer_PreviewReport moienOfCustomer_PreviewReport = new MoienOfCustomer_PreviewReport(Convert.ToInt32(((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue), ViewInMdiParent: true);
+				MoienOfCustomer_PreviewReport moienOfCustomer_PreviewReport = new MoienOfCustomer_PreviewReport(Convert.ToInt32(((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue), true);
 				((System.Windows.Forms.Form)(object)moienOfCustomer_PreviewReport).MdiParent = System.Windows.Forms.Form.ActiveForm;
 				((System.Windows.Forms.Control)(object)moienOfCustomer_PreviewReport).Show();
 			}
 			else
 			{
-				MoienOfCustomer_PreviewReport moienOfCustomer_PreviewReport2 = new MoienOfCustomer_PreviewReport(Convert.ToInt32(((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue), ViewInMdiParent: false);
+				MoienOfCustomer_PreviewReport moienOfCustomer_PreviewReport2 = new MoienOfCustomer_PreviewReport(Convert.ToInt32(((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue), false);
 				((System.Windows.Forms.Form)(object)moienOfCustomer_PreviewReport2).ShowDialog();
 			}
 		}
