@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
-using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using UOMDTO = Welvevik.MODEL.DapperDTO.UOMDTO;
 using AnbarDTO = Welvevik.MODEL.DapperDTO.AnbarDTO;
 using System;
@@ -244,8 +243,8 @@ namespace Welvevik.WinUI.Forms
             // Only active customers flagged with Foroosh are offered as suppliers.
             List<CustomerSimpleDTO> customerInListInForm = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Foroosh = 1 ) AND (IsActive=1) ");
             lookUpEdit_Customer.Properties.DataSource = customerInListInForm;
-            lookUpEdit_Customer.Properties.DisplayMember = nameof(CustomerDTO.CustomerName);
-            lookUpEdit_Customer.Properties.ValueMember = nameof(CustomerDTO.CustomerId);
+            lookUpEdit_Customer.Properties.DisplayMember = nameof(CustomerSimpleDTO.CustomerName);
+            lookUpEdit_Customer.Properties.ValueMember = nameof(CustomerSimpleDTO.CustomerId);
             // When the list is non-empty, the software-wide default supplier is preselected if
             // that setting is on; otherwise the first customer in the list is used. The default id
             // is set without checking that it appears in the list.
