@@ -1206,10 +1206,6 @@ namespace Welvevik.WinUI.Forms
             // ghabz_DataSet1
             // 
             // 
-            // stiReportDataSource1
-            // 
-            this.stiReportDataSource1.Name = "جدول اطلاعات قبض";
-            // 
             // gridControl1
             // 
             this.gridControl1.Dock = global::System.Windows.Forms.DockStyle.Fill;
@@ -1503,7 +1499,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Attachment = new global::DevExpress.XtraEditors.SimpleButton();
             this.stiReport_BranchSefaresh = new global::Stimulsoft.Report.StiReport();
             this.branchSefaresh_DataSet1 = new global::Welvevik.WinUI.Forms.stiDataSet.BranchSefaresh_DataSet();
-            this.stiReportDataSource1 = new global::Stimulsoft.Report.Design.StiReportDataSource("branchSefaresh_DataSet1", this.branchSefaresh_DataSet1);
+            this.stiReportDataSource1 = new global::Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات سفارش", this.branchSefaresh_DataSet1);
             this.stiReportDataSource2 = new global::Stimulsoft.Report.Design.StiReportDataSource("branchSefaresh_DataSet1", this.branchSefaresh_DataSet1);
             this.barStaticItem_TitleText.Caption = "سفارش شعبه";
             this.barStaticItem_TitleText.Name = "barStaticItem_TitleText";

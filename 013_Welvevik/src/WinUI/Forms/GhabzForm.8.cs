@@ -32,7 +32,7 @@ namespace Welvevik.WinUI.Forms
     {
         #region Variables
 
-        private CommonDA m_CommonDA;
+        private CommonDA m_CommonDA = new CommonDA();
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
 
         #endregion Variables

@@ -1,0 +1,174 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Production.Tests
+{
+    /// <summary> the orders of the production menu and the bill: each saved through its list and form </summary>
+    [Collection("screens")]
+    public class OrderScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public OrderScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary> a store (the first one, as the branch orders want) and a product in it with stock and a sale price </summary>
+        int Product(string code, string name)
+        {
+            int anbar = Convert.ToInt32(Scalar("if not exists (select * from Anbar) insert into Anbar (AnbarName) values (N'انبار مرکزی') select min(AnbarId) from Anbar"));
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه " + code + "')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه " + code + "', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, PurchasePrice, IsActive) values (N'" + name + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", 1000, 800, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 50)");
+            // no date before the last permanent voucher; the code cell looks codes up directly
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            return product;
+        }
+
+        /// <summary> the product code typed into the grid's code cell, Enter pressed </summary>
+        static void TypeCode(Form form, string code) =>
+            form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+
+        /// <summary> a count typed into the first row's count cell </summary>
+        static void TypeFew(Form form, decimal few)
+        {
+            Get<GridView>(form, "gridView1").FocusedRowHandle = 0;
+            form.GetType().GetMethod("repositoryItemTextEdit_Few_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new TextEdit { EditValue = few.ToString(System.Globalization.CultureInfo.InvariantCulture) }, EventArgs.Empty });
+        }
+
+        static void Taeed(Form form) => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+
+        /// <summary> the dialog's step, then the dialog closed; a failure in the step is thrown again once it has closed </summary>
+        Action<T> Step<T>(Action<T> step) where T : Form => form =>
+        {
+            try { step(form); }
+            catch (Exception e) { failure = e; }
+            // a new document's form stays open for the next one: it is closed as a user closes it
+            db.Answer = DialogResult.Yes;
+            if (form.Visible) form.Close();
+        };
+
+        Exception failure;
+
+        void Check()
+        {
+            if (failure != null) throw new Exception("in the dialog", failure);
+        }
+
+        [Fact]
+        public void ProductOrderSavedThroughItsListIsPickedForAnInvoice()
+        {
+            int product = Product("PO-1", "کالای سفارش");
+            int customer = db.Customer("C-PO");
+            db.Sql("update Customer set Kharid = 1 where CustomerId = " + customer);
+            int orders = Convert.ToInt32(Scalar("select count(*) from ProductOrder"));
+
+            var list = Open(new ProductOrderList('F', "", 0));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+            {
+                // no rows, then no customer: nothing is saved
+                db.Messages.Clear();
+                Taeed(form);
+                Assert.Contains("کاربر گرامی ، سطری در فاکتور ثبت نشده است", db.Messages);
+                TypeCode(form, "PO-1");
+                TypeFew(form, 3);
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = null;
+                Taeed(form);
+                Assert.Contains("لطفا یک طرف حساب انتخاب نمایید", db.Messages);
+                Assert.Equal(orders, Convert.ToInt32(Scalar("select count(*) from ProductOrder")));
+
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Dialog<ProductOrderResultForm>(() => Taeed(form), result => result.Close());
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            Assert.True(3m == Convert.ToDecimal(Scalar("select Few from ProductOrderItem where ProductId = " + product)), string.Join("\n", db.Messages));
+            Assert.Contains("علی رضایی", Column(list, "FullName"));
+            list.Close();
+
+            // a sales invoice picks the customer's order: its customer and its rows as the invoice's rows
+            var picker = Open(new ProductOrderList('F', "F", customer));
+            Focus(picker, "FullName", "علی رضایی");
+            Taeed(picker);
+            Assert.Equal(customer, picker.ProductOrderCustomerId);
+            Assert.Equal(3m, Assert.Single(picker.TheInvoiceFItemGridByDapper).Few);
+            picker.Close();
+        }
+
+        [Fact]
+        public void BranchOrderSavedThroughItsList()
+        {
+            int product = Product("BS-1", "کالای شعبه");
+            // the order goes out under this branch's serial, which must name a branch
+            db.Sql("if not exists (select * from Branches where BranchSerial = N'SHOBE-1') insert into Branches (BranchSerial, BranchName) values (N'SHOBE-1', N'شعبه یک')");
+            SplashForm._Serial = "SHOBE-1";
+            int orders = Convert.ToInt32(Scalar("select count(*) from BranchSefaresh"));
+
+            var list = Open(new BranchSefareshList(false));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
+            {
+                db.Messages.Clear();
+                Taeed(form);
+                Assert.Contains("کاربر گرامی ، سطری در فاکتور ثبت نشده است", db.Messages);
+                Assert.Equal(orders, Convert.ToInt32(Scalar("select count(*) from BranchSefaresh")));
+
+                TypeCode(form, "BS-1");
+                TypeFew(form, 4);
+                Dialog<BranchSefareshResultForm>(() => Taeed(form), result => result.Close());
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            Assert.True(orders + 1 == Convert.ToInt32(Scalar("select count(*) from BranchSefaresh")), string.Join("\n", db.Messages));
+            Assert.Equal(4m, Convert.ToDecimal(Scalar("select Few from BranchSefareshItem where ProductId = " + product)));
+            list.Close();
+        }
+
+        [Fact]
+        public void BillSavedThroughItsList()
+        {
+            int product = Product("GH-1", "کالای قبض");
+            long bills = Convert.ToInt64(Scalar("select count(*) from Ghabz"));
+
+            var list = Open(new GhabzList(false));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<GhabzForm>(form =>
+            {
+                TypeCode(form, "GH-1");
+                // a row whose count is not above zero is refused
+                TypeFew(form, 0);
+                db.Messages.Clear();
+                Taeed(form);
+                Assert.Contains(db.Messages, m => m.Contains("تعداد در ردیف 1 را اصلاح فرمایید"));
+                Assert.Equal(bills, Convert.ToInt64(Scalar("select count(*) from Ghabz")));
+
+                TypeFew(form, 2);
+                Taeed(form);
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            Assert.True(bills + 1 == Convert.ToInt64(Scalar("select count(*) from Ghabz")), string.Join("\n", db.Messages));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from GhabzItem where ProductId = " + product)));
+            list.Close();
+        }
+    }
+}
