@@ -1072,5 +1072,76 @@ namespace Welvevik.WinUI.Forms
         }
 
         #endregion
+    
+        #region the controls InitializeComponent makes
+        private global::System.ComponentModel.IContainer components;
+        private global::DevExpress.DashboardWin.DashboardViewer dashboardViewer1;
+        private global::DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEdit_Branches;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_Branches;
+        private global::DevExpress.XtraEditors.GroupControl groupControl_Date;
+        private global::DevExpress.XtraEditors.DateEdit dateEdit_Bishtar;
+        private global::DevExpress.XtraEditors.DateEdit dateEdit_Kamtar;
+        private global::DevExpress.XtraEditors.DateEdit dateEdit_Mosavi;
+        private global::DevExpress.XtraEditors.DateEdit dateEdit_Mabayn1;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_SanadDate;
+        private global::DevExpress.XtraEditors.DateEdit dateEdit_Mabayn2;
+        private global::DevExpress.XtraEditors.RadioGroup radioGroup_Date;
+        private global::DevExpress.XtraBars.Docking.DockManager dockManager1;
+        private global::DevExpress.XtraBars.Docking.DockPanel dockPanel1;
+        private global::DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_TimeElapsed;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_SelectedReportColumns;
+        private global::DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEdit_SelectedReportColumns;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_ProductSubGroup;
+        private global::DevExpress.XtraEditors.CheckedComboBoxEdit checkedComboBoxEdit_ProductSubGroup;
+        private global::DevExpress.XtraEditors.TextEdit textEdit_ProductNameContainOf;
+        private global::DevExpress.XtraBars.BarManager barManager1;
+        private global::DevExpress.XtraBars.Bar bar1;
+        private global::DevExpress.XtraBars.BarCheckItem barCheckItem_AutoFilterRow;
+        private global::DevExpress.XtraBars.BarCheckItem barCheckItem_FindPanel;
+        private global::DevExpress.XtraBars.BarCheckItem barCheckItem_GroupPanel;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_RestoreToDefault;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_PreviewGrid;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_SaveGridLayout;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_UpdateGridLayout;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_DeleteGridLayout;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonItem_Font;
+        private global::DevExpress.XtraBars.BarEditItem barEditItem_GridLayoutList;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
+        private global::DevExpress.XtraBars.BarStaticItem barStaticItem_FormCaption;
+        private global::DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private global::DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private global::DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private global::DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_ProductNameContainOf;
+        private global::DevExpress.XtraEditors.SpinEdit spinEdit_FewParallelBranchGetInvoices;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_FewParallelBranchGetInvoices;
+        private global::DevExpress.XtraEditors.SpinEdit spinEdit_PageSize;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_PageSize;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_Overall;
+        private global::DevExpress.XtraEditors.ProgressBarControl progressBarControl_Overall;
+        private global::DevExpress.XtraEditors.SimpleButton simpleButton_GetInformationFromBranches;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_ShowByPaging;
+        private global::DevExpress.XtraEditors.ToggleSwitch toggleSwitch_ShowByPaging;
+        private global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_SimpleSeriesType;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_SimpleSeriesType;
+        private global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_ReportType;
+        private global::DevExpress.XtraEditors.LabelControl labelControl1;
+        private global::DevExpress.XtraEditors.CheckEdit checkEdit_ShowListi;
+        private global::DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_InvoiceType;
+        private global::DevExpress.XtraEditors.LabelControl labelControl_InvoiceType;
+        private global::DevExpress.XtraEditors.SimpleButton simpleButton_RefreshList;
+        private global::DevExpress.Utils.ImageCollection viewImages;
+        private global::DevExpress.Utils.ImageCollection smallViewImage;
+        private global::DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
+        private global::DevExpress.XtraGrid.GridControl gridControl1;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private global::DevExpress.XtraEditors.SplitContainerControl splitContainerControl_DownIn;
+        private global::DevExpress.XtraGrid.GridControl gridControl_Logs;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView gridView_Log;
+        private global::DevExpress.XtraBars.Alerter.AlertControl alertControl_Message;
+        private global::System.Windows.Forms.FontDialog fontDialog1;
+        private global::System.Drawing.SizeF AutoScaleDimensions;
+        #endregion
     }
 }
