@@ -52,7 +52,7 @@ namespace Welvevik.Production.Tests
             // an invoice may not be dated before the last permanent voucher, and the check needs one
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
             // the code cell looks the code up directly (no search window on this machine)
-            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
 
             var formulas = Open(new TolidFormulaList(false, ""));
             db.Answer = DialogResult.Yes;
