@@ -9,7 +9,10 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens3.Tests
 {
-    /// <summary> the settings window, opened as the main menu opens it </summary>
+    /// <summary>
+    /// the settings pages, each in a window of its own as SoftWareSettingForm shows it in its right panel (the
+    /// settings window itself waits on InvoiceMenu_Product_UserControl), and the cash-back settings of the menu
+    /// </summary>
     [Collection("screens")]
     public class SettingsScreenTests
     {
@@ -76,6 +79,39 @@ namespace Welvevik.Screens3.Tests
             Assert.Contains("بروز رسانی با موفقیت انجام شد", db.Messages);
             Assert.False(new CashBackSettingsDA().GetByBranchSerial("77").ActiveCashBack);
             form.Close();
+        }
+
+        [Fact]
+        public void AUserIsAddedFromTheSecurityPage()
+        {
+            var form = new Form();
+            var page = new Security_UserControl();
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            // the user list is offered once users are switched on
+            Get<CheckEdit>(page, "checkEdit_UseUser").Checked = true;
+            Dialog<Welvevik.WinUI.List.UserList>(() => Get<SimpleButton>(page, "simpleButton_UserList").PerformClick(), list =>
+            {
+                var until = DateTime.Now.AddSeconds(20);
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+                while (view.Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                Press<UserForm>(list, "barButtonItem_New", f =>
+                {
+                    // two different passwords are refused, the same twice is taken
+                    Get<TextEdit>(f, "textEdit_UserName").Text = "فروشنده";
+                    Get<TextEdit>(f, "textEdit_Pass1").Text = "123";
+                    Get<TextEdit>(f, "textEdit_Pass2").Text = "124";
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                    Assert.True(f.Visible);
+                    Get<TextEdit>(f, "textEdit_Pass2").Text = "123";
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                Assert.Contains("فروشنده", Column(list, "UserName"));
+                list.Close();
+            });
+            form.Close();
+            Assert.Contains(new UserDA().FindDTO(" where IsActive = 1 "), u => u.UserName == "فروشنده" && u.UserPassword == "123");
         }
     }
 }
