@@ -16,7 +16,7 @@ namespace Welvevik.Stock.Tests
 {
     /// <summary> the product and warehouse screens over the schema's database </summary>
     [Collection("screens")]
-    public class StockScreenTests
+    public partial class StockScreenTests
     {
         readonly Welvevik.Screens.Tests.Screens db;
         public StockScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
