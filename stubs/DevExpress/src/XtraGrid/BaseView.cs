@@ -198,12 +198,26 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void ColumnsChanged() { if (built && !syncing && InitCount == 0) BuildGrid(); }
 
+        /// <summary>
+        /// the columns are all made anew, so no current cell outlives them; Mono's grid would first leave the old
+        /// one, and trips over a row that its list no longer holds: it is forgotten instead
+        /// </summary>
+        private static void ForgetCurrentCell(DataGridView g)
+        {
+            var cell = typeof(DataGridView).GetField("currentCell", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var address = typeof(DataGridView).GetField("currentCellAddress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (cell == null || address == null) return;
+            cell.SetValue(g, null);
+            address.SetValue(g, new System.Drawing.Point(-1, -1));
+        }
+
         private void BuildGrid()
         {
             var g = Grid;
             if (g == null) return;
             if (g.DataSource != Source) { Hook(g); g.DataSource = Source; }
             var fields = new HashSet<string>(ListHelper.Fields(Source.DataSource ?? (object)Source.List), StringComparer.OrdinalIgnoreCase);
+            ForgetCurrentCell(g);
             g.Columns.Clear();
             foreach (var c in Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {

@@ -1,0 +1,91 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Sales.Tests
+{
+    /// <summary> the quick sale (InvoiceSForm) opened from its list, SpeedInvoiceSList </summary>
+    [Collection("screens")]
+    public class QuickSaleScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public QuickSaleScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary> the product code typed into the grid's code cell, Enter pressed </summary>
+        static void TypeCode(Form form, string code) =>
+            form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+
+        /// <summary>
+        /// menu job: a quick sale made through InvoiceSForm, opened by New on its list, is saved with its item and
+        /// paid in cash; an empty invoice and one without a party are refused first
+        /// </summary>
+        [Fact]
+        public void QuickSaleIsSavedFromItsList()
+        {
+            int customer = db.Customer("C-S1");
+            db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'قند', 'S-1', " + uom + ", " + anbar + ", 1000, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            // the code cell looks the code up directly (no search window on this machine)
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            var list = Open(new SpeedInvoiceSList(false));
+            string empty = null, noParty = null;
+            Press<InvoiceSForm>(list, "barButtonItem_New", form =>
+            {
+                var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
+                var save = Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint");
+                party.EditValue = customer;
+                db.Messages.Clear();
+                save.PerformClick();
+                empty = string.Join("|", db.Messages);
+
+                TypeCode(form, "S-1");
+                party.EditValue = null;
+                db.Messages.Clear();
+                save.PerformClick();
+                noParty = string.Join("|", db.Messages);
+
+                party.EditValue = customer;
+                // the whole bill is paid in cash
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                save.PerformClick();
+                // a new invoice with no rows left closes when the user agrees
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Contains("فاکتور خالی است", empty);
+            Assert.Contains("طرف حسابی انتخاب نشده", noParty);
+
+            Assert.True(1 == Convert.ToInt32(Scalar("select count(*) from SpeedInvoice")), string.Join("\n", db.Messages));
+            Assert.Equal('S', Convert.ToChar(Scalar("select InvoiceType from SpeedInvoice")));
+            Assert.Equal(customer, Convert.ToInt32(Scalar("select CustomerId from SpeedInvoice")));
+            Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from SpeedInvoiceItem")));
+            decimal few = Convert.ToDecimal(Scalar("select Few from SpeedInvoiceItem"));
+            Assert.Equal(few * 1000, Convert.ToDecimal(Scalar("select TotalPrice from SpeedInvoice")));
+            Assert.Equal(few * 1000, Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice")));
+            // the list shows the saved invoice once the form has closed
+            Assert.Single(Column(list, "TotalPrice"));
+            list.Close();
+        }
+    }
+}
