@@ -211,6 +211,91 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void TrustChequeIsReceivedThroughItsListAndRefusedWithoutItsNumber()
+        {
+            int customer = db.Customer("TC-1");
+            db.Sql("insert into Banks (BankName) values (N'سپه')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new TazminCheckList(true));
+            bool refused = false;
+            Press<TazminCheckForm>(list, "barSubItem_New1", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "4004";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 3000000m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                // still open: a trust cheque needs its number
+                refused = form.Visible;
+            }, form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "555001";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "a cheque without its number is refused");
+            Assert.Equal(new[] { "555001" }, Column(list, "CheckNumber"));
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from CheckTazmini where CheckNumber = '555001' and In_Out = 1")));
+            list.Close();
+        }
+
+        [Fact]
+        public void ChequesAverageDueDateIsWeightedByTheirAmounts()
+        {
+            var form = new RaaseCheckForm();
+            form.Show();
+            var mabda = new DateTime(2024, 3, 20);
+            Get<DateEdit>(form, "dateEdit_MabdaDate").EditValue = mabda;
+            var add = Get<SimpleButton>(form, "simpleButton_Add");
+            db.Messages.Clear();
+            // a cheque without its amount is refused
+            add.PerformClick();
+            Assert.Contains(db.Messages, m => m.Contains("لطفا مبلغ چک را وارد نمایید"));
+            foreach (var (days, price) in new[] { (10, 1000000m), (40, 3000000m) })
+            {
+                Get<DateEdit>(form, "dateEdit_SarresidDate").EditValue = mabda.AddDays(days);
+                Get<SpinEdit>(form, "spinEdit_Price").Value = price;
+                add.PerformClick();
+            }
+            // (10 x 1,000,000 + 40 x 3,000,000) / 4,000,000 = 32.5, rounded to 33 days
+            Assert.Equal("33", Get<TextEdit>(form, "textEdit_RaasDay").Text);
+            Assert.Equal(DateEdit.ToShamsi(mabda.AddDays(33)), Get<TextEdit>(form, "textEdit_RaasDate").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void CashFromAPartyIsSavedAsAnAutomaticVoucherThroughAutoMaliForm()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("AM-1");
+            var form = new AutoMaliForm(true);
+            form.Show();
+            Application.DoEvents();
+            Get<RadioGroup>(form, "radioGroup_Amaliyat").SelectedIndex = 3;
+            Get<LookUpEdit>(form, "lookUpEdit_FromSarfasl").EditValue = customer;
+            Get<TextEdit>(form, "textEdit_MablaghLandevaniNew").EditValue = 500000m;
+            Get<TextEdit>(form, "textEdit_Naghd").EditValue = 300000m;
+            Get<TextEdit>(form, "textEdit_Description").EditValue = "دریافت نقدی";
+            var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+            Func<int> vouchers = () => Convert.ToInt32(Scalar("select count(*) from Sanad where SaveFromAuto = 1"));
+            int before = vouchers();
+            db.Answer = DialogResult.Yes;
+            db.Messages.Clear();
+            // 200,000 of the amount left unpaid: refused
+            taeed.PerformClick();
+            Assert.Equal(before, vouchers());
+
+            Get<TextEdit>(form, "textEdit_Naghd").EditValue = 500000m;
+            Dialog<AutoMaliAcceptForm>(() => taeed.PerformClick(), accept =>
+                Dialog<SabtSanadForm>(() => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick(), sabt => sabt.Close()));
+            db.Answer = DialogResult.OK;
+            Assert.True(vouchers() == before + 1, string.Join("\n", db.Messages));
+            int sanad = Convert.ToInt32(Scalar("select max(SanadId) from Sanad where SaveFromAuto = 1"));
+            Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bed) from SanadDetail where SanadId = " + sanad + " and Col_Code = '101'")));
+            Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bes) from SanadDetail where SanadId = " + sanad)));
+            form.Close();
+        }
+
+        [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
             int customer = db.Customer("AC-1");
