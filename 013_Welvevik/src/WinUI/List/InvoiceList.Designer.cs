@@ -279,6 +279,7 @@ partial class InvoiceList
         this.Name = "InvoiceList";
         this.Text = "InvoiceList";
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InvoiceList_FormClosed);
+        this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.Load += new System.EventHandler(this.InvoiceList_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.InvoiceList_KeyDown);
         ((ISupportInitialize)(barManager1)).EndInit();

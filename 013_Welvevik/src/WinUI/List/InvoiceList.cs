@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Threading.Tasks;
@@ -7,15 +8,18 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Forms;
 
 namespace Welvevik.WinUI.List;
 
 /// <summary>
 /// The invoices of one family (invoiceType 'F': sales F, purchases K, their returns Y and X and
-/// waste Z, as InvoiceDA.FindDataSetTopInvoiceFDTO lists them), narrowed by criteria: the invoices
-/// above, the items of the focused one below. New opens an empty sales invoice, Edit the focused
-/// invoice in the form of its type; the forms save the invoice, and the list reloads when they close.
+/// waste Z, as InvoiceDA.FindDataSetTopInvoiceFDTO lists them): the invoices above, the items of the
+/// focused one below. New opens an empty sales invoice, Edit the focused invoice in the form of its type;
+/// the forms save the invoice, and the list reloads when they close. An invoice form opens it with its
+/// own kind (askingForm 'F', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
+/// invoice chosen with OK into its grid, read in that form's row type.
 /// </summary>
 public partial class InvoiceList : MySimpleBaseList
 {
@@ -23,11 +27,11 @@ public partial class InvoiceList : MySimpleBaseList
     private SoftwareSettingDA m_SoftwareSettingDA;
     private SetupNetDA m_SetupNetDA;
 
-    public InvoiceList(bool viewBottomPanel, char invoiceType, string criteria)
+    public InvoiceList(bool viewBottomPanel, char invoiceType, char askingForm)
     {
         InitializeComponent();
         myInvoiceType = invoiceType;
-        myCriteria = criteria;
+        myAskingForm = askingForm;
 
         m_InvoiceDA = new InvoiceDA();
 
@@ -51,7 +55,7 @@ public partial class InvoiceList : MySimpleBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<DataSet>.Run(() => { return m_InvoiceDA.FindDataSetTopInvoiceFDTO(" Where (dbo.Invoice.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z')) " + myCriteria, false); });
+        var result = await Task<DataSet>.Run(() => { return m_InvoiceDA.FindDataSetTopInvoiceFDTO(" Where (dbo.Invoice.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z')) ", false); });
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.Tables["InvoiceDT"];
         gridControl1.ForceInitialize();
@@ -97,6 +101,25 @@ public partial class InvoiceList : MySimpleBaseList
 
 
     #region Events
+
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        var rowHandle = gridView1.FocusedRowHandle;
+        if (rowHandle == GridControl.InvalidRowHandle || rowHandle == GridControl.AutoFilterRowHandle || !gridView1.IsDataRow(rowHandle))
+            return;
+        int invoiceId = Convert.ToInt32(gridView1.GetRowCellValue(rowHandle, "InvoiceId"));
+        switch (myAskingForm)
+        {
+            case 'F': invoiceFItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceFItem(invoiceId)); break;
+            case 'P': invoicePItem = NullWhenEmpty(m_InvoiceDA.GetInvoicePItem(invoiceId)); break;
+            case 'Q': invoiceQItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceQItem(invoiceId)); break;
+            case 'X': invoiceXItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceXItem(invoiceId)); break;
+            case 'Y': invoiceYItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceYItem(invoiceId)); break;
+            case 'Z': invoiceZItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceZItem(invoiceId)); break;
+        }
+    }
+
+    private static List<T> NullWhenEmpty<T>(List<T> items) => items.Count == 0 ? null : items;
 
     private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
     {
@@ -306,7 +329,15 @@ public partial class InvoiceList : MySimpleBaseList
 
     private char myInvoiceType;
     /// <summary> appended to the list's Where; " " adds nothing </summary>
-    private string myCriteria;
+    private char myAskingForm;
+
+    /// <summary> the items of the invoice chosen with OK, for the form of that kind; null when it no longer has any </summary>
+    public List<InvoiceFItemGrid_DapperDATA> invoiceFItem;
+    public List<InvoicePItemGrid_DapperDATA> invoicePItem;
+    public List<InvoiceQItemGrid_DapperDATA> invoiceQItem;
+    public List<InvoiceXItemGrid_DapperDATA> invoiceXItem;
+    public List<InvoiceYItemGrid_DapperDATA> invoiceYItem;
+    public List<InvoiceZItemGrid_DapperDATA> invoiceZItem;
 
     private int myGridIndicatorWidth;
 }

@@ -279,6 +279,7 @@ partial class PreInvoiceList
         this.Name = "PreInvoiceList";
         this.Text = "PreInvoiceList";
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PreInvoiceList_FormClosed);
+        this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.Load += new System.EventHandler(this.PreInvoiceList_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PreInvoiceList_KeyDown);
         ((ISupportInitialize)(barManager1)).EndInit();

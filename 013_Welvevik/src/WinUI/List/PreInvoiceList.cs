@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Threading.Tasks;
@@ -7,14 +8,18 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DapperDATA;
+using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The pre-invoices of one type (PreInvoice.PreInvoiceType: 'P' pro-forma), narrowed by criteria:
-/// the pre-invoices above, the items of the focused one below. New and Edit open the pro-forma
-/// form, which saves the pre-invoice itself; the list reloads when it closes.
+/// The pre-invoices of one type (PreInvoice.PreInvoiceType: 'P' pro-forma): the pre-invoices above,
+/// the items of the focused one below. New and Edit open the pro-forma form, which saves the
+/// pre-invoice itself; the list reloads when it closes. An invoice form opens it with its own kind
+/// (askingForm; ' ' from the menu) to take the pre-invoice chosen with OK, and the pro-forma form ('P')
+/// its items too.
 /// </summary>
 public partial class PreInvoiceList : MySimpleBaseList
 {
@@ -22,11 +27,11 @@ public partial class PreInvoiceList : MySimpleBaseList
     private SoftwareSettingDA m_SoftwareSettingDA;
     private SetupNetDA m_SetupNetDA;
 
-    public PreInvoiceList(bool viewBottomPanel, char preInvoiceType, string criteria)
+    public PreInvoiceList(bool viewBottomPanel, char preInvoiceType, char askingForm)
     {
         InitializeComponent();
         myPreInvoiceType = preInvoiceType;
-        myCriteria = criteria;
+        myAskingForm = askingForm;
 
         m_PreInvoiceDA = new PreInvoiceDA();
 
@@ -50,7 +55,7 @@ public partial class PreInvoiceList : MySimpleBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<DataSet>.Run(() => { return m_PreInvoiceDA.FindDataSetDTO(" Where (dbo.PreInvoice.PreInvoiceType = '" + myPreInvoiceType + "') " + myCriteria); });
+        var result = await Task<DataSet>.Run(() => { return m_PreInvoiceDA.FindDataSetDTO(" Where (dbo.PreInvoice.PreInvoiceType = '" + myPreInvoiceType + "') "); });
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.Tables["PreInvoiceDT"];
         gridControl1.ForceInitialize();
@@ -96,6 +101,17 @@ public partial class PreInvoiceList : MySimpleBaseList
 
 
     #region Events
+
+    private void simpleButton_Taeed_Click(object sender, EventArgs e)
+    {
+        var rowHandle = gridView1.FocusedRowHandle;
+        if (rowHandle == GridControl.InvalidRowHandle || rowHandle == GridControl.AutoFilterRowHandle || !gridView1.IsDataRow(rowHandle))
+            return;
+        int preInvoiceId = Convert.ToInt32(gridView1.GetRowCellValue(rowHandle, "PreInvoiceId"));
+        My_PreInvoice = m_PreInvoiceDA.GetById(preInvoiceId);
+        if (myAskingForm == 'P' && My_PreInvoice != null)
+            invoicePItem = m_PreInvoiceDA.GetInvoicePItem(preInvoiceId);
+    }
 
     private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
     {
@@ -296,7 +312,11 @@ public partial class PreInvoiceList : MySimpleBaseList
 
     private char myPreInvoiceType;
     /// <summary> appended to the list's Where; " " adds nothing </summary>
-    private string myCriteria;
+    private char myAskingForm;
+
+    /// <summary> the pre-invoice chosen with OK, and for the pro-forma form its items; null when it no longer exists </summary>
+    public PreInvoiceDATA My_PreInvoice;
+    public List<InvoicePItemGrid_DapperDATA> invoicePItem;
 
     private int myGridIndicatorWidth;
 }
