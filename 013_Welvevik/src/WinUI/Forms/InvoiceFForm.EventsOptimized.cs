@@ -378,9 +378,7 @@ namespace Welvevik.WinUI.Forms
 
                         // A new row is always added with quantity 1, no free or commission
                         // quantity, and no replacement of an existing row.
-                        insertProductIntoGridview(productDATA: MyProduct_AnbarDATA, myUOMId: MyProduct_AnbarDATA.TheProduct.UOMId, myFew: 1, myProductCode: MyProductCode,
-                       label_ToBook: true, confirmFee: false, FreeFewValue: 0, rowReplace: false,
-                       clickedRow: 0, Dont_Ask_Add_New_Row: false, CommissionFewValue: 0, myInvoiceDapperDTO: null);
+                        insertProductIntoGridview(MyProduct_AnbarDATA, MyProduct_AnbarDATA.TheProduct.UOMId, 1, MyProductCode);
 
                         SelectActiveRowAndColumn();
 
@@ -575,9 +573,7 @@ namespace Welvevik.WinUI.Forms
 
                 // The product code comes from the database record rather than from the typed text,
                 // unlike the popup-container path.
-                insertProductIntoGridview(productDATA: MyProduct_AnbarDATA, myUOMId: MyProduct_AnbarDATA.TheProduct.UOMId, myFew: 1, myProductCode: MyProduct_AnbarDATA.TheProduct.ProductCode,
-  label_ToBook: true, confirmFee: false, FreeFewValue: 0, rowReplace: false,
-  clickedRow: 0, Dont_Ask_Add_New_Row: false, CommissionFewValue: 0, myInvoiceDapperDTO: null);
+                insertProductIntoGridview(MyProduct_AnbarDATA, MyProduct_AnbarDATA.TheProduct.UOMId, 1, MyProduct_AnbarDATA.TheProduct.ProductCode);
 
                 SelectActiveRowAndColumn();
 
