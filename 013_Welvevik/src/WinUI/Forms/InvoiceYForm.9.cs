@@ -288,7 +288,7 @@ namespace Welvevik.WinUI.Forms
                                 {
                                     ok = false;
                                     XtraMessageBox.Show("در این فاکتور ، چک وصول شده وجود دارد \n تغییر نام طرف حساب ، مجاز نیست ");
-                                    SanadData tempsanad = m_SanadDA.GetById(my_InvoiceDATA.theFCheck[i].VosoolSanadId);
+                                    SanadDATA tempsanad = m_SanadDA.GetById(my_InvoiceDATA.theFCheck[i].VosoolSanadId);
                                     string sanadnumber1 = "";
                                     if (tempsanad.SanadNumber2 == 0)
                                     {
@@ -432,7 +432,7 @@ namespace Welvevik.WinUI.Forms
                     // For count-based products in the box kit, the box count is forced to the
                     // whole quantity, unless box-balance checking is turned off for this form. The
                     // cast truncates, so a quantity of 2.7 becomes 2.
-                    if (SplashForm._Kit.IndexOf("FewBox", StringComparison.OrdinalIgnoreCase) > 0 && !NoCheckingTarazoeiOfFewBox && theProduct_Anbar.TheProduct.WeightUnit == (int)Enum_UnitProduct.tedad)
+                    if (SplashForm._Kit.IndexOf("FewBox", StringComparison.OrdinalIgnoreCase) > 0 && !NoCheckingTarazoeiOfFewBox && theProduct_Anbar.TheProduct.WeightUnit == (int)ProductWeightUnitEnum.tedad)
                     {
                         temp_Invoice_Item.FewBox = (int)temp_Invoice_Item.Few;
                     }

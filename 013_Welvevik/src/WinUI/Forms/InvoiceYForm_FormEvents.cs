@@ -596,7 +596,7 @@ namespace Welvevik.WinUI.Forms
             if (lookUpEdit_Customer.EditValue != null)
             {
                 int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-                CustomerDATA cusdata = m_CustomerDA.GetByIdByDapper(customerid);
+                CustomerData cusdata = m_CustomerDA.GetByIdByDapper(customerid);
                 CustomerSabeghehForm _CustomerSabeghehForm = new CustomerSabeghehForm(cusdata);
                 _CustomerSabeghehForm.ShowDialog();
             }
