@@ -125,7 +125,7 @@ namespace Welvevik.Accounting.Tests
             // collected before the day it was received: refused, nothing saved
             Focus(form, "CheckNumber", "777001");
             view.SetRowCellValue(view.FocusedRowHandle, "Selected", true);
-            date.EditValue = DateTime.Today;
+            date.EditValue = received.AddDays(-1);
             taeed.PerformClick();
             Assert.Contains(db.Messages, m => m.Contains("تاریخ وصول چک از تاریخ دریافت چک نباید کمتر باشد"));
             Assert.Equal(0, Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777001'")));
