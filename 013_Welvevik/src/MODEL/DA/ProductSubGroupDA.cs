@@ -74,7 +74,6 @@ namespace Welvevik.MODEL.DA
             return MaxCode;
         }
 
-        /// <summary> adds a subgroup (procedure InsertToProductSubGroup) and returns its new id, 0 on failure </summary>
         /// <summary> whether the sub-group exists in the database of connectionString (a transfer's target) </summary>
         public bool IsValidProductSubGroupId(string connectionString, int ProductSubGroupId)
         {
@@ -122,6 +121,7 @@ namespace Welvevik.MODEL.DA
             return RetQR;
         }
 
+        /// <summary> adds a subgroup (procedure InsertToProductSubGroup) and returns its new id, 0 on failure </summary>
         public int InsertByDapper(ProductSubGroupDATA SubGroupData)
         {
             int retVal = 0;
