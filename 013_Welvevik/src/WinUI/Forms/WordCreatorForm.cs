@@ -5,6 +5,8 @@ using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms
 {
+    // the editor's formats (the global DocumentFormat namespace of the Excel package would hide them)
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     public partial class WordCreatorForm : MySimpleBasedSizableForm
     {
         #region VARESIONS

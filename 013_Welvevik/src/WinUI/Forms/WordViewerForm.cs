@@ -20,6 +20,7 @@ namespace Welvevik.WinUI.Forms
             this.Text = "نمایش فایل word ";
             MemoryStream stream = new MemoryStream();
             stream.Write(Attachmentword, 0, Attachmentword.Length);
+            stream.Position = 0;
             richEditControl1.LoadDocument(stream);
         }
 

@@ -9,6 +9,7 @@ namespace DevExpress.Spreadsheet
         Xls,
         Xlsm,
         Csv,
-        Text
+        Text,
+        OpenXml
     }
 }
