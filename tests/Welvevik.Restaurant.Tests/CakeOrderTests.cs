@@ -1,0 +1,76 @@
+using System;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the cake orders: taken in SefareshCakeForm, listed by SefareshCakeList </summary>
+    [Collection("screens")]
+    public class CakeOrderTests
+    {
+        readonly Screens db;
+        public CakeOrderTests(Screens db) { this.db = db; }
+
+        /// <summary>
+        /// a cake order is saved through the form the list's New opens (its payment dialog confirmed) and the list
+        /// shows it with its cake; without a cake it is refused
+        /// </summary>
+        [Fact]
+        public void CakeOrderIsSavedAndListedWithItsCake()
+        {
+            int customer = db.Customer("C-K1");
+            db.Sql(@"update Customer set Kharid = 1 where CustomerCode = 'C-K1'
+insert into UOM (UOMName) values (N'کیلو')
+insert into Anbar (AnbarName) values (N'قنادی')
+insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'شیرینی', 'K')
+insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'کیک', max(ProductMainGroupId), 'K' from ProductMainGroup
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, IsCake, ProductSubGroupId) select N'کیک شکلاتی', 'K-1', max(UOMId), max(AnbarId), 500000, 1, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar");
+
+            var list = Open(new SefareshCakeList(false));
+            Exception failed = null;
+            Press<SefareshCakeForm>(list, "barButtonItem_New", form =>
+            {
+                try
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Get<TextEdit>(form, "textEdit_SefareshDahandehName").EditValue = "مریم";
+                    Get<CheckEdit>(form, "checkEdit_Print").Checked = false;
+                    var cake = Get<LookUpEdit>(form, "lookUpEdit_Cake");
+                    object chosen = cake.EditValue;
+                    cake.EditValue = null;
+                    var save = Get<SimpleButton>(form, "simpleButton_Taeed");
+                    save.PerformClick();
+                    cake.EditValue = chosen;
+                    Get<TextEdit>(form, "textEdit_Few").EditValue = 2;
+                    Dialog<SefareshCakeMaliForm>(() => save.PerformClick(), mali => Get<SimpleButton>(mali, "simpleButton_Taeed").PerformClick());
+                }
+                catch (Exception ex) { failed = ex; form.Close(); }
+            });
+            Assert.Null(failed);
+            Assert.Contains(db.Messages, m => m.Contains("لطفا نام کیک را انتخاب نمایید"));
+            Assert.True(1 == Count("select count(*) from SefareshCake where CustomerId = " + customer), string.Join("\n", db.Messages));
+            // the cake's price per kilo comes from its sale price: 2 kilos of it
+            Assert.Equal(1000000, Count("select TotalPrice from SefareshCakeItem i join Product p on p.ProductId = i.ProductId where p.ProductCode = 'K-1'"));
+
+            var orders = Get<GridView>(list, "gridView1");
+            Assert.Equal(1, orders.DataRowCount);
+            orders.FocusedRowHandle = 0;
+            Assert.Equal(1, Get<GridView>(list, "gridView_Down").DataRowCount);
+            list.Close();
+        }
+
+        int Count(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con))
+            {
+                con.Open();
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+    }
+}
