@@ -138,20 +138,13 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        /// <summary>
-        /// A new cake: its sale code, its archive picture (design type 0) and the price again.
-        /// </summary>
+        /// <summary> a new cake: its sale code and the price again </summary>
         private void lookUpEdit_Cake_EditValueChanged(object sender, EventArgs e)
         {
             if (lookUpEdit_Cake.EditValue != null)
             {
                 ProductData product = m_ProductDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Cake.EditValue));
-                if (product != null)
-                {
-                    textEdit_ProductCode.EditValue = product.ProductCode;
-                    if (comboBoxEdit_CakePictureTarhType.SelectedIndex == 0)
-                        pictureEdit_CakePicture.EditValue = product.Picture;
-                }
+                if (product != null) textEdit_ProductCode.EditValue = product.ProductCode;
             }
             CalculateEndSalePrice();
         }
@@ -160,13 +153,28 @@ namespace Welvevik.WinUI.Forms
         {
         }
 
-        /// <summary> Enter on a sale code picks the cake with that code, when it is one of the listed cakes. </summary>
+        /// <summary> Enter on a sale code picks the cake with that code </summary>
         private void textEdit_ProductCode_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != (char)Keys.Return) return;
             string code = Convert.ToString(textEdit_ProductCode.EditValue).Trim();
-            if (code == "") return;
-            ProductData product = m_ProductDA.GetByCode(code);
+            if (code != "") SelectCake(m_ProductDA.GetByCode(code));
+        }
+
+        /// <summary> the product list's first chosen product becomes the cake (the cakes are read again first) </summary>
+        private void simpleButton_Cake_Click(object sender, EventArgs e)
+        {
+            ProductsList _form = new ProductsList(true, 'F', "ProductName", "");
+            if (_form.ShowDialog() == DialogResult.OK && _form.myProductAnbar_DataList != null && _form.myProductAnbar_DataList.Count > 0)
+            {
+                lookUpEdit_Cake.Properties.DataSource = m_ProductDA.FindAllProductForVasetehForosh(" WHERE  ( IsActive = 1 ) AND (ISNULL(IsCake,0) =1 )  ").Tables["Product"];
+                SelectCake(m_ProductDA.GetByIdByDapper(_form.myProductAnbar_DataList[0].ProductId));
+            }
+        }
+
+        /// <summary> selects the product when it is one of the listed cakes (active, IsCake); else tells the user </summary>
+        private void SelectCake(ProductData product)
+        {
             DataTable cakes = lookUpEdit_Cake.Properties.DataSource as DataTable;
             if (product == null || cakes == null || cakes.Select("ProductId = " + product.ProductId).Length == 0)
             {
@@ -176,24 +184,14 @@ namespace Welvevik.WinUI.Forms
             lookUpEdit_Cake.EditValue = product.ProductId;
         }
 
-        private void simpleButton_Cake_Click(object sender, EventArgs e)
-        {
-            ProductsList _form = new ProductsList(true, 'F', "ProductName", "");
-            if (_form.ShowDialog() == DialogResult.OK && _form.myProductAnbar_DataList != null && _form.myProductAnbar_DataList.Count > 0)
-            {
-                lookUpEdit_Cake.Properties.DataSource = m_ProductDA.FindAllProductForVasetehForosh(" WHERE  ( IsActive = 1 ) AND (ISNULL(IsCake,0) =1 )  ").Tables["Product"];
-                textEdit_ProductCode.EditValue = m_ProductDA.GetByIdByDapper(_form.myProductAnbar_DataList[0].ProductId)?.ProductCode;
-                textEdit_ProductCode_KeyPress(textEdit_ProductCode, new KeyPressEventArgs((char)Keys.Return));
-            }
-        }
-
-        /// <summary> Design type 0 shows the cake's archive picture; type 1 takes the customer's file. </summary>
+        /// <summary>
+        /// Design type 0 prints the cake's archive picture (the product's), so the picture box is
+        /// cleared and locked; type 1 takes the customer's file in it.
+        /// </summary>
         private void comboBoxEdit_CakePictureTarhType_SelectedIndexChanged(object sender, EventArgs e)
         {
             pictureEdit_CakePicture.EditValue = null;
             pictureEdit_CakePicture.Properties.ReadOnly = comboBoxEdit_CakePictureTarhType.SelectedIndex == 0;
-            if (comboBoxEdit_CakePictureTarhType.SelectedIndex == 0 && lookUpEdit_Cake.EditValue != null)
-                pictureEdit_CakePicture.EditValue = m_ProductDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Cake.EditValue))?.Picture;
         }
 
         /// <summary> The option lookups hide their id column; each lists a name and its added price. </summary>
