@@ -279,6 +279,34 @@ namespace Welvevik.MODEL.DA
             return ds;
         }
 
+        /// <summary>
+        /// The company's active, online card-terminal accounts set up for one PC (lower-cased host
+        /// name), as the payment forms' card-account lookups list them (table "BankAccounts").
+        /// </summary>
+        public DataTable FindOnlinePosBankOfPc(string PcName)
+        {
+            DataTable dt = new DataTable("BankAccounts");
+            try
+            {
+                using (IDbConnection cn = new SqlConnection(_ConSTR))
+                {
+                    dt.Load(cn.ExecuteReader(" SELECT     dbo.BankAccounts.AccountId, " +
+                                     "   dbo.Banks.BankName + ' ' + CASE dbo.BankAccounts.Jari_Hasaneh " +
+                                     " WHEN 1 THEN 'جاری ' ELSE 'قرض الحسنه  ' END + ' ' + dbo.BankAccounts.AccountNumber   AS AccountNumber " +
+                                     " FROM         dbo.BankAccounts INNER JOIN  " +
+                                     "  dbo.Banks ON dbo.BankAccounts.BankId = dbo.Banks.BankId  INNER JOIN" +
+                                     " dbo.BankAccount_Pos ON dbo.BankAccounts.AccountId = dbo.BankAccount_Pos.AccountId " +
+                                     " WHERE (dbo.BankAccounts.CustomerId = 0) AND (dbo.BankAccounts.Pos_Connected = 1) AND (dbo.BankAccounts.IsActive = 1) AND (dbo.BankAccount_Pos.IsOnline = 1) AND (PcName = @PcName) ORDER BY BankName",
+                                     new { PcName }));
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+            }
+            return dt;
+        }
+
         public Col_Moien_TafziliDATA GetCol_Moien_TafziliByAccountId(int AccountId)
         {
             Col_Moien_TafziliDATA ss = new Col_Moien_TafziliDATA();

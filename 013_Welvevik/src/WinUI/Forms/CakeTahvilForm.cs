@@ -12,6 +12,190 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class CakeTahvilForm : MySimpleBaseFixedForm
     {
+        /// <summary>The cake order being delivered, once its barcode or the order list has picked it.</summary>
+        private MODEL.DATA.SefareshCakeDATA my_SefareshCakeData;
+        private bool _Error;
+
+        private CustomerDA m_CustomerDA;
+        private CommonDA m_CommonDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private SefareshCakeDA m_SefareshCakeDA;
+        private StiUserReportDA m_StiUserReportDA;
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        private InvoiceDA m_InvoiceDA;
+        private BankAccountsDA m_BankAccountsDA;
+        private SarfaslDA m_SarfaslDA;
+        private SanadDA m_SanadDA;
+        private AdjustmentDA m_AdjustmentDA;
+
+        private PcPosClassLibrary.PCPOS PasargadPos;
+        private Kiccc.Ing.PcPos.Serial.SerialIngenico _IranKishPos_Serial;
+        private Kiccc.Ing.PcPos.Tcp.TcpIngenico _IranKishPos_TCP;
+        private SSP1126.PcPos.Infrastructure.MediaType _mediaType;
+        private SSP1126.PcPos.BaseClasses.PcPosFactory _PcPosFactory;
+        private bool FANAVA_BoleanInit;
+        private PcPosDll.PcPosBusiness SedadPcPos;
+        private PosInterface.PCPos AsanPardakhtPos;
+        private POS_PC.Transaction MellatPos;
+        private Intek.PcPosLibrary.PCPOS Parsian_PCPOS;
+        private bool ParsianFinished;
+        private System.Net.Sockets.TcpClient client;
+        private System.Threading.Thread tReader;
+        private System.IO.Ports.SerialPort serialPort;
+        private TextBox txt_raw_resp = new TextBox();
+        private TextBox txt_resp = new TextBox();
+        private string errMsg = "";
+
+        /// <summary>
+        /// Delivery of a ready cake order: the cash boxes (final accounts under 101), the
+        /// increasing adjustments the delivery fee is booked under and this PC's online card
+        /// accounts are listed; the first of each is preselected.
+        /// </summary>
+        public CakeTahvilForm()
+        {
+            InitializeComponent();
+            m_CustomerDA = new CustomerDA();
+            m_CommonDA = new CommonDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_SefareshCakeDA = new SefareshCakeDA();
+            m_StiUserReportDA = new StiUserReportDA();
+            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+            m_InvoiceDA = new InvoiceDA();
+            m_BankAccountsDA = new BankAccountsDA();
+            m_SarfaslDA = new SarfaslDA();
+            m_SanadDA = new SanadDA();
+            m_AdjustmentDA = new AdjustmentDA();
+
+            var sandoghList = m_SarfaslDA.FindFinalSarfaslDTOByDapper("WHERE     (Col_Code = 101) AND (Moien_Code = '') AND (Tafzili_Code = '') ");
+            lookUpEdit_Sandogh.Properties.DataSource = sandoghList;
+            lookUpEdit_Sandogh.Properties.DisplayMember = "SarfaslName";
+            lookUpEdit_Sandogh.Properties.ValueMember = "SarfaslId";
+            if (sandoghList.Count > 0)
+                lookUpEdit_Sandogh.EditValue = sandoghList[0].SarfaslId;
+
+            var ezafatList = m_AdjustmentDA.FindDTOByDapper(" Where AdjustmentTypeId = 1");
+            lookUpEdit_Ezafat.Properties.DataSource = ezafatList;
+            lookUpEdit_Ezafat.Properties.DisplayMember = "AdjustmentName";
+            lookUpEdit_Ezafat.Properties.ValueMember = "AdjustmentId";
+            if (ezafatList.Count > 0)
+                lookUpEdit_Ezafat.EditValue = ezafatList[0].AdjustmentId;
+
+            if (!PcPosCommon.FillPosBankLookUp(lookUpEdit_CartBank, m_BankAccountsDA))
+            {
+                textEdit_Pos.Enabled = false;
+                simpleButton_SendToPos.Enabled = false;
+            }
+        }
+
+        /// <summary>No order is shown until one is picked; the Parsian terminal's reply is polled from here on.</summary>
+        private void CakeTahvilForm_Load(object sender, EventArgs e)
+        {
+            groupControl_SefareshCakeSpec.Visible = false; groupControl_SefareshCakeMali.Visible = false; groupControl_Tasviyeh.Visible = false;
+            Parsian_PCPOS = new Intek.PcPosLibrary.PCPOS();
+            ParsianTimer.Enabled = true;
+        }
+
+        private void simpleButton_SendToPos_Click(object sender, EventArgs e)
+        {
+            SendToPosCakeCart();
+        }
+
+        private void textEdit1_Properties_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Amounts take digits and backspace only.
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
+                e.Handled = true;
+        }
+
+        private void groupControl1_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        /// <summary>The cake's price is its delivered weight times the price per unit, in whole amounts.</summary>
+        private void textEdit_Few_EditValueChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                textEdit_TotalPrice.EditValue = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(textEdit_Few.EditValue) * Convert.ToDecimal(textEdit_Price.EditValue)));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void textEdit_Price_EditValueChanged(object sender, EventArgs e)
+        {
+            textEdit_Few_EditValueChanged(sender, e);
+        }
+
+        /// <summary>Tax and Avarez are taken on the price less the discount, so both follow it.</summary>
+        private void textEdit_Discount_EditValueChanged(object sender, EventArgs e)
+        {
+            if (Convert.ToString(textEdit_Discount.EditValue).Trim() == "")
+            {
+                textEdit_Discount.EditValue = 0;
+                return;
+            }
+            textEdit_TotalPrice_EditValueChanged(sender, e);
+        }
+
+        /// <summary>The payable total follows the tax and the delivery fee as it follows Avarez.</summary>
+        private void textEdit_Maliat_EditValueChanged(object sender, EventArgs e)
+        {
+            RefreshSefareshTotalPrice(textEdit_Maliat);
+        }
+
+        private void textEdit_Kerayeh_EditValueChanged(object sender, EventArgs e)
+        {
+            RefreshSefareshTotalPrice(textEdit_Kerayeh);
+        }
+
+        private void RefreshSefareshTotalPrice(TextEdit changed)
+        {
+            if (Convert.ToString(changed.EditValue).Trim() == "")
+            {
+                changed.EditValue = 0;
+                return;
+            }
+            textEdit_SefareshTotalPrice.EditValue =
+                    Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
+                    Convert.ToDecimal(textEdit_Maliat.EditValue) +
+                    Convert.ToDecimal(textEdit_Avarez.EditValue) +
+                    Convert.ToDecimal(textEdit_Kerayeh.EditValue) -
+                    Convert.ToDecimal(textEdit_Discount.EditValue);
+        }
+
+        #region پوز
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
+        }
+
+        private int ParseHexString(string hex)
+        {
+            return PcPosCommon.ParseHexString(hex);
+        }
+
+        private void PasargadPos_DataReceived(object sender, string data)
+        {
+            PcPosCommon.ShowPasargadReply(this, data);
+            PasargadPos.DataRecieved -= PasargadPos_DataReceived;
+        }
+
+        private void ResponseReady(string raw_response)
+        {
+            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
+        }
+
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult e)
+        {
+            PcPosCommon.ShowSedadResult(this, e);
+            SedadPcPos.OnPcPosResult -= PcPosSaleResult;
+        }
+        #endregion
+
         /// <summary>
         /// بعد از اسکن بارکد
         /// </summary>

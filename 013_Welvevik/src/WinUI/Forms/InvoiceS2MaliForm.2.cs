@@ -198,6 +198,166 @@ namespace Welvevik.WinUI.Forms
             SendFromF12 = false;
 		}
 
+        /// <summary>
+        /// Takes the payment: cash, credit and card must add up to the amount due. The split goes
+        /// into the quick-sale invoice the form was opened with and into the my* fields
+        /// InvoiceS2Form reads after the dialog (myButtonClickedNumber 0 saves and prints, 1 saves
+        /// without printing, 2 cancels).
+        /// </summary>
+        private void ZakhirehForiClick(int buttonClickedNumber = 0)
+        {
+            decimal naghd = Convert.ToDecimal(textEdit_Naghd.EditValue);
+            decimal nesiyeh = Convert.ToDecimal(textEdit_Nesiyeh.EditValue);
+            decimal cart = Convert.ToDecimal(textEdit_Pos.EditValue);
+            if (naghd < 0 || nesiyeh < 0 || cart < 0)
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nمبالغ نقد ، نسیه و کارت نباید منفی باشند");
+                return;
+            }
+            if (naghd + nesiyeh + cart != Convert.ToDecimal(textEdit_GhabelePardakht.EditValue))
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nجمع مبالغ نقد ، نسیه و کارت با مبلغ قابل پرداخت برابر نمی باشد");
+                return;
+            }
+            if (cart > 0 && lookUpEdit_CartBank.EditValue == null)
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nحساب متصل به کارت مشخص نشده است");
+                return;
+            }
+
+            mynaghd = naghd;
+            mynesiyeh = nesiyeh;
+            mycart = cart;
+            mydiscount = Convert.ToDecimal(textEdit_Discount.EditValue);
+            myCartBankName = cart > 0 ? lookUpEdit_CartBank.Text : "";
+            my_SpeedInvoiceDATA.FNaghd = naghd;
+            my_SpeedInvoiceDATA.FNesieh = nesiyeh;
+            my_SpeedInvoiceDATA.Fcart = cart;
+            my_SpeedInvoiceDATA.BankAccountIdForCart = cart > 0 ? Convert.ToInt32(lookUpEdit_CartBank.EditValue) : 0;
+            my_SpeedInvoiceDATA.GerdShodeh = Convert.ToDecimal(textEdit_GerdShodeh.EditValue);
+            myButtonClickedNumber = buttonClickedNumber;
+            _PaymentTaken = true;
+            Close();
+        }
+
+        private bool _PaymentTaken;
+
+        private void simpleButton_ZakhirehFori_Click(object sender, EventArgs e)
+        {
+            ZakhirehForiClick();
+        }
+
+        private void simpleButton_ZakhirehForiNoPrint_Click(object sender, EventArgs e)
+        {
+            ZakhirehForiClick(1);
+        }
+
+        private void simpleButton_Enseraf_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>A close without a taken payment (Esc, the window's box) is a cancel.</summary>
+        private void InvoiceS2MaliForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            ParsianTimer.Enabled = false;
+            if (!_PaymentTaken)
+            {
+                myButtonClickedNumber = 2;
+            }
+        }
+
+        private void InvoiceS2MaliForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.F11: ZakhirehForiClick(); break;
+                case Keys.F6: ZakhirehForiClick(1); break;
+                case Keys.F12: simpleButton_SendToPos_Click(sender, e); break;
+                case Keys.Escape: Close(); break;
+            }
+        }
+
+        #region طرف حساب
+        private void lookUpEdit_Customer_QueryPopUp(object sender, CancelEventArgs e)
+        {
+            LookUpEdit lookUpEdit = sender as LookUpEdit;
+            if (lookUpEdit != null)
+            {
+                lookUpEdit.Properties.PopulateColumns();
+                if (lookUpEdit.Properties.Columns.Count > 0)
+                {
+                    lookUpEdit.Properties.Columns["CustomerId"].Visible = false;
+                    lookUpEdit.Properties.Columns["CustomerName"].Caption = "نام طرف حساب";
+                }
+            }
+        }
+
+        /// <summary>The chosen customer becomes the invoice's customer; its code and contact are shown.</summary>
+        private void lookUpEdit_Customer_EditValueChanged(object sender, EventArgs e)
+        {
+            if (lookUpEdit_Customer.EditValue == null)
+            {
+                return;
+            }
+            MODEL.DATA.CustomerData theCustomer = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
+            if (theCustomer == null)
+            {
+                XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                return;
+            }
+            my_SpeedInvoiceDATA.CustomerId = theCustomer.CustomerId;
+            my_SpeedInvoiceDATA.theCustomer = theCustomer;
+            textEdit_CustomerCode.EditValue = theCustomer.CustomerCode;
+            textEdit_Address.EditValue = theCustomer.Address;
+            textEdit_OfficeTel.EditValue = theCustomer.OfficeTel;
+            textEdit_OfficeMobile.EditValue = theCustomer.OfficeMobile;
+        }
+
+        private void simpleButton_Customer_Click(object sender, EventArgs e)
+        {
+            if (!lookUpEdit_Customer.Enabled)
+            {
+                return;
+            }
+            Welvevik.WinUI.List.CustomersList customersList = new Welvevik.WinUI.List.CustomersList(true, "FullName", "", false);
+            if (customersList.ShowDialog() == DialogResult.OK)
+            {
+                lookUpEdit_Customer.Properties.DataSource = m_CustomerDA.FindAllCustomerByDapper(" WHERE     ( Kharid = 1 ) AND (IsActive=1) ");
+                if (customersList.myCustomerData.CustomerId > 0)
+                {
+                    lookUpEdit_Customer.EditValue = customersList.myCustomerData.CustomerId;
+                }
+            }
+        }
+
+        private void textEdit_CustomerCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && Convert.ToString(textEdit_CustomerCode.EditValue).Trim() != "")
+            {
+                SelectFoundCustomer(m_CustomerDA.GetByCustomerCodeByDapper(Convert.ToString(textEdit_CustomerCode.EditValue).Trim()), "طرف حسابی با این کد یافت نشد");
+            }
+        }
+
+        private void textEdit_OfficeMobile_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && Convert.ToString(textEdit_OfficeMobile.EditValue).Trim() != "")
+            {
+                SelectFoundCustomer(m_CustomerDA.GetByOfficeMobileByDapper(Convert.ToString(textEdit_OfficeMobile.EditValue).Trim()), "طرف حسابی با این شماره موبایل یافت نشد");
+            }
+        }
+
+        private void SelectFoundCustomer(MODEL.DATA.CustomerData theCustomer, string notFound)
+        {
+            if (theCustomer == null)
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + notFound, " ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            lookUpEdit_Customer.EditValue = theCustomer.CustomerId;
+        }
+        #endregion
+
         private void textEdit_Service_EditValueChanged(object sender, EventArgs e)
         {
             textEdit_GhabelePardakht.EditValue = Convert.ToDecimal(textEdit_TotalPrice.EditValue) + Convert.ToDecimal(textEdit_Service.EditValue) + Convert.ToDecimal(textEdit_Afzoodeh.EditValue) - Convert.ToDecimal(textEdit_Discount.EditValue);

@@ -154,6 +154,59 @@ namespace Welvevik.WinUI.Forms
                 showResponse_Parsian($"Exception happend : {ex.Message}");
             }
         }
+        private void sendToLan_Parsian(string msg, string lanIp, int lanPort)
+        {
+            PcPosCommon.SendToLanParsian(msg, lanIp, lanPort, ref client, ref tReader, showResponse_Parsian);
+        }
+
+        private void showResponse_Parsian(string msg)
+        {
+            // Replies arrive on reader or serial-port threads; WritetoTextBox_Parsian marshals
+            // them to the UI without blocking those threads.
+            Thread t1 = new Thread(() => WritetoTextBox_Parsian(msg));
+            t1.Start();
+        }
+
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
+        }
+
+        private int ParseHexString(string hex)
+        {
+            return PcPosCommon.ParseHexString(hex);
+        }
+
+        private void PasargadPos_DataReceived(object sender, string data)
+        {
+            PcPosCommon.ShowPasargadReply(this, data);
+            PasargadPos.DataRecieved -= PasargadPos_DataReceived;
+        }
+
+        /// <summary>
+        /// Polls txt_resp for the Parsian reply and reports it once; an approved sale is saved at
+        /// once when AutoZakhirehAfterCompletedPos is set.
+        /// </summary>
+        private void ParsianTimer_Tick(object sender, EventArgs e)
+        {
+            if (txt_resp.Text.Trim() != "" && !ParsianFinished)
+            {
+                ParsianFinished = true;
+                if (PcPosCommon.ParsianApproved(txt_resp.Text))
+                {
+                    if (AutoZakhirehAfterCompletedPos)
+                    {
+                        ZakhirehForiClick();
+                    }
+                    alertControl_Message.Show(this, new AlertInfo("تراکنش موفق", "تراکنش با موفقیت انجام شد"));
+                }
+                else
+                {
+                    alertControl_Message.Show(this, new AlertInfo("تراکنش ناموفق", "تراکنش با شکست مواجهه شد"));
+                }
+            }
+        }
+
         private void  ResponseReady(string raw_response)
         {
             if (txt_raw_resp.InvokeRequired)

@@ -7,6 +7,109 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class SefareshCakeMaliForm : MySimpleBaseFixedForm
     {
+        /// <summary>The split the cashier confirmed; SefareshCakeForm reads it after OK.</summary>
+        public SefareshCakeMaliFormDATA my_SefareshCakeMaliForm;
+        private bool _Error;
+        private MODEL.DA.BankAccountsDA m_BankAccountsDA;
+
+        private PcPosClassLibrary.PCPOS PasargadPos;
+        private Kiccc.Ing.PcPos.Serial.SerialIngenico _IranKishPos_Serial;
+        private Kiccc.Ing.PcPos.Tcp.TcpIngenico _IranKishPos_TCP;
+        private SSP1126.PcPos.Infrastructure.MediaType _mediaType;
+        private SSP1126.PcPos.BaseClasses.PcPosFactory _PcPosFactory;
+        private bool FANAVA_BoleanInit;
+        private PcPosDll.PcPosBusiness SedadPcPos;
+        private PosInterface.PCPos AsanPardakhtPos;
+        private POS_PC.Transaction MellatPos;
+        private Intek.PcPosLibrary.PCPOS Parsian_PCPOS;
+        private bool ParsianFinished;
+        private System.Net.Sockets.TcpClient client;
+        private System.Threading.Thread tReader;
+        private System.IO.Ports.SerialPort serialPort;
+        private TextBox txt_raw_resp = new TextBox();
+        private TextBox txt_resp = new TextBox();
+        private string errMsg = "";
+
+        /// <summary>
+        /// A new cake order's payment: the advance (beyaneh) and the deposit for lent items, each
+        /// split into cash and card. The card accounts are this PC's online terminals; without
+        /// one, no card amount can be entered.
+        /// </summary>
+        public SefareshCakeMaliForm(decimal cakePishpardakht, decimal amaniTotalPrice)
+        {
+            InitializeComponent();
+            m_BankAccountsDA = new MODEL.DA.BankAccountsDA();
+            textEdit_CakePishpardakht.EditValue = cakePishpardakht;
+            textEdit_AmaniTotalPrice.EditValue = amaniTotalPrice;
+            textEdit_NaghdCake.EditValue = 0;
+            textEdit_PosCake.EditValue = 0;
+            textEdit_NaghdAmani.EditValue = 0;
+            textEdit_PosAmani.EditValue = 0;
+            PcPosCommon.FillPosBankLookUp(lookUpEdit_CartBankAmani, m_BankAccountsDA);
+            if (!PcPosCommon.FillPosBankLookUp(lookUpEdit_CartBankCake, m_BankAccountsDA))
+            {
+                textEdit_PosCake.Enabled = false;
+                textEdit_PosAmani.Enabled = false;
+                simpleButton_SendToPosCakeCart.Enabled = false;
+                simpleButton_SendToPosAmaniCart.Enabled = false;
+            }
+        }
+
+        /// <summary>An edited order's payment, opened with the split stored on the order.</summary>
+        public SefareshCakeMaliForm(decimal cakePishpardakht, decimal amaniTotalPrice, SefareshCakeMaliFormDATA storedSplit)
+            : this(cakePishpardakht, amaniTotalPrice)
+        {
+            textEdit_NaghdCake.EditValue = storedSplit.BeyanehNaghd;
+            textEdit_PosCake.EditValue = storedSplit.BeyanehCart;
+            if (storedSplit.BeyanehCartAccountId > 0)
+                lookUpEdit_CartBankCake.EditValue = storedSplit.BeyanehCartAccountId;
+            textEdit_NaghdAmani.EditValue = storedSplit.AmaniNaghd;
+            textEdit_PosAmani.EditValue = storedSplit.AmaniCart;
+            if (storedSplit.AmaniCartAccountId > 0)
+                lookUpEdit_CartBankAmani.EditValue = storedSplit.AmaniCartAccountId;
+        }
+
+        /// <summary>The Parsian terminal object is made here and its reply polled by ParsianTimer.</summary>
+        private void SefareshCakeMaliForm_Load(object sender, EventArgs e)
+        {
+            Parsian_PCPOS = new Intek.PcPosLibrary.PCPOS();
+            ParsianTimer.Enabled = true;
+        }
+
+        private void simpleButton_SendToPosCakeCart_Click(object sender, EventArgs e)
+        {
+            SendToPosCakeCart();
+        }
+
+        #region پوز
+        private bool PurchaseInitialization(string ComPort, string PosIP)
+        {
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
+        }
+
+        private int ParseHexString(string hex)
+        {
+            return PcPosCommon.ParseHexString(hex);
+        }
+
+        private void PasargadPos_DataReceived(object sender, string data)
+        {
+            PcPosCommon.ShowPasargadReply(this, data);
+            PasargadPos.DataRecieved -= PasargadPos_DataReceived;
+        }
+
+        private void ResponseReady(string raw_response)
+        {
+            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
+        }
+
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult e)
+        {
+            PcPosCommon.ShowSedadResult(this, e);
+            SedadPcPos.OnPcPosResult -= PcPosSaleResult;
+        }
+        #endregion
+
         /// <summary>
         /// Validation order matters: the advance-payment split is checked before the deposit split,
         /// and the first mismatch shows its message and stops, leaving _Error set so FormClosing
