@@ -138,7 +138,14 @@ namespace Welvevik.WinUI.Forms
                 textEdit_Discount.EditValue = 0;
                 return;
             }
-            textEdit_TotalPrice_EditValueChanged(sender, e);
+            // Before a weight is entered the price is blank and nothing is worked out yet.
+            try
+            {
+                textEdit_TotalPrice_EditValueChanged(sender, e);
+            }
+            catch (FormatException)
+            {
+            }
         }
 
         /// <summary>The payable total follows the tax and the delivery fee as it follows Avarez.</summary>
@@ -159,12 +166,19 @@ namespace Welvevik.WinUI.Forms
                 changed.EditValue = 0;
                 return;
             }
-            textEdit_SefareshTotalPrice.EditValue =
-                    Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
-                    Convert.ToDecimal(textEdit_Maliat.EditValue) +
-                    Convert.ToDecimal(textEdit_Avarez.EditValue) +
-                    Convert.ToDecimal(textEdit_Kerayeh.EditValue) -
-                    Convert.ToDecimal(textEdit_Discount.EditValue);
+            // Before a weight is entered the price is blank and nothing is worked out yet.
+            try
+            {
+                textEdit_SefareshTotalPrice.EditValue =
+                        Convert.ToDecimal(textEdit_TotalPrice.EditValue) +
+                        Convert.ToDecimal(textEdit_Maliat.EditValue) +
+                        Convert.ToDecimal(textEdit_Avarez.EditValue) +
+                        Convert.ToDecimal(textEdit_Kerayeh.EditValue) -
+                        Convert.ToDecimal(textEdit_Discount.EditValue);
+            }
+            catch (FormatException)
+            {
+            }
         }
 
         #region پوز
