@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
-using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 

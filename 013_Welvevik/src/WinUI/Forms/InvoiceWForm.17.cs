@@ -20,6 +20,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
+using Welvevik.WinUI.List.Branch;
 using DevExpress.XtraRichEdit.Utils;
 using Commander;
 using POS_PC;

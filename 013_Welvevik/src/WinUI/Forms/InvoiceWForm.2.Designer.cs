@@ -14,13 +14,13 @@ namespace Welvevik.WinUI.Forms
             int thisUOMId, 
             decimal thisFewInUOM,
             string s1,
-            bool GetCodeNoScale,
-            bool usethisFew,
-            decimal thisFew,
-            bool usethisFewBox, 
-            int thisFewBox, 
-            bool usethisPrice, 
-            decimal thisPrice)
+            bool GetCodeNoScale = false,
+            bool usethisFew = false,
+            decimal thisFew = 0,
+            bool usethisFewBox = false, 
+            int thisFewBox = 0, 
+            bool usethisPrice = false, 
+            decimal thisPrice = 0)
         {
 
             gridView1.GridControl.Focus();

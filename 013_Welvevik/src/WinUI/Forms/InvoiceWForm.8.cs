@@ -5,6 +5,7 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.List;
 using System.Linq;
