@@ -193,6 +193,8 @@ namespace Welvevik.MODEL.DATA
             get { return _ProductCode; }
             set { _ProductCode = value; }
         }
+        /// <summary>The product code (ProductCode) under the name InvoiceWForm's record navigator reads.</summary>
+        public string Code => ProductCode;
         //------------
         public string ProductName
         {

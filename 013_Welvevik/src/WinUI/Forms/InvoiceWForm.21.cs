@@ -4,6 +4,9 @@ namespace Welvevik.WinUI.Forms {
     using System.Windows.Forms;
 
     public partial class InvoiceWForm : MySimpleBasedSizableForm {
+        private InvoiceWFactor invoice = new InvoiceWFactor();
+        private InvoiceWTemplate invoiceTemplate = new InvoiceWTemplate();
+        private bool frmWait;
         static InvoiceWForm() {
         }
 

@@ -891,9 +891,9 @@ namespace Welvevik.WinUI.Forms
             //
             // dockPanel_TopInvoice: number, date, party and courier
             //
-            this.dockManager1.Form = this;
             this.dockManager1.RootPanels.AddRange(new DockPanel[] { this.dockPanel_TopInvoice, this.dockPanel_Mali, this.dockPanel_ProductMenu, this.dockPanel_PosScaleDibal });
             this.dockManager1.AutoHideContainers.AddRange(new AutoHideContainer[] { this.hideContainerRight, this.hideContainerTop });
+            this.dockManager1.Form = this;
             this.dockPanel_TopInvoice.Dock = DockingStyle.Top;
             this.dockPanel_TopInvoice.Height = 120;
             this.dockPanel_TopInvoice.Text = "سربرگ فاکتور";
@@ -1047,6 +1047,8 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
+            // Docked last, the grid fills what the bars, the dock panels and the bottom panels leave.
+            this.gridControl1.BringToFront();
             this.barCheckItem_AutoFilterRow.CheckedChanged += this.barCheckItem_AutoFilterRow_CheckedChanged;
             this.barCheckItem_FindPanel.CheckedChanged += this.barCheckItem_FindPanel_CheckedChanged;
             this.barCheckItem_GroupPanel.CheckedChanged += this.barCheckItem_GroupPanel_CheckedChanged;
