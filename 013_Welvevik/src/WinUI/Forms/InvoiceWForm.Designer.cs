@@ -1217,20 +1217,20 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem7, this.barButtonItem8, this.barButtonItem9, this.barButtonItem10, this.barButtonItem11, this.barButtonItem13,
             this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barButtonItem24, this.barButtonItem25,
             this.barButtonItem_InvoiceTypes, this.bbi_ETP, this.bbi_ELP, this.bsi_Elp_Ebrs, this.barButtonItem_CAS, this.barButtonItem_CAR, this.barButtonItem_CAW, this.barButtonItem_POS});
-            this.bar1.BarName = "bar1";
+            // The bars and menus hold the items as the quick sale (InvoiceSForm) holds the same items.
+            this.bar1.BarName = "نوار وضعیت";
             this.bar1.DockStyle = BarDockStyle.Bottom;
-            this.bar1.AddItems(new BarItem[] { this.barStaticItem_UserName, this.barStaticItem_Today, this.barStaticItem1 });
-            this.bar_Common.BarName = "bar_Common";
-            this.bar_Common.AddItems(new BarItem[] { this.barButtonItem_LoadInvoice, this.barButtonItem_SelectFromProductList, this.barSubItem_EstelamPrice,
-            this.barButtonItem_EstalamFromBranch, this.barButtonItem_Adjustment, this.barButtonItem_Kardex, this.barButtonItem_MoienOfCustomer, this.barButtonItem_Calculator,
-            this.barButtonItem_RefreshProducts, this.barButtonItem_Exit });
-            this.bar_Save.BarName = "bar_Save";
-            this.bar_Save.AddItems(new BarItem[] { this.barButtonItem_ZakhirehFori, this.barButtonItem_ZakhirehForiNoPrint, this.barButtonItem_ZakhirehMovaghat });
-            this.bar_Setting.BarName = "bar_Setting";
-            this.bar_Setting.AddItems(new BarItem[] { this.barButtonItem_PrintSetting, this.barButtonItem_Font, this.barButtonItem_SaveLayout, this.barButtonItem_RestoreToDefault,
-            this.barSubItem_RestoreFrom, this.barToggleSwitchItem_SecondMonitor });
+            this.bar1.AddItems(new BarItem[] { this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel, this.barButtonItem_RestoreToDefault,
+            this.barButtonItem_PreviewGrid, this.barButtonItem_Font, this.barStaticItem1, this.barStaticItem_UserName, this.barStaticItem_Today, this.barButtonItem_Exit,
+            this.barButtonItem_SaveLayout, this.barToggleSwitchItem_SecondMonitor });
+            this.bar_Common.BarName = "نوار ابزار عمومی";
+            this.bar_Common.AddItem(this.barButtonItem_Adjustment);
+            this.bar_Save.BarName = "نوار ابزار ذخیره فاکتور";
+            this.bar_Save.AddItems(new BarItem[] { this.barButtonItem_ZakhirehForiNoPrint, this.barButtonItem_ZakhirehMovaghat, this.barButtonItem_ZakhirehFori });
+            this.bar_Setting.BarName = "تنظیمات چاپ فاکتور";
+            this.bar_Setting.AddItem(this.barButtonItem_PrintSetting);
             // Filled at run time with one button per draft invoice (RefreshPanelMovaghat).
-            this.bar_MovaghatInvoice.BarName = "bar_MovaghatInvoice";
+            this.bar_MovaghatInvoice.BarName = "فاکتورهای موقت";
             this.bar_MovaghatInvoice.AddItem(this.barButtonItem_RefreshMovhaghat);
             this.barSubItem_EstelamPrice.AddItems(new BarItem[] { this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK, this.barButtonItem_EstelamPriceFCustomer, this.barButtonItem_EstelamPriceKCustomer });
             this.barSubItem_RestoreFrom.AddItems(new BarItem[] { this.barHeaderItem_RestoreFromMemory, this.barButtonItem_RestoreFromMemory });
@@ -1245,10 +1245,11 @@ namespace Welvevik.WinUI.Forms
             this.barCheckItem_Print3, this.barCheckItem_Print4, this.barCheckItem_Print5, this.barCheckItem_Print6 });
             // The grid's context menu (gridView1_PopupMenuShowing shows it).
             this.popupMenu1.Manager = this.barManager1;
-            this.popupMenu1.AddItems(new BarItem[] { this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_DelRowComment, this.barSubItem_ColumnValueChange,
-            this.barSubItem_ReplaceRow, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_EstalamFromBranch,
-            this.barButtonItem_PrintBarcode, this.barButtonItem_PrintBarcodeListi, this.barButtonItem_GetProductCodeFromTextFile, this.barButtonItem_GetProductListFromExcellFile,
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile, this.barButtonItem_PreviewGrid, this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel });
+            this.popupMenu1.AddItems(new BarItem[] { this.barSubItem_EstelamPrice, this.barSubItem_RestoreFrom, this.barButtonItem_DelAllRow, this.barButtonItem_DelOneRow,
+            this.barSubItem_ReplaceRow, this.barButtonItem_MoienOfCustomer, this.barButtonItem_EstalamFromBranch, this.barButtonItem_SoftwareSetting, this.barButtonItem_PrintBarcode,
+            this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_RefreshProducts, this.barButtonItem_SelectFromProductList, this.barButtonItem_DefineInOtherAnbar,
+            this.barButtonItem_Calculator, this.barButtonItem_Kardex, this.barButtonItem_DelRowComment, this.barSubItem_ColumnValueChange, this.barButtonItem_GetProductCodeFromTextFile,
+            this.barButtonItem_GetProductListFromExcellFile, this.barButtonItem_PrintBarcodeListi, this.barButtonItem_GetProductCodeFromInvoiceTextFile });
             this.barEditItem1.Edit = this.repositoryItemButtonEdit1;
             this.barEditItem2.Edit = this.repositoryItemTextEdit1;
             this.barEditItem_Movaghat20.Edit = this.repositoryItemButtonEdit2;
@@ -1276,66 +1277,78 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem22.Edit = this.repositoryItemPictureEdit1;
             this.barEditItem23.Edit = this.repositoryItemGridLookUpEdit1;
             this.repositoryItemGridLookUpEdit1.View = this.repositoryItemGridLookUpEdit1View;
-            this.barButtonItem_LoadInvoice.Caption = "فراخوانی فاکتور";
-            this.barButtonItem_SelectFromProductList.Caption = "انتخاب از لیست کالا";
-            this.barSubItem_EstelamPrice.Caption = "استعلام قیمت";
-            this.barButtonItem_EstelamPriceF.Caption = "آخرین قیمت فروش";
-            this.barButtonItem_EstelamPriceK.Caption = "آخرین قیمت خرید";
-            this.barButtonItem_EstelamPriceFCustomer.Caption = "آخرین قیمت فروش به این طرف حساب";
-            this.barButtonItem_EstelamPriceKCustomer.Caption = "آخرین قیمت خرید از این طرف حساب";
-            this.barButtonItem_EstalamFromBranch.Caption = "استعلام موجودی از شعب";
-            this.barButtonItem_Adjustment.Caption = "کسورات و اضافات";
-            this.barButtonItem_Kardex.Caption = "کاردکس کالا";
-            this.barButtonItem_MoienOfCustomer.Caption = "معین طرف حساب";
+            this.barButtonItem_Adjustment.Caption = "عوامل افزاینده / کاهنده در فاکتور";
             this.barButtonItem_Calculator.Caption = "ماشین حساب";
-            this.barButtonItem_RefreshProducts.Caption = "بازخوانی کالاها";
-            this.barButtonItem_Exit.Caption = "خروج";
-            this.barButtonItem_ZakhirehFori.Caption = "ذخیره و چاپ";
-            this.barButtonItem_ZakhirehForiNoPrint.Caption = "ذخیره بدون چاپ";
-            this.barButtonItem_ZakhirehMovaghat.Caption = "ذخیره موقت";
-            this.barButtonItem_RefreshMovhaghat.Caption = "بازخوانی";
-            this.barButtonItem_PrintSetting.Caption = "تنظیمات چاپ";
-            this.barHeaderItem1.Caption = "نوع چاپ";
-            this.barCheckItem_Print0.Caption = "بدون چاپ";
-            this.barCheckItem_Print1.Caption = "چاپ 1";
-            this.barCheckItem_Print2.Caption = "چاپ 2";
-            this.barCheckItem_Print3.Caption = "چاپ 3";
-            this.barCheckItem_Print4.Caption = "چاپ 4";
-            this.barCheckItem_Print5.Caption = "چاپ 5";
-            this.barCheckItem_Print6.Caption = "چاپ 6";
-            this.barButtonItem_Font.Caption = "قلم";
-            this.barButtonItem_SaveLayout.Caption = "ذخیره چیدمان";
-            this.barButtonItem_RestoreToDefault.Caption = "بازگشت به چیدمان پیش فرض";
-            this.barSubItem_RestoreFrom.Caption = "بازیابی";
-            this.barHeaderItem_RestoreFromMemory.Caption = "بازیابی از حافظه";
-            this.barButtonItem_RestoreFromMemory.Caption = "آخرین فاکتور ذخیره نشده";
-            this.barToggleSwitchItem_SecondMonitor.Caption = "مانیتور دوم";
-            this.barButtonItem_DelOneRow.Caption = "حذف سطر";
-            this.barButtonItem_DelAllRow.Caption = "حذف همه سطرها";
-            this.barButtonItem_DelRowComment.Caption = "حذف توضیح سطر";
-            this.barSubItem_ColumnValueChange.Caption = "تغییر مقدار ستون";
-            this.barButtonItem_FewColChange.Caption = "تعداد";
-            this.barButtonItem_PriceValueChange.Caption = "قیمت";
-            this.barButtonItem_TakhfifPercentChange.Caption = "درصد تخفیف";
-            this.barButtonItem_TakhfifValueChange.Caption = "مبلغ تخفیف";
-            this.barButtonItem_ChangeDarsadasiFewCol.Caption = "درصدی تعداد";
-            this.barSubItem_ReplaceRow.Caption = "جابجایی سطر";
-            this.barButtonItem_GotoFirstRow.Caption = "به اول";
-            this.barButtonItem_GotoLastRow.Caption = "به آخر";
-            this.barButtonItem_GotoCustomRow.Caption = "به سطر دلخواه";
-            this.barButtonItem_MoveUp.Caption = "بالا";
-            this.barButtonItem_MoveDown.Caption = "پایین";
+            this.barButtonItem_ChangeDarsadasiFewCol.Caption = "کاهش درصدی تعداد اقلام فاکتور";
             this.barButtonItem_ChangeSpecificationOfProduct.Caption = "تغییر مشخصات کالا";
-            this.barButtonItem_DefineInOtherAnbar.Caption = "تعریف در انبار دیگر";
-            this.barButtonItem_PrintBarcode.Caption = "چاپ بارکد";
-            this.barButtonItem_PrintBarcodeListi.Caption = "چاپ بارکد لیستی";
-            this.barButtonItem_GetProductCodeFromTextFile.Caption = "کد کالا از فایل متنی";
-            this.barButtonItem_GetProductListFromExcellFile.Caption = "لیست کالا از فایل اکسل";
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile.Caption = "اقلام از فایل متنی فاکتور";
+            this.barButtonItem_ConvertAndroidInvoiceToInvoice.Caption = "تبدیل سفارش بازاریاب به فاکتور فروش";
+            this.barButtonItem_DecreaseFewInvoiceItem.Caption = "کاهش تعداد اقلام فاکتور ";
+            this.barButtonItem_DefineInOtherAnbar.Caption = "معرفی کالا در سایر انبارها";
+            this.barButtonItem_DelAllRow.Caption = "حذف همه سطرها";
+            this.barButtonItem_DelOneRow.Caption = "حذف یک سطر";
+            this.barButtonItem_DelRowComment.Caption = "حذف توضیح سطری";
+            this.barButtonItem_EstalamFromBranch.Caption = "استعلام کالا از شعبات";
+            this.barButtonItem_EstelamPriceF.Caption = "نمایش قیمتهای فروش قبلی";
+            this.barButtonItem_EstelamPriceFCustomer.Caption = "نمایش قیمتهای فروش قبلی به طرف حساب فاکتور";
+            this.barButtonItem_EstelamPriceK.Caption = "نمایش قیمت های خرید قبلی";
+            this.barButtonItem_EstelamPriceKCustomer.Caption = "نمایش قیمتهای خرید قبلی از طرف حساب فاکتور";
+            this.barButtonItem_Exit.Caption = "خروج";
+            this.barButtonItem_FewColChange.Caption = "تغییر گروهی مقدار ستون تعداد";
+            this.barButtonItem_Font.Caption = "فونت جدول";
+            this.barButtonItem_GardeshMazadKasriItem.Caption = "گزارش کاردکس مازاد و کسری کالا";
+            this.barButtonItem_GetProductCodeFromInvoiceTextFile.Caption = "فراخوانی اقلام از فایل متنی";
+            this.barButtonItem_GetProductCodeFromTextFile.Caption = "ورود اطلاعات از فایل متنی";
+            this.barButtonItem_GetProductListFromExcellFile.Caption = "فراخوانی اقلام فاکتور از فایل اکسل";
+            this.barButtonItem_GotoCustomRow.Caption = "برو به سطر ...";
+            this.barButtonItem_GotoFirstRow.Caption = "برو به سطر اول";
+            this.barButtonItem_GotoLastRow.Caption = "برو به سطر آخر";
+            this.barButtonItem_Kardex.Caption = "کاردکس کالا ";
+            this.barButtonItem_LoadFromSefareshChap.Caption = "فراخوانی سفارش چاپخانه";
+            this.barButtonItem_LoadInvoice.Caption = "فراخوانی فاکتور";
+            this.barButtonItem_MoienOfCustomer.Caption = "معین طرف حساب";
+            this.barButtonItem_MoveDown.Caption = "برو به یک سطر پایین تر";
+            this.barButtonItem_MoveUp.Caption = "برو به یک سطر بالاتر";
+            this.barButtonItem_PreInvoiceToInvoice.Caption = "تبدیل پیش فاکتور به فاکتور فروش";
             this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
-            this.barCheckItem_AutoFilterRow.Caption = "سطر فیلتر";
-            this.barCheckItem_FindPanel.Caption = "پنل جستجو";
-            this.barCheckItem_GroupPanel.Caption = "پنل گروه بندی";
+            this.barButtonItem_PriceValueChange.Caption = "تغییر گروهی مقدار ستون قیمت";
+            this.barButtonItem_PrintBarcode.Caption = "چاپ بارکد";
+            this.barButtonItem_PrintBarcodeListi.Caption = "چاپ گروهی لیبل بارکد کالا";
+            this.barButtonItem_PrintSetting.Caption = "تنظیمات چاپگر";
+            this.barButtonItem_RePrintInvoice.Caption = "چاپ مجدد فاکتور خاص";
+            this.barButtonItem_RefreshMovhaghat.Caption = "نوسازی";
+            this.barButtonItem_RefreshProducts.Caption = "نوسازی کالاها";
+            this.barButtonItem_RestoreFromMemory.Caption = "حافظه";
+            this.barButtonItem_RestoreToDefault.Caption = "برگشت به پیش فرض";
+            this.barButtonItem_Sabegheh.Caption = "سابقه مشتری";
+            this.barButtonItem_SaveLayout.Caption = "ذخیره فرم";
+            this.barButtonItem_SelectFromListMenu.Caption = "انتخاب کالا از لیست";
+            this.barButtonItem_SelectFromProductList.Caption = "انتخاب از لیست کالاها";
+            this.barButtonItem_SelectVaseteh.Caption = "انتخاب واسطه برای فاکتور ";
+            this.barButtonItem_SoftwareSetting.Caption = "فرم تنظیمات";
+            this.barButtonItem_TakhfifPercentChange.Caption = "تغییر گروهی مقدار ستون درصد تخفیف";
+            this.barButtonItem_TakhfifValueChange.Caption = "تغییر گروهی مقدار ستون مبلغ تخفیف";
+            this.barButtonItem_UpdateVaznDibalPosScale.Caption = "بروزرسانی وزن";
+            this.barButtonItem_ZakhirehFori.Caption = "ذخیره فوری";
+            this.barButtonItem_ZakhirehForiNoPrint.Caption = "ذخیره فوری بدون چاپ";
+            this.barButtonItem_ZakhirehMovaghat.Caption = "ذخیره موقت";
+            this.barCheckItem_AutoFilterRow.Caption = "سطر فیلتر خودکار";
+            this.barCheckItem_FindPanel.Caption = "بخش جستجوی اطلاعات";
+            this.barCheckItem_GroupPanel.Caption = "بخش گروه بندی اطلاعات";
+            this.barCheckItem_Print0.Caption = "0";
+            this.barCheckItem_Print1.Caption = "1";
+            this.barCheckItem_Print2.Caption = "2";
+            this.barCheckItem_Print3.Caption = "3";
+            this.barCheckItem_Print4.Caption = "4";
+            this.barCheckItem_Print5.Caption = "5";
+            this.barCheckItem_Print6.Caption = "6";
+            this.barHeaderItem1.Caption = "تعداد چاپ فاکتور";
+            this.barHeaderItem_RestoreFromMemory.Caption = "حافظه";
+            this.barStaticItem1.Caption = "برگشت از فروش فوری";
+            this.barSubItem_ColumnValueChange.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
+            this.barSubItem_EstelamPrice.Caption = "استعلام قیمت";
+            this.barSubItem_ReplaceRow.Caption = "جابجایی سطرها";
+            this.barSubItem_RestoreFrom.Caption = "فراخوانی اقلام از ...";
+            this.barToggleSwitchItem_SecondMonitor.Caption = "مانیتور دوم";
             //
             // gridControl1: the invoice rows (columns come from the data source, InvoiceWForm.2)
             //
@@ -1347,21 +1360,10 @@ namespace Welvevik.WinUI.Forms
             //
             this.panelControl_BottomInvoice.Dock = DockStyle.Bottom;
             this.panelControl_BottomInvoice.Height = 40;
-            this.panelControl_BottomInvoice.Controls.AddRange(new Control[] { this.labelControl_InvoiceDescription, this.textEdit_InvoiceDescription,
-            this.simpleButton_PlusFewChange, this.simpleButton_LessFewChange, this.simpleButton_DellOneRow, this.simpleButton_DellAllRow, this.simpleButton_Calculatore });
-            this.labelControl_InvoiceDescription.Text = "توضیحات";
-            this.labelControl_InvoiceDescription.SetBounds(900, 12, 60, 16);
-            this.textEdit_InvoiceDescription.SetBounds(430, 8, 460, 22);
-            this.simpleButton_PlusFewChange.Text = "+";
-            this.simpleButton_PlusFewChange.SetBounds(8, 6, 40, 28);
-            this.simpleButton_LessFewChange.Text = "-";
-            this.simpleButton_LessFewChange.SetBounds(52, 6, 40, 28);
-            this.simpleButton_DellOneRow.Text = "حذف سطر";
-            this.simpleButton_DellOneRow.SetBounds(96, 6, 80, 28);
-            this.simpleButton_DellAllRow.Text = "حذف همه";
-            this.simpleButton_DellAllRow.SetBounds(180, 6, 80, 28);
-            this.simpleButton_Calculatore.Text = "ماشین حساب";
-            this.simpleButton_Calculatore.SetBounds(264, 6, 90, 28);
+            this.panelControl_BottomInvoice.Controls.AddRange(new Control[] { this.labelControl_InvoiceDescription, this.textEdit_InvoiceDescription });
+            this.labelControl_InvoiceDescription.Text = "توضیحات :";
+            this.labelControl_InvoiceDescription.SetBounds(990, 12, 70, 16);
+            this.textEdit_InvoiceDescription.SetBounds(10, 8, 970, 22);
             //
             // dockPanel_TopInvoice: number, date, party and courier
             //
@@ -1377,49 +1379,50 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_CustomerCode, this.textEdit_CustomerCode, this.simpleButton_CustomerCode, this.labelControl_Customer, this.lookUpEdit_Customer, this.simpleButton_Customer,
             this.labelControl_CustomerMandeh, this.textEdit_CustomerMandeh, this.labelControl_CustomerMandehTashkhis,
             this.labelControl_OfficeTel, this.textEdit_OfficeTel, this.labelControl_OfficeMobile, this.textEdit_OfficeMobile, this.labelControl_Address, this.textEdit_Address,
-            this.checkEdit_Peik, this.lookUpEdit_Peik, this.simpleButton_Peik, this.checkEdit_BiroonBar, this.labelControl1, this.labelControl2 });
-            this.labelControl_InvoiceNumber.Text = "شماره";
+            this.checkEdit_Peik, this.lookUpEdit_Peik, this.simpleButton_Peik, this.checkEdit_BiroonBar, this.pictureEdit_ProductPicture });
+            this.pictureEdit_ProductPicture.SetBounds(10, 4, 110, 82);
+            this.labelControl_InvoiceNumber.Text = "شماره فاکتور :";
             this.labelControl_InvoiceNumber.SetBounds(1000, 8, 60, 16);
             this.textEdit_InvoiceNumber.SetBounds(880, 4, 110, 22);
-            this.labelControl_InvoiceDate.Text = "تاریخ";
+            this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
             this.labelControl_InvoiceDate.SetBounds(820, 8, 50, 16);
             this.dateEdit_InvoiceDate.SetBounds(690, 4, 120, 22);
-            this.labelControl_CustomerCode.Text = "کد طرف حساب";
+            this.labelControl_CustomerCode.Text = "کد طرف حساب :";
             this.labelControl_CustomerCode.SetBounds(990, 38, 80, 16);
             this.textEdit_CustomerCode.SetBounds(880, 34, 100, 22);
             this.simpleButton_CustomerCode.Text = "...";
             this.simpleButton_CustomerCode.SetBounds(850, 34, 26, 22);
-            this.labelControl_Customer.Text = "طرف حساب";
+            this.labelControl_Customer.Text = "نام طرف حساب :";
             this.labelControl_Customer.SetBounds(780, 38, 60, 16);
             this.lookUpEdit_Customer.SetBounds(530, 34, 240, 22);
             this.simpleButton_Customer.Text = "...";
             this.simpleButton_Customer.SetBounds(500, 34, 26, 22);
-            this.labelControl_CustomerMandeh.Text = "مانده";
+            this.labelControl_CustomerMandeh.Text = "مانده :";
             this.labelControl_CustomerMandeh.SetBounds(450, 38, 40, 16);
             this.textEdit_CustomerMandeh.SetBounds(320, 34, 120, 22);
             this.labelControl_CustomerMandehTashkhis.SetBounds(270, 38, 45, 16);
-            this.labelControl_OfficeTel.Text = "تلفن";
+            this.labelControl_OfficeTel.Text = "تلفن :";
             this.labelControl_OfficeTel.SetBounds(1000, 68, 60, 16);
             this.textEdit_OfficeTel.SetBounds(880, 64, 110, 22);
-            this.labelControl_OfficeMobile.Text = "موبایل";
+            this.labelControl_OfficeMobile.Text = "موبایل :";
             this.labelControl_OfficeMobile.SetBounds(820, 68, 50, 16);
             this.textEdit_OfficeMobile.SetBounds(690, 64, 120, 22);
-            this.labelControl_Address.Text = "آدرس";
+            this.labelControl_Address.Text = "آدرس :";
             this.labelControl_Address.SetBounds(640, 68, 40, 16);
             this.textEdit_Address.SetBounds(270, 64, 360, 22);
-            this.checkEdit_Peik.Text = "پیک";
+            this.checkEdit_Peik.Properties.Caption = "پیک";
             this.checkEdit_Peik.SetBounds(610, 4, 60, 22);
             this.lookUpEdit_Peik.SetBounds(440, 4, 160, 22);
             this.simpleButton_Peik.Text = "...";
             this.simpleButton_Peik.SetBounds(410, 4, 26, 22);
-            this.checkEdit_BiroonBar.Text = "بیرون بر";
+            this.checkEdit_BiroonBar.Properties.Caption = "اوتی ( بیرون بر )";
             this.checkEdit_BiroonBar.SetBounds(310, 4, 90, 22);
             //
             // dockPanel_Mali: totals, charges, discount and the payment
             //
             this.dockPanel_Mali.Dock = DockingStyle.Left;
             this.dockPanel_Mali.Width = 330;
-            this.dockPanel_Mali.Text = "مالی";
+            this.dockPanel_Mali.Text = "عملیات مالی";
             this.dockPanel_Mali.Controls.Add(this.controlContainer1);
             this.controlContainer1.Controls.Add(this.layoutControl_Mali);
             this.layoutControl_Mali.Dock = DockStyle.Fill;
@@ -1427,40 +1430,47 @@ namespace Welvevik.WinUI.Forms
             this.Root.GroupBordersVisible = false;
             this.layoutControl_Mali.BeginInit();
             this.Root.Items.AddRange(new BaseLayoutItem[] {
-            MaliItem(this.layoutControlItem1, this.textEdit_TotalPrice, "جمع کل", 0),
-            MaliItem(this.layoutControlItem2, this.textEdit_ServiceDarsad, "درصد خدمات", 1),
-            MaliItem(this.layoutControlItem3, this.textEdit_Service, "خدمات", 2),
-            MaliItem(this.layoutControlItem4, this.textEdit_AfzoodehDarsad, "درصد ارزش افزوده", 3),
-            MaliItem(this.layoutControlItem5, this.textEdit_Afzoodeh, "ارزش افزوده", 4),
-            MaliItem(this.layoutControlItem6, this.textEdit_DiscountDarsad, "درصد تخفیف", 5),
-            MaliItem(this.layoutControlItem7, this.textEdit_Discount, "تخفیف", 6),
-            MaliItem(this.layoutControlItem_GerdShodeh, this.textEdit_GerdShodeh, "گرد شده", 7),
-            MaliItem(this.layoutControlItem10, this.textEdit_GhabelePardakht, "قابل پرداخت", 8),
-            MaliItem(this.layoutControlItem12, this.textEdit_Naghd, "نقد", 9),
-            MaliItem(this.layoutControlItem13, this.simpleButton_EnteghalToNaghd, "", 10),
-            MaliItem(this.layoutControlItem14, this.textEdit_Nesiyeh, "نسیه", 11),
-            MaliItem(this.layoutControlItem15, this.simpleButton_EnteghalVajheNesiyeh, "", 12),
-            MaliItem(this.layoutControlItem18, this.simpleButton_MandehToNaghd, "", 13),
-            MaliItem(this.layoutControlItem19, this.simpleButton_MandehToNesiyeh, "", 14),
+            MaliItem(this.layoutControlItem1, this.textEdit_TotalPrice, " جمع ناخالص :", 0),
+            MaliItem(this.layoutControlItem2, this.textEdit_ServiceDarsad, "درصد :", 1),
+            MaliItem(this.layoutControlItem3, this.textEdit_Service, "حق سرویس :", 2),
+            MaliItem(this.layoutControlItem4, this.textEdit_AfzoodehDarsad, "درصد :", 3),
+            MaliItem(this.layoutControlItem5, this.textEdit_Afzoodeh, "ارزش افزوده  :", 4),
+            MaliItem(this.layoutControlItem6, this.textEdit_DiscountDarsad, "درصد :", 5),
+            MaliItem(this.layoutControlItem7, this.textEdit_Discount, "تخفیف :", 6),
+            MaliItem(this.layoutControlItem_GerdShodeh, this.textEdit_GerdShodeh, "گرد شده :", 7),
+            MaliItem(this.layoutControlItem10, this.textEdit_GhabelePardakht, "جمع خالص :", 8),
+            MaliItem(this.layoutControlItem12, this.simpleButton_EnteghalToNaghd, "", 9),
+            MaliItem(this.layoutControlItem13, this.textEdit_Naghd, "نقد  : ", 10),
+            MaliItem(this.layoutControlItem14, this.simpleButton_EnteghalVajheNesiyeh, "", 11),
+            MaliItem(this.layoutControlItem15, this.textEdit_Nesiyeh, "نسیه :", 12),
+            MaliItem(this.layoutControlItem19, this.simpleButton_MandehToNaghd, "", 13),
+            MaliItem(this.layoutControlItem20, this.simpleButton_MandehToNesiyeh, "", 14),
             MaliItem(this.layoutControlItem31, this.simpleButton_NahveyeLandevan, "", 15),
-            MaliItem(this.layoutControlItem24, this.simpleButton_ZakhirehFori, "", 16),
+            MaliItem(this.layoutControlItem25, this.simpleButton_ZakhirehFori, "", 16),
             MaliItem(this.layoutControlItem8, this.simpleButton_ZakhirehForiNoPrint, "", 17),
-            MaliItem(this.layoutControlItem25, this.simpleButton_ZakhirehMovaghat, "", 18),
-            MaliItem(this.layoutControlItem20, this.simpleButton1, "", 19),
-            MaliItem(this.layoutControlItem11, this.textEdit10, "", 20),
-            MaliItem(this.layoutControlItem26, this.pictureEdit_ProductPicture, "", 21),
-            this.layoutControlItem27, this.layoutControlItem28, this.layoutControlItem29, this.layoutControlItem30,
+            MaliItem(this.layoutControlItem24, this.simpleButton_ZakhirehMovaghat, "", 18),
+            MaliItem(this.layoutControlItem26, this.simpleButton_DellOneRow, "", 19),
+            MaliItem(this.layoutControlItem27, this.simpleButton_DellAllRow, "", 20),
+            MaliItem(this.layoutControlItem28, this.simpleButton_PlusFewChange, "", 21),
+            MaliItem(this.layoutControlItem29, this.simpleButton_LessFewChange, "", 22),
+            MaliItem(this.layoutControlItem30, this.simpleButton_Calculatore, "", 23),
+            MaliItem(this.layoutControlItem18, this.simpleButton1, "", 24),
+            MaliItem(this.layoutControlItem11, this.textEdit10, "", 25),
             this.simpleSeparator1, this.emptySpaceItem1, this.emptySpaceItem2, this.emptySpaceItem3, this.emptySpaceItem4, this.emptySpaceItem5, this.emptySpaceItem6 });
-            this.layoutControlItem26.Size = new System.Drawing.Size(310, 150);
             this.layoutControl_Mali.EndInit();
-            this.simpleButton_EnteghalToNaghd.Text = "انتقال مانده به نقد";
-            this.simpleButton_EnteghalVajheNesiyeh.Text = "انتقال مانده به نسیه";
+            this.simpleButton_EnteghalToNaghd.Text = "انتقال به نقد";
+            this.simpleButton_EnteghalVajheNesiyeh.Text = "انتقال به نسیه";
             this.simpleButton_MandehToNaghd.Text = "مانده به نقد";
             this.simpleButton_MandehToNesiyeh.Text = "مانده به نسیه";
             this.simpleButton_NahveyeLandevan.Text = "نحوه تسویه";
-            this.simpleButton_ZakhirehFori.Text = "ذخیره و چاپ";
-            this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره بدون چاپ";
+            this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
+            this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
             this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
+            this.simpleButton_DellOneRow.Text = "حذف یک سطر";
+            this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
+            this.simpleButton_PlusFewChange.Text = "اضافه";
+            this.simpleButton_LessFewChange.Text = "کم";
+            this.simpleButton_Calculatore.Text = "ماشین حساب";
             this.simpleButton1.Visible = false;
             this.textEdit10.Visible = false;
             //
@@ -1482,7 +1492,7 @@ namespace Welvevik.WinUI.Forms
             //
             this.dockPanel_PosScaleDibal.Dock = DockingStyle.Right;
             this.dockPanel_PosScaleDibal.Width = 260;
-            this.dockPanel_PosScaleDibal.Text = "ترازو";
+            this.dockPanel_PosScaleDibal.Text = "اطلاعات ترازو";
             this.dockPanel_PosScaleDibal.Controls.Add(this.controlContainer2);
             //
             // popupContainerControl_ProductCode: the product pick under the code cell
@@ -1495,17 +1505,21 @@ namespace Welvevik.WinUI.Forms
             this.panelControl2.Dock = DockStyle.Top;
             this.panelControl2.Height = 34;
             this.panelControl2.Controls.AddRange(new Control[] { this.labelControl_ProductCodeInpopupContainerControlProductCode, this.textEdit_ProductCodeInpopupContainerControlProductCode,
-            this.labelControl_ProductCodeInpopupContainerControlProductName, this.textEdit_ProductCodeInpopupContainerControlProductName });
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "کد کالا";
+            this.labelControl_ProductCodeInpopupContainerControlProductName, this.textEdit_ProductCodeInpopupContainerControlProductName, this.labelControl1, this.labelControl2 });
+            this.labelControl2.Text = "Ctrl+C";
+            this.labelControl2.SetBounds(460, 9, 40, 16);
+            this.labelControl1.Text = "Ctrl+N";
+            this.labelControl1.SetBounds(150, 9, 40, 16);
+            this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
             this.labelControl_ProductCodeInpopupContainerControlProductCode.SetBounds(630, 9, 60, 16);
             this.textEdit_ProductCodeInpopupContainerControlProductCode.SetBounds(500, 6, 120, 22);
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Text = "نام کالا";
+            this.labelControl_ProductCodeInpopupContainerControlProductName.Text = "قسمتی از نام کالا :";
             this.labelControl_ProductCodeInpopupContainerControlProductName.SetBounds(430, 9, 60, 16);
             this.textEdit_ProductCodeInpopupContainerControlProductName.SetBounds(200, 6, 220, 22);
             this.panelControl1.Dock = DockStyle.Bottom;
             this.panelControl1.Height = 40;
             this.panelControl1.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تأیید";
+            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید  F3";
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.SetBounds(6, 6, 100, 28);
             //
             // InvoiceWForm
@@ -1513,7 +1527,7 @@ namespace Welvevik.WinUI.Forms
             this.ClientSize = new System.Drawing.Size(1100, 680);
             this.RightToLeft = RightToLeft.Yes;
             this.KeyPreview = true;
-            this.Text = "برگشت از فروش";
+            this.Text = "ثبت فاکتور برگشت از فروش فوری";
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.panelControl_BottomInvoice);
             this.Controls.Add(this.popupContainerControl_ProductCode);
@@ -1523,6 +1537,8 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.barDockControlTop);
             // Docked last, the grid fills what the bars, the dock panels and the bottom panels leave.
             this.gridControl1.BringToFront();
+            this.simpleButton_EnteghalToNaghd.Click += this.simpleButton_EnteghalVajheNaghd_Click;
+            this.pictureEdit_ProductPicture.DoubleClick += this.pictureEdit1_DoubleClick;
             this.barCheckItem_AutoFilterRow.CheckedChanged += this.barCheckItem_AutoFilterRow_CheckedChanged;
             this.barCheckItem_FindPanel.CheckedChanged += this.barCheckItem_FindPanel_CheckedChanged;
             this.barCheckItem_GroupPanel.CheckedChanged += this.barCheckItem_GroupPanel_CheckedChanged;
