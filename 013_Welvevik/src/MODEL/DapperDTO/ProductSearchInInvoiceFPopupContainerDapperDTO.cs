@@ -11,7 +11,7 @@ namespace Welvevik.MODEL.DapperDTO
     public class ProductSearchInInvoiceFPopupContainerDapperDTO
     {
         // the columns ProductDA's product searches select
-        public int Product_AnbarID { get; set; }
+        public int Product_AnbarId { get; set; }
         public int AnbarId { get; set; }
         public int ProductId { get; set; }
         public string AnbarName { get; set; }

@@ -6,9 +6,10 @@ using Welvevik.MODEL.DTO;
 namespace Welvevik.MODEL.DapperDTO
 {
     /// <summary>
-    /// Written from its callers in the model layer: the members they read and set.
+    /// A product in a warehouse as the pre-invoice's product lookup lists it: ProductDA.FindProductSearchInInvoicePDTOByDapper
+    /// selects the same columns as the consumption invoice's search, so it carries that row's members.
     /// </summary>
-    public class ProductSearchInInvoicePDapperDTO
+    public class ProductSearchInInvoicePDapperDTO : ProductSearchInInvoiceQDapperDTO
     {
     }
 }

@@ -135,7 +135,7 @@ namespace Welvevik.WinUI.Forms
                                         // factor of 1, then returns. The unit-code and
                                         // total-receipt handling at the end of the method is never
                                         // reached from here.
-                                        insertProductIntoGridview(my_Product_AnbarDATA, my_Product_AnbarDATA.TheProduct.UOMId, 1, ProductCode, IsOfflineCode, false, 0, false);
+                                        insertProductIntoGridview(my_Product_AnbarDATA, my_Product_AnbarDATA.TheProduct.UOMId, 1, ProductCode, IsOfflineCode, false, 0, false, 0, false, 0);
                                         SelectActiveRowAndColumn();
                                         return;
                                     }
@@ -210,7 +210,7 @@ namespace Welvevik.WinUI.Forms
                                                                         // The quick-define form gets the sliced scale code,
                                                                         // so a product created here carries the code part of
                                                                         // the barcode and not the weight part.
-                                                                        POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch.Substring(ScaleOfflineProductCodeStartIndex, ScaleOfflineProductCodeLength));
+                                                                        ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch.Substring(ScaleOfflineProductCodeStartIndex, ScaleOfflineProductCodeLength));
                                                                         if (my_Form.ShowDialog() == DialogResult.OK)
                                                                         {
                                                                             if (my_Form.Product_AnbarId > 0)
@@ -379,7 +379,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                         {
-                                                                            POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                                            ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                                             if (my_Form.ShowDialog() == DialogResult.OK)
                                                                             {
                                                                                 if (my_Form.Product_AnbarId > 0)
@@ -517,7 +517,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                         {
-                                                                            POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                                            ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                                             if (my_Form.ShowDialog() == DialogResult.OK)
                                                                             {
                                                                                 if (my_Form.Product_AnbarId > 0)
@@ -672,7 +672,7 @@ namespace Welvevik.WinUI.Forms
                                                                 {
                                                                     if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                     {
-                                                                        POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                                        ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                                         if (my_Form.ShowDialog() == DialogResult.OK)
                                                                         {
                                                                             if (my_Form.Product_AnbarId > 0)
@@ -750,7 +750,7 @@ namespace Welvevik.WinUI.Forms
                                                             {
                                                                 if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                                 {
-                                                                    POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                                    ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                                     if (my_Form.ShowDialog() == DialogResult.OK)
                                                                     {
                                                                         if (my_Form.Product_AnbarId > 0)
@@ -825,7 +825,7 @@ namespace Welvevik.WinUI.Forms
                                                         {
                                                             if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                             {
-                                                                POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                                ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                                 if (my_Form.ShowDialog() == DialogResult.OK)
                                                                 {
                                                                     if (my_Form.Product_AnbarId > 0)
@@ -901,7 +901,7 @@ namespace Welvevik.WinUI.Forms
                                                     {
                                                         if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                         {
-                                                            POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                            ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                             if (my_Form.ShowDialog() == DialogResult.OK)
                                                             {
                                                                 if (my_Form.Product_AnbarId > 0)
@@ -988,7 +988,7 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                                 {
-                                                    POS_PC.ProductQuikeDefineForm my_Form = new POS_PC.ProductQuikeDefineForm(strSearch);
+                                                    ProductQuikeDefineForm my_Form = new ProductQuikeDefineForm(strSearch);
                                                     if (my_Form.ShowDialog() == DialogResult.OK)
                                                     {
                                                         if (my_Form.Product_AnbarId > 0)

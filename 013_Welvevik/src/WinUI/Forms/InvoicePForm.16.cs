@@ -15,6 +15,7 @@ using DevExpress.XtraLayout.Helpers;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
+using CustomerDTO = Welvevik.MODEL.DTO.CustomerDTO;
 using Welvevik.WinUI.List;
 namespace Welvevik.WinUI.Forms
 {
