@@ -179,7 +179,8 @@ namespace Welvevik.WinUI.Forms {
         private Welvevik.MODEL.DA.InvoiceDA m_InvoiceDA;
         private Welvevik.MODEL.DA.SoftwareSettingDA m_SoftwareSettingDA;
         private Welvevik.MODEL.DA.UserDA m_UserDA;
-        private Welvevik.MODEL.DA.MyPcDefaultDA m_MyPcDefaultDA;
+        // made with the form: the product popup's Resize handler saves its size through it while InitializeComponent lays the form out
+        private Welvevik.MODEL.DA.MyPcDefaultDA m_MyPcDefaultDA = new Welvevik.MODEL.DA.MyPcDefaultDA();
         private Welvevik.MODEL.DA.CommonDA m_CommonDA;
 
         private Welvevik.MODEL.DA.Product_AnbarDA m_Product_AnbarDA;
@@ -408,8 +409,8 @@ namespace Welvevik.WinUI.Forms {
         /// </summary>
         public InvoicePForm() {
             // Designer controls are created first. The data-access fields below stay null until
-            // the region after this call. Any handler that fires during InitializeComponent and
-            // uses one of them would hit a null reference.
+            // the region after this call, except m_MyPcDefaultDA, which the popup's Resize
+            // handler uses during InitializeComponent.
             InitializeComponent();
 
             #region Call constructors

@@ -1,0 +1,74 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Sales.Tests
+{
+    /// <summary> the pro-forma (InvoicePForm) opened from its list, PreInvoiceList </summary>
+    [Collection("screens")]
+    public class PreInvoiceScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public PreInvoiceScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary>
+        /// menu job: a pro-forma made through InvoicePForm, opened by New on its list, is saved with its item;
+        /// an empty one is refused first
+        /// </summary>
+        [Fact]
+        public void PreInvoiceIsSavedFromItsList()
+        {
+            int customer = db.Customer("C-P1");
+            db.Sql("update Customer set SellTypeId = 1, Kharid = 1 where CustomerId = " + customer);
+            // the company's opening voucher, saved for good: no form takes an earlier date
+            db.Sql("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار پیش')");
+            int uom = Id("insert into UOM (UOMName) values (N'کارتن')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'چای', 'P-1', " + uom + ", " + anbar + ", 2500, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            string empty = null;
+            Press<InvoicePForm>(list, "barButtonItem_New", form =>
+            {
+                var save = Get<SimpleButton>(form, "simpleButton_Taeed");
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                db.Messages.Clear();
+                save.PerformClick();
+                empty = string.Join("|", db.Messages);
+
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new TextEdit { EditValue = "P-1" }, new KeyEventArgs(Keys.Return) });
+                save.PerformClick();
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Contains("سطری در فاکتور ثبت نشده", empty);
+
+            Assert.True(1 == Convert.ToInt32(Scalar("select count(*) from PreInvoice")), string.Join("\n", db.Messages));
+            Assert.Equal('P', Convert.ToChar(Scalar("select PreInvoiceType from PreInvoice")));
+            Assert.Equal(customer, Convert.ToInt32(Scalar("select CustomerId from PreInvoice")));
+            Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from PreInvoiceItem")));
+            decimal few = Convert.ToDecimal(Scalar("select Few from PreInvoiceItem"));
+            Assert.Equal(few * 2500, Convert.ToDecimal(Scalar("select TotalPrice from PreInvoice")));
+            Assert.Single(Column(list, "TotalPrice"));
+            list.Close();
+        }
+    }
+}
