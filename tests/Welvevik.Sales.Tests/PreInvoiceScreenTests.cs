@@ -3,6 +3,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -25,9 +26,15 @@ namespace Welvevik.Sales.Tests
 
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
+        /// <summary> the product code typed into the grid's code cell, Enter pressed </summary>
+        static void TypeCode(Form form, string code) =>
+            form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+
         /// <summary>
-        /// menu job: a pro-forma made through InvoicePForm, opened by New on its list, is saved with its item;
-        /// an empty one is refused first
+        /// menu job: a pro-forma made through InvoicePForm, opened by New on its list, is saved with its item
+        /// (an empty one is refused first); with the adjustment step on, a charge entered there is added to
+        /// the saved total after the payment form
         /// </summary>
         [Fact]
         public void PreInvoiceIsSavedFromItsList()
@@ -51,23 +58,41 @@ namespace Welvevik.Sales.Tests
                 db.Messages.Clear();
                 save.PerformClick();
                 empty = string.Join("|", db.Messages);
-
-                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { new TextEdit { EditValue = "P-1" }, new KeyEventArgs(Keys.Return) });
+                TypeCode(form, "P-1");
                 save.PerformClick();
                 db.Answer = DialogResult.Yes;
                 form.Close();
                 db.Answer = DialogResult.OK;
             });
             Assert.Contains("سطری در فاکتور ثبت نشده", empty);
-
             Assert.True(1 == Convert.ToInt32(Scalar("select count(*) from PreInvoice")), string.Join("\n", db.Messages));
             Assert.Equal('P', Convert.ToChar(Scalar("select PreInvoiceType from PreInvoice")));
             Assert.Equal(customer, Convert.ToInt32(Scalar("select CustomerId from PreInvoice")));
             Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from PreInvoiceItem")));
-            decimal few = Convert.ToDecimal(Scalar("select Few from PreInvoiceItem"));
-            Assert.Equal(few * 2500, Convert.ToDecimal(Scalar("select TotalPrice from PreInvoice")));
+            decimal total = Convert.ToDecimal(Scalar("select Few from PreInvoiceItem")) * 2500;
+            Assert.Equal(total, Convert.ToDecimal(Scalar("select TotalPrice from PreInvoice")));
             Assert.Single(Column(list, "TotalPrice"));
+
+            // adjustments 1 and 2 are the overall discounts the payment form replaces; a charge comes after them
+            db.Sql("insert into AdjustmentType (AdjustmentTypeId, AdjustmentTypeName) values (1, N'افزاینده'), (2, N'کاهنده')");
+            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentTypeId) values (2, N'تخفیف کلی', 2), (2, N'تخفیف خرید', 2), (2, N'حمل', 1)");
+            db.Sql("delete from Setup1 where Name = 'ShowAdjustmentFormAfterInvoiceP' insert into Setup1 (Name, BooleanValue) values ('ShowAdjustmentFormAfterInvoiceP', 1)");
+            HomePageForm.TAG_CODE = "19";
+            Press<InvoicePForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                TypeCode(form, "P-1");
+                Dialog<PreInvoiceMaliForm>(() => Dialog<PreInvoiceAdjustmentForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), adjustment =>
+                {
+                    Get<GridView>(adjustment, "gridView1").SetRowCellValue(2, "BaseValue", 300m);
+                    Get<SimpleButton>(adjustment, "simpleButton_Taeed").PerformClick();
+                }), payment => Get<SimpleButton>(payment, "simpleButton_Taeed").PerformClick());
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Equal(total + 300, Convert.ToDecimal(Scalar("select max(TotalPrice) from PreInvoice")));
+            Assert.Equal(300m, Convert.ToDecimal(Scalar("select Amount from PreInvoiceAdjustment")));
             list.Close();
         }
     }
