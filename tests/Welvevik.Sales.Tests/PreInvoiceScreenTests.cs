@@ -34,7 +34,7 @@ namespace Welvevik.Sales.Tests
         /// <summary>
         /// menu job: a pro-forma made through InvoicePForm, opened by New on its list, is saved with its item
         /// (an empty one is refused first); with the adjustment step on, a charge entered there is added to
-        /// the saved total after the payment form
+        /// the saved total after the payment form; Edit opens a saved one with its item, saved again as it is
         /// </summary>
         [Fact]
         public void PreInvoiceIsSavedFromItsList()
@@ -45,7 +45,8 @@ namespace Welvevik.Sales.Tests
             db.Sql("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار پیش')");
             int uom = Id("insert into UOM (UOMName) values (N'کارتن')");
-            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'چای', 'P-1', " + uom + ", " + anbar + ", 2500, 1)");
+            int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'نوشیدنی', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'غذایی')") + ")");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'چای', 'P-1', " + uom + ", " + anbar + ", " + group + ", 2500, 1)");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
             db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
 
@@ -93,6 +94,20 @@ namespace Welvevik.Sales.Tests
             });
             Assert.Equal(total + 300, Convert.ToDecimal(Scalar("select max(TotalPrice) from PreInvoice")));
             Assert.Equal(300m, Convert.ToDecimal(Scalar("select Amount from PreInvoiceAdjustment")));
+
+            db.Sql("delete from Setup1 where Name = 'ShowAdjustmentFormAfterInvoiceP'");
+            Focus(list, "TotalPrice", Column(list, "TotalPrice")[0]);
+            db.Messages.Clear();
+            Press<InvoicePForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                // a saved edit closes the form itself
+                db.Answer = DialogResult.Yes;
+                if (form.Visible) form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.True(db.Messages.Contains("عملیات اصلاح با موفقیت انجام شد "), string.Join("\n", db.Messages));
+            Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from PreInvoiceItem")));
             list.Close();
         }
     }

@@ -249,7 +249,7 @@ public partial class PreInvoiceList : MySimpleBaseList
             return;
 
         var invoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "PreInvoiceId"));
-        var preInvoice = m_PreInvoiceDA.GetById(invoiceId);
+        var preInvoice = m_PreInvoiceDA.GetPreInvoiceSimpleById(invoiceId);
         if (preInvoice == null)
         {
             XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
