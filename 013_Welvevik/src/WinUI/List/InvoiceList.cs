@@ -18,7 +18,7 @@ namespace Welvevik.WinUI.List;
 /// waste Z, as InvoiceDA.FindDataSetTopInvoiceFDTO lists them): the invoices above, the items of the
 /// focused one below. New opens an empty sales invoice, Edit the focused invoice in the form of its type;
 /// the forms save the invoice, and the list reloads when they close. An invoice form opens it with its
-/// own kind (askingForm 'F', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
+/// own kind (askingForm 'F', 'K', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
 /// invoice chosen with OK into its grid, read in that form's row type.
 /// </summary>
 public partial class InvoiceList : MySimpleBaseList
@@ -111,6 +111,7 @@ public partial class InvoiceList : MySimpleBaseList
         switch (myAskingForm)
         {
             case 'F': invoiceFItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceFItem(invoiceId)); break;
+            case 'K': invoiceKItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceKItem(invoiceId)); break;
             case 'P': invoicePItem = NullWhenEmpty(m_InvoiceDA.GetInvoicePItem(invoiceId)); break;
             case 'Q': invoiceQItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceQItem(invoiceId)); break;
             case 'X': invoiceXItem = NullWhenEmpty(m_InvoiceDA.GetInvoiceXItem(invoiceId)); break;
@@ -333,6 +334,7 @@ public partial class InvoiceList : MySimpleBaseList
 
     /// <summary> the items of the invoice chosen with OK, for the form of that kind; null when it no longer has any </summary>
     public List<InvoiceFItemGrid_DapperDATA> invoiceFItem;
+    public List<InvoiceKItemGrid_DapperDATA> invoiceKItem;
     public List<InvoicePItemGrid_DapperDATA> invoicePItem;
     public List<InvoiceQItemGrid_DapperDATA> invoiceQItem;
     public List<InvoiceXItemGrid_DapperDATA> invoiceXItem;

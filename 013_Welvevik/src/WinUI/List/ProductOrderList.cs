@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 
 /// <summary>
 /// The product orders of one type ('F' a customer's order, 'K' our own order). The menu opens it
-/// with an empty kind: the orders are made, changed and deleted here. An invoice form (kind "F",
+/// with an empty kind: the orders are made, changed and deleted here. An invoice form (kind "F", "K",
 /// "S", "P", "X", "Y") or the transfer between stores ("H") opens it to pick an order of its
 /// customer: the confirmed order's customer, description and items, made into that form's grid
 /// rows, are read from the public members.
@@ -29,6 +29,7 @@ public partial class ProductOrderList : MySimpleBaseList
     public string ProductOrderDescription;
     public List<InvoiceFItemGrid_DapperDATA> TheInvoiceFItemGridByDapper;
     public List<InvoiceSItemGrid_DapperDATA> TheInvoiceSItemGridByDapper;
+    public List<InvoiceKItemGrid_DapperDATA> TheInvoiceKItemGridByDapper;
     public List<InvoicePItemGrid_DapperDATA> TheInvoicePItemGridByDapper;
     public List<InvoiceXItemGrid_DapperDATA> TheInvoiceXItemGridByDapper;
     public List<InvoiceYItemGrid_DapperDATA> TheInvoiceYItemGridByDapper;
@@ -322,6 +323,7 @@ public partial class ProductOrderList : MySimpleBaseList
         {
             case "F": TheInvoiceFItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceF(id); break;
             case "S": TheInvoiceSItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceS(id); break;
+            case "K": TheInvoiceKItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceK(id); break;
             case "P": TheInvoicePItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceP(id); break;
             case "X": TheInvoiceXItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceX(id); break;
             case "Y": TheInvoiceYItemGridByDapper = m_ProductOrderDA.GetProductOrderItemForInvoiceY(id); break;
