@@ -586,5 +586,38 @@ namespace Welvevik.MODEL.DA
                 new SanadDA().Delete(sanadId, cmd);
             }
         }
+
+        /// <summary>
+        /// After a purchase invoice is saved: each product's purchase price becomes its last
+        /// purchase's price per base unit (ProductDA.UpdatePurchasePriceInvoiceK reads it; this
+        /// invoice's price when there is none) and its sale price the one the invoice gave it
+        /// (UpdatePhiForoshInKharidInvoice keeps the old one for 0), in one transaction.
+        /// </summary>
+        public void UpdateProductPricesOfPurchase(InvoiceData Invoice_Data)
+        {
+            var productDA = new ProductDA();
+            using (var con = new SqlConnection(_ConSTR))
+            {
+                try
+                {
+                    con.Open();
+                    using (var trans = con.BeginTransaction())
+                    using (var cmd = new SqlCommand { Connection = con, Transaction = trans })
+                    {
+                        foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
+                        {
+                            decimal price = item.FewInUOM == 0 ? item.price : item.price / item.FewInUOM;
+                            productDA.UpdatePurchasePriceInvoiceK(item.ProductId, price, cmd);
+                            productDA.UpdatePhiForoshInKharidInvoice(item.ProductId, item.PhiForoshInKharidInvoice, cmd);
+                        }
+                        trans.Commit();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+            }
+        }
     }
 }
