@@ -1,0 +1,85 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.MODEL.DA;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Purchase.Tests
+{
+    /// <summary> the purchase invoice screen (InvoiceKForm) </summary>
+    [Collection("screens")]
+    public class InvoiceKScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public InvoiceKScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary>
+        /// a purchase typed into the screen by product code and confirmed by a user who buys on credit
+        /// only: refused while it has no row, then saved with its stock, the debt to the seller and the
+        /// product's new sale price
+        /// </summary>
+        [Fact]
+        public void PurchaseTypedIntoTheScreenIsSavedOnCredit()
+        {
+            Scalar("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار 92')");
+            int buying = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خرید', '50192', '501', '92', '')");
+            Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروشنده', '301920001', '301', '92', '0001')");
+            int seller = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('S-92', N'فروشنده', 0, 1, 1, '', '', '', '301', '92', '0001')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, PurchasePrice, SalePrice, IsActive, SarfaslIdForKharid) values (N'برنج', 'K-92', " + uom + ", " + anbar + ", 800, 1000, 1, " + buying + ")");
+            Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 5)");
+            // the code cell looks the code up directly (no search window on this machine)
+            Scalar("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            decimal debtBefore = new CustomerDA().RetMandehHesab(seller);
+
+            HomePageForm.CurrentUser_Data.KharidJustNesieh = true;
+            var form = new InvoiceKForm(false, false);
+            try
+            {
+                form.Show();
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = seller;
+                var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
+                db.Messages.Clear();
+                taeed.PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("سطری در فاکتور ثبت نشده"));
+
+                // the code typed into the code cell, Enter pressed; the row's sale price changed
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new TextEdit { EditValue = "K-92" }, new KeyEventArgs(Keys.Return) });
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                Assert.Equal(1, view.DataRowCount);
+                view.SetRowCellValue(0, "PhiForoshInKharidInvoice", 1200m);
+                Dialog<InvoiceResultForm>(() => taeed.PerformClick(), result => result.Close());
+            }
+            finally
+            {
+                HomePageForm.CurrentUser_Data.KharidJustNesieh = false;
+                form.Close();
+            }
+
+            string messages = string.Join("\n", db.Messages);
+            int id = Convert.ToInt32(Scalar("select max(InvoiceId) from Invoice where InvoiceType = 'K' and CustomerId = " + seller));
+            Assert.True(id > 0, messages);
+            decimal total = Convert.ToDecimal(Scalar("select TotalPrice from Invoice where InvoiceId = " + id));
+            Assert.Equal(total, Convert.ToDecimal(Scalar("select FNesieh from Invoice where InvoiceId = " + id)));
+            Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from InvoiceItem where InvoiceId = " + id)));
+            Assert.Equal(6m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
+            Assert.Equal(1200m, Convert.ToDecimal(Scalar("select SalePrice from Product where ProductId = " + product)));
+            // the whole purchase is owed to the seller
+            Assert.Equal(total, Math.Abs(new CustomerDA().RetMandehHesab(seller) - debtBefore));
+        }
+    }
+}
