@@ -73,7 +73,9 @@ namespace Welvevik.Purchase.Tests
             string messages = string.Join("\n", db.Messages);
             int id = Convert.ToInt32(Scalar("select max(InvoiceId) from Invoice where InvoiceType = 'K' and CustomerId = " + seller));
             Assert.True(id > 0, messages);
-            decimal total = Convert.ToDecimal(Scalar("select TotalPrice from Invoice where InvoiceId = " + id));
+            // all of it on credit: the invoice's total with its tax and levy
+            decimal total = Convert.ToDecimal(Scalar("select TotalPrice + SumMaliat + SumAvarez from Invoice where InvoiceId = " + id));
+            Assert.True(total > 0, messages);
             Assert.Equal(total, Convert.ToDecimal(Scalar("select FNesieh from Invoice where InvoiceId = " + id)));
             Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from InvoiceItem where InvoiceId = " + id)));
             Assert.Equal(6m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
