@@ -68,6 +68,80 @@ namespace Welvevik.WinUI.Forms
             return My_InvoiceFResid_DataSet;
         }
 
+        /// <summary>
+        /// The receipt of what was paid with the purchase (asked for in the payment dialog): this
+        /// computer's chosen layout (InvoiceFResid_RepDefaultName) or the built-in one, with the
+        /// voucher, the parts paid and the cheques; printed straight (its copies) or shown, as this
+        /// computer is set.
+        /// </summary>
+        private void PrintMyInvoiceResid(InvoiceData myInvoicePrint)
+        {
+            string host = System.Net.Dns.GetHostName().Trim().ToLower();
+            string reportName = m_MyPcDefaultDA.GetStringByName(host, "InvoiceFResid_RepDefaultName");
+            bool directPrint = m_MyPcDefaultDA.GetBoolByName(host, "InvoiceFResidDirectPrint");
+            int fewPrint = Math.Max(1, m_InvoicePrintSettingDA.GetIdByName("DefaultInvoiceFResidFewPrint"));
+            string printerName = m_MyPcDefaultDA.GetStringByName(host, "DefaultInvoiceFResidPrinterName");
+            if (printerName == "") printerName = m_MyPcDefaultDA.GetStringByName(host, "DefaultPrinterName");
+            Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
+
+            StiReport report = stiReport_InvoiceFResid;
+            if (reportName != "" && reportName != SafeFarsiStr("طرح پیش فرض"))
+            {
+                StiUserReportDATA layout = m_StiUserReportDA.GetByReportName("InvoiceFResid", reportName);
+                if (layout == null)
+                {
+                    XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    Enabled = true;
+                    return;
+                }
+                report = new StiReport();
+                report.Load(layout.StiReportFileStream);
+            }
+
+            string sanadNumber = myInvoicePrint.theSanad.SanadNumber1.ToString();
+            if (myInvoicePrint.theSanad.SanadNumber2 > 0) sanadNumber += "/" + myInvoicePrint.theSanad.SanadNumber2;
+            report.ReportName = Text + "- سند شماره " + sanadNumber;
+            if (directPrint) report.PrinterSettings.PrinterName = printerName;
+            // the variables are set on the compiled report
+            report.Compile();
+            report["SanadNumber"] = sanadNumber;
+            report["SanadDate"] = m_CommonDA.MiladiToShamsi(myInvoicePrint.theSanad.SanadDate);
+            report["SanadTime"] = myInvoicePrint.theSanad.SanadTime;
+            report["Comment"] = myInvoicePrint.theSanad.Comment;
+            report["Naghd"] = myInvoicePrint.FNaghd;
+            report["Cart"] = myInvoicePrint.FCart;
+            report["Check"] = myInvoicePrint.FCheck + myInvoicePrint.FCheckKharji;
+            report["Takhfif"] = myInvoicePrint.TotalDiscount;
+            report["Ezafat"] = myInvoicePrint.TotalCharge;
+            string unit = m_InvoicePrintSettingDA.GetStringLowByName("UnitMali");
+            decimal paid = myInvoicePrint.FNaghd + myInvoicePrint.Bon + myInvoicePrint.FCart + myInvoicePrint.FCheck + myInvoicePrint.FCheckKharji;
+            report["Sharh"] = "مبلغ " + m_CommonDA.FixedMyNumber(paid.ToString(System.Globalization.CultureInfo.InvariantCulture)) + " " + unit + " به "
+                + m_InvoicePrintSettingDA.GetStringLowByName("TitleOfCustomer") + " " + myInvoicePrint.theCustomer.FirstName + " " + myInvoicePrint.theCustomer.LastName
+                + "بابت فاکتور خرید شماره " + myInvoicePrint.InvoiceNumber + " به شرح زیر پرداخت شد";
+            bool showMandeh = m_SoftwareSettingDA.GetBoolByName("ShowMandehInResid");
+            report["ShowMandehInResid"] = showMandeh;
+            report["Mandeh"] = "";
+            if (showMandeh)
+            {
+                // a balance of 0 or more is the party's debt, a negative one its credit
+                decimal mandeh = m_CustomerDA.RetMandehHesab(myInvoicePrint.CustomerId);
+                report["Mandeh"] = "مانده حساب " + (mandeh >= 0 ? "بدهکاری" : "بستانکاری") + " شما مبلغ "
+                    + m_CommonDA.FixedMyNumber(Math.Abs(mandeh).ToString(System.Globalization.CultureInfo.InvariantCulture)) + " " + unit + " می باشد .";
+            }
+            report["UserName"] = myInvoicePrint.theUsers == null ? "" : myInvoicePrint.theUsers.UserName;
+            report.RegData("اطلاعات رسید", GetInvoiceFResidGridDtos(myInvoicePrint));
+            report.Render();
+            report.Dictionary.Synchronize();
+            if (directPrint)
+            {
+                report.Print(false, Convert.ToInt16(fewPrint));
+            }
+            else
+            {
+                report.Show(true);
+            }
+        }
+
         private void PrintMyHavalehK(int invoiceId, bool directPrint, int fewPrint)
         {
 

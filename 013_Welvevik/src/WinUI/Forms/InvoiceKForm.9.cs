@@ -775,7 +775,7 @@ namespace Welvevik.WinUI.Forms
                 my_InvoiceDATA.TasviehDate = my_InvoiceDATA.InvoiceDate;
                 my_InvoiceDATA.EndComment = "";
                 my_InvoiceDATA.QC = true;
-                SaveInvoice(false, checkEdit_PrintInvoiceInPakhshJustNesieh.Checked, false);
+                SaveInvoice(false, checkEdit_PrintInvoiceInPakhshJustNesieh.Checked, false, false);
                 return;
             }
 
@@ -803,7 +803,7 @@ namespace Welvevik.WinUI.Forms
             if (payment.ShowDialog() != DialogResult.OK) return;
             m_CustomerDA.ClearCustomerRamz(payment.Invoice_Data.CustomerId);
             my_InvoiceDATA = payment.Invoice_Data;
-            SaveInvoice(payment._IsTasviyehInMarkaz, payment.myFormData.PrintInvoice, payment.myFormData.PrintHavaleh);
+            SaveInvoice(payment._IsTasviyehInMarkaz, payment.myFormData.PrintInvoice, payment.myFormData.PrintHavaleh, payment.myFormData.PrintResid);
         }
 
         /// <summary>
@@ -1030,10 +1030,10 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Saves the built invoice (new, or over the stored one), sets the products' last purchase and
-        /// sale prices, shows the result and prints what was asked. A new invoice leaves the form
-        /// ready for the next one; an edited one closes it.
+        /// sale prices, shows the result and prints what was asked (invoice, store slip, receipt). A
+        /// new invoice leaves the form ready for the next one; an edited one closes it.
         /// </summary>
-        private void SaveInvoice(bool isTasviyehInMarkaz, bool printInvoice, bool printHavaleh)
+        private void SaveInvoice(bool isTasviyehInMarkaz, bool printInvoice, bool printHavaleh, bool printResid)
         {
             if (NewMode)
             {
@@ -1072,6 +1072,8 @@ namespace Welvevik.WinUI.Forms
             {
                 if (printInvoice) PrintMyInvoiceK(my_InvoiceDATA.InvoiceId, my_InvoiceDATA.InvoiceNumber, FewKharidPrint > 0, FewKharidPrint);
                 if (printHavaleh) PrintMyHavalehK(my_InvoiceDATA.InvoiceId, InvoiceKHavalehFewPrint > 0, InvoiceKHavalehFewPrint);
+                // a receipt only for what was paid at once
+                if (printResid && my_InvoiceDATA.FNaghd + my_InvoiceDATA.FCart + my_InvoiceDATA.FCheck + my_InvoiceDATA.FCheckKharji > 0) PrintMyInvoiceResid(my_InvoiceDATA);
             }
             catch (Exception ex)
             {
