@@ -39,10 +39,12 @@ namespace Welvevik.Purchase.Tests
             int buying = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خرید', '50192', '501', '92', '')");
             Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروشنده', '301920001', '301', '92', '0001')");
             int seller = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('S-92', N'فروشنده', 0, 1, 1, '', '', '', '301', '92', '0001')");
-            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, PurchasePrice, SalePrice, IsActive, SarfaslIdForKharid) values (N'برنج', 'K-92', " + uom + ", " + anbar + ", 800, 1000, 1, " + buying + ")");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه K-92')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه K-92', " + main + ")");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, PurchasePrice, SalePrice, IsActive, SarfaslIdForKharid) values (N'برنج', 'K-92', " + uom + ", " + anbar + ", " + sub + ", '', 800, 1000, 1, " + buying + ")");
             Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 5)");
             // the code cell looks the code up directly (no search window on this machine)
-            Scalar("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            Scalar("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
             decimal debtBefore = new CustomerDA().RetMandehHesab(seller);
 
             HomePageForm.CurrentUser_Data.KharidJustNesieh = true;
