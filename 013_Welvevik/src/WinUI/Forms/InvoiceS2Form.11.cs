@@ -461,6 +461,17 @@ namespace Welvevik.WinUI.Forms
       }
 
     }
+
+    /// <summary>
+    /// Empties the item list without asking and rebinds the grid to a copy of it.
+    /// </summary>
+    private void myJustDelAllRow()
+    {
+      my_SpeedInvoiceDATA.TheInvoiceSItemGridByDapper = new List<InvoiceSItemGrid_DapperDATA>();
+      gridControl1.DataSource = my_SpeedInvoiceDATA.TheInvoiceSItemGridByDapper.ToArray();
+      gridControl1.ForceInitialize();
+      SelectActiveRowAndColumn();
+    }
     #endregion procedure;
   }
 }

@@ -207,6 +207,15 @@ namespace Welvevik.WinUI.Forms
                 Refresh_NumericTotalPrice();
             }
         }
+
+        /// <summary>
+        /// This form sets no invoice-level service, discount or surcharge (the save takes the row
+        /// totals as they are), so the invoice total it shows is its grid's footer sum.
+        /// </summary>
+        private void Refresh_NumericTotalPrice()
+        {
+            gridView1.UpdateTotalSummary();
+        }
         private void barButtonItem_DefineInOtherAnbar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Users need either the other-warehouse right or supervisor rights. Without both, the

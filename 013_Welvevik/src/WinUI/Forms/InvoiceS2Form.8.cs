@@ -22,8 +22,8 @@ namespace Welvevik.WinUI.Forms
         /// Methodto insert a product in gridview products
         /// </summary>
         private void insertProductIntoGridview(Product_AnbarDATA productAnbarData, int thisUOMId, decimal thisFewInUOM
-            , string s1, bool GetCodeNoScale, bool usethisFew, decimal thisFew, bool usethisFewBox, int thisFewBox, bool usethisPrice
-            , decimal thisPrice, long ghabzId)
+            , string s1, bool GetCodeNoScale, bool usethisFew = false, decimal thisFew = 0, bool usethisFewBox = false, int thisFewBox = 0, bool usethisPrice = false
+            , decimal thisPrice = 0, long ghabzId = 0)
         {
             #region ExistanceAnbar Detections
             GridView TheGridview = gridView1;

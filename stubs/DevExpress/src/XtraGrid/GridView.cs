@@ -220,6 +220,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (args.Allow && menu.Items.Count > 0) menu.Show(Grid, e.Location);
         }
 
+        public void UpdateTotalSummary() => UpdateFooter();
+
         protected override void UpdateFooter()
         {
             var f = GridControl?.MainView == this ? GridControl.Footer : null;
