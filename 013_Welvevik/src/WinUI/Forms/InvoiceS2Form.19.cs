@@ -434,6 +434,41 @@ namespace Welvevik.WinUI.Forms
 
         }
 
+        /// <summary>
+        /// Fills the message template with the saved invoice and the party's balance and, with the
+        /// SmsFileLink kit, a link to the invoice's PDF; the user confirms the text before it is
+        /// queued.
+        /// </summary>
+        private void SendInvoiceSPooyaSMSToOneCustomer(CustomerData theCustomer, SMSPooyaDATA my_SMSPooya, bool _newMode)
+        {
+            if (!CustomerSmsQueue.CanSend(this, theCustomer))
+                return;
+            const string fileHost = "files.example";
+            SpeedInvoiceDATA invoice = my_SpeedInvoiceDATA;
+            string invoiceDate = m_CommonDA.MiladiToShamsi(invoice.StartDate);
+            string fileName = "";
+            if (SplashForm._Kit.IndexOf("SmsFileLink") >= 0)
+            {
+                // New/Edit and the invoice id, then its date and time as yyyyMMddHHmmss.
+                fileName = "VelmeRia" + (_newMode ? "New" : "Edit") + "InvoiceS_" + invoice.SpeedInvoiceId + "_" + invoiceDate.Replace("/", "") + invoice.StartTime.Replace(":", "") + ".pdf";
+            }
+            string text = my_SMSPooya.SMSBody.Replace("[FullName]", theCustomer.FullName)
+                .Replace("[SpeedInvoiceId]", invoice.SpeedInvoiceId.ToString())
+                .Replace("[TotalPrice]", string.Format("{0:N0}", invoice.TotalPrice))
+                .Replace("[UserName]", HomePageForm.CurrentUser_Data.UserName)
+                .Replace("[CurrentDate]", m_CommonDA.MiladiToShamsi(DateTime.Now))
+                .Replace("[CurrentTime]", m_CommonDA.CurrentTimeLong())
+                .Replace("[FNaghd]", string.Format("{0:N0}", invoice.FNaghd))
+                .Replace("[FCart]", string.Format("{0:N0}", invoice.Fcart))
+                .Replace("[FNesieh]", string.Format("{0:N0}", invoice.FNesieh))
+                .Replace("[Takhfif]", string.Format("{0:N0}", invoice.TotalDiscount))
+                .Replace("[CustomerMandeh]", my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0 ? CustomerSmsQueue.Balance(theCustomer.CustomerId) : "")
+                .Replace("[FileLink]", fileName == "" ? "" : CustomerSmsQueue.FileLink(fileHost, fileName))
+                .Replace("[InvoiceOrSanadDate]", invoiceDate)
+                .Replace("[InvoiceOrSanadTime]", invoice.StartTime);
+            int speedInvoiceId = invoice.SpeedInvoiceId;
+            CustomerSmsQueue.ConfirmAndSend(this, alertControl_Message, theCustomer, my_SMSPooya, text, fileHost, fileName, () => SaveMyInvoiceSReportToPdfFile(speedInvoiceId, fileName));
+        }
 
     }//پایان کلاس InvoiceS2Form
 
