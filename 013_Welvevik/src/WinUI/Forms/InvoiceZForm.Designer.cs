@@ -108,10 +108,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_RestoreToDefault = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_PreviewGrid = new DevExpress.XtraBars.BarButtonItem();
             this.stiReport_InvoiceZ = new Stimulsoft.Report.StiReport();
-            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
             this.invoiceZ_DataSet = new InvoiceZ_DataSet();
             this.stiReport_HavalehZ = new StiReport();
-            this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جداول رسید انبار فاکتور ضایعات", this.havalehZ_DataSet1);
             this.havalehZ_DataSet1 = new HavalehZ_DataSet();
             this.gridControl_PopupContainerEdit_ProductCode = new DevExpress.XtraGrid.GridControl();
             this.gridView_PopupContainerEdit_ProductCode = new GridView();
@@ -119,7 +117,6 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_ProductCodeInpopupContainerControlProductCode = new LabelControl();
             this.panelControl1 = new PanelControl();
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed = new SimpleButton();
-            this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
             this.barSubItem_RestoreFrom = new DevExpress.XtraBars.BarSubItem();
             this.barHeaderItem_FromInvoice = new DevExpress.XtraBars.BarHeaderItem();
             this.barButtonItem_RestoreFromInvoiceF = new DevExpress.XtraBars.BarButtonItem();
@@ -146,6 +143,9 @@ namespace Welvevik.WinUI.Forms
             this.xtraTabControl_Category = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabControl_Sarbarg = new DevExpress.XtraTab.XtraTabControl();
             this.radioGroup_InnerSearchTypeInPartialName = new RadioGroup();
+            this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
+            this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جداول رسید انبار فاکتور ضایعات", this.havalehZ_DataSet1);
+            this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
             this.SuspendLayout();
             this.textEdit_InvoiceNumber.Name = "textEdit_InvoiceNumber";
             this.popupContainerControl_ProductCode.Name = "popupContainerControl_ProductCode";
