@@ -18,132 +18,97 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager();
-            this.panelControl_BottomInvoice = new DevExpress.XtraEditors.PanelControl();
-            this.labelControl_InvoiceDescription = new DevExpress.XtraEditors.LabelControl();
-            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.panelControl_CallerId = new DevExpress.XtraEditors.PanelControl();
-            this.simpleButton_CallerIdCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_CallerIdAccept = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line8 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line7 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line6 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line5 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line4 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line3 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton_Line2 = new DevExpress.XtraEditors.SimpleButton();
-            this.textEdit_CustomerCallerId = new DevExpress.XtraEditors.TextEdit();
-            this.simpleButton_Line1 = new DevExpress.XtraEditors.SimpleButton();
-            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.alertControl_DibalPosScale = new DevExpress.XtraBars.Alerter.AlertControl();
+            this.alertControl_Message = new DevExpress.XtraBars.Alerter.AlertControl();
             this.bar1 = new DevExpress.XtraBars.Bar();
-            this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
-            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
-            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
-            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.barButtonItem_PreInvoiceToInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem_EstelamPrice = new DevExpress.XtraBars.BarSubItem();
-            this.barButtonItem_EstelamPriceF = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_EstelamPriceK = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_EstelamPriceFCustomer = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_EstelamPriceKCustomer = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_SelectFromListMenu = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_SelectVaseteh = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_DelOneRow = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_DelAllRow = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_SoftwareSetting = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_PrintBarcode = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_ChangeSpecificationOfProduct = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_DefineInOtherAnbar = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_Calculator = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_Kardex = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GetProductCodeFromTextFile = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GetProductListFromExcellFile = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem_ReplaceRow = new DevExpress.XtraBars.BarSubItem();
-            this.barButtonItem_GotoFirstRow = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GotoLastRow = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GotoCustomRow = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_MoveUp = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_MoveDown = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem3 = new DevExpress.XtraBars.BarSubItem();
+            this.bar_Common = new DevExpress.XtraBars.Bar();
+            this.bar_LastInvoice = new DevExpress.XtraBars.Bar();
+            this.bar_MovaghatInvoice = new DevExpress.XtraBars.Bar();
+            this.bar_Navigation = new DevExpress.XtraBars.Bar();
+            this.bar_SefareshCake = new DevExpress.XtraBars.Bar();
+            this.bar_Setting = new DevExpress.XtraBars.Bar();
+            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem21 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem22 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem23 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem24 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem25 = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem_ColumnValueChange = new DevExpress.XtraBars.BarSubItem();
+            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem6 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Adjustment = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Calculator = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ChangeDarsadasiFewCol = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ChangeSpecificationOfProduct = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ConvertAndroidInvoiceToInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DecreaseFewInvoiceItem = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DefineInOtherAnbar = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DelAllRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DelOneRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DelRowComment = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EstalamFromBranch = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EstelamPriceF = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EstelamPriceFCustomer = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EstelamPriceK = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EstelamPriceKCustomer = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Exit = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_FewColChange = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_FirstInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Font = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GardeshMazadKasriItem = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GetInvoiceItemFromProductOrder = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GetProductCodeFromInvoiceTextFile = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GetProductCodeFromTextFile = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GetProductListFromExcellFile = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GotoCustomRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GotoFirstRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GotoLastRow = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Kardex = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_LastInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_LoadFromSefareshChap = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_LoadInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_MoienOfCustomer = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_MoveDown = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_MoveUp = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_NextInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_OpenCashDrawer = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_OpenCashDrawerTop = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PreInvoiceToInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PreviewGrid = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PreviousInvoice = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_PriceValueChange = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PrintBarcode = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PrintBarcodeListi = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PrintLastSpeedInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PrintSetting = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RefreshMovhaghat = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RefreshProducts = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RePrintInvoice = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RestoreFromMemory = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RestoreToDefault = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Sabegheh = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SaveLayout = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SecondMo = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SefareshCake = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SelectFromListMenu = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SelectFromProductList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SelectVaseteh = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SoftwareSetting = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_TahvilCake = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_TakhfifPercentChange = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_TakhfifValueChange = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_ChangeDarsadasiFewCol = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_PrintBarcodeListi = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GetInvoiceItemFromProductOrder = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GardeshMazadKasriItem = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_Sabegheh = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_DecreaseFewInvoiceItem = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_LoadFromSefareshChap = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_MoienOfCustomer = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_DelRowComment = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu();
-            this.imageList_Menu = new System.Windows.Forms.ImageList();
-            this.toolTipController_MenuButtons = new DevExpress.Utils.ToolTipController();
-            this.timer_CallerId = new System.Windows.Forms.Timer();
-            this.serialPort1 = new System.IO.Ports.SerialPort();
-            this.serialPort2 = new System.IO.Ports.SerialPort();
-            this.dockPanel_ProductMenu = new DevExpress.XtraBars.Docking.DockPanel();
-            this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.dockPanel_TopInvoice = new DevExpress.XtraBars.Docking.DockPanel();
-            this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.textEdit_InvoiceNumber = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_InvoiceNumber = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl_CustomerMandehTashkhis = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl_CustomerMandeh = new DevExpress.XtraEditors.LabelControl();
-            this.dateEdit_InvoiceDate = new DevExpress.XtraEditors.DateEdit();
-            this.textEdit_CustomerMandeh = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_InvoiceDate = new DevExpress.XtraEditors.LabelControl();
-            this.simpleButton_CustomerCode = new DevExpress.XtraEditors.SimpleButton();
-            this.textEdit_OfficeTel = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit_OfficeMobile = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit_Address = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_Address = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl_OfficeMobile = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit_CustomerCode = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_CustomerCode = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl_OfficeTel = new DevExpress.XtraEditors.LabelControl();
-            this.simpleButton_Customer = new DevExpress.XtraEditors.SimpleButton();
-            this.lookUpEdit_Customer = new DevExpress.XtraEditors.LookUpEdit();
-            this.labelControl_Customer = new DevExpress.XtraEditors.LabelControl();
-            this.xtraTabControl_Sarbarg = new DevExpress.XtraTab.XtraTabControl();
-            this.xtraTabControl_Category = new DevExpress.XtraTab.XtraTabControl();
-            this.barStaticItem_UserName = new DevExpress.XtraBars.BarStaticItem();
-            this.barStaticItem_Today = new DevExpress.XtraBars.BarStaticItem();
-            this.bar_Common = new DevExpress.XtraBars.Bar();
-            this.barButtonItem_PrintLastSpeedInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_LoadInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.bar_LastInvoice = new DevExpress.XtraBars.Bar();
-            this.barButtonItem10 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_NextInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barEditItem1 = new DevExpress.XtraBars.BarEditItem();
-            this.barButtonItem_PreviousInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem13 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_RePrintInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.simpleButton_Peik = new DevExpress.XtraEditors.SimpleButton();
-            this.lookUpEdit_Peik = new DevExpress.XtraEditors.LookUpEdit();
-            this.checkEdit_Peik = new DevExpress.XtraEditors.CheckEdit();
-            this.checkEdit_BiroonBar = new DevExpress.XtraEditors.CheckEdit();
-            this.bar_Setting = new DevExpress.XtraBars.Bar();
-            this.barButtonItem_PrintSetting = new DevExpress.XtraBars.BarButtonItem();
-            this.popupMenu_PrinterSetting = new DevExpress.XtraBars.PopupMenu();
-            this.barHeaderItem1 = new DevExpress.XtraBars.BarHeaderItem();
+            this.barButtonItem_UpdateVaznDibalPosScale = new DevExpress.XtraBars.BarButtonItem();
+            this.barCheckItem_AutoFilterRow = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_FindPanel = new DevExpress.XtraBars.BarCheckItem();
+            this.barCheckItem_GroupPanel = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Print0 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Print1 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Print2 = new DevExpress.XtraBars.BarCheckItem();
@@ -151,30 +116,12 @@ namespace Welvevik.WinUI.Forms
             this.barCheckItem_Print4 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Print5 = new DevExpress.XtraBars.BarCheckItem();
             this.barCheckItem_Print6 = new DevExpress.XtraBars.BarCheckItem();
-            this.barToggleSwitchItem1 = new DevExpress.XtraBars.BarToggleSwitchItem();
-            this.textEdit_RFIDMessage = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_RFID = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit_RFID = new DevExpress.XtraEditors.TextEdit();
-            this.barStaticItem_LastSpeedInvoiceNumberLable = new DevExpress.XtraBars.BarStaticItem();
-            this.barEditItem_LastSpeedInvoiceNumber = new DevExpress.XtraBars.BarEditItem();
-            this.repositoryItemTextEdit_LastSpeedInvoiceNumber = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.barEditItem_LastSpeedInvoiceTotalPrice = new DevExpress.XtraBars.BarEditItem();
-            this.barButtonItem_Adjustment = new DevExpress.XtraBars.BarButtonItem();
-            this.barEditItem2 = new DevExpress.XtraBars.BarEditItem();
-            this.bar_Navigation = new DevExpress.XtraBars.Bar();
-            this.barButtonItem_LastInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_FirstInvoice = new DevExpress.XtraBars.BarButtonItem();
-            this.barEditItem_CustomInvoice = new DevExpress.XtraBars.BarEditItem();
-            this.repositoryItemTextEdit_CustomInvoice = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            this.bar_MovaghatInvoice = new DevExpress.XtraBars.Bar();
-            this.barEditItem_Movaghat20 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem3 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem4 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem5 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem6 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem7 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem8 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem9 = new DevExpress.XtraBars.BarEditItem();
+            this.barcodePrint_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barEditItem1 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem10 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem11 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem12 = new DevExpress.XtraBars.BarEditItem();
@@ -185,92 +132,145 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem17 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem18 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem19 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem2 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem20 = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem21 = new DevExpress.XtraBars.BarEditItem();
-            this.barEditItem_UserForMovaghat = new DevExpress.XtraBars.BarEditItem();
-            this.barButtonItem_RefreshMovhaghat = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem9 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
-            this.speedInvoiceS_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceS_DataSet();
-            this.bar_SefareshCake = new DevExpress.XtraBars.Bar();
-            this.barButtonItem_SefareshCake = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_TahvilCake = new DevExpress.XtraBars.BarButtonItem();
-            this.textEdit10 = new DevExpress.XtraEditors.TextEdit();
-            this.splitContainerControl_ProductMenu = new DevExpress.XtraEditors.SplitContainerControl();
-            this.barcodePrint_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet();
-            this.barButtonItem_EstalamFromBranch = new DevExpress.XtraBars.BarButtonItem();
-            this.stiReport_SpeedInvoiceS = new Stimulsoft.Report.StiReport();
-            this.stiReport_Ghabz = new Stimulsoft.Report.StiReport();
-            this.ghabz_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.Ghabz_DataSet();
-            this.stiReport_ForFishPrinting = new Stimulsoft.Report.StiReport();
-            this.forFishPrinting_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.ForFishPrinting_DataSet();
-            this.stiReport_PrintEachRowOfInvoice = new Stimulsoft.Report.StiReport();
-            this.printEachRowOfInvoice_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.PrintEachRowOfInvoice_DataSet();
-            this.popupContainerControl_ProductCode = new DevExpress.XtraEditors.PopupContainerControl();
-            this.gridControl_PopupContainerEdit_ProductCode = new DevExpress.XtraGrid.GridControl();
-            this.gridView_PopupContainerEdit_ProductCode = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.textEdit_ProductCodeInpopupContainerControlProductCode = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_ProductCodeInpopupContainerControlProductCode = new DevExpress.XtraEditors.LabelControl();
-            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed = new DevExpress.XtraEditors.SimpleButton();
-            this.barButtonItem_RestoreToDefault = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_PreviewGrid = new DevExpress.XtraBars.BarButtonItem();
-            this.barCheckItem_AutoFilterRow = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_FindPanel = new DevExpress.XtraBars.BarCheckItem();
-            this.barCheckItem_GroupPanel = new DevExpress.XtraBars.BarCheckItem();
-            this.pictureEdit_ProductPicture = new DevExpress.XtraEditors.PictureEdit();
-            this.barEditItem_ProductImage = new DevExpress.XtraBars.BarEditItem();
             this.barEditItem22 = new DevExpress.XtraBars.BarEditItem();
-            this.barButtonItem_Font = new DevExpress.XtraBars.BarButtonItem();
-            this.fontDialog1 = new System.Windows.Forms.FontDialog();
-            this.barButtonItem_RefreshProducts = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_UpdateVaznDibalPosScale = new DevExpress.XtraBars.BarButtonItem();
             this.barEditItem23 = new DevExpress.XtraBars.BarEditItem();
-            this.repositoryItemGridLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.alertControl_DibalPosScale = new DevExpress.XtraBars.Alerter.AlertControl();
-            this.dockPanel_PosScaleDibal = new DevExpress.XtraBars.Docking.DockPanel();
-            this.controlContainer2 = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.barButtonItem_Exit = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_SaveLayout = new DevExpress.XtraBars.BarButtonItem();
-            this.barToggleSwitchItem_SecondMonitor = new DevExpress.XtraBars.BarToggleSwitchItem();
-            this.barButtonItem_SecondMo = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItem_RestoreFrom = new DevExpress.XtraBars.BarSubItem();
+            this.barEditItem3 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem4 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem5 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem6 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem7 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem8 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem9 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_CustomInvoice = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_LastSpeedInvoiceNumber = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_LastSpeedInvoiceTotalPrice = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_Movaghat20 = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_ProductImage = new DevExpress.XtraBars.BarEditItem();
+            this.barEditItem_UserForMovaghat = new DevExpress.XtraBars.BarEditItem();
+            this.barHeaderItem1 = new DevExpress.XtraBars.BarHeaderItem();
             this.barHeaderItem2 = new DevExpress.XtraBars.BarHeaderItem();
-            this.barButtonItem_RestoreFromMemory = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_SelectFromProductList = new DevExpress.XtraBars.BarButtonItem();
-            this.alertControl_Message = new DevExpress.XtraBars.Alerter.AlertControl();
-            this.stiReport_BarcodeLablePrint = new Stimulsoft.Report.StiReport();
-            this.lottery_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.Lottery_DataSet();
-            this.stiReport_Lottery = new Stimulsoft.Report.StiReport();
-            this.hideContainerTop = new DevExpress.XtraBars.Docking.AutoHideContainer();
-            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit_ProductCodeInpopupContainerControlProductName = new DevExpress.XtraEditors.TextEdit();
-            this.labelControl_ProductCodeInpopupContainerControlProductName = new DevExpress.XtraEditors.LabelControl();
-            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barStaticItem1 = new DevExpress.XtraBars.BarStaticItem();
+            this.barStaticItem_LastSpeedInvoiceNumberLable = new DevExpress.XtraBars.BarStaticItem();
+            this.barStaticItem_Today = new DevExpress.XtraBars.BarStaticItem();
+            this.barStaticItem_UserName = new DevExpress.XtraBars.BarStaticItem();
+            this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItem3 = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItem_ColumnValueChange = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItem_EstelamPrice = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItem_ReplaceRow = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItem_RestoreFrom = new DevExpress.XtraBars.BarSubItem();
+            this.barToggleSwitchItem1 = new DevExpress.XtraBars.BarToggleSwitchItem();
+            this.barToggleSwitchItem_SecondMonitor = new DevExpress.XtraBars.BarToggleSwitchItem();
             this.buttonEdit_InvoiceDescription = new DevExpress.XtraEditors.ButtonEdit();
-            this.radioGroup_InnerSearchTypeInPartialName = new DevExpress.XtraEditors.RadioGroup();
-            this.barButtonItem_OpenCashDrawer = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem_OpenCashDrawerTop = new DevExpress.XtraBars.BarButtonItem();
-            this.hideContainerRight = new DevExpress.XtraBars.Docking.AutoHideContainer();
-            this.hideContainerBottom = new DevExpress.XtraBars.Docking.AutoHideContainer();
-            this.dockPanel_PosScaleTozinSadr = new DevExpress.XtraBars.Docking.DockPanel();
+            this.checkEdit_BiroonBar = new DevExpress.XtraEditors.CheckEdit();
+            this.checkEdit_Peik = new DevExpress.XtraEditors.CheckEdit();
+            this.controlContainer2 = new DevExpress.XtraBars.Docking.ControlContainer();
             this.controlContainer3 = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.gaugeControl_WeigthFromTozinSadr = new DevExpress.XtraGauges.Win.GaugeControl();
+            this.dateEdit_InvoiceDate = new DevExpress.XtraEditors.DateEdit();
             this.digitalBackgroundLayerComponent_ScaleValue = new DevExpress.XtraGauges.Win.Gauges.Digital.DigitalBackgroundLayerComponent();
-            this.labelControl_MessageFromTozinSadrScale = new DevExpress.XtraEditors.LabelControl();
-            this.simpleButton_TARE_TozinSadrPosScale = new DevExpress.XtraEditors.SimpleButton();
             this.digitalGauge_TozinSadrScaleValue = new DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge();
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager();
+            this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.dockPanel2_Container = new DevExpress.XtraBars.Docking.ControlContainer();
+            this.dockPanel_PosScaleDibal = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel_PosScaleTozinSadr = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel_ProductMenu = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanel_TopInvoice = new DevExpress.XtraBars.Docking.DockPanel();
+            this.fontDialog1 = new System.Windows.Forms.FontDialog();
+            this.forFishPrinting_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.ForFishPrinting_DataSet();
+            this.gaugeControl_WeigthFromTozinSadr = new DevExpress.XtraGauges.Win.GaugeControl();
+            this.ghabz_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.Ghabz_DataSet();
+            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
+            this.gridControl_PopupContainerEdit_ProductCode = new DevExpress.XtraGrid.GridControl();
+            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridView_PopupContainerEdit_ProductCode = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.hideContainerBottom = new DevExpress.XtraBars.Docking.AutoHideContainer();
+            this.hideContainerRight = new DevExpress.XtraBars.Docking.AutoHideContainer();
+            this.hideContainerTop = new DevExpress.XtraBars.Docking.AutoHideContainer();
+            this.imageList_Menu = new System.Windows.Forms.ImageList();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_Address = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_Customer = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_CustomerCode = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_CustomerMandeh = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_CustomerMandehTashkhis = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_InvoiceDate = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_InvoiceDescription = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_InvoiceNumber = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_MessageFromTozinSadrScale = new DevExpress.XtraEditors.LabelControl();
             this.labelControl_NegativeWeightOfTozinSadrScale = new DevExpress.XtraEditors.LabelControl();
-            this.repositoryItemButtonEdit_Minus = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.labelControl_OfficeMobile = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_OfficeTel = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_ProductCodeInpopupContainerControlProductCode = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_ProductCodeInpopupContainerControlProductName = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl_RFID = new DevExpress.XtraEditors.LabelControl();
+            this.lookUpEdit_Customer = new DevExpress.XtraEditors.LookUpEdit();
+            this.lookUpEdit_Peik = new DevExpress.XtraEditors.LookUpEdit();
+            this.lottery_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.Lottery_DataSet();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl_BottomInvoice = new DevExpress.XtraEditors.PanelControl();
+            this.panelControl_CallerId = new DevExpress.XtraEditors.PanelControl();
+            this.pictureEdit_ProductPicture = new DevExpress.XtraEditors.PictureEdit();
+            this.popupContainerControl_ProductCode = new DevExpress.XtraEditors.PopupContainerControl();
+            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu_PrinterSetting = new DevExpress.XtraBars.PopupMenu();
+            this.printEachRowOfInvoice_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.PrintEachRowOfInvoice_DataSet();
+            this.radioGroup_InnerSearchTypeInPartialName = new DevExpress.XtraEditors.RadioGroup();
             this.repositoryItemButtonEdit_Del = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repositoryItemButtonEdit_Minus = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.repositoryItemButtonEdit_Plus = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.simpleButton_ZakhirehMovaghat = new DevExpress.XtraEditors.SimpleButton();
+            this.repositoryItemGridLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.repositoryItemTextEdit_CustomInvoice = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemTextEdit_LastSpeedInvoiceNumber = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.serialPort1 = new System.IO.Ports.SerialPort();
+            this.serialPort2 = new System.IO.Ports.SerialPort();
+            this.simpleButton_CallerIdAccept = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_CallerIdCancel = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_Continue = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Customer = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_CustomerCode = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line1 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line2 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line3 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line4 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line5 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line6 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line7 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Line8 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_Peik = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_PopupContainerEdit_ProductCode_Taeed = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_TARE_TozinSadrPosScale = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_ZakhirehMovaghat = new DevExpress.XtraEditors.SimpleButton();
+            this.speedInvoiceS_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceS_DataSet();
+            this.splitContainerControl_ProductMenu = new DevExpress.XtraEditors.SplitContainerControl();
+            this.stiReport_BarcodeLablePrint = new Stimulsoft.Report.StiReport();
+            this.stiReport_ForFishPrinting = new Stimulsoft.Report.StiReport();
+            this.stiReport_Ghabz = new Stimulsoft.Report.StiReport();
+            this.stiReport_Lottery = new Stimulsoft.Report.StiReport();
+            this.stiReport_PrintEachRowOfInvoice = new Stimulsoft.Report.StiReport();
+            this.stiReport_SpeedInvoiceS = new Stimulsoft.Report.StiReport();
+            this.textEdit10 = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_Address = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_CustomerCallerId = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_CustomerCode = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_CustomerMandeh = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_InvoiceNumber = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_OfficeMobile = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_OfficeTel = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_ProductCodeInpopupContainerControlProductCode = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_ProductCodeInpopupContainerControlProductName = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_RFID = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit_RFIDMessage = new DevExpress.XtraEditors.TextEdit();
+            this.timer_CallerId = new System.Windows.Forms.Timer();
+            this.toolTipController_MenuButtons = new DevExpress.Utils.ToolTipController();
+            this.xtraTabControl_Category = new DevExpress.XtraTab.XtraTabControl();
+            this.xtraTabControl_Sarbarg = new DevExpress.XtraTab.XtraTabControl();
             this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات فاکتور", this.speedInvoiceS_DataSet1);
             this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات قرعه کشی", this.lottery_DataSet1);
             this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات قبض", this.ghabz_DataSet1);
@@ -278,353 +278,130 @@ namespace Welvevik.WinUI.Forms
             this.stiReportDataSource5 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات فیش به تعداد اقلام فاکتور", this.printEachRowOfInvoice_DataSet1);
             this.stiReportDataSource6 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات کالا", this.barcodePrint_DataSet1);
             this.SuspendLayout();
-            this.panelControl_BottomInvoice.Name = "panelControl_BottomInvoice";
-            this.labelControl_InvoiceDescription.Name = "labelControl_InvoiceDescription";
+            InvoiceFormDesign.NameFields(this);
             this.labelControl_InvoiceDescription.Text = "توضیحات :";
-            this.gridControl1.Name = "gridControl1";
-            this.gridView1.Name = "gridView1";
-            this.panelControl_CallerId.Name = "panelControl_CallerId";
-            this.simpleButton_CallerIdCancel.Name = "simpleButton_CallerIdCancel";
             this.simpleButton_CallerIdCancel.Text = "انصراف";
-            this.simpleButton_CallerIdAccept.Name = "simpleButton_CallerIdAccept";
             this.simpleButton_CallerIdAccept.Text = "تایید";
-            this.simpleButton_Line8.Name = "simpleButton_Line8";
-            this.simpleButton_Line7.Name = "simpleButton_Line7";
-            this.simpleButton_Line6.Name = "simpleButton_Line6";
-            this.simpleButton_Line5.Name = "simpleButton_Line5";
-            this.simpleButton_Line4.Name = "simpleButton_Line4";
-            this.simpleButton_Line3.Name = "simpleButton_Line3";
-            this.simpleButton_Line2.Name = "simpleButton_Line2";
-            this.textEdit_CustomerCallerId.Name = "textEdit_CustomerCallerId";
-            this.simpleButton_Line1.Name = "simpleButton_Line1";
-            this.barDockControlLeft.Name = "barDockControlLeft";
             this.bar1.BarName = "bar1";
-            this.barStaticItem1.Name = "barStaticItem1";
             this.barStaticItem1.Caption = "فروش فوری";
-            this.barDockControlTop.Name = "barDockControlTop";
-            this.barDockControlBottom.Name = "barDockControlBottom";
-            this.barDockControlRight.Name = "barDockControlRight";
-            this.barButtonItem_PreInvoiceToInvoice.Name = "barButtonItem_PreInvoiceToInvoice";
             this.barButtonItem_PreInvoiceToInvoice.Caption = "تبدیل پیش فاکتور به فاکتور فروش";
-            this.barSubItem1.Name = "barSubItem1";
             this.barSubItem1.Caption = "barSubItem1";
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice.Name = "barButtonItem_ConvertAndroidInvoiceToInvoice";
             this.barButtonItem_ConvertAndroidInvoiceToInvoice.Caption = "تبدیل سفارش بازاریاب به فاکتور فروش";
-            this.barSubItem_EstelamPrice.Name = "barSubItem_EstelamPrice";
             this.barSubItem_EstelamPrice.Caption = "استعلام قیمت";
-            this.barButtonItem_EstelamPriceF.Name = "barButtonItem_EstelamPriceF";
             this.barButtonItem_EstelamPriceF.Caption = "نمایش قیمتهای فروش قبلی";
-            this.barButtonItem_EstelamPriceK.Name = "barButtonItem_EstelamPriceK";
             this.barButtonItem_EstelamPriceK.Caption = "نمایش قیمت های خرید قبلی";
-            this.barButtonItem_EstelamPriceFCustomer.Name = "barButtonItem_EstelamPriceFCustomer";
             this.barButtonItem_EstelamPriceFCustomer.Caption = "نمایش قیمتهای فروش قبلی به طرف حساب فاکتور";
-            this.barButtonItem_EstelamPriceKCustomer.Name = "barButtonItem_EstelamPriceKCustomer";
             this.barButtonItem_EstelamPriceKCustomer.Caption = "نمایش قیمتهای خرید قبلی از طرف حساب فاکتور";
-            this.barButtonItem_SelectFromListMenu.Name = "barButtonItem_SelectFromListMenu";
             this.barButtonItem_SelectFromListMenu.Caption = "انتخاب کالا از لیست";
-            this.barButtonItem_SelectVaseteh.Name = "barButtonItem_SelectVaseteh";
             this.barButtonItem_SelectVaseteh.Caption = "انتخاب واسطه برای فاکتور ";
-            this.barButtonItem_DelOneRow.Name = "barButtonItem_DelOneRow";
             this.barButtonItem_DelOneRow.Caption = "حذف یک سطر";
-            this.barButtonItem_DelAllRow.Name = "barButtonItem_DelAllRow";
             this.barButtonItem_DelAllRow.Caption = "حذف همه سطرها";
-            this.barButtonItem5.Name = "barButtonItem5";
             this.barButtonItem5.Caption = "معین طرف حساب";
-            this.barButtonItem6.Name = "barButtonItem6";
             this.barButtonItem6.Caption = "barButtonItem6";
-            this.barButtonItem_SoftwareSetting.Name = "barButtonItem_SoftwareSetting";
             this.barButtonItem_SoftwareSetting.Caption = "فرم تنظیمات";
-            this.barButtonItem_PrintBarcode.Name = "barButtonItem_PrintBarcode";
             this.barButtonItem_PrintBarcode.Caption = "چاپ بارکد";
-            this.barButtonItem_ChangeSpecificationOfProduct.Name = "barButtonItem_ChangeSpecificationOfProduct";
             this.barButtonItem_ChangeSpecificationOfProduct.Caption = "تغییر مشخصات کالا";
-            this.barButtonItem_DefineInOtherAnbar.Name = "barButtonItem_DefineInOtherAnbar";
             this.barButtonItem_DefineInOtherAnbar.Caption = "معرفی کالا در سایر انبارها";
-            this.barButtonItem_Calculator.Name = "barButtonItem_Calculator";
             this.barButtonItem_Calculator.Caption = "ماشین حساب";
-            this.barButtonItem_Kardex.Name = "barButtonItem_Kardex";
             this.barButtonItem_Kardex.Caption = "کاردکس کالا ";
-            this.barButtonItem_GetProductCodeFromTextFile.Name = "barButtonItem_GetProductCodeFromTextFile";
             this.barButtonItem_GetProductCodeFromTextFile.Caption = "ورود اطلاعات از فایل متنی";
-            this.barButtonItem_GetProductListFromExcellFile.Name = "barButtonItem_GetProductListFromExcellFile";
             this.barButtonItem_GetProductListFromExcellFile.Caption = "دریافت کالا از فایل اکسل";
-            this.barSubItem_ReplaceRow.Name = "barSubItem_ReplaceRow";
             this.barSubItem_ReplaceRow.Caption = "جابجایی سطرها";
-            this.barButtonItem_GotoFirstRow.Name = "barButtonItem_GotoFirstRow";
             this.barButtonItem_GotoFirstRow.Caption = "برو به سطر اول";
-            this.barButtonItem_GotoLastRow.Name = "barButtonItem_GotoLastRow";
             this.barButtonItem_GotoLastRow.Caption = "برو به سطر آخر";
-            this.barButtonItem_GotoCustomRow.Name = "barButtonItem_GotoCustomRow";
             this.barButtonItem_GotoCustomRow.Caption = "برو به سطر ...";
-            this.barButtonItem_MoveUp.Name = "barButtonItem_MoveUp";
             this.barButtonItem_MoveUp.Caption = "برو به یک سطر بالاتر";
-            this.barButtonItem_MoveDown.Name = "barButtonItem_MoveDown";
             this.barButtonItem_MoveDown.Caption = "برو به یک سطر پایین تر";
-            this.barSubItem3.Name = "barSubItem3";
             this.barSubItem3.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem21.Name = "barButtonItem21";
             this.barButtonItem21.Caption = "barButtonItem21";
-            this.barButtonItem22.Name = "barButtonItem22";
             this.barButtonItem22.Caption = "barButtonItem22";
-            this.barButtonItem23.Name = "barButtonItem23";
             this.barButtonItem23.Caption = "barButtonItem23";
-            this.barButtonItem24.Name = "barButtonItem24";
             this.barButtonItem24.Caption = "barButtonItem24";
-            this.barButtonItem25.Name = "barButtonItem25";
             this.barButtonItem25.Caption = "barButtonItem25";
-            this.barSubItem_ColumnValueChange.Name = "barSubItem_ColumnValueChange";
             this.barSubItem_ColumnValueChange.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem_FewColChange.Name = "barButtonItem_FewColChange";
             this.barButtonItem_FewColChange.Caption = "تغییر گروهی مقدار ستون تعداد";
-            this.barButtonItem_PriceValueChange.Name = "barButtonItem_PriceValueChange";
             this.barButtonItem_PriceValueChange.Caption = "تغییر گروهی مقدار ستون قیمت";
-            this.barButtonItem_TakhfifPercentChange.Name = "barButtonItem_TakhfifPercentChange";
             this.barButtonItem_TakhfifPercentChange.Caption = "تغییر گروهی مقدار ستون درصد تخفیف";
-            this.barButtonItem_TakhfifValueChange.Name = "barButtonItem_TakhfifValueChange";
             this.barButtonItem_TakhfifValueChange.Caption = "تغییر گروهی مقدار ستون مبلغ تخفیف";
-            this.barButtonItem_ChangeDarsadasiFewCol.Name = "barButtonItem_ChangeDarsadasiFewCol";
             this.barButtonItem_ChangeDarsadasiFewCol.Caption = "کاهش درصدی تعداد اقلام فاکتور";
-            this.barButtonItem_PrintBarcodeListi.Name = "barButtonItem_PrintBarcodeListi";
             this.barButtonItem_PrintBarcodeListi.Caption = "چاپ گروهی لیبل بارکد کالا";
-            this.barButtonItem_GetInvoiceItemFromProductOrder.Name = "barButtonItem_GetInvoiceItemFromProductOrder";
-            this.barButtonItem_GardeshMazadKasriItem.Name = "barButtonItem_GardeshMazadKasriItem";
             this.barButtonItem_GardeshMazadKasriItem.Caption = "گزارش کاردکس مازاد و کسری کالا";
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile.Name = "barButtonItem_GetProductCodeFromInvoiceTextFile";
             this.barButtonItem_GetProductCodeFromInvoiceTextFile.Caption = "دریافت کالا از فایل متنی فاکتور";
-            this.barButtonItem_Sabegheh.Name = "barButtonItem_Sabegheh";
             this.barButtonItem_Sabegheh.Caption = "سابقه مشتری";
-            this.barButtonItem_DecreaseFewInvoiceItem.Name = "barButtonItem_DecreaseFewInvoiceItem";
             this.barButtonItem_DecreaseFewInvoiceItem.Caption = "کاهش تعداد اقلام فاکتور ";
-            this.barButtonItem_LoadFromSefareshChap.Name = "barButtonItem_LoadFromSefareshChap";
             this.barButtonItem_LoadFromSefareshChap.Caption = "فراخوانی سفارش چاپخانه";
-            this.barButtonItem_MoienOfCustomer.Name = "barButtonItem_MoienOfCustomer";
             this.barButtonItem_MoienOfCustomer.Caption = "معین طرف حساب";
-            this.barButtonItem_DelRowComment.Name = "barButtonItem_DelRowComment";
             this.barButtonItem_DelRowComment.Caption = "حذف توضیح سطری";
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.popupMenu1.Name = "popupMenu1";
-            this.dockPanel_ProductMenu.Name = "dockPanel_ProductMenu";
             this.dockPanel_ProductMenu.Text = "منوی کالا";
-            this.dockPanel2_Container.Name = "dockPanel2_Container";
-            this.dockPanel_TopInvoice.Name = "dockPanel_TopInvoice";
             this.dockPanel_TopInvoice.Text = "مشخصات فوقانی فاکتور";
-            this.dockPanel1_Container.Name = "dockPanel1_Container";
-            this.textEdit_InvoiceNumber.Name = "textEdit_InvoiceNumber";
-            this.labelControl_InvoiceNumber.Name = "labelControl_InvoiceNumber";
             this.labelControl_InvoiceNumber.Text = "شماره فاکتور :";
-            this.labelControl_CustomerMandehTashkhis.Name = "labelControl_CustomerMandehTashkhis";
             this.labelControl_CustomerMandehTashkhis.Text = "بدهکار";
-            this.labelControl_CustomerMandeh.Name = "labelControl_CustomerMandeh";
             this.labelControl_CustomerMandeh.Text = "مانده :";
-            this.dateEdit_InvoiceDate.Name = "dateEdit_InvoiceDate";
-            this.textEdit_CustomerMandeh.Name = "textEdit_CustomerMandeh";
-            this.labelControl_InvoiceDate.Name = "labelControl_InvoiceDate";
             this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
-            this.simpleButton_CustomerCode.Name = "simpleButton_CustomerCode";
             this.simpleButton_CustomerCode.Text = "...";
-            this.textEdit_OfficeTel.Name = "textEdit_OfficeTel";
-            this.textEdit_OfficeMobile.Name = "textEdit_OfficeMobile";
-            this.textEdit_Address.Name = "textEdit_Address";
-            this.labelControl_Address.Name = "labelControl_Address";
             this.labelControl_Address.Text = "آدرس :";
-            this.labelControl_OfficeMobile.Name = "labelControl_OfficeMobile";
             this.labelControl_OfficeMobile.Text = "موبایل :";
-            this.textEdit_CustomerCode.Name = "textEdit_CustomerCode";
-            this.labelControl_CustomerCode.Name = "labelControl_CustomerCode";
             this.labelControl_CustomerCode.Text = "کد طرف حساب :";
-            this.labelControl_OfficeTel.Name = "labelControl_OfficeTel";
             this.labelControl_OfficeTel.Text = "تلفن :";
-            this.simpleButton_Customer.Name = "simpleButton_Customer";
             this.simpleButton_Customer.Text = "...";
-            this.lookUpEdit_Customer.Name = "lookUpEdit_Customer";
-            this.labelControl_Customer.Name = "labelControl_Customer";
             this.labelControl_Customer.Text = "نام طرف حساب :";
-            this.xtraTabControl_Sarbarg.Name = "xtraTabControl_Sarbarg";
-            this.xtraTabControl_Category.Name = "xtraTabControl_Category";
-            this.barStaticItem_UserName.Name = "barStaticItem_UserName";
             this.barStaticItem_UserName.Caption = "نام کاربر";
-            this.barStaticItem_Today.Name = "barStaticItem_Today";
             this.barStaticItem_Today.Caption = "تاریخ";
             this.bar_Common.BarName = "bar_Common";
-            this.barButtonItem_PrintLastSpeedInvoice.Name = "barButtonItem_PrintLastSpeedInvoice";
             this.barButtonItem_PrintLastSpeedInvoice.Caption = "چاپ آخرین فاکتور";
-            this.barButtonItem_LoadInvoice.Name = "barButtonItem_LoadInvoice";
             this.bar_LastInvoice.BarName = "bar_LastInvoice";
-            this.barButtonItem10.Name = "barButtonItem10";
-            this.barButtonItem_NextInvoice.Name = "barButtonItem_NextInvoice";
             this.barButtonItem_NextInvoice.Caption = "بعدی";
-            this.barEditItem1.Name = "barEditItem1";
-            this.barButtonItem_PreviousInvoice.Name = "barButtonItem_PreviousInvoice";
             this.barButtonItem_PreviousInvoice.Caption = "قبلی";
-            this.barButtonItem13.Name = "barButtonItem13";
-            this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem_RePrintInvoice.Name = "barButtonItem_RePrintInvoice";
-            this.simpleButton_Peik.Name = "simpleButton_Peik";
             this.simpleButton_Peik.Text = "...";
-            this.lookUpEdit_Peik.Name = "lookUpEdit_Peik";
-            this.checkEdit_Peik.Name = "checkEdit_Peik";
             this.checkEdit_Peik.Properties.Caption = "پیک :";
-            this.checkEdit_BiroonBar.Name = "checkEdit_BiroonBar";
             this.checkEdit_BiroonBar.Properties.Caption = "بیرون بر";
             this.bar_Setting.BarName = "bar_Setting";
-            this.barButtonItem_PrintSetting.Name = "barButtonItem_PrintSetting";
             this.barButtonItem_PrintSetting.Caption = "تنظیمات چاپ";
-            this.popupMenu_PrinterSetting.Name = "popupMenu_PrinterSetting";
-            this.barHeaderItem1.Name = "barHeaderItem1";
             this.barHeaderItem1.Caption = "تعداد چاپ فاکتور";
-            this.barCheckItem_Print0.Name = "barCheckItem_Print0";
             this.barCheckItem_Print0.Caption = "0";
-            this.barCheckItem_Print1.Name = "barCheckItem_Print1";
             this.barCheckItem_Print1.Caption = "1";
-            this.barCheckItem_Print2.Name = "barCheckItem_Print2";
             this.barCheckItem_Print2.Caption = "2";
-            this.barCheckItem_Print3.Name = "barCheckItem_Print3";
             this.barCheckItem_Print3.Caption = "3";
-            this.barCheckItem_Print4.Name = "barCheckItem_Print4";
             this.barCheckItem_Print4.Caption = "4";
-            this.barCheckItem_Print5.Name = "barCheckItem_Print5";
             this.barCheckItem_Print5.Caption = "5";
-            this.barCheckItem_Print6.Name = "barCheckItem_Print6";
             this.barCheckItem_Print6.Caption = "6";
-            this.barToggleSwitchItem1.Name = "barToggleSwitchItem1";
-            this.textEdit_RFIDMessage.Name = "textEdit_RFIDMessage";
-            this.labelControl_RFID.Name = "labelControl_RFID";
             this.labelControl_RFID.Text = "RFID :";
-            this.textEdit_RFID.Name = "textEdit_RFID";
-            this.barStaticItem_LastSpeedInvoiceNumberLable.Name = "barStaticItem_LastSpeedInvoiceNumberLable";
-            this.barEditItem_LastSpeedInvoiceNumber.Name = "barEditItem_LastSpeedInvoiceNumber";
             this.barEditItem_LastSpeedInvoiceNumber.Caption = "شماره آخرین فاکتور ثبتی";
-            this.repositoryItemTextEdit_LastSpeedInvoiceNumber.Name = "repositoryItemTextEdit_LastSpeedInvoiceNumber";
-            this.barEditItem_LastSpeedInvoiceTotalPrice.Name = "barEditItem_LastSpeedInvoiceTotalPrice";
             this.barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
-            this.barButtonItem_Adjustment.Name = "barButtonItem_Adjustment";
             this.barButtonItem_Adjustment.Caption = "اضافات و کسورات";
-            this.barEditItem2.Name = "barEditItem2";
             this.bar_Navigation.BarName = "bar_Navigation";
-            this.barButtonItem_LastInvoice.Name = "barButtonItem_LastInvoice";
             this.barButtonItem_LastInvoice.Caption = "آخرین";
-            this.barButtonItem_FirstInvoice.Name = "barButtonItem_FirstInvoice";
             this.barButtonItem_FirstInvoice.Caption = "اولین";
-            this.barEditItem_CustomInvoice.Name = "barEditItem_CustomInvoice";
             this.barEditItem_CustomInvoice.Caption = "شماره فاکتور خاص";
-            this.repositoryItemTextEdit_CustomInvoice.Name = "repositoryItemTextEdit_CustomInvoice";
             this.bar_MovaghatInvoice.BarName = "bar_MovaghatInvoice";
-            this.barEditItem_Movaghat20.Name = "barEditItem_Movaghat20";
-            this.barEditItem3.Name = "barEditItem3";
-            this.barEditItem4.Name = "barEditItem4";
-            this.barEditItem5.Name = "barEditItem5";
-            this.barEditItem6.Name = "barEditItem6";
-            this.barEditItem7.Name = "barEditItem7";
-            this.barEditItem8.Name = "barEditItem8";
-            this.barEditItem9.Name = "barEditItem9";
-            this.barEditItem10.Name = "barEditItem10";
-            this.barEditItem11.Name = "barEditItem11";
-            this.barEditItem12.Name = "barEditItem12";
-            this.barEditItem13.Name = "barEditItem13";
-            this.barEditItem14.Name = "barEditItem14";
-            this.barEditItem15.Name = "barEditItem15";
-            this.barEditItem16.Name = "barEditItem16";
-            this.barEditItem17.Name = "barEditItem17";
-            this.barEditItem18.Name = "barEditItem18";
-            this.barEditItem19.Name = "barEditItem19";
-            this.barEditItem20.Name = "barEditItem20";
-            this.barEditItem21.Name = "barEditItem21";
-            this.barEditItem_UserForMovaghat.Name = "barEditItem_UserForMovaghat";
-            this.barButtonItem_RefreshMovhaghat.Name = "barButtonItem_RefreshMovhaghat";
-            this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem9.Name = "barButtonItem9";
-            this.barButtonItem11.Name = "barButtonItem11";
             this.bar_SefareshCake.BarName = "bar_SefareshCake";
-            this.barButtonItem_SefareshCake.Name = "barButtonItem_SefareshCake";
             this.barButtonItem_SefareshCake.Caption = "سفارش کیک";
-            this.barButtonItem_TahvilCake.Name = "barButtonItem_TahvilCake";
             this.barButtonItem_TahvilCake.Caption = "تحویل کیک";
-            this.textEdit10.Name = "textEdit10";
-            this.splitContainerControl_ProductMenu.Name = "splitContainerControl_ProductMenu";
-            this.barButtonItem_EstalamFromBranch.Name = "barButtonItem_EstalamFromBranch";
             this.barButtonItem_EstalamFromBranch.Caption = "استعلام از شعب";
-            this.popupContainerControl_ProductCode.Name = "popupContainerControl_ProductCode";
-            this.gridControl_PopupContainerEdit_ProductCode.Name = "gridControl_PopupContainerEdit_ProductCode";
-            this.gridView_PopupContainerEdit_ProductCode.Name = "gridView_PopupContainerEdit_ProductCode";
-            this.panelControl2.Name = "panelControl2";
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Name = "textEdit_ProductCodeInpopupContainerControlProductCode";
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Name = "labelControl_ProductCodeInpopupContainerControlProductCode";
             this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
-            this.panelControl1.Name = "panelControl1";
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Name = "simpleButton_PopupContainerEdit_ProductCode_Taeed";
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید F3";
-            this.barButtonItem_RestoreToDefault.Name = "barButtonItem_RestoreToDefault";
             this.barButtonItem_RestoreToDefault.Caption = "برگشت به پیش فرض";
-            this.barButtonItem_PreviewGrid.Name = "barButtonItem_PreviewGrid";
             this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
-            this.barCheckItem_AutoFilterRow.Name = "barCheckItem_AutoFilterRow";
             this.barCheckItem_AutoFilterRow.Caption = "سطر فیلتر خودکار";
-            this.barCheckItem_FindPanel.Name = "barCheckItem_FindPanel";
             this.barCheckItem_FindPanel.Caption = "بخش جستجوی اطلاعات";
-            this.barCheckItem_GroupPanel.Name = "barCheckItem_GroupPanel";
             this.barCheckItem_GroupPanel.Caption = "بخش گروه بندی اطلاعات";
-            this.pictureEdit_ProductPicture.Name = "pictureEdit_ProductPicture";
-            this.barEditItem_ProductImage.Name = "barEditItem_ProductImage";
-            this.barEditItem22.Name = "barEditItem22";
-            this.barButtonItem_Font.Name = "barButtonItem_Font";
             this.barButtonItem_Font.Caption = "فونت جدول";
-            this.barButtonItem_RefreshProducts.Name = "barButtonItem_RefreshProducts";
             this.barButtonItem_RefreshProducts.Caption = "نوسازی کالاها";
-            this.barButtonItem_UpdateVaznDibalPosScale.Name = "barButtonItem_UpdateVaznDibalPosScale";
-            this.barEditItem23.Name = "barEditItem23";
-            this.repositoryItemGridLookUpEdit1View.Name = "repositoryItemGridLookUpEdit1View";
-            this.dockPanel_PosScaleDibal.Name = "dockPanel_PosScaleDibal";
             this.dockPanel_PosScaleDibal.Text = "ترازو";
-            this.controlContainer2.Name = "controlContainer2";
-            this.barButtonItem_Exit.Name = "barButtonItem_Exit";
             this.barButtonItem_Exit.Caption = "خروج";
-            this.barButtonItem_SaveLayout.Name = "barButtonItem_SaveLayout";
             this.barButtonItem_SaveLayout.Caption = "ذخیره چیدمان";
-            this.barToggleSwitchItem_SecondMonitor.Name = "barToggleSwitchItem_SecondMonitor";
             this.barToggleSwitchItem_SecondMonitor.Caption = "نمایشگر دوم";
-            this.barButtonItem_SecondMo.Name = "barButtonItem_SecondMo";
-            this.barSubItem_RestoreFrom.Name = "barSubItem_RestoreFrom";
             this.barSubItem_RestoreFrom.Caption = "بازیابی از";
-            this.barHeaderItem2.Name = "barHeaderItem2";
-            this.barButtonItem_RestoreFromMemory.Name = "barButtonItem_RestoreFromMemory";
             this.barButtonItem_RestoreFromMemory.Caption = "حافظه";
-            this.barButtonItem_SelectFromProductList.Name = "barButtonItem_SelectFromProductList";
             this.barButtonItem_SelectFromProductList.Caption = "انتخاب از لیست کالاها";
-            this.hideContainerTop.Name = "hideContainerTop";
-            this.labelControl1.Name = "labelControl1";
             this.labelControl1.Text = "Ctrl+N";
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Name = "textEdit_ProductCodeInpopupContainerControlProductName";
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Name = "labelControl_ProductCodeInpopupContainerControlProductName";
             this.labelControl_ProductCodeInpopupContainerControlProductName.Text = "قسمتی از نام کالا :";
-            this.labelControl2.Name = "labelControl2";
             this.labelControl2.Text = "Ctrl+C";
-            this.buttonEdit_InvoiceDescription.Name = "buttonEdit_InvoiceDescription";
-            this.radioGroup_InnerSearchTypeInPartialName.Name = "radioGroup_InnerSearchTypeInPartialName";
-            this.barButtonItem_OpenCashDrawer.Name = "barButtonItem_OpenCashDrawer";
             this.barButtonItem_OpenCashDrawer.Caption = "باز کردن کشوی پول";
-            this.barButtonItem_OpenCashDrawerTop.Name = "barButtonItem_OpenCashDrawerTop";
             this.barButtonItem_OpenCashDrawerTop.Caption = "کشوی پول";
-            this.hideContainerRight.Name = "hideContainerRight";
-            this.hideContainerBottom.Name = "hideContainerBottom";
-            this.dockPanel_PosScaleTozinSadr.Name = "dockPanel_PosScaleTozinSadr";
             this.dockPanel_PosScaleTozinSadr.Text = "ترازو";
-            this.controlContainer3.Name = "controlContainer3";
-            this.gaugeControl_WeigthFromTozinSadr.Name = "gaugeControl_WeigthFromTozinSadr";
-            this.digitalBackgroundLayerComponent_ScaleValue.Name = "digitalBackgroundLayerComponent_ScaleValue";
-            this.labelControl_MessageFromTozinSadrScale.Name = "labelControl_MessageFromTozinSadrScale";
-            this.simpleButton_TARE_TozinSadrPosScale.Name = "simpleButton_TARE_TozinSadrPosScale";
             this.simpleButton_TARE_TozinSadrPosScale.Text = "TARE";
-            this.digitalGauge_TozinSadrScaleValue.Name = "digitalGauge_TozinSadrScaleValue";
-            this.labelControl_NegativeWeightOfTozinSadrScale.Name = "labelControl_NegativeWeightOfTozinSadrScale";
-            this.repositoryItemButtonEdit_Minus.Name = "repositoryItemButtonEdit_Minus";
-            this.repositoryItemButtonEdit_Del.Name = "repositoryItemButtonEdit_Del";
-            this.repositoryItemButtonEdit_Plus.Name = "repositoryItemButtonEdit_Plus";
-            this.simpleButton_ZakhirehMovaghat.Name = "simpleButton_ZakhirehMovaghat";
             this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
-            this.simpleButton_Continue.Name = "simpleButton_Continue";
             this.simpleButton_Continue.Text = "ادامه";
             this.hideContainerTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.hideContainerTop.Height = 22;
@@ -700,13 +477,6 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_CallerIdAccept.Width = 70;
             this.simpleButton_CallerIdCancel.Location = new System.Drawing.Point(848, 8);
             this.simpleButton_CallerIdCancel.Width = 70;
-            this.hideContainerRight.Dock = System.Windows.Forms.DockStyle.Right;
-            this.hideContainerRight.Width = 22;
-            this.dockPanel_ProductMenu.OriginalSize = new System.Drawing.Size(330, 200);
-            this.splitContainerControl_ProductMenu.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainerControl_ProductMenu.Horizontal = false;
-            this.xtraTabControl_Category.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.xtraTabControl_Sarbarg.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dockPanel_PosScaleDibal.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
             this.dockPanel_PosScaleDibal.Width = 260;
             this.hideContainerBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -734,10 +504,6 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_ZakhirehMovaghat.Width = 100;
             this.simpleButton_Continue.Location = new System.Drawing.Point(716, 8);
             this.simpleButton_Continue.Width = 100;
-            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(573, 268);
-            this.popupContainerControl_ProductCode.Visible = false;
-            this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelControl2.Height = 36;
             this.labelControl_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(8, 8);
             this.textEdit_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(104, 8);
             this.textEdit_ProductCodeInpopupContainerControlProductCode.Width = 100;
@@ -750,24 +516,12 @@ namespace Welvevik.WinUI.Forms
             this.labelControl2.Width = 40;
             this.radioGroup_InnerSearchTypeInPartialName.Location = new System.Drawing.Point(504, 8);
             this.radioGroup_InnerSearchTypeInPartialName.Width = 75;
-            this.radioGroup_InnerSearchTypeInPartialName.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "AND"), new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "OR") });
-            this.radioGroup_InnerSearchTypeInPartialName.SelectedIndex = 0;
-            this.gridControl_PopupContainerEdit_ProductCode.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
-            this.gridView_PopupContainerEdit_ProductCode.GridControl = this.gridControl_PopupContainerEdit_ProductCode;
-            this.gridView_PopupContainerEdit_ProductCode.OptionsBehavior.Editable = false;
-            this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelControl1.Height = 34;
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Location = new System.Drawing.Point(5, 5);
-            this.barManager1.Form = this;
+            InvoiceFormDesign.ProductMenu(this.hideContainerRight, this.dockPanel_ProductMenu, this.dockPanel2_Container, this.splitContainerControl_ProductMenu, this.xtraTabControl_Category, this.xtraTabControl_Sarbarg);
+            InvoiceFormDesign.ProductSearchPopup(this.popupContainerControl_ProductCode, this.panelControl2, this.panelControl1, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode, this.radioGroup_InnerSearchTypeInPartialName);
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar1, this.bar_Common, this.bar_LastInvoice, this.bar_Setting, this.bar_Navigation, this.bar_MovaghatInvoice, this.bar_SefareshCake });
             this.barManager1.StatusBar = this.bar1;
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.barManager1.DockControls.AddRange(new DevExpress.XtraBars.BarDockControl[] { this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight });
-            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
-            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
-            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barEditItem_CustomInvoice.Edit = this.repositoryItemTextEdit_CustomInvoice;
             this.barEditItem_LastSpeedInvoiceNumber.Edit = this.repositoryItemTextEdit_LastSpeedInvoiceNumber;
             this.popupMenu1.Manager = this.barManager1;
@@ -784,10 +538,6 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.hideContainerBottom);
             this.Controls.Add(this.dockPanel_PosScaleDibal);
             this.Controls.Add(this.popupContainerControl_ProductCode);
-            this.Controls.Add(this.barDockControlLeft);
-            this.Controls.Add(this.barDockControlRight);
-            this.Controls.Add(this.barDockControlBottom);
-            this.Controls.Add(this.barDockControlTop);
             this.hideContainerTop.Controls.Add(this.dockPanel_TopInvoice);
             this.dockPanel_TopInvoice.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1_Container.Controls.Add(this.labelControl_InvoiceNumber);
@@ -828,11 +578,6 @@ namespace Welvevik.WinUI.Forms
             this.panelControl_CallerId.Controls.Add(this.textEdit_CustomerCallerId);
             this.panelControl_CallerId.Controls.Add(this.simpleButton_CallerIdAccept);
             this.panelControl_CallerId.Controls.Add(this.simpleButton_CallerIdCancel);
-            this.hideContainerRight.Controls.Add(this.dockPanel_ProductMenu);
-            this.dockPanel_ProductMenu.Controls.Add(this.dockPanel2_Container);
-            this.dockPanel2_Container.Controls.Add(this.splitContainerControl_ProductMenu);
-            this.splitContainerControl_ProductMenu.Panel1.Controls.Add(this.xtraTabControl_Category);
-            this.splitContainerControl_ProductMenu.Panel2.Controls.Add(this.xtraTabControl_Sarbarg);
             this.dockPanel_PosScaleDibal.Controls.Add(this.controlContainer2);
             this.hideContainerBottom.Controls.Add(this.dockPanel_PosScaleTozinSadr);
             this.dockPanel_PosScaleTozinSadr.Controls.Add(this.controlContainer3);
@@ -844,9 +589,6 @@ namespace Welvevik.WinUI.Forms
             this.panelControl_BottomInvoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.panelControl_BottomInvoice.Controls.Add(this.simpleButton_ZakhirehMovaghat);
             this.panelControl_BottomInvoice.Controls.Add(this.simpleButton_Continue);
-            this.popupContainerControl_ProductCode.Controls.Add(this.gridControl_PopupContainerEdit_ProductCode);
-            this.popupContainerControl_ProductCode.Controls.Add(this.panelControl1);
-            this.popupContainerControl_ProductCode.Controls.Add(this.panelControl2);
             this.panelControl2.Controls.Add(this.radioGroup_InnerSearchTypeInPartialName);
             this.panelControl2.Controls.Add(this.labelControl2);
             this.panelControl2.Controls.Add(this.labelControl1);
@@ -936,70 +678,88 @@ namespace Welvevik.WinUI.Forms
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Sabegheh));
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_OpenCashDrawer));
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.barStaticItem1,
-            this.barButtonItem_PreInvoiceToInvoice,
-            this.barSubItem1,
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice,
-            this.barSubItem_EstelamPrice,
-            this.barButtonItem_EstelamPriceF,
-            this.barButtonItem_EstelamPriceK,
-            this.barButtonItem_EstelamPriceFCustomer,
-            this.barButtonItem_EstelamPriceKCustomer,
-            this.barButtonItem_SelectFromListMenu,
-            this.barButtonItem_SelectVaseteh,
-            this.barButtonItem_DelOneRow,
-            this.barButtonItem_DelAllRow,
-            this.barButtonItem5,
-            this.barButtonItem6,
-            this.barButtonItem_SoftwareSetting,
-            this.barButtonItem_PrintBarcode,
-            this.barButtonItem_ChangeSpecificationOfProduct,
-            this.barButtonItem_DefineInOtherAnbar,
-            this.barButtonItem_Calculator,
-            this.barButtonItem_Kardex,
-            this.barButtonItem_GetProductCodeFromTextFile,
-            this.barButtonItem_GetProductListFromExcellFile,
-            this.barSubItem_ReplaceRow,
-            this.barButtonItem_GotoFirstRow,
-            this.barButtonItem_GotoLastRow,
-            this.barButtonItem_GotoCustomRow,
-            this.barButtonItem_MoveUp,
-            this.barButtonItem_MoveDown,
-            this.barSubItem3,
+            this.barButtonItem1,
+            this.barButtonItem10,
+            this.barButtonItem11,
+            this.barButtonItem13,
+            this.barButtonItem2,
             this.barButtonItem21,
             this.barButtonItem22,
             this.barButtonItem23,
             this.barButtonItem24,
             this.barButtonItem25,
-            this.barSubItem_ColumnValueChange,
+            this.barButtonItem3,
+            this.barButtonItem4,
+            this.barButtonItem5,
+            this.barButtonItem6,
+            this.barButtonItem7,
+            this.barButtonItem8,
+            this.barButtonItem9,
+            this.barButtonItem_Adjustment,
+            this.barButtonItem_Calculator,
+            this.barButtonItem_ChangeDarsadasiFewCol,
+            this.barButtonItem_ChangeSpecificationOfProduct,
+            this.barButtonItem_ConvertAndroidInvoiceToInvoice,
+            this.barButtonItem_DecreaseFewInvoiceItem,
+            this.barButtonItem_DefineInOtherAnbar,
+            this.barButtonItem_DelAllRow,
+            this.barButtonItem_DelOneRow,
+            this.barButtonItem_DelRowComment,
+            this.barButtonItem_EstalamFromBranch,
+            this.barButtonItem_EstelamPriceF,
+            this.barButtonItem_EstelamPriceFCustomer,
+            this.barButtonItem_EstelamPriceK,
+            this.barButtonItem_EstelamPriceKCustomer,
+            this.barButtonItem_Exit,
             this.barButtonItem_FewColChange,
+            this.barButtonItem_FirstInvoice,
+            this.barButtonItem_Font,
+            this.barButtonItem_GardeshMazadKasriItem,
+            this.barButtonItem_GetInvoiceItemFromProductOrder,
+            this.barButtonItem_GetProductCodeFromInvoiceTextFile,
+            this.barButtonItem_GetProductCodeFromTextFile,
+            this.barButtonItem_GetProductListFromExcellFile,
+            this.barButtonItem_GotoCustomRow,
+            this.barButtonItem_GotoFirstRow,
+            this.barButtonItem_GotoLastRow,
+            this.barButtonItem_Kardex,
+            this.barButtonItem_LastInvoice,
+            this.barButtonItem_LoadFromSefareshChap,
+            this.barButtonItem_LoadInvoice,
+            this.barButtonItem_MoienOfCustomer,
+            this.barButtonItem_MoveDown,
+            this.barButtonItem_MoveUp,
+            this.barButtonItem_NextInvoice,
+            this.barButtonItem_OpenCashDrawer,
+            this.barButtonItem_OpenCashDrawerTop,
+            this.barButtonItem_PreInvoiceToInvoice,
+            this.barButtonItem_PreviewGrid,
+            this.barButtonItem_PreviousInvoice,
             this.barButtonItem_PriceValueChange,
+            this.barButtonItem_PrintBarcode,
+            this.barButtonItem_PrintBarcodeListi,
+            this.barButtonItem_PrintLastSpeedInvoice,
+            this.barButtonItem_PrintSetting,
+            this.barButtonItem_RefreshMovhaghat,
+            this.barButtonItem_RefreshProducts,
+            this.barButtonItem_RePrintInvoice,
+            this.barButtonItem_RestoreFromMemory,
+            this.barButtonItem_RestoreToDefault,
+            this.barButtonItem_Sabegheh,
+            this.barButtonItem_SaveLayout,
+            this.barButtonItem_SecondMo,
+            this.barButtonItem_SefareshCake,
+            this.barButtonItem_SelectFromListMenu,
+            this.barButtonItem_SelectFromProductList,
+            this.barButtonItem_SelectVaseteh,
+            this.barButtonItem_SoftwareSetting,
+            this.barButtonItem_TahvilCake,
             this.barButtonItem_TakhfifPercentChange,
             this.barButtonItem_TakhfifValueChange,
-            this.barButtonItem_ChangeDarsadasiFewCol,
-            this.barButtonItem_PrintBarcodeListi,
-            this.barButtonItem_GetInvoiceItemFromProductOrder,
-            this.barButtonItem_GardeshMazadKasriItem,
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile,
-            this.barButtonItem_Sabegheh,
-            this.barButtonItem_DecreaseFewInvoiceItem,
-            this.barButtonItem_LoadFromSefareshChap,
-            this.barButtonItem_MoienOfCustomer,
-            this.barButtonItem_DelRowComment,
-            this.barButtonItem1,
-            this.barStaticItem_UserName,
-            this.barStaticItem_Today,
-            this.barButtonItem_PrintLastSpeedInvoice,
-            this.barButtonItem_LoadInvoice,
-            this.barButtonItem10,
-            this.barButtonItem_NextInvoice,
-            this.barEditItem1,
-            this.barButtonItem_PreviousInvoice,
-            this.barButtonItem13,
-            this.barButtonItem4,
-            this.barButtonItem_RePrintInvoice,
-            this.barButtonItem_PrintSetting,
-            this.barHeaderItem1,
+            this.barButtonItem_UpdateVaznDibalPosScale,
+            this.barCheckItem_AutoFilterRow,
+            this.barCheckItem_FindPanel,
+            this.barCheckItem_GroupPanel,
             this.barCheckItem_Print0,
             this.barCheckItem_Print1,
             this.barCheckItem_Print2,
@@ -1007,23 +767,7 @@ namespace Welvevik.WinUI.Forms
             this.barCheckItem_Print4,
             this.barCheckItem_Print5,
             this.barCheckItem_Print6,
-            this.barToggleSwitchItem1,
-            this.barStaticItem_LastSpeedInvoiceNumberLable,
-            this.barEditItem_LastSpeedInvoiceNumber,
-            this.barEditItem_LastSpeedInvoiceTotalPrice,
-            this.barButtonItem_Adjustment,
-            this.barEditItem2,
-            this.barButtonItem_LastInvoice,
-            this.barButtonItem_FirstInvoice,
-            this.barEditItem_CustomInvoice,
-            this.barEditItem_Movaghat20,
-            this.barEditItem3,
-            this.barEditItem4,
-            this.barEditItem5,
-            this.barEditItem6,
-            this.barEditItem7,
-            this.barEditItem8,
-            this.barEditItem9,
+            this.barEditItem1,
             this.barEditItem10,
             this.barEditItem11,
             this.barEditItem12,
@@ -1034,40 +778,39 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem17,
             this.barEditItem18,
             this.barEditItem19,
+            this.barEditItem2,
             this.barEditItem20,
             this.barEditItem21,
-            this.barEditItem_UserForMovaghat,
-            this.barButtonItem_RefreshMovhaghat,
-            this.barButtonItem2,
-            this.barButtonItem3,
-            this.barButtonItem7,
-            this.barButtonItem8,
-            this.barButtonItem9,
-            this.barButtonItem11,
-            this.barButtonItem_SefareshCake,
-            this.barButtonItem_TahvilCake,
-            this.barButtonItem_EstalamFromBranch,
-            this.barButtonItem_RestoreToDefault,
-            this.barButtonItem_PreviewGrid,
-            this.barCheckItem_AutoFilterRow,
-            this.barCheckItem_FindPanel,
-            this.barCheckItem_GroupPanel,
-            this.barEditItem_ProductImage,
             this.barEditItem22,
-            this.barButtonItem_Font,
-            this.barButtonItem_RefreshProducts,
-            this.barButtonItem_UpdateVaznDibalPosScale,
             this.barEditItem23,
-            this.barButtonItem_Exit,
-            this.barButtonItem_SaveLayout,
-            this.barToggleSwitchItem_SecondMonitor,
-            this.barButtonItem_SecondMo,
-            this.barSubItem_RestoreFrom,
+            this.barEditItem3,
+            this.barEditItem4,
+            this.barEditItem5,
+            this.barEditItem6,
+            this.barEditItem7,
+            this.barEditItem8,
+            this.barEditItem9,
+            this.barEditItem_CustomInvoice,
+            this.barEditItem_LastSpeedInvoiceNumber,
+            this.barEditItem_LastSpeedInvoiceTotalPrice,
+            this.barEditItem_Movaghat20,
+            this.barEditItem_ProductImage,
+            this.barEditItem_UserForMovaghat,
+            this.barHeaderItem1,
             this.barHeaderItem2,
-            this.barButtonItem_RestoreFromMemory,
-            this.barButtonItem_SelectFromProductList,
-            this.barButtonItem_OpenCashDrawer,
-            this.barButtonItem_OpenCashDrawerTop});
+            this.barStaticItem1,
+            this.barStaticItem_LastSpeedInvoiceNumberLable,
+            this.barStaticItem_Today,
+            this.barStaticItem_UserName,
+            this.barSubItem1,
+            this.barSubItem3,
+            this.barSubItem_ColumnValueChange,
+            this.barSubItem_EstelamPrice,
+            this.barSubItem_ReplaceRow,
+            this.barSubItem_RestoreFrom,
+            this.barToggleSwitchItem1,
+            this.barToggleSwitchItem_SecondMonitor});
+            InvoiceFormDesign.BarFrame(this.barManager1, this, this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight);
             this.gridControl1.BringToFront();
             this.stiReport_SpeedInvoiceS.ReportDataSources.Add(this.stiReportDataSource1);
             this.stiReport_Lottery.ReportDataSources.Add(this.stiReportDataSource2);
@@ -1085,86 +828,87 @@ namespace Welvevik.WinUI.Forms
             this.repositoryItemTextEdit_CustomInvoice.KeyPress += this.repositoryItemTextEdit_CustomInvoice_KeyPress;
             this.repositoryItemTextEdit_LastSpeedInvoiceNumber.KeyDown += this.repositoryItemTextEdit_LastSpeedInvoiceNumber_KeyDown;
             this.repositoryItemTextEdit_LastSpeedInvoiceNumber.KeyPress += this.repositoryItemTextEdit_LastSpeedInvoiceNumber_KeyPress;
-            this.simpleButton_CallerIdAccept.Click += this.simpleButton_CallerIdAccept_Click;
-            this.simpleButton_CallerIdCancel.Click += this.simpleButton_CallerIdCancel_Click;
-            this.gridView1.CustomColumnDisplayText += this.gridView1_CustomColumnDisplayText;
-            this.gridView1.CustomDrawCell += this.gridView1_CustomDrawCell;
-            this.barButtonItem_MoveDown.ItemClick += this.barButtonItem_MoveDown_ItemClick;
-            this.barButtonItem_Sabegheh.ItemClick += this.barButtonItem_Sabegheh_ItemClick;
-            this.barButtonItem_SoftwareSetting.ItemClick += this.barButtonItem_SoftwareSetting_ItemClick;
-            this.barButtonItem_Kardex.ItemClick += this.barButtonItem_Kardex_ItemClick;
+            this.barButtonItem_Adjustment.ItemClick += this.barButtonItem_Adjustment_ItemClick;
             this.barButtonItem_Calculator.ItemClick += this.barButtonItem_Calculator_ItemClick;
-            this.barButtonItem_MoienOfCustomer.ItemClick += this.barButtonItem_MoienOfCustomer_ItemClick;
+            this.barButtonItem_ChangeDarsadasiFewCol.ItemClick += this.barButtonItem_ChangeDarsadasiFewCol_ItemClick;
+            this.barButtonItem_ChangeSpecificationOfProduct.ItemClick += this.barButtonItem_ChangeSpecificationOfProduct_ItemClick;
+            this.barButtonItem_DefineInOtherAnbar.ItemClick += this.barButtonItem_DefineInOtherAnbar_ItemClick;
             this.barButtonItem_DelOneRow.ItemClick += this.barButtonItem_DelOneRow_ItemClick;
-            this.timer_CallerId.Tick += this.timer_CallerId_Tick;
+            this.barButtonItem_DelRowComment.ItemClick += this.barButtonItem_DelRowComment_ItemClick;
+            this.barButtonItem_EstalamFromBranch.ItemClick += this.barButtonItem_EstalamFromBranch_ItemClick;
+            this.barButtonItem_EstelamPriceF.ItemClick += this.barButtonItem_EstelamPriceF_ItemClick;
+            this.barButtonItem_EstelamPriceFCustomer.ItemClick += this.barButtonItem_EstelamPriceFCustomer_ItemClick;
+            this.barButtonItem_EstelamPriceK.ItemClick += this.barButtonItem_EstelamPriceK_ItemClick;
+            this.barButtonItem_Exit.ItemClick += this.barButtonItem_Exit_ItemClick;
+            this.barButtonItem_FewColChange.ItemClick += this.barButtonItem_FewColChange_ItemClick;
+            this.barButtonItem_FirstInvoice.ItemClick += this.barButtonItem_FirstInvoice_ItemClick;
+            this.barButtonItem_Font.ItemClick += this.barButtonItem_Font_ItemClick;
+            this.barButtonItem_GetInvoiceItemFromProductOrder.ItemClick += this.barButtonItem_GetInvoiceItemFromProductOrder_ItemClick;
+            this.barButtonItem_GetProductCodeFromInvoiceTextFile.ItemClick += this.barButtonItem_GetProductCodeFromInvoiceTextFile_ItemClick;
             this.barButtonItem_GetProductCodeFromTextFile.ItemClick += this.barButtonItem_GetProductCodeFromTextFile_ItemClick;
             this.barButtonItem_GetProductListFromExcellFile.ItemClick += this.barButtonItem_GetProductListFromExcellFile_ItemClick;
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile.ItemClick += this.barButtonItem_GetProductCodeFromInvoiceTextFile_ItemClick;
-            this.barButtonItem_FewColChange.ItemClick += this.barButtonItem_FewColChange_ItemClick;
+            this.barButtonItem_GotoCustomRow.ItemClick += this.barButtonItem_GotoCustomRow_ItemClick;
+            this.barButtonItem_GotoFirstRow.ItemClick += this.barButtonItem_GotoFirstRow_ItemClick;
+            this.barButtonItem_GotoLastRow.ItemClick += this.barButtonItem_GotoLastRow_ItemClick;
+            this.barButtonItem_Kardex.ItemClick += this.barButtonItem_Kardex_ItemClick;
+            this.barButtonItem_LastInvoice.ItemClick += this.barButtonItem_LastInvoice_ItemClick;
+            this.barButtonItem_MoienOfCustomer.ItemClick += this.barButtonItem_MoienOfCustomer_ItemClick;
+            this.barButtonItem_MoveDown.ItemClick += this.barButtonItem_MoveDown_ItemClick;
+            this.barButtonItem_MoveUp.ItemClick += this.barButtonItem_MoveUp_ItemClick;
+            this.barButtonItem_NextInvoice.ItemClick += this.barButtonItem_NextInvoice_ItemClick;
+            this.barButtonItem_OpenCashDrawer.ItemClick += this.barButtonItem_OpenCashDrawer_ItemClick;
+            this.barButtonItem_OpenCashDrawerTop.ItemClick += this.barButtonItem_OpenCashDrawerTop_ItemClick;
+            this.barButtonItem_PreviewGrid.ItemClick += this.barButtonItem_PreviewGrid_ItemClick;
+            this.barButtonItem_PreviousInvoice.ItemClick += this.barButtonItem_PreviousInvoice_ItemClick;
             this.barButtonItem_PriceValueChange.ItemClick += this.barButtonItem_PriceValueChange_ItemClick;
+            this.barButtonItem_PrintBarcode.ItemClick += this.barButtonItem_PrintBarcode_ItemClick;
+            this.barButtonItem_PrintBarcodeListi.ItemClick += this.barButtonItem_PrintBarcodeListi_ItemClick;
+            this.barButtonItem_PrintLastSpeedInvoice.ItemClick += this.barButtonItem_PrintLastSpeedInvoice_ItemClick;
+            this.barButtonItem_RefreshProducts.ItemClick += this.barButtonItem_RefreshProducts_ItemClick;
+            this.barButtonItem_RestoreFromMemory.ItemClick += this.barButtonItem_RestoreFromMemory_ItemClick;
+            this.barButtonItem_RestoreToDefault.ItemClick += this.barButtonItem_RestoreToDefault_ItemClick;
+            this.barButtonItem_Sabegheh.ItemClick += this.barButtonItem_Sabegheh_ItemClick;
+            this.barButtonItem_SaveLayout.ItemClick += this.barButtonItem_SaveLayout_ItemClick;
+            this.barButtonItem_SelectFromProductList.ItemClick += this.barButtonItem_SelectFromProductList_ItemClick;
+            this.barButtonItem_SoftwareSetting.ItemClick += this.barButtonItem_SoftwareSetting_ItemClick;
             this.barButtonItem_TakhfifPercentChange.ItemClick += this.barButtonItem_TakhfifPercentChange_ItemClick;
             this.barButtonItem_TakhfifValueChange.ItemClick += this.barButtonItem_TakhfifValueChange_ItemClick;
-            this.barButtonItem_ChangeDarsadasiFewCol.ItemClick += this.barButtonItem_ChangeDarsadasiFewCol_ItemClick;
-            this.barButtonItem_EstelamPriceF.ItemClick += this.barButtonItem_EstelamPriceF_ItemClick;
-            this.barButtonItem_EstelamPriceK.ItemClick += this.barButtonItem_EstelamPriceK_ItemClick;
-            this.barButtonItem_EstelamPriceFCustomer.ItemClick += this.barButtonItem_EstelamPriceFCustomer_ItemClick;
-            this.textEdit_RFID.KeyPress += this.textEdit_RFID_KeyPress;
-            this.textEdit_RFID.KeyDown += this.textEdit_RFID_KeyDown;
-            this.barButtonItem_Adjustment.ItemClick += this.barButtonItem_Adjustment_ItemClick;
-            this.barButtonItem_NextInvoice.ItemClick += this.barButtonItem_NextInvoice_ItemClick;
-            this.barButtonItem_LastInvoice.ItemClick += this.barButtonItem_LastInvoice_ItemClick;
-            this.barButtonItem_PreviousInvoice.ItemClick += this.barButtonItem_PreviousInvoice_ItemClick;
-            this.barButtonItem_FirstInvoice.ItemClick += this.barButtonItem_FirstInvoice_ItemClick;
-            this.KeyDown += this.InvoiceS2Form_KeyDown;
-            this.barButtonItem_EstalamFromBranch.ItemClick += this.barButtonItem_EstalamFromBranch_ItemClick;
-            this.gridView1.CellValueChanged += this.gridView1_CellValueChanged;
-            this.barButtonItem_DefineInOtherAnbar.ItemClick += this.barButtonItem_DefineInOtherAnbar_ItemClick;
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.KeyDown += this.textEdit_ProductCodeInpopupContainerControlProductCode_KeyDown;
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += this.simpleButton_PopupContainerEdit_ProductCode_Taeed_Click;
-            this.gridView_PopupContainerEdit_ProductCode.CustomColumnDisplayText += this.gridView_PopupContainerEdit_ProductCode_CustomColumnDisplayText;
-            this.gridView_PopupContainerEdit_ProductCode.KeyDown += this.gridView_PopupContainerEdit_ProductCode_KeyDown;
-            this.gridView_PopupContainerEdit_ProductCode.DoubleClick += this.gridView_PopupContainerEdit_ProductCode_DoubleClick;
-            this.gridView1.CustomDrawRowIndicator += this.gridView1_CustomDrawRowIndicator;
             this.barCheckItem_AutoFilterRow.CheckedChanged += this.barCheckItem_AutoFilterRow_CheckedChanged;
             this.barCheckItem_FindPanel.CheckedChanged += this.barCheckItem_FindPanel_CheckedChanged;
             this.barCheckItem_GroupPanel.CheckedChanged += this.barCheckItem_GroupPanel_CheckedChanged;
-            this.barButtonItem_RestoreToDefault.ItemClick += this.barButtonItem_RestoreToDefault_ItemClick;
-            this.barButtonItem_PreviewGrid.ItemClick += this.barButtonItem_PreviewGrid_ItemClick;
-            this.barButtonItem_ChangeSpecificationOfProduct.ItemClick += this.barButtonItem_ChangeSpecificationOfProduct_ItemClick;
-            this.barButtonItem_Font.ItemClick += this.barButtonItem_Font_ItemClick;
-            this.buttonEdit_InvoiceDescription.ButtonClick += this.buttonEdit_InvoiceDescription_ButtonClick;
-            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
-            this.simpleButton_Continue.Click += this.simpleButton_Continue_Click;
-            this.buttonEdit_InvoiceDescription.EditValueChanged += this.buttonEdit_InvoiceDescription_EditValueChanged;
-            this.radioGroup_InnerSearchTypeInPartialName.SelectedIndexChanged += this.radioGroup_InnerSearchTypeInPartialName_SelectedIndexChanged;
-            this.popupContainerControl_ProductCode.Resize += this.popupContainerControl_ProductCode_Resize;
-            this.gridView_PopupContainerEdit_ProductCode.CustomDrawRowIndicator += this.gridView_PopupContainerEdit_ProductCode_CustomDrawRowIndicator;
-            this.gridView1.FocusedColumnChanged += this.gridView1_FocusedColumnChanged;
-            this.gridControl_PopupContainerEdit_ProductCode.KeyDown += this.gridControl_PopupContainerEdit_ProductCode_KeyDown;
-            this.textEdit_ProductCodeInpopupContainerControlProductName.KeyDown += this.textEdit_ProductCodeInpopupContainerControlProductName_KeyDown;
-            this.barButtonItem_RefreshProducts.ItemClick += this.barButtonItem_RefreshProducts_ItemClick;
-            this.barButtonItem_SelectFromProductList.ItemClick += this.barButtonItem_SelectFromProductList_ItemClick;
-            this.barButtonItem_RestoreFromMemory.ItemClick += this.barButtonItem_RestoreFromMemory_ItemClick;
-            this.gridView1.CustomDrawFooterCell += this.gridView1_CustomDrawFooterCell;
-            this.dockManager1.StartDocking += this.dockManager1_StartDocking;
-            this.barButtonItem_Exit.ItemClick += this.barButtonItem_Exit_ItemClick;
-            this.barButtonItem_SaveLayout.ItemClick += this.barButtonItem_SaveLayout_ItemClick;
             this.barToggleSwitchItem_SecondMonitor.CheckedChanged += this.barToggleSwitchItem_SecondMonitor_CheckedChanged;
+            this.buttonEdit_InvoiceDescription.ButtonClick += this.buttonEdit_InvoiceDescription_ButtonClick;
+            this.buttonEdit_InvoiceDescription.EditValueChanged += this.buttonEdit_InvoiceDescription_EditValueChanged;
+            this.dockManager1.StartDocking += this.dockManager1_StartDocking;
             this.dockPanel_PosScaleDibal.CustomButtonClick += this.dockPanel_PosScaleDibal_CustomButtonClick;
-            this.barButtonItem_DelRowComment.ItemClick += this.barButtonItem_DelRowComment_ItemClick;
-            this.barButtonItem_OpenCashDrawer.ItemClick += this.barButtonItem_OpenCashDrawer_ItemClick;
-            this.barButtonItem_OpenCashDrawerTop.ItemClick += this.barButtonItem_OpenCashDrawerTop_ItemClick;
-            this.Load += this.InvoiceS2Form_Load;
-            this.simpleButton_TARE_TozinSadrPosScale.Click += this.simpleButton_TARE_TozinSadrPosScale_Click;
-            this.xtraTabControl_Category.SelectedPageChanged += this.xtraTabControl_Category_SelectedPageChanged;
-            this.lookUpEdit_Customer.QueryPopUp += this.lookUpEdit_Customer_QueryPopUp;
-            this.lookUpEdit_Customer.EditValueChanged += this.lookUpEdit_Customer_EditValueChanged;
             this.FormClosed += this.InvoiceS2Form_FormClosed;
+            this.gridControl1.DataSourceChanged += this.gridControl1_DataSourceChanged;
+            this.gridControl_PopupContainerEdit_ProductCode.KeyDown += this.gridControl_PopupContainerEdit_ProductCode_KeyDown;
+            this.gridView1.CellValueChanged += this.gridView1_CellValueChanged;
+            this.gridView1.CustomColumnDisplayText += this.gridView1_CustomColumnDisplayText;
+            this.gridView1.CustomDrawCell += this.gridView1_CustomDrawCell;
+            this.gridView1.CustomDrawFooterCell += this.gridView1_CustomDrawFooterCell;
+            this.gridView1.CustomDrawRowIndicator += this.gridView1_CustomDrawRowIndicator;
+            this.gridView1.FocusedColumnChanged += this.gridView1_FocusedColumnChanged;
+            this.gridView1.FocusedRowChanged += this.gridView1_FocusedRowChanged;
+            this.gridView1.PopupMenuShowing += this.gridView1_PopupMenuShowing;
+            this.gridView1.ValidateRow += this.gridView1_ValidateRow;
+            this.gridView_PopupContainerEdit_ProductCode.CustomColumnDisplayText += this.gridView_PopupContainerEdit_ProductCode_CustomColumnDisplayText;
+            this.gridView_PopupContainerEdit_ProductCode.CustomDrawRowIndicator += this.gridView_PopupContainerEdit_ProductCode_CustomDrawRowIndicator;
+            this.gridView_PopupContainerEdit_ProductCode.DoubleClick += this.gridView_PopupContainerEdit_ProductCode_DoubleClick;
+            this.gridView_PopupContainerEdit_ProductCode.KeyDown += this.gridView_PopupContainerEdit_ProductCode_KeyDown;
+            this.KeyDown += this.InvoiceS2Form_KeyDown;
+            this.Load += this.InvoiceS2Form_Load;
+            this.lookUpEdit_Customer.EditValueChanged += this.lookUpEdit_Customer_EditValueChanged;
             this.lookUpEdit_Customer.KeyPress += this.lookUpEdit_Customer_KeyPress;
+            this.lookUpEdit_Customer.QueryPopUp += this.lookUpEdit_Customer_QueryPopUp;
+            this.lookUpEdit_Peik.KeyPress += this.lookUpEdit_Peik_KeyPress;
+            this.popupContainerControl_ProductCode.Resize += this.popupContainerControl_ProductCode_Resize;
+            this.radioGroup_InnerSearchTypeInPartialName.SelectedIndexChanged += this.radioGroup_InnerSearchTypeInPartialName_SelectedIndexChanged;
+            this.simpleButton_CallerIdAccept.Click += this.simpleButton_CallerIdAccept_Click;
+            this.simpleButton_CallerIdCancel.Click += this.simpleButton_CallerIdCancel_Click;
+            this.simpleButton_Continue.Click += this.simpleButton_Continue_Click;
             this.simpleButton_Customer.Click += this.simpleButton_Customer_Click;
-            this.textEdit_CustomerCode.KeyDown += this.textEdit_CustomerCode_KeyDown;
-            this.textEdit_OfficeTel.KeyDown += this.textEdit_OfficeTel_KeyDown;
-            this.textEdit_OfficeMobile.KeyDown += this.textEdit_OfficeMobile_KeyDown;
             this.simpleButton_CustomerCode.Click += this.simpleButton_CustomerCode_Click;
             this.simpleButton_Line1.Click += this.simpleButton_Line1_Click;
             this.simpleButton_Line2.Click += this.simpleButton_Line2_Click;
@@ -1174,21 +918,20 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Line6.Click += this.simpleButton_Line6_Click;
             this.simpleButton_Line7.Click += this.simpleButton_Line7_Click;
             this.simpleButton_Line8.Click += this.simpleButton_Line8_Click;
-            this.lookUpEdit_Peik.KeyPress += this.lookUpEdit_Peik_KeyPress;
             this.simpleButton_Peik.Click += this.simpleButton_Peik_Click;
-            this.barButtonItem_PrintLastSpeedInvoice.ItemClick += this.barButtonItem_PrintLastSpeedInvoice_ItemClick;
-            this.barButtonItem_GetInvoiceItemFromProductOrder.ItemClick += this.barButtonItem_GetInvoiceItemFromProductOrder_ItemClick;
-            this.barButtonItem_PrintBarcodeListi.ItemClick += this.barButtonItem_PrintBarcodeListi_ItemClick;
-            this.gridControl1.DataSourceChanged += this.gridControl1_DataSourceChanged;
+            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += this.simpleButton_PopupContainerEdit_ProductCode_Taeed_Click;
+            this.simpleButton_TARE_TozinSadrPosScale.Click += this.simpleButton_TARE_TozinSadrPosScale_Click;
+            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.splitContainerControl_ProductMenu.SplitterPositionChanged += this.splitContainerControl_ProductMenu_SplitterPositionChanged;
-            this.barButtonItem_PrintBarcode.ItemClick += this.barButtonItem_PrintBarcode_ItemClick;
-            this.gridView1.FocusedRowChanged += this.gridView1_FocusedRowChanged;
-            this.gridView1.ValidateRow += this.gridView1_ValidateRow;
-            this.gridView1.PopupMenuShowing += this.gridView1_PopupMenuShowing;
-            this.barButtonItem_GotoFirstRow.ItemClick += this.barButtonItem_GotoFirstRow_ItemClick;
-            this.barButtonItem_GotoLastRow.ItemClick += this.barButtonItem_GotoLastRow_ItemClick;
-            this.barButtonItem_GotoCustomRow.ItemClick += this.barButtonItem_GotoCustomRow_ItemClick;
-            this.barButtonItem_MoveUp.ItemClick += this.barButtonItem_MoveUp_ItemClick;
+            this.textEdit_CustomerCode.KeyDown += this.textEdit_CustomerCode_KeyDown;
+            this.textEdit_OfficeMobile.KeyDown += this.textEdit_OfficeMobile_KeyDown;
+            this.textEdit_OfficeTel.KeyDown += this.textEdit_OfficeTel_KeyDown;
+            this.textEdit_ProductCodeInpopupContainerControlProductCode.KeyDown += this.textEdit_ProductCodeInpopupContainerControlProductCode_KeyDown;
+            this.textEdit_ProductCodeInpopupContainerControlProductName.KeyDown += this.textEdit_ProductCodeInpopupContainerControlProductName_KeyDown;
+            this.textEdit_RFID.KeyDown += this.textEdit_RFID_KeyDown;
+            this.textEdit_RFID.KeyPress += this.textEdit_RFID_KeyPress;
+            this.timer_CallerId.Tick += this.timer_CallerId_Tick;
+            this.xtraTabControl_Category.SelectedPageChanged += this.xtraTabControl_Category_SelectedPageChanged;
             this.Name = "InvoiceS2Form";
             this.ResumeLayout(false);
         }
