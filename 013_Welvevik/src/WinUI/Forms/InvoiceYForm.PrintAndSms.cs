@@ -58,7 +58,16 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyHavalehY(int invoiceId, bool directPrint, int fewPrint)
         {
-            HavalehY_DataSet data = InvoiceHavalehData.Get(new HavalehY_DataSet(), invoiceId);
+            HavalehY_DataSet data;
+            try
+            {
+                data = InvoiceHavalehData.Get(new HavalehY_DataSet(), invoiceId);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             StiReport report = InvoiceReportPrint.Choose(this, stiReport_HavalehY, "HavalehY");
             if (report == null)
             {
@@ -80,7 +89,14 @@ namespace Welvevik.WinUI.Forms
         /// <summary>The receipt of what was paid back for this invoice.</summary>
         private void PrintMyInvoiceResid(InvoiceData myInvoicePrint)
         {
-            InvoiceResidReport.Print(this, stiReport_InvoiceFResid, this.Text, myInvoicePrint);
+            try
+            {
+                InvoiceResidReport.Print(this, stiReport_InvoiceFResid, this.Text, myInvoicePrint);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
         }
 
         /// <summary>Queues a written message to the party, with their balance when asked.</summary>
