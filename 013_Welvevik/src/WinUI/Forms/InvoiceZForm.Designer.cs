@@ -156,7 +156,7 @@ namespace Welvevik.WinUI.Forms
             this.checkEdit_PrintHavaleh.Properties.Caption = "چاپ حواله";
             this.checkEdit_PrintInvoice.Properties.Caption = "چاپ فاکتور بعد از تایید";
             this.bar1.BarName = "bar1";
-            this.barStaticItem1.Caption = "فاکتور برگشت از فروش";
+            this.barStaticItem1.Caption = "فاکتور ضایعات";
             this.barButtonItem_PreInvoiceToInvoice.Caption = "تبدیل پیش فاکتور به فاکتور فروش";
             this.barSubItem1.Caption = "barSubItem1";
             this.barButtonItem_ConvertAndroidInvoiceToInvoice.Caption = "تبدیل سفارش بازاریاب به فاکتور فروش";
