@@ -17,18 +17,12 @@ namespace Welvevik.WinUI.Forms
     /// </summary>
     public partial class InvoiceR2Form
     {
-	/// <summary>
-	/// Opens the selected customer's history. Nothing opens when no customer is chosen.
-	/// </summary>
-	private void barButtonItem_Sabegheh_ItemClick(object sender, ItemClickEventArgs e)
-	{
-		if (((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue != null)
-		{
-			int customerId = Convert.ToInt32(((DevExpress.XtraEditors.BaseEdit)(object)lookUpEdit_Customer).EditValue);
-			CustomerSabeghehForm customerSabeghehForm = new CustomerSabeghehForm(m_CustomerDA.GetByIdByDapper(customerId));
-			((System.Windows.Forms.Form)(object)customerSabeghehForm).ShowDialog();
-		}
-	}
+        /// <summary> Opens the chosen customer's history; nothing opens without one. </summary>
+        private void barButtonItem_Sabegheh_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (lookUpEdit_Customer.EditValue != null)
+                new CustomerSabeghehForm(m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue))).ShowDialog();
+        }
 
         private void barButtonItem_DelRowComment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -66,76 +60,40 @@ namespace Welvevik.WinUI.Forms
 
         private void barButtonItem_EstelamPriceF_ItemClick(object sender, ItemClickEventArgs e)
         {
-            int rowHandle = gridView1.FocusedRowHandle;
-            // Only a real data row has a product; the filter row and an empty focus are skipped.
-            if (rowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle &&
-                rowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle &&
-                gridView1.IsDataRow(rowHandle))
-            {
-                InvoiceRItemGrid_DapperDATA DataRow = gridView1.GetRow(gridView1.FocusedRowHandle) as InvoiceRItemGrid_DapperDATA;
-                string productName = m_ProductDA.GetProductNameById(DataRow.ProductId);
-                // Sales price history covers invoice types F and R; the purchase lookups below use
-                // K.
-                string criteria = " Where (dbo.InvoiceItem.ProductId = " + DataRow.ProductId + ")" +
-                                  " AND(dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R')";
-                PreviewReportResult.LastProductPrice_PreviewResultForm MyFormResult = new PreviewReportResult.LastProductPrice_PreviewResultForm("فروش", productName, criteria);
-                MyFormResult.ShowDialog();
-            }
+            ShowLastPrices(true, false);
         }
 
         private void barButtonItem_EstelamPriceK_ItemClick(object sender, ItemClickEventArgs e)
         {
-            int rowHandle = gridView1.FocusedRowHandle;
-            if (rowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle &&
-                rowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle &&
-                gridView1.IsDataRow(rowHandle))
-            {
-                InvoiceRItemGrid_DapperDATA DataRow = gridView1.GetRow(gridView1.FocusedRowHandle) as InvoiceRItemGrid_DapperDATA;
-                string productName = m_ProductDA.GetProductNameById(DataRow.ProductId);
-                string criteria = " Where (dbo.InvoiceItem.ProductId = " + DataRow.ProductId + ")" +
-                                  " AND (dbo.Invoice.InvoiceType = 'K')";
-                PreviewReportResult.LastProductPrice_PreviewResultForm MyFormResult = new PreviewReportResult.LastProductPrice_PreviewResultForm("خرید", productName, criteria);
-                MyFormResult.ShowDialog();
-            }
+            ShowLastPrices(false, false);
         }
 
         private void barButtonItem_EstelamPriceFCustomer_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The per-customer lookups need a chosen customer and do nothing without one.
-            if (lookUpEdit_Customer.EditValue == null)
-                return;
-            int rowHandle = gridView1.FocusedRowHandle;
-            if (rowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle &&
-                rowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle &&
-                gridView1.IsDataRow(rowHandle))
-            {
-                InvoiceRItemGrid_DapperDATA DataRow = gridView1.GetRow(gridView1.FocusedRowHandle) as InvoiceRItemGrid_DapperDATA;
-                string productName = m_ProductDA.GetProductNameById(DataRow.ProductId);
-                string criteria = " Where (dbo.Invoice.CustomerId = " + Convert.ToInt32(lookUpEdit_Customer.EditValue) + ")" +
-                                  " AND (dbo.InvoiceItem.ProductId = " + DataRow.ProductId + ")" +
-                                  " AND (dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R')";
-                PreviewReportResult.LastProductPrice_PreviewResultForm MyFormResult = new PreviewReportResult.LastProductPrice_PreviewResultForm("فروش", productName, criteria);
-                MyFormResult.ShowDialog();
-            }
+            ShowLastPrices(true, true);
         }
 
         private void barButtonItem_EstelamPriceKCustomer_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (lookUpEdit_Customer.EditValue == null)
+            ShowLastPrices(false, true);
+        }
+
+        /// <summary>
+        /// The focused line's product's last prices: of sales (invoice types F and R) or of purchases (K), over all
+        /// customers or only the chosen one (nothing opens without one). Only a real data row has a product.
+        /// </summary>
+        private void ShowLastPrices(bool sales, bool ofCustomer)
+        {
+            if (ofCustomer && lookUpEdit_Customer.EditValue == null)
                 return;
             int rowHandle = gridView1.FocusedRowHandle;
-            if (rowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle &&
-                rowHandle != DevExpress.XtraGrid.GridControl.AutoFilterRowHandle &&
-                gridView1.IsDataRow(rowHandle))
-            {
-                InvoiceRItemGrid_DapperDATA DataRow = gridView1.GetRow(gridView1.FocusedRowHandle) as InvoiceRItemGrid_DapperDATA;
-                string productName = m_ProductDA.GetProductNameById(DataRow.ProductId);
-                string criteria = " Where (dbo.Invoice.CustomerId = " + Convert.ToInt32(lookUpEdit_Customer.EditValue) + ")" +
-                                  " AND (dbo.InvoiceItem.ProductId = " + DataRow.ProductId + ")" +
-                                  " AND (dbo.Invoice.InvoiceType = 'K')";
-                PreviewReportResult.LastProductPrice_PreviewResultForm MyFormResult = new PreviewReportResult.LastProductPrice_PreviewResultForm("خرید", productName, criteria);
-                MyFormResult.ShowDialog();
-            }
+            if (rowHandle == DevExpress.XtraGrid.GridControl.InvalidRowHandle || rowHandle == DevExpress.XtraGrid.GridControl.AutoFilterRowHandle || !gridView1.IsDataRow(rowHandle))
+                return;
+            InvoiceRItemGrid_DapperDATA DataRow = gridView1.GetRow(rowHandle) as InvoiceRItemGrid_DapperDATA;
+            string criteria = " Where " + (ofCustomer ? "(dbo.Invoice.CustomerId = " + Convert.ToInt32(lookUpEdit_Customer.EditValue) + ") AND " : "") +
+                              "(dbo.InvoiceItem.ProductId = " + DataRow.ProductId + ")" +
+                              (sales ? " AND (dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R')" : " AND (dbo.Invoice.InvoiceType = 'K')");
+            new PreviewReportResult.LastProductPrice_PreviewResultForm(sales ? "فروش" : "خرید", m_ProductDA.GetProductNameById(DataRow.ProductId), criteria).ShowDialog();
         }
 
         private void barButtonItem_ChangeSpecificationOfProduct_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -181,251 +139,86 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-	private void barButtonItem_Calculator_ItemClick(object sender, ItemClickEventArgs e)
-	{
-		myCalc();
-	}
+        private void barButtonItem_Calculator_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            myCalc();
+        }
 
-	/// <summary>
-	/// Opens the stock card for the focused line's store and product. Only users with
-	/// ShowProductKardex or supervisors can open it.
-	/// </summary>
-	private void barButtonItem_Kardex_ItemClick(object sender, ItemClickEventArgs e)
-	{
-		if (!HomePageForm.CurrentUser_Data.ShowProductKardex && !HomePageForm.CurrentUser_Data.SuperVisor)
-		{
-			return;
-		}
-		int focusedRowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).FocusedRowHandle;
-		// Special row handles and non-data rows, such as group rows, have no line values, so they
-		// are skipped.
-		if (focusedRowHandle == int.MinValue || focusedRowHandle == -2147483646 || !((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).IsDataRow(focusedRowHandle))
-		{
-			return;
-		}
-		object rowCellValue = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).GetRowCellValue(focusedRowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).Columns["AnbarId"]);
-		object rowCellValue2 = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).GetRowCellValue(focusedRowHandle, ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView1).Columns["ProductId"]);
-		// A line without both a store and a product has no stock card. Checking for an empty
-		// string catches null cells too.
-		if (Convert.ToString(rowCellValue) == "" || Convert.ToString(rowCellValue2) == "")
-		{
-			return;
-		}
-		int anbarId = Convert.ToInt32(rowCellValue);
-		int productId = Convert.ToInt32(rowCellValue2);
-		Product_AnbarDATA byAnbarIdProductIdByDapper = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(anbarId, productId);
-		// A missing store/product record means it was deleted after the line was loaded, so the
-		// user is told instead of opening an empty report.
-		if (byAnbarIdProductIdByDapper == null)
-		{
-			XtraMessageBox.Show((System.Windows.Forms.IWin32Window)(object)this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-		}
-		else
-		{
-			// this form has no main-window mode: the card opens as a dialog
-			ProductKardex_PreviewReport productKardex_PreviewReport2 = new ProductKardex_PreviewReport(byAnbarIdProductIdByDapper, false);
-			((System.Windows.Forms.Form)(object)productKardex_PreviewReport2).ShowDialog();
-		}
-	}
+        /// <summary> Opens the stock card for the focused line's store and product, for users with ShowProductKardex or supervisors. </summary>
+        private void barButtonItem_Kardex_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!HomePageForm.CurrentUser_Data.ShowProductKardex && !HomePageForm.CurrentUser_Data.SuperVisor)
+                return;
+            int rowHandle = gridView1.FocusedRowHandle;
+            if (rowHandle == int.MinValue || rowHandle == -2147483646 || !gridView1.IsDataRow(rowHandle))
+                return;
+            object anbarId = gridView1.GetRowCellValue(rowHandle, gridView1.Columns["AnbarId"]);
+            object productId = gridView1.GetRowCellValue(rowHandle, gridView1.Columns["ProductId"]);
+            // A line without both a store and a product has no stock card (an empty string catches null cells too).
+            if (Convert.ToString(anbarId) == "" || Convert.ToString(productId) == "")
+                return;
+            Product_AnbarDATA product_anbar = m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(Convert.ToInt32(anbarId), Convert.ToInt32(productId));
+            if (product_anbar == null)
+                XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            else
+                // this form has no main-window mode: the card opens as a dialog
+                new ProductKardex_PreviewReport(product_anbar, false).ShowDialog();
+        }
 
         private void barButtonItem_GotoFirstRow_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GridView gridView = gridView1;
-            gridView.GridControl.Focus();
-            // Saying Yes only clears sorting and reports it. The row is not moved until the
-            // command is run again.
-            if(gridView.SortedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes){
-                gridView.ClearSorting();
-                XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-            }
-            else if(gridView.GroupedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes){
-                gridView.ClearGrouping();
-                XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-            }
-            else{
-                // This is reached when the user answered No to clearing sorting or grouping.
-                // Moving rows is refused, because positions in a sorted or grouped view do not
-                // match list order.
-                if(gridView.SortedColumns.Count > 0 || gridView.GroupedColumns.Count > 0){
-                    return;
-                }
-                // Filters are dropped so the focused handle refers to the full, unfiltered list
-                // being rebuilt.
-                gridView.ClearColumnsFilter();
-                gridView.ApplyFindFilter(string.Empty);
-                gridView.FindFilterText = string.Empty;
-                int dataSourceRowIndex = gridView.GetDataSourceRowIndex(gridView.FocusedRowHandle);
-                // Index 0 is already the top row and a negative index means no data row, so both
-                // leave the list unchanged.
-                if(dataSourceRowIndex <= 0){
-                    return;
-                }
-                List<InvoiceRItemGrid_DapperDATA> list = (gridView.GridControl.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                // The handle and list position agree here only because sorting, grouping, column
-                // filters and the find filter are all cleared first.
-                InvoiceRItemGrid_DapperDATA invoiceRItemGrid_DapperDATA = gridView.GetRow(dataSourceRowIndex) as InvoiceRItemGrid_DapperDATA;
-                // The item is removed before it is inserted at 0, so the list never holds it twice
-                // and the row count stays the same.
-                list.RemoveAt(dataSourceRowIndex);
-                list.Insert(0, invoiceRItemGrid_DapperDATA);
-                // The invoice data and the grid get the same reordered list, so what is saved
-                // matches what is shown.
-                my_InvoiceDATA.TheInvoiceRItemGridByDapper = list;
-                gridView.GridControl.DataSource = list;
-                gridView.GridControl.ForceInitialize();
-                // The moved row is now first, so focus and selection go to handle 0.
-                gridView.FocusedRowHandle = 0;
-                gridView.SelectRow(gridView.FocusedRowHandle);
-            }
+            int index = FocusedLineIndex();
+            // Index 0 is already the top row and a negative index means no data row.
+            if (index <= 0)
+                return;
+            List<InvoiceRItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
+            InvoiceRItemGrid_DapperDATA item = gridView1.GetRow(index) as InvoiceRItemGrid_DapperDATA;
+            list.RemoveAt(index);
+            list.Insert(0, item);
+            ShowLines(list, 0);
         }
 
         private void barButtonItem_GotoLastRow_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GridView gridView = gridView1;
-            gridView.GridControl.Focus();
-            if(gridView.SortedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes){
-                gridView.ClearSorting();
-                XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-            }
-            else if(gridView.GroupedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes){
-                gridView.ClearGrouping();
-                XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-            }
-            else{
-                if(gridView.SortedColumns.Count > 0 || gridView.GroupedColumns.Count > 0){
-                    return;
-                }
-                gridView.ClearColumnsFilter();
-                gridView.ApplyFindFilter(string.Empty);
-                gridView.FindFilterText = string.Empty;
-                int dataSourceRowIndex = gridView.GetDataSourceRowIndex(gridView.FocusedRowHandle);
-                // Nothing happens when the focused row is already last or no data row is focused.
-                if(dataSourceRowIndex < 0 || dataSourceRowIndex + 1 >= gridView.DataRowCount){
-                    return;
-                }
-                List<InvoiceRItemGrid_DapperDATA> list = (gridView.GridControl.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                // This reads the row by row handle. It gets the right item only because sorting,
-                // grouping and filters are all cleared above, so handles match list positions.
-                InvoiceRItemGrid_DapperDATA invoiceRItemGrid_DapperDATA = gridView.GetRow(dataSourceRowIndex) as InvoiceRItemGrid_DapperDATA;
-                // The copy goes in at the end before the original is removed. Because the insert
-                // lands after dataSourceRowIndex, that index still points at the original, so
-                // RemoveAt takes out the old position. For example, with 5 rows and index 1, the
-                // row is added at 5 and then position 1 is removed, leaving it at 4.
-                list.Insert(gridView.DataRowCount, invoiceRItemGrid_DapperDATA);
-                list.RemoveAt(dataSourceRowIndex);
-                my_InvoiceDATA.TheInvoiceRItemGridByDapper = list;
-                gridView.GridControl.DataSource = list;
-                gridView.GridControl.ForceInitialize();
-                // The moved row is now last, so focus goes to the final handle.
-                gridView.FocusedRowHandle = gridView.DataRowCount - 1;
-                gridView.SelectRow(gridView.FocusedRowHandle);
-            }
+            int index = FocusedLineIndex();
+            if (index < 0 || index + 1 >= gridView1.DataRowCount)
+                return;
+            List<InvoiceRItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
+            InvoiceRItemGrid_DapperDATA item = gridView1.GetRow(index) as InvoiceRItemGrid_DapperDATA;
+            // The copy goes in at the end first; the original, before it, is then removed.
+            list.Insert(gridView1.DataRowCount, item);
+            list.RemoveAt(index);
+            ShowLines(list, gridView1.DataRowCount - 1);
         }
 
-	/// <summary>
-	/// Moves the focused invoice line to a 1-based row number the user types. Like the up and down
-	/// moves, it rebuilds the line list, stores it on the invoice and rebinds the grid, so the new
-	/// order is the one the invoice holds.
-	/// </summary>
-	private void barButtonItem_GotoCustomRow_ItemClick(object sender, ItemClickEventArgs e)
-	{
-		DevExpress.XtraGrid.Views.Grid.GridView gridView = gridView1;
-
-		((System.Windows.Forms.Control)(object)((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).GridControl).Focus();
-
-		// If the user agrees to clear the sort, the method returns without moving anything. The
-		// user has to press the button again on the unsorted grid.
-		if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).SortedColumns.Count > 0 && XtraMessageBox.Show((System.Windows.Forms.IWin32Window)(object)this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
-		{
-			((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).ClearSorting();
-			XtraMessageBox.Show((System.Windows.Forms.IWin32Window)(object)this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-			return;
-		}
-		if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).GroupedColumns.Count > 0 && XtraMessageBox.Show((System.Windows.Forms.IWin32Window)(object)this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
-		{
-			gridView.ClearGrouping();
-			XtraMessageBox.Show((System.Windows.Forms.IWin32Window)(object)this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-			return;
-		}
-		// Reached when the user declined to clear the sort. A move is never done on a sorted view,
-		// because list positions would not match what is shown on screen.
-		if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).SortedColumns.Count > 0)
-		{
-			return;
-		}
-		// Reached when the user declined to clear grouping. Grouped views are refused for the same
-		// reason as sorted ones.
-		if (((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).GroupedColumns.Count > 0)
-		{
-			return;
-		}
-		((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).ClearColumnsFilter();
-		((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).ApplyFindFilter(string.Empty);
-		((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).FindFilterText = string.Empty;
-		// Filters and find text are cleared first, so every list item is visible. The typed row
-		// number and DataRowCount then both refer to the whole list.
-		int dataSourceRowIndex = ((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).GetDataSourceRowIndex(((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).FocusedRowHandle);
-
-		if (dataSourceRowIndex >= 0)
-		{
-			GetDecimalValueForm getDecimalValueForm = new GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
-			// Accepted targets run from 1 to DataRowCount and must differ from the current 1-based
-			// position. A cancel, zero, a number past the end, or the same row does nothing.
-			if (((System.Windows.Forms.Form)getDecimalValueForm).ShowDialog() == System.Windows.Forms.DialogResult.OK && (int)getDecimalValueForm.myValue != 0 && (int)getDecimalValueForm.myValue <= ((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).DataRowCount && dataSourceRowIndex != (int)getDecimalValueForm.myValue - 1)
-			{
-				List<InvoiceRItemGrid_DapperDATA> list = (gridView.GridControl.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-				InvoiceRItemGrid_DapperDATA item = gridView.GetRow(dataSourceRowIndex) as InvoiceRItemGrid_DapperDATA;
-				// Moving down: insert at the target number and then remove the original, which has
-				// not shifted. Example: index 1 to row 4 inserts at 4 and removes index 1, leaving
-				// the item at index 3.
-				if (dataSourceRowIndex < (int)getDecimalValueForm.myValue - 1)
-				{
-					list.Insert((int)getDecimalValueForm.myValue, item);
-					list.RemoveAt(dataSourceRowIndex);
-				}
-				else
-				{
-					// Moving up: the insert shifts the original one place down, so it is removed
-					// at index + 1. Example: index 4 to row 2 inserts at 1 and removes index 5.
-					list.Insert((int)getDecimalValueForm.myValue - 1, item);
-					list.RemoveAt(dataSourceRowIndex + 1);
-				}
-
-				// The invoice object and the grid must point at the same new list, or the saved
-				// order and the shown order drift apart.
-				my_InvoiceDATA.TheInvoiceRItemGridByDapper = list;
-				((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).GridControl.DataSource = list;
-				((DevExpress.XtraGrid.Views.Base.BaseView)(object)gridView).GridControl.ForceInitialize();
-				((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).FocusedRowHandle = (int)getDecimalValueForm.myValue - 1;
-				((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).SelectRow(((DevExpress.XtraGrid.Views.Base.ColumnView)(object)gridView).FocusedRowHandle);
-			}
-		}
-	}
+        /// <summary> Moves the focused line to a 1-based row number the user types. </summary>
+        private void barButtonItem_GotoCustomRow_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            int index = FocusedLineIndex();
+            if (index < 0)
+                return;
+            GetDecimalValueForm getDecimalValueForm = new GetDecimalValueForm("سطر جاری به کدام سطر منتقل شود ؟", "");
+            // A cancel, zero, a number past the end, or the same row does nothing.
+            if (getDecimalValueForm.ShowDialog() != DialogResult.OK)
+                return;
+            int target = (int)getDecimalValueForm.myValue;
+            if (target == 0 || target > gridView1.DataRowCount || index == target - 1)
+                return;
+            List<InvoiceRItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
+            InvoiceRItemGrid_DapperDATA item = gridView1.GetRow(index) as InvoiceRItemGrid_DapperDATA;
+            // Moving down, the original has not shifted when it is removed; moving up, the insert shifts it one place.
+            list.Insert(index < target - 1 ? target : target - 1, item);
+            list.RemoveAt(index < target - 1 ? index : index + 1);
+            ShowLines(list, target - 1);
+        }
 
         private void barButtonItem_SelectFromListMenu_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Shows the product picker seeded with the current lines; on OK the grid is rebound to the
-            // list it returns. Rows must stand in the list's order, so sorting and grouping are cleared first.
-            GridView view = gridView1;
-            view.GridControl.Focus();
-            if (view.SortedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\n" + "جهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید " + "آیا مرتب سازی لغو گردد ؟", " ",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-            {
-                view.ClearSorting();
-                XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+            // Shows the product picker seeded with the current lines; on OK the grid is rebound to the list it returns.
+            if (!LinesInListOrder())
                 return;
-            }
-            if (view.GroupedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\n" + "جهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید " + "آیا گروه بندی لغو گردد ؟", " ",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
-            {
-                view.ClearGrouping();
-                XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
-                return;
-            }
-            if (view.SortedColumns.Count > 0 || view.GroupedColumns.Count > 0)
-                return;
-            view.RefreshData();
-            my_InvoiceDATA.TheInvoiceRItemGridByDapper = (view.GridControl.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
+            gridView1.RefreshData();
+            my_InvoiceDATA.TheInvoiceRItemGridByDapper = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
             SelectProductFromListForm g = new SelectProductFromListForm(my_InvoiceDATA.TheInvoiceRItemGridByDapper);
             if (g.ShowDialog() == DialogResult.OK)
             {
@@ -433,6 +226,52 @@ namespace Welvevik.WinUI.Forms
                 gridControl1.DataSource = g.invoiceRItemGridList.ToArray();
                 gridControl1.ForceInitialize();
             }
+        }
+
+        /// <summary>
+        /// True when the grid shows the lines in the invoice's own order. Else it offers to clear the sorting, then the
+        /// grouping; a cleared one ends the click (the next click moves), a declined one refuses the move.
+        /// </summary>
+        private bool LinesInListOrder()
+        {
+            gridControl1.Focus();
+            if (gridView1.SortedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید مرتب سازی بر حسب ستون را لغو کنید آیا مرتب سازی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+                gridView1.ClearSorting();
+                XtraMessageBox.Show(this, "مرتب سازی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                return false;
+            }
+            if (gridView1.GroupedColumns.Count > 0 && XtraMessageBox.Show(this, "کاربر گرامی  : \n\nجهت اجرای جابجایی سطر ، ابتدا باید گروه بندی بر حسب ستون را لغو کنید آیا گروه بندی لغو گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+                gridView1.ClearGrouping();
+                XtraMessageBox.Show(this, "گروه بندی لغو شد ، اکنون می توانید جابجایی سطر را انجام دهید");
+                return false;
+            }
+            return gridView1.SortedColumns.Count == 0 && gridView1.GroupedColumns.Count == 0;
+        }
+
+        /// <summary>
+        /// The focused line's position in the invoice's list, with the filters and find text cleared so that row
+        /// handles are list positions; -1 when the lines are not in list order or no data row is focused.
+        /// </summary>
+        private int FocusedLineIndex()
+        {
+            if (!LinesInListOrder())
+                return -1;
+            gridView1.ClearColumnsFilter();
+            gridView1.ApplyFindFilter(string.Empty);
+            gridView1.FindFilterText = string.Empty;
+            return gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle);
+        }
+
+        /// <summary> The reordered lines go to the invoice and the grid alike (what is saved is what is shown); focus on the moved one. </summary>
+        private void ShowLines(List<InvoiceRItemGrid_DapperDATA> list, int focusedRowHandle)
+        {
+            my_InvoiceDATA.TheInvoiceRItemGridByDapper = list;
+            gridControl1.DataSource = list;
+            gridControl1.ForceInitialize();
+            gridView1.FocusedRowHandle = focusedRowHandle;
+            gridView1.SelectRow(gridView1.FocusedRowHandle);
         }
 
         // The grid takes no drops (its AllowDrop stays off), so these are never raised with data to take.
