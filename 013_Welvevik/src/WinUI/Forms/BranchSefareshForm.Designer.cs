@@ -297,7 +297,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_PrintBarcode.ItemClick += this.barButtonItem_PrintBarcode_ItemClick;
             this.simpleButton_Attachment.Click += this.simpleButton_Attachment_Click;
             this.simpleButton_GetLastInvoiceNumber.Click += this.simpleButton_GetLastInvoiceNumber_Click;
-            DesignerNames.NameFields(this);
+            DesignerParts.NameFields(this);
+            DesignerParts.Flow(this.panelControl2, this.panelControl3);
         }
 
         #endregion

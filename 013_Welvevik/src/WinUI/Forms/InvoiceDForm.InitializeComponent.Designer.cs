@@ -1048,7 +1048,8 @@ namespace Welvevik.WinUI.Forms
             barButtonItem_ZakhirehMovaghat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItem_ZakhirehMovaghat_ItemClick);
             barEditItem_LastSpeedInvoiceTotalPrice.Edit = repositoryItemTextEdit2;
             bar_MovaghatInvoice.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            DesignerNames.NameFields(this);
+            DesignerParts.NameFields(this);
+            DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_CallerId, this.panelControl2);
         }
     }
 }

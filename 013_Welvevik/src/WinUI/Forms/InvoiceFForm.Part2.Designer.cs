@@ -182,7 +182,8 @@ namespace Welvevik.WinUI.Forms
             textEdit_VasetehCode.KeyDown += new System.Windows.Forms.KeyEventHandler(textEdit_VasetehCode_KeyDown);
             xtraTabControl_Sarbarg.Click += new System.EventHandler(xtraTabControl_Sarbarg_Click);
             barButtonItem_Font.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItem_Font_ItemClick);
-            DesignerNames.NameFields(this);
+            DesignerParts.NameFields(this);
+            DesignerParts.Flow(dockPanel1_Container);
         }
     }
 }

@@ -871,7 +871,8 @@ namespace Welvevik.WinUI.Forms
             this.timer_CallerId.Tick += this.timer_CallerId_Tick;
             this.xtraTabControl_Category.Click += this.xtraTabControl_Category_Click;
             this.xtraTabControl_Category.SelectedPageChanged += this.xtraTabControl_Category_SelectedPageChanged;
-            DesignerNames.NameFields(this);
+            DesignerParts.NameFields(this);
+            DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_BottomInvoice, this.panelControl_CallerId, this.panelControl2);
         }
     }
 }
