@@ -31,17 +31,6 @@ namespace Welvevik.WinUI.List;
 
 partial class ExpenseCenterList
 {
-
-    private IContainer components = null;
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing && (components != null))
-        {
-            components.Dispose();
-        }
-        base.Dispose(disposing);
-    }
-
     #region Component Designer generated code
 
     private void InitializeComponent()
