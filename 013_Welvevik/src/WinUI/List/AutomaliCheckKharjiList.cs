@@ -15,7 +15,7 @@ namespace Welvevik.WinUI.List;
 /// Received cheques still in hand, for paying with them in an automatic voucher (third-party
 /// cheques). The ticked rows become the voucher's theCheckKharji when the list is confirmed.
 /// </summary>
-public partial class AutomaliCheckKharjiList : MySimpleBaseList
+public partial class AutomaliCheckKharjiList : MySavedLayoutBaseList
 {
     private AutomaliFormDATA AutoMali_Data;
     private bool NewMode;
@@ -141,17 +141,7 @@ public partial class AutomaliCheckKharjiList : MySimpleBaseList
     private void AutomaliCheckKharjiList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// 2 (SarfaslDA.UpdateBankSandoghFirstBedBes). Opened for the opening period itself (true) or to
 /// correct the opening balances later (false).
 /// </summary>
-public partial class BankSandoghAvvaleDorehList : MySimpleBaseList
+public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
 {
     private List<BankSandoghAvvaleDorehDTO> myBankSandoghList;
     private SarfaslDA m_SarfaslDA;
@@ -113,17 +113,7 @@ public partial class BankSandoghAvvaleDorehList : MySimpleBaseList
     private void BankSandoghAvvaleDorehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

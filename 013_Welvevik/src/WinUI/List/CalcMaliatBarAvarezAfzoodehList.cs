@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// MohasebehMaliatAfzoodehForm, which also opens a saved one for correction. A period is kept once
 /// saved (its offset and settlement vouchers refer to it), so the list offers no delete.
 /// </summary>
-public partial class CalcMaliatBarAvarezAfzoodehList : MySimpleBaseList
+public partial class CalcMaliatBarAvarezAfzoodehList : MySavedLayoutBaseList
 {
     private TaxAdvantageDA m_TaxAdvantageDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -132,17 +132,7 @@ public partial class CalcMaliatBarAvarezAfzoodehList : MySimpleBaseList
     private void CalcMaliatBarAvarezAfzoodehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.List;
 /// place (it rebinds DvGridControl itself); the confirm button writes the whole list back through
 /// CheckDA.UpdateAvvaleDorehCheckIn, which also rebuilds the opening vouchers.
 /// </summary>
-public partial class EditFirstDorehCheckInList : MySimpleBaseList
+public partial class EditFirstDorehCheckInList : MySavedLayoutBaseList
 {
     public static List<CheckHeadDashboardDTO> MyEditFirstDorehCheckInDtos;
     public static GridControl DvGridControl;
@@ -194,17 +194,7 @@ public partial class EditFirstDorehCheckInList : MySimpleBaseList
     private void EditFirstDorehCheckInList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -21,7 +21,7 @@ namespace Welvevik.WinUI.List;
 /// through HavaleBayneAnabarhaForm. Opened to pick (a stock count loading a transfer), it shows the
 /// slips into warehouse anbarId and hands back the picked slip's incoming rows as count rows.
 /// </summary>
-public partial class HavalehAnbarList : MySimpleBaseList
+public partial class HavalehAnbarList : MySavedLayoutBaseList
 {
     /// <summary> the picked slip's incoming rows as stock-count rows (counted = moved quantity) </summary>
     public List<AnbargardaniItemGrid_DapperDATA> my_AnbargardaniItemData;
@@ -157,17 +157,7 @@ public partial class HavalehAnbarList : MySimpleBaseList
     private void HavalehAnbarList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

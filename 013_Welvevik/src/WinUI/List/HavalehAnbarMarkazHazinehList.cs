@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.List;
 /// ('M') under one number, and the returns from a cost centre ('G' with 'N'). New, Edit and Delete
 /// go through HavalehMHazinehForm.
 /// </summary>
-public partial class HavalehAnbarMarkazHazinehList : MySimpleBaseList
+public partial class HavalehAnbarMarkazHazinehList : MySavedLayoutBaseList
 {
     private InvoiceDA m_InvoiceDA;
     private Product_AnbarDA m_Product_AnbarDA;
@@ -145,17 +145,7 @@ public partial class HavalehAnbarMarkazHazinehList : MySimpleBaseList
     private void HavalehAnbarMarkazHazinehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

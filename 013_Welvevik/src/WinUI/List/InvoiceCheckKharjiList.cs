@@ -15,7 +15,7 @@ namespace Welvevik.WinUI.List;
 /// Received cheques still in hand, for paying an invoice with them (third-party cheques). The
 /// ticked rows become the invoice's theFCheckKharji when the list is confirmed.
 /// </summary>
-public partial class InvoiceCheckKharjiList : MySimpleBaseList
+public partial class InvoiceCheckKharjiList : MySavedLayoutBaseList
 {
     private InvoiceData Invoice_Data;
     private bool NewMode;
@@ -141,17 +141,7 @@ public partial class InvoiceCheckKharjiList : MySimpleBaseList
     private void InvoiceCheckKharjiList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -21,7 +21,7 @@ namespace Welvevik.WinUI.List;
 /// own kind (askingForm 'F', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
 /// invoice chosen with OK into its grid, read in that form's row type.
 /// </summary>
-public partial class InvoiceList : MySimpleBaseList
+public partial class InvoiceList : MySavedLayoutBaseList
 {
     private InvoiceDA m_InvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -171,17 +171,7 @@ public partial class InvoiceList : MySimpleBaseList
     private void InvoiceList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.List;
 /// The archive of restaurant quick-sale invoices (type D) moved to OldSpeedInvoice, each with its
 /// items below it; an archived invoice can be removed from the archive.
 /// </summary>
-public partial class OldSpeedInvoiceDList : MySimpleBaseList
+public partial class OldSpeedInvoiceDList : MySavedLayoutBaseList
 {
     private OldSpeedInvoiceDA m_OldSpeedInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -156,20 +156,8 @@ public partial class OldSpeedInvoiceDList : MySimpleBaseList
 
     private void OldSpeedInvoiceDList_FormClosed(object sender, FormClosedEventArgs e)
     {
-        // After a restore to default the layout files were just deleted; saving here would write
-        // them straight back, so the current layout is skipped.
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

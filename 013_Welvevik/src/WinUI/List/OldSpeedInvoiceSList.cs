@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.List;
 /// focused one below. An archive is not entered by hand, so New and Edit stay hidden; Delete
 /// removes an archived invoice with its items.
 /// </summary>
-public partial class OldSpeedInvoiceSList : MySimpleBaseList
+public partial class OldSpeedInvoiceSList : MySavedLayoutBaseList
 {
     private OldSpeedInvoiceDA m_OldSpeedInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -142,17 +142,7 @@ public partial class OldSpeedInvoiceSList : MySimpleBaseList
     private void OldSpeedInvoiceSList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

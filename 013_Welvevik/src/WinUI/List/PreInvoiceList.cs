@@ -21,7 +21,7 @@ namespace Welvevik.WinUI.List;
 /// (askingForm; ' ' from the menu) to take the pre-invoice chosen with OK, and the pro-forma form ('P')
 /// its items too.
 /// </summary>
-public partial class PreInvoiceList : MySimpleBaseList
+public partial class PreInvoiceList : MySavedLayoutBaseList
 {
     private PreInvoiceDA m_PreInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -163,17 +163,7 @@ public partial class PreInvoiceList : MySimpleBaseList
     private void PreInvoiceList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.List;
 /// customer: the confirmed order's customer, description and items, made into that form's grid
 /// rows, are read from the public members.
 /// </summary>
-public partial class ProductOrderList : MySimpleBaseList
+public partial class ProductOrderList : MySavedLayoutBaseList
 {
     public int ProductOrderId;
     public int ProductOrderCustomerId;
@@ -175,17 +175,7 @@ public partial class ProductOrderList : MySimpleBaseList
     private void ProductOrderList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.List;
 /// New opens an empty restaurant invoice, Edit the focused one with its item rows; the form saves the
 /// invoice, and the list reloads when it closes.
 /// </summary>
-public partial class RestInvoiceList : MySimpleBaseList
+public partial class RestInvoiceList : MySavedLayoutBaseList
 {
     private InvoiceDA m_InvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -145,17 +145,7 @@ public partial class RestInvoiceList : MySimpleBaseList
     private void RestInvoiceList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -19,7 +19,7 @@ using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
 
-public partial class RoomPazireshTypeList : MySimpleBaseList
+public partial class RoomPazireshTypeList : MySavedLayoutBaseList
 {
     /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
     public RoomPazireshTypeDATA RoomPazireshType_Data;
@@ -93,70 +93,13 @@ public partial class RoomPazireshTypeList : MySimpleBaseList
 
     private void RoomPazireshTypeList_Load(object sender, EventArgs e)
     {
-        barStaticItem_FormCaption.Caption = Text;
-
-        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
-
-        if (SplashForm.myDataBase.IndexOf("_") > 0)
-        {
-            barButtonItem_New.Visibility = BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
-            barButtonItem_Edit.Visibility = BarItemVisibility.Never;
-            barButtonItem_Edit.Enabled = false;
-            barButtonItem_Delete.Visibility = BarItemVisibility.Never;
-            barButtonItem_Delete.Enabled = false;
-        }
-        else
-        {
-            barButtonItem_New.Visibility = BarItemVisibility.Always;
-            barButtonItem_New.Enabled = true;
-            barButtonItem_Edit.Visibility = BarItemVisibility.Always;
-            barButtonItem_Edit.Enabled = true;
-            barButtonItem_Delete.Visibility = BarItemVisibility.Always;
-            barButtonItem_Delete.Enabled = true;
-        }
-
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
-
-        if (SplashForm.myDataBase.IndexOf("_") > 0)
-        {
-            barButtonItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
-            barButtonItem_Edit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_Edit.Enabled = false;
-            barButtonItem_Delete.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_Delete.Enabled = false;
-        }
-
-        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
-            TopMost = true;
+        OpenSavedLayouts(myBarLayout, mListLayout);
     }
 
     private void RoomPazireshTypeList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

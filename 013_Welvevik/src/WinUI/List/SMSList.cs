@@ -19,7 +19,7 @@ using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
 
-public partial class SMSList : MySimpleBaseList
+public partial class SMSList : MySavedLayoutBaseList
 {
         private SMSCenterDA m_SMSCenterDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -155,20 +155,8 @@ public partial class SMSList : MySimpleBaseList
 
     private void SMSList_FormClosed(object sender, FormClosedEventArgs e)
     {
-        // After a restore to default the layout files were just deleted; saving here would write
-        // them straight back, so the current layout is skipped.
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

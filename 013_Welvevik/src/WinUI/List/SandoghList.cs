@@ -18,7 +18,7 @@ namespace Welvevik.WinUI.List;
 /// account of the focused row becomes Sarfasl_Data when the list is closed with OK. Cash boxes
 /// are accounts of the chart, so they are made there; this list only picks.
 /// </summary>
-public partial class SandoghList : MySimpleBaseList
+public partial class SandoghList : MySavedLayoutBaseList
 {
     public SarfaslDATA Sarfasl_Data;
     private SarfaslDA m_SarfaslDA;
@@ -112,17 +112,7 @@ public partial class SandoghList : MySimpleBaseList
     private void SandoghList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// New opens an empty restaurant invoice form and Edit the focused invoice in it; the form saves
 /// the invoice itself, and the list reloads when it closes.
 /// </summary>
-public partial class SpeedInvoiceDList : MySimpleBaseList
+public partial class SpeedInvoiceDList : MySavedLayoutBaseList
 {
     private SpeedInvoiceDA m_SpeedInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -146,17 +146,7 @@ public partial class SpeedInvoiceDList : MySimpleBaseList
     private void SpeedInvoiceDList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.List;
 /// the items of the focused one below. New opens an empty quick-sale form and Edit the focused
 /// invoice in it; the form saves the invoice itself, and the list reloads when it closes.
 /// </summary>
-public partial class SpeedInvoiceSList : MySimpleBaseList
+public partial class SpeedInvoiceSList : MySavedLayoutBaseList
 {
     private SpeedInvoiceDA m_SpeedInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -145,17 +145,7 @@ public partial class SpeedInvoiceSList : MySimpleBaseList
     private void SpeedInvoiceSList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

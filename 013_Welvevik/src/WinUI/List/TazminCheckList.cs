@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// The trust (guarantee) cheques, received and paid: new ones are entered through
 /// TazminCheckForm (received or paid as chosen under New), edited through it and deleted here.
 /// </summary>
-public partial class TazminCheckList : MySimpleBaseList
+public partial class TazminCheckList : MySavedLayoutBaseList
 {
     public TazminCheckDATA TazminCheck_Data;
     private TazminCheckDA m_TazminCheckDA;
@@ -183,17 +183,7 @@ public partial class TazminCheckList : MySimpleBaseList
     private void TazminCheckList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)

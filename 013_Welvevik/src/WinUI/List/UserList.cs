@@ -18,7 +18,7 @@ using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
 
-public partial class UserList : MySimpleBaseList
+public partial class UserList : MySavedLayoutBaseList
 {
         private UserDA m_UserDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -98,82 +98,13 @@ public partial class UserList : MySimpleBaseList
 
     private void UserList_Load(object sender, EventArgs e)
     {
-        barStaticItem_FormCaption.Caption = Text;
-
-        if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
-
-        // A database name with an underscore after its first character counts as a secondary
-        // database, so New, Edit and Delete are hidden and disabled. A name starting with "_" has
-        // IndexOf 0 and keeps them enabled.
-        if (SplashForm.myDataBase.IndexOf("_") > 0)
-        {
-            barButtonItem_New.Visibility = BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
-            barButtonItem_Edit.Visibility = BarItemVisibility.Never;
-            barButtonItem_Edit.Enabled = false;
-            barButtonItem_Delete.Visibility = BarItemVisibility.Never;
-            barButtonItem_Delete.Enabled = false;
-        }
-        else
-        {
-            barButtonItem_New.Visibility = BarItemVisibility.Always;
-            barButtonItem_New.Enabled = true;
-            barButtonItem_Edit.Visibility = BarItemVisibility.Always;
-            barButtonItem_Edit.Enabled = true;
-            barButtonItem_Delete.Visibility = BarItemVisibility.Always;
-            barButtonItem_Delete.Enabled = true;
-        }
-
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        // A zero height or width means no saved bounds were read, so the designer size is kept.
-        // Negative offsets are clamped to 0 so the window cannot open off-screen to the left or
-        // top.
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
-
-        // The same underscore test is applied again after the saved bar layout and window bounds
-        // are restored, so a toolbar layout restored from file cannot bring the edit buttons back.
-        if (SplashForm.myDataBase.IndexOf("_") > 0)
-        {
-            barButtonItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
-            barButtonItem_Edit.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_Edit.Enabled = false;
-            barButtonItem_Delete.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-            barButtonItem_Delete.Enabled = false;
-        }
-
-        // An ordinal search that requires "TopMost" at a position after the first character; at
-        // index 0 it is ignored.
-        if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
-            TopMost = true;
+        OpenSavedLayouts(myBarLayout, mListLayout);
     }
 
     private void UserList_FormClosed(object sender, FormClosedEventArgs e)
     {
-        // After a restore to default the layout files were just deleted; saving here would write
-        // them straight back, so the current layout is skipped.
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
