@@ -112,6 +112,56 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
+        /// <summary> On opening: the window's saved place (none saved: the designer's), and TopMost when the kit asks for it. </summary>
+        protected void OpenSavedPlace(string listLayout)
+        {
+            ReadFromXML(listLayout, out int left, out int top, out int height, out int width);
+            if (height > 0 && width > 0)
+            {
+                Left = left < 0 ? 0 : left;
+                Top = top < 0 ? 0 : top;
+                Height = height;
+                Width = width;
+            }
+            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+                TopMost = true;
+        }
+
+        /// <summary> On closing: the grid's and the window's layouts saved (a failure is shown). </summary>
+        protected void SaveGridAndPlace(string gridLayout, string listLayout)
+        {
+            try
+            {
+                gridControl1.MainView.SaveLayoutToXml(gridLayout);
+                CreateToXML(listLayout, Location.X, Location.Y, Height, Width);
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Asks whether the form's settings go back to their defaults; on yes deletes its saved layouts and answers
+        /// true (the caller then closes without saving them again). A failed delete is shown and answers false.
+        /// </summary>
+        protected bool DeleteSavedLayouts(params string[] layouts)
+        {
+            if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return false;
+            try
+            {
+                foreach (string layout in layouts)
+                    System.IO.File.Delete(layout);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                return false;
+            }
+        }
+
         private void barCheckItem_AutoFilterRow_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             gridView1.OptionsView.ShowAutoFilterRow = barCheckItem_AutoFilterRow.Checked;

@@ -41,19 +41,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
         private void MandehAmaniIn_previewReportResultForm_Load(object sender, EventArgs e)
         {
-            int mLeft = 0, mTop = 0, mHeight = 0, mWidth = 0;
-            ReadFromXML(mListLayout, out mLeft, out mTop, out mHeight, out mWidth);
-            if (mHeight > 0 && mWidth > 0)
-            {
-                this.Left = mLeft < 0 ? 0 : mLeft;
-                this.Top = mTop < 0 ? 0 : mTop;
-                this.Height = mHeight;
-                this.Width = mWidth;
-            }
-            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
-            {
-                this.TopMost = true;
-            }
+            OpenSavedPlace(mListLayout);
         }
 
         private async void RefreshGrid()
@@ -130,35 +118,16 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         private void MandehAmaniIn_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (_RestoreFormClick)
-            {
                 return;
-            }
-            try
-            {
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(this, ex.Message);
-            }
+            SaveGridAndPlace(SavedGridViewLayoutFileName, mListLayout);
         }
 
         private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (DeleteSavedLayouts(SavedGridViewLayoutFileName, mListLayout))
             {
-                try
-                {
-                    File.Delete(SavedGridViewLayoutFileName);
-                    File.Delete(mListLayout);
-                    _RestoreFormClick = true;
-                    this.Close();
-                }
-                catch (Exception ex)
-                {
-                    XtraMessageBox.Show(ex.Message);
-                }
+                _RestoreFormClick = true;
+                Close();
             }
         }
     }

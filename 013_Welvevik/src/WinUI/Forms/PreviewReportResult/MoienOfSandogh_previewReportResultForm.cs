@@ -233,35 +233,16 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         private void MoienOfSandogh_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (_RestoreFormClick)
-            {
                 return;
-            }
-            try
-            {
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(this, ex.Message);
-            }
+            SaveGridAndPlace(SavedGridViewLayoutFileName, mListLayout);
         }
 
         private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (DeleteSavedLayouts(SavedGridViewLayoutFileName, mListLayout))
             {
-                try
-                {
-                    File.Delete(SavedGridViewLayoutFileName);
-                    File.Delete(mListLayout);
-                    _RestoreFormClick = true;
-                    this.Close();
-                }
-                catch (Exception ex)
-                {
-                    XtraMessageBox.Show(ex.Message);
-                }
+                _RestoreFormClick = true;
+                Close();
             }
         }
     }
