@@ -141,27 +141,6 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
-        /// <summary>
-        /// Asks whether the form's settings go back to their defaults; on yes deletes its saved layouts and answers
-        /// true (the caller then closes without saving them again). A failed delete is shown and answers false.
-        /// </summary>
-        protected bool DeleteSavedLayouts(params string[] layouts)
-        {
-            if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                return false;
-            try
-            {
-                foreach (string layout in layouts)
-                    System.IO.File.Delete(layout);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
-                return false;
-            }
-        }
-
         private void barCheckItem_AutoFilterRow_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             gridView1.OptionsView.ShowAutoFilterRow = barCheckItem_AutoFilterRow.Checked;

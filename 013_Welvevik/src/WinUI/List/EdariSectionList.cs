@@ -110,26 +110,10 @@ public partial class EdariSectionList : MySavedLayoutBaseList
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (
-            XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, myBarLayout, mListLayout))
         {
-            try
-            {
-                // File.Delete does not throw when a file is missing, so a restore with no saved
-                // layout still closes the form.
-                File.Delete(SavedGridViewLayoutFileName);
-                File.Delete(myBarLayout);
-                File.Delete(mListLayout);
-                // This flag must be set before Close so that FormClosed sees it and skips saving
-                // the layout.
-                _RestoreFormClick = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message);
-            }
+            _RestoreFormClick = true;
+            Close();
         }
     }
 

@@ -126,7 +126,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
         private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (DeleteSavedLayouts(SavedGridViewLayoutFileName, mListLayout))
+            if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, mListLayout))
             {
                 _RestoreFormClick = true;
                 Close();
