@@ -47,37 +47,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // query finishes. Every refresh below keeps this same pairing.
             gridView1.ShowLoadingPanel();
             RefreshGrid();
-            DataSet m_DataSet = new DataSet();
-            m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
-
-            // The data source gets an extra first row, the placeholder for the built-in default
-            // layout. It has only ReportKey and ReportName filled, and it is never stored in the
-            // database. Index 0 is relied on as the fallback selection.
-            DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
-            row["ReportKey"] = reportKey;
-            row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
-            m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
-
-            lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
-            lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
-            // ReportName is used as the value member, so the remembered default is matched by
-            // name. Two stored layouts with the same name could not be told apart here.
-            lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-
-            // The default layout is remembered per machine. The key is the lower-cased host name
-            // plus "<reportKey>_RepDefaultName". An empty result means no choice has been stored
-            // yet.
-            string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-            if (myStr != "")
-            {
-                // The stored name is passed through SafeFarsiStr, the same way it was when it was
-                // written, so it compares equal to the row values in the data source.
-                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
-            }
-            else
-            {
-                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
-            }
+            BindActiveReports();
         }
 
         /// <summary>
@@ -120,6 +90,33 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             }
             catch (Exception E1) { XtraMessageBox.Show(this, E1.Message); }
         }
+        /// <summary>
+        /// The lookup of the report's layouts: the stored ones after a placeholder first row for the built-in default
+        /// (never stored; index 0 is the fallback), matched by name (ReportName is the value member, so two stored
+        /// layouts of one name could not be told apart), on this machine's remembered default (keyed by the lower-cased
+        /// host name plus "&lt;reportKey&gt;_RepDefaultName", passed through SafeFarsiStr as it was written) unless none is
+        /// remembered or it is the layout just deleted.
+        /// </summary>
+        private void BindActiveReports(string deletedName = null)
+        {
+            lookUpEdit_ActiveReport.Properties.DataSource = null;
+            DataSet m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
+            row["ReportKey"] = reportKey;
+            row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
+            m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
+
+            lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
+            lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
+            lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
+
+            string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
+            if (myStr != "" && (deletedName == null || SafeFarsiStr(myStr) != SafeFarsiStr(deletedName)))
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
+            else
+                lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
+        }
+
         private DataSet GetData() { return m_StiUserReportDA.FindAllstiUserReport(reportKey); }
 
         private void MyBase_DataSetStiUserReportForm_Load(object sender, EventArgs e)
@@ -210,28 +207,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The data source is cleared before rebinding so the lookup drops
                                 // the old table and picks up the new row list.
-                                lookUpEdit_ActiveReport.Properties.DataSource = null;
-                                DataSet m_DataSet = new DataSet();
-                                m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
-
-                                DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
-                                row["ReportKey"] = reportKey;
-                                row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
-                                m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
-
-                                lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
-                                lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
-                                lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-
-                                string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                if (myStr != "")
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
-                                }
-                                else
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
-                                }
+                                BindActiveReports();
                             }
 
                         }
@@ -362,30 +338,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
-                                lookUpEdit_ActiveReport.Properties.DataSource = null;
-                                DataSet m_DataSet = new DataSet();
-                                m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
-                                DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
-                                row["ReportKey"] = reportKey;
-                                row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
-                                m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
-
-                                lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
-                                lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
-                                lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-
-                                string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                // If the deleted layout was this machine's remembered default, the
-                                // lookup falls back to the placeholder row at index 0, so it never
-                                // points at a name that no longer exists.
-                                if (myStr != "" && SafeFarsiStr(myStr) != SafeFarsiStr(ReportName))
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
-                                }
-                                else
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
-                                }
+                                BindActiveReports(ReportName);
                             }
                         }
                     }
@@ -451,28 +404,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
-                                lookUpEdit_ActiveReport.Properties.DataSource = null;
-                                DataSet m_DataSet = new DataSet();
-                                m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
-
-                                DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
-                                row["ReportKey"] = reportKey;
-                                row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
-                                m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
-
-                                lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
-                                lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
-                                lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-
-                                string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                if (myStr != "")
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
-                                }
-                                else
-                                {
-                                    lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
-                                }
+                                BindActiveReports();
 
                             }
                             catch (Exception E1) { XtraMessageBox.Show(E1.Message); }
@@ -547,28 +479,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         gridView1.ShowLoadingPanel();
                                         RefreshGrid();
 
-                                        lookUpEdit_ActiveReport.Properties.DataSource = null;
-                                        DataSet m_DataSet = new DataSet();
-                                        m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
-
-                                        DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
-                                        row["ReportKey"] = reportKey;
-                                        row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
-                                        m_DataSet.Tables["stiUserReportDT"].Rows.InsertAt(row, 0);
-
-                                        lookUpEdit_ActiveReport.Properties.DataSource = m_DataSet.Tables["stiUserReportDT"];
-                                        lookUpEdit_ActiveReport.Properties.DisplayMember = "ReportName";
-                                        lookUpEdit_ActiveReport.Properties.ValueMember = "ReportName";
-
-                                        string myStr = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
-                                        if (myStr != "")
-                                        {
-                                            lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(myStr);
-                                        }
-                                        else
-                                        {
-                                            lookUpEdit_ActiveReport.EditValue = SafeFarsiStr(m_DataSet.Tables["stiUserReportDT"].Rows[0]["ReportName"].ToString());
-                                        }
+                                        BindActiveReports();
                                     }
                                 }
                             }
