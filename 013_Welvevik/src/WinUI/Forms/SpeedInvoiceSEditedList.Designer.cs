@@ -54,16 +54,6 @@ namespace Welvevik.WinUI.Forms
             this.stiReport_SpeedInvoiceSEditedDest = new Stimulsoft.Report.StiReport();
             this.speedInvoiceSEditedDest_DataSet1 = new Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceSEditedDest_DataSet();
             this.stiReportDataSource1 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات فاکتور ویرایش شده", this.speedInvoiceSEditedDest_DataSet1);
-            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Main)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_Main)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Dest)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_Dest)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // barManager1
-            // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
             this.MainMenu,
             this.StatusBar});
@@ -88,64 +78,17 @@ namespace Welvevik.WinUI.Forms
             this.barStaticItem_Today});
             this.barManager1.MainMenu = this.MainMenu;
             this.barManager1.StatusBar = this.StatusBar;
-            // 
-            // MainMenu
-            // 
-            this.MainMenu.BarName = "Main menu";
-            this.MainMenu.DockCol = 0;
-            this.MainMenu.DockRow = 0;
             this.MainMenu.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.MainMenu.AddItems(new DevExpress.XtraBars.BarItem[] {
             this.barSubItem_Sayer});
-            this.MainMenu.Text = "Main menu";
-            // 
-            // barSubItem_Sayer
-            // 
-            this.barSubItem_Sayer.Caption = "سایر";
-            this.barSubItem_Sayer.Name = "barSubItem_Sayer";
             this.barSubItem_Sayer.AddItems(new DevExpress.XtraBars.BarItem[] {
             this.barButtonItem_RestoreDefault});
-            // 
-            // barButtonItem_RestoreDefault
-            // 
-            this.barButtonItem_RestoreDefault.Caption = "برگشت به پیش فرض";
-            this.barButtonItem_RestoreDefault.Name = "barButtonItem_RestoreDefault";
             this.barButtonItem_RestoreDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreDefault_ItemClick);
-            // 
-            // StatusBar
-            // 
-            this.StatusBar.BarName = "Status bar";
-            this.StatusBar.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
-            this.StatusBar.DockCol = 0;
-            this.StatusBar.DockRow = 0;
             this.StatusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
             this.StatusBar.AddItems(new DevExpress.XtraBars.BarItem[] {
             this.barStaticItem_FormCaption,
             this.barStaticItem_UserName,
             this.barStaticItem_Today});
-            this.StatusBar.Text = "Status bar";
-            // 
-            // barStaticItem_FormCaption / barStaticItem_UserName / barStaticItem_Today
-            // 
-            this.barStaticItem_FormCaption.Name = "barStaticItem_FormCaption";
-            this.barStaticItem_UserName.Name = "barStaticItem_UserName";
-            this.barStaticItem_Today.Name = "barStaticItem_Today";
-            this.barSubItem_New.Caption = "جدید";
-            this.barSubItem_New.Name = "barSubItem_New";
-            this.barButtonItem_New.Caption = "جدید";
-            this.barButtonItem_New.Name = "barButtonItem_New";
-            this.barButtonItem_Edit.Caption = "ویرایش";
-            this.barButtonItem_Edit.Name = "barButtonItem_Edit";
-            this.barButtonItem_Delete.Caption = "حذف";
-            this.barButtonItem_Delete.Name = "barButtonItem_Delete";
-            this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
-            this.barButtonItem_PreviewGrid.Name = "barButtonItem_PreviewGrid";
-            this.barSubItem_New1.Name = "barSubItem_New1";
-            this.barSubItem_New2.Name = "barSubItem_New2";
-            this.barSubItem_New3.Name = "barSubItem_New3";
-            // 
-            // barDockControls
-            // 
             this.barDockControlTop.CausesValidation = false;
             this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.barDockControlTop.Manager = this.barManager1;
@@ -158,32 +101,15 @@ namespace Welvevik.WinUI.Forms
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
             this.barDockControlRight.Manager = this.barManager1;
-            // 
-            // dockManager1
-            // 
             this.dockManager1.Form = this;
             this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
             this.dockPanel1});
-            // 
-            // dockPanel1
-            // 
             this.dockPanel1.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            this.dockPanel1.Name = "dockPanel1";
-            this.dockPanel1.Options.ShowCloseButton = false;
-            this.dockPanel1.Size = new System.Drawing.Size(230, 500);
-            this.dockPanel1.Text = "جستجو";
-            // 
-            // dockPanel1_Container
-            // 
             this.dockPanel1_Container.Controls.Add(this.simpleButton_RefreshList);
             this.dockPanel1_Container.Controls.Add(this.groupControl_SpeedInvoiceEditedListShowType);
             this.dockPanel1_Container.Controls.Add(this.groupControl_Date);
             this.dockPanel1_Container.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dockPanel1_Container.Name = "dockPanel1_Container";
-            // 
-            // groupControl_Date
-            // 
             this.groupControl_Date.Controls.Add(this.labelControl_SanadDate);
             this.groupControl_Date.Controls.Add(this.dateEdit_Mabayn2);
             this.groupControl_Date.Controls.Add(this.dateEdit_Mabayn1);
@@ -192,147 +118,59 @@ namespace Welvevik.WinUI.Forms
             this.groupControl_Date.Controls.Add(this.dateEdit_Mosavi);
             this.groupControl_Date.Controls.Add(this.radioGroup_Date);
             this.groupControl_Date.Dock = System.Windows.Forms.DockStyle.Top;
-            this.groupControl_Date.Name = "groupControl_Date";
-            this.groupControl_Date.Size = new System.Drawing.Size(222, 170);
-            this.groupControl_Date.Text = "تاریخ فاکتور";
-            // 
-            // radioGroup_Date
-            // 
-            this.radioGroup_Date.Location = new System.Drawing.Point(120, 25);
-            this.radioGroup_Date.Name = "radioGroup_Date";
             this.radioGroup_Date.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مساوی"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "کمتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "بیشتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین")});
-            this.radioGroup_Date.Size = new System.Drawing.Size(95, 110);
             this.radioGroup_Date.SelectedIndexChanged += new System.EventHandler(this.radioGroup_Date_SelectedIndexChanged);
-            // 
-            // date editors
-            // 
-            this.dateEdit_Mosavi.Location = new System.Drawing.Point(10, 28);
-            this.dateEdit_Mosavi.Name = "dateEdit_Mosavi";
-            this.dateEdit_Mosavi.Size = new System.Drawing.Size(100, 20);
-            this.dateEdit_Kamtar.Location = new System.Drawing.Point(10, 55);
-            this.dateEdit_Kamtar.Name = "dateEdit_Kamtar";
-            this.dateEdit_Kamtar.Size = new System.Drawing.Size(100, 20);
-            this.dateEdit_Bishtar.Location = new System.Drawing.Point(10, 82);
-            this.dateEdit_Bishtar.Name = "dateEdit_Bishtar";
-            this.dateEdit_Bishtar.Size = new System.Drawing.Size(100, 20);
-            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(10, 109);
-            this.dateEdit_Mabayn1.Name = "dateEdit_Mabayn1";
-            this.dateEdit_Mabayn1.Size = new System.Drawing.Size(100, 20);
-            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(10, 136);
-            this.dateEdit_Mabayn2.Name = "dateEdit_Mabayn2";
-            this.dateEdit_Mabayn2.Size = new System.Drawing.Size(100, 20);
-            this.labelControl_SanadDate.Location = new System.Drawing.Point(120, 139);
-            this.labelControl_SanadDate.Name = "labelControl_SanadDate";
-            this.labelControl_SanadDate.Text = "تا";
-            // 
-            // groupControl_SpeedInvoiceEditedListShowType
-            // 
             this.groupControl_SpeedInvoiceEditedListShowType.Controls.Add(this.radioGroup_SpeedInvoiceEditedListShowType);
             this.groupControl_SpeedInvoiceEditedListShowType.Dock = System.Windows.Forms.DockStyle.Top;
-            this.groupControl_SpeedInvoiceEditedListShowType.Name = "groupControl_SpeedInvoiceEditedListShowType";
-            this.groupControl_SpeedInvoiceEditedListShowType.Size = new System.Drawing.Size(222, 70);
-            this.groupControl_SpeedInvoiceEditedListShowType.Text = "نحوه نمایش";
-            // 
-            // radioGroup_SpeedInvoiceEditedListShowType
-            // 
             this.radioGroup_SpeedInvoiceEditedListShowType.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.radioGroup_SpeedInvoiceEditedListShowType.Name = "radioGroup_SpeedInvoiceEditedListShowType";
             this.radioGroup_SpeedInvoiceEditedListShowType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "عمودی"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "افقی")});
             this.radioGroup_SpeedInvoiceEditedListShowType.SelectedIndexChanged += new System.EventHandler(this.radioGroup_SpeedInvoiceEditedListShowType_SelectedIndexChanged);
-            // 
-            // simpleButton_RefreshList
-            // 
             this.simpleButton_RefreshList.Dock = System.Windows.Forms.DockStyle.Top;
-            this.simpleButton_RefreshList.Name = "simpleButton_RefreshList";
-            this.simpleButton_RefreshList.Size = new System.Drawing.Size(222, 40);
-            this.simpleButton_RefreshList.Text = "نمایش لیست  F5";
             this.simpleButton_RefreshList.Click += new System.EventHandler(this.simpleButton_RefreshList_Click);
-            // 
-            // splitContainerControl1
-            // 
             this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.splitContainerControl1.Name = "splitContainerControl1";
             this.splitContainerControl1.Panel1.Controls.Add(this.groupControl_Top);
             this.splitContainerControl1.Panel2.Controls.Add(this.groupControl_Down);
-            this.splitContainerControl1.SplitterPosition = 250;
             this.splitContainerControl1.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler(this.splitContainerControl1_CustomButtonClick);
-            // 
-            // groupControl_Top: buttons by Tag, as groupControl_Top_CustomButtonClick reads them
-            // 
             this.groupControl_Top.Controls.Add(this.gridControl_Main);
             this.groupControl_Top.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("چاپ فاکتور اصلی و ویرایش شده", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 0, -1),
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("حذف", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 1, -1),
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("پیش نمایش", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 2, -1)});
             this.groupControl_Top.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl_Top.Name = "groupControl_Top";
-            this.groupControl_Top.Text = "فاکتورهای اصلی";
             this.groupControl_Top.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler(this.groupControl_Top_CustomButtonClick);
-            // 
-            // gridControl_Main
-            // 
             this.gridControl_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl_Main.MainView = this.gridView_Main;
-            this.gridControl_Main.Name = "gridControl_Main";
             this.gridControl_Main.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView_Main});
-            // 
-            // gridView_Main
-            // 
             this.gridView_Main.GridControl = this.gridControl_Main;
-            this.gridView_Main.Name = "gridView_Main";
             this.gridView_Main.OptionsBehavior.Editable = false;
-            this.gridView_Main.OptionsView.ShowFooter = true;
-            this.gridView_Main.OptionsView.ShowViewCaption = true;
             this.gridView_Main.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView_DetailTop_FocusedRowChanged);
             this.gridView_Main.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_Top_CustomColumnDisplayText);
-            // 
-            // groupControl_Down: buttons by Tag, as groupControl_Down_CustomButtonClick reads them
-            // 
             this.groupControl_Down.Controls.Add(this.gridControl_Dest);
             this.groupControl_Down.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("چاپ فاکتور اصلی و ویرایش شده", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 0, -1),
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("پیش نمایش", true, new DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions(), DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, 1, -1)});
             this.groupControl_Down.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupControl_Down.Name = "groupControl_Down";
-            this.groupControl_Down.Text = "فاکتورهای ویرایش شده";
             this.groupControl_Down.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler(this.groupControl_Down_CustomButtonClick);
-            // 
-            // gridControl_Dest
-            // 
             this.gridControl_Dest.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl_Dest.MainView = this.gridView_Dest;
-            this.gridControl_Dest.Name = "gridControl_Dest";
             this.gridControl_Dest.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView_Dest});
-            // 
-            // gridView_Dest
-            // 
             this.gridView_Dest.GridControl = this.gridControl_Dest;
-            this.gridView_Dest.Name = "gridView_Dest";
             this.gridView_Dest.OptionsBehavior.Editable = false;
-            this.gridView_Dest.OptionsView.ShowFooter = true;
-            this.gridView_Dest.OptionsView.ShowViewCaption = true;
             this.gridView_Dest.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_Down_CustomColumnDisplayText);
-            // 
-            // stiReport_SpeedInvoiceSEditedSource / stiReport_SpeedInvoiceSEditedDest
-            // 
             this.stiReport_SpeedInvoiceSEditedSource.ReportAlias = "Report";
             this.stiReport_SpeedInvoiceSEditedSource.ReportDataSources.Add(this.stiReportDataSource2);
             this.stiReport_SpeedInvoiceSEditedSource.ReportName = "Report";
             this.stiReport_SpeedInvoiceSEditedDest.ReportAlias = "Report";
             this.stiReport_SpeedInvoiceSEditedDest.ReportDataSources.Add(this.stiReportDataSource1);
             this.stiReport_SpeedInvoiceSEditedDest.ReportName = "Report";
-            // 
-            // SpeedInvoiceSEditedList
-            // 
-            this.ClientSize = new System.Drawing.Size(1000, 560);
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.dockPanel1);
             this.Controls.Add(this.barDockControlLeft);
@@ -341,17 +179,11 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.barDockControlTop);
             this.KeyPreview = true;
             this.Name = "SpeedInvoiceSEditedList";
-            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SpeedInvoiceEditedList_FormClosed);
             this.Load += new System.EventHandler(this.SpeedInvoiceEditedList_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpeedInvoiceEditedList_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Main)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_Main)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Dest)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_Dest)).EndInit();
-            this.ResumeLayout(false);
+            DesignerParts.NameFields(this);
+            DesignerParts.Flow(this.groupControl_Date);
         }
 
         #endregion
