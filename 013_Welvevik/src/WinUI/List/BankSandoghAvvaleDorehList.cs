@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// 2 (SarfaslDA.UpdateBankSandoghFirstBedBes). Opened for the opening period itself (true) or to
 /// correct the opening balances later (false).
 /// </summary>
-public partial class BankSandoghAvvaleDorehList : MySimpleBaseList
+public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
 {
     private List<BankSandoghAvvaleDorehDTO> myBankSandoghList;
     private SarfaslDA m_SarfaslDA;
@@ -113,36 +113,15 @@ public partial class BankSandoghAvvaleDorehList : MySimpleBaseList
     private void BankSandoghAvvaleDorehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, myBarLayout, mListLayout))
         {
-            try
-            {
-                File.Delete(SavedGridViewLayoutFileName);
-                File.Delete(myBarLayout);
-                File.Delete(mListLayout);
-                _RestoreFormClick = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message);
-            }
+            _RestoreFormClick = true;
+            Close();
         }
     }
 

@@ -17,7 +17,7 @@ namespace Welvevik.WinUI.List;
 /// MohasebehMaliatAfzoodehForm, which also opens a saved one for correction. A period is kept once
 /// saved (its offset and settlement vouchers refer to it), so the list offers no delete.
 /// </summary>
-public partial class CalcMaliatBarAvarezAfzoodehList : MySimpleBaseList
+public partial class CalcMaliatBarAvarezAfzoodehList : MySavedLayoutBaseList
 {
     private TaxAdvantageDA m_TaxAdvantageDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -132,36 +132,15 @@ public partial class CalcMaliatBarAvarezAfzoodehList : MySimpleBaseList
     private void CalcMaliatBarAvarezAfzoodehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, myBarLayout, mListLayout))
         {
-            try
-            {
-                File.Delete(SavedGridViewLayoutFileName);
-                File.Delete(myBarLayout);
-                File.Delete(mListLayout);
-                _RestoreFormClick = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message);
-            }
+            _RestoreFormClick = true;
+            Close();
         }
     }
 

@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.List;
 /// ('M') under one number, and the returns from a cost centre ('G' with 'N'). New, Edit and Delete
 /// go through HavalehMHazinehForm.
 /// </summary>
-public partial class HavalehAnbarMarkazHazinehList : MySimpleBaseList
+public partial class HavalehAnbarMarkazHazinehList : MySavedLayoutBaseList
 {
     private InvoiceDA m_InvoiceDA;
     private Product_AnbarDA m_Product_AnbarDA;
@@ -145,36 +145,15 @@ public partial class HavalehAnbarMarkazHazinehList : MySimpleBaseList
     private void HavalehAnbarMarkazHazinehList_FormClosed(object sender, FormClosedEventArgs e)
     {
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, myBarLayout, mListLayout))
         {
-            try
-            {
-                File.Delete(SavedGridViewLayoutFileName);
-                File.Delete(myBarLayout);
-                File.Delete(mListLayout);
-                _RestoreFormClick = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message);
-            }
+            _RestoreFormClick = true;
+            Close();
         }
     }
 

@@ -16,7 +16,7 @@ namespace Welvevik.WinUI.List;
 /// The archive of restaurant quick-sale invoices (type D) moved to OldSpeedInvoice, each with its
 /// items below it; an archived invoice can be removed from the archive.
 /// </summary>
-public partial class OldSpeedInvoiceDList : MySimpleBaseList
+public partial class OldSpeedInvoiceDList : MySavedLayoutBaseList
 {
     private OldSpeedInvoiceDA m_OldSpeedInvoiceDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
@@ -156,44 +156,16 @@ public partial class OldSpeedInvoiceDList : MySimpleBaseList
 
     private void OldSpeedInvoiceDList_FormClosed(object sender, FormClosedEventArgs e)
     {
-        // After a restore to default the layout files were just deleted; saving here would write
-        // them straight back, so the current layout is skipped.
         if (_RestoreFormClick) return;
-
-        try
-        {
-            gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-            CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
-            barManager1.SaveLayoutToXml(myBarLayout);
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
+        SaveLayouts(SavedGridViewLayoutFileName, mListLayout, myBarLayout);
     }
 
     private void barButtonItem_RestoreToDefault_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (
-            XtraMessageBox.Show(this, "کاربر گرامی : \n\nبا برگشت به پیش فرض ، تنظیمات مربوط به فرم ، به حالت اول باز میگردد . \n\nآیا از برگشت به پیش فرض مطمئن هستید ؟", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+        if (SavedLayouts.DeleteOnYes(this, SavedGridViewLayoutFileName, myBarLayout, mListLayout))
         {
-            try
-            {
-                // File.Delete does not throw when a file is missing, so a restore with no saved
-                // layout still closes the form.
-                File.Delete(SavedGridViewLayoutFileName);
-                File.Delete(myBarLayout);
-                File.Delete(mListLayout);
-                // This flag must be set before Close so that FormClosed sees it and skips saving
-                // the layout.
-                _RestoreFormClick = true;
-                Close();
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(ex.Message);
-            }
+            _RestoreFormClick = true;
+            Close();
         }
     }
 
