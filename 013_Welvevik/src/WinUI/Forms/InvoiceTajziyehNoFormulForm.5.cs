@@ -6,6 +6,8 @@ using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using AnbarDTO = Welvevik.MODEL.DapperDTO.AnbarDTO;
+using UOMDTO = Welvevik.MODEL.DapperDTO.UOMDTO;
 using Welvevik.WinUI.Forms.PreviewReportResult;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

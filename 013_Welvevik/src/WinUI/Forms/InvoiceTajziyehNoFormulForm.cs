@@ -10,6 +10,7 @@ using Welvevik.MODEL.DapperDATA;
 using DevExpress.XtraGrid.Views.Grid;
 using System.IO;
 using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
 using DevExpress.XtraNavBar;
 using System.Windows.Forms;
 using System.Drawing;
@@ -19,6 +20,118 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceTajziyehNoFormulForm : MySimpleBasedSizableForm
     {
+        private Invoice_TolidDATA my_Invoice_TolidDATA;
+        private Product_AnbarDATA ProAnbarData_Current;
+
+        private CommonDA m_CommonDA;
+        private AnbarDA m_AnbarDA;
+        private ProductMainGroupDA m_MainDA;
+        private ProductSubGroupDA m_SubDA;
+        private Product_AnbarDA m_Product_AnbarDA;
+        private ProductDA m_ProductDA;
+        private SanadDA m_SanadDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        private InvoiceDA m_InvoiceDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private Pro_UOMDA m_ProUOMDA;
+        private UOMDA m_UOMDA;
+        private ProductCodeDA m_ProductCodeDA;
+        private Invoice_TolidDA m_Invoice_TolidDA;
+        private Invoice_TolidItemDA m_Invoice_TolidItemDA;
+        private StiUserReportDA m_StiUserReportDA;
+
+        private bool NewMode;
+        private bool _RestoreFormClick;
+        private bool _KeyPressInInvoice;
+        private string SavedGridViewLayoutFileName;
+        private string SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName;
+        private string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
+        private string focusedColumnInpopupContainerControl;
+        private int Last_Product_AnbarId_Selected;
+        private System.Media.SoundPlayer Player = new System.Media.SoundPlayer();
+
+        // Read by GetMySetting.
+        private int AnbarAmaniId_InvoiceTahvil;
+        private bool UseBarCodeReader;
+        private bool UseDijiBarCode;
+        private string FewFlagCode;
+        private string VaznFlagCode;
+        private bool UseTajmiOfDIGI;
+        private bool UseTajmiOfDIBAL;
+        private bool UseTajmiOfLSG;
+        private bool UseTajmiOfRadin;
+        private string DIBALJamFlagCode;
+        private string LSGJamFlagCode;
+        private string GhabzJamFlagCode;
+        private bool mySumTekrariInOwnRow;
+        private bool FewOneAtInvoice;
+        private bool DontShowSearchProduct;
+
+        /// <summary>Opens the form for a new break-down invoice without a formula.</summary>
+        public InvoiceTajziyehNoFormulForm() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Opens the form for the given break-down invoice (null: a new one). The layout files are
+        /// per user; the header lists warehouses and groups, the grid the invoice's items.
+        /// </summary>
+        public InvoiceTajziyehNoFormulForm(Invoice_TolidDATA _Invoice_Tolid)
+        {
+            string user = HomePageForm.CurrentUser_Data.UserId.ToString();
+            SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTajziyehNoFormulFormGridView" + user + ".xml";
+            SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTajziyehNoFormulFormProduct_AnbarIdGridView" + user + ".xml";
+            SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTajziyehNoFormulFormProductCodePopupGridView" + user + ".xml";
+            mListLayout = SplashForm.mySaveLayoutPath + "\\InvoiceTajziyehNoFormulFormLayout" + user + ".xml";
+
+            InitializeComponent();
+
+            m_CommonDA = new CommonDA();
+            m_AnbarDA = new AnbarDA();
+            m_MainDA = new ProductMainGroupDA();
+            m_SubDA = new ProductSubGroupDA();
+            m_Product_AnbarDA = new Product_AnbarDA();
+            m_ProductDA = new ProductDA();
+            m_SanadDA = new SanadDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+            m_InvoiceDA = new InvoiceDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_ProUOMDA = new Pro_UOMDA();
+            m_UOMDA = new UOMDA();
+            m_ProductCodeDA = new ProductCodeDA();
+            m_Invoice_TolidDA = new Invoice_TolidDA();
+            m_Invoice_TolidItemDA = new Invoice_TolidItemDA();
+            m_StiUserReportDA = new StiUserReportDA();
+
+            // Only 0 (average) and 1 (last purchase price) are items of the combo.
+            int phiMavadAvvaliyeh = m_SoftwareSettingDA.GetIdByName("PhiMavadAvvaliyehInTolid");
+            comboBoxEdit_PhiMavadAvvaliyeh.SelectedIndex = phiMavadAvvaliyeh == 1 ? 1 : 0;
+            AnbarAmaniId_InvoiceTahvil = m_SoftwareSettingDA.GetIdByName("AnbarAmaniId_InvoiceTahvil");
+
+            InvoiceTolidNoFormulHelper.FillHeader(lookUpEdit_Anbar, lookUpEdit_MainGroup);
+            if (_Invoice_Tolid == null)
+            {
+                Text = "ثبت فاکتور تجزیه بدون فرمول";
+                NewMode = true;
+                my_Invoice_TolidDATA = new Invoice_TolidDATA();
+                dateEdit_InvoiceDate.EditValue = DateTime.Now;
+                gridControl1.DataSource = my_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper.ToArray();
+                gridControl1.ForceInitialize();
+                DefinerepositoryItems();
+                RefreshNewModeProductListInRepositoryProductId();
+                InvoiceTolidNoFormulHelper.FillItemLookups(repositoryItemLookUpEdit_UOMName, repositoryItemLookUpEdit_AnbarName, AnbarAmaniId_InvoiceTahvil);
+                textEdit_TedadTolidi.EditValue = 1;
+            }
+            else
+            {
+                Text = "اصلاح فاکتور تجزیه بدون فرمول";
+                SetEditInvoiceForm(_Invoice_Tolid);
+                InvoiceTolidNoFormulHelper.SelectInvoiceProduct(_Invoice_Tolid, lookUpEdit_Anbar, lookUpEdit_MainGroup, lookUpEdit_SubGroup, lookUpEdit_Product);
+            }
+        }
+
         private void DefinerepositoryItems()
         {
             // Clearing first lets this method run again without adding duplicate repository items

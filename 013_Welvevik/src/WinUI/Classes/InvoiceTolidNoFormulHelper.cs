@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+
+namespace Welvevik.WinUI.Forms
+{
+    /// <summary>
+    /// What the production and the break-down invoice forms without a formula
+    /// (InvoiceTolidNoFormulForm, InvoiceTajziyehNoFormulForm) do alike when they open: the header's
+    /// warehouse and group lists, an edited invoice's product in them, and the unit and warehouse
+    /// editors of the items grid.
+    /// </summary>
+    internal static class InvoiceTolidNoFormulHelper
+    {
+        /// <summary>
+        /// Lists the warehouses and the main groups and selects the first of each; the forms'
+        /// EditValueChanged handlers then list the main group's subgroups and their products.
+        /// </summary>
+        public static void FillHeader(LookUpEdit anbar, LookUpEdit mainGroup)
+        {
+            DataTable anbarTable = new AnbarDA().FindAllAnbar().Tables["Anbar"];
+            anbar.Properties.DisplayMember = "AnbarName";
+            anbar.Properties.ValueMember = "AnbarId";
+            anbar.Properties.DataSource = anbarTable;
+            anbar.EditValue = anbarTable.Rows.Count > 0 ? anbarTable.Rows[0]["AnbarId"] : null;
+
+            DataTable groupTable = new ProductMainGroupDA().FindAllMain().Tables["ProductMainGroup"];
+            mainGroup.Properties.DisplayMember = "ProductMainGroupName";
+            mainGroup.Properties.ValueMember = "ProductMainGroupId";
+            mainGroup.Properties.DataSource = groupTable;
+            mainGroup.EditValue = groupTable.Rows.Count > 0 ? groupTable.Rows[0]["ProductMainGroupId"] : null;
+        }
+
+        /// <summary>Selects an edited invoice's warehouse, its product's main group and subgroup, and the product.</summary>
+        public static void SelectInvoiceProduct(Invoice_TolidDATA invoice, LookUpEdit anbar, LookUpEdit mainGroup, LookUpEdit subGroup, LookUpEdit product)
+        {
+            anbar.EditValue = invoice.AnbarId;
+            ProductData theProduct = invoice.TheProduct ?? new ProductDA().GetByIdByDapper(invoice.ProductId);
+            if (theProduct != null)
+            {
+                ProductSubGroupDATA sub = new ProductSubGroupDA().GetByIdByDapper(theProduct.ProductSubGroupId);
+                if (sub != null) mainGroup.EditValue = sub.ProductMainGroupId;
+                subGroup.EditValue = theProduct.ProductSubGroupId;
+            }
+            product.EditValue = invoice.ProductId;
+        }
+
+        /// <summary>
+        /// Binds the items grid's unit and warehouse editors to every unit and every warehouse; with
+        /// the goods-receipt kit the warehouse kept for it is left out.
+        /// </summary>
+        public static void FillItemLookups(RepositoryItemLookUpEdit uom, RepositoryItemLookUpEdit anbar, int anbarAmaniId_InvoiceTahvil)
+        {
+            var uomList = new UOMDA().FindDTOByDapper("");
+            uom.DataSource = uomList;
+            uom.ValueMember = "UOMId";
+            uom.DisplayMember = "UOMName";
+            uom.DropDownRows = uomList.Count + 1;
+
+            string cond = SplashForm._Kit.IndexOf("InvoiceTahvil") > 0 ? " Where (AnbarId<>" + anbarAmaniId_InvoiceTahvil + ")" : " Where (1=1)";
+            var anbarList = new AnbarDA().FindDTOByDapper(cond);
+            anbar.DataSource = anbarList;
+            anbar.ValueMember = "AnbarId";
+            anbar.DisplayMember = "AnbarName";
+            anbar.DropDownRows = anbarList.Count + 1;
+        }
+    }
+}
