@@ -156,17 +156,17 @@ namespace Welvevik.WinUI.Forms
             // Header: warehouse, groups and the product broken down, each with its list button.
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Height = 130;
-            this.AddHeaderField("انبار :", this.lookUpEdit_Anbar, this.simpleButton_Anbar, 0, 0);
-            this.AddHeaderField("گروه اصلی :", this.lookUpEdit_MainGroup, this.simpleButton_MainGroup, 1, 0);
-            this.AddHeaderField("گروه فرعی :", this.lookUpEdit_SubGroup, this.simpleButton_SubGroup, 2, 0);
-            this.AddHeaderField("کالای تجزیه شده :", this.lookUpEdit_Product, this.simpleButton_Product, 0, 1);
-            this.AddHeaderField("تاریخ :", this.dateEdit_InvoiceDate, null, 1, 1);
-            this.AddHeaderField("تعداد تجزیه :", this.textEdit_TedadTolidi, null, 2, 1);
-            this.AddHeaderField("واحد :", this.textEdit_UOMName, null, 0, 2);
-            this.AddHeaderField("موجودی :", this.textEdit_Exist, null, 1, 2);
-            this.AddHeaderField("قیمت خرید :", this.textEdit_PurchasePrice, null, 2, 2);
-            this.AddHeaderField("قیمت مواد اولیه :", this.comboBoxEdit_PhiMavadAvvaliyeh, null, 0, 3);
-            this.AddHeaderField("توضیحات :", this.textEdit_Comment, null, 1, 3);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "انبار :", this.lookUpEdit_Anbar, this.simpleButton_Anbar, 0, 0);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "گروه اصلی :", this.lookUpEdit_MainGroup, this.simpleButton_MainGroup, 1, 0);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "گروه فرعی :", this.lookUpEdit_SubGroup, this.simpleButton_SubGroup, 2, 0);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "کالای تجزیه شده :", this.lookUpEdit_Product, this.simpleButton_Product, 0, 1);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "تاریخ :", this.dateEdit_InvoiceDate, null, 1, 1);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "تعداد تجزیه :", this.textEdit_TedadTolidi, null, 2, 1);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "واحد :", this.textEdit_UOMName, null, 0, 2);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "موجودی :", this.textEdit_Exist, null, 1, 2);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "قیمت خرید :", this.textEdit_PurchasePrice, null, 2, 2);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "قیمت مواد اولیه :", this.comboBoxEdit_PhiMavadAvvaliyeh, null, 0, 3);
+            InvoiceTolidNoFormulHelper.AddHeaderField(this.panelControl1, "توضیحات :", this.textEdit_Comment, null, 1, 3);
             this.comboBoxEdit_PhiMavadAvvaliyeh.Properties.Items.AddRange(new object[] { "میانگین قیمت خرید", "آخرین قیمت خرید" });
             this.textEdit_UOMName.Properties.ReadOnly = true;
             this.textEdit_Exist.Properties.ReadOnly = true;
@@ -270,21 +270,6 @@ namespace Welvevik.WinUI.Forms
             this.ClientSize = new System.Drawing.Size(920, 620);
             this.Name = "InvoiceTajziyehNoFormulForm";
             this.ResumeLayout(false);
-        }
-
-        /// <summary>Puts a caption, its editor and the editor's list button on the header panel's grid of rows and columns.</summary>
-        private void AddHeaderField(string caption, System.Windows.Forms.Control editor, System.Windows.Forms.Control button, int column, int row)
-        {
-            int x = 8 + column * 300, y = 8 + row * 30;
-            this.panelControl1.Controls.Add(new DevExpress.XtraEditors.LabelControl { Text = caption, Location = new System.Drawing.Point(x, y + 3), Size = new System.Drawing.Size(100, 22) });
-            editor.Location = new System.Drawing.Point(x + 105, y);
-            editor.Size = new System.Drawing.Size(button == null ? 180 : 150, 22);
-            this.panelControl1.Controls.Add(editor);
-            if (button == null) return;
-            button.Text = "...";
-            button.Location = new System.Drawing.Point(x + 258, y);
-            button.Size = new System.Drawing.Size(27, 22);
-            this.panelControl1.Controls.Add(button);
         }
     }
 }

@@ -333,7 +333,7 @@ namespace Welvevik.WinUI.Forms
         }
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
-            return m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myPartialProductName);
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true);
         }
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
         {

@@ -7,6 +7,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using Welvevik.MODEL;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.MODEL.DTO;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.List;
@@ -34,6 +37,254 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class InvoiceTolidNoFormulForm : MySimpleBasedSizableForm
     {
+        private Invoice_TolidDATA my_Invoice_TolidDATA;
+        private IList<Invoice_TolidHazinehSarfaslDTO> myInvoice_TolidHazinehSarfaslList;
+        private Product_AnbarDATA ProAnbarData_Current;
+
+        private CommonDA m_CommonDA;
+        private AnbarDA m_AnbarDA;
+        private ProductMainGroupDA m_MainDA;
+        private ProductSubGroupDA m_SubDA;
+        private Product_AnbarDA m_Product_AnbarDA;
+        private ProductDA m_ProductDA;
+        private SanadDA m_SanadDA;
+        private SoftwareSettingDA m_SoftwareSettingDA;
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
+        private InvoiceDA m_InvoiceDA;
+        private MyPcDefaultDA m_MyPcDefaultDA;
+        private Pro_UOMDA m_ProUOMDA;
+        private UOMDA m_UOMDA;
+        private ProductCodeDA m_ProductCodeDA;
+        private SarfaslDA m_SarfaslDA;
+        private Invoice_TolidDA m_Invoice_TolidDA;
+        private Invoice_TolidItemDA m_Invoice_TolidItemDA;
+        private Invoice_TolidHazinehSarfaslDA m_Invoice_TolidHazinehSarfaslDA;
+        private StiUserReportDA m_StiUserReportDA;
+
+        private bool NewMode;
+        private bool _RestoreFormClick;
+        private bool _KeyPressInInvoice;
+        private string SavedGridViewLayoutFileName;
+        private string SavedHazinehGridViewLayoutFileName;
+        private string SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName;
+        private string SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName;
+        private string myDockLayout;
+        private System.Media.SoundPlayer Player = new System.Media.SoundPlayer();
+
+        // Read by GetMySetting.
+        private int AnbarAmaniId_InvoiceTahvil;
+        private bool UseBarCodeReader;
+        private bool UseDijiBarCode;
+        private string FewFlagCode;
+        private string VaznFlagCode;
+        private bool UseTajmiOfDIGI;
+        private bool UseTajmiOfDIBAL;
+        private bool UseTajmiOfLSG;
+        private bool UseTajmiOfRadin;
+        private string DIBALJamFlagCode;
+        private string LSGJamFlagCode;
+        private string GhabzJamFlagCode;
+        private bool myNegativeSale;
+        private bool mySumTekrariInOwnRow;
+        private bool FewOneAtInvoice;
+        private bool DontShowSearchProduct;
+
+        #region Constructors
+
+        /// <summary>Opens the form for a new production invoice without a formula.</summary>
+        public InvoiceTolidNoFormulForm() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Opens the form for the given production invoice (null: a new one). The layout files are
+        /// per user; the header lists warehouses and groups, the grids the invoice's raw materials
+        /// and production costs.
+        /// </summary>
+        public InvoiceTolidNoFormulForm(Invoice_TolidDATA _Invoice_Tolid)
+        {
+            string user = HomePageForm.CurrentUser_Data.UserId.ToString();
+            SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTolidNoFormulFormGridView" + user + ".xml";
+            SavedHazinehGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTolidNoFormulFormHazinehGridView" + user + ".xml";
+            SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTolidNoFormulFormProduct_AnbarIdGridView" + user + ".xml";
+            SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\InvoiceTolidNoFormulFormProductCodePopupGridView" + user + ".xml";
+            myDockLayout = SplashForm.mySaveLayoutPath + "\\dokManagerInvoiceTolidNoFormulForm" + user + ".xml";
+            mListLayout = SplashForm.mySaveLayoutPath + "\\InvoiceTolidNoFormulFormLayout" + user + ".xml";
+
+            InitializeComponent();
+
+            m_CommonDA = new CommonDA();
+            m_AnbarDA = new AnbarDA();
+            m_MainDA = new ProductMainGroupDA();
+            m_SubDA = new ProductSubGroupDA();
+            m_Product_AnbarDA = new Product_AnbarDA();
+            m_ProductDA = new ProductDA();
+            m_SanadDA = new SanadDA();
+            m_SoftwareSettingDA = new SoftwareSettingDA();
+            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+            m_InvoiceDA = new InvoiceDA();
+            m_MyPcDefaultDA = new MyPcDefaultDA();
+            m_ProUOMDA = new Pro_UOMDA();
+            m_UOMDA = new UOMDA();
+            m_ProductCodeDA = new ProductCodeDA();
+            m_SarfaslDA = new SarfaslDA();
+            m_Invoice_TolidDA = new Invoice_TolidDA();
+            m_Invoice_TolidItemDA = new Invoice_TolidItemDA();
+            m_Invoice_TolidHazinehSarfaslDA = new Invoice_TolidHazinehSarfaslDA();
+            m_StiUserReportDA = new StiUserReportDA();
+
+            // Only 0 (average) and 1 (last purchase price) are items of the combo.
+            int phiMavadAvvaliyeh = m_SoftwareSettingDA.GetIdByName("PhiMavadAvvaliyehInTolid");
+            comboBoxEdit_PhiMavadAvvaliyeh.SelectedIndex = phiMavadAvvaliyeh == 1 ? 1 : 0;
+            AnbarAmaniId_InvoiceTahvil = m_SoftwareSettingDA.GetIdByName("AnbarAmaniId_InvoiceTahvil");
+
+            InvoiceTolidNoFormulHelper.FillHeader(lookUpEdit_Anbar, lookUpEdit_MainGroup);
+            NewMode = _Invoice_Tolid == null;
+            my_Invoice_TolidDATA = _Invoice_Tolid ?? new Invoice_TolidDATA();
+            Text = NewMode ? "ثبت فاکتور تولید بدون فرمول" : "اصلاح فاکتور تولید بدون فرمول";
+            dateEdit_InvoiceDate.EditValue = NewMode ? DateTime.Now : my_Invoice_TolidDATA.InvoiceDate;
+            textEdit_Comment.EditValue = my_Invoice_TolidDATA.Comment;
+
+            gridControl1.DataSource = my_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper.ToArray();
+            gridControl1.ForceInitialize();
+            gridView1.Columns["Few"].ColumnEdit = repositoryItemTextEdit_Few;
+            gridView1.Columns["Price"].ColumnEdit = repositoryItemTextEdit_Price;
+            gridView1.Columns["AnbarId"].ColumnEdit = repositoryItemLookUpEdit_AnbarName;
+            gridView1.Columns["UOMId"].ColumnEdit = repositoryItemLookUpEdit_UOMName;
+            gridView1.Columns["Product_AnbarId"].ColumnEdit = repositoryItemGridLookUpEdit_Product_AnbarId;
+            if (NewMode)
+                RefreshNewModeProductListInRepositoryProductId();
+            else
+                RefreshEditModeProductListInRepositoryProductId(my_Invoice_TolidDATA.Invoice_TolidId);
+            InvoiceTolidNoFormulHelper.FillItemLookups(repositoryItemLookUpEdit_UOMName, repositoryItemLookUpEdit_AnbarName, AnbarAmaniId_InvoiceTahvil);
+
+            // The production costs as the grid shows them: sarfasl code and name beside the value.
+            myInvoice_TolidHazinehSarfaslList = my_Invoice_TolidDATA.TheInvoice_TolidHazinehSarfasl.Select((h, i) => new Invoice_TolidHazinehSarfaslDTO
+            {
+                RowIndex = i,
+                Invoice_TolidHazinehSarfaslId = h.Invoice_TolidHazinehSarfaslId,
+                Invoice_TolidId = h.Invoice_TolidId,
+                HazinehSarfaslId = h.HazinehSarfaslId,
+                HazinehSarfaslCode = h.TheSarfasl?.SarfaslCode,
+                HazinehSarfaslName = h.TheSarfasl?.SarfaslName,
+                HazinehValue = h.HazinehValue
+            }).ToList();
+            gridControl_Hazineh.DataSource = myInvoice_TolidHazinehSarfaslList.ToArray();
+            gridControl_Hazineh.ForceInitialize();
+            foreach (string hidden in new[] { "Invoice_TolidHazinehSarfaslId", "Invoice_TolidId", "HazinehSarfaslId", "RowIndex" })
+            {
+                gridView_Hazineh.Columns[hidden].Visible = false;
+                gridView_Hazineh.Columns[hidden].OptionsColumn.AllowShowHide = false;
+            }
+            gridView_Hazineh.Columns["HazinehSarfaslCode"].Caption = "کد سرفصل هزینه";
+            gridView_Hazineh.Columns["HazinehSarfaslName"].Caption = "نام سرفصل هزینه";
+            gridView_Hazineh.Columns["HazinehValue"].Caption = "مبلغ هزینه";
+
+            if (!NewMode)
+                InvoiceTolidNoFormulHelper.SelectInvoiceProduct(my_Invoice_TolidDATA, lookUpEdit_Anbar, lookUpEdit_MainGroup, lookUpEdit_SubGroup, lookUpEdit_Product);
+            // Set once both grids are bound: its change works out the cost price from them.
+            textEdit_TedadTolidi.EditValue = NewMode ? "1" : m_CommonDA.FixedMyNumber(my_Invoice_TolidDATA.Few.ToString());
+        }
+
+        #endregion
+
+        #region Product lists of the grid
+
+        /// <summary>The products the product column can show: the active goods in the warehouses.</summary>
+        private void RefreshNewModeProductListInRepositoryProductId()
+        {
+            SetProductList("");
+        }
+
+        /// <summary>As in new mode, plus the products already on the edited invoice.</summary>
+        private void RefreshEditModeProductListInRepositoryProductId(int invoice_TolidId)
+        {
+            SetProductList(" WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = " + invoice_TolidId + ")");
+        }
+
+        private void SetProductList(string criteriaForEditMode)
+        {
+            string cond = " where (Product.IsActive=1) AND (Model <> '#*Not_Article*#') ";
+            if (SplashForm._Kit.IndexOf("InvoiceTahvil") > 0)
+                cond += " AND (dbo.Product_Anbar.AnbarId <> " + AnbarAmaniId_InvoiceTahvil + ") ";
+            repositoryItemGridLookUpEdit_Product_AnbarId.DataSource = m_ProductDA.FindProductSearchInInvoiceTolidNoFormulDTOByDapper(cond, criteriaForEditMode);
+            repositoryItemGridLookUpEdit_Product_AnbarId.ValueMember = "Product_AnbarId";
+            repositoryItemGridLookUpEdit_Product_AnbarId.DisplayMember = "ProductName";
+        }
+
+        #endregion
+
+        #region Product-code search popup
+
+        /// <summary>Enter in a code cell opens the search popup on the typed code.</summary>
+        private void RepositoryItemPopupContainerEdit_ProductCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || !(sender is PopupContainerEdit edit)) return;
+            string code = Convert.ToString(edit.EditValue);
+            if (code == "" || gridView1.GetRow(gridView1.FocusedRowHandle) is Invoice_TolidItemGrid_DapperDATA) return;
+            textEdit_ProductCodeInpopupContainerControlProductCode.EditValue = code;
+            edit.ShowPopup();
+            RefreshpopupGridByProductCode(code);
+        }
+
+        /// <summary>The product chosen in the popup comes into the grid with one of its base unit.</summary>
+        private void RepositoryItemPopupContainerEdit_ProductCode_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
+        {
+            GridView view = gridView_PopupContainerEdit_ProductCode;
+            int row = view.FocusedRowHandle;
+            if (e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || !e.AcceptValue || !view.IsDataRow(row)) return;
+            Product_AnbarDATA productAnbar = m_Product_AnbarDA.GetByIdByDapper(Convert.ToInt32(view.GetRowCellValue(row, "Product_AnbarId")));
+            if (productAnbar == null || !productAnbar.TheProduct.IsActive)
+            {
+                XtraMessageBox.Show(this, productAnbar == null ? "کالای وارد شده یافت نشد" : "کالای وارد شده غیر فعال می باشد\n" + productAnbar.TheProduct.ProductName, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            insertProductIntoGridview(productAnbar, productAnbar.TheProduct.UOMId, 1, Convert.ToString(view.GetRowCellValue(row, "ProductCode")), true, false, 0, false, 0, false, 0);
+            SelectActiveRowAndColumn();
+            view.SaveLayoutToXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+        }
+
+        /// <summary>Lists the products whose code (or technical code, in that column) contains the text.</summary>
+        private async void RefreshpopupGridByProductCode(string myProductCode)
+        {
+            bool fanni = gridView1.FocusedColumn?.FieldName == "ProductFanniCode";
+            ShowPopupProducts(await System.Threading.Tasks.Task.Run(() => fanni
+                ? m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode)
+                : m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myProductCode)));
+        }
+
+        /// <summary>Lists the products whose name holds every word of the text.</summary>
+        private async void RefreshpopupGridByPartialProductName(string myPartialProductName)
+        {
+            ShowPopupProducts(await System.Threading.Tasks.Task.Run(() => m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true)));
+        }
+
+        /// <summary>
+        /// Shows the found products in the popup: key columns hidden, the user's saved layout, and
+        /// the technical code, purchase price and stock only where the kit and the user's rights allow.
+        /// </summary>
+        private void ShowPopupProducts(List<ProductSearchInInvoiceFPopupContainerDapperDTO> products)
+        {
+            GridView view = gridView_PopupContainerEdit_ProductCode;
+            gridControl_PopupContainerEdit_ProductCode.DataSource = products;
+            view.PopulateColumns(products);
+            if (File.Exists(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName))
+                view.RestoreLayoutFromXml(SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            var user = HomePageForm.CurrentUser_Data;
+            foreach (string hidden in new[] { "Product_AnbarId", "AnbarId", "ProductId",
+                         SplashForm._Kit.IndexOf("ProductFanniCode") < 0 ? "ProductFanniCode" : null,
+                         !user.SuperVisor && !user.ViewPhiKharid ? "PurchasePrice" : null,
+                         !user.SuperVisor && !user.ViewExist ? "Exist" : null })
+            {
+                if (hidden == null) continue;
+                view.Columns[hidden].Visible = false;
+                view.Columns[hidden].OptionsColumn.AllowShowHide = false;
+                view.Columns[hidden].OptionsFilter.AllowFilter = false;
+            }
+        }
+
+        #endregion
+
         #region Actions
 
 

@@ -19,8 +19,9 @@ using Stimulsoft.Report;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The production and disassembly invoices, opened from the main menu. New opens the production
-/// invoice made from a formula; edit opens the invoice in the form it was made with.
+/// The production and disassembly invoices, opened from the main menu. New opens a production or
+/// disassembly invoice made from a formula or without one; edit opens the invoice in the form it
+/// was made with (an invoice without a formula has TolidFormulaId 0).
 /// </summary>
 public partial class Invoice_TolidList : MySimpleBaseList
 {
@@ -44,7 +45,10 @@ public partial class Invoice_TolidList : MySimpleBaseList
         barSubItem_New.Visibility = BarItemVisibility.Always;
         barSubItem_New1.Caption = "فاکتور تولید طبق فرمول";
         barSubItem_New2.Caption = "فاکتور تجزیه طبق فرمول";
-        barSubItem_New3.Visibility = BarItemVisibility.Never;
+        barSubItem_New3.Caption = "فاکتور تولید بدون فرمول";
+        var newTajziyehNoFormul = new BarButtonItem(barManager1, "فاکتور تجزیه بدون فرمول");
+        newTajziyehNoFormul.ItemClick += (s, e) => NewInvoice('J', false);
+        barSubItem_New.AddItem(newTajziyehNoFormul);
         Text = "فاکتور تولید یا تجزیه";
         gridView1.ShowLoadingPanel();
         RefreshGrid();
@@ -257,15 +261,22 @@ public partial class Invoice_TolidList : MySimpleBaseList
         NewInvoice('J');
     }
 
+    protected override void barSubItem_New3_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        NewInvoice('T', false);
+    }
+
     /// <summary>
-    /// Opens the production ('T') or disassembly ('J') invoice made from a formula. The invoice
-    /// form saves the invoice itself, so the grid is reloaded however it closes.
+    /// Opens the production ('T') or disassembly ('J') invoice, made from a formula or without
+    /// one. The invoice form saves the invoice itself, so the grid is reloaded however it closes.
     /// </summary>
-    private void NewInvoice(char invoiceType)
+    private void NewInvoice(char invoiceType, bool fromFormula = true)
     {
         try
         {
-            if (invoiceType == 'J')
+            if (!fromFormula)
+                (invoiceType == 'J' ? (Form)new InvoiceTajziyehNoFormulForm() : new InvoiceTolidNoFormulForm()).ShowDialog();
+            else if (invoiceType == 'J')
                 new InvoiceTajziyehFromFormulaForm().ShowDialog();
             else
                 new InvoiceTolidFromFormulaForm().ShowDialog();
@@ -309,7 +320,9 @@ public partial class Invoice_TolidList : MySimpleBaseList
         try
         {
             // The invoice form updates the invoice itself and reports a concurrent change.
-            if (_Invoice_TolidData.InvoiceType == 'J')
+            if (_Invoice_TolidData.TolidFormulaId == 0)
+                (_Invoice_TolidData.InvoiceType == 'J' ? (Form)new InvoiceTajziyehNoFormulForm(_Invoice_TolidData) : new InvoiceTolidNoFormulForm(_Invoice_TolidData)).ShowDialog();
+            else if (_Invoice_TolidData.InvoiceType == 'J')
                 new InvoiceTajziyehFromFormulaForm(_Invoice_TolidData).ShowDialog();
             else
                 new InvoiceTolidFromFormulaForm(_Invoice_TolidData).ShowDialog();
