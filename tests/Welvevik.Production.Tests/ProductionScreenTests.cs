@@ -13,7 +13,7 @@ namespace Welvevik.Production.Tests
 {
     /// <summary> the production menu's screens: a formula saved through its form, an invoice made from it </summary>
     [Collection("screens")]
-    public class ProductionScreenTests
+    public partial class ProductionScreenTests
     {
         readonly Welvevik.Screens.Tests.Screens db;
         public ProductionScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }

@@ -1,0 +1,48 @@
+using System.Net;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Production.Tests
+{
+    public partial class ProductionScreenTests
+    {
+        [Fact]
+        public void ProductionWithoutFormulaTakesTheRawMaterialsOfItsRows()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار بدون فرمول')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'نان')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'نان حجیم', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'کیلو')");
+            int flour = Product(anbar, sub, uom, "R-2", "آرد نان", 10, 500);
+            int bread = Product(anbar, sub, uom, "F-2", "نان باگت", 0, 0);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            // three breads made of two of the flour, the rows typed in as they are used up
+            var invoices = Open(new Invoice_TolidList(false));
+            db.Answer = DialogResult.Yes;
+            Press<InvoiceTolidNoFormulForm>(invoices, "barSubItem_New3", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = bread;
+                TypeCode(form, "R-2");
+                Get<GridView>(form, "gridView1").SetRowCellValue(0, "Few", 2m);
+                Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 3;
+                Dialog<InvoiceTolidAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
+                    accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(Column(invoices, "ProductName").Contains("نان باگت"), string.Join("\n", db.Messages));
+            invoices.Close();
+            Assert.Equal(8m, Exist(anbar, flour));
+            Assert.Equal(3m, Exist(anbar, bread));
+        }
+    }
+}
