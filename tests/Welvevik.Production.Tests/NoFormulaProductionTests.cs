@@ -1,7 +1,7 @@
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -11,6 +11,10 @@ namespace Welvevik.Production.Tests
 {
     public partial class ProductionScreenTests
     {
+        /// <summary> the quantity typed into the first row's quantity cell </summary>
+        static void Few(Form form, decimal few) =>
+            form.GetType().GetMethod("CallFewChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { 0, few });
+
         [Fact]
         public void ProductionWithoutFormulaTakesTheRawMaterialsOfItsRows()
         {
@@ -33,7 +37,7 @@ namespace Welvevik.Production.Tests
                 Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
                 Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = bread;
                 TypeCode(form, "R-2");
-                Get<GridView>(form, "gridView1").SetRowCellValue(0, "Few", 2m);
+                Few(form, 2m);
                 Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 3;
                 Dialog<InvoiceTolidAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
                     accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
@@ -43,6 +47,44 @@ namespace Welvevik.Production.Tests
             invoices.Close();
             Assert.Equal(8m, Exist(anbar, flour));
             Assert.Equal(3m, Exist(anbar, bread));
+        }
+        [Fact]
+        public void BreakDownWithoutFormulaMustBePricedAtThePurchasePrice()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار تجزیه')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گوشت')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'لاشه', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد لاشه')");
+            int whole = Product(anbar, sub, uom, "W-3", "لاشه کامل", 2, 0);
+            int leg = Product(anbar, sub, uom, "P-3", "ران", 0, 400);
+            db.Sql("update Product set PurchasePrice = 1000 where ProductId = " + whole);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            // one carcass into legs: two legs (800) are not its purchase price, two and a half (1000) are
+            var invoices = Open(new Invoice_TolidList(false));
+            bool refused = false;
+            db.Answer = DialogResult.Yes;
+            Press<InvoiceTajziyehNoFormulForm>(invoices, "barButtonItem_NewTajziyehNoFormul", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = whole;
+                TypeCode(form, "P-3");
+                Few(form, 2m);
+                db.Messages.Clear();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = db.Messages.Exists(m => m.Contains("برابر نمی باشد"));
+                Few(form, 2.5m);
+                Dialog<InvoiceTajziyehAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
+                    accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(refused, "a break-down off the purchase price is refused");
+            invoices.Close();
+            Assert.Equal(1m, Exist(anbar, whole));
+            Assert.Equal(2.5m, Exist(anbar, leg));
         }
     }
 }

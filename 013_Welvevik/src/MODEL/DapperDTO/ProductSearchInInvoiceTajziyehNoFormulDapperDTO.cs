@@ -13,5 +13,15 @@ namespace Welvevik.MODEL.DapperDTO
         public int Product_AnbarId { get; set; }
         public int AnbarId { get; set; }
         public int ProductId { get; set; }
+        // the other columns its query selects, shown by the product column's lookup
+        public string AnbarName { get; set; }
+        public string ProductMainGroupName { get; set; }
+        public string ProductSubGroupName { get; set; }
+        public string ProductCode { get; set; }
+        public string ProductFanniCode { get; set; }
+        public string ProductName { get; set; }
+        public decimal PurchasePrice { get; set; }
+        public decimal SalePrice { get; set; }
+        public decimal Exist { get; set; }
     }
 }

@@ -30,6 +30,7 @@ public partial class Invoice_TolidList : MySimpleBaseList
     private SoftwareSettingDA m_SoftwareSettingDA;
     private SetupNetDA m_SetupNetDA;
     private bool _ViewBottomPanel;
+    private BarButtonItem barButtonItem_NewTajziyehNoFormul;
 
     public Invoice_TolidList(bool viewBottomPanel)
     {
@@ -46,9 +47,9 @@ public partial class Invoice_TolidList : MySimpleBaseList
         barSubItem_New1.Caption = "فاکتور تولید طبق فرمول";
         barSubItem_New2.Caption = "فاکتور تجزیه طبق فرمول";
         barSubItem_New3.Caption = "فاکتور تولید بدون فرمول";
-        var newTajziyehNoFormul = new BarButtonItem(barManager1, "فاکتور تجزیه بدون فرمول");
-        newTajziyehNoFormul.ItemClick += (s, e) => NewInvoice('J', false);
-        barSubItem_New.AddItem(newTajziyehNoFormul);
+        barButtonItem_NewTajziyehNoFormul = new BarButtonItem(barManager1, "فاکتور تجزیه بدون فرمول");
+        barButtonItem_NewTajziyehNoFormul.ItemClick += (s, e) => NewInvoice('J', false);
+        barSubItem_New.AddItem(barButtonItem_NewTajziyehNoFormul);
         Text = "فاکتور تولید یا تجزیه";
         gridView1.ShowLoadingPanel();
         RefreshGrid();
