@@ -50,6 +50,9 @@ public partial class Invoice_TolidList : MySimpleBaseList
         barButtonItem_NewTajziyehNoFormul = new BarButtonItem(barManager1, "فاکتور تجزیه بدون فرمول");
         barButtonItem_NewTajziyehNoFormul.ItemClick += (s, e) => NewInvoice('J', false);
         barSubItem_New.AddItem(barButtonItem_NewTajziyehNoFormul);
+        // the user's right to invoices without a formula (a supervisor holds every right)
+        bool noFormul = HomePageForm.CurrentUser_Data.NewTolid1 || HomePageForm.CurrentUser_Data.SuperVisor;
+        barSubItem_New3.Visibility = barButtonItem_NewTajziyehNoFormul.Visibility = noFormul ? BarItemVisibility.Always : BarItemVisibility.Never;
         Text = "فاکتور تولید یا تجزیه";
         gridView1.ShowLoadingPanel();
         RefreshGrid();
