@@ -91,5 +91,53 @@ namespace Welvevik.WinUI.Forms
             }
             return label;
         }
+
+        /// <summary>
+        /// The menu bar along the top with its items, the price-inquiry submenu's two items and the
+        /// items grid's context menu (the row commands).
+        /// </summary>
+        public static void BuildMenus(DevExpress.XtraBars.BarManager manager, DevExpress.XtraBars.Bar bar, DevExpress.XtraBars.BarDockControl top, DevExpress.XtraBars.PopupMenu rowMenu,
+            DevExpress.XtraBars.BarItem[] barItems, DevExpress.XtraBars.BarSubItem estelamPrice, DevExpress.XtraBars.BarItem[] estelamItems, DevExpress.XtraBars.BarItem[] rowItems)
+        {
+            manager.Bars.Add(bar);
+            manager.DockControls.Add(top);
+            top.Manager = manager;
+            top.Dock = DockStyle.Top;
+            manager.Items.AddRange(barItems);
+            manager.Items.AddRange(estelamItems);
+            manager.Items.AddRange(rowItems);
+            bar.BarName = "bar1";
+            bar.AddItems(barItems);
+            estelamPrice.AddItems(estelamItems);
+            rowMenu.Manager = manager;
+            rowMenu.AddItems(rowItems);
+        }
+
+        /// <summary>
+        /// The product-code search popup of the grid's code columns: the code (and name) to search
+        /// for along the top with the confirm button, the found products below.
+        /// </summary>
+        public static void LayoutProductSearchPopup(PopupContainerControl popup, LabelControl caption, TextEdit code, TextEdit name, SimpleButton ok,
+            DevExpress.XtraGrid.GridControl grid, DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            popup.Size = new Size(640, 320);
+            popup.Visible = false;
+            if (caption != null)
+            {
+                caption.Location = new Point(8, 8);
+                popup.Controls.Add(caption);
+            }
+            code.Location = new Point(150, 6);
+            code.Size = new Size(160, 22);
+            name.Location = new Point(320, 6);
+            name.Size = new Size(200, 22);
+            ok.Text = "تأیید";
+            ok.Location = new Point(530, 4);
+            grid.Location = new Point(0, 34);
+            grid.Size = new Size(640, 286);
+            grid.MainView = view;
+            view.GridControl = grid;
+            popup.Controls.AddRange(new Control[] { code, name, ok, grid });
+        }
     }
 }

@@ -140,19 +140,13 @@ namespace Welvevik.WinUI.Forms
             this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.stiReport_InvoiceTolid_J_Noformul = new Stimulsoft.Report.StiReport();
             this.SuspendLayout();
-            // Menu bar: the title and status captions are set in Load; the row commands are also on
+            // Menu bar: the title and status captions are set in Load; the row commands are on
             // the grid's context menu.
             this.barManager1.Form = this;
-            this.barManager1.Bars.Add(this.bar1);
-            this.barManager1.DockControls.Add(this.barDockControlTop);
-            this.barDockControlTop.Manager = this.barManager1;
-            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barStaticItem_TitleText, this.barSubItem_EstelamPrice, this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK, this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_DelRowComment, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barButtonItem_SoftwareSetting, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_EditAvePrice, this.barButtonItem_Calculator, this.barButtonItem_Kardex, this.barButtonItem_PrintBarcode, this.barButtonItem_PrintBarcodeListi, this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel, this.barButtonItem_RestoreToDefault, this.barButtonItem_PreviewGrid, this.barStaticItem_Today, this.barStaticItem_UserName });
-            this.bar1.BarName = "bar1";
-            this.bar1.AddItems(new DevExpress.XtraBars.BarItem[] { this.barStaticItem_TitleText, this.barSubItem_EstelamPrice, this.barButtonItem_SoftwareSetting, this.barButtonItem_Calculator, this.barButtonItem_PrintBarcodeListi, this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel, this.barButtonItem_RestoreToDefault, this.barButtonItem_PreviewGrid, this.barStaticItem_Today, this.barStaticItem_UserName });
-            this.barSubItem_EstelamPrice.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK });
-            this.popupMenu1.Manager = this.barManager1;
-            this.popupMenu1.AddItems(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_DelRowComment, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barButtonItem_Kardex, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_EditAvePrice, this.barButtonItem_PrintBarcode });
+            InvoiceTolidNoFormulHelper.BuildMenus(this.barManager1, this.bar1, this.barDockControlTop, this.popupMenu1,
+                new DevExpress.XtraBars.BarItem[] { this.barStaticItem_TitleText, this.barSubItem_EstelamPrice, this.barButtonItem_SoftwareSetting, this.barButtonItem_Calculator, this.barButtonItem_PrintBarcodeListi, this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel, this.barButtonItem_RestoreToDefault, this.barButtonItem_PreviewGrid, this.barStaticItem_Today, this.barStaticItem_UserName },
+                this.barSubItem_EstelamPrice, new DevExpress.XtraBars.BarItem[] { this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK },
+                new DevExpress.XtraBars.BarItem[] { this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_DelRowComment, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barButtonItem_Kardex, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_EditAvePrice, this.barButtonItem_PrintBarcode });
             // Header: warehouse, groups and the product broken down, each with its list button.
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelControl1.Height = 130;
@@ -177,24 +171,8 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             // Product-code search popup of the code columns.
-            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(640, 320);
-            this.popupContainerControl_ProductCode.Visible = false;
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(8, 8);
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(150, 6);
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Size = new System.Drawing.Size(160, 22);
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Location = new System.Drawing.Point(320, 6);
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Size = new System.Drawing.Size(200, 22);
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تأیید";
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Location = new System.Drawing.Point(530, 4);
-            this.gridControl_PopupContainerEdit_ProductCode.Location = new System.Drawing.Point(0, 34);
-            this.gridControl_PopupContainerEdit_ProductCode.Size = new System.Drawing.Size(640, 286);
-            this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
-            this.gridView_PopupContainerEdit_ProductCode.GridControl = this.gridControl_PopupContainerEdit_ProductCode;
-            this.popupContainerControl_ProductCode.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
-            this.popupContainerControl_ProductCode.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
-            this.popupContainerControl_ProductCode.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductName);
-            this.popupContainerControl_ProductCode.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
-            this.popupContainerControl_ProductCode.Controls.Add(this.gridControl_PopupContainerEdit_ProductCode);
+            InvoiceTolidNoFormulHelper.LayoutProductSearchPopup(this.popupContainerControl_ProductCode, this.labelControl_ProductCodeInpopupContainerControlProductCode, this.textEdit_ProductCodeInpopupContainerControlProductCode,
+                this.textEdit_ProductCodeInpopupContainerControlProductName, this.simpleButton_PopupContainerEdit_ProductCode_Taeed, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode);
             // Bottom panel (the base form's): print after saving, beside the confirm button, which
             // saves without closing the form on its own.
             this.checkEdit_PrintInvoice.Text = "چاپ فاکتور";
