@@ -139,5 +139,19 @@ namespace Welvevik.WinUI.Forms
             view.GridControl = grid;
             popup.Controls.AddRange(new Control[] { code, name, ok, grid });
         }
+
+        /// <summary>The captions of the items grid's columns (the invoice row's fields).</summary>
+        public static void SetItemCaptions(DevExpress.XtraGrid.Views.Grid.GridView view)
+        {
+            string[,] captions =
+            {
+                { "ProductCode", "کد کالا" }, { "ProductFanniCode", "کد فنی" }, { "Product_AnbarId", "نام کالا" },
+                { "AnbarId", "انبار" }, { "ProductMainGroupName", "گروه اصلی" }, { "ProductSubGroupName", "گروه فرعی" },
+                { "Few", "تعداد" }, { "UOMId", "واحد" }, { "FewInUOM", "تعداد در واحد" }, { "BaseUOMName", "واحد اصلی" },
+                { "Price", "قیمت" }, { "TotalPrice", "مبلغ کل" }, { "Description", "توضیحات" }
+            };
+            for (int i = 0; i < captions.GetLength(0); i++)
+                view.Columns[captions[i, 0]].Caption = captions[i, 1];
+        }
     }
 }

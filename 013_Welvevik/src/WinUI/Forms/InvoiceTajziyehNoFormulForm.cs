@@ -130,6 +130,7 @@ namespace Welvevik.WinUI.Forms
                 SetEditInvoiceForm(_Invoice_Tolid);
                 InvoiceTolidNoFormulHelper.SelectInvoiceProduct(_Invoice_Tolid, lookUpEdit_Anbar, lookUpEdit_MainGroup, lookUpEdit_SubGroup, lookUpEdit_Product);
             }
+            InvoiceTolidNoFormulHelper.SetItemCaptions(gridView1);
         }
 
         private void DefinerepositoryItems()

@@ -147,6 +147,7 @@ namespace Welvevik.WinUI.Forms
 
             gridControl1.DataSource = my_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper.ToArray();
             gridControl1.ForceInitialize();
+            InvoiceTolidNoFormulHelper.SetItemCaptions(gridView1);
             gridView1.Columns["Few"].ColumnEdit = repositoryItemTextEdit_Few;
             gridView1.Columns["Price"].ColumnEdit = repositoryItemTextEdit_Price;
             gridView1.Columns["AnbarId"].ColumnEdit = repositoryItemLookUpEdit_AnbarName;
