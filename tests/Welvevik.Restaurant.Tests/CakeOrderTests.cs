@@ -28,7 +28,8 @@ insert into UOM (UOMName) values (N'کیلو')
 insert into Anbar (AnbarName) values (N'قنادی')
 insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'شیرینی', 'K')
 insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'کیک', max(ProductMainGroupId), 'K' from ProductMainGroup
-insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, IsCake, ProductSubGroupId) select N'کیک شکلاتی', 'K-1', max(UOMId), max(AnbarId), 500000, 1, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar");
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, IsCake, ProductSubGroupId) select N'کیک شکلاتی', 'K-1', max(UOMId), max(AnbarId), 500000, 1, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar
+insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 0 from Product where ProductCode = 'K-1'");
 
             var list = Open(new SefareshCakeList(false));
             Exception failed = null;
