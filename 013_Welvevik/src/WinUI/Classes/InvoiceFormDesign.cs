@@ -1,5 +1,3 @@
-using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -12,28 +10,11 @@ using DevExpress.XtraTab;
 namespace Welvevik.WinUI
 {
     /// <summary>
-    /// What the written designer parts of the invoice forms share: the names of their controls, the
-    /// product-search popup, the product menu and the bar manager's frame.
+    /// What the written designer parts of the invoice forms share: the product-search popup, the
+    /// product menu and the bar manager's frame.
     /// </summary>
     public static class InvoiceFormDesign
     {
-        /// <summary>
-        /// Names every control and component the form itself declares after its field, as a designer
-        /// names them (a name already given is kept).
-        /// </summary>
-        public static void NameFields(Form form)
-        {
-            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-            {
-                object value = field.GetValue(form);
-                if (!(value is Component) && !(value is GridView))
-                    continue;
-                PropertyInfo name = value.GetType().GetProperty("Name", typeof(string));
-                if (name != null && name.CanWrite && string.IsNullOrEmpty((string)name.GetValue(value)))
-                    name.SetValue(value, field.Name);
-            }
-        }
-
         /// <summary>
         /// The popup the item grid's name column drops down: the code and name search fields (with
         /// AND/OR for the words of the name) above, the found products, the confirm button below.

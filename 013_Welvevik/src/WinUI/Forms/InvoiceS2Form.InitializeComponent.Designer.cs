@@ -278,7 +278,6 @@ namespace Welvevik.WinUI.Forms
             this.stiReportDataSource5 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات فیش به تعداد اقلام فاکتور", this.printEachRowOfInvoice_DataSet1);
             this.stiReportDataSource6 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات کالا", this.barcodePrint_DataSet1);
             this.SuspendLayout();
-            InvoiceFormDesign.NameFields(this);
             this.labelControl_InvoiceDescription.Text = "توضیحات :";
             this.simpleButton_CallerIdCancel.Text = "انصراف";
             this.simpleButton_CallerIdAccept.Text = "تایید";
@@ -932,6 +931,7 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_RFID.KeyPress += this.textEdit_RFID_KeyPress;
             this.timer_CallerId.Tick += this.timer_CallerId_Tick;
             this.xtraTabControl_Category.SelectedPageChanged += this.xtraTabControl_Category_SelectedPageChanged;
+            DesignerParts.NameFields(this);
             this.Name = "InvoiceS2Form";
             this.ResumeLayout(false);
         }

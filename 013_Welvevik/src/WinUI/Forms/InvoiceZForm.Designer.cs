@@ -147,7 +147,6 @@ namespace Welvevik.WinUI.Forms
             this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جداول رسید انبار فاکتور ضایعات", this.havalehZ_DataSet1);
             this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
             this.SuspendLayout();
-            InvoiceFormDesign.NameFields(this);
             this.dockPanel_ProductMenu.Text = "منوی کالا";
             this.dockPanel_TopInvoice.Text = "مشخصات فوقانی فاکتور";
             this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
@@ -520,6 +519,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += this.simpleButton_PopupContainerEdit_ProductCode_Taeed_Click;
             this.simpleButton_Sarfasl.Click += this.simpleButton_Sarfasl_Click;
             this.xtraTabControl_Category.SelectedPageChanged += this.xtraTabControl_Category_SelectedPageChanged;
+            DesignerParts.NameFields(this);
             this.Name = "InvoiceZForm";
             this.ResumeLayout(false);
         }
