@@ -4,13 +4,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Sales.Tests
 {
-    /// <summary> the waste invoice (InvoiceZForm) opened from the invoice list of menu 20 </summary>
+    /// <summary> the waste invoice (InvoiceZForm) opened for editing as the product card (kardex) opens it </summary>
     [Collection("screens")]
     public class InvoiceYZScreenTests
     {
@@ -26,16 +25,20 @@ namespace Welvevik.Sales.Tests
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
         /// <summary>
-        /// menu job: a waste invoice, opened from the invoice list with Edit, is saved with a smaller quantity and
-        /// the warehouse gets the difference back
+        /// job: a waste invoice, opened from the product card's row, is saved with a smaller quantity and the
+        /// warehouse gets the difference back
         /// </summary>
         [Fact]
-        public void WasteInvoiceIsEditedFromTheInvoiceList()
+        public void WasteInvoiceIsEditedFromTheProductCard()
         {
+            // the books' opening voucher: a date may take invoices only after the last permanent voucher
+            Scalar("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار ضایعات')");
             int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه ضایعات', '80191', '801', '91', '')");
-            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'شیشه', 'Z-1', " + uom + ", " + anbar + ", 1000, 1)");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'ظروف')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شیشه ای', " + main + ")");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'شیشه', 'Z-1', " + uom + ", " + anbar + ", " + sub + ", 1000, 1)");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
             Func<decimal> exist = () => Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product));
 
@@ -46,23 +49,21 @@ namespace Welvevik.Sales.Tests
                 TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 3000, TotalPrice = 3000, TotalProduct = 3
             };
             waste.InvoiceItem.Add(new InvoiceItemData { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "Z-1", Few = 3, FewInUOM = 1, Arz = 1, Tool = 1, price = 1000, SubTotalPrice = 3000, TotalPrice = 3000, SarfaslIdForHazinehZayeat = expense, TimeWork = 1 });
-            Assert.True(new InvoiceDA().Insert(waste, false, "", false) > 0, string.Join("\n", db.Messages));
+            int id = new InvoiceDA().Insert(waste, false, "", false);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
             Assert.Equal(7m, exist());
 
-            var list = Open(new InvoiceList(false, 'F', ' '));
-            Focus(list, "InvoiceTypeTitle", "ضایعات");
             db.Messages.Clear();
-            Press<InvoiceZForm>(list, "barButtonItem_Edit", form =>
+            Dialog<InvoiceZForm>(() => new InvoiceZForm(false, new InvoiceDA().GetInvoiceZSimpleById(id)).ShowDialog(), form =>
             {
                 var rows = Get<GridView>(form, "gridView1");
                 rows.SetRowCellValue(0, "Few", 2m);
                 rows.SetRowCellValue(0, "TotalPrice", 2000m);
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
             Assert.True(db.Messages.Exists(m => m.Contains("ثبت فاکتور با موفقیت انجام شد")), string.Join("\n", db.Messages));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from InvoiceItem where ProductId = " + product)));
             Assert.Equal(8m, exist());
-            list.Close();
         }
     }
 }
