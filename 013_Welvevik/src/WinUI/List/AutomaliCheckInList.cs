@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.List;
 /// it, which the cheque form starts from). The rows live in the static MyAutomaliCheckInDtos, which AutomaliCheckInForm
 /// adds to and edits through DvGridControl/DvDataGridView; OK hands the edited list back to the voucher.
 /// </summary>
-public partial class AutomaliCheckInList : MySimpleBaseList
+public partial class AutomaliCheckInList : MySavedLayoutBaseList
 {
     public static List<AutomaliCheckInDTO> MyAutomaliCheckInDtos = new List<AutomaliCheckInDTO>();
     public static GridControl DvGridControl;
@@ -84,18 +84,7 @@ public partial class AutomaliCheckInList : MySimpleBaseList
     private void AutomaliCheckInList_Load(object sender, EventArgs e)
     {
         barStaticItem_FormCaption.Caption = Text;
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
         if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             TopMost = true;
     }

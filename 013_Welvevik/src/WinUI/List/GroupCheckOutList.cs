@@ -22,7 +22,7 @@ namespace Welvevik.WinUI.List;
 /// MyGroupCheckOutDtos, which GroupCheckOutForm adds to and edits through DvGridControl/DvDataGridView; OK hands the
 /// edited list back to the voucher.
 /// </summary>
-public partial class GroupCheckOutList : MySimpleBaseList
+public partial class GroupCheckOutList : MySavedLayoutBaseList
 {
     public static List<GroupCheckOutDTO> MyGroupCheckOutDtos = new List<GroupCheckOutDTO>();
     public static GridControl DvGridControl;
@@ -98,18 +98,7 @@ public partial class GroupCheckOutList : MySimpleBaseList
     private void GroupCheckOutList_Load(object sender, EventArgs e)
     {
         barStaticItem_FormCaption.Caption = Text;
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
         if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             TopMost = true;
     }

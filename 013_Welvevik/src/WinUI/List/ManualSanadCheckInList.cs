@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.List;
 /// MyManualSanadCheckInDtos, which ManualSanadCheckInForm adds to and edits through DvGridControl/DvDataGridView; OK hands the
 /// edited list back to the voucher.
 /// </summary>
-public partial class ManualSanadCheckInList : MySimpleBaseList
+public partial class ManualSanadCheckInList : MySavedLayoutBaseList
 {
     public static List<ManualSanadCheckInDTO> MyManualSanadCheckInDtos = new List<ManualSanadCheckInDTO>();
     public static GridControl DvGridControl;
@@ -85,18 +85,7 @@ public partial class ManualSanadCheckInList : MySimpleBaseList
     private void ManualSanadCheckInList_Load(object sender, EventArgs e)
     {
         barStaticItem_FormCaption.Caption = Text;
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
         if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             TopMost = true;
     }

@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.List;
 /// MyManualSanadCheckOutDtos, which ManualSanadCheckOutForm adds to and edits through DvGridControl/DvDataGridView; OK hands the
 /// edited list back to the voucher.
 /// </summary>
-public partial class ManualSanadFormCheckOutList : MySimpleBaseList
+public partial class ManualSanadFormCheckOutList : MySavedLayoutBaseList
 {
     public static List<ManualSanadCheckOutDTO> MyManualSanadCheckOutDtos = new List<ManualSanadCheckOutDTO>();
     public static GridControl DvGridControl;
@@ -87,18 +87,7 @@ public partial class ManualSanadFormCheckOutList : MySimpleBaseList
     private void ManualSanadFormCheckOutList_Load(object sender, EventArgs e)
     {
         barStaticItem_FormCaption.Caption = Text;
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
         if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             TopMost = true;
     }

@@ -26,6 +26,15 @@ namespace Welvevik.WinUI.List
                 item.Enabled = !archive;
             }
 
+            RestoreSavedPlace(listLayout);
+
+            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
+                TopMost = true;
+        }
+
+        /// <summary> The window's saved place and size (none saved: the designer's; never off the screen's top or left). </summary>
+        protected void RestoreSavedPlace(string listLayout)
+        {
             ReadFromXML(listLayout, out int offsetX, out int offsetY, out int height, out int width);
             if (height > 0 && width > 0)
             {
@@ -34,9 +43,6 @@ namespace Welvevik.WinUI.List
                 Height = height;
                 Width = width;
             }
-
-            if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
-                TopMost = true;
         }
 
         /// <summary> On closing: the grid's, the window's and the bars' layouts saved (a failure is shown). </summary>

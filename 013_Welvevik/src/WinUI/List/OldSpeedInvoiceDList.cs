@@ -120,21 +120,7 @@ public partial class OldSpeedInvoiceDList : MySavedLayoutBaseList
         barButtonItem_New.Visibility = BarItemVisibility.Never;
         barButtonItem_Edit.Visibility = BarItemVisibility.Never;
 
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        // A zero height or width means no saved bounds were read, so the designer size is kept.
-        // Negative offsets are clamped to 0 so the window cannot open off-screen to the left or
-        // top.
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
 
         // The same underscore test is applied again after the saved bar layout and window bounds
         // are restored, so a toolbar layout restored from file cannot bring the edit buttons back.

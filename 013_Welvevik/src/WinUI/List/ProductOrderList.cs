@@ -146,18 +146,7 @@ public partial class ProductOrderList : MySavedLayoutBaseList
 
         if (File.Exists(myBarLayout)) barManager1.RestoreLayoutFromXml(myBarLayout);
 
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
 
         // A database name with an underscore after its first character counts as a secondary
         // database: the orders are only read there.

@@ -126,18 +126,7 @@ public partial class SpeedInvoiceDList : MySavedLayoutBaseList
             barButtonItem_Delete.Enabled = true;
         }
 
-        var offsetX = 0;
-        var offsetY = 0;
-        var height = 0;
-        var width = 0;
-        ReadFromXML(mListLayout, out offsetX, out offsetY, out height, out width);
-        if (height > 0 && width > 0)
-        {
-            Left = offsetX < 0 ? 0 : offsetX;
-            Top = offsetY < 0 ? 0 : offsetY;
-            Height = height;
-            Width = width;
-        }
+        RestoreSavedPlace(mListLayout);
 
         if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             TopMost = true;
