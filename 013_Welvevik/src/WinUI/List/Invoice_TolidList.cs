@@ -19,8 +19,9 @@ using Stimulsoft.Report;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The production and disassembly invoices, opened from the main menu. New opens the production
-/// invoice made from a formula; edit opens the invoice in the form it was made with.
+/// The production and disassembly invoices, opened from the main menu. New opens a production or
+/// disassembly invoice made from a formula or without one; edit opens the invoice in the form it
+/// was made with (an invoice without a formula has TolidFormulaId 0).
 /// </summary>
 public partial class Invoice_TolidList : MySavedLayoutBaseList
 {
@@ -29,6 +30,7 @@ public partial class Invoice_TolidList : MySavedLayoutBaseList
     private SoftwareSettingDA m_SoftwareSettingDA;
     private SetupNetDA m_SetupNetDA;
     private bool _ViewBottomPanel;
+    private BarButtonItem barButtonItem_NewTajziyehNoFormul;
 
     public Invoice_TolidList(bool viewBottomPanel)
     {
@@ -44,7 +46,13 @@ public partial class Invoice_TolidList : MySavedLayoutBaseList
         barSubItem_New.Visibility = BarItemVisibility.Always;
         barSubItem_New1.Caption = "فاکتور تولید طبق فرمول";
         barSubItem_New2.Caption = "فاکتور تجزیه طبق فرمول";
-        barSubItem_New3.Visibility = BarItemVisibility.Never;
+        barSubItem_New3.Caption = "فاکتور تولید بدون فرمول";
+        barButtonItem_NewTajziyehNoFormul = new BarButtonItem(barManager1, "فاکتور تجزیه بدون فرمول");
+        barButtonItem_NewTajziyehNoFormul.ItemClick += (s, e) => NewInvoice('J', false);
+        barSubItem_New.AddItem(barButtonItem_NewTajziyehNoFormul);
+        // the user's right to invoices without a formula (a supervisor holds every right)
+        bool noFormul = HomePageForm.CurrentUser_Data.NewTolid1 || HomePageForm.CurrentUser_Data.SuperVisor;
+        barSubItem_New3.Visibility = barButtonItem_NewTajziyehNoFormul.Visibility = noFormul ? BarItemVisibility.Always : BarItemVisibility.Never;
         Text = "فاکتور تولید یا تجزیه";
         gridView1.ShowLoadingPanel();
         RefreshGrid();
@@ -172,15 +180,22 @@ public partial class Invoice_TolidList : MySavedLayoutBaseList
         NewInvoice('J');
     }
 
+    protected override void barSubItem_New3_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        NewInvoice('T', false);
+    }
+
     /// <summary>
-    /// Opens the production ('T') or disassembly ('J') invoice made from a formula. The invoice
-    /// form saves the invoice itself, so the grid is reloaded however it closes.
+    /// Opens the production ('T') or disassembly ('J') invoice, made from a formula or without
+    /// one. The invoice form saves the invoice itself, so the grid is reloaded however it closes.
     /// </summary>
-    private void NewInvoice(char invoiceType)
+    private void NewInvoice(char invoiceType, bool fromFormula = true)
     {
         try
         {
-            if (invoiceType == 'J')
+            if (!fromFormula)
+                (invoiceType == 'J' ? (Form)new InvoiceTajziyehNoFormulForm() : new InvoiceTolidNoFormulForm()).ShowDialog();
+            else if (invoiceType == 'J')
                 new InvoiceTajziyehFromFormulaForm().ShowDialog();
             else
                 new InvoiceTolidFromFormulaForm().ShowDialog();
@@ -224,7 +239,9 @@ public partial class Invoice_TolidList : MySavedLayoutBaseList
         try
         {
             // The invoice form updates the invoice itself and reports a concurrent change.
-            if (_Invoice_TolidData.InvoiceType == 'J')
+            if (_Invoice_TolidData.TolidFormulaId == 0)
+                (_Invoice_TolidData.InvoiceType == 'J' ? (Form)new InvoiceTajziyehNoFormulForm(_Invoice_TolidData) : new InvoiceTolidNoFormulForm(_Invoice_TolidData)).ShowDialog();
+            else if (_Invoice_TolidData.InvoiceType == 'J')
                 new InvoiceTajziyehFromFormulaForm(_Invoice_TolidData).ShowDialog();
             else
                 new InvoiceTolidFromFormulaForm(_Invoice_TolidData).ShowDialog();
