@@ -7,6 +7,8 @@ namespace Welvevik.WinUI.Forms
     public enum ProductWeightUnitEnum
     {
         tedad = 0,
-        Kilogram = 1
+        Kilogram = 1,
+        // the scale's weighed unit as ProductUpdateForRadinForm names it (WeightUnitEnum there)
+        گرم = Kilogram
     }
 }

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
+using WeightUnitEnum = Welvevik.WinUI.Forms.ProductWeightUnitEnum;
 
 
 namespace Welvevik.WinUI.Forms
