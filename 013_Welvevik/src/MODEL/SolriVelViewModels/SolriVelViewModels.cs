@@ -66,10 +66,14 @@ namespace Welvevik.MODEL.SolriVelViewModels
     public class GetMemoryGoodDataViewModel
     {
         public BaseResponseViewModel getResult { get; set; } = new BaseResponseViewModel();
+        /// <summary>False clears the slot (written with price 0).</summary>
+        public bool IsMemoryActive { get; set; } = true;
         public int MemoryNumber { get; set; }
         public string GoodName { get; set; }
         public int GoodUnitPrice { get; set; }
         public string GetGoodState { get; set; }
+        /// <summary>The good's state sent to the scale (the screens send Product.WeightUnit or the chosen state index).</summary>
+        public byte GoodStateValue { get; set; }
         public string GoodBarcode { get; set; }
         public string GoodHashNumber { get; set; }
     }

@@ -17,5 +17,28 @@ namespace Welvevik.Utils.SolriVelCommonTools
             model.getResult.Message = "ترازوی شماره " + hostId + " متصل نیست";
             return model;
         }
+
+        /// <summary>
+        /// Writes one good into a memory slot of the scale the main window holds under hostId; an
+        /// inactive slot is written with price 0. Fails when that scale is not connected or refuses.
+        /// </summary>
+        public static BaseResponseViewModel SetMemoryGood(int hostId, GetMemoryGoodDataViewModel good)
+        {
+            var result = new BaseResponseViewModel();
+            var scales = Welvevik.WinUI.Forms.HomePageForm._solriVel?.solriVels;
+            var scale = scales != null && hostId >= 0 && hostId < scales.Length ? scales[hostId] : null;
+            if (scale == null || !scale.isActive)
+            {
+                result.Success = false;
+                result.Message = "ترازوی شماره " + hostId + " متصل نیست";
+                return result;
+            }
+            uint price = good.IsMemoryActive ? (uint)good.GoodUnitPrice : 0;
+            result.Success = scale.WriteDirectMemory((ushort)good.MemoryNumber, good.GoodStateValue, good.GoodName ?? "", price, 0, 0, false, good.GoodBarcode ?? "");
+            result.Message = result.Success
+                ? "کالای حافظه " + good.MemoryNumber + " در ترازو ثبت شد"
+                : "ثبت کالای حافظه " + good.MemoryNumber + " در ترازو انجام نشد";
+            return result;
+        }
     }
 }

@@ -10,6 +10,8 @@ using Welvevik.MODEL.SolriVelViewModels;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SolriVel;
+using SolriVelCommonTools = Welvevik.Utils.SolriVelCommonTools;
+using StaticMethod = Welvevik.Utils.SolriVelCommonTools.StaticMethod;
 using System.Threading.Tasks;
 using System.Net;
 
