@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SolriVel;
+using Welvevik.Utils.SolriVelCommonTools;
 using Welvevik.MODEL.SolriVelViewModels;
 namespace Welvevik.WinUI.Forms.SolriVelForms
 {
