@@ -588,7 +588,7 @@ namespace Welvevik.WinUI.Forms
                 column == "ProductCode" ? m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(productCode)
                 : column == "ProductFanniCode" ? m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(productCode)
                 : new List<ProductSearchInInvoiceFPopupContainerDapperDTO>());
-            InvoiceProductPopup.ShowRows(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            ProductSearchPopupGrid.Show(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
         }
 
         /// <summary> the name search of the popup (all words or any word, by the radio group) </summary>
@@ -598,7 +598,7 @@ namespace Welvevik.WinUI.Forms
             bool allWords = radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> rows = await Task.Run(() =>
                 m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(partialProductName, allWords));
-            InvoiceProductPopup.ShowRows(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            ProductSearchPopupGrid.Show(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
         }
 
         #endregion

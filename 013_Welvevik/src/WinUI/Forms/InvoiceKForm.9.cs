@@ -1073,7 +1073,7 @@ namespace Welvevik.WinUI.Forms
                 if (printInvoice) PrintMyInvoiceK(my_InvoiceDATA.InvoiceId, my_InvoiceDATA.InvoiceNumber, FewKharidPrint > 0, FewKharidPrint);
                 if (printHavaleh) PrintMyHavalehK(my_InvoiceDATA.InvoiceId, InvoiceKHavalehFewPrint > 0, InvoiceKHavalehFewPrint);
                 // a receipt only for what was paid at once
-                if (printResid && my_InvoiceDATA.FNaghd + my_InvoiceDATA.FCart + my_InvoiceDATA.FCheck + my_InvoiceDATA.FCheckKharji > 0) PrintMyInvoiceResid(my_InvoiceDATA);
+                if (printResid && my_InvoiceDATA.FNaghd + my_InvoiceDATA.FCart + my_InvoiceDATA.FCheck + my_InvoiceDATA.FCheckKharji > 0) InvoiceResidReport.Print(this, stiReport_InvoiceFResid, Text, my_InvoiceDATA);
             }
             catch (Exception ex)
             {
