@@ -48,5 +48,16 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("admin", login.User_Data.UserName);
         }
+
+        /// <summary> the main window the start opens after the login: without a lock it says so and the program ends </summary>
+        [Fact]
+        public void TheMainWindowEndsAtTheLockCheck()
+        {
+            db.Messages.Clear();
+            var home = new HomePageForm();
+            Assert.True(Get<bool>(home, "retLockERR"), "no lock is present: the check refuses");
+            Assert.Single(db.Messages);
+            home.Dispose();
+        }
     }
 }

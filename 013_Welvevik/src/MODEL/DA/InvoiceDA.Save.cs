@@ -108,7 +108,7 @@ namespace Welvevik.MODEL.DA
                 return;
             }
             InvoiceEditedSourceDATA editedSource = null;
-            if (_WriteEditLog && oldInvoice.theSanad != null)
+            if (_WriteEditLog && oldInvoice.SanadId > 0)
                 editedSource = ConvertInvoiceToInvoiceEditedSource(oldInvoice);
 
             using (var con = new SqlConnection(_ConSTR))
@@ -142,7 +142,7 @@ namespace Welvevik.MODEL.DA
                                 return;
                             }
 
-                            if (editedSource != null && Invoice_Data.theSanad != null)
+                            if (editedSource != null && Invoice_Data.SanadId > 0)
                             {
                                 InvoiceEditedDestDATA editedDest = ConvertInvoiceToInvoiceEditedDest(Invoice_Data);
                                 int sanadEditedSourceId;

@@ -83,7 +83,7 @@ namespace Welvevik.WinUI.Forms
                 focusedColumn == "ProductFanniCode" ? m_ProductDA.FindProductSearchByProductFanniCodeInInvoiceFDTOByDapper(myProductCode)
                 : focusedColumn == "ProductCode" ? m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myProductCode)
                 : new List<ProductSearchInInvoiceFPopupContainerDapperDTO>());
-            InvoiceProductPopup.ShowRows(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            ProductSearchPopupGrid.Show(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Welvevik.WinUI.Forms
             gridView_PopupContainerEdit_ProductCode.ShowLoadingPanel();
             bool allWords = radioGroup_InnerSearchTypeInPartialName.SelectedIndex == 0;
             List<ProductSearchInInvoiceFPopupContainerDapperDTO> rows = await System.Threading.Tasks.Task.Run(() => m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, allWords));
-            InvoiceProductPopup.ShowRows(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
+            ProductSearchPopupGrid.Show(gridView_PopupContainerEdit_ProductCode, rows, SavedGridLookUpEdit_ProductCodeInPopupGridViewLayoutFileName);
         }
     }
 }

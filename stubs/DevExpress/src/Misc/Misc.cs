@@ -82,9 +82,11 @@ namespace DevExpress.XtraBars.ToastNotifications
     public class ToastNotificationEventArgs : EventArgs { public ToastNotificationEventArgs(object id) { NotificationID = id; } public object NotificationID { get; } }
     public class UpdateToastContentEventArgs : EventArgs { public object NotificationID { get; set; } public System.Xml.XmlDocument ToastContent { get; set; } }
     /// <summary>Shows a notification as a short alert window (no Windows toast service here).</summary>
-    public class ToastNotificationsManager : Component
+    public class ToastNotificationsManager : Component, ISupportInitialize
     {
         public ToastNotificationsManager() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public ToastNotificationsManager(IContainer c) { c?.Add(this); }
         public string ApplicationId { get; set; }
         public List<IToastNotificationProperties> Notifications { get; } = new List<IToastNotificationProperties>();

@@ -228,9 +228,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public void Close(BaseDocument d) => d?.Form?.Close();
         public void Activate(BaseDocument d) => d?.Form?.Activate();
     }
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
         public BaseView() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public BaseView(IContainer c) { c?.Add(this); }
         public List<BaseDocument> Documents { get; } = new List<BaseDocument>();
         internal DocumentManager Manager;
