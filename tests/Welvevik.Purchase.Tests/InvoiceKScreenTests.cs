@@ -28,7 +28,7 @@ namespace Welvevik.Purchase.Tests
         /// <summary>
         /// a purchase typed into the screen by product code and confirmed by a user who buys on credit
         /// only: refused while it has no row, then saved with its stock, the debt to the seller and the
-        /// product's new sale price
+        /// product's new purchase and sale prices
         /// </summary>
         [Fact]
         public void PurchaseTypedIntoTheScreenIsSavedOnCredit()
@@ -47,28 +47,35 @@ namespace Welvevik.Purchase.Tests
             Scalar("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
             decimal debtBefore = new CustomerDA().RetMandehHesab(seller);
 
+            // (numbered and dated apart from the other purchase tests: theirs count today's purchases)
             HomePageForm.CurrentUser_Data.KharidJustNesieh = true;
+            HomePageForm.CurrentUser_Data.DayBeforeNowSabteSanad = 2;
             var form = new InvoiceKForm(false, false);
             try
             {
                 form.Show();
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = seller;
+                Get<TextEdit>(form, "textEdit_InvoiceNumber").EditValue = 92;
+                Get<DateEdit>(form, "dateEdit_InvoiceDate").EditValue = DateTime.Today.AddDays(-2);
                 var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
                 db.Messages.Clear();
                 taeed.PerformClick();
                 Assert.Contains(db.Messages, m => m.Contains("سطری در فاکتور ثبت نشده"));
 
-                // the code typed into the code cell, Enter pressed; the row's sale price changed
-                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { new TextEdit { EditValue = "K-92" }, new KeyEventArgs(Keys.Return) });
+                // the code typed into the code cell, Enter pressed; 2 bought at 900, to be sold at 1200
+                Action<string, object[]> call = (name, args) => form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+                call("repositoryItemTextEdit_ProductCode_KeyDown", new object[] { new TextEdit { EditValue = "K-92" }, new KeyEventArgs(Keys.Return) });
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
                 Assert.Equal(1, view.DataRowCount);
+                call("CallFewChanged", new object[] { 0, 2m });
+                call("CallPriceChanged", new object[] { 0, 900m });
                 view.SetRowCellValue(0, "PhiForoshInKharidInvoice", 1200m);
                 Dialog<InvoiceResultForm>(() => taeed.PerformClick(), result => result.Close());
             }
             finally
             {
                 HomePageForm.CurrentUser_Data.KharidJustNesieh = false;
+                HomePageForm.CurrentUser_Data.DayBeforeNowSabteSanad = 0;
                 form.Close();
             }
 
@@ -80,7 +87,9 @@ namespace Welvevik.Purchase.Tests
             Assert.True(total > 0, messages);
             Assert.Equal(total, Convert.ToDecimal(Scalar("select FNesieh from Invoice where InvoiceId = " + id)));
             Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId from InvoiceItem where InvoiceId = " + id)));
-            Assert.Equal(6m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
+            Assert.Equal(7m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
+            // the product's last purchase price and the sale price the invoice gave it
+            Assert.Equal(900m, Convert.ToDecimal(Scalar("select PurchasePrice from Product where ProductId = " + product)));
             Assert.Equal(1200m, Convert.ToDecimal(Scalar("select SalePrice from Product where ProductId = " + product)));
             // the whole purchase is owed to the seller
             Assert.Equal(total, Math.Abs(new CustomerDA().RetMandehHesab(seller) - debtBefore));

@@ -138,7 +138,7 @@ namespace Welvevik.WinUI.Forms
 		InvoiceDA m_InvoiceDA;
 		SoftwareSettingDA m_SoftwareSettingDA;
 		UserDA m_UserDA;
-		MyPcDefaultDA m_MyPcDefaultDA;
+		MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
 		CommonDA m_CommonDA;
 		Product_AnbarDA m_Product_AnbarDA;
 		Pro_UOMDA m_ProUOMDA;
