@@ -1,3 +1,4 @@
+using System;
 using System.Text.RegularExpressions;
 using Welvevik.MODEL.SolriVelViewModels;
 
@@ -24,6 +25,31 @@ namespace Welvevik.Utils.SolriVelCommonTools
         public static bool IsMatchSpecialCharString(this string value)
         {
             return value != null && Regex.IsMatch(value, @"[^\p{L}\p{Nd}\s]");
+        }
+
+        /// <summary>Pads a number text with leading zeros to the given length (the scale library's own padding).</summary>
+        public static string GenerateZeroValue(this string value, int maxLengthValue)
+        {
+            return global::SolriVel.StaticMethod._GenerateZeroValue(value ?? "", maxLengthValue);
+        }
+
+        /// <summary>A price (number or number text) with thousands separators, e.g. 1250000 as "1,250,000".</summary>
+        public static string ConvertToPriceMode(this object value)
+        {
+            return Convert.ToDecimal(value).ToString("#,0");
+        }
+
+        /// <summary>A date or time text as the number of its digits, for sorting: "1402/05/09" gives 14020509.</summary>
+        public static long convertDateTimeToNumberFormat(this string value)
+        {
+            string digits = Regex.Replace(value ?? "", @"\D", "");
+            return digits.Length == 0 ? 0 : long.Parse(digits);
+        }
+
+        /// <summary>A time text cut to its five hour:minute characters: "08:15:30" gives "08:15".</summary>
+        public static string ConvertTime5(this string value)
+        {
+            return value != null && value.Length > 5 ? value.Substring(0, 5) : value;
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.SolriVelViewModels;
+using Welvevik.Utils.SolriVelCommonTools;
 using SolriVel;
 using NewDLL;
 using System;
@@ -841,9 +842,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
             BaseResponseViewModel ValidForm()
             {
                 var dateValue = Convert.ToDateTime(dateEdit_CurrentDate.EditValue);
-                string Year = m_CommonDA.GetShamsiYear(dateValue),
-                    Month = m_CommonDA.GetShamsiMonth(dateValue),
-                    Day = m_CommonDA.GetShamsiDay(dateValue);
+                string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                    Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                    Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                 var TimeValue = Convert.ToDateTime(timeEdit_CurrentTime.EditValue);
                 string Hour = TimeValue.Hour.ToString(),
@@ -884,9 +885,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                     // The date parts are computed again here because the local ValidForm keeps its
                     // values to itself.
                     var dateValue = Convert.ToDateTime(dateEdit_CurrentDate.EditValue);
-                    string Year = m_CommonDA.GetShamsiYear(dateValue),
-                        Month = m_CommonDA.GetShamsiMonth(dateValue),
-                        Day = m_CommonDA.GetShamsiDay(dateValue);
+                    string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                        Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                        Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                     var TimeValue = Convert.ToDateTime(timeEdit_CurrentTime.EditValue);
                     string Hour = TimeValue.Hour.ToString(),
@@ -1201,9 +1202,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                 // Production and expiry dates are both taken from the one production-date picker,
                 // and only year, month and day are sent.
                 var dateValue = Convert.ToDateTime(dateEdit_TolidDate.EditValue);
-                string Year = m_CommonDA.GetShamsiYear(dateValue),
-                    Month = m_CommonDA.GetShamsiMonth(dateValue),
-                    Day = m_CommonDA.GetShamsiDay(dateValue);
+                string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                    Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                    Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                 _baseResponseViewModel = ValidInputNumber(Year, "سال", 4, 4);
                 if (_baseResponseViewModel.Success != true)
@@ -1227,9 +1228,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                 if (_baseResponseViewModel.Success)
                 {
                     var dateValue = Convert.ToDateTime(dateEdit_TolidDate.EditValue);
-                    string Year = m_CommonDA.GetShamsiYear(dateValue),
-                        Month = m_CommonDA.GetShamsiMonth(dateValue),
-                        Day = m_CommonDA.GetShamsiDay(dateValue);
+                    string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                        Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                        Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                     _baseResponseViewModel = RenderScaleInstructions._Set_Date_PRD_19000(SelectedHostScaleId,
                         new SetDateClockRequestViewModel()
@@ -1256,9 +1257,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                 // Uses the same date picker and limits as the production date: a four-digit year,
                 // and month and day of one or two digits above zero.
                 var dateValue = Convert.ToDateTime(dateEdit_TolidDate.EditValue);
-                string Year = m_CommonDA.GetShamsiYear(dateValue),
-                    Month = m_CommonDA.GetShamsiMonth(dateValue),
-                    Day = m_CommonDA.GetShamsiDay(dateValue);
+                string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                    Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                    Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                 _baseResponseViewModel = ValidInputNumber(Year, "سال", 4, 4);
                 if (_baseResponseViewModel.Success != true)
@@ -1282,9 +1283,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                 if (_baseResponseViewModel.Success)
                 {
                     var dateValue = Convert.ToDateTime(dateEdit_TolidDate.EditValue);
-                    string Year = m_CommonDA.GetShamsiYear(dateValue),
-                        Month = m_CommonDA.GetShamsiMonth(dateValue),
-                        Day = m_CommonDA.GetShamsiDay(dateValue);
+                    string Year = m_CommonDA.GetShamsiYear(dateValue).ToString(),
+                        Month = m_CommonDA.GetShamsiMonth(dateValue).ToString(),
+                        Day = m_CommonDA.GetShamsiDay(dateValue).ToString();
 
                     _baseResponseViewModel = RenderScaleInstructions._Set_Date_EXP_19000(SelectedHostScaleId,
                         new SetDateClockRequestViewModel()

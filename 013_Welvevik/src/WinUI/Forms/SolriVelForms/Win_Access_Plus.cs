@@ -2,6 +2,7 @@ using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Welvevik.MODEL.SolriVelViewModels;
+using Welvevik.Utils.SolriVelCommonTools;
 using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms.SolriVelForms

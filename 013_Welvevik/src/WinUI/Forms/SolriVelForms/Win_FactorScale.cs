@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.SolriVelViewModels;
+using Welvevik.Utils.SolriVelCommonTools;
 
 namespace Welvevik.WinUI.Forms.SolriVelForms {
     public class Win_FactorScale : MySimpleBasedFixedNoButtonForm {
