@@ -8,12 +8,15 @@ namespace Welvevik.Utils.SolriVelCommonTools
 {
     /// <summary>
     /// The instructions sent to a networked label scale (scale types 4 and 5) by its host id, through
-    /// the scales the main window holds. Written from the invoice forms' weight reading: no scale
-    /// service is joined here, so a read answers that the scale is not connected and the forms keep
-    /// a zero weight, as they do for any failed read.
+    /// the scales the main window holds, each one the scale library's own command.
     /// </summary>
     public static class RenderScaleInstructions
     {
+        /// <summary>
+        /// Written from the invoice forms' weight reading: no weight reply is decoded here, so a read
+        /// answers that the scale is not connected and the forms keep a zero weight, as they do for
+        /// any failed read.
+        /// </summary>
         public static GetWeightResponseViewModel GetWeight(int hostId)
         {
             var model = new GetWeightResponseViewModel();
@@ -141,17 +144,17 @@ namespace Welvevik.Utils.SolriVelCommonTools
         public static BaseResponseViewModel GetLastFactorNumber(int hostId)
         {
             var result = new BaseResponseViewModel();
-            var scale = Read(hostId, result, s => s.NewVersion ? s._GetLastFactorNumber() : s.ReadFactorNumber(), "دریافت شماره فاکتور انجام نشد", 2);
+            var scale = Read(hostId, result, s => s.ReadFactorNumber(), "دریافت شماره فاکتور انجام نشد", 2);
             if (scale != null)
                 result.Message = (AnswerByte(scale, 0) * 256 + AnswerByte(scale, 1)).ToString();
             return result;
         }
 
-        /// <summary> The manager lock: Message is "True" or "False" (the form parses it); 170 is the library's "on" byte. </summary>
+        /// <summary> The manager lock: Message is "True" or "False" (the form parses it); 170 is the byte the library sends to lock. </summary>
         public static BaseResponseViewModel GetLockState(int hostId)
         {
             var result = new BaseResponseViewModel();
-            var scale = Read(hostId, result, s => s.NewVersion ? s._GetManagerLock() : s.ReadManagerLock(), "دریافت وضعیت قفل انجام نشد", 1);
+            var scale = Read(hostId, result, s => s.ReadManagerLock(), "دریافت وضعیت قفل انجام نشد", 1);
             if (scale != null)
                 result.Message = (AnswerByte(scale, 0) == 170).ToString();
             return result;
@@ -159,7 +162,7 @@ namespace Welvevik.Utils.SolriVelCommonTools
 
         public static BaseResponseViewModel SetLock(int hostId, bool lockOn)
         {
-            return Send(hostId, scale => scale.NewVersion ? scale._SetManagerLock(lockOn) : (lockOn ? scale.WriteManagerLockOn() : scale.WriteManagerLockOff()),
+            return Send(hostId, scale => lockOn ? scale.WriteManagerLockOn() : scale.WriteManagerLockOff(),
                 lockOn ? "ترازو قفل شد" : "قفل ترازو باز شد", "تغییر قفل ترازو انجام نشد");
         }
 
