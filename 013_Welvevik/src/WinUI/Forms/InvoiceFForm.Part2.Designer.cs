@@ -182,6 +182,26 @@ namespace Welvevik.WinUI.Forms
             textEdit_VasetehCode.KeyDown += new System.Windows.Forms.KeyEventHandler(textEdit_VasetehCode_KeyDown);
             xtraTabControl_Sarbarg.Click += new System.EventHandler(xtraTabControl_Sarbarg_Click);
             barButtonItem_Font.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItem_Font_ItemClick);
+            labelControl_VasetehCode.Text = "کد واسطه :";
+            dockPanel_TopInvoice.Text = "مشخصات فوقانی فاکتور";
+            labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
+            labelControl_Customer.Text = "نام طرف حساب :";
+            labelControl_CustomerMandeh.Text = "مانده :";
+            simpleButton_CustomerCode.Text = "...";
+            simpleButton_Customer.Text = "...";
+            labelControl_OfficeTel.Text = "تلفن :";
+            labelControl_User.Text = "کاربر فاکتور :";
+            labelControl_CustomerCode.Text = "کد طرف حساب :";
+            labelControl_Address.Text = "آدرس :";
+            labelControl_InvoiceNumber.Text = "شماره فاکتور :";
+            labelControl_OfficeMobile.Text = "موبایل :";
+            barCheckItem_AutoFilterRow.Caption = "سطر فیلتر خودکار";
+            barCheckItem_FindPanel.Caption = "بخش جستجوی اطلاعات";
+            barCheckItem_GroupPanel.Caption = "بخش گروه بندی اطلاعات";
+            barButtonItem_RestoreToDefault.Caption = "برگشت به پیش فرض";
+            barButtonItem_PreviewGrid.Caption = "پیش نمایش";
+            checkEdit_Mhazineh.Properties.Caption = "مرکز هزینه :";
+            barButtonItem_Font.Caption = "فونت";
             DesignerParts.NameFields(this);
             DesignerParts.Flow(dockPanel1_Container);
         }

@@ -182,6 +182,20 @@ namespace Welvevik.WinUI.Forms
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SpeedInvoiceEditedList_FormClosed);
             this.Load += new System.EventHandler(this.SpeedInvoiceEditedList_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SpeedInvoiceEditedList_KeyDown);
+            this.barSubItem_Sayer.Caption = "سایر";
+            this.barButtonItem_RestoreDefault.Caption = "برگشت به پیش فرض";
+            this.barSubItem_New.Caption = "جدید";
+            this.barButtonItem_New.Caption = "جدید";
+            this.barButtonItem_Edit.Caption = "ویرایش";
+            this.barButtonItem_Delete.Caption = "حذف";
+            this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
+            this.dockPanel1.Text = "جستجو";
+            this.groupControl_Date.Text = "تاریخ فاکتور";
+            this.labelControl_SanadDate.Text = "تا";
+            this.groupControl_SpeedInvoiceEditedListShowType.Text = "نحوه نمایش";
+            this.simpleButton_RefreshList.Text = "نمایش لیست  F5";
+            this.groupControl_Top.Text = "فاکتورهای اصلی";
+            this.groupControl_Down.Text = "فاکتورهای ویرایش شده";
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.groupControl_Date);
         }
