@@ -30,7 +30,15 @@ namespace Welvevik.WinUI
                 return;
             HomePageForm.CurrentUser_Data = login.User_Data;
 
-            Application.Run(new HomePageForm());
+            try
+            {
+                Application.Run(new HomePageForm());
+            }
+            catch (ObjectDisposedException)
+            {
+                // The window ended the program while it loaded (the lock check): under Mono the exit has
+                // already closed it when the run loop shows it.
+            }
         }
     }
 }
