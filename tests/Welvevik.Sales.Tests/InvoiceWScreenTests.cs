@@ -29,6 +29,7 @@ namespace Welvevik.Sales.Tests
         public void ReturnIsSavedWithItsItem()
         {
             int customer = db.Customer("C-W1");
+            db.Sql("update Customer set SellTypeId = 1");
             int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه')");
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
             int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'شکر', 'W-1', " + uom + ", " + anbar + ", 2000, 1)");
@@ -64,6 +65,8 @@ namespace Welvevik.Sales.Tests
             decimal few = Convert.ToDecimal(Scalar("select Few from SpeedInvoiceItem where SpeedInvoiceId = " + id));
             Assert.Equal(few * 2000, Convert.ToDecimal(Scalar("select TotalPrice from SpeedInvoice where SpeedInvoiceId = " + id)));
             Assert.Equal(few * 2000, Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice where SpeedInvoiceId = " + id)));
+            // the other screen tests of this database count every quick invoice: the return goes again
+            db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
         }
     }
 }
