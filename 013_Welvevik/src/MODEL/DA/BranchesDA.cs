@@ -75,6 +75,74 @@ namespace Welvevik.MODEL.DA
             return Branches_Data;
         }
 
+        /// <summary> serial and name of the branches the criteria (a WHERE clause) selects, for the branch pickers </summary>
+        public List<Welvevik.MODEL.DapperDTO.BranchesSimpleDTO> FindSimpleDTOByDapper(string Criteria)
+        {
+            var Result = new List<Welvevik.MODEL.DapperDTO.BranchesSimpleDTO>();
+            try
+            {
+                using (IDbConnection con = new SqlConnection(_ConSTR))
+                {
+                    string SQLSelect = "select BranchSerial, BranchName from dbo.Branches " + Criteria + " order by BranchName ";
+                    Result = con.Query<Welvevik.MODEL.DapperDTO.BranchesSimpleDTO>(SQLSelect).ToList();
+                }
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return Result;
+        }
+
+        /// <summary> the products of every warehouse of one branch, read from that branch's own database, each row labelled with the branch </summary>
+        public List<Welvevik.MODEL.DTO.BranchesProductDTO> FindAllBranchProductByDapper(BranchesDATA myBranches_Data, string mybranchConnectionString)
+        {
+            var Result = new List<Welvevik.MODEL.DTO.BranchesProductDTO>();
+            try
+            {
+                using (IDbConnection con = new SqlConnection(mybranchConnectionString))
+                {
+                    string SQLSelect =
+                        ";with CTESpeed AS (SELECT fr.AnbarId, fr.ProductId," +
+                        " CAST(ISNULL(SUM(CASE WHEN s.InvoiceType IN ('S','D') THEN fr.Few * fr.FewInUOM ELSE 0 END),0.0) AS DECIMAL(18,6)) AS SumSD," +
+                        " CAST(ISNULL(SUM(CASE WHEN s.InvoiceType = 'W' THEN fr.Few * fr.FewInUOM ELSE 0 END),0.0) AS DECIMAL(18,6)) AS SumW" +
+                        " FROM dbo.SpeedInvoice s INNER JOIN dbo.SpeedInvoiceItem fr ON s.SpeedInvoiceId = fr.SpeedInvoiceId" +
+                        " WHERE s.StatusId = 1 GROUP BY fr.AnbarId, fr.ProductId)" +
+                        " SELECT dbo.Product_Anbar.Product_AnbarId, dbo.Product_Anbar.AnbarId, dbo.Product_Anbar.ProductId," +
+                        " @BranchSerial AS BranchSerial, @BranchName AS BranchName, dbo.Anbar.AnbarName," +
+                        " dbo.ProductMainGroup.ProductMainGroupName, dbo.ProductSubGroup.ProductSubGroupName, dbo.Product.ProductCode," +
+                        " ISNULL(dbo.Product.ProductFanniCode,'') AS ProductFanniCode, dbo.Product.ProductName," +
+                        " ISNULL(dbo.Product.SalePrice,0) AS SalePrice, ISNULL(dbo.Product.PercentDiscount,0.0) AS PercentDiscount," +
+                        " CASE WHEN ISNULL(dbo.Product.ForceDiscountByValue,0) = 0 THEN ISNULL(dbo.Product.SalePrice,0) - ISNULL(dbo.Product.SalePrice,0) * ISNULL(dbo.Product.PercentDiscount,0) / 100" +
+                        " ELSE ISNULL(dbo.Product.SalePrice,0) - ISNULL(dbo.Product.DiscountValue,0) END AS SalePriceAfterDiscount," +
+                        " ISNULL(dbo.Product.PurchasePrice,0) AS PurchasePrice, ISNULL(dbo.Product.AvePurchasePrice,0) AS AvePurchasePrice," +
+                        " dbo.Product_Anbar.Exist, dbo.Product_Anbar.Exist - ISNULL(SP.SumSD,0.0) + ISNULL(SP.SumW,0.0) AS RealExist," +
+                        " ISNULL(SP.SumSD,0.0) - ISNULL(SP.SumW,0.0) AS DiffExist_RealExist, ISNULL(SP.SumSD,0.0) AS SumFewInSpeedInvoiceSD, ISNULL(SP.SumW,0.0) AS SumFewInSpeedInvoiceW," +
+                        " CAST(dbo.Product_Anbar.Exist * ISNULL(dbo.Product.SalePrice,0) AS DECIMAL(38,6)) AS Exist_SalePrice," +
+                        " CAST(dbo.Product_Anbar.Exist * ISNULL(dbo.Product.PurchasePrice,0) AS DECIMAL(38,6)) AS Exist_PurchasePrice," +
+                        " CAST(dbo.Product_Anbar.Exist * ISNULL(dbo.Product.AvePurchasePrice,0) AS DECIMAL(38,6)) AS Exist_AvePurchasePrice," +
+                        " dbo.UOM.UOMName, dbo.Product_Anbar.FirstExist, ISNULL(dbo.Product.FirstPurchasePrice,0) AS FirstPurchasePrice," +
+                        " CAST(dbo.Product_Anbar.FirstExist * ISNULL(dbo.Product.FirstPurchasePrice,0) AS DECIMAL(38,6)) AS FirstExist_FirstPurchasePrice," +
+                        " dbo.Product.Description, dbo.Product.Makan," +
+                        " CASE WHEN ISNULL(dbo.Product.IsActive,0) = 0 THEN N'غیر فعال' ELSE N'فعال' END AS IsActive," +
+                        " dbo.Product_Anbar.MinValue, dbo.Product_Anbar.MaxValue, dbo.Product_Anbar.ReorderPoint" +
+                        " FROM dbo.Product INNER JOIN dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId" +
+                        " INNER JOIN dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId" +
+                        " INNER JOIN dbo.UOM ON dbo.Product.UOMId = dbo.UOM.UOMId" +
+                        " INNER JOIN dbo.Product_Anbar ON dbo.Product.ProductId = dbo.Product_Anbar.ProductId" +
+                        " INNER JOIN dbo.Anbar ON dbo.Product_Anbar.AnbarId = dbo.Anbar.AnbarId" +
+                        " LEFT OUTER JOIN CTESpeed SP ON SP.AnbarId = dbo.Product_Anbar.AnbarId AND SP.ProductId = dbo.Product_Anbar.ProductId";
+                    Result = con.Query<Welvevik.MODEL.DTO.BranchesProductDTO>(SQLSelect,
+                        new { BranchSerial = myBranches_Data.BranchSerial, BranchName = myBranches_Data.BranchName }).ToList();
+                }
+            }
+            catch (Exception e)
+            {
+                XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
+            return Result;
+        }
+
         /// <summary> the branches for the list (BranchesList), with the linked party's name and the active flag as text </summary>
         public List<Welvevik.MODEL.DapperDTO.BranchesDTO> FindDTOByDapper(string Criteria)
         {

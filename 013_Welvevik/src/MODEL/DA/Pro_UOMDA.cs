@@ -889,6 +889,12 @@ System.Windows.Forms.MessageBoxDefaultButton.Button1);
             return Pro_UOMDTO_List;
         }
 
+        /// <summary> the same lookup without a message box on error (the branch reports run it off the UI thread) </summary>
+        public int GetProductIdByProductCodeDapper(string mybranchConnectionString, string ProductCode)
+        {
+            return GetProductIdByProductCodeDapper(mybranchConnectionString, ProductCode, false);
+        }
+
         public int GetProductIdByProductCodeDapper(string mybranchConnectionString,
             string ProductCode, bool withMessage)
         {
@@ -896,7 +902,7 @@ System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
             try
             {
-                using (IDbConnection cn = new SqlConnection(_ConSTR))
+                using (IDbConnection cn = new SqlConnection(mybranchConnectionString))
                 {
                     string sql = "SELECT      ISNULL(ProductId,0) AS  ProductId" +
 "  FROM         dbo.Pro_UOM  where ProductCode=@ProductCode";

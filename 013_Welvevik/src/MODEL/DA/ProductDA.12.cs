@@ -67,6 +67,12 @@ namespace Welvevik.MODEL.DA
             return _MainProductCode;
         }
 
+        /// <summary> the same lookup without a message box on error (the branch reports run it off the UI thread) </summary>
+        public int GetProductIdByProductCodeDapper(string mybranchConnectionString, string ProductCode)
+        {
+            return GetProductIdByProductCodeDapper(mybranchConnectionString, ProductCode, false);
+        }
+
         public int GetProductIdByProductCodeDapper(string mybranchConnectionString, string ProductCode, bool withMessage)
         {
             int ProductId = 0;

@@ -94,13 +94,17 @@ namespace DevExpress.DashboardCommon
     }
 }
 
+namespace DevExpress.DashboardCommon
+{
+    public class DataLoadingEventArgs : EventArgs { public string DataSourceName { get; set; } public string DataSourceComponentName { get; set; } public object Data { get; set; } }
+    public delegate void DataLoadingEventHandler(object sender, DataLoadingEventArgs e);
+}
+
 namespace DevExpress.DataAccess { public enum DocumentLoadingBehavior { Prompt, LoadAsIs, LoadSafely } }
 
 namespace DevExpress.DashboardWin
 {
     using DevExpress.DashboardCommon;
-    public class DataLoadingEventArgs : EventArgs { public string DataSourceName { get; set; } public string DataSourceComponentName { get; set; } public object Data { get; set; } }
-    public delegate void DataLoadingEventHandler(object sender, DataLoadingEventArgs e);
     public class CustomizeDashboardTitleEventArgs : EventArgs { public List<DashboardToolbarItem> Items { get; } = new List<DashboardToolbarItem>(); }
     public delegate void CustomizeDashboardTitleEventHandler(object sender, CustomizeDashboardTitleEventArgs e);
     public class DashboardToolbarItemClickEventArgs : EventArgs { public DashboardToolbarItemClickEventArgs(DashboardToolbarItem item) { Item = item; } public DashboardToolbarItem Item { get; } }
