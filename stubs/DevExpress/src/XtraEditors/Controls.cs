@@ -194,10 +194,10 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : ObservableList<CheckedListBoxItem>
     {
-        public void Add(object value) => Add(new CheckedListBoxItem(value));
-        public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
-        public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
-        public void Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state, enabled));
+        public void Add(object value) => base.Add(new CheckedListBoxItem(value));
+        public void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
+        public void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
+        public void Add(object value, string description, CheckState state, bool enabled) => base.Add(new CheckedListBoxItem(value, description, state, enabled));
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
