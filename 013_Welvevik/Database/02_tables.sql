@@ -5616,6 +5616,12 @@ CREATE TABLE [dbo].[UserDailyNoteAttachment] (
     CONSTRAINT [PK_UserDailyNoteAttachment] PRIMARY KEY ([UserDailyNoteAttachmentId])
 )
 GO
+CREATE TABLE [dbo].[ReportColumns] (
+    [ReportName] nvarchar(100) NULL,
+    [ColumnName] nvarchar(100) NULL,
+    [Caption] nvarchar(400) NULL
+)
+GO
 CREATE TABLE [dbo].[UserReportColumns] (
     [Columns] nvarchar(400) NULL,
     [UserId] int NULL,

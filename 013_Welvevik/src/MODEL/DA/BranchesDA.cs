@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Welvevik.WinUI.Forms;
 using Welvevik.MODEL.DATA;
@@ -304,5 +305,45 @@ namespace Welvevik.MODEL.DA
                 return "";
             }
         }
+
+        /// <summary>
+        /// The branch's name and the connection string of its database (as GetRemoteConnectionStringWithTestConnection
+        /// builds and tests it; "" when it cannot be opened or the branch is unknown).
+        /// </summary>
+        public Task<(string BranchName, string ConnectionString)> GetBranchConnectionStringAsync(string branchSerial)
+        {
+            return Task.Run(() =>
+            {
+                BranchesDATA branch = GetByBranchSerialByDapper(branchSerial, false);
+                if (branch == null)
+                    return ("", "");
+                return (branch.BranchName, GetRemoteConnectionStringWithTestConnection(branch, out _));
+            });
+        }
+
+        // the dashboard's sales reports per branch, read from the central database conStr
+        public Task<DataTable> GetReportInvoiceFSalesByHourAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByHourAsync(conStr, BranchSalesReport.Invoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportInvoiceFSalesByDayOfWeekAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByDayOfWeekAsync(conStr, BranchSalesReport.Invoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportInvoiceFSalesByMonthAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByMonthAsync(conStr, BranchSalesReport.Invoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportInvoiceFSalesBySeasonAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.BySeasonAsync(conStr, BranchSalesReport.Invoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportOldSpeedInvoiceSalesByHourAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByHourAsync(conStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportOldSpeedInvoiceSalesByDayOfWeekAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByDayOfWeekAsync(conStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportOldSpeedInvoiceSalesByMonthAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.ByMonthAsync(conStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate);
+
+        public Task<DataTable> GetReportOldSpeedInvoiceSalesBySeasonAndBranchAsync(string conStr, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
+            => BranchSalesReport.BySeasonAsync(conStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate);
     }
 }

@@ -47,5 +47,36 @@ namespace Welvevik.MODEL.DA
             }
             return result;
         }
+
+        /// <summary>
+        /// Registers in ReportColumns each column of the table (its name, its caption) that the report does not
+        /// have yet, so the column picker offers what the report's data holds.
+        /// </summary>
+        public async Task EnsureReportColumnExist(string reportName, System.Data.DataTable table)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(_ConSTR))
+                {
+                    await con.OpenAsync();
+                    string query = "If Not Exists (Select * From ReportColumns where (ReportName=@ReportName) AND (ColumnName=@ColumnName))" +
+                                   " Insert Into ReportColumns (ReportName, ColumnName, Caption) Values (@ReportName, @ColumnName, @Caption)";
+                    foreach (System.Data.DataColumn column in table.Columns)
+                    {
+                        using (SqlCommand cmd = new SqlCommand(query, con))
+                        {
+                            cmd.Parameters.AddWithValue("@ReportName", reportName);
+                            cmd.Parameters.AddWithValue("@ColumnName", column.ColumnName);
+                            cmd.Parameters.AddWithValue("@Caption", column.Caption);
+                            await cmd.ExecuteNonQueryAsync();
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
     }
 }
