@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
         {
             string hour = "CAST(SUBSTRING(" + source.TimeColumn + ", 1, 2) AS int)";
             return LoadAsync(conStr, "SELECT BranchSerial, MAX(BranchName) AS BranchName, " + hour + " AS HourOfDay, COUNT(*) AS InvoiceCount, SUM(TotalPrice) AS SumPrice FROM " + source.Table +
-                Where(source, compareType) + " GROUP BY BranchSerial, " + hour + " ORDER BY BranchSerial, " + hour, branchList, fromDate, toDate);
+                Where(source, branchList, compareType) + " GROUP BY BranchSerial, " + hour + " ORDER BY BranchSerial, " + hour, branchList, fromDate, toDate);
         }
 
         public static Task<DataTable> ByDayOfWeekAsync(string conStr, Source source, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
@@ -51,13 +51,15 @@ namespace Welvevik.MODEL.DA
         {
             string sql = "SELECT BranchSerial, MAX(BranchName) AS BranchName, " + indexColumn + " AS " + period + "Index, " + nameColumn + " AS " + period + "Name, " +
                 "CAST(" + indexColumn + " AS nvarchar(10)) + N' - ' + " + nameColumn + " AS " + period + "Index_" + period + "Name, COUNT(*) AS InvoiceCount, SUM(TotalPrice) AS SumPrice FROM " + source.Table +
-                Where(source, compareType) + " GROUP BY BranchSerial, " + indexColumn + ", " + nameColumn + " ORDER BY BranchSerial, " + indexColumn;
+                Where(source, branchList, compareType) + " GROUP BY BranchSerial, " + indexColumn + ", " + nameColumn + " ORDER BY BranchSerial, " + indexColumn;
             return LoadAsync(conStr, sql, branchList, fromDate, toDate);
         }
 
-        static string Where(Source source, string compareType)
+        static string Where(Source source, string branchList, string compareType)
         {
-            string where = " WHERE (@BranchList IS NULL OR N',' + @BranchList + N',' LIKE N'%,' + BranchSerial + N',%')";
+            string where = " WHERE (1 = 1)";
+            if (branchList != null)
+                where += " AND (N',' + @BranchList + N',' LIKE N'%,' + BranchSerial + N',%')";
             switch (compareType)
             {
                 case "Equal": return where + " AND " + source.DateColumn + " = @FromDate";
@@ -74,9 +76,13 @@ namespace Welvevik.MODEL.DA
             using (var conn = new SqlConnection(conStr))
             using (var cmd = new SqlCommand(sql, conn))
             {
-                cmd.Parameters.Add("@BranchList", SqlDbType.NVarChar, -1).Value = (object)branchList ?? DBNull.Value;
-                cmd.Parameters.Add("@FromDate", SqlDbType.DateTime).Value = (object)fromDate?.Date ?? DBNull.Value;
-                cmd.Parameters.Add("@ToDate", SqlDbType.DateTime).Value = (object)toDate?.Date ?? DBNull.Value;
+                // only the values the query names
+                if (sql.Contains("@BranchList"))
+                    cmd.Parameters.Add("@BranchList", SqlDbType.NVarChar, -1).Value = branchList;
+                if (sql.Contains("@FromDate"))
+                    cmd.Parameters.Add("@FromDate", SqlDbType.DateTime).Value = (object)fromDate?.Date ?? DBNull.Value;
+                if (sql.Contains("@ToDate"))
+                    cmd.Parameters.Add("@ToDate", SqlDbType.DateTime).Value = (object)toDate?.Date ?? DBNull.Value;
                 await conn.OpenAsync().ConfigureAwait(false);
                 using (var reader = await cmd.ExecuteReaderAsync().ConfigureAwait(false))
                     table.Load(reader);

@@ -120,8 +120,10 @@ namespace DevExpress.DashboardWin
     public class DashboardDataSourceOptions { public DevExpress.DataAccess.DocumentLoadingBehavior ObjectDataSourceLoadingBehavior { get; set; } }
 
     /// <summary>Shows the dashboard's title and, for each item, a table of its arguments with the totals of its measures over the data the code loads in DataLoading.</summary>
-    public class DashboardViewer : Panel
+    public class DashboardViewer : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private Dashboard dashboard;
         private readonly FlowLayoutPanel titleBar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
         public DashboardViewer() { AutoScroll = true; }

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Welvevik.MODEL.DapperDTO;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens3.Tests
+{
+    /// <summary>
+    /// the branch sales dashboard: a branch's sale, as the sync leaves it in the central database
+    /// (CentralVelmeRiaDB on the server the settings name), shows in the report of that branch
+    /// </summary>
+    [Collection("screens")]
+    public class BranchSalesDashboardTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public BranchSalesDashboardTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        [Fact]
+        public void ABranchSaleShowsInTheDashboard()
+        {
+            string central = global::Welvevik.Tests.Database.Server + "Initial Catalog=CentralVelmeRiaDB;";
+            global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;",
+                "IF DB_ID('CentralVelmeRiaDB') IS NOT NULL DROP DATABASE [CentralVelmeRiaDB]\nGO\nCREATE DATABASE [CentralVelmeRiaDB]");
+            string dir = Path.GetDirectoryName(typeof(BranchSalesDashboardTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
+            string tables = File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "02_tables.sql"));
+            global::Welvevik.Tests.Database.Run(central, Regex.Split(tables, @"^\s*GO\s*$", RegexOptions.Multiline).Single(b => b.Contains("CREATE TABLE [dbo].[InvoiceOfBranchOffline]")));
+            global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, ShamsiSeasonIndex, ShamsiSeasonName) values " +
+                "(N'9051', N'شعبه داش', 7, N'F', 7, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'10:15:00', 123450, 3, N'پاییز')");
+
+            db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
+                   "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1'), ('BranchOfflineDbPassword', 'sa')\n" +
+                   "delete from Branches where BranchSerial = N'9051'\n" +
+                   "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9051', N'شعبه داش', 1)");
+
+            var form = new BranchSalesDashboardForm();
+            form.Show();
+            var columns = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns");
+            var until = DateTime.Now.AddSeconds(20);
+            while (columns.Properties.Items.Count == 0 && DateTime.Now < until) Application.DoEvents();
+            // the form may fill the picker again as it starts: it is ticked once the form is still
+            until = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < until) Application.DoEvents();
+            foreach (CheckedListBoxItem item in columns.Properties.Items)
+                if ((string)item.Value == "BranchName" || (string)item.Value == "TotalPrice") item.CheckState = CheckState.Checked;
+            // the branch as ticked in the branch picker (the stand-in's data-bound picker keeps no Items for its OK handler to read)
+            Assert.Contains((BranchesSimpleDTO[])Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches").Properties.DataSource, b => b.BranchSerial == "9051");
+            typeof(BranchSalesDashboardForm).GetField("mySelectedBranchList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(form, new List<BranchesSimpleDTO> { new BranchesSimpleDTO { BranchSerial = "9051" } });
+
+            var rows = Report(form);
+            Assert.Equal(123450m, Assert.Single(rows)["TotalPrice"]);
+            Assert.Equal("شعبه داش", rows[0]["BranchName"]);
+
+            // the seasonal report sums it in its season
+            Get<ComboBoxEdit>(form, "comboBoxEdit_ReportType").SelectedIndex = 4;
+            rows = Report(form);
+            form.Close();
+            Assert.Equal(123450m, Assert.Single(rows)["SumPrice"]);
+            Assert.Equal(1, rows[0]["InvoiceCount"]);
+            Assert.Equal("3 - پاییز", rows[0]["SeasonIndex_SeasonName"]);
+        }
+
+        List<DataRow> Report(Form form)
+        {
+            var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+            var until = DateTime.Now.AddSeconds(20);
+            while (!(grid.DataSource is DataTable t && t.Rows.Count > 0) && DateTime.Now < until) Application.DoEvents();
+            Assert.True(grid.DataSource is DataTable, string.Join("\n---\n", db.Messages));
+            return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList();
+        }
+    }
+}
