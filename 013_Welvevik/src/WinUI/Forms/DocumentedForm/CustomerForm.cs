@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace Welvevik.WinUI.Forms.DocumentedForm {
-    public partial class CustomerForm : MyNavigatedForm {
+    public partial class CustomerForm : MyNavigatedBasedForm {
         /// <summary>
         /// Container for the form's non-visual components, which are not part of the control tree.
         /// Dispose below releases it together with the form. It can stay null, so every use must
