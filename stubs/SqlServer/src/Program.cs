@@ -80,6 +80,17 @@ DO $$ BEGIN
   CREATE OPERATOR sqlsrv.<> (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ne);
   CREATE OPERATOR sqlsrv.<> (LEFTARG = integer, RIGHTARG = public.citext, FUNCTION = sqlsrv.ne);
 EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- likewise a string that is text, not a column's citext (a literal a query names as a column: '3' AS sarfaslType)
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a text, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::numeric = b';
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a integer, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::numeric';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a text, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::numeric <> b';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a integer, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a <> b::numeric';
+DO $$ BEGIN
+  CREATE OPERATOR sqlsrv.= (LEFTARG = text, RIGHTARG = integer, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.= (LEFTARG = integer, RIGHTARG = text, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = text, RIGHTARG = integer, FUNCTION = sqlsrv.ne);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = integer, RIGHTARG = text, FUNCTION = sqlsrv.ne);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 -- a string and a whole number added, or ordered, as numbers (SQL Server converts the string to int)
 CREATE OR REPLACE FUNCTION sqlsrv.add(a public.citext, b integer) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT a::text::int + b';
 CREATE OR REPLACE FUNCTION sqlsrv.add(a integer, b public.citext) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT a + b::text::int';
