@@ -101,6 +101,19 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void TrialBalanceOfTheGeneralAccountsShowsTheVoucher()
+        {
+            // the general accounts are the rows whose level, a text '1', equals the number 1
+            Voucher();
+            var form = new TarazAzmayeshi_PreviewReport();
+            form.Show();
+            string[] rows = Shown(form, "simpleButton_Taeed");
+            Assert.True(rows.Any(r => r.Contains(",101,") && r.Contains("700")), string.Join("\n", rows.Concat(db.Messages)));
+            Assert.DoesNotContain(rows, r => r.Contains(",1010001,"));
+            form.Close();
+        }
+
+        [Fact]
         public void CashDeskLedgerShowsAndListsTheVoucherLine()
         {
             Voucher();
