@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Welvevik.MODEL.DapperDTO;
 using Welvevik.WinUI.Forms;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
@@ -52,10 +51,20 @@ namespace Welvevik.Screens3.Tests
             while (DateTime.Now < until) Application.DoEvents();
             foreach (CheckedListBoxItem item in columns.Properties.Items)
                 if ((string)item.Value == "BranchName" || (string)item.Value == "TotalPrice") item.CheckState = CheckState.Checked;
-            // the branch as ticked in the branch picker (the stand-in's data-bound picker keeps no Items for its OK handler to read)
-            Assert.Contains((BranchesSimpleDTO[])Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches").Properties.DataSource, b => b.BranchSerial == "9051");
-            typeof(BranchSalesDashboardForm).GetField("mySelectedBranchList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(form, new List<BranchesSimpleDTO> { new BranchesSimpleDTO { BranchSerial = "9051" } });
+            // the branch ticked in the branch picker's drop-down, then OK
+            var branches = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches");
+            var tick = new Timer { Interval = 200 };
+            tick.Tick += (s, e) =>
+            {
+                var popup = branches.GetPopupEditForm();
+                if (!popup.Visible) return;
+                tick.Stop();
+                popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf("9051"), true);
+                popup.OkButton.PerformClick();
+            };
+            tick.Start();
+            branches.ShowPopup();
+            tick.Dispose();
 
             var rows = Report(form);
             Assert.Equal(123450m, Assert.Single(rows)["TotalPrice"]);

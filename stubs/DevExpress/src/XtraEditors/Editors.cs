@@ -308,14 +308,22 @@ namespace DevExpress.XtraEditors
         /// <summary>The drop-down window; the code may hook its OkButton before it opens.</summary>
         public DevExpress.XtraEditors.Popup.CheckedPopupContainerForm GetPopupEditForm()
         {
-            if (popupForm == null || popupForm.IsDisposed) popupForm = new DevExpress.XtraEditors.Popup.CheckedPopupContainerForm { OwnerEdit = this };
+            if (popupForm == null || popupForm.IsDisposed)
+            {
+                popupForm = new DevExpress.XtraEditors.Popup.CheckedPopupContainerForm { OwnerEdit = this };
+                // a tick shows in Properties.Items at once: the code's OkButton handlers read them there
+                popupForm.CheckedList.ItemCheck += (s, e) => { if (e.Index < popupItems.Count) popupItems[e.Index].CheckState = e.NewValue; };
+            }
             return popupForm;
         }
+        private List<CheckedListBoxItem> popupItems = new List<CheckedListBoxItem>();
         public override void ShowPopup()
         {
             var f = GetPopupEditForm();
             var list = f.CheckedList;
-            var items = new List<CheckedListBoxItem>(Items());
+            // bound to a data source, the items are its rows
+            if (Properties.DataSource != null) { var rows = new List<CheckedListBoxItem>(Items()); Properties.Items.Clear(); Properties.Items.AddRange(rows); }
+            var items = popupItems = new List<CheckedListBoxItem>(Properties.Items);
             var current = new HashSet<string>(Array.ConvertAll(Convert.ToString(EditValue).Split(Properties.SeparatorChar), s => s.Trim()));
             list.Items.Clear();
             foreach (var i in items) list.Items.Add(i.ToString(), current.Contains(Convert.ToString(i.Value)));
@@ -328,6 +336,7 @@ namespace DevExpress.XtraEditors
                 for (int i = 0; i < items.Count; i++) if (list.GetItemChecked(i)) vals.Add(Convert.ToString(items[i].Value));
                 EditValue = string.Join(Properties.SeparatorChar + " ", vals);
             }
+            else UpdateInner(EditValue);
             Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true));
         }
         protected internal override void PropertiesChanged()
