@@ -17,7 +17,7 @@ namespace Welvevik.Screens.Tests
 
         /// <summary>
         /// a cake order is saved through the form the list's New opens (its payment dialog confirmed) and the list
-        /// shows it with its cake; without a cake it is refused
+        /// shows it with its cake; without a cake it is refused, and one whose item cannot be saved is not reported saved
         /// </summary>
         [Fact]
         public void CakeOrderIsSavedAndListedWithItsCake()
@@ -28,10 +28,32 @@ insert into UOM (UOMName) values (N'کیلو')
 insert into Anbar (AnbarName) values (N'قنادی')
 insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'شیرینی', 'K')
 insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'کیک', max(ProductMainGroupId), 'K' from ProductMainGroup
-insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, IsCake, ProductSubGroupId) select N'کیک شکلاتی', 'K-1', max(UOMId), max(AnbarId), 500000, 1, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar
-insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 0 from Product where ProductCode = 'K-1'");
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, IsCake, ProductSubGroupId) select N'کیک شکلاتی', 'K-1', max(UOMId), max(AnbarId), 500000, 1, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar");
 
             var list = Open(new SefareshCakeList(false));
+            // not yet stocked in its store: the item's insert fails (FK_SefareshCakeItem_Product_Anbar), the order is rolled back and not reported saved
+            Order(list, customer);
+            Assert.DoesNotContain(db.Messages, m => m.Contains("ثبت شد"));
+            Assert.Contains("خطای ثبت سفارش", db.Messages);
+            Assert.Equal(0, Count("select count(*) from SefareshCake where CustomerId = " + customer));
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 0 from Product where ProductCode = 'K-1'");
+
+            Order(list, customer);
+            Assert.Contains(db.Messages, m => m.Contains("لطفا نام کیک را انتخاب نمایید"));
+            Assert.True(1 == Count("select count(*) from SefareshCake where CustomerId = " + customer), string.Join("\n", db.Messages));
+            // the cake's price per kilo comes from its sale price: 2 kilos of it
+            Assert.Equal(1000000, Count("select TotalPrice from SefareshCakeItem i join Product p on p.ProductId = i.ProductId where p.ProductCode = 'K-1'"));
+
+            var orders = Get<GridView>(list, "gridView1");
+            Assert.Equal(1, orders.DataRowCount);
+            orders.FocusedRowHandle = 0;
+            Assert.Equal(1, Get<GridView>(list, "gridView_Down").DataRowCount);
+            list.Close();
+        }
+
+        /// <summary> New, the order filled in (first refused without a cake), its payment dialog confirmed </summary>
+        void Order(System.Windows.Forms.Form list, int customer)
+        {
             Exception failed = null;
             Press<SefareshCakeForm>(list, "barButtonItem_New", form =>
             {
@@ -52,16 +74,6 @@ insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId,
                 catch (Exception ex) { failed = ex; form.Close(); }
             });
             Assert.Null(failed);
-            Assert.Contains(db.Messages, m => m.Contains("لطفا نام کیک را انتخاب نمایید"));
-            Assert.True(1 == Count("select count(*) from SefareshCake where CustomerId = " + customer), string.Join("\n", db.Messages));
-            // the cake's price per kilo comes from its sale price: 2 kilos of it
-            Assert.Equal(1000000, Count("select TotalPrice from SefareshCakeItem i join Product p on p.ProductId = i.ProductId where p.ProductCode = 'K-1'"));
-
-            var orders = Get<GridView>(list, "gridView1");
-            Assert.Equal(1, orders.DataRowCount);
-            orders.FocusedRowHandle = 0;
-            Assert.Equal(1, Get<GridView>(list, "gridView_Down").DataRowCount);
-            list.Close();
         }
 
         int Count(string sql)

@@ -296,6 +296,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 tr.Rollback();
+                                _Out = 0;
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
                         }
