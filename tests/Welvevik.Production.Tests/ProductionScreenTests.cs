@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -56,8 +57,18 @@ namespace Welvevik.Production.Tests
 
             var formulas = Open(new TolidFormulaList(false, ""));
             db.Answer = DialogResult.Yes;
+            string byName = null;
             Press<TolidFormulaForm>(formulas, "barButtonItem_New", form =>
             {
+                // the search window's name box, Enter pressed: the rows found for a part of the name
+                Get<TextEdit>(form, "textEdit_ProductCodeInpopupContainerControlProductName").EditValue = "آر";
+                var found = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl_PopupContainerEdit_ProductCode");
+                object before = found.DataSource;
+                form.GetType().GetMethod("textEdit_ProductCodeInpopupContainerControlProductName_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                for (var until = DateTime.Now.AddSeconds(10); found.DataSource == before && DateTime.Now < until;) Application.DoEvents();
+                var view = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                byName = string.Join(",", Enumerable.Range(0, view.DataRowCount).Select(i => view.GetRowCellValue(i, "ProductCode")));
                 Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
                 Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
                 Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
@@ -67,6 +78,7 @@ namespace Welvevik.Production.Tests
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
             });
             db.Answer = DialogResult.OK;
+            Assert.Contains("R-1", byName);
             Assert.True(Column(formulas, "ProductName").Contains("کیک ساده"), string.Join("\n", db.Messages));
             formulas.Close();
 

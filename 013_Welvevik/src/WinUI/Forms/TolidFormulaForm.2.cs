@@ -216,11 +216,11 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// This goes through the same data-access call as GetproductByCode.
+        /// This searches by a part of the product name; every word typed must occur in the name.
         /// </summary>
         private List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
-            return m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myPartialProductName);
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true);
         }
 
         /// <summary>
