@@ -89,7 +89,7 @@ namespace Welvevik.WinUI.Forms
 
         private List<MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
-            return m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myPartialProductName);
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true);
         }
         private List<MODEL.DapperDTO.ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
         {

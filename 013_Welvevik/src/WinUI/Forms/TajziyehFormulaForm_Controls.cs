@@ -565,7 +565,7 @@ public partial class TajziyehFormulaForm : MySimpleBasedSizableForm
 
         List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByPartialProductName(string myPartialProductName)
         {
-            return m_ProductDA.FindProductSearchByProductCodeInInvoiceFDTOByDapper(myPartialProductName);
+            return m_ProductDA.FindProductSearchByPartialProductNameInInvoiceFDTOByDapper(myPartialProductName, true);
         }
         List<ProductSearchInInvoiceFPopupContainerDapperDTO> GetproductByCode(string myProductCode)
         {
