@@ -1,5 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -71,6 +74,158 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
+        /// What both forms' InitializeComponent do alike, on the form's controls by their field
+        /// names: makes them (CreateControls), the menus, the header (warehouse, groups, the
+        /// product with the given captions, date, quantity, unit, stock, purchase price, raw
+        /// materials' price, comment) on a panel of the given height, the items grid, the product
+        /// search popup, the print check box beside the confirm button (which saves without
+        /// closing the form), and the controls in their docking order (the control named
+        /// besideGrid, if any, after the grid); then wires the handlers (WireHandlers). Returns the warehouse's caption.
+        /// </summary>
+        public static LabelControl InitializeComponent(Form form, IContainer components, bool repositoryItems, int headerHeight, string productCaption, string fewCaption, string besideGrid)
+        {
+            CreateControls(form, components, repositoryItems);
+            form.SuspendLayout();
+            Get<DevExpress.XtraBars.BarManager>(form, "barManager1").Form = form;
+            BuildMenus(form);
+
+            PanelControl panel = Get<PanelControl>(form, "panelControl1");
+            panel.Dock = DockStyle.Top;
+            panel.Height = headerHeight;
+            LabelControl anbarLabel = AddHeaderField(panel, "انبار :", Get<Control>(form, "lookUpEdit_Anbar"), Get<Control>(form, "simpleButton_Anbar"), 0, 0);
+            AddHeaderField(panel, "گروه اصلی :", Get<Control>(form, "lookUpEdit_MainGroup"), Get<Control>(form, "simpleButton_MainGroup"), 1, 0);
+            AddHeaderField(panel, "گروه فرعی :", Get<Control>(form, "lookUpEdit_SubGroup"), Get<Control>(form, "simpleButton_SubGroup"), 2, 0);
+            AddHeaderField(panel, productCaption, Get<Control>(form, "lookUpEdit_Product"), Get<Control>(form, "simpleButton_Product"), 0, 1);
+            AddHeaderField(panel, "تاریخ :", Get<Control>(form, "dateEdit_InvoiceDate"), null, 1, 1);
+            AddHeaderField(panel, fewCaption, Get<Control>(form, "textEdit_TedadTolidi"), null, 2, 1);
+            AddHeaderField(panel, "واحد :", Get<Control>(form, "textEdit_UOMName"), null, 0, 2);
+            AddHeaderField(panel, "موجودی :", Get<Control>(form, "textEdit_Exist"), null, 1, 2);
+            AddHeaderField(panel, "قیمت خرید :", Get<Control>(form, "textEdit_PurchasePrice"), null, 2, 2);
+            AddHeaderField(panel, "قیمت مواد اولیه :", Get<Control>(form, "comboBoxEdit_PhiMavadAvvaliyeh"), null, 0, 3);
+            AddHeaderField(panel, "توضیحات :", Get<Control>(form, "textEdit_Comment"), null, 1, 3);
+            Get<ComboBoxEdit>(form, "comboBoxEdit_PhiMavadAvvaliyeh").Properties.Items.AddRange(new object[] { "میانگین قیمت خرید", "آخرین قیمت خرید" });
+            foreach (string readOnly in new[] { "textEdit_UOMName", "textEdit_Exist", "textEdit_PurchasePrice" })
+                Get<TextEdit>(form, readOnly).Properties.ReadOnly = true;
+
+            DevExpress.XtraGrid.GridControl grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            DevExpress.XtraGrid.Views.Grid.GridView view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+            grid.Dock = DockStyle.Fill;
+            grid.MainView = view;
+            view.GridControl = grid;
+            view.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+
+            PopupContainerControl popup = Get<PopupContainerControl>(form, "popupContainerControl_ProductCode");
+            LayoutProductSearchPopup(popup, Get<LabelControl>(form, "labelControl_ProductCodeInpopupContainerControlProductCode"), Get<TextEdit>(form, "textEdit_ProductCodeInpopupContainerControlProductCode"),
+                Get<TextEdit>(form, "textEdit_ProductCodeInpopupContainerControlProductName"), Get<SimpleButton>(form, "simpleButton_PopupContainerEdit_ProductCode_Taeed"),
+                Get<DevExpress.XtraGrid.GridControl>(form, "gridControl_PopupContainerEdit_ProductCode"), Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView_PopupContainerEdit_ProductCode"));
+
+            CheckEdit print = Get<CheckEdit>(form, "checkEdit_PrintInvoice");
+            print.Text = "چاپ فاکتور";
+            print.Location = new Point(270, 16);
+            print.Size = new Size(160, 22);
+            Get<PanelControl>(form, "panelControl_Bottom").Controls.Add(print);
+            Get<SimpleButton>(form, "simpleButton_Taeed").DialogResult = DialogResult.None;
+            form.Controls.Add(grid);
+            if (besideGrid != null) form.Controls.Add(Get<Control>(form, besideGrid));
+            form.Controls.Add(popup);
+            form.Controls.Add(panel);
+            form.Controls.Add(Get<Control>(form, "barDockControlTop"));
+            grid.BringToFront();
+            WireHandlers(form);
+            return anbarLabel;
+        }
+
+        /// <summary>The form's field of that name (null where it has none).</summary>
+        private static T Get<T>(Form form, string name) where T : class =>
+            form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(form) as T;
+
+        /// <summary>
+        /// Makes each DevExpress or Stimulsoft control or component the form declares that is
+        /// still null (a component that takes a container, in the form's); without repositoryItems
+        /// the grid's cell editors are left to the form, which makes them once the grid has its columns.
+        /// </summary>
+        private static void CreateControls(Form form, IContainer components, bool repositoryItems)
+        {
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                Type type = field.FieldType;
+                if (field.GetValue(form) != null || type.IsAbstract || type.Namespace == null || !(type.Namespace.StartsWith("DevExpress") || type.Namespace.StartsWith("Stimulsoft"))
+                    || (!repositoryItems && typeof(DevExpress.XtraEditors.Repository.RepositoryItem).IsAssignableFrom(type)))
+                    continue;
+                ConstructorInfo inContainer = type.GetConstructor(new[] { typeof(IContainer) });
+                field.SetValue(form, inContainer != null ? inContainer.Invoke(new object[] { components }) : Activator.CreateInstance(type));
+            }
+        }
+
+        /// <summary>
+        /// Wires each handler the form declares to the event its name tells: field_Event (the
+        /// field's first letter in either case) to that control's event where the control is
+        /// made, FormName_Event to the form's own.
+        /// </summary>
+        private static void WireHandlers(Form form)
+        {
+            Type formType = form.GetType();
+            foreach (MethodInfo handler in formType.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+            {
+                int cut = handler.Name.LastIndexOf('_');
+                if (cut <= 0) continue;
+                string owner = handler.Name.Substring(0, cut);
+                object target = owner == formType.Name ? form
+                    : formType.GetField(char.ToLower(owner[0]) + owner.Substring(1), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(form);
+                EventInfo evt = target?.GetType().GetEvent(handler.Name.Substring(cut + 1));
+                Delegate call = evt == null ? null : Delegate.CreateDelegate(evt.EventHandlerType, form, handler, false);
+                if (call != null) evt.AddEventHandler(target, call);
+            }
+        }
+
+        /// <summary>
+        /// The menu bar along the top with its items, the price-inquiry submenu's two items and the
+        /// items grid's context menu (the row commands), each with its caption.
+        /// </summary>
+        private static void BuildMenus(Form form)
+        {
+            string[,] barItems =
+            {
+                { "barStaticItem_TitleText", null }, { "barSubItem_EstelamPrice", "استعلام قیمت" }, { "barButtonItem_SoftwareSetting", "تنظیمات نرم افزار" },
+                { "barButtonItem_Calculator", "ماشین حساب" }, { "barButtonItem_PrintBarcodeListi", "چاپ بارکد لیستی" }, { "barCheckItem_AutoFilterRow", "سطر فیلتر" },
+                { "barCheckItem_FindPanel", "پنل جستجو" }, { "barCheckItem_GroupPanel", "پنل گروه بندی" }, { "barButtonItem_RestoreToDefault", "برگشت به تنظیمات پیش فرض" },
+                { "barButtonItem_PreviewGrid", "پیش نمایش" }, { "barStaticItem_Today", null }, { "barStaticItem_UserName", null }
+            };
+            string[,] estelamItems = { { "barButtonItem_EstelamPriceF", "استعلام قیمت فروش" }, { "barButtonItem_EstelamPriceK", "استعلام قیمت خرید" } };
+            string[,] rowItems =
+            {
+                { "barButtonItem_DelOneRow", "حذف ردیف" }, { "barButtonItem_DelAllRow", "حذف همه ردیف ها" }, { "barButtonItem_DelRowComment", "حذف توضیحات ردیف" },
+                { "barButtonItem_GotoFirstRow", "رفتن به اولین ردیف" }, { "barButtonItem_GotoLastRow", "رفتن به آخرین ردیف" }, { "barButtonItem_GotoCustomRow", "رفتن به ردیف دلخواه" },
+                { "barButtonItem_MoveUp", "انتقال ردیف به بالا" }, { "barButtonItem_MoveDown", "انتقال ردیف به پایین" }, { "barButtonItem_Kardex", "کاردکس کالا" },
+                { "barButtonItem_ChangeSpecificationOfProduct", "تغییر مشخصات کالا" }, { "barButtonItem_DefineInOtherAnbar", "تعریف کالا در انبار دیگر" },
+                { "barButtonItem_EditAvePrice", "اصلاح میانگین قیمت خرید" }, { "barButtonItem_PrintBarcode", "چاپ بارکد کالا" }
+            };
+            Func<string[,], DevExpress.XtraBars.BarItem[]> items = table => Enumerable.Range(0, table.GetLength(0)).Select(i =>
+            {
+                var item = Get<DevExpress.XtraBars.BarItem>(form, table[i, 0]);
+                if (table[i, 1] != null) item.Caption = table[i, 1];
+                return item;
+            }).ToArray();
+            var manager = Get<DevExpress.XtraBars.BarManager>(form, "barManager1");
+            var bar = Get<DevExpress.XtraBars.Bar>(form, "bar1");
+            var top = Get<DevExpress.XtraBars.BarDockControl>(form, "barDockControlTop");
+            var rowMenu = Get<DevExpress.XtraBars.PopupMenu>(form, "popupMenu1");
+            DevExpress.XtraBars.BarItem[] main = items(barItems), estelam = items(estelamItems), rows = items(rowItems);
+            manager.Bars.Add(bar);
+            manager.DockControls.Add(top);
+            top.Manager = manager;
+            top.Dock = DockStyle.Top;
+            manager.Items.AddRange(main);
+            manager.Items.AddRange(estelam);
+            manager.Items.AddRange(rows);
+            bar.BarName = "bar1";
+            bar.AddItems(main);
+            Get<DevExpress.XtraBars.BarSubItem>(form, "barSubItem_EstelamPrice").AddItems(estelam);
+            rowMenu.Manager = manager;
+            rowMenu.AddItems(rows);
+        }
+
+        /// <summary>
         /// Puts a caption, its editor and the editor's list button (if any) on the header panel,
         /// in a grid of three columns of rows; returns the caption's label.
         /// </summary>
@@ -93,31 +248,10 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// The menu bar along the top with its items, the price-inquiry submenu's two items and the
-        /// items grid's context menu (the row commands).
-        /// </summary>
-        public static void BuildMenus(DevExpress.XtraBars.BarManager manager, DevExpress.XtraBars.Bar bar, DevExpress.XtraBars.BarDockControl top, DevExpress.XtraBars.PopupMenu rowMenu,
-            DevExpress.XtraBars.BarItem[] barItems, DevExpress.XtraBars.BarSubItem estelamPrice, DevExpress.XtraBars.BarItem[] estelamItems, DevExpress.XtraBars.BarItem[] rowItems)
-        {
-            manager.Bars.Add(bar);
-            manager.DockControls.Add(top);
-            top.Manager = manager;
-            top.Dock = DockStyle.Top;
-            manager.Items.AddRange(barItems);
-            manager.Items.AddRange(estelamItems);
-            manager.Items.AddRange(rowItems);
-            bar.BarName = "bar1";
-            bar.AddItems(barItems);
-            estelamPrice.AddItems(estelamItems);
-            rowMenu.Manager = manager;
-            rowMenu.AddItems(rowItems);
-        }
-
-        /// <summary>
         /// The product-code search popup of the grid's code columns: the code (and name) to search
         /// for along the top with the confirm button, the found products below.
         /// </summary>
-        public static void LayoutProductSearchPopup(PopupContainerControl popup, LabelControl caption, TextEdit code, TextEdit name, SimpleButton ok,
+        private static void LayoutProductSearchPopup(PopupContainerControl popup, LabelControl caption, TextEdit code, TextEdit name, SimpleButton ok,
             DevExpress.XtraGrid.GridControl grid, DevExpress.XtraGrid.Views.Grid.GridView view)
         {
             popup.Size = new Size(640, 320);
