@@ -21,11 +21,18 @@ namespace Welvevik.WinUI.Forms
     internal static class InvoiceTolidNoFormulHelper
     {
         /// <summary>
-        /// Lists the warehouses and the main groups and selects the first of each; the forms'
-        /// EditValueChanged handlers then list the main group's subgroups and their products.
+        /// Selects the raw materials' price the settings name (only 0, average, and 1, last
+        /// purchase price, are items of the combo); lists the warehouses and the main groups and
+        /// selects the first of each: the forms' EditValueChanged handlers then list the main
+        /// group's subgroups and their products. The warehouse the goods-receipt kit keeps is read
+        /// first (into the form's field), as the lists' handlers leave it out.
         /// </summary>
-        public static void FillHeader(LookUpEdit anbar, LookUpEdit mainGroup)
+        public static void FillHeader(ComboBoxEdit phiMavadAvvaliyeh, out int anbarAmaniId_InvoiceTahvil, LookUpEdit anbar, LookUpEdit mainGroup)
         {
+            var settings = new SoftwareSettingDA();
+            phiMavadAvvaliyeh.SelectedIndex = settings.GetIdByName("PhiMavadAvvaliyehInTolid") == 1 ? 1 : 0;
+            anbarAmaniId_InvoiceTahvil = settings.GetIdByName("AnbarAmaniId_InvoiceTahvil");
+
             DataTable anbarTable = new AnbarDA().FindAllAnbar().Tables["Anbar"];
             anbar.Properties.DisplayMember = "AnbarName";
             anbar.Properties.ValueMember = "AnbarId";

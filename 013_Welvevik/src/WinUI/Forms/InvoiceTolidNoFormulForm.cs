@@ -41,25 +41,25 @@ namespace Welvevik.WinUI.Forms
         private IList<Invoice_TolidHazinehSarfaslDTO> myInvoice_TolidHazinehSarfaslList;
         private Product_AnbarDATA ProAnbarData_Current;
 
-        private CommonDA m_CommonDA;
-        private AnbarDA m_AnbarDA;
-        private ProductMainGroupDA m_MainDA;
-        private ProductSubGroupDA m_SubDA;
-        private Product_AnbarDA m_Product_AnbarDA;
-        private ProductDA m_ProductDA;
-        private SanadDA m_SanadDA;
-        private SoftwareSettingDA m_SoftwareSettingDA;
-        private InvoicePrintSettingDA m_InvoicePrintSettingDA;
-        private InvoiceDA m_InvoiceDA;
-        private MyPcDefaultDA m_MyPcDefaultDA;
-        private Pro_UOMDA m_ProUOMDA;
-        private UOMDA m_UOMDA;
-        private ProductCodeDA m_ProductCodeDA;
-        private SarfaslDA m_SarfaslDA;
-        private Invoice_TolidDA m_Invoice_TolidDA;
-        private Invoice_TolidItemDA m_Invoice_TolidItemDA;
-        private Invoice_TolidHazinehSarfaslDA m_Invoice_TolidHazinehSarfaslDA;
-        private StiUserReportDA m_StiUserReportDA;
+        private CommonDA m_CommonDA = new CommonDA();
+        private AnbarDA m_AnbarDA = new AnbarDA();
+        private ProductMainGroupDA m_MainDA = new ProductMainGroupDA();
+        private ProductSubGroupDA m_SubDA = new ProductSubGroupDA();
+        private Product_AnbarDA m_Product_AnbarDA = new Product_AnbarDA();
+        private ProductDA m_ProductDA = new ProductDA();
+        private SanadDA m_SanadDA = new SanadDA();
+        private SoftwareSettingDA m_SoftwareSettingDA = new SoftwareSettingDA();
+        private InvoicePrintSettingDA m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
+        private InvoiceDA m_InvoiceDA = new InvoiceDA();
+        private MyPcDefaultDA m_MyPcDefaultDA = new MyPcDefaultDA();
+        private Pro_UOMDA m_ProUOMDA = new Pro_UOMDA();
+        private UOMDA m_UOMDA = new UOMDA();
+        private ProductCodeDA m_ProductCodeDA = new ProductCodeDA();
+        private SarfaslDA m_SarfaslDA = new SarfaslDA();
+        private Invoice_TolidDA m_Invoice_TolidDA = new Invoice_TolidDA();
+        private Invoice_TolidItemDA m_Invoice_TolidItemDA = new Invoice_TolidItemDA();
+        private Invoice_TolidHazinehSarfaslDA m_Invoice_TolidHazinehSarfaslDA = new Invoice_TolidHazinehSarfaslDA();
+        private StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
 
         private bool NewMode;
         private bool _RestoreFormClick;
@@ -113,32 +113,7 @@ namespace Welvevik.WinUI.Forms
 
             InitializeComponent();
 
-            m_CommonDA = new CommonDA();
-            m_AnbarDA = new AnbarDA();
-            m_MainDA = new ProductMainGroupDA();
-            m_SubDA = new ProductSubGroupDA();
-            m_Product_AnbarDA = new Product_AnbarDA();
-            m_ProductDA = new ProductDA();
-            m_SanadDA = new SanadDA();
-            m_SoftwareSettingDA = new SoftwareSettingDA();
-            m_InvoicePrintSettingDA = new InvoicePrintSettingDA();
-            m_InvoiceDA = new InvoiceDA();
-            m_MyPcDefaultDA = new MyPcDefaultDA();
-            m_ProUOMDA = new Pro_UOMDA();
-            m_UOMDA = new UOMDA();
-            m_ProductCodeDA = new ProductCodeDA();
-            m_SarfaslDA = new SarfaslDA();
-            m_Invoice_TolidDA = new Invoice_TolidDA();
-            m_Invoice_TolidItemDA = new Invoice_TolidItemDA();
-            m_Invoice_TolidHazinehSarfaslDA = new Invoice_TolidHazinehSarfaslDA();
-            m_StiUserReportDA = new StiUserReportDA();
-
-            // Only 0 (average) and 1 (last purchase price) are items of the combo.
-            int phiMavadAvvaliyeh = m_SoftwareSettingDA.GetIdByName("PhiMavadAvvaliyehInTolid");
-            comboBoxEdit_PhiMavadAvvaliyeh.SelectedIndex = phiMavadAvvaliyeh == 1 ? 1 : 0;
-            AnbarAmaniId_InvoiceTahvil = m_SoftwareSettingDA.GetIdByName("AnbarAmaniId_InvoiceTahvil");
-
-            InvoiceTolidNoFormulHelper.FillHeader(lookUpEdit_Anbar, lookUpEdit_MainGroup);
+            InvoiceTolidNoFormulHelper.FillHeader(comboBoxEdit_PhiMavadAvvaliyeh, out AnbarAmaniId_InvoiceTahvil, lookUpEdit_Anbar, lookUpEdit_MainGroup);
             NewMode = _Invoice_Tolid == null;
             my_Invoice_TolidDATA = _Invoice_Tolid ?? new Invoice_TolidDATA();
             Text = NewMode ? "ثبت فاکتور تولید بدون فرمول" : "اصلاح فاکتور تولید بدون فرمول";
