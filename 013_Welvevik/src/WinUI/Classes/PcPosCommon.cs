@@ -28,14 +28,7 @@ namespace Welvevik.WinUI.Forms
             if (factory == null)
             {
                 factory = new SSP1126.PcPos.BaseClasses.PcPosFactory();
-                factory.PosResultReceived += posResult => ShowOnUi(owner, () =>
-                {
-                    if (posResult == null) return;
-                    if (posResult.ResponseCode == "00")
-                        XtraMessageBox.Show(owner, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
-                    else
-                        XtraMessageBox.Show(owner, posResult.ResponseDescription, "تراکنش ناموفق");
-                });
+                factory.PosResultReceived += posResult => ShowSamanResult(owner, posResult);
             }
             if (mediaType == SSP1126.PcPos.Infrastructure.MediaType.Serial)
                 factory.SetCom(ComPort);
@@ -43,6 +36,19 @@ namespace Welvevik.WinUI.Forms
                 factory.SetLan(PosIP);
             factory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Sync);
             return false;
+        }
+
+        /// <summary>The Saman Kish terminal's answer to a purchase: "00" is a completed sale, any other code shows its description.</summary>
+        public static void ShowSamanResult(Control owner, SSP1126.PcPos.Infrastructure.PosResult posResult)
+        {
+            ShowOnUi(owner, () =>
+            {
+                if (posResult == null) return;
+                if (posResult.ResponseCode == "00")
+                    XtraMessageBox.Show(owner, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
+                else
+                    XtraMessageBox.Show(owner, posResult.ResponseDescription, "تراکنش ناموفق");
+            });
         }
 
         /// <summary>The Pasargad terminal's reply to a sale, shown to the cashier on the UI thread.</summary>

@@ -1283,85 +1283,36 @@ namespace Welvevik.WinUI.Forms
             SendToPos();
         }
 
-        /// <summary>
-        /// Sets up the Samankish terminal link named by _mediaType. Returns true when the purchase
-        /// must not be sent.
-        /// </summary>
         private bool PurchaseInitialization(string ComPort, string PosIP)
         {
-            if (_PcPosFactory == null)
-                _PcPosFactory = new PcPosFactory();
-            if (_mediaType == MediaType.Serial)
-                _PcPosFactory.SetCom(ComPort);
-            if (_mediaType == MediaType.Ethernet)
-                _PcPosFactory.SetLan(PosIP);
-            _PcPosFactory.Initialization(ResponseLanguage.Persian, 0, AsyncType.Sync);
-            return false;
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
         }
 
-        /// <summary>Reads a reason code the terminal sends in hexadecimal.</summary>
         private int ParseHexString(string hex)
         {
-            return int.Parse(hex.Trim(), System.Globalization.NumberStyles.HexNumber);
+            return PcPosCommon.ParseHexString(hex);
         }
 
-        /// <summary>The Samankish terminal's answer: "00" is a completed sale, any other code shows its description.</summary>
+        /// <summary>The Samankish terminal's answer to a purchase.</summary>
         private void _PcPosFactory_PosResultReceived(PosResult posResult)
         {
-            if (posResult == null) return;
-            if (posResult.ResponseCode == "00")
-                XtraMessageBox.Show(this, "تراکنش با موفقیت انجام شد", "تراکنش موفق");
-            else
-                XtraMessageBox.Show(this, posResult.ResponseDescription, "تراکنش ناموفق");
+            PcPosCommon.ShowSamanResult(this, posResult);
         }
 
-        /// <summary>The Pasargad terminal's reply to a sale, shown to the cashier.</summary>
         private void PasargadPos_DataReceived(object sender, string data)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new Action<object, string>(PasargadPos_DataReceived), sender, data);
-                return;
-            }
-            XtraMessageBox.Show(this, data);
+            PcPosCommon.ShowPasargadReply(this, data);
             PasargadPos.DataRecieved -= PasargadPos_DataReceived;
         }
 
-        /// <summary>The Parsian terminal's raw answer, parsed into txt_resp until ParsianTimer_Tick has read it.</summary>
         private void ResponseReady(string raw_response)
         {
-            if (txt_raw_resp.InvokeRequired)
-            {
-                txt_raw_resp.Invoke(new Action<string>(ResponseReady), new object[] { raw_response });
-                return;
-            }
-            if (!ParsianFinished)
-            {
-                txt_raw_resp.Text = raw_response;
-                txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response);
-            }
+            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
         }
 
-        /// <summary>The Sedad terminal's answer to a sale: a wrong PIN (55) is named, any other status shown as sent.</summary>
         private void PcPosSaleResult(object sender, PcPosDll.PosResult e)
         {
-            var optinalField = e.OptionalField.Trim('\0');
-            if (optinalField == "")
-            {
-                switch (e.ResponseCode.Trim('\0'))
-                {
-                    case "55":
-                        XtraMessageBox.Show(this, "رمز کارت اشتباه است", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    default:
-                        XtraMessageBox.Show(e.PcPosStatus);
-                        break;
-                }
-            }
-            else
-            {
-                XtraMessageBox.Show(optinalField);
-            }
+            PcPosCommon.ShowSedadResult(this, e);
             SedadPcPos.OnPcPosResult -= PcPosSaleResult;
         }
     }

@@ -1157,81 +1157,30 @@ namespace Welvevik.WinUI.Forms
                 }
             }
         }
-        /// <summary>
-        /// Sets up the Samankish terminal link named by _mediaType. Returns true when the purchase
-        /// must not be sent.
-        /// </summary>
         private bool PurchaseInitialization(string ComPort, string PosIP)
         {
-            if (_PcPosFactory == null)
-                _PcPosFactory = new SSP1126.PcPos.BaseClasses.PcPosFactory();
-            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Serial)
-            {
-                _PcPosFactory.SetCom(ComPort);
-            }
-            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Ethernet)
-            {
-                _PcPosFactory.SetLan(PosIP);
-            }
-            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Sync);
-            return false;
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
         }
 
-        /// <summary>Reads a reason code the terminal sends in hexadecimal.</summary>
         private int ParseHexString(string hex)
         {
-            return int.Parse(hex.Trim(), System.Globalization.NumberStyles.HexNumber);
+            return PcPosCommon.ParseHexString(hex);
         }
 
-        /// <summary>The Pasargad terminal's reply to a sale, shown to the cashier.</summary>
         private void PasargadPos_DataReceived(object sender, string data)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new Action<object, string>(PasargadPos_DataReceived), sender, data);
-                return;
-            }
-            XtraMessageBox.Show(this, data);
+            PcPosCommon.ShowPasargadReply(this, data);
             PasargadPos.DataRecieved -= PasargadPos_DataReceived;
         }
 
         private void ResponseReady(string raw_response)
         {
-            if (txt_raw_resp.InvokeRequired)
-            {
-                txt_raw_resp.Invoke(new Action<string>(ResponseReady), new object[] { raw_response });
-                return;
-            }
-
-            // Once ParsianFinished is set, later raw responses no longer update the text boxes;
-            // ParsianTimer_Tick reads txt_resp.
-            if (!ParsianFinished)
-            {
-                txt_raw_resp.Text = raw_response;
-                txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response);
-            }
+            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
         }
 
         private void Sedad_PcPosSaleResult(object sender, PcPosDll.PosResult e)
         {
-            var optinalField = e.OptionalField.Trim('\0');
-            if (optinalField == "")
-            {
-                switch (e.ResponseCode.Trim('\0'))
-                {
-                    case "55":
-                        XtraMessageBox.Show(this, "رمز کارت اشتباه است", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    default:
-                        XtraMessageBox.Show(e.PcPosStatus);
-                        break;
-                }
-            }
-            else
-            {
-                XtraMessageBox.Show(optinalField);
-            }
-
+            PcPosCommon.ShowSedadResult(this, e);
             SedadPcPos.OnPcPosResult -= Sedad_PcPosSaleResult;
         }
         #endregion

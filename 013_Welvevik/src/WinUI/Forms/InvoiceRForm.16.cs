@@ -360,83 +360,30 @@ namespace Welvevik.WinUI.Forms
         #endregion
 
         #region the other terminals' replies
-        /// <summary>
-        /// Sets up the Saman terminal link before a purchase: the port or the address that matches
-        /// _mediaType, Persian replies, synchronous calls. True would stop the purchase; it goes on.
-        /// </summary>
         private bool PurchaseInitialization(string ComPort, string PosIP)
         {
-            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Com)
-            {
-                _PcPosFactory.SetCom(ComPort);
-            }
-            if (_mediaType == SSP1126.PcPos.Infrastructure.MediaType.Lan)
-            {
-                _PcPosFactory.SetLan(PosIP);
-            }
-            _PcPosFactory.Initialization(SSP1126.PcPos.Infrastructure.ResponseLanguage.Persian, 0, SSP1126.PcPos.Infrastructure.AsyncType.Sync);
-            return false;
+            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
         }
 
-        /// <summary> the Iran Kish reason codes come as hexadecimal text ("E3" is 227) </summary>
         private static int ParseHexString(string hex)
         {
-            return int.Parse(hex.Trim(), System.Globalization.NumberStyles.HexNumber);
+            return PcPosCommon.ParseHexString(hex);
         }
 
-        /// <summary> the Pasargad terminal's reply to a sale, shown on the form's thread </summary>
         private void PasargadPos_DataReceived(object sender, string data)
         {
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new Action<object, string>(PasargadPos_DataReceived), sender, data);
-                return;
-            }
-            XtraMessageBox.Show(this, data);
+            PcPosCommon.ShowPasargadReply(this, data);
             PasargadPos.DataRecieved -= PasargadPos_DataReceived;
         }
 
-        /// <summary> the Parsian terminal's reply: the raw text and its reading, which the reply timer then shows </summary>
         private void ResponseReady(string raw_response)
         {
-            if (txt_raw_resp.InvokeRequired)
-            {
-                txt_raw_resp.Invoke(new Action<string>(ResponseReady), raw_response);
-            }
-            else
-            {
-                if (ParsianFinished)
-                {
-                    return;
-                }
-                txt_raw_resp.Text = raw_response;
-                txt_resp.Text = Parsian_PCPOS.Response.GetParsedResp(raw_response);
-            }
+            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
         }
 
-        /// <summary>
-        /// The Sedad terminal's result of one sale; it unsubscribes itself, so each sale shows one message.
-        /// </summary>
         private void Sedad_PcPosSaleResult(object sender, PcPosDll.PosResult e)
         {
-            var optinalField = e.OptionalField.Trim('\0');
-            if (optinalField == "")
-            {
-                switch (e.ResponseCode.Trim('\0'))
-                {
-                    case "55":
-                        XtraMessageBox.Show(this, "رمز کارت اشتباه است", " ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        break;
-                    default:
-                        XtraMessageBox.Show(e.PcPosStatus);
-                        break;
-                }
-            }
-            else
-            {
-                XtraMessageBox.Show(optinalField);
-            }
-
+            PcPosCommon.ShowSedadResult(this, e);
             SedadPcPos.OnPcPosResult -= Sedad_PcPosSaleResult;
         }
         #endregion
