@@ -18,7 +18,7 @@ namespace Welvevik.WinUI.Forms
 		/// </summary>
 		public static decimal ParseHexString(string hex)
 		{
-			return Convert.ToInt64(hex, 16);
+			return PcPosCommon.ParseHexString(hex);
 		}
 
 		/// <summary>
