@@ -154,10 +154,7 @@ namespace Welvevik.WinUI.Forms
                 showResponse_Parsian($"Exception happend : {ex.Message}");
             }
         }
-        private void sendToLan_Parsian(string msg, string lanIp, int lanPort)
-        {
-            PcPosCommon.SendToLanParsian(msg, lanIp, lanPort, ref client, ref tReader, showResponse_Parsian);
-        }
+        private void sendToLan_Parsian(string msg, string lanIp, int lanPort) => PcPosCommon.SendToLanParsian(msg, lanIp, lanPort, ref client, ref tReader, showResponse_Parsian);
 
         private void showResponse_Parsian(string msg)
         {
@@ -167,21 +164,10 @@ namespace Welvevik.WinUI.Forms
             t1.Start();
         }
 
-        private bool PurchaseInitialization(string ComPort, string PosIP)
-        {
-            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
-        }
-
-        private int ParseHexString(string hex)
-        {
-            return PcPosCommon.ParseHexString(hex);
-        }
-
-        private void PasargadPos_DataReceived(object sender, string data)
-        {
-            PcPosCommon.ShowPasargadReply(this, data);
-            PasargadPos.DataRecieved -= PasargadPos_DataReceived;
-        }
+        // The card-terminal steps this form's own code calls by name, on its own terminal fields; PcPosCommon does the work.
+        private bool PurchaseInitialization(string ComPort, string PosIP) => PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
+        private int ParseHexString(string hex) => PcPosCommon.ParseHexString(hex);
+        private void PasargadPos_DataReceived(object sender, string data) { PcPosCommon.ShowPasargadReply(this, data); PasargadPos.DataRecieved -= PasargadPos_DataReceived; }
 
         /// <summary>
         /// Polls txt_resp for the Parsian reply and reports it once; an approved sale is saved at

@@ -82,32 +82,12 @@ namespace Welvevik.WinUI.Forms
         }
 
         #region پوز
-        private bool PurchaseInitialization(string ComPort, string PosIP)
-        {
-            return PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
-        }
-
-        private int ParseHexString(string hex)
-        {
-            return PcPosCommon.ParseHexString(hex);
-        }
-
-        private void PasargadPos_DataReceived(object sender, string data)
-        {
-            PcPosCommon.ShowPasargadReply(this, data);
-            PasargadPos.DataRecieved -= PasargadPos_DataReceived;
-        }
-
-        private void ResponseReady(string raw_response)
-        {
-            PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
-        }
-
-        private void PcPosSaleResult(object sender, PcPosDll.PosResult e)
-        {
-            PcPosCommon.ShowSedadResult(this, e);
-            SedadPcPos.OnPcPosResult -= PcPosSaleResult;
-        }
+        // The card-terminal steps this form's own code calls by name, on its own terminal fields; PcPosCommon does the work.
+        private bool PurchaseInitialization(string ComPort, string PosIP) => PcPosCommon.PurchaseInitialization(ref _PcPosFactory, _mediaType, ComPort, PosIP, this);
+        private int ParseHexString(string hex) => PcPosCommon.ParseHexString(hex);
+        private void PasargadPos_DataReceived(object sender, string data) { PcPosCommon.ShowPasargadReply(this, data); PasargadPos.DataRecieved -= PasargadPos_DataReceived; }
+        private void ResponseReady(string raw_response) => PcPosCommon.ParsianResponseReady(txt_raw_resp, txt_resp, Parsian_PCPOS, () => ParsianFinished, raw_response);
+        private void PcPosSaleResult(object sender, PcPosDll.PosResult e) { PcPosCommon.ShowSedadResult(this, e); SedadPcPos.OnPcPosResult -= PcPosSaleResult; }
         #endregion
 
         /// <summary>
