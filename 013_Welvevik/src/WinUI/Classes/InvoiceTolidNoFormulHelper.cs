@@ -14,9 +14,10 @@ namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// What the production and the break-down invoice forms without a formula
-    /// (InvoiceTolidNoFormulForm, InvoiceTajziyehNoFormulForm) do alike when they open: the header's
-    /// warehouse and group lists, an edited invoice's product in them, and the unit and warehouse
-    /// editors of the items grid.
+    /// (InvoiceTolidNoFormulForm, InvoiceTajziyehNoFormulForm) do alike: their designer part's
+    /// controls, menus, layout and handler wiring, and when they open the header's warehouse and
+    /// group lists, an edited invoice's product in them, and the unit and warehouse editors of the
+    /// items grid.
     /// </summary>
     internal static class InvoiceTolidNoFormulHelper
     {
