@@ -1,5 +1,9 @@
 using System;
+using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -40,6 +44,8 @@ namespace Welvevik.Sales.Tests
             int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شیشه ای', " + main + ")");
             int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'شیشه', 'Z-1', " + uom + ", " + anbar + ", " + sub + ", 1000, 1)");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int bowl = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'کاسه', 'Z-2', " + uom + ", " + anbar + ", " + sub + ", 500, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + bowl + ", 5)");
             Func<decimal> exist = () => Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product));
 
             // three pieces written off today, charged to the waste expense
@@ -56,6 +62,16 @@ namespace Welvevik.Sales.Tests
             db.Messages.Clear();
             Dialog<InvoiceZForm>(() => new InvoiceZForm(false, new InvoiceDA().GetInvoiceZSimpleById(id)).ShowDialog(), form =>
             {
+                // a second product, found by name in the search popup and picked there, is written off too
+                var name = Get<TextEdit>(form, "textEdit_ProductCodeInpopupContainerControlProductName");
+                name.EditValue = "کاسه";
+                form.GetType().GetMethod("textEdit_ProductCodeInpopupContainerControlProductName_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { name, new KeyEventArgs(Keys.Return) });
+                var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                for (var until = DateTime.Now.AddSeconds(10); found.RowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+                found.FocusedRowHandle = 0;
+                var popup = Get<RepositoryItemPopupContainerEdit>(form, "repositoryItemPopupContainerEdit_ProductCode");
+                popup.GetType().GetMethod("RaiseCloseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, new object[] { popup, new CloseUpEventArgs(null, true) });
                 var rows = Get<GridView>(form, "gridView1");
                 rows.SetRowCellValue(0, "Few", 2m);
                 rows.SetRowCellValue(0, "TotalPrice", 2000m);
@@ -64,6 +80,8 @@ namespace Welvevik.Sales.Tests
             Assert.True(db.Messages.Exists(m => m.Contains("ثبت فاکتور با موفقیت انجام شد")), string.Join("\n", db.Messages));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from InvoiceItem where ProductId = " + product)));
             Assert.Equal(8m, exist());
+            // the picked product's line starts at its whole stock (the form's rule for waste): all 5 are written off
+            Assert.Equal(0m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + bowl)));
         }
     }
 }

@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms
 
             // The name search column drops down the product-search popup.
             repositoryItemPopupContainerEdit_ProductCode = gridView1.AddColumnEditor(new RepositoryItemPopupContainerEdit { TextEditStyle = TextEditStyles.Standard, PopupControl = popupContainerControl_ProductCode }, "repositoryItemPopupContainerEdit_ProductCode", "MultiSearchProductName");
+            repositoryItemPopupContainerEdit_ProductCode.CloseUp += RepositoryItemPopupContainerEdit_ProductCode_CloseUp;
             repositoryItemTextEdit_MultiSearchProductName = gridView1.AddColumnEditor(new RepositoryItemTextEdit { MaxLength = 50 }, "repositoryItemTextEdit_MultiSearchProductName", null);
 
             repositoryItemTextEdit_Few = gridView1.AddColumnEditor(new RepositoryItemTextEdit(), "repositoryItemTextEdit_Few", "Few");
@@ -69,6 +70,27 @@ namespace Welvevik.WinUI.Forms
 
             repositoryItemGridLookUpEdit_Product_AnbarId = gridView1.AddColumnEditor(new RepositoryItemGridLookUpEdit { TextEditStyle = TextEditStyles.Standard, NullText = "محل ورود نام کالا" }, "repositoryItemGridLookUpEdit_Product_AnbarId", "Product_AnbarId");
             repositoryItemGridLookUpEdit_Product_AnbarId.QueryPopUp += RepositoryItemGridLookUpEdit_Product_AnbarId_QueryPopUp;
+        }
+
+        /// <summary>
+        /// The product picked in the search popup (its accepted close) comes into the grid as a line of 1 in
+        /// its own unit, as the sibling invoice forms take it; a product gone or inactive is refused.
+        /// </summary>
+        private void RepositoryItemPopupContainerEdit_ProductCode_CloseUp(object sender, CloseUpEventArgs e)
+        {
+            int row = gridView_PopupContainerEdit_ProductCode.FocusedRowHandle;
+            if (e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || !e.AcceptValue || !gridView_PopupContainerEdit_ProductCode.IsDataRow(row))
+                return;
+            int productAnbarId = System.Convert.ToInt32(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(row, "Product_AnbarId"));
+            Product_AnbarDATA productAnbar = m_Product_AnbarDA.GetByIdByDapper(productAnbarId);
+            if (productAnbar == null || !productAnbar.TheProduct.IsActive)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, productAnbar == null ? "کالای وارد شده یافت نشد" : "کالای وارد شده غیر فعال می باشد" + '\n' + productAnbar.TheProduct.ProductName, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Last_Product_AnbarId_Selected = productAnbarId;
+            insertProductIntoGridview(productAnbar, productAnbar.TheProduct.UOMId, 1, System.Convert.ToString(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(row, "ProductCode")), true);
+            SelectActiveRowAndColumn();
         }
 
         /// <summary>
