@@ -1,0 +1,64 @@
+using System;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Sales.Tests
+{
+    /// <summary> the second quick-sale form (InvoiceS2Form): its grid's row buttons on the quick-sale rows </summary>
+    [Collection("screens")]
+    public class InvoiceS2ScreenTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public InvoiceS2ScreenTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary> job: the form opens (its grid binds the row buttons) and a sale paid in cash is saved through its payment dialog </summary>
+        [Fact]
+        public void QuickSaleIsSavedThroughThePaymentDialog()
+        {
+            int customer = db.Customer("C-S2");
+            db.Sql("update Customer set SellTypeId = 1, Kharid = 1 where CustomerId = " + customer);
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه دوم')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'نبات', 'S2-1', " + uom + ", " + anbar + ", 700, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+
+            Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new TextEdit { EditValue = "S2-1" }, new KeyEventArgs(Keys.Return) });
+                Dialog<InvoiceS2MaliForm>(() => Get<SimpleButton>(form, "simpleButton_Continue").PerformClick(), pay =>
+                {
+                    Get<SimpleButton>(pay, "simpleButton_MandehToNaghd").PerformClick();
+                    Get<SimpleButton>(pay, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                });
+                form.Close();
+            });
+            try
+            {
+                string item = " from SpeedInvoiceItem i join SpeedInvoice s on s.SpeedInvoiceId = i.SpeedInvoiceId where s.CustomerId = " + customer;
+                Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId" + item)));
+                Assert.Equal(Convert.ToDecimal(Scalar("select Few" + item)) * 700, Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice where CustomerId = " + customer)));
+            }
+            finally
+            {
+                // the quick sale's test counts every quick invoice
+                db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where CustomerId = " + customer + ")\nGO\ndelete from SpeedInvoice where CustomerId = " + customer);
+            }
+        }
+    }
+}
