@@ -821,7 +821,7 @@ namespace Welvevik.MODEL.DapperDATA
 
     /// <summary>
     /// Grid row for a kiosk quick-sale line. It has the same fields as InvoiceSItemGrid_DapperDATA
-    /// except MasrafkonandehPrice, and it adds MinusRow, PlusRow and DelRow. These three are
+    /// except MasrafkonandehPrice. Its MinusRow, PlusRow and DelRow are
     /// strings captioned for the minus, plus and delete grid actions, not stored amounts.
     /// </summary>
     public class InvoiceSKioskItemGrid_DapperDATA
