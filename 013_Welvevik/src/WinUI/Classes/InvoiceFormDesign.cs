@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
@@ -19,7 +22,8 @@ namespace Welvevik.WinUI
         /// The popup the item grid's name column drops down: the code and name search fields (with
         /// AND/OR for the words of the name) above, the found products, the confirm button below.
         /// </summary>
-        public static void ProductSearchPopup(PopupContainerControl popup, PanelControl searchPanel, PanelControl buttonPanel, GridControl grid, GridView view, RadioGroup andOr)
+        public static void ProductSearchPopup(PopupContainerControl popup, PanelControl searchPanel, PanelControl buttonPanel, GridControl grid, GridView view,
+            LabelControl codeLabel, TextEdit code, LabelControl codeKey, LabelControl nameLabel, TextEdit name, LabelControl nameKey, RadioGroup andOr, SimpleButton ok)
         {
             popup.Size = new System.Drawing.Size(573, 268);
             popup.Visible = false;
@@ -34,8 +38,128 @@ namespace Welvevik.WinUI
             grid.MainView = view;
             view.GridControl = grid;
             view.OptionsBehavior.Editable = false;
+            codeLabel.Text = "قسمتی از کد کالا :";
+            codeKey.Text = "Ctrl+N";
+            nameLabel.Text = "قسمتی از نام کالا :";
+            nameKey.Text = "Ctrl+C";
+            ok.Text = "تایید F3";
+            codeLabel.Location = new System.Drawing.Point(8, 8);
+            code.Location = new System.Drawing.Point(104, 8);
+            codeKey.Location = new System.Drawing.Point(210, 8);
+            nameLabel.Location = new System.Drawing.Point(256, 8);
+            name.Location = new System.Drawing.Point(352, 8);
+            nameKey.Location = new System.Drawing.Point(458, 8);
+            andOr.Location = new System.Drawing.Point(504, 8);
+            code.Width = name.Width = 100;
+            codeKey.Width = nameKey.Width = 40;
+            andOr.Width = 75;
+            searchPanel.Controls.AddRange(new Control[] { andOr, nameKey, codeKey, name, nameLabel, code, codeLabel });
+            ok.Location = new System.Drawing.Point(5, 5);
+            buttonPanel.Controls.Add(ok);
             andOr.Properties.Items.AddRange(new[] { new RadioGroupItem(null, "AND"), new RadioGroupItem(null, "OR") });
             andOr.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// The texts the invoice forms' shared parts show (the grid's context menu and its sub-menus, the
+        /// status bar's grid options, the header's labels), each for the form's field of that name.
+        /// </summary>
+        static readonly Dictionary<string, string> Texts = new Dictionary<string, string>
+        {
+            ["barButtonItem21.Caption"] = "barButtonItem21",
+            ["barButtonItem22.Caption"] = "barButtonItem22",
+            ["barButtonItem23.Caption"] = "barButtonItem23",
+            ["barButtonItem24.Caption"] = "barButtonItem24",
+            ["barButtonItem25.Caption"] = "barButtonItem25",
+            ["barButtonItem5.Caption"] = "معین طرف حساب",
+            ["barButtonItem6.Caption"] = "barButtonItem6",
+            ["barButtonItem_Calculator.Caption"] = "ماشین حساب",
+            ["barButtonItem_ChangeDarsadasiFewCol.Caption"] = "کاهش درصدی تعداد اقلام فاکتور",
+            ["barButtonItem_ChangeSpecificationOfProduct.Caption"] = "تغییر مشخصات کالا",
+            ["barButtonItem_ConvertAndroidInvoiceToInvoice.Caption"] = "تبدیل سفارش بازاریاب به فاکتور فروش",
+            ["barButtonItem_DecreaseFewInvoiceItem.Caption"] = "کاهش تعداد اقلام فاکتور ",
+            ["barButtonItem_DefineInOtherAnbar.Caption"] = "معرفی کالا در سایر انبارها",
+            ["barButtonItem_DelAllRow.Caption"] = "حذف همه سطرها",
+            ["barButtonItem_DelOneRow.Caption"] = "حذف یک سطر",
+            ["barButtonItem_DelRowComment.Caption"] = "حذف توضیح سطری",
+            ["barButtonItem_EstelamPriceF.Caption"] = "نمایش قیمتهای فروش قبلی",
+            ["barButtonItem_EstelamPriceFCustomer.Caption"] = "نمایش قیمتهای فروش قبلی به طرف حساب فاکتور",
+            ["barButtonItem_EstelamPriceK.Caption"] = "نمایش قیمت های خرید قبلی",
+            ["barButtonItem_EstelamPriceKCustomer.Caption"] = "نمایش قیمتهای خرید قبلی از طرف حساب فاکتور",
+            ["barButtonItem_FewColChange.Caption"] = "تغییر گروهی مقدار ستون تعداد",
+            ["barButtonItem_Font.Caption"] = "فونت جدول",
+            ["barButtonItem_GardeshMazadKasriItem.Caption"] = "گزارش کاردکس مازاد و کسری کالا",
+            ["barButtonItem_GetProductCodeFromTextFile.Caption"] = "ورود اطلاعات از فایل متنی",
+            ["barButtonItem_GotoCustomRow.Caption"] = "برو به سطر ...",
+            ["barButtonItem_GotoFirstRow.Caption"] = "برو به سطر اول",
+            ["barButtonItem_GotoLastRow.Caption"] = "برو به سطر آخر",
+            ["barButtonItem_Kardex.Caption"] = "کاردکس کالا ",
+            ["barButtonItem_LoadFromSefareshChap.Caption"] = "فراخوانی سفارش چاپخانه",
+            ["barButtonItem_MoienOfCustomer.Caption"] = "معین طرف حساب",
+            ["barButtonItem_MoveDown.Caption"] = "برو به یک سطر پایین تر",
+            ["barButtonItem_MoveUp.Caption"] = "برو به یک سطر بالاتر",
+            ["barButtonItem_PreInvoiceToInvoice.Caption"] = "تبدیل پیش فاکتور به فاکتور فروش",
+            ["barButtonItem_PreviewGrid.Caption"] = "پیش نمایش",
+            ["barButtonItem_PriceValueChange.Caption"] = "تغییر گروهی مقدار ستون قیمت",
+            ["barButtonItem_PrintBarcode.Caption"] = "چاپ بارکد",
+            ["barButtonItem_PrintBarcodeListi.Caption"] = "چاپ گروهی لیبل بارکد کالا",
+            ["barButtonItem_RefreshProducts.Caption"] = "نوسازی کالاها",
+            ["barButtonItem_RestoreFromMemory.Caption"] = "حافظه",
+            ["barButtonItem_RestoreToDefault.Caption"] = "برگشت به پیش فرض",
+            ["barButtonItem_Sabegheh.Caption"] = "سابقه مشتری",
+            ["barButtonItem_SelectFromListMenu.Caption"] = "انتخاب کالا از لیست",
+            ["barButtonItem_SelectFromProductList.Caption"] = "انتخاب از لیست کالاها",
+            ["barButtonItem_SelectVaseteh.Caption"] = "انتخاب واسطه برای فاکتور ",
+            ["barButtonItem_SoftwareSetting.Caption"] = "فرم تنظیمات",
+            ["barButtonItem_TakhfifPercentChange.Caption"] = "تغییر گروهی مقدار ستون درصد تخفیف",
+            ["barButtonItem_TakhfifValueChange.Caption"] = "تغییر گروهی مقدار ستون مبلغ تخفیف",
+            ["barCheckItem_AutoFilterRow.Caption"] = "سطر فیلتر خودکار",
+            ["barCheckItem_FindPanel.Caption"] = "بخش جستجوی اطلاعات",
+            ["barCheckItem_GroupPanel.Caption"] = "بخش گروه بندی اطلاعات",
+            ["barStaticItem_Today.Caption"] = "تاریخ",
+            ["barStaticItem_UserName.Caption"] = "نام کاربر",
+            ["barSubItem1.Caption"] = "barSubItem1",
+            ["barSubItem3.Caption"] = "تغییر مقدار ثابت ستونهای فاکتور",
+            ["barSubItem_ColumnValueChange.Caption"] = "تغییر مقدار ثابت ستونهای فاکتور",
+            ["barSubItem_EstelamPrice.Caption"] = "استعلام قیمت",
+            ["barSubItem_ReplaceRow.Caption"] = "جابجایی سطرها",
+            ["barSubItem_RestoreFrom.Caption"] = "بازیابی از",
+            ["dockPanel_ProductMenu.Text"] = "منوی کالا",
+            ["dockPanel_TopInvoice.Text"] = "مشخصات فوقانی فاکتور",
+            ["labelControl_InvoiceDate.Text"] = "تاریخ فاکتور :",
+            ["labelControl_InvoiceDescription.Text"] = "توضیحات :",
+            ["labelControl_InvoiceNumber.Text"] = "شماره فاکتور :",
+        };
+
+        /// <summary> the sub-menus of the grid's context menu the invoice forms share, with their items in order </summary>
+        static readonly Dictionary<string, string[]> SubMenus = new Dictionary<string, string[]>
+        {
+            ["barSubItem_EstelamPrice"] = new[] { "barButtonItem_EstelamPriceF", "barButtonItem_EstelamPriceK", "barButtonItem_EstelamPriceFCustomer", "barButtonItem_EstelamPriceKCustomer" },
+            ["barSubItem_ReplaceRow"] = new[] { "barButtonItem_GotoFirstRow", "barButtonItem_GotoLastRow", "barButtonItem_GotoCustomRow", "barButtonItem_MoveUp", "barButtonItem_MoveDown" },
+            ["barSubItem3"] = new[] { "barButtonItem21", "barButtonItem22", "barButtonItem23", "barButtonItem24", "barButtonItem25" },
+            ["barSubItem_ColumnValueChange"] = new[] { "barButtonItem_FewColChange", "barButtonItem_PriceValueChange", "barButtonItem_TakhfifPercentChange", "barButtonItem_TakhfifValueChange", "barButtonItem_ChangeDarsadasiFewCol" },
+        };
+
+        static object Field(Form form, string name) =>
+            form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(form);
+
+        /// <summary>
+        /// The shared texts on the form's fields that hold them and the shared sub-menus' items, for the
+        /// parts of them the form has.
+        /// </summary>
+        public static void SharedTexts(Form form)
+        {
+            foreach (KeyValuePair<string, string> text in Texts)
+            {
+                string[] part = text.Key.Split('.');
+                object field = Field(form, part[0]);
+                field?.GetType().GetProperty(part[1], typeof(string))?.SetValue(field, text.Value);
+            }
+            foreach (KeyValuePair<string, string[]> menu in SubMenus)
+                if (Field(form, menu.Key) is BarSubItem sub)
+                    foreach (string item in menu.Value)
+                        if (Field(form, item) is BarItem link)
+                            sub.LinksPersistInfo.Add(new LinkPersistInfo(link));
         }
 
         /// <summary>
@@ -58,10 +182,15 @@ namespace Welvevik.WinUI
             sections.Dock = DockStyle.Fill;
         }
 
-        /// <summary>The bar manager over the form, its bars hosted by the four dock controls on the form's sides.</summary>
+        /// <summary>
+        /// The bar manager over the form, holding every bar item the form declares, its bars hosted by the
+        /// four dock controls on the form's sides.
+        /// </summary>
         public static void BarFrame(BarManager manager, Form form, BarDockControl top, BarDockControl bottom, BarDockControl left, BarDockControl right)
         {
             manager.Form = form;
+            manager.Items.AddRange(form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                .Select(field => field.GetValue(form)).OfType<BarItem>().ToArray());
             manager.DockControls.AddRange(new[] { top, bottom, left, right });
             top.Dock = DockStyle.Top;
             bottom.Dock = DockStyle.Bottom;

@@ -278,65 +278,15 @@ namespace Welvevik.WinUI.Forms
             this.stiReportDataSource5 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات فیش به تعداد اقلام فاکتور", this.printEachRowOfInvoice_DataSet1);
             this.stiReportDataSource6 = new Stimulsoft.Report.Design.StiReportDataSource("جدول اطلاعات کالا", this.barcodePrint_DataSet1);
             this.SuspendLayout();
-            this.labelControl_InvoiceDescription.Text = "توضیحات :";
+            InvoiceFormDesign.SharedTexts(this);
             this.simpleButton_CallerIdCancel.Text = "انصراف";
             this.simpleButton_CallerIdAccept.Text = "تایید";
             this.bar1.BarName = "bar1";
             this.barStaticItem1.Caption = "فروش فوری";
-            this.barButtonItem_PreInvoiceToInvoice.Caption = "تبدیل پیش فاکتور به فاکتور فروش";
-            this.barSubItem1.Caption = "barSubItem1";
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice.Caption = "تبدیل سفارش بازاریاب به فاکتور فروش";
-            this.barSubItem_EstelamPrice.Caption = "استعلام قیمت";
-            this.barButtonItem_EstelamPriceF.Caption = "نمایش قیمتهای فروش قبلی";
-            this.barButtonItem_EstelamPriceK.Caption = "نمایش قیمت های خرید قبلی";
-            this.barButtonItem_EstelamPriceFCustomer.Caption = "نمایش قیمتهای فروش قبلی به طرف حساب فاکتور";
-            this.barButtonItem_EstelamPriceKCustomer.Caption = "نمایش قیمتهای خرید قبلی از طرف حساب فاکتور";
-            this.barButtonItem_SelectFromListMenu.Caption = "انتخاب کالا از لیست";
-            this.barButtonItem_SelectVaseteh.Caption = "انتخاب واسطه برای فاکتور ";
-            this.barButtonItem_DelOneRow.Caption = "حذف یک سطر";
-            this.barButtonItem_DelAllRow.Caption = "حذف همه سطرها";
-            this.barButtonItem5.Caption = "معین طرف حساب";
-            this.barButtonItem6.Caption = "barButtonItem6";
-            this.barButtonItem_SoftwareSetting.Caption = "فرم تنظیمات";
-            this.barButtonItem_PrintBarcode.Caption = "چاپ بارکد";
-            this.barButtonItem_ChangeSpecificationOfProduct.Caption = "تغییر مشخصات کالا";
-            this.barButtonItem_DefineInOtherAnbar.Caption = "معرفی کالا در سایر انبارها";
-            this.barButtonItem_Calculator.Caption = "ماشین حساب";
-            this.barButtonItem_Kardex.Caption = "کاردکس کالا ";
-            this.barButtonItem_GetProductCodeFromTextFile.Caption = "ورود اطلاعات از فایل متنی";
             this.barButtonItem_GetProductListFromExcellFile.Caption = "دریافت کالا از فایل اکسل";
-            this.barSubItem_ReplaceRow.Caption = "جابجایی سطرها";
-            this.barButtonItem_GotoFirstRow.Caption = "برو به سطر اول";
-            this.barButtonItem_GotoLastRow.Caption = "برو به سطر آخر";
-            this.barButtonItem_GotoCustomRow.Caption = "برو به سطر ...";
-            this.barButtonItem_MoveUp.Caption = "برو به یک سطر بالاتر";
-            this.barButtonItem_MoveDown.Caption = "برو به یک سطر پایین تر";
-            this.barSubItem3.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem21.Caption = "barButtonItem21";
-            this.barButtonItem22.Caption = "barButtonItem22";
-            this.barButtonItem23.Caption = "barButtonItem23";
-            this.barButtonItem24.Caption = "barButtonItem24";
-            this.barButtonItem25.Caption = "barButtonItem25";
-            this.barSubItem_ColumnValueChange.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem_FewColChange.Caption = "تغییر گروهی مقدار ستون تعداد";
-            this.barButtonItem_PriceValueChange.Caption = "تغییر گروهی مقدار ستون قیمت";
-            this.barButtonItem_TakhfifPercentChange.Caption = "تغییر گروهی مقدار ستون درصد تخفیف";
-            this.barButtonItem_TakhfifValueChange.Caption = "تغییر گروهی مقدار ستون مبلغ تخفیف";
-            this.barButtonItem_ChangeDarsadasiFewCol.Caption = "کاهش درصدی تعداد اقلام فاکتور";
-            this.barButtonItem_PrintBarcodeListi.Caption = "چاپ گروهی لیبل بارکد کالا";
-            this.barButtonItem_GardeshMazadKasriItem.Caption = "گزارش کاردکس مازاد و کسری کالا";
             this.barButtonItem_GetProductCodeFromInvoiceTextFile.Caption = "دریافت کالا از فایل متنی فاکتور";
-            this.barButtonItem_Sabegheh.Caption = "سابقه مشتری";
-            this.barButtonItem_DecreaseFewInvoiceItem.Caption = "کاهش تعداد اقلام فاکتور ";
-            this.barButtonItem_LoadFromSefareshChap.Caption = "فراخوانی سفارش چاپخانه";
-            this.barButtonItem_MoienOfCustomer.Caption = "معین طرف حساب";
-            this.barButtonItem_DelRowComment.Caption = "حذف توضیح سطری";
-            this.dockPanel_ProductMenu.Text = "منوی کالا";
-            this.dockPanel_TopInvoice.Text = "مشخصات فوقانی فاکتور";
-            this.labelControl_InvoiceNumber.Text = "شماره فاکتور :";
             this.labelControl_CustomerMandehTashkhis.Text = "بدهکار";
             this.labelControl_CustomerMandeh.Text = "مانده :";
-            this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
             this.simpleButton_CustomerCode.Text = "...";
             this.labelControl_Address.Text = "آدرس :";
             this.labelControl_OfficeMobile.Text = "موبایل :";
@@ -344,8 +294,6 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_OfficeTel.Text = "تلفن :";
             this.simpleButton_Customer.Text = "...";
             this.labelControl_Customer.Text = "نام طرف حساب :";
-            this.barStaticItem_UserName.Caption = "نام کاربر";
-            this.barStaticItem_Today.Caption = "تاریخ";
             this.bar_Common.BarName = "bar_Common";
             this.barButtonItem_PrintLastSpeedInvoice.Caption = "چاپ آخرین فاکتور";
             this.bar_LastInvoice.BarName = "bar_LastInvoice";
@@ -377,25 +325,10 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_SefareshCake.Caption = "سفارش کیک";
             this.barButtonItem_TahvilCake.Caption = "تحویل کیک";
             this.barButtonItem_EstalamFromBranch.Caption = "استعلام از شعب";
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید F3";
-            this.barButtonItem_RestoreToDefault.Caption = "برگشت به پیش فرض";
-            this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
-            this.barCheckItem_AutoFilterRow.Caption = "سطر فیلتر خودکار";
-            this.barCheckItem_FindPanel.Caption = "بخش جستجوی اطلاعات";
-            this.barCheckItem_GroupPanel.Caption = "بخش گروه بندی اطلاعات";
-            this.barButtonItem_Font.Caption = "فونت جدول";
-            this.barButtonItem_RefreshProducts.Caption = "نوسازی کالاها";
             this.dockPanel_PosScaleDibal.Text = "ترازو";
             this.barButtonItem_Exit.Caption = "خروج";
             this.barButtonItem_SaveLayout.Caption = "ذخیره چیدمان";
             this.barToggleSwitchItem_SecondMonitor.Caption = "نمایشگر دوم";
-            this.barSubItem_RestoreFrom.Caption = "بازیابی از";
-            this.barButtonItem_RestoreFromMemory.Caption = "حافظه";
-            this.barButtonItem_SelectFromProductList.Caption = "انتخاب از لیست کالاها";
-            this.labelControl1.Text = "Ctrl+N";
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Text = "قسمتی از نام کالا :";
-            this.labelControl2.Text = "Ctrl+C";
             this.barButtonItem_OpenCashDrawer.Caption = "باز کردن کشوی پول";
             this.barButtonItem_OpenCashDrawerTop.Caption = "کشوی پول";
             this.dockPanel_PosScaleTozinSadr.Text = "ترازو";
@@ -503,21 +436,11 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_ZakhirehMovaghat.Width = 100;
             this.simpleButton_Continue.Location = new System.Drawing.Point(716, 8);
             this.simpleButton_Continue.Width = 100;
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(8, 8);
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(104, 8);
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Width = 100;
-            this.labelControl1.Location = new System.Drawing.Point(210, 8);
-            this.labelControl1.Width = 40;
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Location = new System.Drawing.Point(256, 8);
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Location = new System.Drawing.Point(352, 8);
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Width = 100;
-            this.labelControl2.Location = new System.Drawing.Point(458, 8);
-            this.labelControl2.Width = 40;
-            this.radioGroup_InnerSearchTypeInPartialName.Location = new System.Drawing.Point(504, 8);
-            this.radioGroup_InnerSearchTypeInPartialName.Width = 75;
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Location = new System.Drawing.Point(5, 5);
             InvoiceFormDesign.ProductMenu(this.hideContainerRight, this.dockPanel_ProductMenu, this.dockPanel2_Container, this.splitContainerControl_ProductMenu, this.xtraTabControl_Category, this.xtraTabControl_Sarbarg);
-            InvoiceFormDesign.ProductSearchPopup(this.popupContainerControl_ProductCode, this.panelControl2, this.panelControl1, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode, this.radioGroup_InnerSearchTypeInPartialName);
+            InvoiceFormDesign.ProductSearchPopup(this.popupContainerControl_ProductCode, this.panelControl2, this.panelControl1, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode,
+                this.labelControl_ProductCodeInpopupContainerControlProductCode, this.textEdit_ProductCodeInpopupContainerControlProductCode, this.labelControl1,
+                this.labelControl_ProductCodeInpopupContainerControlProductName, this.textEdit_ProductCodeInpopupContainerControlProductName, this.labelControl2,
+                this.radioGroup_InnerSearchTypeInPartialName, this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar1, this.bar_Common, this.bar_LastInvoice, this.bar_Setting, this.bar_Navigation, this.bar_MovaghatInvoice, this.bar_SefareshCake });
             this.barManager1.StatusBar = this.bar1;
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
@@ -588,14 +511,6 @@ namespace Welvevik.WinUI.Forms
             this.panelControl_BottomInvoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.panelControl_BottomInvoice.Controls.Add(this.simpleButton_ZakhirehMovaghat);
             this.panelControl_BottomInvoice.Controls.Add(this.simpleButton_Continue);
-            this.panelControl2.Controls.Add(this.radioGroup_InnerSearchTypeInPartialName);
-            this.panelControl2.Controls.Add(this.labelControl2);
-            this.panelControl2.Controls.Add(this.labelControl1);
-            this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductName);
-            this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductName);
-            this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
-            this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
-            this.panelControl1.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem_AutoFilterRow));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem_FindPanel));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem_GroupPanel));
@@ -630,26 +545,7 @@ namespace Welvevik.WinUI.Forms
             this.bar_Navigation.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_FirstInvoice));
             this.bar_SefareshCake.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SefareshCake));
             this.bar_SefareshCake.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TahvilCake));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceF));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceK));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceFCustomer));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceKCustomer));
             this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstalamFromBranch));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoFirstRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoLastRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoCustomRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoveUp));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoveDown));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_FewColChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PriceValueChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TakhfifPercentChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TakhfifValueChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ChangeDarsadasiFewCol));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem2));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GetProductCodeFromTextFile));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GetProductCodeFromInvoiceTextFile));
@@ -676,139 +572,6 @@ namespace Welvevik.WinUI.Forms
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintBarcodeListi));
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Sabegheh));
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_OpenCashDrawer));
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.barButtonItem1,
-            this.barButtonItem10,
-            this.barButtonItem11,
-            this.barButtonItem13,
-            this.barButtonItem2,
-            this.barButtonItem21,
-            this.barButtonItem22,
-            this.barButtonItem23,
-            this.barButtonItem24,
-            this.barButtonItem25,
-            this.barButtonItem3,
-            this.barButtonItem4,
-            this.barButtonItem5,
-            this.barButtonItem6,
-            this.barButtonItem7,
-            this.barButtonItem8,
-            this.barButtonItem9,
-            this.barButtonItem_Adjustment,
-            this.barButtonItem_Calculator,
-            this.barButtonItem_ChangeDarsadasiFewCol,
-            this.barButtonItem_ChangeSpecificationOfProduct,
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice,
-            this.barButtonItem_DecreaseFewInvoiceItem,
-            this.barButtonItem_DefineInOtherAnbar,
-            this.barButtonItem_DelAllRow,
-            this.barButtonItem_DelOneRow,
-            this.barButtonItem_DelRowComment,
-            this.barButtonItem_EstalamFromBranch,
-            this.barButtonItem_EstelamPriceF,
-            this.barButtonItem_EstelamPriceFCustomer,
-            this.barButtonItem_EstelamPriceK,
-            this.barButtonItem_EstelamPriceKCustomer,
-            this.barButtonItem_Exit,
-            this.barButtonItem_FewColChange,
-            this.barButtonItem_FirstInvoice,
-            this.barButtonItem_Font,
-            this.barButtonItem_GardeshMazadKasriItem,
-            this.barButtonItem_GetInvoiceItemFromProductOrder,
-            this.barButtonItem_GetProductCodeFromInvoiceTextFile,
-            this.barButtonItem_GetProductCodeFromTextFile,
-            this.barButtonItem_GetProductListFromExcellFile,
-            this.barButtonItem_GotoCustomRow,
-            this.barButtonItem_GotoFirstRow,
-            this.barButtonItem_GotoLastRow,
-            this.barButtonItem_Kardex,
-            this.barButtonItem_LastInvoice,
-            this.barButtonItem_LoadFromSefareshChap,
-            this.barButtonItem_LoadInvoice,
-            this.barButtonItem_MoienOfCustomer,
-            this.barButtonItem_MoveDown,
-            this.barButtonItem_MoveUp,
-            this.barButtonItem_NextInvoice,
-            this.barButtonItem_OpenCashDrawer,
-            this.barButtonItem_OpenCashDrawerTop,
-            this.barButtonItem_PreInvoiceToInvoice,
-            this.barButtonItem_PreviewGrid,
-            this.barButtonItem_PreviousInvoice,
-            this.barButtonItem_PriceValueChange,
-            this.barButtonItem_PrintBarcode,
-            this.barButtonItem_PrintBarcodeListi,
-            this.barButtonItem_PrintLastSpeedInvoice,
-            this.barButtonItem_PrintSetting,
-            this.barButtonItem_RefreshMovhaghat,
-            this.barButtonItem_RefreshProducts,
-            this.barButtonItem_RePrintInvoice,
-            this.barButtonItem_RestoreFromMemory,
-            this.barButtonItem_RestoreToDefault,
-            this.barButtonItem_Sabegheh,
-            this.barButtonItem_SaveLayout,
-            this.barButtonItem_SecondMo,
-            this.barButtonItem_SefareshCake,
-            this.barButtonItem_SelectFromListMenu,
-            this.barButtonItem_SelectFromProductList,
-            this.barButtonItem_SelectVaseteh,
-            this.barButtonItem_SoftwareSetting,
-            this.barButtonItem_TahvilCake,
-            this.barButtonItem_TakhfifPercentChange,
-            this.barButtonItem_TakhfifValueChange,
-            this.barButtonItem_UpdateVaznDibalPosScale,
-            this.barCheckItem_AutoFilterRow,
-            this.barCheckItem_FindPanel,
-            this.barCheckItem_GroupPanel,
-            this.barCheckItem_Print0,
-            this.barCheckItem_Print1,
-            this.barCheckItem_Print2,
-            this.barCheckItem_Print3,
-            this.barCheckItem_Print4,
-            this.barCheckItem_Print5,
-            this.barCheckItem_Print6,
-            this.barEditItem1,
-            this.barEditItem10,
-            this.barEditItem11,
-            this.barEditItem12,
-            this.barEditItem13,
-            this.barEditItem14,
-            this.barEditItem15,
-            this.barEditItem16,
-            this.barEditItem17,
-            this.barEditItem18,
-            this.barEditItem19,
-            this.barEditItem2,
-            this.barEditItem20,
-            this.barEditItem21,
-            this.barEditItem22,
-            this.barEditItem23,
-            this.barEditItem3,
-            this.barEditItem4,
-            this.barEditItem5,
-            this.barEditItem6,
-            this.barEditItem7,
-            this.barEditItem8,
-            this.barEditItem9,
-            this.barEditItem_CustomInvoice,
-            this.barEditItem_LastSpeedInvoiceNumber,
-            this.barEditItem_LastSpeedInvoiceTotalPrice,
-            this.barEditItem_Movaghat20,
-            this.barEditItem_ProductImage,
-            this.barEditItem_UserForMovaghat,
-            this.barHeaderItem1,
-            this.barHeaderItem2,
-            this.barStaticItem1,
-            this.barStaticItem_LastSpeedInvoiceNumberLable,
-            this.barStaticItem_Today,
-            this.barStaticItem_UserName,
-            this.barSubItem1,
-            this.barSubItem3,
-            this.barSubItem_ColumnValueChange,
-            this.barSubItem_EstelamPrice,
-            this.barSubItem_ReplaceRow,
-            this.barSubItem_RestoreFrom,
-            this.barToggleSwitchItem1,
-            this.barToggleSwitchItem_SecondMonitor});
             InvoiceFormDesign.BarFrame(this.barManager1, this, this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight);
             this.gridControl1.BringToFront();
             this.stiReport_SpeedInvoiceS.ReportDataSources.Add(this.stiReportDataSource1);

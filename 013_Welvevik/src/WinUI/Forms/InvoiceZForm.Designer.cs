@@ -147,74 +147,14 @@ namespace Welvevik.WinUI.Forms
             this.stiReportDataSource2 = new Stimulsoft.Report.Design.StiReportDataSource("جداول رسید انبار فاکتور ضایعات", this.havalehZ_DataSet1);
             this.stiReportDataSource3 = new Stimulsoft.Report.Design.StiReportDataSource("جداول فاکتور ضایعات", this.invoiceZ_DataSet);
             this.SuspendLayout();
-            this.dockPanel_ProductMenu.Text = "منوی کالا";
-            this.dockPanel_TopInvoice.Text = "مشخصات فوقانی فاکتور";
-            this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
-            this.labelControl_InvoiceNumber.Text = "شماره فاکتور :";
+            InvoiceFormDesign.SharedTexts(this);
             this.checkEdit_SarfaslZayeatMasrafi.Properties.Caption = "سرفصل هزینه ضایعات :";
             this.checkEdit_PrintHavaleh.Properties.Caption = "چاپ حواله";
             this.checkEdit_PrintInvoice.Properties.Caption = "چاپ فاکتور بعد از تایید";
             this.bar1.BarName = "bar1";
             this.barStaticItem1.Caption = "فاکتور ضایعات";
-            this.barButtonItem_PreInvoiceToInvoice.Caption = "تبدیل پیش فاکتور به فاکتور فروش";
-            this.barSubItem1.Caption = "barSubItem1";
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice.Caption = "تبدیل سفارش بازاریاب به فاکتور فروش";
-            this.barSubItem_EstelamPrice.Caption = "استعلام قیمت";
-            this.barButtonItem_EstelamPriceF.Caption = "نمایش قیمتهای فروش قبلی";
-            this.barButtonItem_EstelamPriceK.Caption = "نمایش قیمت های خرید قبلی";
-            this.barButtonItem_EstelamPriceFCustomer.Caption = "نمایش قیمتهای فروش قبلی به طرف حساب فاکتور";
-            this.barButtonItem_EstelamPriceKCustomer.Caption = "نمایش قیمتهای خرید قبلی از طرف حساب فاکتور";
-            this.barButtonItem_SelectFromListMenu.Caption = "انتخاب کالا از لیست";
-            this.barButtonItem_SelectVaseteh.Caption = "انتخاب واسطه برای فاکتور ";
-            this.barButtonItem_DelOneRow.Caption = "حذف یک سطر";
-            this.barButtonItem_DelAllRow.Caption = "حذف همه سطرها";
-            this.barButtonItem5.Caption = "معین طرف حساب";
-            this.barButtonItem6.Caption = "barButtonItem6";
-            this.barButtonItem_SoftwareSetting.Caption = "فرم تنظیمات";
-            this.barButtonItem_PrintBarcode.Caption = "چاپ بارکد";
-            this.barButtonItem_ChangeSpecificationOfProduct.Caption = "تغییر مشخصات کالا";
-            this.barButtonItem_DefineInOtherAnbar.Caption = "معرفی کالا در سایر انبارها";
-            this.barButtonItem_Calculator.Caption = "ماشین حساب";
-            this.barButtonItem_Kardex.Caption = "کاردکس کالا ";
-            this.barButtonItem_GetProductCodeFromTextFile.Caption = "ورود اطلاعات از فایل متنی";
-            this.barSubItem_ReplaceRow.Caption = "جابجایی سطرها";
-            this.barButtonItem_GotoFirstRow.Caption = "برو به سطر اول";
-            this.barButtonItem_GotoLastRow.Caption = "برو به سطر آخر";
-            this.barButtonItem_GotoCustomRow.Caption = "برو به سطر ...";
-            this.barButtonItem_MoveUp.Caption = "برو به یک سطر بالاتر";
-            this.barButtonItem_MoveDown.Caption = "برو به یک سطر پایین تر";
-            this.barSubItem3.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem21.Caption = "barButtonItem21";
-            this.barButtonItem22.Caption = "barButtonItem22";
-            this.barButtonItem23.Caption = "barButtonItem23";
-            this.barButtonItem24.Caption = "barButtonItem24";
-            this.barButtonItem25.Caption = "barButtonItem25";
-            this.barSubItem_ColumnValueChange.Caption = "تغییر مقدار ثابت ستونهای فاکتور";
-            this.barButtonItem_FewColChange.Caption = "تغییر گروهی مقدار ستون تعداد";
-            this.barButtonItem_PriceValueChange.Caption = "تغییر گروهی مقدار ستون قیمت";
-            this.barButtonItem_TakhfifPercentChange.Caption = "تغییر گروهی مقدار ستون درصد تخفیف";
-            this.barButtonItem_TakhfifValueChange.Caption = "تغییر گروهی مقدار ستون مبلغ تخفیف";
-            this.barButtonItem_ChangeDarsadasiFewCol.Caption = "کاهش درصدی تعداد اقلام فاکتور";
-            this.barButtonItem_PrintBarcodeListi.Caption = "چاپ گروهی لیبل بارکد کالا";
-            this.barButtonItem_GardeshMazadKasriItem.Caption = "گزارش کاردکس مازاد و کسری کالا";
-            this.barButtonItem_Sabegheh.Caption = "سابقه مشتری";
-            this.barButtonItem_DecreaseFewInvoiceItem.Caption = "کاهش تعداد اقلام فاکتور ";
-            this.barButtonItem_LoadFromSefareshChap.Caption = "فراخوانی سفارش چاپخانه";
-            this.barButtonItem_MoienOfCustomer.Caption = "معین طرف حساب";
-            this.barButtonItem_DelRowComment.Caption = "حذف توضیح سطری";
             this.groupControl_Invoice.Text = "اقلام فاکتور ضایعات";
-            this.labelControl_InvoiceDescription.Text = "توضیحات :";
             this.simpleButton_Sarfasl.Text = "...";
-            this.barStaticItem_UserName.Caption = "نام کاربر";
-            this.barStaticItem_Today.Caption = "تاریخ";
-            this.barCheckItem_AutoFilterRow.Caption = "سطر فیلتر خودکار";
-            this.barCheckItem_FindPanel.Caption = "بخش جستجوی اطلاعات";
-            this.barCheckItem_GroupPanel.Caption = "بخش گروه بندی اطلاعات";
-            this.barButtonItem_RestoreToDefault.Caption = "برگشت به پیش فرض";
-            this.barButtonItem_PreviewGrid.Caption = "پیش نمایش";
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید F3";
-            this.barSubItem_RestoreFrom.Caption = "بازیابی از";
             this.barHeaderItem_FromInvoice.Caption = "فاکتور";
             this.barButtonItem_RestoreFromInvoiceF.Caption = "فاکتور فروش خاص";
             this.barButtonItem_RestoreFromInvoiceY.Caption = "فاکتور برگشت از فروش خاص";
@@ -225,15 +165,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_RestoreFromTextFile.Caption = "فایل متنی";
             this.barButtonItem_RestoreFromExcellFile.Caption = "فایل اکسل";
             this.barButtonItem_RestoreFromInvoiceX.Caption = "فاکتور برگشت از خرید خاص";
-            this.barButtonItem_Font.Caption = "فونت جدول";
-            this.barButtonItem_RefreshProducts.Caption = "نوسازی کالاها";
             this.barHeaderItem_Memory.Caption = "حافظه";
-            this.barButtonItem_RestoreFromMemory.Caption = "حافظه";
             this.simpleButton_GetLastInvoiceNumber.Text = "...";
-            this.barButtonItem_SelectFromProductList.Caption = "انتخاب از لیست کالاها";
-            this.labelControl1.Text = "Ctrl+N";
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Text = "قسمتی از نام کالا :";
-            this.labelControl2.Text = "Ctrl+C";
             this.dockPanel_TopInvoice.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
             this.dockPanel_TopInvoice.Height = 110;
             this.dockPanel_TopInvoice.Options.ShowCloseButton = false;
@@ -264,17 +197,11 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_InvoiceDescription.Location = new System.Drawing.Point(12, 10);
             this.buttonEdit_InvoiceDescription.Location = new System.Drawing.Point(80, 7);
             this.buttonEdit_InvoiceDescription.Width = 600;
-            this.labelControl_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(5, 10);
-            this.textEdit_ProductCodeInpopupContainerControlProductCode.Location = new System.Drawing.Point(100, 7);
-            this.labelControl1.Location = new System.Drawing.Point(205, 10);
-            this.labelControl_ProductCodeInpopupContainerControlProductName.Location = new System.Drawing.Point(250, 10);
-            this.textEdit_ProductCodeInpopupContainerControlProductName.Location = new System.Drawing.Point(350, 7);
-            this.labelControl2.Location = new System.Drawing.Point(455, 10);
-            this.radioGroup_InnerSearchTypeInPartialName.Location = new System.Drawing.Point(495, 5);
-            this.radioGroup_InnerSearchTypeInPartialName.Size = new System.Drawing.Size(75, 26);
-            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Location = new System.Drawing.Point(5, 5);
             InvoiceFormDesign.ProductMenu(this.hideContainerRight, this.dockPanel_ProductMenu, this.dockPanel2_Container, this.splitContainerControl_ProductMenu, this.xtraTabControl_Category, this.xtraTabControl_Sarbarg);
-            InvoiceFormDesign.ProductSearchPopup(this.popupContainerControl_ProductCode, this.panelControl2, this.panelControl1, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode, this.radioGroup_InnerSearchTypeInPartialName);
+            InvoiceFormDesign.ProductSearchPopup(this.popupContainerControl_ProductCode, this.panelControl2, this.panelControl1, this.gridControl_PopupContainerEdit_ProductCode, this.gridView_PopupContainerEdit_ProductCode,
+                this.labelControl_ProductCodeInpopupContainerControlProductCode, this.textEdit_ProductCodeInpopupContainerControlProductCode, this.labelControl1,
+                this.labelControl_ProductCodeInpopupContainerControlProductName, this.textEdit_ProductCodeInpopupContainerControlProductName, this.labelControl2,
+                this.radioGroup_InnerSearchTypeInPartialName, this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.barManager1.Bars.Add(this.bar1);
             this.barManager1.StatusBar = this.bar1;
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
@@ -303,14 +230,6 @@ namespace Welvevik.WinUI.Forms
             this.groupControl_Invoice.Controls.Add(this.gridControl1);
             this.panelControl_BottomInvoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.panelControl_BottomInvoice.Controls.Add(this.labelControl_InvoiceDescription);
-            this.panelControl2.Controls.Add(this.radioGroup_InnerSearchTypeInPartialName);
-            this.panelControl2.Controls.Add(this.labelControl2);
-            this.panelControl2.Controls.Add(this.labelControl1);
-            this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductName);
-            this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductName);
-            this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
-            this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
-            this.panelControl1.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_UserName));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_Today));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem_AutoFilterRow, true));
@@ -320,25 +239,6 @@ namespace Welvevik.WinUI.Forms
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PreviewGrid));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Font, true));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem1));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceF));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceK));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceFCustomer));
-            this.barSubItem_EstelamPrice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EstelamPriceKCustomer));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoFirstRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoLastRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GotoCustomRow));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoveUp));
-            this.barSubItem_ReplaceRow.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoveDown));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem21));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem22));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem23));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem24));
-            this.barSubItem3.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem25));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_FewColChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PriceValueChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TakhfifPercentChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TakhfifValueChange));
-            this.barSubItem_ColumnValueChange.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ChangeDarsadasiFewCol));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem_FromInvoice));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_RestoreFromInvoiceF));
             this.barSubItem_RestoreFrom.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_RestoreFromInvoiceY));
@@ -369,79 +269,6 @@ namespace Welvevik.WinUI.Forms
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barSubItem_ColumnValueChange));
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GetProductCodeFromTextFile));
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintBarcodeListi));
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.barButtonItem1,
-            this.barButtonItem21,
-            this.barButtonItem22,
-            this.barButtonItem23,
-            this.barButtonItem24,
-            this.barButtonItem25,
-            this.barButtonItem5,
-            this.barButtonItem6,
-            this.barButtonItem_Calculator,
-            this.barButtonItem_ChangeDarsadasiFewCol,
-            this.barButtonItem_ChangeSpecificationOfProduct,
-            this.barButtonItem_ConvertAndroidInvoiceToInvoice,
-            this.barButtonItem_DecreaseFewInvoiceItem,
-            this.barButtonItem_DefineInOtherAnbar,
-            this.barButtonItem_DelAllRow,
-            this.barButtonItem_DelOneRow,
-            this.barButtonItem_DelRowComment,
-            this.barButtonItem_EstelamPriceF,
-            this.barButtonItem_EstelamPriceFCustomer,
-            this.barButtonItem_EstelamPriceK,
-            this.barButtonItem_EstelamPriceKCustomer,
-            this.barButtonItem_FewColChange,
-            this.barButtonItem_Font,
-            this.barButtonItem_GardeshMazadKasriItem,
-            this.barButtonItem_GetInvoiceItemFromProductOrder,
-            this.barButtonItem_GetProductCodeFromTextFile,
-            this.barButtonItem_GotoCustomRow,
-            this.barButtonItem_GotoFirstRow,
-            this.barButtonItem_GotoLastRow,
-            this.barButtonItem_Kardex,
-            this.barButtonItem_LoadFromSefareshChap,
-            this.barButtonItem_MoienOfCustomer,
-            this.barButtonItem_MoveDown,
-            this.barButtonItem_MoveUp,
-            this.barButtonItem_PreInvoiceToInvoice,
-            this.barButtonItem_PreviewGrid,
-            this.barButtonItem_PriceValueChange,
-            this.barButtonItem_PrintBarcode,
-            this.barButtonItem_PrintBarcodeListi,
-            this.barButtonItem_RefreshProducts,
-            this.barButtonItem_RestoreFromExcellFile,
-            this.barButtonItem_RestoreFromInvoiceF,
-            this.barButtonItem_RestoreFromInvoiceK,
-            this.barButtonItem_RestoreFromInvoiceQ,
-            this.barButtonItem_RestoreFromInvoiceX,
-            this.barButtonItem_RestoreFromInvoiceY,
-            this.barButtonItem_RestoreFromInvoiceZ,
-            this.barButtonItem_RestoreFromMemory,
-            this.barButtonItem_RestoreFromTextFile,
-            this.barButtonItem_RestoreToDefault,
-            this.barButtonItem_Sabegheh,
-            this.barButtonItem_SelectFromListMenu,
-            this.barButtonItem_SelectFromProductList,
-            this.barButtonItem_SelectVaseteh,
-            this.barButtonItem_SoftwareSetting,
-            this.barButtonItem_TakhfifPercentChange,
-            this.barButtonItem_TakhfifValueChange,
-            this.barCheckItem_AutoFilterRow,
-            this.barCheckItem_FindPanel,
-            this.barCheckItem_GroupPanel,
-            this.barHeaderItem_FromInvoice,
-            this.barHeaderItem_Memory,
-            this.barHeaderItem_RestoreFromFile,
-            this.barStaticItem1,
-            this.barStaticItem_Today,
-            this.barStaticItem_UserName,
-            this.barSubItem1,
-            this.barSubItem3,
-            this.barSubItem_ColumnValueChange,
-            this.barSubItem_EstelamPrice,
-            this.barSubItem_ReplaceRow,
-            this.barSubItem_RestoreFrom});
             InvoiceFormDesign.BarFrame(this.barManager1, this, this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight);
             this.groupControl_Invoice.BringToFront();
             this.simpleButton_Taeed.Click += this.simpleButton_Taeed_Click;
