@@ -131,9 +131,12 @@ namespace Welvevik.WinUI
             ["labelControl_InvoiceNumber.Text"] = "شماره فاکتور :",
         };
 
-        /// <summary> the sub-menus of the grid's context menu the invoice forms share, with their items in order </summary>
+        /// <summary> the grid's context menu and its sub-menus as the invoice forms share them, with their items in order </summary>
         static readonly Dictionary<string, string[]> SubMenus = new Dictionary<string, string[]>
         {
+            ["popupMenu1"] = new[] { "barSubItem_EstelamPrice", "barSubItem_RestoreFrom", "barButtonItem_SelectFromListMenu", "barButtonItem_DelOneRow", "barButtonItem_DelAllRow",
+                "barSubItem_ReplaceRow", "barButtonItem_SoftwareSetting", "barButtonItem_PrintBarcode", "barButtonItem_ChangeSpecificationOfProduct", "barButtonItem_RefreshProducts",
+                "barButtonItem_SelectFromProductList", "barButtonItem_DefineInOtherAnbar", "barButtonItem_Calculator", "barButtonItem_Kardex", "barButtonItem_DelRowComment", "barSubItem_ColumnValueChange" },
             ["barSubItem_EstelamPrice"] = new[] { "barButtonItem_EstelamPriceF", "barButtonItem_EstelamPriceK", "barButtonItem_EstelamPriceFCustomer", "barButtonItem_EstelamPriceKCustomer" },
             ["barSubItem_ReplaceRow"] = new[] { "barButtonItem_GotoFirstRow", "barButtonItem_GotoLastRow", "barButtonItem_GotoCustomRow", "barButtonItem_MoveUp", "barButtonItem_MoveDown" },
             ["barSubItem3"] = new[] { "barButtonItem21", "barButtonItem22", "barButtonItem23", "barButtonItem24", "barButtonItem25" },
@@ -144,7 +147,7 @@ namespace Welvevik.WinUI
             form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetValue(form);
 
         /// <summary>
-        /// The shared texts on the form's fields that hold them and the shared sub-menus' items, for the
+        /// The shared texts on the form's fields that hold them and the shared menus' items, for the
         /// parts of them the form has.
         /// </summary>
         public static void SharedTexts(Form form)
@@ -156,10 +159,12 @@ namespace Welvevik.WinUI
                 field?.GetType().GetProperty(part[1], typeof(string))?.SetValue(field, text.Value);
             }
             foreach (KeyValuePair<string, string[]> menu in SubMenus)
-                if (Field(form, menu.Key) is BarSubItem sub)
-                    foreach (string item in menu.Value)
-                        if (Field(form, item) is BarItem link)
-                            sub.LinksPersistInfo.Add(new LinkPersistInfo(link));
+            {
+                LinksInfo links = (Field(form, menu.Key) as BarSubItem)?.LinksPersistInfo ?? (Field(form, menu.Key) as PopupMenu)?.LinksPersistInfo;
+                foreach (string item in menu.Value)
+                    if (links != null && Field(form, item) is BarItem link)
+                        links.Add(new LinkPersistInfo(link));
+            }
         }
 
         /// <summary>
