@@ -809,12 +809,9 @@ namespace Welvevik.MODEL.DapperDATA
         [Display(Name = "قیمت مصرف کننده")]
         public decimal MasrafkonandehPrice { get; set; }
         /// <summary> the row buttons InvoiceS2Form's grid shows (less, more, delete), as the kiosk's rows have them </summary>
-        [Display(Name = "کم")]
-        public string MinusRow { get; set; }
-        [Display(Name = "اضافه")]
-        public string PlusRow { get; set; }
-        [Display(Name = "حذف")]
-        public string DelRow { get; set; }
+        [Display(Name = "کم")] public string MinusRow { get; set; }
+        [Display(Name = "اضافه")] public string PlusRow { get; set; }
+        [Display(Name = "حذف")] public string DelRow { get; set; }
     }
     #endregion
     #region InvoiceSKioskItemGrid
