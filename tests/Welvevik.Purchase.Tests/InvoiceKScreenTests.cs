@@ -94,5 +94,16 @@ namespace Welvevik.Purchase.Tests
             // the whole purchase is owed to the seller
             Assert.Equal(total, Math.Abs(new CustomerDA().RetMandehHesab(seller) - debtBefore));
         }
+
+        /// <summary> a purchase is started from the invoice list's New (the menu has no purchase item of its own) </summary>
+        [Fact]
+        public void PurchaseIsStartedFromTheInvoiceList()
+        {
+            var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+            bool opened = false;
+            Press<InvoiceKForm>(list, "barSubItem_New2", form => { opened = true; form.Close(); });
+            list.Close();
+            Assert.True(opened, string.Join("\n", db.Messages));
+        }
     }
 }

@@ -40,9 +40,13 @@ namespace Welvevik.Sales.Tests
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
             int anbar = Id("insert into Anbar (AnbarName) values (N'انبار ضایعات')");
             int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه ضایعات', '80191', '801', '91', '')");
+            // the waste voucher's credit side, as the invoice settings (InvoiceMali_UserControl) keep it
+            var setting = new SoftwareSettingDA();
+            setting.GetIdByName("SarfaslIdForZayeatBes");
+            setting.UpdateId("SarfaslIdForZayeatBes", Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'کالای ضایع شده', '10691', '106', '91', '')"));
             int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'ظروف')");
             int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شیشه ای', " + main + ")");
-            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'شیشه', 'Z-1', " + uom + ", " + anbar + ", " + sub + ", 1000, 1)");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model) values (N'شیشه', 'Z-1', " + uom + ", " + anbar + ", " + sub + ", 1000, 1, '')");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
             int bowl = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'کاسه', 'Z-2', " + uom + ", " + anbar + ", " + sub + ", 500, 1)");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + bowl + ", 5)");
@@ -82,6 +86,23 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(8m, exist());
             // the picked product's line starts at its whole stock (the form's rule for waste): all 5 are written off
             Assert.Equal(0m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + bowl)));
+            // its voucher credits the invoice's value to the waste account, and the invoice list shows it
+            Assert.Equal(Scalar("select TotalPrice from Invoice where InvoiceId = " + id), Scalar("select d.Bes from SanadDetail d join Invoice i on i.SanadId = d.SanadId where d.Col_Code = '106' and i.InvoiceId = " + id));
+            var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+            Assert.Contains(id.ToString(), Column(list, "InvoiceId"));
+            list.Close();
+
+            // a product picked by name in a new invoice's line lookup comes into the grid
+            var blank = new InvoiceZForm(false);
+            blank.Show();
+            var lookup = Get<RepositoryItemGridLookUpEdit>(blank, "repositoryItemGridLookUpEdit_Product_AnbarId");
+            var cell = new GridLookUpEdit();
+            cell.Properties.DataSource = lookup.DataSource;
+            cell.Properties.ValueMember = "Product_AnbarId";
+            lookup.GetType().GetMethod("RaiseCloseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookup, new object[] { cell,
+                new CloseUpEventArgs(Convert.ToInt32(Scalar("select Product_AnbarId from Product_Anbar where ProductId = " + product)), true) });
+            Assert.Equal(product, Convert.ToInt32(Get<GridView>(blank, "gridView1").GetRowCellValue(0, "ProductId")));
+            blank.Close();
         }
     }
 }

@@ -438,11 +438,12 @@ namespace Welvevik.MODEL.DA
         /// (sales, purchases, sale returns, purchase returns: the four accounts the product form keeps),
         /// the tax and levy accounts; what was settled at once (cash to the cash box, card to the bank
         /// account, the voucher/bon account) is moved back off the customer's account. Cheques stay on it
-        /// until they are cleared. Types that move goods only (waste, consumption, transfers) have no voucher.
+        /// until they are cleared. Waste has its own voucher (BuildWasteSanad); consumption and transfers have none.
         /// </summary>
         SanadDATA BuildSanad(InvoiceData Invoice_Data)
         {
             char type = Invoice_Data.InvoiceType;
+            if (type == 'Z' && Invoice_Data.ExpenseCenterId == 0) return BuildWasteSanad(Invoice_Data);
             if (type == 'Q' || type == 'Z' || Invoice_Data.CustomerId == 0 || Invoice_Data.ExpenseCenterId != 0) return null;
             bool paying = IsPaying(type);
             var sarfaslDA = new SarfaslDA();
@@ -452,31 +453,9 @@ namespace Welvevik.MODEL.DA
                 ? new[] { customer.Col_Code_Bed, customer.Moien_Code_Bed, customer.Tafzili_Code_Bed }
                 : new[] { customer.Col_Code_Bes, customer.Moien_Code_Bes, customer.Tafzili_Code_Bes };
 
-            var sanad = new SanadDATA
-            {
-                SanadDate = Invoice_Data.InvoiceDate,
-                SanadTime = Invoice_Data.TimeUser,
-                StatusId = 1,
-                UserId = Invoice_Data.UserId,
-                SaveFromInvoice = true,
-                End_Save = false,
-                SanadType = 0,
-                Comment = "فاکتور شماره " + Invoice_Data.InvoiceNumber + " - " + customer.FullName
-            };
+            var sanad = NewInvoiceSanad(Invoice_Data, "فاکتور شماره " + Invoice_Data.InvoiceNumber + " - " + customer.FullName);
             // side: +1 the line goes on the customer's side of the invoice (debit for a sale), -1 the other side
-            Action<string[], decimal, int, string> line = (codes, amount, side, comment) =>
-            {
-                if (amount == 0) return;
-                bool bed = (side > 0) != paying;
-                if (amount < 0) { amount = -amount; bed = !bed; }
-                sanad.SanadDetails.Add(new SanadDetailDATA
-                {
-                    Col_Code = codes[0], Moien_Code = codes[1], Tafzili_Code = codes[2],
-                    Bed = bed ? amount : 0, Bes = bed ? 0 : amount,
-                    CommentLine = comment, TypeLine = ""
-                });
-            };
-            Func<SarfaslDATA, string[]> codesOf = s => new[] { s.Col_Code, s.Moien_Code, s.Tafzili_Code };
+            Action<string[], decimal, int, string> line = (codes, amount, side, comment) => AddSanadLine(sanad, codes, amount, (side > 0) != paying, comment);
 
             decimal whole = Invoice_Data.TotalPrice + Invoice_Data.SumMaliatSatri + Invoice_Data.SumAvarezSatri;
             line(customerCodes, whole, 1, sanad.Comment);
@@ -493,7 +472,7 @@ namespace Welvevik.MODEL.DA
                     throw new InvalidOperationException("حساب کالای " + product.ProductName + " برای این نوع فاکتور تعریف نشده است");
                 decimal net = item.TotalPrice - item.Maliat - item.Avarez;
                 lines += net;
-                line(codesOf(account), net, -1, product.ProductName);
+                line(CodesOf(account), net, -1, product.ProductName);
             }
             // charges less discounts of the whole invoice go with the first line's account
             decimal adjust = whole - Invoice_Data.SumMaliatSatri - Invoice_Data.SumAvarezSatri - lines;
@@ -504,15 +483,15 @@ namespace Welvevik.MODEL.DA
                 line(new[] { first.Col_Code, first.Moien_Code, first.Tafzili_Code }, adjust, -1, "اضافات و کسورات فاکتور");
             }
             if (Invoice_Data.SumMaliatSatri != 0)
-                line(codesOf(Invoice_Data.Sarfasl_Tax != null && Invoice_Data.Sarfasl_Tax.SarfaslId > 0 ? Invoice_Data.Sarfasl_Tax : throw new InvalidOperationException("حساب مالیات تعریف نشده است")), Invoice_Data.SumMaliatSatri, -1, "مالیات");
+                line(CodesOf(Invoice_Data.Sarfasl_Tax != null && Invoice_Data.Sarfasl_Tax.SarfaslId > 0 ? Invoice_Data.Sarfasl_Tax : throw new InvalidOperationException("حساب مالیات تعریف نشده است")), Invoice_Data.SumMaliatSatri, -1, "مالیات");
             if (Invoice_Data.SumAvarezSatri != 0)
-                line(codesOf(Invoice_Data.Sarfasl_Avarez != null && Invoice_Data.Sarfasl_Avarez.SarfaslId > 0 ? Invoice_Data.Sarfasl_Avarez : throw new InvalidOperationException("حساب عوارض تعریف نشده است")), Invoice_Data.SumAvarezSatri, -1, "عوارض");
+                line(CodesOf(Invoice_Data.Sarfasl_Avarez != null && Invoice_Data.Sarfasl_Avarez.SarfaslId > 0 ? Invoice_Data.Sarfasl_Avarez : throw new InvalidOperationException("حساب عوارض تعریف نشده است")), Invoice_Data.SumAvarezSatri, -1, "عوارض");
 
             // settled at once: off the customer's account, onto the cash box, the bank account, the bon account
             if (Invoice_Data.FNaghd != 0)
             {
                 SarfaslDATA casch = Invoice_Data.theCasch.SarfaslId == Invoice_Data.CaschId ? Invoice_Data.theCasch : sarfaslDA.GetByIdByDapper(Invoice_Data.CaschId);
-                line(codesOf(casch), Invoice_Data.FNaghd, 1, "نقد");
+                line(CodesOf(casch), Invoice_Data.FNaghd, 1, "نقد");
                 line(customerCodes, Invoice_Data.FNaghd, -1, "نقد");
             }
             if (Invoice_Data.FCart != 0)
@@ -524,11 +503,64 @@ namespace Welvevik.MODEL.DA
             if (Invoice_Data.Bon != 0)
             {
                 SarfaslDATA bon = Invoice_Data.TheSarfaslForBon.SarfaslId == Invoice_Data.SarfaslIdForBon ? Invoice_Data.TheSarfaslForBon : sarfaslDA.GetByIdByDapper(Invoice_Data.SarfaslIdForBon);
-                line(codesOf(bon), Invoice_Data.Bon, 1, "بن");
+                line(CodesOf(bon), Invoice_Data.Bon, 1, "بن");
                 line(customerCodes, Invoice_Data.Bon, -1, "بن");
             }
             return sanad;
         }
+
+        /// <summary>
+        /// The waste invoice's voucher (no customer): each line's value is charged to the expense account the
+        /// line names (SarfaslIdForHazinehZayeat, InvoiceZForm requires one) against the account set as waste's
+        /// credit side (the setting SarfaslIdForZayeatBes, chosen in InvoiceMali_UserControl).
+        /// </summary>
+        SanadDATA BuildWasteSanad(InvoiceData Invoice_Data)
+        {
+            var sarfaslDA = new SarfaslDA();
+            int besId = new SoftwareSettingDA().GetIdByName("SarfaslIdForZayeatBes");
+            SarfaslDATA bes = (besId > 0 ? sarfaslDA.GetByIdByDapper(besId) : null) ?? throw new InvalidOperationException("حساب بستانکار ضایعات تعریف نشده است");
+            var sanad = NewInvoiceSanad(Invoice_Data, "فاکتور ضایعات شماره " + Invoice_Data.InvoiceNumber);
+            decimal whole = 0;
+            foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
+            {
+                SarfaslDATA account = (item.SarfaslIdForHazinehZayeat > 0 ? sarfaslDA.GetByIdByDapper(item.SarfaslIdForHazinehZayeat) : null)
+                    ?? throw new InvalidOperationException("حساب هزینه ضایعات کالای " + item.TheProduct.ProductName + " تعریف نشده است");
+                AddSanadLine(sanad, CodesOf(account), item.TotalPrice, true, item.TheProduct.ProductName);
+                whole += item.TotalPrice;
+            }
+            AddSanadLine(sanad, CodesOf(bes), whole, false, sanad.Comment);
+            return sanad;
+        }
+
+        static SanadDATA NewInvoiceSanad(InvoiceData Invoice_Data, string comment)
+        {
+            return new SanadDATA
+            {
+                SanadDate = Invoice_Data.InvoiceDate,
+                SanadTime = Invoice_Data.TimeUser,
+                StatusId = 1,
+                UserId = Invoice_Data.UserId,
+                SaveFromInvoice = true,
+                End_Save = false,
+                SanadType = 0,
+                Comment = comment
+            };
+        }
+
+        /// <summary> a line of the amount on the debit (bed) or credit side; a negative amount goes on the other side, none for 0 </summary>
+        static void AddSanadLine(SanadDATA sanad, string[] codes, decimal amount, bool bed, string comment)
+        {
+            if (amount == 0) return;
+            if (amount < 0) { amount = -amount; bed = !bed; }
+            sanad.SanadDetails.Add(new SanadDetailDATA
+            {
+                Col_Code = codes[0], Moien_Code = codes[1], Tafzili_Code = codes[2],
+                Bed = bed ? amount : 0, Bes = bed ? 0 : amount,
+                CommentLine = comment, TypeLine = ""
+            });
+        }
+
+        static string[] CodesOf(SarfaslDATA s) => new[] { s.Col_Code, s.Moien_Code, s.Tafzili_Code };
 
         /// <summary> Takes back what SaveParts did for the stored invoice, in the order Delete(int, bool) uses. </summary>
         void UndoParts(InvoiceData oldInvoice, bool _BaskulInvoice, SqlCommand cmd)

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.Repository;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDTO;
+using Welvevik.MODEL.DapperDATA;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 namespace Welvevik.WinUI.Forms
@@ -70,6 +71,7 @@ namespace Welvevik.WinUI.Forms
 
             repositoryItemGridLookUpEdit_Product_AnbarId = gridView1.AddColumnEditor(new RepositoryItemGridLookUpEdit { TextEditStyle = TextEditStyles.Standard, NullText = "محل ورود نام کالا" }, "repositoryItemGridLookUpEdit_Product_AnbarId", "Product_AnbarId");
             repositoryItemGridLookUpEdit_Product_AnbarId.QueryPopUp += RepositoryItemGridLookUpEdit_Product_AnbarId_QueryPopUp;
+            repositoryItemGridLookUpEdit_Product_AnbarId.CloseUp += RepositoryItemGridLookUpEdit_Product_AnbarId_CloseUp;
         }
 
         /// <summary>
@@ -82,14 +84,35 @@ namespace Welvevik.WinUI.Forms
             if (e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || !e.AcceptValue || !gridView_PopupContainerEdit_ProductCode.IsDataRow(row))
                 return;
             int productAnbarId = System.Convert.ToInt32(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(row, "Product_AnbarId"));
-            Product_AnbarDATA productAnbar = m_Product_AnbarDA.GetByIdByDapper(productAnbarId);
+            InsertPickedProduct(m_Product_AnbarDA.GetByIdByDapper(productAnbarId), productAnbarId, p => System.Convert.ToString(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(row, "ProductCode")));
+        }
+
+        /// <summary>
+        /// The product picked by name in a line's lookup (its accepted close) comes into the grid as in
+        /// InvoiceYForm: the popup's layout is kept, picking the line's own product again adds nothing.
+        /// </summary>
+        private void RepositoryItemGridLookUpEdit_Product_AnbarId_CloseUp(object sender, CloseUpEventArgs e)
+        {
+            if (!(sender is DevExpress.XtraEditors.GridLookUpEdit edit)) return;
+            try { edit.Properties.PopupView.SaveLayoutToXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName); }
+            catch (System.Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message); }
+            if (e.Value == null || e.CloseMode != DevExpress.XtraEditors.PopupCloseMode.Normal || !e.AcceptValue
+                || !(edit.Properties.GetRowByKeyValue(e.Value) is ProductSearchInInvoiceZDapperDTO picked)
+                || gridView1.GetRow(gridView1.FocusedRowHandle) is InvoiceZItemGrid_DapperDATA line && line.Product_AnbarId == picked.Product_AnbarId)
+                return;
+            InsertPickedProduct(m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(picked.AnbarId, picked.ProductId), System.Convert.ToInt32(e.Value), p => p.TheProduct.ProductCode);
+        }
+
+        /// <summary> a picked product comes into the grid as a line of 1 in its own unit; a product gone or inactive is refused </summary>
+        private void InsertPickedProduct(Product_AnbarDATA productAnbar, int productAnbarId, System.Func<Product_AnbarDATA, string> productCode)
+        {
             if (productAnbar == null || !productAnbar.TheProduct.IsActive)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, productAnbar == null ? "کالای وارد شده یافت نشد" : "کالای وارد شده غیر فعال می باشد" + '\n' + productAnbar.TheProduct.ProductName, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             Last_Product_AnbarId_Selected = productAnbarId;
-            insertProductIntoGridview(productAnbar, productAnbar.TheProduct.UOMId, 1, System.Convert.ToString(gridView_PopupContainerEdit_ProductCode.GetRowCellValue(row, "ProductCode")), true);
+            insertProductIntoGridview(productAnbar, productAnbar.TheProduct.UOMId, 1, productCode(productAnbar), true);
             SelectActiveRowAndColumn();
         }
 

@@ -16,7 +16,8 @@ namespace Welvevik.WinUI.List;
 /// <summary>
 /// The invoices of one family (invoiceType 'F': sales F, purchases K, their returns Y and X and
 /// waste Z, as InvoiceDA.FindDataSetTopInvoiceFDTO lists them): the invoices above, the items of the
-/// focused one below. New opens an empty sales invoice, Edit the focused invoice in the form of its type;
+/// focused one below. New offers each kind the user may enter (the rights NewFInvoice ... NewZInvoice) and
+/// opens its empty form, Edit the focused invoice in the form of its type;
 /// the forms save the invoice, and the list reloads when they close. An invoice form opens it with its
 /// own kind (askingForm 'F', 'K', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
 /// invoice chosen with OK into its grid, read in that form's row type.
@@ -40,6 +41,15 @@ public partial class InvoiceList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "خرید ، فروش ، ضایعات و برگشتی";
+        barSubItem_New1.Caption = "فاکتور فروش";
+        barSubItem_New2.Caption = "فاکتور خرید";
+        barSubItem_New3.Caption = "فاکتور برگشت از فروش";
+        var user = HomePageForm.CurrentUser_Data;
+        AddNewItem("فاکتور برگشت از خرید", user.NewXInvoice, () => new InvoiceXForm(false, false));
+        AddNewItem("فاکتور ضایعات", user.NewZInvoice, () => new InvoiceZForm(false));
+        barSubItem_New1.Visibility = Allowed(user.NewFInvoice);
+        barSubItem_New2.Visibility = Allowed(user.NewKInvoice);
+        barSubItem_New3.Visibility = Allowed(user.NewYInvoice);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();
@@ -51,6 +61,31 @@ public partial class InvoiceList : MySavedLayoutBaseList
     }
 
     #region Methods
+
+    /// <summary> a right of the user (a supervisor holds every right) as the visibility of its New item </summary>
+    private static BarItemVisibility Allowed(bool right) =>
+        right || HomePageForm.CurrentUser_Data.SuperVisor ? BarItemVisibility.Always : BarItemVisibility.Never;
+
+    private void AddNewItem(string caption, bool right, Func<Form> open)
+    {
+        var item = new BarButtonItem(barManager1, caption) { Visibility = Allowed(right) };
+        item.ItemClick += (s, e) => NewInvoice(open);
+        barSubItem_New.AddItem(item);
+    }
+
+    /// <summary> opens the empty invoice form of one kind; the form saves itself, the list reloads when it closes </summary>
+    private void NewInvoice(Func<Form> open)
+    {
+        try
+        {
+            open().ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
 
     private async void RefreshGrid()
     {
@@ -135,8 +170,8 @@ public partial class InvoiceList : MySavedLayoutBaseList
 
         if (SplashForm.myDataBase.IndexOf("_") > 0)
         {
-            barButtonItem_New.Visibility = BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
+            barSubItem_New.Visibility = BarItemVisibility.Never;
+            barSubItem_New.Enabled = false;
             barButtonItem_Edit.Visibility = BarItemVisibility.Never;
             barButtonItem_Edit.Enabled = false;
             barButtonItem_Delete.Visibility = BarItemVisibility.Never;
@@ -144,8 +179,8 @@ public partial class InvoiceList : MySavedLayoutBaseList
         }
         else
         {
-            barButtonItem_New.Visibility = BarItemVisibility.Always;
-            barButtonItem_New.Enabled = true;
+            barSubItem_New.Visibility = Allowed(HomePageForm.CurrentUser_Data.NewInvoice);
+            barSubItem_New.Enabled = true;
             barButtonItem_Edit.Visibility = BarItemVisibility.Always;
             barButtonItem_Edit.Enabled = true;
             barButtonItem_Delete.Visibility = BarItemVisibility.Always;
@@ -203,19 +238,11 @@ public partial class InvoiceList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
-    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
-    {
-        try
-        {
-            var form = new InvoiceFForm(false, false);
-            form.ShowDialog();
-            RefreshGrid();
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
-    }
+    protected override void barSubItem_New1_ItemClick(object sender, ItemClickEventArgs e) => NewInvoice(() => new InvoiceFForm(false, false));
+
+    protected override void barSubItem_New2_ItemClick(object sender, ItemClickEventArgs e) => NewInvoice(() => new InvoiceKForm(false, false));
+
+    protected override void barSubItem_New3_ItemClick(object sender, ItemClickEventArgs e) => NewInvoice(() => new InvoiceYForm(false, false));
 
     protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
     {
