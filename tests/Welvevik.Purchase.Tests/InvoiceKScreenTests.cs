@@ -101,7 +101,9 @@ namespace Welvevik.Purchase.Tests
         {
             var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
             bool opened = false;
+            db.Answer = DialogResult.Yes; // the form asks before it closes
             Press<InvoiceKForm>(list, "barSubItem_New2", form => { opened = true; form.Close(); });
+            db.Answer = DialogResult.OK;
             list.Close();
             Assert.True(opened, string.Join("\n", db.Messages));
         }
