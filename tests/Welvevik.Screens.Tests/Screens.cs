@@ -33,6 +33,7 @@ namespace Welvevik.Screens.Tests
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
             foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
                 global::Welvevik.Tests.Database.Run(ConStr, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", file)));
+            ProgramSettings(dir);
 
             SplashForm.ConStr = ConStr;
             SplashForm.myDataBase = Name;
@@ -50,6 +51,19 @@ namespace Welvevik.Screens.Tests
                     HomePageForm.CurrentUser_Data = new Welvevik.MODEL.DATA.UserDATA { UserId = r.GetInt32(0), UserName = r.GetString(1), SuperVisor = r.GetBoolean(2) };
                 }
             }
+        }
+
+        /// <summary>
+        /// the settings the program reads from its .config: 013_Welvevik/App.config, read in place of the test runner's,
+        /// which has none (Mono's own configuration objects, set by reflection: the projects sharing this file need no reference)
+        /// </summary>
+        public static void ProgramSettings(string root)
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
+            setup.ConfigurationFile = Path.Combine(root, "013_Welvevik", "App.config");
+            var manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
 
         /// <summary> a party, made as the model tests make one </summary>

@@ -61,12 +61,16 @@ namespace Welvevik.WinUI.Forms
 
             labelControl_SerialValue.Text = SplashForm._Serial;
 
-            DateTime tolidDateMiladi = m_CommonDA.ShamsiToMiladi(SplashForm._TolidDate); 
-            // The one-year support period is added in the Gregorian calendar and converted back,
-            // so the shown expiry is the Persian date matching one Gregorian year after the
-            // production date.
-            DateTime enghezaDateMiladi = tolidDateMiladi.AddYears(1);
-            labelControl_EnghezaDate.Text = m_CommonDA.MiladiToShamsi(enghezaDateMiladi);
+            // with no production date (as HomePageForm_Load's support check) there is no expiry to show
+            if (SplashForm._TolidDate != "")
+            {
+                DateTime tolidDateMiladi = m_CommonDA.ShamsiToMiladi(SplashForm._TolidDate); 
+                // The one-year support period is added in the Gregorian calendar and converted back,
+                // so the shown expiry is the Persian date matching one Gregorian year after the
+                // production date.
+                DateTime enghezaDateMiladi = tolidDateMiladi.AddYears(1);
+                labelControl_EnghezaDate.Text = m_CommonDA.MiladiToShamsi(enghezaDateMiladi);
+            }
 
             labelControl_LastUpdateDate.Text = SplashForm._LastUpdateDate;
         }
