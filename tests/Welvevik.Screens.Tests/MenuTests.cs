@@ -81,7 +81,7 @@ namespace Welvevik.Screens.Tests
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>().Concat(home.MdiChildren));
             var modal = new List<Form>();
             int messages = db.Messages.Count;
-            var timer = new Timer { Interval = 300 };
+            var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -92,7 +92,7 @@ namespace Welvevik.Screens.Tests
             try { perform(); }
             catch (Exception e) { e = e.GetBaseException(); error = e.GetType().Name + ": " + e.Message; }
             finally { timer.Dispose(); }
-            var until = DateTime.Now.AddMilliseconds(300);
+            var until = DateTime.Now.AddMilliseconds(50);
             while (DateTime.Now < until) Application.DoEvents();
             opened = modal.Concat(Application.OpenForms.Cast<Form>().Concat(home.MdiChildren)).Distinct().Where(form => !before.Contains(form)).ToList();
             if (error == null && opened.Count == 0)
