@@ -327,6 +327,7 @@ CREATE TABLE [dbo].[AndroidMasir] (
     [MasirAliasName] nvarchar(100) NULL,
     [Description] nvarchar(max) NULL,
     [IsActive] bit NULL DEFAULT (0),
+    [myTimeStamp] rowversion,
     CONSTRAINT [PK_AndroidMasir] PRIMARY KEY ([MasirId])
 )
 GO

@@ -37,5 +37,27 @@ namespace Welvevik.Screens.Tests
                 form => Get<TextEdit>(form, "textEdit_MachinPelak").EditValue = "12ب345");
             Assert.Contains("لطفا نام ماشین را وارد نمایید", db.Messages);
         }
+
+        [Fact]
+        public void UnitsAreKeptThroughTheirList()
+        {
+            db.Sql("insert into UOM (UOMName, ShenasehInTAX) values (N'کارتن', N'0')");
+            var list = Open(new UOMList(true));
+            Assert.Contains("کارتن", Column(list, "UOMName"));
+            db.SavedRound<UOMForm>(list, "UOMName", "textEdit_UOMName", "کارتن", "بسته", "جعبه", refuse: System.Windows.Forms.DialogResult.No);
+        }
+
+        [Fact]
+        public void DiscountCardsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into RFID (RFIDValue, RFIDType, UserId) values (N'menu-rf-1', 0, 1)");
+            var list = Open(new RFIDList(false));
+            Assert.Contains("menu-rf-1", Column(list, "RFIDValue"));
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            db.SavedRound<RFIDForm>(list, "RFIDValue", "textEdit_RFIDValue", null, "menu-rf-2", "menu-rf-3");
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.Contains("لطفا مقدار حافظه کارت را وارد نمایید", db.Messages);
+        }
     }
 }

@@ -170,10 +170,11 @@ namespace Welvevik.Screens.Tests
 
         /// <summary>
         /// the round of a list whose form saves itself (a navigated form; its confirm button also closes it): an
-        /// empty <paramref name="field"/> and, answered Cancel, the name of <paramref name="existing"/> save nothing;
-        /// then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
+        /// empty <paramref name="field"/> and, answered Cancel (or <paramref name="refuse"/>), the name of <paramref name="existing"/>
+        /// (when the form checks one) save nothing; then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
         /// </summary>
-        public void SavedRound<TForm>(Form list, string column, string field, string existing, string name, string renamed, Action<TForm> more = null) where TForm : Form
+        public void SavedRound<TForm>(Form list, string column, string field, string existing, string name, string renamed, Action<TForm> more = null,
+            DialogResult refuse = DialogResult.Cancel) where TForm : Form
         {
             Action<string, string> save = (button, value) => Press<TForm>(list, button, form =>
             {
@@ -183,11 +184,14 @@ namespace Welvevik.Screens.Tests
             });
             int rows = Column(list, column).Count;
             save("barButtonItem_New", "");
-            Answer = DialogResult.Cancel;
-            save("barButtonItem_New", existing);
-            Answer = DialogResult.OK;
+            if (existing != null)
+            {
+                Answer = refuse;
+                save("barButtonItem_New", existing);
+                Answer = DialogResult.OK;
+                Assert.Contains(Messages, m => m.Contains("تکراری"));
+            }
             Assert.Equal(rows, Column(list, column).Count);
-            Assert.Contains(Messages, m => m.Contains("تکراری"));
 
             save("barButtonItem_New", name);
             Assert.True(Column(list, column).Contains(name), string.Join("\n", Messages));

@@ -28,5 +28,14 @@ namespace Welvevik.Screens.Tests
             NewEditDelete<AndroidDeviceForm>(visitors, "AndroidDeviceId", "textEdit_AndroidDeviceId", "V-2", "K3",
                 form => Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_TabadolKey").EditValue = "K2", editColumn: "TabadolKey", editField: "textEdit_TabadolKey");
         }
+
+        [Fact]
+        public void VisitorRoutesAreKeptThroughTheirList()
+        {
+            db.Sql("insert into AndroidMasir (MasirName, MasirCode, IsActive) values (N'مسیر شمال', N'1', 1)");
+            var list = Open(new AndroidMasirList(false));
+            Assert.Contains("مسیر شمال", Column(list, "MasirName"));
+            db.SavedRound<AndroidMasirForm>(list, "MasirName", "textEdit_MasirName", "مسیر شمال", "مسیر جنوب", "مسیر غرب");
+        }
     }
 }
