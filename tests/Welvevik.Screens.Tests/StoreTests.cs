@@ -32,5 +32,39 @@ namespace Welvevik.Screens.Tests
             NewEditDelete<MySimpleBaseFixedForm>(list, "SarfaslName", "textEdit_SarfaslName", "صندوق دوم", "صندوق فروشگاه",
                 form => { if (form is SarfaslSimpleForm) Get<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEdit_Parent").EditValue = cash; });
         }
+
+        [Fact]
+        public void ProductsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into ProductMainGroup (ProductMainGroupName) values (N'menu-خوراکی')\n" +
+                   "insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'menu-لبنیات', ProductMainGroupId from ProductMainGroup where ProductMainGroupName = N'menu-خوراکی'\n" +
+                   "insert into UOM (UOMName) values (N'menu-عدد')\n" +
+                   "insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'menu-شیر', 'menu-1', N'', N'', N'', 0, " +
+                   "(select UOMId from UOM where UOMName = N'menu-عدد'), min(AnbarId), (select ProductSubGroupId from ProductSubGroup where ProductSubGroupName = N'menu-لبنیات'), 100, 1 from Anbar\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 0, 0, 0, 0, 0, getdate() from Product where ProductCode = 'menu-1'");
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            Assert.Contains("menu-شیر", Column(list, "ProductName"));
+            // a taken code asks in a window of its own; answered Cancel, nothing is saved
+            bool asked = false;
+            var refuse = new System.Windows.Forms.Timer { Interval = 100 };
+            refuse.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f is ProductNameCodeIsRepeatForm repeat && f.Visible) { asked = true; repeat.DialogResult = System.Windows.Forms.DialogResult.Cancel; }
+            };
+            refuse.Start();
+            Press<ProductForm>(list, "barButtonItem_New", form =>
+            {
+                Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductName").EditValue = "menu-کره";
+                Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductCode").EditValue = "menu-1";
+                // clicked from the message loop, not from the step's timer, so that the timers run while the question is open
+                form.BeginInvoke(new System.Action(Get<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton_Taeed").PerformClick));
+            }, form => form.Close());
+            refuse.Dispose();
+            Assert.True(asked, "the taken code is asked about");
+            Assert.DoesNotContain("menu-کره", Column(list, "ProductName"));
+            db.SavedRound<ProductForm>(list, "ProductName", "textEdit_ProductName", null, "menu-ماست", "menu-پنیر");
+        }
     }
 }
