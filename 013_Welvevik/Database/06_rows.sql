@@ -72,3 +72,7 @@ INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Co
 INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [CanDelete], [Mandeh]) VALUES (N'برگشت از فروش', '9020001', '902', '0001', '', 2, 0, 0)
 INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [CanDelete], [Mandeh]) VALUES (N'سایر درآمدها', '903', '903', '', '', 2, 0, 0)
 GO
+-- the two kinds of invoice factor AdjustmentForm writes (AdjustmentDA names them: 1 increasing, otherwise decreasing)
+INSERT INTO [dbo].[AdjustmentType] ([AdjustmentTypeId], [AdjustmentTypeName]) VALUES (1, N'افزاینده')
+INSERT INTO [dbo].[AdjustmentType] ([AdjustmentTypeId], [AdjustmentTypeName]) VALUES (2, N'کاهنده')
+GO
