@@ -65,10 +65,8 @@ namespace Welvevik.Screens.Tests
         {
             // a factor posts to a general account with no subsidiary under it
             const string leaf = "select min(SarfaslId) from Sarfasl s where Moien_Code = '' and Tafzili_Code = '' and not exists (select * from Sarfasl c where c.Col_Code = s.Col_Code and c.Moien_Code <> '')";
-            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) select (" + leaf + "), N'menu-کرایه', N'menu-کرایه', 1, 0, 0");
-            int account = 0;
-            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
-            using (var cmd = new System.Data.SqlClient.SqlCommand(leaf, con)) { con.Open(); account = System.Convert.ToInt32(cmd.ExecuteScalar()); }
+            int account = db.Number(leaf);
+            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) values (" + account + ", N'menu-کرایه', N'menu-کرایه', 1, 0, 0)");
             var list = Open(new AdjustmentList(false));
             Assert.Contains("menu-کرایه", Column(list, "AdjustmentName"));
             db.SavedRound<AdjustmentForm>(list, "AdjustmentName", "textEdit_AdjustmentName", "menu-کرایه", "menu-تخفیف", "menu-تخفیف ویژه",

@@ -40,5 +40,21 @@ namespace Welvevik.Screens.Tests
             Assert.Empty(Column(list, "Sharh"));
             list.Close();
         }
+
+        [Fact]
+        public void DailyNotesAreKeptThroughTheirList()
+        {
+            int clerk = db.Customer("menu-kr");
+            db.Sql("update Customer set Personel = 1 where CustomerId = " + clerk);
+            int subject = db.Number("insert into NoteMozo (NoteMozoName) values (N'menu-بانک') select scope_identity()");
+            db.Sql("insert into UserDailyNote (KarmandId, PublicNote, NoteMozoId, Sharh, NoteDate, NoteTime, UserId) values (" + clerk + ", 0, " + subject + ", N'menu-چک', getdate(), N'10:00', 1)");
+            var list = Open(new UserDailyNoteList(false));
+            Assert.Contains("menu-چک", Column(list, "Sharh"));
+            NewEditDelete<UserDailyNoteForm>(list, "Sharh", "memoEdit_Sharh", "menu-تماس با بانک", "menu-تماس با بیمه", form =>
+            {
+                Get<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEdit_Karmand").EditValue = clerk;
+                Get<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEdit_NoteMozo").EditValue = subject;
+            });
+        }
     }
 }

@@ -79,6 +79,13 @@ namespace Welvevik.Screens.Tests
 
         public void Sql(string sql) => global::Welvevik.Tests.Database.Run(ConStr, sql);
 
+        /// <summary> the number a query gives (an id) </summary>
+        public int Number(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+        }
+
         /// <summary> a control or field of a screen by its name </summary>
         public static T Get<T>(object o, string name)
         {
