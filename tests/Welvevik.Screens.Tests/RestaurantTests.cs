@@ -34,5 +34,18 @@ namespace Welvevik.Screens.Tests
                 Get<TextEdit>(form, "textEdit_Workstation_number").EditValue = "2";
             });
         }
+
+        [Fact]
+        public void DigiScalesAreKeptThroughTheirList()
+        {
+            // a new scale takes number 20 unless changed: taken by the scale there is, so only the one numbered 21 saves
+            db.Sql("insert into MizanNetScale (ScaleID, ModelID, Used, ScaleIP) values (20, 10, 1, N'127.0.0.1')");
+            var list = Open(new ScaleList(false));
+            Assert.Contains("127.0.0.1", Column(list, "ScaleIP"));
+            db.SavedRound<ScaleForm>(list, "ScaleIP", "textEdit_ScaleIP", "127.0.0.9", "127.0.0.2", "127.0.0.3", form =>
+            {
+                if (Get<TextEdit>(form, "textEdit_ScaleIP").Text == "127.0.0.2") Get<DevExpress.XtraEditors.SpinEdit>(form, "spinEdit_ScaleId").Value = 21;
+            });
+        }
     }
 }
