@@ -808,13 +808,17 @@ namespace Welvevik.MODEL.DapperDATA
         /// </summary>
         [Display(Name = "قیمت مصرف کننده")]
         public decimal MasrafkonandehPrice { get; set; }
+        /// <summary> the row buttons InvoiceS2Form's grid shows (less, more, delete), as the kiosk's rows have them </summary>
+        [Display(Name = "کم")] public string MinusRow { get; set; }
+        [Display(Name = "اضافه")] public string PlusRow { get; set; }
+        [Display(Name = "حذف")] public string DelRow { get; set; }
     }
     #endregion
     #region InvoiceSKioskItemGrid
 
     /// <summary>
     /// Grid row for a kiosk quick-sale line. It has the same fields as InvoiceSItemGrid_DapperDATA
-    /// except MasrafkonandehPrice, and it adds MinusRow, PlusRow and DelRow. These three are
+    /// except MasrafkonandehPrice. Its MinusRow, PlusRow and DelRow are
     /// strings captioned for the minus, plus and delete grid actions, not stored amounts.
     /// </summary>
     public class InvoiceSKioskItemGrid_DapperDATA
