@@ -114,7 +114,9 @@ namespace DevExpress.XtraLayout
         public void RestoreLayoutFromXml(string path)
         {
             var byName = Items.Where(i => !string.IsNullOrEmpty(i.Name)).GroupBy(i => i.Name).ToDictionary(g => g.Key, g => g.First());
-            foreach (var e in XDocument.Load(path).Root.Elements("Item"))
+            XDocument doc;
+            using (var s = System.IO.File.OpenRead(path)) doc = XDocument.Load(s);
+            foreach (var e in doc.Root.Elements("Item"))
             {
                 if (!byName.TryGetValue((string)e.Attribute("Name") ?? "", out var i)) continue;
                 if (Enum.TryParse((string)e.Attribute("Visibility"), out LayoutVisibility v)) i.Visibility = v;
