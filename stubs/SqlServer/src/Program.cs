@@ -105,6 +105,8 @@ DO $$ BEGIN CREATE OPERATOR sqlsrv.> (LEFTARG = public.citext, RIGHTARG = intege
 DO $$ BEGIN CREATE OPERATOR sqlsrv.<= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.le); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 DO $$ BEGIN CREATE OPERATOR sqlsrv.>= (LEFTARG = public.citext, RIGHTARG = integer, FUNCTION = sqlsrv.ge); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.str(x numeric, n int DEFAULT 10) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT lpad(round(x)::text, n)';
+-- ISNUMERIC: 1 where the string converts to a number (sign, currency sign, decimal point, exponent), else 0
+CREATE OR REPLACE FUNCTION sqlsrv.isnumeric(x text) RETURNS int LANGUAGE sql IMMUTABLE AS $$SELECT CASE WHEN x ~ '^\s*[-+]?\$?\s*([0-9]+\.?[0-9]*|\.[0-9]+)([eEdD][-+]?[0-9]+)?\s*$' THEN 1 ELSE 0 END$$;
 CREATE OR REPLACE FUNCTION sqlsrv.reseed(t regclass, v bigint) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE c text; m bigint; lo bigint;
 BEGIN

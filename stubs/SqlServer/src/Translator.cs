@@ -18,7 +18,7 @@ namespace SqlServer
             typeof(SqlDataTypeReference), typeof(UserDataTypeReference), typeof(BinaryLiteral), typeof(GlobalVariableExpression),
             typeof(CreateTableStatement), typeof(AlterTableAddTableElementStatement), typeof(AlterTableDropTableElementStatement),
             typeof(AlterTableAlterColumnStatement), typeof(CreateIndexStatement), typeof(TruncateTableStatement),
-            typeof(CreateViewStatement), typeof(AlterViewStatement), typeof(IIfCall),
+            typeof(CreateViewStatement), typeof(AlterViewStatement), typeof(IIfCall), typeof(LikePredicate),
         };
 
         readonly IList<TSqlParserToken> toks;
@@ -130,6 +130,11 @@ namespace SqlServer
                     }
                 case FunctionCall fc: return Function(fc);
                 case IIfCall i: return "CASE WHEN " + Emit(i.Predicate) + " THEN " + Emit(i.ThenExpression) + " ELSE " + Emit(i.ElseExpression) + " END";
+                // LIKE with a character class ('%[^0-9]%'): SIMILAR TO reads % _ and [..] alike; its other operators are escaped, case is ignored as LIKE's
+                case LikePredicate lp:
+                    if (!(lp.SecondExpression is StringLiteral p && p.Value.Contains('[') && lp.EscapeExpression == null)) return Emit(lp.FirstTokenIndex, lp.LastTokenIndex);
+                    return "lower(" + Emit(lp.FirstExpression) + ")" + (lp.NotDefined ? " NOT" : "") + " SIMILAR TO lower('"
+                        + System.Text.RegularExpressions.Regex.Replace(p.Value, @"[|*+?{}()\\]", @"\$0").Replace("'", "''") + "')";
                 case CastCall c: return "CAST(" + Emit(c.Parameter) + " AS " + Type(c.DataType, true) + ")";
                 case ConvertCall c:
                     {
