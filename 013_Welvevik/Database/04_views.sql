@@ -176,7 +176,10 @@ SELECT i.InvoiceId, i.InvoiceNumber, i.InvoiceType, i.InvoiceDate, i.TasviehDate
     i.TotalDiscount, i.TotalPrice, i.TotalProduct, i.TotalVazn, i.SumMaliat, i.SumAvarez, i.Fcart, i.FCheck, i.FNesieh, i.FNaghd, i.Bon, i.GerdShodeh,
     i.Description, i.EndComment, u.UserName, c.CustomerCode, c.FullName AS CustomerName, c.OfficeTel, c.OfficeMobile, c.FaxNo, c.Email, c.WebSite,
     c.EconomicCode, c.AliasName, c.NationCode, c.ConnectCustName, c.Address, ISNULL(m.Mandeh, 0) AS sum_mandeh,
-    iv.Darsad_Porsant, iv.Value_Porsant, vc.FullName AS VasetehName, ISNULL(vm.Mandeh, 0) AS VasetehMandeh
+    iv.Darsad_Porsant, iv.Value_Porsant, vc.FullName AS VasetehName, ISNULL(vm.Mandeh, 0) AS VasetehMandeh,
+    i.CustomerId, i.UserId, iv.VasetehId, vc.VasetehGroupId, vg.VasetehGroupName, c.CustomerGroupId, cg.CustomerGroupName,
+    c.CustomerWorkTypeId, cwt.CustomerWorkTypeName, c.CustomerWorkId, cw.CustomerWorkName, c.PakhshCenterId, pc.PakhshCenterName,
+    c.RegionId, r.RegionName, c.PakhshZoneId, pz.PakhshZoneName, c.MasirId, am.MasirName
 FROM dbo.Invoice AS i
     LEFT OUTER JOIN dbo.Sanad AS s ON i.SanadId = s.SanadId
     LEFT OUTER JOIN dbo.Users AS u ON i.UserId = u.UserId
@@ -185,6 +188,14 @@ FROM dbo.Invoice AS i
     LEFT OUTER JOIN dbo.InvoiceVaseteh AS iv ON i.InvoiceId = iv.InvoiceId
     LEFT OUTER JOIN dbo.Customer AS vc ON iv.VasetehId = vc.CustomerId
     LEFT OUTER JOIN dbo.CustomerMandeh AS vm ON iv.VasetehId = vm.CustomerId
+    LEFT OUTER JOIN dbo.VasetehGroup AS vg ON vc.VasetehGroupId = vg.VasetehGroupId
+    LEFT OUTER JOIN dbo.CustomerGroup AS cg ON c.CustomerGroupId = cg.CustomerGroupId
+    LEFT OUTER JOIN dbo.CustomerWorkType AS cwt ON c.CustomerWorkTypeId = cwt.CustomerWorkTypeId
+    LEFT OUTER JOIN dbo.CustomerWork AS cw ON c.CustomerWorkId = cw.CustomerWorkId
+    LEFT OUTER JOIN dbo.PakhshCenter AS pc ON c.PakhshCenterId = pc.PakhshCenterId
+    LEFT OUTER JOIN dbo.Region AS r ON c.RegionId = r.RegionId
+    LEFT OUTER JOIN dbo.PakhshZone AS pz ON c.PakhshZoneId = pz.PakhshZoneId
+    LEFT OUTER JOIN dbo.AndroidMasir AS am ON c.MasirId = am.MasirId
 GO
 CREATE VIEW [dbo].[InvoiceItemDT]
 AS

@@ -9,7 +9,7 @@ namespace Welvevik.WinUI.Forms
     /// </summary>
     public class MySimpleBasedSizableNoButtonForm : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>The layout file; the derived form names it (user id in the name).</summary>
+        /// <summary>The layout file, named after the form and the user as the screens name theirs; a derived form may name its own.</summary>
         protected string mListLayout;
 
         public MySimpleBasedSizableNoButtonForm()
@@ -25,6 +25,7 @@ namespace Welvevik.WinUI.Forms
             this.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.Name = "MySimpleBasedSizableNoButtonForm";
             this.ResumeLayout(false);
+            mListLayout = SplashForm.mySaveLayoutPath + "\\" + GetType().Name + "Layout" + HomePageForm.CurrentUser_Data?.UserId + ".xml";
         }
 
         /// <summary>Writes Arabic Yeh and Kaf as the Persian letters (the same rule as CommonDA.SafeFarsiStr).</summary>
