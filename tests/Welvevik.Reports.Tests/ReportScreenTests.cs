@@ -27,17 +27,15 @@ namespace Welvevik.Reports.Tests
         }
 
         /// <summary>
-        /// the settings the program reads from its .config: 013_Welvevik/App.config, read in place of the test
-        /// runner's, which has none (Mono's own configuration objects, set by reflection)
+        /// the settings the program reads from its .config: the built Welvevik.exe.config (copied beside the tests with
+        /// Welvevik.exe), read in place of the test runner's, which has none (Mono's own configuration objects, set by reflection)
         /// </summary>
         static void ProgramSettings()
         {
             if (System.Configuration.ConfigurationManager.AppSettings["viewInMdiParent"] != null) return;
-            string dir = System.IO.Path.GetDirectoryName(typeof(ReportScreenTests).Assembly.Location);
-            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "013_Welvevik", "App.config"))) dir = System.IO.Path.GetDirectoryName(dir);
             const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
             var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
-            setup.ConfigurationFile = System.IO.Path.Combine(dir, "013_Welvevik", "App.config");
+            setup.ConfigurationFile = typeof(HomePageForm).Assembly.Location + ".config";
             var manager = typeof(System.Configuration.ConfigurationManager);
             manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
