@@ -321,7 +321,10 @@ namespace Welvevik.Reports.Tests
             var months = rows("gridControl_AyyamF");
             Assert.Equal(12, months.Rows.Count);
             Assert.Equal("فروردین", months.Rows[0]["MonthName"]);
+            // closing saves the window's place (its layout file) with no error shown
+            db.Messages.Clear();
             form.Close();
+            Assert.Empty(db.Messages);
         }
 
         [Fact]
