@@ -37,5 +37,15 @@ namespace Welvevik.Screens.Tests
                 form => Get<TextEdit>(form, "textEdit_MachinPelak").EditValue = "12ب345");
             Assert.Contains("لطفا نام ماشین را وارد نمایید", db.Messages);
         }
+
+        [Fact]
+        public void ANewCustomerWorkIsOfferedTheCodeAfterTheLargestNumericOne()
+        {
+            db.Sql("insert into CustomerWork (CustomerWorkId, CustomerWorkCode, CustomerWorkName) values (901, N'907', N'بنایی'), (902, N'ab', N'نقاشی'), (903, N'9.5', N'گچ کاری')");
+            db.Messages.Clear();
+            using (var form = new CustomerWorkForm())
+                Assert.Equal("908", Convert.ToString(Get<TextEdit>(form, "textEdit_CustomerWorkCode").EditValue));
+            Assert.Empty(db.Messages);
+        }
     }
 }
