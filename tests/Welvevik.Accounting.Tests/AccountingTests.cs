@@ -292,6 +292,11 @@ namespace Welvevik.Accounting.Tests
             int sanad = Convert.ToInt32(Scalar("select max(SanadId) from Sanad where SaveFromAuto = 1"));
             Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bed) from SanadDetail where SanadId = " + sanad + " and Col_Code = '101'")));
             Assert.Equal(500000m, Convert.ToDecimal(Scalar("select sum(Bes) from SanadDetail where SanadId = " + sanad)));
+            // the party's invoices to settle open from the toolbar
+            db.Messages.Clear();
+            bool settle = false;
+            Dialog<InvoicesTasviehForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_TasviyehOfFactor").PerformClick(), f => { settle = true; f.Close(); });
+            Assert.True(settle, string.Join("\n", db.Messages));
             form.Close();
         }
 
