@@ -72,5 +72,15 @@ namespace Welvevik.Screens.Tests
             db.SavedRound<AdjustmentForm>(list, "AdjustmentName", "textEdit_AdjustmentName", "menu-کرایه", "menu-تخفیف", "menu-تخفیف ویژه",
                 form => Get<LookUpEdit>(form, "lookUpEdit_Sarfasl").EditValue = account, System.Windows.Forms.DialogResult.No);
         }
+
+        [Fact]
+        public void ANewCustomerWorkIsOfferedTheCodeAfterTheLargestNumericOne()
+        {
+            db.Sql("insert into CustomerWork (CustomerWorkId, CustomerWorkCode, CustomerWorkName) values (901, N'907', N'بنایی'), (902, N'ab', N'نقاشی'), (903, N'9.5', N'گچ کاری')");
+            db.Messages.Clear();
+            using (var form = new CustomerWorkForm())
+                Assert.Equal("908", Convert.ToString(Get<TextEdit>(form, "textEdit_CustomerWorkCode").EditValue));
+            Assert.Empty(db.Messages);
+        }
     }
 }
