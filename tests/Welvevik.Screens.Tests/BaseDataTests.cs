@@ -37,5 +37,50 @@ namespace Welvevik.Screens.Tests
                 form => Get<TextEdit>(form, "textEdit_MachinPelak").EditValue = "12ب345");
             Assert.Contains("لطفا نام ماشین را وارد نمایید", db.Messages);
         }
+
+        [Fact]
+        public void UnitsAreKeptThroughTheirList()
+        {
+            db.Sql("insert into UOM (UOMName, ShenasehInTAX) values (N'کارتن', N'0')");
+            var list = Open(new UOMList(true));
+            Assert.Contains("کارتن", Column(list, "UOMName"));
+            db.SavedRound<UOMForm>(list, "UOMName", "textEdit_UOMName", "کارتن", "بسته", "جعبه", refuse: System.Windows.Forms.DialogResult.No);
+        }
+
+        [Fact]
+        public void DiscountCardsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into RFID (RFIDValue, RFIDType, UserId) values (N'menu-rf-1', 0, 1)");
+            var list = Open(new RFIDList(false));
+            Assert.Contains("menu-rf-1", Column(list, "RFIDValue"));
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            db.SavedRound<RFIDForm>(list, "RFIDValue", "textEdit_RFIDValue", null, "menu-rf-2", "menu-rf-3");
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.Contains("لطفا مقدار حافظه کارت را وارد نمایید", db.Messages);
+        }
+
+        [Fact]
+        public void InvoiceFactorsAreKeptThroughTheirList()
+        {
+            // a factor posts to a general account with no subsidiary under it
+            const string leaf = "select min(SarfaslId) from Sarfasl s where Moien_Code = '' and Tafzili_Code = '' and not exists (select * from Sarfasl c where c.Col_Code = s.Col_Code and c.Moien_Code <> '')";
+            int account = db.Number(leaf);
+            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) values (" + account + ", N'menu-کرایه', N'menu-کرایه', 1, 0, 0)");
+            var list = Open(new AdjustmentList(false));
+            Assert.Contains("menu-کرایه", Column(list, "AdjustmentName"));
+            db.SavedRound<AdjustmentForm>(list, "AdjustmentName", "textEdit_AdjustmentName", "menu-کرایه", "menu-تخفیف", "menu-تخفیف ویژه",
+                form => Get<LookUpEdit>(form, "lookUpEdit_Sarfasl").EditValue = account, System.Windows.Forms.DialogResult.No);
+        }
+
+        [Fact]
+        public void ANewCustomerWorkIsOfferedTheCodeAfterTheLargestNumericOne()
+        {
+            db.Sql("insert into CustomerWork (CustomerWorkId, CustomerWorkCode, CustomerWorkName) values (901, N'907', N'بنایی'), (902, N'ab', N'نقاشی'), (903, N'9.5', N'گچ کاری')");
+            db.Messages.Clear();
+            using (var form = new CustomerWorkForm())
+                Assert.Equal("908", Convert.ToString(Get<TextEdit>(form, "textEdit_CustomerWorkCode").EditValue));
+            Assert.Empty(db.Messages);
+        }
     }
 }

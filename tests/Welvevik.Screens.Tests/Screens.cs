@@ -33,6 +33,7 @@ namespace Welvevik.Screens.Tests
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
             foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
                 global::Welvevik.Tests.Database.Run(ConStr, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", file)));
+            ProgramSettings();
 
             SplashForm.ConStr = ConStr;
             SplashForm.myDataBase = Name;
@@ -52,6 +53,19 @@ namespace Welvevik.Screens.Tests
             }
         }
 
+        /// <summary>
+        /// the settings the program reads from its .config: the built Welvevik.exe.config (copied beside the tests with
+        /// Welvevik.exe), read in place of the test runner's, which has none (Mono's own configuration objects, set by reflection)
+        /// </summary>
+        static void ProgramSettings()
+        {
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic;
+            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", hidden).GetValue(AppDomain.CurrentDomain);
+            setup.ConfigurationFile = typeof(HomePageForm).Assembly.Location + ".config";
+            var manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            manager.GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+
         /// <summary> a party, made as the model tests make one </summary>
         public int Customer(string code)
         {
@@ -64,6 +78,13 @@ namespace Welvevik.Screens.Tests
         }
 
         public void Sql(string sql) => global::Welvevik.Tests.Database.Run(ConStr, sql);
+
+        /// <summary> the number a query gives (an id) </summary>
+        public int Number(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+        }
 
         /// <summary> a control or field of a screen by its name </summary>
         public static T Get<T>(object o, string name)
@@ -156,10 +177,11 @@ namespace Welvevik.Screens.Tests
 
         /// <summary>
         /// the round of a list whose form saves itself (a navigated form; its confirm button also closes it): an
-        /// empty <paramref name="field"/> and, answered Cancel, the name of <paramref name="existing"/> save nothing;
-        /// then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
+        /// empty <paramref name="field"/> and, answered Cancel (or <paramref name="refuse"/>), the name of <paramref name="existing"/>
+        /// (when the form checks one) save nothing; then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
         /// </summary>
-        public void SavedRound<TForm>(Form list, string column, string field, string existing, string name, string renamed, Action<TForm> more = null) where TForm : Form
+        public void SavedRound<TForm>(Form list, string column, string field, string existing, string name, string renamed, Action<TForm> more = null,
+            DialogResult refuse = DialogResult.Cancel) where TForm : Form
         {
             Action<string, string> save = (button, value) => Press<TForm>(list, button, form =>
             {
@@ -169,11 +191,14 @@ namespace Welvevik.Screens.Tests
             });
             int rows = Column(list, column).Count;
             save("barButtonItem_New", "");
-            Answer = DialogResult.Cancel;
-            save("barButtonItem_New", existing);
-            Answer = DialogResult.OK;
+            if (existing != null)
+            {
+                Answer = refuse;
+                save("barButtonItem_New", existing);
+                Answer = DialogResult.OK;
+                Assert.Contains(Messages, m => m.Contains("تکراری"));
+            }
             Assert.Equal(rows, Column(list, column).Count);
-            Assert.Contains(Messages, m => m.Contains("تکراری"));
 
             save("barButtonItem_New", name);
             Assert.True(Column(list, column).Contains(name), string.Join("\n", Messages));
