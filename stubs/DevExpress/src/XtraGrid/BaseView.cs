@@ -349,7 +349,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsEmpty => Source.Count == 0;
         public int TopRowIndex { get => Grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (Grid != null && value >= 0 && value < Grid.Rows.Count) Grid.FirstDisplayedScrollingRowIndex = value; } }
 
-        internal object RowAt(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : null;
+        internal object RowAt(int rowHandle) => IsDataRow(rowHandle) ? Source[rowHandle] : rowHandle == GridControl.NewItemRowHandle ? newItem : null;
+        /// <summary> the row AddNewRow added, reached through NewItemRowHandle until UpdateCurrentRow ends its editing </summary>
+        private object newItem;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row ?? GetRow(rowHandle) as DataRow;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
@@ -505,6 +507,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!Source.AllowNew) return;
             Source.AddNew();
             int h = Source.Count - 1;
+            newItem = Source[h];
             rowModified = true;
             FocusedRowHandle = h;
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
@@ -522,6 +525,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UpdateCurrentRow()
         {
             Grid?.EndEdit();
+            newItem = null;
             try { Source.EndEdit(); } catch (Exception ex) when (ex is ConstraintException || ex is NoNullAllowedException) { MessageBox.Show(ex.Message); return false; }
             UpdateFooter();
             return true;

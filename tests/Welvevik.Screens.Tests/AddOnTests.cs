@@ -1,0 +1,89 @@
+using System;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the add-on jobs of the menu (instalments, printing-house orders): lists whose forms save and stay open </summary>
+    [Collection("screens")]
+    public class AddOnTests
+    {
+        readonly Screens db;
+        public AddOnTests(Screens db) { this.db = db; }
+
+        /// <summary> the opening voucher (id 1), made permanent: both forms date their vouchers against it </summary>
+        void OpeningVoucher() => db.Sql("if not exists (select * from Sanad where SanadId = 1) begin set identity_insert Sanad on; " +
+            "insert into Sanad (SanadId, SanadDate, SanadNumber1, sanadnumber2, End_Save, Comment) values (1, '2000-01-01', 1, 0, 1, N'افتتاحیه'); set identity_insert Sanad off end");
+
+        [Fact]
+        public void InstalmentsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            OpeningVoucher();
+            int customer = db.Customer("menu2-gh");
+            db.Sql("insert into Ghest (CustomerId, IsOut, GhestDate, Price, Descriptoin, UserId) values (" + customer + ", 1, getdate(), 500, N'menu2-قسط اول', 1)");
+            var list = Open(new GhestList(false));
+            Assert.Contains("menu2-قسط اول", Column(list, "Description"));
+
+            // an empty schedule is refused; 900,000 in three saves the contract, its rows and no voucher (no interest set)
+            Press<GhestForm>(list, "barButtonItem_New", form =>
+            {
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط دوم";
+                Get<TextEdit>(form, "textEdit_Few").EditValue = 3;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 900000m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            Assert.Contains("جدول اقساط خالی می باشد", db.Messages);
+            Assert.True(Column(list, "Description").Contains("menu2-قسط دوم"), string.Join("\n", db.Messages));
+            Assert.Equal(3, db.Number("select count(*) from GhestItem i join Ghest g on g.GhestId = i.GhestId where g.Descriptoin = N'menu2-قسط دوم'"));
+
+            Focus(list, "Description", "menu2-قسط دوم");
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            Assert.DoesNotContain("menu2-قسط دوم", Column(list, "Description"));
+            list.Close();
+        }
+
+        [Fact]
+        public void PrintOrdersAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            OpeningVoucher();
+            int customer = db.Customer("menu2-ch");
+            db.Sql("update Customer set Kharid = 1 where CustomerId = " + customer);
+            db.Sql("insert into SefareshChap (ShomarehKol, SefareshType, SefareshNumber, SefareshDate, SefareshTime, TahvilDate, TahvilTime, Description, SanadCommentLine, CustomerId, UserId) " +
+                   "values (90, 'C', 90, getdate(), N'10:00', getdate(), N'10:00', N'menu2-کارت ویزیت', N'menu2-کارت ویزیت', " + customer + ", 1)");
+            var list = Open(new SefareshChapList(true));
+            Assert.Contains("menu2-کارت ویزیت", Column(list, "Description"));
+
+            // the order form saves itself and stays open for the next order: an empty description is refused
+            Action<string, string> save = (button, text) => Press<SefareshChapForm>(list, button, form =>
+            {
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = "";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = text;
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            int rows = db.Number("select count(*) from SefareshChap");
+            save("barButtonItem_New", "menu2-سربرگ");
+            Assert.True(rows + 1 == db.Number("select count(*) from SefareshChap"), string.Join("\n", db.Messages));
+            Assert.Contains("menu2-سربرگ", Column(list, "Description"));
+            Focus(list, "Description", "menu2-سربرگ");
+            save("barButtonItem_Edit", "menu2-سربرگ رنگی");
+            Assert.Contains("menu2-سربرگ رنگی", Column(list, "Description"));
+            Assert.DoesNotContain("menu2-سربرگ", Column(list, "Description"));
+
+            Focus(list, "Description", "menu2-سربرگ رنگی");
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            Assert.DoesNotContain("menu2-سربرگ رنگی", Column(list, "Description"));
+            list.Close();
+        }
+    }
+}
