@@ -56,6 +56,10 @@ namespace Welvevik.Screens.Tests
             OpeningVoucher();
             int customer = db.Customer("menu2-ch");
             db.Sql("update Customer set Kharid = 1 where CustomerId = " + customer);
+            // an order opened for editing offers the card-reader accounts and needs one
+            db.Sql("insert into Banks (BankName) values (N'menu2-ملت')\n" +
+                   "insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Pos_Connected, Col_Code, Moien_Code, Tafzili_Code) " +
+                   "select BankId, N'مرکزی', '1', 0, 'menu2-1', 1, 1, '1', '102', '', '' from Banks where BankName = N'menu2-ملت'");
             db.Sql("insert into SefareshChap (ShomarehKol, SefareshType, SefareshNumber, SefareshDate, SefareshTime, TahvilDate, TahvilTime, Description, SanadCommentLine, CustomerId, UserId) " +
                    "values (90, 'C', 90, getdate(), N'10:00', getdate(), N'10:00', N'menu2-کارت ویزیت', N'menu2-کارت ویزیت', " + customer + ", 1)");
             var list = Open(new SefareshChapList(true));
@@ -77,7 +81,7 @@ namespace Welvevik.Screens.Tests
             Assert.Contains("menu2-سربرگ", Column(list, "Description"));
             Focus(list, "Description", "menu2-سربرگ");
             save("barButtonItem_Edit", "menu2-سربرگ رنگی");
-            Assert.Contains("menu2-سربرگ رنگی", Column(list, "Description"));
+            Assert.True(Column(list, "Description").Contains("menu2-سربرگ رنگی"), string.Join("\n", db.Messages));
             Assert.DoesNotContain("menu2-سربرگ", Column(list, "Description"));
 
             Focus(list, "Description", "menu2-سربرگ رنگی");
