@@ -89,5 +89,55 @@ namespace Welvevik.Screens.Tests
             Assert.DoesNotContain("menu2-سربرگ رنگی", Column(list, "Description"));
             list.Close();
         }
+
+        [Fact]
+        public void DiscountCodesAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into DiscountTarh (DiscountTarhName) values (N'menu2-طرح')\n" +
+                   "insert into DiscountGroup (DiscountGroupName, DiscountTarhId, IsActive, FewMasraf, Expireday) select N'menu2-گروه', DiscountTarhId, 1, 1, 30 from DiscountTarh where DiscountTarhName = N'menu2-طرح'\n" +
+                   "insert into DiscountCode (DiscountGroupId, PreText, PostText, FewCode, CreatedDate, IsActive, UserId, Description) " +
+                   "select DiscountGroupId, N'', N'', 0, cast(getdate() as date), 1, 1, N'menu2-کد اول' from DiscountGroup where DiscountGroupName = N'menu2-گروه'");
+            var list = Open(new DiscountCodeList(false, true));
+            Assert.Contains("menu2-کد اول", Column(list, "DiscountCodeDescription"));
+
+            // an inactive code with no reason is refused; two codes numbered from 500 are made
+            Press<DiscountCodeForm>(list, "barButtonItem_New", form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_IsActive").Checked = false;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_IsActive").Checked = true;
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-کد دوم";
+                Get<TextEdit>(form, "textEdit_PreText").EditValue = "menu2-";
+                Get<SpinEdit>(form, "spinEdit_FewCode").EditValue = 2m;
+                Get<SpinEdit>(form, "spinEdit_StartNumberCode").EditValue = 500m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("کاربر گرامی :\n\nلطفا علت غیر فعال شدن را وارد نمایید", db.Messages);
+            Assert.True(Column(list, "DiscountCodeDescription").Contains("menu2-کد دوم"), string.Join("\n", db.Messages));
+            Assert.Equal(1, db.Number("select count(*) from DiscountCodeItem where DiscountCode = N'menu2-501'"));
+
+            Focus(list, "DiscountCodeDescription", "menu2-کد دوم");
+            Press<DiscountCodeForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-کد سوم";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("menu2-کد سوم", Column(list, "DiscountCodeDescription"));
+
+            // a batch with codes is kept; the one with none is deleted
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            foreach (var batch in new[] { "menu2-کد سوم", "menu2-کد اول" })
+            {
+                Focus(list, "DiscountCodeDescription", batch);
+                Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            }
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.Contains(db.Messages, m => m.Contains("بدلیل اینکه این دسته کد دارای کد تخفیف می باشد"));
+            Assert.Equal(new[] { "menu2-کد سوم" }, Column(list, "DiscountCodeDescription"));
+            list.Close();
+        }
     }
 }
