@@ -139,5 +139,48 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new[] { "menu2-کد سوم" }, Column(list, "DiscountCodeDescription"));
             list.Close();
         }
+
+        [Fact]
+        public void SubGroupReorderPointsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            int tools = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'menu2-ابزار') select scope_identity()");
+            int empty = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'menu2-خالی') select scope_identity()");
+            int screws = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'menu2-پیچ', " + tools + ") select scope_identity()");
+            int nuts = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'menu2-مهره', " + tools + ") select scope_identity()");
+            db.Sql("insert into ProductSubGroupReorderPoint (ProductSubGroupId, ReorderPoint) values (" + screws + ", 10)");
+            var list = Open(new ProductSubGroupReorderPointList(false));
+            Assert.Contains("menu2-پیچ", Column(list, "ProductSubGroupName"));
+
+            // a main group with no sub-group is refused
+            Press<ProductSubGroupReorderPointForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = empty;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = tools;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = nuts;
+                Get<TextEdit>(form, "textEdit_ReorderPoint").EditValue = "25";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("لطفا گروه فرعی را مشخص نمایید", db.Messages);
+            Assert.Equal(25, db.Number("select ReorderPoint from ProductSubGroupReorderPoint where ProductSubGroupId = " + nuts));
+
+            Focus(list, "ProductSubGroupName", "menu2-مهره");
+            Press<ProductSubGroupReorderPointForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_ReorderPoint").EditValue = "30";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(30, db.Number("select ReorderPoint from ProductSubGroupReorderPoint where ProductSubGroupId = " + nuts));
+
+            Focus(list, "ProductSubGroupName", "menu2-مهره");
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.DoesNotContain("menu2-مهره", Column(list, "ProductSubGroupName"));
+            list.Close();
+        }
     }
 }
