@@ -182,5 +182,43 @@ namespace Welvevik.Screens.Tests
             Assert.DoesNotContain("menu2-مهره", Column(list, "ProductSubGroupName"));
             list.Close();
         }
+
+        [Fact]
+        public void MahakScalesAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into SolriVel (ScaleTypeNameIndex, ScaleId, ShopName, ConnectionType, SolriVelIp, NetworkPortNumber, ComPort, ClientNameOfComScale) values (0, 1, N'menu2-شعبه', 1, N'127.0.0.1', 5001, N'', N'')");
+            var list = Open(new SolriVelList(false));
+            Assert.Contains("127.0.0.1", Column(list, "SolriVelIp"));
+
+            // a network scale with no address is refused, one with a taken scale number is not saved
+            Action<string, string, int> save = (button, ip, number) => Press<SolriVelForm>(list, button, form =>
+            {
+                Get<RadioGroup>(form, "radioGroup_ConnectionType").SelectedIndex = 1;
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = "";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = ip;
+                Get<SpinEdit>(form, "spinEdit_ScaleId").Value = number;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            save("barButtonItem_New", "127.0.0.2", 1);
+            Assert.Contains("لطفا آی پی ترازو را مشخص نمایید", db.Messages);
+            Assert.Contains(db.Messages, m => m.Contains("شماره ترازو تکراری است"));
+            save("barButtonItem_New", "127.0.0.2", 2);
+            Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, Column(list, "SolriVelIp"));
+            Focus(list, "SolriVelIp", "127.0.0.2");
+            save("barButtonItem_Edit", "127.0.0.3", 2);
+            Assert.Contains("127.0.0.3", Column(list, "SolriVelIp"));
+            Assert.DoesNotContain("127.0.0.2", Column(list, "SolriVelIp"));
+
+            Focus(list, "SolriVelIp", "127.0.0.3");
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.DoesNotContain("127.0.0.3", Column(list, "SolriVelIp"));
+            list.Close();
+        }
     }
 }
