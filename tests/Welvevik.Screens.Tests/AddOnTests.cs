@@ -220,5 +220,45 @@ namespace Welvevik.Screens.Tests
             Assert.DoesNotContain("127.0.0.3", Column(list, "SolriVelIp"));
             list.Close();
         }
+
+        /// <summary>
+        /// the payroll list keeps no rows of its own (its first commit loads none and offers no edit or delete):
+        /// New asks the month and opens that month's payroll over the staff
+        /// </summary>
+        [Fact]
+        public void NewPayrollAsksItsMonthAndListsTheStaff()
+        {
+            int clerk = db.Customer("menu2-sal");
+            db.Sql("update Customer set Personel = 1, FullName = N'menu2-حسابدار' where CustomerId = " + clerk);
+            var list = new SalaryList(false);
+            list.Show();
+            string title = null;
+            var staff = new System.Collections.Generic.List<string>();
+            // the payroll opens after the month dialog has closed: a timer of its own reads and closes it
+            var read = new System.Windows.Forms.Timer { Interval = 100 };
+            read.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f is Welvevik.WinUI.Forms.Salary.SalaryForm payroll && f.Visible)
+                    {
+                        title = payroll.Text;
+                        var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(payroll, "gridView1");
+                        try { for (int i = 0; i < view.DataRowCount; i++) staff.Add(Convert.ToString(view.GetRowCellValue(i, "FullName"))); }
+                        finally { payroll.Close(); }
+                        return;
+                    }
+            };
+            read.Start();
+            Dialog<Welvevik.WinUI.Forms.Salary.GetSalaryYearMonthForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), month =>
+            {
+                Get<TextEdit>(month, "textEdit_SalaryShamsiYear").EditValue = 1404;
+                Get<ComboBoxEdit>(month, "comboBoxEdit_SalaryShamsiMonth").SelectedIndex = 6;
+                Get<SimpleButton>(month, "simpleButton_Taeed").PerformClick();
+            });
+            read.Dispose();
+            Assert.Equal("لیست حقوق و مزایای مهر ماه 1404 - 1404/07", title);
+            Assert.Contains("menu2-حسابدار", staff);
+            list.Close();
+        }
     }
 }
