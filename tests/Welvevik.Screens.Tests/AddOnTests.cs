@@ -7,7 +7,7 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Screens.Tests
 {
-    /// <summary> the add-on jobs of the menu (instalments, printing-house orders): lists whose forms save and stay open </summary>
+    /// <summary> the menu lists with a form the other screen tests leave: instalments, printing orders, discount codes, reorder points, Mahak scales, payroll </summary>
     [Collection("screens")]
     public class AddOnTests
     {

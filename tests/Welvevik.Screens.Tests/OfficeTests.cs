@@ -23,7 +23,7 @@ namespace Welvevik.Screens.Tests
             });
 
         [Fact]
-        public void FileCartonsAreListedAndARowNumberIsNotTakenTwice()
+        public void FileCartonsAreKeptThroughTheirListAndARowNumberIsNotTakenTwice()
         {
             db.Sql("insert into Mozo (MozoName, MozoCode) values (N'قراردادها', N'5')");
             db.Sql("insert into KartonParvandeh (MozoId, Radif, KartonNumber1, KartonNumber2, PooshehNo, Sharh, UserId) select MozoId, 1, N'5', N'1', 1, N'اول', "
@@ -34,10 +34,14 @@ namespace Welvevik.Screens.Tests
             Save(list, "barButtonItem_New", "1", "دوم");
             Assert.DoesNotContain("دوم", Column(list, "Sharh"));
             Assert.Contains("شماره ردیف تکراری است . ", db.Messages);
+            Save(list, "barButtonItem_New", "2", "دوم");
+            Focus(list, "Sharh", "دوم");
+            Save(list, "barButtonItem_Edit", null, "سوم");
+            Assert.Equal(new[] { "اول", "سوم" }, Column(list, "Sharh"));
 
             Focus(list, "Sharh", "اول");
             Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
-            Assert.Empty(Column(list, "Sharh"));
+            Assert.Equal(new[] { "سوم" }, Column(list, "Sharh"));
             list.Close();
         }
 
