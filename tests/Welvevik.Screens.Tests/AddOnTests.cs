@@ -88,8 +88,6 @@ namespace Welvevik.Screens.Tests
             Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
             Assert.DoesNotContain("menu2-سربرگ رنگی", Column(list, "Description"));
             list.Close();
-            // the bank statement of the menu test reads every column of an account this one leaves empty
-            db.Sql("delete from BankAccounts where AccountNumber = 'menu2-1'");
         }
 
         [Fact]
