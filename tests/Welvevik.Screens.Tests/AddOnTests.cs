@@ -1,0 +1,264 @@
+using System;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the menu lists with a form the other screen tests leave: instalments, printing orders, discount codes, reorder points, Mahak scales, payroll </summary>
+    [Collection("screens")]
+    public class AddOnTests
+    {
+        readonly Screens db;
+        public AddOnTests(Screens db) { this.db = db; }
+
+        /// <summary> the opening voucher (id 1), made permanent: both forms date their vouchers against it </summary>
+        void OpeningVoucher() => db.Sql("if not exists (select * from Sanad where SanadId = 1) begin set identity_insert Sanad on; " +
+            "insert into Sanad (SanadId, SanadDate, SanadNumber1, sanadnumber2, End_Save, Comment) values (1, '2000-01-01', 1, 0, 1, N'افتتاحیه'); set identity_insert Sanad off end");
+
+        [Fact]
+        public void InstalmentsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            OpeningVoucher();
+            int customer = db.Customer("menu2-gh");
+            db.Sql("insert into Ghest (CustomerId, IsOut, GhestDate, Price, Descriptoin, UserId) values (" + customer + ", 1, getdate(), 500, N'menu2-قسط اول', 1)");
+            var list = Open(new GhestList(false));
+            Assert.Contains("menu2-قسط اول", Column(list, "Description"));
+
+            // an empty schedule is refused; 900,000 in three saves the contract, its rows and no voucher (no interest set)
+            Press<GhestForm>(list, "barButtonItem_New", form =>
+            {
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط دوم";
+                Get<TextEdit>(form, "textEdit_Few").EditValue = 3;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 900000m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            Assert.Contains("جدول اقساط خالی می باشد", db.Messages);
+            Assert.True(Column(list, "Description").Contains("menu2-قسط دوم"), string.Join("\n", db.Messages));
+            Assert.Equal(3, db.Number("select count(*) from GhestItem i join Ghest g on g.GhestId = i.GhestId where g.Descriptoin = N'menu2-قسط دوم'"));
+
+            Focus(list, "Description", "menu2-قسط دوم");
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            Assert.DoesNotContain("menu2-قسط دوم", Column(list, "Description"));
+            list.Close();
+        }
+
+        [Fact]
+        public void PrintOrdersAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            OpeningVoucher();
+            int customer = db.Customer("menu2-ch");
+            db.Sql("update Customer set Kharid = 1 where CustomerId = " + customer);
+            // an order opened for editing offers the card-reader accounts and needs one
+            db.Sql("insert into Banks (BankName) values (N'menu2-ملت')\n" +
+                   "insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Pos_Connected, Col_Code, Moien_Code, Tafzili_Code) " +
+                   "select BankId, N'مرکزی', '1', 0, 'menu2-1', 1, 1, '1', '102', '', '' from Banks where BankName = N'menu2-ملت'");
+            db.Sql("insert into SefareshChap (ShomarehKol, SefareshType, SefareshNumber, SefareshDate, SefareshTime, TahvilDate, TahvilTime, Description, SanadCommentLine, CustomerId, UserId) " +
+                   "values (90, 'C', 90, getdate(), N'10:00', getdate(), N'10:00', N'menu2-کارت ویزیت', N'menu2-کارت ویزیت', " + customer + ", 1)");
+            var list = Open(new SefareshChapList(true));
+            Assert.Contains("menu2-کارت ویزیت", Column(list, "Description"));
+
+            // the order form saves itself and stays open for the next order: an empty description is refused
+            Action<string, string> save = (button, text) => Press<SefareshChapForm>(list, button, form =>
+            {
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = "";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = text;
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            int rows = db.Number("select count(*) from SefareshChap");
+            save("barButtonItem_New", "menu2-سربرگ");
+            Assert.True(rows + 1 == db.Number("select count(*) from SefareshChap"), string.Join("\n", db.Messages));
+            Assert.Contains("menu2-سربرگ", Column(list, "Description"));
+            Focus(list, "Description", "menu2-سربرگ");
+            save("barButtonItem_Edit", "menu2-سربرگ رنگی");
+            Assert.True(Column(list, "Description").Contains("menu2-سربرگ رنگی"), string.Join("\n", db.Messages));
+            Assert.DoesNotContain("menu2-سربرگ", Column(list, "Description"));
+
+            Focus(list, "Description", "menu2-سربرگ رنگی");
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            Assert.DoesNotContain("menu2-سربرگ رنگی", Column(list, "Description"));
+            list.Close();
+        }
+
+        [Fact]
+        public void DiscountCodesAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into DiscountTarh (DiscountTarhName) values (N'menu2-طرح')\n" +
+                   "insert into DiscountGroup (DiscountGroupName, DiscountTarhId, IsActive, FewMasraf, Expireday) select N'menu2-گروه', DiscountTarhId, 1, 1, 30 from DiscountTarh where DiscountTarhName = N'menu2-طرح'\n" +
+                   "insert into DiscountCode (DiscountGroupId, PreText, PostText, FewCode, CreatedDate, IsActive, UserId, Description) " +
+                   "select DiscountGroupId, N'', N'', 0, cast(getdate() as date), 1, 1, N'menu2-کد اول' from DiscountGroup where DiscountGroupName = N'menu2-گروه'");
+            var list = Open(new DiscountCodeList(false, true));
+            Assert.Contains("menu2-کد اول", Column(list, "DiscountCodeDescription"));
+
+            // an inactive code with no reason is refused; two codes numbered from 500 are made
+            Press<DiscountCodeForm>(list, "barButtonItem_New", form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_IsActive").Checked = false;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_IsActive").Checked = true;
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-کد دوم";
+                Get<TextEdit>(form, "textEdit_PreText").EditValue = "menu2-";
+                Get<SpinEdit>(form, "spinEdit_FewCode").EditValue = 2m;
+                Get<SpinEdit>(form, "spinEdit_StartNumberCode").EditValue = 500m;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("کاربر گرامی :\n\nلطفا علت غیر فعال شدن را وارد نمایید", db.Messages);
+            Assert.True(Column(list, "DiscountCodeDescription").Contains("menu2-کد دوم"), string.Join("\n", db.Messages));
+            Assert.Equal(1, db.Number("select count(*) from DiscountCodeItem where DiscountCode = N'menu2-501'"));
+
+            Focus(list, "DiscountCodeDescription", "menu2-کد دوم");
+            Press<DiscountCodeForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-کد سوم";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("menu2-کد سوم", Column(list, "DiscountCodeDescription"));
+
+            // a batch with codes is kept; the one with none is deleted
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            foreach (var batch in new[] { "menu2-کد سوم", "menu2-کد اول" })
+            {
+                Focus(list, "DiscountCodeDescription", batch);
+                Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            }
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.Contains(db.Messages, m => m.Contains("بدلیل اینکه این دسته کد دارای کد تخفیف می باشد"));
+            Assert.Equal(new[] { "menu2-کد سوم" }, Column(list, "DiscountCodeDescription"));
+            list.Close();
+        }
+
+        [Fact]
+        public void SubGroupReorderPointsAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            int tools = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'menu2-ابزار') select scope_identity()");
+            int empty = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'menu2-خالی') select scope_identity()");
+            int screws = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'menu2-پیچ', " + tools + ") select scope_identity()");
+            int nuts = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'menu2-مهره', " + tools + ") select scope_identity()");
+            db.Sql("insert into ProductSubGroupReorderPoint (ProductSubGroupId, ReorderPoint) values (" + screws + ", 10)");
+            var list = Open(new ProductSubGroupReorderPointList(false));
+            Assert.Contains("menu2-پیچ", Column(list, "ProductSubGroupName"));
+
+            // a main group with no sub-group is refused
+            Press<ProductSubGroupReorderPointForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = empty;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = tools;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = nuts;
+                Get<TextEdit>(form, "textEdit_ReorderPoint").EditValue = "25";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Contains("لطفا گروه فرعی را مشخص نمایید", db.Messages);
+            Assert.Equal(25, db.Number("select ReorderPoint from ProductSubGroupReorderPoint where ProductSubGroupId = " + nuts));
+
+            Focus(list, "ProductSubGroupName", "menu2-مهره");
+            Press<ProductSubGroupReorderPointForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_ReorderPoint").EditValue = "30";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(30, db.Number("select ReorderPoint from ProductSubGroupReorderPoint where ProductSubGroupId = " + nuts));
+
+            Focus(list, "ProductSubGroupName", "menu2-مهره");
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.DoesNotContain("menu2-مهره", Column(list, "ProductSubGroupName"));
+            list.Close();
+        }
+
+        [Fact]
+        public void MahakScalesAreKeptThroughTheirList()
+        {
+            db.Messages.Clear();
+            db.Sql("insert into SolriVel (ScaleTypeNameIndex, ScaleId, ShopName, ConnectionType, SolriVelIp, NetworkPortNumber, ComPort, ClientNameOfComScale) values (0, 1, N'menu2-شعبه', 1, N'127.0.0.1', 5001, N'', N'')");
+            var list = Open(new SolriVelList(false));
+            Assert.Contains("127.0.0.1", Column(list, "SolriVelIp"));
+
+            // a network scale with no address is refused, one with a taken scale number is not saved
+            Action<string, string, int> save = (button, ip, number) => Press<SolriVelForm>(list, button, form =>
+            {
+                Get<RadioGroup>(form, "radioGroup_ConnectionType").SelectedIndex = 1;
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = "";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = ip;
+                Get<SpinEdit>(form, "spinEdit_ScaleId").Value = number;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            save("barButtonItem_New", "127.0.0.2", 1);
+            Assert.Contains("لطفا آی پی ترازو را مشخص نمایید", db.Messages);
+            Assert.Contains(db.Messages, m => m.Contains("شماره ترازو تکراری است"));
+            save("barButtonItem_New", "127.0.0.2", 2);
+            Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, Column(list, "SolriVelIp"));
+            Focus(list, "SolriVelIp", "127.0.0.2");
+            save("barButtonItem_Edit", "127.0.0.3", 2);
+            Assert.Contains("127.0.0.3", Column(list, "SolriVelIp"));
+            Assert.DoesNotContain("127.0.0.2", Column(list, "SolriVelIp"));
+
+            Focus(list, "SolriVelIp", "127.0.0.3");
+            db.Answer = System.Windows.Forms.DialogResult.Yes;   // its delete asks Yes/No
+            Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
+            db.Answer = System.Windows.Forms.DialogResult.OK;
+            Assert.DoesNotContain("127.0.0.3", Column(list, "SolriVelIp"));
+            list.Close();
+        }
+
+        /// <summary>
+        /// the payroll list keeps no rows of its own (its first commit loads none and offers no edit or delete):
+        /// New asks the month and opens that month's payroll over the staff
+        /// </summary>
+        [Fact]
+        public void NewPayrollAsksItsMonthAndListsTheStaff()
+        {
+            int clerk = db.Customer("menu2-sal");
+            db.Sql("update Customer set Personel = 1, FullName = N'menu2-حسابدار' where CustomerId = " + clerk);
+            var list = new SalaryList(false);
+            list.Show();
+            string title = null;
+            var staff = new System.Collections.Generic.List<string>();
+            // the payroll opens after the month dialog has closed: a timer of its own reads and closes it
+            var read = new System.Windows.Forms.Timer { Interval = 100 };
+            read.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+                    if (f is Welvevik.WinUI.Forms.Salary.SalaryForm payroll && f.Visible)
+                    {
+                        title = payroll.Text;
+                        var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(payroll, "gridView1");
+                        try { for (int i = 0; i < view.DataRowCount; i++) staff.Add(Convert.ToString(view.GetRowCellValue(i, "FullName"))); }
+                        finally { payroll.Close(); }
+                        return;
+                    }
+            };
+            read.Start();
+            Dialog<Welvevik.WinUI.Forms.Salary.GetSalaryYearMonthForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), month =>
+            {
+                Get<TextEdit>(month, "textEdit_SalaryShamsiYear").EditValue = 1404;
+                Get<ComboBoxEdit>(month, "comboBoxEdit_SalaryShamsiMonth").SelectedIndex = 6;
+                Get<SimpleButton>(month, "simpleButton_Taeed").PerformClick();
+            });
+            read.Dispose();
+            Assert.Equal("لیست حقوق و مزایای مهر ماه 1404 - 1404/07", title);
+            Assert.Contains("menu2-حسابدار", staff);
+            list.Close();
+        }
+    }
+}
