@@ -336,6 +336,108 @@ namespace Welvevik.Accounting.Tests
             list.Close();
         }
 
+        /// <summary> a bank account of the business (CustomerId 0, as the account picker lists them) </summary>
+        int BankAccount(string bankName, string number)
+        {
+            db.Sql("insert into Banks (BankName) values (N'" + bankName + "')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            db.Sql("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + bank + ", N'بازار', '20', 0, '" + number + "', 1, 1, '102', '', '', '402', '', '')");
+            return Convert.ToInt32(Scalar("select max(AccountId) from BankAccounts"));
+        }
+
+        [Fact]
+        public void PreviousYearPaidChequesAreKeptThroughTheirList()
+        {
+            int customer = db.Customer("AO-1");
+            int account = BankAccount("صادرات", "6006");
+            var list = Open(new AvvaleDorehCheckOutList(false));
+            Action<AvvaleDoreCheckOutForm, string> save = (form, number) =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            };
+            db.Messages.Clear();
+            // the account is picked from the bank accounts; a number not in its cheque book is refused
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Dialog<BankAccountList>(() => Get<SimpleButton>(form, "simpleButton_AccountNumber").PerformClick(), accounts =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<GridView>(accounts, "gridView1").Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                    Focus(accounts, "AccountNumber", "6006");
+                    Get<SimpleButton>(accounts, "simpleButton_Taeed").PerformClick();
+                });
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerDest").EditValue = customer;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1500000m;
+                save(form, "666001");
+                Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Assert.Empty(Column(list, "CheckNumber"));
+                foreach (string n in new[] { "666001", "666002" })
+                    db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
+                save(form, "666001");
+            });
+            Assert.True(Column(list, "CheckNumber").Contains("666001"), string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "666001");
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "666002"));
+            Assert.Equal(new[] { "666002" }, Column(list, "CheckNumber"));
+
+            Focus(list, "CheckNumber", "666002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
+            list.Close();
+        }
+
+        [Fact]
+        public void OpeningReceivedChequeIsCorrectedThroughItsListAndSavedIntoOpeningVoucher1()
+        {
+            OpeningVouchers();
+            int customer = db.Customer("EI-1");
+            db.Sql("insert into Banks (BankName) values (N'کشاورزی')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new EditFirstDorehCheckInList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckInDTO()));
+            Func<object> saved = () => Scalar("select count(*) from [Check] where LandevanSanadId = 1 and CheckNumber in ('444001', '444002')");
+            Action commit = () =>
+            {
+                db.Answer = DialogResult.Yes;
+                Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+                db.Answer = DialogResult.OK;
+            };
+            bool refused = false;
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerSource").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "7007";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1800000m;
+                // a cheque without its number is not taken
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = EditFirstDorehCheckInList.MyEditFirstDorehCheckInDtos.Count == 0;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "444001";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.True(refused, "a cheque without its number is refused");
+            Assert.Equal(new[] { "444001" }, Column(list, "CheckNumber"));
+            commit();
+            Assert.True(Convert.ToInt32(saved()) == 1, string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "444001");
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "444002";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.Equal(new[] { "444002" }, Column(list, "CheckNumber"));
+
+            Focus(list, "CheckNumber", "444002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
+            commit();
+            Assert.Equal(0, Convert.ToInt32(saved()));
+            list.Close();
+        }
+
         [Fact]
         public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
         {
