@@ -439,6 +439,46 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void GroupChequesAreGatheredThroughTheirListForOneVoucher()
+        {
+            int customer = db.Customer("GC-1");
+            int account = BankAccount("رفاه", "8008");
+            var list = Open(new GroupCheckOutList());
+            Action<GroupCheckOutForm, string> save = (form, number) =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            };
+            db.Messages.Clear();
+            // a number not in the account's cheque book is refused
+            Press<GroupCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 700000m;
+                save(form, "333001");
+                Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Assert.Empty(Column(list, "CheckNumber"));
+                foreach (string n in new[] { "333001", "333002" })
+                    db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
+                save(form, "333001");
+            });
+            Assert.True(Column(list, "CheckNumber").SequenceEqual(new[] { "333001" }), string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "333001");
+            Press<GroupCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "333002"));
+            Assert.Equal(new[] { "333002" }, Column(list, "CheckNumber"));
+            // confirmed: the cheques the menu posts as one voucher
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            Assert.Equal(700000m, list.myCheckList.Single(c => c.CheckNumber == "333002" && c.AccountIdSource == account && c.CustomerDestId == customer).Price);
+
+            Focus(list, "CheckNumber", "333002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
+            list.Close();
+        }
+
+        [Fact]
         public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
         {
             int cash = Sarfasl("1010001"), capital = Sarfasl("506");
