@@ -479,6 +479,44 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void VatPeriodIsCalculatedThroughItsListAndRefusedWhenNothingIsDue()
+        {
+            // purchase VAT paid on a voucher of <date> (the default purchase-VAT account 1070002)
+            Action<DateTime, decimal> paid = (date, amount) =>
+            {
+                var da = new Welvevik.MODEL.DA.SanadDA();
+                var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(date), SanadDate = date, Comment = "مالیات خرید", StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "107", Moien_Code = "0002", Tafzili_Code = "", Bed = amount, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bes = amount, CommentLine = "", TypeLine = "" });
+                da.Insert(sanad);
+            };
+            Func<decimal> final = () => Math.Abs(Convert.ToDecimal(Scalar("select FinalSum from TaxAdvantage")));
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList(true));
+            bool refused = false;
+            Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_New", form =>
+            {
+                // the first season of the year the form offers: nothing paid or received in it
+                var from = Convert.ToDateTime(Get<DateEdit>(form, "dateEdit_FromDate").EditValue).Date;
+                db.Messages.Clear();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = db.Messages.Any(m => m.Contains("مبلغ کل دریافتی/پرداختی صفر می باشد"));
+                paid(from, 90000m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "a period with nothing due is refused");
+            Assert.True(Column(list, "NumberDoreh").Count == 1, string.Join("\n", db.Messages));
+            Assert.Equal(90000m, final());
+
+            // more paid in the period: the correction calculates it again
+            var period = Convert.ToDateTime(Scalar("select FromDate from TaxAdvantage"));
+            paid(period, 10000m);
+            Focus(list, "NumberDoreh", Column(list, "NumberDoreh")[0]);
+            Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_Edit", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick());
+            Assert.True(100000m == final(), string.Join("\n", db.Messages));
+            list.Close();
+        }
+
+        [Fact]
         public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
         {
             int cash = Sarfasl("1010001"), capital = Sarfasl("506");

@@ -155,7 +155,7 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection CN = new SqlConnection(_ConSTR))
                 {
                     string values = "@" + Columns.Replace(", ", ", @");
-                    string sqlQuery = "DECLARE @NewId bigint; SELECT @NewId = ISNULL(MAX(TaxAdvantageId), 0) + 1 FROM dbo.TaxAdvantage WITH (UPDLOCK, HOLDLOCK);" +
+                    string sqlQuery = "DECLARE @NewId bigint; SELECT @NewId = ISNULL(MAX(TaxAdvantageId), 0) + 1 FROM dbo.TaxAdvantage;" +
                                       " INSERT INTO dbo.TaxAdvantage (" + Columns + ") VALUES (" + values.Replace("@TaxAdvantageId", "@NewId") + "); SELECT @NewId";
                     id = CN.Query<long>(sqlQuery, data, commandType: CommandType.Text).First();
                     data.TaxAdvantageId = id;
