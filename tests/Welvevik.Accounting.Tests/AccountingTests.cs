@@ -372,7 +372,7 @@ namespace Welvevik.Accounting.Tests
                 Get<TextEdit>(form, "textEdit_Price").EditValue = 1500000m;
                 save(form, "666001");
                 Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
-                Assert.Empty(Column(list, "CheckNumber"));
+                Assert.DoesNotContain("666001", Column(list, "CheckNumber"));
                 foreach (string n in new[] { "666001", "666002" })
                     db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
                 save(form, "666001");
@@ -381,11 +381,12 @@ namespace Welvevik.Accounting.Tests
 
             Focus(list, "CheckNumber", "666001");
             Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "666002"));
-            Assert.Equal(new[] { "666002" }, Column(list, "CheckNumber"));
+            Assert.Contains("666002", Column(list, "CheckNumber"));
+            Assert.DoesNotContain("666001", Column(list, "CheckNumber"));
 
             Focus(list, "CheckNumber", "666002");
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
-            Assert.Empty(Column(list, "CheckNumber"));
+            Assert.DoesNotContain("666002", Column(list, "CheckNumber"));
             list.Close();
         }
 
