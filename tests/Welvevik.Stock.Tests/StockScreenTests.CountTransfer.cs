@@ -98,5 +98,54 @@ namespace Welvevik.Stock.Tests
             Assert.Equal(5m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where AnbarId = " + to.anbar + " and ProductId = " + product)));
             list.Close();
         }
+
+        [Fact]
+        public void SlipToACostCentreTakesTheStockThroughItsList()
+        {
+            var w = Warehouse("انبار مصرف");
+            int product = Product(w.anbar, w.sub, w.uom, "MH-1", "کاغذ", 10);
+            // the product list shows the warehouse's products with their prices and limits, as the product form saves them
+            db.Sql("update Product set SalePrice = 150, PurchasePrice = 100 where ProductId = " + product);
+            db.Sql("update Product_Anbar set FirstExist = 10, FirstExist2 = 0, Exist2 = 0, ReorderPoint = 0, MinValue = 0, MaxValue = 0, FirstDate = '2000-01-01' where ProductId = " + product);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
+            // a cost centre, the intermediate equity account the slip's voucher goes through and the related expense account
+            int centre = Id("insert into ExpenseCenter (ExpenseCenterName, CustomerId) values (N'اداری', " + db.Customer("MH-1") + ")");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Eccense_GroupId, GroupsId, CanDelete, Mandeh) values (N'واسطه مرکز هزینه', '509', '509', '', '', 3, 5, 1, 0)");
+            int expense = Convert.ToInt32(Scalar("select SarfaslId from Sarfasl where SarfaslCode = '601'"));
+            db.Sql("if not exists (select * from Setup1 where Name = 'HazinehMortabetExpence') insert into Setup1 (Name, IntegerValue) values ('HazinehMortabetExpence', " + expense + ")");
+
+            var list = Open(new HavalehAnbarMarkazHazinehList(false));
+            db.Answer = DialogResult.Yes;
+            Press<HavalehMHazinehForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_FromAnbar").EditValue = w.anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_ToAnbar").EditValue = centre;
+                Get<SimpleButton>(form, "simpleButton_Continue").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("کالایی جهت حواله ثبت نشده است"));
+                // a key in the code cell opens the warehouse's products, the product is picked there
+                Dialog<ProductsList>(() => form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, new KeyPressEventArgs('M') }), products =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<GridView>(products, "gridView1").Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                    Focus(products, "ProductCode", "MH-1");
+                    Get<SimpleButton>(products, "simpleButton_Taeed").PerformClick();
+                });
+                Get<GridView>(form, "gridView1").SetRowCellValue(0, "Few", 4m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Assert.Contains(db.Messages, m => m.Contains("با موفقیت"));
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(6m == Convert.ToDecimal(Scalar("select Exist from Product_Anbar where AnbarId = " + w.anbar + " and ProductId = " + product)), string.Join("\n", db.Messages));
+            string number = Convert.ToString(Scalar("select max(InvoiceNumber) from Invoice where InvoiceType = 'H'"));
+            Assert.Contains(number, Column(list, "InvoiceNumber"));
+
+            Focus(list, "InvoiceNumber", number);
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain(number, Column(list, "InvoiceNumber"));
+            list.Close();
+        }
     }
 }
