@@ -104,9 +104,9 @@ namespace Welvevik.Stock.Tests
         {
             var w = Warehouse("انبار مصرف");
             int product = Product(w.anbar, w.sub, w.uom, "MH-1", "کاغذ", 10);
-            // the product list shows the warehouse's products with their prices and limits, as the product form saves them
-            db.Sql("update Product set SalePrice = 150, PurchasePrice = 100 where ProductId = " + product);
-            db.Sql("update Product_Anbar set FirstExist = 10, FirstExist2 = 0, Exist2 = 0, ReorderPoint = 0, MinValue = 0, MaxValue = 0, FirstDate = '2000-01-01' where ProductId = " + product);
+            // the product list reads every product's prices and limits, as the product form saves them
+            db.Sql("update Product set SalePrice = isnull(SalePrice, 0), PurchasePrice = case when ProductId = " + product + " then 100 else isnull(PurchasePrice, 0) end");
+            db.Sql("update Product_Anbar set FirstExist = isnull(FirstExist, 0), FirstExist2 = isnull(FirstExist2, 0), Exist2 = isnull(Exist2, 0), ReorderPoint = isnull(ReorderPoint, 0), MinValue = isnull(MinValue, 0), MaxValue = isnull(MaxValue, 0), FirstDate = isnull(FirstDate, '2000-01-01')");
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
             // a cost centre, the intermediate equity account the slip's voucher goes through and the related expense account
             int centre = Id("insert into ExpenseCenter (ExpenseCenterName, CustomerId) values (N'اداری', " + db.Customer("MH-1") + ")");
@@ -114,12 +114,15 @@ namespace Welvevik.Stock.Tests
             int expense = Convert.ToInt32(Scalar("select SarfaslId from Sarfasl where SarfaslCode = '601'"));
             db.Sql("if not exists (select * from Setup1 where Name = 'HazinehMortabetExpence') insert into Setup1 (Name, IntegerValue) values ('HazinehMortabetExpence', " + expense + ")");
 
+            int number = Convert.ToInt32(Scalar("select isnull(max(InvoiceNumber), 0) + 1 from Invoice where InvoiceType in ('H', 'M')"));
             var list = Open(new HavalehAnbarMarkazHazinehList(false));
             db.Answer = DialogResult.Yes;
             Press<HavalehMHazinehForm>(list, "barButtonItem_New", form =>
             {
                 Get<LookUpEdit>(form, "lookUpEdit_FromAnbar").EditValue = w.anbar;
                 Get<LookUpEdit>(form, "lookUpEdit_ToAnbar").EditValue = centre;
+                // the form numbers the slip after the last cost-centre slip, but a transfer between warehouses may hold that number: a free one is typed
+                Get<TextEdit>(form, "textEdit_InvoiceNumber").EditValue = number;
                 Get<SimpleButton>(form, "simpleButton_Continue").PerformClick();
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 Assert.Contains(db.Messages, m => m.Contains("کالایی جهت حواله ثبت نشده است"));
@@ -139,12 +142,11 @@ namespace Welvevik.Stock.Tests
             });
             db.Answer = DialogResult.OK;
             Assert.True(6m == Convert.ToDecimal(Scalar("select Exist from Product_Anbar where AnbarId = " + w.anbar + " and ProductId = " + product)), string.Join("\n", db.Messages));
-            string number = Convert.ToString(Scalar("select max(InvoiceNumber) from Invoice where InvoiceType = 'H'"));
-            Assert.Contains(number, Column(list, "InvoiceNumber"));
+            Assert.Contains(number.ToString(), Column(list, "InvoiceNumber"));
 
-            Focus(list, "InvoiceNumber", number);
+            Focus(list, "InvoiceNumber", number.ToString());
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
-            Assert.DoesNotContain(number, Column(list, "InvoiceNumber"));
+            Assert.DoesNotContain(number.ToString(), Column(list, "InvoiceNumber"));
             list.Close();
         }
     }
