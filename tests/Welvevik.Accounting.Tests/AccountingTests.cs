@@ -336,6 +336,187 @@ namespace Welvevik.Accounting.Tests
             list.Close();
         }
 
+        /// <summary> a bank account of the business (CustomerId 0, as the account picker lists them) </summary>
+        int BankAccount(string bankName, string number)
+        {
+            db.Sql("insert into Banks (BankName) values (N'" + bankName + "')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            db.Sql("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + bank + ", N'بازار', '20', 0, '" + number + "', 1, 1, '102', '', '', '402', '', '')");
+            return Convert.ToInt32(Scalar("select max(AccountId) from BankAccounts"));
+        }
+
+        [Fact]
+        public void PreviousYearPaidChequesAreKeptThroughTheirList()
+        {
+            int customer = db.Customer("AO-1");
+            int account = BankAccount("صادرات", "6006");
+            var list = Open(new AvvaleDorehCheckOutList(false));
+            Action<AvvaleDoreCheckOutForm, string> save = (form, number) =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            };
+            db.Messages.Clear();
+            // the account is picked from the bank accounts; a number not in its cheque book is refused
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Dialog<BankAccountList>(() => Get<SimpleButton>(form, "simpleButton_AccountNumber").PerformClick(), accounts =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<GridView>(accounts, "gridView1").Columns.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                    Focus(accounts, "AccountNumber", "6006");
+                    Get<SimpleButton>(accounts, "simpleButton_Taeed").PerformClick();
+                });
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerDest").EditValue = customer;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1500000m;
+                save(form, "666001");
+                Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Assert.DoesNotContain("666001", Column(list, "CheckNumber"));
+                foreach (string n in new[] { "666001", "666002" })
+                    db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
+                save(form, "666001");
+            });
+            Assert.True(Column(list, "CheckNumber").Contains("666001"), string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "666001");
+            Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "666002"));
+            Assert.Contains("666002", Column(list, "CheckNumber"));
+            Assert.DoesNotContain("666001", Column(list, "CheckNumber"));
+
+            Focus(list, "CheckNumber", "666002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.DoesNotContain("666002", Column(list, "CheckNumber"));
+            list.Close();
+        }
+
+        [Fact]
+        public void OpeningReceivedChequeIsCorrectedThroughItsListAndSavedIntoOpeningVoucher1()
+        {
+            OpeningVouchers();
+            int customer = db.Customer("EI-1");
+            db.Sql("insert into Banks (BankName) values (N'کشاورزی')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            var list = Open(new EditFirstDorehCheckInList(new Welvevik.MODEL.DA.CheckDA().FindFirstDorehCheckInDTO()));
+            Func<object> saved = () => Scalar("select count(*) from [Check] where LandevanSanadId = 1 and CheckNumber in ('444001', '444002')");
+            Action commit = () =>
+            {
+                db.Answer = DialogResult.Yes;
+                Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+                db.Answer = DialogResult.OK;
+            };
+            bool refused = false;
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_CustomerSource").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_BankName").EditValue = bank;
+                Get<TextEdit>(form, "textEdit_AccountNumber").EditValue = "7007";
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 1800000m;
+                // a cheque without its number is not taken
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = EditFirstDorehCheckInList.MyEditFirstDorehCheckInDtos.Count == 0;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "444001";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.True(refused, "a cheque without its number is refused");
+            Assert.Equal(new[] { "444001" }, Column(list, "CheckNumber"));
+            commit();
+            Assert.True(Convert.ToInt32(saved()) == 1, string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "444001");
+            Press<EditFirstDorehCheckInForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "444002";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Assert.Equal(new[] { "444002" }, Column(list, "CheckNumber"));
+
+            Focus(list, "CheckNumber", "444002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
+            commit();
+            Assert.Equal(0, Convert.ToInt32(saved()));
+            list.Close();
+        }
+
+        [Fact]
+        public void GroupChequesAreGatheredThroughTheirListForOneVoucher()
+        {
+            int customer = db.Customer("GC-1");
+            int account = BankAccount("رفاه", "8008");
+            var list = Open(new GroupCheckOutList());
+            Action<GroupCheckOutForm, string> save = (form, number) =>
+            {
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            };
+            db.Messages.Clear();
+            // a number not in the account's cheque book is refused
+            Press<GroupCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 700000m;
+                save(form, "333001");
+                Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+                Assert.Empty(Column(list, "CheckNumber"));
+                foreach (string n in new[] { "333001", "333002" })
+                    db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + n + "', N'', " + account + ", 1, 0, 0, 0)");
+                save(form, "333001");
+            });
+            Assert.True(Column(list, "CheckNumber").SequenceEqual(new[] { "333001" }), string.Join("\n", db.Messages));
+
+            Focus(list, "CheckNumber", "333001");
+            Press<GroupCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "333002"));
+            Assert.Equal(new[] { "333002" }, Column(list, "CheckNumber"));
+            // confirmed: the cheques the menu posts as one voucher
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            Assert.Equal(700000m, list.myCheckList.Single(c => c.CheckNumber == "333002" && c.AccountIdSource == account && c.CustomerDestId == customer).Price);
+
+            Focus(list, "CheckNumber", "333002");
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.Empty(Column(list, "CheckNumber"));
+            list.Close();
+        }
+
+        [Fact]
+        public void VatPeriodIsCalculatedThroughItsListAndRefusedWhenNothingIsDue()
+        {
+            // purchase VAT paid on a voucher of <date> (the default purchase-VAT account 1070002)
+            Action<DateTime, decimal> paid = (date, amount) =>
+            {
+                var da = new Welvevik.MODEL.DA.SanadDA();
+                var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(date), SanadDate = date, Comment = "مالیات خرید", StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "107", Moien_Code = "0002", Tafzili_Code = "", Bed = amount, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bes = amount, CommentLine = "", TypeLine = "" });
+                da.Insert(sanad);
+            };
+            Func<decimal> final = () => Math.Abs(Convert.ToDecimal(Scalar("select FinalSum from TaxAdvantage")));
+            var list = Open(new CalcMaliatBarAvarezAfzoodehList(true));
+            bool refused = false;
+            Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_New", form =>
+            {
+                // the first season of the year the form offers: nothing paid or received in it
+                var from = Convert.ToDateTime(Get<DateEdit>(form, "dateEdit_FromDate").EditValue).Date;
+                db.Messages.Clear();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                refused = db.Messages.Any(m => m.Contains("مبلغ کل دریافتی/پرداختی صفر می باشد"));
+                paid(from, 90000m);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.True(refused, "a period with nothing due is refused");
+            Assert.True(Column(list, "NumberDoreh").Count == 1, string.Join("\n", db.Messages));
+            Assert.Equal(90000m, final());
+
+            // more paid in the period: the correction calculates it again
+            var period = Convert.ToDateTime(Scalar("select FromDate from TaxAdvantage"));
+            paid(period, 10000m);
+            Focus(list, "NumberDoreh", Column(list, "NumberDoreh")[0]);
+            Press<MohasebehMaliatAfzoodehForm>(list, "barButtonItem_Edit", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick());
+            Assert.True(100000m == final(), string.Join("\n", db.Messages));
+            list.Close();
+        }
+
         [Fact]
         public void UndoingAMergeFromTheMergedVouchersListFreesItsVouchers()
         {
