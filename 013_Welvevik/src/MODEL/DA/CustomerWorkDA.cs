@@ -97,7 +97,7 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "DECLARE @Id int; SELECT @Id = ISNULL(MAX(CustomerWorkId), 0) + 1 FROM dbo.CustomerWork WITH (UPDLOCK, HOLDLOCK); " +
+                    cmd.CommandText = "DECLARE @Id int; SELECT @Id = ISNULL(MAX(CustomerWorkId), 0) + 1 FROM dbo.CustomerWork; " +
                                       "INSERT INTO dbo.CustomerWork (CustomerWorkId, CustomerWorkName, CustomerWorkCode) VALUES (@Id, @CustomerWorkName, @CustomerWorkCode); SELECT @Id";
                     cmd.Parameters.AddWithValue("@CustomerWorkName", (object)CustomerWorkData.CustomerWorkName ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@CustomerWorkCode", (object)CustomerWorkData.CustomerWorkCode ?? DBNull.Value);

@@ -97,7 +97,7 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "DECLARE @Id int; SELECT @Id = ISNULL(MAX(CustomerWorkTypeId), 0) + 1 FROM dbo.CustomerWorkType WITH (UPDLOCK, HOLDLOCK); " +
+                    cmd.CommandText = "DECLARE @Id int; SELECT @Id = ISNULL(MAX(CustomerWorkTypeId), 0) + 1 FROM dbo.CustomerWorkType; " +
                                       "INSERT INTO dbo.CustomerWorkType (CustomerWorkTypeId, CustomerWorkTypeName, CustomerWorkTypeCode) VALUES (@Id, @CustomerWorkTypeName, @CustomerWorkTypeCode); SELECT @Id";
                     cmd.Parameters.AddWithValue("@CustomerWorkTypeName", (object)CustomerWorkTypeData.CustomerWorkTypeName ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@CustomerWorkTypeCode", (object)CustomerWorkTypeData.CustomerWorkTypeCode ?? DBNull.Value);
