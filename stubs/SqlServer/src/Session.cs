@@ -61,6 +61,7 @@ namespace SqlServer
             using var c = new NpgsqlConnection(ConnectionString);
             c.Open();
             new NpgsqlCommand(bootstrapSql, c).ExecuteNonQuery();
+            c.ReloadTypes(); // the types just made are known to every connection opened after
             using var r = new NpgsqlCommand("SELECT lname, name FROM sqlsrv.names", c).ExecuteReader();
             while (r.Read()) names[r.GetString(0)] = r.GetString(1);
             r.Close();
