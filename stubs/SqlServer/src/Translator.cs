@@ -86,11 +86,12 @@ namespace SqlServer
                 if (starts.TryGetValue(i, out var l))
                     foreach (var f in l)
                         if (!active.Contains(f) && f.LastTokenIndex <= last && (best == null || f.LastTokenIndex > best.LastTokenIndex)) best = f;
-                if (best == null) { sb.Append(toks[i].TokenType == TSqlTokenType.Identifier && !names.Contains(i) ? toks[i].Text : Token(toks[i])); i++; continue; }
-                active.Add(best);
-                sb.Append(Rule(best));
-                active.Remove(best);
-                i = best.LastTokenIndex + 1;
+                string piece;
+                if (best == null) { piece = toks[i].TokenType == TSqlTokenType.Identifier && !names.Contains(i) ? toks[i].Text : Token(toks[i]); i++; }
+                else { active.Add(best); piece = Rule(best); active.Remove(best); i = best.LastTokenIndex + 1; }
+                // a number directly followed by a word (2ORDER BY) is two tokens in T-SQL, an error in PostgreSQL
+                if (sb.Length > 0 && char.IsDigit(sb[^1]) && piece.Length > 0 && char.IsLetter(piece[0])) sb.Append(' ');
+                sb.Append(piece);
             }
             return sb.ToString();
         }
