@@ -31,5 +31,17 @@ namespace Welvevik.Tests
             var found = new InvoiceVasetehDA().FindDTO(" Where VasetehId=" + broker);
             Assert.Equal(invoice, Assert.Single(found).InvoiceId);
         }
+
+        [Fact]
+        public void GroupAccountBrowseFindsTheLinesOfTheCodeItPadsWithABlank()
+        {
+            db.Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'گروه', '406', '406', '', '')");
+            int sanad = Id("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) values (906, 0, getdate(), 1)");
+            db.Scalar("insert into SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) values (" + sanad + ", '406', '', '', 50, 0)");
+
+            // MorooreHesabhaKolList's query for an account's last line: its code with a blank after it
+            var lines = new SarfaslDA().MororeHesabHaRizListDaraSetDtos(" where  (dbo.SanadDetail.Col_Code ='406 ') AND  (dbo.SanadDetail.Moien_Code = '') AND (dbo.SanadDetail.Tafzili_Code = '') AND  (dbo.Sanad.StatusId = 1) ");
+            Assert.Equal(sanad, Convert.ToInt32(Assert.Single(lines.Tables["اطلاعات اسناد"].Rows.Cast<DataRow>())["SanadId"]));
+        }
     }
 }

@@ -69,6 +69,13 @@ DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = text, RIGHTARG = text, FUNCTION 
 -- two strings as such, so that a string and an untyped value are not taken for the string-and-number addition below
 CREATE OR REPLACE FUNCTION sqlsrv.concat(a public.citext, b public.citext) RETURNS public.citext LANGUAGE sql IMMUTABLE AS 'SELECT (a::text || b::text)::public.citext';
 DO $$ BEGIN CREATE OPERATOR sqlsrv.+ (LEFTARG = public.citext, RIGHTARG = public.citext, FUNCTION = sqlsrv.concat); EXCEPTION WHEN duplicate_function THEN NULL; END $$;
+-- two strings compare as SQL Server pads the shorter one with blanks: trailing blanks do not count ('402 ' = '402')
+CREATE OR REPLACE FUNCTION sqlsrv.eq(a public.citext, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT lower(rtrim(a::text)) = lower(rtrim(b::text))';
+CREATE OR REPLACE FUNCTION sqlsrv.ne(a public.citext, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT lower(rtrim(a::text)) <> lower(rtrim(b::text))';
+DO $$ BEGIN
+  CREATE OPERATOR sqlsrv.= (LEFTARG = public.citext, RIGHTARG = public.citext, FUNCTION = sqlsrv.eq);
+  CREATE OPERATOR sqlsrv.<> (LEFTARG = public.citext, RIGHTARG = public.citext, FUNCTION = sqlsrv.ne);
+EXCEPTION WHEN duplicate_function THEN NULL; END $$;
 -- a string compared with a whole number is compared as a number
 CREATE OR REPLACE FUNCTION sqlsrv.eq(a public.citext, b integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a::text::numeric = b';
 CREATE OR REPLACE FUNCTION sqlsrv.eq(a integer, b public.citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT a = b::text::numeric';
