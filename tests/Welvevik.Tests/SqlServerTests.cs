@@ -43,5 +43,24 @@ namespace Welvevik.Tests
             var lines = new SarfaslDA().MororeHesabHaRizListDaraSetDtos(" where  (dbo.SanadDetail.Col_Code ='406 ') AND  (dbo.SanadDetail.Moien_Code = '') AND (dbo.SanadDetail.Tafzili_Code = '') AND  (dbo.Sanad.StatusId = 1) ");
             Assert.Equal(sanad, Convert.ToInt32(Assert.Single(lines.Tables["اطلاعات اسناد"].Rows.Cast<DataRow>())["SanadId"]));
         }
+
+        [Fact]
+        public void OnlyTheInstanceServedIsFound()
+        {
+            // DataBaseDA reaches HOST\Instance, the instance named by InitPrg.txt beside the program
+            string init = Path.Combine(Application.StartupPath, "InitPrg.txt");
+            byte[] kept = File.Exists(init) ? File.ReadAllBytes(init) : null;
+            try
+            {
+                Assert.True(new DataBaseDA().InitTrue, string.Join("\n", db.Messages));
+                File.WriteAllText(init, "Catalog=master\nServerName=127.0.0.1\nInstance=NOSUCHINSTANCE\n");
+                Assert.False(new DataBaseDA().InitTrue);
+            }
+            finally
+            {
+                if (kept != null) File.WriteAllBytes(init, kept);
+                else File.Delete(init);
+            }
+        }
     }
 }

@@ -41,6 +41,8 @@ namespace SqlServer
                     IPEndPoint from = null;
                     var request = udp.Receive(ref from);
                     if (request.Length == 0 || request[0] > 4) continue;
+                    // a request for one instance (4, its name, 0) is answered only for the instance served
+                    if (request[0] == 4 && !Encoding.ASCII.GetString(request, 1, request.Length - 1).TrimEnd('\0').Equals("SERVERWELVEVIK", StringComparison.OrdinalIgnoreCase)) continue;
                     var text = Encoding.ASCII.GetBytes("ServerName;" + Environment.MachineName.ToUpperInvariant() + ";InstanceName;SERVERWELVEVIK;IsClustered;No;Version;15.0.2000.5;tcp;1433;;");
                     var answer = new byte[text.Length + 3];
                     answer[0] = 5; answer[1] = (byte)text.Length; answer[2] = (byte)(text.Length >> 8);
