@@ -62,5 +62,20 @@ namespace Welvevik.Tests
                 else File.Delete(init);
             }
         }
+
+        [Fact]
+        public void RestoreBringsBackAVoucherDeletedAfterTheBackup()
+        {
+            int sanad = Id("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) values (908, 0, getdate(), 1)");
+            string file = Path.Combine(Path.GetTempPath(), Database.Name + ".Bak");
+
+            // the backup form's backup, then the restore the start makes of the file the form recorded
+            Assert.True(new DataBaseDA().GetBackupNEW(file, Database.Name), string.Join("\n", db.Messages));
+            db.Scalar("delete from Sanad where SanadId = " + sanad);
+            SqlConnection.ClearAllPools();
+            Assert.True(new DataBaseDA().GetRestore(Database.Name, file, Path.GetTempPath()), string.Join("\n", db.Messages));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("select count(*) from Sanad where SanadId = " + sanad)));
+            File.Delete(file);
+        }
     }
 }
