@@ -7,8 +7,8 @@ namespace Welvevik.WinUI
     static class Program
     {
         /// <summary>
-        /// The start: the splash reads the settings and opens the server, the user logs in, then
-        /// the main window opens with that user.
+        /// The start: the splash reads the settings and opens the server, the user picks the
+        /// company database and logs in, then the main window opens with that user.
         /// </summary>
         [STAThread]
         static void Main()
@@ -21,7 +21,7 @@ namespace Welvevik.WinUI
             splash.Refresh();
             bool ready = splash.PrepareStart();
             splash.Close();
-            if (!ready)
+            if (!ready || !SplashForm.SelectDatabase())
                 return;
 
             // The login is the change-user dialog with no current user: every active user may log in.

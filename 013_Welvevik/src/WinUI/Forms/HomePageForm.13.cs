@@ -651,7 +651,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new MySchedulerForm
+                var _Form = new mytest
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -705,7 +705,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new myPlayerForm
+                var _Form = new MultimediaForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -901,7 +901,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new myPlayerForm
+                var _Form = new MultimediaForm
                 {
                     MdiParent = Form.ActiveForm,
                 };

@@ -214,7 +214,7 @@ namespace Welvevik.WinUI.Forms
                             // last two positions are "-1 -1" instead of the end date. Every total
                             // is written with the current culture's decimal ToString, so the text
                             // the tool receives depends on that culture.
-                            Process.Start(Application.StartupPath + @"\BastaneHesabha.exe", SplashForm.myDataBase + " MYBOOK " + FirstDoreh.ToString() + " " +
+                            Process.Start(System.IO.Path.Combine(Application.StartupPath, "BastaneHesabha.exe"), SplashForm.myDataBase + " MYBOOK " + FirstDoreh.ToString() + " " +
                                 CurMojodi.ToString() + " " + Tankhah.ToString() + " " + MalYarzeshKharid.ToString() + " " + MalYarzeshForosh.ToString() + " " + MalDarayihaPardakhtani.ToString() + " " +
                                 VamKotahModdat.ToString() + " " + BimehPardakhtani.ToString() + " " + HesabLandevani.ToString() + " " + HesabPardakhtani.ToString() + " -1 -1");
                             #endregion
@@ -401,7 +401,7 @@ namespace Welvevik.WinUI.Forms
                             // above, and then the end date. Any space inside an argument would
                             // shift every later position, so the order and the spacing must match
                             // what the tool reads.
-                            Process.Start(Application.StartupPath + @"\BastaneHesabha.exe", SplashForm.myDataBase + " MYBOOK " + FirstDoreh.ToString() + " " +
+                            Process.Start(System.IO.Path.Combine(Application.StartupPath, "BastaneHesabha.exe"), SplashForm.myDataBase + " MYBOOK " + FirstDoreh.ToString() + " " +
                             CurMojodi.ToString() + " " + Tankhah.ToString() + " " + MalYarzeshKharid.ToString() + " " + MalYarzeshForosh.ToString() + " " + MalDarayihaPardakhtani.ToString() + " " +
                             VamKotahModdat.ToString() + " " + BimehPardakhtani.ToString() + " " + HesabLandevani.ToString() + " " + HesabPardakhtani.ToString() + " " + DateEndBook);
                             #endregion

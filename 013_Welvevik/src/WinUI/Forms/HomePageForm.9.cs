@@ -122,7 +122,7 @@ namespace Welvevik.WinUI.Forms
                 // A random id is drawn between 1 and the last id in the Messages table. Ids can
                 // have gaps left by deleted rows, which is why a null result is handled below.
                 int lastRow = m_CommonDA.ReturnLastId("Messages");
-                int randNumber = rnd.Next(1, lastRow);
+                int randNumber = rnd.Next(1, lastRow + 1);
 
                 MessageDATA myMessage = m_MessageDA.GetById(randNumber);
                 // When the id has no row, a fixed built-in welcome text is shown instead. This

@@ -755,7 +755,8 @@ namespace Welvevik.WinUI.Forms
 
 		/// <summary>
 		/// The per-user layout files of the ribbon and its mini toolbar, one pair for the opening
-		/// period and one for the rest of the year; "restore default" deletes the pair in use.
+		/// period and one for the rest of the year; "restore default" deletes the pair in use
+		/// (no line of the program writes or reads them).
 		/// </summary>
 		private string myMainRibbonFirstDorehLayout;
 		private string myMainMiniToolbar1FirstDorehLayout;
@@ -784,6 +785,11 @@ namespace Welvevik.WinUI.Forms
 			myMainMiniToolbar1MidDorehLayout = layoutOfUser + "MiniToolbar1MidDoreh" + CurrentUser_Data.UserId + ".xml";
 
 			SetChangeUser();
+
+			// the skin the user last chose in the skin gallery
+			string SkinSaved = m_SetupNetDA.GetStringByName(CurrentUser_Data.UserId, "SkinSaved");
+			if (SkinSaved != "")
+				DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName = SkinSaved;
 
 			timer_KhoshAmadGoee.Start();
 			timer_BranchMessage.Start();

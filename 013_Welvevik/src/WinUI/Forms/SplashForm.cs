@@ -16,7 +16,11 @@ namespace Welvevik.WinUI.Forms
         /// <summary> licensed feature list; without a lock nothing is licensed </summary>
         public static string _Kit = "";
         public static string _Serial = "";
-        public static string[,] _Serial_UserIdForDaraee_DarsadForoshList;
+        /// <summary>
+        /// rows of (serial, user id, percent): that user's sales of that serial are reported at
+        /// that percent; the reports scan it up to the first row without a serial. None is given.
+        /// </summary>
+        public static string[,] _Serial_UserIdForDaraee_DarsadForoshList = new string[0, 3];
         /// <summary> client/server install: the server comes from InitPrg.txt </summary>
         public static bool _Network = false;
         /// <summary> connect to a remote branch server at _RemoteIp/_RemotePort </summary>

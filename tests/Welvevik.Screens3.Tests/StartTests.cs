@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens3.Tests
+{
+    /// <summary> issue 23: the start's company choice and restore, and the parts of the main window it joins </summary>
+    [Collection("screens")]
+    public class StartTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public StartTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        string Master => global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;";
+
+        /// <summary> the start as Program runs it (the splash's settings, then the company choice, whose dialog gets <paramref name="choose"/>); the fixture's settings are put back after <paramref name="then"/> </summary>
+        void Start(Action<DatabaseSelectForm> choose, Action then)
+        {
+            string conStr = SplashForm.ConStr, dataBase = SplashForm.myDataBase, layout = SplashForm.mySaveLayoutPath;
+            bool network = SplashForm._Network;
+            try
+            {
+                Assert.True(new SplashForm().PrepareStart());
+                bool chosen = false;
+                Dialog<DatabaseSelectForm>(() => chosen = SplashForm.SelectDatabase(), form =>
+                {
+                    choose(form);
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    if (form.DialogResult != DialogResult.OK) form.Close();
+                });
+                Assert.True(chosen);
+                then();
+            }
+            finally
+            {
+                SplashForm.ConStr = conStr; SplashForm.myDataBase = dataBase; SplashForm.mySaveLayoutPath = layout; SplashForm._Network = network;
+            }
+        }
+
+        static object Scalar(string conStr, string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(conStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        [Fact]
+        public void TheCompanyChoiceOpensAClosedYearsDatabase()
+        {
+            string old = Name + "_1402", other = Name + "b";
+            global::Welvevik.Tests.Database.Run(Master, "IF DB_ID('" + old + "') IS NULL CREATE DATABASE [" + old + "]\nGO\nIF DB_ID('" + other + "') IS NULL CREATE DATABASE [" + other + "]");
+            global::Welvevik.Tests.Database.Run(Master.Replace("master", old), "create table Sanad (SanadId int)\nGO\ninsert into Sanad values (7)");
+            try
+            {
+                Start(form =>
+                {
+                    Get<RadioGroup>(form, "radioGroup_SaleMali").SelectedIndex = 1;
+                    Get<ComboBoxEdit>(form, "comboBoxEdit_OldYear").SelectedItem = old.ToLower();
+                }, () =>
+                {
+                    Assert.Equal(old.ToLower(), SplashForm.myDataBase);
+                    Assert.Equal(7, Scalar(SplashForm.ConStr, "select SanadId from Sanad"));
+                    // from the company open before, the transfer of documents offers the other companies
+                    SplashForm.myDataBase = Name.ToLower();
+                    var offered = Get<ComboBoxEdit>(new SelectDatabaseForTransferAsnadForm(0), "comboBoxEdit_ThisYear").Properties.Items.Cast<string>().ToList();
+                    Assert.Contains(other.ToLower(), offered);
+                    Assert.DoesNotContain(Name.ToLower(), offered);
+                });
+            }
+            finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + old + "]\nGO\nDROP DATABASE [" + other + "]"); }
+        }
+
+        /// <summary> answers the file dialog behind an XtraOpen/SaveFileDialog (Mono's own) with <paramref name="path"/> </summary>
+        static void FileAnswer(object dialog, string path, Action open)
+        {
+            var d = Get<FileDialog>(dialog, "d");
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var name = Get<ComboBox>(d, "fileNameComboBox");
+                if (!name.Visible) return;
+                timer.Stop();
+                name.Text = path;
+                Get<Button>(d, "openSaveButton").PerformClick();
+            };
+            timer.Start();
+            try { open(); } finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void ARestoreTheBackupFormRecordedIsCarriedOutAtTheNextStart()
+        {
+            string bak = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Name + ".bak");
+            System.IO.File.Delete(bak);
+            new Welvevik.MODEL.DA.DataBaseDA().Insert(new Welvevik.MODEL.DATA.Alias_PracticeDATA { DatabaseName = Name.ToLower(), DatabaseDesc = "آزمون", DatabasePath = "" });
+            db.Sql("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (901, 0, '2024/01/01', N'سند بازگردانی', 0, 0, 0, 1, 1, 0, '08:00:00')");
+            Func<object> vouchers = () => Scalar(db.ConStr, "select count(*) from Sanad where Comment = N'سند بازگردانی'");
+            var answer = XtraMessageBox.Answer;
+            try
+            {
+                // backup, the voucher deleted, the backup restored (the form asks to leave: answered Cancel here)
+                XtraMessageBox.Answer = (text, caption, buttons) => { db.Messages.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.Cancel; };
+                var form = new BackupRestoreForm();
+                form.Show();
+                FileAnswer(Get<XtraSaveFileDialog>(form, "xtraSaveFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_GetBackup").PerformClick());
+                var until = DateTime.Now.AddSeconds(60);
+                while (!form.IsDisposed && DateTime.Now < until) Application.DoEvents();
+                Assert.Contains("با موفقیت پشتیبان گرفته شد", db.Messages);
+                db.Sql("delete from Sanad where Comment = N'سند بازگردانی'");
+                form = new BackupRestoreForm();
+                form.Show();
+                FileAnswer(Get<XtraOpenFileDialog>(form, "xtraOpenFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_Restore").PerformClick());
+                form.Close();
+                Assert.Equal(0, vouchers());
+            }
+            finally { XtraMessageBox.Answer = answer; }
+
+            // the next start opens that company: the voucher is back, the restore done once
+            Start(select => Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = Name.ToLower(), () => { });
+            Assert.Equal(1, vouchers());
+            Assert.Equal("", new Welvevik.MODEL.DA.DataBaseDA().GetRestoreDatabase(Name.ToLower()));
+            global::Welvevik.Tests.Database.Run(Master, "delete from Alias_Welvevik where DatabaseName = '" + Name.ToLower() + "'");
+        }
+
+        /// <summary> presses the report's button; the report window it opens (the report stand-in's) is closed again </summary>
+        static void Previewed(Form report)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            report.Show();
+            Get<SimpleButton>(report, "simpleButton_Taeed").PerformClick();
+            Form preview = null;
+            var until = DateTime.Now.AddSeconds(30);
+            while (preview == null && thrown == null && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.GetType().Namespace == "Stimulsoft.Report");
+            }
+            Application.ThreadException -= caught;
+            Assert.Null(thrown);
+            Assert.NotNull(preview);
+            preview.Close();
+            Assert.True(report.Enabled);
+            report.Close();
+        }
+
+        [Fact]
+        public void TheSalesPerUserReportsPreview()
+        {
+            db.Messages.Clear();
+            Previewed(new UsersForosh_PreviewReport(" WHERE (dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R') ", true, "فروش", false, ""));
+            Previewed(new KholaseForoshVaBarghast_PreviewReport());
+            Assert.Empty(db.Messages);
+        }
+
+        [Fact]
+        public void TheChosenSkinComesBackWithTheMainWindow()
+        {
+            var home = new HomePageForm();
+            var gallery = Get<SkinRibbonGalleryBarItem>(home, "skinRibbonGalleryBarItem1");
+            gallery.PerformGalleryItemClick(gallery.Gallery.Groups[0].Items.Single(i => (string)i.Value == SkinStyle.Bezier.Name));
+            home.Dispose();
+            UserLookAndFeel.Default.SkinName = "DevExpress Style";
+            new HomePageForm().Dispose();
+            Assert.Equal(SkinStyle.Bezier.Name, UserLookAndFeel.Default.SkinName);
+            UserLookAndFeel.Default.SkinName = "DevExpress Style";
+        }
+
+        [Fact]
+        public void TheSchedulerAndTheMusicAlbumOpenWithTheirControls()
+        {
+            var home = new HomePageForm();
+            Func<Action, Form> opened = click =>
+            {
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                click();
+                return Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            };
+            var scheduler = opened(Get<BarButtonItem>(home, "barButtonItem_Scheduler").PerformClick);
+            Assert.Single(scheduler.Controls.OfType<DevExpress.XtraScheduler.SchedulerControl>());
+            scheduler.Close();
+            var album = opened(Get<BarButtonItem>(home, "barButtonItem_Player").PerformClick);
+            var link = Get<NavBarItem>(home, "navBarItem_Player");
+            var album2 = opened((link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick);
+            foreach (var f in new[] { album, album2 })
+            {
+                Assert.IsType<MultimediaForm>(f);
+                Get<TextEdit>(f, "textEdit_FileName");
+                Get<ComboBoxEdit>(f, "comboBoxEdit_CategoryName");
+                f.Close();
+            }
+            home.Dispose();
+        }
+
+        [Fact]
+        public void TheWelcomeTickerShowsEveryMessage()
+        {
+            db.Sql("delete from Messages; insert into Messages (MessageId, MessageText) values (1, N'پیام یک'), (2, N'پیام دو'), (3, N'پیام سه')");
+            var home = new HomePageForm();
+            var label = Get<LabelControl>(home, "labelControl_KhoshAmadGoee");
+            var panel = Get<PanelControl>(home, "panelControl_KhoshAmadGoee");
+            var tick = typeof(HomePageForm).GetMethod("timer_KhoshAmadGoee_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+            var shown = new HashSet<string>();
+            for (int i = 0; i < 60 && shown.Count < 3; i++)
+            {
+                label.Left = panel.Right + 1;
+                tick.Invoke(home, new object[] { null, EventArgs.Empty });
+                shown.Add(label.Text);
+            }
+            home.Dispose();
+            Assert.Equal(3, shown.Count);
+        }
+    }
+}
