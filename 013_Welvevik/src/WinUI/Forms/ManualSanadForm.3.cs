@@ -35,6 +35,10 @@ namespace Welvevik.WinUI.Forms
 
         public ManualSanadForm(SanadDATA mySanad, bool _showInMdiParent)
         {
+            SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\ManualSanadFormGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+            mListLayout = SplashForm.mySaveLayoutPath + "\\ManualSanadFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+            SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\ManualSanadFormGridLookUpEdit_SarfaslIdGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
+            SavedGridLookUpEdit_SarfaslCodeInPopupGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\ManualSanadFormGridLookUpEdit_SarfaslCodeInPopupGridView" + HomePageForm.CurrentUser_Data.UserId + ".xml";
             InitializeComponent();
 
             m_CommonDA = new CommonDA();

@@ -199,7 +199,7 @@ public partial class SanadList : MySavedLayoutBaseList
         var SanadId =
                             Convert.ToInt32(
             gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["SanadId"]));
-        var _Data = m_SanadDA.GetById(SanadId);
+        var _Data = m_SanadDA.GetSimpleById(SanadId);
         if (_Data == null)
         {
             XtraMessageBox.Show(this, "سند مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
