@@ -72,12 +72,16 @@ public partial class EditFirstDorehCheckOutList : MySavedLayoutBaseList
         }
     }
 
-    /// <summary> the row as the opening voucher's paid cheque: an existing cheque keeps its other fields </summary>
+    /// <summary>
+    /// the row as the opening voucher's paid cheque, drawn by the business (CustomerSourceId 1, as the reports
+    /// read our cheques): an existing cheque keeps its other fields
+    /// </summary>
     private CheckDATA ToCheck(CheckHeadDashboardDTO dto)
     {
         CheckDATA check = dto.CheckId > 0 ? m_CheckDA.GetByIdByDapper(dto.CheckId) ?? new CheckDATA() : new CheckDATA();
         check.CheckId = dto.CheckId;
         check.PardakhtSanadId = 2;
+        check.CustomerSourceId = 1;
         check.AccountIdSource = dto.AccountIdSource;
         if (dto.CheckId == 0)
             check.CustomerDestId = dto.CustomerId;

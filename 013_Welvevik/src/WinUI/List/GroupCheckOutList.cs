@@ -169,13 +169,18 @@ public partial class GroupCheckOutList : MySavedLayoutBaseList
         RefreshGrid();
     }
 
-    /// <summary>The voucher date and the cheques, as the caller posts them.</summary>
+    /// <summary>
+    /// The voucher date and the cheques, as the caller posts them: each with its party (whose account
+    /// CheckDA debits) and drawn by the business itself (CustomerSourceId 1, as the reports read our cheques).
+    /// </summary>
     private void simpleButton_Taeed_Click(object sender, EventArgs e)
     {
         _SanadDate = Convert.ToDateTime(dateEdit_SanadDate.EditValue).Date;
+        var customerDA = new CustomerDA();
         myCheckList = MyGroupCheckOutDtos.Select(d => new CheckDATA
         {
-            CheckId = d.CheckId, CustomerDestId = d.CustomerDestId, AccountIdSource = d.AccountId, BankId = d.BankId,
+            CheckId = d.CheckId, CustomerSourceId = 1, CustomerDestId = d.CustomerDestId, theCustomerDest = customerDA.GetByIdByDapper(d.CustomerDestId),
+            AccountIdSource = d.AccountId, BankId = d.BankId,
             SodoorDate = d.SodoorDate, SarresidDate = d.SarresidDate, BranchName = d.BranchName, BranchNumber = d.BranchNumber,
             AccountNumber = d.AccountNumber, CheckNumber = d.CheckNumber, Price = d.Price, Comment = d.Comment, ShenasehSayyad = d.ShenasehSayyad
         }).ToList();
