@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,20 +13,23 @@ using BankSandoghAvvaleDorehDTO = Welvevik.MODEL.DTO.BankSandoghAvvaleDorehDTO;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The banks' and cash desks' opening balances (SarfaslDA.FindBankSandogh): the balance column is
-/// edited in the grid and the confirm button writes the whole list into opening vouchers 1 and
-/// 2 (SarfaslDA.UpdateBankSandoghFirstBedBes). Opened for the opening period itself (true) or to
-/// correct the opening balances later (false).
+/// The banks' and cash desks' opening balances (SarfaslDA.FindBankSandogh, each account's Sarfasl.Mandeh): the
+/// balance column is edited in the grid and the confirm button keeps each balance in its account. Opened for
+/// the opening period itself (true), whose end (EndAvvaleDorehForm) issues opening vouchers 1 and 2 from those
+/// balances, or to correct the opening balances later (false), when the whole list is also written into
+/// vouchers 1 and 2 (SarfaslDA.UpdateBankSandoghFirstBedBes).
 /// </summary>
 public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
 {
     private List<BankSandoghAvvaleDorehDTO> myBankSandoghList;
     private SarfaslDA m_SarfaslDA;
     private SoftwareSettingDA m_SoftwareSettingDA;
+    private readonly bool _FirstDoreh;
 
     public BankSandoghAvvaleDorehList(bool FirstDoreh)
     {
         InitializeComponent();
+        _FirstDoreh = FirstDoreh;
 
         m_SarfaslDA = new SarfaslDA();
         m_SoftwareSettingDA = new SoftwareSettingDA();
@@ -82,7 +86,22 @@ public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
             return;
         try
         {
-            m_SarfaslDA.UpdateBankSandoghFirstBedBes(myBankSandoghList);
+            if (!_FirstDoreh)
+                m_SarfaslDA.UpdateBankSandoghFirstBedBes(myBankSandoghList);
+            using (var con = new SqlConnection(SplashForm.ConStr))
+            using (var cmd = new SqlCommand { Connection = con })
+            {
+                con.Open();
+                foreach (var item in myBankSandoghList)
+                {
+                    var sarfasl = m_SarfaslDA.GetByIdByDapper(item.SarfaslId);
+                    sarfasl.Mandeh = item.Mandeh;
+                    sarfasl.Description = sarfasl.Description ?? "";
+                    m_SarfaslDA.Update(sarfasl, cmd);
+                }
+            }
+            if (_FirstDoreh)
+                XtraMessageBox.Show("عملیات با موفقیت انجام شد ");
             RefreshGrid();
         }
         catch (Exception ex)
