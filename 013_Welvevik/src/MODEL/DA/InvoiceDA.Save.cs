@@ -314,8 +314,8 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// Everything of the invoice after its row: items and serials, stock, adjustments, intermediaries,
-        /// the voucher with its cheques and card payments, the branch and weighbridge rows.
+        /// Everything of the invoice after its row: items and serials, stock, adjustments, the voucher with
+        /// its cheques and card payments, the intermediaries (with the voucher's id), the branch and weighbridge rows.
         /// </summary>
         bool SaveParts(InvoiceData Invoice_Data, SanadDATA sanad, bool _IsTasviyehInMarkaz, bool _BaskulInvoice, SqlCommand cmd)
         {
@@ -344,13 +344,6 @@ namespace Welvevik.MODEL.DA
                 adjustment.InvoiceId = InvoiceId;
                 adjustmentDA.Insert(adjustment, cmd);
             }
-            var vasetehDA = new InvoiceVasetehDA();
-            foreach (InvoiceVasetehDATA vaseteh in Invoice_Data.TheInvoiceVaseteh)
-            {
-                vaseteh.InvoiceId = InvoiceId;
-                vasetehDA.Insert(vaseteh, cmd);
-            }
-
             if (sanad != null)
             {
                 var sanadDA = new SanadDA();
@@ -376,6 +369,14 @@ namespace Welvevik.MODEL.DA
                 }
             }
 
+            var vasetehDA = new InvoiceVasetehDA();
+            foreach (InvoiceVasetehDATA vaseteh in Invoice_Data.TheInvoiceVaseteh)
+            {
+                vaseteh.InvoiceId = InvoiceId;
+                vaseteh.SanadId = sanad?.SanadId ?? 0;
+                vasetehDA.Insert(vaseteh, cmd);
+            }
+
             if (_IsTasviyehInMarkaz)
                 new BranchInvoiceDA().Insert(new BranchInvoiceDATA { BranchSerial = Invoice_Data.BranchSerial ?? "", InvoiceId = InvoiceId }, cmd);
             if (_BaskulInvoice && Invoice_Data.TheBaskulInvoice != null)
@@ -388,7 +389,8 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Cheques taken with a sale (or a purchase return) are received from the customer; those with a
-        /// purchase (or a sale return) are paid to them, and cheques held from others (theFCheckKharji) are
+        /// purchase (or a sale return) are paid to them by the business (CustomerSourceId 1, as the reports read our
+        /// cheques), and cheques held from others (theFCheckKharji) are
         /// passed on to them. Each is linked to the voucher and the invoice, so Delete finds it.
         /// </summary>
         void SaveCheques(InvoiceData Invoice_Data, int sanadId, SqlCommand cmd)
@@ -402,6 +404,7 @@ namespace Welvevik.MODEL.DA
                 if (paid)
                 {
                     check.PardakhtSanadId = sanadId;
+                    check.CustomerSourceId = 1;
                     check.CustomerDestId = Invoice_Data.CustomerId;
                 }
                 else
@@ -541,6 +544,7 @@ namespace Welvevik.MODEL.DA
                 StatusId = 1,
                 UserId = Invoice_Data.UserId,
                 SaveFromInvoice = true,
+                VasetehId = Invoice_Data.TheInvoiceVaseteh.Count > 0 ? Invoice_Data.TheInvoiceVaseteh[0].VasetehId : 0,
                 End_Save = false,
                 SanadType = 0,
                 Comment = comment
