@@ -9,6 +9,7 @@ namespace Welvevik.WinUI.Forms.stiDataSet
         {
             DataSetName = "ProductMoien_DataSet";
             DataTable table1 = Tables.Add("اطلاعات فاکتور");
+            table1.Columns.Add("InvoiceDate", typeof(object));
             table1.Columns.Add("MonthIndex", typeof(object));
             table1.Columns.Add("MonthName", typeof(object));
             DataTable table2 = Tables.Add("Anbar");
