@@ -6,7 +6,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 {
     /// <summary>
     /// The screen for previewing or printing the ledger of any account (general, subsidiary or
-    /// detail): the cash-desk ledger's screen over every account with a Moien_Code, its print
+    /// detail): the cash-desk ledger's screen over every account, its print
     /// settings and user layouts kept under "ColMoienTafzili".
     /// </summary>
     public class ColMoienTafzili_PreviewReport : MoienOfSandogh_PreviewReport
@@ -23,8 +23,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         protected override string ReportKey => "ColMoienTafzili";
 
-        // Every account with a Moien_Code is offered, at subsidiary or detail level.
-        protected override string SarfaslFilter => " WHERE     Moien_Code<>'' ";
+        // Every account is offered, at general, subsidiary or detail level.
+        protected override string SarfaslFilter => " ";
 
         protected override Form NewAdvancedForm() => new ColMoienTafziliShowKolInRow_stiUserReportForm(ReportKey);
     }

@@ -582,12 +582,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         break;
 
                 }
-                // The account filter is always applied. With no account selected the three codes
-                // are empty, and only detail rows with empty codes would match.
+                // The account filter is always applied. An account's empty Moien or Tafzili code
+                // takes every line under it (a general account's ledger holds all its subsidiaries').
+                // With no account selected the Col code is empty too, and no line matches.
                 myWhere = myWhere
                     + " AND (dbo.SanadDetail.Col_Code=@ColCode) " +
-                                  " AND (dbo.SanadDetail.Moien_Code=@MoienCode) " +
-                                  " AND (dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
+                                  " AND (@MoienCode='' OR dbo.SanadDetail.Moien_Code=@MoienCode) " +
+                                  " AND (@TafziliCode='' OR dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
                 mySqlParameters.Add(new SqlParameter("@ColCode", myColCode ?? ""));
                 mySqlParameters.Add(new SqlParameter("@MoienCode", myMoienCode ?? ""));
                 mySqlParameters.Add(new SqlParameter("@TafziliCode", myTafziliCode ?? ""));
@@ -646,22 +647,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case 1:
                         manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')  AND " +
                              " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                             " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                             " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                             " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                             " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                            " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                            " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         break;
                     case 2:
                         manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                            " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                            " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
                               " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                              " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                              " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                              " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                              " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         break;
                     case 3:
                         // For the voucher-number range, the opening balance covers vouchers whose
@@ -669,12 +670,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // the text box.
                         manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadNumber1 < '" + sanadNumber1Literal + "') AND " +
                            " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                            " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                            " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                            " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadNumber1 < '" + sanadNumber1Literal + "') AND " +
                                " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
-                               " (dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
-                               " (dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
+                               " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
+                               " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         break;
 
                 }

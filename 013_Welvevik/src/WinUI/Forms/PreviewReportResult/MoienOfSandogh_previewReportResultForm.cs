@@ -121,13 +121,13 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             return " FROM dbo.Sanad INNER JOIN dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId ";
         }
 
-        /// <summary> the lines of the account: its col/moien/tafzili codes </summary>
+        /// <summary> the lines of the account: its col/moien/tafzili codes, an empty code taking every line under it </summary>
         protected virtual string AccountWhere(List<SqlParameter> myParameters)
         {
             myParameters.Add(new SqlParameter("@ColCode", myColCode));
             myParameters.Add(new SqlParameter("@MoienCode", myMoienCode));
             myParameters.Add(new SqlParameter("@TafziliCode", myTafziliCode));
-            return " AND (dbo.SanadDetail.Col_Code=@ColCode) AND (dbo.SanadDetail.Moien_Code=@MoienCode) AND (dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
+            return " AND (dbo.SanadDetail.Col_Code=@ColCode) AND (@MoienCode='' OR dbo.SanadDetail.Moien_Code=@MoienCode) AND (@TafziliCode='' OR dbo.SanadDetail.Tafzili_Code=@TafziliCode) ";
         }
 
         /// <summary>
