@@ -153,24 +153,38 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
-        public void OpeningCashBalanceIsWrittenIntoTheOpeningVoucherThroughItsList()
+        public void OpeningCashBalanceIsKeptInItsAccountThenCorrectedIntoTheOpeningVoucher()
         {
             OpeningVouchers();
-            var list = Open(new BankSandoghAvvaleDorehList(true));
-            var view = Get<GridView>(list, "gridView1");
-            Focus(list, "SarfaslName", "صندوق");
-            view.SetRowCellValue(view.FocusedRowHandle, "Mandeh", 450000m);
+            Func<bool, decimal, BankSandoghAvvaleDorehList> save = (firstDoreh, mandeh) =>
+            {
+                var list = Open(new BankSandoghAvvaleDorehList(firstDoreh));
+                var view = Get<GridView>(list, "gridView1");
+                Focus(list, "SarfaslName", "صندوق");
+                view.SetRowCellValue(view.FocusedRowHandle, "Mandeh", mandeh);
+                Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+                return list;
+            };
             Func<object> cash = () => Scalar("select sum(Bed) from SanadDetail where SanadId = 1 and Col_Code = '101' and Moien_Code = '0001'");
+            Func<decimal> kept = () => Convert.ToDecimal(Scalar("select Mandeh from Sarfasl where SarfaslCode = '1010001'"));
             // declined: nothing written (voucher 1 may hold another test's lines)
             object before = cash();
+            decimal keptBefore = kept();
             db.Answer = DialogResult.No;
-            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
-            Assert.Equal(before, cash());
+            save(true, 450000m).Close();
+            Assert.Equal(keptBefore, kept());
+            // the opening period keeps it in the account, for the end of the period to issue in vouchers 1 and 2
             db.Answer = DialogResult.Yes;
-            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            save(true, 450000m).Close();
+            Assert.Equal(450000m, kept());
+            Assert.Equal(before, cash());
+            // corrected later: written into voucher 1, and the list shows it again
+            var corrected = save(false, 300000m);
             db.Answer = DialogResult.OK;
-            Assert.Equal(450000m, Convert.ToDecimal(cash()));
-            list.Close();
+            Assert.True(300000m == Convert.ToDecimal(cash()), string.Join("\n", db.Messages));
+            Focus(corrected, "SarfaslName", "صندوق");
+            Assert.Equal(300000m, Convert.ToDecimal(Get<GridView>(corrected, "gridView1").GetFocusedRowCellValue("Mandeh")));
+            corrected.Close();
         }
 
         [Fact]

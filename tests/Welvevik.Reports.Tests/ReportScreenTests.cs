@@ -49,7 +49,7 @@ namespace Welvevik.Reports.Tests
         }
 
         /// <summary> presses the button and returns the rows of the report window it opens (all its tables' rows as text) </summary>
-        static string[] Shown(Form form, string button)
+        internal static string[] Shown(Form form, string button)
         {
             var before = Application.OpenForms.Cast<Form>().ToList();
             Get<SimpleButton>(form, button).PerformClick();

@@ -1,0 +1,98 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReportResult;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Accounting.Tests
+{
+    /// <summary> a voucher edited from the voucher list; group cheques posted on their parties' accounts as our cheques </summary>
+    [Collection("screens")]
+    public class VoucherAndChequeTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public VoucherAndChequeTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        /// <summary> the voucher's lines' sum of a column </summary>
+        decimal Sum(string column, int sanadId, string where) => db.Number("select isnull(sum(" + column + "), 0) from SanadDetail where SanadId = " + sanadId + " and " + where);
+
+        [Fact]
+        public void EditedVoucherOpensWithItsLinesIsSavedAndCloses()
+        {
+            var da = new SanadDA();
+            // a voucher of its own number (the edit keeps the number)
+            var sanad = new SanadDATA { SanadNumber1 = 9301, SanadDate = DateTime.Today, Comment = "اصلاح سند", StatusId = 1, UserId = 1, SanadTime = "09:30:00" };
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bed = 400, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "506", Moien_Code = "", Tafzili_Code = "", Bes = 400, CommentLine = "", TypeLine = "" });
+            int id = da.Insert(sanad);
+            var list = Open(new SanadList(false, true));
+            Focus(list, "SanadId", id.ToString());
+            int rows = 0;
+            string number = null;
+            db.Answer = DialogResult.Yes;
+            db.Messages.Clear();
+            Press<ManualSanadForm>(list, "barButtonItem_Edit", form =>
+            {
+                var view = Get<GridView>(form, "gridView1");
+                rows = view.DataRowCount;
+                number = Get<TextEdit>(form, "textEdit_SanadNumber").Text;
+                view.SetRowCellValue(0, "Bed", 650m);
+                view.SetRowCellValue(1, "Bes", 650m);
+                // saved, the form closes itself
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                if (form.Visible) form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.Equal(2, rows);
+            Assert.Equal("9301", number);
+            Assert.True(650m == Sum("Bed", id, "Col_Code = '101'"), string.Join("\n", db.Messages));
+            // closing saves the form's layout where the user's layouts are kept
+            Assert.DoesNotContain(db.Messages, m => m.Contains("path"));
+            list.Close();
+        }
+
+        [Fact]
+        public void GroupChequesArePostedOnTheirPartiesAccountsAsOurCheques()
+        {
+            int customer = db.Customer("GP-1");
+            db.Sql("update Customer set Col_Code_Bed = '103', Moien_Code_Bed = '0071', Tafzili_Code_Bed = '', Col_Code_Bes = '103', Moien_Code_Bes = '0071', Tafzili_Code_Bes = '' where CustomerId = " + customer +
+                "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'علی رضایی', '1030071', '103', '0071', '')" +
+                "\ninsert into Banks (BankName) values (N'پاسارگاد')");
+            int account = db.Number("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + "(select max(BankId) from Banks), N'بازار', '20', 0, '9119', 1, 1, '102', '', '', '402', '', '') select scope_identity()");
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('222001', N'', " + account + ", 1, 0, 0, 0)");
+
+            var list = Open(new GroupCheckOutList());
+            Press<GroupCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 800000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "222001";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            list.Close();
+            // posted as the main window posts the list's cheques
+            var sanad = new SanadDATA { SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "چک گروهی", StatusId = 1, UserId = 1, SanadTime = "10:30:00", SanadType = 30 };
+            Dialog<SabtSanadForm>(() => new CheckDA().InsertCheckInOutGroupList(sanad, list.myCheckList), s => s.Close());
+            int id = db.Number("select PardakhtSanadId from [Check] where CheckNumber = '222001'");
+            Assert.True(800000m == Sum("Bed", id, "Col_Code = '103' and Moien_Code = '0071'"), string.Join("\n", db.Messages));
+            Assert.Equal(800000m, Sum("Bes", id, "Col_Code = '402'"));
+
+            var report = new CommonReportCheck_previewReportResultForm(0, 1, 0, null, false, "", "", "وصول نشده", "");
+            report.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            while (Get<DevExpress.XtraGrid.GridControl>(report, "gridControl1").DataSource == null && DateTime.Now < until) Application.DoEvents();
+            Assert.Contains("222001", Column(report, "CheckNumber"));
+            report.Close();
+        }
+    }
+}
