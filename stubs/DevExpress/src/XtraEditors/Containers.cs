@@ -106,7 +106,8 @@ namespace DevExpress.XtraEditors
     public class BaseButton : BaseStyleControl
     {
         protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
-        public DialogResult DialogResult { get => Inner.DialogResult; set => Inner.DialogResult = value; }
+        /// <summary>kept here, not on the inner button, whose click would close a modal form before the click's handler runs</summary>
+        public DialogResult DialogResult { get; set; }
     }
     public class SimpleButton : BaseButton, IButtonControl
     {
@@ -114,7 +115,7 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.Selectable, false);
             Controls.Add(Inner);
-            Inner.Click += (s, e) => OnClick(e);
+            Inner.Click += (s, e) => PerformClick();
             Inner.MouseDown += (s, e) => OnMouseDown(e);
             Inner.MouseUp += (s, e) => OnMouseUp(e);
             Inner.KeyDown += (s, e) => OnKeyDown(e);
@@ -141,7 +142,7 @@ namespace DevExpress.XtraEditors
         public override bool Focused => Inner.Focused;
         protected override void Select(bool directed, bool forward) => Inner.Select();
         public void NotifyDefault(bool value) => ((IButtonControl)Inner).NotifyDefault(value);
-        /// <summary>A press from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
+        /// <summary>A press by the mouse, from code or from the form's Accept/Cancel key: the click, and the button's DialogResult on its form.</summary>
         /// Mono closes a modal form as soon as its DialogResult is set, so the click's handler runs first (as it does before the close under .NET).
         public void PerformClick() { if (!Enabled) return; OnClick(EventArgs.Empty); var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
