@@ -194,7 +194,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class CheckedListBoxItemCollection : ObservableList<CheckedListBoxItem>
     {
-        public void Add(object value) => base.Add(new CheckedListBoxItem(value));
+        public void Add(object value) => base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
         public void Add(object value, bool isChecked) => base.Add(new CheckedListBoxItem(value, isChecked));
         public void Add(object value, string description) => base.Add(new CheckedListBoxItem(value, description));
         public void Add(object value, string description, CheckState state, bool enabled) => base.Add(new CheckedListBoxItem(value, description, state, enabled));
