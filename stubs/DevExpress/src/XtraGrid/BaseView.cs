@@ -33,7 +33,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual object DataSource => gridControl?.ResolvedSource;
         public int DataRowCount => (this as ColumnView)?.Source.Count ?? 0;
         public object GetRow(int rowHandle) => (this as ColumnView)?.RowAt(rowHandle);
-        public DevExpress.XtraEditors.BaseEdit ActiveEditor => null;
+        /// <summary> while a cell is edited: an editor of its column's kind (ColumnEdit) holding the cell's value, then the text typed </summary>
+        public DevExpress.XtraEditors.BaseEdit ActiveEditor { get; internal set; }
         public object Controller { get; set; }
         internal virtual void Attach(GridControl g) { gridControl = g; Bind(); }
         internal virtual void Detach() { }
@@ -45,7 +46,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() => Bind();
         public void Invalidate() => gridControl?.Grid.Invalidate();
         public void InvalidateRow(int rowHandle) => gridControl?.Grid.Invalidate();
-        public void Focus() => gridControl?.Grid.Focus();
+        public void Focus() => gridControl?.Focus();
         public void ShowLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { if (gridControl != null) gridControl.Cursor = Cursors.Default; }
         public void ShowPrintPreview() => GridPrinter.Preview(this as ColumnView);
@@ -215,6 +216,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             if (g == null) return;
+            ActiveEditor = null;
             if (g.DataSource != Source) { Hook(g); g.DataSource = Source; }
             var fields = new HashSet<string>(ListHelper.Fields(Source.DataSource ?? (object)Source.List), StringComparer.OrdinalIgnoreCase);
             ForgetCurrentCell(g);
@@ -251,7 +253,25 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
             ApplyOptions(g);
+            BuildNewItemRow(g);
         }
+
+        /// <summary> the new-item row (when the view's options show one): the shown columns again over one empty unbound row, to type a new line into </summary>
+        private void BuildNewItemRow(DataGridView g)
+        {
+            var n = GridControl.NewItemRow;
+            if (n.Tag != this) { n.Tag = this; HookEditing(n); n.Enter += (s, e) => { if (!onNewItemRow) { onNewItemRow = true; FocusChanged(); } }; n.KeyDown += (s, e) => { if (e.KeyCode == Keys.Up) MovePrev(); }; }
+            ForgetCurrentCell(n);
+            n.Columns.Clear();
+            foreach (DataGridViewColumn dc in g.Columns) { var c = (DataGridViewColumn)dc.Clone(); c.DataPropertyName = ""; c.Tag = dc.Tag; n.Columns.Add(c); }
+            if (n.Columns.Count > 0) n.Rows.Add();
+            n.RowHeadersVisible = g.RowHeadersVisible; n.RowHeadersWidth = g.RowHeadersWidth; n.AutoSizeColumnsMode = g.AutoSizeColumnsMode; n.ReadOnly = g.ReadOnly;
+            n.Height = g.RowTemplate.Height + 3;
+        }
+        internal virtual bool ShowsNewItemRow => false;
+        private bool onNewItemRow;
+        /// <summary> the grid that holds the focused row: the new-item row's, or the rows' </summary>
+        internal DataGridView FocusedGrid => onNewItemRow && ShowsNewItemRow && Grid != null ? GridControl.NewItemRow : Grid;
 
         protected virtual void ApplyOptions(DataGridView g)
         {
@@ -269,14 +289,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellFormatting += (s, e) => FormatCell(e);
             g.CellValueChanged += (s, e) => { if (syncing || e.RowIndex < 0 || e.ColumnIndex < 0) return; rowModified = true; var c = ColumnOf(e.ColumnIndex); RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c))); };
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, ColumnOf(g.CurrentCell.ColumnIndex), g.EditingControl?.Text)); };
-            g.CellBeginEdit += (s, e) =>
-            {
-                var c = ColumnOf(e.ColumnIndex);
-                if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || c == null || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) { e.Cancel = true; return; }
-                var ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel;
-                if (!e.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty);
-            };
-            g.CellEndEdit += (s, e) => HiddenEditor?.Invoke(this, EventArgs.Empty);
+            HookEditing(g);
+            g.Enter += (s, e) => { if (onNewItemRow) { onNewItemRow = false; FocusChanged(); } };
+            g.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && ShowsNewItemRow && FocusedRowHandle == Source.Count - 1) { FocusedRowHandle = GridControl.NewItemRowHandle; e.Handled = true; } };
             g.CellValidating += (s, e) =>
             {
                 if (!g.IsCurrentCellInEditMode || ValidatingEditor == null) return;
@@ -311,6 +326,32 @@ namespace DevExpress.XtraGrid.Views.Base
             g.LostFocus += (s, e) => RaiseLostFocus();
             g.DataError += (s, e) => e.ThrowException = false;
             g.HandleCreated += (s, e) => ApplyOptions(g);
+        }
+        /// <summary>
+        /// a cell's editing, in the rows or in the new-item row: the code's ShowingEditor may refuse it; the keys typed
+        /// reach the column's editor settings (ColumnEdit) with an editor of that kind holding the text typed, as the in-place editor
+        /// </summary>
+        private void HookEditing(DataGridView g)
+        {
+            g.CellBeginEdit += (s, e) =>
+            {
+                var c = ColumnOf(e.ColumnIndex);
+                if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || c == null || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly) { e.Cancel = true; return; }
+                var ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel;
+                if (e.Cancel) return;
+                ActiveEditor = c.ColumnEdit?.CreateEditor() ?? new TextEdit();
+                ActiveEditor.EditValue = g == Grid ? GetRowCellValue(e.RowIndex, c) : null;
+                ShownEditor?.Invoke(this, EventArgs.Empty);
+            };
+            g.CellEndEdit += (s, e) => { ActiveEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); };
+            g.EditingControlShowing += (s, e) =>
+            {
+                if (!(e.Control is TextBox box) || box.Tag == this) return;
+                box.Tag = this;
+                Func<RepositoryItem> item = () => ActiveEditor == null || g.CurrentCell == null || !box.Focused ? null : ColumnOf(g.CurrentCell.ColumnIndex)?.ColumnEdit;
+                box.KeyDown += (s2, k) => { var i = item(); if (i != null) { ActiveEditor.EditValue = box.Text; i.RaiseKeyDown(ActiveEditor, k); } };
+                box.KeyPress += (s2, k) => { var i = item(); if (i != null) { ActiveEditor.EditValue = box.Text; i.RaiseKeyPress(ActiveEditor, k); } };
+            };
         }
         private GridColumn lastColumn;
         /// <summary>A press of a cell's editor button: the code gets an editor holding the cell's value; a value it puts there goes back to the cell.</summary>
@@ -433,7 +474,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void SetFocusedValue(object value) => SetRowCellValue(FocusedRowHandle, FocusedColumn, value);
         public object FocusedValue => GetRowCellValue(FocusedRowHandle, FocusedColumn);
-        public object EditingValue { get => Grid?.EditingControl != null ? Grid.EditingControl.Text : FocusedValue; set { if (Grid?.EditingControl != null) Grid.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } }
+        public object EditingValue { get => FocusedGrid?.EditingControl != null ? FocusedGrid.EditingControl.Text : FocusedValue; set { if (FocusedGrid?.EditingControl != null) FocusedGrid.EditingControl.Text = Convert.ToString(value); else SetFocusedValue(value); } }
         public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; ApplyFilter(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public bool ActiveFilterEnabled { get; set; } = true;
         public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get => DevExpress.Data.Filtering.CriteriaOperator.Parse(activeFilter); set => ActiveFilterString = value?.ToString(); }
@@ -460,10 +501,20 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int FocusedRowHandle
         {
-            get => Source.Count == 0 ? GridControl.InvalidRowHandle : Source.Position;
+            get => FocusedGrid != Grid ? GridControl.NewItemRowHandle : Source.Count == 0 ? GridControl.InvalidRowHandle : Source.Position;
             set
             {
+                if (value == GridControl.NewItemRowHandle && ShowsNewItemRow && Grid != null)
+                {
+                    var n = GridControl.NewItemRow;
+                    onNewItemRow = true;
+                    n.Focus();
+                    try { if (n.Rows.Count > 0) n.CurrentCell = n.Rows[0].Cells[Math.Max(0, Grid.CurrentCell?.ColumnIndex ?? 0)]; } catch (InvalidOperationException) { }
+                    FocusChanged();
+                    return;
+                }
                 if (!IsDataRow(value)) return;
+                if (FocusedGrid != Grid) { onNewItemRow = false; if (GridControl.NewItemRow.ContainsFocus) Grid.Focus(); }
                 Source.Position = value;
                 var g = Grid;
                 if (g != null && value < g.Rows.Count && g.Columns.Count > 0)
@@ -487,19 +538,20 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public GridColumn FocusedColumn
         {
-            get { var g = Grid; return g?.CurrentCell == null ? lastColumn ?? Columns.Cast<GridColumn>().FirstOrDefault(c => c.Visible) : ColumnOf(g.CurrentCell.ColumnIndex); }
+            get { var g = FocusedGrid; return g?.CurrentCell == null ? lastColumn ?? Columns.Cast<GridColumn>().FirstOrDefault(c => c.Visible) : ColumnOf(g.CurrentCell.ColumnIndex); }
             set
             {
-                var g = Grid;
+                var g = FocusedGrid;
                 if (g == null || value == null) { lastColumn = value; return; }
+                int row = g == Grid ? FocusedRowHandle : 0;
                 foreach (DataGridViewColumn dc in g.Columns)
-                    if (dc.Tag == value && IsDataRow(FocusedRowHandle) && FocusedRowHandle < g.Rows.Count) { try { g.CurrentCell = g.Rows[FocusedRowHandle].Cells[dc.Index]; } catch (InvalidOperationException) { } }
+                    if (dc.Tag == value && row >= 0 && row < g.Rows.Count) { try { g.CurrentCell = g.Rows[row].Cells[dc.Index]; } catch (InvalidOperationException) { } }
             }
         }
         public void MoveFirst() => FocusedRowHandle = 0;
         public void MoveLast() => FocusedRowHandle = Source.Count - 1;
         public void MoveNext() => FocusedRowHandle = Math.Min(Source.Count - 1, FocusedRowHandle + 1);
-        public void MovePrev() => FocusedRowHandle = Math.Max(0, FocusedRowHandle - 1);
+        public void MovePrev() => FocusedRowHandle = FocusedRowHandle == GridControl.NewItemRowHandle ? Source.Count - 1 : Math.Max(0, FocusedRowHandle - 1);
         public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(Source.Count - 1, FocusedRowHandle + delta));
 
         public void AddNewRow()
@@ -520,8 +572,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RowDeleted?.Invoke(this, new RowDeletedEventArgs(rowHandle, row));
             UpdateFooter();
         }
-        public void HideEditor() { Grid?.EndEdit(); }
-        public void ShowEditor() { Grid?.BeginEdit(true); }
+        public void HideEditor() { FocusedGrid?.EndEdit(); }
+        public void ShowEditor() { FocusedGrid?.BeginEdit(true); }
         public bool UpdateCurrentRow()
         {
             Grid?.EndEdit();

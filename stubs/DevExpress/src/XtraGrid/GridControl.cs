@@ -29,6 +29,12 @@ namespace DevExpress.XtraGrid
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
         };
+        /// <summary> the view's new-item row, shown when the view's options ask for one </summary>
+        internal readonly DataGridView NewItemRow = new DataGridView
+        {
+            Dock = DockStyle.Bottom, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ColumnHeadersVisible = false,
+            ScrollBars = ScrollBars.None, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, Visible = false,
+        };
         internal readonly Label Footer = new Label { Dock = DockStyle.Bottom, Height = 18, Visible = false };
         private object dataSource;
         private string dataMember = "";
@@ -37,6 +43,7 @@ namespace DevExpress.XtraGrid
         public GridControl()
         {
             Controls.Add(Grid);
+            Controls.Add(NewItemRow);
             Controls.Add(Footer);
             Controls.Add(EmbeddedNavigator);
             EmbeddedNavigator.Owner = this;
@@ -98,7 +105,7 @@ namespace DevExpress.XtraGrid
         public void ExportToText(string path) => mainView?.ExportToCsv(path);
         public void ExportToRtf(string path) => mainView?.ExportToHtml(path);
         public void ExportToDocx(string path) => mainView?.ExportToHtml(path);
-        public new bool Focus() => Grid.Focus();
+        public new bool Focus() => ((mainView as ColumnView)?.FocusedGrid ?? Grid).Focus();
         internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
         internal void RaiseDoubleClick(EventArgs e) => OnDoubleClick(e);
         internal void RaiseClick(EventArgs e) => OnClick(e);

@@ -177,7 +177,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!Appearance.FocusedRow.ForeColor.IsEmpty) g.DefaultCellStyle.SelectionForeColor = Appearance.FocusedRow.ForeColor;
             if (OptionsView.EnableAppearanceOddRow && !Appearance.OddRow.BackColor.IsEmpty) g.AlternatingRowsDefaultCellStyle.BackColor = Appearance.OddRow.BackColor;
             g.AllowUserToAddRows = false;
+            GridControl.NewItemRow.Visible = ShowsNewItemRow;
+            GridControl.NewItemRow.Dock = OptionsView.NewItemRowPosition == NewItemRowPosition.Top ? DockStyle.Top : DockStyle.Bottom;
         }
+        internal override bool ShowsNewItemRow => OptionsView.NewItemRowPosition != NewItemRowPosition.None;
 
         protected override void ApplyCellStyle(int rowHandle, GridColumn c, DataGridViewCellStyle style)
         {
