@@ -81,7 +81,7 @@ namespace DevExpress.XtraBars.ToastNotifications
     }
     public class ToastNotificationEventArgs : EventArgs { public ToastNotificationEventArgs(object id) { NotificationID = id; } public object NotificationID { get; } }
     public class UpdateToastContentEventArgs : EventArgs { public object NotificationID { get; set; } public System.Xml.XmlDocument ToastContent { get; set; } }
-    /// <summary>Shows a notification as a short alert window (no Windows toast service here).</summary>
+    /// <summary>Shows a notification as a short alert window (no Windows toast service here); closing it raises UserCancelled.</summary>
     public class ToastNotificationsManager : Component, ISupportInitialize
     {
         public ToastNotificationsManager() { }
@@ -97,7 +97,9 @@ namespace DevExpress.XtraBars.ToastNotifications
             var n = Notifications.FirstOrDefault(x => Equals(x.ID, id)) ?? Notifications.FirstOrDefault();
             if (n == null) return;
             UpdateToastContent?.Invoke(this, new UpdateToastContentEventArgs { NotificationID = n.ID });
-            new DevExpress.XtraBars.Alerter.AlertControl().Show(Form.ActiveForm, n.Header, n.Body + (string.IsNullOrEmpty(n.Body2) ? "" : Environment.NewLine + n.Body2));
+            var alert = new DevExpress.XtraBars.Alerter.AlertControl();
+            alert.UserClosed += (s, e) => UserCancelled?.Invoke(this, new ToastNotificationEventArgs(n.ID));
+            alert.Show(Form.ActiveForm, n.Header, n.Body + (string.IsNullOrEmpty(n.Body2) ? "" : Environment.NewLine + n.Body2));
         }
         public void ShowNotification(IToastNotificationProperties n) => ShowNotification(n?.ID);
     }

@@ -354,6 +354,8 @@ namespace DevExpress.XtraBars.Alerter
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public event AlertClickEventHandler AlertClick;
         public event AlertButtonClickEventHandler ButtonClick;
+        /// <summary> the user closed an alert before its time was up </summary>
+        internal event EventHandler UserClosed;
         public void Show(Form owner, AlertInfo info)
         {
             var f = new Form { FormBorderStyle = FormBorderStyle.FixedToolWindow, Text = info.Caption, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Size = new Size(300, 110), TopMost = true };
@@ -363,8 +365,9 @@ namespace DevExpress.XtraBars.Alerter
             var wa = Screen.PrimaryScreen.WorkingArea;
             f.Location = new Point(FormLocation == AlertFormLocation.BottomLeft || FormLocation == AlertFormLocation.TopLeft ? wa.Left : wa.Right - f.Width, FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight ? wa.Top : wa.Bottom - f.Height);
             var t = new Timer { Interval = Math.Max(1, AutoFormDelay) };
-            t.Tick += (s, e) => { t.Dispose(); f.Close(); };
-            f.FormClosed += (s, e) => t.Dispose();
+            bool timeUp = false;
+            t.Tick += (s, e) => { t.Dispose(); timeUp = true; f.Close(); };
+            f.FormClosed += (s, e) => { t.Dispose(); if (!timeUp && e.CloseReason == CloseReason.UserClosing) UserClosed?.Invoke(this, EventArgs.Empty); };
             f.Show(owner);
             t.Start();
         }
