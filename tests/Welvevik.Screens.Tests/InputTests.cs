@@ -1,0 +1,163 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DapperDTO;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.CustomClass;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> issue 30: screens worked as a user works them, by the mouse and the keyboard </summary>
+    [Collection("screens")]
+    public class InputTests
+    {
+        readonly Screens db;
+        public InputTests(Screens db) { this.db = db; }
+
+        const BindingFlags Hidden = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static readonly Type Xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+        static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+
+        /// <summary> a message as X gives it, put in the program's queue (a click, the close box) </summary>
+        static void Post(Control c, int msg, int w, Point at) => Xplat.GetMethod("PostMessage", Hidden, null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null)
+            .Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, msg), (IntPtr)w, (IntPtr)((at.Y << 16) | at.X) });
+
+        static void Pump(int ms) { var until = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < until) Application.DoEvents(); }
+
+        /// <summary> the left button pressed and let go over the control (a simple button's is the one inside it) </summary>
+        static void Click(Control c, Point? at = null)
+        {
+            if (c is SimpleButton) c = c.Controls[0];
+            Post(c, 0x201, 1, at ?? new Point(c.Width / 2, c.Height / 2));
+            Post(c, 0x202, 0, at ?? new Point(c.Width / 2, c.Height / 2));
+            Pump(300);
+        }
+
+        /// <summary> keys typed (SendKeys' notation): the key events X gives, to the window that has the focus </summary>
+        static void Type(Control c, string keys)
+        {
+            typeof(SendKeys).GetMethod("Parse", Hidden).Invoke(null, new object[] { keys });
+            var queue = (Queue)typeof(SendKeys).GetField("keys", Hidden).GetValue(null);
+            Xplat.GetMethod("SendInput", Hidden).Invoke(null, new object[] { c.Handle, queue });
+            queue.Clear();
+            Pump(500);
+        }
+
+        /// <summary> a dialog's OK clicked with the mouse runs its check before the dialog closes: the login, then the lock screen in one click </summary>
+        [Fact]
+        public void OkClickedWithTheMouseChecksThePasswordFirst()
+        {
+            var login = new ChangeUserForm(0);
+            DialogResult result = DialogResult.None;
+            bool refused = false;
+            Dialog<ChangeUserForm>(() => result = login.ShowDialog(),
+                form => { Get<TextEdit>(form, "textEdit_Password").EditValue = "x"; Click(Get<SimpleButton>(form, "simpleButton_Taeed")); },
+                form => { refused = form.User_Data == null; Get<TextEdit>(form, "textEdit_Password").EditValue = "admin"; Click(Get<SimpleButton>(form, "simpleButton_Taeed")); });
+            Assert.True(refused, "a wrong password keeps the login open");
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("admin", login.User_Data.UserName);
+
+            HomePageForm.CurrentUser_Data.UserPassword = "1234";
+            int clicks = 0;
+            Dialog<myLockForm>(() => new myLockForm().ShowDialog(),
+                form => { Get<TextEdit>(form, "textEdit_Password").EditValue = "1234"; clicks++; Click(Get<SimpleButton>(form, "simpleButton_Taeed")); },
+                form => { clicks++; Click(Get<SimpleButton>(form, "simpleButton_Taeed")); });
+            Assert.Equal(1, clicks);
+        }
+
+        /// <summary> an account ticked in the combined chart-of-accounts report is what its OK and preview take </summary>
+        [Fact]
+        public void TheCombinedAccountsReportTakesTheTickedAccount()
+        {
+            db.Messages.Clear();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var report = new SarfaslTarkibiReport_PreviewReport();
+            report.Show();
+            var combo = Get<SearchableCheckedComboPopup>(report, "searchableCheckedComboPopup1");
+            combo.ShowPopup();
+            Pump(300);
+            var accounts = Get<List<SarfaslSimpleNameWithCodeDapperDTO>>(report, "mySarfaslList");
+            var leaf = report.GetType().GetMethod("IsValidForSelecting", Hidden);
+            int i = accounts.FindIndex(a => (bool)leaf.Invoke(report, new object[] { a.SarfaslId }));
+            var box = (CheckedListBox)combo.checkedListBox.Controls[0];
+            var item = box.GetItemRectangle(i);
+            Click(box, new Point(item.X + 8, item.Y + item.Height / 2));
+            Click(combo.btnOk);
+            Assert.Contains("Col_Code ='" + accounts[i].SarfaslNameWithCode.Split(' ')[0] + "'", Get<string>(report, "SarfaslWhereSTR"));
+
+            Click(Get<SimpleButton>(report, "simpleButton_Taeed"));
+            Assert.Empty(db.Messages);
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList()) f.Close();
+        }
+
+        /// <summary> a second line typed into a purchase invoice: the code in the grid's new-item row, then Enter </summary>
+        [Fact]
+        public void TwoLinesAreTypedIntoAnInvoice()
+        {
+            int customer = db.Customer("input-1");
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'input-انبار') select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'input-عدد') select scope_identity()");
+            foreach (string code in new[] { "input-1", "input-2" })
+                db.Sql("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'" + code + "', '" + code + "', " + uom + ", " + anbar + ", 2000, 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode = '" + code + "'");
+            // the code typed into the grid, not searched in its popup (a setting of this computer)
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            var codes = new List<string>();
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                var view = Get<GridView>(form, "gridView1");
+                var row = (DataGridView)typeof(GridControl).GetField("NewItemRow", Hidden).GetValue(Get<GridControl>(form, "gridControl1"));
+                foreach (string code in new[] { "input-1", "input-2" })
+                {
+                    var cell = row.GetCellDisplayRectangle(row.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns["ProductCode"]).Index, 0, false);
+                    Click(row, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    Type(row, code);
+                    Type(row, "{ENTER}");
+                }
+                for (int r = 0; r < view.DataRowCount; r++) codes.Add(Convert.ToString(view.GetRowCellValue(r, "ProductCode")));
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal(new[] { "input-1", "input-2" }, codes);
+        }
+
+        /// <summary> a branch message the main window's minute shows is marked read when the user closes it, and not shown again </summary>
+        [Fact]
+        public void ABranchMessageClosedIsMarkedRead()
+        {
+            string serial = SplashForm._Serial ?? "";
+            db.Sql("insert into Branches (BranchSerial, BranchName, IsActive) values (N'" + serial + "', N'input-این شعبه', 1), (N'input-2', N'input-شعبه دو', 1)");
+            int id = db.Number("insert into BranchMessage (SenderBranchMessageId, SenderSerial, SenderUserName, MessageBody, MessageBody2, SendDate, ReaderSerial) " +
+                "values (7, N'input-2', N'ali', N'input-سلام', N'', getdate(), N'" + serial + "') select scope_identity()");
+            var home = new HomePageForm();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var minute = typeof(Timer).GetMethod("OnTick", Hidden);
+            minute.Invoke(Get<Timer>(home, "timer_BranchMessage"), new object[] { EventArgs.Empty });
+            var alert = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            Post(alert, 0x10, 0, Point.Empty);
+            Pump(500);
+            minute.Invoke(Get<Timer>(home, "timer_BranchMessage"), new object[] { EventArgs.Empty });
+            bool again = Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f));
+            home.Dispose();
+            int read = db.Number("select count(*) from BranchMessage where ReadDate is not null and BranchMessageId = " + id);
+            db.Sql("delete from BranchMessage where BranchMessageId = " + id + " delete from Branches where BranchName like N'input-%'");
+            Assert.Equal(1, read);
+            Assert.False(again, "a message read is not shown again");
+        }
+    }
+}
