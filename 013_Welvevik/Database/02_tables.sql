@@ -946,7 +946,7 @@ GO
 CREATE TABLE [dbo].[Country] (
     [CountryId] int IDENTITY(1, 1) NOT NULL,
     [CountryName] nvarchar(100) NULL,
-    [CountryCode] int NULL,
+    [CountryCode] nvarchar(100) NULL,
     [myTimeStamp] rowversion,
     CONSTRAINT [PK_Country] PRIMARY KEY ([CountryId])
 )
@@ -1893,7 +1893,7 @@ CREATE TABLE [dbo].[Invoice] (
     [LastUpdateSendDateTime] datetime NULL,
     [LastUpdateUserId] int NULL,
     [TimeUser] nvarchar(400) NULL,
-    [SanadNumber] int NULL,
+    [SanadNumber] nvarchar(100) NULL,
     [CustomerId] int NULL,
     [SanadId] int NULL,
     [FNaghd] decimal(24, 6) NULL DEFAULT (0),

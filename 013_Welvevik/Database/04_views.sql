@@ -1,31 +1,53 @@
 -- Views the program reads: stock ledger, account balances and flattened invoice/customer rows.
 CREATE VIEW [dbo].[ProductKardexAll]
 AS
-SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, i.InvoiceType, i.InvoiceNumber,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN ISNULL(ii.Few * CASE WHEN ISNULL(ii.FewInUOM, 0) = 0 THEN 1 ELSE ii.FewInUOM END, 0) ELSE 0 END AS Varedeh,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few * CASE WHEN ISNULL(ii.FewInUOM, 0) = 0 THEN 1 ELSE ii.FewInUOM END, 0) END AS Sadereh,
-    CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.Price, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.AvePurchasePrice, 0) ELSE 0 END AS PhiVaredeh,
-    CASE WHEN i.InvoiceType = 'K' THEN ISNULL(ii.TotalPrice, 0) WHEN i.InvoiceType IN ('Y', 'G', 'B') THEN ISNULL(ii.Few * ii.AvePurchasePrice, 0) ELSE 0 END AS PhiKolVaredeh,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.AvePurchasePrice, 0) END AS PhiSadereh,
-    CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'B') THEN 0 ELSE ISNULL(ii.Few * ii.AvePurchasePrice, 0) END AS PhiKolSadereh,
-    p.ProductName, ii.Description, i.Description AS InvoiceDescription, c.FullName AS CustomerName, p.ProductCode, u.UserName,
-    CASE i.InvoiceType WHEN 'F' THEN 'فروش' WHEN 'K' THEN 'خرید' WHEN 'X' THEN 'برگشت از خرید' WHEN 'Y' THEN 'برگشت از فروش' WHEN 'Z' THEN 'ضایعات'
-        WHEN 'Q' THEN 'مصرفی' WHEN 'R' THEN 'فروش رستوران' WHEN 'G' THEN 'حواله ورود به انبار' WHEN 'H' THEN 'حواله خروج از انبار'
-        WHEN 'A' THEN 'امانی پرداختی' WHEN 'B' THEN 'امانی دریافتی' ELSE 'فروش' END AS NoeSanad,
-    a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, ISNULL(ii.ExpenseCenterId, 0) AS ExpenseCenterId, ii.ProductArea
-FROM dbo.InvoiceItem AS ii
-    INNER JOIN dbo.Invoice AS i ON ii.InvoiceId = i.InvoiceId
-    INNER JOIN dbo.Product AS p ON ii.ProductId = p.ProductId
+-- the invoices' items; the consignments as PreInvoiceDA.Insert saves them (A given: stock out, B taken: stock in) at the
+-- quantity first saved, and their settlements as PreInvoiceResidDA.Insert saves them (f, y: given goods back in; k, x: taken
+-- goods out). Dar is 1 for stock in.
+SELECT m.InvoiceId, m.SanadId, m.AnbarId, m.ProductId, m.InvoiceDate, m.TimeUser, m.InvoiceType, m.InvoiceNumber,
+    CASE WHEN m.Dar = 1 THEN ISNULL(m.Few * CASE WHEN ISNULL(m.FewInUOM, 0) = 0 THEN 1 ELSE m.FewInUOM END, 0) ELSE 0 END AS Varedeh,
+    CASE WHEN m.Dar = 1 THEN 0 ELSE ISNULL(m.Few * CASE WHEN ISNULL(m.FewInUOM, 0) = 0 THEN 1 ELSE m.FewInUOM END, 0) END AS Sadereh,
+    CASE WHEN m.InvoiceType = 'K' THEN ISNULL(m.Price, 0) WHEN m.Dar = 1 THEN ISNULL(m.AvePurchasePrice, 0) ELSE 0 END AS PhiVaredeh,
+    CASE WHEN m.InvoiceType = 'K' THEN ISNULL(m.TotalPrice, 0) WHEN m.Dar = 1 THEN ISNULL(m.Few * m.AvePurchasePrice, 0) ELSE 0 END AS PhiKolVaredeh,
+    CASE WHEN m.Dar = 1 THEN 0 ELSE ISNULL(m.AvePurchasePrice, 0) END AS PhiSadereh,
+    CASE WHEN m.Dar = 1 THEN 0 ELSE ISNULL(m.Few * m.AvePurchasePrice, 0) END AS PhiKolSadereh,
+    p.ProductName, m.Description, m.InvoiceDescription, c.FullName AS CustomerName, p.ProductCode, u.UserName, m.NoeSanad,
+    a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, m.ExpenseCenterId, m.ProductArea, m.CustomerId
+FROM (SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, i.InvoiceType, i.InvoiceNumber,
+        CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN 1 ELSE 0 END AS Dar, ii.Few, ii.FewInUOM, ii.Price, ii.TotalPrice, ii.AvePurchasePrice,
+        ii.Description, i.Description AS InvoiceDescription, i.CustomerId, i.UserId, ISNULL(ii.ExpenseCenterId, 0) AS ExpenseCenterId, ii.ProductArea,
+        CASE i.InvoiceType WHEN 'F' THEN 'فروش' WHEN 'K' THEN 'خرید' WHEN 'X' THEN 'برگشت از خرید' WHEN 'Y' THEN 'برگشت از فروش' WHEN 'Z' THEN 'ضایعات'
+            WHEN 'Q' THEN 'مصرفی' WHEN 'R' THEN 'فروش رستوران' WHEN 'G' THEN 'حواله ورود به انبار' WHEN 'H' THEN 'حواله خروج از انبار' ELSE 'فروش' END AS NoeSanad
+    FROM dbo.InvoiceItem AS ii
+        INNER JOIN dbo.Invoice AS i ON ii.InvoiceId = i.InvoiceId
+    WHERE i.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z', 'Q', 'R', 'G', 'H', 'D')
+    UNION ALL
+    SELECT h.PreInvoiceId, h.SanadId, it.AnbarId, it.ProductId, h.PreInvoiceDate, h.TimeUser, h.PreInvoiceType, h.PreInvoiceNumber,
+        CASE WHEN h.PreInvoiceType = 'B' THEN 1 ELSE 0 END, it.FirstFew, it.FewInUOM, 0, 0, it.AvePurchasePrice,
+        it.Description, h.Description, h.CustomerId, h.UserId, 0, NULL,
+        CASE h.PreInvoiceType WHEN 'A' THEN 'امانی پرداختی' ELSE 'امانی دریافتی' END
+    FROM dbo.PreInvoiceItem AS it
+        INNER JOIN dbo.PreInvoice AS h ON it.PreInvoiceId = h.PreInvoiceId
+    WHERE h.PreInvoiceType IN ('A', 'B')
+    UNION ALL
+    SELECT h.PreInvoiceId, NULL, it.AnbarId, it.ProductId, r.PreInvoiceResidDate, r.PreInvoiceResidTime, h.PreInvoiceType, r.PreInvoiceResidNumber,
+        CASE WHEN r.ResidType IN ('f', 'y') THEN 1 ELSE 0 END, r.Few, it.FewInUOM, 0, 0, it.AvePurchasePrice,
+        it.Description, h.Description, r.CustomerId, r.UserId, 0, NULL,
+        CASE r.ResidType WHEN 'x' THEN 'عودت امانی دریافتی' WHEN 'k' THEN 'تسویه امانی دریافتی' WHEN 'y' THEN 'عودت امانی پرداختی' ELSE 'تسویه امانی پرداختی' END
+    FROM dbo.PreInvoiceResid AS r
+        INNER JOIN dbo.PreInvoiceItem AS it ON r.PreInvoiceItemId = it.PreInvoiceItemId
+        INNER JOIN dbo.PreInvoice AS h ON it.PreInvoiceId = h.PreInvoiceId
+    WHERE h.PreInvoiceType IN ('A', 'B')) AS m
+    INNER JOIN dbo.Product AS p ON m.ProductId = p.ProductId
     INNER JOIN dbo.ProductSubGroup AS sg ON p.ProductSubGroupId = sg.ProductSubGroupId
-    INNER JOIN dbo.Anbar AS a ON ii.AnbarId = a.AnbarId
+    INNER JOIN dbo.Anbar AS a ON m.AnbarId = a.AnbarId
     LEFT OUTER JOIN dbo.UOM AS uo ON p.UOMId = uo.UOMId
-    LEFT OUTER JOIN dbo.Customer AS c ON i.CustomerId = c.CustomerId
-    LEFT OUTER JOIN dbo.Users AS u ON i.UserId = u.UserId
-WHERE i.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z', 'Q', 'R', 'G', 'H', 'A', 'B', 'D')
+    LEFT OUTER JOIN dbo.Customer AS c ON m.CustomerId = c.CustomerId
+    LEFT OUTER JOIN dbo.Users AS u ON m.UserId = u.UserId
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, t.AnbarId, t.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
     ISNULL(t.Few, 0), 0, ISNULL(t.Price, 0), ISNULL(t.Few * t.Price, 0), 0, 0,
-    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, 'تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL
+    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, 'تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
 FROM dbo.Invoice_Tolid AS t
     INNER JOIN dbo.Product AS p ON t.ProductId = p.ProductId
     INNER JOIN dbo.ProductSubGroup AS sg ON p.ProductSubGroupId = sg.ProductSubGroupId
@@ -35,7 +57,7 @@ FROM dbo.Invoice_Tolid AS t
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, ti.AnbarId, ti.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
     0, ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
-    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL
+    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
 FROM dbo.Invoice_TolidItem AS ti
     INNER JOIN dbo.Invoice_Tolid AS t ON ti.Invoice_TolidId = t.Invoice_TolidId
     INNER JOIN dbo.Product AS p ON ti.ProductId = p.ProductId
@@ -50,7 +72,7 @@ SELECT InvoiceId, SanadId, AnbarId, ProductId, InvoiceDate, TimeUser, InvoiceTyp
     CASE WHEN Varedeh <> 0 AND ISNULL(ProductArea, 0) <> 0 THEN ProductArea ELSE Varedeh END AS Varedeh,
     CASE WHEN Sadereh <> 0 AND ISNULL(ProductArea, 0) <> 0 THEN ProductArea ELSE Sadereh END AS Sadereh,
     PhiVaredeh, PhiKolVaredeh, PhiSadereh, PhiKolSadereh, ProductName, Description, InvoiceDescription, CustomerName, ProductCode, UserName,
-    NoeSanad, AnbarName, UOMName, ProductMainGroupId, ProductSubGroupId, ExpenseCenterId, ProductArea
+    NoeSanad, AnbarName, UOMName, ProductMainGroupId, ProductSubGroupId, ExpenseCenterId, ProductArea, CustomerId
 FROM dbo.ProductKardexAll
 GO
 CREATE VIEW [dbo].[KardexWithoutAmani]

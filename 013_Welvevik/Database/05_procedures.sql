@@ -1675,7 +1675,7 @@ GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_CountryCode]
 AS
 BEGIN
-    SELECT ISNULL(MAX([CountryCode]), 0) + 1 FROM [dbo].[Country]
+    SELECT CAST(ISNULL(MAX(CAST([CountryCode] AS int)), 0) + 1 AS nvarchar(50)) FROM [dbo].[Country]
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_CustomerGroupCode]

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.Linq;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.Screens.Tests;
+using Xunit;
+
+namespace Database.Tests
+{
+    /// <summary>
+    /// A company made only from 013_Welvevik/Database (the Screens fixture's own database): the column types the
+    /// code writes and the rows its jobs read, and the stock ledger views over a consignment.
+    /// </summary>
+    [Collection("screens")]
+    public class FirstStartTests
+    {
+        readonly Screens db;
+        public FirstStartTests(Screens db) { this.db = db; }
+
+        int Id(string insert) => db.Number(insert + " select scope_identity()");
+
+        object Read(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        /// <summary> the year's opening voucher (number 1, a year ago), saved for good; a product of 10 in a warehouse of its own </summary>
+        (int anbar, int product, int uom) Product(string code)
+        {
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار " + code + "')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'گروه " + code + "', '" + code + "')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) values (N'زیرگروه " + code + "', " + main + ", '" + code + "')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, SarfaslIdForForosh) values (N'کالا " + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", 1000, 1, '', (select SarfaslId from Sarfasl where SarfaslCode = '9010001'))");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + product + ", 10, 10)");
+            return (anbar, product, uom);
+        }
+
+        [Fact]
+        public void ANewCompanyTakesWhatItsJobsWriteAndHasTheRowsTheyRead()
+        {
+            var (anbar, product, uom) = Product("FS-1");
+            int customer = db.Customer("FS-1");
+            int cash = db.Number("select SarfaslId from Sarfasl where SarfaslCode = '1010001'");
+            Func<DateTime, InvoiceData> sale = date =>
+            {
+                var invoice = new InvoiceData
+                {
+                    CustomerId = customer, UserId = 1, StatusId = 1, InvoiceType = 'F', InvoiceNumber = date == DateTime.Today ? 1 : 2,
+                    InvoiceDate = date, TasviehDate = date, TimeUser = "10:00:00", CaschId = cash, FNaghd = 2000,
+                    SubTotalPrice = 2000, TotalPrice = 2000, TotalProduct = 2
+                };
+                invoice.InvoiceItem.Add(new InvoiceItemData
+                {
+                    AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "FS-1",
+                    Few = 2, FewInUOM = 1, price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
+                });
+                return invoice;
+            };
+            // a sale dated before a saved voucher takes that voucher's number with a sub-number ("1/1") onto the invoice
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(sale(DateTime.Today)) > 0, string.Join("\n", db.Messages));
+            Assert.True(invoiceDA.Insert(sale(DateTime.Today.AddDays(-1))) > 0, string.Join("\n", db.Messages));
+            Assert.Equal("1/1", Convert.ToString(Read("select SanadNumber from Invoice where InvoiceNumber = 2")));
+
+            // the profit reports find the sales, and the cash they brought among the current assets; the invoice
+            // factors are offered the grouped accounts; the groups list joins each group's nature and side
+            var sarfaslDA = new SarfaslDA();
+            Assert.Equal(4000m, sarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2) "));
+            Assert.Equal(4000m, sarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 1) "));
+            var factorAccounts = sarfaslDA.FindFinalSarfaslDTOByDapper(" Where (  dbo.Sarfasl.GroupsId >0 ) AND Moien_code='' AND Tafzili_Code=''").Select(s => s.SarfaslCode).ToList();
+            Assert.Contains("6010006", factorAccounts);
+            Assert.Contains("8010001", factorAccounts);
+            Assert.Equal(12, new GroupsDA().FindDTO("").Count);
+
+            // a country's code is read back as the text it was saved as
+            var countryDA = new CountryDA();
+            int country = countryDA.Insert(new CountryDATA { CountryName = "ایران", CountryCode = countryDA.RetMaxCountryCode() });
+            Assert.Equal("1", countryDA.GetById(country).CountryCode);
+
+            // the rows the forms read: a sale-price type for a party, a discount scheme, instalments a month apart,
+            // a backup folder, the birthday message
+            Assert.False(string.IsNullOrEmpty(new SellTypeDA().GetById(1).SellTypeName));
+            Assert.Equal(1, new DiscountTarhDA().FindAllDiscountTarhByDapper("").Single().DiscountTarhId);
+            var settings = new SoftwareSettingDA();
+            Assert.Equal(2, settings.GetIdByName("KindPayGhest"));
+            Assert.Equal(1, settings.GetIdByName("CountPayGhest"));
+            Assert.NotEqual("", settings.GetStringByName("MyDefaultSave"));
+            Assert.Contains("[FullName]", new SMSPooyaDA().GetBySMSPooyaKey("BirthdayMessage").SMSBody);
+            Assert.Empty(db.Messages);
+        }
+
+        [Fact]
+        public void TheStockLedgerFollowsAConsignmentAndItsReturn()
+        {
+            var (anbar, product, uom) = Product("FS-2");
+            int customer = db.Customer("FS-2");
+            var given = new PreInvoiceDATA
+            {
+                CustomerId = customer, UserId = 1, StatusId = 1, PreInvoiceType = 'A', PreInvoiceNumber = 1, PreInvoiceDate = DateTime.Today,
+                TimeUser = "10:00:00", Description = "", TotalProduct = 4
+            };
+            given.ThePreInvoiceItem.Add(new PreInvoiceItemDATA
+            {
+                AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "FS-2", Few = 4, FewInUOM = 1,
+                Description = "", MaxReturnDate = DateTime.Today.AddDays(30)
+            });
+            Assert.True(new PreInvoiceDA().Insert(given) > 0, string.Join("\n", db.Messages));
+            // one of the four comes back
+            long item = db.Number("select max(PreInvoiceItemId) from PreInvoiceItem");
+            Assert.True(new PreInvoiceResidDA().Insert(new PreInvoiceResidDATA
+            {
+                CustomerId = customer, ResidType = 'y', Few = 1, PreInvoiceItemId = item, PreInvoiceResidNumber = 1,
+                PreInvoiceResidDate = DateTime.Today, PreInvoiceResidTime = "11:00:00", UserId = 1
+            }, 'y') > 0, string.Join("\n", db.Messages));
+            Assert.Equal(7, db.Number("select Exist from Product_Anbar where ProductId = " + product));
+
+            // the kardex ends at the stock, and so does the stock before tomorrow; the party's own kardex shows its two moves
+            var anbarDA = new Product_AnbarDA();
+            DataTable kardex = anbarDA.GetProductKardexTedadiDataSet(anbar, product, 0, true, DateTime.Today, DateTime.Today, 0).Tables["اطلاعات فاکتور"];
+            Assert.Equal(7m, Convert.ToDecimal(kardex.Rows[kardex.Rows.Count - 1]["Mandeh"]));
+            Assert.Equal(7m, anbarDA.EndMojodiGardeshDarBeforDate(anbar, product, DateTime.Today.AddDays(1), 0));
+            Assert.Equal(3, anbarDA.GetProductKardexTedadiDataSet(anbar, product, 0, true, DateTime.Today, DateTime.Today, customer).Tables["اطلاعات فاکتور"].Rows.Count);
+            // without consignments it stays at 10, then the consignments' totals follow: 4 out, 1 in
+            kardex = anbarDA.GetProductKardexTedadiDataSet(anbar, product, 1, true, DateTime.Today, DateTime.Today, 0).Tables["اطلاعات فاکتور"];
+            Assert.Equal(new[] { 10m, 6m, 7m }, kardex.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["Mandeh"])));
+        }
+    }
+}
