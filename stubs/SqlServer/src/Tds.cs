@@ -370,7 +370,7 @@ namespace SqlServer
                     }
                 case "datetime":
                     {
-                        var d = (DateTime)v;
+                        var d = v is DateOnly day ? day.ToDateTime(TimeOnly.MinValue) : (DateTime)v; // a date column (CAST(... AS date)) is read as DateOnly
                         W.Write((byte)8); W.Write((d.Date - Base1900).Days); W.Write((uint)Math.Round(d.TimeOfDay.Ticks / 10000m * 0.3m)); break;
                     }
                 case "uniqueidentifier": W.Write((byte)16); W.Write(((Guid)v).ToByteArray()); break;
