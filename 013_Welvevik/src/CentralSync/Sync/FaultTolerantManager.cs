@@ -30,6 +30,11 @@ namespace Welvevik.CentralSync.Sync
         /// WaitAsync that succeeded, or later runs lose a slot.
         /// </summary>
         private readonly SemaphoreSlim _sem;
+        /// <summary>
+        /// One branch at a time copies the units and product groups, so two branches whose items name the same
+        /// new unit do not both find it missing in central and both insert it (the second insert broke its branch).
+        /// </summary>
+        private readonly SemaphoreSlim _referenceSem = new SemaphoreSlim(1);
         private CancellationTokenSource _cts;
         public CentralSyncService CentralService => _central;
 
@@ -378,7 +383,9 @@ namespace Welvevik.CentralSync.Sync
                     {
                         StatusChanged?.Invoke(b.BrancheSituation, $"[{b.Service.BranchName}  - {b.BrancheSituation}] بارگذاری جداول پایه");
                         // ایجاد جداول پایه در سنترال
-                        await EnsureReferenceRecordsExistAsync(items);
+                        await _referenceSem.WaitAsync();
+                        try { await EnsureReferenceRecordsExistAsync(items); }
+                        finally { _referenceSem.Release(); }
                         BranchProgress?.Invoke(b.BrancheSituation, b.Service.BranchName, 50);
 
                         StatusChanged?.Invoke(b.BrancheSituation, $"[{b.Service.BranchName}  - {b.BrancheSituation}] کپی دسته ای فاکتورها و اقلام آنها");
@@ -483,7 +490,9 @@ namespace Welvevik.CentralSync.Sync
                     {
                         StatusChanged?.Invoke(b.BrancheSituation, $"[{b.Service.BranchName}  - {b.BrancheSituation}] بارگذاری جداول پایه");
                         // ایجاد جداول پایه در سنترال
-                        await EnsureReferenceRecordsExistAsync(items);
+                        await _referenceSem.WaitAsync();
+                        try { await EnsureReferenceRecordsExistAsync(items); }
+                        finally { _referenceSem.Release(); }
                         BranchProgress?.Invoke(b.BrancheSituation, b.Service.BranchName, 50);
 
                         StatusChanged?.Invoke(b.BrancheSituation, $"[{b.Service.BranchName}  - {b.BrancheSituation}] کپی دسته ای فاکتورها و اقلام آنها");
