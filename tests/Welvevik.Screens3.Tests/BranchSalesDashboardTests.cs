@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -31,8 +30,7 @@ namespace Welvevik.Screens3.Tests
                 "IF DB_ID('CentralVelmeRiaDB') IS NOT NULL DROP DATABASE [CentralVelmeRiaDB]\nGO\nCREATE DATABASE [CentralVelmeRiaDB]");
             string dir = Path.GetDirectoryName(typeof(BranchSalesDashboardTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
-            string tables = File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "02_tables.sql"));
-            global::Welvevik.Tests.Database.Run(central, Regex.Split(tables, @"^\s*GO\s*$", RegexOptions.Multiline).Single(b => b.Contains("CREATE TABLE [dbo].[InvoiceOfBranchOffline]")));
+            global::Welvevik.Tests.Database.Run(central, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "CentralVelmeRiaDB", "02_tables.sql")));
             global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, ShamsiSeasonIndex, ShamsiSeasonName) values " +
                 "(N'9051', N'شعبه داش', 7, N'F', 7, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'10:15:00', 123450, 3, N'پاییز')");
 
