@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using Welvevik.CentralSync.Sync;
+using Welvevik.WinUI.Forms;
+using Xunit;
+using Database = Welvevik.Tests.Database;
+
+namespace CentralSync.Tests
+{
+    /// <summary>
+    /// The central sync window's run (FormMain.SetupManager and StartSync) through its own classes, on two branch
+    /// company databases and a central database made from 013_Welvevik/Database/CentralVelmeRiaDB, named after
+    /// this assembly so that they are not the window's own.
+    /// </summary>
+    public class SyncTests
+    {
+        const string Central = "centralsynctestscentral";
+        static readonly string[] Branches = { "centralsynctests9", "centralsynctests10" };
+        // StartSync's criteria: the invoices not yet taken by the centre
+        const string Criteria = " Where (1=1) AND (ISNULL(dbo.Invoice.GetFromMarkaz,0)=0)";
+
+        static string ConStr(string db) => Database.Server + "Initial Catalog=" + db + ";";
+
+        static void Make(string db, params string[] files)
+        {
+            Database.Run(ConStr("master") + "Pooling=false;", "IF DB_ID('" + db + "') IS NOT NULL DROP DATABASE [" + db + "]\nGO\nCREATE DATABASE [" + db + "]");
+            string dir = Path.GetDirectoryName(typeof(SyncTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
+            foreach (string file in files) Database.Run(ConStr(db), File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", file)));
+        }
+
+        static object Scalar(string db, string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(ConStr(db)))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con))
+            {
+                con.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        // a sale of two lines (invoice 1), its party, products, unit and group, as a branch holds them
+        static void Sale(string db, int price)
+        {
+            Database.Run(ConStr(db), "insert into UOM (UOMName) values (N'عدد')\ninsert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'لبنیات', N'1')\n" +
+                "insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) values (N'شیر', 1, N'101')\ninsert into Customer (CustomerCode, FullName) values (N'1', N'مشتری')\n" +
+                "insert into Product (ProductCode, ProductName, ProductSubGroupId) values (N'1001', N'شیر کم چرب', 1), (N'1002', N'شیر پرچرب', 1)\ninsert into Product_Anbar (AnbarId, ProductId, Exist) values (1, 1, 50), (1, 2, 40)\n" +
+                "insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, TotalPrice, GetFromMarkaz) values ('F', 1, getdate(), 1, 1, " + 3 * price + ", 0)\n" +
+                "insert into InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, Few, FewInUOM, Price, TotalPrice) values (1, 1, 1, N'1001', 1, 1, 1, 1, " + price + ", " + price + "), (1, 1, 2, N'1002', 1, 1, 2, 1, " + price + ", " + 2 * price + ")");
+        }
+
+        [Fact]
+        public async Task StartSyncCopiesTheBranchesSalesOnceAndCancelSyncStopsARun()
+        {
+            Make(Central, "CentralVelmeRiaDB/02_tables.sql");
+            foreach (string branch in Branches) Make(branch, "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql");
+            Sale(Branches[0], 1000);
+            Sale(Branches[1], 2500);
+            // the units and groups are read from the start's company database (here the first branch, which holds the same)
+            SplashForm.ConStr = ConStr(Branches[0]);
+            var manager = new FaultTolerantManager(new List<(string, string, string)> { (ConStr(Branches[0]), "100948", "شعبه تنکابن"), (ConStr(Branches[1]), "101029", "شعبه نور") }, ConStr(Central), maxParallel: 3);
+            var errors = new List<string>();
+            manager.ErrorLogged += (serial, name, message) => errors.Add(serial + ": " + message);
+
+            await manager.SyncCriteriaAsync(Criteria, 1000);
+            await manager.SyncCriteriaAsync(Criteria, 1000);
+            Assert.Empty(errors);
+            Assert.Equal(2, Scalar(Central, "select count(*) from InvoiceOfBranchOffline"));
+            Assert.Equal(2500m * 3, Scalar(Central, "select TotalPrice from InvoiceOfBranchOffline where BranchSerial = N'101029' and InvoiceId = 1"));
+            Assert.Equal(4, Scalar(Central, "select count(*) from InvoiceItemOfBranchOffline"));
+            Assert.Equal(1, Scalar(Central, "select count(*) from UOM"));
+            foreach (string branch in Branches) Assert.Equal(true, Scalar(branch, "select GetFromMarkaz from Invoice"));
+            // the window's grid, a page at a time (newest first; here one invoice a page)
+            var pages = new InvoiceDataService(ConStr(Central));
+            var first = await pages.GetInvoicesPagedAsync(1, 1, new List<string>(), "");
+            var second = await pages.GetInvoicesPagedAsync(2, 1, new List<string>(), "");
+            Assert.Equal(new[] { 1, 1 }, new[] { first.Rows.Count, second.Rows.Count });
+            Assert.NotEqual(first.Rows[0]["BranchSerial"], second.Rows[0]["BranchSerial"]);
+
+            // a new sale, and a run cancelled as it starts: nothing copied, nothing marked
+            Database.Run(ConStr(Branches[0]), "insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, TotalPrice, GetFromMarkaz) values ('F', 2, getdate(), 1, 1, 700, 0)\n" +
+                "insert into InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, Few, FewInUOM, Price, TotalPrice) values (2, 1, 1, N'1001', 1, 1, 1, 1, 700, 700)");
+            var run = manager.SyncCriteriaAsync(Criteria, 1000);
+            manager.Cancel();
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
+            Assert.Equal(2, Scalar(Central, "select count(*) from InvoiceOfBranchOffline"));
+            Assert.Equal(false, Scalar(Branches[0], "select GetFromMarkaz from Invoice where InvoiceId = 2"));
+        }
+    }
+}
