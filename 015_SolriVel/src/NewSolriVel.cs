@@ -11,7 +11,8 @@ namespace NewDLL
     /// keeps it at the port's number in solriVels. Over the network it listens on the computer's
     /// address and port; each scale that connects gets a SolriVel at the last part of its IP
     /// address, and FindScaleEvent reports it. On joining, a scale is asked for its model and
-    /// memory capacity (ModelName, MemoryCapacity).
+    /// memory capacity (ModelName, MemoryCapacity). A constructor without newVersion leaves each
+    /// scale's frames to its model: a Plus model gets the new frames.
     /// </summary>
     public class NewSolriVel
     {
@@ -86,9 +87,10 @@ namespace NewDLL
             return scale;
         }
 
-        private static void AskScaleInfo(SolriVel.SolriVel scale)
+        private void AskScaleInfo(SolriVel.SolriVel scale)
         {
-            scale.ReadScaleVersionModel();
+            if (scale.ReadScaleVersionModel() && !hasNewVersion)
+                scale.TakeVersionFromModel();
             scale._GetKalaMemoryCapacity();
         }
 

@@ -409,6 +409,28 @@ namespace SolriVel
             return codelist[b];
         }
 
+        /// <summary>For a scale set up without its version: the new frames for a Plus model, as ReadScaleVersionModel read it.</summary>
+        internal void TakeVersionFromModel()
+        {
+            NewVersion = IsScalePlus(Model);
+        }
+
+        /// <summary>
+        /// Asks for the weighing capacity (_PCCmd_GetScaleCapacity, a header-only frame); the reply's one
+        /// byte after its header, the capacity in kilograms, becomes the answer.
+        /// </summary>
+        public bool _GetScaleCapacity()
+        {
+            if (!isReadyForSendCommand())
+                return false;
+            _InitializForSendCommand((byte)NewProtocolCommandNumber._PCCmd_GetScaleCapacity);
+            byte[] frame = { UniqueCodePC, 0, (byte)NewProtocolCommandLenght._PCCmd_GetScaleCapacity_len, (byte)NewProtocolCommandNumber._PCCmd_GetScaleCapacity };
+            frame[1] = BSD(frame);
+            bool sent = sendTOcom(frame[2], Encoding.GetEncoding(1256).GetChars(frame));
+            WriteToLogFile("_GetScaleCapacity :" + sent, "");
+            return TeminatingSendCommand(sent);
+        }
+
         /// <summary>The product record without the validator: _SetKala's own packet path.</summary>
         private bool _SetKalaOperation(short Code, bool Active, string Name, byte LenBarcode, string Barcode, byte Vaziat, long FiForoosh, byte Gorooh, int YearTarikhTolid, byte MonthTarikhTolid, byte DayTarikhTolid, short YearTarikhEngheza, byte MonthTarikhEngheza, byte DayTarikhEngheza, byte GoroohTakhfif, string Sharh)
         {
@@ -644,6 +666,13 @@ namespace SolriVel
                     case 40: _PCCmd_GetLabelLastMessage_Ack(frame, HostScaleId); break;
                     case 41: _PCCmd_SetLabelLastMessage_Ack(frame, HostScaleId); break;
                     case 18: _PCCmd_SetShopName_Ack(frame, HostScaleId); break;
+                    case (byte)NewProtocolCommandNumber._PCCmd_GetScaleCapacity:
+                        // the capacity stands where the other replies carry their status
+                        Answer.Clear();
+                        Answer.Add(frame[4]);
+                        AnswerValid = true;
+                        SAnswered = true;
+                        break;
                     case 59:
                         if (IsKalaIDMode)
                         {

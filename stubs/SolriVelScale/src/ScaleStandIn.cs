@@ -17,13 +17,21 @@ namespace SolriVelScale
         public byte Version = 30;
         public int Capacity = 1000;
         public int Weight;
+        /// <summary>Weighing capacity in kilograms.</summary>
+        public byte WeightCapacity = 30;
         public byte BoothNo = 1;
         public byte ScaleNo = 1;
         public bool ManagerLock;
         /// <summary>Product frames (SetKala) by product code.</summary>
         public readonly Dictionary<int, byte[]> Products = new Dictionary<int, byte[]>();
-        /// <summary>Unit prices (SetKalaFiForosh) by product code.</summary>
+        /// <summary>Unit prices (SetKalaFiForosh, WriteDirectMemory) by product code.</summary>
         public readonly Dictionary<int, long> Prices = new Dictionary<int, long>();
+        /// <summary>Names of the memories WriteDirectMemory wrote, read back from the scale's letter codes.</summary>
+        public readonly Dictionary<int, string> Names = new Dictionary<int, string>();
+        /// <summary>The letter each scale code stands for (code page 1256 bytes in code order; 44 a space).</summary>
+        private static readonly string Letters = System.Text.Encoding.GetEncoding(1256).GetString(new byte[] {
+            48, 49, 50, 51, 52, 53, 54, 55, 56, 57, 194, 199, 200, 129, 202, 203, 204, 141, 205, 206, 207, 208, 209,
+            210, 142, 211, 212, 213, 214, 216, 217, 218, 219, 221, 222, 152, 144, 225, 227, 228, 230, 229, 237, 193, 32, 220 });
         /// <summary>Minute, hour, day, month, two-digit year.</summary>
         public byte[] Clock = new byte[5];
         public byte[] ShopName = new byte[0];
@@ -155,7 +163,19 @@ namespace SolriVelScale
                 case 37:
                     BoothNo = f[4];
                     break;
+                case 14:
+                    return New(cmd, WeightCapacity);
                 case 70:
+                    // WriteDirectMemory's frame: the memory number high byte first, 15 letter codes, the price in three bytes high first
+                    if (f.Length == 39)
+                    {
+                        code = 256 * f[4] + f[5];
+                        char[] name = new char[15];
+                        for (int i = 0; i < 15; i++)
+                            name[i] = f[7 + i] < Letters.Length ? Letters[f[7 + i]] : ' ';
+                        Names[code] = new string(name).Trim();
+                        Prices[code] = 65536L * f[22] + 256 * f[23] + f[24];
+                    }
                     Products[code] = f;
                     break;
                 case 75:

@@ -13,15 +13,17 @@ namespace Welvevik.Utils.SolriVelCommonTools
     public static class RenderScaleInstructions
     {
         /// <summary>
-        /// Written from the invoice forms' weight reading: no weight reply is decoded here, so a read
-        /// answers that the scale is not connected and the forms keep a zero weight, as they do for
-        /// any failed read.
+        /// The weight on the scale: its answer's first three bytes, grams low byte first, shown as the
+        /// screens show weights (WeightDouble in kilograms).
         /// </summary>
         public static GetWeightResponseViewModel GetWeight(int hostId)
         {
             var model = new GetWeightResponseViewModel();
-            model.getResult.Success = false;
-            model.getResult.Message = "ترازوی شماره " + hostId + " متصل نیست";
+            var scale = Read(hostId, model.getResult, s => s.ReadWeight(), "دریافت وزن ترازو انجام نشد", 3);
+            if (scale == null)
+                return model;
+            model = (AnswerByte(scale, 0) + 256 * AnswerByte(scale, 1) + 65536 * AnswerByte(scale, 2)).ToString().ConvertGoodWeightValue(true);
+            model.getResult.Message = model.GetFinalWeightShow;
             return model;
         }
 
@@ -93,7 +95,15 @@ namespace Welvevik.Utils.SolriVelCommonTools
             return new GetSerialNumberResponseViewModel { getResult = NotSupported(hostId) };
         }
 
-        public static BaseResponseViewModel GetScaleCapacity(int hostId) => NotSupported(hostId);
+        /// <summary> The weighing capacity the scale reports, in kilograms. </summary>
+        public static BaseResponseViewModel GetScaleCapacity(int hostId)
+        {
+            var result = new BaseResponseViewModel();
+            var scale = Read(hostId, result, s => s._GetScaleCapacity(), "دریافت ظرفیت وزن ترازو انجام نشد", 1);
+            if (scale != null)
+                result.Message = AnswerByte(scale, 0) + " کیلوگرم";
+            return result;
+        }
 
         public static BaseResponseViewModel GetShopName(int hostId) => NotSupported(hostId);
 
