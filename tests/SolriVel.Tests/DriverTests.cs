@@ -190,6 +190,38 @@ namespace SolriVelTests
         }
 
         [Fact]
+        public void NetworkScaleJoinedWithoutVersion_FramesFollowItsModel()
+        {
+            foreach (byte model in new byte[] { 25, 15 })
+            {
+                TcpListener probe = new TcpListener(System.Net.IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                NewSolriVel net = new NewSolriVel(true, "127.0.0.1", port, string.Empty, 0, false, true, false);
+                ManualResetEvent joined = new ManualResetEvent(false);
+                net.FindScaleEvent += (ip, hostId) => joined.Set();
+                using (ScaleStandIn scale = new ScaleStandIn { Model = model })
+                {
+                    scale.Connect("127.0.0.1", port);
+                    Assert.True(joined.WaitOne(5000));
+                    Driver s = net.solriVels[1];
+                    // a Plus model takes the new frames: memory 3 kept under 3 (its number high byte first), with name and price
+                    Assert.Equal(model == 25, s.NewVersion);
+                    if (model == 25)
+                    {
+                        Assert.True(s.WriteDirectMemory(3, 0, "نان", 12000, 0, 0, false, ""));
+                        Assert.Equal("نان", scale.Names[3]);
+                        Assert.Equal(12000, scale.Prices[3]);
+                    }
+                    s.Dispose();
+                    s.CloseConnection();
+                    net.Dispose();
+                }
+            }
+        }
+
+        [Fact]
         public void TimeCode_RoundTripsToTheFourSecondUnit()
         {
             var c = new SolriVel.TimeCode.Converter();

@@ -378,10 +378,11 @@ namespace Welvevik.WinUI.Forms
                         }
                     }
 
-                    // int.Parse needs a whole number in invariant-free text. Any fraction left by
+                    // int.Parse needs a whole number: the price is written without the zero
+                    // decimals the database keeps (12000.000000 as 12000). Any fraction left by
                     // a value discount or the toman division makes this throw. The throw is not
                     // caught here and ends the rest of the loop.
-                    int unitPrice = int.Parse(Convert.ToString(_price));
+                    int unitPrice = int.Parse(_price.ToString("0.######"));
 
                     // With _DeleteMemory set, the memory slot is written inactive with price 0.
                     // The name, barcode and unit are still sent, but validation has skipped the
@@ -603,7 +604,7 @@ namespace Welvevik.WinUI.Forms
                     // result with a decimal part makes int.Parse in ValidInputNumber throw.
                     valueToValidate = (my_Product.SalePrice / 10);
                 }
-                _baseResponseViewModel = ValidInputNumber(Convert.ToString(valueToValidate), "قیمت ترازوی انتخاب شده", maxLenghtText,0);
+                _baseResponseViewModel = ValidInputNumber(valueToValidate.ToString("0.######"), "قیمت ترازوی انتخاب شده", maxLenghtText,0);
                 if (!_baseResponseViewModel.Success)
                 {
                     return;
