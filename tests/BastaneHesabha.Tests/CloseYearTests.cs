@@ -13,8 +13,10 @@ namespace BastaneHesabha.Tests
 {
     /// <summary>
     /// Closing a year of a small company database: vouchers, a purchase, a customer's balance,
-    /// stock and a received cheque still open, as the form's button does it (CreateOldDB, then
-    /// Enteghal, DeleteOldDB when posting fails).
+    /// stock and a received cheque still open, a year's purchases, sales and expenses, as the
+    /// form's button does it (CreateOldDB, then Enteghal, DeleteOldDB when posting fails), with
+    /// the amounts the main program hands over: opening stock 50, closing stock 80, sales 700,
+    /// purchases 300, expenses 100, so a profit of 700 - (50 + 300 - 80) - 100 = 330.
     /// </summary>
     public class CloseYearTests
     {
@@ -37,7 +39,7 @@ namespace BastaneHesabha.Tests
         {
             SarfaslDA sarfasl = new SarfaslDA();
             return da.Enteghal(db, "1403", "1404/01/01", "سند افتتاحیه", "سند افتتاحیه", "1403/12/30", "سند اختتامیه", "سند اختتامیه",
-                0, 0, 0, 0, 0, 0, 0, 0, 0, 0, sarfasl.GetHazinehList(db), sarfasl.GetDaramadList(db), sarfasl.GetJariShorakaList(db));
+                50, 80, 700, 0, 0, 300, 0, 0, 100, 0, sarfasl.GetHazinehList(db), sarfasl.GetDaramadList(db), sarfasl.GetJariShorakaList(db));
         }
 
         static void Year(string db)
@@ -55,15 +57,27 @@ namespace BastaneHesabha.Tests
                 "INSERT INTO dbo.Invoice (InvoiceType, InvoiceDate, TimeUser) VALUES ('K', '2025-01-10', '10:00:00'); " +
                 "INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, ExpenseCenterId) VALUES (1, 1, 1, 3, 1, NULL); " +
                 "INSERT INTO dbo.Customer (FirstName, LastName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes, FirstBedBes) VALUES (N'C', N'D', '103', '0001', '0001', '', '', '', 0); " +
-                // opening vouchers 1 and 2 of the year (empty), then two vouchers: a sale on credit and a cheque received for part of it
+                // opening vouchers 1 and 2 of the year (the opening stock against capital), then three vouchers: a sale on credit,
+                // a cheque received for part of it and the year's purchases, cash sales and expenses
                 "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (1, 0, '2024-03-20', 1); " +
                 "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (2, 0, '2024-03-20', 1); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '106', '', '', 50, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (1, '005', '', '', 0, 50); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '506', '', '', 0, 50); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (2, '005', '', '', 50, 0); " +
                 "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (3, 0, '2025-01-10', 1); " +
                 "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (4, 0, '2025-01-11', 1); " +
                 "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (3, '103', '0001', '0001', 500, 0); " +
                 "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (3, '101', '0001', '', 0, 500); " +
                 "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (4, '104', '0001', '', 200, 0); " +
                 "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (4, '103', '0001', '0001', 0, 200); " +
+                "INSERT INTO dbo.Sanad (SanadNumber1, SanadNumber2, SanadDate, StatusId) VALUES (5, 0, '2025-01-09', 1); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '801', '', '', 300, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '401', '', '', 0, 300); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '101', '0001', '', 700, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '901', '', '', 0, 700); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '601', '', '', 100, 0); " +
+                "INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes) VALUES (5, '101', '0001', '', 0, 100); " +
                 "INSERT INTO dbo.[Check] (CheckNumber, Price, LandevanSanadId) VALUES ('11', 200, 4); " +
                 "INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (4, 0, 1);");
         }
@@ -82,18 +96,22 @@ namespace BastaneHesabha.Tests
                     Assert.True(Close(da, db.Name), string.Join(" | ", messages));
 
                     Assert.True(CompanyDatabase.Exists("welvevikbh1_1403"));
-                    // the archive keeps the year and closes it to zero
-                    Assert.Equal(0m, Convert.ToDecimal(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT SUM(Bed - Bes) FROM dbo.SanadDetail WHERE Col_Code = '103'")));
+                    // the archive keeps the year, closes its profit and loss (sales, the result on capital) and ends every account at zero
+                    Assert.Equal(0, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT COUNT(*) FROM (SELECT Col_Code FROM dbo.SanadDetail GROUP BY Col_Code, Moien_Code, Tafzili_Code HAVING SUM(Bed - Bes) <> 0) AS t")));
+                    Assert.Equal(2, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT COUNT(*) FROM dbo.SanadDetail WHERE (Col_Code = '901' AND Bed = 700) OR (Col_Code = '506' AND Bes = 330)")));
                     Assert.Equal(1, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh1_1403", "SELECT COUNT(*) FROM dbo.Invoice")));
 
-                    // the new year: only opening vouchers 1 and 2, each balanced on 005
+                    // the new year: only opening vouchers 1 and 2, each balanced on 005, with the balance-sheet accounts only:
+                    // the closing stock on 106, capital 50 + the profit 330
                     Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Invoice")));
                     Assert.Equal("1,2", Convert.ToString(db.Scalar("SELECT CAST(MIN(SanadId) AS varchar(5)) + ',' + CAST(MAX(SanadId) AS varchar(5)) FROM dbo.Sanad")));
+                    Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.SanadDetail WHERE Col_Code IN ('601', '801', '901')")));
                     Assert.Equal(300m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '103'")));
                     Assert.Equal(200m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '104'")));
-                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '005'")));
-                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '101'")));
-                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '005'")));
+                    Assert.Equal(80m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '106'")));
+                    Assert.Equal(380m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '506'")));
+                    Assert.Equal(680m, Convert.ToDecimal(db.Scalar("SELECT Bes FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '005'")));
+                    Assert.Equal(680m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code = '005'")));
                     // the customer's balance, the stock and the open cheque are carried
                     Assert.Equal(300m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
                     Assert.Equal(8m, Convert.ToDecimal(db.Scalar("SELECT FirstExist FROM dbo.Product_Anbar")));
@@ -113,17 +131,26 @@ namespace BastaneHesabha.Tests
             using (CompanyDatabase db = new CompanyDatabase("welvevikbh3"))
             {
                 Year(db.Name);
+                // two partners' current accounts, as the main program lists them before it starts the tool
+                CompanyDatabase.Exec(db.Name, "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId) VALUES (N'جاری شرکا', '404', '404', '', '', 5); " +
+                    "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId) VALUES (N'e', '4040001', '404', '0001', '', 5); " +
+                    "INSERT INTO dbo.Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, GroupsId) VALUES (N'f', '4040002', '404', '0002', '', 5); " +
+                    "INSERT INTO dbo.JariShorakaList (Col_Code, Moien_Code, Tafzili_Code) VALUES ('404', '0001', ''); INSERT INTO dbo.JariShorakaList (Col_Code, Moien_Code, Tafzili_Code) VALUES ('404', '0002', '')");
                 DataBaseDA da = Start();
                 SarfaslDA sarfasl = new SarfaslDA();
                 string err;
                 try
                 {
                     Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
-                    Assert.True(da.EnteghalWithDate(db.Name, "1403", "1403/10/21", "", "", "1403/10/20", "", "", 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, "2025/01/10",
+                    Assert.True(da.EnteghalWithDate(db.Name, "1403", "1403/10/21", "", "", "1403/10/20", "", "", 50, 80, 700, 0, 0, 300, 0, 0, 100, 0, "2025/01/10",
                         sarfasl.GetHazinehList(db.Name), sarfasl.GetDaramadList(db.Name), sarfasl.GetJariShorakaList(db.Name)), string.Join(" | ", messages));
 
-                    // the cheque voucher after the end date stays in the new year, the customer opens with 500
+                    // the cheque voucher after the end date stays in the new year, the customer opens with 500, the closing
+                    // stock on 106; the profit is shared by the partners, capital keeps its 50
                     Assert.Equal(3, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Sanad")));
+                    Assert.Equal(0, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.SanadDetail WHERE Col_Code IN ('601', '801', '901')")));
+                    Assert.Equal(80m, Convert.ToDecimal(db.Scalar("SELECT Bed FROM dbo.SanadDetail WHERE SanadId = 1 AND Col_Code = '106'")));
+                    Assert.Equal("50,165,165", Convert.ToString(db.Scalar("SELECT CAST(CAST(SUM(CASE WHEN Col_Code = '506' THEN Bes ELSE 0 END) AS int) AS varchar(9)) + ',' + CAST(CAST(SUM(CASE WHEN Moien_Code = '0001' THEN Bes ELSE 0 END) AS int) AS varchar(9)) + ',' + CAST(CAST(SUM(CASE WHEN Moien_Code = '0002' THEN Bes ELSE 0 END) AS int) AS varchar(9)) FROM dbo.SanadDetail WHERE SanadId = 2 AND Col_Code IN ('506', '404')")));
                     Assert.Equal(4, Convert.ToInt32(db.Scalar("SELECT LandevanSanadId FROM dbo.[Check]")));
                     Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
                     // the archive keeps only what precedes it
@@ -153,6 +180,11 @@ namespace BastaneHesabha.Tests
                     Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
                     Assert.False(da.CreateOldDB(db.Name, "1403", out err));
                     Assert.NotEqual("", err);
+
+                    // amounts that do not match the books (none of the year's profit and loss): refused, nothing changes
+                    Assert.False(da.Enteghal(db.Name, "1403", "1404/01/01", "", "", "1403/12/30", "", "", 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, new string[0, 4], new string[0, 4], new string[0, 4]));
+                    Assert.Contains("-300", string.Join(" | ", messages));
+                    Assert.Equal(5, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Sanad")));
 
                     // posting fails (the voucher procedure is gone): nothing changes, the archive goes
                     CompanyDatabase.Exec(db.Name, "DROP PROCEDURE dbo.InsertToSanadDetail");

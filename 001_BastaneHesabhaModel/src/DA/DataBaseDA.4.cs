@@ -179,25 +179,39 @@ namespace BastaneHesabha.Model.DA
             }
         }
 
-        public bool Enteghal(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal FirstDoreh, decimal CurMojodi, decimal Tankhah, decimal MalYarzeshKharid, decimal MalYarzeshForosh, decimal MalDarayihaPardakhtani, decimal VamKotahModdat, decimal BimehPardakhtani, decimal HesabLandevani, decimal HesabPardakhtani, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
+        public bool Enteghal(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal FirstdorhMojodi, decimal EndDorehMojodi, decimal Forosh, decimal BargashtazForosh, decimal DiscountOfForosh, decimal Kharid, decimal BargashtazKharid, decimal DiscountOfKharid, decimal TotalOfHazineh, decimal TotalodDaramad, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
         {
-            return EnteghalAll(DBName, Onvan, EftetahiyehDate, EftetahiyehComment, EftetahiyehCommentLine, EkhtetamiyehDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, CurMojodi, null, myhazineList, myDaramadList, JariShoraka);
+            return EnteghalAll(DBName, Onvan, EftetahiyehDate, EftetahiyehComment, EftetahiyehCommentLine, EkhtetamiyehDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, FirstdorhMojodi, EndDorehMojodi, SoodVaZian(FirstdorhMojodi, EndDorehMojodi, Forosh, BargashtazForosh, DiscountOfForosh, Kharid, BargashtazKharid, DiscountOfKharid, TotalOfHazineh, TotalodDaramad), null, JariShoraka);
         }
 
-        public bool EnteghalWithDate(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal FirstDoreh, decimal CurMojodi, decimal Tankhah, decimal MalYarzeshKharid, decimal MalYarzeshForosh, decimal MalDarayihaPardakhtani, decimal VamKotahModdat, decimal BimehPardakhtani, decimal HesabLandevani, decimal HesabPardakhtani, string EndDate, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
+        public bool EnteghalWithDate(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal FirstdorhMojodi, decimal EndDorehMojodi, decimal Forosh, decimal BargashtazForosh, decimal DiscountOfForosh, decimal Kharid, decimal BargashtazKharid, decimal DiscountOfKharid, decimal TotalOfHazineh, decimal TotalodDaramad, string EndDate, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
         {
-            return EnteghalAll(DBName, Onvan, EftetahiyehDate, EftetahiyehComment, EftetahiyehCommentLine, EkhtetamiyehDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, CurMojodi, EndDate, myhazineList, myDaramadList, JariShoraka);
+            return EnteghalAll(DBName, Onvan, EftetahiyehDate, EftetahiyehComment, EftetahiyehCommentLine, EkhtetamiyehDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, FirstdorhMojodi, EndDorehMojodi, SoodVaZian(FirstdorhMojodi, EndDorehMojodi, Forosh, BargashtazForosh, DiscountOfForosh, Kharid, BargashtazKharid, DiscountOfKharid, TotalOfHazineh, TotalodDaramad), EndDate, JariShoraka);
+        }
+
+        /// <summary>
+        /// The year's result from the ten amounts the main program hands over, as its profit and
+        /// loss report (MizaneKoleSood) reckons them: net sales (sales group 9 of credit nature, less
+        /// sales returns group 11 and sales discounts group 9 of debit nature) less the cost of the
+        /// goods sold (opening stock + purchases group 8 - purchase returns group 10 - purchase
+        /// discounts - closing stock), less the expenses (group 6), plus the income (group 7).
+        /// Positive: a profit.
+        /// </summary>
+        static decimal SoodVaZian(decimal FirstdorhMojodi, decimal EndDorehMojodi, decimal Forosh, decimal BargashtazForosh, decimal DiscountOfForosh, decimal Kharid, decimal BargashtazKharid, decimal DiscountOfKharid, decimal TotalOfHazineh, decimal TotalodDaramad)
+        {
+            return (Forosh - BargashtazForosh - DiscountOfForosh) - (FirstdorhMojodi + Kharid - BargashtazKharid - DiscountOfKharid - EndDorehMojodi) - TotalOfHazineh + TotalodDaramad;
         }
 
         /// <summary>
         /// One transaction over both databases. In the archive (the closing year) the rows dated
-        /// after EndDate are removed and the closing voucher is posted; in the working database
-        /// (the new year) the closing year's rows are removed, customers and stock get their
-        /// closing balances as first balances, open cheques move onto opening vouchers 1 (debit
-        /// side) and 2 (credit side), which hold every carried balance against account 005.
+        /// after EndDate are removed, then the profit and loss is closed (SoodVaZianLines) and the
+        /// closing voucher posted; in the working database (the new year) the closing year's rows
+        /// are removed, customers and stock get their closing balances as first balances, open
+        /// cheques move onto opening vouchers 1 (debit side) and 2 (credit side), which hold every
+        /// balance left after the profit and loss is closed against account 005.
         /// EndDate null: the whole working database is the closing year.
         /// </summary>
-        bool EnteghalAll(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal CurMojodi, string EndDate, string[,] myhazineList, string[,] myDaramadList, string[,] JariShoraka)
+        bool EnteghalAll(string DBName, string Onvan, string EftetahiyehDate, string EftetahiyehComment, string EftetahiyehCommentLine, string EkhtetamiyehDate, string EkhtetamiyehComment, string EkhtetamiyehCommentLine, decimal FirstdorhMojodi, decimal EndDorehMojodi, decimal SoodVaZian, string EndDate, string[,] JariShoraka)
         {
             Welvevik.MODEL.DA.CommonDA commonDA = new Welvevik.MODEL.DA.CommonDA();
             string OldDBName = OldYearDBName(DBName, Onvan);
@@ -229,8 +243,11 @@ namespace BastaneHesabha.Model.DA
                 {
                     string OldCrit = " AND (" + DBName + ".dbo.Sanad.StatusId = 1)" + (EndDate == null ? "" : " AND (" + DBName + ".dbo.Sanad.SanadDate <= '" + EndMiladi + "')");
 
-                    // Balances carried into the new year, read before anything is removed.
+                    // The year's balances, read before anything is removed; the new year opens with
+                    // what is left of them once the profit and loss is closed.
                     List<SanadDetailDATA> Balances = GetSarfaslBalances(DBName, OldCrit, cmd);
+                    List<SanadDetailDATA> SoodVaZianBalances = SoodVaZianLines(DBName, Balances, FirstdorhMojodi, EndDorehMojodi, SoodVaZian, JariShoraka, cmd);
+                    List<SanadDetailDATA> Carried = CarriedBalances(Balances, SoodVaZianBalances);
                     List<Product_AnbarSimpleDTO> Stock = new Product_AnbarDA().FindProduct_AnbarSimpleDTO(DBName, "", cmd);
                     Product_AnbarDA product_AnbarDA = new Product_AnbarDA();
                     for (int i = 0; i < Stock.Count; i++)
@@ -250,7 +267,8 @@ namespace BastaneHesabha.Model.DA
                         DeleteClosedChecks(OldDBName, cmd);
                         ReCreateIndex(OldDBName, cmd);
                     }
-                    PostEkhtetamiyeh(OldDBName, Balances, EkhDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, cmd);
+                    PostEkhtetamiyeh(OldDBName, SoodVaZianBalances, EkhDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, cmd);
+                    PostEkhtetamiyeh(OldDBName, Carried, EkhDate, EkhtetamiyehComment, EkhtetamiyehCommentLine, cmd);
 
                     // The working database becomes the new year.
                     DropIndexIfExist(DBName, cmd);
@@ -285,7 +303,7 @@ namespace BastaneHesabha.Model.DA
                         cmd.ExecuteNonQuery();
                     }
 
-                    PostEftetahiyeh(DBName, Balances, EftDate, EftetahiyehComment, EftetahiyehCommentLine, OpenLandevani, OpenPardakhti, cmd);
+                    PostEftetahiyeh(DBName, Carried, EftDate, EftetahiyehComment, EftetahiyehCommentLine, OpenLandevani, OpenPardakhti, cmd);
                     new LotteryNumbersDA().CreateLastLotteryId(LastLotteryId, DBName, cmd);
 
                     // The launch lists are read once per closing; the new year starts without them.
@@ -332,6 +350,66 @@ namespace BastaneHesabha.Model.DA
                 }
             }
             return lst;
+        }
+
+        /// <summary>
+        /// What closing the year's profit and loss takes off the books, as balances (Bed - Bes) that
+        /// a closing voucher reverses: every temporary account with its balance (its column's group on
+        /// the profit and loss side, GroupType 2: the sales, purchases, returns and discounts the main
+        /// program hands over as totals, the expense and income accounts it also lists in hazineList
+        /// and daramadlist), the opening stock on 106 with the closing stock put there instead, and
+        /// the result: shared equally by the partners' current accounts the main program lists
+        /// (JariShoraka), or on capital 506 without partners.
+        /// Throws when the lines do not balance, i.e. the amounts differ from the books.
+        /// </summary>
+        List<SanadDetailDATA> SoodVaZianLines(string DBName, List<SanadDetailDATA> Balances, decimal FirstdorhMojodi, decimal EndDorehMojodi, decimal SoodVaZian, string[,] JariShoraka, SqlCommand theCommand)
+        {
+            List<string> Movaghat = new List<string>();
+            theCommand.CommandType = CommandType.Text;
+            theCommand.CommandText = "SELECT s.Col_Code FROM " + DBName + ".dbo.Sarfasl AS s INNER JOIN " + DBName + ".dbo.Groups AS g ON s.GroupsId = g.GroupsId " +
+                                     " INNER JOIN " + DBName + ".dbo.GroupUpside AS u ON g.GroupUpsideId = u.GroupUpsideId " +
+                                     " WHERE (s.Moien_Code = '') AND (s.Tafzili_Code = '') AND (u.GroupTypeId = 2)";
+            theCommand.Parameters.Clear();
+            using (SqlDataReader dr = theCommand.ExecuteReader())
+            {
+                while (dr.Read()) Movaghat.Add(Convert.ToString(dr["Col_Code"]));
+            }
+
+            List<SanadDetailDATA> lst = Balances.FindAll(b => Movaghat.Contains(b.Col_Code));
+            lst.Add(NewLine("106", "", "", FirstdorhMojodi, 0, ""));
+            lst.Add(NewLine("106", "", "", 0, EndDorehMojodi, ""));
+            int Shoraka = JariShoraka.GetLength(0);
+            decimal Sahm = Shoraka == 0 ? SoodVaZian : Math.Round(SoodVaZian / Shoraka);
+            for (int i = 0; i < Math.Max(Shoraka, 1); i++)
+            {
+                decimal Mablagh = i < Shoraka - 1 ? Sahm : SoodVaZian - Sahm * Math.Max(Shoraka - 1, 0);
+                lst.Add(Shoraka == 0 ? NewLine("506", "", "", Math.Max(Mablagh, 0), Math.Max(-Mablagh, 0), "")
+                                     : NewLine(JariShoraka[i, 0], JariShoraka[i, 1], JariShoraka[i, 2], Math.Max(Mablagh, 0), Math.Max(-Mablagh, 0), ""));
+            }
+
+            decimal Farq = 0;
+            for (int i = 0; i < lst.Count; i++) Farq += lst[i].Bed - lst[i].Bes;
+            if (Farq != 0)
+                throw new Exception("کاربر گرامی : \n سود و زیان ارسال شده از برنامه ( " + SoodVaZian.ToString("N0") + " ) با مانده حسابهای سال به اندازه " + Farq.ToString("N0") + " اختلاف دارد .\n لطفا بستن حساب را دوباره از برنامه شروع نمایید .");
+            return lst.FindAll(d => d.Bed != 0 || d.Bes != 0);
+        }
+
+        /// <summary>The balances less what closing the profit and loss takes off: what the new year opens with.</summary>
+        static List<SanadDetailDATA> CarriedBalances(List<SanadDetailDATA> Balances, List<SanadDetailDATA> SoodVaZianBalances)
+        {
+            List<SanadDetailDATA> lst = new List<SanadDetailDATA>();
+            List<SanadDetailDATA> All = new List<SanadDetailDATA>(Balances);
+            for (int i = 0; i < SoodVaZianBalances.Count; i++)
+                All.Add(NewLine(SoodVaZianBalances[i].Col_Code, SoodVaZianBalances[i].Moien_Code, SoodVaZianBalances[i].Tafzili_Code, SoodVaZianBalances[i].Bes, SoodVaZianBalances[i].Bed, ""));
+            foreach (SanadDetailDATA d in All)
+            {
+                SanadDetailDATA c = lst.Find(x => x.Col_Code == d.Col_Code && x.Moien_Code == d.Moien_Code && x.Tafzili_Code == d.Tafzili_Code);
+                if (c == null) lst.Add(c = NewLine(d.Col_Code, d.Moien_Code, d.Tafzili_Code, 0, 0, ""));
+                decimal Mandeh = c.Bed - c.Bes + d.Bed - d.Bes;
+                c.Bed = Mandeh > 0 ? Mandeh : 0;
+                c.Bes = Mandeh < 0 ? -Mandeh : 0;
+            }
+            return lst.FindAll(c => c.Bed != 0 || c.Bes != 0);
         }
 
         /// <summary>
@@ -553,7 +631,10 @@ namespace BastaneHesabha.Model.DA
             return d;
         }
 
-        /// <summary>The closing voucher of the archive: every balance reversed, so the year ends at zero.</summary>
+        /// <summary>
+        /// A closing voucher of the archive, the given balances reversed: first the profit and loss
+        /// closed, then every balance left, so the year ends at zero.
+        /// </summary>
         void PostEkhtetamiyeh(string OldDBName, List<SanadDetailDATA> Balances, DateTime SanadDate, string Comment, string CommentLine, SqlCommand theCommand)
         {
             if (Balances.Count == 0) return;

@@ -8,7 +8,7 @@ namespace BastaneHesabha.Model.DA
 {
     /// <summary>
     /// Reads the three lists the main program writes into the closing year's database before it
-    /// starts this tool: hazineList (receivable sub-accounts), daramadlist (payable sub-accounts)
+    /// starts this tool: hazineList (expense accounts, group 6), daramadlist (income accounts, group 7)
     /// and JariShorakaList (partners' current accounts). Each row is Col_Code, Moien_Code,
     /// Tafzili_Code, Value; a table the main program did not write gives an empty list.
     /// </summary>
