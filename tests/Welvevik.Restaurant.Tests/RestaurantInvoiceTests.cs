@@ -118,31 +118,46 @@ insert into Setup1 (Name, IntegerValue) values ('FewColInRestMenu', 4)");
         }
 
         /// <summary>
-        /// the consignment invoices (given: A, taken: B) get their item from the menu and are saved with it; without
-        /// a party they are refused
+        /// menu job 21: the consignment invoices, given (A) and received (B), opened from the pro-forma and consignment
+        /// list's New, get their item from the menu and are saved with it, taking it from stock and bringing it back;
+        /// without a party they are refused; the list shows them
         /// </summary>
         [Fact]
         public void ConsignmentInvoicesAreSavedWithTheItemsOfTheMenu()
         {
             int customer = Menu();
-            foreach (var form in new Form[] { new InvoiceAForm(), new InvoiceBForm() })
+            string stock = "select Exist from Product_Anbar pa join Product p on p.ProductId = pa.ProductId where p.ProductCode = 'R-1'";
+            int before = Count(stock);
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            int refused = 0;
+            Action<Form> enter = form =>
             {
-                form.Show();
-                Application.DoEvents();
                 var dish = Dish(form);
                 dish.PerformClick();
                 dish.PerformClick();
                 var party = Get<LookUpEdit>(form, "lookUpEdit_Customer");
                 party.EditValue = null;
                 var save = Get<SimpleButton>(form, "simpleButton_Taeed");
+                db.Messages.Clear();
                 save.PerformClick();
-                Assert.Contains(db.Messages, m => m.Contains("لطفا یک طرف حساب انتخاب نمایید"));
+                if (db.Messages.Any(m => m.Contains("لطفا یک طرف حساب انتخاب نمایید"))) refused++;
                 party.EditValue = customer;
                 save.PerformClick();
+                // a new invoice closes when the user agrees
+                db.Answer = DialogResult.Yes;
                 form.Close();
-            }
+                db.Answer = DialogResult.OK;
+            };
+            Press<InvoiceAForm>(list, "barSubItem_New2", form => enter(form));
+            Assert.Equal(before - 2, Count(stock));
+            Press<InvoiceBForm>(list, "barSubItem_New3", form => enter(form));
+            Assert.Equal(before, Count(stock));
+            Assert.Equal(2, refused);
             Assert.True(2 == Count("select count(*) from PreInvoice where PreInvoiceType in ('A', 'B')"), string.Join("\n", db.Messages));
             Assert.Equal(4, Count("select sum(Few) from PreInvoiceItem"));
+            Assert.Contains("امانی پرداختی", Column(list, "PreInvoiceType"));
+            Assert.Contains("امانی دریافتی", Column(list, "PreInvoiceType"));
+            list.Close();
         }
 
         int Count(string sql)

@@ -32,7 +32,7 @@ namespace Welvevik.Sales.Tests
                 .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
 
         /// <summary>
-        /// menu job: a pro-forma made through InvoicePForm, opened by New on its list, is saved with its item
+        /// menu job: a pro-forma made through InvoicePForm, opened by New's pro-forma item on its list, is saved with its item
         /// (an empty one is refused first); with the adjustment step on, a charge entered there is added to
         /// the saved total after the payment form; Edit opens a saved one with its item, saved again as it is
         /// </summary>
@@ -52,7 +52,7 @@ namespace Welvevik.Sales.Tests
 
             var list = Open(new PreInvoiceList(false, 'P', ' '));
             string empty = null;
-            Press<InvoicePForm>(list, "barButtonItem_New", form =>
+            Press<InvoicePForm>(list, "barSubItem_New1", form =>
             {
                 var save = Get<SimpleButton>(form, "simpleButton_Taeed");
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
@@ -79,7 +79,7 @@ namespace Welvevik.Sales.Tests
             db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentTypeId) values (2, N'تخفیف کلی', 2), (2, N'تخفیف خرید', 2), (2, N'حمل', 1)");
             db.Sql("delete from Setup1 where Name = 'ShowAdjustmentFormAfterInvoiceP' insert into Setup1 (Name, BooleanValue) values ('ShowAdjustmentFormAfterInvoiceP', 1)");
             HomePageForm.TAG_CODE = "19";
-            Press<InvoicePForm>(list, "barButtonItem_New", form =>
+            Press<InvoicePForm>(list, "barSubItem_New1", form =>
             {
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 TypeCode(form, "P-1");

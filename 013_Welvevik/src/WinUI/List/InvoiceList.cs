@@ -62,10 +62,6 @@ public partial class InvoiceList : MySavedLayoutBaseList
 
     #region Methods
 
-    /// <summary> a right of the user (a supervisor holds every right) as the visibility of its New item </summary>
-    private static BarItemVisibility Allowed(bool right) =>
-        right || HomePageForm.CurrentUser_Data.SuperVisor ? BarItemVisibility.Always : BarItemVisibility.Never;
-
     private void AddNewItem(string caption, bool right, Func<Form> open)
     {
         var item = new BarButtonItem(barManager1, caption) { Visibility = Allowed(right) };
@@ -74,18 +70,7 @@ public partial class InvoiceList : MySavedLayoutBaseList
     }
 
     /// <summary> opens the empty invoice form of one kind; the form saves itself, the list reloads when it closes </summary>
-    private void NewInvoice(Func<Form> open)
-    {
-        try
-        {
-            open().ShowDialog();
-            RefreshGrid();
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
-    }
+    private void NewInvoice(Func<Form> open) => ShowAndRefresh(open, RefreshGrid);
 
     private async void RefreshGrid()
     {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
@@ -42,6 +43,24 @@ namespace Welvevik.WinUI.List
                 Top = offsetY < 0 ? 0 : offsetY;
                 Height = height;
                 Width = width;
+            }
+        }
+
+        /// <summary> a right of the user (a supervisor holds every right) as the visibility of its menu item </summary>
+        protected static BarItemVisibility Allowed(bool right) =>
+            right || HomePageForm.CurrentUser_Data.SuperVisor ? BarItemVisibility.Always : BarItemVisibility.Never;
+
+        /// <summary> opens a form of the list as a dialog (the form saves itself), then reloads the list; a failure is shown </summary>
+        protected void ShowAndRefresh(Func<Form> open, Action refresh)
+        {
+            try
+            {
+                open().ShowDialog();
+                refresh();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
             }
         }
 

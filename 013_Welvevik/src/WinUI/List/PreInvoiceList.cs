@@ -15,11 +15,12 @@ using Welvevik.WinUI.Forms;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The pre-invoices of one type (PreInvoice.PreInvoiceType: 'P' pro-forma): the pre-invoices above,
-/// the items of the focused one below. New and Edit open the pro-forma form, which saves the
-/// pre-invoice itself; the list reloads when it closes. An invoice form opens it with its own kind
-/// (askingForm; ' ' from the menu) to take the pre-invoice chosen with OK, and the pro-forma form ('P')
-/// its items too.
+/// The pre-invoices (PreInvoice.PreInvoiceType): from the menu (askingForm ' ') the pro-formas 'P' and the
+/// consignments given 'A' and received 'B', else those of one type; the pre-invoices above, the items of the
+/// focused one below. New offers each kind the user may enter (the rights PInvoice, AInvoice, BInvoice) and
+/// opens its form (InvoicePForm, InvoiceAForm, InvoiceBForm), Edit a pro-forma in the pro-forma form; the
+/// forms save the pre-invoice themselves, and the list reloads when they close. An invoice form opens it with
+/// its own kind to take the pre-invoice chosen with OK, and the pro-forma form ('P') its items too.
 /// </summary>
 public partial class PreInvoiceList : MySavedLayoutBaseList
 {
@@ -40,6 +41,12 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "پیش فاکتور و امانی";
+        barSubItem_New1.Caption = "پیش فاکتور";
+        barSubItem_New2.Caption = "فاکتور امانی پرداختی";
+        barSubItem_New3.Caption = "فاکتور امانی دریافتی";
+        barSubItem_New1.Visibility = Allowed(HomePageForm.CurrentUser_Data.PInvoice);
+        barSubItem_New2.Visibility = Allowed(HomePageForm.CurrentUser_Data.AInvoice);
+        barSubItem_New3.Visibility = Allowed(HomePageForm.CurrentUser_Data.BInvoice);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();
@@ -55,7 +62,8 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<DataSet>.Run(() => { return m_PreInvoiceDA.FindDataSetDTO(" Where (dbo.PreInvoice.PreInvoiceType = '" + myPreInvoiceType + "') "); });
+        string types = myAskingForm == ' ' ? "IN ('P', 'A', 'B')" : "= '" + myPreInvoiceType + "'";
+        var result = await Task<DataSet>.Run(() => { return m_PreInvoiceDA.FindDataSetDTO(" Where (dbo.PreInvoice.PreInvoiceType " + types + ") "); });
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.Tables["PreInvoiceDT"];
         gridControl1.ForceInitialize();
@@ -126,8 +134,8 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
 
         if (SplashForm.myDataBase.IndexOf("_") > 0)
         {
-            barButtonItem_New.Visibility = BarItemVisibility.Never;
-            barButtonItem_New.Enabled = false;
+            barSubItem_New.Visibility = BarItemVisibility.Never;
+            barSubItem_New.Enabled = false;
             barButtonItem_Edit.Visibility = BarItemVisibility.Never;
             barButtonItem_Edit.Enabled = false;
             barButtonItem_Delete.Visibility = BarItemVisibility.Never;
@@ -135,8 +143,8 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
         }
         else
         {
-            barButtonItem_New.Visibility = BarItemVisibility.Always;
-            barButtonItem_New.Enabled = true;
+            barSubItem_New.Visibility = BarItemVisibility.Always;
+            barSubItem_New.Enabled = true;
             barButtonItem_Edit.Visibility = BarItemVisibility.Always;
             barButtonItem_Edit.Enabled = true;
             barButtonItem_Delete.Visibility = BarItemVisibility.Always;
@@ -194,19 +202,11 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
-    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
-    {
-        try
-        {
-            var form = new InvoicePForm();
-            form.ShowDialog();
-            RefreshGrid();
-        }
-        catch (Exception ex)
-        {
-            XtraMessageBox.Show(this, ex.Message);
-        }
-    }
+    protected override void barSubItem_New1_ItemClick(object sender, ItemClickEventArgs e) => ShowAndRefresh(() => new InvoicePForm(), RefreshGrid);
+
+    protected override void barSubItem_New2_ItemClick(object sender, ItemClickEventArgs e) => ShowAndRefresh(() => new InvoiceAForm(), RefreshGrid);
+
+    protected override void barSubItem_New3_ItemClick(object sender, ItemClickEventArgs e) => ShowAndRefresh(() => new InvoiceBForm(), RefreshGrid);
 
     protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
     {
@@ -223,6 +223,8 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
             RefreshGrid();
             return;
         }
+        // the consignment forms enter new invoices only
+        if (preInvoice.PreInvoiceType != 'P') return;
 
         try
         {
