@@ -22,7 +22,7 @@ namespace Welvevik.MODEL.DA
         /// Saves a new invoice and returns its id, or 0 when nothing was saved (the reason is shown).
         /// _IsTasviyehInMarkaz marks the invoice as settled at the centre (BranchInvoice row);
         /// _MiladiFromDate is the day of quick sales a day-end confirmation turns into this invoice
-        /// ("" from the forms); _BaskulInvoice saves the weighbridge slip with it, as Delete removes it.
+        /// ("" from the forms; those quick sales are archived, ArchiveQuickSales); _BaskulInvoice saves the weighbridge slip with it, as Delete removes it.
         /// </summary>
         public int Insert(InvoiceData Invoice_Data, bool _IsTasviyehInMarkaz = false, string _MiladiFromDate = "", bool _BaskulInvoice = false)
         {
@@ -55,6 +55,7 @@ namespace Welvevik.MODEL.DA
                                 trans.Rollback();
                                 return 0;
                             }
+                            ArchiveQuickSales(Invoice_Data, cmd);
                             trans.Commit();
                         }
                         catch (Exception ex)
@@ -257,6 +258,22 @@ namespace Welvevik.MODEL.DA
             cmd.Parameters.AddWithValue("@ShamsiMonthName", Invoice_Data.ShamsiMonthName);
             cmd.Parameters.AddWithValue("@ShamsiDayOfWeekIndex", Invoice_Data.ShamsiDayOfWeekIndex);
             cmd.Parameters.AddWithValue("@ShamsiDayOfWeekName", Invoice_Data.ShamsiDayOfWeekName);
+        }
+
+        /// <summary>
+        /// An invoice made of quick sales (types S, D and W: the till approval's, the hotel's) moves them, as its
+        /// caller listed them in SpeedInvoiceDA.MySpeedInvoiceIdInAdjustment, into the archive (OldSpeedInvoice)
+        /// </summary>
+        static void ArchiveQuickSales(InvoiceData Invoice_Data, SqlCommand cmd)
+        {
+            if ("SDW".IndexOf(Invoice_Data.InvoiceType) < 0) return;
+            var speedInvoiceDA = new SpeedInvoiceDA();
+            var oldSpeedInvoiceDA = new OldSpeedInvoiceDA();
+            foreach (int speedInvoiceId in SpeedInvoiceDA.MySpeedInvoiceIdInAdjustment)
+            {
+                oldSpeedInvoiceDA.Insert(speedInvoiceDA.ConvertSpeedInvoiceDataToOldSpeedInvioceData(speedInvoiceId, cmd), cmd);
+                speedInvoiceDA.Delete(speedInvoiceId, cmd);
+            }
         }
 
         static void ShowSaveError(Exception ex)

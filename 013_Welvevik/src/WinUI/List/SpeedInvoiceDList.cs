@@ -15,7 +15,8 @@ namespace Welvevik.WinUI.List;
 /// The restaurant's quick-sale invoices (SpeedInvoice of type D), written beside SpeedInvoiceSList
 /// for the main window's restaurant menu: the invoices above, the items of the focused one below.
 /// New opens an empty restaurant invoice form and Edit the focused invoice in it; the form saves
-/// the invoice itself, and the list reloads when it closes.
+/// the invoice itself, and the list reloads when it closes. Other offers the cashier's save of his sales
+/// (SaveSeparateByDateForm), which the till approval then posts.
 /// </summary>
 public partial class SpeedInvoiceDList : MySavedLayoutBaseList
 {
@@ -34,6 +35,10 @@ public partial class SpeedInvoiceDList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "فروش فوری رستوران";
+        var save = new BarButtonItem(barManager1, "ذخیره فاکتور توسط کاربر") { Visibility = Allowed(HomePageForm.CurrentUser_Data.SaveRestForiInvoiceFromUser) };
+        save.ItemClick += (s, e) => new SaveSeparateByDateForm('D').ShowDialog();
+        barSubItem_Sayer.AddItem(save);
+        barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.SayerRestForiInvoice);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();

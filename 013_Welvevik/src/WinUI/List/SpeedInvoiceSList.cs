@@ -14,7 +14,8 @@ namespace Welvevik.WinUI.List;
 /// <summary>
 /// The quick-sale invoices (SpeedInvoice of types S and W, sales and returns): the invoices above,
 /// the items of the focused one below. New opens an empty quick-sale form and Edit the focused
-/// invoice in it; the form saves the invoice itself, and the list reloads when it closes.
+/// invoice in it; the form saves the invoice itself, and the list reloads when it closes. Other offers the
+/// cashier's save of his sales (SaveSeparateByDateForm), which the till approval then posts.
 /// </summary>
 public partial class SpeedInvoiceSList : MySavedLayoutBaseList
 {
@@ -33,6 +34,10 @@ public partial class SpeedInvoiceSList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "فروش فوری";
+        var save = new BarButtonItem(barManager1, "ذخیره فاکتور توسط فروشنده") { Visibility = Allowed(HomePageForm.CurrentUser_Data.SaveForiInvoiceFromUser) };
+        save.ItemClick += (s, e) => new SaveSeparateByDateForm('S').ShowDialog();
+        barSubItem_Sayer.AddItem(save);
+        barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.SayerForiInvoice);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Sales.Tests
+{
+    /// <summary> the till approval (TaeedeSandoghForm) of the quick sales their cashier has saved </summary>
+    [Collection("screens")]
+    public class TillApprovalTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public TillApprovalTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
+
+        /// <summary>
+        /// a quick sale paid in cash, saved by its cashier through the quick-sale list's Other (SaveSeparateByDateForm),
+        /// is approved as the main window's till approval opens TaeedeSandoghForm: it becomes a sale invoice whose
+        /// voucher takes the cash, and it moves from the quick sales into their archive
+        /// </summary>
+        [Fact]
+        public void QuickSaleSavedByItsCashierIsApprovedAndArchived()
+        {
+            Scalar("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int sales = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش', '6010093', '601', '0093', '')");
+            Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خریدار', '103930001', '103', '93', '0001')");
+            int customer = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, SellTypeId, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('C-T1', N'خریدار', 1, 1, 1, 1, '103', '93', '0001', '103', '93', '0001')");
+            int uom = Id("insert into UOM (UOMName) values (N'بسته')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'صندوق 93')");
+            int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'خشکبار', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی 93')") + ")");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'پسته', 'T-93', " + uom + ", " + anbar + ", " + group + ", 4000, 1)");
+            // every product sold at this till has its sales account (the other tests' too: their saved sales are approved with it)
+            Scalar("update Product set SarfaslIdForForosh = " + sales + " where SarfaslIdForForosh is null");
+            Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 8)");
+            // the cashier, with the rights to the quick-sale list's Other and to save his sales
+            int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار', N'', 0, 1)");
+            int sale = Id("insert into SpeedInvoice (CustomerId, UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (" + customer + ", " + cashier + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', 'S', 2, 8000, 8000, 8000)");
+            Scalar("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + sale + ", " + anbar + ", " + product + ", 'T-93', " + uom + ", " + uom + ", 1, 2, 4000, 8000, 8000)");
+
+            // the cashier saves his day's sales (his own only: he is no supervisor)
+            var manager = HomePageForm.CurrentUser_Data;
+            HomePageForm.CurrentUser_Data = new UserDATA { UserId = cashier, UserName = "صندوقدار", SayerForiInvoice = true, SaveForiInvoiceFromUser = true };
+            var list = Open(new SpeedInvoiceSList(false));
+            var save = Get<BarManager>(list, "barManager1").Items.Cast<BarItem>().Single(i => i.Caption == "ذخیره فاکتور توسط فروشنده");
+            Assert.Equal(BarItemVisibility.Always, save.Visibility);
+            db.Answer = DialogResult.Yes;
+            Dialog<SaveSeparateByDateForm>(() => save.PerformClick(), form =>
+            {
+                var days = Get<GridView>(form, "gridView1");
+                for (var until = DateTime.Now.AddSeconds(20); days.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+                days.FocusedRowHandle = 0;
+                form.GetType().GetMethod("RepositoryItemButtonEdit1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new ButtonEdit(), new ButtonPressedEventArgs(new EditorButton()) });
+                form.Close();
+            });
+            list.Close();
+            HomePageForm.CurrentUser_Data = manager;
+            Assert.True(Convert.ToBoolean(Scalar("select SaveFlag from SpeedInvoice where SpeedInvoiceId = " + sale)), string.Join("\n", db.Messages));
+
+            // the manager approves the cashier's till
+            Dialog<TaeedeSandoghForm>(() => new TaeedeSandoghForm('S', 0, "").ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_User").EditValue = cashier;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            string messages = string.Join("\n", db.Messages);
+            int invoice = Convert.ToInt32(Scalar("select isnull(max(InvoiceId), 0) from Invoice where InvoiceType = 'S' and CustomerId = " + customer));
+            Assert.True(invoice > 0, messages);
+            Assert.Equal(8000m, Convert.ToDecimal(Scalar("select FNaghd from Invoice where InvoiceId = " + invoice)));
+            // the cash box (101) is debited with the cash taken
+            Assert.Equal(8000m, Convert.ToDecimal(Scalar("select sum(d.Bed) from SanadDetail d join Invoice i on i.SanadId = d.SanadId where d.Col_Code = '101' and i.InvoiceId = " + invoice)));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from SpeedInvoice where SpeedInvoiceId = " + sale)));
+            Assert.Equal("S", Scalar("select InvoiceType from OldSpeedInvoice where SpeedInvoiceId = " + sale));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("select i.Few from OldSpeedInvoiceItem i join OldSpeedInvoice o on o.OldSpeedInvoiceId = i.OldSpeedInvoiceId where o.SpeedInvoiceId = " + sale)));
+        }
+    }
+}
