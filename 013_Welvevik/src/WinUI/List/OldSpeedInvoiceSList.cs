@@ -12,7 +12,8 @@ using Welvevik.WinUI.Forms;
 namespace Welvevik.WinUI.List;
 
 /// <summary>
-/// The archive of quick-sale invoices (OldSpeedInvoice): the invoices above, the items of the
+/// The archive of the shop's quick-sale invoices (OldSpeedInvoice of types S and W, sales and returns;
+/// the restaurant's, type D, have their own archive): the invoices above, the items of the
 /// focused one below. An archive is not entered by hand, so New and Edit stay hidden; Delete
 /// removes an archived invoice with its items.
 /// </summary>
@@ -48,7 +49,7 @@ public partial class OldSpeedInvoiceSList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<DataSet>.Run(() => { return m_OldSpeedInvoiceDA.FindDataSetTopInvoiceSDTO(" "); });
+        var result = await Task<DataSet>.Run(() => { return m_OldSpeedInvoiceDA.FindDataSetTopInvoiceSDTO(" Where (dbo.OldSpeedInvoice.InvoiceType = 'S' OR dbo.OldSpeedInvoice.InvoiceType = 'W') "); });
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.Tables["OldSpeedInvoiceDT"];
         gridControl1.ForceInitialize();
