@@ -19,6 +19,11 @@ using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
 
+/// <summary>
+/// The public restaurant printers: New and Edit open PublicRestPrinterForm, which saves the printer itself (the
+/// list reloads when it closes); Delete removes one; opened to pick one, the confirm button (or a double click)
+/// takes the focused printer.
+/// </summary>
 public partial class PublicRestPrinterList : MySavedLayoutBaseList
 {
     /// <summary> the row chosen with the confirm button (or a double click) when the list is opened to pick one </summary>
@@ -156,12 +161,13 @@ public partial class PublicRestPrinterList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
-    protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
+    /// <summary> the focused printer read again; null when no row is focused or another user has deleted it (said, the list reloaded) </summary>
+    private PublicRestPrinterDATA FocusedPrinter()
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;
         if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
                                                !gridView1.IsDataRow(focusedRowHandle))
-            return;
+            return null;
 
         var PublicRestPrinterId =
                             Convert.ToInt32(
@@ -171,13 +177,30 @@ public partial class PublicRestPrinterList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, "چاپگر عمومی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
             RefreshGrid();
-            return;
         }
+        return _Data;
+    }
+
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e) =>
+        ShowAndRefresh(() => new PublicRestPrinterForm(), RefreshGrid);
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedPrinter();
+        if (_Data != null)
+            ShowAndRefresh(() => new PublicRestPrinterForm(_Data), RefreshGrid);
+    }
+
+    protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedPrinter();
+        if (_Data == null)
+            return;
 
         if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
         {
-            m_PublicRestPrinterDA.Delete(PublicRestPrinterId);
+            m_PublicRestPrinterDA.Delete(_Data.PublicRestPrinterId);
             RefreshGrid();
         }
     }

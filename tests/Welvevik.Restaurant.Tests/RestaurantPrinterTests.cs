@@ -1,0 +1,89 @@
+using System;
+using System.Drawing.Printing;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Screens.Tests
+{
+    /// <summary> the restaurant's printers through their lists: kitchens, remote printers and public printers </summary>
+    [Collection("screens")]
+    public class RestaurantPrinterTests
+    {
+        readonly Screens db;
+        public RestaurantPrinterTests(Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        /// <summary>
+        /// menu jobs 35 and 38: a kitchen and a remote printer are saved through their lists, printing on the
+        /// machine's default printer, whose name and paper their forms read as they open
+        /// </summary>
+        [Fact]
+        public void KitchenAndRemotePrinterAreSavedOnTheDefaultPrinter()
+        {
+            var printer = new PrinterSettings();
+            var kitchens = Open(new KitchenList(false));
+            Press<KitchenForm>(kitchens, "barButtonItem_New", form =>
+            {
+                Get<TextEdit>(form, "textEdit_KitchenName").EditValue = "آشپزخانه گرم";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                if (form.Visible) form.Close();
+            });
+            Assert.Contains("آشپزخانه گرم", Column(kitchens, "KitchenName"));
+            kitchens.Close();
+            var remotes = Open(new RemotePrinterList(false));
+            Press<RemotePrinterForm>(remotes, "barButtonItem_New", form =>
+            {
+                Get<TextEdit>(form, "textEdit_RemotePrinterName").EditValue = "صندوق دوم";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                if (form.Visible) form.Close();
+            });
+            Assert.Contains("صندوق دوم", Column(remotes, "RemotePrinterName"));
+            remotes.Close();
+            Assert.Equal(printer.PrinterName, Scalar("select PrinterName from Kitchen where KitchenName = N'آشپزخانه گرم'"));
+            Assert.Equal(printer.DefaultPageSettings.PaperSize.PaperName, Scalar("select PaperName from RemotePrinter where RemotePrinterName = N'صندوق دوم'"));
+        }
+
+        /// <summary>
+        /// menu job 37: two public printers are saved through their list (one without a name refused); Edit gives one
+        /// the orders of a kitchen, picked through PublicRestPrinterKitchenForm
+        /// </summary>
+        [Fact]
+        public void PublicPrintersAreSavedThroughTheirList()
+        {
+            int kebab = Convert.ToInt32(Scalar("insert into Kitchen (KitchenName, FewPrint) values (N'کبابی', 1) select scope_identity()"));
+            var list = Open(new PublicRestPrinterList(false));
+            db.Messages.Clear();
+            foreach (var name in new[] { "صندوق", "", "بار" })
+                Press<PublicRestPrinterForm>(list, "barButtonItem_New", form =>
+                {
+                    Get<TextEdit>(form, "textEdit_PublicRestPrinterName").EditValue = name;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    if (form.Visible) form.Close();
+                });
+            Assert.Contains("لطفا نام چاپگر عمومی را وارد کنید", db.Messages);
+            Assert.Equal(2, Column(list, "PublicRestPrinterName").Count);
+
+            Focus(list, "PublicRestPrinterName", "بار");
+            Press<PublicRestPrinterForm>(list, "barButtonItem_Edit", form =>
+            {
+                Dialog<PublicRestPrinterKitchenForm>(() => Get<SimpleButton>(form, "simpleButton_AddKitchen").PerformClick(),
+                    kitchen =>
+                    {
+                        Get<LookUpEdit>(kitchen, "lookUpEdit_Kitchen").EditValue = kebab;
+                        Get<SimpleButton>(kitchen, "simpleButton_Taeed").PerformClick();
+                    });
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(kebab, Convert.ToInt32(Scalar("select i.KitchenId from PublicRestPrinterItem i join PublicRestPrinter p on p.PublicRestPrinterId = i.PublicRestPrinterId where p.PublicRestPrinterName = N'بار'")));
+            list.Close();
+        }
+    }
+}
