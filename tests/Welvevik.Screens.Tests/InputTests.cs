@@ -136,6 +136,50 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new[] { "input-1", "input-2" }, codes);
         }
 
+        /// <summary> a second line typed into the stock count and the production formula as they start (the search window on): the code in the new-item row, Enter, the product clicked in the search window, Enter </summary>
+        [Fact]
+        public void TwoLinesAreTypedIntoTheStockCountAndTheFormulaThroughTheSearchWindow()
+        {
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'search-انبار') select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'search-عدد') select scope_identity()");
+            int main = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'search-گروه') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'search-زیرگروه', " + main + ") select scope_identity()");
+            foreach (string code in new[] { "search-1", "search-2" })
+                db.Sql("insert into Product (ProductName, ProductCode, Model, UOMId, AnbarId, ProductSubGroupId, IsActive) values (N'" + code + "', '" + code + "', N'', " + uom + ", " + anbar + ", " + sub + ", 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode = '" + code + "'");
+            var codes = new List<string>();
+            Action<Form> twoLines = form =>
+            {
+                var view = Get<GridView>(form, "gridView1");
+                var row = (DataGridView)typeof(GridControl).GetField("NewItemRow", Hidden).GetValue(Get<GridControl>(form, "gridControl1"));
+                var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                var list = (DataGridView)typeof(GridControl).GetField("Grid", Hidden).GetValue(found.GridControl);
+                foreach (string code in new[] { "search-1", "search-2" })
+                {
+                    var cell = row.GetCellDisplayRectangle(row.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns["ProductCode"]).Index, 0, false);
+                    Click(row, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    Type(row, code);
+                    Type(row, "{ENTER}");
+                    for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) Pump(100);
+                    var product = list.GetCellDisplayRectangle(0, 0, false);
+                    Click(list, new Point(product.X + product.Width / 2, product.Y + product.Height / 2));
+                    Type(list, "{ENTER}");
+                }
+                for (int r = 0; r < view.DataRowCount; r++) codes.Add(Convert.ToString(view.GetRowCellValue(r, "ProductCode")));
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            };
+            Dialog<AnbarGardaniForm>(() => new AnbarGardaniForm(0, null).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Click(Get<SimpleButton>(form, "simpleButton_Continue"));
+                twoLines(form);
+            });
+            Dialog<TolidFormulaForm>(() => new TolidFormulaForm().ShowDialog(), twoLines);
+            Assert.Equal(new[] { "search-1", "search-2", "search-1", "search-2" }, codes);
+        }
+
         /// <summary> a branch message the main window's minute shows is marked read when the user closes it, and not shown again </summary>
         [Fact]
         public void ABranchMessageClosedIsMarkedRead()

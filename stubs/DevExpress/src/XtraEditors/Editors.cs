@@ -563,8 +563,10 @@ namespace DevExpress.XtraEditors
         }
         public override void CancelPopup() => ClosePopup();
     }
+    /// <summary>Shown only in its editor's popup, not where the form places it.</summary>
     public class PopupContainerControl : PanelControl
     {
+        public PopupContainerControl() { Visible = false; }
         public PopupContainerEdit OwnerEdit { get; set; }
     }
 }

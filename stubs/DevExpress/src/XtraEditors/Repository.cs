@@ -153,6 +153,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler BeforePopup;
         internal void RaisePopup(object sender) { BeforePopup?.Invoke(sender, EventArgs.Empty); Popup?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) { CloseUp?.Invoke(sender, e); Closed?.Invoke(sender, EventArgs.Empty); }
+        /// <summary>An in-place editor takes its column's settings with their popup handlers.</summary>
+        public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemPopupBase p) { CloseUp = p.CloseUp; Closed = p.Closed; Popup = p.Popup; BeforePopup = p.BeforePopup; } }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -320,6 +322,7 @@ namespace DevExpress.XtraEditors.Repository
         public event DevExpress.XtraEditors.Controls.QueryResultValueEventHandler QueryResultValue;
         internal object QueryResult(object sender, object value) { var e = new DevExpress.XtraEditors.Controls.QueryResultValueEventArgs { Value = value }; QueryResultValue?.Invoke(sender, e); return e.Value; }
         public override BaseEdit CreateEditor() => new PopupContainerEdit();
+        public override void Assign(RepositoryItem item) { base.Assign(item); if (item is RepositoryItemPopupContainerEdit p) { PopupControl = p.PopupControl; QueryResultValue = p.QueryResultValue; } }
     }
     public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase { }
     public class RepositoryItemImageEdit : RepositoryItemBlobBaseEdit { public PictureSizeMode SizeMode { get; set; } }

@@ -340,6 +340,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel;
                 if (e.Cancel) return;
                 ActiveEditor = c.ColumnEdit?.CreateEditor() ?? new TextEdit();
+                if (c.ColumnEdit != null) ActiveEditor.Properties.Assign(c.ColumnEdit);
                 ActiveEditor.EditValue = g == Grid ? GetRowCellValue(e.RowIndex, c) : null;
                 ShownEditor?.Invoke(this, EventArgs.Empty);
             };
