@@ -117,6 +117,7 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.GridControl = this.gridControl1;
             this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
             this.gridView_PopupContainerEdit_ProductCode.GridControl = this.gridControl_PopupContainerEdit_ProductCode;
+            this.gridView_PopupContainerEdit_ProductCode.OptionsBehavior.Editable = false;
             this.barManager1.Form = this;
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar1 });
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barCheckItem_AutoFilterRow, this.barCheckItem_FindPanel, this.barCheckItem_GroupPanel, this.barButtonItem_RestoreToDefault, this.barButtonItem_PreviewGrid, this.barStaticItem_TitleText, this.barStaticItem_Today, this.barStaticItem_UserName, this.barSubItem1, this.barSubItem_EstelamPrice, this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK, this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem5, this.barButtonItem6, this.barButtonItem_SoftwareSetting, this.barButtonItem_PrintBarcode, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_Calculator, this.barButtonItem_Kardex, this.barSubItem_ReplaceRow, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barSubItem3, this.barButtonItem21, this.barButtonItem22, this.barButtonItem23, this.barButtonItem24, this.barButtonItem25, this.barButtonItem_PrintBarcodeListi, this.barButtonItem_DelRowComment, this.barButtonItem1 });
@@ -283,6 +284,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.groupControl_Mahsool);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.panelControl1);
+            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(630, 276);
             this.popupContainerControl_ProductCode.Visible = false;
             this.Controls.Add(this.popupContainerControl_ProductCode);
             this.Controls.Add(this.barDockControlLeft);
