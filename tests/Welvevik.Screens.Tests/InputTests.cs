@@ -145,8 +145,8 @@ namespace Welvevik.Screens.Tests
             int main = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'search-گروه') select scope_identity()");
             int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'search-زیرگروه', " + main + ") select scope_identity()");
             foreach (string code in new[] { "search-1", "search-2" })
-                db.Sql("insert into Product (ProductName, ProductCode, Model, UOMId, AnbarId, ProductSubGroupId, IsActive) values (N'" + code + "', '" + code + "', N'', " + uom + ", " + anbar + ", " + sub + ", 1)\n" +
-                       "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode = '" + code + "'");
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
             var codes = new List<string>();
             Action<Form> twoLines = form =>
             {
