@@ -36,7 +36,7 @@ namespace Welvevik.WinUI.Forms
     partial class ImportProductFromExcelForm
     {
         /// <summary>
-        /// The designer part: creates the controls the form's pieces declare, lays them out in rows and
+        /// The designer part: creates the controls the form's pieces declare, lays them out in rows, gives each its caption and
         /// joins each handler named after a control (control_Event) to that control's event.
         /// </summary>
         private void InitializeComponent()
@@ -127,6 +127,10 @@ namespace Welvevik.WinUI.Forms
             this.gridControl1.ViewCollection.Add(this.gridView1);
             this.gridView1.GridControl = this.gridControl1;
             this.gridControl1.Name = "gridControl1";
+            // the sheet's rows are read as shown and picked together (as the sister forms' grids)
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsBehavior.ReadOnly = true;
+            this.gridView1.OptionsSelection.MultiSelect = true;
             this.gridControl1.Location = new System.Drawing.Point(8, 8);
             this.gridControl1.Size = new System.Drawing.Size(760, 200);
             this.Controls.Add(this.gridControl1);
@@ -152,26 +156,32 @@ namespace Welvevik.WinUI.Forms
             this.barDockControlRight.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.barDockControlRight);
             this.groupControl_1Printer.Name = "groupControl_1Printer";
+            this.groupControl_1Printer.Text = "انتخاب گزینه های مورد نیاز";
             this.groupControl_1Printer.Location = new System.Drawing.Point(198, 242);
             this.groupControl_1Printer.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.groupControl_1Printer);
             this.checkEdit_UpdateJustProductFromExcellFile.Name = "checkEdit_UpdateJustProductFromExcellFile";
+            this.checkEdit_UpdateJustProductFromExcellFile.Text = "کالاهای موجود از روی فایل اکسل بروز شوند";
             this.checkEdit_UpdateJustProductFromExcellFile.Location = new System.Drawing.Point(388, 242);
             this.checkEdit_UpdateJustProductFromExcellFile.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.checkEdit_UpdateJustProductFromExcellFile);
             this.simpleButton_BaseUOM.Name = "simpleButton_BaseUOM";
+            this.simpleButton_BaseUOM.Text = "...";
             this.simpleButton_BaseUOM.Location = new System.Drawing.Point(578, 242);
             this.simpleButton_BaseUOM.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_BaseUOM);
             this.simpleButton_SubGroup.Name = "simpleButton_SubGroup";
+            this.simpleButton_SubGroup.Text = "...";
             this.simpleButton_SubGroup.Location = new System.Drawing.Point(8, 270);
             this.simpleButton_SubGroup.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_SubGroup);
             this.simpleButton_MainGroup.Name = "simpleButton_MainGroup";
+            this.simpleButton_MainGroup.Text = "...";
             this.simpleButton_MainGroup.Location = new System.Drawing.Point(198, 270);
             this.simpleButton_MainGroup.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_MainGroup);
             this.simpleButton_Anbar.Name = "simpleButton_Anbar";
+            this.simpleButton_Anbar.Text = "...";
             this.simpleButton_Anbar.Location = new System.Drawing.Point(388, 270);
             this.simpleButton_Anbar.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_Anbar);
@@ -180,6 +190,7 @@ namespace Welvevik.WinUI.Forms
             this.lookUpEdit_BaseUOM.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.lookUpEdit_BaseUOM);
             this.labelControl_BaseUOM.Name = "labelControl_BaseUOM";
+            this.labelControl_BaseUOM.Text = "واحد سنجش :";
             this.labelControl_BaseUOM.Location = new System.Drawing.Point(8, 298);
             this.labelControl_BaseUOM.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_BaseUOM);
@@ -196,34 +207,42 @@ namespace Welvevik.WinUI.Forms
             this.lookUpEdit_Anbar.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.lookUpEdit_Anbar);
             this.labelControl_SubGroup.Name = "labelControl_SubGroup";
+            this.labelControl_SubGroup.Text = "گروه فرعی :";
             this.labelControl_SubGroup.Location = new System.Drawing.Point(8, 326);
             this.labelControl_SubGroup.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_SubGroup);
             this.labelControl_MainGroup.Name = "labelControl_MainGroup";
+            this.labelControl_MainGroup.Text = "گروه اصلی :";
             this.labelControl_MainGroup.Location = new System.Drawing.Point(198, 326);
             this.labelControl_MainGroup.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_MainGroup);
             this.labelControl_Anbar.Name = "labelControl_Anbar";
+            this.labelControl_Anbar.Text = "انبار :";
             this.labelControl_Anbar.Location = new System.Drawing.Point(388, 326);
             this.labelControl_Anbar.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Anbar);
             this.checkEdit_PLU.Name = "checkEdit_PLU";
+            this.checkEdit_PLU.Text = "کد کالا بعنوان PLU ترازو";
             this.checkEdit_PLU.Location = new System.Drawing.Point(578, 326);
             this.checkEdit_PLU.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.checkEdit_PLU);
             this.checkEdit_Tarazoee.Name = "checkEdit_Tarazoee";
+            this.checkEdit_Tarazoee.Text = "کالاهای با کد پنج رقمی ترازویی هستند";
             this.checkEdit_Tarazoee.Location = new System.Drawing.Point(8, 354);
             this.checkEdit_Tarazoee.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.checkEdit_Tarazoee);
             this.labelControl29.Name = "labelControl29";
+            this.labelControl29.Text = "ستون منهای یک به منزله در نظر نگرفتن آن عنوان است";
             this.labelControl29.Location = new System.Drawing.Point(198, 354);
             this.labelControl29.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl29);
             this.labelControl28.Name = "labelControl28";
+            this.labelControl28.Text = "شماره گذاری ستونها از سمت راست جدول زیر و از شماره صفر شروع میشود";
             this.labelControl28.Location = new System.Drawing.Point(388, 354);
             this.labelControl28.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl28);
             this.labelControl_SheetName.Name = "labelControl_SheetName";
+            this.labelControl_SheetName.Text = "SheetName";
             this.labelControl_SheetName.Location = new System.Drawing.Point(578, 354);
             this.labelControl_SheetName.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_SheetName);
@@ -232,6 +251,7 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_SheetName.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.textEdit_SheetName);
             this.labelControl_ProductCodeColIndex.Name = "labelControl_ProductCodeColIndex";
+            this.labelControl_ProductCodeColIndex.Text = "کد کالا :";
             this.labelControl_ProductCodeColIndex.Location = new System.Drawing.Point(198, 382);
             this.labelControl_ProductCodeColIndex.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_ProductCodeColIndex);
@@ -240,18 +260,22 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_ProductCodeColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_ProductCodeColIndex);
             this.simpleButton_ReadFromExcelFile.Name = "simpleButton_ReadFromExcelFile";
+            this.simpleButton_ReadFromExcelFile.Text = "بارگذاری از فایل اکسل";
             this.simpleButton_ReadFromExcelFile.Location = new System.Drawing.Point(578, 382);
             this.simpleButton_ReadFromExcelFile.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_ReadFromExcelFile);
             this.labelControl_Col1.Name = "labelControl_Col1";
+            this.labelControl_Col1.Text = "شماره ستون";
             this.labelControl_Col1.Location = new System.Drawing.Point(8, 410);
             this.labelControl_Col1.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Col1);
             this.simpleButton_ExcelPath.Name = "simpleButton_ExcelPath";
+            this.simpleButton_ExcelPath.Text = "انتخاب فایل";
             this.simpleButton_ExcelPath.Location = new System.Drawing.Point(198, 410);
             this.simpleButton_ExcelPath.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.simpleButton_ExcelPath);
             this.labelControl_Title1.Name = "labelControl_Title1";
+            this.labelControl_Title1.Text = "عنوان";
             this.labelControl_Title1.Location = new System.Drawing.Point(388, 410);
             this.labelControl_Title1.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Title1);
@@ -264,6 +288,7 @@ namespace Welvevik.WinUI.Forms
             this.panelControl1.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.panelControl1);
             this.labelControl_ProductNameColIndex.Name = "labelControl_ProductNameColIndex";
+            this.labelControl_ProductNameColIndex.Text = "نام کالا :";
             this.labelControl_ProductNameColIndex.Location = new System.Drawing.Point(198, 438);
             this.labelControl_ProductNameColIndex.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_ProductNameColIndex);
@@ -272,6 +297,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_ProductNameColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_ProductNameColIndex);
             this.labelControl_Exist.Name = "labelControl_Exist";
+            this.labelControl_Exist.Text = "موجودی :";
             this.labelControl_Exist.Location = new System.Drawing.Point(578, 438);
             this.labelControl_Exist.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Exist);
@@ -280,6 +306,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_ExistColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_ExistColIndex);
             this.labelControl_ProductFanniCode.Name = "labelControl_ProductFanniCode";
+            this.labelControl_ProductFanniCode.Text = "کد فنی :";
             this.labelControl_ProductFanniCode.Location = new System.Drawing.Point(198, 466);
             this.labelControl_ProductFanniCode.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_ProductFanniCode);
@@ -288,6 +315,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_ProductFanniCodeColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_ProductFanniCodeColIndex);
             this.labelControl__PurchasePrice.Name = "labelControl__PurchasePrice";
+            this.labelControl__PurchasePrice.Text = "قیمت خرید :";
             this.labelControl__PurchasePrice.Location = new System.Drawing.Point(578, 466);
             this.labelControl__PurchasePrice.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl__PurchasePrice);
@@ -296,14 +324,17 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_PurchasePriceColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_PurchasePriceColIndex);
             this.labelControl_Title2.Name = "labelControl_Title2";
+            this.labelControl_Title2.Text = "عنوان";
             this.labelControl_Title2.Location = new System.Drawing.Point(198, 494);
             this.labelControl_Title2.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Title2);
             this.labelControl_SalePrice.Name = "labelControl_SalePrice";
+            this.labelControl_SalePrice.Text = "قیمت فروش :";
             this.labelControl_SalePrice.Location = new System.Drawing.Point(388, 494);
             this.labelControl_SalePrice.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_SalePrice);
             this.labelControl_Col2.Name = "labelControl_Col2";
+            this.labelControl_Col2.Text = "شماره ستون";
             this.labelControl_Col2.Location = new System.Drawing.Point(578, 494);
             this.labelControl_Col2.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Col2);
@@ -312,6 +343,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_SalePriceColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_SalePriceColIndex);
             this.labelControl_PercentDiscount.Name = "labelControl_PercentDiscount";
+            this.labelControl_PercentDiscount.Text = "درصد تخفیف :";
             this.labelControl_PercentDiscount.Location = new System.Drawing.Point(198, 522);
             this.labelControl_PercentDiscount.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_PercentDiscount);
@@ -320,6 +352,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_PercentDiscountColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_PercentDiscountColIndex);
             this.labelControl_SalePriceAfterDiscount.Name = "labelControl_SalePriceAfterDiscount";
+            this.labelControl_SalePriceAfterDiscount.Text = "قیمت فروش پس از تخفیف :";
             this.labelControl_SalePriceAfterDiscount.Location = new System.Drawing.Point(578, 522);
             this.labelControl_SalePriceAfterDiscount.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_SalePriceAfterDiscount);
@@ -328,6 +361,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_SalePriceAfterDiscountColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_SalePriceAfterDiscountColIndex);
             this.labelControl_AddToProductName1.Name = "labelControl_AddToProductName1";
+            this.labelControl_AddToProductName1.Text = "افزودن به نام کالا :";
             this.labelControl_AddToProductName1.Location = new System.Drawing.Point(198, 550);
             this.labelControl_AddToProductName1.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_AddToProductName1);
@@ -336,14 +370,17 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_AddToProductNameColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_AddToProductNameColIndex);
             this.labelControl_AddToProductName2.Name = "labelControl_AddToProductName2";
+            this.labelControl_AddToProductName2.Text = "(ستونی که به انتهای نام کالا افزوده می شود)";
             this.labelControl_AddToProductName2.Location = new System.Drawing.Point(578, 550);
             this.labelControl_AddToProductName2.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_AddToProductName2);
             this.checkEdit_UpdatePurchasePrice.Name = "checkEdit_UpdatePurchasePrice";
+            this.checkEdit_UpdatePurchasePrice.Text = "قیمت خرید کالاهای موجود نیز بروز شود";
             this.checkEdit_UpdatePurchasePrice.Location = new System.Drawing.Point(8, 578);
             this.checkEdit_UpdatePurchasePrice.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.checkEdit_UpdatePurchasePrice);
             this.labelControl_Maliat.Name = "labelControl_Maliat";
+            this.labelControl_Maliat.Text = "مالیات :";
             this.labelControl_Maliat.Location = new System.Drawing.Point(198, 578);
             this.labelControl_Maliat.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Maliat);
@@ -352,6 +389,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_Maliat.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_Maliat);
             this.labelControl_Avarez.Name = "labelControl_Avarez";
+            this.labelControl_Avarez.Text = "عوارض :";
             this.labelControl_Avarez.Location = new System.Drawing.Point(578, 578);
             this.labelControl_Avarez.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Avarez);
@@ -360,6 +398,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_Avarez.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_Avarez);
             this.labelControl_DiscountValue.Name = "labelControl_DiscountValue";
+            this.labelControl_DiscountValue.Text = "مبلغ تخفیف :";
             this.labelControl_DiscountValue.Location = new System.Drawing.Point(198, 606);
             this.labelControl_DiscountValue.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_DiscountValue);
@@ -368,6 +407,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_DiscountValueColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_DiscountValueColIndex);
             this.labelControl_ProductShenasehColIndex.Name = "labelControl_ProductShenasehColIndex";
+            this.labelControl_ProductShenasehColIndex.Text = "شناسه کالا :";
             this.labelControl_ProductShenasehColIndex.Location = new System.Drawing.Point(578, 606);
             this.labelControl_ProductShenasehColIndex.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_ProductShenasehColIndex);
@@ -376,6 +416,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_ProductShenasehColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_ProductShenasehColIndex);
             this.labelControl_Makan.Name = "labelControl_Makan";
+            this.labelControl_Makan.Text = "مکان کالا :";
             this.labelControl_Makan.Location = new System.Drawing.Point(198, 634);
             this.labelControl_Makan.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.labelControl_Makan);
@@ -384,6 +425,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_MakanColIndex.Size = new System.Drawing.Size(130, 22);
             this.Controls.Add(this.spinEdit_MakanColIndex);
             this.Load += this.ImportProductFromExcelForm_Load;
+            this.simpleButton_Taeed.Click += this.simpleButton_Taeed_Click;
             this.groupControl_1Printer.Paint += this.groupControl_1Printer_Paint;
             this.simpleButton_ExcelPath.Click += this.simpleButton_ExcelPath_Click;
             this.simpleButton_ReadFromExcelFile.Click += this.simpleButton_ReadFromExcelFile_Click;

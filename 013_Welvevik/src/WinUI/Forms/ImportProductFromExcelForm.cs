@@ -1,8 +1,9 @@
+extern alias OleDbExcel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using OleDbExcel::System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

@@ -1,3 +1,4 @@
+extern alias OleDbExcel;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -10,7 +11,7 @@ using Welvevik.MODEL.DA;
 using Microsoft.Win32;
 using System;
 using System.Data;
-using System.Data.OleDb;
+using OleDbExcel::System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Threading.Tasks;

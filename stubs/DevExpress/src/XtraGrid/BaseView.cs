@@ -196,7 +196,8 @@ namespace DevExpress.XtraGrid.Views.Base
             UpdateFooter();
         }
 
-        internal void ColumnsChanged() { if (built && !syncing && InitCount == 0) BuildGrid(); }
+        /// <summary>a column changed: the grid shows the columns anew, the view's selection stays as it was</summary>
+        internal void ColumnsChanged() { if (built && !syncing && InitCount == 0) { syncing = true; try { BuildGrid(); } finally { syncing = false; } } }
 
         /// <summary>
         /// the columns are all made anew, so no current cell outlives them; Mono's grid would first leave the old
@@ -376,6 +377,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null) return null;
+            if (column?.DataField != null && !HasField(fieldName) && HasField(column.DataField)) fieldName = column.DataField;
             if (column != null && column.UnboundType != UnboundColumnType.Bound && !HasField(fieldName))
             {
                 var e = new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), row, null, true);
@@ -454,6 +456,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var cols = Columns.Cast<GridColumn>().Where(c => c.Visible && t != null && t.Columns.Contains(c.FieldName)).Select(c => "CONVERT([" + c.FieldName + "], 'System.String') LIKE '%" + findText.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]") + "%'").ToList();
                 if (cols.Count > 0) parts.Add("(" + string.Join(" OR ", cols) + ")");
             }
+            // an unchanged filter leaves the rows, and so the selection, as they are
+            if ((Source.Filter ?? "") == string.Join(" AND ", parts)) return;
             try { Source.Filter = parts.Count == 0 ? null : string.Join(" AND ", parts); }
             catch (Exception ex) when (ex is EvaluateException || ex is SyntaxErrorException || ex is InvalidOperationException) { Source.Filter = null; }
         }

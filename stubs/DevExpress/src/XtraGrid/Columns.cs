@@ -50,7 +50,9 @@ namespace DevExpress.XtraGrid.Columns
         internal ColumnView OwnerView;
         public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); }
         public string Name { get; set; } = "";
-        public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
+        /// <summary>a column of a view renamed to a name its data lacks keeps reading the field it had (the Excel imports name the sheet's columns so)</summary>
+        public string FieldName { get => fieldName; set { if (OwnerView != null && DataField == null && fieldName != "") DataField = fieldName; fieldName = value ?? ""; Changed(); } }
+        internal string DataField;
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
         public string ToolTip { get; set; }
         public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = OwnerView?.NextVisibleIndex() ?? 0; if (!value) visibleIndex = -1; Changed(); } }
