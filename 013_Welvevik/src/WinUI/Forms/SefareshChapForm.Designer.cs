@@ -3,8 +3,8 @@ namespace Welvevik.WinUI.Forms
     partial class SefareshChapForm
     {
         /// <summary>
-        /// Creates the form's controls (the fields the form declares), places them and wires the
-        /// handlers the form holds.
+        /// Creates the form's controls (the fields the form declares), gives them their captions, places
+        /// them and wires the handlers the form holds.
         /// </summary>
         private void InitializeComponent()
         {
@@ -338,6 +338,46 @@ namespace Welvevik.WinUI.Forms
                 new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("اصلاح", null) { Tag = 1 },
                 new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("حذف", null) { Tag = 2 }});
             this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.labelControl_ShomarehKol.Text = "شماره کل :";
+            this.labelControl_SefareshNumber.Text = "شماره سفارش :";
+            this.labelControl_DaftarRabetNumber.Text = "شماره دفتر رابط :";
+            this.labelControl_SefareshDate.Text = "تاریخ سفارش :";
+            this.labelControl_SefareshTime.Text = "ساعت سفارش :";
+            this.labelControl_TahvilDate.Text = "تاریخ تحویل :";
+            this.labelControl_TahvilTime.Text = "ساعت تحویل :";
+            this.simpleButton_Customer.Text = "...";
+            this.labelControl_Customer.Text = "طرف حساب :";
+            this.simpleButton_CustomerCode.Text = "...";
+            this.labelControl_CustomerCode.Text = "کد طرف حساب :";
+            this.labelControl_OfficeTel.Text = "تلفن :";
+            this.labelControl_OfficeMobile.Text = "موبایل :";
+            this.labelControl_Address.Text = "آدرس :";
+            this.checkEdit_HasProductTolidi.Text = "محصول تولیدی دارد";
+            this.labelControl_SanadCommentLine.Text = "شرح سطری سند :";
+            this.labelControl_Description.Text = "توضیحات :";
+            this.labelControl_ReferPrice.Text = "قیمت ارجاع :";
+            this.labelControl_FinalPrice.Text = "قیمت نهایی :";
+            this.labelControl_BeyanehNaghd.Text = "بیعانه نقدی :";
+            this.labelControl_BeyanehCart.Text = "بیعانه کارتی :";
+            this.labelControl_Comment.Text = "شرح :";
+            this.labelControl_PhiMavadAvvaliyeh.Text = "فی مواد اولیه :";
+            this.labelControl_TamamShodehKol.Text = "قیمت تمام شده کل :";
+            this.simpleButton_CalculateTamamShodeh.Text = "محاسبه قیمت تمام شده";
+            this.groupControl_TolidInvoice.Text = "لیست مواد اولیه";
+            this.checkEdit_HasTolidFormula.Text = "تولید بر اساس فرمول تولید";
+            this.labelControl_Product.Text = "کالای تولیدی :";
+            this.simpleButton_Product.Text = "...";
+            this.labelControl_Anbar.Text = "انبار :";
+            this.simpleButton_Anbar.Text = "...";
+            this.labelControl_MainGroup.Text = "گروه اصلی :";
+            this.simpleButton_MainGroup.Text = "...";
+            this.labelControl_SubGroup.Text = "گروه فرعی :";
+            this.simpleButton_SubGroup.Text = "...";
+            this.labelControl_TedadTolidi.Text = "تعداد تولیدی :";
+            this.groupControl_Hazineha.Text = "هزینه ها";
+            this.simpleButton_Copy.Text = "کپی";
+            this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
+            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید";
             this.Name = "SefareshChapForm";
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.panelControl_Top, this.panelControl2, this.panelControl_Price, this.panelControl_IsTolidFormul, this.panelControl1);
