@@ -517,6 +517,7 @@ namespace Welvevik.WinUI.Forms.Salary
             this.groupControl_PayehSanavaatTable.CustomButtonClick += this.groupControl_PayehSanavaatTable_CustomButtonClick;
             this.textEdit_PriceOfOneSahmOfSandogh.KeyPress += this.textEdit_PriceOfOneSahmOfSandogh_KeyPress;
             this.Load += this.SalaryMazayaGhanoniSettingForm_Load;
+            this.simpleButton_Taeed.Click += this.simpleButton_Taeed_Click;
             this.textEdit_NerkhEzafehKari.KeyPress += this.textEdit_NerkhEzafehKari_KeyPress;
             this.textEdit_HagheBon.KeyPress += this.textEdit_HagheBon_KeyPress;
             this.textEdit_HagheMaskan.KeyPress += this.textEdit_HagheMaskan_KeyPress;
