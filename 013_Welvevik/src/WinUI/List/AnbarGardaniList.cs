@@ -212,6 +212,43 @@ public partial class AnbarGardaniList : MySavedLayoutBaseList
         }
     }
 
+    /// <summary>
+    /// The focused count is approved through AnbarGardaniTaeedForm, which turns its differences into invoices and
+    /// moves the stock; a count already approved is not opened again.
+    /// </summary>
+    private void barButtonItem_TaeedAnbarGardani_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var AnbarGardaniId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "AnbarGardaniId"));
+        var _Data = m_AnbarGardaniDA.GetSimpleForTaeedByIdByDapper(AnbarGardaniId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "انبارگردانی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+        if (_Data.TaeedShodeh)
+        {
+            XtraMessageBox.Show(this, "این انبارگردانی قبلا تایید شده است");
+            return;
+        }
+
+        try
+        {
+            var form = new AnbarGardaniTaeedForm(_Data);
+            form.ShowDialog();
+            RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;
