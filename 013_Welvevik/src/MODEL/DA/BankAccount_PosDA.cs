@@ -35,7 +35,8 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            reader.Read();
+                            // no terminal on this computer: the account is linked to none (offline)
+                            if (!reader.Read()) return My_BankAccount_Pos;
 
                             int ConnectionTypeIndex = reader.GetOrdinal("ConnectionType");
                             int ComPortIndex = reader.GetOrdinal("ComPort");

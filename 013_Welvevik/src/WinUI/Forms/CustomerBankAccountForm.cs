@@ -8,8 +8,9 @@ namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// Adds or edits one bank account of a customer (a BankAccounts row with the customer's id) from
-    /// CustomersForm's bank page, and saves it itself; the caller reloads its grid afterwards. A bank
-    /// and an account number are required.
+    /// CustomersForm's bank page, or of the company itself (CustomerId 0, from BankAccountList: its
+    /// ledger accounts are made as it is saved; a new one is linked to no card terminal), and saves it
+    /// itself; the caller reloads its grid afterwards. A bank and an account number are required.
     /// </summary>
     public class CustomerBankAccountForm : Form
     {
@@ -27,7 +28,7 @@ namespace Welvevik.WinUI.Forms
         private readonly SimpleButton simpleButton_Enseraf = new SimpleButton();
 
         public CustomerBankAccountForm(CustomerData customerData)
-            : this(new BankAccountsDATA { CustomerId = customerData.CustomerId, IsActive = true }, customerData)
+            : this(new BankAccountsDATA { CustomerId = customerData.CustomerId, IsActive = true, TheBankAccount_Pos = new BankAccount_PosDATA() }, customerData)
         {
             NewMode = true;
             Text = "معرفی حساب بانکی : " + customerData.FullName;
@@ -37,36 +38,15 @@ namespace Welvevik.WinUI.Forms
         {
             CustomerBankAccount_Data = bankAccountData;
             Text = "اصلاح حساب بانکی : " + customerData.FullName;
-            RightToLeft = RightToLeft.Yes;
-            StartPosition = FormStartPosition.CenterParent;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MinimizeBox = false;
-            MaximizeBox = false;
-            ClientSize = new System.Drawing.Size(380, 270);
-
             comboBox_Bank.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_Bank.DisplayMember = "BankName";
             comboBox_Bank.ValueMember = "BankId";
             comboBox_Bank.DataSource = new BanksDA().FindDTOByDapper(" ");
 
-            int y = 10;
-            AddRow("بانک", comboBox_Bank, ref y);
-            AddRow("شماره حساب", textEdit_AccountNumber, ref y);
-            AddRow("نام شعبه", textEdit_BranchName, ref y);
-            AddRow("کد شعبه", textEdit_BranchNumber, ref y);
-            AddRow("شماره کارت", textEdit_CartNumber, ref y);
-            AddRow("صاحب حساب", textEdit_SahebHesab, ref y);
-            AddRow("شبا", textEdit_Shaba, ref y);
-
-            simpleButton_Taeed.Text = "تایید";
-            simpleButton_Taeed.SetBounds(275, y + 10, 95, 30);
+            LayOut(this, simpleButton_Taeed, simpleButton_Enseraf, ("بانک", comboBox_Bank), ("شماره حساب", textEdit_AccountNumber),
+                ("نام شعبه", textEdit_BranchName), ("کد شعبه", textEdit_BranchNumber), ("شماره کارت", textEdit_CartNumber),
+                ("صاحب حساب", textEdit_SahebHesab), ("شبا", textEdit_Shaba));
             simpleButton_Taeed.Click += simpleButton_Taeed_Click;
-            simpleButton_Enseraf.Text = "انصراف";
-            simpleButton_Enseraf.SetBounds(10, y + 10, 95, 30);
-            simpleButton_Enseraf.DialogResult = DialogResult.Cancel;
-            Controls.Add(simpleButton_Taeed);
-            Controls.Add(simpleButton_Enseraf);
-            CancelButton = simpleButton_Enseraf;
 
             if (bankAccountData.BankId > 0)
                 comboBox_Bank.SelectedValue = bankAccountData.BankId;
@@ -78,14 +58,37 @@ namespace Welvevik.WinUI.Forms
             textEdit_Shaba.Text = bankAccountData.Shaba ?? "";
         }
 
-        private void AddRow(string caption, Control editor, ref int y)
+        /// <summary>
+        /// Lays out a small fixed dialog as this one is: right to left, each editor with its caption beside it, one
+        /// row under another, and the confirm and cancel buttons below them (cancel closes it).
+        /// </summary>
+        internal static void LayOut(Form form, SimpleButton taeed, SimpleButton enseraf, params (string caption, Control editor)[] rows)
         {
-            var label = new Label { Text = caption };
-            label.SetBounds(270, y + 3, 100, 20);
-            editor.SetBounds(10, y, 250, 22);
-            Controls.Add(label);
-            Controls.Add(editor);
-            y += 30;
+            form.RightToLeft = RightToLeft.Yes;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MinimizeBox = false;
+            form.MaximizeBox = false;
+            int y = 10;
+            foreach (var row in rows)
+            {
+                var label = new Label { Text = row.caption };
+                label.SetBounds(270, y + 3, 100, 20);
+                row.editor.SetBounds(10, y, 250, row.editor is MemoEdit ? 82 : 22);
+                form.Controls.Add(label);
+                form.Controls.Add(row.editor);
+                y += row.editor is MemoEdit ? 90 : 30;
+            }
+            form.ClientSize = new System.Drawing.Size(380, y + 50);
+
+            taeed.Text = "تایید";
+            taeed.SetBounds(275, y + 10, 95, 30);
+            enseraf.Text = "انصراف";
+            enseraf.SetBounds(10, y + 10, 95, 30);
+            enseraf.DialogResult = DialogResult.Cancel;
+            form.Controls.Add(taeed);
+            form.Controls.Add(enseraf);
+            form.CancelButton = enseraf;
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)

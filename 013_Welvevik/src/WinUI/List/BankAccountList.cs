@@ -152,6 +152,49 @@ public partial class BankAccountList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
+    /// <summary> the company's own accounts are those of no party (CustomerId 0) </summary>
+    private CustomerData Company => new CustomerData { CustomerId = 0, FullName = Text };
+
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            if (new CustomerBankAccountForm(Company).ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var AccountId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "AccountId"));
+        var _Data = m_BankAccountsDA.GetById(AccountId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "حساب بانکی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            if (new CustomerBankAccountForm(_Data, Company).ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;

@@ -155,6 +155,46 @@ public partial class MeetingList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            if (new MeetingForm().ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var MeetingId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "MeetingId"));
+        var _Data = m_MeetingDA.GetById(MeetingId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "صورتجلسه مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            if (new MeetingForm(_Data).ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;

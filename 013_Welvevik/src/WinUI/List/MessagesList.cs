@@ -155,6 +155,46 @@ public partial class MessagesList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            if (new MessageForm().ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var MessageId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "MessageId"));
+        var _Data = m_MessageDA.GetById(MessageId);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "پیام متحرک مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            if (new MessageForm(_Data).ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;

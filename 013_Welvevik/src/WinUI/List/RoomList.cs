@@ -152,6 +152,46 @@ public partial class RoomList : MySavedLayoutBaseList
         gridView1.ShowRibbonPrintPreview();
     }
 
+    protected override void barButtonItem_New_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        try
+        {
+            if (new RoomForm().ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
+    protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return;
+
+        var RoomNumber = Convert.ToString(gridView1.GetRowCellValue(focusedRowHandle, "RoomNumber"));
+        var _Data = m_RoomDA.GetByRoomNumber(RoomNumber);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "اتاق مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+            return;
+        }
+
+        try
+        {
+            if (new RoomForm(_Data).ShowDialog() == DialogResult.OK)
+                RefreshGrid();
+        }
+        catch (Exception ex)
+        {
+            XtraMessageBox.Show(this, ex.Message);
+        }
+    }
+
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;
