@@ -1,0 +1,58 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Lists.Tests
+{
+    /// <summary> the menu lists whose New and Edit open their forms: scrolling messages, company bank accounts, rooms, meeting minutes </summary>
+    [Collection("screens")]
+    public class NewEditListsTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public NewEditListsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        [Fact]
+        public void ScrollingMessagesAreKeptThroughMessageForm()
+        {
+            db.Sql("insert into Messages (MessageId, MessageText) values (" + db.Number("select isnull(max(MessageId), 0) + 1 from Messages") + ", N'خوش آمدید')");
+            var list = Open(new MessagesList(false));
+            Assert.Contains("خوش آمدید", Column(list, "MessageText"));
+            NewEditDelete<MessageForm>(list, "MessageText", "memoEdit_MessageText", "تخفیف ویژه", "تخفیف پایان فصل");
+        }
+
+        [Fact]
+        public void CompanyBankAccountsAreKeptThroughCustomerBankAccountForm()
+        {
+            int bank = db.Number("insert into Banks (BankName) values (N'ملت') select scope_identity()");
+            var list = Open(new BankAccountList(false, true));
+            NewEditDelete<CustomerBankAccountForm>(list, "AccountNumber", "textEdit_AccountNumber", "1001", "1002",
+                form => Get<ComboBox>(form, "comboBox_Bank").SelectedValue = bank);
+        }
+
+        [Fact]
+        public void HotelRoomsAreKeptThroughRoomForm()
+        {
+            int rent = db.Number("select SarfaslId from Sarfasl where SarfaslCode = '9010001'");
+            db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) values ('100', 500, 2, 0, N'همکف', " + rent + ")");
+            var list = Open(new RoomList(false));
+            Assert.Contains("100", Column(list, "RoomNumber"));
+            NewEditDelete<RoomForm>(list, "RoomNumber", "textEdit_RoomNumber", "201", "رو به دریا",
+                form => Get<LookUpEdit>(form, "lookUpEdit_SarfaslForRent").EditValue = rent, "Description", "textEdit_Description");
+        }
+
+        [Fact]
+        public void MeetingMinutesAreKeptThroughMeetingForm()
+        {
+            int subject = db.Number("insert into MeetingSubject (Subject) values (N'بودجه') select scope_identity()");
+            db.Sql("insert into Meeting (DaftarNumber, MeetingNumber1, MeetingNumber2, MeetingDate, MeetingSubjectId, MeetingComment, UserId) values (1, 1, 0, '2020-01-01', " + subject + ", N'جلسه اول', 1)");
+            var list = Open(new MeetingList(false));
+            Assert.Contains("جلسه اول", Column(list, "MeetingComment"));
+            NewEditDelete<MeetingForm>(list, "MeetingComment", "memoEdit_MeetingComment", "تصویب بودجه", "تصویب نهایی بودجه",
+                form => Get<LookUpEdit>(form, "lookUpEdit_MeetingSubject").EditValue = subject);
+            Assert.Equal(1, db.Number("select count(*) from Meeting"));
+        }
+    }
+}
