@@ -1,0 +1,87 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.Salary;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Lists.Tests
+{
+    /// <summary> products read from an Excel sheet, and the payroll's legal allowances </summary>
+    [Collection("screens")]
+    public class ImportSettingsTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public ImportSettingsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        [Fact]
+        public void ProductsAreImportedFromTheSheetAWorkbookHolds()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ImportedProducts.xlsx");
+            using (var book = new XLWorkbook())
+            {
+                var sheet = book.AddWorksheet("Sheet1");
+                sheet.Cell(1, 1).Value = "کد"; sheet.Cell(1, 2).Value = "نام"; sheet.Cell(1, 3).Value = "قیمت";
+                sheet.Cell(2, 1).Value = "E-1"; sheet.Cell(2, 2).Value = "دفتر"; sheet.Cell(2, 3).Value = 1500;
+                sheet.Cell(3, 1).Value = "E-2"; sheet.Cell(3, 2).Value = ""; sheet.Cell(3, 3).Value = 900;
+                sheet.Cell(4, 1).Value = "E-3"; sheet.Cell(4, 2).Value = "مداد"; sheet.Cell(4, 3).Value = 2500;
+                book.SaveAs(path);
+            }
+            db.Sql("insert into Anbar (AnbarName) values (N'انبار اکسل'); insert into ProductMainGroup (ProductMainGroupName) values (N'لوازم التحریر'); insert into UOM (UOMName) values (N'عدد')");
+            db.Sql("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'کاغذی', max(ProductMainGroupId) from ProductMainGroup");
+
+            // the product import of the opening period, as its menu item opens it
+            var form = new ImportProductFromExcelForm(true);
+            form.Show();
+            // the file as the form's file picker keeps it
+            typeof(ImportProductFromExcelForm).GetField("filePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, path);
+            typeof(ImportProductFromExcelForm).GetField("fileExt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, ".xlsx");
+            Get<SimpleButton>(form, "simpleButton_ReadFromExcelFile").PerformClick();
+            var view = Get<GridView>(form, "gridView1");
+            var until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
+            Assert.Equal(3, view.DataRowCount);
+
+            Get<SpinEdit>(form, "spinEdit_ProductCodeColIndex").Value = 0;
+            Get<SpinEdit>(form, "spinEdit_ProductNameColIndex").Value = 1;
+            Get<SpinEdit>(form, "spinEdit_SalePriceColIndex").Value = 2;
+            foreach (string unused in new[] { "ExistColIndex", "ProductFanniCodeColIndex", "PurchasePriceColIndex", "PercentDiscountColIndex", "SalePriceAfterDiscountColIndex", "AddToProductNameColIndex", "DiscountValueColIndex", "ProductShenasehColIndex", "MakanColIndex" })
+                Get<SpinEdit>(form, "spinEdit_" + unused).Value = -1;
+            view.SelectAll();
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            form.Close();
+
+            // the row without a name is refused, the other two are products with their prices
+            Assert.Contains(db.Messages, m => m.Contains("ردیف 2 نام کالا تعریف نشده است"));
+            Assert.Equal(0, db.Number("select count(*) from Product where ProductCode = 'E-2'"));
+            Assert.Equal(2500, db.Number("select SalePrice from Product where ProductCode = 'E-3' and ProductName = N'مداد'"));
+            Assert.Equal(1500, db.Number("select SalePrice from Product where ProductCode = 'E-1'"));
+        }
+
+        [Fact]
+        public void LegalAllowancesAreSavedByOk()
+        {
+            // the settings the form writes are rows of Setup1 (the schema's first-start rows hold none of them)
+            foreach (string name in new[] { "HagheBon", "HagheMaskan", "HagheOlad", "HagheAelehmandi", "HagheSayer", "NerkhEzafehKari", "NerkhShabkari", "NerkhNobatkari", "NerkhMamooriyat", "NerkhEydipadash", "NerkhShift1", "NerkhShift2", "NerkhShift3", "NerkhSayer", "HagheBimehTakmili", "PriceOfOneSahmOfSandogh" })
+                db.Sql("if not exists (select * from Setup1 where Name = '" + name + "') insert into Setup1 (Name, DecimalValue) values ('" + name + "', 0)");
+            for (int i = 1; i <= 30; i++)
+                db.Sql("if not exists (select * from Setup1 where Name = 'PayehSanavaatLessThan" + i + "') insert into Setup1 (Name, DecimalValue) values ('PayehSanavaatLessThan" + i + "', 0)");
+
+            var form = new SalaryMazayaGhanoniSettingForm();
+            Dialog<SalaryMazayaGhanoniSettingForm>(() => form.ShowDialog(), f =>
+            {
+                Get<TextEdit>(f, "textEdit_HagheBon").EditValue = 14000000m;
+                Get<TextEdit>(f, "textEdit_HagheMaskan").EditValue = 9000000m;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(14000000, db.Number("select DecimalValue from Setup1 where Name = 'HagheBon'"));
+            Assert.Equal(9000000, db.Number("select DecimalValue from Setup1 where Name = 'HagheMaskan'"));
+        }
+    }
+}
