@@ -477,6 +477,7 @@ namespace Welvevik.WinUI.Forms
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.barButtonItem_MoienOfCustomer,
             this.barButtonItem_TasviyehOfFactor,
+            this.barButtonItem_GetFromAndroid = new DevExpress.XtraBars.BarButtonItem { Caption = "دریافت از تبلت", Name = "barButtonItem_GetFromAndroid" },
             this.barButtonItem3,
             this.barStaticItem1});
             this.barManager1.MainMenu = this.bar1;
@@ -587,7 +588,9 @@ namespace Welvevik.WinUI.Forms
             // 
             this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoienOfCustomer),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TasviyehOfFactor)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TasviyehOfFactor),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_GetFromAndroid)});
+            this.barButtonItem_GetFromAndroid.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_GetFromAndroid_ItemClick);
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu1.Name = "popupMenu1";
             // 

@@ -641,6 +641,7 @@ namespace Welvevik.WinUI.Forms
                     // reported a voucher id greater than zero.
                     if (AutoMaliAcceptFormCls._SanadId > 0)
                     {
+                        DeleteAndroidGetFromCustomerTakenIn();
                         #region ارسال اس ام اس
                         // A message goes out only when the option is both checked and visible. A
                         // hidden checkbox that is still checked sends nothing.
