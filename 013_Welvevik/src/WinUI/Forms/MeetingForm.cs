@@ -16,12 +16,11 @@ namespace Welvevik.WinUI.Forms
     /// through ChangeMeetingNumberForm where the date falls between saved meetings); the members present and absent
     /// are picked through MeetingHazerinForm and the guests through MeetingMehmanForm.
     /// </summary>
-    public class MeetingForm : Form
+    public class MeetingForm : MySmallEditForm
     {
         private readonly MeetingDA m_MeetingDA = new MeetingDA();
         private readonly CommonDA m_CommonDA = new CommonDA();
         private readonly MeetingDATA Meeting_Data;
-        private readonly bool NewMode;
         private readonly List<MeetingAazaDATA> Hazerin, Ghayebin;
         private readonly DateEdit dateEdit_MeetingDate = new DateEdit();
         private readonly TextEdit textEdit_MeetingStatTime = new TextEdit();
@@ -35,8 +34,6 @@ namespace Welvevik.WinUI.Forms
         private readonly SimpleButton simpleButton_Hazerin = new SimpleButton { Text = "حاضرین" };
         private readonly SimpleButton simpleButton_Ghayebin = new SimpleButton { Text = "غایبین" };
         private readonly SimpleButton simpleButton_Mehman = new SimpleButton { Text = "میهمانان" };
-        private readonly SimpleButton simpleButton_Taeed = new SimpleButton();
-        private readonly SimpleButton simpleButton_Enseraf = new SimpleButton();
 
         public MeetingForm()
             : this(new MeetingDATA { MeetingDate = DateTime.Today, TheMeetingAaza = new List<MeetingAazaDATA>(), TheMeetingAttachment = new List<MeetingAttachmentDATA>(), TheMeetingMehman = new List<MeetingMehmanDATA>() })
@@ -60,11 +57,10 @@ namespace Welvevik.WinUI.Forms
             Bind(lookUpEdit_MeetingReason, new MeetingReasonDA().FindAllMeetingReason().Tables[0], "Reason", "MeetingReasonId", meetingData.MeetingReasonId);
             var members = new FlowLayoutPanel { Controls = { simpleButton_Hazerin, simpleButton_Ghayebin, simpleButton_Mehman } };
 
-            CustomerBankAccountForm.LayOut(this, simpleButton_Taeed, simpleButton_Enseraf, ("تاریخ جلسه", dateEdit_MeetingDate),
+            LayOut(("تاریخ جلسه", dateEdit_MeetingDate),
                 ("ساعت شروع", textEdit_MeetingStatTime), ("ساعت پایان", textEdit_MeetingEndTime), ("موضوع جلسه", lookUpEdit_MeetingSubject),
                 ("رئیس جلسه", lookUpEdit_MeetingBoss), ("منشی جلسه", lookUpEdit_MeetingMonshi), ("محل جلسه", lookUpEdit_MeetingPlace),
                 ("علت تشکیل", lookUpEdit_MeetingReason), ("شرح مذاکرات", memoEdit_MeetingComment), ("اعضا", members));
-            simpleButton_Taeed.Click += simpleButton_Taeed_Click;
             simpleButton_Hazerin.Click += (s, e) => new MeetingHazerinForm(Hazerin, true).ShowDialog(this);
             simpleButton_Ghayebin.Click += (s, e) => new MeetingHazerinForm(Ghayebin, false).ShowDialog(this);
             simpleButton_Mehman.Click += (s, e) => new MeetingMehmanForm(meetingData.TheMeetingMehman).ShowDialog(this);
@@ -85,14 +81,10 @@ namespace Welvevik.WinUI.Forms
 
         private static int Id(LookUpEdit lookUp) => lookUp.EditValue == null ? 0 : Convert.ToInt32(lookUp.EditValue);
 
-        private void simpleButton_Taeed_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
             if (lookUpEdit_MeetingSubject.EditValue == null)
-            {
-                XtraMessageBox.Show(this, "موضوع جلسه را مشخص نمایید");
-                lookUpEdit_MeetingSubject.Select();
-                return;
-            }
+                return Refuse("موضوع جلسه را مشخص نمایید");
 
             DateTime meetingDate = Convert.ToDateTime(dateEdit_MeetingDate.EditValue).Date;
             int number1 = Meeting_Data.MeetingNumber1, number2 = Meeting_Data.MeetingNumber2;
@@ -129,17 +121,11 @@ namespace Welvevik.WinUI.Forms
                 Meeting_Data.SabtDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
                 Meeting_Data.SabtDay = m_CommonDA.RetDayOfWeak(Meeting_Data.SabtDate);
                 Meeting_Data.SabtTime = m_CommonDA.CurrentTimeLong();
-                if (m_MeetingDA.Insert(Meeting_Data) == 0)
-                    return;
+                return m_MeetingDA.Insert(Meeting_Data) > 0;
             }
-            else
-            {
-                int networkCode;
-                m_MeetingDA.Update(Meeting_Data, out networkCode);
-                if (networkCode != 0)
-                    XtraMessageBox.Show(this, "صورتجلسه مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
-            }
-            DialogResult = DialogResult.OK;
+            m_MeetingDA.Update(Meeting_Data, out int networkCode);
+            SayIfChanged(networkCode, "صورتجلسه");
+            return true;
         }
     }
 }

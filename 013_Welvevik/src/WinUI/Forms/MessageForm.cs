@@ -1,5 +1,3 @@
-using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -10,14 +8,11 @@ namespace Welvevik.WinUI.Forms
     /// Adds or edits one scrolling message (a Messages row) from MessagesList, and saves it itself through
     /// MessageDA; the list reloads its grid afterwards. The text is required.
     /// </summary>
-    public class MessageForm : Form
+    public class MessageForm : MySmallEditForm
     {
         private readonly MessageDA m_MessageDA = new MessageDA();
         private readonly MessageDATA Message_Data;
-        private readonly bool NewMode;
         private readonly MemoEdit memoEdit_MessageText = new MemoEdit();
-        private readonly SimpleButton simpleButton_Taeed = new SimpleButton();
-        private readonly SimpleButton simpleButton_Enseraf = new SimpleButton();
 
         public MessageForm()
             : this(new MessageDATA())
@@ -30,26 +25,21 @@ namespace Welvevik.WinUI.Forms
         {
             Message_Data = messageData;
             Text = "اصلاح پیام متحرک";
-            CustomerBankAccountForm.LayOut(this, simpleButton_Taeed, simpleButton_Enseraf, ("متن پیام", memoEdit_MessageText));
-            simpleButton_Taeed.Click += simpleButton_Taeed_Click;
+            LayOut(("متن پیام", memoEdit_MessageText));
             memoEdit_MessageText.Text = messageData.MessageText ?? "";
         }
 
-        private void simpleButton_Taeed_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
             if (memoEdit_MessageText.Text.Trim() == "")
-            {
-                XtraMessageBox.Show(this, "متن پیام را وارد نمایید");
-                memoEdit_MessageText.Select();
-                return;
-            }
+                return Refuse("متن پیام را وارد نمایید");
 
             Message_Data.MessageText = memoEdit_MessageText.Text.Trim();
             if (NewMode)
                 m_MessageDA.Insert(Message_Data);
             else
                 m_MessageDA.Update(Message_Data);
-            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }

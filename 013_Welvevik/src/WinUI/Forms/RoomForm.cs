@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -11,18 +10,15 @@ namespace Welvevik.WinUI.Forms
     /// RoomDA; the list reloads its grid afterwards. The number and the account its rent is credited to are
     /// required (a number in use is refused by the table's key); an edited room keeps its number.
     /// </summary>
-    public class RoomForm : Form
+    public class RoomForm : MySmallEditForm
     {
         private readonly RoomDA m_RoomDA = new RoomDA();
         private readonly RoomDATA Room_Data;
-        private readonly bool NewMode;
         private readonly TextEdit textEdit_RoomNumber = new TextEdit();
         private readonly SpinEdit spinEdit_RoomPriceInOneDay = new SpinEdit();
         private readonly SpinEdit spinEdit_FewTakht = new SpinEdit();
-        private readonly TextEdit textEdit_Description = new TextEdit();
         private readonly LookUpEdit lookUpEdit_SarfaslForRent = new LookUpEdit();
-        private readonly SimpleButton simpleButton_Taeed = new SimpleButton();
-        private readonly SimpleButton simpleButton_Enseraf = new SimpleButton();
+        private readonly TextEdit textEdit_Description = new TextEdit();
 
         public RoomForm()
             : this(new RoomDATA())
@@ -36,38 +32,28 @@ namespace Welvevik.WinUI.Forms
         {
             Room_Data = roomData;
             Text = "اصلاح مشخصات اتاق";
-            CustomerBankAccountForm.LayOut(this, simpleButton_Taeed, simpleButton_Enseraf, ("شماره اتاق", textEdit_RoomNumber),
-                ("نرخ یک شبانه روز", spinEdit_RoomPriceInOneDay), ("تعداد تخت", spinEdit_FewTakht), ("حساب درآمد اجاره", lookUpEdit_SarfaslForRent), ("توضیحات", textEdit_Description));
+            LayOut(("شماره اتاق", textEdit_RoomNumber), ("نرخ یک شبانه روز", spinEdit_RoomPriceInOneDay), ("تعداد تخت", spinEdit_FewTakht),
+                ("حساب درآمد اجاره", lookUpEdit_SarfaslForRent), ("توضیحات", textEdit_Description));
             lookUpEdit_SarfaslForRent.Properties.DataSource = new SarfaslDA().FindSarfaslNameWithCodeByDapper(" WHERE Moien_Code <> '' ORDER BY SarfaslCode");
             lookUpEdit_SarfaslForRent.Properties.DisplayMember = "SarfaslNameWithCode";
             lookUpEdit_SarfaslForRent.Properties.ValueMember = "SarfaslId";
-            simpleButton_Taeed.Click += simpleButton_Taeed_Click;
             textEdit_RoomNumber.Enabled = false;
             textEdit_RoomNumber.Text = roomData.RoomNumber ?? "";
             spinEdit_RoomPriceInOneDay.Value = roomData.RoomPriceInOneDay;
             spinEdit_FewTakht.Value = roomData.FewTakht;
-            textEdit_Description.Text = roomData.Description ?? "";
             if (roomData.SarfaslIdForRent > 0)
                 lookUpEdit_SarfaslForRent.EditValue = roomData.SarfaslIdForRent;
+            textEdit_Description.Text = roomData.Description ?? "";
         }
 
-        private void simpleButton_Taeed_Click(object sender, EventArgs e)
+        protected override bool Save()
         {
-            string roomNumber = textEdit_RoomNumber.Text.Trim();
-            if (roomNumber == "")
-            {
-                XtraMessageBox.Show(this, "شماره اتاق را وارد نمایید");
-                textEdit_RoomNumber.Select();
-                return;
-            }
-
+            if (textEdit_RoomNumber.Text.Trim() == "")
+                return Refuse("شماره اتاق را وارد نمایید");
             if (lookUpEdit_SarfaslForRent.EditValue == null)
-            {
-                XtraMessageBox.Show(this, "حساب درآمد اجاره اتاق را مشخص نمایید");
-                return;
-            }
+                return Refuse("حساب درآمد اجاره اتاق را مشخص نمایید");
 
-            Room_Data.RoomNumber = roomNumber;
+            Room_Data.RoomNumber = textEdit_RoomNumber.Text.Trim();
             Room_Data.SarfaslIdForRent = Convert.ToInt32(lookUpEdit_SarfaslForRent.EditValue);
             Room_Data.RoomPriceInOneDay = spinEdit_RoomPriceInOneDay.Value;
             Room_Data.FewTakht = Convert.ToInt32(spinEdit_FewTakht.Value);
@@ -78,12 +64,10 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                int networkCode;
-                m_RoomDA.Update(Room_Data, out networkCode);
-                if (networkCode != 0)
-                    XtraMessageBox.Show(this, "اتاق مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
+                m_RoomDA.Update(Room_Data, out int networkCode);
+                SayIfChanged(networkCode, "اتاق");
             }
-            DialogResult = DialogResult.OK;
+            return true;
         }
     }
 }
