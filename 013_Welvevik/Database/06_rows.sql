@@ -113,6 +113,11 @@ GO
 INSERT INTO [dbo].[AdjustmentType] ([AdjustmentTypeId], [AdjustmentTypeName]) VALUES (1, N'افزاینده')
 INSERT INTO [dbo].[AdjustmentType] ([AdjustmentTypeId], [AdjustmentTypeName]) VALUES (2, N'کاهنده')
 GO
+-- factors 1 and 2: the discount on the whole invoice the payment dialogs write for sales (F, R, X) and purchases (K, Y);
+-- AdjustmentForm keeps factors below 3 fixed
+INSERT INTO [dbo].[Adjustment] ([SarfaslId], [AdjustmentName], [AdjustmentTypeId], [AdjustmentAliasName], [IsPercent], [BaseValue]) VALUES ((SELECT [SarfaslId] FROM [dbo].[Sarfasl] WHERE [SarfaslCode] = '6010007'), N'تخفیف کلی فروش', 2, N'تخفیف', 0, 0)
+INSERT INTO [dbo].[Adjustment] ([SarfaslId], [AdjustmentName], [AdjustmentTypeId], [AdjustmentAliasName], [IsPercent], [BaseValue]) VALUES ((SELECT [SarfaslId] FROM [dbo].[Sarfasl] WHERE [SarfaslCode] = '7010002'), N'تخفیف کلی خرید', 2, N'تخفیف', 0, 0)
+GO
 -- the sale-price type 1, the product's own sale price (CustomersForm asks every party for one; Pro_SellTypeSetPriceForm
 -- prices the others)
 INSERT INTO [dbo].[SellType] ([SellTypeName]) VALUES (N'قیمت فروش')

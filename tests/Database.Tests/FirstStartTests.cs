@@ -1,9 +1,12 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.Screens.Tests;
+using Welvevik.WinUI.Forms;
 using Xunit;
 
 namespace Database.Tests
@@ -91,6 +94,37 @@ namespace Database.Tests
             Assert.NotEqual("", settings.GetStringByName("MyDefaultSave"));
             Assert.Contains("[FullName]", new SMSPooyaDA().GetBySMSPooyaKey("BirthdayMessage").SMSBody);
             Assert.Empty(db.Messages);
+        }
+
+        /// <summary> a discount on a sale's whole invoice, taken in its payment dialog, is saved as the built-in factor 1 </summary>
+        [Fact]
+        public void ASaleTakesADiscountOnItsWholeInvoice()
+        {
+            var (anbar, product, uom) = Product("FS-3");
+            var sale = new InvoiceData
+            {
+                CustomerId = db.Customer("FS-3"), UserId = 1, StatusId = 1, InvoiceType = 'F', InvoiceNumber = 3, InvoiceDate = DateTime.Today,
+                TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 2000, TotalPrice = 2000, TotalProduct = 2
+            };
+            sale.theCustomer = new CustomerDA().GetByIdByDapper(sale.CustomerId);
+            sale.InvoiceItem.Add(new InvoiceItemData
+            {
+                AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "FS-3",
+                Few = 2, FewInUOM = 1, price = 1000, SubTotalPrice = 2000, TotalPrice = 2000
+            });
+            var payment = new InvoiceMaliForm(sale, true, false);
+            Screens.Dialog<InvoiceMaliForm>(() => payment.ShowDialog(), form =>
+            {
+                Screens.Get<TextEdit>(form, "textEdit_Discount").EditValue = 500m;
+                Screens.Get<TextEdit>(form, "textEdit_Naghd").EditValue = 1500m;
+                Screens.Dialog<InvoiceAcceptForm>(() => Screens.Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
+                    accept => Screens.Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
+            });
+            Assert.Equal(DialogResult.OK, payment.DialogResult);
+            int id = new InvoiceDA().Insert(payment.Invoice_Data);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(1, Convert.ToInt32(Read("select AdjustmentId from InvoiceAdjustment where InvoiceId = " + id)));
+            Assert.Equal(1500m, Convert.ToDecimal(Read("select TotalPrice from Invoice where InvoiceId = " + id)));
         }
 
         [Fact]

@@ -74,9 +74,9 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(total, Convert.ToDecimal(Scalar("select TotalPrice from PreInvoice")));
             Assert.Single(Column(list, "TotalPrice"));
 
-            // adjustments 1 and 2 are the overall discounts the payment form replaces; a charge comes after them
+            // adjustments 1 and 2 (first-start rows) are the overall discounts the payment form replaces; a charge comes after them
             db.Sql("if not exists (select * from AdjustmentType) insert into AdjustmentType (AdjustmentTypeId, AdjustmentTypeName) values (1, N'افزاینده'), (2, N'کاهنده')");
-            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentTypeId) values (2, N'تخفیف کلی', 2), (2, N'تخفیف خرید', 2), (2, N'حمل', 1)");
+            db.Sql("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentTypeId) values (2, N'حمل', 1)");
             db.Sql("delete from Setup1 where Name = 'ShowAdjustmentFormAfterInvoiceP' insert into Setup1 (Name, BooleanValue) values ('ShowAdjustmentFormAfterInvoiceP', 1)");
             HomePageForm.TAG_CODE = "19";
             Press<InvoicePForm>(list, "barButtonItem_New", form =>
