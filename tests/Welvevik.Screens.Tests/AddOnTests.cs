@@ -94,8 +94,8 @@ namespace Welvevik.Screens.Tests
         public void DiscountCodesAreKeptThroughTheirList()
         {
             db.Messages.Clear();
-            db.Sql("insert into DiscountTarh (DiscountTarhName) values (N'menu2-طرح')\n" +
-                   "insert into DiscountGroup (DiscountGroupName, DiscountTarhId, IsActive, FewMasraf, Expireday) select N'menu2-گروه', DiscountTarhId, 1, 1, 30 from DiscountTarh where DiscountTarhName = N'menu2-طرح'\n" +
+            // a group of the company's discount scheme (DiscountTarh 1, a new company's row)
+            db.Sql("insert into DiscountGroup (DiscountGroupName, DiscountTarhId, IsActive, FewMasraf, Expireday) values (N'menu2-گروه', 1, 1, 1, 30)\n" +
                    "insert into DiscountCode (DiscountGroupId, PreText, PostText, FewCode, CreatedDate, IsActive, UserId, Description) " +
                    "select DiscountGroupId, N'', N'', 0, cast(getdate() as date), 1, 1, N'menu2-کد اول' from DiscountGroup where DiscountGroupName = N'menu2-گروه'");
             var list = Open(new DiscountCodeList(false, true));
