@@ -203,5 +203,20 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(1, read);
             Assert.False(again, "a message read is not shown again");
         }
+
+        /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
+        [Fact]
+        public void TheFactorFormListsTheLedgersAsItOpens()
+        {
+            int account = db.Number("select max(SarfaslId) from Sarfasl where GroupsId > 0 and Moien_Code = '' and Tafzili_Code = ''");
+            int id = db.Number("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) values (" + account + ", N'input-کرایه', N'input-کرایه', 1, 0, 0) select scope_identity()");
+            using (var created = new AdjustmentForm())
+            using (var edited = new AdjustmentForm(new Welvevik.MODEL.DA.AdjustmentDA().GetByIdByDapper(id)))
+            {
+                db.Sql("delete from Adjustment where AdjustmentId = " + id);
+                Assert.NotNull(Get<LookUpEdit>(created, "lookUpEdit_Sarfasl").EditValue);
+                Assert.Equal(new Welvevik.MODEL.DA.SarfaslDA().GetByIdByDapper(account).SarfaslName, Get<LookUpEdit>(edited, "lookUpEdit_Sarfasl").Text);
+            }
+        }
     }
 }

@@ -424,11 +424,11 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner() => new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true };
         protected override RepositoryItem CreateProperties() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
-        // the item chosen last: items may share a value (several null ones), so the index is kept beside EditValue
+        // the item chosen last: items may share a value (several null ones), so the index is kept beside EditValue; none (-1) until one is chosen
         private int selected = -1;
         public int SelectedIndex
         {
-            get => selected >= 0 && selected < Properties.Items.Count && Equals(Properties.Items[selected].Value, EditValue) ? selected : Properties.Items.GetItemIndexByValue(EditValue);
+            get => selected >= 0 && selected < Properties.Items.Count && Equals(Properties.Items[selected].Value, EditValue) ? selected : EditValue == null ? -1 : Properties.Items.GetItemIndexByValue(EditValue);
             set
             {
                 int old = SelectedIndex;
