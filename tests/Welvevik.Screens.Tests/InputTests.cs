@@ -208,7 +208,7 @@ namespace Welvevik.Screens.Tests
         [Fact]
         public void TheFactorFormListsTheLedgersAsItOpens()
         {
-            int account = db.Number("select max(SarfaslId) from Sarfasl where GroupsId > 0 and Moien_Code = '' and Tafzili_Code = ''");
+            int account = db.Number("select max(SarfaslId) from Sarfasl s where GroupsId > 0 and Moien_Code = '' and not exists (select * from Sarfasl c where c.Col_Code = s.Col_Code and c.Moien_Code <> '')");
             int id = db.Number("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentAliasName, AdjustmentTypeId, IsPercent, BaseValue) values (" + account + ", N'input-کرایه', N'input-کرایه', 1, 0, 0) select scope_identity()");
             using (var created = new AdjustmentForm())
             using (var edited = new AdjustmentForm(new Welvevik.MODEL.DA.AdjustmentDA().GetByIdByDapper(id)))
