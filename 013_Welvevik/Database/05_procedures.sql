@@ -1707,7 +1707,10 @@ CREATE PROCEDURE [dbo].[RETURN_MAX_InvoiceNumber]
     @InvoiceType nchar(1) = NULL
 AS
 BEGIN
+    -- a series also holds the types numbered from it: till approvals number the shop's quick sales (S) from F and the
+    -- restaurant's (D) from R; quick-sale returns (W) are numbered from Y
     SELECT ISNULL(MAX([InvoiceNumber]), 0) + 1 FROM [dbo].[Invoice] WHERE [InvoiceType] = @InvoiceType
+        OR ([InvoiceType] = 'S' AND @InvoiceType = 'F') OR ([InvoiceType] = 'D' AND @InvoiceType = 'R') OR ([InvoiceType] = 'W' AND @InvoiceType = 'Y')
 END
 GO
 CREATE PROCEDURE [dbo].[RETURN_MAX_InvoiceTolidNumber]

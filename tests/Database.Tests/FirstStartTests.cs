@@ -93,6 +93,17 @@ namespace Database.Tests
             Assert.Equal(1, settings.GetIdByName("CountPayGhest"));
             Assert.NotEqual("", settings.GetStringByName("MyDefaultSave"));
             Assert.Contains("[FullName]", new SMSPooyaDA().GetBySMSPooyaKey("BirthdayMessage").SMSBody);
+
+            // a till approval numbers the shop's quick sales from the sales (F), the restaurant's from R and quick-sale
+            // returns from the returns (Y): a series' next number follows the invoices numbered from it
+            foreach (var (type, series) in new[] { ('S', 'F'), ('D', 'R'), ('W', 'Y') })
+            {
+                var invoice = sale(DateTime.Today);
+                invoice.InvoiceType = type;
+                invoice.InvoiceNumber = invoiceDA.MaxInvoiceNumber(series);
+                Assert.True(invoiceDA.Insert(invoice) > 0, string.Join("\n", db.Messages));
+                Assert.Equal(invoice.InvoiceNumber + 1, invoiceDA.MaxInvoiceNumber(series));
+            }
             Assert.Empty(db.Messages);
         }
 
