@@ -28,7 +28,8 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Places each panel's undocked controls in rows, in the order they were added, from the side the panel reads
-        /// from (right to left for a right-to-left panel), whenever the panel lays itself out.
+        /// from (right to left for a right-to-left panel), below a group's caption, whenever the panel lays itself out;
+        /// a group's header buttons (the plain buttons the group puts in its caption) stay there.
         /// </summary>
         public static void Flow(params Control[] panels)
         {
@@ -36,10 +37,10 @@ namespace Welvevik.WinUI.Forms
                 panel.Layout += (sender, e) =>
                 {
                     const int gap = 4;
-                    int x = gap, y = gap, rowHeight = 0;
+                    int x = gap, y = panel.DisplayRectangle.Top + gap, rowHeight = 0;
                     foreach (Control control in panel.Controls)
                     {
-                        if (control.Dock != DockStyle.None)
+                        if (control.Dock != DockStyle.None || control is Button)
                             continue;
                         if (x > gap && x + control.Width > panel.ClientSize.Width)
                         {
