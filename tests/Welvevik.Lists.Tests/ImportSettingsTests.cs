@@ -67,12 +67,6 @@ namespace Welvevik.Lists.Tests
         [Fact]
         public void LegalAllowancesAreSavedByOk()
         {
-            // the settings the form writes are rows of Setup1 (the schema's first-start rows hold none of them)
-            foreach (string name in new[] { "HagheBon", "HagheMaskan", "HagheOlad", "HagheAelehmandi", "HagheSayer", "NerkhEzafehKari", "NerkhShabkari", "NerkhNobatkari", "NerkhMamooriyat", "NerkhEydipadash", "NerkhShift1", "NerkhShift2", "NerkhShift3", "NerkhSayer", "HagheBimehTakmili", "PriceOfOneSahmOfSandogh" })
-                db.Sql("if not exists (select * from Setup1 where Name = '" + name + "') insert into Setup1 (Name, DecimalValue) values ('" + name + "', 0)");
-            for (int i = 1; i <= 30; i++)
-                db.Sql("if not exists (select * from Setup1 where Name = 'PayehSanavaatLessThan" + i + "') insert into Setup1 (Name, DecimalValue) values ('PayehSanavaatLessThan" + i + "', 0)");
-
             var form = new SalaryMazayaGhanoniSettingForm();
             Dialog<SalaryMazayaGhanoniSettingForm>(() => form.ShowDialog(), f =>
             {
