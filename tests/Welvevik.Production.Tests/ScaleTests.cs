@@ -13,6 +13,7 @@ using SolriVelScale;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.SolriVelForms;
+using Welvevik.WinUI.Forms.UsControl;
 using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
@@ -42,12 +43,37 @@ namespace Welvevik.Production.Tests
             db.Sql("delete from SolriVel; insert into SolriVel (ScaleTypeNameIndex, ScaleId, ShopName, ConnectionType, SolriVelIp, NetworkPortNumber, ComPort, ClientNameOfComScale) values (0, 1, N'فروشگاه', 1, N'" + Ip + "', 5000, N'', N'')");
         }
 
-        /// <summary> a product form shown with every product row selected, then its confirm pressed (its dialog, if any, gets the steps) </summary>
-        static void SendAll<TDialog>(Form form, params Action<TDialog>[] steps) where TDialog : Form
+        /// <summary> the window an item of the main window opens (the main window made as after a good start) </summary>
+        static Form Menu(string item)
         {
-            Open(form);
-            Get<GridView>(form, "gridView1").SelectAll();
-            Dialog(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), steps);
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var home = new HomePageForm()) Get<BarItem>(home, item).PerformClick();
+            return Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+        }
+
+        /// <summary>
+        /// the product form <paramref name="open"/> shows: every product row selected, its confirm pressed (its dialog, if
+        /// any, gets the steps), then <paramref name="sent"/>; closed if it stayed open
+        /// </summary>
+        static void SendAll<TForm, TDialog>(Action open, Action sent, params Action<TDialog>[] steps) where TForm : Form where TDialog : Form
+        {
+            Dialog<TForm>(open, form =>
+            {
+                var view = Get<GridView>(form, "gridView1");
+                Wait(() => view.DataRowCount > 0);
+                view.SelectAll();
+                Dialog(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), steps);
+                sent?.Invoke();
+                if (form.Visible) form.Close();
+            });
+        }
+
+        /// <summary> the product form of a scale list (opened by the main window's item) sent through the list's toolbar item </summary>
+        static void SendAll<TForm, TDialog>(string menuItem, string listItem, Action sent, params Action<TDialog>[] steps) where TForm : Form where TDialog : Form
+        {
+            var list = Menu(menuItem);
+            SendAll<TForm, TDialog>(Get<BarButtonItem>(list, listItem).PerformClick, sent, steps);
+            list.Close();
         }
 
         /// <summary> a scale choice: every scale it lists (once loaded) taken </summary>
@@ -121,13 +147,15 @@ namespace Welvevik.Production.Tests
             Products();
             using (var scale = new ScaleStandIn())
             {
-                SendAll<SelectSolriVelForm>(new ProductUpdateForSolriVelForm(), select =>
+                SendAll<ProductUpdateForSolriVelForm, SelectSolriVelForm>("barButtonItem_SolriVel", "barButtonItem_ProductUpdateForSolriVel", () =>
+                {
+                    scale.Connect(Ip, 5000);
+                    Wait(() => scale.Names.Count == 2);
+                }, select =>
                 {
                     Get<ComboBoxEdit>(select, "comboBoxEdit_SystemIp").SelectedIndex = 0;
                     Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
                 });
-                scale.Connect(Ip, 5000);
-                Wait(() => scale.Names.Count == 2);
                 Assert.Equal("نان", scale.Names[1]);
                 Assert.Equal(45000, scale.Prices[2]);
             }
@@ -142,7 +170,7 @@ namespace Welvevik.Production.Tests
             // but neither finds nor deletes it there, so the folder is made and an earlier file removed here
             Directory.CreateDirectory("c:/ArvinData");
             File.Delete("c:/ArvinData/plu.txt");
-            SendAll<SelectRadinScaleForm>(new ProductUpdateForRadinForm(), Pick);
+            SendAll<ProductUpdateForRadinForm, SelectRadinScaleForm>("RadinScale", "barButtonItem_ProductUpdateForRadin", null, Pick);
             Assert.Equal(new[] { "[IP]", "192.0.2.50", "[DATA]", "1,1,نان,,12000.000000,0,0,0,0,TRUE,W", "2,2,ماست,,45000.000000,0,0,0,0,TRUE,W", "[END]" },
                 File.ReadAllLines("c:/ArvinData/plu.txt"));
         }
@@ -156,9 +184,10 @@ namespace Welvevik.Production.Tests
             var settings = new SoftwareSettingDA();
             settings.GetStringByName("DIBALSQLinstance");
             settings.UpdateString("DIBALSQLinstance", "SERVERWELVEVIK");
+            settings.UpdateBool("UseDibaService", true);   // the main window's Dibal item opens the list only with the service on
             global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=DibaService;",
                 "delete from DibalItem; delete from DibalItemScale; delete from DibalScale; insert into DibalScale (MasterAddress, IpAddress, Model, Active, ScaleGroup) values (N'1', N'192.0.2.60', 0, 1, 3)");
-            SendAll<SelectDibalScaleForm>(new ProductUpdateForDibalByDibaServiceForm(), Pick);
+            SendAll<ProductUpdateForDibalByDibaServiceForm, SelectDibalScaleForm>("DibalScale", "barButtonItem_ProductUpdateForDibal", null, Pick);
             var items = DibaService("select i.ItemCode, i.[Desc], i.Price, s.ScaleGroup, s.[Function] from DibalItem i join DibalItemScale s on s.ItemID = i.ID order by i.ItemCode");
             Assert.Equal(new[] { "10001 نان 12000 3 0", "10002 ماست 45000 3 1" },
                 items.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + Convert.ToDecimal(r[2]).ToString("0") + " " + r[3] + " " + r[4]));
@@ -169,7 +198,15 @@ namespace Welvevik.Production.Tests
         {
             Products();
             db.Sql("delete from SADR_Item");
-            SendAll<Form>(new ProductUpdateForLSGForm());
+            // the scale settings page's LSG group, usable with scale barcodes read on this PC
+            new MyPcDefaultDA().UpdateBool(Dns.GetHostName().Trim().ToLower(), "UseBarcodeReader", true);
+            var settings = Menu("SoftwareSetting");
+            var tree = Get<TreeView>(settings, "treeView1");
+            tree.SelectedNode = tree.Nodes["Scale"];
+            var page = Get<Scale_USControl>(settings, "ScaleUSControl");
+            Get<CheckEdit>(page, "checkEdit_UseDijiBarcode").Checked = true;
+            SendAll<ProductUpdateForLSGForm, Form>(Get<SimpleButton>(page, "simpleButton_ProductUpdateForLSG").PerformClick, null);
+            settings.Close();
             var items = new SADR_ItemDA();
             Assert.Equal("نان", items.GetByPluNo(1).PluName);
             Assert.Equal(45000, items.GetByPluNo(2).UnitPrice);

@@ -22,6 +22,7 @@ namespace Welvevik.WinUI.List
         private bool _RestoreFormClick;
         private int myGridIndicatorWidth;
         private IContainer components;
+        private BarButtonItem barButtonItem_ProductUpdateForDibal;
         /// <summary>
         /// Layout files are per user: the user id is part of each file name, so users never share
         /// grid, toolbar or window layouts. The fields are built when the form is created, so a
@@ -343,6 +344,11 @@ namespace Welvevik.WinUI.List
             }
         }
 
+        private void barButtonItem_ProductUpdateForDibal_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            new ProductUpdateForDibalByDibaServiceForm().ShowDialog();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)
@@ -385,7 +391,12 @@ namespace Welvevik.WinUI.List
             this.barButtonItem_PreviewGrid.ItemAppearance.Normal.Options.UseFont = true;
             this.barSubItem_Sayer.ImageOptions.Image = (Image)resources.GetObject("barSubItem_Sayer.ImageOptions.Image");
             this.barSubItem_Sayer.ItemAppearance.Normal.Options.UseFont = true;
-            this.barSubItem_Sayer.Visibility = BarItemVisibility.Never;
+            this.barButtonItem_ProductUpdateForDibal = new BarButtonItem();
+            this.barManager1.Items.Add(this.barButtonItem_ProductUpdateForDibal);
+            this.barSubItem_Sayer.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(this.barButtonItem_ProductUpdateForDibal) });
+            this.barButtonItem_ProductUpdateForDibal.Caption = "اصلاح کالاها در ترازوی دیبال توسط سرویس دیبا";
+            this.barButtonItem_ProductUpdateForDibal.Name = "barButtonItem_ProductUpdateForDibal";
+            this.barButtonItem_ProductUpdateForDibal.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductUpdateForDibal_ItemClick);
             this.panelControl_Bottom.Location = new Point(0, 354);
             this.panelControl_Bottom.Size = new Size(800, 53);
             this.simpleButton_Enseraf.Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);

@@ -36,7 +36,14 @@ partial class RadinScaleList
     private void InitializeComponent()
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+        this.barButtonItem_ProductUpdateForRadin = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.Add(this.barButtonItem_ProductUpdateForRadin);
+        this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ProductUpdateForRadin)});
+        this.barButtonItem_ProductUpdateForRadin.Caption = "اصلاح کالاها در ترازوی رادین";
+        this.barButtonItem_ProductUpdateForRadin.Name = "barButtonItem_ProductUpdateForRadin";
+        this.barButtonItem_ProductUpdateForRadin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductUpdateForRadin_ItemClick);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
         this.barButtonItem_SaveLayout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SaveLayout_ItemClick);
@@ -47,4 +54,6 @@ partial class RadinScaleList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_ProductUpdateForRadin;
 }

@@ -223,6 +223,12 @@ public partial class RadinScaleList : MySavedLayoutBaseList
             XtraMessageBox.Show(this, ex.Message);
         }
     }
+
+    private void barButtonItem_ProductUpdateForRadin_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var form = new ProductUpdateForRadinForm();
+        form.ShowDialog();
+    }
     #endregion
 
     private string SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\RadinScaleListGridView" +

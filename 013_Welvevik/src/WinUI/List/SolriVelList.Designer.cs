@@ -17,6 +17,7 @@ namespace Welvevik.WinUI.List
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SolriVelList));
             this.barButtonItem_SolriVelCommands = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductUpdateForSolriVel = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
             this.panelControl_Bottom.SuspendLayout();
@@ -32,8 +33,9 @@ namespace Welvevik.WinUI.List
             // barManager1
             // 
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.barButtonItem_SolriVelCommands});
-            this.barManager1.MaxItemId = 25;
+            this.barButtonItem_SolriVelCommands,
+            this.barButtonItem_ProductUpdateForSolriVel});
+            this.barManager1.MaxItemId = 26;
             this.barManager1.RightToLeft = DevExpress.Utils.DefaultBoolean.Default;
             // 
             // ToolBar
@@ -78,7 +80,8 @@ namespace Welvevik.WinUI.List
             this.barSubItem_Sayer.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barSubItem_Sayer.ImageOptions.Image")));
             this.barSubItem_Sayer.ItemAppearance.Normal.Options.UseFont = true;
             this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SolriVelCommands)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SolriVelCommands),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ProductUpdateForSolriVel)});
             // 
             // panelControl_Bottom
             // 
@@ -239,6 +242,13 @@ namespace Welvevik.WinUI.List
             this.barButtonItem_SolriVelCommands.Name = "barButtonItem_SolriVelCommands";
             this.barButtonItem_SolriVelCommands.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SolriVelCommands_ItemClick);
             // 
+            // barButtonItem_ProductUpdateForSolriVel
+            // 
+            this.barButtonItem_ProductUpdateForSolriVel.Caption = "اصلاح کالاها در ترازوی محک";
+            this.barButtonItem_ProductUpdateForSolriVel.Id = 25;
+            this.barButtonItem_ProductUpdateForSolriVel.Name = "barButtonItem_ProductUpdateForSolriVel";
+            this.barButtonItem_ProductUpdateForSolriVel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductUpdateForSolriVel_ItemClick);
+            // 
             // SolriVelList
             // 
             this.Appearance.Options.UseFont = true;
@@ -265,5 +275,6 @@ namespace Welvevik.WinUI.List
         }
 
         private DevExpress.XtraBars.BarButtonItem barButtonItem_SolriVelCommands;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_ProductUpdateForSolriVel;
     }
 }

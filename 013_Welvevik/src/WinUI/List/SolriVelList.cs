@@ -410,5 +410,11 @@ namespace Welvevik.WinUI.List
             SolriVelMainWindowForm frm = new SolriVelMainWindowForm();
             frm.ShowDialog();
         }
+
+        private void barButtonItem_ProductUpdateForSolriVel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            ProductUpdateForSolriVelForm frm = new ProductUpdateForSolriVelForm();
+            frm.ShowDialog();
+        }
     }
 }

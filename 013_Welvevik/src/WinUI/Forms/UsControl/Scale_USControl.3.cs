@@ -195,6 +195,11 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         }
 
+        private void simpleButton_ProductUpdateForLSG_Click(object sender, EventArgs e)
+        {
+            new ProductUpdateForLSGForm().ShowDialog();
+        }
+
         private void checkEdit_UseTajmiOfRadin_CheckedChanged(object sender, EventArgs e)
         {
            

@@ -126,6 +126,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         private DevExpress.XtraEditors.LabelControl labelControl_SQLinstance;
         private DevExpress.XtraEditors.GroupControl groupControl_LSG;
         private DevExpress.XtraEditors.SimpleButton simpleButton_LSGTotalbarcodeHelp;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_ProductUpdateForLSG;
         /// <summary>
         /// The LSG total flag is two numeric digits. The help tooltip gives the layout: two flag
         /// digits, then three scale digits, then the invoice number.
@@ -365,6 +366,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.labelControl_SQLinstance = new DevExpress.XtraEditors.LabelControl();
             this.groupControl_LSG = new DevExpress.XtraEditors.GroupControl();
             this.simpleButton_LSGTotalbarcodeHelp = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton_ProductUpdateForLSG = new DevExpress.XtraEditors.SimpleButton();
             this.textEdit_LSGJamFlagCode = new DevExpress.XtraEditors.TextEdit();
             this.checkEdit_SetPriceFromLSGScale = new DevExpress.XtraEditors.CheckEdit();
             this.labelControl_LSGJamFlagCode = new DevExpress.XtraEditors.LabelControl();
@@ -1476,6 +1478,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.groupControl_LSG.AppearanceCaption.Options.UseTextOptions = true;
             this.groupControl_LSG.AppearanceCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.groupControl_LSG.Controls.Add(this.simpleButton_LSGTotalbarcodeHelp);
+            this.groupControl_LSG.Controls.Add(this.simpleButton_ProductUpdateForLSG);
             this.groupControl_LSG.Controls.Add(this.textEdit_LSGJamFlagCode);
             this.groupControl_LSG.Controls.Add(this.checkEdit_SetPriceFromLSGScale);
             this.groupControl_LSG.Controls.Add(this.labelControl_LSGJamFlagCode);
@@ -1511,6 +1514,14 @@ namespace Welvevik.WinUI.Forms.UsControl
             superToolTip1.Items.Add(toolTipTitleItem2);
             this.simpleButton_LSGTotalbarcodeHelp.SuperTip = superToolTip1;
             this.simpleButton_LSGTotalbarcodeHelp.TabIndex = 95;
+            // 
+            // simpleButton_ProductUpdateForLSG
+            // 
+            this.simpleButton_ProductUpdateForLSG.Location = new System.Drawing.Point(10, 40);
+            this.simpleButton_ProductUpdateForLSG.Name = "simpleButton_ProductUpdateForLSG";
+            this.simpleButton_ProductUpdateForLSG.Size = new System.Drawing.Size(150, 29);
+            this.simpleButton_ProductUpdateForLSG.Text = "اصلاح کالاها در ترازوی LSG";
+            this.simpleButton_ProductUpdateForLSG.Click += new System.EventHandler(this.simpleButton_ProductUpdateForLSG_Click);
             // 
             // textEdit_LSGJamFlagCode
             // 
