@@ -337,7 +337,9 @@ namespace SolriVel
 						L = MyString.Length;
 					}
 				}
-				char[] asciiChars = MyString.ToCharArray();
+				// Farsi yeh (U+06CC) is not in code page 1256: it is sent as the code page's yeh (0xED),
+				// as Windows' encoder sends it.
+				char[] asciiChars = MyString.Replace('\u06CC', '\u064A').ToCharArray();
 				byte[] asciiBytes = Encoding.GetEncoding(0x4e8).GetBytes(asciiChars);
 				for (int a = 0; a < asciiBytes.Length; a++)
 					pluWideword[a] = asciiBytes[a];

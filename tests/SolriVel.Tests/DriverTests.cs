@@ -213,6 +213,9 @@ namespace SolriVelTests
                         Assert.True(s.WriteDirectMemory(3, 0, "نان", 12000, 0, 0, false, ""));
                         Assert.Equal("نان", scale.Names[3]);
                         Assert.Equal(12000, scale.Prices[3]);
+                        // the Persian yeh (U+06CC) reaches the scale as code page 1256's yeh (U+064A)
+                        Assert.True(s.WriteDirectMemory(4, 0, "پنیر", 90000, 0, 0, false, ""));
+                        Assert.Equal("پنير", scale.Names[4]);
                     }
                     s.Dispose();
                     s.CloseConnection();
