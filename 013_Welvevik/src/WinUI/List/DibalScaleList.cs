@@ -391,9 +391,10 @@ namespace Welvevik.WinUI.List
             this.barButtonItem_PreviewGrid.ItemAppearance.Normal.Options.UseFont = true;
             this.barSubItem_Sayer.ImageOptions.Image = (Image)resources.GetObject("barSubItem_Sayer.ImageOptions.Image");
             this.barSubItem_Sayer.ItemAppearance.Normal.Options.UseFont = true;
+            this.barSubItem_Sayer.Visibility = BarItemVisibility.Never;
             this.barButtonItem_ProductUpdateForDibal = new BarButtonItem();
             this.barManager1.Items.Add(this.barButtonItem_ProductUpdateForDibal);
-            this.barSubItem_Sayer.LinksPersistInfo.AddRange(new LinkPersistInfo[] { new LinkPersistInfo(this.barButtonItem_ProductUpdateForDibal) });
+            this.ToolBar.LinksPersistInfo.Add(new LinkPersistInfo(this.barButtonItem_ProductUpdateForDibal));
             this.barButtonItem_ProductUpdateForDibal.Caption = "اصلاح کالاها در ترازوی دیبال توسط سرویس دیبا";
             this.barButtonItem_ProductUpdateForDibal.Name = "barButtonItem_ProductUpdateForDibal";
             this.barButtonItem_ProductUpdateForDibal.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductUpdateForDibal_ItemClick);
