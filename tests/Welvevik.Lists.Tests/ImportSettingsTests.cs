@@ -46,11 +46,14 @@ namespace Welvevik.Lists.Tests
             while (view.DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
             Assert.Equal(3, view.DataRowCount);
 
+            // the sheet's three columns mapped, every other box left as the form opens it (reading no column); each
+            // caption beside its box, and the confirm button within a 1366x768 screen
             Get<SpinEdit>(form, "spinEdit_ProductCodeColIndex").Value = 0;
             Get<SpinEdit>(form, "spinEdit_ProductNameColIndex").Value = 1;
             Get<SpinEdit>(form, "spinEdit_SalePriceColIndex").Value = 2;
-            foreach (string unused in new[] { "ExistColIndex", "ProductFanniCodeColIndex", "PurchasePriceColIndex", "PercentDiscountColIndex", "SalePriceAfterDiscountColIndex", "AddToProductNameColIndex", "DiscountValueColIndex", "ProductShenasehColIndex", "MakanColIndex" })
-                Get<SpinEdit>(form, "spinEdit_" + unused).Value = -1;
+            Assert.Equal(Get<Control>(form, "spinEdit_ExistColIndex").Top + 3, Get<Control>(form, "labelControl_Exist").Top);
+            var ok = Get<Control>(form, "simpleButton_Taeed");
+            Assert.True(form.Height <= 768 && form.RectangleToScreen(form.ClientRectangle).Contains(ok.RectangleToScreen(ok.ClientRectangle)));
             view.SelectAll();
             db.Answer = DialogResult.Yes;
             Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
