@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
@@ -23,13 +24,18 @@ namespace Welvevik.Lists.Tests
             NewEditDelete<MessageForm>(list, "MessageText", "memoEdit_MessageText", "تخفیف ویژه", "تخفیف پایان فصل");
         }
 
+        /// <summary> a new company's first bank, added through the list the "..." beside the bank opens, and picked there </summary>
         [Fact]
         public void CompanyBankAccountsAreKeptThroughCustomerBankAccountForm()
         {
-            int bank = db.Number("insert into Banks (BankName) values (N'ملت') select scope_identity()");
             var list = Open(new BankAccountList(false, true));
             NewEditDelete<CustomerBankAccountForm>(list, "AccountNumber", "textEdit_AccountNumber", "1001", "1002",
-                form => Get<ComboBox>(form, "comboBox_Bank").SelectedValue = bank);
+                form => Dialog<BankList>(() => Dots(Get<LookUpEdit>(form, "lookUpEdit_Bank")), banks =>
+                {
+                    Press<BankForm>(banks, "barButtonItem_New", f => { Get<TextEdit>(f, "textEdit_BankName").EditValue = "ملت"; Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick(); });
+                    Focus(banks, "BankName", "ملت");
+                    Get<SimpleButton>(banks, "simpleButton_Taeed").PerformClick();
+                }));
         }
 
         [Fact]
@@ -50,9 +56,18 @@ namespace Welvevik.Lists.Tests
             db.Sql("insert into Meeting (DaftarNumber, MeetingNumber1, MeetingNumber2, MeetingDate, MeetingSubjectId, MeetingComment, UserId) values (1, 1, 0, '2020-01-01', " + subject + ", N'جلسه اول', 1)");
             var list = Open(new MeetingList(false));
             Assert.Contains("جلسه اول", Column(list, "MeetingComment"));
+            // the new meeting's subject added through the list the "..." beside the subject opens, and picked there
             NewEditDelete<MeetingForm>(list, "MeetingComment", "memoEdit_MeetingComment", "تصویب بودجه", "تصویب نهایی بودجه",
-                form => Get<LookUpEdit>(form, "lookUpEdit_MeetingSubject").EditValue = subject);
+                form => Dialog<MeetingSubjectList>(() => Dots(Get<LookUpEdit>(form, "lookUpEdit_MeetingSubject")), subjects =>
+                {
+                    Press<MeetingSubjectForm>(subjects, "barButtonItem_New", f => { Get<TextEdit>(f, "textEdit_Subject").EditValue = "تصویب"; Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick(); });
+                    Focus(subjects, "Subject", "تصویب");
+                    Get<SimpleButton>(subjects, "simpleButton_Taeed").PerformClick();
+                }));
             Assert.Equal(1, db.Number("select count(*) from Meeting"));
         }
+
+        /// <summary> presses the "..." beside a lookup </summary>
+        static void Dots(Control lookUp) => lookUp.Parent.Controls.OfType<SimpleButton>().Single().PerformClick();
     }
 }

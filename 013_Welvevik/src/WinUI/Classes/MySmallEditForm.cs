@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -42,6 +43,37 @@ namespace Welvevik.WinUI.Forms
             Controls.Add(simpleButton_Taeed);
             Controls.Add(simpleButton_Enseraf);
             CancelButton = simpleButton_Enseraf;
+        }
+
+        /// <summary> a lookup over its rows, showing the row of id selected (none when 0) </summary>
+        protected static void Bind(LookUpEdit lookUp, object rows, string display, string value, int selected)
+        {
+            lookUp.Properties.DataSource = rows;
+            lookUp.Properties.DisplayMember = display;
+            lookUp.Properties.ValueMember = value;
+            lookUp.EditValue = selected > 0 ? (object)selected : null;
+        }
+
+        /// <summary> the id a lookup shows (0 for none) </summary>
+        protected static int Id(LookUpEdit lookUp) => lookUp.EditValue == null ? 0 : Convert.ToInt32(lookUp.EditValue);
+
+        /// <summary>
+        /// A lookup with a "..." button beside it that opens the list of its rows, where rows are added and one is
+        /// picked, as the cheque forms open BankList beside their bank: when the list closes the lookup is filled
+        /// again from rows() and shows the row picked (the id picked() reads after the list's confirm), or else the
+        /// row it showed before.
+        /// </summary>
+        protected Control WithList<TList>(LookUpEdit lookUp, Func<object> rows, Func<TList> open, Func<TList, int> picked) where TList : Form
+        {
+            var button = new SimpleButton { Text = "...", Dock = DockStyle.Left, Width = 27 };
+            button.Click += (sender, e) =>
+            {
+                TList list = open();
+                int id = list.ShowDialog(this) == DialogResult.OK ? picked(list) : 0;
+                Bind(lookUp, rows(), lookUp.Properties.DisplayMember, lookUp.Properties.ValueMember, id > 0 ? id : Id(lookUp));
+            };
+            lookUp.Dock = DockStyle.Fill;
+            return new Panel { Controls = { lookUp, button } };
         }
 
         /// <summary> a refusal: the message shown, nothing saved </summary>

@@ -1,8 +1,8 @@
 using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.List;
 
 namespace Welvevik.WinUI.Forms
 {
@@ -10,13 +10,14 @@ namespace Welvevik.WinUI.Forms
     /// Adds or edits one bank account of a customer (a BankAccounts row with the customer's id) from
     /// CustomersForm's bank page, or of the company itself (CustomerId 0, from BankAccountList: its
     /// ledger accounts are made as it is saved; a new one is linked to no card terminal), and saves it
-    /// itself; the caller reloads its grid afterwards. A bank and an account number are required.
+    /// itself; the caller reloads its grid afterwards. A bank and an account number are required; banks are added
+    /// and picked through BankList, opened by the "..." beside the bank.
     /// </summary>
     public class CustomerBankAccountForm : MySmallEditForm
     {
         private readonly BankAccountsDA m_BankAccountsDA = new BankAccountsDA();
         private readonly BankAccountsDATA CustomerBankAccount_Data;
-        private readonly ComboBox comboBox_Bank = new ComboBox();
+        private readonly LookUpEdit lookUpEdit_Bank = new LookUpEdit();
         private readonly TextEdit textEdit_AccountNumber = new TextEdit();
         private readonly TextEdit textEdit_BranchName = new TextEdit();
         private readonly TextEdit textEdit_BranchNumber = new TextEdit();
@@ -35,17 +36,13 @@ namespace Welvevik.WinUI.Forms
         {
             CustomerBankAccount_Data = bankAccountData;
             Text = "اصلاح حساب بانکی : " + customerData.FullName;
-            comboBox_Bank.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox_Bank.DisplayMember = "BankName";
-            comboBox_Bank.ValueMember = "BankId";
-            comboBox_Bank.DataSource = new BanksDA().FindDTOByDapper(" ");
+            Func<object> banks = () => new BanksDA().FindDTOByDapper(" ");
+            Bind(lookUpEdit_Bank, banks(), "BankName", "BankId", bankAccountData.BankId);
 
-            LayOut(("بانک", comboBox_Bank), ("شماره حساب", textEdit_AccountNumber),
+            LayOut(("بانک", WithList(lookUpEdit_Bank, banks, () => new BankList(true), l => l.Bank_Data.BankId)), ("شماره حساب", textEdit_AccountNumber),
                 ("نام شعبه", textEdit_BranchName), ("کد شعبه", textEdit_BranchNumber), ("شماره کارت", textEdit_CartNumber),
                 ("صاحب حساب", textEdit_SahebHesab), ("شبا", textEdit_Shaba));
 
-            if (bankAccountData.BankId > 0)
-                comboBox_Bank.SelectedValue = bankAccountData.BankId;
             textEdit_AccountNumber.Text = bankAccountData.AccountNumber ?? "";
             textEdit_BranchName.Text = bankAccountData.BranchName ?? "";
             textEdit_BranchNumber.Text = bankAccountData.BranchNumber ?? "";
@@ -56,12 +53,12 @@ namespace Welvevik.WinUI.Forms
 
         protected override bool Save()
         {
-            if (comboBox_Bank.SelectedValue == null)
+            if (lookUpEdit_Bank.EditValue == null)
                 return Refuse("بانک را انتخاب نمایید");
             if (textEdit_AccountNumber.Text.Trim() == "")
                 return Refuse("شماره حساب را وارد نمایید");
 
-            CustomerBankAccount_Data.BankId = Convert.ToInt32(comboBox_Bank.SelectedValue);
+            CustomerBankAccount_Data.BankId = Id(lookUpEdit_Bank);
             CustomerBankAccount_Data.AccountNumber = textEdit_AccountNumber.Text.Trim();
             CustomerBankAccount_Data.BranchName = textEdit_BranchName.Text.Trim();
             CustomerBankAccount_Data.BranchNumber = textEdit_BranchNumber.Text.Trim();

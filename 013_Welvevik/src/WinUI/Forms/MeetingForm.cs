@@ -6,15 +6,18 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.List;
 
 namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// Adds or edits the minutes of one meeting (a Meeting row with its members, guests and attachments) from
     /// MeetingList, and saves them itself through MeetingDA; the list reloads its grid afterwards. The subject is
-    /// required. A new meeting takes the next book number and its number by date (MeetingDA numbers it, asking
-    /// through ChangeMeetingNumberForm where the date falls between saved meetings); the members present and absent
-    /// are picked through MeetingHazerinForm and the guests through MeetingMehmanForm.
+    /// required; subjects, places and reasons are added and picked through their lists (MeetingSubjectList,
+    /// MeetingPlaceList, MeetingReasonList), opened by the "..." beside each. A new meeting takes the next book
+    /// number and its number by date (MeetingDA numbers it, asking through ChangeMeetingNumberForm where the date
+    /// falls between saved meetings); the members present and absent are picked through MeetingHazerinForm and the
+    /// guests through MeetingMehmanForm.
     /// </summary>
     public class MeetingForm : MySmallEditForm
     {
@@ -50,17 +53,22 @@ namespace Welvevik.WinUI.Forms
             Text = "اصلاح صورتجلسه";
 
             DataTable karmandan = new MeetingAazaDA().FindDataSetDTO("WHERE (Personel = 1) ").Tables[0];
-            Bind(lookUpEdit_MeetingSubject, new MeetingSubjectDA().FindAllMeetingSubject().Tables[0], "Subject", "MeetingSubjectId", meetingData.MeetingSubjectId);
+            Func<object> subjects = () => new MeetingSubjectDA().FindAllMeetingSubject().Tables[0];
+            Func<object> places = () => new MeetingPlaceDA().FindAllMeetingPlace().Tables[0];
+            Func<object> reasons = () => new MeetingReasonDA().FindAllMeetingReason().Tables[0];
+            Bind(lookUpEdit_MeetingSubject, subjects(), "Subject", "MeetingSubjectId", meetingData.MeetingSubjectId);
             Bind(lookUpEdit_MeetingBoss, karmandan, "FullName", "CustomerId", meetingData.MeetingBossId);
             Bind(lookUpEdit_MeetingMonshi, karmandan.Copy(), "FullName", "CustomerId", meetingData.MeetingMonshiId);
-            Bind(lookUpEdit_MeetingPlace, new MeetingPlaceDA().FindAllMeetingPlace().Tables[0], "Place", "MeetingPlaceId", meetingData.MeetingPlaceId);
-            Bind(lookUpEdit_MeetingReason, new MeetingReasonDA().FindAllMeetingReason().Tables[0], "Reason", "MeetingReasonId", meetingData.MeetingReasonId);
+            Bind(lookUpEdit_MeetingPlace, places(), "Place", "MeetingPlaceId", meetingData.MeetingPlaceId);
+            Bind(lookUpEdit_MeetingReason, reasons(), "Reason", "MeetingReasonId", meetingData.MeetingReasonId);
             var members = new FlowLayoutPanel { Controls = { simpleButton_Hazerin, simpleButton_Ghayebin, simpleButton_Mehman } };
 
-            LayOut(("تاریخ جلسه", dateEdit_MeetingDate),
-                ("ساعت شروع", textEdit_MeetingStatTime), ("ساعت پایان", textEdit_MeetingEndTime), ("موضوع جلسه", lookUpEdit_MeetingSubject),
-                ("رئیس جلسه", lookUpEdit_MeetingBoss), ("منشی جلسه", lookUpEdit_MeetingMonshi), ("محل جلسه", lookUpEdit_MeetingPlace),
-                ("علت تشکیل", lookUpEdit_MeetingReason), ("شرح مذاکرات", memoEdit_MeetingComment), ("اعضا", members));
+            LayOut(("تاریخ جلسه", dateEdit_MeetingDate), ("ساعت شروع", textEdit_MeetingStatTime), ("ساعت پایان", textEdit_MeetingEndTime),
+                ("موضوع جلسه", WithList(lookUpEdit_MeetingSubject, subjects, () => new MeetingSubjectList(true), l => l.MeetingSubject_Data?.MeetingSubjectId ?? 0)),
+                ("رئیس جلسه", lookUpEdit_MeetingBoss), ("منشی جلسه", lookUpEdit_MeetingMonshi),
+                ("محل جلسه", WithList(lookUpEdit_MeetingPlace, places, () => new MeetingPlaceList(true), l => l.MeetingPlace_Data?.MeetingPlaceId ?? 0)),
+                ("علت تشکیل", WithList(lookUpEdit_MeetingReason, reasons, () => new MeetingReasonList(true), l => l.MeetingReason_Data?.MeetingReasonId ?? 0)),
+                ("شرح مذاکرات", memoEdit_MeetingComment), ("اعضا", members));
             simpleButton_Hazerin.Click += (s, e) => new MeetingHazerinForm(Hazerin, true).ShowDialog(this);
             simpleButton_Ghayebin.Click += (s, e) => new MeetingHazerinForm(Ghayebin, false).ShowDialog(this);
             simpleButton_Mehman.Click += (s, e) => new MeetingMehmanForm(meetingData.TheMeetingMehman).ShowDialog(this);
@@ -70,16 +78,6 @@ namespace Welvevik.WinUI.Forms
             textEdit_MeetingEndTime.Text = meetingData.MeetingEndTime ?? "";
             memoEdit_MeetingComment.Text = meetingData.MeetingComment ?? "";
         }
-
-        private static void Bind(LookUpEdit lookUp, DataTable rows, string display, string value, int selected)
-        {
-            lookUp.Properties.DataSource = rows;
-            lookUp.Properties.DisplayMember = display;
-            lookUp.Properties.ValueMember = value;
-            lookUp.EditValue = selected > 0 ? (object)selected : null;
-        }
-
-        private static int Id(LookUpEdit lookUp) => lookUp.EditValue == null ? 0 : Convert.ToInt32(lookUp.EditValue);
 
         protected override bool Save()
         {

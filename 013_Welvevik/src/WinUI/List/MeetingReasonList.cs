@@ -39,7 +39,7 @@ public partial class MeetingReasonList : MySavedLayoutBaseList
 
         m_SetupNetDA = new SetupNetDA();
 
-        Text = "علت غیبت";
+        Text = "علت جلسه";
         gridView1.ShowLoadingPanel();
         RefreshGrid();
         DvDataGridView = gridView1;
@@ -194,7 +194,7 @@ public partial class MeetingReasonList : MySavedLayoutBaseList
         var _Data = m_MeetingReasonDA.GetById(MeetingReasonId);
         if (_Data == null)
         {
-            XtraMessageBox.Show(this, "علت غیبت مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            XtraMessageBox.Show(this, "علت جلسه مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
             RefreshGrid();
             return;
         }
@@ -224,7 +224,7 @@ public partial class MeetingReasonList : MySavedLayoutBaseList
         var _Data = m_MeetingReasonDA.GetById(MeetingReasonId);
         if (_Data == null)
         {
-            XtraMessageBox.Show(this, "علت غیبت مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            XtraMessageBox.Show(this, "علت جلسه مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
             RefreshGrid();
             return;
         }
