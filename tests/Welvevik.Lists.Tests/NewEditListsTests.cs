@@ -45,8 +45,18 @@ namespace Welvevik.Lists.Tests
             db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) values ('100', 500, 2, 0, N'همکف', " + rent + ")");
             var list = Open(new RoomList(false));
             Assert.Contains("100", Column(list, "RoomNumber"));
-            NewEditDelete<RoomForm>(list, "RoomNumber", "textEdit_RoomNumber", "201", "رو به دریا",
-                form => Get<LookUpEdit>(form, "lookUpEdit_SarfaslForRent").EditValue = rent, "Description", "textEdit_Description");
+            bool kept = false;
+            NewEditDelete<RoomForm>(list, "RoomNumber", "textEdit_RoomNumber", "201", "رو به دریا", form =>
+            {
+                // a number already saved is refused, the dialog kept open
+                Get<LookUpEdit>(form, "lookUpEdit_SarfaslForRent").EditValue = rent;
+                Get<TextEdit>(form, "textEdit_RoomNumber").EditValue = "100";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                kept = form.DialogResult == DialogResult.None;
+                Get<TextEdit>(form, "textEdit_RoomNumber").EditValue = "201";
+            }, "Description", "textEdit_Description");
+            Assert.True(kept);
+            Assert.Contains("شماره اتاق تکراری است", db.Messages);
         }
 
         [Fact]

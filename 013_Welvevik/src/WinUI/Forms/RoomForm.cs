@@ -8,7 +8,7 @@ namespace Welvevik.WinUI.Forms
     /// <summary>
     /// Adds or edits one hotel room (a Room row, keyed by its number) from RoomList, and saves it itself through
     /// RoomDA; the list reloads its grid afterwards. The number and the account its rent is credited to are
-    /// required (a number in use is refused by the table's key); an edited room keeps its number.
+    /// required, a number in use is refused; an edited room keeps its number.
     /// </summary>
     public class RoomForm : MySmallEditForm
     {
@@ -52,6 +52,8 @@ namespace Welvevik.WinUI.Forms
                 return Refuse("شماره اتاق را وارد نمایید");
             if (lookUpEdit_SarfaslForRent.EditValue == null)
                 return Refuse("حساب درآمد اجاره اتاق را مشخص نمایید");
+            if (NewMode && m_RoomDA.GetByRoomNumber(textEdit_RoomNumber.Text.Trim()) != null)
+                return Refuse("شماره اتاق تکراری است");
 
             Room_Data.RoomNumber = textEdit_RoomNumber.Text.Trim();
             Room_Data.SarfaslIdForRent = Convert.ToInt32(lookUpEdit_SarfaslForRent.EditValue);
