@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -88,6 +93,61 @@ namespace Welvevik.Screens.Tests
             Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);
             Assert.DoesNotContain("menu2-سربرگ رنگی", Column(list, "Description"));
             list.Close();
+        }
+
+        /// <summary>
+        /// issue 33: a new order's parts lie inside their panels (the price fields above OK/cancel); two raw materials
+        /// typed into its grid (the code in the new-item row, Enter, the product picked in the search window, its OK) get their labels printed
+        /// </summary>
+        [Fact]
+        public void PrintOrderRawMaterialsAreTypedAndTheirLabelsPrinted()
+        {
+            db.Messages.Clear();
+            OpeningVoucher();
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'chap-کاغذ', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'chap-مواد') select scope_identity()") + ") select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) " +
+                   "select N'chap-' + c, 'chap-' + c, N'', N'', N'', 0, " + db.Number("insert into UOM (UOMName) values (N'chap-برگ') select scope_identity()") + ", (select min(AnbarId) from Anbar), " + sub + ", 100, 1 from (values ('1'), ('2')) v(c)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode like 'chap-%'");
+            // as a new user: no size saved by an earlier run
+            foreach (string saved in System.IO.Directory.GetFiles(SplashForm.mySaveLayoutPath, "SefareshChapForm*")) System.IO.File.Delete(saved);
+            var list = Open(new SefareshChapList(true));
+            var outside = new List<string>();
+            var codes = new List<string>();
+            var labels = new List<string>();
+            Press<SefareshChapForm>(list, "barButtonItem_New", form =>
+            {
+                InputTests.Click(Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Controls[0]);
+                var view = Get<GridView>(form, "gridView1");
+                var row = (DataGridView)typeof(GridControl).GetField("NewItemRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view.GridControl);
+                foreach (string name in new[] { "panelControl_Top", "panelControl2", "panelControl_IsTolidFormul", "panelControl_Price" })
+                    foreach (Control c in Get<Control>(form, name).Controls)
+                        if (c.Bottom > c.Parent.ClientSize.Height) outside.Add(c.Name);
+                if (Get<Control>(form, "panelControl_Price").Bottom > Get<Control>(form, "panelControl_Bottom").Top) outside.Add("panelControl_Price");
+                if (!form.ClientRectangle.Contains(form.RectangleToClient(row.RectangleToScreen(row.ClientRectangle)))) outside.Add("gridControl1");
+                var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                foreach (string code in new[] { "chap-1", "chap-2" })
+                {
+                    var cell = row.GetCellDisplayRectangle(row.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns["ProductCode"]).Index, 0, false);
+                    InputTests.Click(row, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    InputTests.Type(row, code);
+                    InputTests.Type(row, "{ENTER}");
+                    for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) InputTests.Pump(100);
+                    InputTests.Click(Get<SimpleButton>(form, "simpleButton_PopupContainerEdit_ProductCode_Taeed"));
+                }
+                for (int r = 0; r < view.DataRowCount; r++) codes.Add(Convert.ToString(view.GetRowCellValue(r, "ProductCode")));
+                Dialog<PrintBarcodeListiForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_PrintBarcodeListi").PerformClick(), print =>
+                {
+                    var printed = Get<GridView>(print, "gridView1");
+                    for (int r = 0; r < printed.DataRowCount; r++) labels.Add(Convert.ToString(printed.GetRowCellValue(r, "ProductCode")));
+                    print.Close();
+                });
+                form.Close();
+            });
+            list.Close();
+            Assert.True(outside.Count == 0, string.Join(", ", outside));
+            Assert.Equal(new[] { "chap-1", "chap-2" }, codes);
+            Assert.True(labels.SequenceEqual(codes), string.Join("\n", db.Messages));
         }
 
         [Fact]

@@ -33,10 +33,10 @@ namespace Welvevik.Screens.Tests
         static void Post(Control c, int msg, int w, Point at) => Xplat.GetMethod("PostMessage", Hidden, null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null)
             .Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, msg), (IntPtr)w, (IntPtr)((at.Y << 16) | at.X) });
 
-        static void Pump(int ms) { var until = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < until) Application.DoEvents(); }
+        internal static void Pump(int ms) { var until = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < until) Application.DoEvents(); }
 
         /// <summary> the left button pressed and let go over the control (a simple button's is the one inside it) </summary>
-        static void Click(Control c, Point? at = null)
+        internal static void Click(Control c, Point? at = null)
         {
             if (c is SimpleButton) c = c.Controls[0];
             Post(c, 0x201, 1, at ?? new Point(c.Width / 2, c.Height / 2));
@@ -45,7 +45,7 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary> keys typed (SendKeys' notation): the key events X gives, to the window that has the focus </summary>
-        static void Type(Control c, string keys)
+        internal static void Type(Control c, string keys)
         {
             typeof(SendKeys).GetMethod("Parse", Hidden).Invoke(null, new object[] { keys });
             var queue = (Queue)typeof(SendKeys).GetField("keys", Hidden).GetValue(null);

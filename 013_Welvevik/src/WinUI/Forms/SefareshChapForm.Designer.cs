@@ -233,16 +233,17 @@ namespace Welvevik.WinUI.Forms
             this.panelControl1.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
             this.panelControl1.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
             this.panelControl3.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
-            this.panelControl_Top.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Controls.Add(this.panelControl_Top);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
             this.Controls.Add(this.panelControl2);
+            this.panelControl_Top.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Controls.Add(this.panelControl_Top);
             this.panelControl_Price.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Controls.Add(this.panelControl_Price);
             this.panelControl_Tolid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.panelControl_Tolid);
             this.popupContainerControl_ProductCode.Visible = false;
             this.Controls.Add(this.popupContainerControl_ProductCode);
+            this.panelControl_Price.BringToFront();
             this.panelControl_TolidInvoice.BringToFront();
             this.groupControl_TolidInvoice.BringToFront();
             this.gridControl1.BringToFront();
@@ -322,6 +323,7 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_SefareshNumber.KeyPress += this.textEdit_SefareshNumber_KeyPress;
             this.textEdit_DaftarRabetNumber.KeyPress += this.textEdit_DaftarRabetNumber_KeyPress;
             this.groupControl_TolidInvoice.CustomButtonClick += this.groupControl_TolidInvoice_CustomButtonClick;
+            this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += (s, e) => this.popupContainerControl_ProductCode.OwnerEdit.ClosePopup();
             this.radioGroup_SefareshType.SelectedIndexChanged += this.radioGroup_SefareshType_SelectedIndexChanged;
             this.lookUpEdit_MainGroup.EditValueChanged += this.lookUpEdit_MainGroup_EditValueChanged;
             this.radioGroup_SefareshType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
@@ -338,6 +340,7 @@ namespace Welvevik.WinUI.Forms
                 new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("اصلاح", null) { Tag = 1 },
                 new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("حذف", null) { Tag = 2 }});
             this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.labelControl_ShomarehKol.Text = "شماره کل :";
             this.labelControl_SefareshNumber.Text = "شماره سفارش :";
             this.labelControl_DaftarRabetNumber.Text = "شماره دفتر رابط :";
@@ -378,6 +381,34 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Copy.Text = "کپی";
             this.labelControl_ProductCodeInpopupContainerControlProductCode.Text = "قسمتی از کد کالا :";
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Text = "تایید";
+            // the parts' sizes: DesignerParts.Flow places a panel's controls in rows but does not size the panel: each panel
+            // is as high as its rows at the form's width, also its least width; each row ends with a field, not its label
+            this.radioGroup_SefareshType.Size = new System.Drawing.Size(230, 24);
+            this.panelControl_Top.Height = 64;
+            this.lookUpEdit_Customer.Width = 320;
+            this.simpleButton_Customer.Width = 30;
+            this.simpleButton_CustomerCode.Width = 30;
+            this.textEdit_Address.Width = 300;
+            this.memoEdit_Description.Size = new System.Drawing.Size(500, 50);
+            this.memoEdit_SanadCommentLine.Size = new System.Drawing.Size(500, 50);
+            this.checkEdit_HasProductTolidi.Width = 150;
+            this.panelControl2.Height = 140;
+            this.checkEdit_HasTolidFormula.Width = 170;
+            this.simpleButton_Anbar.Width = 30;
+            this.simpleButton_MainGroup.Width = 30;
+            this.simpleButton_SubGroup.Width = 30;
+            this.simpleButton_Product.Width = 30;
+            this.comboBoxEdit_PhiMavadAvvaliyeh.Width = 150;
+            this.simpleButton_CalculateTamamShodeh.Width = 150;
+            this.panelControl_IsTolidFormul.Height = 60;
+            this.lookUpEdit_CartAccount.Width = 150;
+            this.textEdit_Comment.Width = 300;
+            this.panelControl_Price.Height = 56;
+            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(630, 276);
+            this.panelControl1.Height = 30;
+            this.panelControl3.Height = 48;
+            this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.MinimumSize = this.Size;
             this.Name = "SefareshChapForm";
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.panelControl_Top, this.panelControl2, this.panelControl_Price, this.panelControl_IsTolidFormul, this.panelControl1);

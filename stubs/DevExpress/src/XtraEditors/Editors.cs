@@ -93,7 +93,12 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() { var t = Box; t.Multiline = true; t.ScrollBars = ScrollBars.Vertical; t.AcceptsReturn = true; Size = new Size(100, 96); }
+        public MemoEdit()
+        {
+            var t = Box; t.Multiline = true; t.ScrollBars = ScrollBars.Vertical; t.AcceptsReturn = true; Size = new Size(100, 96);
+            // Mono gives the text box its one-line height back when its window is made and does not lay the editor out again
+            t.SizeChanged += (s, e) => { if (t.Size != ClientSize) PerformLayout(); };
+        }
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         public string[] Lines { get => Box.Lines; set => Box.Lines = value; }
