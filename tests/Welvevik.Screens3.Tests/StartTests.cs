@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
@@ -77,6 +78,65 @@ namespace Welvevik.Screens3.Tests
                 });
             }
             finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + old + "]\nGO\nDROP DATABASE [" + other + "]"); }
+        }
+
+        /// <summary>
+        /// issue 33: the transfer of documents, opened from the menu, takes a voucher on a party that the other company
+        /// lacks there with the party, and says nothing of it
+        /// </summary>
+        [Fact]
+        public void TheTransferOfDocumentsTakesAPartyNewToTheOtherCompany()
+        {
+            string target = Name.ToLower() + "t", targetConStr = global::Welvevik.Tests.Database.Server + "Initial Catalog=" + target + ";";
+            global::Welvevik.Tests.Database.Run(Master, "IF DB_ID('" + target + "') IS NOT NULL DROP DATABASE [" + target + "]\nGO\nCREATE DATABASE [" + target + "]");
+            foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
+                global::Welvevik.Tests.Database.Run(targetConStr, System.IO.File.ReadAllText(System.IO.Path.Combine(global::Welvevik.Tests.Database.FindSchema(), file)));
+            // both companies have their opening voucher (the other's has taken transfers before) and the party's city
+            string opening = "if not exists (select * from Sanad) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" +
+                DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')\nif not exists (select * from City where CityCode = 1) insert into City (CityCode, CityName, StateCode, StateName) values (1, N'تهران', 1, N'تهران')";
+            global::Welvevik.Tests.Database.Run(targetConStr, opening);
+            db.Sql(opening);
+            new Welvevik.MODEL.DA.CustomerDA().InsertByDapper(new Welvevik.MODEL.DATA.CustomerData
+            {
+                CityCode = 1, CreateByUserId = 1, Col_Code_Bed = "103", Moien_Code_Bed = "0077", Tafzili_Code_Bed = "", Col_Code_Bes = "401", Moien_Code_Bes = "0077", Tafzili_Code_Bes = "",
+                ContactDate = DateTime.Today, BirthDay = DateTime.Today, CustomerCode = "T-77", FullName = "طرف انتقال", IsActive = true, Foroosh = true
+            });
+            var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = new Welvevik.MODEL.DA.SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "سند انتقال", StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "", Tafzili_Code = "", Bed = 700, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "103", Moien_Code = "0077", Tafzili_Code = "", Bes = 700, CommentLine = "", TypeLine = "" });
+            Assert.True(new Welvevik.MODEL.DA.SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
+            try
+            {
+                Start(select => Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = Name.ToLower(), () =>
+                {
+                    var home = new HomePageForm();
+                    var link = Get<NavBarItem>(home, "navBarItem_TransferAsnad");
+                    (link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick();
+                    // the invoices it lists as it opens, then the vouchers
+                    var list = Open(Application.OpenForms.OfType<Welvevik.WinUI.List.TransferAsnadList>().Single());
+                    Get<ComboBoxEdit>(list, "comboBoxEdit_SanadType").SelectedIndex = 1;
+                    Get<RadioGroup>(list, "radioGroup_Date").SelectedIndex = 4;
+                    Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (!Column(list, "Comment").Contains("سند انتقال") && DateTime.Now < until) Application.DoEvents();
+                    Focus(list, "Comment", "سند انتقال");
+                    var view = Get<GridView>(list, "gridView1");
+                    view.ClearSelection();
+                    view.SelectRow(view.FocusedRowHandle);
+                    db.Messages.Clear();
+                    Dialog<ResultOfEnteghalAsnadForm>(() => Dialog<SelectDatabaseForTransferAsnadForm>(() => Get<BarButtonItem>(list, "barButtonItem_DoTransfer").PerformClick(), select =>
+                    {
+                        Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = target;
+                        Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
+                    }), result => result.Close());
+                    list.Close();
+                    home.Dispose();
+                });
+                Assert.DoesNotContain(db.Messages, m => m.Contains("Sequence contains no elements"));
+                Assert.Equal(1, Scalar(targetConStr, "select count(*) from Customer where CustomerCode = 'T-77'"));
+                Assert.Equal(1, Scalar(targetConStr, "select count(*) from Sanad where Comment = N'سند انتقال'"));
+            }
+            finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + target + "]"); }
         }
 
         /// <summary> answers the file dialog behind an XtraOpen/SaveFileDialog (Mono's own) with <paramref name="path"/> </summary>

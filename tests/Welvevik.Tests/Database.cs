@@ -38,7 +38,7 @@ namespace Welvevik.Tests
             HomePageForm.CurrentUser_Data = new UserDATA { UserId = 1, UserName = "admin", SuperVisor = true };
         }
 
-        static string FindSchema()
+        internal static string FindSchema()
         {
             string dir = Path.GetDirectoryName(typeof(Database).Assembly.Location);
             while (dir != null && !Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database")))
