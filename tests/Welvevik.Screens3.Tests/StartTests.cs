@@ -139,16 +139,17 @@ namespace Welvevik.Screens3.Tests
             finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + target + "]"); }
         }
 
-        /// <summary> answers the file dialog behind an XtraOpen/SaveFileDialog (Mono's own) with <paramref name="path"/> </summary>
-        static void FileAnswer(object dialog, string path, Action open)
+        /// <summary> answers the file dialog that <paramref name="open"/> shows (Mono's own) with <paramref name="path"/> </summary>
+        static void FileAnswer(string path, Action open)
         {
-            var d = Get<FileDialog>(dialog, "d");
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                var name = Get<ComboBox>(d, "fileNameComboBox");
-                if (!name.Visible) return;
+                var shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (shown == null) return;
                 timer.Stop();
+                var d = Get<FileDialog>(shown, "owner");
+                var name = Get<ComboBox>(d, "fileNameComboBox");
                 name.Text = path;
                 Get<Button>(d, "openSaveButton").PerformClick();
             };
@@ -171,14 +172,14 @@ namespace Welvevik.Screens3.Tests
                 XtraMessageBox.Answer = (text, caption, buttons) => { db.Messages.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.Cancel; };
                 var form = new BackupRestoreForm();
                 form.Show();
-                FileAnswer(Get<XtraSaveFileDialog>(form, "xtraSaveFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_GetBackup").PerformClick());
+                FileAnswer(bak, () => Get<SimpleButton>(form, "simpleButton_GetBackup").PerformClick());
                 var until = DateTime.Now.AddSeconds(60);
                 while (!form.IsDisposed && DateTime.Now < until) Application.DoEvents();
                 Assert.Contains("با موفقیت پشتیبان گرفته شد", db.Messages);
                 db.Sql("delete from Sanad where Comment = N'سند بازگردانی'");
                 form = new BackupRestoreForm();
                 form.Show();
-                FileAnswer(Get<XtraOpenFileDialog>(form, "xtraOpenFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_Restore").PerformClick());
+                FileAnswer(bak, () => Get<SimpleButton>(form, "simpleButton_Restore").PerformClick());
                 form.Close();
                 Assert.Equal(0, vouchers());
             }
@@ -237,8 +238,12 @@ namespace Welvevik.Screens3.Tests
             UserLookAndFeel.Default.SkinName = "DevExpress Style";
         }
 
+        /// <summary>
+        /// the scheduler opens; both music album items open the album (issue 33), which keeps a file picked in
+        /// MultimediaForm with its bytes, edits it, makes a play list of it and deletes both
+        /// </summary>
         [Fact]
-        public void TheSchedulerAndTheMusicAlbumOpenWithTheirControls()
+        public void TheSchedulerOpensAndTheMusicAlbumKeepsItsFilesAndPlayLists()
         {
             var home = new HomePageForm();
             Func<Action, Form> opened = click =>
@@ -250,16 +255,44 @@ namespace Welvevik.Screens3.Tests
             var scheduler = opened(Get<BarButtonItem>(home, "barButtonItem_Scheduler").PerformClick);
             Assert.Single(scheduler.Controls.OfType<DevExpress.XtraScheduler.SchedulerControl>());
             scheduler.Close();
-            var album = opened(Get<BarButtonItem>(home, "barButtonItem_Player").PerformClick);
             var link = Get<NavBarItem>(home, "navBarItem_Player");
-            var album2 = opened((link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick);
-            foreach (var f in new[] { album, album2 })
+            Assert.IsType<myPlayerForm>(opened((link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick)).Close();
+            var album = Assert.IsType<myPlayerForm>(opened(Get<BarButtonItem>(home, "barButtonItem_Player").PerformClick));
+
+            string song = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Name + ".mp3"), file = "FileName = '" + Name + ".mp3'";
+            System.IO.File.WriteAllBytes(song, new byte[] { 1, 2, 3 });
+            // Mono's file dialog starts in the desktop folder (the form's c:\ is not there), which must exist
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            Dialog<MultimediaForm>(() => Get<BarButtonItem>(album, "barButtonItem_New").PerformClick(), form =>
             {
-                Assert.IsType<MultimediaForm>(f);
-                Get<TextEdit>(f, "textEdit_FileName");
-                Get<ComboBoxEdit>(f, "comboBoxEdit_CategoryName");
-                f.Close();
-            }
+                FileAnswer(song, () => Get<SimpleButton>(form, "simpleButton_FileName").PerformClick());
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Focus(album, "FileName", Name + ".mp3");
+            Dialog<MultimediaForm>(() => Get<BarButtonItem>(album, "barButtonItem_Edit").PerformClick(), form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_Favorite").Checked = true;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(3L, Convert.ToInt64(Scalar(db.ConStr, "select datalength(Attachment) from Multimedia where Favorite = 1 and " + file)));
+
+            var view = Get<GridView>(album, "gridView1");
+            view.ClearSelection();
+            view.SelectRow(view.FocusedRowHandle);
+            Dialog<MultimediaPlayListForm>(() => Get<BarButtonItem>(album, "barButtonItem_NewPlayList").PerformClick(), form =>
+            {
+                Get<ComboBoxEdit>(form, "comboBoxEdit_MultimediaPlayListName").EditValue = "صبح";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Func<object> played = () => Scalar(db.ConStr, "select count(*) from MultimediaPlayList l join MultimediaPlayListItem i on i.MultimediaPlayListId = l.MultimediaPlayListId where l.MultimediaPlayListName = N'صبح' and i." + file);
+            Assert.Equal(1, played());
+            Get<GridView>(album, "gridView_Down").FocusedRowHandle = 0;
+            Get<BarButtonItem>(album, "barButtonItem_DeleteFromPlayList").PerformClick();
+            Assert.Equal(0, played());
+            Assert.Equal(0, Scalar(db.ConStr, "select count(*) from MultimediaPlayList"));
+            Get<BarButtonItem>(album, "barButtonItem_Delete").PerformClick();
+            Assert.Equal(0, Scalar(db.ConStr, "select count(*) from Multimedia where " + file));
+            album.Close();
             home.Dispose();
         }
 

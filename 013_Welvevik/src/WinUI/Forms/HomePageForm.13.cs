@@ -705,7 +705,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new MultimediaForm
+                var _Form = new myPlayerForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -901,7 +901,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new MultimediaForm
+                var _Form = new myPlayerForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
