@@ -1,8 +1,16 @@
 using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.Kiosk.Forms;
 using Xunit;
+using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Sales.Tests
 {
@@ -32,6 +40,78 @@ namespace Welvevik.Sales.Tests
                 try { form.Show(); Application.DoEvents(); } catch (ObjectDisposedException) { }
                 Assert.Contains(db.Messages, m => m.Contains(kiosk.refusal));
                 if (!form.IsDisposed) form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// issue 34: the kiosk's sale, opened from the main window's kitchen tools, is paid by the card terminal of its
+        /// bank account (one on the network, played here: it reads the request and approves with "resp" 0) and saved
+        /// as a quick sale of its two items; with an empty cart nothing goes to the terminal
+        /// </summary>
+        [Fact]
+        public void AKioskSaleOfTwoItemsIsSavedAsAQuickSale()
+        {
+            string pc = Dns.GetHostName().Trim().ToLower(), requests = "";
+            var terminal = new TcpListener(IPAddress.Loopback, 0);
+            terminal.Start();
+            terminal.BeginAcceptTcpClient(r =>
+            {
+                using (var client = terminal.EndAcceptTcpClient(r))
+                {
+                    var buffer = new byte[512];
+                    requests += Encoding.ASCII.GetString(buffer, 0, client.GetStream().Read(buffer, 0, buffer.Length));
+                    var reply = Encoding.ASCII.GetBytes("0010{\"resp\":0}");
+                    client.GetStream().Write(reply, 0, reply.Length);
+                }
+            }, null);
+            int customer = db.Customer("K-C");
+            db.Sql(@"insert into Anbar (AnbarName) values (N'کیوسک')
+insert into UOM (UOMName) values (N'لیوان')
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, Description) select N'چای', 'K-1', max(UOMId), max(AnbarId), 20000, 1, '' from UOM, Anbar
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, Description) select N'قهوه', 'K-2', max(UOMId), max(AnbarId), 35000, 1, '' from UOM, Anbar
+insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode in ('K-1', 'K-2')
+insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
+insert into Rest_ProductMenu (PPC_ProductMenuCategoryId, Shenaseh, IsActive, TabName, TabOrder) select max(PPC_ProductMenuCategoryId), 7, 1, N'گرم', 1 from PPC_ProductMenuCategory
+insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select (select max(Rest_ProductMenuId) from Rest_ProductMenu), p.ProductId, pa.Product_AnbarId, p.ProductName, p.ProductCode, 1 from Product_Anbar pa join Product p on p.ProductId = pa.ProductId where p.ProductCode in ('K-1', 'K-2')
+insert into PcCategory (PPC_ProductMenuCategoryId, PcName) select max(PPC_ProductMenuCategoryId), N'" + pc + @"' from PPC_ProductMenuCategory
+insert into PCShenaseh (Shenaseh, PcName) values (7, N'" + pc + @"')
+insert into Banks (BankName) values (N'پارسیان')
+insert into BankAccounts (BankId, AccountNumber, IsActive) select max(BankId), 'K-110', 1 from Banks
+insert into BankAccount_Pos (AccountId, PcName, ConnectionType, LanIP, LanPort, IsOnline, PosName) select max(AccountId), N'" + pc + "', 1, '127.0.0.1', '" + ((IPEndPoint)terminal.LocalEndpoint).Port + @"', 1, N'parsian' from BankAccounts
+insert into MyPcDefault (PcName, Name, IntegerValue) select N'" + pc + @"', 'KioskConnectedPosId', max(AccountId) from BankAccounts
+delete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')
+insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdForFac', 1, null), ('DefaultCustIdForFac', null, " + customer + ")");
+            Func<string, int> number = sql => db.Number(sql + " from SpeedInvoice s join SpeedInvoiceItem i on i.SpeedInvoiceId = s.SpeedInvoiceId where s.InvoiceType = 'S' and s.Fcart = 90000");
+            var home = new HomePageForm();
+            try
+            {
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Get<BarButtonItem>(home, "barButtonItem_InvoiceSKiosk").PerformClick();
+                var kiosk = Assert.IsType<InvoiceSKioskForm>(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
+                var pay = Get<SimpleButton>(kiosk, "simpleButton_Taeed");
+                pay.PerformClick();
+                // the product tiles of the menu: tea once, coffee twice
+                var tiles = Get<Control>(kiosk, "xtraTabPage_ProductItem").Controls.Cast<Control>().Select(tile => Get<LabelControl>(tile, "labelControl_ProductNameAndSalePrice")).ToList();
+                var tap = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (int i in new[] { 0, 1, 1 }) tap.Invoke(tiles[i], new object[] { EventArgs.Empty });
+                Assert.Equal("", requests);
+                pay.PerformClick();
+                var until = DateTime.Now.AddSeconds(20);
+                while (number("select count(*)") == 0 && DateTime.Now < until) Application.DoEvents();
+                Assert.Contains("\"amount\":90000", requests);
+                Assert.Equal(3, number("select sum(i.Few)"));
+                Assert.Equal(2, number("select count(*)"));
+                db.Answer = DialogResult.Yes;
+                kiosk.Close();
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                home.Dispose();
+                terminal.Stop();
+                // the kiosk's sale and settings go again (the other tests count the quick sales, the refusals above are made without the settings)
+                db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where Fcart = 90000)\ndelete from SpeedInvoice where Fcart = 90000\n" +
+                    "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
             }
         }
     }

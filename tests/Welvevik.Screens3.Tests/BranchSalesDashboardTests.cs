@@ -13,8 +13,9 @@ using static Welvevik.Screens.Tests.Screens;
 namespace Welvevik.Screens3.Tests
 {
     /// <summary>
-    /// the branch sales dashboard: a branch's sale, as the sync leaves it in the central database
-    /// (CentralVelmeRiaDB on the server the settings name), shows in the report of that branch
+    /// the branch sales dashboard, opened from the main window beside the branches (issue 34): two branches' sales, as
+    /// the sync leaves them in the central database (CentralVelmeRiaDB on the server the settings name), show in the
+    /// report of those branches
     /// </summary>
     [Collection("screens")]
     public class BranchSalesDashboardTests
@@ -23,7 +24,7 @@ namespace Welvevik.Screens3.Tests
         public BranchSalesDashboardTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
         [Fact]
-        public void ABranchSaleShowsInTheDashboard()
+        public void TwoBranchesSalesShowInTheDashboard()
         {
             string central = global::Welvevik.Tests.Database.Server + "Initial Catalog=CentralVelmeRiaDB;";
             global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;",
@@ -32,15 +33,18 @@ namespace Welvevik.Screens3.Tests
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
             global::Welvevik.Tests.Database.Run(central, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "CentralVelmeRiaDB", "02_tables.sql")));
             global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, ShamsiSeasonIndex, ShamsiSeasonName) values " +
-                "(N'9051', N'شعبه داش', 7, N'F', 7, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'10:15:00', 123450, 3, N'پاییز')");
+                "(N'9051', N'شعبه داش', 7, N'F', 7, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'10:15:00', 123450, 3, N'پاییز'), " +
+                "(N'9052', N'شعبه دو', 4, N'F', 4, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'11:00:00', 50000, 3, N'پاییز')");
 
             db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
                    "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1'), ('BranchOfflineDbPassword', 'sa')\n" +
-                   "delete from Branches where BranchSerial = N'9051'\n" +
-                   "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9051', N'شعبه داش', 1)");
+                   "delete from Branches where BranchSerial in (N'9051', N'9052')\n" +
+                   "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9051', N'شعبه داش', 1), (N'9052', N'شعبه دو', 1)");
 
-            var form = new BranchSalesDashboardForm();
-            form.Show();
+            var home = new HomePageForm();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Get<DevExpress.XtraBars.BarButtonItem>(home, "barButtonItem_BranchSalesDashboard").PerformClick();
+            var form = Assert.IsType<BranchSalesDashboardForm>(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
             var columns = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns");
             var until = DateTime.Now.AddSeconds(20);
             while (columns.Properties.Items.Count == 0 && DateTime.Now < until) Application.DoEvents();
@@ -49,7 +53,7 @@ namespace Welvevik.Screens3.Tests
             while (DateTime.Now < until) Application.DoEvents();
             foreach (CheckedListBoxItem item in columns.Properties.Items)
                 if ((string)item.Value == "BranchName" || (string)item.Value == "TotalPrice") item.CheckState = CheckState.Checked;
-            // the branch ticked in the branch picker's drop-down, then OK
+            // the branches ticked in the branch picker's drop-down, then OK
             var branches = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches");
             var tick = new Timer { Interval = 200 };
             tick.Tick += (s, e) =>
@@ -57,7 +61,8 @@ namespace Welvevik.Screens3.Tests
                 var popup = branches.GetPopupEditForm();
                 if (!popup.Visible) return;
                 tick.Stop();
-                popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf("9051"), true);
+                foreach (string serial in new[] { "9051", "9052" })
+                    popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf(serial), true);
                 popup.OkButton.PerformClick();
             };
             tick.Start();
@@ -65,16 +70,15 @@ namespace Welvevik.Screens3.Tests
             tick.Dispose();
 
             var rows = Report(form);
-            Assert.Equal(123450m, Assert.Single(rows)["TotalPrice"]);
-            Assert.Equal("شعبه داش", rows[0]["BranchName"]);
+            Assert.Equal(new[] { "شعبه داش 123450", "شعبه دو 50000" }, rows.Select(r => r["BranchName"] + " " + Convert.ToDecimal(r["TotalPrice"]).ToString("0")).OrderBy(r => r));
 
-            // the seasonal report sums it in its season
+            // the seasonal report sums each branch's in its season
             Get<ComboBoxEdit>(form, "comboBoxEdit_ReportType").SelectedIndex = 4;
             rows = Report(form);
             form.Close();
-            Assert.Equal(123450m, Assert.Single(rows)["SumPrice"]);
-            Assert.Equal(1, rows[0]["InvoiceCount"]);
-            Assert.Equal("3 - پاییز", rows[0]["SeasonIndex_SeasonName"]);
+            home.Dispose();
+            Assert.Equal(new[] { 50000m, 123450m }, rows.Select(r => (decimal)r["SumPrice"]).OrderBy(v => v));
+            Assert.All(rows, r => Assert.Equal("3 - پاییز 1", r["SeasonIndex_SeasonName"] + " " + r["InvoiceCount"]));
         }
 
         List<DataRow> Report(Form form)

@@ -1008,5 +1008,21 @@ namespace Welvevik.WinUI.Forms
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
+
+        private void barButtonItem_BranchSalesDashboard_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new BranchSalesDashboardForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
     }
 }

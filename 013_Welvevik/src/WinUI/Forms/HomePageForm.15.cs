@@ -92,6 +92,9 @@ namespace Welvevik.WinUI.Forms
         internal DevExpress.XtraBars.BarButtonItem RemotePrinter;
         internal DevExpress.XtraBars.BarButtonItem Kitchen;
         internal DevExpress.XtraBars.BarButtonItem RestLocation;
+        internal DevExpress.XtraBars.BarButtonItem barButtonItem_InvoiceSKiosk;
+        internal DevExpress.XtraBars.BarButtonItem barButtonItem_KioskS;
+        internal DevExpress.XtraBars.BarButtonItem barButtonItem_KioskS_WithTileControl;
         /// <summary>
         /// Private and named only by number, like barButtonItem3, 4, 6, 1 and 2. It is still added
         /// to the ribbon's Items list with the named buttons.
@@ -234,6 +237,7 @@ namespace Welvevik.WinUI.Forms
         internal BarEditItem barEditItem1;
         internal DevExpress.XtraEditors.Repository.RepositoryItemSearchControl repositoryItemSearchControl2;
         internal BarButtonItem Branches;
+        internal BarButtonItem barButtonItem_BranchSalesDashboard;
         internal BarButtonItem barButtonItem5;
         internal BarButtonItem barButtonItem_BranchSefaresh;
         internal BarButtonItem barButtonItem_SecondMonitorSetting;
@@ -304,6 +308,9 @@ namespace Welvevik.WinUI.Forms
             this.RemotePrinter = new DevExpress.XtraBars.BarButtonItem();
             this.Kitchen = new DevExpress.XtraBars.BarButtonItem();
             this.RestLocation = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_InvoiceSKiosk = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_KioskS = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_KioskS_WithTileControl = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem11 = new DevExpress.XtraBars.BarButtonItem();
             this.DigiScale = new DevExpress.XtraBars.BarButtonItem();
             this.RadinScale = new DevExpress.XtraBars.BarButtonItem();
@@ -424,6 +431,7 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem1 = new DevExpress.XtraBars.BarEditItem();
             this.repositoryItemSearchControl2 = new DevExpress.XtraEditors.Repository.RepositoryItemSearchControl();
             this.Branches = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_BranchSalesDashboard = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_BranchSefaresh = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_SecondMonitorSetting = new DevExpress.XtraBars.BarButtonItem();
@@ -767,6 +775,9 @@ namespace Welvevik.WinUI.Forms
             this.RemotePrinter,
             this.Kitchen,
             this.RestLocation,
+            this.barButtonItem_InvoiceSKiosk,
+            this.barButtonItem_KioskS,
+            this.barButtonItem_KioskS_WithTileControl,
             this.barButtonItem11,
             this.DigiScale,
             this.RadinScale,
@@ -885,6 +896,7 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem_SearchInTopMenu,
             this.barEditItem1,
             this.Branches,
+            this.barButtonItem_BranchSalesDashboard,
             this.barButtonItem5,
             this.barButtonItem_BranchSefaresh,
             this.barButtonItem_SecondMonitorSetting,

@@ -178,6 +178,7 @@ namespace Welvevik.WinUI.Forms
             ribbonPageGroup_Payeh.ItemLinks.Add(Customer);
             ribbonPageGroup_Payeh.ItemLinks.Add(BankAccount);
             ribbonPageGroup_Payeh.ItemLinks.Add(Branches);
+            ribbonPageGroup_Payeh.ItemLinks.Add(barButtonItem_BranchSalesDashboard);
             ribbonPageGroup_Payeh.ItemLinks.Add(DiscountCode);
             ribbonPageGroup_Payeh.ItemLinks.Add(Machin);
             ribbonPageGroup_Payeh.ItemLinks.Add(RFID);
@@ -197,6 +198,9 @@ namespace Welvevik.WinUI.Forms
             ribbonPageGroup_Tools1.Text = "عمومی";
             ribbonPageGroup_KitchenTools.ItemLinks.Add(Kitchen);
             ribbonPageGroup_KitchenTools.ItemLinks.Add(RestLocation);
+            ribbonPageGroup_KitchenTools.ItemLinks.Add(barButtonItem_InvoiceSKiosk, true);
+            ribbonPageGroup_KitchenTools.ItemLinks.Add(barButtonItem_KioskS);
+            ribbonPageGroup_KitchenTools.ItemLinks.Add(barButtonItem_KioskS_WithTileControl);
             ribbonPageGroup_KitchenTools.Name = "ribbonPageGroup_KitchenTools";
             ribbonPageGroup_KitchenTools.ShowCaptionButton = false;
             ribbonPageGroup_KitchenTools.Text = "ابزارهای رستورانی";

@@ -475,6 +475,8 @@ namespace Welvevik.WinUI.Forms
 
                     Branches.Visibility = _BarItemVisibility;
                     Branches.Enabled = false;
+                    barButtonItem_BranchSalesDashboard.Visibility = _BarItemVisibility;
+                    barButtonItem_BranchSalesDashboard.Enabled = false;
                     navBarItem_Branches.Visible = false;
                     navBarItem_Branches.Enabled = false;
                 }

@@ -2173,11 +2173,19 @@ public partial class HomePageForm : RibbonForm
                     break;
             }
 
-            // The Kiosk kit re-shows the kitchen items that editions 13 and 19 hid above. This
-            // block must stay after the switch to override it. A Kiosk match at index 0 does not
-            // count, because the test is "> 0". Other editions keep the kitchen hidden.
+            // The Kiosk kit shows the kiosks' sale items (hidden without it) and re-shows the
+            // kitchen items that editions 13 and 19 hid above. This block must stay after the
+            // switch to override it. A Kiosk match at index 0 does not count, because the test is
+            // "> 0". Other editions keep the kitchen hidden.
             if (SplashForm._Kit.IndexOf("Kiosk") > 0)
             {
+                barButtonItem_InvoiceSKiosk.Visibility = BarItemVisibility.Always;
+                barButtonItem_InvoiceSKiosk.Enabled = true;
+                barButtonItem_KioskS.Visibility = BarItemVisibility.Always;
+                barButtonItem_KioskS.Enabled = true;
+                barButtonItem_KioskS_WithTileControl.Visibility = BarItemVisibility.Always;
+                barButtonItem_KioskS_WithTileControl.Enabled = true;
+
                 // This inner switch has no default case, so for an unknown edition it does nothing
                 // before the return below.
                 switch (TAG_CODE)

@@ -332,6 +332,22 @@ namespace Welvevik.WinUI.Forms
             }
         }
 
+        private void barButtonItem_Kiosk_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Form m_KioskForm = e.Item == barButtonItem_KioskS ? new Kiosk.Forms.KioskS_Form()
+                    : e.Item == barButtonItem_KioskS_WithTileControl ? (Form)new Kiosk.Forms.KioskS_WithTileControlForm()
+                    : new InvoiceSKioskForm();
+                m_KioskForm.MdiParent = Form.ActiveForm;
+                m_KioskForm.Show();
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show(this,exp.Message);
+            }
+        }
+
         private void DashboardRemoteDevices_ItemClick(object sender, ItemClickEventArgs e)
         {
             try

@@ -156,6 +156,36 @@ namespace Welvevik.WinUI.Forms
 			this.RestLocation.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
 			this.RestLocation.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Location_ItemClick);
 			// 
+			// barButtonItem_InvoiceSKiosk
+			// 
+			this.barButtonItem_InvoiceSKiosk.Caption = "کیوسک فروش";
+			this.barButtonItem_InvoiceSKiosk.Id = 185;
+			this.barButtonItem_InvoiceSKiosk.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_InvoiceSKiosk.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_InvoiceSKiosk.Name = "barButtonItem_InvoiceSKiosk";
+			this.barButtonItem_InvoiceSKiosk.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.barButtonItem_InvoiceSKiosk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Kiosk_ItemClick);
+			// 
+			// barButtonItem_KioskS
+			// 
+			this.barButtonItem_KioskS.Caption = "کیوسک فروش - نوار دسته بندی";
+			this.barButtonItem_KioskS.Id = 186;
+			this.barButtonItem_KioskS.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_KioskS.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_KioskS.Name = "barButtonItem_KioskS";
+			this.barButtonItem_KioskS.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.barButtonItem_KioskS.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Kiosk_ItemClick);
+			// 
+			// barButtonItem_KioskS_WithTileControl
+			// 
+			this.barButtonItem_KioskS_WithTileControl.Caption = "کیوسک فروش - کاشی";
+			this.barButtonItem_KioskS_WithTileControl.Id = 187;
+			this.barButtonItem_KioskS_WithTileControl.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_KioskS_WithTileControl.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_KioskS_WithTileControl.Name = "barButtonItem_KioskS_WithTileControl";
+			this.barButtonItem_KioskS_WithTileControl.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.barButtonItem_KioskS_WithTileControl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Kiosk_ItemClick);
+			// 
 			// barButtonItem11
 			// 
 			this.barButtonItem11.Caption = "barButtonItem11";
@@ -1199,6 +1229,15 @@ namespace Welvevik.WinUI.Forms
 			this.Branches.ItemAppearance.Normal.Options.UseFont = true;
 			this.Branches.Name = "Branches";
 			this.Branches.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Branches_ItemClick);
+			// 
+			// barButtonItem_BranchSalesDashboard
+			// 
+			this.barButtonItem_BranchSalesDashboard.Caption = "گزارش فروش شعب";
+			this.barButtonItem_BranchSalesDashboard.Id = 188;
+			this.barButtonItem_BranchSalesDashboard.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_BranchSalesDashboard.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_BranchSalesDashboard.Name = "barButtonItem_BranchSalesDashboard";
+			this.barButtonItem_BranchSalesDashboard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_BranchSalesDashboard_ItemClick);
 			// 
 			// barButtonItem5
 			// 
