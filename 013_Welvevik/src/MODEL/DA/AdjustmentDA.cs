@@ -23,7 +23,7 @@ namespace Welvevik.MODEL.DA
         }
 
         //بررسی وجود کد عامل در عوامل افزاینده/کاهنده
-        public bool IsValidAdjustmentId(string connectionString, int AdjustmentId, bool withMessage = true)
+        public bool IsValidAdjustmentId(string connectionString, int AdjustmentId, bool withMessage = false)
         {
             bool Res = false;
 

@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
             _ConSTR = SplashForm.ConStr;
 		}
 
-        public bool IsValidAccountId(string connectionString, int AccountId, bool withMessage = true)
+        public bool IsValidAccountId(string connectionString, int AccountId, bool withMessage = false)
         {
             bool B = false;
             int a = 0;

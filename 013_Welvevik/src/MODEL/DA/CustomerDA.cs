@@ -21,7 +21,7 @@ namespace Welvevik.MODEL.DA
         {
             _ConSTR = SplashForm.ConStr;
         }
-        public bool IsValidCustomerId(string connectionString, int CustomerId, bool withMessage = true)
+        public bool IsValidCustomerId(string connectionString, int CustomerId, bool withMessage = false)
         {
             bool _IsValid = false;
             int _RowFound = 0;

@@ -423,7 +423,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
             return myDT;
         }
 
-        public bool IsValidProductAgeGroupId(string connectionString, int ProductAgeGroupId, bool withMessage = true)
+        public bool IsValidProductAgeGroupId(string connectionString, int ProductAgeGroupId, bool withMessage = false)
         {
             var isOk = false;
             var theNo = 0;

@@ -19,7 +19,7 @@ namespace Welvevik.MODEL.DA
         {
             _ConSTR = WinUI.Forms.SplashForm.ConStr;
         }
-        public bool IsValidPro_SellTypeId(string connectionString, int Pro_SellTypeId,bool withMessage = true)
+        public bool IsValidPro_SellTypeId(string connectionString, int Pro_SellTypeId,bool withMessage = false)
         {
             bool Result = false;
             int resultBak = 0;

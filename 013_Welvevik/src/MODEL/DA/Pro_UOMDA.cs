@@ -24,7 +24,7 @@ namespace Welvevik.MODEL.DA
         /// مشخص میکند کد محصول وجود دارد یا نه
         /// </summary>
         /// <param name="Pro_UOMId">کد محصول</param>
-        public bool IsValidPro_UOMId(string connectionString, int Pro_UOMId, bool withMessage = true)
+        public bool IsValidPro_UOMId(string connectionString, int Pro_UOMId, bool withMessage = false)
         {
             bool isValid = false;
 

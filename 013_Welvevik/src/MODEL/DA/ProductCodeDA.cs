@@ -22,7 +22,7 @@ namespace Welvevik.MODEL.DA
         }
         #region ProductCodeDA
 
-        public bool IsValidProductCodeId(string connectionString,int ProductCodeId,bool withMessage = true)
+        public bool IsValidProductCodeId(string connectionString,int ProductCodeId,bool withMessage = false)
         {
             bool flag = false;
 

@@ -36,7 +36,7 @@ namespace Welvevik.MODEL.DA
 
         #region IsValideProductId
 
-        public Boolean IsValidProductId(string connectionString, int ProductId, Boolean withMessage = true)
+        public Boolean IsValidProductId(string connectionString, int ProductId, Boolean withMessage = false)
         {
             Boolean result = false;
             int RowEffect = 0;

@@ -28,7 +28,7 @@ namespace Welvevik.MODEL.DA
 
         }
 
-        public bool IsValidProductMainGroupId(string connectionString, int ProductMainGroupId, bool withMessage = true)
+        public bool IsValidProductMainGroupId(string connectionString, int ProductMainGroupId, bool withMessage = false)
         {
             bool RetQR = false;
             int I = 0;

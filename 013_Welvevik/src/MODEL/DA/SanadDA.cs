@@ -27,7 +27,7 @@ namespace Welvevik.MODEL.DA
         /// Uses the connection string passed in rather than _ConSTR, so it can check a voucher in a
         /// database other than the one chosen at startup.
         /// </summary>
-        public bool IsValidSanadId(string connectionString, int SanadId, bool withMessage = true)
+        public bool IsValidSanadId(string connectionString, int SanadId, bool withMessage = false)
         {
             bool result = false;
             int count = 0;

@@ -16,7 +16,7 @@ namespace Welvevik.MODEL.DA
             _ConSTR = Welvevik.WinUI.Forms.SplashForm.ConStr;
         }
 
-        public bool IsValidSarfaslId(string connectionString, int SarfaslId, bool withMessage = true)
+        public bool IsValidSarfaslId(string connectionString, int SarfaslId, bool withMessage = false)
         {
             bool result = false;
             int ss = 0;

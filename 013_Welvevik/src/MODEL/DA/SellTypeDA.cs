@@ -24,7 +24,7 @@ namespace Welvevik.MODEL.DA
 
         #region Function
 
-        public bool IsValidSellTypeId(string connectionString, int SellTypeId, bool withMessage = true)
+        public bool IsValidSellTypeId(string connectionString, int SellTypeId, bool withMessage = false)
         {
 
             bool result = false;

@@ -16,7 +16,7 @@ namespace Welvevik.MODEL.DA
             _ConSTR = WinUI.Forms.SplashForm.ConStr;
         }
         #region IsValidUserId
-        public bool IsValidUserId(string connectionString, int UserId, bool withMessage = true)
+        public bool IsValidUserId(string connectionString, int UserId, bool withMessage = false)
         {
             bool result = false;
             int Id = 0;

@@ -193,7 +193,7 @@ namespace Welvevik.WinUI.List
                     // For 103 and 401, Description holds the customer id as digits. Text that is
                     // not a whole number makes Convert.ToInt32 throw here.
                     int myCustomerId = Convert.ToInt32(mySarfasl.Description);
-                    if (!m_CustomerDA.IsValidCustomerId(myTargetConStr, myCustomerId, false))
+                    if (!m_CustomerDA.IsValidCustomerId(myTargetConStr, myCustomerId))
                     {
                         CustomerData my_CustomerData = m_CustomerDA.GetByIdByDapper(myCustomerId);
                         // SabtCustomer adds its own result entry when the customer insert fails,
