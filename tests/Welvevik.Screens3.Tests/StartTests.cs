@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
@@ -79,16 +80,76 @@ namespace Welvevik.Screens3.Tests
             finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + old + "]\nGO\nDROP DATABASE [" + other + "]"); }
         }
 
-        /// <summary> answers the file dialog behind an XtraOpen/SaveFileDialog (Mono's own) with <paramref name="path"/> </summary>
-        static void FileAnswer(object dialog, string path, Action open)
+        /// <summary>
+        /// issue 33: the transfer of documents, opened from the menu, takes a voucher on a party that the other company
+        /// lacks there with the party, and says nothing of it
+        /// </summary>
+        [Fact]
+        public void TheTransferOfDocumentsTakesAPartyNewToTheOtherCompany()
         {
-            var d = Get<FileDialog>(dialog, "d");
+            string target = Name.ToLower() + "t", targetConStr = global::Welvevik.Tests.Database.Server + "Initial Catalog=" + target + ";";
+            global::Welvevik.Tests.Database.Run(Master, "IF DB_ID('" + target + "') IS NOT NULL DROP DATABASE [" + target + "]\nGO\nCREATE DATABASE [" + target + "]");
+            foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
+                global::Welvevik.Tests.Database.Run(targetConStr, System.IO.File.ReadAllText(System.IO.Path.Combine(global::Welvevik.Tests.Database.FindSchema(), file)));
+            // both companies have their opening voucher (the other's has taken transfers before) and the party's city
+            string opening = "if not exists (select * from Sanad) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" +
+                DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')\nif not exists (select * from City where CityCode = 1) insert into City (CityCode, CityName, StateCode, StateName) values (1, N'تهران', 1, N'تهران')";
+            global::Welvevik.Tests.Database.Run(targetConStr, opening);
+            db.Sql(opening);
+            new Welvevik.MODEL.DA.CustomerDA().InsertByDapper(new Welvevik.MODEL.DATA.CustomerData
+            {
+                CityCode = 1, CreateByUserId = 1, Col_Code_Bed = "103", Moien_Code_Bed = "0077", Tafzili_Code_Bed = "", Col_Code_Bes = "401", Moien_Code_Bes = "0077", Tafzili_Code_Bes = "",
+                ContactDate = DateTime.Today, BirthDay = DateTime.Today, CustomerCode = "T-77", FullName = "طرف انتقال", IsActive = true, Foroosh = true
+            });
+            var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = new Welvevik.MODEL.DA.SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "سند انتقال", StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "", Tafzili_Code = "", Bed = 700, CommentLine = "", TypeLine = "" });
+            sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "103", Moien_Code = "0077", Tafzili_Code = "", Bes = 700, CommentLine = "", TypeLine = "" });
+            Assert.True(new Welvevik.MODEL.DA.SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
+            try
+            {
+                Start(select => Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = Name.ToLower(), () =>
+                {
+                    var home = new HomePageForm();
+                    var link = Get<NavBarItem>(home, "navBarItem_TransferAsnad");
+                    (link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick();
+                    // the invoices it lists as it opens, then the vouchers
+                    var list = Open(Application.OpenForms.OfType<Welvevik.WinUI.List.TransferAsnadList>().Single());
+                    Get<ComboBoxEdit>(list, "comboBoxEdit_SanadType").SelectedIndex = 1;
+                    Get<RadioGroup>(list, "radioGroup_Date").SelectedIndex = 4;
+                    Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (!Column(list, "Comment").Contains("سند انتقال") && DateTime.Now < until) Application.DoEvents();
+                    Focus(list, "Comment", "سند انتقال");
+                    var view = Get<GridView>(list, "gridView1");
+                    view.ClearSelection();
+                    view.SelectRow(view.FocusedRowHandle);
+                    db.Messages.Clear();
+                    Dialog<ResultOfEnteghalAsnadForm>(() => Dialog<SelectDatabaseForTransferAsnadForm>(() => Get<BarButtonItem>(list, "barButtonItem_DoTransfer").PerformClick(), select =>
+                    {
+                        Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = target;
+                        Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
+                    }), result => result.Close());
+                    list.Close();
+                    home.Dispose();
+                });
+                Assert.DoesNotContain(db.Messages, m => m.Contains("Sequence contains no elements"));
+                Assert.Equal(1, Scalar(targetConStr, "select count(*) from Customer where CustomerCode = 'T-77'"));
+                Assert.Equal(1, Scalar(targetConStr, "select count(*) from Sanad where Comment = N'سند انتقال'"));
+            }
+            finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + target + "]"); }
+        }
+
+        /// <summary> answers the file dialog that <paramref name="open"/> shows (Mono's own) with <paramref name="path"/> </summary>
+        static void FileAnswer(string path, Action open)
+        {
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
-                var name = Get<ComboBox>(d, "fileNameComboBox");
-                if (!name.Visible) return;
+                var shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (shown == null) return;
                 timer.Stop();
+                var d = Get<FileDialog>(shown, "owner");
+                var name = Get<ComboBox>(d, "fileNameComboBox");
                 name.Text = path;
                 Get<Button>(d, "openSaveButton").PerformClick();
             };
@@ -111,14 +172,14 @@ namespace Welvevik.Screens3.Tests
                 XtraMessageBox.Answer = (text, caption, buttons) => { db.Messages.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.Cancel; };
                 var form = new BackupRestoreForm();
                 form.Show();
-                FileAnswer(Get<XtraSaveFileDialog>(form, "xtraSaveFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_GetBackup").PerformClick());
+                FileAnswer(bak, () => Get<SimpleButton>(form, "simpleButton_GetBackup").PerformClick());
                 var until = DateTime.Now.AddSeconds(60);
                 while (!form.IsDisposed && DateTime.Now < until) Application.DoEvents();
                 Assert.Contains("با موفقیت پشتیبان گرفته شد", db.Messages);
                 db.Sql("delete from Sanad where Comment = N'سند بازگردانی'");
                 form = new BackupRestoreForm();
                 form.Show();
-                FileAnswer(Get<XtraOpenFileDialog>(form, "xtraOpenFileDialog1"), bak, () => Get<SimpleButton>(form, "simpleButton_Restore").PerformClick());
+                FileAnswer(bak, () => Get<SimpleButton>(form, "simpleButton_Restore").PerformClick());
                 form.Close();
                 Assert.Equal(0, vouchers());
             }
@@ -177,8 +238,12 @@ namespace Welvevik.Screens3.Tests
             UserLookAndFeel.Default.SkinName = "DevExpress Style";
         }
 
+        /// <summary>
+        /// the scheduler opens; both music album items open the album (issue 33), which keeps a file picked in
+        /// MultimediaForm with its bytes, edits it, makes a play list of it and deletes both
+        /// </summary>
         [Fact]
-        public void TheSchedulerAndTheMusicAlbumOpenWithTheirControls()
+        public void TheSchedulerOpensAndTheMusicAlbumKeepsItsFilesAndPlayLists()
         {
             var home = new HomePageForm();
             Func<Action, Form> opened = click =>
@@ -190,16 +255,44 @@ namespace Welvevik.Screens3.Tests
             var scheduler = opened(Get<BarButtonItem>(home, "barButtonItem_Scheduler").PerformClick);
             Assert.Single(scheduler.Controls.OfType<DevExpress.XtraScheduler.SchedulerControl>());
             scheduler.Close();
-            var album = opened(Get<BarButtonItem>(home, "barButtonItem_Player").PerformClick);
             var link = Get<NavBarItem>(home, "navBarItem_Player");
-            var album2 = opened((link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick);
-            foreach (var f in new[] { album, album2 })
+            Assert.IsType<myPlayerForm>(opened((link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick)).Close();
+            var album = Assert.IsType<myPlayerForm>(opened(Get<BarButtonItem>(home, "barButtonItem_Player").PerformClick));
+
+            string song = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Name + ".mp3"), file = "FileName = '" + Name + ".mp3'";
+            System.IO.File.WriteAllBytes(song, new byte[] { 1, 2, 3 });
+            // Mono's file dialog starts in the desktop folder (the form's c:\ is not there), which must exist
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            Dialog<MultimediaForm>(() => Get<BarButtonItem>(album, "barButtonItem_New").PerformClick(), form =>
             {
-                Assert.IsType<MultimediaForm>(f);
-                Get<TextEdit>(f, "textEdit_FileName");
-                Get<ComboBoxEdit>(f, "comboBoxEdit_CategoryName");
-                f.Close();
-            }
+                FileAnswer(song, () => Get<SimpleButton>(form, "simpleButton_FileName").PerformClick());
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Focus(album, "FileName", Name + ".mp3");
+            Dialog<MultimediaForm>(() => Get<BarButtonItem>(album, "barButtonItem_Edit").PerformClick(), form =>
+            {
+                Get<CheckEdit>(form, "checkEdit_Favorite").Checked = true;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(3L, Convert.ToInt64(Scalar(db.ConStr, "select datalength(Attachment) from Multimedia where Favorite = 1 and " + file)));
+
+            var view = Get<GridView>(album, "gridView1");
+            view.ClearSelection();
+            view.SelectRow(view.FocusedRowHandle);
+            Dialog<MultimediaPlayListForm>(() => Get<BarButtonItem>(album, "barButtonItem_NewPlayList").PerformClick(), form =>
+            {
+                Get<ComboBoxEdit>(form, "comboBoxEdit_MultimediaPlayListName").EditValue = "صبح";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            Func<object> played = () => Scalar(db.ConStr, "select count(*) from MultimediaPlayList l join MultimediaPlayListItem i on i.MultimediaPlayListId = l.MultimediaPlayListId where l.MultimediaPlayListName = N'صبح' and i." + file);
+            Assert.Equal(1, played());
+            Get<GridView>(album, "gridView_Down").FocusedRowHandle = 0;
+            Get<BarButtonItem>(album, "barButtonItem_DeleteFromPlayList").PerformClick();
+            Assert.Equal(0, played());
+            Assert.Equal(0, Scalar(db.ConStr, "select count(*) from MultimediaPlayList"));
+            Get<BarButtonItem>(album, "barButtonItem_Delete").PerformClick();
+            Assert.Equal(0, Scalar(db.ConStr, "select count(*) from Multimedia where " + file));
+            album.Close();
             home.Dispose();
         }
 

@@ -705,7 +705,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new MultimediaForm
+                var _Form = new myPlayerForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -901,7 +901,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new MultimediaForm
+                var _Form = new myPlayerForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -998,6 +998,22 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 var _Form = new Welvevik.WinUI.List.BranchesList(false)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_BranchSalesDashboard_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new BranchSalesDashboardForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
