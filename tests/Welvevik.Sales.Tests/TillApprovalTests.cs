@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
@@ -30,7 +28,7 @@ namespace Welvevik.Sales.Tests
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
         /// <summary>
-        /// a quick sale paid in cash, saved by its cashier through the quick-sale list's Other (SaveSeparateByDateForm),
+        /// a quick sale paid in cash, saved by its cashier through the quick-sale list's Other (SaveSeparateByDateForm, its button clicked),
         /// is approved as the main window's till approval opens TaeedeSandoghForm: it becomes a sale invoice whose
         /// voucher takes the cash, and it moves from the quick sales into their archive
         /// </summary>
@@ -64,9 +62,10 @@ namespace Welvevik.Sales.Tests
             {
                 var days = Get<GridView>(form, "gridView1");
                 for (var until = DateTime.Now.AddSeconds(20); days.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
-                days.FocusedRowHandle = 0;
-                form.GetType().GetMethod("RepositoryItemButtonEdit1_ButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { new ButtonEdit(), new ButtonPressedEventArgs(new EditorButton()) });
+                // the day's "ذخیره صندوق" button clicked with the mouse
+                var grid = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", Hidden).GetValue(Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1"));
+                var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "ذخیره صندوق").Index, 0, false);
+                Click(grid, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                 form.Close();
             });
             list.Close();

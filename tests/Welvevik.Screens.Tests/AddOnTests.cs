@@ -117,7 +117,7 @@ namespace Welvevik.Screens.Tests
             var labels = new List<string>();
             Press<SefareshChapForm>(list, "barButtonItem_New", form =>
             {
-                InputTests.Click(Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Controls[0]);
+                Click(Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Controls[0]);
                 var view = Get<GridView>(form, "gridView1");
                 var row = (DataGridView)typeof(GridControl).GetField("NewItemRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view.GridControl);
                 foreach (string name in new[] { "panelControl_Top", "panelControl2", "panelControl_IsTolidFormul", "panelControl_Price" })
@@ -129,11 +129,11 @@ namespace Welvevik.Screens.Tests
                 foreach (string code in new[] { "chap-1", "chap-2" })
                 {
                     var cell = row.GetCellDisplayRectangle(row.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns["ProductCode"]).Index, 0, false);
-                    InputTests.Click(row, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    Click(row, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                     InputTests.Type(row, code);
                     InputTests.Type(row, "{ENTER}");
-                    for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) InputTests.Pump(100);
-                    InputTests.Click(Get<SimpleButton>(form, "simpleButton_PopupContainerEdit_ProductCode_Taeed"));
+                    for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) Pump(100);
+                    Click(Get<SimpleButton>(form, "simpleButton_PopupContainerEdit_ProductCode_Taeed"));
                 }
                 for (int r = 0; r < view.DataRowCount; r++) codes.Add(Convert.ToString(view.GetRowCellValue(r, "ProductCode")));
                 Dialog<PrintBarcodeListiForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_PrintBarcodeListi").PerformClick(), print =>

@@ -25,25 +25,6 @@ namespace Welvevik.Screens.Tests
         readonly Screens db;
         public InputTests(Screens db) { this.db = db; }
 
-        const BindingFlags Hidden = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        static readonly Type Xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-        static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-
-        /// <summary> a message as X gives it, put in the program's queue (a click, the close box) </summary>
-        static void Post(Control c, int msg, int w, Point at) => Xplat.GetMethod("PostMessage", Hidden, null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null)
-            .Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, msg), (IntPtr)w, (IntPtr)((at.Y << 16) | at.X) });
-
-        internal static void Pump(int ms) { var until = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < until) Application.DoEvents(); }
-
-        /// <summary> the left button pressed and let go over the control (a simple button's is the one inside it) </summary>
-        internal static void Click(Control c, Point? at = null)
-        {
-            if (c is SimpleButton) c = c.Controls[0];
-            Post(c, 0x201, 1, at ?? new Point(c.Width / 2, c.Height / 2));
-            Post(c, 0x202, 0, at ?? new Point(c.Width / 2, c.Height / 2));
-            Pump(300);
-        }
-
         /// <summary> keys typed (SendKeys' notation): the key events X gives, to the window that has the focus </summary>
         internal static void Type(Control c, string keys)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -95,6 +96,25 @@ namespace Welvevik.Screens.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public const BindingFlags Hidden = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        public static readonly Type Xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+        static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+
+        /// <summary> a message as X gives it, put in the program's queue (a click, the close box) </summary>
+        public static void Post(Control c, int msg, int w, Point at) => Xplat.GetMethod("PostMessage", Hidden, null, new[] { typeof(IntPtr), Msg, typeof(IntPtr), typeof(IntPtr) }, null)
+            .Invoke(null, new object[] { c.Handle, Enum.ToObject(Msg, msg), (IntPtr)w, (IntPtr)((at.Y << 16) | at.X) });
+
+        public static void Pump(int ms) { var until = DateTime.Now.AddMilliseconds(ms); while (DateTime.Now < until) Application.DoEvents(); }
+
+        /// <summary> the left button pressed and let go over the control (a simple button's is the one inside it) </summary>
+        public static void Click(Control c, Point? at = null)
+        {
+            if (c is SimpleButton) c = c.Controls[0];
+            Post(c, 0x201, 1, at ?? new Point(c.Width / 2, c.Height / 2));
+            Post(c, 0x202, 0, at ?? new Point(c.Width / 2, c.Height / 2));
+            Pump(300);
         }
 
         /// <summary> the list shown as the menu shows it, its rows loaded </summary>

@@ -239,7 +239,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     foreach (var i in cbi.Items) cb.Items.Add(i);
                     dc = cb;
                 }
-                else if (c.ColumnEdit != null && c.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit) && !fields.Contains(c.FieldName)) dc = new DataGridViewButtonColumn { Text = ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons.Count > 0 ? ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons[0].Face : "...", UseColumnTextForButtonValue = true };
+                // a button editor draws a button over a column not in the data, and over any column when it hides its text (HideTextEditor: only the button shows)
+                else if (c.ColumnEdit != null && c.ColumnEdit.GetType() == typeof(RepositoryItemButtonEdit) && (!fields.Contains(c.FieldName) || ((RepositoryItemButtonEdit)c.ColumnEdit).TextEditStyle == TextEditStyles.HideTextEditor)) dc = new DataGridViewButtonColumn { Text = ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons.Count > 0 ? ((RepositoryItemButtonEdit)c.ColumnEdit).Buttons[0].Face : "...", UseColumnTextForButtonValue = true };
                 else dc = new DataGridViewTextBoxColumn();
                 dc.Tag = c;
                 dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
