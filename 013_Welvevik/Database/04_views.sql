@@ -14,13 +14,13 @@ SELECT m.InvoiceId, m.SanadId, m.AnbarId, m.ProductId, m.InvoiceDate, m.TimeUser
     p.ProductName, m.Description, m.InvoiceDescription, c.FullName AS CustomerName, p.ProductCode, u.UserName, m.NoeSanad,
     a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, m.ExpenseCenterId, m.ProductArea, m.CustomerId
 FROM (SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.TimeUser, i.InvoiceType, i.InvoiceNumber,
-        CASE WHEN i.InvoiceType IN ('K', 'Y', 'G') THEN 1 ELSE 0 END AS Dar, ii.Few, ii.FewInUOM, ii.Price, ii.TotalPrice, ii.AvePurchasePrice,
+        CASE WHEN i.InvoiceType IN ('K', 'Y', 'G', 'W') THEN 1 ELSE 0 END AS Dar, ii.Few, ii.FewInUOM, ii.Price, ii.TotalPrice, ii.AvePurchasePrice,
         ii.Description, i.Description AS InvoiceDescription, i.CustomerId, i.UserId, ISNULL(ii.ExpenseCenterId, 0) AS ExpenseCenterId, ii.ProductArea,
         CASE i.InvoiceType WHEN 'F' THEN 'فروش' WHEN 'K' THEN 'خرید' WHEN 'X' THEN 'برگشت از خرید' WHEN 'Y' THEN 'برگشت از فروش' WHEN 'Z' THEN 'ضایعات'
-            WHEN 'Q' THEN 'مصرفی' WHEN 'R' THEN 'فروش رستوران' WHEN 'G' THEN 'حواله ورود به انبار' WHEN 'H' THEN 'حواله خروج از انبار' ELSE 'فروش' END AS NoeSanad
+            WHEN 'Q' THEN 'مصرفی' WHEN 'R' THEN 'فروش رستوران' WHEN 'G' THEN 'حواله ورود به انبار' WHEN 'H' THEN 'حواله خروج از انبار' WHEN 'W' THEN 'برگشت از فروش فوری' ELSE 'فروش' END AS NoeSanad
     FROM dbo.InvoiceItem AS ii
         INNER JOIN dbo.Invoice AS i ON ii.InvoiceId = i.InvoiceId
-    WHERE i.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z', 'Q', 'R', 'G', 'H', 'D')
+    WHERE i.InvoiceType IN ('F', 'K', 'X', 'Y', 'Z', 'Q', 'R', 'G', 'H', 'S', 'D', 'W')
     UNION ALL
     SELECT h.PreInvoiceId, h.SanadId, it.AnbarId, it.ProductId, h.PreInvoiceDate, h.TimeUser, h.PreInvoiceType, h.PreInvoiceNumber,
         CASE WHEN h.PreInvoiceType = 'B' THEN 1 ELSE 0 END, it.FirstFew, it.FewInUOM, 0, 0, it.AvePurchasePrice,

@@ -28,9 +28,10 @@ namespace Welvevik.Sales.Tests
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
         /// <summary>
-        /// a quick sale paid in cash, saved by its cashier through the quick-sale list's Other (SaveSeparateByDateForm, its button clicked),
-        /// is approved as the main window's till approval opens TaeedeSandoghForm: it becomes a sale invoice whose
-        /// voucher takes the cash, and it moves from the quick sales into their archive
+        /// a quick sale paid in cash and a return of part of it, saved by their cashier through the quick-sale list's Other
+        /// (SaveSeparateByDateForm, its button clicked), are approved as the main window's till approval opens TaeedeSandoghForm:
+        /// the sale becomes a sale invoice whose voucher takes the cash, the quick sales move into their archive, and the
+        /// stock moves once, by the sale less the return
         /// </summary>
         [Fact]
         public void QuickSaleSavedByItsCashierIsApprovedAndArchived()
@@ -48,8 +49,14 @@ namespace Welvevik.Sales.Tests
             Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 8)");
             // the cashier, with the rights to the quick-sale list's Other and to save his sales
             int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار', N'', 0, 1)");
-            int sale = Id("insert into SpeedInvoice (CustomerId, UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (" + customer + ", " + cashier + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', 'S', 2, 8000, 8000, 8000)");
-            Scalar("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + sale + ", " + anbar + ", " + product + ", 'T-93', " + uom + ", " + uom + ", 1, 2, 4000, 8000, 8000)");
+            // two sold, and one of them brought back (the quick-sale return, W)
+            int sale = 0;
+            foreach (var (type, few) in new[] { ('S', 2), ('W', 1) })
+            {
+                int id = Id("insert into SpeedInvoice (CustomerId, UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd) values (" + customer + ", " + cashier + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', '" + type + "', " + few + ", " + few * 4000 + ", " + few * 4000 + ", " + few * 4000 + ")");
+                Scalar("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + id + ", " + anbar + ", " + product + ", 'T-93', " + uom + ", " + uom + ", 1, " + few + ", 4000, " + few * 4000 + ", " + few * 4000 + ")");
+                if (type == 'S') sale = id;
+            }
 
             // the cashier saves his day's sales (his own only: he is no supervisor)
             var manager = HomePageForm.CurrentUser_Data;
@@ -89,6 +96,9 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from SpeedInvoice where SpeedInvoiceId = " + sale)));
             Assert.Equal("S", Scalar("select InvoiceType from OldSpeedInvoice where SpeedInvoiceId = " + sale));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select i.Few from OldSpeedInvoiceItem i join OldSpeedInvoice o on o.OldSpeedInvoiceId = i.OldSpeedInvoiceId where o.SpeedInvoiceId = " + sale)));
+            // the approved sale takes its stock and the return brings its back, once each, on the stock ledger too
+            Assert.Equal(7m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
+            Assert.Equal(-1m, Convert.ToDecimal(Scalar("select isnull(sum(Varedeh) - sum(Sadereh), 0) from ProductKardexAll where ProductId = " + product)));
         }
     }
 }

@@ -176,6 +176,8 @@ namespace Welvevik.MODEL.DA
                                         case 'R':
                                         case 'X':
                                         case 'Z':
+                                        case 'S':
+                                        case 'D':
 
                                             if (_InvoiceData.InvoiceItem[i].TheProduct.Model == "#*Not_Article*#" || _InvoiceData.ExpenseCenterId != 0)
                                                 continue;
@@ -195,6 +197,7 @@ namespace Welvevik.MODEL.DA
                                             break;
                                         case 'K':
                                         case 'Y':
+                                        case 'W':
 
                                             if (_InvoiceData.InvoiceItem[i].TheProduct.Model != "#*Not_Article*#" && _InvoiceData.ExpenseCenterId == 0)
                                             {

@@ -285,13 +285,17 @@ namespace Welvevik.MODEL.DA
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
 
-        /// <summary> stock leaves the warehouse on these types and comes in on K and Y (Delete does the reverse) </summary>
+        /// <summary>
+        /// stock leaves the warehouse on these types and comes in on K, Y and W (Delete does the reverse); the quick sales
+        /// (S, D) and their returns (W) move it when the till approval saves them, as they leave the pending quick
+        /// sales that SumFewInForiSD/SumFewInForiW count apart
+        /// </summary>
         static int StockSign(char InvoiceType)
         {
             switch (InvoiceType)
             {
-                case 'F': case 'Q': case 'R': case 'X': case 'Z': return -1;
-                case 'K': case 'Y': return 1;
+                case 'F': case 'Q': case 'R': case 'X': case 'Z': case 'S': case 'D': return -1;
+                case 'K': case 'Y': case 'W': return 1;
                 default: return 0;
             }
         }
