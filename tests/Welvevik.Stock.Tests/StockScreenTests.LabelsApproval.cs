@@ -33,6 +33,8 @@ namespace Welvevik.Stock.Tests
                 .SelectMany(p => p.Controls.OfType<DataGridView>().Select(g => (DataTable)g.DataSource))
                 .SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => r.Table.Columns.Contains("ProductCode") && Convert.ToString(r["ProductCode"]) == "L-1");
             Assert.Equal(2, labels.Count());
+            // each label names the product's main group
+            Assert.All(labels, r => Assert.Equal("گروه انبار لیبل", r["ProductMainGroupName"]));
             preview.Close();
             form.Close();
         }

@@ -12,7 +12,7 @@ using Dapper;
 namespace Welvevik.MODEL.DA
 {
     /// <summary>
-    /// Product subgroups (table ProductSubGroup), written from its callers: read one subgroup by id.
+    /// Product subgroups (table ProductSubGroup), written from its callers: read one subgroup by id, with its main group.
     /// </summary>
     public class ProductSubGroupDA
     {
@@ -40,6 +40,8 @@ namespace Welvevik.MODEL.DA
 
                     ProductSubGroup_Data = con.Query<ProductSubGroupDATA>(SQLSelect, new { ProductSubGroupId = productSubGroupId }).FirstOrDefault();
                 }
+                if (ProductSubGroup_Data != null)
+                    ProductSubGroup_Data.TheProductMainGroup = new ProductMainGroupDA(_ConSTR).GetByIdByDapper(ProductSubGroup_Data.ProductMainGroupId);
             }
             catch (Exception e)
             {
