@@ -314,6 +314,55 @@ namespace Welvevik.Accounting.Tests
             form.Close();
         }
 
+        /// <summary> our cheques not collected, as the general reports' cheque list (CommonReportForm) shows them </summary>
+        internal static System.Collections.Generic.List<string> OurCheques()
+        {
+            var report = new Welvevik.WinUI.Forms.PreviewReportResult.CommonReportCheck_previewReportResultForm(0, 1, 0, null, false, "", "", "وصول نشده", "");
+            report.Show();
+            var until = DateTime.Now.AddSeconds(20);
+            while (Get<DevExpress.XtraGrid.GridControl>(report, "gridControl1").DataSource == null && DateTime.Now < until) Application.DoEvents();
+            var numbers = Column(report, "CheckNumber");
+            report.Close();
+            return numbers;
+        }
+
+        [Fact]
+        public void ChequePaidToAPartyThroughAutoMaliFormIsAmongOurCheques()
+        {
+            // vouchers 1 and 2 are the opening ones (cheques paid on voucher 2 are the opening period's)
+            OpeningVouchers();
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("AM-2");
+            int account = BankAccount("سپه", "5005");
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('555001', N'', " + account + ", 1, 0, 0, 0)");
+            var form = new AutoMaliForm(true);
+            form.Show();
+            Application.DoEvents();
+            // paid to the party, by one cheque of the business's account
+            Get<RadioGroup>(form, "radioGroup_Amaliyat").SelectedIndex = 4;
+            Get<LookUpEdit>(form, "lookUpEdit_FromSarfasl").EditValue = customer;
+            Get<TextEdit>(form, "textEdit_MablaghLandevaniNew").EditValue = 700000m;
+            var cheques = Get<ButtonEdit>(form, "textEdit_Check");
+            Dialog<AutomaliCheckOutList>(() => cheques.PerformClick(cheques.Properties.Buttons[0]), list =>
+            {
+                Dialog<AutomaliCheckOutForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), cheque =>
+                {
+                    Get<LookUpEdit>(cheque, "lookUpEdit_AccountNumber").EditValue = account;
+                    Get<TextEdit>(cheque, "textEdit_CheckNumber").EditValue = "555001";
+                    Get<TextEdit>(cheque, "textEdit_Price").EditValue = 700000m;
+                    Get<SimpleButton>(cheque, "simpleButton_Taeed").PerformClick();
+                    cheque.Close();
+                });
+                Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            });
+            db.Answer = DialogResult.Yes;
+            Dialog<AutoMaliAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), accept =>
+                Dialog<SabtSanadForm>(() => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick(), sabt => sabt.Close()));
+            db.Answer = DialogResult.OK;
+            form.Close();
+            Assert.True(OurCheques().Contains("555001"), string.Join("\n", db.Messages));
+        }
+
         [Fact]
         public void PreviousYearChequesAreKeptThroughTheirList()
         {
@@ -392,6 +441,7 @@ namespace Welvevik.Accounting.Tests
                 save(form, "666001");
             });
             Assert.True(Column(list, "CheckNumber").Contains("666001"), string.Join("\n", db.Messages));
+            Assert.Contains("666001", OurCheques());
 
             Focus(list, "CheckNumber", "666001");
             Press<AvvaleDoreCheckOutForm>(list, "barButtonItem_Edit", form => save(form, "666002"));

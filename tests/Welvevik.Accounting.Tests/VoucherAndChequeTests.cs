@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
-using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
@@ -87,12 +86,7 @@ namespace Welvevik.Accounting.Tests
             Assert.True(800000m == Sum("Bed", id, "Col_Code = '103' and Moien_Code = '0071'"), string.Join("\n", db.Messages));
             Assert.Equal(800000m, Sum("Bes", id, "Col_Code = '402'"));
 
-            var report = new CommonReportCheck_previewReportResultForm(0, 1, 0, null, false, "", "", "وصول نشده", "");
-            report.Show();
-            var until = DateTime.Now.AddSeconds(20);
-            while (Get<DevExpress.XtraGrid.GridControl>(report, "gridControl1").DataSource == null && DateTime.Now < until) Application.DoEvents();
-            Assert.Contains("222001", Column(report, "CheckNumber"));
-            report.Close();
+            Assert.Contains("222001", AccountingTests.OurCheques());
         }
     }
 }

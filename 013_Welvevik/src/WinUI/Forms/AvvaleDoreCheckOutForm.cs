@@ -396,7 +396,7 @@ namespace Welvevik.WinUI.Forms
                 Check_Data.AccountIdSource = myAccount.AccountId;
                 Check_Data.AccountIdDest = 0;
                 Check_Data.CustomerDestId = Convert.ToInt32(lookUpEdit_CustomerDest.EditValue);
-                Check_Data.CustomerSourceId = 0;
+                Check_Data.CustomerSourceId = 1;
                 Check_Data.LandevanSanadId = 0;
 
                 // PardakhtSanadId = 2 is what puts this cheque in the grid: GetcheckPardakhti
@@ -749,7 +749,7 @@ namespace Welvevik.WinUI.Forms
                 Check_Data.AccountIdSource = myAccount.AccountId;
                 Check_Data.AccountIdDest = 0;
                 Check_Data.CustomerDestId = Convert.ToInt32(lookUpEdit_CustomerDest.EditValue);
-                Check_Data.CustomerSourceId = 0;
+                Check_Data.CustomerSourceId = 1;
                 Check_Data.LandevanSanadId = 0;
 
                 Check_Data.PardakhtSanadId = 2;
