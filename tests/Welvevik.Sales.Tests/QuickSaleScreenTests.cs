@@ -33,10 +33,10 @@ namespace Welvevik.Sales.Tests
 
         /// <summary>
         /// menu job: a quick sale made through InvoiceSForm, opened by New on its list, is saved with its item and
-        /// paid in cash; an empty invoice and one without a party are refused first
+        /// paid in cash, then deleted from the list into the deleted sales; an empty invoice and one without a party are refused first
         /// </summary>
         [Fact]
-        public void QuickSaleIsSavedFromItsList()
+        public void QuickSaleIsSavedAndDeletedFromItsList()
         {
             int customer = db.Customer("C-S1");
             db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
@@ -85,6 +85,10 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(few * 1000, Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice")));
             // the list shows the saved invoice once the form has closed
             Assert.Single(Column(list, "TotalPrice"));
+            int id = Convert.ToInt32(Scalar("select SpeedInvoiceId from SpeedInvoice"));
+            Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
+            Assert.True(0 == Column(list, "TotalPrice").Count, string.Join("\n", db.Messages));
+            Assert.Equal(few, Convert.ToDecimal(Scalar("select i.Few from SpeedInvoiceDeletedItem i join SpeedInvoiceDeleted d on d.SpeedInvoiceDeletedId = i.SpeedInvoiceDeletedId where d.SpeedInvoiceId = " + id)));
             list.Close();
         }
     }

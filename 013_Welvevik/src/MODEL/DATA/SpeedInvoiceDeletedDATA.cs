@@ -40,9 +40,9 @@ namespace Welvevik.MODEL.DATA
         public decimal TotalPrice { get; set; }
         public decimal TotalProduct { get; set; }
         public int UserId { get; set; }
-        public IList<SpeedInvoiceDeletedItemDATA> theSpeedInvoiceItem { get; set; }
-        public IList<SpeedInvoiceDeletedAdjustmentDATA> TheSpeedInvoiceAdjustment { get; set; }
-        public SpeedInvoiceDeletedVasetehDATA TheSpeedInvoiceVaseteh { get; set; }
+        public IList<SpeedInvoiceDeletedItemDATA> theSpeedInvoiceItem { get; set; } = new List<SpeedInvoiceDeletedItemDATA>();
+        public IList<SpeedInvoiceDeletedAdjustmentDATA> TheSpeedInvoiceAdjustment { get; set; } = new List<SpeedInvoiceDeletedAdjustmentDATA>();
+        public SpeedInvoiceDeletedVasetehDATA TheSpeedInvoiceVaseteh { get; set; } = new SpeedInvoiceDeletedVasetehDATA();
         public DateTime DeletedDate { get; set; }
         public string DeletedTime { get; set; }
         public int DelByUser { get; set; }
