@@ -30,8 +30,8 @@ namespace Welvevik.Sales.Tests
         /// <summary>
         /// a quick sale paid in cash and a return of part of it, saved by their cashier through the quick-sale list's Other
         /// (SaveSeparateByDateForm, its button clicked), are approved as the main window's till approval opens TaeedeSandoghForm:
-        /// the sale becomes a sale invoice whose voucher takes the cash, the quick sales move into their archive, and the
-        /// stock moves once, by the sale less the return
+        /// the sale becomes a sale invoice whose voucher takes the cash, the return one whose voucher pays it out as a sale
+        /// return, the quick sales move into their archive, and the stock moves once, by the sale less the return
         /// </summary>
         [Fact]
         public void QuickSaleSavedByItsCashierIsApprovedAndArchived()
@@ -44,8 +44,8 @@ namespace Welvevik.Sales.Tests
             int anbar = Id("insert into Anbar (AnbarName) values (N'صندوق 93')");
             int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'خشکبار', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی 93')") + ")");
             int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive) values (N'پسته', 'T-93', " + uom + ", " + anbar + ", " + group + ", 4000, 1)");
-            // every product sold at this till has its sales account (the other tests' too: their saved sales are approved with it)
-            Scalar("update Product set SarfaslIdForForosh = " + sales + " where SarfaslIdForForosh is null");
+            // every product sold at this till has its sales account and the sale-return account the product form gives (the other tests' too: their saved sales are approved with them)
+            Scalar("update Product set SarfaslIdForForosh = " + sales + ", SarfaslIdForBarForosh = (select SarfaslId from Sarfasl where SarfaslCode = '9020001') where SarfaslIdForForosh is null");
             Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 8)");
             // the cashier, with the rights to the quick-sale list's Other and to save his sales
             int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار', N'', 0, 1)");
@@ -93,6 +93,10 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(8000m, Convert.ToDecimal(Scalar("select FNaghd from Invoice where InvoiceId = " + invoice)));
             // the cash box (101) is debited with the cash taken
             Assert.Equal(8000m, Convert.ToDecimal(Scalar("select sum(d.Bed) from SanadDetail d join Invoice i on i.SanadId = d.SanadId where d.Col_Code = '101' and i.InvoiceId = " + invoice)));
+            // the return is posted as a sale return: the cash box pays it out, the sale-return account (902) is debited
+            int back = Convert.ToInt32(Scalar("select isnull(max(InvoiceId), 0) from Invoice where InvoiceType = 'W' and CustomerId = " + customer));
+            Assert.Equal(4000m, Convert.ToDecimal(Scalar("select sum(d.Bes) from SanadDetail d join Invoice i on i.SanadId = d.SanadId where d.Col_Code = '101' and i.InvoiceId = " + back)));
+            Assert.Equal(4000m, Convert.ToDecimal(Scalar("select sum(d.Bed) from SanadDetail d join Invoice i on i.SanadId = d.SanadId where d.Col_Code = '902' and i.InvoiceId = " + back)));
             Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from SpeedInvoice where SpeedInvoiceId = " + sale)));
             Assert.Equal("S", Scalar("select InvoiceType from OldSpeedInvoice where SpeedInvoiceId = " + sale));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select i.Few from OldSpeedInvoiceItem i join OldSpeedInvoice o on o.OldSpeedInvoiceId = i.OldSpeedInvoiceId where o.SpeedInvoiceId = " + sale)));

@@ -450,10 +450,10 @@ namespace Welvevik.MODEL.DA
             }
         }
 
-        /// <summary> purchases and sale returns pay the customer; the other types are paid by them </summary>
+        /// <summary> purchases and sale returns (Y, and W the quick-sale return) pay the customer; the other types are paid by them </summary>
         static bool IsPaying(char InvoiceType)
         {
-            return InvoiceType == 'K' || InvoiceType == 'Y';
+            return InvoiceType == 'K' || InvoiceType == 'Y' || InvoiceType == 'W';
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ namespace Welvevik.MODEL.DA
             {
                 ProductData product = item.TheProduct;
                 int sarfaslId = type == 'K' ? product.SarfaslIdForKharid
-                              : type == 'Y' ? product.SarfaslIdForBarForosh
+                              : type == 'Y' || type == 'W' ? product.SarfaslIdForBarForosh
                               : type == 'X' ? product.SarfaslIdForBarKharid
                               : product.SarfaslIdForForosh;
                 SarfaslDATA account = sarfaslId > 0 ? sarfaslDA.GetByIdByDapper(sarfaslId) : null;
