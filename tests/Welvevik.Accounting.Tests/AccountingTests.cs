@@ -61,10 +61,14 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
-        public void ManualVoucherIsRefusedUnbalancedThenSavedAndListed()
+        public void ManualVoucherIsRefusedUnbalancedThenSavedWithOurChequeAndListed()
         {
             int cash = Sarfasl("1010001"), capital = Sarfasl("506");
+            // vouchers 1 and 2 are the opening ones, which carry no cheques
+            OpeningVouchers();
             OpeningVoucher(cash, capital);
+            int account = BankAccount("ملت", "5006");
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('555003', N'', " + account + ", 1, 0, 0, 0)");
             var list = Open(new SanadList(false, true));
             bool refused = false, empty = false;
             db.Answer = DialogResult.Yes;
@@ -82,6 +86,19 @@ namespace Welvevik.Accounting.Tests
                 refused = db.Messages.Any(m => m.Contains("سند تراز نمی باشد"));
 
                 Get<GridView>(form, "gridView1").SetRowCellValue(1, "Bes", 700m);
+                // paid by a cheque of ours drawn against the credit line
+                Dialog<ManualSanadFormCheckOutList>(() => Get<SimpleButton>(form, "simpleButton_CheckOut").PerformClick(), cheques =>
+                {
+                    Dialog<ManualSanadCheckOutForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(cheques, "barButtonItem_New").PerformClick(), cheque =>
+                    {
+                        Get<LookUpEdit>(cheque, "lookUpEdit_AccountNumber").EditValue = account;
+                        Get<TextEdit>(cheque, "textEdit_CheckNumber").EditValue = "555003";
+                        Get<TextEdit>(cheque, "textEdit_Price").EditValue = 700m;
+                        Get<SimpleButton>(cheque, "simpleButton_Taeed").PerformClick();
+                        cheque.Close();
+                    });
+                    Get<SimpleButton>(cheques, "simpleButton_Taeed").PerformClick();
+                });
                 Dialog<SabtSanadForm>(() => taeed.PerformClick(), sabt => sabt.Close());
                 form.Close();
             });
@@ -90,6 +107,7 @@ namespace Welvevik.Accounting.Tests
             Assert.True(refused, "an unbalanced voucher is refused");
             Assert.True(Column(list, "Comment").Contains("آورده نقدی"), string.Join("\n", db.Messages));
             list.Close();
+            Assert.Contains("555003", OurCheques());
         }
 
         /// <summary> a cheque received by a voucher of <paramref name="date"/> (no voucher lines: the list reads the cheque and its voucher's date) </summary>
@@ -327,40 +345,44 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
-        public void ChequePaidToAPartyThroughAutoMaliFormIsAmongOurCheques()
+        public void ChequesPaidThroughAutoMaliFormAreAmongOurCheques()
         {
             // vouchers 1 and 2 are the opening ones (cheques paid on voucher 2 are the opening period's)
             OpeningVouchers();
             OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
             int customer = db.Customer("AM-2");
             int account = BankAccount("سپه", "5005");
-            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('555001', N'', " + account + ", 1, 0, 0, 0)");
-            var form = new AutoMaliForm(true);
-            form.Show();
-            Application.DoEvents();
-            // paid to the party, by one cheque of the business's account
-            Get<RadioGroup>(form, "radioGroup_Amaliyat").SelectedIndex = 4;
-            Get<LookUpEdit>(form, "lookUpEdit_FromSarfasl").EditValue = customer;
-            Get<TextEdit>(form, "textEdit_MablaghLandevaniNew").EditValue = 700000m;
-            var cheques = Get<ButtonEdit>(form, "textEdit_Check");
-            Dialog<AutomaliCheckOutList>(() => cheques.PerformClick(cheques.Properties.Buttons[0]), list =>
+            // each by one cheque of the business's account: paid to the party, and paid to an account ("پرداخت به ...", the expenses)
+            foreach (var (operation, payee, number) in new[] { (4, customer, "555001"), (6, Sarfasl("601"), "555002") })
             {
-                Dialog<AutomaliCheckOutForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), cheque =>
+                db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('" + number + "', N'', " + account + ", 1, 0, 0, 0)");
+                var form = new AutoMaliForm(true);
+                form.Show();
+                Application.DoEvents();
+                Get<RadioGroup>(form, "radioGroup_Amaliyat").SelectedIndex = operation;
+                Get<LookUpEdit>(form, "lookUpEdit_FromSarfasl").EditValue = payee;
+                Get<TextEdit>(form, "textEdit_MablaghLandevaniNew").EditValue = 700000m;
+                var cheques = Get<ButtonEdit>(form, "textEdit_Check");
+                Dialog<AutomaliCheckOutList>(() => cheques.PerformClick(cheques.Properties.Buttons[0]), list =>
                 {
-                    Get<LookUpEdit>(cheque, "lookUpEdit_AccountNumber").EditValue = account;
-                    Get<TextEdit>(cheque, "textEdit_CheckNumber").EditValue = "555001";
-                    Get<TextEdit>(cheque, "textEdit_Price").EditValue = 700000m;
-                    Get<SimpleButton>(cheque, "simpleButton_Taeed").PerformClick();
-                    cheque.Close();
+                    Dialog<AutomaliCheckOutForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), cheque =>
+                    {
+                        Get<LookUpEdit>(cheque, "lookUpEdit_AccountNumber").EditValue = account;
+                        Get<TextEdit>(cheque, "textEdit_CheckNumber").EditValue = number;
+                        Get<TextEdit>(cheque, "textEdit_Price").EditValue = 700000m;
+                        Get<SimpleButton>(cheque, "simpleButton_Taeed").PerformClick();
+                        cheque.Close();
+                    });
+                    Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
                 });
-                Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
-            });
-            db.Answer = DialogResult.Yes;
-            Dialog<AutoMaliAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), accept =>
-                Dialog<SabtSanadForm>(() => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick(), sabt => sabt.Close()));
-            db.Answer = DialogResult.OK;
-            form.Close();
-            Assert.True(OurCheques().Contains("555001"), string.Join("\n", db.Messages));
+                db.Answer = DialogResult.Yes;
+                Dialog<AutoMaliAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), accept =>
+                    Dialog<SabtSanadForm>(() => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick(), sabt => sabt.Close()));
+                db.Answer = DialogResult.OK;
+                form.Close();
+            }
+            var ours = OurCheques();
+            Assert.True(ours.Contains("555001") && ours.Contains("555002"), string.Join("\n", db.Messages));
         }
 
         [Fact]

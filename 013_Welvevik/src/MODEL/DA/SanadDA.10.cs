@@ -216,7 +216,6 @@ namespace Welvevik.MODEL.DA
                                         for (var k = 0; k < myMaliData.theCheck.Count; k++)
                                         {
                                             myMaliData.theCheck[k].PardakhtSanadId = sanadId;
-                                            myMaliData.theCheck[k].CustomerSourceId = 1;
                                             myMaliData.theCheck[k].CustomerDestId = myMaliData.CustomerId;
                                             TheCheckLastState = checkDA.InsertCheck(myMaliData.theCheck[k], cmd);
                                             if (TheCheckLastState == 0)

@@ -146,6 +146,8 @@ namespace Welvevik.WinUI.Forms
                                 check += q.Price;
                                 q.Comment = AutomaliCheckOutList.MyAutomaliCheckOutDtos[i].Comment;
                                 q.ShenasehSayyad = AutomaliCheckOutList.MyAutomaliCheckOutDtos[i].ShenasehSayyad;
+                                // a cheque of ours, as the cheque lists read them (the bank-to-bank and bank-to-cash types set their own when saved)
+                                q.CustomerSourceId = 1;
 
                                 AutoMaliData.theCheck.Add(q);
                             }

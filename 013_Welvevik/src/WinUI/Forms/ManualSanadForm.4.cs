@@ -334,6 +334,8 @@ namespace Welvevik.WinUI.Forms
                 myTachiKon += myCheckDATA.Price;
                 myCheckDATA.Comment =
                     ManualSanadFormCheckOutList.MyManualSanadCheckOutDtos[counter].Comment;
+                // a cheque of ours, as the cheque lists read them
+                myCheckDATA.CustomerSourceId = 1;
                 mySanad_Data.TheCheckOut.Add(myCheckDATA);
             }
             // The rebuilt list is also kept in the form's own field.
