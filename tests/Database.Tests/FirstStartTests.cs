@@ -37,7 +37,7 @@ namespace Database.Tests
             int main = Id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'گروه " + code + "', '" + code + "')");
             int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) values (N'زیرگروه " + code + "', " + main + ", '" + code + "')");
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
-            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, SarfaslIdForForosh) values (N'کالا " + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", 1000, 1, '', (select SarfaslId from Sarfasl where SarfaslCode = '9010001'))");
+            int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model, SarfaslIdForForosh, SarfaslIdForBarForosh) values (N'کالا " + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", 1000, 1, '', (select SarfaslId from Sarfasl where SarfaslCode = '9010001'), (select SarfaslId from Sarfasl where SarfaslCode = '9020001'))");
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + product + ", 10, 10)");
             return (anbar, product, uom);
         }
