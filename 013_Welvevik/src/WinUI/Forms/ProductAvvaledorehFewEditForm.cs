@@ -71,7 +71,12 @@ namespace Welvevik.WinUI.Forms
             _Error = false;
             if (XtraMessageBox.Show(this, "آیا از انجام عملیات مطمئن هستید ؟ ",
                     "", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                    MessageBoxDefaultButton.Button1) != DialogResult.Yes) return;
+                    MessageBoxDefaultButton.Button1) != DialogResult.Yes)
+            {
+                // Not confirmed, the dialog stays open: its OK button would otherwise close it with no new values.
+                _Error = true;
+                return;
+            }
             try
             {
 

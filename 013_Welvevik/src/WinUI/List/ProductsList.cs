@@ -15,6 +15,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
@@ -299,6 +300,94 @@ public partial class ProductsList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, ex.Message);
         }
+    }
+
+    /// <summary> the focused row's product in its warehouse; null when no data row is focused </summary>
+    private Product_AnbarDATA FocusedRowData() =>
+        gridView1.IsDataRow(gridView1.FocusedRowHandle) ? GetRowData(gridView1.FocusedRowHandle) : null;
+
+    /// <summary> the products of the selected rows </summary>
+    private List<int> SelectedProductIds() => gridView1.GetSelectedRows().Where(gridView1.IsDataRow)
+        .Select(r => Convert.ToInt32(gridView1.GetRowCellValue(r, "ProductId"))).Distinct().ToList();
+
+    private void barButtonItem_EditAvePurchasePrice_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data != null) new EditAvePurchasePriceForm(_Data.TheProduct).ShowDialog();
+        RefreshGrid();
+    }
+
+    private void barButtonItem_ChangeExistByKardex_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data != null) new ChangeExistByKardexForm(_Data.AnbarId, _Data.TheProduct).ShowDialog();
+        RefreshGrid();
+    }
+
+    private void barButtonItem_EditProductForSubServer_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data != null) new EditProductForSubServerForm(_Data.TheProduct).ShowDialog();
+        RefreshGrid();
+    }
+
+    /// <summary> the opening stock and price the dialog takes are written with the opening vouchers </summary>
+    private void barButtonItem_AvvaledorehFewEdit_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data == null) return;
+        var form = new ProductAvvaledorehFewEditForm(_Data);
+        if (form.ShowDialog() != DialogResult.OK) return;
+        m_Product_AnbarDA.UpdateFirstFewAvePrice(_Data.AnbarId, _Data.ProductId, _Data.Exist, _Data.FirstExist, _Data.TheProduct.AvePurchasePrice,
+            form.NewFirstExist, form.NewAvePrice, _Data.TheProduct.FirstPurchasePrice);
+        RefreshGrid();
+    }
+
+    /// <summary> one selected product shows its groups; several take the new group together </summary>
+    private void barButtonItem_MainSubGroupChanging_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var ids = SelectedProductIds();
+        if (ids.Count == 0) return;
+        var form = ids.Count > 1 ? new ProductMainSubGroupChangingForm() : new ProductMainSubGroupChangingForm(FocusedRowData());
+        if (form.ShowDialog() != DialogResult.OK) return;
+        foreach (var id in ids) m_ProductDA.ChangeProductSubGroupId(id, form.NewProductSubGroupId);
+        RefreshGrid();
+    }
+
+    /// <summary> the products picked from the focused row's warehouse are defined, with no stock, in the warehouse chosen </summary>
+    private void barButtonItem_GroupDefineInOtherAnbar_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data == null) return;
+        var form = new ProductGroupDefineInOtherAnbar(_Data.AnbarId);
+        if (form.ShowDialog() != DialogResult.OK || form.myDestAnbarId == 0) return;
+        var list = new ProductsList(true, 'K', _Data.AnbarId, "ProductName");
+        if (list.ShowDialog() != DialogResult.OK) return;
+        foreach (var p in list.myProductAnbar_DataList.Where(p => p.TheProduct.Model != "#*Not_Article*#"))
+            if (!m_Product_AnbarDA.IsDefineProductIdInAnbarId(form.myDestAnbarId, p.ProductId))
+            {
+                p.AnbarId = form.myDestAnbarId;
+                p.Exist = p.FirstExist = p.Exist2 = p.FirstExist2 = 0;
+                m_Product_AnbarDA.Insert(p);
+            }
+        RefreshGrid();
+    }
+
+    private void barButtonItem_FewBoxKardex_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRowData();
+        if (_Data != null) new ProductFewBoxKardex_PreviewReport(_Data, false).ShowDialog();
+    }
+
+    private void barButtonItem_ProductPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new Product_PreviewReport().ShowDialog();
+    }
+
+    private void barButtonItem_SelectedProductPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var ids = SelectedProductIds();
+        if (ids.Count > 0) new Product_PreviewReport(ids).ShowDialog();
     }
     #endregion
 
