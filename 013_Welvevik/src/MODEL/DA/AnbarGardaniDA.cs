@@ -123,6 +123,14 @@ WHERE        (AnbarGardaniId = @AnbarGardaniId)";
 
 
                 TheAnbarGardani.TheAnbarGardaniItem = anbarGardaniItemDA.FillAnbarGardaniListByDapper(anbarGardaniId);
+                // the count's form and its save to a file read the items as grid rows, with the stock and count saved
+                TheAnbarGardani.TheAnbargardaniItemGridByDapper = TheAnbarGardani.TheAnbarGardaniItem.Select(i =>
+                {
+                    var row = new Product_AnbarDA().GetAnbargardaniItemGridByAnbarIdProductId(i.AnbarId, i.ProductId);
+                    row.Exist = i.Exist;
+                    row.Shomaresh = i.Shomaresh;
+                    return row;
+                }).ToList();
             }
             catch (Exception ex)
             {

@@ -275,6 +275,28 @@ public partial class AnbarGardaniList : MySavedLayoutBaseList
         }
     }
 
+    /// <summary>
+    /// the products of the selected counts' warehouse that none of them counted; confirmed, they start a new count
+    /// </summary>
+    private void barButtonItem_ProductsNotExistInSelectedRows_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Select(r => Convert.ToInt32(gridView1.GetRowCellValue(r, "AnbarGardaniId"))).ToList();
+        var items = ids.Count > 0 ? m_AnbarGardaniDA.GetByIdByDapper(ids[0])?.TheAnbarGardaniItem : null;
+        if (items == null || items.Count == 0) return;
+        var form = new ProductsNotExistInSelectedAnbargardaniRowsForm(items[0].AnbarId, "(AnbarGardaniId IN (" + string.Join(",", ids) + "))");
+        if (form.ShowDialog() != DialogResult.OK || form.sourceTable == null) return;
+        new AnbarGardaniForm(items[0].AnbarId, form.sourceTable).ShowDialog();
+        RefreshGrid();
+    }
+
+    /// <summary> the focused count's items written to a text file </summary>
+    private void barButtonItem_SaveItemsToTextFile_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var _Data = m_AnbarGardaniDA.GetByIdByDapper(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "AnbarGardaniId")));
+        if (_Data != null) new SaveInvoiceItemToTextFileForm(_Data).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

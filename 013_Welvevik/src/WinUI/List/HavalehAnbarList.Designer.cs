@@ -37,6 +37,13 @@ partial class HavalehAnbarList
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barButtonItem_HavalehPreview = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.Add(this.barButtonItem_HavalehPreview);
+        // beside the grid's print button
+        this.ToolBar.LinksPersistInfo.Insert(5, new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_HavalehPreview));
+        this.barButtonItem_HavalehPreview.Caption = "پیش نمایش طراحی شده حواله (های) بین انبارها";
+        this.barButtonItem_HavalehPreview.Name = "barButtonItem_HavalehPreview";
+        this.barButtonItem_HavalehPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_HavalehPreview_ItemClick);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
@@ -49,4 +56,6 @@ partial class HavalehAnbarList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_HavalehPreview;
 }

@@ -244,6 +244,13 @@ public partial class HavalehAnbarList : MySavedLayoutBaseList
         }
     }
 
+    /// <summary> the selected slips' print </summary>
+    private void barButtonItem_HavalehPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Select(r => Convert.ToInt32(gridView1.GetRowCellValue(r, "InvoiceId"))).ToList();
+        if (ids.Count > 0) new Forms.PreviewReport.HavalehBayneAnbarha_PreviewReport(ids).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try
