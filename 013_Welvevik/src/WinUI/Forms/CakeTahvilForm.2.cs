@@ -302,7 +302,7 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        PrintTahvilCakeToCustomer(myDs, false, fewprint);
+                        new PreviewReport.TahvilCakeToCustomer_PreviewReport(myDs).ShowDialog();
                     }
                 }
                 #endregion
@@ -366,7 +366,7 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        PrintTahvilCakeToDriver(myDs, false, fewprint);
+                        new PreviewReport.TahvilCakeToDriver_PreviewReport(myDs).ShowDialog();
                     }
                 }
                 #endregion

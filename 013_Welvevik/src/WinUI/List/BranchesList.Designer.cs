@@ -36,7 +36,14 @@ partial class BranchesList
     private void InitializeComponent()
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+        this.barButtonItem_MoveBranchInvoicesIntoNewDatabase = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.Add(this.barButtonItem_MoveBranchInvoicesIntoNewDatabase);
+        this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_MoveBranchInvoicesIntoNewDatabase)});
+        this.barButtonItem_MoveBranchInvoicesIntoNewDatabase.Caption = "انتقال فاکتورهای آفلاین شعبه به بانک اطلاعاتی جدید";
+        this.barButtonItem_MoveBranchInvoicesIntoNewDatabase.Name = "barButtonItem_MoveBranchInvoicesIntoNewDatabase";
+        this.barButtonItem_MoveBranchInvoicesIntoNewDatabase.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_MoveBranchInvoicesIntoNewDatabase_ItemClick);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
@@ -49,4 +56,6 @@ partial class BranchesList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_MoveBranchInvoicesIntoNewDatabase;
 }

@@ -236,6 +236,14 @@ public partial class BranchesList : MySavedLayoutBaseList
         }
     }
 
+    /// <summary> the focused branch's offline invoices moved out of this database </summary>
+    private void barButtonItem_MoveBranchInvoicesIntoNewDatabase_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var _Data = m_BranchesDA.GetByBranchSerialByDapper(Convert.ToString(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "BranchSerial")));
+        if (_Data != null) new MoveBranchInvoicesIntoNewDatabaseForm(_Data, SplashForm.myDataBase).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

@@ -55,6 +55,13 @@ partial class Invoice_TolidList
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barButtonItem_Invoice_TolidPreview = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.Add(this.barButtonItem_Invoice_TolidPreview);
+        // beside the grid's print button
+        this.ToolBar.LinksPersistInfo.Insert(5, new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Invoice_TolidPreview));
+        this.barButtonItem_Invoice_TolidPreview.Caption = "پیش نمایش طراحی شده";
+        this.barButtonItem_Invoice_TolidPreview.Name = "barButtonItem_Invoice_TolidPreview";
+        this.barButtonItem_Invoice_TolidPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Invoice_TolidPreview_ItemClick);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
@@ -67,4 +74,6 @@ partial class Invoice_TolidList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_Invoice_TolidPreview;
 }

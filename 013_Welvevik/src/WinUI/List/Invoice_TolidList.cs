@@ -307,6 +307,13 @@ public partial class Invoice_TolidList : MySavedLayoutBaseList
         if (gridView1.RowCount > 0) Edit();
     }
 
+    /// <summary> the focused voucher's print </summary>
+    private void barButtonItem_Invoice_TolidPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+            new Forms.PreviewReport.Invoice_Tolid_PreviewReport(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Invoice_TolidId"))).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

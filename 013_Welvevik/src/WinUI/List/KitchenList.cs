@@ -238,6 +238,26 @@ public partial class KitchenList : MySavedLayoutBaseList
         }
     }
 
+    /// <summary> the products of the focused kitchen that its slips are printed again for </summary>
+    private void barButtonItem_ProductToKitchenForRePrinting_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var _Data = m_KitchenDA.GetByIdByDapper(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "KitchenId")));
+        if (_Data != null) new ProductToKitchenForRePrintingForm(_Data).ShowDialog();
+    }
+
+    /// <summary> the layouts of the kitchen slip (its print's key, PrintForKitchen) </summary>
+    private void barButtonItem_KitchenPrintDesign_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new Forms.StiUserReport.Kitchen_stiUserReportForm("PrintForKitchen").ShowDialog();
+    }
+
+    /// <summary> the layouts of the kitchen slip of edited items (PrintForKitchenEdited) </summary>
+    private void barButtonItem_KitchenEditedPrintDesign_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new Forms.StiUserReport.KitchenEdited_stiUserReportForm("PrintForKitchenEdited").ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

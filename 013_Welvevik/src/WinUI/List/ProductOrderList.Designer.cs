@@ -55,6 +55,19 @@ partial class ProductOrderList
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barButtonItem_ProductOrderPreview = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem_ProductOrderMazadKasriPreview = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+        this.barButtonItem_ProductOrderPreview, this.barButtonItem_ProductOrderMazadKasriPreview});
+        // beside the grid's print button
+        this.ToolBar.LinksPersistInfo.Insert(5, new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ProductOrderPreview));
+        this.ToolBar.LinksPersistInfo.Insert(6, new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ProductOrderMazadKasriPreview));
+        this.barButtonItem_ProductOrderPreview.Caption = "پیش نمایش طراحی شده سفارش";
+        this.barButtonItem_ProductOrderPreview.Name = "barButtonItem_ProductOrderPreview";
+        this.barButtonItem_ProductOrderPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductOrderPreview_ItemClick);
+        this.barButtonItem_ProductOrderMazadKasriPreview.Caption = "پیش نمایش کاردکس مازاد و کسری";
+        this.barButtonItem_ProductOrderMazadKasriPreview.Name = "barButtonItem_ProductOrderMazadKasriPreview";
+        this.barButtonItem_ProductOrderMazadKasriPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductOrderMazadKasriPreview_ItemClick);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
@@ -68,4 +81,7 @@ partial class ProductOrderList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_ProductOrderPreview;
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_ProductOrderMazadKasriPreview;
 }

@@ -314,6 +314,20 @@ public partial class ProductOrderList : MySavedLayoutBaseList
         if (gridView1.RowCount > 0) Edit();
     }
 
+    /// <summary> the focused order's print </summary>
+    private void barButtonItem_ProductOrderPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _ProductOrderData = FocusedId() > 0 ? m_ProductOrderDA.GetById(FocusedId()) : null;
+        if (_ProductOrderData != null) new Forms.PreviewReport.ProductOrder_PreviewReport(_ProductOrderData).ShowDialog();
+    }
+
+    /// <summary> the focused order's surplus and shortage print </summary>
+    private void barButtonItem_ProductOrderMazadKasriPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _ProductOrderData = FocusedId() > 0 ? m_ProductOrderDA.GetById(FocusedId()) : null;
+        if (_ProductOrderData != null) new Forms.PreviewReport.ProductOrderMazadKasri_PreviewReport(_ProductOrderData).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

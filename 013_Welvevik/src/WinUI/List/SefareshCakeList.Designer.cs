@@ -24,6 +24,8 @@ partial class SefareshCakeList
     {
         this.barButtonItem_PrintSefaresh = new DevExpress.XtraBars.BarButtonItem();
         this.barButtonItem_AmadehTahvil = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem_AmaniOdat = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem_SefareshCakeA4Design = new DevExpress.XtraBars.BarButtonItem();
         ((ISupportInitialize)(barManager1)).BeginInit();
         ((ISupportInitialize)(gridControl1)).BeginInit();
         ((ISupportInitialize)(gridView1)).BeginInit();
@@ -35,14 +37,18 @@ partial class SefareshCakeList
         // 
         this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
         this.barButtonItem_PrintSefaresh,
-        this.barButtonItem_AmadehTahvil});
+        this.barButtonItem_AmadehTahvil,
+        this.barButtonItem_AmaniOdat,
+        this.barButtonItem_SefareshCakeA4Design});
         // 
         // barSubItem_Sayer
         // 
         this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
         this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
         new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintSefaresh),
-        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_AmadehTahvil)});
+        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SefareshCakeA4Design),
+        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_AmadehTahvil),
+        new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_AmaniOdat)});
         // 
         // barButtonItem_PrintSefaresh
         // 
@@ -55,6 +61,18 @@ partial class SefareshCakeList
         this.barButtonItem_AmadehTahvil.Caption = "آماده تحویل";
         this.barButtonItem_AmadehTahvil.Name = "barButtonItem_AmadehTahvil";
         this.barButtonItem_AmadehTahvil.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_AmadehTahvil_ItemClick);
+        // 
+        // barButtonItem_AmaniOdat
+        // 
+        this.barButtonItem_AmaniOdat.Caption = "عودت کالای امانی";
+        this.barButtonItem_AmaniOdat.Name = "barButtonItem_AmaniOdat";
+        this.barButtonItem_AmaniOdat.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_AmaniOdat_ItemClick);
+        // 
+        // barButtonItem_SefareshCakeA4Design
+        // 
+        this.barButtonItem_SefareshCakeA4Design.Caption = "طراحی چاپ سفارش روی کاغذ A4";
+        this.barButtonItem_SefareshCakeA4Design.Name = "barButtonItem_SefareshCakeA4Design";
+        this.barButtonItem_SefareshCakeA4Design.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SefareshCakeA4Design_ItemClick);
         // 
         // barButtonItem_RestoreToDefault, barButtonItem_SaveLayout
         // 
@@ -97,4 +115,6 @@ partial class SefareshCakeList
 
     private DevExpress.XtraBars.BarButtonItem barButtonItem_PrintSefaresh;
     private DevExpress.XtraBars.BarButtonItem barButtonItem_AmadehTahvil;
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_AmaniOdat;
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_SefareshCakeA4Design;
 }

@@ -343,6 +343,21 @@ public partial class SefareshCakeList : MySimpleBaseList
             new SendSMSToSefareshAmadehTahvilFrom(ids).ShowDialog();
     }
 
+    /// <summary> the focused order's deposit for its borrowed item paid back </summary>
+    private void barButtonItem_AmaniOdat_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var sefareshCake = FocusedSefareshCake();
+        if (sefareshCake == null) return;
+        new CakeAmaniOdatForm(sefareshCake).ShowDialog();
+        RefreshGrid();
+    }
+
+    /// <summary> the order print's layouts (its key, SefareshCake), on A4 paper </summary>
+    private void barButtonItem_SefareshCakeA4Design_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new Forms.StiUserReport.SefareshCakeA4_stiUserReportForm("SefareshCake").ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try

@@ -55,6 +55,13 @@ partial class TolidFormulaList
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
         this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barButtonItem_TolidFormulaPreview = new DevExpress.XtraBars.BarButtonItem();
+        this.barManager1.Items.Add(this.barButtonItem_TolidFormulaPreview);
+        // beside the grid's print button
+        this.ToolBar.LinksPersistInfo.Insert(5, new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_TolidFormulaPreview));
+        this.barButtonItem_TolidFormulaPreview.Caption = "پیش نمایش طراحی شده فرمول";
+        this.barButtonItem_TolidFormulaPreview.Name = "barButtonItem_TolidFormulaPreview";
+        this.barButtonItem_TolidFormulaPreview.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_TolidFormulaPreview_ItemClick);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
         this.gridView1.DoubleClick += new System.EventHandler(this.gridView1_DoubleClick);
@@ -67,4 +74,6 @@ partial class TolidFormulaList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_TolidFormulaPreview;
 }

@@ -301,6 +301,13 @@ public partial class TolidFormulaList : MySavedLayoutBaseList
         if (gridView1.RowCount > 0) Edit();
     }
 
+    /// <summary> the focused formula's print </summary>
+    private void barButtonItem_TolidFormulaPreview_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+            new Forms.PreviewReport.TolidFormula_PreviewReport(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "TolidFormulaId"))).ShowDialog();
+    }
+
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
     {
         try
