@@ -102,7 +102,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new ProductKardexGroup_PreviewReport()
+                var _Form = new ProductKardexGroup_PreviewReport
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -151,7 +151,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new ProductsMoien_PreviewReport()
+                var _Form = new ProductsMoien_PreviewReport
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -348,7 +348,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new NoSefareshCustomerByVisitorList()
+                var _Form = new NoSefareshCustomerByVisitorList
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -364,7 +364,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new NovisitCustomerByVisitorList()
+                var _Form = new NovisitCustomerByVisitorList
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -433,7 +433,7 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new EditListiAvvalehDorehKalaForm()
+                var _Form = new EditListiAvvalehDorehKalaForm
                 {
                     MdiParent = Form.ActiveForm,
                 };
@@ -1014,6 +1014,549 @@ namespace Welvevik.WinUI.Forms
             try
             {
                 var _Form = new BranchSalesDashboardForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SetVasetehForCustomerForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SetVasetehForCustomerForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SmsToGroupedmyCustomersForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.GroupSMS && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new SmsToGroupedmyCustomersForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_BranchProductList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new Welvevik.WinUI.List.Branch.BranchProductList
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_DiscountBySubGroupToPersonelList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new DiscountBySubGroupToPersonelList(false)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SetEtebarOfCustomerByRFID_From_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SetEtebarOfCustomerByRFID_From();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SetMasirForCustomerForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SetMasirForCustomerForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_RadinScaleReceiptList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new RadinScaleReceiptList
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_RadinScaleWIFIOfflineSettingForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new RadinScaleWIFIOfflineSettingForm();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        // Two items open this list of guests for the police office: the short list, and from
+        // the "- کلی" item the full one (the screen's ForPrintKolli).
+        private void barButtonItem_PazireshListForAmaken_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.ListeAmaken && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new PazireshListForAmaken_PreviewReport(e.Item == barButtonItem_PazireshListForAmaken_PreviewReport_Kolli)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SakeninTakhsisSharjForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SakeninTakhsisSharjForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SefareshChapSettingForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SefareshChapSettingForm();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ChangeGroupedSalePriceForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ChangeGroupedSalePriceForm();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ProductsAvarezMaliatForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ProductsAvarezMaliatForm();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ProductCodeInSayerCodesForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ProductCodeInSayerCodesForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ProductCodeInSayerVahedhaForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ProductCodeInSayerVahedhaForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ProductWithEshantionList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ProductWithEshantionList
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_InvoiceS_MinimalForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.ForiInvoice && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new InvoiceS_MinimalForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SpeedInvoiceSEditedList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SpeedInvoiceSEditedList
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SpeedInvoiceMobileForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SpeedInvoiceMobileForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        // The screen preselects the sales type for 'F' and the restaurant type otherwise; the
+        // item in the invoice group gives 'F', the one in the restaurant group 'R'.
+        private void barButtonItem_InvoiceSotooniReportForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.SotooniInvoice && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new InvoiceSotooniReportForm(e.Item == barButtonItem_InvoiceSotooniReportForm_R ? 'R' : 'F');
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SpeedInvoiceDEditedList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SpeedInvoiceDEditedList
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_AzadsaziSarfaslForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new AzadsaziSarfaslForm();
+                _Form.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_GhestSotooni_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.PrintAghsatJozee && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new GhestSotooni_PreviewReport
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_GhestTitr_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.PrintAghsatKolli && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new GhestTitr_PreviewReport
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_TAX_Moaddian_InvoiceList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new TAX_Moaddian_InvoiceList(false)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_SanadListi_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new SanadListi_PreviewReport
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_Bedehkaran_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new Bedehkaran_PreviewReport(true)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_ProductWithConditions_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new ProductWithConditions_PreviewReport
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_RakedCustomer_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.RakedCustomer && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new RakedCustomer_PreviewReport(true)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_NoRakedCustomer_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!CurrentUser_Data.NoRakedCustomer && !CurrentUser_Data.SuperVisor)
+                return;
+            try
+            {
+                var _Form = new NoRakedCustomer_PreviewReport(true)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_VasetehForosh_PreviewReport_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new VasetehForosh_PreviewReport
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_InvoiceTajmieeForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new InvoiceTajmieeForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_FirstDorehEditedArshiveOfProductForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new FirstDorehEditedArshiveOfProductForm
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_FirstDorehEditedArshiveOfCustomerForm_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new FirstDorehEditedArshiveOfCustomerForm
                 {
                     MdiParent = Form.ActiveForm,
                 };

@@ -39,7 +39,7 @@ namespace Welvevik.WinUI.Forms
         internal DevExpress.XtraBars.BarButtonItem SarfaslHesabDariFirstDoreh;
         /// <summary>
         /// Each ribbon button here must also appear in the ribbon's Items.AddRange list and carry
-        /// an Id unique within the ribbon. MaxItemId is 184, so a new item needs an unused Id, and
+        /// an Id unique within the ribbon. MaxItemId is 225, so a new item needs an unused Id, and
         /// MaxItemId must be raised if the new Id reaches it.
         /// </summary>
         internal DevExpress.XtraBars.BarButtonItem CustomerFirstDoreh;
@@ -238,6 +238,42 @@ namespace Welvevik.WinUI.Forms
         internal DevExpress.XtraEditors.Repository.RepositoryItemSearchControl repositoryItemSearchControl2;
         internal BarButtonItem Branches;
         internal BarButtonItem barButtonItem_BranchSalesDashboard;
+        internal BarButtonItem barButtonItem_SetVasetehForCustomerForm;
+        internal BarButtonItem barButtonItem_SmsToGroupedmyCustomersForm;
+        internal BarButtonItem barButtonItem_BranchProductList;
+        internal BarButtonItem barButtonItem_DiscountBySubGroupToPersonelList;
+        internal BarButtonItem barButtonItem_SetEtebarOfCustomerByRFID_From;
+        internal BarButtonItem barButtonItem_SetMasirForCustomerForm;
+        internal BarButtonItem barButtonItem_RadinScaleReceiptList;
+        internal BarButtonItem barButtonItem_RadinScaleWIFIOfflineSettingForm;
+        internal BarButtonItem barButtonItem_PazireshListForAmaken_PreviewReport;
+        internal BarButtonItem barButtonItem_PazireshListForAmaken_PreviewReport_Kolli;
+        internal BarButtonItem barButtonItem_SakeninTakhsisSharjForm;
+        internal BarButtonItem barButtonItem_SefareshChapSettingForm;
+        internal BarButtonItem barButtonItem_ChangeGroupedSalePriceForm;
+        internal BarButtonItem barButtonItem_ProductsAvarezMaliatForm;
+        internal BarButtonItem barButtonItem_ProductCodeInSayerCodesForm;
+        internal BarButtonItem barButtonItem_ProductCodeInSayerVahedhaForm;
+        internal BarButtonItem barButtonItem_ProductWithEshantionList;
+        internal BarButtonItem barButtonItem_InvoiceS_MinimalForm;
+        internal BarButtonItem barButtonItem_SpeedInvoiceSEditedList;
+        internal BarButtonItem barButtonItem_SpeedInvoiceMobileForm;
+        internal BarButtonItem barButtonItem_InvoiceSotooniReportForm;
+        internal BarButtonItem barButtonItem_SpeedInvoiceDEditedList;
+        internal BarButtonItem barButtonItem_InvoiceSotooniReportForm_R;
+        internal BarButtonItem barButtonItem_AzadsaziSarfaslForm;
+        internal BarButtonItem barButtonItem_GhestSotooni_PreviewReport;
+        internal BarButtonItem barButtonItem_GhestTitr_PreviewReport;
+        internal BarButtonItem barButtonItem_TAX_Moaddian_InvoiceList;
+        internal BarButtonItem barButtonItem_SanadListi_PreviewReport;
+        internal BarButtonItem barButtonItem_Bedehkaran_PreviewReport;
+        internal BarButtonItem barButtonItem_ProductWithConditions_PreviewReport;
+        internal BarButtonItem barButtonItem_RakedCustomer_PreviewReport;
+        internal BarButtonItem barButtonItem_NoRakedCustomer_PreviewReport;
+        internal BarButtonItem barButtonItem_VasetehForosh_PreviewReport;
+        internal BarButtonItem barButtonItem_InvoiceTajmieeForm;
+        internal BarButtonItem barButtonItem_FirstDorehEditedArshiveOfProductForm;
+        internal BarButtonItem barButtonItem_FirstDorehEditedArshiveOfCustomerForm;
         internal BarButtonItem barButtonItem5;
         internal BarButtonItem barButtonItem_BranchSefaresh;
         internal BarButtonItem barButtonItem_SecondMonitorSetting;
@@ -432,6 +468,42 @@ namespace Welvevik.WinUI.Forms
             this.repositoryItemSearchControl2 = new DevExpress.XtraEditors.Repository.RepositoryItemSearchControl();
             this.Branches = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_BranchSalesDashboard = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SetVasetehForCustomerForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SmsToGroupedmyCustomersForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_BranchProductList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_DiscountBySubGroupToPersonelList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SetEtebarOfCustomerByRFID_From = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SetMasirForCustomerForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RadinScaleReceiptList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RadinScaleWIFIOfflineSettingForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PazireshListForAmaken_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SakeninTakhsisSharjForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SefareshChapSettingForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ChangeGroupedSalePriceForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductsAvarezMaliatForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductCodeInSayerCodesForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductCodeInSayerVahedhaForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductWithEshantionList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_InvoiceS_MinimalForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SpeedInvoiceSEditedList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SpeedInvoiceMobileForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_InvoiceSotooniReportForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SpeedInvoiceDEditedList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_InvoiceSotooniReportForm_R = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_AzadsaziSarfaslForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GhestSotooni_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_GhestTitr_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_TAX_Moaddian_InvoiceList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_SanadListi_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_Bedehkaran_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_ProductWithConditions_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_RakedCustomer_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_NoRakedCustomer_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_VasetehForosh_PreviewReport = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_InvoiceTajmieeForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_FirstDorehEditedArshiveOfProductForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_BranchSefaresh = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_SecondMonitorSetting = new DevExpress.XtraBars.BarButtonItem();
@@ -897,6 +969,42 @@ namespace Welvevik.WinUI.Forms
             this.barEditItem1,
             this.Branches,
             this.barButtonItem_BranchSalesDashboard,
+            this.barButtonItem_SetVasetehForCustomerForm,
+            this.barButtonItem_SmsToGroupedmyCustomersForm,
+            this.barButtonItem_BranchProductList,
+            this.barButtonItem_DiscountBySubGroupToPersonelList,
+            this.barButtonItem_SetEtebarOfCustomerByRFID_From,
+            this.barButtonItem_SetMasirForCustomerForm,
+            this.barButtonItem_RadinScaleReceiptList,
+            this.barButtonItem_RadinScaleWIFIOfflineSettingForm,
+            this.barButtonItem_PazireshListForAmaken_PreviewReport,
+            this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli,
+            this.barButtonItem_SakeninTakhsisSharjForm,
+            this.barButtonItem_SefareshChapSettingForm,
+            this.barButtonItem_ChangeGroupedSalePriceForm,
+            this.barButtonItem_ProductsAvarezMaliatForm,
+            this.barButtonItem_ProductCodeInSayerCodesForm,
+            this.barButtonItem_ProductCodeInSayerVahedhaForm,
+            this.barButtonItem_ProductWithEshantionList,
+            this.barButtonItem_InvoiceS_MinimalForm,
+            this.barButtonItem_SpeedInvoiceSEditedList,
+            this.barButtonItem_SpeedInvoiceMobileForm,
+            this.barButtonItem_InvoiceSotooniReportForm,
+            this.barButtonItem_SpeedInvoiceDEditedList,
+            this.barButtonItem_InvoiceSotooniReportForm_R,
+            this.barButtonItem_AzadsaziSarfaslForm,
+            this.barButtonItem_GhestSotooni_PreviewReport,
+            this.barButtonItem_GhestTitr_PreviewReport,
+            this.barButtonItem_TAX_Moaddian_InvoiceList,
+            this.barButtonItem_SanadListi_PreviewReport,
+            this.barButtonItem_Bedehkaran_PreviewReport,
+            this.barButtonItem_ProductWithConditions_PreviewReport,
+            this.barButtonItem_RakedCustomer_PreviewReport,
+            this.barButtonItem_NoRakedCustomer_PreviewReport,
+            this.barButtonItem_VasetehForosh_PreviewReport,
+            this.barButtonItem_InvoiceTajmieeForm,
+            this.barButtonItem_FirstDorehEditedArshiveOfProductForm,
+            this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm,
             this.barButtonItem5,
             this.barButtonItem_BranchSefaresh,
             this.barButtonItem_SecondMonitorSetting,
@@ -922,7 +1030,7 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_SolriVel,
             this.barButtonItem_CashBackSetting});
             this.HomePageForm_ribbonControl.Location = new System.Drawing.Point(0, 0);
-            this.HomePageForm_ribbonControl.MaxItemId = 184;
+            this.HomePageForm_ribbonControl.MaxItemId = 225;
             this.HomePageForm_ribbonControl.MiniToolbars.Add(this.ribbonMiniToolbar1);
             this.HomePageForm_ribbonControl.Name = "HomePageForm_ribbonControl";
             this.HomePageForm_ribbonControl.OptionsStubGlyphs.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -491,6 +491,30 @@ namespace Welvevik.WinUI.Forms
                     navBarItem_ImportPakhshCustomerFromExcel.Enabled = false;
                     navBarItem_ImportPakhshCustomerFromExcel.Visible = false;
                 }
+                if (CurrentUser_Data.GroupSMS || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_SmsToGroupedmyCustomersForm.Enabled = true;
+                    barButtonItem_SmsToGroupedmyCustomersForm.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_SmsToGroupedmyCustomersForm.Enabled = false;
+                    barButtonItem_SmsToGroupedmyCustomersForm.Visibility = BarItemVisibility.Never;
+                }
+                if (CurrentUser_Data.ListeAmaken || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_PazireshListForAmaken_PreviewReport.Enabled = true;
+                    barButtonItem_PazireshListForAmaken_PreviewReport.Visibility = BarItemVisibility.Always;
+                    barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Enabled = true;
+                    barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_PazireshListForAmaken_PreviewReport.Enabled = false;
+                    barButtonItem_PazireshListForAmaken_PreviewReport.Visibility = BarItemVisibility.Never;
+                    barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Enabled = false;
+                    barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Visibility = BarItemVisibility.Never;
+                }
 
 
                 #endregion
@@ -534,6 +558,20 @@ namespace Welvevik.WinUI.Forms
                     FKXYZInvoice.Visibility = BarItemVisibility.Never;
                     navBarItem_FKXYZInvoice.Enabled = false;
                     navBarItem_FKXYZInvoice.Visible = false;
+                }
+                if (CurrentUser_Data.SotooniInvoice || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_InvoiceSotooniReportForm.Enabled = true;
+                    barButtonItem_InvoiceSotooniReportForm.Visibility = BarItemVisibility.Always;
+                    barButtonItem_InvoiceSotooniReportForm_R.Enabled = true;
+                    barButtonItem_InvoiceSotooniReportForm_R.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_InvoiceSotooniReportForm.Enabled = false;
+                    barButtonItem_InvoiceSotooniReportForm.Visibility = BarItemVisibility.Never;
+                    barButtonItem_InvoiceSotooniReportForm_R.Enabled = false;
+                    barButtonItem_InvoiceSotooniReportForm_R.Visibility = BarItemVisibility.Never;
                 }
                 if (CurrentUser_Data.ABPInvoice || CurrentUser_Data.SuperVisor)
                 {
@@ -887,6 +925,26 @@ namespace Welvevik.WinUI.Forms
                     Aghsat.Visibility = BarItemVisibility.Never;
                     navBarItem_Aghsat.Enabled = false;
                     navBarItem_Aghsat.Visible = false;
+                }
+                if (CurrentUser_Data.PrintAghsatJozee || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_GhestSotooni_PreviewReport.Enabled = true;
+                    barButtonItem_GhestSotooni_PreviewReport.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_GhestSotooni_PreviewReport.Enabled = false;
+                    barButtonItem_GhestSotooni_PreviewReport.Visibility = BarItemVisibility.Never;
+                }
+                if (CurrentUser_Data.PrintAghsatKolli || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_GhestTitr_PreviewReport.Enabled = true;
+                    barButtonItem_GhestTitr_PreviewReport.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_GhestTitr_PreviewReport.Enabled = false;
+                    barButtonItem_GhestTitr_PreviewReport.Visibility = BarItemVisibility.Never;
                 }
                 #endregion
                 #region ModirSetting
@@ -1359,6 +1417,26 @@ namespace Welvevik.WinUI.Forms
                     VasetehBedehkaranReport.Visibility = BarItemVisibility.Never;
                     navBarItem_VasetehBedehkaranReport.Enabled = false;
                     navBarItem_VasetehBedehkaranReport.Visible = false;
+                }
+                if (CurrentUser_Data.RakedCustomer || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_RakedCustomer_PreviewReport.Enabled = true;
+                    barButtonItem_RakedCustomer_PreviewReport.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_RakedCustomer_PreviewReport.Enabled = false;
+                    barButtonItem_RakedCustomer_PreviewReport.Visibility = BarItemVisibility.Never;
+                }
+                if (CurrentUser_Data.NoRakedCustomer || CurrentUser_Data.SuperVisor)
+                {
+                    barButtonItem_NoRakedCustomer_PreviewReport.Enabled = true;
+                    barButtonItem_NoRakedCustomer_PreviewReport.Visibility = BarItemVisibility.Always;
+                }
+                else
+                {
+                    barButtonItem_NoRakedCustomer_PreviewReport.Enabled = false;
+                    barButtonItem_NoRakedCustomer_PreviewReport.Visibility = BarItemVisibility.Never;
                 }
 
                 if (CurrentUser_Data.MoienProducts || CurrentUser_Data.SuperVisor)

@@ -293,6 +293,8 @@ namespace Welvevik.WinUI.Forms
 
                 RFID.Visibility = _BarItemVisibility;
                 RFID.Enabled = false;
+                barButtonItem_SetEtebarOfCustomerByRFID_From.Visibility = _BarItemVisibility;
+                barButtonItem_SetEtebarOfCustomerByRFID_From.Enabled = false;
             }
 
             if (SplashForm._Kit.IndexOf("Baskul", StringComparison.Ordinal) < 0)
@@ -427,6 +429,9 @@ namespace Welvevik.WinUI.Forms
                 PrintingHouse.Enabled = false;
                 navBarItem_PrintingHouse.Visible = false;
                 navBarItem_PrintingHouse.Enabled = false;
+
+                barButtonItem_SefareshChapSettingForm.Visibility = _BarItemVisibility;
+                barButtonItem_SefareshChapSettingForm.Enabled = false;
             }
 
             #endregion
@@ -477,6 +482,8 @@ namespace Welvevik.WinUI.Forms
                     Branches.Enabled = false;
                     barButtonItem_BranchSalesDashboard.Visibility = _BarItemVisibility;
                     barButtonItem_BranchSalesDashboard.Enabled = false;
+                    barButtonItem_BranchProductList.Visibility = _BarItemVisibility;
+                    barButtonItem_BranchProductList.Enabled = false;
                     navBarItem_Branches.Visible = false;
                     navBarItem_Branches.Enabled = false;
                 }
@@ -509,6 +516,9 @@ namespace Welvevik.WinUI.Forms
                 VasetehGroupForosh.Enabled = false;
                 navBarItem_VasetehGroupForosh.Visible = false;
                 navBarItem_VasetehGroupForosh.Enabled = false;
+
+                barButtonItem_VasetehForosh_PreviewReport.Visibility = _BarItemVisibility;
+                barButtonItem_VasetehForosh_PreviewReport.Enabled = false;
             }
 
             #endregion
@@ -526,6 +536,9 @@ namespace Welvevik.WinUI.Forms
                 MalekGroup.Enabled = false;
                 navBarItem_MalekGroup.Visible = false;
                 navBarItem_MalekGroup.Enabled = false;
+
+                barButtonItem_SakeninTakhsisSharjForm.Visibility = _BarItemVisibility;
+                barButtonItem_SakeninTakhsisSharjForm.Enabled = false;
             }
             #endregion
 
@@ -561,6 +574,12 @@ namespace Welvevik.WinUI.Forms
                 navBarItem_PaziresheMehman.Visible = false;
                 navBarItem_PaziresheMehman.Enabled = false;
 
+                barButtonItem_PazireshListForAmaken_PreviewReport.Visibility = _BarItemVisibility;
+                barButtonItem_PazireshListForAmaken_PreviewReport.Enabled = false;
+
+                barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Visibility = _BarItemVisibility;
+                barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Enabled = false;
+
             }
 
             #endregion
@@ -582,6 +601,9 @@ namespace Welvevik.WinUI.Forms
                     VisitorMasir.Enabled = false;
                     navBarItem_VisitorMasir.Visible = false;
                     navBarItem_VisitorMasir.Enabled = false;
+
+                    barButtonItem_SetMasirForCustomerForm.Visibility = _BarItemVisibility;
+                    barButtonItem_SetMasirForCustomerForm.Enabled = false;
 
 
                     AndroidInvoice.Visibility = _BarItemVisibility;
@@ -633,6 +655,12 @@ namespace Welvevik.WinUI.Forms
                 RadinScale.Enabled = false;
                 navBarItem_RadinScale.Visible = false;
                 navBarItem_RadinScale.Enabled = false;
+
+                barButtonItem_RadinScaleReceiptList.Visibility = _BarItemVisibility;
+                barButtonItem_RadinScaleReceiptList.Enabled = false;
+
+                barButtonItem_RadinScaleWIFIOfflineSettingForm.Visibility = _BarItemVisibility;
+                barButtonItem_RadinScaleWIFIOfflineSettingForm.Enabled = false;
 
                 barButtonItem_RadinScaleFirstdoreh.Visibility = _BarItemVisibility;
                 barButtonItem_RadinScaleFirstdoreh.Enabled = false;
@@ -770,6 +798,9 @@ namespace Welvevik.WinUI.Forms
                     navBarItem_CalcMaliatBarAvarezAfzoodeh.Visible = false;
                     navBarItem_CalcMaliatBarAvarezAfzoodeh.Enabled = false;
 
+                    barButtonItem_TAX_Moaddian_InvoiceList.Visibility = _BarItemVisibility;
+                    barButtonItem_TAX_Moaddian_InvoiceList.Enabled = false;
+
                     EditFirstDoreh.Visible = false;
                     navBarGroup_EditFirstDoreh.Dispose();
 
@@ -836,6 +867,9 @@ namespace Welvevik.WinUI.Forms
 
                         navBarItem_CalcMaliatBarAvarezAfzoodeh.Visible = false;
                         navBarItem_CalcMaliatBarAvarezAfzoodeh.Enabled = false;
+
+                        barButtonItem_TAX_Moaddian_InvoiceList.Visibility = _BarItemVisibility;
+                        barButtonItem_TAX_Moaddian_InvoiceList.Enabled = false;
 
                         ProductEditList.Visibility = _BarItemVisibility;
                         ProductEditList.Enabled = false;
@@ -924,6 +958,9 @@ namespace Welvevik.WinUI.Forms
                         ForiInvoice.Enabled = false;
                         navBarItem_ForiInvoice.Visible = false;
                         navBarItem_ForiInvoice.Enabled = false;
+
+                        barButtonItem_InvoiceS_MinimalForm.Visibility = _BarItemVisibility;
+                        barButtonItem_InvoiceS_MinimalForm.Enabled = false;
 
                         RestForiInvoice.Visibility = _BarItemVisibility;
                         RestForiInvoice.Enabled = false;

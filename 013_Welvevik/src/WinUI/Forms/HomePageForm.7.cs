@@ -2325,7 +2325,23 @@ public partial class HomePageForm : RibbonForm
                 Aghsat.Enabled = false;
                 navBarItem_Aghsat.Visible = false;
                 navBarItem_Aghsat.Enabled = false;
+                barButtonItem_GhestSotooni_PreviewReport.Visibility = BarItemVisibility.Never;
+                barButtonItem_GhestSotooni_PreviewReport.Enabled = false;
+                barButtonItem_GhestTitr_PreviewReport.Visibility = BarItemVisibility.Never;
+                barButtonItem_GhestTitr_PreviewReport.Enabled = false;
             }
+
+            // The quick sale's minimal form, the edited quick sales and the saved mobiles follow the
+            // item beside them (the quick sale, the archives), which the user's rights and every
+            // edition case above show or hide.
+            barButtonItem_InvoiceS_MinimalForm.Visibility = ForiInvoice.Visibility;
+            barButtonItem_InvoiceS_MinimalForm.Enabled = ForiInvoice.Enabled;
+            barButtonItem_SpeedInvoiceSEditedList.Visibility = ForiArshiveS.Visibility;
+            barButtonItem_SpeedInvoiceSEditedList.Enabled = ForiArshiveS.Enabled;
+            barButtonItem_SpeedInvoiceMobileForm.Visibility = ForiArshiveS.Visibility;
+            barButtonItem_SpeedInvoiceMobileForm.Enabled = ForiArshiveS.Enabled;
+            barButtonItem_SpeedInvoiceDEditedList.Visibility = ForiArshiveD.Visibility;
+            barButtonItem_SpeedInvoiceDEditedList.Enabled = ForiArshiveD.Enabled;
         }
         catch (Exception ex)
         {

@@ -1239,6 +1239,330 @@ namespace Welvevik.WinUI.Forms
 			this.barButtonItem_BranchSalesDashboard.Name = "barButtonItem_BranchSalesDashboard";
 			this.barButtonItem_BranchSalesDashboard.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_BranchSalesDashboard_ItemClick);
 			// 
+			// barButtonItem_SetVasetehForCustomerForm
+			// 
+			this.barButtonItem_SetVasetehForCustomerForm.Caption = "تغییر گروهی واسطه طرف حساب";
+			this.barButtonItem_SetVasetehForCustomerForm.Id = 189;
+			this.barButtonItem_SetVasetehForCustomerForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SetVasetehForCustomerForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SetVasetehForCustomerForm.Name = "barButtonItem_SetVasetehForCustomerForm";
+			this.barButtonItem_SetVasetehForCustomerForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SetVasetehForCustomerForm_ItemClick);
+			// 
+			// barButtonItem_SmsToGroupedmyCustomersForm
+			// 
+			this.barButtonItem_SmsToGroupedmyCustomersForm.Caption = "ارسال گروهی پیامک به طرف حسابها";
+			this.barButtonItem_SmsToGroupedmyCustomersForm.Id = 190;
+			this.barButtonItem_SmsToGroupedmyCustomersForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SmsToGroupedmyCustomersForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SmsToGroupedmyCustomersForm.Name = "barButtonItem_SmsToGroupedmyCustomersForm";
+			this.barButtonItem_SmsToGroupedmyCustomersForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SmsToGroupedmyCustomersForm_ItemClick);
+			// 
+			// barButtonItem_BranchProductList
+			// 
+			this.barButtonItem_BranchProductList.Caption = "کالا و کارهای خدماتی شعبات";
+			this.barButtonItem_BranchProductList.Id = 191;
+			this.barButtonItem_BranchProductList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_BranchProductList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_BranchProductList.Name = "barButtonItem_BranchProductList";
+			this.barButtonItem_BranchProductList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_BranchProductList_ItemClick);
+			// 
+			// barButtonItem_DiscountBySubGroupToPersonelList
+			// 
+			this.barButtonItem_DiscountBySubGroupToPersonelList.Caption = "تخفیف گروهی به پرسنل";
+			this.barButtonItem_DiscountBySubGroupToPersonelList.Id = 192;
+			this.barButtonItem_DiscountBySubGroupToPersonelList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_DiscountBySubGroupToPersonelList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_DiscountBySubGroupToPersonelList.Name = "barButtonItem_DiscountBySubGroupToPersonelList";
+			this.barButtonItem_DiscountBySubGroupToPersonelList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_DiscountBySubGroupToPersonelList_ItemClick);
+			// 
+			// barButtonItem_SetEtebarOfCustomerByRFID_From
+			// 
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.Caption = "تعیین اعتبار طرف حساب با کارت تخفیف";
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.Id = 193;
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.Name = "barButtonItem_SetEtebarOfCustomerByRFID_From";
+			this.barButtonItem_SetEtebarOfCustomerByRFID_From.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SetEtebarOfCustomerByRFID_From_ItemClick);
+			// 
+			// barButtonItem_SetMasirForCustomerForm
+			// 
+			this.barButtonItem_SetMasirForCustomerForm.Caption = "تغییر گروهی مسیر طرف حساب";
+			this.barButtonItem_SetMasirForCustomerForm.Id = 194;
+			this.barButtonItem_SetMasirForCustomerForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SetMasirForCustomerForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SetMasirForCustomerForm.Name = "barButtonItem_SetMasirForCustomerForm";
+			this.barButtonItem_SetMasirForCustomerForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SetMasirForCustomerForm_ItemClick);
+			// 
+			// barButtonItem_RadinScaleReceiptList
+			// 
+			this.barButtonItem_RadinScaleReceiptList.Caption = "فاکتورهای ترازوی رادین WIFI";
+			this.barButtonItem_RadinScaleReceiptList.Id = 195;
+			this.barButtonItem_RadinScaleReceiptList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_RadinScaleReceiptList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_RadinScaleReceiptList.Name = "barButtonItem_RadinScaleReceiptList";
+			this.barButtonItem_RadinScaleReceiptList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RadinScaleReceiptList_ItemClick);
+			// 
+			// barButtonItem_RadinScaleWIFIOfflineSettingForm
+			// 
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.Caption = "تنظیمات آفلاین ترازوی رادین WIFI";
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.Id = 196;
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.Name = "barButtonItem_RadinScaleWIFIOfflineSettingForm";
+			this.barButtonItem_RadinScaleWIFIOfflineSettingForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RadinScaleWIFIOfflineSettingForm_ItemClick);
+			// 
+			// barButtonItem_PazireshListForAmaken_PreviewReport
+			// 
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.Caption = "لیست پذیرش جهت اماکن";
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.Id = 197;
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.Name = "barButtonItem_PazireshListForAmaken_PreviewReport";
+			this.barButtonItem_PazireshListForAmaken_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_PazireshListForAmaken_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_PazireshListForAmaken_PreviewReport_Kolli
+			// 
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Caption = "لیست پذیرش جهت اماکن - کلی";
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Id = 198;
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.Name = "barButtonItem_PazireshListForAmaken_PreviewReport_Kolli";
+			this.barButtonItem_PazireshListForAmaken_PreviewReport_Kolli.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_PazireshListForAmaken_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_SakeninTakhsisSharjForm
+			// 
+			this.barButtonItem_SakeninTakhsisSharjForm.Caption = "تخصیص شارژ ساکنین";
+			this.barButtonItem_SakeninTakhsisSharjForm.Id = 199;
+			this.barButtonItem_SakeninTakhsisSharjForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SakeninTakhsisSharjForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SakeninTakhsisSharjForm.Name = "barButtonItem_SakeninTakhsisSharjForm";
+			this.barButtonItem_SakeninTakhsisSharjForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SakeninTakhsisSharjForm_ItemClick);
+			// 
+			// barButtonItem_SefareshChapSettingForm
+			// 
+			this.barButtonItem_SefareshChapSettingForm.Caption = "تنظیمات سفارش چاپ";
+			this.barButtonItem_SefareshChapSettingForm.Id = 200;
+			this.barButtonItem_SefareshChapSettingForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SefareshChapSettingForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SefareshChapSettingForm.Name = "barButtonItem_SefareshChapSettingForm";
+			this.barButtonItem_SefareshChapSettingForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SefareshChapSettingForm_ItemClick);
+			// 
+			// barButtonItem_ChangeGroupedSalePriceForm
+			// 
+			this.barButtonItem_ChangeGroupedSalePriceForm.Caption = "تغییر گروهی قیمت فروش کالا";
+			this.barButtonItem_ChangeGroupedSalePriceForm.Id = 201;
+			this.barButtonItem_ChangeGroupedSalePriceForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ChangeGroupedSalePriceForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ChangeGroupedSalePriceForm.Name = "barButtonItem_ChangeGroupedSalePriceForm";
+			this.barButtonItem_ChangeGroupedSalePriceForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ChangeGroupedSalePriceForm_ItemClick);
+			// 
+			// barButtonItem_ProductsAvarezMaliatForm
+			// 
+			this.barButtonItem_ProductsAvarezMaliatForm.Caption = "درصد مالیات و عوارض کالاها";
+			this.barButtonItem_ProductsAvarezMaliatForm.Id = 202;
+			this.barButtonItem_ProductsAvarezMaliatForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ProductsAvarezMaliatForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ProductsAvarezMaliatForm.Name = "barButtonItem_ProductsAvarezMaliatForm";
+			this.barButtonItem_ProductsAvarezMaliatForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductsAvarezMaliatForm_ItemClick);
+			// 
+			// barButtonItem_ProductCodeInSayerCodesForm
+			// 
+			this.barButtonItem_ProductCodeInSayerCodesForm.Caption = "سایر کدهای کالاها";
+			this.barButtonItem_ProductCodeInSayerCodesForm.Id = 203;
+			this.barButtonItem_ProductCodeInSayerCodesForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ProductCodeInSayerCodesForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ProductCodeInSayerCodesForm.Name = "barButtonItem_ProductCodeInSayerCodesForm";
+			this.barButtonItem_ProductCodeInSayerCodesForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductCodeInSayerCodesForm_ItemClick);
+			// 
+			// barButtonItem_ProductCodeInSayerVahedhaForm
+			// 
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.Caption = "سایر واحدهای کالاها";
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.Id = 204;
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.Name = "barButtonItem_ProductCodeInSayerVahedhaForm";
+			this.barButtonItem_ProductCodeInSayerVahedhaForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductCodeInSayerVahedhaForm_ItemClick);
+			// 
+			// barButtonItem_ProductWithEshantionList
+			// 
+			this.barButtonItem_ProductWithEshantionList.Caption = "کالاهای دارای اشانتیون";
+			this.barButtonItem_ProductWithEshantionList.Id = 205;
+			this.barButtonItem_ProductWithEshantionList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ProductWithEshantionList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ProductWithEshantionList.Name = "barButtonItem_ProductWithEshantionList";
+			this.barButtonItem_ProductWithEshantionList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductWithEshantionList_ItemClick);
+			// 
+			// barButtonItem_InvoiceS_MinimalForm
+			// 
+			this.barButtonItem_InvoiceS_MinimalForm.Caption = "فروش فوری ساده";
+			this.barButtonItem_InvoiceS_MinimalForm.Id = 206;
+			this.barButtonItem_InvoiceS_MinimalForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_InvoiceS_MinimalForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_InvoiceS_MinimalForm.Name = "barButtonItem_InvoiceS_MinimalForm";
+			this.barButtonItem_InvoiceS_MinimalForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_InvoiceS_MinimalForm_ItemClick);
+			// 
+			// barButtonItem_SpeedInvoiceSEditedList
+			// 
+			this.barButtonItem_SpeedInvoiceSEditedList.Caption = "فاکتورهای ویرایش شده فروش فوری";
+			this.barButtonItem_SpeedInvoiceSEditedList.Id = 207;
+			this.barButtonItem_SpeedInvoiceSEditedList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SpeedInvoiceSEditedList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SpeedInvoiceSEditedList.Name = "barButtonItem_SpeedInvoiceSEditedList";
+			this.barButtonItem_SpeedInvoiceSEditedList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SpeedInvoiceSEditedList_ItemClick);
+			// 
+			// barButtonItem_SpeedInvoiceMobileForm
+			// 
+			this.barButtonItem_SpeedInvoiceMobileForm.Caption = "شماره موبایلهای ذخیره شده";
+			this.barButtonItem_SpeedInvoiceMobileForm.Id = 208;
+			this.barButtonItem_SpeedInvoiceMobileForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SpeedInvoiceMobileForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SpeedInvoiceMobileForm.Name = "barButtonItem_SpeedInvoiceMobileForm";
+			this.barButtonItem_SpeedInvoiceMobileForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SpeedInvoiceMobileForm_ItemClick);
+			// 
+			// barButtonItem_InvoiceSotooniReportForm
+			// 
+			this.barButtonItem_InvoiceSotooniReportForm.Caption = "گزارش فاکتور بصورت ستونی";
+			this.barButtonItem_InvoiceSotooniReportForm.Id = 209;
+			this.barButtonItem_InvoiceSotooniReportForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_InvoiceSotooniReportForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_InvoiceSotooniReportForm.Name = "barButtonItem_InvoiceSotooniReportForm";
+			this.barButtonItem_InvoiceSotooniReportForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_InvoiceSotooniReportForm_ItemClick);
+			// 
+			// barButtonItem_SpeedInvoiceDEditedList
+			// 
+			this.barButtonItem_SpeedInvoiceDEditedList.Caption = "فاکتورهای ویرایش شده فروش فوری رستوران";
+			this.barButtonItem_SpeedInvoiceDEditedList.Id = 210;
+			this.barButtonItem_SpeedInvoiceDEditedList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SpeedInvoiceDEditedList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SpeedInvoiceDEditedList.Name = "barButtonItem_SpeedInvoiceDEditedList";
+			this.barButtonItem_SpeedInvoiceDEditedList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SpeedInvoiceDEditedList_ItemClick);
+			// 
+			// barButtonItem_InvoiceSotooniReportForm_R
+			// 
+			this.barButtonItem_InvoiceSotooniReportForm_R.Caption = "گزارش فاکتور رستوران بصورت ستونی";
+			this.barButtonItem_InvoiceSotooniReportForm_R.Id = 211;
+			this.barButtonItem_InvoiceSotooniReportForm_R.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_InvoiceSotooniReportForm_R.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_InvoiceSotooniReportForm_R.Name = "barButtonItem_InvoiceSotooniReportForm_R";
+			this.barButtonItem_InvoiceSotooniReportForm_R.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_InvoiceSotooniReportForm_ItemClick);
+			// 
+			// barButtonItem_AzadsaziSarfaslForm
+			// 
+			this.barButtonItem_AzadsaziSarfaslForm.Caption = "آزادسازی یک سرفصل";
+			this.barButtonItem_AzadsaziSarfaslForm.Id = 212;
+			this.barButtonItem_AzadsaziSarfaslForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_AzadsaziSarfaslForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_AzadsaziSarfaslForm.Name = "barButtonItem_AzadsaziSarfaslForm";
+			this.barButtonItem_AzadsaziSarfaslForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_AzadsaziSarfaslForm_ItemClick);
+			// 
+			// barButtonItem_GhestSotooni_PreviewReport
+			// 
+			this.barButtonItem_GhestSotooni_PreviewReport.Caption = "نمایش قسط بصورت جزئی";
+			this.barButtonItem_GhestSotooni_PreviewReport.Id = 213;
+			this.barButtonItem_GhestSotooni_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_GhestSotooni_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_GhestSotooni_PreviewReport.Name = "barButtonItem_GhestSotooni_PreviewReport";
+			this.barButtonItem_GhestSotooni_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_GhestSotooni_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_GhestTitr_PreviewReport
+			// 
+			this.barButtonItem_GhestTitr_PreviewReport.Caption = "نمایش قسط بصورت کلی";
+			this.barButtonItem_GhestTitr_PreviewReport.Id = 214;
+			this.barButtonItem_GhestTitr_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_GhestTitr_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_GhestTitr_PreviewReport.Name = "barButtonItem_GhestTitr_PreviewReport";
+			this.barButtonItem_GhestTitr_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_GhestTitr_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_TAX_Moaddian_InvoiceList
+			// 
+			this.barButtonItem_TAX_Moaddian_InvoiceList.Caption = "فاکتورهای مؤدیان";
+			this.barButtonItem_TAX_Moaddian_InvoiceList.Id = 215;
+			this.barButtonItem_TAX_Moaddian_InvoiceList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_TAX_Moaddian_InvoiceList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_TAX_Moaddian_InvoiceList.Name = "barButtonItem_TAX_Moaddian_InvoiceList";
+			this.barButtonItem_TAX_Moaddian_InvoiceList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_TAX_Moaddian_InvoiceList_ItemClick);
+			// 
+			// barButtonItem_SanadListi_PreviewReport
+			// 
+			this.barButtonItem_SanadListi_PreviewReport.Caption = "گزارش اسناد بصورت لیستی";
+			this.barButtonItem_SanadListi_PreviewReport.Id = 216;
+			this.barButtonItem_SanadListi_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_SanadListi_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_SanadListi_PreviewReport.Name = "barButtonItem_SanadListi_PreviewReport";
+			this.barButtonItem_SanadListi_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SanadListi_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_Bedehkaran_PreviewReport
+			// 
+			this.barButtonItem_Bedehkaran_PreviewReport.Caption = "گزارش کلی حساب اشخاص";
+			this.barButtonItem_Bedehkaran_PreviewReport.Id = 217;
+			this.barButtonItem_Bedehkaran_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_Bedehkaran_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_Bedehkaran_PreviewReport.Name = "barButtonItem_Bedehkaran_PreviewReport";
+			this.barButtonItem_Bedehkaran_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_Bedehkaran_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_ProductWithConditions_PreviewReport
+			// 
+			this.barButtonItem_ProductWithConditions_PreviewReport.Caption = "نمایش کالا با شرایط خاص";
+			this.barButtonItem_ProductWithConditions_PreviewReport.Id = 218;
+			this.barButtonItem_ProductWithConditions_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_ProductWithConditions_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_ProductWithConditions_PreviewReport.Name = "barButtonItem_ProductWithConditions_PreviewReport";
+			this.barButtonItem_ProductWithConditions_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ProductWithConditions_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_RakedCustomer_PreviewReport
+			// 
+			this.barButtonItem_RakedCustomer_PreviewReport.Caption = "گزارش مشتریان راکد";
+			this.barButtonItem_RakedCustomer_PreviewReport.Id = 219;
+			this.barButtonItem_RakedCustomer_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_RakedCustomer_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_RakedCustomer_PreviewReport.Name = "barButtonItem_RakedCustomer_PreviewReport";
+			this.barButtonItem_RakedCustomer_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RakedCustomer_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_NoRakedCustomer_PreviewReport
+			// 
+			this.barButtonItem_NoRakedCustomer_PreviewReport.Caption = "گزارش مشتریان غیر راکد";
+			this.barButtonItem_NoRakedCustomer_PreviewReport.Id = 220;
+			this.barButtonItem_NoRakedCustomer_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_NoRakedCustomer_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_NoRakedCustomer_PreviewReport.Name = "barButtonItem_NoRakedCustomer_PreviewReport";
+			this.barButtonItem_NoRakedCustomer_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_NoRakedCustomer_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_VasetehForosh_PreviewReport
+			// 
+			this.barButtonItem_VasetehForosh_PreviewReport.Caption = "فروش تعدادی و ریالی بازاریاب ( واسطه )";
+			this.barButtonItem_VasetehForosh_PreviewReport.Id = 221;
+			this.barButtonItem_VasetehForosh_PreviewReport.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_VasetehForosh_PreviewReport.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_VasetehForosh_PreviewReport.Name = "barButtonItem_VasetehForosh_PreviewReport";
+			this.barButtonItem_VasetehForosh_PreviewReport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_VasetehForosh_PreviewReport_ItemClick);
+			// 
+			// barButtonItem_InvoiceTajmieeForm
+			// 
+			this.barButtonItem_InvoiceTajmieeForm.Caption = "گزارش تجمیعی روزانه فاکتور";
+			this.barButtonItem_InvoiceTajmieeForm.Id = 222;
+			this.barButtonItem_InvoiceTajmieeForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_InvoiceTajmieeForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_InvoiceTajmieeForm.Name = "barButtonItem_InvoiceTajmieeForm";
+			this.barButtonItem_InvoiceTajmieeForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_InvoiceTajmieeForm_ItemClick);
+			// 
+			// barButtonItem_FirstDorehEditedArshiveOfProductForm
+			// 
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.Caption = "بایگانی اصلاحات اول دوره کالاها";
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.Id = 223;
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.Name = "barButtonItem_FirstDorehEditedArshiveOfProductForm";
+			this.barButtonItem_FirstDorehEditedArshiveOfProductForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_FirstDorehEditedArshiveOfProductForm_ItemClick);
+			// 
+			// barButtonItem_FirstDorehEditedArshiveOfCustomerForm
+			// 
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.Caption = "بایگانی اصلاحات بدهکاری اول دوره طرف حسابها";
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.Id = 224;
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.Name = "barButtonItem_FirstDorehEditedArshiveOfCustomerForm";
+			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm_ItemClick);
+			// 
 			// barButtonItem5
 			// 
 			this.barButtonItem5.Id = 147;
