@@ -4128,6 +4128,44 @@ CREATE TABLE [dbo].[RadinScale] (
     CONSTRAINT [PK_RadinScale] PRIMARY KEY ([RadinId])
 )
 GO
+CREATE TABLE [dbo].[ReceiptDetail] (
+    [ReceiptDetailId] int IDENTITY(1, 1) NOT NULL,
+    [HeaderRowID] int NOT NULL,
+    [Item_no] int NULL,
+    [Product_id] int NULL,
+    [Name] nvarchar(200) NULL,
+    [Price] int NULL,
+    [Discount] int NULL,
+    [Total_discount] int NULL,
+    [Plu_tax] int NULL,
+    [Total_detail_tax] int NULL,
+    [Weight_quantity] int NULL,
+    [Unit] nchar(1) NULL,
+    [Total_price] int NULL,
+    CONSTRAINT [PK_ReceiptDetail] PRIMARY KEY ([ReceiptDetailId])
+)
+GO
+CREATE TABLE [dbo].[ReceiptHeader] (
+    [RowID] int IDENTITY(1, 1) NOT NULL,
+    [Workstation_ip] nvarchar(50) NULL,
+    [Serial_no] int NULL,
+    [Receipt_no] int NULL,
+    [Receipt_time] datetime NULL,
+    [Gorfeh_name] nvarchar(100) NULL,
+    [Workstation_number] int NULL,
+    [User_name] nvarchar(100) NULL,
+    [Invoice_type] int NULL,
+    [Discount_supercharge] int NULL,
+    [Total_amounts] int NULL,
+    [Total_weights] int NULL,
+    [Total_items] int NULL,
+    [Total_tax] int NULL,
+    [Tax] int NULL,
+    [Total_item_from_plu] int NULL,
+    [BeforeScaned] bit NULL DEFAULT (0),
+    CONSTRAINT [PK_ReceiptHeader] PRIMARY KEY ([RowID])
+)
+GO
 CREATE TABLE [dbo].[Region] (
     [RegionId] int IDENTITY(1, 1) NOT NULL,
     [RegionName] nvarchar(100) NULL,

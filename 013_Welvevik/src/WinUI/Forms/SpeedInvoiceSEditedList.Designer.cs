@@ -97,15 +97,18 @@ namespace Welvevik.WinUI.Forms
             this.barDockControlBottom.Manager = this.barManager1;
             this.barDockControlLeft.CausesValidation = false;
             this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 500);
             this.barDockControlLeft.Manager = this.barManager1;
             this.barDockControlRight.CausesValidation = false;
             this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 500);
             this.barDockControlRight.Manager = this.barManager1;
             this.dockManager1.Form = this;
             this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
             this.dockPanel1});
             this.dockPanel1.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
+            this.dockPanel1.Size = new System.Drawing.Size(220, 500);
             this.dockPanel1_Container.Controls.Add(this.simpleButton_RefreshList);
             this.dockPanel1_Container.Controls.Add(this.groupControl_SpeedInvoiceEditedListShowType);
             this.dockPanel1_Container.Controls.Add(this.groupControl_Date);
@@ -118,11 +121,13 @@ namespace Welvevik.WinUI.Forms
             this.groupControl_Date.Controls.Add(this.dateEdit_Mosavi);
             this.groupControl_Date.Controls.Add(this.radioGroup_Date);
             this.groupControl_Date.Dock = System.Windows.Forms.DockStyle.Top;
+            this.groupControl_Date.Size = new System.Drawing.Size(212, 190);
             this.radioGroup_Date.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مساوی"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "کمتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "بیشتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین")});
+            this.radioGroup_Date.Size = new System.Drawing.Size(95, 135);
             this.radioGroup_Date.SelectedIndexChanged += new System.EventHandler(this.radioGroup_Date_SelectedIndexChanged);
             this.groupControl_SpeedInvoiceEditedListShowType.Controls.Add(this.radioGroup_SpeedInvoiceEditedListShowType);
             this.groupControl_SpeedInvoiceEditedListShowType.Dock = System.Windows.Forms.DockStyle.Top;
@@ -134,6 +139,9 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_RefreshList.Dock = System.Windows.Forms.DockStyle.Top;
             this.simpleButton_RefreshList.Click += new System.EventHandler(this.simpleButton_RefreshList_Click);
             this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl1.Horizontal = false;
+            this.splitContainerControl1.Size = new System.Drawing.Size(780, 500);
+            this.splitContainerControl1.SplitterPosition = 250;
             this.splitContainerControl1.Panel1.Controls.Add(this.groupControl_Top);
             this.splitContainerControl1.Panel2.Controls.Add(this.groupControl_Down);
             this.splitContainerControl1.CustomButtonClick += new DevExpress.XtraBars.Docking2010.BaseButtonEventHandler(this.splitContainerControl1_CustomButtonClick);
@@ -171,6 +179,7 @@ namespace Welvevik.WinUI.Forms
             this.stiReport_SpeedInvoiceSEditedDest.ReportAlias = "Report";
             this.stiReport_SpeedInvoiceSEditedDest.ReportDataSources.Add(this.stiReportDataSource1);
             this.stiReport_SpeedInvoiceSEditedDest.ReportName = "Report";
+            this.ClientSize = new System.Drawing.Size(1000, 560);
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.dockPanel1);
             this.Controls.Add(this.barDockControlLeft);
