@@ -15,7 +15,7 @@ namespace Welvevik.Screens3.Tests
     /// <summary>
     /// the branch sales dashboard, opened from the main window beside the branches (issue 34): two branches' sales, as
     /// the sync leaves them in the central database (CentralVelmeRiaDB on the server the settings name), show in the
-    /// report of those branches
+    /// report of those branches and in each of its reports by hour, weekday, month and season (issue 37)
     /// </summary>
     [Collection("screens")]
     public class BranchSalesDashboardTests
@@ -32,9 +32,12 @@ namespace Welvevik.Screens3.Tests
             string dir = Path.GetDirectoryName(typeof(BranchSalesDashboardTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
             global::Welvevik.Tests.Database.Run(central, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "CentralVelmeRiaDB", "02_tables.sql")));
-            global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, ShamsiSeasonIndex, ShamsiSeasonName) values " +
-                "(N'9051', N'شعبه داش', 7, N'F', 7, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'10:15:00', 123450, 3, N'پاییز'), " +
-                "(N'9052', N'شعبه دو', 4, N'F', 4, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'11:00:00', 50000, 3, N'پاییز')");
+            string today = "'" + DateTime.Today.ToString("yyyy/MM/dd") + "'", periods = ", 3, N'پاییز', 9, N'آذر', 4, N'سه شنبه')";
+            const string shamsi = "ShamsiSeasonIndex, ShamsiSeasonName, ShamsiMonthIndex, ShamsiMonthName, ShamsiDayOfWeekIndex, ShamsiDayOfWeekName";
+            global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, " + shamsi + ") values " +
+                "(N'9051', N'شعبه داش', 7, N'F', 7, " + today + ", N'10:15:00', 123450" + periods + ", (N'9052', N'شعبه دو', 4, N'F', 4, " + today + ", N'11:00:00', 50000" + periods + "\n" +
+                "insert into OldSpeedInvoiceOfBranchOffline (BranchSerial, BranchName, OldSpeedInvoiceId, InvoiceType, StartDate, StartTime, TotalPrice, " + shamsi + ") values " +
+                "(N'9051', N'شعبه داش', 3, N'S', " + today + ", N'09:30:00', 7000" + periods + ", (N'9052', N'شعبه دو', 5, N'S', " + today + ", N'18:45:00', 3000" + periods);
 
             db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
                    "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1'), ('BranchOfflineDbPassword', 'sa')\n" +
@@ -72,22 +75,36 @@ namespace Welvevik.Screens3.Tests
             var rows = Report(form);
             Assert.Equal(new[] { "شعبه داش 123450", "شعبه دو 50000" }, rows.Select(r => r["BranchName"] + " " + Convert.ToDecimal(r["TotalPrice"]).ToString("0")).OrderBy(r => r));
 
-            // the seasonal report sums each branch's in its season
-            Get<ComboBoxEdit>(form, "comboBoxEdit_ReportType").SelectedIndex = 4;
-            rows = Report(form);
-            form.Close();
-            home.Dispose();
-            Assert.Equal(new[] { 50000m, 123450m }, rows.Select(r => (decimal)r["SumPrice"]).OrderBy(v => v));
-            Assert.All(rows, r => Assert.Equal("3 - پاییز 1", r["SeasonIndex_SeasonName"] + " " + r["InvoiceCount"]));
+            // each report by hour, weekday, month and season, of the sales invoices and of the quick sales, counts and
+            // sums each branch's sales, and gives Refresh and «دریافت اطلاعات از شعب» back (Report waits for both)
+            try
+            {
+                foreach (int type in new[] { 0, 1 })
+                    for (int report = 1; report <= 4; report++)
+                    {
+                        Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = type;
+                        Get<ComboBoxEdit>(form, "comboBoxEdit_ReportType").SelectedIndex = report;
+                        Assert.Equal(type == 0 ? new[] { "شعبه داش 1 123450", "شعبه دو 1 50000" } : new[] { "شعبه داش 1 7000", "شعبه دو 1 3000" },
+                            Report(form).Select(r => r["BranchName"] + " " + r["InvoiceCount"] + " " + ((decimal)r["SumPrice"]).ToString("0")).OrderBy(r => r));
+                    }
+            }
+            finally
+            {
+                form.Close();
+                home.Dispose();
+            }
         }
 
         List<DataRow> Report(Form form)
         {
             var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
-            Get<SimpleButton>(form, "simpleButton_RefreshList").PerformClick();
+            var refresh = Get<SimpleButton>(form, "simpleButton_RefreshList");
+            var fetch = Get<SimpleButton>(form, "simpleButton_GetInformationFromBranches");
+            refresh.PerformClick();
             var until = DateTime.Now.AddSeconds(20);
-            while (!(grid.DataSource is DataTable t && t.Rows.Count > 0) && DateTime.Now < until) Application.DoEvents();
+            while (!(grid.DataSource is DataTable t && t.Rows.Count > 0 && refresh.Enabled && fetch.Enabled) && DateTime.Now < until) Application.DoEvents();
             Assert.True(grid.DataSource is DataTable, string.Join("\n---\n", db.Messages));
+            Assert.True(refresh.Enabled && fetch.Enabled, "the buttons are not given back");
             return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().ToList();
         }
     }

@@ -280,15 +280,17 @@ namespace Welvevik.WinUI.Forms
                     if (mySelectedBranchList.Count > 0)
                         BranchCount = mySelectedBranchList.Count;
 
-                    DataTable oldSpeedInvoiceMonthly = m_CommonDA.Get_OldSpeedInvoiceMonthly(branchList
+                    DataTable oldSpeedInvoiceMonthly = m_BranchesDA.GetReportOldSpeedInvoiceSalesByMonthAndBranchAsync(centralConn, branchList
                                         , compareType
                                         , fromDate
-                                        , toDate);
+                                        , toDate).GetAwaiter().GetResult();
 
                     // This setup is posted before the finally block posts its own action, so it
                     // runs first and the buttons come back only after the dashboard is built.
                     BeginInvoke(new Action(() =>
                     {
+                        gridControl1.DataSource = oldSpeedInvoiceMonthly;
+                        gridView1.PopulateColumns(gridControl1.DataSource);
                         GridviewOldSpeedInvoiceMonthlySetup(oldSpeedInvoiceMonthly);
                     }));
 
@@ -557,15 +559,17 @@ namespace Welvevik.WinUI.Forms
                     if (mySelectedBranchList.Count > 0)
                         BranchCount = mySelectedBranchList.Count;
 
-                    DataTable oldSpeedInvoiceSeasonly = m_CommonDA.Get_OldSpeedInvoiceSeasonly(branchList
+                    DataTable oldSpeedInvoiceSeasonly = m_BranchesDA.GetReportOldSpeedInvoiceSalesBySeasonAndBranchAsync(centralConn, branchList
                                         , compareType
                                         , fromDate
-                                        , toDate);
+                                        , toDate).GetAwaiter().GetResult();
 
                     // Posted before the finally action, so setup finishes before the buttons are
                     // enabled again.
                     BeginInvoke(new Action(() =>
                     {
+                        gridControl1.DataSource = oldSpeedInvoiceSeasonly;
+                        gridView1.PopulateColumns(gridControl1.DataSource);
                         GridviewOldSpeedInvoiceSeasonlySetup(oldSpeedInvoiceSeasonly);
                     }));
 

@@ -25,8 +25,6 @@ using System.IO;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using System.Text.Json;
-using System.Net.Http;
 using DevExpress.DashboardCommon.Native;
 
 namespace Welvevik.WinUI.Forms
@@ -36,7 +34,7 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Loads hourly sales per branch for the selected branches and date condition, then builds
         /// the grid captions and the pie and chart views. The buttons are disabled here, and the
-        /// progress bar is shown, before the request starts.
+        /// progress bar is shown, before LoadDataAsync reads the central database.
         /// </summary>
         private async Task LoadReports_InvoiceFHourly()
         {
@@ -57,12 +55,11 @@ namespace Welvevik.WinUI.Forms
             progressBarControl_Overall.Visible = true;
 
             // Selected branch serials are comma-joined, so three branches give "1,2,5". With none
-            // selected the value is null, and the query then carries "branches=" with nothing
-            // after it.
+            // selected the value is null, and every branch is read.
             string branchList = mySelectedBranchList.Count > 0 ? String.Join(",", mySelectedBranchList.Select(b => b.BranchSerial).ToList()) : null;
             string compareType = "All";
             // Every case below overwrites these values except default. When no radio item is
-            // selected (index -1), the request goes out as "All" with both dates set to now.
+            // selected (index -1), the report is read as "All" with both dates set to now.
             DateTime? fromDate = DateTime.Now;
             DateTime? toDate = DateTime.Now;
 
@@ -100,69 +97,7 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
-            await Task.Run(async () =>
-            {
-                HttpClient hTTPSerrvices = new HttpClient();
-
-                #region ارسال درخواست
-                try
-                {
-                    // The nullable dates are written into the query with their default ToString
-                    // text, and a null date becomes an empty value.
-                    string apiUrl = _AppPropers["Api"].ToString() + $"Dashboard/InvoiceFHourly?branches={branchList}&compareType={compareType}&dateFromDate={fromDate}&dateToDate={toDate}";
-
-                    HttpResponseMessage response = await hTTPSerrvices.GetAsync(apiUrl);
-
-                    // A non-success status ends the request silently: the grid and dashboard keep
-                    // whatever they last showed, and no alert appears.
-                    if (response.IsSuccessStatusCode)
-                    {
-                        string jsonString = await response.Content.ReadAsStringAsync();
-                        // The service returns table data as JSON strings nested inside JSON. These
-                        // replacements unwrap the escaped quotes and string-wrapped arrays into
-                        // plain JSON. They must run in this order: each pattern still contains
-                        // backslashes, so it has to be handled before the blanket backslash
-                        // removal that follows.
-                        jsonString = jsonString.Replace("\"[\\\"", "[\"");
-                        jsonString = jsonString.Replace("\\\"]\",\"", "\",\"");
-                        jsonString = jsonString.Replace("\\\"]\"", "\"");
-                        // This strips every remaining backslash, including any that were real
-                        // escapes inside field values.
-                        jsonString = jsonString.Replace("\\", "");
-                        // With the escapes gone, arrays of objects are still wrapped in quotes.
-                        // Dropping those quotes lets the arrays parse as arrays instead of
-                        // strings.
-                        jsonString = jsonString.Replace("\"[{", "[{");
-                        jsonString = jsonString.Replace("}]\"", "}]");
-
-                        // Only the first table is used. An empty DataSet makes Tables[0] throw,
-                        // and the catch below shows the message.
-                        DataSet dataSets = JsonSerializer.Deserialize<DataSet>(jsonString);
-                        DataTable dataTable = dataSets.Tables[0];
-                        GridviewFHourlySetup(dataTable);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    // This block runs on a thread-pool thread, so the alert is posted to the
-                    // form's thread through BeginInvoke.
-                    BeginInvoke(new Action(() =>
-                    {
-                        AlertInfo info = new AlertInfo("خطا", ex.Message);
-                        alertControl_Message.Show(this, info);
-                    }));
-                }
-                finally
-                {
-                    // A new client is created and disposed for each request, so no connection
-                    // state carries over between reports.
-                    if (hTTPSerrvices != null)
-                        hTTPSerrvices.Dispose();
-
-                    System.GC.Collect();
-                }
-                #endregion
-            });
+            await LoadDataAsync(branchList, compareType, fromDate, toDate);
         }
 
         /// <summary>
@@ -282,8 +217,8 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// This is the daily version of the hourly loader. It has the same filter handling, request
-        /// and JSON cleanup, and differs only in the endpoint and the setup method it calls.
+        /// This is the daily version of the hourly loader. It has the same filter handling, and
+        /// differs only in the loader it calls.
         /// </summary>
         private async Task LoadReports_InvoiceFDaily()
         {
@@ -342,51 +277,7 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
-            await Task.Run(async () =>
-            {
-                HttpClient hTTPSerrvices = new HttpClient();
-
-                #region ارسال درخواست
-                try
-                {
-                    string apiUrl = _AppPropers["Api"].ToString() + $"Dashboard/InvoiceFDaily?branches={branchList}&compareType={compareType}&dateFromDate={fromDate}&dateToDate={toDate}";
-
-                    HttpResponseMessage response = await hTTPSerrvices.GetAsync(apiUrl);
-
-                    if (response.IsSuccessStatusCode)
-                    {
-                        string jsonString = await response.Content.ReadAsStringAsync();
-                        // These are the same ordered unwrapping steps as in the hourly loader. The
-                        // backslash removal must stay after the patterns that contain backslashes.
-                        jsonString = jsonString.Replace("\"[\\\"", "[\"");
-                        jsonString = jsonString.Replace("\\\"]\",\"", "\",\"");
-                        jsonString = jsonString.Replace("\\\"]\"", "\"");
-                        jsonString = jsonString.Replace("\\", "");
-                        jsonString = jsonString.Replace("\"[{", "[{");
-                        jsonString = jsonString.Replace("}]\"", "}]");
-
-                        DataSet dataSets = JsonSerializer.Deserialize<DataSet>(jsonString);
-                        DataTable dataTable = dataSets.Tables[0];
-                        GridviewFDaillySetup(dataTable);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    BeginInvoke(new Action(() =>
-                    {
-                        AlertInfo info = new AlertInfo("خطا", ex.Message);
-                        alertControl_Message.Show(this, info);
-                    }));
-                }
-                finally
-                {
-                    if (hTTPSerrvices != null)
-                        hTTPSerrvices.Dispose();
-
-                    System.GC.Collect();
-                }
-                #endregion
-            });
+            await LoadDataDaillyAsync(branchList, compareType, fromDate, toDate);
         }
 
         /// <summary>
@@ -508,8 +399,8 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Loads monthly sales with the same filter handling, request and JSON cleanup as the other
-        /// loaders. Only the endpoint differs.
+        /// Loads monthly sales with the same filter handling as the other loaders. Only the loader
+        /// it calls differs.
         /// </summary>
         private async Task LoadReports_InvoiceFMonthly()
         {
@@ -566,52 +457,7 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
-            await Task.Run(async () =>
-            {
-                HttpClient hTTPSerrvices = new HttpClient();
-
-                #region ارسال درخواست
-                try
-                {
-                    string apiUrl = _AppPropers["Api"].ToString() + $"Dashboard/InvoiceFMonthly?branches={branchList}&compareType={compareType}&dateFromDate={fromDate}&dateToDate={toDate}";
-
-                    HttpResponseMessage response = await hTTPSerrvices.GetAsync(apiUrl);
-
-                    if (response.IsSuccessStatusCode)
-                    {
-                        string jsonString = await response.Content.ReadAsStringAsync();
-                        // These are the same ordered unwrapping steps as in the hourly loader. The
-                        // blanket backslash removal must come after the patterns that still
-                        // contain backslashes.
-                        jsonString = jsonString.Replace("\"[\\\"", "[\"");
-                        jsonString = jsonString.Replace("\\\"]\",\"", "\",\"");
-                        jsonString = jsonString.Replace("\\\"]\"", "\"");
-                        jsonString = jsonString.Replace("\\", "");
-                        jsonString = jsonString.Replace("\"[{", "[{");
-                        jsonString = jsonString.Replace("}]\"", "}]");
-
-                        DataSet dataSets = JsonSerializer.Deserialize<DataSet>(jsonString);
-                        DataTable dataTable = dataSets.Tables[0];
-                        GridviewFDaillySetup(dataTable);
-                    }
-                }
-                catch (Exception ex)
-                {
-                    BeginInvoke(new Action(() =>
-                    {
-                        AlertInfo info = new AlertInfo("خطا", ex.Message);
-                        alertControl_Message.Show(this, info);
-                    }));
-                }
-                finally
-                {
-                    if (hTTPSerrvices != null)
-                        hTTPSerrvices.Dispose();
-
-                    System.GC.Collect();
-                }
-                #endregion
-            });
+            await LoadDataMonthlyAsync(branchList, compareType, fromDate, toDate);
         }
     }
 

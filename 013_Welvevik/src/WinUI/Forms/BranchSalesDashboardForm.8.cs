@@ -247,17 +247,7 @@ namespace Welvevik.WinUI.Forms
                     toDate = null;
                     break;    
             }
-            await Task.Run(async () =>
-            {
-                DataTable InvoiceSeasonly = await _dataService.get_InvoiceSeasonly(branchList, compareType, fromDate, toDate);
-                _ = base.BeginInvoke((Action)(() =>
-                {
-                    gridControl1.DataSource = InvoiceSeasonly;
-                    gridView1.PopulateColumns();
-
-                    GridviewFSeasonlySetup(InvoiceSeasonly);
-                }));
-            });
+            await LoadDataSeasonalyAsync(branchList, compareType, fromDate, toDate);
         }
         
         private void GridviewFSeasonlySetup(System.Data.DataTable invoiceSeasonly)

@@ -283,21 +283,7 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
-            // The query runs on a thread-pool thread so the UI thread is free while the report
-            // loads.
-            await Task.Run(async () =>
-            {
-                DataTable OldSpeedInvoiceHourly = await m_CommonDA.GetSalesDashboardReport(
-                        "OldSpeedInvoiceHourlyReportForDashboardExcel",
-                        new
-                        {
-                            BranchList = branchList,
-                            CompareType = compareType,
-                            FromDate = fromDate,
-                            ToDate = toDate
-                        }
-                    );
-            });
+            await LoadDataOldSpeedInvoiceAsync(branchList, compareType, fromDate, toDate);
         }
         private void GridviewOldSpeedInvoiceHourlySetup(DataTable OldSpeedInvoiceHourly)
         {
@@ -487,19 +473,24 @@ namespace Welvevik.WinUI.Forms
                     break;
             }
 
-            await Task.Run(async () =>
+            try
             {
-                DataTable OldSpeedInvoiceDaily = await m_CommonDA.GetSalesDashboardReport(
-                        "OldSpeedInvoiceDailyReportForDashboardExcel",
-                        new
-                        {
-                            BranchList = branchList,
-                            CompareType = compareType,
-                            FromDate = fromDate,
-                            ToDate = toDate
-                        }
-                    );
-            });
+                DataTable OldSpeedInvoiceDaily = await m_BranchesDA.GetReportOldSpeedInvoiceSalesByDayOfWeekAndBranchAsync(centralConn, branchList, compareType, fromDate, toDate);
+                gridControl1.DataSource = OldSpeedInvoiceDaily;
+                gridView1.PopulateColumns(gridControl1.DataSource);
+                GridviewOldSpeedInvoiceDaillySetup(OldSpeedInvoiceDaily);
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("خطا در دریافت اطلاعات : " + ex.Message);
+            }
+            finally
+            {
+                gridView1.HideLoadingPanel();
+                simpleButton_RefreshList.Enabled = true;
+                simpleButton_GetInformationFromBranches.Enabled = true;
+                progressBarControl_Overall.Visible = false;
+            }
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Linq;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraTreeList;
@@ -13,9 +11,6 @@ namespace Welvevik.WinUI.Forms
     /// </summary>
     public partial class BranchSalesDashboardForm
     {
-        /// <summary> the program's settings (its .config's appSettings): "Api" is the address of the dashboard's report service </summary>
-        readonly NameValueCollection _AppPropers = ConfigurationManager.AppSettings;
-
         /// <summary> the date condition of the archived quick-sale reports of ReportHandler.BranchSalesDashboardForm </summary>
         readonly ReportFilter reportFilterOldSpeedInvoice = new ReportFilter();
 
