@@ -84,12 +84,6 @@ namespace Welvevik.CentralSync.Sync
             return LoadAsync(Select(columnsSelected) + OldSpeedInvoiceItemsView + (whereStr ?? "") + " ORDER BY StartDate DESC, OldSpeedInvoiceId DESC, OldSpeedInvoiceItemId", null, 0);
         }
 
-        /// <summary> Sales of the branches (comma-separated serials, all when null) by season: the dashboard's seasonal report. </summary>
-        public Task<DataTable> get_InvoiceSeasonly(string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
-        {
-            return BranchSalesReport.BySeasonAsync(_connectionString, BranchSalesReport.Invoices, branchList, compareType, fromDate, toDate);
-        }
-
         // items with their invoice's columns, under the names the screen filters and picks them by
         const string InvoiceItemsView = " FROM (SELECT I.InvoiceItemId, I.InvoiceId, I.BranchSerial, H.BranchName, H.InvoiceType, H.InvoiceNumber, H.InvoiceDate, H.TimeUser," +
             " I.AnbarName, M.ProductMainGroupName, G.ProductSubGroupName, I.ProductSubGroupId, I.ProductCode, I.ProductFanniCode, I.ProductName, I.Few, U.UOMName, I.FewInUOM," +

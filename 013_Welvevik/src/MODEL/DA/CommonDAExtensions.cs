@@ -230,27 +230,5 @@ namespace Welvevik.MODEL.DA
                 || server.Equals(Dns.GetHostName(), StringComparison.OrdinalIgnoreCase)
                 || server.Equals(Environment.MachineName, StringComparison.OrdinalIgnoreCase);
         }
-
-        /// <summary> The archived quick sales of the branches by month (BranchSalesReport.ByMonthAsync on the program's database). </summary>
-        public static System.Data.DataTable Get_OldSpeedInvoiceMonthly(this CommonDA commonDA, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
-        {
-            return BranchSalesReport.ByMonthAsync(SplashForm.ConStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate).GetAwaiter().GetResult();
-        }
-
-        /// <summary> The archived quick sales of the branches by season (BranchSalesReport.BySeasonAsync on the program's database). </summary>
-        public static System.Data.DataTable Get_OldSpeedInvoiceSeasonly(this CommonDA commonDA, string branchList, string compareType, DateTime? fromDate, DateTime? toDate)
-        {
-            return BranchSalesReport.BySeasonAsync(SplashForm.ConStr, BranchSalesReport.OldSpeedInvoices, branchList, compareType, fromDate, toDate).GetAwaiter().GetResult();
-        }
-
-        /// <summary> The rows of the stored procedure procedureName, run on the program's database with the parameters' properties. </summary>
-        public static async System.Threading.Tasks.Task<System.Data.DataTable> GetSalesDashboardReport(this CommonDA commonDA, string procedureName, object parameters)
-        {
-            var table = new System.Data.DataTable();
-            using (var con = new SqlConnection(SplashForm.ConStr))
-            using (var reader = await Dapper.SqlMapper.ExecuteReaderAsync(con, procedureName, parameters, commandType: System.Data.CommandType.StoredProcedure))
-                table.Load(reader);
-            return table;
-        }
     }
 }
