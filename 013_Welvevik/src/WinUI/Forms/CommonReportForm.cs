@@ -650,7 +650,7 @@ namespace Welvevik.WinUI.Forms
                     // covers cheques to customers and Where2 cheques to ledger accounts
                     // (SarfaslDestId set); the second half of the UNION uses the Check_1 alias.
                     Where1 = Where1 + "  AND (dbo.[Check].CustomerSourceId = 1) AND  (dbo.[Check].PardakhtSanadId > 0) AND (dbo.[Check].SarfaslDestId = 0) ";
-                    Where2 = Where2 + "  AND (Check_1.CustomerSourceId = 1) AND  (Check_1.PardakhtSanadId > 0) AND (Check_1.SarfaslDestId = 0) ";
+                    Where2 = Where2 + "  AND (Check_1.CustomerSourceId = 1) AND  (Check_1.PardakhtSanadId > 0) AND (Check_1.SarfaslDestId > 0) ";
                     switch (comboBoxEdit_CheckStatus.SelectedIndex)
                     {
                         // Index 0 means cashed (a collection document exists); index 1 means not
