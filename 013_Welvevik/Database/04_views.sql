@@ -91,9 +91,9 @@ CREATE VIEW [dbo].[ProductGardesh]
 AS
 SELECT p.ProductId, p.ProductCode, p.ProductName, mg.ProductMainGroupName, sg.ProductSubGroupName, uo.UOMName, p.AvePurchasePrice, p.PurchasePrice, p.SalePrice, i.InvoiceDate,
     CASE WHEN i.InvoiceType = 'K' THEN ii.Few ELSE 0 END AS SumFewKharid, CASE WHEN i.InvoiceType = 'K' THEN ii.TotalPrice ELSE 0 END AS SumPriceKharid,
-    CASE WHEN i.InvoiceType IN ('F', 'R', 'D') THEN ii.Few ELSE 0 END AS SumFewForoosh, CASE WHEN i.InvoiceType IN ('F', 'R', 'D') THEN ii.TotalPrice ELSE 0 END AS SumPriceForoosh,
+    CASE WHEN i.InvoiceType IN ('F', 'R', 'D', 'S') THEN ii.Few ELSE 0 END AS SumFewForoosh, CASE WHEN i.InvoiceType IN ('F', 'R', 'D', 'S') THEN ii.TotalPrice ELSE 0 END AS SumPriceForoosh,
     CASE WHEN i.InvoiceType = 'X' THEN ii.Few ELSE 0 END AS SumFewBarKharid, CASE WHEN i.InvoiceType = 'X' THEN ii.TotalPrice ELSE 0 END AS SumPriceBarKharid,
-    CASE WHEN i.InvoiceType = 'Y' THEN ii.Few ELSE 0 END AS SumFewBarForoosh, CASE WHEN i.InvoiceType = 'Y' THEN ii.TotalPrice ELSE 0 END AS SumPriceBarForoosh,
+    CASE WHEN i.InvoiceType IN ('Y', 'W') THEN ii.Few ELSE 0 END AS SumFewBarForoosh, CASE WHEN i.InvoiceType IN ('Y', 'W') THEN ii.TotalPrice ELSE 0 END AS SumPriceBarForoosh,
     CASE WHEN i.InvoiceType = 'Z' THEN ii.Few ELSE 0 END AS SumFewZayeat, CASE WHEN i.InvoiceType = 'Z' THEN ii.TotalPrice ELSE 0 END AS SumPriceZayeat,
     CASE WHEN i.InvoiceType = 'Q' THEN ii.Few ELSE 0 END AS SumFewMasrafi, CASE WHEN i.InvoiceType = 'Q' THEN ii.TotalPrice ELSE 0 END AS SumPriceMasrafi
 FROM dbo.Product AS p

@@ -138,6 +138,20 @@ namespace Database.Tests
             Assert.Equal(1500m, Convert.ToDecimal(Read("select TotalPrice from Invoice where InvoiceId = " + id)));
         }
 
+        /// <summary> issue 37: the goods turnover (ProductGardesh) counts approved quick sales (S) as sales, their returns (W) as sale returns </summary>
+        [Fact]
+        public void GoodsTurnoverCountsQuickSalesAndTheirReturns()
+        {
+            var (anbar, product, uom) = Product("FS-4");
+            int customer = db.Customer("FS-4");
+            foreach (var (type, few) in new[] { ('S', 2), ('W', 1) })
+                db.Sql("insert into Invoice (CustomerId, UserId, StatusId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser) values (" + customer + ", 1, 1, '" + type + "', 4, getdate(), '10:00:00')\n" +
+                       "insert into InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) select max(InvoiceId), " +
+                       anbar + ", " + product + ", 'FS-4', " + uom + ", " + uom + ", 1, " + few + ", 1000, " + few * 1000 + ", " + few * 1000 + " from Invoice");
+            Assert.Equal(2m, Convert.ToDecimal(Read("select sum(SumFewForoosh) from ProductGardesh where ProductId = " + product)));
+            Assert.Equal(1m, Convert.ToDecimal(Read("select sum(SumFewBarForoosh) from ProductGardesh where ProductId = " + product)));
+        }
+
         [Fact]
         public void TheStockLedgerFollowsAConsignmentAndItsReturn()
         {
