@@ -1765,7 +1765,7 @@ namespace Welvevik.MODEL.DA
                 if (aSefareshChapDATA.Invoice_TolidId > 0)
                 {
                     Invoice_TolidDA aInvoice_TolidDA = new Invoice_TolidDA();
-                    aSefareshChapDATA.My_Invoice_TolidDATA = aInvoice_TolidDA.GetById(aSefareshChapDATA.Invoice_TolidId);
+                    aSefareshChapDATA.My_Invoice_TolidDATA = aInvoice_TolidDA.GetInvoice_TolidSimpleById(aSefareshChapDATA.Invoice_TolidId);
                     if (aSefareshChapDATA.My_Invoice_TolidDATA.TolidFormulaId > 0)
                     {
                         aSefareshChapDATA.HasTolidFormula = true;

@@ -1,0 +1,68 @@
+using System.Net;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Production.Tests
+{
+    /// <summary> the printing house's orders (SefareshChapList) </summary>
+    [Collection("screens")]
+    public class SefareshChapEditTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public SefareshChapEditTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        /// <summary> issue 37: an order whose product is made of two raw materials opens for editing with them, and saves with them </summary>
+        [Fact]
+        public void AnOrderEditedKeepsItsRawMaterials()
+        {
+            int customer = db.Customer("SC-1");
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار چاپ') select scope_identity()");
+            int main = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'مواد چاپ') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'کاغذ چاپ', " + main + ") select scope_identity()");
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')\n" +
+                   "if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)\n" +
+                   "insert into Banks (BankName) values (N'ملت چاپ')\n" +
+                   "insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Pos_Connected, Col_Code, Moien_Code, Tafzili_Code) select max(BankId), N'مرکزی', '1', 0, 'SC-1', 1, 1, '1', '102', '', '' from Banks\n" +
+                   "insert into UOM (UOMName) values (N'برگ چاپ')\n" +
+                   "insert into Product (ProductName, ProductCode, Model, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'چاپ ' + c, c, N'', N'', 0, (select max(UOMId) from UOM), " + anbar + ", " + sub + ", p, 1 from (values ('sc-1', 100), ('sc-2', 250), ('sc-card', 0)) v(c, p)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode like 'sc-%'");
+            var list = Open(new SefareshChapList(true));
+            db.Answer = DialogResult.Yes;
+            Press<SefareshChapForm>(list, "barButtonItem_New", form =>
+            {
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = "sc-کارت ویزیت";
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Checked = true;
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
+                Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = db.Number("select ProductId from Product where ProductCode = 'sc-card'");
+                foreach (string code in new[] { "sc-1", "sc-2" })
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            string lines = "select count(*) from Invoice_TolidItem i join SefareshChap s on s.Invoice_TolidId = i.Invoice_TolidId where s.Description = N'sc-کارت ویزیت'";
+            Assert.True(db.Number(lines) == 2, string.Join("\n", db.Messages));
+            db.Messages.Clear();
+            Focus(list, "Description", "sc-کارت ویزیت");
+            int shown = 0;
+            Press<SefareshChapForm>(list, "barButtonItem_Edit", form =>
+            {
+                shown = Get<GridView>(form, "gridView1").DataRowCount;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal(2, shown);
+            Assert.True(db.Messages.Exists(m => m.Contains("اصلاح شد")), string.Join("\n", db.Messages));
+            Assert.Equal(2, db.Number(lines));
+        }
+    }
+}
