@@ -21,6 +21,45 @@ namespace Welvevik.Sales.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public KioskSaleTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
+        /// <summary> of the quick sales a kiosk saved for 90,000 (its two items: a tea, two coffees) </summary>
+        int Sold(string sql) => db.Number(sql + " from SpeedInvoice s join SpeedInvoiceItem i on i.SpeedInvoiceId = s.SpeedInvoiceId where s.InvoiceType = 'S' and s.Fcart = 90000");
+
+        /// <summary>
+        /// a kiosk's menu of two products (a tea, a coffee) in a group and warehouse of their own, for this PC, and its
+        /// settings: its bank account's card terminal on the network (at <paramref name="port"/>), the invoices' default customer
+        /// </summary>
+        void Kiosk(int port)
+        {
+            string pc = Dns.GetHostName().Trim().ToLower();
+            int customer = db.Customer("K-C");
+            // the menu is made once, the settings for each kiosk
+            db.Sql(@"if not exists (select * from Product where ProductCode = 'K-1')
+begin
+insert into Anbar (AnbarName) values (N'کیوسک')
+insert into UOM (UOMName) values (N'لیوان')
+insert into ProductMainGroup (ProductMainGroupName) values (N'کافه')
+insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'نوشیدنی گرم', max(ProductMainGroupId) from ProductMainGroup
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Description) select N'چای', 'K-1', max(UOMId), max(AnbarId), max(ProductSubGroupId), 20000, 1, '' from UOM, Anbar, ProductSubGroup
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Description) select N'قهوه', 'K-2', max(UOMId), max(AnbarId), max(ProductSubGroupId), 35000, 1, '' from UOM, Anbar, ProductSubGroup
+insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode in ('K-1', 'K-2')
+insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
+insert into Rest_ProductMenu (PPC_ProductMenuCategoryId, Shenaseh, IsActive, TabName, TabOrder) select max(PPC_ProductMenuCategoryId), 7, 1, N'گرم', 1 from PPC_ProductMenuCategory
+insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select (select max(Rest_ProductMenuId) from Rest_ProductMenu), p.ProductId, pa.Product_AnbarId, p.ProductName, p.ProductCode, 1 from Product_Anbar pa join Product p on p.ProductId = pa.ProductId where p.ProductCode in ('K-1', 'K-2')
+end
+insert into PcCategory (PPC_ProductMenuCategoryId, PcName) select max(PPC_ProductMenuCategoryId), N'" + pc + @"' from PPC_ProductMenuCategory
+insert into PCShenaseh (Shenaseh, PcName) values (7, N'" + pc + @"')
+insert into Banks (BankName) values (N'پارسیان')
+insert into BankAccounts (BankId, AccountNumber, IsActive) select max(BankId), 'K-110', 1 from Banks
+insert into BankAccount_Pos (AccountId, PcName, ConnectionType, LanIP, LanPort, IsOnline, PosName) select max(AccountId), N'" + pc + "', 1, '127.0.0.1', '" + port + @"', 1, N'parsian' from BankAccounts
+insert into MyPcDefault (PcName, Name, IntegerValue) select N'" + pc + @"', 'KioskConnectedPosId', max(AccountId) from BankAccounts
+delete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')
+insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdForFac', 1, null), ('DefaultCustIdForFac', null, " + customer + ")");
+        }
+
+        /// <summary> the kiosk's sale and settings go again (the other tests count the quick sales, the refusals above are made without the settings) </summary>
+        void Clean() => db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where Fcart = 90000)\ndelete from SpeedInvoice where Fcart = 90000\n" +
+            "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
+
         [Fact]
         public void TheKiosksRefuseToSellWithoutTheirSettings()
         {
@@ -51,7 +90,7 @@ namespace Welvevik.Sales.Tests
         [Fact]
         public void AKioskSaleOfTwoItemsIsSavedAsAQuickSale()
         {
-            string pc = Dns.GetHostName().Trim().ToLower(), requests = "";
+            string requests = "";
             var terminal = new TcpListener(IPAddress.Loopback, 0);
             terminal.Start();
             terminal.BeginAcceptTcpClient(r =>
@@ -64,24 +103,7 @@ namespace Welvevik.Sales.Tests
                     client.GetStream().Write(reply, 0, reply.Length);
                 }
             }, null);
-            int customer = db.Customer("K-C");
-            db.Sql(@"insert into Anbar (AnbarName) values (N'کیوسک')
-insert into UOM (UOMName) values (N'لیوان')
-insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, Description) select N'چای', 'K-1', max(UOMId), max(AnbarId), 20000, 1, '' from UOM, Anbar
-insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, Description) select N'قهوه', 'K-2', max(UOMId), max(AnbarId), 35000, 1, '' from UOM, Anbar
-insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 10 from Product where ProductCode in ('K-1', 'K-2')
-insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'نوشیدنی', 1, 1)
-insert into Rest_ProductMenu (PPC_ProductMenuCategoryId, Shenaseh, IsActive, TabName, TabOrder) select max(PPC_ProductMenuCategoryId), 7, 1, N'گرم', 1 from PPC_ProductMenuCategory
-insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select (select max(Rest_ProductMenuId) from Rest_ProductMenu), p.ProductId, pa.Product_AnbarId, p.ProductName, p.ProductCode, 1 from Product_Anbar pa join Product p on p.ProductId = pa.ProductId where p.ProductCode in ('K-1', 'K-2')
-insert into PcCategory (PPC_ProductMenuCategoryId, PcName) select max(PPC_ProductMenuCategoryId), N'" + pc + @"' from PPC_ProductMenuCategory
-insert into PCShenaseh (Shenaseh, PcName) values (7, N'" + pc + @"')
-insert into Banks (BankName) values (N'پارسیان')
-insert into BankAccounts (BankId, AccountNumber, IsActive) select max(BankId), 'K-110', 1 from Banks
-insert into BankAccount_Pos (AccountId, PcName, ConnectionType, LanIP, LanPort, IsOnline, PosName) select max(AccountId), N'" + pc + "', 1, '127.0.0.1', '" + ((IPEndPoint)terminal.LocalEndpoint).Port + @"', 1, N'parsian' from BankAccounts
-insert into MyPcDefault (PcName, Name, IntegerValue) select N'" + pc + @"', 'KioskConnectedPosId', max(AccountId) from BankAccounts
-delete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')
-insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdForFac', 1, null), ('DefaultCustIdForFac', null, " + customer + ")");
-            Func<string, int> number = sql => db.Number(sql + " from SpeedInvoice s join SpeedInvoiceItem i on i.SpeedInvoiceId = s.SpeedInvoiceId where s.InvoiceType = 'S' and s.Fcart = 90000");
+            Kiosk(((IPEndPoint)terminal.LocalEndpoint).Port);
             var home = new HomePageForm();
             try
             {
@@ -97,10 +119,10 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
                 Assert.Equal("", requests);
                 pay.PerformClick();
                 var until = DateTime.Now.AddSeconds(20);
-                while (number("select count(*)") == 0 && DateTime.Now < until) Application.DoEvents();
+                while (Sold("select count(*)") == 0 && DateTime.Now < until) Application.DoEvents();
                 Assert.Contains("\"amount\":90000", requests);
-                Assert.Equal(3, number("select sum(i.Few)"));
-                Assert.Equal(2, number("select count(*)"));
+                Assert.Equal(3, Sold("select sum(i.Few)"));
+                Assert.Equal(2, Sold("select count(*)"));
                 db.Answer = DialogResult.Yes;
                 kiosk.Close();
             }
@@ -109,9 +131,49 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
                 db.Answer = DialogResult.OK;
                 home.Dispose();
                 terminal.Stop();
-                // the kiosk's sale and settings go again (the other tests count the quick sales, the refusals above are made without the settings)
-                db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where Fcart = 90000)\ndelete from SpeedInvoice where Fcart = 90000\n" +
-                    "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
+                Clean();
+            }
+        }
+
+        /// <summary>
+        /// issue 37: the tile kiosk's sale, opened from the main window's kitchen tools and paid by card, is saved once the terminal
+        /// approves as the kiosks save theirs, a quick sale of its two items; the terminal stand-ins never approve, so the
+        /// approval is given where the terminal's answer comes in (its payment panel), before the stand-in's refusal arrives
+        /// </summary>
+        [Fact]
+        public void AnApprovedTileKioskSaleIsSavedAsAQuickSale()
+        {
+            Kiosk(1);
+            var home = new HomePageForm();
+            var done = new Timer { Interval = 300 };
+            try
+            {
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Get<BarButtonItem>(home, "barButtonItem_KioskS_WithTileControl").PerformClick();
+                var kiosk = Assert.IsType<KioskS_WithTileControlForm>(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
+                // tea once, coffee twice, half a second apart (taps closer than that count once); a tap redraws the tiles
+                foreach (int i in new[] { 0, 1, 1 })
+                {
+                    Pump(600);
+                    Get<Control>(kiosk, "tileControlFoods").Controls.OfType<Button>().ElementAt(i).PerformClick();
+                }
+                var panel = Get<object>(kiosk, "paymentPanel");
+                var end = panel.GetType().GetMethod("End", Hidden);
+                // the success message closed as the customer closes it
+                done.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+                done.Start();
+                Get<SimpleButton>(kiosk, "simpleButton_Taeed").PerformClick();
+                end.Invoke(panel, new object[] { PaymentResultStatus.Approved });
+                Assert.Equal(3, Sold("select sum(i.Few)"));
+                Assert.Equal(2, Sold("select count(*)"));
+                Assert.Equal(0, Get<System.ComponentModel.IBindingList>(kiosk, "Cart").Count);
+                kiosk.Close();
+            }
+            finally
+            {
+                done.Dispose();
+                home.Dispose();
+                Clean();
             }
         }
     }

@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         // هندلرها
         private void PaymentSucceeded(object sender, EventArgs e)
         {
+            SaveSpeedInvoice();
             MessageBox.Show("پرداخت با موفقیت انجام شد");
             ResetInvoice();
             ResetSalesForm();
@@ -1520,6 +1521,48 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
         private void PrintInvoice()
         {
+        }
+
+        /// <summary>
+        /// The approved sale is saved as KioskS_Form saves its own (ZakhirehForiClick): a quick sale of the cart's rows,
+        /// under the invoices' default customer, paid in full by card on the kiosk's bank account.
+        /// </summary>
+        private void SaveSpeedInvoice()
+        {
+            Func<decimal, decimal> whole = x => Convert.ToDecimal(string.Format("{0:N0}", x));
+            var uomDA = new UOMDA();
+            my_SpeedInvoiceDATA = new SpeedInvoiceDATA
+            {
+                CustomerId = m_SoftwareSettingDA.GetIdByName("DefaultCustIdForFac"),
+                StartDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now)),
+                StartTime = m_CommonDA.CurrentTimeLong(),
+                InvoiceType = myInvoiceType,
+                Description = "فروش از کیوسک " + Dns.GetHostName().Trim().ToLower(),
+                StatusId = 1,
+                Fcart = Convert.ToDecimal(textEdit_GhabelePardakht.EditValue),
+                BankAccountIdForCart = MyAccount.AccountId,
+                UserId = HomePageForm.CurrentUser_Data.UserId
+            };
+            foreach (var item in Cart)
+            {
+                var stock = m_Product_AnbarDA.GetByIdByDapper(item.Product_AnbarId);
+                var row = new SpeedInvoiceItemDATA
+                {
+                    AnbarId = stock.AnbarId, TheAnbar = stock.TheAnbar, ProductId = stock.ProductId, TheProduct = stock.TheProduct, ProductCode = item.ProductCode,
+                    BaseUOMId = stock.TheProduct.UOMId, UOMId = stock.TheProduct.UOMId, FewInUOM = 1, Few = item.Few, FirstTime = "", EndTime = "",
+                    Price = item.UnitPrice, SubTotalPrice = whole(item.SubTotalPrice), DiscountPercent = stock.TheProduct.PercentDiscount,
+                    DiscountValue = whole(item.TotalDiscount), Maliat = whole(item.TaxAmount), TotalPrice = whole(item.TotalPrice), Description = "",
+                    PurchasePrice = stock.TheProduct.PurchasePrice, AvePurchasePrice = stock.TheProduct.AvePurchasePrice,
+                    IsSaleWithDiscount = (bool)stock.TheProduct.IsSaleWithDiscount
+                };
+                row.TheBaseUOM = row.theUOM = uomDA.GetByIdByDapper(row.UOMId);
+                my_SpeedInvoiceDATA.theSpeedInvoiceItem.Add(row);
+                my_SpeedInvoiceDATA.TotalProduct += row.Few;
+                my_SpeedInvoiceDATA.SumMaliat += row.Maliat;
+                my_SpeedInvoiceDATA.SubTotalPrice += row.TotalPrice;
+            }
+            my_SpeedInvoiceDATA.TotalPrice = my_SpeedInvoiceDATA.SubTotalPrice;
+            new SpeedInvoiceDA().Insert(my_SpeedInvoiceDATA);
         }
 
         private void simpleButton_CancelPayment_Click(object sender, EventArgs e)
