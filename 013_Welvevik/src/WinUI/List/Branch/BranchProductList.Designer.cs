@@ -71,7 +71,8 @@
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مساوی"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "کمتر"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "بیشتر"),
-                new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین") });
+                new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین"),
+                new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "همه") });
             this.labelControl_Branches.Text = "شعبه ها";
             this.labelControl1.Text = "نوع گزارش";
             this.labelControl_SimpleSeriesType.Text = "نوع نمودار";
@@ -89,6 +90,35 @@
                 this.labelControl_InvoiceType, this.comboBoxEdit_InvoiceType, this.labelControl_Product, this.lookUpEdit_Product,
                 this.labelControl_SimpleSeriesType, this.comboBoxEdit_SimpleSeriesType, this.groupControl_Date,
                 this.checkEdit_GroupByInvoiceDateAndNumber, this.simpleButton_RefreshList });
+            // the filters' places, as its twin the branch sales dashboard has them: labels right of their editors, the date modes beside their dates
+            this.comboBoxEdit_ReportType.Location = new System.Drawing.Point(18, 83);
+            this.labelControl1.Location = new System.Drawing.Point(227, 87);
+            this.comboBoxEdit_InvoiceType.Location = new System.Drawing.Point(18, 109);
+            this.labelControl_InvoiceType.Location = new System.Drawing.Point(227, 113);
+            this.checkedComboBoxEdit_Branches.Location = new System.Drawing.Point(18, 133);
+            this.labelControl_Branches.Location = new System.Drawing.Point(227, 137);
+            this.comboBoxEdit_SimpleSeriesType.Location = new System.Drawing.Point(18, 158);
+            this.labelControl_SimpleSeriesType.Location = new System.Drawing.Point(227, 162);
+            this.lookUpEdit_Product.Location = new System.Drawing.Point(18, 183);
+            this.labelControl_Product.Location = new System.Drawing.Point(227, 187);
+            this.comboBoxEdit_ReportType.Size = this.comboBoxEdit_InvoiceType.Size = this.checkedComboBoxEdit_Branches.Size = new System.Drawing.Size(204, 20);
+            this.comboBoxEdit_SimpleSeriesType.Size = this.lookUpEdit_Product.Size = new System.Drawing.Size(204, 20);
+            this.checkEdit_GroupByInvoiceDateAndNumber.Location = new System.Drawing.Point(18, 210);
+            this.checkEdit_GroupByInvoiceDateAndNumber.Size = new System.Drawing.Size(292, 19);
+            this.groupControl_Date.Location = new System.Drawing.Point(18, 235);
+            this.groupControl_Date.Size = new System.Drawing.Size(292, 162);
+            this.radioGroup_Date.Location = new System.Drawing.Point(195, 23);
+            this.radioGroup_Date.Size = new System.Drawing.Size(93, 135);
+            this.dateEdit_Mosavi.Location = new System.Drawing.Point(107, 28);
+            this.dateEdit_Kamtar.Location = new System.Drawing.Point(107, 54);
+            this.dateEdit_Bishtar.Location = new System.Drawing.Point(107, 80);
+            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(107, 106);
+            this.labelControl_SanadDate.Location = new System.Drawing.Point(97, 108);
+            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(6, 106);
+            this.dateEdit_Mosavi.Size = this.dateEdit_Kamtar.Size = this.dateEdit_Bishtar.Size = this.dateEdit_Mabayn1.Size = this.dateEdit_Mabayn2.Size = new System.Drawing.Size(85, 20);
+            this.simpleButton_RefreshList.Location = new System.Drawing.Point(20, 406);
+            this.simpleButton_RefreshList.Size = new System.Drawing.Size(167, 44);
+            this.dockPanel1.Size = new System.Drawing.Size(383, 638);
             this.dockPanel1.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.dockPanel1.Text = "فیلتر";
