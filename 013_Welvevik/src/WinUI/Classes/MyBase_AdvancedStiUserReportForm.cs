@@ -40,6 +40,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.groupControl_UserReport.Name = "groupControl_UserReport";
             this.groupControl_UserReport.Text = "فرم های چاپ";
             this.groupControl_UserReport.Controls.Add(this.gridControl1);
+            // the header buttons the derived forms' CustomButtonClick tells apart by Tag: 0 new, 1 edit, 2 delete,
+            // 3 import, 4 rebuild from the default layout, 5 preview, 6 the form's defaults
+            string[] buttons = { "جدید", "ویرایش", "حذف", "فراخوانی از فایل", "بازسازی از فرم پیش فرض", "پیش نمایش", "پیش فرض فرم" };
+            for (int i = 0; i < buttons.Length; i++)
+                this.groupControl_UserReport.CustomHeaderButtons.Add(new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton(buttons[i], true, null, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, false, false, true, i, -1));
 
             this.labelControl_ActiveReport.Location = new Point(330, 16);
             this.labelControl_ActiveReport.Name = "labelControl_ActiveReport";
