@@ -4850,7 +4850,7 @@ CREATE TABLE [dbo].[SetupNet] (
 )
 GO
 CREATE TABLE [dbo].[SilmilarSarfaslCode] (
-    [SimilarSarfaslCodeId] int NULL,
+    [SimilarSarfaslCodeId] int IDENTITY(1, 1) NOT NULL,
     [DestCol_Code] nvarchar(100) NULL,
     [DestMoein_Code] nvarchar(100) NULL,
     [DestTafzili_Code] nvarchar(100) NULL,

@@ -47,6 +47,10 @@ public partial class BankAccountList : MySavedLayoutBaseList
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
         ShowInTaskbar = viewInMdiParent;
+        var moien = new BarButtonItem(barManager1, "تغییر معین حساب بانکی");
+        moien.ItemClick += barButtonItem_ChangeMoien_ItemClick;
+        barSubItem_Sayer.AddItem(moien);
+        barSubItem_Sayer.Visibility = BarItemVisibility.Always;
     }
 
     #region Methods
@@ -216,6 +220,14 @@ public partial class BankAccountList : MySavedLayoutBaseList
             m_BankAccountsDA.Delete(AccountId);
             RefreshGrid();
         }
+    }
+
+    /// <summary> the focused account moved to another sub-ledger of the banks (ChangeMoienOfHesabBankiForm) </summary>
+    private void barButtonItem_ChangeMoien_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var account = m_BankAccountsDA.GetById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("AccountId")));
+        if (account != null) ShowAndRefresh(() => new ChangeMoienOfHesabBankiForm(account), RefreshGrid);
     }
 
     /// <summary>The account of the focused row becomes BankAccount_Data; the caller reads it after OK.</summary>

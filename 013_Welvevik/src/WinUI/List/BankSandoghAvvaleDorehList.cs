@@ -43,6 +43,10 @@ public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
         simpleButton_Taeed.DialogResult = DialogResult.None;
         simpleButton_Taeed.Text = "ثبت موجودی";
         simpleButton_Taeed.Click += simpleButton_Taeed_Click;
+        var mojodi = new BarButtonItem(barManager1, "موجودی اول دوره");
+        mojodi.ItemClick += barButtonItem_Mojodi_ItemClick;
+        barSubItem_Sayer.AddItem(mojodi);
+        barSubItem_Sayer.Visibility = BarItemVisibility.Always;
     }
 
     #region Methods
@@ -108,6 +112,17 @@ public partial class BankSandoghAvvaleDorehList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, ex.Message);
         }
+    }
+
+    /// <summary> the focused account's balance typed in BankSandoghMojodiForm; the confirm button keeps it with the others </summary>
+    private void barButtonItem_Mojodi_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var handle = gridView1.FocusedRowHandle;
+        if (!gridView1.IsDataRow(handle)) return;
+        var form = new BankSandoghMojodiForm(Convert.ToString(gridView1.GetRowCellValue(handle, "SarfaslName")),
+            Convert.ToDecimal(gridView1.GetRowCellValue(handle, "Mandeh")));
+        if (form.ShowDialog() == DialogResult.OK)
+            gridView1.SetRowCellValue(handle, "Mandeh", form.LastMojodi);
     }
 
     private void BankSandoghAvvaleDorehList_Load(object sender, EventArgs e)

@@ -48,6 +48,10 @@ public partial class SarfaslList : MySavedLayoutBaseList
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
         DoubleClickIsForEdit = !viewBottomPanel;
+        var similar = new BarButtonItem(barManager1, "سرفصلهای مشابه");
+        similar.ItemClick += barButtonItem_Similar_ItemClick;
+        barSubItem_Sayer.AddItem(similar);
+        barSubItem_Sayer.Visibility = BarItemVisibility.Always;
     }
 
     #region Methods
@@ -256,6 +260,14 @@ public partial class SarfaslList : MySavedLayoutBaseList
             m_SarfaslDA.Delete(SarfaslId);
             RefreshGrid();
         }
+    }
+
+    /// <summary> the accounts similar to or linked with the focused account (SilmilarSarfaslCodeForm) </summary>
+    private void barButtonItem_Similar_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var sarfasl = m_SarfaslDA.GetByIdByDapper(Convert.ToInt32(gridView1.GetFocusedRowCellValue("SarfaslId")));
+        if (sarfasl != null) new SilmilarSarfaslCodeForm(sarfasl.Col_Code, sarfasl.Moien_Code, sarfasl.Tafzili_Code).ShowDialog();
     }
 
     private void simpleButton_Taeed_Click(object sender, EventArgs e)
