@@ -35,6 +35,12 @@ public partial class CalcMaliatBarAvarezAfzoodehList : MySavedLayoutBaseList
         barButtonItem_Delete.Visibility = BarItemVisibility.Never;
         // Opened from the menu inside the main window, the list has no confirm panel.
         panelControl_Bottom.Visible = !viewInMdiParent;
+        var tahator = new BarButtonItem(barManager1, "ثبت تهاتر");
+        tahator.ItemClick += (s, e) => ShowForFocused(data => new TahatorSabtSanadForm(data));
+        var ezharNameh = new BarButtonItem(barManager1, "ثبت اظهارنامه");
+        ezharNameh.ItemClick += (s, e) => ShowForFocused(data => new EzharNamehForm(data));
+        barSubItem_Sayer.AddItems(new BarItem[] { tahator, ezharNameh });
+        barSubItem_Sayer.Visibility = BarItemVisibility.Always;
     }
 
     #region Methods
@@ -61,6 +67,14 @@ public partial class CalcMaliatBarAvarezAfzoodehList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, ex.Message);
         }
+    }
+
+    /// <summary> a form of the focused period (its offset voucher, its tax return), the list reloaded after it </summary>
+    private void ShowForFocused(Func<TaxAdvantageDATA, Form> open)
+    {
+        if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+        var data = m_TaxAdvantageDA.GetById(Convert.ToInt64(gridView1.GetFocusedRowCellValue("TaxAdvantageId")));
+        if (data != null) ShowAndRefresh(() => open(data), RefreshGrid);
     }
 
     #endregion
