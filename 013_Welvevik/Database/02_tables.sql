@@ -5372,7 +5372,7 @@ CREATE TABLE [dbo].[Status] (
 )
 GO
 CREATE TABLE [dbo].[StiUserReport] (
-    [ID] bigint NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
     [ReportKey] nvarchar(400) NULL,
     [ReportName] nvarchar(100) NULL,
     [StiReportFileStream] varbinary(max) NULL,

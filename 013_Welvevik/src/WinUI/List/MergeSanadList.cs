@@ -14,6 +14,8 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.StiUserReport;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
@@ -45,6 +47,13 @@ public partial class MergeSanadList : MySavedLayoutBaseList
         panelControl_Bottom.Visible = viewBottomPanel;
         simpleButton_Taeed.Enabled = viewBottomPanel;
         simpleButton_Enseraf.Enabled = viewBottomPanel;
+        gridView1.OptionsSelection.MultiSelect = true;
+        var print = new BarButtonItem(barManager1, "پیش نمایش سند (های) ادغام شده");
+        print.ItemClick += barButtonItem_PrintMergeSanad_ItemClick;
+        // the layouts of that print (its key), as ledgers of the merged vouchers
+        var design = new BarButtonItem(barManager1, "طراحی گزارش دفاتر اسناد ادغام شده");
+        design.ItemClick += (s, e) => new ColMoienTafziliEdgham_stiUserReportForm("MergeSanad").ShowDialog();
+        ToolBar.AddItems(new BarItem[] { print, design });
     }
 
     #region Methods
@@ -125,6 +134,14 @@ public partial class MergeSanadList : MySavedLayoutBaseList
             simpleButton_Taeed.Focus();
             SendKeys.Send("{ENTER}");
         }
+    }
+
+    /// <summary> the print of the selected merges (MergeSanad_PreviewReport) </summary>
+    private void barButtonItem_PrintMergeSanad_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var numbers = gridView1.GetSelectedRows().Where(gridView1.IsDataRow)
+            .Select(row => Convert.ToInt32(gridView1.GetRowCellValue(row, "MergeSanad_Number"))).ToList();
+        if (numbers.Count > 0) new MergeSanad_PreviewReport(numbers).ShowDialog();
     }
 
     protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)
