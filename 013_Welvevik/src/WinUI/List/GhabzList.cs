@@ -15,6 +15,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
@@ -50,6 +51,9 @@ public partial class GhabzList : MySavedLayoutBaseList
         simpleButton_Enseraf.Enabled = viewBottomPanel;
         DoubleClickIsForEdit = !viewBottomPanel;
         Ghabz_Data = new GhabzDATA();
+        var print = new BarButtonItem(barManager1, "پیش نمایش قبض");
+        print.ItemClick += barButtonItem_PrintGhabz_ItemClick;
+        ToolBar.AddItem(print);
     }
 
     #region Methods
@@ -140,6 +144,13 @@ public partial class GhabzList : MySavedLayoutBaseList
         }
 
         simpleButton_Taeed.PerformClick();
+    }
+
+    /// <summary> the print of the focused receipt (Ghabz_PreviewReport) </summary>
+    private void barButtonItem_PrintGhabz_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+            new Ghabz_PreviewReport(Convert.ToInt64(gridView1.GetFocusedRowCellValue("GhabzId"))).ShowDialog();
     }
 
     protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)

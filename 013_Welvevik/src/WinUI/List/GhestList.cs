@@ -15,6 +15,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.MODEL.DTO;
 
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
 using Stimulsoft.Report;
 
 namespace Welvevik.WinUI.List;
@@ -49,6 +50,9 @@ public partial class GhestList : MySavedLayoutBaseList
         simpleButton_Taeed.Enabled = selectMode;
         simpleButton_Enseraf.Enabled = selectMode;
         Ghest_Data = new GhestDATA();
+        var daftarche = new BarButtonItem(barManager1, "دفترچه قسط");
+        daftarche.ItemClick += barButtonItem_DaftarcheGhest_ItemClick;
+        ToolBar.AddItem(daftarche);
     }
 
     #region Methods
@@ -133,6 +137,13 @@ public partial class GhestList : MySavedLayoutBaseList
     private void gridView1_DoubleClick(object sender, EventArgs e)
     {
         simpleButton_Taeed.PerformClick();
+    }
+
+    /// <summary> the instalment book of the focused instalment plan (DaftarcheGhest_PreviewReport) </summary>
+    private void barButtonItem_DaftarcheGhest_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+            new DaftarcheGhest_PreviewReport(Convert.ToInt32(gridView1.GetFocusedRowCellValue("GhestId"))).ShowDialog();
     }
 
     protected override void barButtonItem_PreviewGrid_ItemClick(object sender, ItemClickEventArgs e)
