@@ -251,8 +251,8 @@ namespace Welvevik.WinUI.List
             }
 
 
-            // One confirmation covers the whole selection.
-            if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n\n" + "آیا از ارسال فاکتورهای انتخاب شده به سامانه مؤدیان ، مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            // One confirmation covers the whole selection (its check box keeps whether they go as cash sales).
+            if (new Forms.Dialog_SendInvoiceToTAXForm().ShowDialog(this) == DialogResult.OK)
             {
 
                 gridView1.ShowLoadingPanel();
