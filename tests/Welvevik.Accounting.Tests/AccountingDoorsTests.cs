@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.StiUserReport;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Accounting.Tests
+{
+    /// <summary> the accounting screens opened from their lists' Other menu or beside their print (issue 38), with the record they take </summary>
+    [Collection("screens")]
+    public class AccountingDoorsTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public AccountingDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return cmd.ExecuteScalar(); }
+        }
+
+        /// <summary> the list's own item, shown in its toolbar or in its shown Other menu, clicked; the screen it opens gets the step </summary>
+        static void Click<TForm>(Form list, string caption, Action<TForm> step) where TForm : Form
+        {
+            var other = Get<BarSubItem>(list, "barSubItem_Sayer");
+            var shown = Get<Bar>(list, "ToolBar").ItemLinks.Concat(other.Visibility == BarItemVisibility.Always ? other.ItemLinks : Enumerable.Empty<BarItemLink>());
+            Dialog(shown.Select(l => l.Item).First(i => i.Caption == caption).PerformClick, step);
+        }
+
+        /// <summary> the rows whose <paramref name="column"/> shows the texts, selected together </summary>
+        static void SelectRows(Form list, string column, params string[] texts)
+        {
+            var view = Get<GridView>(list, "gridView1");
+            var rows = texts.Select(text => { Focus(list, column, text); return view.FocusedRowHandle; }).ToList();
+            rows.ForEach(view.SelectRow);
+        }
+
+        /// <summary> open() shows a list over one of its own type: the newer one, its rows loaded, gets the step </summary>
+        static void Picker<TForm>(TForm under, Action open, Action<TForm> step) where TForm : Form
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<TForm>().LastOrDefault(x => x != under && x.Visible);
+                if (f == null || Get<GridView>(f, "gridView1").DataRowCount == 0) return;
+                timer.Stop();
+                step(f);
+            };
+            timer.Start();
+            try { open(); }
+            finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void PrintsOpenWithTheSelectedMergesTheFocusedInstalmentPlanAndReceipt()
+        {
+            var da = new SanadDA();
+            foreach (int merge in new[] { 81, 82 })
+            {
+                var sanad = new SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "ادغام", StatusId = 1, UserId = 1, SanadTime = "09:00:00" };
+                sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bed = merge, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "506", Moien_Code = "", Tafzili_Code = "", Bes = merge, CommentLine = "", TypeLine = "" });
+                da.UpdateSanadForMerge(new List<int> { da.Insert(sanad) }, merge, DateTime.Today);
+            }
+            var merges = Open(new MergeSanadList(false));
+            SelectRows(merges, "MergeSanad_Number", "81", "82");
+            List<int> printed = null;
+            Click<MergeSanad_PreviewReport>(merges, "پیش نمایش سند (های) ادغام شده", f => { printed = Get<List<int>>(f, "my_MergeSanadNumberList"); f.Close(); });
+            // a layout of that print saved as the layout screen saves one
+            Assert.True(new StiUserReportDA().Insert(new StiUserReportDATA { ReportKey = "MergeSanad", ReportName = "دفتر ادغامی.mrt", StiReportFileStream = new byte[1], UserId = 1,
+                CreateDate = DateTime.Today, CreateTime = "10:00:00", Description = "" }), string.Join("\n", db.Messages));
+            List<string> layouts = null;
+            Click<ColMoienTafziliEdgham_stiUserReportForm>(merges, "طراحی گزارش دفاتر اسناد ادغام شده", f =>
+            {
+                for (var until = DateTime.Now.AddSeconds(10); Get<GridView>(f, "gridView1").DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+                layouts = Column(f, "ReportName");
+                f.Close();
+            });
+            merges.Close();
+            Assert.Equal(new[] { 81, 82 }, printed.OrderBy(n => n));
+            // the layouts of the merged vouchers' print, under its key
+            Assert.Equal(new[] { "دفتر ادغامی.mrt" }, layouts);
+
+            int plan = db.Number("insert into Ghest (CustomerId, GhestDate, Price, UserId, IsOut, Descriptoin) values (" + db.Customer("DG-1") + ", '"
+                + DateTime.Today.ToString("yyyy/MM/dd") + "', 900000, 1, 1, N'دفترچه آزمون') select scope_identity()");
+            var plans = Open(new GhestList(false));
+            Focus(plans, "Description", "دفترچه آزمون");
+            int book = 0;
+            Click<DaftarcheGhest_PreviewReport>(plans, "دفترچه قسط", f => { book = Get<GhestDATA>(f, "myGhest").GhestId; f.Close(); });
+            plans.Close();
+            Assert.Equal(plan, book);
+
+            int receipt = db.Number("insert into Ghabz (UserId, GhabzNumber, GhabzDate, GhabzTime, TotalProduct, TotalPrice, Description) values (1, 9501, '"
+                + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', 2, 2000, N'') select scope_identity()");
+            var receipts = Open(new GhabzList(false));
+            Focus(receipts, "GhabzNumber", "9501");
+            long shown = 0;
+            Click<Ghabz_PreviewReport>(receipts, "پیش نمایش قبض", f => { shown = Get<long>(f, "myGhabzId"); f.Close(); });
+            receipts.Close();
+            Assert.Equal(receipt, shown);
+        }
+
+        [Fact]
+        public void BankAccountIsMovedUnderAnotherSubLedgerOfTheBanks()
+        {
+            db.Sql("insert into Banks (BankName) values (N'تجارت')");
+            new BankAccountsDA().Insert(new BankAccountsDATA
+            {
+                CustomerId = 0, IsActive = true, TheBankAccount_Pos = new BankAccount_PosDATA(), BankId = db.Number("select max(BankId) from Banks"), AccountNumber = "6161",
+                BranchName = "", BranchNumber = "", CartNumber = "", SahebHesab = "", Shaba = "", Descrition = "", PosSerial = ""
+            });
+            int moien = db.Number("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Description) values (N'بانکهای جاری', '1020090', '102', '0090', '', '') select scope_identity()");
+            var list = Open(new BankAccountList(false, true));
+            Focus(list, "AccountNumber", "6161");
+            string name = null;
+            db.Answer = DialogResult.Yes;
+            Click<ChangeMoienOfHesabBankiForm>(list, "تغییر معین حساب بانکی", f =>
+            {
+                name = Get<TextEdit>(f, "textEdit_HesabName").Text;
+                Get<LookUpEdit>(f, "lookUpEdit_Moien").EditValue = moien;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Contains("6161", name);
+            // the account and its ledger account are the next detail of the chosen sub-ledger
+            Assert.Equal("10200900001", Scalar("select Col_Code + Moien_Code + Tafzili_Code from BankAccounts where AccountNumber = '6161'"));
+            Assert.Equal(name, Scalar("select SarfaslName from Sarfasl where SarfaslCode = '10200900001'"));
+        }
+
+        [Fact]
+        public void OpeningBalanceTypedForTheFocusedAccountIsKeptByTheList()
+        {
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Eccense_GroupId, GroupsId, Mandeh) values (N'صندوق شعبه', '1010071', '101', '0071', '', 1, 1, 0)");
+            var list = Open(new BankSandoghAvvaleDorehList(true));
+            Focus(list, "SarfaslName", "صندوق شعبه");
+            string name = null;
+            Click<BankSandoghMojodiForm>(list, "موجودی اول دوره", f =>
+            {
+                name = Get<TextEdit>(f, "textEdit_HesabName").Text;
+                Get<TextEdit>(f, "textEdit_Mojodi").EditValue = 640000m;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal("صندوق شعبه", name);
+            Assert.True(640000m == Convert.ToDecimal(Scalar("select Mandeh from Sarfasl where SarfaslCode = '1010071'")), string.Join("\n", db.Messages));
+        }
+
+        [Fact]
+        public void VatPeriodsOffsetVoucherAndTaxReturnAreSavedFromItsList()
+        {
+            int party = db.Customer("TH-1");
+            db.Sql("update Customer set Col_Code_Bed = '103', Moien_Code_Bed = '0061', Tafzili_Code_Bed = '', Col_Code_Bes = '103', Moien_Code_Bes = '0061', Tafzili_Code_Bes = '' where CustomerId = " + party
+                + "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'اداره مالیات', '1030061', '103', '0061', '')");
+            var settings = new SoftwareSettingDA();
+            settings.GetIdByName("DefaultCustomerIdForTahator");
+            settings.UpdateId("DefaultCustomerIdForTahator", party);
+            // a period of its own: 150000 of sale VAT collected, 90000 of purchase VAT paid
+            int period = db.Number("select isnull(max(TaxAdvantageId), 0) + 1 from TaxAdvantage");
+            string today = DateTime.Today.ToString("yyyy/MM/dd");
+            db.Sql("insert into TaxAdvantage (TaxAdvantageId, YearAmalkard, NumberDoreh, FromDate, ToDate, SumMaliatLandevani, SumAvarezLandevani, SumMaliatPishPardakhti, SumAvarezPishPardakhti, FinalSum, "
+                + "ForooshMaliatSarfasl, ForooshAvarezSarfasl, KharidMaliatSarfasl, KharidAvarezSarfasl, IsTahator, TahatorSanadId, IsTasviyeh, TasviyehSanadId, IsEzharNameh) values ("
+                + period + ", 1405, 9, '" + today + "', '" + today + "', -150000, 0, 90000, 0, 60000, '4030002', '4030001', '1070002', '1070001', 0, 0, 0, 0, 0)");
+            try
+            {
+                var list = Open(new CalcMaliatBarAvarezAfzoodehList(true));
+                Focus(list, "NumberDoreh", "9");
+                Click<TahatorSabtSanadForm>(list, "ثبت تهاتر", f => Dialog<SabtSanadForm>(Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick, saved => saved.Close()));
+                Focus(list, "NumberDoreh", "9");
+                Click<EzharNamehForm>(list, "ثبت اظهارنامه", f =>
+                {
+                    Get<TextEdit>(f, "textEdit_TaslimNumber").EditValue = 4521;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                list.Close();
+                int voucher = db.Number("select TahatorSanadId from TaxAdvantage where IsTahator = 1 and IsEzharNameh = 1 and TaxAdvantageId = " + period);
+                Func<string, decimal> sum = column => Convert.ToDecimal(Scalar("select sum(" + column + ") from SanadDetail where SanadId = " + voucher));
+                // sale VAT debited, purchase VAT credited, the rest owed to the party
+                Assert.True(150000m == sum("Bed") && 150000m == sum("Bes"), string.Join("\n", db.Messages));
+                Assert.Equal(60000m, Convert.ToDecimal(Scalar("select Bes from SanadDetail where Col_Code = '103' and Moien_Code = '0061' and SanadId = " + voucher)));
+                Assert.Equal(4521m, Convert.ToDecimal(Scalar("select TaslimNumber from EzharNameh where TaxAdvantageId = " + period)));
+            }
+            finally
+            {
+                // the other VAT test calculates this year's first period as the only one
+                db.Sql("delete from SanadDetail where SanadId = (select TahatorSanadId from TaxAdvantage where TaxAdvantageId = " + period + ")\ndelete from Sanad where SanadId = (select TahatorSanadId from TaxAdvantage where TaxAdvantageId = "
+                    + period + ")\ndelete from EzharNameh where TaxAdvantageId = " + period + "\ndelete from TaxAdvantage where TaxAdvantageId = " + period);
+            }
+        }
+
+        [Fact]
+        public void SimilarAccountsOfTheFocusedAccountAreSavedAndListed()
+        {
+            var chart = Open(new SarfaslList(false, 0));
+            Focus(chart, "SarfaslCode", "4030001");
+            string source = null;
+            List<string> listed = null;
+            Click<SilmilarSarfaslCodeForm>(chart, "سرفصلهای مشابه", f =>
+            {
+                source = Get<TextEdit>(f, "textEdit_SourceMoien_Code").Text;
+                var add = Get<GroupControl>(f, "groupControl_SubUOM").Controls.OfType<Button>().First(b => b.Text == "جدید");
+                foreach (string code in new[] { "4030002", "1070001" })
+                    Picker(chart, add.PerformClick, picker =>
+                    {
+                        Focus(picker, "SarfaslCode", code);
+                        Get<SimpleButton>(picker, "simpleButton_Taeed").PerformClick();
+                    });
+                for (var until = DateTime.Now.AddSeconds(10); Column(f, "SarfaslCode").Count < 2 && DateTime.Now < until;) Application.DoEvents();
+                listed = Column(f, "SarfaslCode");
+                f.Close();
+            });
+            chart.Close();
+            Assert.Equal("4030001", source);
+            Assert.True(new[] { "1070001", "4030002" }.SequenceEqual(listed.OrderBy(c => c)), string.Join("\n", db.Messages));
+        }
+
+        [Fact]
+        public void SelectedInvoicesAreSentToTheTaxSystemAfterItsConfirmation()
+        {
+            var settings = new SoftwareSettingDA();
+            foreach (var setting in new[] { ("TaxServiceAdress", "http://127.0.0.1:9"), ("MySabtNumber", "10101010"), ("PrivateKeyFileNameTest", typeof(AccountingDoorsTests).Assembly.Location), ("ShenasehHafezeMaliatiTest", "A1B2C3") })
+            {
+                settings.GetStringByName(setting.Item1);
+                settings.UpdateString(setting.Item1, setting.Item2);
+            }
+            settings.GetIdByName("SendToTaxType");
+            settings.UpdateId("SendToTaxType", 1);
+            settings.GetBoolByName("SendByNaghdToTAX");
+            settings.UpdateBool("SendByNaghdToTAX", false);
+            int party = db.Customer("TX-1");
+            string today = DateTime.Today.ToString("yyyy/MM/dd");
+            foreach (int number in new[] { 601, 602 })
+            {
+                int sanad = db.Number("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (" + (8000 + number) + ", 0, '" + today + "', N'فروش', 1, 1, 0, '12:30:00') select scope_identity()");
+                db.Sql("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, SanadId, SubTotalPrice, TotalPrice, FNaghd, TimeUser) values ('F', " + number + ", '" + today + "', " + party + ", 1, 1, " + sanad + ", 5000, 5000, 5000, '12:30:00')");
+            }
+            var list = Open(new TAX_Moaddian_InvoiceList(false));
+            Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+            var view = Get<GridView>(list, "gridView1");
+            for (var until = DateTime.Now.AddSeconds(10); view.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+            SelectRows(list, "InvoiceNumber", "601", "602");
+            string question = null;
+            db.Messages.Clear();
+            Press<Dialog_SendInvoiceToTAXForm>(list, "barButtonItem_SendToTAX", f =>
+            {
+                question = Get<LabelControl>(f, "labelControl_Question").Text;
+                Get<CheckEdit>(f, "checkEdit_SendByNaghdToTAX").Checked = true;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            list.Close();
+            Assert.Contains("فاکتورهای انتخاب شده", question);
+            // the check box is kept as the setting; the send found no service at the address (the stand-in is not started)
+            Assert.True(settings.GetBoolByName("SendByNaghdToTAX"));
+            Assert.Contains(db.Messages, m => m.Contains("لطفا سرویس مربوط به سامانه مؤدیان را نصب نمایید"));
+            Assert.Equal(0, db.Number("select count(*) from Invoice where InvoiceNumber in (601, 602) and InvoiceType = 'F' and isnull(TaxId, '') <> ''"));
+        }
+    }
+}
