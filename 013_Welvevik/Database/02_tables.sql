@@ -4888,7 +4888,7 @@ CREATE TABLE [dbo].[SetupNet] (
 )
 GO
 CREATE TABLE [dbo].[SilmilarSarfaslCode] (
-    [SimilarSarfaslCodeId] int NULL,
+    [SimilarSarfaslCodeId] int IDENTITY(1, 1) NOT NULL,
     [DestCol_Code] nvarchar(100) NULL,
     [DestMoein_Code] nvarchar(100) NULL,
     [DestTafzili_Code] nvarchar(100) NULL,
@@ -5410,7 +5410,7 @@ CREATE TABLE [dbo].[Status] (
 )
 GO
 CREATE TABLE [dbo].[StiUserReport] (
-    [ID] bigint NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
     [ReportKey] nvarchar(400) NULL,
     [ReportName] nvarchar(100) NULL,
     [StiReportFileStream] varbinary(max) NULL,
