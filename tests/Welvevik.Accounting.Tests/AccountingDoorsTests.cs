@@ -228,6 +228,51 @@ namespace Welvevik.Accounting.Tests
         }
 
         [Fact]
+        public void ChequeBooksEnteredFromTheBankAccountsHoldTheNumbersOurPaidChequesTake()
+        {
+            db.Sql("insert into Banks (BankName) values (N'سامان')\ninsert into BankAccounts (BankId, CustomerId, AccountNumber, Jari_Hasaneh, IsActive) select max(BankId), 0, '7007', 1, 1 from Banks");
+            int account = db.Number("select max(AccountId) from BankAccounts");
+            var list = Open(new BankAccountList(false, true));
+            foreach (var book in new[] { ("777001", "3"), ("778001", "2") })
+                Click<CheckNumbersForm>(list, "معرفی دسته چک", f =>
+                {
+                    Get<LookUpEdit>(f, "lookUpEdit_Account").EditValue = account;
+                    Get<TextEdit>(f, "textEdit_FirstNumber").Text = book.Item1;
+                    Get<TextEdit>(f, "textEdit_FewBarg").Text = book.Item2;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+            list.Close();
+            var leaves = new List<string>();
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select CheckNumber from CheckNumbers where SanadId = 0 and AccountId = " + account + " order by CheckNumber", con))
+            {
+                con.Open();
+                using (var r = cmd.ExecuteReader()) while (r.Read()) leaves.Add(r.GetString(0));
+            }
+            Assert.Equal(new[] { "777001", "777002", "777003", "778001", "778002" }, leaves);
+
+            // a paid cheque: a number past the first book is refused, one inside it taken
+            int party = db.Customer("CB-1");
+            var cheques = Open(new GroupCheckOutList());
+            db.Messages.Clear();
+            Press<GroupCheckOutForm>(cheques, "barButtonItem_New", f =>
+            {
+                Get<LookUpEdit>(f, "lookUpEdit_Customer").EditValue = party;
+                Get<LookUpEdit>(f, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(f, "textEdit_Price").EditValue = 500000m;
+                foreach (string number in new[] { "777004", "777002" })
+                {
+                    Get<TextEdit>(f, "textEdit_CheckNumber").EditValue = number;
+                    Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick();
+                }
+            });
+            var taken = Column(cheques, "CheckNumber");
+            cheques.Close();
+            Assert.Contains(db.Messages, m => m.Contains("شماره چک وارد شده برای این حساب بانکی تعریف نشده است"));
+            Assert.Equal(new[] { "777002" }, taken);
+        }
+
+        [Fact]
         public void SelectedInvoicesAreSentToTheTaxSystemAfterItsConfirmation()
         {
             var settings = new SoftwareSettingDA();

@@ -50,6 +50,9 @@ public partial class BankAccountList : MySavedLayoutBaseList
         var moien = new BarButtonItem(barManager1, "تغییر معین حساب بانکی");
         moien.ItemClick += barButtonItem_ChangeMoien_ItemClick;
         barSubItem_Sayer.AddItem(moien);
+        var book = new BarButtonItem(barManager1, "معرفی دسته چک");
+        book.ItemClick += barButtonItem_CheckNumbers_ItemClick;
+        barSubItem_Sayer.AddItem(book);
         barSubItem_Sayer.Visibility = BarItemVisibility.Always;
     }
 
@@ -228,6 +231,14 @@ public partial class BankAccountList : MySavedLayoutBaseList
         if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
         var account = m_BankAccountsDA.GetById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("AccountId")));
         if (account != null) ShowAndRefresh(() => new ChangeMoienOfHesabBankiForm(account), RefreshGrid);
+    }
+
+    /// <summary> a cheque book of one of the accounts (CheckNumbersForm): its leaves saved, one row each </summary>
+    private void barButtonItem_CheckNumbers_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var form = new CheckNumbersForm();
+        if (form.ShowDialog() == DialogResult.OK)
+            foreach (var leaf in form.my_CheckNumbersDATA) new CheckNumbersDA().Insert(leaf);
     }
 
     /// <summary>The account of the focused row becomes BankAccount_Data; the caller reads it after OK.</summary>
