@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -275,42 +279,57 @@ namespace Welvevik.Accounting.Tests
         [Fact]
         public void SelectedInvoicesAreSentToTheTaxSystemAfterItsConfirmation()
         {
-            var settings = new SoftwareSettingDA();
-            foreach (var setting in new[] { ("TaxServiceAdress", "http://127.0.0.1:9"), ("MySabtNumber", "10101010"), ("PrivateKeyFileNameTest", typeof(AccountingDoorsTests).Assembly.Location), ("ShenasehHafezeMaliatiTest", "A1B2C3") })
+            // the taxpayers' system stand-in (built beside the tests) on a free port of this machine
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var service = Process.Start(new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(typeof(AccountingDoorsTests).Assembly.Location), "TaxService.exe"), port.ToString())
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            try
             {
-                settings.GetStringByName(setting.Item1);
-                settings.UpdateString(setting.Item1, setting.Item2);
+                service.StandardOutput.ReadLine();
+                var settings = new SoftwareSettingDA();
+                foreach (var setting in new[] { ("TaxServiceAdress", "http://127.0.0.1:" + port), ("MySabtNumber", "10101010"), ("PrivateKeyFileNameTest", typeof(AccountingDoorsTests).Assembly.Location), ("ShenasehHafezeMaliatiTest", "A1B2C3") })
+                {
+                    settings.GetStringByName(setting.Item1);
+                    settings.UpdateString(setting.Item1, setting.Item2);
+                }
+                settings.GetIdByName("SendToTaxType");
+                settings.UpdateId("SendToTaxType", 1);
+                settings.GetBoolByName("SendByNaghdToTAX");
+                settings.UpdateBool("SendByNaghdToTAX", false);
+                int party = db.Customer("TX-1");
+                string today = DateTime.Today.ToString("yyyy/MM/dd");
+                foreach (int number in new[] { 601, 602 })
+                {
+                    int sanad = db.Number("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (" + (8000 + number) + ", 0, '" + today + "', N'فروش', 1, 1, 0, '12:30:00') select scope_identity()");
+                    db.Sql("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, SanadId, SubTotalPrice, TotalPrice, FNaghd, TimeUser) values ('F', " + number + ", '" + today + "', " + party + ", 1, 1, " + sanad + ", 5000, 5000, 5000, '12:30:00')");
+                }
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                using (var home = new HomePageForm()) Get<BarItem>(home, "barButtonItem_TAX_Moaddian_InvoiceList").PerformClick();
+                var list = Open(Application.OpenForms.OfType<TAX_Moaddian_InvoiceList>().Single(f => !before.Contains(f)));
+                Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+                var view = Get<GridView>(list, "gridView1");
+                for (var until = DateTime.Now.AddSeconds(10); view.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+                SelectRows(list, "InvoiceNumber", "601", "602");
+                string question = null;
+                Press<Dialog_SendInvoiceToTAXForm>(list, "barButtonItem_SendToTAX", f =>
+                {
+                    question = Get<LabelControl>(f, "labelControl_Question").Text;
+                    Get<CheckEdit>(f, "checkEdit_SendByNaghdToTAX").Checked = true;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                list.Close();
+                var alerts = Application.OpenForms.Cast<Form>().Where(f => f.Text.Contains("ارسال نشد")).ToList();
+                Assert.Contains("فاکتورهای انتخاب شده", question);
+                // the check box is kept as the setting; each invoice is reported not sent with the service's message
+                Assert.True(settings.GetBoolByName("SendByNaghdToTAX"));
+                Assert.Equal(new[] { "فاکتور فروش شماره 601 ارسال نشد", "فاکتور فروش شماره 602 ارسال نشد" }, alerts.Select(f => f.Text.Trim()).OrderBy(t => t));
+                Assert.All(alerts, f => Assert.Equal("سامانه مؤدیان در دسترس نیست", f.Controls[0].Text));
+                Assert.Equal(0, db.Number("select count(*) from Invoice where InvoiceNumber in (601, 602) and InvoiceType = 'F' and isnull(TaxId, '') <> ''"));
             }
-            settings.GetIdByName("SendToTaxType");
-            settings.UpdateId("SendToTaxType", 1);
-            settings.GetBoolByName("SendByNaghdToTAX");
-            settings.UpdateBool("SendByNaghdToTAX", false);
-            int party = db.Customer("TX-1");
-            string today = DateTime.Today.ToString("yyyy/MM/dd");
-            foreach (int number in new[] { 601, 602 })
-            {
-                int sanad = db.Number("insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, StatusId, UserId, SanadType, SanadTime) values (" + (8000 + number) + ", 0, '" + today + "', N'فروش', 1, 1, 0, '12:30:00') select scope_identity()");
-                db.Sql("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, SanadId, SubTotalPrice, TotalPrice, FNaghd, TimeUser) values ('F', " + number + ", '" + today + "', " + party + ", 1, 1, " + sanad + ", 5000, 5000, 5000, '12:30:00')");
-            }
-            var list = Open(new TAX_Moaddian_InvoiceList(false));
-            Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
-            var view = Get<GridView>(list, "gridView1");
-            for (var until = DateTime.Now.AddSeconds(10); view.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
-            SelectRows(list, "InvoiceNumber", "601", "602");
-            string question = null;
-            db.Messages.Clear();
-            Press<Dialog_SendInvoiceToTAXForm>(list, "barButtonItem_SendToTAX", f =>
-            {
-                question = Get<LabelControl>(f, "labelControl_Question").Text;
-                Get<CheckEdit>(f, "checkEdit_SendByNaghdToTAX").Checked = true;
-                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
-            });
-            list.Close();
-            Assert.Contains("فاکتورهای انتخاب شده", question);
-            // the check box is kept as the setting; the send found no service at the address (the stand-in is not started)
-            Assert.True(settings.GetBoolByName("SendByNaghdToTAX"));
-            Assert.Contains(db.Messages, m => m.Contains("لطفا سرویس مربوط به سامانه مؤدیان را نصب نمایید"));
-            Assert.Equal(0, db.Number("select count(*) from Invoice where InvoiceNumber in (601, 602) and InvoiceType = 'F' and isnull(TaxId, '') <> ''"));
+            finally { service.Kill(); }
         }
     }
 }
