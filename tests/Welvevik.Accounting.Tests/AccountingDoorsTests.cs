@@ -234,9 +234,17 @@ namespace Welvevik.Accounting.Tests
         [Fact]
         public void ChequeBooksEnteredFromTheBankAccountsHoldTheNumbersOurPaidChequesTake()
         {
-            db.Sql("insert into Banks (BankName) values (N'سامان')\ninsert into BankAccounts (BankId, CustomerId, AccountNumber, Jari_Hasaneh, IsActive) select max(BankId), 0, '7007', 1, 1 from Banks");
-            int account = db.Number("select max(AccountId) from BankAccounts");
+            // the company's current account (the cheque forms offer only these), made through the list's New
+            db.Sql("insert into Banks (BankName) values (N'سامان')");
             var list = Open(new BankAccountList(false, true));
+            Press<CustomerBankAccountForm>(list, "barButtonItem_New", f =>
+            {
+                Get<LookUpEdit>(f, "lookUpEdit_Bank").EditValue = db.Number("select max(BankId) from Banks");
+                Get<TextEdit>(f, "textEdit_AccountNumber").Text = "7007";
+                Get<CheckEdit>(f, "checkEdit_Jari").Checked = true;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            int account = db.Number("select AccountId from BankAccounts where AccountNumber = '7007' and Jari_Hasaneh = 1 and CustomerId = 0");
             foreach (var book in new[] { ("777001", "3"), ("778001", "2") })
                 Click<CheckNumbersForm>(list, "معرفی دسته چک", f =>
                 {

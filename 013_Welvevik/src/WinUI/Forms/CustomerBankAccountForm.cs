@@ -9,7 +9,8 @@ namespace Welvevik.WinUI.Forms
     /// <summary>
     /// Adds or edits one bank account of a customer (a BankAccounts row with the customer's id) from
     /// CustomersForm's bank page, or of the company itself (CustomerId 0, from BankAccountList: its
-    /// ledger accounts are made as it is saved; a new one is linked to no card terminal), and saves it
+    /// ledger accounts are made as it is saved; a new one is linked to no card terminal), current (جاری, the
+    /// cheque forms offer these) or qard al-hasaneh, and saves it
     /// itself; the caller reloads its grid afterwards. A bank and an account number are required; banks are added
     /// and picked through BankList, opened by the "..." beside the bank.
     /// </summary>
@@ -24,6 +25,7 @@ namespace Welvevik.WinUI.Forms
         private readonly TextEdit textEdit_CartNumber = new TextEdit();
         private readonly TextEdit textEdit_SahebHesab = new TextEdit();
         private readonly TextEdit textEdit_Shaba = new TextEdit();
+        private readonly CheckEdit checkEdit_Jari = new CheckEdit { Text = "جاری (بدون تیک: قرض الحسنه)" };
 
         public CustomerBankAccountForm(CustomerData customerData)
             : this(new BankAccountsDATA { CustomerId = customerData.CustomerId, IsActive = true, TheBankAccount_Pos = new BankAccount_PosDATA() }, customerData)
@@ -41,7 +43,7 @@ namespace Welvevik.WinUI.Forms
 
             LayOut(("بانک", WithList(lookUpEdit_Bank, banks, () => new BankList(true), l => l.Bank_Data.BankId)), ("شماره حساب", textEdit_AccountNumber),
                 ("نام شعبه", textEdit_BranchName), ("کد شعبه", textEdit_BranchNumber), ("شماره کارت", textEdit_CartNumber),
-                ("صاحب حساب", textEdit_SahebHesab), ("شبا", textEdit_Shaba));
+                ("صاحب حساب", textEdit_SahebHesab), ("شبا", textEdit_Shaba), ("نوع حساب", checkEdit_Jari));
 
             textEdit_AccountNumber.Text = bankAccountData.AccountNumber ?? "";
             textEdit_BranchName.Text = bankAccountData.BranchName ?? "";
@@ -49,6 +51,7 @@ namespace Welvevik.WinUI.Forms
             textEdit_CartNumber.Text = bankAccountData.CartNumber ?? "";
             textEdit_SahebHesab.Text = bankAccountData.SahebHesab ?? "";
             textEdit_Shaba.Text = bankAccountData.Shaba ?? "";
+            checkEdit_Jari.Checked = bankAccountData.Jari_Hasaneh;
         }
 
         protected override bool Save()
@@ -66,6 +69,7 @@ namespace Welvevik.WinUI.Forms
             CustomerBankAccount_Data.SahebHesab = textEdit_SahebHesab.Text.Trim();
             CustomerBankAccount_Data.Shaba = textEdit_Shaba.Text.Trim();
             CustomerBankAccount_Data.HasShaba = CustomerBankAccount_Data.Shaba != "";
+            CustomerBankAccount_Data.Jari_Hasaneh = checkEdit_Jari.Checked;
             CustomerBankAccount_Data.Descrition = CustomerBankAccount_Data.Descrition ?? "";
             CustomerBankAccount_Data.PosSerial = CustomerBankAccount_Data.PosSerial ?? "";
 
