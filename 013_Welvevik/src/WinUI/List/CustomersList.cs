@@ -202,12 +202,13 @@ public partial class CustomersList : MySavedLayoutBaseList
         if (gridView1.RowCount > 0) Edit();
     }
 
-    private void Edit()
+    /// <summary> the party of the focused row read again; null when no row is focused or another user has deleted it (said, the list reloaded) </summary>
+    private CustomerData FocusedCustomer()
     {
         var focusedRowHandle = gridView1.FocusedRowHandle;
         if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
                                                !gridView1.IsDataRow(focusedRowHandle))
-            return;
+            return null;
 
         var CustomerId =
                             Convert.ToInt32(
@@ -217,8 +218,15 @@ public partial class CustomersList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
             RefreshGrid();
-            return;
         }
+        return _Data;
+    }
+
+    private void Edit()
+    {
+        var _Data = FocusedCustomer();
+        if (_Data == null)
+            return;
 
         try
         {
@@ -234,21 +242,9 @@ public partial class CustomersList : MySavedLayoutBaseList
 
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
-        var focusedRowHandle = gridView1.FocusedRowHandle;
-        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
-                                               !gridView1.IsDataRow(focusedRowHandle))
-            return;
-
-        var CustomerId =
-                            Convert.ToInt32(
-            gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridView1.Columns["CustomerId"]));
-        var _Data = m_CustomerDA.GetByIdByDapper(CustomerId);
+        var _Data = FocusedCustomer();
         if (_Data == null)
-        {
-            XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-            RefreshGrid();
             return;
-        }
 
         if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
@@ -256,6 +252,93 @@ public partial class CustomersList : MySavedLayoutBaseList
             m_CustomerDA.Delete(_Data);
             RefreshGrid();
         }
+    }
+
+    /// <summary> the focused party's opening balance, saved with the two opening vouchers rebuilt </summary>
+    private void barButtonItem_BedBesAvvaledoreh_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data == null)
+            return;
+        var form = new BedBesAvvaledorehForm(_Data);
+        if (form.ShowDialog() != DialogResult.OK)
+            return;
+        m_CustomerDA.UpdateFirstBedBes(_Data, form.BedBes, out int NetWorkCode, true);
+        if (NetWorkCode != 0)
+            XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
+        RefreshGrid();
+    }
+
+    private void barButtonItem_ChangeHesabdariCode_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data == null)
+            return;
+        new CustomerChangeHesandariCodeForm(_Data).ShowDialog();
+        RefreshGrid();
+    }
+
+    private void barButtonItem_GardeshAnbar_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data != null)
+            new GardeshAnbarOfCustomerForm(_Data.CustomerId).ShowDialog();
+    }
+
+    private void barButtonItem_VisitorMasirInWeek_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data != null)
+            new AndroidVisitorMasirInWeekForm(_Data).ShowDialog();
+    }
+
+    /// <summary> the focused staff member's personnel and pay details, saved when confirmed </summary>
+    private void barButtonItem_Personeli_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data == null || new Welvevik.WinUI.Forms.Salary.PersoneliForm(_Data).ShowDialog() != DialogResult.OK)
+            return;
+        var m_CommonDA = new CommonDA();
+        _Data.LastUpdateByUserId = HomePageForm.CurrentUser_Data.UserId;
+        _Data.LastUpdateDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
+        _Data.LastUpdateTime = m_CommonDA.CurrentTimeLong();
+        m_CustomerDA.UpdatePersoneliData(_Data, out int NetWorkCode);
+        if (NetWorkCode != 0)
+            XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
+        RefreshGrid();
+    }
+
+    private void barButtonItem_CustomerReport_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new Welvevik.WinUI.Forms.PreviewReport.Customer_PreviewReport(false).ShowDialog();
+    }
+
+    /// <summary> the report of the parties of the selected rows </summary>
+    private void barButtonItem_SelectedCustomerReport_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var CustomerIdList = gridView1.GetSelectedRows().Where(gridView1.IsDataRow)
+            .Select(row => Convert.ToInt32(gridView1.GetRowCellValue(row, "CustomerId"))).ToList();
+        if (CustomerIdList.Count == 0)
+        {
+            XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است");
+            return;
+        }
+        new Welvevik.WinUI.Forms.PreviewReport.Customer_PreviewReport(false, CustomerIdList).ShowDialog();
+    }
+
+    private void barButtonItem_AddressPrint_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data != null)
+            new Welvevik.WinUI.Forms.PreviewReport.AddressPrint_PreviewReport(_Data.CustomerId, false).ShowDialog();
+    }
+
+    /// <summary> the sums received through the focused broker (visitor) </summary>
+    private void barButtonItem_SumLandevani_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedCustomer();
+        if (_Data != null)
+            new Welvevik.WinUI.Forms.PreviewReport.SumLandevaniFromVisitor_PreviewReport(_Data.CustomerId).ShowDialog();
     }
 
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)

@@ -75,7 +75,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
         /// <summary>
         /// The approved receipts from customers (voucher type 4) that carry the broker, between the
-        /// two dates: one row per voucher when asked, else one row per customer.
+        /// two dates, as credited to the customer's account (its debtor code, as a receipt is
+        /// posted, or its creditor code): one row per voucher when asked, else one row per customer.
         /// </summary>
         private DataTable GetData()
         {
@@ -90,7 +91,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 myCmd.CommandType = CommandType.Text;
                 myCmd.CommandText = "SELECT " + groupCols + ", CAST(SUM(dbo.SanadDetail.Bes) AS decimal(24, 6)) AS SumLandevani " +
                     " FROM dbo.Sanad INNER JOIN dbo.SanadDetail ON dbo.Sanad.SanadId = dbo.SanadDetail.SanadId " +
-                    " INNER JOIN dbo.Customer ON dbo.SanadDetail.Col_Code = dbo.Customer.Col_Code_Bes AND dbo.SanadDetail.Moien_Code = dbo.Customer.Moien_Code_Bes AND dbo.SanadDetail.Tafzili_Code = dbo.Customer.Tafzili_Code_Bes " +
+                    " INNER JOIN dbo.Customer ON (dbo.SanadDetail.Col_Code = dbo.Customer.Col_Code_Bed AND dbo.SanadDetail.Moien_Code = dbo.Customer.Moien_Code_Bed AND dbo.SanadDetail.Tafzili_Code = dbo.Customer.Tafzili_Code_Bed) " +
+                    " OR (dbo.SanadDetail.Col_Code = dbo.Customer.Col_Code_Bes AND dbo.SanadDetail.Moien_Code = dbo.Customer.Moien_Code_Bes AND dbo.SanadDetail.Tafzili_Code = dbo.Customer.Tafzili_Code_Bes) " +
                     " WHERE (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadType = @SanadType) AND (dbo.Sanad.VasetehId = @VasetehId) " +
                     " AND (dbo.Sanad.SanadDate >= @FromDate) AND (dbo.Sanad.SanadDate <= @ToDate) AND (dbo.SanadDetail.Bes > 0) " +
                     " GROUP BY " + groupCols + " ORDER BY " + groupCols;

@@ -11,7 +11,7 @@ namespace Welvevik.WinUI.Forms.stiDataSet
         {
             DataSetName = "GardeshAnbarOfCustomer_DataSet";
             DataTable table0 = Tables.Add("اطلاعات گردش انبار طرف حساب");
-            table0.Columns.Add("ProductId", typeof(object));
+            table0.Columns.Add("ProductId", typeof(int));
             table0.Columns.Add("FewRow", typeof(object));
             DataTable table1 = Tables.Add("اطلاعات جدول کسورات");
             DataTable table2 = Tables.Add("اطلاعات جدول اضافات");

@@ -1,0 +1,185 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.Salary;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Lists.Tests
+{
+    /// <summary> the parties' list's Other menu and prints: the screens that take the focused party (or the selected ones) </summary>
+    [Collection("screens")]
+    public class PartyDoorsTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public PartyDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        /// <summary> a party with its own debtor account (103-moien), and a creditor one (401-moien) when asked </summary>
+        int Party(string code, string name, string moien, bool creditor = false, string flags = "IsActive = 1")
+        {
+            db.Sql("if not exists (select * from City where CityCode = 1) insert into City (CityCode, CityName, StateCode, StateName) values (1, N'تهران', 1, N'تهران')");
+            int id = new CustomerDA().InsertByDapper(new CustomerData
+            {
+                CityCode = 1, CreateByUserId = 1, ContactDate = DateTime.Today, BirthDay = DateTime.Today, CustomerCode = code, FirstName = name, LastName = "پ" + code,
+                FullName = name + " پ" + code, IsActive = true, Foroosh = true, Col_Code_Bed = "103", Moien_Code_Bed = moien, Tafzili_Code_Bed = "",
+                Col_Code_Bes = creditor ? "401" : "", Moien_Code_Bes = creditor ? moien : "", Tafzili_Code_Bes = ""
+            });
+            db.Sql("update Customer set " + flags + " where CustomerId = " + id);
+            return id;
+        }
+
+        static void Click(Form list, string item) => Get<BarItem>(list, item).PerformClick();
+
+        /// <summary> what <paramref name="read"/> finds on the screen the item opens </summary>
+        static object Door<T>(Form list, string item, Func<T, object> read) where T : Form
+        {
+            object got = null;
+            Dialog<T>(() => Click(list, item), f => { got = read(f); f.Close(); });
+            return got;
+        }
+
+        [Fact]
+        public void EachDoorOpensItsScreenWithTheFocusedParty()
+        {
+            int party = Party("7101", "بهرام", "7101", flags: "Vaseteh = 1, Personel = 1"), other = Party("7102", "سودابه", "7102");
+            var list = Open(new CustomersList(false, true));
+            Focus(list, "CustomerCode", "7101");
+            Assert.Equal("بهرام پ7101", Door<BedBesAvvaledorehForm>(list, "barButtonItem_BedBesAvvaledoreh", f => Get<TextEdit>(f, "textEdit_FullName").Text));
+            Assert.Equal("بهرام پ7101", Door<CustomerChangeHesandariCodeForm>(list, "barButtonItem_ChangeHesabdariCode", f => Get<TextEdit>(f, "textEdit_CustomerName").Text));
+            Assert.Equal(party, Door<GardeshAnbarOfCustomerForm>(list, "barButtonItem_GardeshAnbar", f => Get<LookUpEdit>(f, "lookUpEdit_Customer").EditValue));
+            Assert.Equal("بهرام پ7101", Door<AndroidVisitorMasirInWeekForm>(list, "barButtonItem_VisitorMasirInWeek", f => Get<TextEdit>(f, "textEdit_VasetehName").Text));
+            Assert.Equal("بهرام", Door<PersoneliForm>(list, "barButtonItem_Personeli", f => Get<TextEdit>(f, "textEdit_FirstName").EditValue));
+            Assert.Equal(party, Door<AddressPrint_PreviewReport>(list, "barButtonItem_AddressPrint", f => Get<int>(f, "customerId")));
+            Assert.Equal(party, Door<SumLandevaniFromVisitor_PreviewReport>(list, "barButtonItem_SumLandevani", f => Get<LookUpEdit>(f, "lookUpEdit_Vaseteh").EditValue));
+            // all parties, then the two selected rows
+            Assert.Null(Door<Customer_PreviewReport>(list, "barButtonItem_CustomerReport", f => Get<object>(f, "_CustomerIdList")));
+            Get<GridView>(list, "gridView1").SelectRow(Column(list, "CustomerCode").IndexOf("7102"));
+            var chosen = (System.Collections.Generic.List<int>)Door<Customer_PreviewReport>(list, "barButtonItem_SelectedCustomerReport", f => Get<object>(f, "_CustomerIdList"));
+            Assert.Equal(new[] { party, other }, chosen.OrderBy(i => i));
+            list.Close();
+        }
+
+        /// <summary> the opening balance goes into the opening voucher on the party's debtor account, then moves with it to the creditor account </summary>
+        [Fact]
+        public void OpeningBalanceIsPostedAndFollowsTheAccountCode()
+        {
+            foreach (int id in new[] { 1, 2 })
+                db.Sql("if not exists (select * from Sanad where SanadId = " + id + ") begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SanadType, SanadTime) values ("
+                    + id + ", 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, " + id + ", 1, N'سند افتتاحیه', " + (2 - id) + ", 0, '08:00:00'); set identity_insert Sanad off end");
+            int party = Party("7201", "کیوان", "7201", creditor: true);
+            var list = Open(new CustomersList(false, true));
+            Focus(list, "CustomerCode", "7201");
+            db.Answer = DialogResult.Yes;
+            Dialog<BedBesAvvaledorehForm>(() => Click(list, "barButtonItem_BedBesAvvaledoreh"), f =>
+            {
+                Get<TextEdit>(f, "textEdit_FirstBedBes").EditValue = 500000m;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Func<string, int> line = col => db.Number("select isnull(sum(Bed), -1) from SanadDetail where SanadId = 1 and Col_Code = '" + col + "' and Moien_Code = '7201'");
+            Assert.Equal(500000, db.Number("select FirstBedBes from Customer where CustomerId = " + party));
+            Assert.Equal(500000, line("103"));
+
+            Focus(list, "CustomerCode", "7201");
+            Dialog<CustomerChangeHesandariCodeForm>(() => Click(list, "barButtonItem_ChangeHesabdariCode"), f => Get<SimpleButton>(f, "simpleButton_BedToBes").PerformClick());
+            db.Answer = DialogResult.OK;
+            Assert.Equal(-1, line("103"));
+            Assert.Equal(500000, line("401"));
+            Assert.Equal(0, db.Number("select count(*) from Customer where CustomerId = " + party + " and Col_Code_Bed <> ''"));
+            list.Close();
+        }
+
+        /// <summary> a staff member's personnel details, and a broker's Saturday routes for the tablet </summary>
+        [Fact]
+        public void PersonnelDetailsAndTabletRoutesAreSaved()
+        {
+            int party = Party("7301", "مهناز", "7301", flags: "Vaseteh = 1, Personel = 1");
+            db.Sql("insert into AndroidMasir (MasirCode, MasirName, MasirAliasName, Description, IsActive) values ('73', N'مسیر شرق', N'شرق', N'', 1), ('74', N'مسیر جنوب', N'جنوب', N'', 1)");
+            var list = Open(new CustomersList(false, true));
+            Focus(list, "CustomerCode", "7301");
+            Dialog<PersoneliForm>(() => Click(list, "barButtonItem_Personeli"), f =>
+            {
+                Get<TextEdit>(f, "textEdit_PersoneliCode").EditValue = "P-7301";
+                Get<TextEdit>(f, "textEdit_BimehNo").EditValue = "7301000001";
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(1, db.Number("select count(*) from Customer where CustomerId = " + party + " and PersoneliCode = 'P-7301' and BimehNo = '7301000001'"));
+
+            Focus(list, "CustomerCode", "7301");
+            Dialog<AndroidVisitorMasirInWeekForm>(() => Click(list, "barButtonItem_VisitorMasirInWeek"), f =>
+            {
+                Dialog<CheckedAndroidVisitorMasirInWeekForm>(() => Get<SimpleButton>(f, "simpleButton_Takhsis").PerformClick(), c =>
+                {
+                    var view = Get<GridView>(c, "gridView1");
+                    for (int i = 0; i < view.DataRowCount; i++)
+                        if (view.GetRowCellDisplayText(i, view.Columns["MasirCode"]) != "74") view.SetRowCellValue(i, "Selected", true);
+                    Get<SimpleButton>(c, "simpleButton_Taeed").PerformClick();
+                });
+                f.Close();
+            });
+            Func<string, int> routes = masir => db.Number("select count(*) from AndroidVisitorMasirInWeekItems i join AndroidVisitorMasirInWeek w on w.AndroidVisitorMasirInWeekId = i.AndroidVisitorMasirInWeekId"
+                + " join AndroidMasir m on m.MasirId = i.MasirId where w.VisitorId = " + party + " and w.DayIndex = 0 and m.MasirCode like '" + masir + "'");
+            Assert.Equal(1, routes("73"));
+            Assert.Equal(1, routes("%"));
+            list.Close();
+        }
+
+        /// <summary> what a broker's receipts came to per party, and the goods a party took per product </summary>
+        [Fact]
+        public void ReportsSumTheBrokersReceiptsAndThePartysGoods()
+        {
+            int broker = Party("7401", "فرهاد", "7401", flags: "Vaseteh = 1"), buyer = Party("7402", "نسرین", "7402"), creditor = Party("7403", "یاسر", "7403", creditor: true);
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            // receipts through the broker, posted on the parties' accounts as AutoMaliForm posts them: 250,000 on the debtor account, 150,000 on the creditor one
+            foreach (var (moien, col, amount) in new[] { ("7402", "103", 250000), ("7403", "401", 150000) })
+                db.Sql("insert into SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Bed, Bes, CommentLine) values (" + db.Number("insert into Sanad (StatusId, SanadDate, VasetehId, SanadNumber1, sanadnumber2, UserId, Comment, SanadType) values (1, '" + today + "', " + broker + ", 74, 0, 1, N'وصول', 4) select scope_identity()")
+                    + ", '" + col + "', '" + moien + "', '', 0, " + amount + ", N'وصول')");
+            var list = Open(new CustomersList(false, true));
+            Focus(list, "CustomerCode", "7401");
+            System.Collections.Generic.List<string> sums = null;
+            Dialog<SumLandevaniFromVisitor_PreviewReport>(() => Click(list, "barButtonItem_SumLandevani"), f =>
+            {
+                Dialog<Welvevik.WinUI.Forms.PreviewReportResult.SumLandevaniFromVisitor_previewReportResultForm>(() => Get<SimpleButton>(f, "simpleButton_ShowListi").PerformClick(), r =>
+                {
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Get<DevExpress.XtraGrid.GridControl>(r, "gridControl1").DataSource == null && DateTime.Now < until) Application.DoEvents();
+                    sums = Column(r, "CustomerCode").Zip(Column(r, "SumLandevani"), (c, s) => c + " " + decimal.Parse(s).ToString("0")).ToList();
+                    r.Close();
+                });
+                f.Close();
+            });
+            Assert.Equal(new[] { "7402 250000", "7403 150000" }, sums);
+
+            // the party's sale of two goods: 2 and 3 of them
+            int uom = db.Number("insert into UOM (UOMName) values (N'عدد') select scope_identity()"), anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار 74') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه 74', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه 74') select scope_identity()") + ") select scope_identity()");
+            int invoice = db.Number("insert into Invoice (CustomerId, UserId, StatusId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalProduct, SubTotalPrice, TotalPrice) values (" + buyer + ", 1, 1, 'F', 7401, '" + today + "', '09:00:00', 5, 50000, 50000) select scope_identity()");
+            foreach (int few in new[] { 2, 3 })
+            {
+                int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, IsActive, Model) values (N'کالای " + few + "', '74" + few + "', " + uom + ", " + anbar + ", " + sub + ", 10000, 1, '') select scope_identity()");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + invoice + ", " + anbar + ", " + product + ", '74" + few + "', " + uom + ", " + uom + ", 1, " + few + ", 10000, " + few * 10000 + ", " + few * 10000 + ")");
+            }
+            Focus(list, "CustomerCode", "7402");
+            System.Data.DataTable goods = null;
+            Dialog<GardeshAnbarOfCustomerForm>(() => Click(list, "barButtonItem_GardeshAnbar"), f =>
+            {
+                Dialog<GardeshAnbarOfCustomer_PreviewReport>(() => Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(), r =>
+                {
+                    goods = Get<System.Data.DataSet>(r, "myds").Tables[0];
+                    r.Close();
+                });
+                f.Close();
+            });
+            Assert.Equal(new[] { "742 2", "743 3" }, goods.Rows.Cast<System.Data.DataRow>().Select(r => r["ProductCode"] + " " + Convert.ToDecimal(r["Masrafi"]).ToString("0")).OrderBy(s => s));
+            list.Close();
+        }
+    }
+}
