@@ -1467,10 +1467,10 @@ CREATE TABLE [dbo].[EdariReportAttachment] (
     [EdariReportAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [EdariReportId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
-    [AttachmentExcell] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
+    [AttachmentExcell] varbinary(max) NULL,
     CONSTRAINT [PK_EdariReportAttachment] PRIMARY KEY ([EdariReportAttachmentId])
 )
 GO
@@ -1517,7 +1517,7 @@ CREATE TABLE [dbo].[EdariReportErjaToKarmand] (
     [KarmandId] int NULL,
     [EdariReportId] int NULL,
     [UserDailyNoteId] int NULL,
-    [ErjaDay] int NULL,
+    [ErjaDay] nvarchar(400) NULL,
     [ErjaTime] nvarchar(20) NULL,
     [ErjaDate] datetime NULL,
     [Description] nvarchar(max) NULL,

@@ -15,7 +15,11 @@ using static Welvevik.Screens.Tests.Screens;
 
 namespace Welvevik.Lists.Tests
 {
-    /// <summary> the parties' list's Other menu and prints: the screens that take the focused party (or the selected ones) </summary>
+    /// <summary>
+    /// the screens that take a record from a list of the parties' area: the parties' list's Other menu and prints (the
+    /// focused party or the selected ones), the office forms' referrals, the rooms' prices by kind of stay, a Word
+    /// attachment's viewer and the customers' club and caller-ID settings pages
+    /// </summary>
     [Collection("screens")]
     public class PartyDoorsTests
     {
@@ -180,6 +184,158 @@ namespace Welvevik.Lists.Tests
             });
             Assert.Equal(new[] { "742 2", "743 3" }, goods.Rows.Cast<System.Data.DataRow>().Select(r => r["ProductCode"] + " " + Convert.ToDecimal(r["Masrafi"]).ToString("0")).OrderBy(s => s));
             list.Close();
+        }
+
+        /// <summary> an office form of its own (base 75) with a Word attachment, by the staff member <paramref name="staff"/> </summary>
+        int OfficeForm(int staff, byte[] word)
+        {
+            int baseId = db.Number("insert into EdariReportBase (EdariReportBaseName, EdariReportBaseCreatorName, EdariReportBaseMozoName) values (N'فرم 75', N'اداری', N'مرخصی') select scope_identity()");
+            int report = db.Number("insert into EdariReport (EdariReportBaseId, Number1, DaftarNumber, CreateDate, CreateTime, CreatorId, EdariReportMozoName, Description, UserId) values ("
+                + baseId + ", 1, 75, getdate(), '10:00', " + staff + ", N'مرخصی " + staff + "', N'شرح', 1) select scope_identity()");
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand { Connection = con })
+            {
+                con.Open();
+                new EdariReportAttachmentDA().Insert(new EdariReportAttachmentDATA { EdariReportId = report, AttachmentIndex = 1, AttachmentWord = word }, cmd);
+            }
+            return report;
+        }
+
+        /// <summary> a referral to staff through the list's Other menu: the staff member picked in the staff list, then <paramref name="step"/> on the referral form </summary>
+        static void Refer(Form list, string staffName, Action<EdariReportErjaToKarmandAfterSelectedForm> step) =>
+            Dialog(() => Dialog<VasetehListForm>(() => Click(list, "barButtonItem_ErjaToKarmand"), k =>
+            {
+                for (var until = DateTime.Now.AddSeconds(10); !Column(k, "CustomerName").Contains(staffName) && DateTime.Now < until;) Application.DoEvents();
+                Focus(k, "CustomerName", staffName);
+                Get<SimpleButton>(k, "simpleButton_Taeed").PerformClick();
+            }), step);
+
+        [Fact]
+        public void OfficeHotelAndSettingsDoorsOpenTheirScreensWithTheirRecord()
+        {
+            int staff = Party("7501", "ژاله", "7501", flags: "Personel = 1");
+            var word = new byte[] { 80, 75, 3, 4, 7, 5 };
+            int report = OfficeForm(staff, word);
+            db.Sql("insert into EdariReportErjaToKarmand (EdariReportId, KarmandId, ErjaDate, ErjaTime, ErjaDay, Description, UserId, ErjaNumber) values (" + report + ", " + staff + ", getdate(), '09:00', N'شنبه', N'ارجاع 75', 1, 1)");
+            var list = Open(new EdariReportList(false));
+            Focus(list, "EdariReportMozoName", "مرخصی " + staff);
+            string referredTo = null;
+            Refer(list, "ژاله پ7501", f => { referredTo = Get<TextEdit>(f, "textEdit_Karmand").Text; f.Close(); });
+            Assert.Equal("ژاله پ7501", referredTo);
+            Get<GridView>(list, "gridView_Down").FocusedRowHandle = 0;
+            Assert.Equal("ارجاع 75", Door<EdariReportErjaToKarmandAfterSelectedForm>(list, "barButtonItem_EditErjaToKarmand", f => Get<MemoEdit>(f, "memoEdit_Description").EditValue));
+            // the report's Word attachment, double-clicked among its attachments
+            byte[] shown = null;
+            Dialog<EdariReportForm>(() => Click(list, "barButtonItem_Edit"), f =>
+            {
+                Dialog<EdariReportAttachmentForm>(() => Get<SimpleButton>(f, "simpleButton_Attachment").PerformClick(), a =>
+                {
+                    var box = a.Controls.OfType<ListBox>().Single();
+                    box.SelectedIndex = 0;
+                    // a double click: down, up, the second down, up
+                    Dialog<WordViewerForm>(() => { foreach (int msg in new[] { 0x201, 0x202, 0x203, 0x202 }) Post(box, msg, msg == 0x202 ? 0 : 1, new System.Drawing.Point(5, 5)); Pump(1000); }, w =>
+                    {
+                        var document = new System.IO.MemoryStream();
+                        Get<DevExpress.XtraRichEdit.RichEditControl>(w, "richEditControl1").SaveDocument(document, DevExpress.XtraRichEdit.DocumentFormat.OpenXml);
+                        shown = document.ToArray();
+                        w.Close();
+                    });
+                    Pump(1000);
+                    a.Close();
+                });
+                f.Close();
+            });
+            Assert.Equal(word, shown);
+            list.Close();
+
+            // a room's prices by kind of stay: a new one for the focused room, and the one focused below
+            db.Sql("if not exists (select * from RoomPazireshType) insert into RoomPazireshType (RoomPazireshTypeName) values (N'عادی')");
+            int tour = db.Number("insert into RoomPazireshType (RoomPazireshTypeName) values (N'تور 75') select scope_identity()");
+            db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) values ('750', 900000, 1, 0, N'', " + db.Number("select SarfaslId from Sarfasl where SarfaslCode = '9010001'") + ")");
+            db.Sql("insert into RoomPazireshPricing (RoomNumber, RoomPazireshTypeId, Price) values ('750', " + tour + ", 700000)");
+            var rooms = Open(new RoomList(false));
+            Focus(rooms, "RoomNumber", "750");
+            Assert.Equal("750", Door<RoomPazireshPricingForm>(rooms, "barButtonItem_PazireshPricing", f => Get<TextEdit>(f, "textEdit_RoomNumber").Text));
+            Get<GridView>(rooms, "gridView_Down").FocusedRowHandle = 0;
+            Assert.Equal(700000m, Door<RoomPazireshPricingForm>(rooms, "barButtonItem_EditPazireshPricing", f => Convert.ToDecimal(Get<TextEdit>(f, "textEdit_NewPrice").EditValue)));
+            rooms.Close();
+
+            // the settings pages
+            var settings = new SoftWareSettingForm();
+            settings.Show();
+            var tree = Get<TreeView>(settings, "treeView1");
+            var page = Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls;
+            tree.SelectedNode = tree.Nodes["CustomersClub"];
+            Assert.IsType<Welvevik.WinUI.Forms.UsControl.CustomersClubSetting_UserControl>(page[0]);
+            tree.SelectedNode = tree.Nodes["CallerId"];
+            Assert.IsType<Welvevik.WinUI.Forms.UsControl.CallerId_UserControl>(page[0]);
+            settings.Close();
+        }
+
+        /// <summary> referrals to a staff member are numbered one after another and kept with their day's name; one is changed </summary>
+        [Fact]
+        public void ReferralsToStaffAreNumberedAndChanged()
+        {
+            int staff = Party("7601", "کامیار", "7601", flags: "Personel = 1");
+            int report = OfficeForm(staff, null);
+            var list = Open(new EdariReportList(false));
+            Focus(list, "EdariReportMozoName", "مرخصی " + staff);
+            foreach (var note in new[] { "بررسی شود", "پیگیری شود" })
+                Refer(list, "کامیار پ7601", f =>
+                {
+                    Get<MemoEdit>(f, "memoEdit_Description").EditValue = note;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+            Func<int, string, int> kept = (number, note) => db.Number("select count(*) from EdariReportErjaToKarmand where EdariReportId = " + report + " and KarmandId = " + staff
+                + " and ErjaNumber = " + number + " and Description = N'" + note + "' and ErjaDay <> '' and UserId = 1");
+            Assert.Equal(1, kept(1, "بررسی شود"));
+            Assert.Equal(1, kept(2, "پیگیری شود"));
+
+            var below = Get<GridView>(list, "gridView_Down");
+            below.FocusedRowHandle = Enumerable.Range(0, below.DataRowCount).Single(i => Convert.ToString(below.GetRowCellValue(i, "Description")) == "پیگیری شود");
+            Dialog<EdariReportErjaToKarmandAfterSelectedForm>(() => Click(list, "barButtonItem_EditErjaToKarmand"), f =>
+            {
+                Get<MemoEdit>(f, "memoEdit_Description").EditValue = "پیگیری فوری";
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(1, kept(2, "پیگیری فوری"));
+            Assert.Equal(2, db.Number("select count(*) from EdariReportErjaToKarmand where EdariReportId = " + report));
+            list.Close();
+        }
+
+        /// <summary> a room priced for two kinds of stay; a kind priced again gets the new price; one price changed </summary>
+        [Fact]
+        public void RoomPricesByKindOfStayAreKept()
+        {
+            db.Sql("if not exists (select * from RoomPazireshType) insert into RoomPazireshType (RoomPazireshTypeName) values (N'عادی')");
+            int tour = db.Number("insert into RoomPazireshType (RoomPazireshTypeName) values (N'تور 77') select scope_identity()");
+            int state = db.Number("insert into RoomPazireshType (RoomPazireshTypeName) values (N'دولتی 77') select scope_identity()");
+            db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) values ('770', 900000, 2, 0, N'', " + db.Number("select SarfaslId from Sarfasl where SarfaslCode = '9010001'") + ")");
+            var rooms = Open(new RoomList(false));
+            foreach (var (kind, price) in new[] { (tour, 500000m), (state, 600000m), (tour, 550000m) })
+            {
+                Focus(rooms, "RoomNumber", "770");
+                Dialog<RoomPazireshPricingForm>(() => Click(rooms, "barButtonItem_PazireshPricing"), f =>
+                {
+                    Get<LookUpEdit>(f, "lookUpEdit_PazireshType").EditValue = kind;
+                    Get<TextEdit>(f, "textEdit_NewPrice").EditValue = price;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+            }
+            Func<int, int> price77 = kind => db.Number("select sum(Price) from RoomPazireshPricing where RoomNumber = '770' and RoomPazireshTypeId = " + kind);
+            Assert.Equal(550000, price77(tour));
+            Assert.Equal(600000, price77(state));
+
+            var below = Get<GridView>(rooms, "gridView_Down");
+            below.FocusedRowHandle = Enumerable.Range(0, below.DataRowCount).Single(i => Convert.ToString(below.GetRowCellValue(i, "RoomPazireshTypeName")) == "دولتی 77");
+            Dialog<RoomPazireshPricingForm>(() => Click(rooms, "barButtonItem_EditPazireshPricing"), f =>
+            {
+                Get<TextEdit>(f, "textEdit_NewPrice").EditValue = 650000m;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(650000, price77(state));
+            Assert.Equal(2, db.Number("select count(*) from RoomPazireshPricing where RoomNumber = '770'"));
+            rooms.Close();
         }
     }
 }

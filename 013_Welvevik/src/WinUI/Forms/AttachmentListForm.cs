@@ -10,7 +10,8 @@ namespace Welvevik.WinUI.Forms
     /// <summary>
     /// The attachments of one record (an administrative report, a reply to a referral), added or
     /// removed on the record's own list, which the record saves with itself. A PDF, Word or Excel
-    /// file goes to its own field; any other file is kept as Attachment. The attachment classes
+    /// file goes to its own field; any other file is kept as Attachment. A Word file double-clicked
+    /// opens in WordViewerForm. The attachment classes
     /// share these field names: Attachment, AttachmentIndex, AttachmentPdf, AttachmentWord,
     /// AttachmentExcell.
     /// </summary>
@@ -34,6 +35,7 @@ namespace Welvevik.WinUI.Forms
             ClientSize = new System.Drawing.Size(320, 260);
 
             listBox_Attachments.SetBounds(10, 10, 300, 200);
+            listBox_Attachments.DoubleClick += listBox_Attachments_DoubleClick;
             simpleButton_Add.Text = "افزودن";
             simpleButton_Add.SetBounds(215, 220, 95, 30);
             simpleButton_Add.Click += simpleButton_Add_Click;
@@ -92,6 +94,14 @@ namespace Welvevik.WinUI.Forms
                 m_AttachmentList.Add(attachment);
                 RefreshList();
             }
+        }
+
+        /// <summary> a Word attachment double-clicked opens to be read </summary>
+        private void listBox_Attachments_DoubleClick(object sender, EventArgs e)
+        {
+            int index = listBox_Attachments.SelectedIndex;
+            if (index >= 0 && Get(m_AttachmentList[index], "AttachmentWord") is byte[] word)
+                new WordViewerForm(word).ShowDialog(this);
         }
 
         private void simpleButton_Delete_Click(object sender, EventArgs e)

@@ -53,6 +53,8 @@ namespace Welvevik.WinUI.Forms
             System.Windows.Forms.TreeNode treeNode26 = new System.Windows.Forms.TreeNode("حقوق و دستمزد");
             System.Windows.Forms.TreeNode treeNode27 = new System.Windows.Forms.TreeNode("کشوی پول");
             System.Windows.Forms.TreeNode treeNode28 = new System.Windows.Forms.TreeNode("تنظیمات جدول در فرمها");
+            System.Windows.Forms.TreeNode treeNode29 = new System.Windows.Forms.TreeNode("باشگاه مشتریان");
+            System.Windows.Forms.TreeNode treeNode30 = new System.Windows.Forms.TreeNode("کالر آی دی");
             this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
             this.treeView1 = new System.Windows.Forms.TreeView();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl_Bottom)).BeginInit();
@@ -173,6 +175,10 @@ namespace Welvevik.WinUI.Forms
             treeNode27.Text = "کشوی پول";
             treeNode28.Name = "GridViewSettings";
             treeNode28.Text = "تنظیمات جدول در فرمها";
+            treeNode29.Name = "CustomersClub";
+            treeNode29.Text = "باشگاه مشتریان";
+            treeNode30.Name = "CallerId";
+            treeNode30.Text = "کالر آی دی";
             this.treeView1.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode1,
             treeNode2,
@@ -192,7 +198,9 @@ namespace Welvevik.WinUI.Forms
             treeNode25,
             treeNode26,
             treeNode27,
-            treeNode28});
+            treeNode28,
+            treeNode29,
+            treeNode30});
             this.treeView1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.treeView1.Size = new System.Drawing.Size(197, 364);
             this.treeView1.TabIndex = 0;

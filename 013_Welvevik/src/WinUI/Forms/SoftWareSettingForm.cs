@@ -39,6 +39,8 @@ namespace Welvevik.WinUI.Forms
         private Salary_UserControl SalaryUSControl;
         private CashDrawer_UserControl CashDrawerUSControl;
         private GridViewSetting_UserControl GridViewSettingUSControl;
+        private CustomersClubSetting_UserControl CustomersClubUSControl;
+        private CallerId_UserControl CallerIdUSControl;
         public SoftWareSettingForm()
         {
             InitializeComponent();
@@ -418,6 +420,16 @@ namespace Welvevik.WinUI.Forms
                     GridViewSettingUSControl = new Welvevik.WinUI.Forms.UsControl.GridViewSetting_UserControl();
                     splitContainerControl1.Panel2.Controls.Clear();
                     splitContainerControl1.Panel2.Controls.Add(GridViewSettingUSControl);
+                    break;
+                case "CustomersClub": // باشگاه مشتریان
+                    CustomersClubUSControl = new Welvevik.WinUI.Forms.UsControl.CustomersClubSetting_UserControl();
+                    splitContainerControl1.Panel2.Controls.Clear();
+                    splitContainerControl1.Panel2.Controls.Add(CustomersClubUSControl);
+                    break;
+                case "CallerId": // کالر آی دی
+                    CallerIdUSControl = new Welvevik.WinUI.Forms.UsControl.CallerId_UserControl();
+                    splitContainerControl1.Panel2.Controls.Clear();
+                    splitContainerControl1.Panel2.Controls.Add(CallerIdUSControl);
                     break;
                 // A node with no matching case leaves the right panel empty rather than showing
                 // the previous page.

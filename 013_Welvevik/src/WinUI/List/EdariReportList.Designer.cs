@@ -36,10 +36,17 @@ partial class EdariReportList
     private void InitializeComponent()
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_ErjaToKarmand, this.barButtonItem_EditErjaToKarmand });
+        this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ErjaToKarmand),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EditErjaToKarmand)});
+        this.barButtonItem_ErjaToKarmand.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ErjaToKarmand_ItemClick);
+        this.barButtonItem_EditErjaToKarmand.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_EditErjaToKarmand_ItemClick);
+        this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
-        this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
+        // below: the referrals of the focused office form
+        this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         this.barButtonItem_SaveLayout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SaveLayout_ItemClick);
         this.Name = "EdariReportList";
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.EdariReportList_FormClosed);
@@ -49,4 +56,7 @@ partial class EdariReportList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_ErjaToKarmand = new DevExpress.XtraBars.BarButtonItem { Caption = "ارجاع فرم اداری به کارمند", Name = "barButtonItem_ErjaToKarmand" };
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_EditErjaToKarmand = new DevExpress.XtraBars.BarButtonItem { Caption = "اصلاح ارجاع فرم اداری به کارمند", Name = "barButtonItem_EditErjaToKarmand" };
 }

@@ -30,6 +30,7 @@ public partial class EdariReportList : MySavedLayoutBaseList
     /// <summary> the filter the list's rows are read with; EdariReportForm reloads the list with the same one </summary>
     public static string myWhereStr = " ";
     private SetupNetDA m_SetupNetDA;
+    private EdariReportErjaToKarmandDA m_EdariReportErjaToKarmandDA = new EdariReportErjaToKarmandDA();
 
     public EdariReportList(bool viewBottomPanel)
     {
@@ -80,6 +81,25 @@ public partial class EdariReportList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, ex.Message);
         }
+    }
+
+    /// <summary> the referrals of the focused office form to staff, shown below it </summary>
+    private void RefreshErja()
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        gridControl_Down.DataSource = gridView1.IsDataRow(focusedRowHandle)
+            ? m_EdariReportErjaToKarmandDA.FindEdariReportErjaToKarmandSelectedDTO(Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "EdariReportId")))
+            : null;
+    }
+
+    /// <summary> who registers the referral, and when </summary>
+    private static void Sabt(EdariReportErjaToKarmandDATA erja)
+    {
+        var m_CommonDA = new CommonDA();
+        erja.UserId = HomePageForm.CurrentUser_Data.UserId;
+        erja.SabtDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
+        erja.SabtDay = m_CommonDA.RetDayOfWeak(DateTime.Now);
+        erja.SabtTime = m_CommonDA.CurrentTimeLong();
     }
 
     private List<Welvevik.MODEL.DTO.EdariReportDTO> GetData()
@@ -237,6 +257,49 @@ public partial class EdariReportList : MySavedLayoutBaseList
             m_EdariReportDA.Delete(EdariReportId);
             RefreshGrid();
         }
+    }
+
+    private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+    {
+        RefreshErja();
+    }
+
+    /// <summary> the focused office form referred to a staff member picked from the staff list </summary>
+    private void barButtonItem_ErjaToKarmand_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (!gridView1.IsDataRow(focusedRowHandle))
+            return;
+        var EdariReportId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "EdariReportId"));
+        var karmandList = new VasetehListForm(true, "FullName", "لیست کارمندان", " Where (dbo.Customer.Personel=1) AND (dbo.Customer.IsActive=1) ");
+        if (karmandList.ShowDialog() != DialogResult.OK || karmandList.myCustomerData.CustomerId == 0)
+            return;
+        var form = new EdariReportErjaToKarmandAfterSelectedForm(karmandList.myCustomerData.FullName);
+        if (form.ShowDialog() != DialogResult.OK)
+            return;
+        var erja = form.myEdariReportErjaToKarmand;
+        erja.EdariReportId = EdariReportId;
+        erja.KarmandId = karmandList.myCustomerData.CustomerId;
+        erja.ErjaNumber = m_EdariReportErjaToKarmandDA.GetTotalErjaOfEdariReportIdByKarmandId(EdariReportId, erja.KarmandId) + 1;
+        Sabt(erja);
+        m_EdariReportErjaToKarmandDA.Insert(erja);
+        RefreshErja();
+    }
+
+    /// <summary> the referral focused below, changed </summary>
+    private void barButtonItem_EditErjaToKarmand_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var rowHandle = gridView_Down.FocusedRowHandle;
+        if (!gridView_Down.IsDataRow(rowHandle))
+            return;
+        var erja = m_EdariReportErjaToKarmandDA.GetById(Convert.ToInt32(gridView_Down.GetRowCellValue(rowHandle, "EdariReportErjaToKarmandId")));
+        if (erja == null || new EdariReportErjaToKarmandAfterSelectedForm(erja).ShowDialog() != DialogResult.OK)
+            return;
+        Sabt(erja);
+        m_EdariReportErjaToKarmandDA.Update(erja, out int NetWorkCode);
+        if (NetWorkCode != 0)
+            XtraMessageBox.Show(this, "ارجاع مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
+        RefreshErja();
     }
 
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)

@@ -36,10 +36,17 @@ partial class RoomList
     private void InitializeComponent()
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-        this.barSubItem_Sayer.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+        this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_PazireshPricing, this.barButtonItem_EditPazireshPricing });
+        this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PazireshPricing),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EditPazireshPricing)});
+        this.barButtonItem_PazireshPricing.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_PazireshPricing_ItemClick);
+        this.barButtonItem_EditPazireshPricing.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_EditPazireshPricing_ItemClick);
+        this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
-        this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
+        // below: the focused room's prices by kind of stay
+        this.splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         this.barButtonItem_SaveLayout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_SaveLayout_ItemClick);
         this.Name = "RoomList";
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.RoomList_FormClosed);
@@ -49,4 +56,7 @@ partial class RoomList
     }
 
     #endregion
+
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_PazireshPricing = new DevExpress.XtraBars.BarButtonItem { Caption = "قیمت گذاری اتاق بر حسب نوع پذیرش", Name = "barButtonItem_PazireshPricing" };
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_EditPazireshPricing = new DevExpress.XtraBars.BarButtonItem { Caption = "اصلاح قیمت گذاری اتاق بر حسب نوع پذیرش", Name = "barButtonItem_EditPazireshPricing" };
 }

@@ -28,6 +28,7 @@ public partial class RoomList : MySavedLayoutBaseList
     public static GridView DvDataGridView;
     public static GridControl DvGridControl;
     private SetupNetDA m_SetupNetDA;
+    private RoomPazireshPricingDA m_RoomPazireshPricingDA = new RoomPazireshPricingDA();
 
     public RoomList(bool viewBottomPanel)
     {
@@ -74,6 +75,32 @@ public partial class RoomList : MySavedLayoutBaseList
         {
             XtraMessageBox.Show(this, ex.Message);
         }
+    }
+
+    /// <summary> the room of the focused row read again; null when no row is focused or another user has deleted it (said, the list reloaded) </summary>
+    private RoomDATA FocusedRoom()
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
+                                               !gridView1.IsDataRow(focusedRowHandle))
+            return null;
+
+        var RoomNumber = Convert.ToString(gridView1.GetRowCellValue(focusedRowHandle, "RoomNumber"));
+        var _Data = m_RoomDA.GetByRoomNumber(RoomNumber);
+        if (_Data == null)
+        {
+            XtraMessageBox.Show(this, "اتاق مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+            RefreshGrid();
+        }
+        return _Data;
+    }
+
+    /// <summary> the focused room's prices by kind of stay, shown below it </summary>
+    private void RefreshPricing()
+    {
+        var focusedRowHandle = gridView1.FocusedRowHandle;
+        var RoomNumber = gridView1.IsDataRow(focusedRowHandle) ? Convert.ToString(gridView1.GetRowCellValue(focusedRowHandle, "RoomNumber")) : null;
+        gridControl_Down.DataSource = m_RoomPazireshPricingDA.FindDTO(" ").Where(p => p.RoomNumber == RoomNumber).ToList();
     }
 
     private List<RoomDTO> GetData()
@@ -167,19 +194,9 @@ public partial class RoomList : MySavedLayoutBaseList
 
     protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
     {
-        var focusedRowHandle = gridView1.FocusedRowHandle;
-        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
-                                               !gridView1.IsDataRow(focusedRowHandle))
-            return;
-
-        var RoomNumber = Convert.ToString(gridView1.GetRowCellValue(focusedRowHandle, "RoomNumber"));
-        var _Data = m_RoomDA.GetByRoomNumber(RoomNumber);
+        var _Data = FocusedRoom();
         if (_Data == null)
-        {
-            XtraMessageBox.Show(this, "اتاق مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-            RefreshGrid();
             return;
-        }
 
         try
         {
@@ -194,26 +211,60 @@ public partial class RoomList : MySavedLayoutBaseList
 
     protected override void barButtonItem_Delete_ItemClick(object sender, ItemClickEventArgs e)
     {
-        var focusedRowHandle = gridView1.FocusedRowHandle;
-        if (focusedRowHandle == int.MinValue || focusedRowHandle == GridControl.AutoFilterRowHandle ||
-                                               !gridView1.IsDataRow(focusedRowHandle))
-            return;
-
-        var RoomNumber = Convert.ToString(gridView1.GetRowCellValue(focusedRowHandle, "RoomNumber"));
-        var _Data = m_RoomDA.GetByRoomNumber(RoomNumber);
+        var _Data = FocusedRoom();
         if (_Data == null)
-        {
-            XtraMessageBox.Show(this, "اتاق مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-            RefreshGrid();
             return;
-        }
 
         if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question,
                 MessageBoxDefaultButton.Button1) == DialogResult.OK)
         {
-            m_RoomDA.Delete(RoomNumber);
+            m_RoomDA.Delete(_Data.RoomNumber);
             RefreshGrid();
         }
+    }
+
+    private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+    {
+        RefreshPricing();
+    }
+
+    /// <summary> the focused room priced for a kind of stay; a kind already priced gets the new price </summary>
+    private void barButtonItem_PazireshPricing_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRoom();
+        if (_Data == null)
+            return;
+        var form = new RoomPazireshPricingForm(_Data);
+        if (form.ShowDialog() != DialogResult.OK)
+            return;
+        var pricing = m_RoomPazireshPricingDA.GetByRoomNumber_RoomPazireshTypeId(_Data.RoomNumber, form.my_RoomPazireshPricingData.RoomPazireshTypeId);
+        if (pricing == null)
+            m_RoomPazireshPricingDA.Insert(form.my_RoomPazireshPricingData);
+        else
+        {
+            pricing.Price = form.my_RoomPazireshPricingData.Price;
+            m_RoomPazireshPricingDA.Update(pricing, out _);
+        }
+        RefreshPricing();
+    }
+
+    /// <summary> the price focused below, changed </summary>
+    private void barButtonItem_EditPazireshPricing_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var _Data = FocusedRoom();
+        var rowHandle = gridView_Down.FocusedRowHandle;
+        if (_Data == null || !gridView_Down.IsDataRow(rowHandle))
+            return;
+        var pricing = m_RoomPazireshPricingDA.GetById(Convert.ToInt32(gridView_Down.GetRowCellValue(rowHandle, "RoomPazireshPricingId")));
+        if (pricing == null)
+            return;
+        pricing.TheRoom = _Data;
+        if (new RoomPazireshPricingForm(pricing).ShowDialog() != DialogResult.OK)
+            return;
+        m_RoomPazireshPricingDA.Update(pricing, out int NetWorkCode);
+        if (NetWorkCode != 0)
+            XtraMessageBox.Show(this, "قیمت مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
+        RefreshPricing();
     }
 
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
