@@ -260,9 +260,11 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(700000m, Door<RoomPazireshPricingForm>(rooms, "barButtonItem_EditPazireshPricing", f => Convert.ToDecimal(Get<TextEdit>(f, "textEdit_NewPrice").EditValue)));
             rooms.Close();
 
-            // the settings pages
+            // the settings pages (caller-ID's with the kit that has it, as the restaurant invoice reads it)
+            SplashForm._Kit = "CallerId";
             var settings = new SoftWareSettingForm();
             settings.Show();
+            SplashForm._Kit = "";
             var tree = Get<TreeView>(settings, "treeView1");
             var page = Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls;
             tree.SelectedNode = tree.Nodes["CustomersClub"];

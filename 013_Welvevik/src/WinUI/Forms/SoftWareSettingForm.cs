@@ -126,6 +126,11 @@ namespace Welvevik.WinUI.Forms
                 treeView1.Nodes["MoaddianMaliati"].Remove();
             }
 
+            if (SplashForm._Kit.IndexOf("CallerId") < 0)
+            {
+                treeView1.Nodes["CallerId"].Remove();
+            }
+
             if (SplashForm._Kit.IndexOf("DigitalMenu") < 0 || (!HomePageForm.CurrentUser_Data.SuperVisor && !HomePageForm.CurrentUser_Data.UserMiani))
             {
                 treeView1.Nodes["DigitalMenu"].Remove();
