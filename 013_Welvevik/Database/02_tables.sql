@@ -1467,10 +1467,10 @@ CREATE TABLE [dbo].[EdariReportAttachment] (
     [EdariReportAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [EdariReportId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
-    [AttachmentExcell] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
+    [AttachmentExcell] varbinary(max) NULL,
     CONSTRAINT [PK_EdariReportAttachment] PRIMARY KEY ([EdariReportAttachmentId])
 )
 GO
@@ -1517,7 +1517,7 @@ CREATE TABLE [dbo].[EdariReportErjaToKarmand] (
     [KarmandId] int NULL,
     [EdariReportId] int NULL,
     [UserDailyNoteId] int NULL,
-    [ErjaDay] int NULL,
+    [ErjaDay] nvarchar(400) NULL,
     [ErjaTime] nvarchar(20) NULL,
     [ErjaDate] datetime NULL,
     [Description] nvarchar(max) NULL,
@@ -4128,6 +4128,44 @@ CREATE TABLE [dbo].[RadinScale] (
     CONSTRAINT [PK_RadinScale] PRIMARY KEY ([RadinId])
 )
 GO
+CREATE TABLE [dbo].[ReceiptDetail] (
+    [ReceiptDetailId] int IDENTITY(1, 1) NOT NULL,
+    [HeaderRowID] int NOT NULL,
+    [Item_no] int NULL,
+    [Product_id] int NULL,
+    [Name] nvarchar(200) NULL,
+    [Price] int NULL,
+    [Discount] int NULL,
+    [Total_discount] int NULL,
+    [Plu_tax] int NULL,
+    [Total_detail_tax] int NULL,
+    [Weight_quantity] int NULL,
+    [Unit] nchar(1) NULL,
+    [Total_price] int NULL,
+    CONSTRAINT [PK_ReceiptDetail] PRIMARY KEY ([ReceiptDetailId])
+)
+GO
+CREATE TABLE [dbo].[ReceiptHeader] (
+    [RowID] int IDENTITY(1, 1) NOT NULL,
+    [Workstation_ip] nvarchar(50) NULL,
+    [Serial_no] int NULL,
+    [Receipt_no] int NULL,
+    [Receipt_time] datetime NULL,
+    [Gorfeh_name] nvarchar(100) NULL,
+    [Workstation_number] int NULL,
+    [User_name] nvarchar(100) NULL,
+    [Invoice_type] int NULL,
+    [Discount_supercharge] int NULL,
+    [Total_amounts] int NULL,
+    [Total_weights] int NULL,
+    [Total_items] int NULL,
+    [Total_tax] int NULL,
+    [Tax] int NULL,
+    [Total_item_from_plu] int NULL,
+    [BeforeScaned] bit NULL DEFAULT (0),
+    CONSTRAINT [PK_ReceiptHeader] PRIMARY KEY ([RowID])
+)
+GO
 CREATE TABLE [dbo].[Region] (
     [RegionId] int IDENTITY(1, 1) NOT NULL,
     [RegionName] nvarchar(100) NULL,
@@ -4850,7 +4888,7 @@ CREATE TABLE [dbo].[SetupNet] (
 )
 GO
 CREATE TABLE [dbo].[SilmilarSarfaslCode] (
-    [SimilarSarfaslCodeId] int NULL,
+    [SimilarSarfaslCodeId] int IDENTITY(1, 1) NOT NULL,
     [DestCol_Code] nvarchar(100) NULL,
     [DestMoein_Code] nvarchar(100) NULL,
     [DestTafzili_Code] nvarchar(100) NULL,
@@ -5372,7 +5410,7 @@ CREATE TABLE [dbo].[Status] (
 )
 GO
 CREATE TABLE [dbo].[StiUserReport] (
-    [ID] bigint NOT NULL,
+    [ID] uniqueidentifier NOT NULL,
     [ReportKey] nvarchar(400) NULL,
     [ReportName] nvarchar(100) NULL,
     [StiReportFileStream] varbinary(max) NULL,
