@@ -10,7 +10,7 @@ namespace Welvevik.MODEL.DATA
     /// </summary>
     public class SpeedInvoiceEditedDestDATA
     {
-        public IList<SpeedInvoiceAdjustmentEditedDestDATA> TheSpeedInvoiceAdjustment { get; set; }
+        public IList<SpeedInvoiceAdjustmentEditedDestDATA> TheSpeedInvoiceAdjustment { get; set; } = new List<SpeedInvoiceAdjustmentEditedDestDATA>();
         public int InvoiceVasetehId { get; set; }
         public SpeedInvoiceVasetehEditedDestDATA TheSpeedInvoiceVaseteh { get; set; }
         public long SpeedInvoiceEditedSourceId { get; set; }
@@ -40,7 +40,7 @@ namespace Welvevik.MODEL.DATA
         public UserDATA theUser { get; set; }
         public CustomerData theCustomer { get; set; }
         public StatusData theStatus { get; set; }
-        public IList<SpeedInvoiceEditedDestItemDATA> theSpeedInvoiceItem { get; set; }
+        public IList<SpeedInvoiceEditedDestItemDATA> theSpeedInvoiceItem { get; set; } = new List<SpeedInvoiceEditedDestItemDATA>();
         public RestShiftDATA TheShift { get; set; }
         public decimal Bon { get; set; }
         public RestInvoiceLocationDATA TheLocation { get; set; }
