@@ -72,7 +72,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         /// <summary>The table the preview filled.</summary>
         private DataTable GetData()
         {
-            return mydSt.Tables["HotelReportForAmakenDT"];
+            return mydSt.Tables[0];
         }
 
         private void PazireshListForAmaken_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
