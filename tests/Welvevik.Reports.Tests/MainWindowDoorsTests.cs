@@ -21,7 +21,7 @@ namespace Welvevik.Reports.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public MainWindowDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
-        /// <summary> a party whose account 103/moien/tafzili holds one voucher line (bed or bes), its heading under the moien's </summary>
+        /// <summary> a party whose account 103/moien/tafzili holds one voucher line (bed or bes) against the payables (401), its heading under the moien's </summary>
         int Party(string code, string name, string moien, string tafzili, decimal bed, decimal bes)
         {
             int id = db.Customer(code);
@@ -30,7 +30,7 @@ namespace Welvevik.Reports.Tests
                 "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Description) values (N'" + name + "', '103" + moien + tafzili + "', '103', '" + moien + "', '" + tafzili + "', '" + id + "')");
             var sanad = new SanadDATA { SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "سند " + code, StatusId = 1, UserId = 1, SanadTime = "09:00:00" };
             sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "103", Moien_Code = moien, Tafzili_Code = tafzili, Bed = bed, Bes = bes, CommentLine = "سند " + code, TypeLine = "" });
-            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bed = bes, Bes = bed, CommentLine = "سند " + code, TypeLine = "" });
+            sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = "401", Moien_Code = "", Tafzili_Code = "", Bed = bes, Bes = bed, CommentLine = "سند " + code, TypeLine = "" });
             Assert.True(new SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
             return id;
         }
@@ -38,15 +38,15 @@ namespace Welvevik.Reports.Tests
         static int a, b;
 
         /// <summary>
-        /// two parties (A owes 300, B is owed 120); a broker's sale today to A of 5 teas and 3 coffees and A's return of a tea; the tea
+        /// two parties (A owes 30, B is owed 12); a broker's sale today to A of 5 teas and 3 coffees and A's return of a tea; the tea
         /// sold under its purchase price, the coffee under its minimum stock; an instalment contract each (A: two of 500, one paid, for 900;
         /// B: one of 700 for 600, with their interest vouchers); A and his son in room 201, B in room 202 (not settled)
         /// </summary>
         void Records()
         {
             if (a > 0) return;
-            a = Party("MD-1", "بهرام نیک", "0092", "0001", 300, 0);
-            b = Party("MD-2", "سارا امینی", "0092", "0002", 0, 120);
+            a = Party("MD-1", "بهرام نیک", "0092", "0001", 30, 0);
+            b = Party("MD-2", "سارا امینی", "0092", "0002", 0, 12);
             int broker = db.Customer("MD-V");
             string today = DateTime.Today.ToString("yyyy/MM/dd");
             Func<string, int> id = sql => db.Number(sql + " select scope_identity()");
@@ -131,8 +131,8 @@ namespace Welvevik.Reports.Tests
                 return rows;
             };
             var debtors = show("barButtonItem_Bedehkaran_PreviewReport", "simpleButton_ShowListi");
-            Assert.True(debtors.Any(r => r.StartsWith(a + ",MD-1,10300920001,بهرام نیک,300.000000,0.000000,300.000000,بدهکار")), string.Join("\n", debtors.Concat(db.Messages)));
-            Assert.Contains(debtors, r => r.StartsWith(b + ",MD-2,10300920002,سارا امینی,0.000000,120.000000,120.000000,بستانکار"));
+            Assert.True(debtors.Any(r => r.StartsWith(a + ",MD-1,10300920001,بهرام نیک,30.000000,0.000000,30.000000,بدهکار")), string.Join("\n", debtors.Concat(db.Messages)));
+            Assert.Contains(debtors, r => r.StartsWith(b + ",MD-2,10300920002,سارا امینی,0.000000,12.000000,12.000000,بستانکار"));
 
             Assert.Contains(show("barButtonItem_NoRakedCustomer_PreviewReport", "simpleButton_ShowListi"), r => r.StartsWith(a + ",MD-1,"));
             var idle = show("barButtonItem_RakedCustomer_PreviewReport", "simpleButton_ShowListi");
@@ -149,7 +149,7 @@ namespace Welvevik.Reports.Tests
             Assert.Equal(new[] { "MD,قهوه ترک,بسته,3.000000,0.000000", "MD,چای سبز,بسته,5.000000,1.000000" }, counts);
             Assert.Equal(new[] { "MD-1,بهرام نیک,MD,قهوه ترک,بسته,6000.000000,0.000000,6000.000000", "MD-1,بهرام نیک,MD,چای سبز,بسته,5000.000000,1000.000000,4000.000000" }, rials);
 
-            Assert.Contains(show("barButtonItem_SanadListi_PreviewReport", "simpleButton_Taeed"), r => r.Contains(",10300920001,بهرام نیک,سند MD-1,300.000000,0.000000,"));
+            Assert.Contains(show("barButtonItem_SanadListi_PreviewReport", "simpleButton_Taeed"), r => r.Contains(",10300920001,بهرام نیک,سند MD-1,30.000000,0.000000,"));
             var items = show("barButtonItem_GhestSotooni_PreviewReport", "simpleButton_Taeed");
             Assert.Equal(2, items.Count(r => r.Contains(",بهرام نیک,") && r.Contains(",500.000000,")));
             Assert.Contains(items, r => r.Contains(",سارا امینی,") && r.Contains(",700.000000,") && r.Contains(",تسویه نشده,"));
@@ -182,7 +182,7 @@ namespace Welvevik.Reports.Tests
         [Fact]
         public void ReleasingAPartysHeadingMovesItsRecordsToTheOtherParty()
         {
-            int from = Party("MD-3", "نادر شمس", "0093", "0001", 450, 0), to = Party("MD-4", "مینا شمس", "0093", "0002", 0, 0);
+            int from = Party("MD-3", "نادر شمس", "0093", "0001", 45, 0), to = Party("MD-4", "مینا شمس", "0093", "0002", 0, 0);
             int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId) values ('F', 93, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', " + from + ", 1, 1) select scope_identity()");
             Func<string, int> heading = code => db.Number("select SarfaslId from Sarfasl where SarfaslCode = '" + code + "'");
             List<int> offered = null;
@@ -205,7 +205,7 @@ namespace Welvevik.Reports.Tests
             Assert.Contains(heading("10300930001"), offered);
             Assert.True(db.Messages.Contains("پایان عملیات"), string.Join("\n", db.Messages));
             Assert.Equal(0, db.Number("select count(*) from SanadDetail where Col_Code = '103' and Moien_Code = '0093' and Tafzili_Code = '0001'"));
-            Assert.Equal(450, db.Number("select sum(Bed) from SanadDetail where Col_Code = '103' and Moien_Code = '0093' and Tafzili_Code = '0002'"));
+            Assert.Equal(45, db.Number("select sum(Bed) from SanadDetail where Col_Code = '103' and Moien_Code = '0093' and Tafzili_Code = '0002'"));
             Assert.Equal(to, db.Number("select CustomerId from Invoice where InvoiceId = " + invoice));
         }
     }
