@@ -128,3 +128,11 @@ GO
 -- the birthday message the main window's timer sends at TimeOfSendBirthdayMessage
 INSERT INTO [dbo].[SMSPooya] ([SMSPooyaKey], [SMSPooyaName], [IsActive], [SMSBody], [CreateByUserId]) VALUES ('BirthdayMessage', N'پیام تبریک تولد', 1, N'[FullName] عزیز، زادروزتان مبارک [FileLink]', 1)
 GO
+-- the quotes a quick sale's print picks at random (KalamDA.GetKalam reads NUM 1 to 2015): blank placeholders
+DECLARE @num int = 1
+WHILE @num <= 2015
+BEGIN
+    INSERT INTO [dbo].[Kalam] ([Kalam], [SahebKalam], [NUM]) VALUES (N'', N'', @num)
+    SET @num = @num + 1
+END
+GO
