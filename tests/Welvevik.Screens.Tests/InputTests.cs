@@ -185,6 +185,53 @@ namespace Welvevik.Screens.Tests
             Assert.False(again, "a message read is not shown again");
         }
 
+        /// <summary> the cell of a grid's column, clicked with the mouse </summary>
+        static DataGridView ClickCell(GridControl grid, string gridField, string field, int row)
+        {
+            var g = (DataGridView)typeof(GridControl).GetField(gridField, Hidden).GetValue(grid);
+            var cell = g.GetCellDisplayRectangle(g.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == ((GridView)grid.MainView).Columns[field]).Index, row, false);
+            Click(g, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            return g;
+        }
+
+        /// <summary> issue 37: a quantity typed into a quick sale's line reaches the quantity editor's handler: the line is recomputed and saved with it </summary>
+        [Fact]
+        public void AQuantityTypedIntoALineRecomputesItAndIsSaved()
+        {
+            int customer = db.Customer("few-1");
+            db.Sql("update Customer set SellTypeId = 1 where CustomerId = " + customer);
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'few-انبار') select scope_identity()");
+            int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'few-1', 'few-1', " +
+                db.Number("insert into UOM (UOMName) values (N'few-عدد') select scope_identity()") + ", " + anbar + ", 40000, 1) select scope_identity()");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            object few = null, total = null;
+            var list = Open(new Welvevik.WinUI.List.SpeedInvoiceSList(false));
+            Press<InvoiceSForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                var grid = Get<GridControl>(form, "gridControl1");
+                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                Type(row, "few-1");
+                Type(row, "{ENTER}");
+                var rows = ClickCell(grid, "Grid", "Few", 0);
+                Type(rows.EditingControl ?? rows, "^a3");
+                few = Get<GridView>(form, "gridView1").GetRowCellValue(0, "Few");
+                total = Get<GridView>(form, "gridView1").GetRowCellValue(0, "TotalPrice");
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            list.Close();
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal(3m, Convert.ToDecimal(few));
+            Assert.Equal(120000m, Convert.ToDecimal(total));
+            Assert.Equal(3, db.Number("select Few from SpeedInvoiceItem where ProductId = " + product));
+        }
+
         /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
         [Fact]
         public void TheFactorFormListsTheLedgersAsItOpens()

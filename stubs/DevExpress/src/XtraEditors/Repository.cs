@@ -76,7 +76,8 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void EndInit() { Changed(); }
         public void BeginUpdate() { }
         public void EndUpdate() { Changed(); }
-        public virtual void Assign(RepositoryItem item) { readOnly = item.readOnly; NullText = item.NullText; }
+        /// <summary>An in-place editor takes its column's settings with the handlers of its value.</summary>
+        public virtual void Assign(RepositoryItem item) { readOnly = item.readOnly; NullText = item.NullText; EditValueChanged = item.EditValueChanged; EditValueChanging = item.EditValueChanging; }
         public virtual BaseEdit CreateEditor() => new TextEdit();
         public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
     }

@@ -342,8 +342,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel;
                 if (e.Cancel) return;
                 ActiveEditor = c.ColumnEdit?.CreateEditor() ?? new TextEdit();
-                if (c.ColumnEdit != null) ActiveEditor.Properties.Assign(c.ColumnEdit);
                 ActiveEditor.EditValue = g == Grid ? GetRowCellValue(e.RowIndex, c) : null;
+                if (c.ColumnEdit != null) ActiveEditor.Properties.Assign(c.ColumnEdit);
                 ShownEditor?.Invoke(this, EventArgs.Empty);
             };
             g.CellEndEdit += (s, e) => { ActiveEditor = null; HiddenEditor?.Invoke(this, EventArgs.Empty); };
@@ -352,8 +352,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!(e.Control is TextBox box) || box.Tag == this) return;
                 box.Tag = this;
                 Func<RepositoryItem> item = () => ActiveEditor == null || g.CurrentCell == null || !box.Focused ? null : ColumnOf(g.CurrentCell.ColumnIndex)?.ColumnEdit;
-                box.KeyDown += (s2, k) => { var i = item(); if (i != null) { ActiveEditor.EditValue = box.Text; i.RaiseKeyDown(ActiveEditor, k); } };
-                box.KeyPress += (s2, k) => { var i = item(); if (i != null) { ActiveEditor.EditValue = box.Text; i.RaiseKeyPress(ActiveEditor, k); } };
+                box.KeyDown += (s2, k) => item()?.RaiseKeyDown(ActiveEditor, k);
+                box.KeyPress += (s2, k) => item()?.RaiseKeyPress(ActiveEditor, k);
+                // the text typed is the editor's: it takes it as its value, and the column's handlers of the value run
+                box.TextChanged += (s2, k) => { if (item() != null && ActiveEditor.Text != box.Text) ActiveEditor.Text = box.Text; };
             };
         }
         private GridColumn lastColumn;
