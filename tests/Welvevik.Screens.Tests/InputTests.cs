@@ -232,6 +232,40 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(3, db.Number("select Few from SpeedInvoiceItem where ProductId = " + product));
         }
 
+        /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up </summary>
+        [Fact]
+        public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()
+        {
+            using (var album = new myPlayerForm())
+                Assert.Equal("نام لیست", Get<GridView>(album, "gridView_Down").Columns["MultimediaPlayListName"].Caption);
+
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'name-انبار') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'name-زیرگروه', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'name-گروه') select scope_identity()") + ") select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'name-قند', 'name-1', N'', N'', N'', 0, " +
+                   db.Number("insert into UOM (UOMName) values (N'name-عدد') select scope_identity()") + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = 'name-1'");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            object shown = null;
+            Dialog<AnbarGardaniForm>(() => new AnbarGardaniForm(0, null).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Click(Get<SimpleButton>(form, "simpleButton_Continue"));
+                var grid = Get<GridControl>(form, "gridControl1");
+                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                Type(row, "name-1");
+                Type(row, "{ENTER}");
+                var rows = (DataGridView)typeof(GridControl).GetField("Grid", Hidden).GetValue(grid);
+                shown = rows.Rows[0].Cells.Cast<DataGridViewCell>().First(c => rows.Columns[c.ColumnIndex].Tag == ((GridView)grid.MainView).Columns["Product_AnbarId"]).FormattedValue;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal("name-قند", shown);
+        }
+
         /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
         [Fact]
         public void TheFactorFormListsTheLedgersAsItOpens()

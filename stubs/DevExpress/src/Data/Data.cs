@@ -68,18 +68,26 @@ namespace DevExpress.Data
             if (source is DataSet ds) source = ds.Tables.Count > 0 ? ds.Tables[0] : null;
             if (source is DataView dv) source = dv.Table;
             if (source is DataTable t) { foreach (DataColumn c in t.Columns) names.Add(c.ColumnName); return names; }
-            PropertyDescriptorCollection props = null;
-            if (source is ITypedList tl) props = tl.GetItemProperties(null);
-            else if (source is IListSource ls && ls.GetList() is ITypedList tl2) props = tl2.GetItemProperties(null);
-            else if (source != null)
-            {
-                var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
-                if (it != null && it != typeof(object)) props = TypeDescriptor.GetProperties(it);
-                else { var rows = Rows(source); if (rows.Count > 0) props = TypeDescriptor.GetProperties(rows[0]); }
-            }
+            var props = ItemProperties(source);
             if (props != null) foreach (PropertyDescriptor p in props) names.Add(p.Name);
             return names;
         }
+
+        /// <summary>The properties of a list's rows (none for a table).</summary>
+        private static PropertyDescriptorCollection ItemProperties(object source)
+        {
+            if (source is ITypedList tl) return tl.GetItemProperties(null);
+            if (source is IListSource ls && ls.GetList() is ITypedList tl2) return tl2.GetItemProperties(null);
+            if (source == null) return null;
+            var it = source.GetType().IsArray ? source.GetType().GetElementType() : Array.Find(source.GetType().GetInterfaces(), i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+            if (it != null && it != typeof(object)) return TypeDescriptor.GetProperties(it);
+            var rows = Rows(source);
+            return rows.Count > 0 ? TypeDescriptor.GetProperties(rows[0]) : null;
+        }
+
+        /// <summary>A field's caption: the [Display(Name = ...)] its row class gives it, else its name.</summary>
+        public static string Caption(object source, string field) =>
+            (ItemProperties(source)?.Find(field, false)?.Attributes[typeof(System.ComponentModel.DataAnnotations.DisplayAttribute)] as System.ComponentModel.DataAnnotations.DisplayAttribute)?.GetName() ?? field;
 
         /// <summary>Key comparison that lets 5 (int) match 5 (long or decimal) as the lookups' values do.</summary>
         public static bool ValuesEqual(object a, object b)

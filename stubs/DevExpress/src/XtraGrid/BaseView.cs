@@ -378,7 +378,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var c = ColumnOf(e.ColumnIndex);
             if (c == null) return;
             var cell = Grid.Columns[e.ColumnIndex];
-            if (!(cell is DataGridViewCheckBoxColumn) && !(cell is DataGridViewComboBoxColumn) && !(cell is DataGridViewButtonColumn))
+            // a lookup column shows its display member (Mono's combo box cell shows the value itself)
+            if (!(cell is DataGridViewCheckBoxColumn) && !(cell is DataGridViewComboBoxColumn && !(c.ColumnEdit is RepositoryItemLookUpEditBase)) && !(cell is DataGridViewButtonColumn))
             {
                 e.Value = GetRowCellDisplayText(e.RowIndex, c);
                 e.FormattingApplied = true;
@@ -611,7 +612,7 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             Columns.Clear();
             int i = 0;
-            foreach (var f in ListHelper.Fields(source)) { var c = CreateColumn(); c.FieldName = f; c.Caption = f; c.Name = "col" + f; c.VisibleIndex = i++; Columns.Add(c); }
+            foreach (var f in ListHelper.Fields(source)) { var c = CreateColumn(); c.FieldName = f; c.Caption = ListHelper.Caption(source, f); c.Name = "col" + f; c.VisibleIndex = i++; Columns.Add(c); }
             syncing = false;
             if (built) BuildGrid();
         }
