@@ -266,6 +266,19 @@ namespace Welvevik.Screens.Tests
             Assert.Equal("name-قند", shown);
         }
 
+        /// <summary> issue 37: the music album's status bar is one row at its designed height, its splitter where its designer put it before the window had its size </summary>
+        [Fact]
+        public void TheMusicAlbumsStatusBarAndSplitterKeepTheirDesign()
+        {
+            using (var album = new myPlayerForm())
+            {
+                album.Show();
+                Pump(500);
+                Assert.InRange(album.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Single(c => c.Dock == DockStyle.Bottom).Height, 1, 50);
+                Assert.Equal(255, Get<SplitContainerControl>(album, "splitContainerControl1").Panel1.Height);
+            }
+        }
+
         /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
         [Fact]
         public void TheFactorFormListsTheLedgersAsItOpens()

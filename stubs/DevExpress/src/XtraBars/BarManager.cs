@@ -140,7 +140,8 @@ namespace DevExpress.XtraBars
             {
                 if (b.Strip != null) { b.Strip.Parent?.Controls.Remove(b.Strip); b.Strip.Dispose(); b.Strip = null; }
                 if (!b.Visible || b.OptionsBar.Hidden) continue;
-                ToolStrip strip = b == MainMenu ? new MenuStrip() : b == StatusBar ? new StatusStrip() : new ToolStrip();
+                // a status bar's items stand in one row (Mono's table layout of a StatusStrip makes the strip many rows high)
+                ToolStrip strip = b == MainMenu ? new MenuStrip() : b == StatusBar ? new StatusStrip { LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow } : new ToolStrip();
                 strip.RightToLeft = RightToLeft == DefaultBoolean.True ? System.Windows.Forms.RightToLeft.Yes : form.RightToLeft;
                 BarStrip.Fill(strip.Items, b.AllLinks(), b == MainMenu);
                 var dock = b.DockStyle == BarDockStyle.Bottom || b == StatusBar ? DockStyle.Bottom : b.DockStyle == BarDockStyle.Left ? DockStyle.Left : b.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;

@@ -253,14 +253,17 @@ namespace DevExpress.XtraEditors
     /// <summary>Two panels and a splitter, kept in a Windows Forms SplitContainer.</summary>
     public class SplitContainerControl : BaseControl
     {
-        private readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
+        // the suite's default: Panel1 keeps its size (SplitterPosition) as the control is resized
+        private readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, FixedPanel = System.Windows.Forms.FixedPanel.Panel1 };
         private SplitPanelVisibility visibility;
+        private int wanted = -1;
         public SplitContainerControl()
         {
             Controls.Add(split);
             split.Panel1.Controls.Add(Panel1);
             split.Panel2.Controls.Add(Panel2);
             split.SplitterMoved += (s, e) => SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+            split.SizeChanged += (s, e) => Place();
             Size = new Size(400, 200);
         }
         public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
@@ -268,7 +271,13 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>True puts the panels side by side (the default), false one above the other.</summary>
         public bool Horizontal { get => split.Orientation == Orientation.Vertical; set => split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public int SplitterPosition { get => split.SplitterDistance; set { try { split.SplitterDistance = Math.Max(split.Panel1MinSize, value); } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { } } }
+        public int SplitterPosition { get => wanted >= 0 ? wanted : split.SplitterDistance; set { wanted = value; Place(); } }
+        /// <summary>A position set before the control has a size that holds it (the designer sets it while the parent is still small) is placed once it has.</summary>
+        private void Place()
+        {
+            if (wanted < 0 || wanted > (Horizontal ? split.Width : split.Height) - split.SplitterWidth - split.Panel2MinSize) return;
+            try { split.SplitterDistance = Math.Max(split.Panel1MinSize, wanted); wanted = -1; } catch (InvalidOperationException) { } catch (ArgumentOutOfRangeException) { }
+        }
         public SplitFixedPanel FixedPanel { get => (SplitFixedPanel)split.FixedPanel; set => split.FixedPanel = (FixedPanel)value; }
         public SplitPanelVisibility PanelVisibility { get => visibility; set { visibility = value; split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; } }
         public bool Collapsed { get => split.Panel1Collapsed && CollapsePanel == SplitCollapsePanel.Panel1 || split.Panel2Collapsed && CollapsePanel == SplitCollapsePanel.Panel2; set { if (CollapsePanel == SplitCollapsePanel.Panel1) split.Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) split.Panel2Collapsed = value; } }
