@@ -185,6 +185,100 @@ namespace Welvevik.Screens.Tests
             Assert.False(again, "a message read is not shown again");
         }
 
+        /// <summary> the cell of a grid's column, clicked with the mouse </summary>
+        static DataGridView ClickCell(GridControl grid, string gridField, string field, int row)
+        {
+            var g = (DataGridView)typeof(GridControl).GetField(gridField, Hidden).GetValue(grid);
+            var cell = g.GetCellDisplayRectangle(g.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == ((GridView)grid.MainView).Columns[field]).Index, row, false);
+            Click(g, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            return g;
+        }
+
+        /// <summary> issue 37: a quantity typed into a quick sale's line reaches the quantity editor's handler: the line is recomputed and saved with it </summary>
+        [Fact]
+        public void AQuantityTypedIntoALineRecomputesItAndIsSaved()
+        {
+            int customer = db.Customer("few-1");
+            db.Sql("update Customer set SellTypeId = 1 where CustomerId = " + customer);
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'few-انبار') select scope_identity()");
+            int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'few-1', 'few-1', " +
+                db.Number("insert into UOM (UOMName) values (N'few-عدد') select scope_identity()") + ", " + anbar + ", 40000, 1) select scope_identity()");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            object few = null, total = null;
+            var list = Open(new Welvevik.WinUI.List.SpeedInvoiceSList(false));
+            Press<InvoiceSForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                var grid = Get<GridControl>(form, "gridControl1");
+                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                Type(row, "few-1");
+                Type(row, "{ENTER}");
+                var rows = ClickCell(grid, "Grid", "Few", 0);
+                Type(rows.EditingControl ?? rows, "^a3");
+                few = Get<GridView>(form, "gridView1").GetRowCellValue(0, "Few");
+                total = Get<GridView>(form, "gridView1").GetRowCellValue(0, "TotalPrice");
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            list.Close();
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal(3m, Convert.ToDecimal(few));
+            Assert.Equal(120000m, Convert.ToDecimal(total));
+            Assert.Equal(3, db.Number("select Few from SpeedInvoiceItem where ProductId = " + product));
+        }
+
+        /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up </summary>
+        [Fact]
+        public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()
+        {
+            using (var album = new myPlayerForm())
+                Assert.Equal("نام لیست", Get<GridView>(album, "gridView_Down").Columns["MultimediaPlayListName"].Caption);
+
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'name-انبار') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'name-زیرگروه', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'name-گروه') select scope_identity()") + ") select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'name-قند', 'name-1', N'', N'', N'', 0, " +
+                   db.Number("insert into UOM (UOMName) values (N'name-عدد') select scope_identity()") + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = 'name-1'");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            object shown = null;
+            Dialog<AnbarGardaniForm>(() => new AnbarGardaniForm(0, null).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
+                Click(Get<SimpleButton>(form, "simpleButton_Continue"));
+                var grid = Get<GridControl>(form, "gridControl1");
+                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                Type(row, "name-1");
+                Type(row, "{ENTER}");
+                var rows = (DataGridView)typeof(GridControl).GetField("Grid", Hidden).GetValue(grid);
+                shown = rows.Rows[0].Cells.Cast<DataGridViewCell>().First(c => rows.Columns[c.ColumnIndex].Tag == ((GridView)grid.MainView).Columns["Product_AnbarId"]).FormattedValue;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal("name-قند", shown);
+        }
+
+        /// <summary> issue 37: the music album's status bar is one row at its designed height, its splitter where its designer put it before the window had its size </summary>
+        [Fact]
+        public void TheMusicAlbumsStatusBarAndSplitterKeepTheirDesign()
+        {
+            using (var album = new myPlayerForm())
+            {
+                album.Show();
+                Pump(500);
+                Assert.InRange(album.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Single(c => c.Dock == DockStyle.Bottom).Height, 1, 50);
+                Assert.Equal(255, Get<SplitContainerControl>(album, "splitContainerControl1").Panel1.Height);
+            }
+        }
+
         /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
         [Fact]
         public void TheFactorFormListsTheLedgersAsItOpens()
