@@ -7,7 +7,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
     /// Base of the advanced user-report screens: the report list (gridControl1/gridView1) inside
     /// groupControl_UserReport, and the bottom panel with the active-report choice
     /// (lookUpEdit_ActiveReport). xtraOpenFileDialog1 picks a report file to import. The derived
-    /// form fills and wires them.
+    /// form fills and wires them; the group's caption bar holds the buttons its CustomButtonClick handles.
     /// </summary>
     public class MyBase_AdvancedStiUserReportForm : Welvevik.WinUI.Forms.MySimpleBasedSizableNoButtonForm
     {
@@ -40,6 +40,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.groupControl_UserReport.Name = "groupControl_UserReport";
             this.groupControl_UserReport.Text = "فرم های چاپ";
             this.groupControl_UserReport.Controls.Add(this.gridControl1);
+            // the caption bar's buttons, whose Tag the derived forms' CustomButtonClick reads: 0 new, 1 edit, 2 delete,
+            // 3 import a file, 4 from the default template, 5 print and preview, 6 back to the default layout
+            string[] buttons = { "ایجاد گزارش جدید", "ویرایش گزارش", "حذف گزارش", "ورود فایل گزارش", "استفاده از فایل پیش فرض", "پرینت و پیش نمایش", "برگشت به پیش فرض" };
+            for (int tag = 0; tag < buttons.Length; tag++)
+                this.groupControl_UserReport.CustomHeaderButtons.Add(new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton { Caption = buttons[tag], Tag = tag });
 
             this.labelControl_ActiveReport.Location = new Point(330, 16);
             this.labelControl_ActiveReport.Name = "labelControl_ActiveReport";

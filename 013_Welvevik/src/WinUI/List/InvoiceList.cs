@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -10,6 +11,8 @@ using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.StiUserReport;
 
 namespace Welvevik.WinUI.List;
 
@@ -20,7 +23,10 @@ namespace Welvevik.WinUI.List;
 /// opens its empty form, Edit the focused invoice in the form of its type;
 /// the forms save the invoice, and the list reloads when they close. An invoice form opens it with its
 /// own kind (askingForm 'F', 'K', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
-/// invoice chosen with OK into its grid, read in that form's row type.
+/// invoice chosen with OK into its grid, read in that form's row type. Other holds the focused invoice's
+/// user change, its items saved to a file, its repeated rows and the deleted invoices of its kind; Print, beside
+/// the grid's print button, the focused invoice's receipt, the selected invoices' tax-office print and their
+/// drivers' lists, and the layouts of the invoice reports.
 /// </summary>
 public partial class InvoiceList : MySavedLayoutBaseList
 {
@@ -50,6 +56,24 @@ public partial class InvoiceList : MySavedLayoutBaseList
         barSubItem_New1.Visibility = Allowed(user.NewFInvoice);
         barSubItem_New2.Visibility = Allowed(user.NewKInvoice);
         barSubItem_New3.Visibility = Allowed(user.NewYInvoice);
+        barSubItem_Sayer.Visibility = Allowed(user.SayerInvoice);
+        AddDoor(barSubItem_Sayer.AddItem, "تغییر کاربر فاکتور", user.SayerInvoice, OnFocused(ChangeUser));
+        AddDoor(barSubItem_Sayer.AddItem, "ذخیره اقلام فاکتور در فایل", user.SayerInvoice, OnFocused(id => new SaveInvoiceItemToTextFileForm(m_InvoiceDA.GetById(id)).ShowDialog()));
+        AddDoor(barSubItem_Sayer.AddItem, "ردیفهای تکراری فاکتور", user.SayerInvoice,
+            OnFocused(id => new DuplicateRowsForm(m_InvoiceDA.GetInvoiceFItem(id).getMoreThanOnceRepeated(i => i.Product_AnbarId).ToList()).ShowDialog()));
+        // the deleted invoices of the focused invoice's kind (sales when none is focused)
+        AddDoor(barSubItem_Sayer.AddItem, "فاکتورهای حذف شده", user.SayerInvoice,
+            () => new InvoiceDeletedList(false, (Convert.ToString(gridView1.GetFocusedRowCellValue("InvoiceType")) + "F")[0]).ShowDialog());
+        var print = new BarSubItem(barManager1, "چاپ فاکتور") { Visibility = Allowed(user.PrintInvoice) };
+        ToolBar.AddItem(print);
+        AddDoor(print.AddItem, "چاپ رسید فاکتور", user.PrintResidInvoice, OnFocused(id => new InvoiceFResid_PreviewReport(m_InvoiceDA.GetById(id)).ShowDialog()));
+        AddDoor(print.AddItem, "چاپ فاکتور رسمی اداره دارایی", user.PrintInvoice, () => PrintSelected("InvoiceId", ids => new PrintInvoiceDaraee_PreviewReport(ids)));
+        AddDoor(print.AddItem, "چاپ لیست فاکتورهای راننده پخش", user.PrintInvoice, () => PrintSelected("DriverInvoiceId", ids => new DriverInvoice_PreviewReport(ids)));
+        AddDoor(print.AddItem, "طراحی گزارش فاکتور اشخاص", user.PrintInvoice, () => new InvoiceOfCustomer_stiUserReportForm("InvoiceOfCustomer").ShowDialog());
+        AddDoor(print.AddItem, "طراحی گزارش گروهی فاکتور اشخاص", user.PrintInvoice, () => new InvoiceOfCustomerGroupedByDate_stiUserReportForm("InvoiceOfCustomerGroupedByDate").ShowDialog());
+        AddDoor(print.AddItem, "طراحی گزارش فاکتور اشخاص با جزئیات", user.PrintInvoice, () => new InvoiceOfCustomerWithDetail_stiUserReportForm("InvoiceOfCustomerWithDetail").ShowDialog());
+        AddDoor(print.AddItem, "طراحی لیست اقلام جهت ارائه به صمت", user.PrintInvoice, () => new InvoiceFSAMTKhordehForoshi_stiUserReportForm("InvoiceFSAMTKhordehForoshi").ShowDialog());
+        gridView1.OptionsSelection.MultiSelect = true;
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();
@@ -62,11 +86,38 @@ public partial class InvoiceList : MySavedLayoutBaseList
 
     #region Methods
 
-    private void AddNewItem(string caption, bool right, Func<Form> open)
+    private void AddNewItem(string caption, bool right, Func<Form> open) => AddDoor(barSubItem_New.AddItem, caption, right, () => NewInvoice(open));
+
+    /// <summary> an item of New, Other or Print opening one of the invoices' screens </summary>
+    private void AddDoor(Func<BarItem, BarItemLink> place, string caption, bool right, Action open)
     {
         var item = new BarButtonItem(barManager1, caption) { Visibility = Allowed(right) };
-        item.ItemClick += (s, e) => NewInvoice(open);
-        barSubItem_New.AddItem(item);
+        item.ItemClick += (s, e) => open();
+        place(item);
+    }
+
+    /// <summary> the screen of the focused invoice; nothing when no invoice is focused </summary>
+    private Action OnFocused(Action<int> open) => () =>
+    {
+        if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+            open(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "InvoiceId")));
+    };
+
+    /// <summary> a print of the selected invoices' ids in <paramref name="column"/> (those above 0); the user is told when there are none </summary>
+    private void PrintSelected(string column, Func<List<int>, Form> print)
+    {
+        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Select(h => Convert.ToInt32(gridView1.GetRowCellValue(h, column))).Where(id => id > 0).Distinct().ToList();
+        if (ids.Count > 0) print(ids).ShowDialog();
+        else XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ فاکتور معتبری انتخاب نشده است");
+    }
+
+    /// <summary> the focused invoice given to the user chosen in ChangeUserOfInvoice, with its voucher </summary>
+    private void ChangeUser(int invoiceId)
+    {
+        var form = new ChangeUserOfInvoice(Convert.ToString(gridView1.GetFocusedRowCellValue("UserName")));
+        if (form.ShowDialog() != DialogResult.OK) return;
+        m_InvoiceDA.ChangeUserOfInvoice(invoiceId, form.User_Id);
+        RefreshGrid();
     }
 
     /// <summary> opens the empty invoice form of one kind; the form saves itself, the list reloads when it closes </summary>
