@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -11,6 +12,7 @@ using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
 
 namespace Welvevik.WinUI.List;
 
@@ -21,6 +23,8 @@ namespace Welvevik.WinUI.List;
 /// opens its form (InvoicePForm, InvoiceAForm, InvoiceBForm), Edit a pro-forma in the pro-forma form; the
 /// forms save the pre-invoice themselves, and the list reloads when they close. An invoice form opens it with
 /// its own kind to take the pre-invoice chosen with OK, and the pro-forma form ('P') its items too.
+/// Print, beside the grid's print button, prints the selected pre-invoices of the focused one's kind; Other
+/// settles the focused consignment (PreInvoiceItemTasviyehForm).
 /// </summary>
 public partial class PreInvoiceList : MySavedLayoutBaseList
 {
@@ -47,6 +51,14 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
         barSubItem_New1.Visibility = Allowed(HomePageForm.CurrentUser_Data.PInvoice);
         barSubItem_New2.Visibility = Allowed(HomePageForm.CurrentUser_Data.AInvoice);
         barSubItem_New3.Visibility = Allowed(HomePageForm.CurrentUser_Data.BInvoice);
+        var print = new BarButtonItem(barManager1, "چاپ پیش فاکتور") { Visibility = Allowed(HomePageForm.CurrentUser_Data.PrintInvoice) };
+        print.ItemClick += (s, e) => PrintSelected();
+        ToolBar.AddItem(print);
+        var settle = new BarButtonItem(barManager1, "تسویه حساب کالای امانی") { Visibility = Allowed(HomePageForm.CurrentUser_Data.ABTasviyeh) };
+        settle.ItemClick += (s, e) => Settle();
+        barSubItem_Sayer.AddItem(settle);
+        barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.ABTasviyeh);
+        gridView1.OptionsSelection.MultiSelect = true;
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();
@@ -103,6 +115,45 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
         gridView_Down.PopulateColumns(gridControl_Down.DataSource);
         if (gridView_Down.Columns["PreInvoiceId"] != null)
             gridView_Down.Columns["PreInvoiceId"].Visible = false;
+    }
+
+    /// <summary> the focused pre-invoice's id; 0 when none is focused </summary>
+    private int FocusedId() => gridView1.IsDataRow(gridView1.FocusedRowHandle) ? Convert.ToInt32(gridView1.GetFocusedRowCellValue("PreInvoiceId")) : 0;
+
+    /// <summary> the selected pre-invoices of the focused one's kind, in that kind's print </summary>
+    private void PrintSelected()
+    {
+        if (FocusedId() == 0) return;
+        char type = m_PreInvoiceDA.GetPreInvoiceTypeByPreInvoiceId(FocusedId());
+        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Select(h => Convert.ToInt32(gridView1.GetRowCellValue(h, "PreInvoiceId")))
+            .Where(id => m_PreInvoiceDA.GetPreInvoiceTypeByPreInvoiceId(id) == type).ToList();
+        new PreInvoice_PreviewReport(ids, type).ShowDialog();
+    }
+
+    /// <summary>
+    /// the focused consignment settled: its items become a sale invoice (given, 'A') or a purchase invoice
+    /// (received, 'B') of its party, numbered and dated in PreInvoiceItemTasviyehForm and saved with the pre-invoice's id
+    /// </summary>
+    private void Settle()
+    {
+        var pre = m_PreInvoiceDA.GetById(FocusedId());
+        if (pre.PreInvoiceType != 'A' && pre.PreInvoiceType != 'B') return;
+        var invoice = new InvoiceData
+        {
+            InvoiceType = pre.PreInvoiceType == 'A' ? 'F' : 'K', CustomerId = pre.CustomerId, PreInvoiceId = pre.PreInvoiceId, InvoiceDate = DateTime.Today,
+            TasviehDate = DateTime.Today, SubTotalPrice = pre.SubTotalPrice, TotalDiscount = pre.TotalDiscount, TotalCharge = pre.TotalCharge,
+            TotalPrice = pre.TotalPrice, TotalProduct = pre.TotalProduct, SumMaliatSatri = pre.SumMaliat, SumAvarezSatri = pre.SumAvarez, TotalVazn = pre.TotalVazn
+        };
+        foreach (var i in pre.ThePreInvoiceItem)
+            invoice.InvoiceItem.Add(new InvoiceItemData
+            {
+                AnbarId = i.AnbarId, ProductId = i.ProductId, ProductCode = i.ProductCode, BaseUOMId = i.BaseUOMId, UOMId = i.UOMId, FewInUOM = i.FewInUOM,
+                Few = i.Few, price = i.Price, DiscountPercent = i.DiscountPercent, DiscountValue = i.DiscountValue, SubTotalPrice = i.SubTotalPrice,
+                TotalPrice = i.TotalPrice, Maliat = i.Maliat, Avarez = i.Avarez, Vazn = i.Vazn, AvePurchasePrice = i.AvePurchasePrice
+            });
+        var form = new PreInvoiceItemTasviyehForm(invoice);
+        if (form.ShowDialog() == DialogResult.OK && new InvoiceDA().Insert(form.myInvoiceData) > 0)
+            XtraMessageBox.Show(this, "ثبت فاکتور با موفقیت انجام شد");
     }
 
     #endregion
