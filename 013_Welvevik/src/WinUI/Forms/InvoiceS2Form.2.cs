@@ -304,6 +304,8 @@ namespace Welvevik.WinUI.Forms
 
             m_SMSPooyaDA = new Welvevik.MODEL.DA.SMSPooyaDA();
 
+            // a quick-sale invoice (type S) as the new form's, so that its drafts are kept under that type
+            myInvoiceType = 'S';
             SetEditInvoiceForm(SpeedInvoice_Data);
         }
 

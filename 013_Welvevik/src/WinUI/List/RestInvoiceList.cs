@@ -14,7 +14,8 @@ namespace Welvevik.WinUI.List;
 /// <summary>
 /// The restaurant invoices (InvoiceType 'R'): the invoices above, the items of the focused one below.
 /// New opens an empty restaurant invoice, Edit the focused one with its item rows; the form saves the
-/// invoice, and the list reloads when it closes.
+/// invoice, and the list reloads when it closes. Other opens the second restaurant invoice form (InvoiceR2Form), new
+/// or with the focused invoice.
 /// </summary>
 public partial class RestInvoiceList : MySavedLayoutBaseList
 {
@@ -33,6 +34,17 @@ public partial class RestInvoiceList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "فاکتور رستوران";
+        var new2 = new BarButtonItem(barManager1, "فاکتور جدید در فرم دوم رستوران") { Visibility = Allowed(HomePageForm.CurrentUser_Data.NewRInvoice) };
+        new2.ItemClick += (s, e) => ShowAndRefresh(() => new InvoiceR2Form(false), RefreshGrid);
+        barSubItem_Sayer.AddItem(new2);
+        var edit2 = new BarButtonItem(barManager1, "اصلاح فاکتور در فرم دوم رستوران") { Visibility = Allowed(HomePageForm.CurrentUser_Data.EditInvoice) };
+        edit2.ItemClick += (s, e) =>
+        {
+            if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+                ShowAndRefresh(() => new InvoiceR2Form(m_InvoiceDA.GetInvoiceRSimpleById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("InvoiceId"))), false), RefreshGrid);
+        };
+        barSubItem_Sayer.AddItem(edit2);
+        barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.RestoranInvoice);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();

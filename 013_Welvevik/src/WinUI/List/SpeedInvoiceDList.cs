@@ -8,6 +8,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.StiUserReport;
 
 namespace Welvevik.WinUI.List;
 
@@ -16,7 +18,8 @@ namespace Welvevik.WinUI.List;
 /// for the main window's restaurant menu: the invoices above, the items of the focused one below.
 /// New opens an empty restaurant invoice form and Edit the focused invoice in it; the form saves
 /// the invoice itself, and the list reloads when it closes. Other offers the cashier's save of his sales
-/// (SaveSeparateByDateForm), which the till approval then posts.
+/// (SaveSeparateByDateForm), which the till approval then posts. Print, beside the grid's print button, prints the
+/// focused invoice for its customer and lays out its official print.
 /// </summary>
 public partial class SpeedInvoiceDList : MySavedLayoutBaseList
 {
@@ -39,6 +42,18 @@ public partial class SpeedInvoiceDList : MySavedLayoutBaseList
         save.ItemClick += (s, e) => new SaveSeparateByDateForm('D').ShowDialog();
         barSubItem_Sayer.AddItem(save);
         barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.SayerRestForiInvoice);
+        var print = new BarSubItem(barManager1, "چاپ فاکتور") { Visibility = Allowed(HomePageForm.CurrentUser_Data.PrintSettingRestForiInvoice) };
+        ToolBar.AddItem(print);
+        var customer = new BarButtonItem(barManager1, "چاپ فاکتور مشتری") { Visibility = Allowed(HomePageForm.CurrentUser_Data.CustomerPrintSettingRestForiInvoice) };
+        customer.ItemClick += (s, e) =>
+        {
+            if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
+                new SpeedInvoiceD_PreviewReport(m_SpeedInvoiceDA.GetById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("SpeedInvoiceId")))).ShowDialog();
+        };
+        print.AddItem(customer);
+        var official = new BarButtonItem(barManager1, "طراحی فاکتور مشتری رسمی") { Visibility = Allowed(HomePageForm.CurrentUser_Data.CustomerPrintSettingRestRasmiForiInvoice) };
+        official.ItemClick += (s, e) => new SpeedInvoiceDRasmi_stiUserReportForm("InvoiceDRasmi").ShowDialog();
+        print.AddItem(official);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();

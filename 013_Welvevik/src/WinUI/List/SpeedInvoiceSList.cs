@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Welvevik.MODEL.DA;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
 
 namespace Welvevik.WinUI.List;
 
@@ -15,7 +16,9 @@ namespace Welvevik.WinUI.List;
 /// The quick-sale invoices (SpeedInvoice of types S and W, sales and returns): the invoices above,
 /// the items of the focused one below. New opens an empty quick-sale form and Edit the focused
 /// invoice in it; the form saves the invoice itself, and the list reloads when it closes. Other offers the
-/// cashier's save of his sales (SaveSeparateByDateForm), which the till approval then posts.
+/// cashier's save of his sales (SaveSeparateByDateForm), which the till approval then posts, and the second
+/// quick-sale form (InvoiceS2Form), new or with the focused invoice; Print, beside the grid's print button, prints
+/// the focused sale or return.
 /// </summary>
 public partial class SpeedInvoiceSList : MySavedLayoutBaseList
 {
@@ -37,7 +40,21 @@ public partial class SpeedInvoiceSList : MySavedLayoutBaseList
         var save = new BarButtonItem(barManager1, "ذخیره فاکتور توسط فروشنده") { Visibility = Allowed(HomePageForm.CurrentUser_Data.SaveForiInvoiceFromUser) };
         save.ItemClick += (s, e) => new SaveSeparateByDateForm('S').ShowDialog();
         barSubItem_Sayer.AddItem(save);
+        var new2 = new BarButtonItem(barManager1, "فاکتور جدید در فرم دوم فروش فوری") { Visibility = Allowed(HomePageForm.CurrentUser_Data.NewForiInvoice) };
+        new2.ItemClick += (s, e) => ShowAndRefresh(() => new InvoiceS2Form(), RefreshGrid);
+        barSubItem_Sayer.AddItem(new2);
+        var edit2 = new BarButtonItem(barManager1, "اصلاح فاکتور در فرم دوم فروش فوری") { Visibility = Allowed(HomePageForm.CurrentUser_Data.EditForiInvoice) };
+        edit2.ItemClick += (s, e) => { if (FocusedId() > 0) ShowAndRefresh(() => new InvoiceS2Form(m_SpeedInvoiceDA.GetSpeedInvoiceSSimpleById(FocusedId())), RefreshGrid); };
+        barSubItem_Sayer.AddItem(edit2);
         barSubItem_Sayer.Visibility = Allowed(HomePageForm.CurrentUser_Data.SayerForiInvoice);
+        var print = new BarButtonItem(barManager1, "چاپ فاکتور") { Visibility = Allowed(HomePageForm.CurrentUser_Data.PrintSettingForiInvoice) };
+        print.ItemClick += (s, e) =>
+        {
+            if (FocusedId() == 0) return;
+            if (Convert.ToChar(gridView1.GetFocusedRowCellValue("InvoiceType")) == 'W') new SpeedInvoiceW_PreviewReport(FocusedId()).ShowDialog();
+            else new SpeedInvoiceS_PreviewReport(FocusedId()).ShowDialog();
+        };
+        ToolBar.AddItem(print);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
         gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
         gridView1.ShowLoadingPanel();
@@ -77,6 +94,9 @@ public partial class SpeedInvoiceSList : MySavedLayoutBaseList
         }
         RefreshGridDown();
     }
+
+    /// <summary> the focused invoice's id; 0 when none is focused </summary>
+    private int FocusedId() => gridView1.IsDataRow(gridView1.FocusedRowHandle) ? Convert.ToInt32(gridView1.GetFocusedRowCellValue("SpeedInvoiceId")) : 0;
 
     /// <summary> the items of the focused invoice; none when no data row is focused </summary>
     private void RefreshGridDown()
