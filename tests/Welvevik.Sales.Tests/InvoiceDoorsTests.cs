@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DapperDATA;
+using Welvevik.MODEL.DATA;
+using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReport;
+using Welvevik.WinUI.Forms.StiUserReport;
+using Welvevik.WinUI.List;
+using Xunit;
+using static Welvevik.Screens.Tests.Screens;
+
+namespace Welvevik.Sales.Tests
+{
+    /// <summary> the invoice and quick-sale screens opened from their lists' Other and Print menus (issue 38), with the record they take </summary>
+    [Collection("screens")]
+    public class InvoiceDoorsTests
+    {
+        readonly Welvevik.Screens.Tests.Screens db;
+        public InvoiceDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
+
+        int Id(string insert) => db.Number(insert + " select scope_identity()");
+
+        /// <summary> the list's item of that caption (shown), clicked; the screen it opens gets the step </summary>
+        static void Click<TForm>(Form list, string caption, Action<TForm> step) where TForm : Form
+        {
+            var item = Get<BarManager>(list, "barManager1").Items.Cast<BarItem>().Single(i => i.Caption == caption);
+            Assert.Equal(BarItemVisibility.Always, item.Visibility);
+            Dialog(item.PerformClick, step);
+        }
+
+        /// <summary> the party with its debtor account and two products with their sale accounts, as their forms give them (made once) </summary>
+        int Party()
+        {
+            int party = db.Number("select isnull(max(CustomerId), 0) from Customer where CustomerCode = 'DR-C'");
+            if (party > 0) return party;
+            party = db.Customer("DR-C");
+            db.Sql("update Customer set OfficeMobile = '', Kharid = 1, SellTypeId = 1, Col_Code_Bed = '103', Moien_Code_Bed = '88', Tafzili_Code_Bed = '0001', Col_Code_Bes = '103', Moien_Code_Bes = '88', Tafzili_Code_Bes = '0001' where CustomerId = " + party);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int sale = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش', '40188', '401', '88', '')");
+            int buy = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خرید', '50188', '501', '88', '')");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'علی رضایی', '103880001', '103', '88', '0001')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار درها')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'خشکبار', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی')") + ")");
+            foreach (var code in new[] { "DR-1", "DR-2" })
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid) values (N'" + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", '', 1000, 1, " + sale + ", " + buy + ", " + sale + ", " + buy + ")") + ", 100, 100)");
+            return party;
+        }
+
+        /// <summary> one of each product code, at 1000 </summary>
+        IEnumerable<T> Items<T>(Func<int, string, T> item, params string[] codes) => codes.Select(code => item(db.Number("select ProductId from Product where ProductCode = '" + code + "'"), code));
+
+        /// <summary> an invoice of the party (a sale, a restaurant invoice) with one of each code, on credit </summary>
+        int Invoice(char type, params string[] codes)
+        {
+            int party = Party(), anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var invoice = new InvoiceData { CustomerId = party, UserId = HomePageForm.CurrentUser_Data.UserId, StatusId = 1, InvoiceType = type, InvoiceNumber = new InvoiceDA().MaxInvoiceNumber(type), InvoiceDate = DateTime.Today,
+                TasviehDate = DateTime.Today, TimeUser = "10:00:00", SubTotalPrice = 1000 * codes.Length, TotalPrice = 1000 * codes.Length, FNesieh = 1000 * codes.Length, TotalProduct = codes.Length };
+            foreach (var item in Items((product, code) => new InvoiceItemData { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = code, Few = 1, FewInUOM = 1, price = 1000, SubTotalPrice = 1000, TotalPrice = 1000 }, codes))
+                invoice.InvoiceItem.Add(item);
+            int id = new InvoiceDA().Insert(invoice);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            return id;
+        }
+
+        /// <summary> a quick sale of the party (S, W or D) with one of each code </summary>
+        int Quick(char type, params string[] codes)
+        {
+            int party = Party(), anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var sale = new SpeedInvoiceDATA { CustomerId = party, UserId = 1, StatusId = 1, InvoiceType = type, StartDate = DateTime.Today, StartTime = "10:00:00", FNaghd = 1000 * codes.Length, SubTotalPrice = 1000 * codes.Length, TotalPrice = 1000 * codes.Length, TotalProduct = codes.Length };
+            foreach (var item in Items((product, code) => new SpeedInvoiceItemDATA { ProductId = product, AnbarId = anbar, UOMId = uom, BaseUOMId = uom, ProductCode = code, Few = 1, FewInUOM = 1, Price = 1000, SubTotalPrice = 1000, TotalPrice = 1000 }, codes))
+                sale.theSpeedInvoiceItem.Add(item);
+            return new SpeedInvoiceDA().Insert(sale);
+        }
+
+        /// <summary> a consignment given to the party with one of each code </summary>
+        int Consignment(params string[] codes)
+        {
+            int party = Party(), anbar = db.Number("select AnbarId from Product where ProductCode = 'DR-1'"), uom = db.Number("select UOMId from Product where ProductCode = 'DR-1'");
+            var pre = new PreInvoiceDATA { CustomerId = party, UserId = 1, StatusId = 1, PreInvoiceType = 'A', PreInvoiceNumber = 1, PreInvoiceDate = DateTime.Today, TimeUser = "10:00:00", Description = "",
+                SubTotalPrice = 1000 * codes.Length, TotalPrice = 1000 * codes.Length, TotalProduct = codes.Length };
+            foreach (var item in Items((product, code) => new PreInvoiceItemDATA { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = code, Few = 1, FewInUOM = 1, Price = 1000, SubTotalPrice = 1000, TotalPrice = 1000, Description = "", ReturnDate = DateTime.Today, MaxReturnDate = DateTime.Today }, codes))
+                pre.ThePreInvoiceItem.Add(item);
+            int id = new PreInvoiceDA().Insert(pre);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            return id;
+        }
+
+        /// <summary> the party's quick sales, drafts and pre-invoices go again: the other tests of this database count theirs </summary>
+        void Clean()
+        {
+            string mine = " in (select SpeedInvoiceId from SpeedInvoice where CustomerId = " + Party() + ")";
+            db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId" + mine + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId" + mine + "\nGO\ndelete from SpeedInvoice where CustomerId = " + Party() +
+                "\nGO\ndelete from PreInvoiceItem where PreInvoiceId in (select PreInvoiceId from PreInvoice where CustomerId = " + Party() + ")\nGO\ndelete from PreInvoice where CustomerId = " + Party() +
+                "\nGO\ndelete from InvoiceItemAutoSave where InvoiceAutoSaveId in (select InvoiceAutoSaveId from InvoiceAutoSave where CustomerId = " + Party() + ")\nGO\ndelete from InvoiceAutoSave where CustomerId = " + Party());
+        }
+
+        [Fact]
+        public void EachDoorOpensItsScreenWithTheRecord()
+        {
+            int sale = Invoice('F', "DR-1", "DR-1", "DR-2");
+            int driver = Id("insert into DriverInvoice (DriverId, SabtDate, SabtTime, Pelak, Description, UserId) values (" + Party() + ", '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00', N'12ب345', N'', 1)");
+            db.Sql("insert into DriverInvoiceItem (DriverInvoiceId, InvoiceId) values (" + driver + ", " + sale + ")");
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            Focus(list, "InvoiceId", sale.ToString());
+            Get<GridView>(list, "gridView1").SelectRow(Get<GridView>(list, "gridView1").FocusedRowHandle);
+            string user = null, key = null;
+            var got = new List<object>();
+            Click<ChangeUserOfInvoice>(list, "تغییر کاربر فاکتور", f => { user = Get<TextEdit>(f, "textEdit_CurrentUser").Text; f.Close(); });
+            Click<SaveInvoiceItemToTextFileForm>(list, "ذخیره اقلام فاکتور در فایل", f => { got.Add(Get<InvoiceData>(f, "_MyInvoice").InvoiceItem.Count); f.Close(); });
+            // the rows after the first of a repeated product
+            Click<DuplicateRowsForm>(list, "ردیفهای تکراری فاکتور", f => { got.Add(Get<List<InvoiceFItemGrid_DapperDATA>>(f, "_MoreThanOnceRepeated_SourceTable").Single().ProductCode); f.Close(); });
+            Click<InvoiceDeletedList>(list, "فاکتورهای حذف شده", f => { got.Add(Get<ComboBoxEdit>(f, "comboBoxEdit_InvoiceType").SelectedIndex); f.Close(); });
+            Click<InvoiceFResid_PreviewReport>(list, "چاپ رسید فاکتور", f => { got.Add(Get<InvoiceData>(f, "myInvoicePrint").InvoiceId); f.Close(); });
+            Click<PrintInvoiceDaraee_PreviewReport>(list, "چاپ فاکتور رسمی اداره دارایی", f => { got.Add(Get<List<int>>(f, "myInvoiceIdList").Single()); f.Close(); });
+            Click<DriverInvoice_PreviewReport>(list, "چاپ لیست فاکتورهای راننده پخش", f => { got.Add(Get<List<int>>(f, "myDriverInvoiceIdList").Single()); f.Close(); });
+            Click<InvoiceOfCustomer_stiUserReportForm>(list, "طراحی گزارش فاکتور اشخاص", f => { key += Get<string>(f, "reportKey") + ","; f.Close(); });
+            Click<InvoiceOfCustomerGroupedByDate_stiUserReportForm>(list, "طراحی گزارش گروهی فاکتور اشخاص", f => { key += Get<string>(f, "reportKey") + ","; f.Close(); });
+            Click<InvoiceOfCustomerWithDetail_stiUserReportForm>(list, "طراحی گزارش فاکتور اشخاص با جزئیات", f => { key += Get<string>(f, "reportKey") + ","; f.Close(); });
+            Click<InvoiceFSAMTKhordehForoshi_stiUserReportForm>(list, "طراحی لیست اقلام جهت ارائه به صمت", f => { key += Get<string>(f, "reportKey"); f.Close(); });
+            list.Close();
+            Assert.Equal(HomePageForm.CurrentUser_Data.UserName, user);
+            Assert.Equal(new object[] { 3, "DR-1", 0, sale, sale, driver }, got);
+            Assert.Equal("InvoiceOfCustomer,InvoiceOfCustomerGroupedByDate,InvoiceOfCustomerWithDetail,InvoiceFSAMTKhordehForoshi", key);
+
+            int restaurant = Invoice('R', "DR-1", "DR-2");
+            try
+            {
+                int consignment = Consignment("DR-1", "DR-2"), quick = Quick('S', "DR-1", "DR-2"), back = Quick('W', "DR-1", "DR-2"), desk = Quick('D', "DR-1", "DR-2");
+                got.Clear();
+                var pre = Open(new PreInvoiceList(false, 'P', ' '));
+                Focus(pre, "PreInvoiceId", consignment.ToString());
+                Get<GridView>(pre, "gridView1").SelectRow(Get<GridView>(pre, "gridView1").FocusedRowHandle);
+                Click<PreInvoice_PreviewReport>(pre, "چاپ پیش فاکتور", f => { got.Add(Get<List<int>>(f, "myInvoiceIdList").Single()); got.Add(Get<char>(f, "myPreInvoiceType")); f.Close(); });
+                Click<PreInvoiceItemTasviyehForm>(pre, "تسویه حساب کالای امانی", f => { got.Add(f.myInvoiceData.PreInvoiceId); got.Add(f.myInvoiceData.InvoiceItem.Count); f.Close(); });
+                pre.Close();
+                var quicks = Open(new SpeedInvoiceSList(false));
+                Focus(quicks, "SpeedInvoiceId", quick.ToString());
+                Click<SpeedInvoiceS_PreviewReport>(quicks, "چاپ فاکتور", f => { got.Add(Get<int>(f, "mySpeedInvoiceId")); f.Close(); });
+                db.Answer = DialogResult.Yes; // the quick-sale forms ask before they close
+                Click<InvoiceS2Form>(quicks, "اصلاح فاکتور در فرم دوم فروش فوری", f => { got.Add(f.my_SpeedInvoiceDATA.SpeedInvoiceId); got.Add(Get<GridView>(f, "gridView1").DataRowCount); f.Close(); });
+                Click<InvoiceS2Form>(quicks, "فاکتور جدید در فرم دوم فروش فوری", f => { got.Add(f.Text); f.Close(); });
+                db.Answer = DialogResult.OK;
+                Focus(quicks, "SpeedInvoiceId", back.ToString());
+                Click<SpeedInvoiceW_PreviewReport>(quicks, "چاپ فاکتور", f => { got.Add(Get<int>(f, "mySpeedInvoiceId")); f.Close(); });
+                quicks.Close();
+                var desks = Open(new SpeedInvoiceDList(false));
+                Focus(desks, "SpeedInvoiceId", desk.ToString());
+                Click<SpeedInvoiceD_PreviewReport>(desks, "چاپ فاکتور مشتری", f => { got.Add(Get<SpeedInvoiceDATA>(f, "myInvoicePrint").SpeedInvoiceId); f.Close(); });
+                // a new layout is asked for its name under the print's key, from the button in the screen's caption bar
+                Click<SpeedInvoiceDRasmi_stiUserReportForm>(desks, "طراحی فاکتور مشتری رسمی", f =>
+                {
+                    var add = Get<GroupControl>(f, "groupControl_UserReport").Controls.OfType<Button>().Single(b => b.Text == "ایجاد گزارش جدید");
+                    Dialog<RequsetStiReportFileNameForm>(add.PerformClick, ask => { got.Add(Get<string>(ask, "myReportKey")); ask.Close(); });
+                    f.Close();
+                });
+                desks.Close();
+                var rest = Open(new RestInvoiceList(false));
+                Focus(rest, "InvoiceId", restaurant.ToString());
+                db.Answer = DialogResult.Yes;
+                Click<InvoiceR2Form>(rest, "اصلاح فاکتور در فرم دوم رستوران", f => { got.Add(Get<InvoiceData>(f, "my_InvoiceDATA").InvoiceId); got.Add(Get<GridView>(f, "gridView1").DataRowCount); f.Close(); });
+                Click<InvoiceR2Form>(rest, "فاکتور جدید در فرم دوم رستوران", f => { got.Add(f.Text); f.Close(); });
+                db.Answer = DialogResult.OK;
+                rest.Close();
+                Assert.Equal(new object[] { consignment, 'A', consignment, 2, quick, quick, 2, "ثبت فاکتور فروش فوری", back, desk, "InvoiceDRasmi", restaurant, 2, "ثبت فاکتور رستوران" }, got);
+            }
+            finally { Clean(); }
+        }
+
+        [Fact]
+        public void InvoiceGoesToTheChosenUserWithItsVoucher()
+        {
+            int sale = Invoice('F', "DR-1", "DR-2");
+            int other = Id("insert into Users (UserName, UserPassword, IsActive, SuperVisor) values (N'سارا', N'', 1, 0)");
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            Focus(list, "InvoiceId", sale.ToString());
+            Click<ChangeUserOfInvoice>(list, "تغییر کاربر فاکتور", f => { Get<LookUpEdit>(f, "lookUpEdit_User").EditValue = other; Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(); });
+            list.Close();
+            Assert.Equal(other, db.Number("select UserId from Invoice where InvoiceId = " + sale));
+            Assert.Equal(other, db.Number("select s.UserId from Sanad s join Invoice i on i.SanadId = s.SanadId where i.InvoiceId = " + sale));
+        }
+
+        [Fact]
+        public void InvoiceItemsAreSavedToATextFile()
+        {
+            int sale = Invoice('F', "DR-1", "DR-2");
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "InvoiceDoors")).FullName;
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            Focus(list, "InvoiceId", sale.ToString());
+            Click<SaveInvoiceItemToTextFileForm>(list, "ذخیره اقلام فاکتور در فایل", f =>
+            {
+                Get<TextEdit>(f, "textEdit_FilePath").EditValue = dir;
+                Get<TextEdit>(f, "textEdit_FileName").EditValue = "sale";
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                f.Close();
+            });
+            list.Close();
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "sale.txt"));
+            Assert.Equal(new[] { "DR-1", "DR-2" }, lines.Select(l => l.Split(',')[0]));
+            Assert.All(lines, l => Assert.StartsWith(l.Split(',')[0] + ",1,1000,", l));
+        }
+
+        [Fact]
+        public void ConsignmentIsSettledAsASaleInvoiceOfItsItems()
+        {
+            int consignment = Consignment("DR-1", "DR-2");
+            try
+            {
+                var list = Open(new PreInvoiceList(false, 'P', ' '));
+                Focus(list, "PreInvoiceId", consignment.ToString());
+                Click<PreInvoiceItemTasviyehForm>(list, "تسویه حساب کالای امانی", f =>
+                {
+                    Get<TextEdit>(f, "textEdit_InvoiceNumber").EditValue = 881;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                list.Close();
+                int id = db.Number("select isnull(max(InvoiceId), 0) from Invoice where PreInvoiceId = " + consignment);
+                Assert.True(id > 0, string.Join("\n", db.Messages));
+                // the party's sale, numbered in the form, with its voucher
+                Assert.Equal(1, db.Number("select count(*) from Invoice where InvoiceId = " + id + " and InvoiceType = 'F' and InvoiceNumber = 881 and SanadId > 0 and CustomerId = " + Party()));
+                Assert.Equal(2000, db.Number("select sum(TotalPrice) from InvoiceItem where InvoiceId = " + id));
+            }
+            finally { Clean(); }
+        }
+
+        [Fact]
+        public void RestaurantInvoiceIsSavedFromTheSecondForm()
+        {
+            Party();
+            db.Sql("if not exists (select * from RestShift) insert into RestShift (ShiftName) values (N'ناهار')");
+            // the code cell looks the code up directly (no search window on this machine)
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + System.Net.Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            var list = Open(new RestInvoiceList(false));
+            Action<Form> taeed = f => Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.Yes;
+            Click<InvoiceR2Form>(list, "فاکتور جدید در فرم دوم رستوران", form =>
+            {
+                foreach (var code in new[] { "DR-1", "DR-2" })
+                {
+                    // typed into the empty row
+                    Get<GridView>(form, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    var cell = new TextEdit { EditValue = code };
+                    form.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyPress", Hidden).Invoke(form, new object[] { cell, new KeyPressEventArgs('1') });
+                    form.GetType().GetMethod("RepositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                    Pump(300);
+                }
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = Party();
+                // the charges, the payment (confirmed) and the result window the save opens in turn
+                Dialog<InvoiceAdjustmentForm>(() => Dialog<InvoiceMaliForm>(() => Dialog<InvoiceResultForm>(() => taeed(form), result => result.Close()),
+                    payment => Dialog<InvoiceAcceptForm>(() => taeed(payment), taeed)), taeed);
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            int id = db.Number("select isnull(max(InvoiceId), 0) from Invoice where InvoiceType = 'R' and CustomerId = " + Party());
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            // a row of each product
+            Assert.Equal(2, db.Number("select count(distinct ProductCode) from InvoiceItem where InvoiceId = " + id + " and ProductCode in ('DR-1', 'DR-2')"));
+            // its rows took the whole stock (the form's rule without FewOneAtInvoice): it goes again for the other tests' sales
+            new InvoiceDA().Delete(id, false);
+        }
+
+        [Fact]
+        public void SaleOpenedInTheSecondQuickSaleFormKeepsItsDraft()
+        {
+            int quick = Quick('S', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceSList(false));
+                Focus(list, "SpeedInvoiceId", quick.ToString());
+                db.Messages.Clear();
+                db.Answer = DialogResult.Yes;
+                Click<InvoiceS2Form>(list, "اصلاح فاکتور در فرم دوم فروش فوری", f => f.Close());
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.True(db.Messages.All(m => m.Contains("مطمئن")), string.Join("\n", db.Messages));
+            }
+            finally { Clean(); }
+        }
+    }
+}
