@@ -130,7 +130,8 @@ END $$;
 CREATE OR REPLACE FUNCTION sqlsrv.object_id(n text, k text DEFAULT NULL) RETURNS int LANGUAGE plpgsql STABLE AS $$
 DECLARE p text[] := string_to_array(replace(replace(n, '[', ''), ']', ''), '.'); s text; o text;
 BEGIN
-  o := lower(p[array_length(p, 1)]);
+  -- PostgreSQL keeps the first 63 characters of a longer name
+  o := left(lower(p[array_length(p, 1)]), 63);
   s := CASE WHEN p[1] = 'tempdb' THEN (SELECT nspname FROM pg_namespace WHERE oid = pg_my_temp_schema())
     WHEN array_length(p, 1) >= 3 AND p[1] <> '' THEN lower(p[1]) ELSE current_schema() END;
   k := upper(trim(k));

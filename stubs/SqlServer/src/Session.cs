@@ -252,6 +252,7 @@ namespace SqlServer
                 case CommitTransactionStatement: Transaction("COMMIT"); return Flow.Next;
                 case RollbackTransactionStatement: Transaction("ROLLBACK"); return Flow.Next;
                 case SetIdentityInsertStatement si:
+                    rowcount = 0; // a SET <option> sets @@ROWCOUNT to 0
                     if (!si.IsOn) Pg("SELECT sqlsrv.reseed(@t::regclass, NULL)", ("t", Translator.Object(si.Table)));
                     return Flow.Next;
                 case DbccStatement dbcc:
