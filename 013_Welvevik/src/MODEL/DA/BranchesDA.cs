@@ -61,7 +61,7 @@ namespace Welvevik.MODEL.DA
                 {
                     string SQLSelect =
                         "select BranchSerial,BranchName,BranchAddress,BranchDistanceByKM,WelvevikDbName,BranchIp,BranchPort,InstanceName,DbUserId,DbPassword," +
-                        " BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive,CustomerId,myTimeStamp from Branches where BranchSerial=@BranchSerial ";
+                        " BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive,CustomerId,BranchOfflineDatabaseName,myTimeStamp from Branches where BranchSerial=@BranchSerial ";
 
                     Branches_Data = con.Query<BranchesDATA>(SQLSelect, new { BranchSerial = branchSerial }).FirstOrDefault();
                 }

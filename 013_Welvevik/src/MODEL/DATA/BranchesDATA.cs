@@ -32,6 +32,8 @@ namespace Welvevik.MODEL.DATA
         public decimal SalePercent { get; set; }
         public bool IsActive { get; set; }
         public int CustomerId { get; set; }
+        /// <summary> the database the branch's offline invoices are moved into (MoveBranchInvoicesIntoNewDatabaseForm) </summary>
+        public string BranchOfflineDatabaseName { get; set; }
 
         /// <summary>
         /// Byte array row version carried with the record.

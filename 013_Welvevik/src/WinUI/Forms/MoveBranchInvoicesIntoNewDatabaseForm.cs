@@ -114,6 +114,7 @@ namespace Welvevik.WinUI.Forms
           
             textEdit_BranchName.EditValue = Branches_Data.BranchName;
             textEdit_CurrentDbName.EditValue = CurrentDbName;
+            textEdit_BranchOfflineDbName.EditValue = Branches_Data.BranchOfflineDatabaseName;
 
 
             // All progress indicators start hidden and are revealed step by step during the copy.
@@ -207,7 +208,8 @@ namespace Welvevik.WinUI.Forms
         /// <summary>
         /// Disables the button so that it cannot be pressed twice, then reveals the wait label and
         /// progress panel. Update() repaints each control at once, before any further work on this
-        /// thread.
+        /// thread. Then the base information and the branch's offline invoices are copied into the
+        /// branch's offline database, and the copied invoices deleted from this one.
         /// </summary>
         private void simpleButton_DoWork_Click(object sender, EventArgs e)
         {
@@ -219,6 +221,10 @@ namespace Welvevik.WinUI.Forms
                     panelControl_Body.Visible = true;
                     panelControl_Body.Update();
 
+                    string BranchOfflineDbName = Convert.ToString(textEdit_BranchOfflineDbName.EditValue);
+                    MoveBaseInformationIntoNewDatabase(BranchOfflineDbName, CurrentDbName, Branches_Data.BranchSerial);
+                    MoveBranchInvoicesIntoNewDatabase(BranchOfflineDbName, CurrentDbName, Branches_Data.BranchSerial);
+                    DeleteBranchInvoicesFromCurrentDb(CurrentDbName, Branches_Data.BranchSerial);
         }
 
         /// <summary>
