@@ -106,7 +106,7 @@ namespace Welvevik.Stock.Tests
         public void BranchOfflineInvoicesAreMovedIntoItsOfflineDatabase()
         {
             // the branch's offline database: the company's tables
-            string offline = Welvevik.Screens.Tests.Screens.Name + "Offline", dir = Path.GetDirectoryName(GetType().Assembly.Location);
+            string offline = "BranchOfflineVelmeRia_" + Welvevik.Screens.Tests.Screens.Name, dir = Path.GetDirectoryName(GetType().Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik"))) dir = Path.GetDirectoryName(dir);
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + offline + "') IS NOT NULL DROP DATABASE [" + offline + "]\nGO\nCREATE DATABASE [" + offline + "]");
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=" + offline + ";", File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "02_tables.sql")));
