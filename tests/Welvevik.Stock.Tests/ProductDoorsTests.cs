@@ -105,20 +105,28 @@ namespace Welvevik.Stock.Tests
         [Fact]
         public void BranchOfflineInvoicesAreMovedIntoItsOfflineDatabase()
         {
-            // the branch's offline database: the company's tables
-            string offline = "BranchOfflineVelmeRia_" + Welvevik.Screens.Tests.Screens.Name, dir = Path.GetDirectoryName(GetType().Assembly.Location);
+            // the branch's offline database named through its form ("..." and OK), then made with the company's tables
+            db.Sql("insert into Branches (BranchSerial, BranchName, IsActive, CustomerId) values (N'9901', N'شعبه آفلاین', 1, " + db.Customer("OF-C") + ")");
+            var branches = Open(new BranchesList(false));
+            Focus(branches, "BranchName", "شعبه آفلاین");
+            string offline = null, dir = Path.GetDirectoryName(GetType().Assembly.Location);
+            Press<BranchesForm>(branches, "barButtonItem_Edit", f =>
+            {
+                Get<SimpleButton>(f, "simpleButton_CreateBranchOfflineDatabaseName").PerformClick();
+                offline = Convert.ToString(Get<TextEdit>(f, "textEdit_BranchOfflineDatabaseName").EditValue);
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            }, f => f.Close());
+            Assert.StartsWith("BranchOfflineVelmeRia_9901_", offline);
             while (!Directory.Exists(Path.Combine(dir, "013_Welvevik"))) dir = Path.GetDirectoryName(dir);
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + offline + "') IS NOT NULL DROP DATABASE [" + offline + "]\nGO\nCREATE DATABASE [" + offline + "]");
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=" + offline + ";", File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "02_tables.sql")));
             var w = Warehouse("انبار شعبه آفلاین");
-            db.Sql("insert into Branches (BranchSerial, BranchName, IsActive, BranchOfflineDatabaseName) values (N'OF-1', N'شعبه آفلاین', 1, N'" + offline + "')");
             foreach (int n in new[] { 1, 2 })
             {
-                int invoice = Id("insert into InvoiceOfBranchOffline (BranchSerial, InvoiceNumber, InvoiceDate, TotalPrice) values (N'OF-1', " + n + ", getdate(), 300)");
+                int invoice = Id("insert into InvoiceOfBranchOffline (BranchSerial, InvoiceNumber, InvoiceDate, TotalPrice) values (N'9901', " + n + ", getdate(), 300)");
                 db.Sql("insert into InvoiceItemOfBranchOffline (InvoiceOfBranchOfflineId, ProductSubGroupId, ProductCode, Few, BaseUOMId, UOMId, TotalPrice) values ("
                     + invoice + ", " + w.sub + ", 'OF-" + n + "1', 1, " + w.uom + ", " + w.uom + ", 100), (" + invoice + ", " + w.sub + ", 'OF-" + n + "2', 2, " + w.uom + ", " + w.uom + ", 200)");
             }
-            var branches = Open(new BranchesList(false));
             Focus(branches, "BranchName", "شعبه آفلاین");
             Modals(() => Get<BarButtonItem>(branches, "barButtonItem_MoveBranchInvoicesIntoNewDatabase").PerformClick(), f =>
             {
@@ -129,10 +137,10 @@ namespace Welvevik.Stock.Tests
             branches.Close();
             // each invoice with its two items in the offline database, none left in this one
             Assert.Equal(new[] { 2m, 4m, 0m, 0m }, new[] {
-                Number("select count(*) from [" + offline + "].dbo.InvoiceOfBranchOffline where BranchSerial = N'OF-1'"),
+                Number("select count(*) from [" + offline + "].dbo.InvoiceOfBranchOffline where BranchSerial = N'9901'"),
                 Number("select count(*) from [" + offline + "].dbo.InvoiceItemOfBranchOffline i join [" + offline + "].dbo.InvoiceOfBranchOffline h on h.InvoiceOfBranchOfflineId = i.InvoiceOfBranchOfflineId"
-                    + " where h.BranchSerial = N'OF-1' and i.ProductCode like 'OF-' + cast(h.InvoiceNumber as nvarchar(9)) + '_'"),
-                Number("select count(*) from InvoiceOfBranchOffline where BranchSerial = N'OF-1'"), Number("select count(*) from InvoiceItemOfBranchOffline where ProductCode like 'OF-__'") });
+                    + " where h.BranchSerial = N'9901' and i.ProductCode like 'OF-' + cast(h.InvoiceNumber as nvarchar(9)) + '_'"),
+                Number("select count(*) from InvoiceOfBranchOffline where BranchSerial = N'9901'"), Number("select count(*) from InvoiceItemOfBranchOffline where ProductCode like 'OF-__'") });
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + offline + "]");
         }
 

@@ -175,8 +175,8 @@ namespace Welvevik.MODEL.DA
                 {
                     string SQLInsert =
                         "insert into Branches (BranchSerial,CustomerId,BranchName,BranchAddress,BranchDistanceByKM,WelvevikDbName,BranchIp,BranchPort,InstanceName,DbUserId,DbPassword," +
-                        "BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive) values (@BranchSerial,@CustomerId,@BranchName,@BranchAddress,@BranchDistanceByKM,@WelvevikDbName," +
-                        "@BranchIp,@BranchPort,@InstanceName,@DbUserId,@DbPassword,@BranchTel1,@BranchTel2,@BranchFax,@SalePercent,@IsActive)";
+                        "BranchTel1,BranchTel2,BranchFax,SalePercent,IsActive,BranchOfflineDatabaseName) values (@BranchSerial,@CustomerId,@BranchName,@BranchAddress,@BranchDistanceByKM,@WelvevikDbName," +
+                        "@BranchIp,@BranchPort,@InstanceName,@DbUserId,@DbPassword,@BranchTel1,@BranchTel2,@BranchFax,@SalePercent,@IsActive,@BranchOfflineDatabaseName)";
                     con.Execute(SQLInsert, Branches_Data);
                 }
                 return true;
@@ -194,7 +194,7 @@ namespace Welvevik.MODEL.DA
             Update(Branches_Data, out NetWorkCode,
                 "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchAddress=@BranchAddress,BranchDistanceByKM=@BranchDistanceByKM," +
                 "WelvevikDbName=@WelvevikDbName,BranchIp=@BranchIp,BranchPort=@BranchPort,InstanceName=@InstanceName,DbUserId=@DbUserId,DbPassword=@DbPassword," +
-                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive where BranchSerial=@BranchSerial");
+                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive,BranchOfflineDatabaseName=@BranchOfflineDatabaseName where BranchSerial=@BranchSerial");
         }
 
         /// <summary> a sub-server changes only the party, name and distance of a branch (BranchesSubServerForm) </summary>

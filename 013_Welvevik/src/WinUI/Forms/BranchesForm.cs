@@ -110,6 +110,7 @@ namespace Welvevik.WinUI.Forms
             textEdit_SalePercent.EditValue = _MyBranch.SalePercent;
             lookUpEdit_Customer.EditValue = _MyBranch.CustomerId;
             checkEdit_IsActive.Checked = _MyBranch.IsActive;
+            textEdit_BranchOfflineDatabaseName.EditValue = _MyBranch.BranchOfflineDatabaseName;
         }
 
         private void ClearMyForm()
@@ -287,6 +288,7 @@ namespace Welvevik.WinUI.Forms
             MyBranch.IsActive = checkEdit_IsActive.Checked;
             // EditValue holds the CustomerId, because ValueMember is set to CustomerId.
             MyBranch.CustomerId = Convert.ToInt32(this.lookUpEdit_Customer.EditValue);
+            MyBranch.BranchOfflineDatabaseName = Convert.ToString(textEdit_BranchOfflineDatabaseName.EditValue).Trim();
 
             if (NewMode)
             {
@@ -380,6 +382,7 @@ namespace Welvevik.WinUI.Forms
             MyBranch.SalePercent = Convert.ToDecimal(textEdit_SalePercent.EditValue);
             MyBranch.IsActive = checkEdit_IsActive.Checked;
             MyBranch.CustomerId = Convert.ToInt32(this.lookUpEdit_Customer.EditValue);
+            MyBranch.BranchOfflineDatabaseName = Convert.ToString(textEdit_BranchOfflineDatabaseName.EditValue).Trim();
 
 
             if (NewMode)
@@ -529,13 +532,13 @@ namespace Welvevik.WinUI.Forms
             int CurrentYear = Convert.ToInt32(m_CommonDA.MiladiToShamsi(DateTime.Now).Substring(0, 4));
             // The generated name is the fixed prefix, the trimmed serial and the year, for example
             // serial 12 in year 1403 gives the prefix followed by "12_1403". The box is read-only,
-            // so this button and the delete button are its only writers.
+            // so this button and the delete button are its only writers; the form's OK saves it with the branch.
             textEdit_BranchOfflineDatabaseName.EditValue = "BranchOfflineVelmeRia_" + Convert.ToString(this.textEdit_BranchSerial.EditValue).Trim() + "_" + CurrentYear;
         }
 
         private void simpleButton_DeleteBranchOfflineDatabaseName_Click(object sender, EventArgs e)
         {
-            // The confirmation only clears the box. Nothing in this form saves that change.
+            // The confirmation only clears the box; the form's OK saves the branch without it.
             if (XtraMessageBox.Show(@"آیا نام بانک اطلاعاتی آفلاین پاک شد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 textEdit_BranchOfflineDatabaseName.EditValue = "";
