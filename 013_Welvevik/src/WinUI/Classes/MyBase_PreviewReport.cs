@@ -4,10 +4,11 @@ using System.Windows.Forms;
 namespace Welvevik.WinUI.Forms.PreviewReport
 {
     /// <summary>
-    /// Base of the report previews: a settings tab (xtraTabControl_Setting/xtraTabPage1) holding the
-    /// derived form's report choice and the direct-print option with the printer (chosen through
-    /// printDialog1), and the bottom panel with the number of copies and the buttons confirm
-    /// (print/show), advanced form and list view. The derived form wires every button.
+    /// Base of the report previews: a settings tab (xtraTabControl_Setting/xtraTabPage1) holding, in its
+    /// top band, the direct-print option and below it the printer (chosen through printDialog1) with the
+    /// number of copies, and under them the derived form's report choice; and the bottom panel with the
+    /// buttons confirm (print/show), list view and advanced form, where the derived designers place them.
+    /// The derived form wires every button.
     /// </summary>
     public class MyBase_PreviewReport : Welvevik.WinUI.Forms.MySimpleBasedSizableNoButtonForm
     {
@@ -52,51 +53,51 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.xtraTabPage1.Controls.Add(this.checkEdit_DirectPrint);
             this.xtraTabPage1.Controls.Add(this.panelControl_SelectPrinter);
 
-            this.labelControl_PrinterName.Location = new Point(330, 10);
+            this.labelControl_PrinterName.Location = new Point(450, 10);
             this.labelControl_PrinterName.Name = "labelControl_PrinterName";
             this.labelControl_PrinterName.Text = "چاپگر :";
-            this.textEdit_PrinterName.Location = new Point(50, 7);
+            this.textEdit_PrinterName.Location = new Point(170, 7);
             this.textEdit_PrinterName.Name = "textEdit_PrinterName";
             this.textEdit_PrinterName.Size = new Size(270, 20);
             this.simpleButton_SelectPrinter.Location = new Point(5, 5);
             this.simpleButton_SelectPrinter.Name = "simpleButton_SelectPrinter";
             this.simpleButton_SelectPrinter.Size = new Size(40, 24);
             this.simpleButton_SelectPrinter.Text = "...";
-            this.panelControl_SelectPrinter.Dock = DockStyle.Bottom;
+            this.panelControl_SelectPrinter.Location = new Point(9, 28);
             this.panelControl_SelectPrinter.Name = "panelControl_SelectPrinter";
-            this.panelControl_SelectPrinter.Size = new Size(400, 34);
+            this.panelControl_SelectPrinter.Size = new Size(586, 80);
             this.panelControl_SelectPrinter.Controls.Add(this.labelControl_PrinterName);
             this.panelControl_SelectPrinter.Controls.Add(this.textEdit_PrinterName);
             this.panelControl_SelectPrinter.Controls.Add(this.simpleButton_SelectPrinter);
+            this.panelControl_SelectPrinter.Controls.Add(this.labelControl_FewPrint);
+            this.panelControl_SelectPrinter.Controls.Add(this.spinEdit_FewPrint);
 
-            this.checkEdit_DirectPrint.Location = new Point(260, 10);
+            this.checkEdit_DirectPrint.Location = new Point(460, 7);
             this.checkEdit_DirectPrint.Name = "checkEdit_DirectPrint";
             this.checkEdit_DirectPrint.Properties.Caption = "چاپ مستقیم";
             this.checkEdit_DirectPrint.Size = new Size(130, 20);
-            this.labelControl_FewPrint.Location = new Point(330, 10);
+            this.labelControl_FewPrint.Location = new Point(450, 48);
             this.labelControl_FewPrint.Name = "labelControl_FewPrint";
             this.labelControl_FewPrint.Text = "تعداد چاپ :";
             this.spinEdit_FewPrint.EditValue = 1;
-            this.spinEdit_FewPrint.Location = new Point(260, 7);
+            this.spinEdit_FewPrint.Location = new Point(380, 45);
             this.spinEdit_FewPrint.Name = "spinEdit_FewPrint";
             this.spinEdit_FewPrint.Size = new Size(60, 20);
-            this.simpleButton_Taeed.Location = new Point(5, 35);
+            this.simpleButton_Taeed.Location = new Point(16, 10);
             this.simpleButton_Taeed.Name = "simpleButton_Taeed";
-            this.simpleButton_Taeed.Size = new Size(120, 44);
+            this.simpleButton_Taeed.Size = new Size(187, 60);
             this.simpleButton_Taeed.Text = "پیش نمایش";
-            this.simpleButton_AdvancedForm.Location = new Point(131, 35);
+            this.simpleButton_AdvancedForm.Location = new Point(402, 10);
             this.simpleButton_AdvancedForm.Name = "simpleButton_AdvancedForm";
-            this.simpleButton_AdvancedForm.Size = new Size(120, 44);
+            this.simpleButton_AdvancedForm.Size = new Size(187, 60);
             this.simpleButton_AdvancedForm.Text = "فرم پیشرفته";
-            this.simpleButton_ShowListi.Location = new Point(257, 35);
+            this.simpleButton_ShowListi.Location = new Point(209, 10);
             this.simpleButton_ShowListi.Name = "simpleButton_ShowListi";
-            this.simpleButton_ShowListi.Size = new Size(120, 44);
+            this.simpleButton_ShowListi.Size = new Size(187, 60);
             this.simpleButton_ShowListi.Text = "نمایش لیستی";
             this.panelControl_Bottom.Dock = DockStyle.Bottom;
             this.panelControl_Bottom.Name = "panelControl_Bottom";
             this.panelControl_Bottom.Size = new Size(400, 85);
-            this.panelControl_Bottom.Controls.Add(this.labelControl_FewPrint);
-            this.panelControl_Bottom.Controls.Add(this.spinEdit_FewPrint);
             this.panelControl_Bottom.Controls.Add(this.simpleButton_Taeed);
             this.panelControl_Bottom.Controls.Add(this.simpleButton_AdvancedForm);
             this.panelControl_Bottom.Controls.Add(this.simpleButton_ShowListi);

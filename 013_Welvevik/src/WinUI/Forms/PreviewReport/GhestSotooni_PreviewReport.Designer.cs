@@ -94,7 +94,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.simpleButton_Taeed.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.simpleButton_Taeed.Appearance.Options.UseFont = true;
             this.simpleButton_Taeed.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_Taeed.ImageOptions.Image")));
-            this.simpleButton_Taeed.Location = new System.Drawing.Point(9, 10);
             this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
             // 
             // simpleButton_ShowListi
@@ -149,8 +148,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
             this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
-            this.spinEdit_FewPrint.Location = new System.Drawing.Point(460, 16);
-            this.labelControl_FewPrint.Location = new System.Drawing.Point(530, 19);
             this.spinEdit_FewPrint.EditValueChanged += new System.EventHandler(this.spinEdit_FewPrint_EditValueChanged);
             // 
             // labelControl_FewPrint

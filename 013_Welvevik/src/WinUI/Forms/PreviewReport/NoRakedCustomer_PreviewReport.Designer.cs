@@ -84,7 +84,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
             this.simpleButton_ShowListi.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.simpleButton_ShowListi.Size = new System.Drawing.Size(160, 60);
-            this.simpleButton_ShowListi.Location = new System.Drawing.Point(9, 7);
             this.simpleButton_ShowListi.Click += new System.EventHandler(this.simpleButton_ShowListi_Click);
             // 
             // xtraTabControl_Setting

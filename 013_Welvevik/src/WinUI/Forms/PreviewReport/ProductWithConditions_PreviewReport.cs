@@ -405,7 +405,6 @@ public class ProductWithConditions_PreviewReport : MyBase_PreviewReport
 		this.simpleButton_ShowListi.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.simpleButton_ShowListi.Appearance.Options.UseFont = true;
 		this.simpleButton_ShowListi.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("simpleButton_ShowListi.ImageOptions.Image")));
-		this.simpleButton_ShowListi.Location = new System.Drawing.Point(9, 15);
 		this.simpleButton_ShowListi.Click += new System.EventHandler(this.simpleButton_ShowListi_Click);
 		this.xtraTabControl_Setting.AppearancePage.Header.Options.UseTextOptions = true;
 		this.xtraTabControl_Setting.AppearancePage.Header.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;

@@ -320,8 +320,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.spinEdit_FewPrint.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.spinEdit_FewPrint.Properties.Appearance.Options.UseFont = true;
             this.spinEdit_FewPrint.Properties.Mask.EditMask = "n0";
-            this.spinEdit_FewPrint.Location = new System.Drawing.Point(460, 16);
-            this.labelControl_FewPrint.Location = new System.Drawing.Point(530, 19);
             // 
             // labelControl_FewPrint
             // 
