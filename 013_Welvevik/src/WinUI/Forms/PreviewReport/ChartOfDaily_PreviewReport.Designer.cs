@@ -46,13 +46,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             // labelControl_Year
             // 
-            this.labelControl_Year.Location = new System.Drawing.Point(520, 20);
+            this.labelControl_Year.Location = new System.Drawing.Point(520, 120);
             this.labelControl_Year.Name = "labelControl_Year";
             this.labelControl_Year.Text = "سال :";
             // 
             // spinEdit_Year
             // 
-            this.spinEdit_Year.Location = new System.Drawing.Point(400, 17);
+            this.spinEdit_Year.Location = new System.Drawing.Point(400, 117);
             this.spinEdit_Year.Name = "spinEdit_Year";
             this.spinEdit_Year.Properties.MinValue = new decimal(new int[] { 1300, 0, 0, 0 });
             this.spinEdit_Year.Properties.MaxValue = new decimal(new int[] { 1600, 0, 0, 0 });
@@ -61,13 +61,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             // labelControl_Month
             // 
-            this.labelControl_Month.Location = new System.Drawing.Point(520, 50);
+            this.labelControl_Month.Location = new System.Drawing.Point(520, 150);
             this.labelControl_Month.Name = "labelControl_Month";
             this.labelControl_Month.Text = "ماه :";
             // 
             // comboBoxEdit_Month
             // 
-            this.comboBoxEdit_Month.Location = new System.Drawing.Point(400, 47);
+            this.comboBoxEdit_Month.Location = new System.Drawing.Point(400, 147);
             this.comboBoxEdit_Month.Name = "comboBoxEdit_Month";
             this.comboBoxEdit_Month.Properties.Items.AddRange(new object[] {
             "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند"});
@@ -77,7 +77,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             // checkEdit_User
             // 
-            this.checkEdit_User.Location = new System.Drawing.Point(470, 80);
+            this.checkEdit_User.Location = new System.Drawing.Point(470, 180);
             this.checkEdit_User.Name = "checkEdit_User";
             this.checkEdit_User.Properties.Caption = "کاربر :";
             this.checkEdit_User.Size = new System.Drawing.Size(100, 19);
@@ -86,7 +86,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             // lookUpEdit_User
             // 
-            this.lookUpEdit_User.Location = new System.Drawing.Point(270, 80);
+            this.lookUpEdit_User.Location = new System.Drawing.Point(270, 180);
             this.lookUpEdit_User.Name = "lookUpEdit_User";
             this.lookUpEdit_User.Size = new System.Drawing.Size(190, 20);
             this.lookUpEdit_User.TabIndex = 3;

@@ -203,7 +203,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.groupControl_TarazType.Controls.Add(this.lookUpEdit_SubGroup);
             this.groupControl_TarazType.Controls.Add(this.lookUpEdit_Product);
             this.groupControl_TarazType.Controls.Add(this.textEdit_ProductCode);
-            this.groupControl_TarazType.Location = new System.Drawing.Point(11, 5);
+            this.groupControl_TarazType.Location = new System.Drawing.Point(11, 297);
             this.groupControl_TarazType.Name = "groupControl_TarazType";
             this.groupControl_TarazType.Size = new System.Drawing.Size(585, 112);
             this.groupControl_TarazType.Text = "گروه کالا";
@@ -277,7 +277,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.Appearance.Options.UseFont = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(614, 424);
+            this.ClientSize = new System.Drawing.Size(614, 542);
             this.MinimumSize = new System.Drawing.Size(549, 338);
             this.Name = "MizaneKoleSoodProductGroup_PreviewReport";
             this.Text = "MizaneKoleSoodProductGroup_PreviewReport";

@@ -46,39 +46,39 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             // labelControl_Mabayn1
             // 
-            this.labelControl_Mabayn1.Location = new System.Drawing.Point(501, 20);
+            this.labelControl_Mabayn1.Location = new System.Drawing.Point(501, 120);
             this.labelControl_Mabayn1.Name = "labelControl_Mabayn1";
             this.labelControl_Mabayn1.Text = "از تاریخ :";
             // 
             // dateEdit_Mabayn1
             // 
-            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(401, 17);
+            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(401, 117);
             this.dateEdit_Mabayn1.Name = "dateEdit_Mabayn1";
             this.dateEdit_Mabayn1.Size = new System.Drawing.Size(94, 20);
             this.dateEdit_Mabayn1.TabIndex = 0;
             // 
             // labelControl_Mabayn2
             // 
-            this.labelControl_Mabayn2.Location = new System.Drawing.Point(356, 20);
+            this.labelControl_Mabayn2.Location = new System.Drawing.Point(356, 120);
             this.labelControl_Mabayn2.Name = "labelControl_Mabayn2";
             this.labelControl_Mabayn2.Text = "تا تاریخ :";
             // 
             // dateEdit_Mabayn2
             // 
-            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(256, 17);
+            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(256, 117);
             this.dateEdit_Mabayn2.Name = "dateEdit_Mabayn2";
             this.dateEdit_Mabayn2.Size = new System.Drawing.Size(94, 20);
             this.dateEdit_Mabayn2.TabIndex = 1;
             // 
             // labelControl_User
             // 
-            this.labelControl_User.Location = new System.Drawing.Point(501, 55);
+            this.labelControl_User.Location = new System.Drawing.Point(501, 155);
             this.labelControl_User.Name = "labelControl_User";
             this.labelControl_User.Text = "کاربر :";
             // 
             // lookUpEdit_User
             // 
-            this.lookUpEdit_User.Location = new System.Drawing.Point(256, 52);
+            this.lookUpEdit_User.Location = new System.Drawing.Point(256, 152);
             this.lookUpEdit_User.Name = "lookUpEdit_User";
             this.lookUpEdit_User.Size = new System.Drawing.Size(239, 20);
             this.lookUpEdit_User.TabIndex = 2;
