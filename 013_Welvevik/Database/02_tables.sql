@@ -1487,7 +1487,7 @@ CREATE TABLE [dbo].[EdariReportErjaPasokh] (
     [EdariReportErjaPasokhId] int IDENTITY(1, 1) NOT NULL,
     [EdariReportErjaToKarmandId] int NULL,
     [Pasokh] nvarchar(400) NULL,
-    [PasokhDay] int NULL,
+    [PasokhDay] nvarchar(400) NULL,
     [PasokhTime] nvarchar(20) NULL,
     [PasokhDate] datetime NULL,
     [PasokhNumber] int NULL,
@@ -1505,10 +1505,10 @@ CREATE TABLE [dbo].[EdariReportErjaPasokhAttachment] (
     [EdariReportErjaPasokhAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [EdariReportErjaPasokhId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
-    [AttachmentExcell] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
+    [AttachmentExcell] varbinary(max) NULL,
     CONSTRAINT [PK_EdariReportErjaPasokhAttachment] PRIMARY KEY ([EdariReportErjaPasokhAttachmentId])
 )
 GO
@@ -5648,10 +5648,10 @@ CREATE TABLE [dbo].[UserDailyNoteAttachment] (
     [UserDailyNoteAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [UserDailyNoteId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
-    [AttachmentExcell] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
+    [AttachmentExcell] varbinary(max) NULL,
     CONSTRAINT [PK_UserDailyNoteAttachment] PRIMARY KEY ([UserDailyNoteAttachmentId])
 )
 GO

@@ -17,7 +17,8 @@ namespace Welvevik.Lists.Tests
 {
     /// <summary>
     /// the screens that take a record from a list of the parties' area: the parties' list's Other menu and prints (the
-    /// focused party or the selected ones), the office forms' referrals, the rooms' prices by kind of stay, a Word
+    /// focused party or the selected ones), the office forms' referrals and their replies, the rooms' prices by kind of
+    /// stay, a party's account at the central office, new Word and Excel attachments, the salary items, a Word
     /// attachment's viewer and the customers' club and caller-ID settings pages
     /// </summary>
     [Collection("screens")]
@@ -338,6 +339,180 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(650000, price77(state));
             Assert.Equal(2, db.Number("select count(*) from RoomPazireshPricing where RoomNumber = '770'"));
             rooms.Close();
+        }
+
+        /// <summary> a referral of its own (to staff member <paramref name="staff"/>) of an office form, focused in the office forms' list </summary>
+        EdariReportList Referral(int staff)
+        {
+            db.Sql("insert into EdariReportErjaToKarmand (EdariReportId, KarmandId, ErjaDate, ErjaTime, ErjaDay, Description, UserId, ErjaNumber) values (" + OfficeForm(staff, null) + ", " + staff + ", getdate(), '09:00', N'شنبه', N'ارجاع', 1, 1)");
+            var list = Open(new EdariReportList(false));
+            Focus(list, "EdariReportMozoName", "مرخصی " + staff);
+            Get<GridView>(list, "gridView_Down").FocusedRowHandle = 0;
+            return list;
+        }
+
+        /// <summary> the central-office account dialog from the party form of <paramref name="code"/>, then the party saved </summary>
+        void CentralAccount(Form parties, string code, Action<DefineCodeHesabdariInMarkazForm> step)
+        {
+            Focus(parties, "CustomerCode", code);
+            Dialog<CustomersForm>(() => Click(parties, "barButtonItem_Edit"), f =>
+            {
+                Dialog(() => Get<SimpleButton>(f, "simpleButton_CodeHesabdariInMarkaz").PerformClick(), step);
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                if (f.Visible) f.Close();
+            });
+        }
+
+        /// <summary> the settings window on its salary page (with the salary kit), the page, and its list's header buttons by caption </summary>
+        static (Form, Control, Func<string, Button>) SalaryPage()
+        {
+            SplashForm._Kit = "Salary";
+            var settings = new SoftWareSettingForm();
+            settings.Show();
+            SplashForm._Kit = "";
+            var tree = Get<TreeView>(settings, "treeView1");
+            tree.SelectedNode = tree.Nodes["Salary"];
+            var page = Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls[0];
+            var group = Get<GroupControl>(page, "groupControl_SalaryItems");
+            return (settings, page, caption => group.Controls.OfType<Button>().Single(b => b.Text == caption));
+        }
+
+        [Fact]
+        public void DialogDoorsOpenWithTheirRecord()
+        {
+            // the party form's account at the central office, with the account the party holds
+            int party = Party("7801", "نادر", "7801");
+            db.Sql("update Customer set Col_Code_BesInMarkaz = '401', Moien_Code_BesInMarkaz = '7801', Tafzili_Code_BesInMarkaz = '0001' where CustomerId = " + party);
+            var parties = Open(new CustomersList(false, true));
+            string held = null;
+            CentralAccount(parties, "7801", d => { held = Get<TextEdit>(d, "textEdit_Moien_Code_BesInMarkaz").Text + Get<TextEdit>(d, "textEdit_Tafzili_Code_BesInMarkaz").Text; d.Close(); });
+            Assert.Equal("78010001", held);
+            parties.Close();
+
+            // a reply to the referral focused below, and its last reply
+            var list = Referral(Party("7802", "مینا", "7802", flags: "Personel = 1"));
+            db.Sql("insert into EdariReportErjaPasokh (EdariReportErjaToKarmandId, Pasokh, PasokhDay, PasokhTime, PasokhDate, PasokhNumber, Description, UserId) values ("
+                + db.Number("select max(EdariReportErjaToKarmandId) from EdariReportErjaToKarmand") + ", N'پاسخ 78', N'شنبه', '10:00', getdate(), 1, N'', 1)");
+            Assert.Equal("پاسخ جدید", Door<EdariReportErjaPasokhForm>(list, "barButtonItem_ErjaPasokh", f => f.Text));
+            Assert.Equal("پاسخ 78", Door<EdariReportErjaPasokhForm>(list, "barButtonItem_EditErjaPasokh", f => Get<MemoEdit>(f, "memoEdit_Pasokh").EditValue));
+            list.Close();
+
+            // among a record's attachments: a new Word and a new Excel file, and an Excel attachment double-clicked
+            var excel = new byte[] { 80, 75, 3, 4, 8 };
+            var attachments = new EdariReportAttachmentForm(new System.Collections.Generic.List<EdariReportAttachmentDATA> { new EdariReportAttachmentDATA { AttachmentIndex = 1, AttachmentExcell = excel } });
+            attachments.Show();
+            string titles = "";
+            Dialog<WordCreatorForm>(() => Get<SimpleButton>(attachments, "simpleButton_NewWord").PerformClick(), f => { titles += f.Text; f.Close(); });
+            Dialog<ExcellCreatorForm>(() => Get<SimpleButton>(attachments, "simpleButton_NewExcell").PerformClick(), f => { titles += f.Text; f.Close(); });
+            Assert.Equal("ایجاد فایل word ایجاد فایل Excell ", titles);
+            byte[] shown = null;
+            attachments.Controls.OfType<ListBox>().Single().SelectedIndex = 0;
+            Dialog<ExcellCreatorForm>(() => typeof(Control).GetMethod("OnDoubleClick", Hidden).Invoke(attachments.Controls.OfType<ListBox>().Single(), new object[] { EventArgs.Empty }), f =>
+            {
+                var sheet = new System.IO.MemoryStream();
+                Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spreadsheetControl1").SaveDocument(sheet, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
+                shown = sheet.ToArray();
+                f.Close();
+            });
+            Assert.Equal(excel, shown);
+            attachments.Close();
+
+            // the salary page's list: a new item, and the focused one
+            db.Sql("insert into SalaryItems (ItemName, ItemType, HasFormul, BaseValue, FormulValue, CreateByUserId, CreateDate, CreateTime) values (N'حق اولاد 78', 0, 0, 300000, N'', 1, getdate(), '10:00')");
+            var (settings, page, header) = SalaryPage();
+            var items = Get<GridView>(page, "gridView_SalaryItems");
+            items.FocusedRowHandle = Enumerable.Range(0, items.DataRowCount).Single(i => Convert.ToString(items.GetRowCellValue(i, "ItemName")) == "حق اولاد 78");
+            foreach (var (caption, name) in new[] { ("جدید", ""), ("اصلاح", "حق اولاد 78") })
+                Dialog<SalaryItemsForm>(() => header(caption).PerformClick(), f => { Assert.Equal(name, Convert.ToString(Get<TextEdit>(f, "textEdit_ItemName").EditValue)); f.Close(); });
+            settings.Close();
+        }
+
+        /// <summary> a referral answered twice, the second reply with a new Word and a new Excel file; its last reply marked satisfactory </summary>
+        [Fact]
+        public void RepliesAreNumberedAndKeptWithTheirFiles()
+        {
+            var list = Referral(Party("7901", "پرویز", "7901", flags: "Personel = 1"));
+            int erja = db.Number("select max(EdariReportErjaToKarmandId) from EdariReportErjaToKarmand");
+            foreach (var text in new[] { "انجام شد", "گزارش پیوست شد" })
+                Dialog<EdariReportErjaPasokhForm>(() => Click(list, "barButtonItem_ErjaPasokh"), f =>
+                {
+                    Get<MemoEdit>(f, "memoEdit_Pasokh").EditValue = text;
+                    if (text == "گزارش پیوست شد")
+                        Dialog<EdariReportErjaPasokhAttachmentForm>(() => Get<SimpleButton>(f, "simpleButton_Attachment").PerformClick(), a =>
+                        {
+                            Dialog<WordCreatorForm>(() => Get<SimpleButton>(a, "simpleButton_NewWord").PerformClick(), c => Get<SimpleButton>(c, "simpleButton_Taeed").PerformClick());
+                            Dialog<ExcellCreatorForm>(() => Get<SimpleButton>(a, "simpleButton_NewExcell").PerformClick(), c => Get<SimpleButton>(c, "simpleButton_Taeed").PerformClick());
+                            a.Close();
+                        });
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+            Func<string, int> kept = where => db.Number("select count(*) from EdariReportErjaPasokh where EdariReportErjaToKarmandId = " + erja + " and " + where);
+            Assert.Equal(1, kept("PasokhNumber = 1 and Pasokh = N'انجام شد' and PasokhDay <> '' and UserId = 1"));
+            Assert.Equal(1, kept("PasokhNumber = 2 and Pasokh = N'گزارش پیوست شد'"));
+            Assert.Equal(1, db.Number("select count(*) from EdariReportErjaPasokhAttachment a join EdariReportErjaPasokh p on p.EdariReportErjaPasokhId = a.EdariReportErjaPasokhId where p.PasokhNumber = 2 and p.EdariReportErjaToKarmandId = " + erja
+                + " and AttachmentIndex = 1 and AttachmentWord is not null and AttachmentExcell is null"));
+            Assert.Equal(1, db.Number("select count(*) from EdariReportErjaPasokhAttachment a join EdariReportErjaPasokh p on p.EdariReportErjaPasokhId = a.EdariReportErjaPasokhId where p.PasokhNumber = 2 and p.EdariReportErjaToKarmandId = " + erja
+                + " and AttachmentIndex = 2 and AttachmentExcell is not null"));
+
+            Dialog<EdariReportErjaPasokhForm>(() => Click(list, "barButtonItem_EditErjaPasokh"), f =>
+            {
+                Get<CheckEdit>(f, "checkEdit_Finished").Checked = true;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(1, kept("PasokhNumber = 2 and Finished = 1"));
+            Assert.Equal(0, kept("PasokhNumber = 1 and isnull(Finished, 0) = 1"));
+            list.Close();
+        }
+
+        /// <summary> two parties given their accounts at the central office from their forms, then saved; one party's account refused to the other </summary>
+        [Fact]
+        public void CentralOfficeAccountIsSavedWithTheParty()
+        {
+            int first = Party("8001", "یوسف", "8001"), second = Party("8002", "هما", "8002");
+            var parties = Open(new CustomersList(false, true));
+            db.Answer = DialogResult.Yes;
+            foreach (var (code, moien) in new[] { ("8001", "8001"), ("8002", "8002"), ("8002", "8001") })
+                CentralAccount(parties, code, d =>
+                {
+                    Get<TextEdit>(d, "textEdit_Moien_Code_BesInMarkaz").Text = moien;
+                    Get<TextEdit>(d, "textEdit_Tafzili_Code_BesInMarkaz").Text = "0001";
+                    Get<SimpleButton>(d, "simpleButton_Taeed").PerformClick();
+                });
+            db.Answer = DialogResult.OK;
+            Func<int, string> account = id => db.Number("select count(*) from Customer where CustomerId = " + id + " and Col_Code_BesInMarkaz = '401' and Tafzili_Code_BesInMarkaz = '0001'") + " "
+                + db.Number("select Moien_Code_BesInMarkaz from Customer where CustomerId = " + id);
+            Assert.Equal("1 8001", account(first));
+            Assert.Equal("1 8002", account(second));
+            Assert.Contains(db.Messages, m => m.Contains("کد حسابداری وارد شده تکراری است"));
+            // the party saved after its account: not taken for a change by another user
+            Assert.DoesNotContain(db.Messages, m => m.Contains("توسط کاربر دیگری"));
+            parties.Close();
+        }
+
+        /// <summary> two salary items made on the salary page, one of them a deduction, and the first changed </summary>
+        [Fact]
+        public void SalaryItemsAreMadeAndChanged()
+        {
+            var (settings, page, header) = SalaryPage();
+            foreach (var (name, kind) in new[] { ("حق مسکن 81", 0), ("وام 81", 1) })
+                Dialog<SalaryItemsForm>(() => header("جدید").PerformClick(), f =>
+                {
+                    Get<TextEdit>(f, "textEdit_ItemName").EditValue = name;
+                    Get<RadioGroup>(f, "radioGroup_EzafatKosorat").SelectedIndex = kind;
+                    Get<TextEdit>(f, "textEdit_BaseValue").EditValue = 400000m;
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+            var items = Get<GridView>(page, "gridView_SalaryItems");
+            items.FocusedRowHandle = Enumerable.Range(0, items.DataRowCount).Single(i => Convert.ToString(items.GetRowCellValue(i, "ItemName")) == "حق مسکن 81");
+            Dialog<SalaryItemsForm>(() => header("اصلاح").PerformClick(), f =>
+            {
+                Get<TextEdit>(f, "textEdit_BaseValue").EditValue = 450000m;
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Func<string, int> kept = where => db.Number("select count(*) from SalaryItems where CreateByUserId = 1 and " + where);
+            Assert.Equal(1, kept("ItemName = N'حق مسکن 81' and ItemType = 0 and BaseValue = 450000 and LastUpdateByUserId = 1"));
+            Assert.Equal(1, kept("ItemName = N'وام 81' and ItemType = 1 and BaseValue = 400000 and LastUpdateByUserId is null"));
+            settings.Close();
         }
     }
 }

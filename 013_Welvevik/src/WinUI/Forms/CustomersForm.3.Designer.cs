@@ -212,6 +212,12 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_FirstBedBesTashkhis.Size = new System.Drawing.Size(38, 13);
             this.labelControl_FirstBedBesTashkhis.TabIndex = 7;
             this.labelControl_FirstBedBesTashkhis.Text = "بستانکار";
+            this.xtraTabPage_Mali.Controls.Add(this.simpleButton_CodeHesabdariInMarkaz);
+            this.simpleButton_CodeHesabdariInMarkaz.Location = new System.Drawing.Point(39, 134);
+            this.simpleButton_CodeHesabdariInMarkaz.Name = "simpleButton_CodeHesabdariInMarkaz";
+            this.simpleButton_CodeHesabdariInMarkaz.Size = new System.Drawing.Size(200, 26);
+            this.simpleButton_CodeHesabdariInMarkaz.Text = "کد حسابداری معادل در مرکز";
+            this.simpleButton_CodeHesabdariInMarkaz.Click += new System.EventHandler(this.simpleButton_CodeHesabdariInMarkaz_Click);
             this.xtraTabPage_CustomerType.AutoScroll = true;
             this.xtraTabPage_CustomerType.Controls.Add(this.labelControl_CustomerType);
             this.xtraTabPage_CustomerType.Controls.Add(this.textEdit_CustomerType);

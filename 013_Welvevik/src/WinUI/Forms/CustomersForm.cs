@@ -132,6 +132,24 @@ namespace Welvevik.WinUI.Forms
             groupControl_BankAccount.Enabled = !NewMode;
         }
 
+        private DevExpress.XtraEditors.SimpleButton simpleButton_CodeHesabdariInMarkaz = new DevExpress.XtraEditors.SimpleButton();
+
+        /// <summary>
+        /// The party's equivalent account at the central office, defined or changed for the party the
+        /// form shows (a saved one, as its bank accounts) and saved with it at once; an account another
+        /// party holds is refused.
+        /// </summary>
+        private void simpleButton_CodeHesabdariInMarkaz_Click(object sender, EventArgs e)
+        {
+            if (NewMode)
+                return;
+            var form = string.IsNullOrEmpty(Cust_Data.Col_Code_BesInMarkaz) ? new DefineCodeHesabdariInMarkazForm()
+                : new DefineCodeHesabdariInMarkazForm(Cust_Data.Col_Code_BesInMarkaz, Cust_Data.Moien_Code_BesInMarkaz, Cust_Data.Tafzili_Code_BesInMarkaz);
+            if (form.ShowDialog() == DialogResult.OK
+                && m_CustomerDA.UpdateCodeHesabdariInMarkaz(Cust_Data.CustomerId, form.Col_Code_BesInMarkaz, form.Moien_Code_BesInMarkaz, form.Tafzili_Code_BesInMarkaz))
+                Cust_Data = m_CustomerDA.GetByIdByDapper(Cust_Data.CustomerId);
+        }
+
         /// <summary>
         /// This override has an empty body and does not call base. Whatever the base form does at
         /// this point is therefore skipped for this form.

@@ -36,12 +36,16 @@ partial class EdariReportList
     private void InitializeComponent()
     {
         this.barSubItem_New.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-        this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_ErjaToKarmand, this.barButtonItem_EditErjaToKarmand });
+        this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonItem_ErjaToKarmand, this.barButtonItem_EditErjaToKarmand, this.barButtonItem_ErjaPasokh, this.barButtonItem_EditErjaPasokh });
         this.barSubItem_Sayer.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ErjaToKarmand),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EditErjaToKarmand)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EditErjaToKarmand),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ErjaPasokh),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_EditErjaPasokh)});
         this.barButtonItem_ErjaToKarmand.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ErjaToKarmand_ItemClick);
         this.barButtonItem_EditErjaToKarmand.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_EditErjaToKarmand_ItemClick);
+        this.barButtonItem_ErjaPasokh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_ErjaPasokh_ItemClick);
+        this.barButtonItem_EditErjaPasokh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_EditErjaPasokh_ItemClick);
         this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
         this.simpleButton_Taeed.Click += new System.EventHandler(this.simpleButton_Taeed_Click);
         this.barButtonItem_RestoreToDefault.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_RestoreToDefault_ItemClick);
@@ -59,4 +63,6 @@ partial class EdariReportList
 
     private DevExpress.XtraBars.BarButtonItem barButtonItem_ErjaToKarmand = new DevExpress.XtraBars.BarButtonItem { Caption = "ارجاع فرم اداری به کارمند", Name = "barButtonItem_ErjaToKarmand" };
     private DevExpress.XtraBars.BarButtonItem barButtonItem_EditErjaToKarmand = new DevExpress.XtraBars.BarButtonItem { Caption = "اصلاح ارجاع فرم اداری به کارمند", Name = "barButtonItem_EditErjaToKarmand" };
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_ErjaPasokh = new DevExpress.XtraBars.BarButtonItem { Caption = "پاسخ به ارجاع", Name = "barButtonItem_ErjaPasokh" };
+    private DevExpress.XtraBars.BarButtonItem barButtonItem_EditErjaPasokh = new DevExpress.XtraBars.BarButtonItem { Caption = "اصلاح آخرین پاسخ ارجاع", Name = "barButtonItem_EditErjaPasokh" };
 }

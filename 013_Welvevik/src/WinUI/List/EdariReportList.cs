@@ -31,6 +31,7 @@ public partial class EdariReportList : MySavedLayoutBaseList
     public static string myWhereStr = " ";
     private SetupNetDA m_SetupNetDA;
     private EdariReportErjaToKarmandDA m_EdariReportErjaToKarmandDA = new EdariReportErjaToKarmandDA();
+    private EdariReportErjaPasokhDA m_EdariReportErjaPasokhDA = new EdariReportErjaPasokhDA();
 
     public EdariReportList(bool viewBottomPanel)
     {
@@ -100,6 +101,24 @@ public partial class EdariReportList : MySavedLayoutBaseList
         erja.SabtDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now));
         erja.SabtDay = m_CommonDA.RetDayOfWeak(DateTime.Now);
         erja.SabtTime = m_CommonDA.CurrentTimeLong();
+    }
+
+    /// <summary> who registers the reply, and when (as a referral's) </summary>
+    private static void Sabt(EdariReportErjaPasokhDATA pasokh)
+    {
+        var erja = new EdariReportErjaToKarmandDATA();
+        Sabt(erja);
+        pasokh.UserId = erja.UserId;
+        pasokh.SabtDate = erja.SabtDate;
+        pasokh.SabtDay = erja.SabtDay;
+        pasokh.SabtTime = erja.SabtTime;
+    }
+
+    /// <summary> the id of the referral focused below (0 when none is) </summary>
+    private int FocusedErjaId()
+    {
+        var rowHandle = gridView_Down.FocusedRowHandle;
+        return gridView_Down.IsDataRow(rowHandle) ? Convert.ToInt32(gridView_Down.GetRowCellValue(rowHandle, "EdariReportErjaToKarmandId")) : 0;
     }
 
     private List<Welvevik.MODEL.DTO.EdariReportDTO> GetData()
@@ -289,10 +308,10 @@ public partial class EdariReportList : MySavedLayoutBaseList
     /// <summary> the referral focused below, changed </summary>
     private void barButtonItem_EditErjaToKarmand_ItemClick(object sender, ItemClickEventArgs e)
     {
-        var rowHandle = gridView_Down.FocusedRowHandle;
-        if (!gridView_Down.IsDataRow(rowHandle))
+        int erjaId = FocusedErjaId();
+        if (erjaId == 0)
             return;
-        var erja = m_EdariReportErjaToKarmandDA.GetById(Convert.ToInt32(gridView_Down.GetRowCellValue(rowHandle, "EdariReportErjaToKarmandId")));
+        var erja = m_EdariReportErjaToKarmandDA.GetById(erjaId);
         if (erja == null || new EdariReportErjaToKarmandAfterSelectedForm(erja).ShowDialog() != DialogResult.OK)
             return;
         Sabt(erja);
@@ -300,6 +319,35 @@ public partial class EdariReportList : MySavedLayoutBaseList
         if (NetWorkCode != 0)
             XtraMessageBox.Show(this, "ارجاع مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
         RefreshErja();
+    }
+
+    /// <summary> a reply to the referral focused below, numbered after its last reply </summary>
+    private void barButtonItem_ErjaPasokh_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        int erjaId = FocusedErjaId();
+        if (erjaId == 0)
+            return;
+        var form = new EdariReportErjaPasokhForm();
+        if (form.ShowDialog() != DialogResult.OK)
+            return;
+        var pasokh = form.myEdariReportErjaPasokh;
+        pasokh.EdariReportErjaToKarmandId = erjaId;
+        pasokh.PasokhNumber = m_EdariReportErjaPasokhDA.GetMaxPasokhNumberOfErja(erjaId) + 1;
+        Sabt(pasokh);
+        m_EdariReportErjaPasokhDA.Insert(pasokh);
+    }
+
+    /// <summary> the last reply to the referral focused below, changed (a supervisor marks it satisfactory) </summary>
+    private void barButtonItem_EditErjaPasokh_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        var last = m_EdariReportErjaPasokhDA.FindDTO(" where dbo.EdariReportErjaPasokh.EdariReportErjaToKarmandId = " + FocusedErjaId() + " order by dbo.EdariReportErjaPasokh.PasokhNumber").LastOrDefault();
+        var pasokh = last == null ? null : m_EdariReportErjaPasokhDA.GetById(last.EdariReportErjaPasokhId);
+        if (pasokh == null || new EdariReportErjaPasokhForm(pasokh).ShowDialog() != DialogResult.OK)
+            return;
+        Sabt(pasokh);
+        m_EdariReportErjaPasokhDA.Update(pasokh, out int NetWorkCode);
+        if (NetWorkCode != 0)
+            XtraMessageBox.Show(this, "پاسخ مورد نظر توسط کاربر دیگری تغییر داده یا حذف شده است ", "خطای شبکه ");
     }
 
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
