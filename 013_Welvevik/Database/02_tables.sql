@@ -2605,9 +2605,9 @@ CREATE TABLE [dbo].[InvoiceItemHavalehInAttachment] (
     [InvoiceItemHavalehInAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [InvoiceItemHavalehInId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
     CONSTRAINT [PK_InvoiceItemHavalehInAttachment] PRIMARY KEY ([InvoiceItemHavalehInAttachmentId])
 )
 GO
@@ -2653,9 +2653,9 @@ CREATE TABLE [dbo].[InvoiceItemHavalehOutAttachment] (
     [InvoiceItemHavalehOutAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [InvoiceItemHavalehOutId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
     CONSTRAINT [PK_InvoiceItemHavalehOutAttachment] PRIMARY KEY ([InvoiceItemHavalehOutAttachmentId])
 )
 GO
@@ -3002,10 +3002,10 @@ CREATE TABLE [dbo].[MeetingAttachment] (
     [MeetingAttachmentId] int IDENTITY(1, 1) NOT NULL,
     [MeetingId] int NULL,
     [AttachmentIndex] int NULL,
-    [Attachment] nvarchar(400) NULL,
-    [AttachmentPDF] nvarchar(400) NULL,
-    [AttachmentWord] nvarchar(400) NULL,
-    [AttachmentExcell] nvarchar(400) NULL,
+    [Attachment] varbinary(max) NULL,
+    [AttachmentPDF] varbinary(max) NULL,
+    [AttachmentWord] varbinary(max) NULL,
+    [AttachmentExcell] varbinary(max) NULL,
     CONSTRAINT [PK_MeetingAttachment] PRIMARY KEY ([MeetingAttachmentId])
 )
 GO
