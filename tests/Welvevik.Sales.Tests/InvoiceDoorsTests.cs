@@ -157,7 +157,7 @@ namespace Welvevik.Sales.Tests
                 // a new layout is asked for its name under the print's key, from the button in the screen's caption bar
                 Click<SpeedInvoiceDRasmi_stiUserReportForm>(desks, "طراحی فاکتور مشتری رسمی", f =>
                 {
-                    var add = Get<GroupControl>(f, "groupControl_UserReport").Controls.OfType<Button>().Single(b => b.Text == "ایجاد گزارش جدید");
+                    var add = Get<GroupControl>(f, "groupControl_UserReport").Controls.OfType<Button>().Single(b => b.Text == "جدید");
                     Dialog<RequsetStiReportFileNameForm>(add.PerformClick, ask => { got.Add(Get<string>(ask, "myReportKey")); ask.Close(); });
                     f.Close();
                 });

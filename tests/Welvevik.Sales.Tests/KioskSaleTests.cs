@@ -160,7 +160,7 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
                 var panel = Get<object>(kiosk, "paymentPanel");
                 var end = panel.GetType().GetMethod("End", Hidden);
                 // the success message closed as the customer closes it
-                done.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+                done.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal && f.Visible) { f.Close(); break; } };
                 done.Start();
                 Get<SimpleButton>(kiosk, "simpleButton_Taeed").PerformClick();
                 end.Invoke(panel, new object[] { PaymentResultStatus.Approved });
