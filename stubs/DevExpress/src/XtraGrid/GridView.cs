@@ -24,7 +24,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
+        internal GridView View;
+        private bool showColumnHeaders = true;
+        /// <summary> shown or hidden at once, also on a grid already bound (a report turns them back on after its rows) </summary>
+        public bool ShowColumnHeaders { get => showColumnHeaders; set { showColumnHeaders = value; if (View?.Grid != null) View.Grid.ColumnHeadersVisible = value; } }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowViewCaption { get; set; }
         public bool ShowGroupedColumns { get; set; }
@@ -113,7 +116,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { GroupSummary.View = this; }
+        public GridView() { GroupSummary.View = this; OptionsView.View = this; }
         public GridView(GridControl grid) : this() { GridControl = grid; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
