@@ -175,7 +175,7 @@ namespace DevExpress.XtraBars
     public delegate void BarItemCustomDrawEventHandler(object sender, BarItemCustomDrawEventArgs e);
     public class BarDockControl : Panel
     {
-        public BarDockControl() { Height = 0; }
+        public BarDockControl() { Size = Size.Empty; }
         public BarManager Manager { get; set; }
     }
     public class StandaloneBarDockControl : BarDockControl { public bool AutoSize2 { get; set; } public bool IsVertical { get; set; } }
