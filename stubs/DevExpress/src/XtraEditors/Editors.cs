@@ -426,8 +426,28 @@ namespace DevExpress.XtraEditors
     public class RadioGroup : BaseEdit
     {
         private bool filling;
-        protected override Control CreateInner() => new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = true };
+        protected override Control CreateInner() { var p = new Panel(); p.Layout += (s, e) => Arrange(); return p; }
         protected override RepositoryItem CreateProperties() => new RepositoryItemRadioGroup();
+        /// <summary>
+        /// the items as the suite lays them: Properties.Columns columns (0: one column, or as few more as the box's height
+        /// needs), filled column by column, each item in an even share of the box, glyph first from the right in a right-to-left form
+        /// </summary>
+        private void Arrange()
+        {
+            var shown = new List<RadioButton>();
+            foreach (RadioButton rb in Inner.Controls) if (Properties.Items[(int)rb.Tag].Visible) shown.Add(rb);
+            if (shown.Count == 0) return;
+            var box = Inner.ClientSize;
+            bool rtl = RightToLeft == RightToLeft.Yes;
+            int rows = Properties.Columns > 0 ? (shown.Count + Properties.Columns - 1) / Properties.Columns : Math.Max(1, Math.Min(shown.Count, box.Height / (Font.Height + 4)));
+            int cols = Properties.Columns > 0 ? Properties.Columns : (shown.Count + rows - 1) / rows, w = box.Width / cols, h = box.Height / rows;
+            for (int i = 0; i < shown.Count; i++)
+            {
+                int width = Math.Min(w, TextRenderer.MeasureText(shown[i].Text, shown[i].Font).Width + 24);
+                shown[i].CheckAlign = rtl ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
+                shown[i].SetBounds(rtl ? box.Width - i / rows * w - width : i / rows * w, i % rows * h, width, h);
+            }
+        }
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         // the item chosen last: items may share a value (several null ones), so the index is kept beside EditValue; none (-1) until one is chosen
         private int selected = -1;
@@ -452,11 +472,10 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 var it = Properties.Items[i];
-                var rb = new RadioButton { Text = it.Description ?? "", AutoSize = true, Enabled = it.Enabled && !Properties.ReadOnly, Visible = it.Visible, Tag = i };
+                var rb = new RadioButton { Text = it.Description ?? "", Enabled = it.Enabled && !Properties.ReadOnly, Visible = it.Visible, Tag = i };
                 rb.CheckedChanged += (s, e) => { if (!filling && rb.Checked) SelectedIndex = (int)rb.Tag; };
                 Inner.Controls.Add(rb);
             }
-            ((FlowLayoutPanel)Inner).FlowDirection = Properties.Columns > 1 || Properties.Columns == 0 && Width > Height * 2 ? FlowDirection.LeftToRight : FlowDirection.TopDown;
             filling = false;
             base.PropertiesChanged();
         }
