@@ -263,6 +263,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var n = GridControl.NewItemRow;
             if (n.Tag != this) { n.Tag = this; HookEditing(n); n.Enter += (s, e) => { if (!onNewItemRow) { onNewItemRow = true; FocusChanged(); } }; n.KeyDown += (s, e) => { if (e.KeyCode == Keys.Up) MovePrev(); }; }
+            n.EndEdit(); // its editor closed, not left over the row made anew holding the text typed before
             ForgetCurrentCell(n);
             n.Columns.Clear();
             foreach (DataGridViewColumn dc in g.Columns) { var c = (DataGridViewColumn)dc.Clone(); c.DataPropertyName = ""; c.Tag = dc.Tag; n.Columns.Add(c); }
@@ -352,7 +353,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!(e.Control is TextBox box) || box.Tag == this) return;
                 box.Tag = this;
                 Func<RepositoryItem> item = () => ActiveEditor == null || g.CurrentCell == null || !box.Focused ? null : ColumnOf(g.CurrentCell.ColumnIndex)?.ColumnEdit;
-                box.KeyDown += (s2, k) => item()?.RaiseKeyDown(ActiveEditor, k);
+                // a key that adds a line from the new-item row (Enter on a code) leaves that row empty for the next line, its editor closed
+                box.KeyDown += (s2, k) => { int rows = Source.Count; item()?.RaiseKeyDown(ActiveEditor, k); if (g != Grid && Source.Count > rows && g.Rows.Count > 0) { g.EndEdit(); foreach (DataGridViewCell c in g.Rows[0].Cells) c.Value = null; } };
                 box.KeyPress += (s2, k) => item()?.RaiseKeyPress(ActiveEditor, k);
                 // the text typed is the editor's: it takes it as its value, and the column's handlers of the value run
                 box.TextChanged += (s2, k) => { if (item() != null && ActiveEditor.Text != box.Text) ActiveEditor.Text = box.Text; };
