@@ -140,15 +140,21 @@ namespace DevExpress.XtraBars
             {
                 if (b.Strip != null) { b.Strip.Parent?.Controls.Remove(b.Strip); b.Strip.Dispose(); b.Strip = null; }
                 if (!b.Visible || b.OptionsBar.Hidden) continue;
-                // a status bar's items stand in one row (Mono's table layout of a StatusStrip makes the strip many rows high)
-                ToolStrip strip = b == MainMenu ? new MenuStrip() : b == StatusBar ? new StatusStrip { LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow } : new ToolStrip();
+                // a status bar's items flow in rows, as many as the width needs (Mono's table layout of a StatusStrip makes the strip
+                // many rows high; in one row it drops the items past the width), its dock as high as its rows
+                ToolStrip strip = b == MainMenu ? new MenuStrip() : b == StatusBar ? new StatusStrip { LayoutStyle = ToolStripLayoutStyle.Flow } : new ToolStrip();
                 strip.RightToLeft = RightToLeft == DefaultBoolean.True ? System.Windows.Forms.RightToLeft.Yes : form.RightToLeft;
                 BarStrip.Fill(strip.Items, b.AllLinks(), b == MainMenu);
                 var dock = b.DockStyle == BarDockStyle.Bottom || b == StatusBar ? DockStyle.Bottom : b.DockStyle == BarDockStyle.Left ? DockStyle.Left : b.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
                 strip.Dock = dock;
                 Control host = b.StandaloneBarDockControl ?? DockControls.FirstOrDefault(d => d.Dock == dock) ?? form;
                 host.Controls.Add(strip);
-                if (host is BarDockControl dc) { if (dock == DockStyle.Top || dock == DockStyle.Bottom) dc.Height = Math.Max(dc.Height, dc.Controls.Cast<Control>().Sum(c => c.Height)); else dc.Width = Math.Max(dc.Width, strip.Width); }
+                if (host is BarDockControl dc)
+                {
+                    if (dock == DockStyle.Top || dock == DockStyle.Bottom) dc.Height = Math.Max(dc.Height, dc.Controls.Cast<Control>().Sum(c => c.Height)); else dc.Width = Math.Max(dc.Width, strip.Width);
+                    int designed = dc.Height;
+                    if (b == StatusBar) strip.SizeChanged += (s, e) => dc.Height = Math.Max(designed, strip.Height);
+                }
                 b.Strip = strip;
             }
             if (form is Form f) f.KeyPreview = true;
