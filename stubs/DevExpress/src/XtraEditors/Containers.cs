@@ -105,7 +105,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A push button: a Windows Forms Button inside shows it and takes the clicks, Enter and Space.</summary>
     public class BaseButton : BaseStyleControl
     {
-        protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+        // the text may take the button's whole height, as the suite's does: Mono keeps 4 px off above and below it and draws
+        // no text whose line does not fit there (AzadsaziSarfaslForm's 19 px "..." button showed blank)
+        protected readonly Button Inner = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true, Padding = new Padding(0, -4, 0, -4) };
         /// <summary>kept here, not on the inner button, whose click would close a modal form before the click's handler runs</summary>
         public DialogResult DialogResult { get; set; }
     }
