@@ -185,12 +185,14 @@ namespace Welvevik.Screens.Tests
             Assert.False(again, "a message read is not shown again");
         }
 
-        /// <summary> the cell of a grid's column, clicked with the mouse </summary>
+        /// <summary> the cell of a grid's column, clicked with the mouse (on the cell's editor when one is over it, as X gives the click) </summary>
         static DataGridView ClickCell(GridControl grid, string gridField, string field, int row)
         {
             var g = (DataGridView)typeof(GridControl).GetField(gridField, Hidden).GetValue(grid);
             var cell = g.GetCellDisplayRectangle(g.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == ((GridView)grid.MainView).Columns[field]).Index, row, false);
-            Click(g, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            var at = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+            var over = g.GetChildAtPoint(at);
+            if (over != null && over.Visible) Click(over, over.PointToClient(g.PointToScreen(at))); else Click(g, at);
             return g;
         }
 
@@ -232,7 +234,7 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(3, db.Number("select Few from SpeedInvoiceItem where ProductId = " + product));
         }
 
-        /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up </summary>
+        /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>
         [Fact]
         public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()
         {
@@ -242,31 +244,40 @@ namespace Welvevik.Screens.Tests
             int anbar = db.Number("insert into Anbar (AnbarName) values (N'name-انبار') select scope_identity()");
             int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'name-زیرگروه', " +
                 db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'name-گروه') select scope_identity()") + ") select scope_identity()");
-            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'name-قند', 'name-1', N'', N'', N'', 0, " +
-                   db.Number("insert into UOM (UOMName) values (N'name-عدد') select scope_identity()") + ", " + anbar + ", " + sub + ", 100, 1)\n" +
-                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = 'name-1'");
+            int uom = db.Number("insert into UOM (UOMName) values (N'name-عدد') select scope_identity()");
+            foreach (string code in new[] { "name-1", "name-2" })
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'name-قند', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
             string pc = Dns.GetHostName().Trim().ToLower();
             db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
             object shown = null;
+            var codes = new List<object>();
             Dialog<AnbarGardaniForm>(() => new AnbarGardaniForm(0, null).ShowDialog(), form =>
             {
                 Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
                 Click(Get<SimpleButton>(form, "simpleButton_Continue"));
                 var grid = Get<GridControl>(form, "gridControl1");
-                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
-                Type(row, "name-1");
-                Type(row, "{ENTER}");
+                // the new-item row starts empty again for the second line (its editor kept the first code, which the second joined)
+                foreach (string code in new[] { "name-1", "name-2" })
+                {
+                    var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                    var typed = row.EditingControl?.Visible == true ? row.EditingControl : row; // what the click focused: an editor shown over the cell, or the row
+                    Type(typed, code);
+                    Type(typed, "{ENTER}");
+                }
                 var rows = (DataGridView)typeof(GridControl).GetField("Grid", Hidden).GetValue(grid);
                 shown = rows.Rows[0].Cells.Cast<DataGridViewCell>().First(c => rows.Columns[c.ColumnIndex].Tag == ((GridView)grid.MainView).Columns["Product_AnbarId"]).FormattedValue;
+                for (int r = 0; r < rows.Rows.Count; r++) codes.Add(((GridView)grid.MainView).GetRowCellValue(r, "ProductCode"));
                 db.Answer = DialogResult.Yes;
                 form.Close();
                 db.Answer = DialogResult.OK;
             });
             db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
             Assert.Equal("name-قند", shown);
+            Assert.Equal(new object[] { "name-1", "name-2" }, codes);
         }
 
-        /// <summary> issue 37: the music album's status bar is one row at its designed height, its splitter where its designer put it before the window had its size </summary>
+        /// <summary> issue 37: the music album's status bar keeps its designed height, its items all shown, its splitter where its designer put it before the window had its size </summary>
         [Fact]
         public void TheMusicAlbumsStatusBarAndSplitterKeepTheirDesign()
         {
@@ -274,9 +285,116 @@ namespace Welvevik.Screens.Tests
             {
                 album.Show();
                 Pump(500);
-                Assert.InRange(album.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Single(c => c.Dock == DockStyle.Bottom).Height, 1, 50);
+                var bottom = album.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Single(c => c.Dock == DockStyle.Bottom);
+                Assert.InRange(bottom.Height, 1, 50);
                 Assert.Equal(255, Get<SplitContainerControl>(album, "splitContainerControl1").Panel1.Height);
+                // the items past the window's width go to a second row, not out of sight
+                var save = ((ToolStrip)bottom.Controls[0]).Items.Cast<ToolStripItem>().Single(i => i.Text == "ذخیره طرح جدول");
+                Assert.Equal(ToolStripItemPlacement.Main, save.Placement);
+                Assert.True(bottom.ClientRectangle.Contains(save.Bounds), save.Bounds + " in " + bottom.ClientRectangle);
             }
+        }
+
+        /// <summary> a report of the branch sales dashboard shows its grid's header row, which it hides while it loads and turns on after (the central database out of reach here) </summary>
+        [Fact]
+        public void TheDashboardsReportShowsItsHeaderRow()
+        {
+            db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
+                   "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1,1'), ('BranchOfflineDbPassword', 'x')\n" +
+                   "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9053', N'input-شعبه', 1)");
+            var home = new HomePageForm();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Get<DevExpress.XtraBars.BarButtonItem>(home, "barButtonItem_BranchSalesDashboard").PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            var branches = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches");
+            for (var until = DateTime.Now.AddSeconds(20); branches.Properties.Items.Count == 0 && DateTime.Now < until;) Pump(100);
+            var tick = new Timer { Interval = 200 };
+            tick.Tick += (s, e) =>
+            {
+                var popup = branches.GetPopupEditForm();
+                if (!popup.Visible) return;
+                tick.Stop();
+                popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf("9053"), true);
+                popup.OkButton.PerformClick();
+            };
+            tick.Start();
+            branches.ShowPopup();
+            tick.Dispose();
+            Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 1; // the quick sales by season
+            Get<ComboBoxEdit>(form, "comboBoxEdit_ReportType").SelectedIndex = 4;
+            Click(Get<SimpleButton>(form, "simpleButton_RefreshList"));
+            for (var until = DateTime.Now.AddSeconds(20); !Get<SimpleButton>(form, "simpleButton_RefreshList").Enabled && DateTime.Now < until;) Pump(100);
+            Pump(500);
+            bool headers = ((DataGridView)typeof(GridControl).GetField("Grid", Hidden).GetValue(Get<GridControl>(form, "gridControl1"))).ColumnHeadersVisible;
+            foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList()) f.Close();
+            home.Dispose();
+            db.Sql("delete from Branches where BranchSerial = N'9053' delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')");
+            Assert.True(headers, string.Join(" | ", db.Messages));
+        }
+
+        /// <summary> screens laid out as their designers put them: a side bar dock left unsized takes no room, a radio group's items stand beside the date each one chooses (right to left), a 19 px "..." button shows its text </summary>
+        [Fact]
+        public void ScreensShowWhatTheirDesignersPlace()
+        {
+            int side = -1;
+            Dialog<VosoolCheckForm>(() => new VosoolCheckForm(false).ShowDialog(), form =>
+            {
+                side = form.Controls.OfType<DevExpress.XtraBars.BarDockControl>().Where(d => d.Dock == DockStyle.Left || d.Dock == DockStyle.Right).Sum(d => d.Width);
+                form.Close();
+            });
+            Assert.InRange(side, 0, 2); // 0 px each, a pixel as the form's scale rounds it
+
+            using (var report = new RakedCustomer_PreviewReport(false))
+            {
+                report.Show();
+                Pump(500);
+                var group = Get<RadioGroup>(report, "radioGroup_Date");
+                var items = group.Controls[0].Controls.Cast<Control>().Select(i => i.RectangleToScreen(i.ClientRectangle)).ToList();
+                var dates = new[] { "dateEdit_Mosavi", "dateEdit_Kamtar", "dateEdit_Bishtar", "dateEdit_Mabayn1" }.Select(n => Get<Control>(report, n)).Select(d => d.RectangleToScreen(d.ClientRectangle)).ToList();
+                for (int i = 0; i < dates.Count; i++)
+                {
+                    Assert.InRange(items[i].Top + items[i].Height / 2, dates[i].Top, dates[i].Bottom);
+                    Assert.Equal(group.RectangleToScreen(group.ClientRectangle).Right, items[i].Right);
+                    Assert.True(items[i].Left >= dates[i].Right, "item " + i + " " + items[i] + " beside its date " + dates[i]);
+                }
+            }
+
+            using (var form = new AzadsaziSarfaslForm())
+            {
+                form.Show();
+                Pump(300);
+                var button = Get<SimpleButton>(form, "simpleButton_Sarfasl2").Controls[0];
+                using (var shot = new Bitmap(button.Width, button.Height))
+                {
+                    button.DrawToBitmap(shot, new Rectangle(Point.Empty, button.Size));
+                    Assert.Contains(Enumerable.Range(4, button.Width - 8).SelectMany(x => Enumerable.Range(4, button.Height - 8).Select(y => shot.GetPixel(x, y))), p => p.GetBrightness() < 0.4);
+                }
+            }
+        }
+
+        /// <summary> a Word attachment double-clicked in an office report's attachments shows its paragraphs </summary>
+        [Fact]
+        public void AWordAttachmentShowsItsText()
+        {
+            var docx = new System.IO.MemoryStream();
+            using (var word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Create(docx, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+                word.AddMainDocumentPart().Document = new DocumentFormat.OpenXml.Wordprocessing.Document(new DocumentFormat.OpenXml.Wordprocessing.Body(
+                    new[] { "گزارش جلسه", "حاضران: مدیر" }.Select(t => new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text(t))))));
+            var attachments = new List<Welvevik.MODEL.DATA.EdariReportAttachmentDATA> { new Welvevik.MODEL.DATA.EdariReportAttachmentDATA { AttachmentIndex = 1, AttachmentWord = docx.ToArray() } };
+            string shown = null;
+            Dialog<EdariReportAttachmentForm>(() => new EdariReportAttachmentForm(attachments).ShowDialog(), form =>
+            {
+                var list = Get<ListBox>(form, "listBox_Attachments");
+                Dialog<WordViewerForm>(() =>
+                {
+                    Click(list, new Point(list.Width - 20, 8));
+                    Post(list, 0x203, 1, new Point(list.Width - 20, 8));
+                    Post(list, 0x202, 0, new Point(list.Width - 20, 8));
+                    Pump(500);
+                }, viewer => { shown = string.Concat(Get<Control>(viewer, "richEditControl1").Controls.Cast<Control>().Select(c => c.Text)); viewer.Close(); });
+                form.Close();
+            });
+            Assert.Equal("گزارش جلسه\r\nحاضران: مدیر", shown);
         }
 
         /// <summary> the invoice factor form lists the ledgers as it opens: New offers one, an increasing factor edited shows its own </summary>
