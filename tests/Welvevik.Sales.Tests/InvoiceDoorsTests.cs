@@ -12,6 +12,7 @@ using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.Forms.PreviewReport;
 using Welvevik.WinUI.Forms.StiUserReport;
+using Welvevik.WinUI.Forms.stiDataSet;
 using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
@@ -50,7 +51,7 @@ namespace Welvevik.Sales.Tests
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
             int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'خشکبار', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی')") + ")");
             foreach (var code in new[] { "DR-1", "DR-2" })
-                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid) values (N'" + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", '', 1000, 1, " + sale + ", " + buy + ", " + sale + ", " + buy + ")") + ", 100, 100)");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, WeightUnit, SarfaslIdForForosh, SarfaslIdForKharid, SarfaslIdForBarForosh, SarfaslIdForBarKharid) values (N'" + code + "', '" + code + "', " + uom + ", " + anbar + ", " + sub + ", '', 1000, 1, 0, " + sale + ", " + buy + ", " + sale + ", " + buy + ")") + ", 100, 100)");
             return party;
         }
 
@@ -175,6 +176,22 @@ namespace Welvevik.Sales.Tests
         }
 
         [Fact]
+        public void WarehouseSlipHoldsTheSelectedInvoicesOfTheFocusedKind()
+        {
+            int first = Invoice('F', "DR-1", "DR-2"), second = Invoice('F', "DR-1", "DR-2"), purchase = Invoice('K', "DR-1", "DR-2");
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            var view = Get<GridView>(list, "gridView1");
+            Focus(list, "InvoiceId", first.ToString());
+            foreach (int id in new[] { purchase, second }) view.SelectRow(view.LocateByValue("InvoiceId", id));
+            HavalehF_DataSet slip = null;
+            Click<Havaleh_PreviewReport>(list, "چاپ حواله انبار", f => { slip = (HavalehF_DataSet)f.GetType().GetMethod("GetHavalehFGridDtos", Hidden).Invoke(f, null); f.Close(); });
+            list.Close();
+            // the sales' rows on the sale's exit slip; the purchase, of another kind, is left out
+            Assert.Equal(new[] { first, second }, slip.Tables["اطلاعات حواله"].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["HavalehId"])).OrderBy(i => i));
+            Assert.Equal(4, slip.Tables["اطلاعات اقلام حواله"].Rows.Count);
+        }
+
+        [Fact]
         public void InvoiceGoesToTheChosenUserWithItsVoucher()
         {
             int sale = Invoice('F', "DR-1", "DR-2");
@@ -281,6 +298,52 @@ namespace Welvevik.Sales.Tests
                 db.Answer = DialogResult.OK;
                 list.Close();
                 Assert.True(db.Messages.All(m => m.Contains("مطمئن")), string.Join("\n", db.Messages));
+            }
+            finally { Clean(); }
+        }
+
+        [Fact]
+        public void QuickSaleOpensForEditWithItsRowsAndKeepsItsDraft()
+        {
+            int quick = Quick('S', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceSList(false));
+                Focus(list, "SpeedInvoiceId", quick.ToString());
+                db.Messages.Clear();
+                db.Answer = DialogResult.Yes;
+                int rows = 0;
+                Dialog<InvoiceSForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f => { rows = Get<GridView>(f, "gridView1").DataRowCount; f.Close(); });
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.Equal(2, rows);
+                Assert.True(db.Messages.All(m => m.Contains("مطمئن")), string.Join("\n", db.Messages));
+            }
+            finally { Clean(); }
+        }
+
+        [Fact]
+        public void RestaurantQuickSaleIsLaidOutAndOpensForEditWithItsRows()
+        {
+            int desk = Quick('D', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceDList(false));
+                Focus(list, "SpeedInvoiceId", desk.ToString());
+                db.Answer = DialogResult.Yes;
+                var got = new List<object>();
+                Dialog<InvoiceDForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f =>
+                {
+                    // the rows' grid on the form, the payment boxes and the save on its payment side
+                    got.Add(Get<GroupControl>(f, "groupControl_Invoice").Parent == f);
+                    var side = Get<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl_Mali");
+                    got.Add(side.Visible && Get<TextEdit>(f, "textEdit_Naghd").Parent == side && Get<SimpleButton>(f, "simpleButton_ZakhirehFori").Parent == side);
+                    got.Add(Get<GridView>(f, "gridView1").DataRowCount);
+                    f.Close();
+                });
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.Equal(new object[] { true, true, 2 }, got);
             }
             finally { Clean(); }
         }

@@ -68,5 +68,37 @@ namespace Welvevik.Sales.Tests
             // the other screen tests of this database count every quick invoice: the return goes again
             db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
         }
+
+        /// <summary> the second code typed (a key, then Enter) goes into the empty row below the first, as the form moves there </summary>
+        [Fact]
+        public void ReturnTakesASecondItemBelowTheFirst()
+        {
+            int customer = db.Customer("C-W2");
+            db.Sql("update Customer set SellTypeId = 1 where CustomerId = " + customer);
+            int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه')"), uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            foreach (var code in new[] { "W-2", "W-3" })
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'" + code + "', '" + code + "', " + uom + ", " + anbar + ", 2000, 1)") + ", 10)");
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            db.Messages.Clear();
+            db.Answer = DialogResult.Yes; // a code typed into a row that holds one is refused until the user answers Yes
+            Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
+            {
+                foreach (var code in new[] { "W-2", "W-3" })
+                {
+                    var cell = new TextEdit { EditValue = code };
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyPress", Hidden).Invoke(form, new object[] { cell, new KeyPressEventArgs(code[2]) });
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                }
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            int id = Convert.ToInt32(Scalar("select isnull(max(SpeedInvoiceId), 0) from SpeedInvoice where InvoiceType = 'W' and CustomerId = " + customer));
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(2, Convert.ToInt32(Scalar("select count(distinct ProductCode) from SpeedInvoiceItem where SpeedInvoiceId = " + id)));
+            db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
+        }
     }
 }

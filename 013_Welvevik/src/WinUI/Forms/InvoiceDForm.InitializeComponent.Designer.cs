@@ -15,7 +15,8 @@ namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// The restaurant quick sale's designer part and fields, which no piece of the form holds: its
-    /// controls and layout are those of its sibling InvoiceRForm, whose names its code uses; the
+    /// controls and layout are those of its sibling InvoiceRForm, whose names its code uses, with the
+    /// payment side of the quick sale (InvoiceSForm) beside the rows' grid; the
     /// fields its code reads are declared as the sibling forms (InvoiceRForm, InvoiceSForm,
     /// InvoiceMaliForm) declare them.
     /// </summary>
@@ -395,7 +396,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Category;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Sarbarg;
         private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private System.Drawing.Size MinimumSize;
 
         bool DoPrintOfCustomerPaper;
@@ -453,7 +453,6 @@ namespace Welvevik.WinUI.Forms
             this.layoutControlItem_PardakhteBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_UseBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControl_Mali = new DevExpress.XtraLayout.LayoutControl();
-            this.layoutControl_Mali.Visible = false;
             this.lookUpEdit_CartBank = new LookUpEdit();
             this.lookUpEdit_CartBank.Visible = false;
             this.repositoryItemGridLookUpEdit_Product_AnbarId = new RepositoryItemGridLookUpEdit();
@@ -649,6 +648,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel_TopInvoice});
             this.hideContainerRight.Controls.Add(this.dockPanel_ProductMenu);
             this.hideContainerRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.hideContainerRight.Size = new System.Drawing.Size(20, 807);
             this.dockPanel_ProductMenu.Controls.Add(this.dockPanel2_Container);
             this.dockPanel_ProductMenu.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.dockPanel_ProductMenu.Visibility = DevExpress.XtraBars.Docking.DockVisibility.AutoHide;
@@ -1054,6 +1054,29 @@ namespace Welvevik.WinUI.Forms
             this.checkEdit_BiroonBar.Properties.Caption = "اوتی ( بیرون بر )";
             barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
             bar_MovaghatInvoice.Text = "فاکتورهای موقت";
+            // the rows' grid fills the form beside the payment side on its left, which holds the quick sale's
+            // (InvoiceSForm's) boxes and buttons with their captions, one under the other
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.Controls.Add(this.groupControl_Invoice);
+            this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
+            this.layoutControl_Mali.Width = 300;
+            int top = 0;
+            foreach (var (text, box) in new (string, Control)[] { (" جمع ناخالص :", textEdit_TotalPrice), ("درصد :", textEdit_ServiceDarsad), ("حق سرویس :", textEdit_Service),
+                ("درصد :", textEdit_AfzoodehDarsad), ("ارزش افزوده  :", textEdit_Afzoodeh), ("درصد :", textEdit_DiscountDarsad), ("تخفیف :", textEdit_Discount),
+                ("گرد شده :", textEdit_GerdShodeh), ("جمع خالص :", textEdit_GhabelePardakht), ("نقد  :", textEdit_Naghd), ("نسیه :", textEdit_Nesiyeh), ("کارت  :", textEdit_Pos),
+                ("", lookUpEdit_CartBank), ("ذخیره فوری", simpleButton_ZakhirehFori), ("ذخیره فوری بدون چاپ", simpleButton_ZakhirehForiNoPrint), ("ذخیره موقت", simpleButton_ZakhirehMovaghat),
+                ("ارسال به پوز", simpleButton_SendToPos), ("حذف یک سطر", simpleButton_DellOneRow), ("حذف همه سطرها", simpleButton_DellAllRow) })
+            {
+                var item = this.layoutControl_Mali.AddItem(box is SimpleButton ? "" : text, box);
+                if (box is SimpleButton) box.Text = text;
+                item.Location = new System.Drawing.Point(0, top);
+                item.Size = new System.Drawing.Size(280, box is SimpleButton ? 36 : 26);
+                top += item.Size.Height;
+            }
+            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
+            this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
+            this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
+            this.ClientSize = new System.Drawing.Size(1061, 648);
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_CallerId, this.panelControl2);
         }

@@ -127,9 +127,7 @@ namespace Welvevik.WinUI.Forms
         string mListLayout = SplashForm.mySaveLayoutPath + @"\InvoiceSFormLayout" + HomePageForm.CurrentUser_Data.UserId + ".xml";
 
         /// <summary>
-        /// Opens the form to edit an existing invoice. Unlike the parameterless constructor, this
-        /// one never assigns myInvoiceType here, so it keeps the char default unless
-        /// SetEditInvoiceForm sets it.
+        /// Opens the form to edit an existing invoice, a type S form as the parameterless one.
         /// </summary>
         public InvoiceSForm(SpeedInvoiceDATA SpeedInvoice_Data)
         {
@@ -197,6 +195,8 @@ namespace Welvevik.WinUI.Forms
             m_ProductSubGroupReorderPointDA = new Welvevik.MODEL.DA.ProductSubGroupReorderPointDA();
             m_SMSPooyaDA = new Welvevik.MODEL.DA.SMSPooyaDA();
             _baseResponseViewModel = new BaseResponseViewModel();
+            // a quick-sale invoice (type S) as the new form's, so that its drafts are kept under that type
+            myInvoiceType = 'S';
             SetEditInvoiceForm(SpeedInvoice_Data);
         }
 

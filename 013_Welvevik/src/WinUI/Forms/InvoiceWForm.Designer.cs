@@ -1355,6 +1355,7 @@ namespace Welvevik.WinUI.Forms
             this.gridControl1.Dock = DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             //
             // panelControl_BottomInvoice: the description and the row buttons
             //

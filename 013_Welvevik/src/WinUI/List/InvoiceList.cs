@@ -25,8 +25,8 @@ namespace Welvevik.WinUI.List;
 /// own kind (askingForm 'F', 'K', 'P', 'Q', 'X', 'Y' or 'Z'; ' ' from the menu) to copy the items of the
 /// invoice chosen with OK into its grid, read in that form's row type. Other holds the focused invoice's
 /// user change, its items saved to a file, its repeated rows and the deleted invoices of its kind; Print, beside
-/// the grid's print button, the focused invoice's receipt, the selected invoices' tax-office print and their
-/// drivers' lists, and the layouts of the invoice reports.
+/// the grid's print button, the focused invoice's receipt, the selected invoices' tax-office print, their
+/// drivers' lists and their warehouse slip, and the layouts of the invoice reports.
 /// </summary>
 public partial class InvoiceList : MySavedLayoutBaseList
 {
@@ -69,6 +69,8 @@ public partial class InvoiceList : MySavedLayoutBaseList
         AddDoor(print.AddItem, "چاپ رسید فاکتور", user.PrintResidInvoice, OnFocused(id => new InvoiceFResid_PreviewReport(m_InvoiceDA.GetById(id)).ShowDialog()));
         AddDoor(print.AddItem, "چاپ فاکتور رسمی اداره دارایی", user.PrintInvoice, () => PrintSelected("InvoiceId", ids => new PrintInvoiceDaraee_PreviewReport(ids)));
         AddDoor(print.AddItem, "چاپ لیست فاکتورهای راننده پخش", user.PrintInvoice, () => PrintSelected("DriverInvoiceId", ids => new DriverInvoice_PreviewReport(ids)));
+        // the warehouse slip of the selected invoices of the focused one's kind (a sale's exit slip, a purchase's receipt...)
+        AddDoor(print.AddItem, "چاپ حواله انبار", user.PrintInvoice, () => PrintSelected("InvoiceId", ids => new Havaleh_PreviewReport(ids, FocusedKind()), FocusedKind()));
         AddDoor(print.AddItem, "طراحی گزارش فاکتور اشخاص", user.PrintInvoice, () => new InvoiceOfCustomer_stiUserReportForm("InvoiceOfCustomer").ShowDialog());
         AddDoor(print.AddItem, "طراحی گزارش گروهی فاکتور اشخاص", user.PrintInvoice, () => new InvoiceOfCustomerGroupedByDate_stiUserReportForm("InvoiceOfCustomerGroupedByDate").ShowDialog());
         AddDoor(print.AddItem, "طراحی گزارش فاکتور اشخاص با جزئیات", user.PrintInvoice, () => new InvoiceOfCustomerWithDetail_stiUserReportForm("InvoiceOfCustomerWithDetail").ShowDialog());
@@ -103,10 +105,14 @@ public partial class InvoiceList : MySavedLayoutBaseList
             open(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "InvoiceId")));
     };
 
-    /// <summary> a print of the selected invoices' ids in <paramref name="column"/> (those above 0); the user is told when there are none </summary>
-    private void PrintSelected(string column, Func<List<int>, Form> print)
+    /// <summary> the focused invoice's kind (InvoiceType); ' ' when none is focused </summary>
+    private char FocusedKind() => (Convert.ToString(gridView1.GetFocusedRowCellValue("InvoiceType")) + " ")[0];
+
+    /// <summary> a print of the selected invoices' ids in <paramref name="column"/> (those above 0; of one kind when <paramref name="kind"/> is given); the user is told when there are none </summary>
+    private void PrintSelected(string column, Func<List<int>, Form> print, char? kind = null)
     {
-        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Select(h => Convert.ToInt32(gridView1.GetRowCellValue(h, column))).Where(id => id > 0).Distinct().ToList();
+        var ids = gridView1.GetSelectedRows().Where(gridView1.IsDataRow).Where(h => kind == null || Convert.ToString(gridView1.GetRowCellValue(h, "InvoiceType")) == kind.ToString())
+            .Select(h => Convert.ToInt32(gridView1.GetRowCellValue(h, column))).Where(id => id > 0).Distinct().ToList();
         if (ids.Count > 0) print(ids).ShowDialog();
         else XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ فاکتور معتبری انتخاب نشده است");
     }

@@ -220,7 +220,7 @@ public partial class SpeedInvoiceDList : MySavedLayoutBaseList
             return;
 
         var SpeedInvoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "SpeedInvoiceId"));
-        var _SpeedInvoiceData = m_SpeedInvoiceDA.GetById(SpeedInvoiceId);
+        var _SpeedInvoiceData = m_SpeedInvoiceDA.GetSpeedInvoiceDSimpleById(SpeedInvoiceId); // with the rows the form's grid shows
         if (_SpeedInvoiceData == null)
         {
             XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");

@@ -224,7 +224,7 @@ public partial class SpeedInvoiceSList : MySavedLayoutBaseList
             return;
 
         var SpeedInvoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedRowHandle, "SpeedInvoiceId"));
-        var _SpeedInvoiceData = m_SpeedInvoiceDA.GetById(SpeedInvoiceId);
+        var _SpeedInvoiceData = m_SpeedInvoiceDA.GetSpeedInvoiceSSimpleById(SpeedInvoiceId); // with the rows the form's grid shows
         if (_SpeedInvoiceData == null)
         {
             XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
