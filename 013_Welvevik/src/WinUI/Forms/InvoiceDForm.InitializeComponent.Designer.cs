@@ -1054,26 +1054,40 @@ namespace Welvevik.WinUI.Forms
             this.checkEdit_BiroonBar.Properties.Caption = "اوتی ( بیرون بر )";
             barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
             bar_MovaghatInvoice.Text = "فاکتورهای موقت";
-            // the rows' grid fills the form beside the payment side on its left, which holds the quick sale's
-            // (InvoiceSForm's) boxes and buttons with their captions, one under the other
+            //
+            // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid
+            //
+            this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
+            this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
+            this.layoutControl_Mali.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_TotalPrice) { Text = " جمع ناخالص :", Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_ServiceDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 26), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Service) { Text = "حق سرویس :", Location = new System.Drawing.Point(0, 52), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_AfzoodehDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 78), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Afzoodeh) { Text = "ارزش افزوده  :", Location = new System.Drawing.Point(0, 104), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_DiscountDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 130), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Discount) { Text = "تخفیف :", Location = new System.Drawing.Point(0, 156), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GhabelePardakht) { Text = "جمع خالص :", Location = new System.Drawing.Point(0, 208), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 260), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 286), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 312), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 338), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(0, 374), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehMovaghat) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 518), Size = new System.Drawing.Size(280, 36) }});
+            this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
+            this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
+            this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
+            this.simpleButton_SendToPos.Text = "ارسال به پوز";
+            this.simpleButton_DellOneRow.Text = "حذف یک سطر";
+            this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
+            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.Controls.Add(this.groupControl_Invoice);
-            this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
-            this.layoutControl_Mali.Width = 300;
-            int top = 0;
-            foreach (var (text, box) in new (string, Control)[] { (" جمع ناخالص :", textEdit_TotalPrice), ("درصد :", textEdit_ServiceDarsad), ("حق سرویس :", textEdit_Service),
-                ("درصد :", textEdit_AfzoodehDarsad), ("ارزش افزوده  :", textEdit_Afzoodeh), ("درصد :", textEdit_DiscountDarsad), ("تخفیف :", textEdit_Discount),
-                ("گرد شده :", textEdit_GerdShodeh), ("جمع خالص :", textEdit_GhabelePardakht), ("نقد  :", textEdit_Naghd), ("نسیه :", textEdit_Nesiyeh), ("کارت  :", textEdit_Pos),
-                ("", lookUpEdit_CartBank), ("ذخیره فوری", simpleButton_ZakhirehFori), ("ذخیره فوری بدون چاپ", simpleButton_ZakhirehForiNoPrint), ("ذخیره موقت", simpleButton_ZakhirehMovaghat),
-                ("ارسال به پوز", simpleButton_SendToPos), ("حذف یک سطر", simpleButton_DellOneRow), ("حذف همه سطرها", simpleButton_DellAllRow) })
-            {
-                var item = this.layoutControl_Mali.AddItem(box is SimpleButton ? "" : text, box);
-                if (box is SimpleButton) box.Text = text;
-                item.Location = new System.Drawing.Point(0, top);
-                item.Size = new System.Drawing.Size(280, box is SimpleButton ? 36 : 26);
-                top += item.Size.Height;
-            }
-            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
             this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
             this.ClientSize = new System.Drawing.Size(1061, 648);
