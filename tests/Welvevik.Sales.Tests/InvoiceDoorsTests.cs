@@ -154,7 +154,10 @@ namespace Welvevik.Sales.Tests
                 quicks.Close();
                 var desks = Open(new SpeedInvoiceDList(false));
                 Focus(desks, "SpeedInvoiceId", desk.ToString());
-                Click<SpeedInvoiceD_PreviewReport>(desks, "چاپ فاکتور مشتری", f => { got.Add(Get<SpeedInvoiceDATA>(f, "myInvoicePrint").SpeedInvoiceId); f.Close(); });
+                // the customer print asks the kind of print: the receipt printer's preview, or the formal layouts
+                Action<int> customer = type => Click<QuestionFori_RasmiPrintForm>(desks, "چاپ فاکتور مشتری", q => { Get<RadioGroup>(q, "radioGroup_PrintType").SelectedIndex = type; Get<SimpleButton>(q, "simpleButton_Taeed").PerformClick(); });
+                Dialog<SpeedInvoiceD_PreviewReport>(() => customer(0), f => { got.Add(Get<SpeedInvoiceDATA>(f, "myInvoicePrint").SpeedInvoiceId); f.Close(); });
+                Dialog<SpeedInvoiceDRasmi_stiUserReportForm>(() => customer(1), f => { got.Add(Get<string>(f, "reportKey")); f.Close(); });
                 // a new layout is asked for its name under the print's key, from the button in the screen's caption bar
                 Click<SpeedInvoiceDRasmi_stiUserReportForm>(desks, "طراحی فاکتور مشتری رسمی", f =>
                 {
@@ -170,7 +173,7 @@ namespace Welvevik.Sales.Tests
                 Click<InvoiceR2Form>(rest, "فاکتور جدید در فرم دوم رستوران", f => { got.Add(f.Text); f.Close(); });
                 db.Answer = DialogResult.OK;
                 rest.Close();
-                Assert.Equal(new object[] { consignment, 'A', consignment, 2, quick, quick, 2, "ثبت فاکتور فروش فوری", back, desk, "InvoiceDRasmi", restaurant, 2, "ثبت فاکتور رستوران" }, got);
+                Assert.Equal(new object[] { consignment, 'A', consignment, 2, quick, quick, 2, "ثبت فاکتور فروش فوری", back, desk, "InvoiceDRasmi", "InvoiceDRasmi", restaurant, 2, "ثبت فاکتور رستوران" }, got);
             }
             finally { Clean(); }
         }

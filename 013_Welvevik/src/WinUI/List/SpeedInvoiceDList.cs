@@ -19,7 +19,7 @@ namespace Welvevik.WinUI.List;
 /// New opens an empty restaurant invoice form and Edit the focused invoice in it; the form saves
 /// the invoice itself, and the list reloads when it closes. Other offers the cashier's save of his sales
 /// (SaveSeparateByDateForm), which the till approval then posts. Print, beside the grid's print button, prints the
-/// focused invoice for its customer and lays out its official print.
+/// focused invoice for its customer (on the receipt printer, or the formal layouts, as the user chooses) and lays out its official print.
 /// </summary>
 public partial class SpeedInvoiceDList : MySavedLayoutBaseList
 {
@@ -45,10 +45,14 @@ public partial class SpeedInvoiceDList : MySavedLayoutBaseList
         var print = new BarSubItem(barManager1, "چاپ فاکتور") { Visibility = Allowed(HomePageForm.CurrentUser_Data.PrintSettingRestForiInvoice) };
         ToolBar.AddItem(print);
         var customer = new BarButtonItem(barManager1, "چاپ فاکتور مشتری") { Visibility = Allowed(HomePageForm.CurrentUser_Data.CustomerPrintSettingRestForiInvoice) };
+        // the user chooses the print (QuestionFori_RasmiPrintForm): the receipt printer's, or the formal layouts (under their right)
         customer.ItemClick += (s, e) =>
         {
-            if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
-                new SpeedInvoiceD_PreviewReport(m_SpeedInvoiceDA.GetById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("SpeedInvoiceId")))).ShowDialog();
+            if (!gridView1.IsDataRow(gridView1.FocusedRowHandle)) return;
+            var type = new QuestionFori_RasmiPrintForm();
+            if (type.ShowDialog() != DialogResult.OK) return;
+            if (type._TypeOfPrint == 0) new SpeedInvoiceD_PreviewReport(m_SpeedInvoiceDA.GetById(Convert.ToInt32(gridView1.GetFocusedRowCellValue("SpeedInvoiceId")))).ShowDialog();
+            else if (Allowed(HomePageForm.CurrentUser_Data.CustomerPrintSettingRestRasmiForiInvoice) == BarItemVisibility.Always) new SpeedInvoiceDRasmi_stiUserReportForm("InvoiceDRasmi").ShowDialog();
         };
         print.AddItem(customer);
         var official = new BarButtonItem(barManager1, "طراحی فاکتور مشتری رسمی") { Visibility = Allowed(HomePageForm.CurrentUser_Data.CustomerPrintSettingRestRasmiForiInvoice) };
