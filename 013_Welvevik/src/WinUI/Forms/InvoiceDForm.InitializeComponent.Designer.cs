@@ -15,7 +15,8 @@ namespace Welvevik.WinUI.Forms
 {
     /// <summary>
     /// The restaurant quick sale's designer part and fields, which no piece of the form holds: its
-    /// controls and layout are those of its sibling InvoiceRForm, whose names its code uses; the
+    /// controls and layout are those of its sibling InvoiceRForm, whose names its code uses, with the
+    /// payment side of the quick sale (InvoiceSForm) beside the rows' grid; the
     /// fields its code reads are declared as the sibling forms (InvoiceRForm, InvoiceSForm,
     /// InvoiceMaliForm) declare them.
     /// </summary>
@@ -395,7 +396,6 @@ namespace Welvevik.WinUI.Forms
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Category;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl_Sarbarg;
         private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private System.Drawing.Size MinimumSize;
 
         bool DoPrintOfCustomerPaper;
@@ -453,7 +453,6 @@ namespace Welvevik.WinUI.Forms
             this.layoutControlItem_PardakhteBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_UseBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControl_Mali = new DevExpress.XtraLayout.LayoutControl();
-            this.layoutControl_Mali.Visible = false;
             this.lookUpEdit_CartBank = new LookUpEdit();
             this.lookUpEdit_CartBank.Visible = false;
             this.repositoryItemGridLookUpEdit_Product_AnbarId = new RepositoryItemGridLookUpEdit();
@@ -649,6 +648,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel_TopInvoice});
             this.hideContainerRight.Controls.Add(this.dockPanel_ProductMenu);
             this.hideContainerRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.hideContainerRight.Size = new System.Drawing.Size(20, 807);
             this.dockPanel_ProductMenu.Controls.Add(this.dockPanel2_Container);
             this.dockPanel_ProductMenu.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.dockPanel_ProductMenu.Visibility = DevExpress.XtraBars.Docking.DockVisibility.AutoHide;
@@ -1054,6 +1054,43 @@ namespace Welvevik.WinUI.Forms
             this.checkEdit_BiroonBar.Properties.Caption = "اوتی ( بیرون بر )";
             barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
             bar_MovaghatInvoice.Text = "فاکتورهای موقت";
+            //
+            // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid
+            //
+            this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
+            this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
+            this.layoutControl_Mali.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_TotalPrice) { Text = " جمع ناخالص :", Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_ServiceDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 26), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Service) { Text = "حق سرویس :", Location = new System.Drawing.Point(0, 52), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_AfzoodehDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 78), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Afzoodeh) { Text = "ارزش افزوده  :", Location = new System.Drawing.Point(0, 104), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_DiscountDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 130), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Discount) { Text = "تخفیف :", Location = new System.Drawing.Point(0, 156), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GhabelePardakht) { Text = "جمع خالص :", Location = new System.Drawing.Point(0, 208), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 260), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 286), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 312), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 338), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(0, 374), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehMovaghat) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 518), Size = new System.Drawing.Size(280, 36) }});
+            this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
+            this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
+            this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
+            this.simpleButton_SendToPos.Text = "ارسال به پوز";
+            this.simpleButton_DellOneRow.Text = "حذف یک سطر";
+            this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
+            this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.Controls.Add(this.groupControl_Invoice);
+            this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
+            this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
+            this.ClientSize = new System.Drawing.Size(1061, 648);
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_CallerId, this.panelControl2);
         }
