@@ -67,6 +67,13 @@ namespace Welvevik.Lists.Tests
             // all parties, then the two selected rows
             Assert.Null(Door<Customer_PreviewReport>(list, "barButtonItem_CustomerReport", f => Get<object>(f, "_CustomerIdList")));
             Get<GridView>(list, "gridView1").SelectRow(Column(list, "CustomerCode").IndexOf("7102"));
+            // a right-click on a selected row keeps the rows selected
+            var rows = Get<DataGridView>(Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1"), "Grid");
+            var at = rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().Last(r => r.Selected).Index, false).Location + new System.Drawing.Size(40, 5);
+            Post(rows, 0x204, 2, at);
+            Post(rows, 0x205, 0, at);
+            Pump(300);
+            Assert.Equal(2, Get<GridView>(list, "gridView1").GetSelectedRows().Length);
             var chosen = (System.Collections.Generic.List<int>)Door<Customer_PreviewReport>(list, "barButtonItem_SelectedCustomerReport", f => Get<object>(f, "_CustomerIdList"));
             Assert.Equal(new[] { party, other }, chosen.OrderBy(i => i));
             list.Close();

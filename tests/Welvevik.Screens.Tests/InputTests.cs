@@ -332,7 +332,7 @@ namespace Welvevik.Screens.Tests
             Assert.True(headers, string.Join(" | ", db.Messages));
         }
 
-        /// <summary> screens laid out as their designers put them: a side bar dock left unsized takes no room, a radio group's items stand beside the date each one chooses (right to left), a 19 px "..." button shows its text </summary>
+        /// <summary> screens laid out as their designers put them: a side bar dock left unsized takes no room, a layout screen's header buttons stand whole above its list, a radio group's items stand beside the date each one chooses (right to left), a 19 px "..." button shows its text </summary>
         [Fact]
         public void ScreensShowWhatTheirDesignersPlace()
         {
@@ -357,6 +357,14 @@ namespace Welvevik.Screens.Tests
                     Assert.Equal(group.RectangleToScreen(group.ClientRectangle).Right, items[i].Right);
                     Assert.True(items[i].Left >= dates[i].Right, "item " + i + " " + items[i] + " beside its date " + dates[i]);
                 }
+            }
+
+            using (var form = new Welvevik.WinUI.Forms.StiUserReport.ColMoienTafziliEdgham_stiUserReportForm("ColMoienTafziliEdgham"))
+            {
+                form.Show();
+                Pump(300);
+                var group = Get<GroupControl>(form, "groupControl_UserReport");
+                Assert.All(group.Controls.OfType<Button>(), b => Assert.True(b.Bottom <= Get<GridControl>(form, "gridControl1").Top, b.Text + " above the list"));
             }
 
             using (var form = new AzadsaziSarfaslForm())

@@ -215,6 +215,7 @@ namespace DevExpress.XtraEditors
                 if (rtl) x += w + 2; else x -= 2;
                 headerButtons.Add(b);
             }
+            PerformLayout();
         }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public Locations CaptionLocation { get; set; }
@@ -224,7 +225,7 @@ namespace DevExpress.XtraEditors
         public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         public GroupStyle GroupStyle { get; set; }
         [Browsable(true)] public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }
-        private int CaptionHeight => ShowCaption ? (AppearanceCaption.Font ?? Font).Height + 6 : 0;
+        private int CaptionHeight => ShowCaption ? Math.Max((AppearanceCaption.Font ?? Font).Height + 6, headerButtons.Count > 0 ? headerButtons[0].Bottom + 2 : 0) : 0;
         public override Rectangle DisplayRectangle { get { var r = base.DisplayRectangle; return new Rectangle(r.X, r.Y + CaptionHeight, r.Width, Math.Max(0, r.Height - CaptionHeight)); } }
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -17,6 +18,18 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraGrid
 {
+    /// <summary> the rows' DataGridView: a right-button press on a selected row keeps the selected rows, as the grid does </summary>
+    internal class RowsView : DataGridView
+    {
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int row = HitTest(e.X, e.Y).RowIndex;
+            var keep = e.Button == MouseButtons.Right && row >= 0 && Rows[row].Selected ? new List<DataGridViewRow>(SelectedRows.Cast<DataGridViewRow>()) : null;
+            base.OnMouseDown(e);
+            keep?.ForEach(r => r.Selected = true);
+        }
+    }
+
     /// <summary>The grid: DataSource is read by its MainView; the rows are shown in a DataGridView.</summary>
     public class GridControl : BaseControl
     {
@@ -24,7 +37,7 @@ namespace DevExpress.XtraGrid
         public const int NewItemRowHandle = -2147483647;
         public const int AutoFilterRowHandle = -2147483646;
 
-        internal readonly DataGridView Grid = new DataGridView
+        internal readonly DataGridView Grid = new RowsView
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
