@@ -134,6 +134,8 @@ namespace Welvevik.Sales.Tests
                 mobiles.Close();
                 Assert.Contains(saved, r => r.Contains("," + ids[1] + ",") && r.Contains(",09121110002,"));
                 Assert.Contains(saved, r => r.Contains("," + ids[0] + ",") && r.Contains(",09121110001,"));
+                // the edit of the first writes no blank mobile (none asked for) over its own
+                Assert.DoesNotContain(saved, r => r.EndsWith(",,,"));
 
                 foreach (var item in new[] { "barButtonItem_SpeedInvoiceSEditedList", "barButtonItem_SpeedInvoiceDEditedList" })
                 {

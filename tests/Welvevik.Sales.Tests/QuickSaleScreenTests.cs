@@ -86,6 +86,8 @@ namespace Welvevik.Sales.Tests
             // the list shows the saved invoice once the form has closed
             Assert.Single(Column(list, "TotalPrice"));
             int id = Convert.ToInt32(Scalar("select SpeedInvoiceId from SpeedInvoice"));
+            // no mobile was asked for: the sale keeps no mobile row (SpeedInvoiceMobileForm lists each)
+            Assert.Equal(0, Convert.ToInt32(Scalar("select count(*) from SpeedInvoiceMobile where SpeedInvoiceId = " + id)));
             Press<Form>(list, "barButtonItem_Delete", new Action<Form>[0]);
             Assert.True(0 == Column(list, "TotalPrice").Count, string.Join("\n", db.Messages));
             Assert.Equal(few, Convert.ToDecimal(Scalar("select i.Few from SpeedInvoiceDeletedItem i join SpeedInvoiceDeleted d on d.SpeedInvoiceDeletedId = i.SpeedInvoiceDeletedId where d.SpeedInvoiceId = " + id)));

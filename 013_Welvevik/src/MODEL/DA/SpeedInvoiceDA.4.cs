@@ -349,9 +349,8 @@ namespace Welvevik.MODEL.DA
 
                                 }
 
-                                // An empty mobile skips the insert; a null Mobile would also
-                                // differ from "" and reach the insert.
-                                if (myData.TheSpeedInvoiceMobileDATA.Mobile != "")
+                                // An empty or null mobile (none asked for) skips the insert.
+                                if (!string.IsNullOrEmpty(myData.TheSpeedInvoiceMobileDATA.Mobile))
                                 {
                                     myData.TheSpeedInvoiceMobileDATA.SpeedInvoiceId = myData.SpeedInvoiceId;
                                     int SpeedInvoiceMobileId = TheSpeedInvoiceMobileDA.Insert(myData.TheSpeedInvoiceMobileDATA, TheCom);

@@ -341,9 +341,8 @@ namespace Welvevik.MODEL.DA
                                     myCommandTemp.ExecuteNonQuery();
                                 }
 
-                                // Mobile is compared with "" only. A null Mobile passes this test,
-                                // and TheSpeedInvoiceMobileDATA itself must not be null.
-                                if (myData.TheSpeedInvoiceMobileDATA.Mobile != "")
+                                // A sale with no mobile asked for (Mobile null or "") writes no mobile row.
+                                if (!string.IsNullOrEmpty(myData.TheSpeedInvoiceMobileDATA.Mobile))
                                 {
 
                                     // The mobile row needs the invoice id first. The invoice then
