@@ -24,7 +24,7 @@ namespace Welvevik.Sales.Tests
 
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
-        /// <summary> job: the form opens (its grid binds the row buttons) and a sale paid in cash is saved through its payment dialog </summary>
+        /// <summary> job: the form opens (its grid binds the row buttons) and a sale of two items, each code typed into the grid's new-item row, paid in cash is saved through its payment dialog </summary>
         [Fact]
         public void QuickSaleIsSavedThroughThePaymentDialog()
         {
@@ -33,14 +33,19 @@ namespace Welvevik.Sales.Tests
             int uom = Id("insert into UOM (UOMName) values (N'عدد')");
             int anbar = Id("insert into Anbar (AnbarName) values (N'فروشگاه دوم')");
             int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'نبات', 'S2-1', " + uom + ", " + anbar + ", 700, 1)");
-            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+            int second = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'نخود', 'S2-2', " + uom + ", " + anbar + ", 300, 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10), (" + anbar + ", " + second + ", 10)");
             db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
 
             Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
             {
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
-                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { new TextEdit { EditValue = "S2-1" }, new KeyEventArgs(Keys.Return) });
+                foreach (var code in new[] { "S2-1", "S2-2" })
+                {
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                }
                 Dialog<InvoiceS2MaliForm>(() => Get<SimpleButton>(form, "simpleButton_Continue").PerformClick(), pay =>
                 {
                     Get<SimpleButton>(pay, "simpleButton_MandehToNaghd").PerformClick();
@@ -51,8 +56,8 @@ namespace Welvevik.Sales.Tests
             try
             {
                 string item = " from SpeedInvoiceItem i join SpeedInvoice s on s.SpeedInvoiceId = i.SpeedInvoiceId where s.CustomerId = " + customer;
-                Assert.Equal(product, Convert.ToInt32(Scalar("select ProductId" + item)));
-                Assert.Equal(Convert.ToDecimal(Scalar("select Few" + item)) * 700, Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice where CustomerId = " + customer)));
+                Assert.Equal(product + second, Convert.ToInt32(Scalar("select sum(ProductId)" + item + " having count(*) = 2")));
+                Assert.Equal(Convert.ToDecimal(Scalar("select sum(Few * Price)" + item)), Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice where CustomerId = " + customer)));
             }
             finally
             {

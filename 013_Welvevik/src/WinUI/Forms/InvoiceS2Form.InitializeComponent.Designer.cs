@@ -423,6 +423,7 @@ namespace Welvevik.WinUI.Forms
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gridControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repositoryItemButtonEdit_Minus, this.repositoryItemButtonEdit_Plus, this.repositoryItemButtonEdit_Del });
             this.repositoryItemButtonEdit_Minus.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             this.repositoryItemButtonEdit_Plus.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
