@@ -169,11 +169,12 @@ namespace Welvevik.Sales.Tests
                 var rest = Open(new RestInvoiceList(false));
                 Focus(rest, "InvoiceId", restaurant.ToString());
                 db.Answer = DialogResult.Yes;
-                Click<InvoiceR2Form>(rest, "اصلاح فاکتور در فرم دوم رستوران", f => { got.Add(Get<InvoiceData>(f, "my_InvoiceDATA").InvoiceId); got.Add(Get<GridView>(f, "gridView1").DataRowCount); f.Close(); });
+                // its rows, each with the product name its lookup shows
+                Click<InvoiceR2Form>(rest, "اصلاح فاکتور در فرم دوم رستوران", f => { var v = Get<GridView>(f, "gridView1"); got.Add(Get<InvoiceData>(f, "my_InvoiceDATA").InvoiceId); got.Add(string.Join(",", Enumerable.Range(0, v.DataRowCount).Select(i => v.GetRowCellDisplayText(i, "Product_AnbarId")))); f.Close(); });
                 Click<InvoiceR2Form>(rest, "فاکتور جدید در فرم دوم رستوران", f => { got.Add(f.Text); f.Close(); });
                 db.Answer = DialogResult.OK;
                 rest.Close();
-                Assert.Equal(new object[] { consignment, 'A', consignment, 2, quick, quick, 2, "ثبت فاکتور فروش فوری", back, desk, "InvoiceDRasmi", "InvoiceDRasmi", restaurant, 2, "ثبت فاکتور رستوران" }, got);
+                Assert.Equal(new object[] { consignment, 'A', consignment, 2, quick, quick, 2, "ثبت فاکتور فروش فوری", back, desk, "InvoiceDRasmi", "InvoiceDRasmi", restaurant, "DR-1,DR-2", "ثبت فاکتور رستوران" }, got);
             }
             finally { Clean(); }
         }
