@@ -6,22 +6,11 @@ using Welvevik.MODEL.DTO;
 namespace Welvevik.MODEL.DapperDTO
 {
     /// <summary>
-    /// Written from its callers in the model layer: the members they read and set; the columns are
-    /// those ProductDA.FindProductSearchInInvoiceFDTOByDapper selects (the invoice forms' product lookup shows ProductName).
+    /// Written from its callers in the model layer: the members they read and set; the columns
+    /// ProductDA.FindProductSearchInInvoiceFDTOByDapper selects are the quick-sale search's own (the
+    /// invoice forms' product lookup shows ProductName).
     /// </summary>
-    public class ProductSearchInInvoiceFDapperDTO
+    public class ProductSearchInInvoiceFDapperDTO : ProductSearchInInvoiceSDapperDTO
     {
-        public int Product_AnbarId { get; set; }
-        public int AnbarId { get; set; }
-        public int ProductId { get; set; }
-        public string AnbarName { get; set; }
-        public string ProductMainGroupName { get; set; }
-        public string ProductSubGroupName { get; set; }
-        public string ProductCode { get; set; }
-        public string ProductFanniCode { get; set; }
-        public string ProductName { get; set; }
-        public decimal PurchasePrice { get; set; }
-        public decimal SalePrice { get; set; }
-        public decimal? Exist { get; set; }
     }
 }
