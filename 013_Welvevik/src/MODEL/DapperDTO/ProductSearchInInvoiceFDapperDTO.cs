@@ -6,12 +6,11 @@ using Welvevik.MODEL.DTO;
 namespace Welvevik.MODEL.DapperDTO
 {
     /// <summary>
-    /// Written from its callers in the model layer: the members they read and set.
+    /// Written from its callers in the model layer: the members they read and set; the columns
+    /// ProductDA.FindProductSearchInInvoiceFDTOByDapper selects are the quick-sale search's own (the
+    /// invoice forms' product lookup shows ProductName).
     /// </summary>
-    public class ProductSearchInInvoiceFDapperDTO
+    public class ProductSearchInInvoiceFDapperDTO : ProductSearchInInvoiceSDapperDTO
     {
-        public int Product_AnbarId { get; set; }
-        public int AnbarId { get; set; }
-        public int ProductId { get; set; }
     }
 }
