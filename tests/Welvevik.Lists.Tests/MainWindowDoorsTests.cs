@@ -18,23 +18,6 @@ namespace Welvevik.Lists.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public MainWindowDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
-        /// <summary> the main window's item barButtonItem_<paramref name="name"/> clicked: the window it shows, or, modal, the steps it gets </summary>
-        static Form Door<T>(string name, params Action<T>[] steps) where T : Form
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            // a dialog its steps leave open is closed, so that a refused entry fails the test instead of holding it
-            if (steps.Length > 0) steps = steps.Concat(new Action<T>[] { f => f.Dispose() }).ToArray();
-            using (var home = new HomePageForm()) Dialog(() => Get<BarItem>(home, "barButtonItem_" + name).PerformClick(), steps);
-            return Application.OpenForms.Cast<Form>().SingleOrDefault(f => !before.Contains(f));
-        }
-
-        /// <summary> the column's texts once the screen has loaded its rows </summary>
-        static List<string> Rows(Form f, string column)
-        {
-            for (var until = DateTime.Now.AddSeconds(20); Get<GridView>(f, "gridView1").DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
-            return Column(f, column);
-        }
-
         static void Select(Form f, params string[] codes)
         {
             var view = Get<GridView>(f, "gridView1");
@@ -48,14 +31,6 @@ namespace Welvevik.Lists.Tests
             var ids = new[] { db.Customer(a), db.Customer(b) };
             db.Sql("update Customer set " + set + " where CustomerId in (" + ids[0] + ", " + ids[1] + ")");
             return ids;
-        }
-
-        /// <summary> the first column of the rows a query gives, as text </summary>
-        List<string> Texts(string sql)
-        {
-            var t = new System.Data.DataTable();
-            new System.Data.SqlClient.SqlDataAdapter(sql, db.ConStr).Fill(t);
-            return t.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToList();
         }
 
         [Fact]
@@ -98,7 +73,7 @@ namespace Welvevik.Lists.Tests
             Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
             f.Close();
             db.Answer = DialogResult.OK;
-            Assert.Equal(new[] { "3811 " + vaseteh + " 12 " + masir, "3812 " + vaseteh + " 12 " + masir, "3813 0 0 0" }, Texts("select CustomerCode + ' ' + cast(isnull(VasetehCode, 0) as varchar) + ' ' + cast(cast(isnull(VasetehPorsant, 0) as int) as varchar) + ' ' + cast(isnull(MasirId, 0) as varchar) from Customer where CustomerId in ("
+            Assert.Equal(new[] { "3811 " + vaseteh + " 12 " + masir, "3812 " + vaseteh + " 12 " + masir, "3813 0 0 0" }, db.Texts("select CustomerCode + ' ' + cast(isnull(VasetehCode, 0) as varchar) + ' ' + cast(cast(isnull(VasetehPorsant, 0) as int) as varchar) + ' ' + cast(isnull(MasirId, 0) as varchar) from Customer where CustomerId in ("
                 + ids[0] + ", " + ids[1] + ", " + other + ") order by CustomerCode"));
         }
 
@@ -118,7 +93,7 @@ namespace Welvevik.Lists.Tests
             Get<MemoEdit>(f, "memoEdit_SMSBody").Text = "حراج پاییزه";
             Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
             db.Answer = DialogResult.OK;
-            Assert.Equal(new[] { "09120003821 حراج پاییزه", "09120003822 حراج پاییزه" }, Texts("select Number + ' ' + Message from SMSCenter where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by Number")
+            Assert.Equal(new[] { "09120003821 حراج پاییزه", "09120003822 حراج پاییزه" }, db.Texts("select Number + ' ' + Message from SMSCenter where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by Number")
                 .Select(m => m.Split('\n')[0]));
         }
 
@@ -139,7 +114,7 @@ namespace Welvevik.Lists.Tests
                     Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
                 });
             Assert.Equal(new[] { "علی رضایی", "علی رضایی" }, found);
-            Assert.Equal(new[] { "310000", "320000" }, Texts("select cast(cast(Etebar as int) as varchar) from Customer where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by CustomerCode"));
+            Assert.Equal(new[] { "310000", "320000" }, db.Texts("select cast(cast(Etebar as int) as varchar) from Customer where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by CustomerCode"));
         }
 
         /// <summary> two sub-groups' discounts for the staff added through the list's New </summary>
@@ -160,7 +135,7 @@ namespace Welvevik.Lists.Tests
                 });
             Assert.Contains("شلوار", Rows(list, "ProductSubGroupName"));
             list.Close();
-            Assert.Equal(new[] { "15", "8" }, Texts("select cast(cast(PercentDiscount as int) as varchar) from PersonelDiscount where ProductSubGroupId in (" + subs[0] + ", " + subs[1] + ") order by ProductSubGroupId"));
+            Assert.Equal(new[] { "15", "8" }, db.Texts("select cast(cast(PercentDiscount as int) as varchar) from PersonelDiscount where ProductSubGroupId in (" + subs[0] + ", " + subs[1] + ") order by ProductSubGroupId"));
         }
 
         /// <summary> the ticked residents each debited three months' charge, the charge account credited their sum, in one voucher </summary>
@@ -185,7 +160,7 @@ namespace Welvevik.Lists.Tests
             Dialog<SabtSanadForm>(() => Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(), s => s.Close());
             db.Answer = DialogResult.OK;
             int sanad = db.Number("select SanadId from SanadDetail where Col_Code = '103' and Moien_Code = '9841'");
-            Assert.Equal(new[] { "103 9841 1500000 0", "103 9842 1500000 0", "903  0 3000000" }, Texts("select Col_Code + ' ' + Moien_Code + ' ' + cast(cast(Bed as bigint) as varchar) + ' ' + cast(cast(Bes as bigint) as varchar) from SanadDetail where SanadId = "
+            Assert.Equal(new[] { "103 9841 1500000 0", "103 9842 1500000 0", "903  0 3000000" }, db.Texts("select Col_Code + ' ' + Moien_Code + ' ' + cast(cast(Bed as bigint) as varchar) + ' ' + cast(cast(Bes as bigint) as varchar) from SanadDetail where SanadId = "
                 + sanad + " order by Bes, Moien_Code"));
         }
     }

@@ -106,17 +106,6 @@ namespace Welvevik.Reports.Tests
             (x is GridControl g ? new[] { g.DataSource as DataTable } : x is DataGridView v && !(x.Parent is GridControl) ? new[] { v.DataSource as DataTable } : new DataTable[0])
             .Where(t => t != null).Concat(Tables(x)));
 
-        /// <summary> the screen an item of the main window opens </summary>
-        static Form Door(HomePageForm home, string item)
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var door = Get<BarButtonItem>(home, item);
-            // the kit and rights checks of the window's Load (not run here) would show it to an administrator
-            door.Enabled = true;
-            door.PerformClick();
-            return Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
-        }
-
         /// <summary> each report screen opens from its item and shows our records: the balances, customers, broker's sums, instalments, goods and guests </summary>
         [Fact]
         public void ReportScreensOpenFromTheMainWindowWithTheirRows()

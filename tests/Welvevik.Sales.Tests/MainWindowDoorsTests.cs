@@ -82,16 +82,6 @@ namespace Welvevik.Sales.Tests
                 "\ndelete from SpeedInvoiceMobile" + mine + "\ndelete from SpeedInvoiceItem" + mine + "\ndelete from SpeedInvoice" + mine);
         }
 
-        /// <summary> the screen an item of the main window opens (the item shown as the window's Load, not run here, shows it to an administrator) </summary>
-        static Form Door(HomePageForm home, string item)
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var door = Get<BarButtonItem>(home, item);
-            door.Enabled = true;
-            door.PerformClick();
-            return Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
-        }
-
         /// <summary> a grid's rows as text, once it has them </summary>
         static List<string> Rows(Form form, string grid, int atLeast = 1)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -248,6 +249,49 @@ namespace Welvevik.Screens.Tests
             var all = new List<string>();
             for (int i = 0; i < view.DataRowCount; i++) all.Add(view.GetRowCellDisplayText(i, view.Columns[column]));
             return all;
+        }
+
+        /// <summary> the window's grid once its rows have come (the screens load them after they show) </summary>
+        public static GridView Loaded(Form form)
+        {
+            var view = Get<GridView>(form, "gridView1");
+            for (var until = DateTime.Now.AddSeconds(20); view.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
+            return view;
+        }
+
+        /// <summary> the column's texts once the screen has loaded its rows </summary>
+        public static List<string> Rows(Form f, string column)
+        {
+            Loaded(f);
+            return Column(f, column);
+        }
+
+        /// <summary> the first column of the rows a query gives, as text </summary>
+        public List<string> Texts(string sql)
+        {
+            var t = new System.Data.DataTable();
+            new System.Data.SqlClient.SqlDataAdapter(sql, ConStr).Fill(t);
+            return t.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToList();
+        }
+
+        /// <summary> the main window's item barButtonItem_<paramref name="name"/> clicked: the window it shows, or, modal, the steps it gets </summary>
+        public static Form Door<T>(string name, params Action<T>[] steps) where T : Form
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            // a dialog its steps leave open is closed, so that a refused entry fails the test instead of holding it
+            if (steps.Length > 0) steps = steps.Concat(new Action<T>[] { f => f.Dispose() }).ToArray();
+            using (var home = new HomePageForm()) Dialog(() => Get<BarItem>(home, "barButtonItem_" + name).PerformClick(), steps);
+            return Application.OpenForms.Cast<Form>().SingleOrDefault(f => !before.Contains(f));
+        }
+
+        /// <summary> the screen an item of the main window opens (the item shown, as the window's Load, not run here, shows it to an administrator) </summary>
+        public static Form Door(HomePageForm home, string item)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var door = Get<BarButtonItem>(home, item);
+            door.Enabled = true;
+            door.PerformClick();
+            return Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
         }
     }
 

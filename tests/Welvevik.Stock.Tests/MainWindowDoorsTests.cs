@@ -18,23 +18,6 @@ namespace Welvevik.Stock.Tests
         readonly Welvevik.Screens.Tests.Screens db;
         public MainWindowDoorsTests(Welvevik.Screens.Tests.Screens db) { this.db = db; }
 
-        /// <summary> the window the main window's item barButtonItem_<paramref name="name"/> shows; a modal one gets the steps </summary>
-        static Form Door<T>(string name, params Action<T>[] steps) where T : Form
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            // a dialog its steps leave open is closed, so that a refused entry fails the test instead of holding it
-            if (steps.Length > 0) steps = steps.Concat(new Action<T>[] { f => f.Dispose() }).ToArray();
-            using (var home = new HomePageForm()) Dialog(() => Get<BarItem>(home, "barButtonItem_" + name).PerformClick(), steps);
-            return Application.OpenForms.Cast<Form>().SingleOrDefault(f => !before.Contains(f));
-        }
-
-        /// <summary> the grid's column once its rows are in (the screens load them after they show) </summary>
-        static List<string> Rows(Form f, string column)
-        {
-            for (var until = DateTime.Now.AddSeconds(20); Get<GridView>(f, "gridView1").DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
-            return Column(f, column);
-        }
-
         int Id(string insert) => db.Number(insert + " select scope_identity()");
 
         /// <summary> products <paramref name="tag"/>1 and <paramref name="tag"/>2 (sale 150, purchase 100, stock 5) in groups of their own; their Product_AnbarIds </summary>
@@ -48,13 +31,6 @@ namespace Welvevik.Stock.Tests
                 ids[i] = Id("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + Id("insert into Product (ProductName, ProductCode, Model, UOMId, AnbarId, ProductSubGroupId, SalePrice, PurchasePrice, IsActive) values (N'کالا "
                     + tag + (i + 1) + "', '" + tag + (i + 1) + "', N'" + model + "', " + uom + ", " + anbar + ", " + sub + ", 150, 100, 1)") + ", 5)");
             return ids;
-        }
-
-        List<string> Texts(string sql)
-        {
-            var t = new System.Data.DataTable();
-            new System.Data.SqlClient.SqlDataAdapter(sql, db.ConStr).Fill(t);
-            return t.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToList();
         }
 
         [Fact]
@@ -123,7 +99,7 @@ namespace Welvevik.Stock.Tests
                 Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
             });
             db.Answer = DialogResult.OK;
-            Assert.Equal(new[] { "PR1 165 6 3", "PR2 165 6 3", "PX1 150 0 0" }, Texts("select ProductCode + ' ' + cast(cast(SalePrice as int) as varchar) + ' ' + cast(cast(isnull(Maliat, 0) as int) as varchar) + ' ' + cast(cast(isnull(Avarez, 0) as int) as varchar)"
+            Assert.Equal(new[] { "PR1 165 6 3", "PR2 165 6 3", "PX1 150 0 0" }, db.Texts("select ProductCode + ' ' + cast(cast(SalePrice as int) as varchar) + ' ' + cast(cast(isnull(Maliat, 0) as int) as varchar) + ' ' + cast(cast(isnull(Avarez, 0) as int) as varchar)"
                 + " from Product where ProductCode in ('PR1', 'PR2', 'PX1') order by ProductCode"));
         }
 
@@ -166,7 +142,7 @@ namespace Welvevik.Stock.Tests
             });
             Assert.Equal(new object[] { true, scaled[1], 10, 6, services[0], services[1] }, shown.Select(v => v is decimal d ? (int)d : v));
             // the service items' list has no order: the settings themselves, as the invoice form reads them
-            Assert.Equal(new[] { services[0] + "", services[1] + "" }, Texts("select IntegerValue from Setup1 where Name in ('SefareshChap_ChapKhadamatId', 'SefareshChap_TypeKhadamatId') order by Name"));
+            Assert.Equal(new[] { services[0] + "", services[1] + "" }, db.Texts("select IntegerValue from Setup1 where Name in ('SefareshChap_ChapKhadamatId', 'SefareshChap_TypeKhadamatId') order by Name"));
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
 
@@ -39,13 +38,5 @@ namespace Welvevik.Stock.Tests
         /// <summary> the window the list's item opens, checked and closed </summary>
         public static void Door<T>(Form list, string item, Action<T> check) where T : Form =>
             Modals(() => Get<BarButtonItem>(list, item).PerformClick(), f => { check(Assert.IsType<T>(f)); f.Close(); });
-
-        /// <summary> the window's grid once its rows have come </summary>
-        public static GridView Loaded(Form form)
-        {
-            var view = Get<GridView>(form, "gridView1");
-            for (var until = DateTime.Now.AddSeconds(10); view.DataRowCount == 0 && DateTime.Now < until;) Application.DoEvents();
-            return view;
-        }
     }
 }
