@@ -1,5 +1,5 @@
 -- First-start rows: the administrator, the settings read by name, the default city, and the fixed accounts, warehouse and status rows,
--- the built-in sale-price type and discount scheme, and the SMS template the main window reads.
+-- the built-in sale-price type, discount scheme and kind of stay, and the SMS template the main window reads.
 -- the password 'admin' as UserDA stores it: EncryptionDA.Encrypt("admin", "ENCRYPTION_KEY_PLACEHOLDER")
 INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive]) VALUES (N'admin', N'9rynRgFW9pYN0HUMGD7fzA==', 1, 1)
 GO
@@ -121,6 +121,12 @@ GO
 -- the sale-price type 1, the product's own sale price (CustomersForm asks every party for one; Pro_SellTypeSetPriceForm
 -- prices the others)
 INSERT INTO [dbo].[SellType] ([SellTypeName]) VALUES (N'قیمت فروش')
+GO
+-- the kind of stay 1, at the room's own daily price (the reception offers it first; RoomPazireshPricingForm prices
+-- only the others), so that the first kind a user makes can be priced
+SET IDENTITY_INSERT [dbo].[RoomPazireshType] ON
+INSERT INTO [dbo].[RoomPazireshType] ([RoomPazireshTypeId], [RoomPazireshTypeName]) VALUES (1, N'عادی')
+SET IDENTITY_INSERT [dbo].[RoomPazireshType] OFF
 GO
 -- discount scheme 1, on the invoice's total (the invoice forms apply it; DiscountGroupForm asks for a scheme)
 INSERT INTO [dbo].[DiscountTarh] ([DiscountTarhName], [Description]) VALUES (N'تخفیف روی جمع کل فاکتور', N'')

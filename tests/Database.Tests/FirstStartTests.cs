@@ -2,11 +2,13 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
 using Welvevik.Screens.Tests;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.List;
 using Xunit;
 
 namespace Database.Tests
@@ -150,6 +152,24 @@ namespace Database.Tests
                        anbar + ", " + product + ", 'FS-4', " + uom + ", " + uom + ", 1, " + few + ", 1000, " + few * 1000 + ", " + few * 1000 + " from Invoice");
             Assert.Equal(2m, Convert.ToDecimal(Read("select sum(SumFewForoosh) from ProductGardesh where ProductId = " + product)));
             Assert.Equal(1m, Convert.ToDecimal(Read("select sum(SumFewBarForoosh) from ProductGardesh where ProductId = " + product)));
+        }
+
+        /// <summary> issue 42: the first kind of stay a new company makes (as its list makes one) is priced for a room from the rooms' list </summary>
+        [Fact]
+        public void ANewCompanysFirstKindOfStayIsPriced()
+        {
+            int kind = new RoomPazireshTypeDA().Insert(new RoomPazireshTypeDATA { RoomPazireshTypeName = "مسافر" });
+            db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) select '201', 500000, 2, 0, N'', SarfaslId from Sarfasl where SarfaslCode = '9010001'");
+            var rooms = Screens.Open(new RoomList(false));
+            Screens.Focus(rooms, "RoomNumber", "201");
+            // a refused confirm leaves the form open: it is closed, and the test fails on the price
+            Screens.Dialog<RoomPazireshPricingForm>(() => Screens.Get<BarButtonItem>(rooms, "barButtonItem_PazireshPricing").PerformClick(), f =>
+            {
+                Screens.Get<TextEdit>(f, "textEdit_NewPrice").EditValue = 600000m;
+                Screens.Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            }, f => f.Dispose());
+            rooms.Close();
+            Assert.Equal(600000, db.Number("select sum(Price) from RoomPazireshPricing where RoomNumber = '201' and RoomPazireshTypeId = " + kind));
         }
 
         [Fact]
