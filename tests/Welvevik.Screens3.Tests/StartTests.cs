@@ -296,6 +296,29 @@ namespace Welvevik.Screens3.Tests
             home.Dispose();
         }
 
+        /// <summary>
+        /// issue 42: behind the lock check the start shows the date and time form when the general settings page asks for
+        /// it (answered Cancel here: the clock stays), and not otherwise
+        /// </summary>
+        [Fact]
+        public void TheStartShowsTheDateAndTimeFormWhenTheSettingAsks()
+        {
+            var home = new HomePageForm();
+            var settings = new Welvevik.MODEL.DA.SoftwareSettingDA();
+            Func<bool, bool> shown = on =>
+            {
+                settings.GetBoolByName("ShowDateTimeControlForm");
+                settings.UpdateBool("ShowDateTimeControlForm", on);
+                bool seen = false;
+                Dialog<ShowDateTimeJari_ControlForm>(() => typeof(HomePageForm).GetMethod("ShowDateTimeControlForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(home, null),
+                    form => { seen = true; Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick(); });
+                return seen;
+            };
+            Assert.True(shown(true));
+            Assert.False(shown(false));
+            home.Dispose();
+        }
+
         [Fact]
         public void TheWelcomeTickerShowsEveryMessage()
         {

@@ -122,6 +122,10 @@ namespace Welvevik.WinUI.Forms
                 Application.Exit();
                 BeginInvoke(new MethodInvoker(this.Close));
             }
+            else
+            {
+                ShowDateTimeControlForm();
+            }
 
             #region BarafrashteShodan ehrazHoviat
 
@@ -1224,6 +1228,19 @@ namespace Welvevik.WinUI.Forms
             }
 
             #endregion
+        }
+
+        /// <summary>
+        /// Behind the lock check, when the general settings page asks for it: the date and time form, whose
+        /// date and time set the computer's clock as the page's own button does.
+        /// </summary>
+        void ShowDateTimeControlForm()
+        {
+            if (!m_SoftwareSettingDA.GetBoolByName("ShowDateTimeControlForm"))
+                return;
+            var _ShowDateTimeJari_ControlForm = new ShowDateTimeJari_ControlForm();
+            if (_ShowDateTimeJari_ControlForm.ShowDialog() == DialogResult.OK)
+                UsControl.CommonSetting_UserControl.ChangeDateAndTime(_ShowDateTimeJari_ControlForm.MyDateTime);
         }
     }
 }

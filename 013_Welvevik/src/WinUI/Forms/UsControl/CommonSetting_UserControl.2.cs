@@ -54,9 +54,9 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         /// <summary>
         /// Sets the computer's clock to the given UTC time. Windows refuses it without the right
-        /// to change the system time; the refusal is shown.
+        /// to change the system time; the refusal is shown. The start's date and time form sets it too.
         /// </summary>
-        private void ChangeDateAndTime(DateTime systemDateTime)
+        internal static void ChangeDateAndTime(DateTime systemDateTime)
         {
             SYSTEMTIME st = new SYSTEMTIME();
             st.wYear = (short)systemDateTime.Year;
@@ -69,11 +69,11 @@ namespace Welvevik.WinUI.Forms.UsControl
             try
             {
                 if (!SetSystemTime(ref st))
-                    XtraMessageBox.Show(this, new System.ComponentModel.Win32Exception(System.Runtime.InteropServices.Marshal.GetLastWin32Error()).Message);
+                    XtraMessageBox.Show(new System.ComponentModel.Win32Exception(System.Runtime.InteropServices.Marshal.GetLastWin32Error()).Message);
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show(this, ex.Message);
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
