@@ -20,37 +20,52 @@ namespace Welvevik.Production.Tests
         [Fact]
         public void AnOrderEditedKeepsItsRawMaterials()
         {
-            int customer = db.Customer("SC-1");
+            db.Sql("insert into Banks (BankName) values (N'ملت چاپ')\n" +
+                   "insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Pos_Connected, Col_Code, Moien_Code, Tafzili_Code) select max(BankId), N'مرکزی', '1', 0, 'SC-1', 1, 1, '1', '102', '', '' from Banks");
+            Edited("sc");
+        }
+
+        /// <summary> issue 42: in a company with no card-terminal bank account an order without a card deposit opens for editing with its rows </summary>
+        [Fact]
+        public void AnOrderEditsWithNoCardTerminalAccount()
+        {
+            db.Sql("update BankAccounts set Pos_Connected = 0 where AccountNumber = 'SC-1'");
+            try { Edited("sd"); }
+            finally { db.Sql("update BankAccounts set Pos_Connected = 1 where AccountNumber = 'SC-1'"); }
+        }
+
+        /// <summary> an order of a product made of the raw materials <paramref name="code"/>-1 and -2, made through New, opened with Edit and saved </summary>
+        void Edited(string code)
+        {
+            int customer = db.Customer(code.ToUpper() + "-1");
             int anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار چاپ') select scope_identity()");
             int main = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'مواد چاپ') select scope_identity()");
             int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'کاغذ چاپ', " + main + ") select scope_identity()");
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')\n" +
                    "if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)\n" +
-                   "insert into Banks (BankName) values (N'ملت چاپ')\n" +
-                   "insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Pos_Connected, Col_Code, Moien_Code, Tafzili_Code) select max(BankId), N'مرکزی', '1', 0, 'SC-1', 1, 1, '1', '102', '', '' from Banks\n" +
                    "insert into UOM (UOMName) values (N'برگ چاپ')\n" +
-                   "insert into Product (ProductName, ProductCode, Model, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'چاپ ' + c, c, N'', N'', 0, (select max(UOMId) from UOM), " + anbar + ", " + sub + ", p, 1 from (values ('sc-1', 100), ('sc-2', 250), ('sc-card', 0)) v(c, p)\n" +
-                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode like 'sc-%'");
+                   "insert into Product (ProductName, ProductCode, Model, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'چاپ ' + c, c, N'', N'', 0, (select max(UOMId) from UOM), " + anbar + ", " + sub + ", p, 1 from (values ('" + code + "-1', 100), ('" + code + "-2', 250), ('" + code + "-card', 0)) v(c, p)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode like '" + code + "-%'");
             var list = Open(new SefareshChapList(true));
             db.Answer = DialogResult.Yes;
             Press<SefareshChapForm>(list, "barButtonItem_New", form =>
             {
-                Get<MemoEdit>(form, "memoEdit_Description").EditValue = "sc-کارت ویزیت";
+                Get<MemoEdit>(form, "memoEdit_Description").EditValue = code + "-کارت ویزیت";
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Checked = true;
                 Get<LookUpEdit>(form, "lookUpEdit_Anbar").EditValue = anbar;
                 Get<LookUpEdit>(form, "lookUpEdit_MainGroup").EditValue = main;
                 Get<LookUpEdit>(form, "lookUpEdit_SubGroup").EditValue = sub;
-                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = db.Number("select ProductId from Product where ProductCode = 'sc-card'");
-                foreach (string code in new[] { "sc-1", "sc-2" })
-                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = db.Number("select ProductId from Product where ProductCode = '" + code + "-card'");
+                foreach (string raw in new[] { code + "-1", code + "-2" })
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = raw }, new KeyEventArgs(Keys.Return) });
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 form.Close();
             });
-            string lines = "select count(*) from Invoice_TolidItem i join SefareshChap s on s.Invoice_TolidId = i.Invoice_TolidId where s.Description = N'sc-کارت ویزیت'";
+            string lines = "select count(*) from Invoice_TolidItem i join SefareshChap s on s.Invoice_TolidId = i.Invoice_TolidId where s.Description = N'" + code + "-کارت ویزیت'";
             Assert.True(db.Number(lines) == 2, string.Join("\n", db.Messages));
             db.Messages.Clear();
-            Focus(list, "Description", "sc-کارت ویزیت");
+            Focus(list, "Description", code + "-کارت ویزیت");
             int shown = 0;
             Press<SefareshChapForm>(list, "barButtonItem_Edit", form =>
             {

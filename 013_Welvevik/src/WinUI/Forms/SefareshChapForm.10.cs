@@ -167,13 +167,13 @@ namespace Welvevik.WinUI.Forms
             lookUpEdit_CartAccount.Properties.ValueMember = "AccountId";
 
             // The card account is restored only when a card deposit exists. Otherwise it defaults
-            // to the first POS-connected account, so with a zero deposit any stored account id is
+            // to the first POS-connected account, if there is one, so with a zero deposit any stored account id is
             // ignored.
             if (_mySefareshChapData.BeyanehCart > 0)
             {
                 lookUpEdit_CartAccount.EditValue = _mySefareshChapData.BeyanehCartAccountId;
             }
-            else
+            else if (myAllBankAccountData.Tables["BankAccounts"].Rows.Count > 0)
             {
                 lookUpEdit_CartAccount.EditValue = myAllBankAccountData.Tables["BankAccounts"].Rows[0]["AccountId"];
             }
