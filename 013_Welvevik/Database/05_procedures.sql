@@ -1066,7 +1066,7 @@ CREATE PROCEDURE [dbo].[InsertToProductCode]
     @OriginalProductCode nvarchar(100) = NULL
 AS
 BEGIN
-    INSERT INTO [dbo].[ProductCode] ([ProductCode], [AnbarId], [ProductId], [OriginalProductCode])
+    INSERT INTO [dbo].[ProductCodes] ([ProductCode], [AnbarId], [ProductId], [OriginalProductCode])
     VALUES (@ProductCode, @AnbarId, @ProductId, @OriginalProductCode)
 END
 GO

@@ -79,13 +79,19 @@ namespace Welvevik.Lists.Tests
             list.Close();
         }
 
-        /// <summary> the opening balance goes into the opening voucher on the party's debtor account, then moves with it to the creditor account </summary>
-        [Fact]
-        public void OpeningBalanceIsPostedAndFollowsTheAccountCode()
+        /// <summary> the year's two opening vouchers, the first permanent (yesterday): the vouchers after it may be posted </summary>
+        void OpeningVouchers()
         {
             foreach (int id in new[] { 1, 2 })
                 db.Sql("if not exists (select * from Sanad where SanadId = " + id + ") begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SanadType, SanadTime) values ("
                     + id + ", 1, '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, " + id + ", 1, N'سند افتتاحیه', " + (2 - id) + ", 0, '08:00:00'); set identity_insert Sanad off end");
+        }
+
+        /// <summary> the opening balance goes into the opening voucher on the party's debtor account, then moves with it to the creditor account </summary>
+        [Fact]
+        public void OpeningBalanceIsPostedAndFollowsTheAccountCode()
+        {
+            OpeningVouchers();
             int party = Party("7201", "کیوان", "7201", creditor: true);
             var list = Open(new CustomersList(false, true));
             Focus(list, "CustomerCode", "7201");
@@ -106,6 +112,40 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(500000, line("401"));
             Assert.Equal(0, db.Number("select count(*) from Customer where CustomerId = " + party + " and Col_Code_Bed <> ''"));
             list.Close();
+        }
+
+        /// <summary> the account code's conversion is offered only where parties hold both codes; a party converted there still sells </summary>
+        [Fact]
+        public void CodeConversionIsOfferedUnderItsSettingAndTheConvertedPartySells()
+        {
+            var settings = new SoftwareSettingDA();
+            settings.GetBoolByName("UseBedBesForCustomer");
+            Func<bool, CustomersList> list = on => { settings.UpdateBool("UseBedBesForCustomer", on); return Open(new CustomersList(false, true)); };
+            try
+            {
+                var off = list(false);
+                Assert.Equal(BarItemVisibility.Never, Get<BarItem>(off, "barButtonItem_ChangeHesabdariCode").Visibility);
+                off.Close();
+                int party = Party("8201", "ساره", "8201", creditor: true);
+                var on = list(true);
+                Assert.Equal(BarItemVisibility.Always, Get<BarItem>(on, "barButtonItem_ChangeHesabdariCode").Visibility);
+                Focus(on, "CustomerCode", "8201");
+                db.Answer = DialogResult.Yes;
+                Dialog<CustomerChangeHesandariCodeForm>(() => Click(on, "barButtonItem_ChangeHesabdariCode"), f => Get<SimpleButton>(f, "simpleButton_BedToBes").PerformClick());
+                db.Answer = DialogResult.OK;
+                on.Close();
+                // a sale on account: its voucher goes on the creditor code left
+                OpeningVouchers();
+                int uom = db.Number("insert into UOM (UOMName) values (N'عدد') select scope_identity()"), anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار 82') select scope_identity()");
+                int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, SarfaslIdForForosh) values (N'کالای 82', '82', " + uom + ", " + anbar + ", 1000, 1, "
+                    + db.Number("select SarfaslId from Sarfasl where SarfaslCode = '9010001'") + ") select scope_identity()");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10)");
+                var sale = new InvoiceData { CustomerId = party, UserId = 1, StatusId = 1, InvoiceType = 'F', InvoiceNumber = 8201, InvoiceDate = DateTime.Today, TasviehDate = DateTime.Today, TimeUser = "10:00:00", FNesieh = 1000, SubTotalPrice = 1000, TotalPrice = 1000, TotalProduct = 1 };
+                sale.InvoiceItem.Add(new InvoiceItemData { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "82", Few = 1, FewInUOM = 1, price = 1000, SubTotalPrice = 1000, TotalPrice = 1000 });
+                Assert.True(new InvoiceDA().Insert(sale) > 0, string.Join("\n", db.Messages));
+                Assert.Equal(1000, db.Number("select sum(Bed) from SanadDetail where Col_Code = '401' and Moien_Code = '8201'"));
+            }
+            finally { settings.UpdateBool("UseBedBesForCustomer", false); }
         }
 
         /// <summary> a staff member's personnel details, and a broker's Saturday routes for the tablet </summary>

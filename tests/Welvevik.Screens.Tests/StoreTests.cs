@@ -1,3 +1,4 @@
+using System.Linq;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -65,6 +66,35 @@ namespace Welvevik.Screens.Tests
             Assert.True(asked, "the taken code is asked about");
             Assert.DoesNotContain("menu-کره", Column(list, "ProductName"));
             db.SavedRound<ProductForm>(list, "ProductName", "textEdit_ProductName", null, "menu-ماست", "menu-پنیر");
+        }
+
+        /// <summary> an other code typed through the product form's «سایر کدها»: listed among the products' other codes and found by the invoices' code lookup </summary>
+        [Fact]
+        public void OtherCodeTypedInTheProductFormIsListedAndFound()
+        {
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'sayer-چای', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'sayer-نوشیدنی') select scope_identity()") + ") select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'sayer-چای', 'sayer-1', N'', N'', N'', 0, "
+                   + db.Number("insert into UOM (UOMName) values (N'sayer-بسته') select scope_identity()") + ", min(AnbarId), " + sub + ", 100, 1 from Anbar\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 0, 0, 0, 0, 0, getdate() from Product where ProductCode = 'sayer-1'");
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            Focus(list, "ProductCode", "sayer-1");
+            Press<ProductForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage_SubCode");
+                var add = Get<DevExpress.XtraEditors.GroupControl>(form, "groupControl_SayerCodeha").Controls.OfType<System.Windows.Forms.Button>().First(b => b.Text == "جدید");
+                Dialog<ProductCodeForm>(add.PerformClick, f =>
+                {
+                    Get<DevExpress.XtraEditors.TextEdit>(f, "textEdit_ProductCode").EditValue = "sayer-2";
+                    Get<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                form.Close();
+            });
+            list.Close();
+            var codes = new ProductCodeInSayerCodesForm();
+            codes.Show();
+            Assert.Contains("sayer-2", Rows(codes, "ProductCodeInSayer"));
+            codes.Close();
+            Assert.Equal(db.Number("select ProductId from Product where ProductCode = 'sayer-1'"), new Welvevik.MODEL.DA.ProductCodeDA().GetByCode("sayer-2")?.ProductId);
         }
     }
 }

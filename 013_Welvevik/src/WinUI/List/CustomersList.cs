@@ -37,6 +37,8 @@ public partial class CustomersList : MySavedLayoutBaseList
         m_CustomerDA = new CustomerDA();
 
         m_SoftwareSettingDA = new SoftwareSettingDA();
+        // the conversion moves a party between its debtor and creditor codes, which it holds both only under this setting (CustomersForm)
+        barButtonItem_ChangeHesabdariCode.Visibility = m_SoftwareSettingDA.GetBoolByName("UseBedBesForCustomer") ? BarItemVisibility.Always : BarItemVisibility.Never;
 
         m_SetupNetDA = new SetupNetDA();
 
