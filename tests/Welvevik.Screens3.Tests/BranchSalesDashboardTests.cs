@@ -26,12 +26,7 @@ namespace Welvevik.Screens3.Tests
         [Fact]
         public void TwoBranchesSalesShowInTheDashboard()
         {
-            string central = global::Welvevik.Tests.Database.Server + "Initial Catalog=CentralVelmeRiaDB;";
-            global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;",
-                "IF DB_ID('CentralVelmeRiaDB') IS NOT NULL DROP DATABASE [CentralVelmeRiaDB]\nGO\nCREATE DATABASE [CentralVelmeRiaDB]");
-            string dir = Path.GetDirectoryName(typeof(BranchSalesDashboardTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik", "Database"))) dir = Path.GetDirectoryName(dir);
-            global::Welvevik.Tests.Database.Run(central, File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "CentralVelmeRiaDB", "02_tables.sql")));
+            string central = Central();
             string today = "'" + DateTime.Today.ToString("yyyy/MM/dd") + "'", periods = ", 3, N'پاییز', 9, N'آذر', 4, N'سه شنبه')";
             const string shamsi = "ShamsiSeasonIndex, ShamsiSeasonName, ShamsiMonthIndex, ShamsiMonthName, ShamsiDayOfWeekIndex, ShamsiDayOfWeekName";
             global::Welvevik.Tests.Database.Run(central, "insert into InvoiceOfBranchOffline (BranchSerial, BranchName, InvoiceId, InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, TotalPrice, " + shamsi + ") values " +
@@ -39,38 +34,13 @@ namespace Welvevik.Screens3.Tests
                 "insert into OldSpeedInvoiceOfBranchOffline (BranchSerial, BranchName, OldSpeedInvoiceId, InvoiceType, StartDate, StartTime, TotalPrice, " + shamsi + ") values " +
                 "(N'9051', N'شعبه داش', 3, N'S', " + today + ", N'09:30:00', 7000" + periods + ", (N'9052', N'شعبه دو', 5, N'S', " + today + ", N'18:45:00', 3000" + periods);
 
-            db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
-                   "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1'), ('BranchOfflineDbPassword', 'sa')\n" +
-                   "delete from Branches where BranchSerial in (N'9051', N'9052')\n" +
+            db.Sql("delete from Branches where BranchSerial in (N'9051', N'9052')\n" +
                    "insert into Branches (BranchSerial, BranchName, IsActive) values (N'9051', N'شعبه داش', 1), (N'9052', N'شعبه دو', 1)");
 
             var home = new HomePageForm();
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            Get<DevExpress.XtraBars.BarButtonItem>(home, "barButtonItem_BranchSalesDashboard").PerformClick();
-            var form = Assert.IsType<BranchSalesDashboardForm>(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
-            var columns = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns");
-            var until = DateTime.Now.AddSeconds(20);
-            while (columns.Properties.Items.Count == 0 && DateTime.Now < until) Application.DoEvents();
-            // the form may fill the picker again as it starts: it is ticked once the form is still
-            until = DateTime.Now.AddSeconds(2);
-            while (DateTime.Now < until) Application.DoEvents();
-            foreach (CheckedListBoxItem item in columns.Properties.Items)
+            var form = Open(home, "9051", "9052");
+            foreach (CheckedListBoxItem item in Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns").Properties.Items)
                 if ((string)item.Value == "BranchName" || (string)item.Value == "TotalPrice") item.CheckState = CheckState.Checked;
-            // the branches ticked in the branch picker's drop-down, then OK
-            var branches = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches");
-            var tick = new Timer { Interval = 200 };
-            tick.Tick += (s, e) =>
-            {
-                var popup = branches.GetPopupEditForm();
-                if (!popup.Visible) return;
-                tick.Stop();
-                foreach (string serial in new[] { "9051", "9052" })
-                    popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf(serial), true);
-                popup.OkButton.PerformClick();
-            };
-            tick.Start();
-            branches.ShowPopup();
-            tick.Dispose();
 
             var rows = Report(form);
             Assert.Equal(new[] { "شعبه داش 123450", "شعبه دو 50000" }, rows.Select(r => r["BranchName"] + " " + Convert.ToDecimal(r["TotalPrice"]).ToString("0")).OrderBy(r => r));
@@ -93,6 +63,89 @@ namespace Welvevik.Screens3.Tests
                 form.Close();
                 home.Dispose();
             }
+        }
+
+        // «دریافت اطلاعات از شعب» of the quick sales (issue 42): two branches' archived quick sales, with the Shamsi date
+        // the archive writes, are copied to the centre and marked taken, and a branch whose database is missing is reported failed
+        [Fact]
+        public void QuickSalesFetchCopiesTwoBranchesAndReportsAFailedOne()
+        {
+            Central();
+            // the second branch's company database, made as the first's (this assembly's) is
+            string other = Welvevik.Screens.Tests.Screens.Name + "Branch", otherConStr = db.ConStr.Replace(Welvevik.Screens.Tests.Screens.Name, other);
+            string shamsi = new Welvevik.MODEL.DA.CommonDA().MiladiToShamsi(DateTime.Today);
+            global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + other + "') IS NOT NULL DROP DATABASE [" + other + "]\nGO\nCREATE DATABASE [" + other + "]");
+            foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
+                global::Welvevik.Tests.Database.Run(otherConStr, File.ReadAllText(Path.Combine(global::Welvevik.Tests.Database.FindSchema(), file)));
+            // a quick sale of one line in each, archived with the Shamsi date OldSpeedInvoiceDA.Insert writes
+            foreach (var (branch, price) in new[] { (db.ConStr, 7100), (otherConStr, 3100) })
+                global::Welvevik.Tests.Database.Run(branch, "insert into Customer (CustomerCode, FullName) values (N'9061', N'مشتری نقدی')\ninsert into Product (ProductCode, ProductName) values (N'9061', N'نان')\n" +
+                    "insert into Product_Anbar (AnbarId, ProductId, Exist) select 1, max(ProductId), 10 from Product\n" +
+                    "insert into OldSpeedInvoice (SpeedInvoiceId, StartDate, StartTime, CustomerId, UserId, InvoiceType, TotalPrice, GetFromMarkaz, ShamsiDate) select 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', N'09:30:00', max(CustomerId), 1, N'S', " + price + ", 0, N'" + shamsi + "' from Customer\n" +
+                    "insert into OldSpeedInvoiceItem (OldSpeedInvoiceId, AnbarId, ProductId, ProductCode, Few, Price, TotalPrice) select max(OldSpeedInvoiceId), 1, (select max(ProductId) from Product), N'9061', 1, " + price + ", " + price + " from OldSpeedInvoice");
+            db.Sql("delete from Branches where BranchSerial like N'906_'\ninsert into Branches (BranchSerial, BranchName, IsActive, BranchIp, WelvevikDbName, DbUserId, DbPassword) values " +
+                   "(N'9061', N'شعبه یک', 1, '127.0.0.1', db_name(), 'sa', 'sa'), (N'9062', N'شعبه دو', 1, '127.0.0.1', N'" + other + "', 'sa', 'sa'), (N'9063', N'شعبه بی پایگاه', 1, '127.0.0.1', N'nosuchbranchdb', 'sa', 'sa')");
+
+            var home = new HomePageForm();
+            var form = Open(home, "9061", "9062", "9063");
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            try
+            {
+                Get<ComboBoxEdit>(form, "comboBoxEdit_InvoiceType").SelectedIndex = 1;
+                Get<SimpleButton>(form, "simpleButton_GetInformationFromBranches").PerformClick();
+                Form alert = null;
+                for (var until = DateTime.Now.AddSeconds(60); alert == null && DateTime.Now < until; Application.DoEvents())
+                    alert = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && (f.Text == "خطا" || f.Text == "اطلاعیه"));
+                Assert.Equal("خطا", alert?.Text);
+                Assert.Equal(2, db.Number("select count(*) from CentralVelmeRiaDB.dbo.OldSpeedInvoiceOfBranchOffline where ShamsiDate = N'" + shamsi + "' and (BranchSerial = N'9061' and TotalPrice = 7100 or BranchSerial = N'9062' and TotalPrice = 3100)"));
+                Assert.Equal(2, db.Number("select count(*) from OldSpeedInvoice where TotalPrice = 7100 and GetFromMarkaz = 1") + db.Number("select count(*) from [" + other + "].dbo.OldSpeedInvoice where GetFromMarkaz = 1"));
+            }
+            finally
+            {
+                form.Close();
+                home.Dispose();
+            }
+        }
+
+        // CentralVelmeRiaDB made anew from its file, on the server the settings name
+        string Central()
+        {
+            string central = global::Welvevik.Tests.Database.Server + "Initial Catalog=CentralVelmeRiaDB;";
+            global::Welvevik.Tests.Database.Run(global::Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;",
+                "IF DB_ID('CentralVelmeRiaDB') IS NOT NULL DROP DATABASE [CentralVelmeRiaDB]\nGO\nCREATE DATABASE [CentralVelmeRiaDB]");
+            global::Welvevik.Tests.Database.Run(central, File.ReadAllText(Path.Combine(global::Welvevik.Tests.Database.FindSchema(), "CentralVelmeRiaDB", "02_tables.sql")));
+            db.Sql("delete from Setup1 where Name in ('BranchOfflineDbServerName', 'BranchOfflineDbPassword')\n" +
+                   "insert into Setup1 (Name, StringValue) values ('BranchOfflineDbServerName', '127.0.0.1'), ('BranchOfflineDbPassword', 'sa')");
+            return central;
+        }
+
+        // the dashboard opened from the main window and, once still, the branches ticked in the branch picker's drop-down, then OK
+        static BranchSalesDashboardForm Open(HomePageForm home, params string[] serials)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Get<DevExpress.XtraBars.BarButtonItem>(home, "barButtonItem_BranchSalesDashboard").PerformClick();
+            var form = Assert.IsType<BranchSalesDashboardForm>(Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f)));
+            var columns = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_SelectedReportColumns");
+            var until = DateTime.Now.AddSeconds(20);
+            while (columns.Properties.Items.Count == 0 && DateTime.Now < until) Application.DoEvents();
+            // the form may fill the picker again as it starts: it is ticked once the form is still
+            until = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < until) Application.DoEvents();
+            var branches = Get<CheckedComboBoxEdit>(form, "checkedComboBoxEdit_Branches");
+            var tick = new Timer { Interval = 200 };
+            tick.Tick += (s, e) =>
+            {
+                var popup = branches.GetPopupEditForm();
+                if (!popup.Visible) return;
+                tick.Stop();
+                foreach (string serial in serials)
+                    popup.CheckedList.SetItemChecked(branches.Properties.Items.Select(i => Convert.ToString(i.Value)).ToList().IndexOf(serial), true);
+                popup.OkButton.PerformClick();
+            };
+            tick.Start();
+            branches.ShowPopup();
+            tick.Dispose();
+            return form;
         }
 
         List<DataRow> Report(Form form)

@@ -101,7 +101,7 @@ CREATE TABLE [dbo].[OldSpeedInvoiceOfBranchOffline] (
     [TotalVazn] decimal(24, 6) NULL,
     [SumFewBox] decimal(24, 6) NULL,
     [Shenaseh_Taeed] int NULL,
-    [ShamsiDate] datetime NULL,
+    [ShamsiDate] nvarchar(400) NULL,
     [ShamsiSeasonIndex] int NULL,
     [ShamsiSeasonName] nvarchar(100) NULL,
     [ShamsiMonthIndex] int NULL,

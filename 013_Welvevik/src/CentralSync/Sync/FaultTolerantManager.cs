@@ -447,8 +447,7 @@ namespace Welvevik.CentralSync.Sync
         }
         /// <summary>
         /// Same steps and progress points as SyncCriteriaAsync for the old-speed invoice tables,
-        /// with Int64 ids. Failures here are logged but never write to _branchesHasError, so after
-        /// this run a failed branch has no entry there at all.
+        /// with Int64 ids; a failed branch is flagged in _branchesHasError as there.
         /// </summary>
         public async Task SyncOldSpeedInvoiceCriteriaAsync(string criteria, int mergeBatchSize = 1000)
         {
@@ -521,6 +520,7 @@ namespace Welvevik.CentralSync.Sync
                         sw.Stop();
                         ErrorLogged?.Invoke(b.BrancheSituation, b.Service.BranchName, ex.Message);
                         BranchProgress?.Invoke(b.BrancheSituation, b.Service.BranchName, 0);
+                        _branchesHasError[b.BrancheSituation] = true;
                     }
                 }
                 catch (OperationCanceledException)
@@ -532,6 +532,7 @@ namespace Welvevik.CentralSync.Sync
                 {
                     sw.Stop();
                     ErrorLogged?.Invoke(b.BrancheSituation, b.Service.BranchName, ex.Message);
+                    _branchesHasError[b.BrancheSituation] = true;
                 }
                 finally
                 {
