@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Welvevik.CentralSync.Sync;
 using Welvevik.WinUI.Forms;
 using Xunit;
@@ -87,6 +92,29 @@ namespace CentralSync.Tests
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
             Assert.Equal(2, Scalar(Central, "select count(*) from InvoiceOfBranchOffline"));
             Assert.Equal(false, Scalar(Branches[0], "select GetFromMarkaz from Invoice where InvoiceId = 2"));
+        }
+
+        // the window's branch status column follows the run (issue 42): a StartSync cancelled as it starts leaves each
+        // of the window's branches queued, touching none of their databases
+        [Fact]
+        public void TheWindowsStatusColumnFollowsTheRun()
+        {
+            XtraMessageBox.Answer = (text, caption, buttons) => DialogResult.OK;
+            var form = new Welvevik.CentralSync.FormMain();
+            T Get<T>(string name) => (T)typeof(Welvevik.CentralSync.FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            form.Show();
+            try
+            {
+                var start = Get<SimpleButton>("simpleButton_StartSync");
+                start.PerformClick();
+                Get<SimpleButton>("simpleButton_CancelSync").PerformClick();
+                for (var until = DateTime.Now.AddSeconds(20); !start.Enabled && DateTime.Now < until;) Application.DoEvents();
+                for (var until = DateTime.Now.AddSeconds(1); DateTime.Now < until;) Application.DoEvents();
+                var rows = Get<DataTable>("_dtBranches").Rows.Cast<DataRow>().ToList();
+                Assert.Equal(3, rows.Count);
+                Assert.All(rows, r => Assert.Equal("[" + r["BranchName"] + "  - " + r["BranchSerial"] + "] در صف انتظار جهت خواندن اطلاعات ...", r["Status"]));
+            }
+            finally { form.Close(); }
         }
     }
 }

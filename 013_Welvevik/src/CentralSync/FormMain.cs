@@ -98,6 +98,11 @@ namespace Welvevik.CentralSync
             }
 
             // رویدادها
+            _manager.StatusChanged += (branchSerial, status) =>
+            {
+                BeginInvoke(new Action(() => UpdateBranchStatus(branchSerial, status)));
+            };
+
             _manager.BranchProgress += (branchSerial, branchName, pct) =>
             {
                 // Manager events are raised off the UI thread, so every handler marshals to the
