@@ -236,11 +236,13 @@ namespace Welvevik.Sales.Tests
             {
                 var list = Open(new PreInvoiceList(false, 'P', ' '));
                 Focus(list, "PreInvoiceId", consignment.ToString());
-                Click<PreInvoiceItemTasviyehForm>(list, "تسویه حساب کالای امانی", f =>
+                Action<Form> taeed = f => Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                // then paid in the payment form
+                Dialog<InvoiceMaliForm>(() => Click<PreInvoiceItemTasviyehForm>(list, "تسویه حساب کالای امانی", f =>
                 {
                     Get<TextEdit>(f, "textEdit_InvoiceNumber").EditValue = 881;
-                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
-                });
+                    taeed(f);
+                }), payment => Dialog<InvoiceAcceptForm>(() => taeed(payment), taeed));
                 list.Close();
                 int id = db.Number("select isnull(max(InvoiceId), 0) from Invoice where PreInvoiceId = " + consignment);
                 Assert.True(id > 0, string.Join("\n", db.Messages));

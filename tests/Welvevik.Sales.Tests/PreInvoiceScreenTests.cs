@@ -1,9 +1,13 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -109,6 +113,54 @@ namespace Welvevik.Sales.Tests
             Assert.True(db.Messages.Contains("عملیات اصلاح با موفقیت انجام شد "), string.Join("\n", db.Messages));
             Assert.Equal(2, Convert.ToInt32(Scalar("select count(*) from PreInvoiceItem")));
             list.Close();
+        }
+
+        /// <summary>
+        /// a given consignment of two items settled from its list's Other menu: the sale is paid in the payment form (on credit,
+        /// as the form offers it, so the day's totals count it), each product leaves the stock once (at the consignment),
+        /// and the settled consignment is not offered again
+        /// </summary>
+        [Fact]
+        public void GivenConsignmentIsSettledOnceThroughThePaymentForm()
+        {
+            int party = db.Customer("C-PA");
+            db.Sql("update Customer set Col_Code_Bed = '103', Moien_Code_Bed = '87', Tafzili_Code_Bed = '0001' where CustomerId = " + party);
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'علی رضایی', '103870001', '103', '87', '0001')");
+            int sale = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش امانی', '40187', '401', '87', '')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار امانی')"), uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'امانی', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'امانی')") + ")");
+            var pre = new PreInvoiceDATA { CustomerId = party, UserId = 1, StatusId = 1, PreInvoiceType = 'A', PreInvoiceNumber = 1, PreInvoiceDate = DateTime.Today, TimeUser = "10:00:00", Description = "", SubTotalPrice = 5000, TotalPrice = 5000, TotalProduct = 2 };
+            var products = new[] { 2, 3 }.Select(few =>
+            {
+                int product = Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, Model, SalePrice, IsActive, SarfaslIdForForosh) values (N'امانی', 'PA-" + few + "', " + uom + ", " + anbar + ", " + group + ", '', 1000, 1, " + sale + ")");
+                db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist) values (" + anbar + ", " + product + ", 10, 10)");
+                pre.ThePreInvoiceItem.Add(new PreInvoiceItemDATA { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "PA-" + few, Few = few, FewInUOM = 1, Price = 1000, SubTotalPrice = few * 1000, TotalPrice = few * 1000, Description = "", MaxReturnDate = DateTime.Today });
+                return product;
+            }).ToList();
+            int consignment = new PreInvoiceDA().Insert(pre);
+            try
+            {
+                var list = Open(new PreInvoiceList(false, 'P', ' '));
+                var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
+                object shown = grid.DataSource;
+                Action<Form> taeed = f => Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                Action<Action<PreInvoiceItemTasviyehForm>> settle = step =>
+                {
+                    Focus(list, "PreInvoiceId", consignment.ToString());
+                    Dialog(Get<BarManager>(list, "barManager1").Items.Cast<BarItem>().Single(i => i.Caption == "تسویه حساب کالای امانی").PerformClick, step);
+                };
+                Dialog<InvoiceMaliForm>(() => settle(taeed), payment => Dialog<InvoiceAcceptForm>(() => taeed(payment), taeed));
+                for (var until = DateTime.Now.AddSeconds(15); grid.DataSource == shown && DateTime.Now < until;) Application.DoEvents();
+                bool offered = false;
+                settle(f => { offered = true; f.Close(); });
+                list.Close();
+                Assert.Equal(5000m, Convert.ToDecimal(Scalar("select sum(FNaghd + FNesieh) from Invoice where PreInvoiceId = " + consignment)));
+                Assert.Equal(new[] { 8m, 7m }, products.Select(p => Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + p))));
+                Assert.False(offered);
+            }
+            // the other test counts the pre-invoices
+            finally { db.Sql("delete from PreInvoiceItem where PreInvoiceId = " + consignment + "\nGO\ndelete from PreInvoice where PreInvoiceId = " + consignment); }
         }
     }
 }

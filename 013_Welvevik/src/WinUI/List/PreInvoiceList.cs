@@ -131,20 +131,23 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
     }
 
     /// <summary>
-    /// the focused consignment settled: its items become a sale invoice (given, 'A') or a purchase invoice
-    /// (received, 'B') of its party, numbered and dated in PreInvoiceItemTasviyehForm and saved with the pre-invoice's id
+    /// the focused consignment settled: its items with a quantity left become a sale invoice (given, 'A') or a purchase
+    /// invoice (received, 'B') of its party, numbered and dated in PreInvoiceItemTasviyehForm, paid in the payment form
+    /// (InvoiceMaliForm) and saved with the pre-invoice's id; each item is then settled through PreInvoiceResidDA ('f'
+    /// given, 'k' received), which takes back the stock the consignment moved and leaves the item nothing to settle
     /// </summary>
     private void Settle()
     {
         var pre = m_PreInvoiceDA.GetById(FocusedId());
-        if (pre.PreInvoiceType != 'A' && pre.PreInvoiceType != 'B') return;
+        var items = pre.ThePreInvoiceItem.Where(i => i.Few > 0).ToList();
+        if (pre.PreInvoiceType != 'A' && pre.PreInvoiceType != 'B' || items.Count == 0) return;
         var invoice = new InvoiceData
         {
             InvoiceType = pre.PreInvoiceType == 'A' ? 'F' : 'K', CustomerId = pre.CustomerId, PreInvoiceId = pre.PreInvoiceId, InvoiceDate = DateTime.Today,
             TasviehDate = DateTime.Today, SubTotalPrice = pre.SubTotalPrice, TotalDiscount = pre.TotalDiscount, TotalCharge = pre.TotalCharge,
             TotalPrice = pre.TotalPrice, TotalProduct = pre.TotalProduct, SumMaliatSatri = pre.SumMaliat, SumAvarezSatri = pre.SumAvarez, TotalVazn = pre.TotalVazn
         };
-        foreach (var i in pre.ThePreInvoiceItem)
+        foreach (var i in items)
             invoice.InvoiceItem.Add(new InvoiceItemData
             {
                 AnbarId = i.AnbarId, ProductId = i.ProductId, ProductCode = i.ProductCode, BaseUOMId = i.BaseUOMId, UOMId = i.UOMId, FewInUOM = i.FewInUOM,
@@ -152,8 +155,21 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
                 TotalPrice = i.TotalPrice, Maliat = i.Maliat, Avarez = i.Avarez, Vazn = i.Vazn, AvePurchasePrice = i.AvePurchasePrice
             });
         var form = new PreInvoiceItemTasviyehForm(invoice);
-        if (form.ShowDialog() == DialogResult.OK && new InvoiceDA().Insert(form.myInvoiceData) > 0)
-            XtraMessageBox.Show(this, "ثبت فاکتور با موفقیت انجام شد");
+        if (form.ShowDialog() != DialogResult.OK) return;
+        var payment = new InvoiceMaliForm(form.myInvoiceData, true, false);
+        int invoiceId = payment.ShowDialog() == DialogResult.OK ? new InvoiceDA().Insert(payment.Invoice_Data, payment._IsTasviyehInMarkaz) : 0;
+        if (invoiceId == 0) return;
+        char residType = pre.PreInvoiceType == 'A' ? 'f' : 'k';
+        var residDA = new PreInvoiceResidDA();
+        foreach (var i in items)
+            residDA.Insert(new PreInvoiceResidDATA
+            {
+                CustomerId = pre.CustomerId, ResidType = residType, PreInvoiceItemId = i.PreInvoiceItemId, Few = i.Few, Price = i.Price, InvoiceId = invoiceId,
+                PreInvoiceResidNumber = residDA.MaxPreInvoiceResidNumber(residType), PreInvoiceResidDate = payment.Invoice_Data.InvoiceDate,
+                PreInvoiceResidTime = payment.Invoice_Data.TimeUser, UserId = HomePageForm.CurrentUser_Data.UserId
+            }, residType);
+        XtraMessageBox.Show(this, "ثبت فاکتور با موفقیت انجام شد");
+        RefreshGrid();
     }
 
     #endregion
