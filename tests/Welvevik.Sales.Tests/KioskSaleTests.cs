@@ -60,6 +60,49 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
         void Clean() => db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where Fcart = 90000)\ndelete from SpeedInvoice where Fcart = 90000\n" +
             "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
 
+        /// <summary> issue 42: the exit password set in the kiosk settings lets both kiosks close, another keeps them open </summary>
+        [Fact]
+        public void TheExitPasswordOfTheKioskSettingsClosesTheKiosks()
+        {
+            Kiosk(1);
+            var settings = new Form();
+            var page = new Welvevik.WinUI.Forms.UsControl.KioskSetting_UserControl();
+            settings.Controls.Add(page);
+            settings.Show();
+            Application.DoEvents();
+            Get<CheckEdit>(page, "checkEdit_KioskExitPasswordRequset").Checked = true;
+            Get<TextEdit>(page, "textEdit_KioskExitPassword").Text = "4242";
+            settings.Close();
+            try
+            {
+                foreach (var kiosk in new Form[] { new InvoiceSKioskForm(), new KioskS_Form() })
+                {
+                    kiosk.Show();
+                    Application.DoEvents();
+                    foreach (var typed in new[] { "424", "4242" })
+                    {
+                        db.Messages.Clear();
+                        db.Answer = DialogResult.Yes;
+                        Dialog<KioskExitPasswordForm>(kiosk.Close, f =>
+                        {
+                            // a close asked again (Mono's exit after an error in the close) is refused
+                            db.Answer = DialogResult.No;
+                            Get<TextEdit>(f, "textEdit_KioskExitPassword").EditValue = typed;
+                            Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                        });
+                        Assert.Equal(typed == "4242", kiosk.IsDisposed);
+                        Assert.Equal(typed == "424", db.Messages.Contains("کلمه عبور صحیح نمی باشد"));
+                    }
+                }
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                new Welvevik.MODEL.DA.SoftwareSettingDA().UpdateBool("KioskExitPasswordRequset", false);
+                Clean();
+            }
+        }
+
         [Fact]
         public void TheKiosksRefuseToSellWithoutTheirSettings()
         {

@@ -113,5 +113,65 @@ namespace Welvevik.Screens3.Tests
             form.Close();
             Assert.Contains(new UserDA().FindDTO(" where IsActive = 1 "), u => u.UserName == "فروشنده" && u.UserPassword == "123");
         }
+
+        /// <summary> the settings window as the menu opens it for a supervisor, on its security page </summary>
+        static (Form, Control) SecurityPage()
+        {
+            var settings = new SoftWareSettingForm();
+            settings.Show();
+            Application.DoEvents();
+            var tree = Get<TreeView>(settings, "treeView1");
+            tree.SelectedNode = tree.Nodes["NodeSecurity"];
+            return (settings, Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls[0]);
+        }
+
+        /// <summary> issue 42: the security page's passwords are saved under the key its Load reads them with, so the settings window opens again </summary>
+        [Fact]
+        public void TheSettingsWindowOpensAgainAfterTheSecurityPageIsSaved()
+        {
+            var (settings, page) = SecurityPage();
+            Get<TextEdit>(page, "textEdit_RamsSite").EditValue = "site-42";
+            Get<TextEdit>(page, "textEdit_EmailPassword").Text = "mail-42";
+            Get<TextEdit>(page, "textEdit_SecurityForDelRow").Text = "del-42";
+            settings.Close();
+            (settings, page) = SecurityPage();
+            Assert.Equal("site-42", Convert.ToString(Get<TextEdit>(page, "textEdit_RamsSite").EditValue));
+            Assert.Equal("mail-42", Get<TextEdit>(page, "textEdit_EmailPassword").Text);
+            Assert.Equal("del-42", Get<TextEdit>(page, "textEdit_SecurityForDelRow").Text);
+            settings.Close();
+        }
+
+        /// <summary> issue 42: a cost-centre slip's "delete all rows" takes the delete-row password saved on the security page from a user who is no supervisor, and refuses another </summary>
+        [Fact]
+        public void TheDeleteRowPasswordOfTheSecurityPageIsTaken()
+        {
+            var (settings, page) = SecurityPage();
+            Get<CheckEdit>(page, "checkEdit_NotAlowForDelRow").Checked = true;
+            Get<TextEdit>(page, "textEdit_SecurityForDelRow").Text = "del-43";
+            settings.Close();
+            bool supervisor = HomePageForm.CurrentUser_Data.SuperVisor;
+            HomePageForm.CurrentUser_Data.SuperVisor = false;
+            var form = new HavalehMHazinehForm(true);
+            try
+            {
+                form.Show();
+                foreach (var typed in new[] { "del-4", "del-43" })
+                {
+                    db.Messages.Clear();
+                    Dialog<SecurityForDelRowForm>(Get<ToolStripMenuItem>(form, "DellAllRow").PerformClick, f =>
+                    {
+                        Get<TextEdit>(f, "textEdit_Ramz").EditValue = typed;
+                        Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                    });
+                    Assert.Equal(typed == "del-43", db.Messages.Contains("آیا میخواهید همه سطرها حذف شود ؟"));
+                }
+            }
+            finally
+            {
+                HomePageForm.CurrentUser_Data.SuperVisor = supervisor;
+                new SoftwareSettingDA().UpdateBool("NotAlowForDelRow", false);
+                form.Dispose();
+            }
+        }
     }
 }

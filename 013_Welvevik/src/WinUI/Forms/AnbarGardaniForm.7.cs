@@ -34,7 +34,7 @@ namespace Welvevik.WinUI.Forms
                     string myInputRamz = bpSecurityForDelRowForm._Ramz;
                     string _Ramz =
                         EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"),
-                                             "CHANGE_ME_DEL_ROW_KEY");
+                                             "ENCRYPTION_KEY_PLACEHOLDER");
                     if (myInputRamz == _Ramz)
                     {
                         ss = true;

@@ -29,7 +29,7 @@ namespace Welvevik.WinUI.Forms
                     string mRamz = mSecurityForDelRowForm._Ramz;
                     // The stored password is kept encrypted and is compared here with the text the
                     // user typed, case-sensitively.
-                    string SecurityForDelRow = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "DEL_ROW_KEY_PLACEHOLDER");
+                    string SecurityForDelRow = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                     if (mRamz == SecurityForDelRow)
                     {
                         mCheck = true;

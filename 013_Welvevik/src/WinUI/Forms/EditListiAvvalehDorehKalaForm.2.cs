@@ -559,7 +559,7 @@ namespace Welvevik.WinUI.Forms
                 if (_SecurityForDelRowForm.ShowDialog() == DialogResult.OK)
                 {
                     string textRamz = _SecurityForDelRowForm._Ramz;
-                    string storedRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "DECRYPTION_KEY_PLACEHOLDER");
+                    string storedRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
                     if (textRamz == storedRamz)
                     {

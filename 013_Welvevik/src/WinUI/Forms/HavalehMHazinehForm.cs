@@ -497,7 +497,7 @@ namespace Welvevik.WinUI.Forms {
                 if (securityForDelRowForm.ShowDialog() == DialogResult.OK)
                 {
                     string RamzWared = securityForDelRowForm._Ramz;
-                    string Ramz_DB = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "DECRYPTION_KEY_PLACEHOLDER");
+                    string Ramz_DB = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                     if (RamzWared == Ramz_DB)
                     {
                         forDelete = true;

@@ -589,7 +589,7 @@ namespace Welvevik.WinUI.Forms
                 if (myFrm.ShowDialog() == DialogResult.OK)
                 {
                     string txt1 = myFrm._Ramz;
-                    string txt2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "YOUR_ENCRYPTION_KEY");
+                    string txt2 = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                     if (txt1 == txt2)
                     {
                         rslt = true;

@@ -1108,7 +1108,7 @@ namespace Welvevik.WinUI.Forms
                     string _Ramz = FormSecurity._Ramz;
 
                     string _SecurityForDelRow = m_SoftwareSettingDA.GetStringByName("SecurityForDelRow");
-                    string PassDecode = EncryptionDA.Decrypt(_SecurityForDelRow, "YOUR_ENCRYPTION_KEY");
+                    string PassDecode = EncryptionDA.Decrypt(_SecurityForDelRow, "ENCRYPTION_KEY_PLACEHOLDER");
 
                     // Clearing all rows goes ahead only when the entered text equals the decrypted
                     // stored password.

@@ -1195,7 +1195,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     var theRamz = theFormSecurityForDelRow._Ramz;
                     var theCorrectRamz = m_SoftwareSettingDA.GetStringByName("SecurityForDelRow");
-                    var theRealCorrectRamz = EncryptionDA.Decrypt(theCorrectRamz, "YOUR_ENCRYPTION_KEY");
+                    var theRealCorrectRamz = EncryptionDA.Decrypt(theCorrectRamz, "ENCRYPTION_KEY_PLACEHOLDER");
                     // The typed password is compared to the stored setting after decrypting it.
                     if (theRamz == theRealCorrectRamz)
                     {

@@ -294,7 +294,7 @@ namespace Welvevik.WinUI.Forms
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         string _tt = frm._Ramz;
-                        string _yy = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "DECRYPTION_KEY_PLACEHOLDER");
+                        string _yy = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                         if (_tt == _yy)
                         {
                             _Middle = true;

@@ -130,7 +130,7 @@ namespace Welvevik.WinUI.Forms
                     if (FrmSecurityForDelRow.ShowDialog() == DialogResult.OK)
                     {
                         string myTempRamz = FrmSecurityForDelRow._Ramz;
-                        string myPureSavedRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "<ENCRYPTION_KEY_PLACEHOLDER>");
+                        string myPureSavedRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                         if (myTempRamz == myPureSavedRamz)
                         {
                             flag = true;

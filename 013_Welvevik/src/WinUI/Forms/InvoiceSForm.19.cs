@@ -80,7 +80,7 @@ namespace Welvevik.WinUI.Forms
 
                     // The entered password is compared with the decrypted setting value as an
                     // exact, case-sensitive string match.
-                    string StringRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "YOUR_DECRYPTION_KEY");
+                    string StringRamz = EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
                     if (Ramz == StringRamz)
                         CanDelRow = true;

@@ -492,7 +492,7 @@ namespace Welvevik.WinUI.Forms
                             KioskExitPassword = "<DEFAULT_KIOSK_EXIT_PASSWORD>"; // کد رمز پیش فرض
                             m_SoftwareSettingDA.UpdateString("KioskExitPassword", KioskExitPassword);
                         }
-                        if (EncryptionDA.Decrypt(KioskExitPassword, "<KIOSK_EXIT_PASSWORD_KEY>") == kioskExitPasswordForm._KioskExitPassword)
+                        if (EncryptionDA.Decrypt(KioskExitPassword, "ENCRYPTION_KEY_PLACEHOLDER") == kioskExitPasswordForm._KioskExitPassword)
                         {
                             e.Cancel = false;
                         }

@@ -453,7 +453,7 @@ namespace Welvevik.WinUI.Forms
                         // The typed password is compared with the stored setting after it is
                         // decrypted. A wrong entry shows a warning, and a cancelled dialog leaves
                         // permission off.
-                        string realRamz = EncryptionDA.Decrypt(this.m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "<decryption-key>");
+                        string realRamz = EncryptionDA.Decrypt(this.m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                         if (ramzF == realRamz)
                         {
                             CanIDelGridView = true;

@@ -593,7 +593,7 @@ namespace Welvevik.WinUI.Forms
 
                     // The stored value is decrypted and compared as plain text with what was
                     // entered. A cancelled dialog or a wrong password both end without deleting.
-                    string _RamzFromDatabase = Welvevik.MODEL.DA.EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "YOUR_ENCRYPTION_KEY");
+                    string _RamzFromDatabase = Welvevik.MODEL.DA.EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
                     if (_EnteredRamz == _RamzFromDatabase)
                     {

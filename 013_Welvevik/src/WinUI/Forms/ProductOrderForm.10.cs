@@ -358,7 +358,7 @@ namespace Welvevik.WinUI.Forms
                 if (((Form)securityForDelRowForm).ShowDialog() == DialogResult.OK)
                 {
                     var ramz = securityForDelRowForm._Ramz;
-                    var str2 = Welvevik.MODEL.DA.EncryptionDA.Decrypt(this.m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "DECRYPTION_KEY_PLACEHOLDER");
+                    var str2 = Welvevik.MODEL.DA.EncryptionDA.Decrypt(this.m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
                     // The typed password is compared as plain text with the decrypted stored
                     // setting.
                     if (ramz == str2)

@@ -69,7 +69,7 @@ namespace Welvevik.WinUI.Forms
                         string tebatString = m_SoftwareSettingDA.GetStringByName("SecurityForDelRow");
                         // The stored setting is encrypted, so it is decrypted here and compared
                         // with the entered text as plain strings.
-                        string DecryptRamz = EncryptionDA.Decrypt(tebatString, "DEL_ROW_SECRET_KEY");
+                        string DecryptRamz = EncryptionDA.Decrypt(tebatString, "ENCRYPTION_KEY_PLACEHOLDER");
                         if (strPasword == DecryptRamz)
                         {
                             private_bool = true;

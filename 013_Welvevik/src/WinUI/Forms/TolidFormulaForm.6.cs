@@ -242,7 +242,7 @@ private void myDelAllRow()
 
             // The stored password is kept encrypted in the software settings and decrypted for
             // comparison with the entered text.
-            string tmpRamz2 = Cmd.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "YOUR_ENCRYPTION_KEY");
+            string tmpRamz2 = Cmd.Decrypt(m_SoftwareSettingDA.GetStringByName("SecurityForDelRow"), "ENCRYPTION_KEY_PLACEHOLDER");
 
             if (tmpRamz1 == tmpRamz2)
             {

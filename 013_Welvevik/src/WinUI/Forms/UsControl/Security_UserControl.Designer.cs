@@ -109,7 +109,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                             labelControl_WaitMojodi.Update();
                             decimal xMojodi = -1;
                             string xRamZSite =
-                                EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("RamzSite"), "<encryption-key>");
+                                EncryptionDA.Decrypt(m_SoftwareSettingDA.GetStringByName("RamzSite"), "ENCRYPTION_KEY_PLACEHOLDER");
                             try
                             {
                                 string xSMSWebsiteURL = m_SoftwareSettingDA.GetStringByName("SMSWebsiteURL");
@@ -312,7 +312,7 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_EmailPassword_TextChanged(object sender, EventArgs e)
         {
-            Security_Data.EmailPassword = EncryptionDA.Encrypt(textEdit_EmailPassword.Text.Trim(), "<encryption-key>");
+            Security_Data.EmailPassword = EncryptionDA.Encrypt(textEdit_EmailPassword.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER");
             m_SoftwareSettingDA.UpdateString("EmailPassword", Security_Data.EmailPassword);
         }
 
@@ -351,7 +351,7 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_SecurityForDelRow_TextChanged(object sender, EventArgs e)
         {
-            Security_Data.SecurityForDelRow = EncryptionDA.Encrypt(textEdit_SecurityForDelRow.Text.Trim(), "<encryption-key>");
+            Security_Data.SecurityForDelRow = EncryptionDA.Encrypt(textEdit_SecurityForDelRow.Text.Trim(), "ENCRYPTION_KEY_PLACEHOLDER");
             m_SoftwareSettingDA.UpdateString("SecurityForDelRow", Security_Data.SecurityForDelRow);
         }
         private void checkEdit_ShowSecurityForDelRow_CheckedChanged(object sender, EventArgs e)
@@ -535,7 +535,7 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_RamsSite_EditValueChanged(object sender, EventArgs e)
         {
-            Security_Data.RamzSite = EncryptionDA.Encrypt(Convert.ToString(textEdit_RamsSite.EditValue).Trim(), "<encryption-key>");
+            Security_Data.RamzSite = EncryptionDA.Encrypt(Convert.ToString(textEdit_RamsSite.EditValue).Trim(), "ENCRYPTION_KEY_PLACEHOLDER");
             m_SoftwareSettingDA.UpdateString("RamzSite", Security_Data.RamzSite);
         }
 

@@ -364,7 +364,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                         }
                         // The stored value is decrypted and compared with the typed text. Only a
                         // match lets the form close.
-                        if (EncryptionDA.Decrypt(strKioskExitPassword, "YOUR_ENCRYPTION_KEY") == kioskExitPasswordForm._KioskExitPassword)
+                        if (EncryptionDA.Decrypt(strKioskExitPassword, "ENCRYPTION_KEY_PLACEHOLDER") == kioskExitPasswordForm._KioskExitPassword)
                         {
                             // The idle timer is stopped and disposed only when the close goes
                             // ahead, so a cancelled close keeps idle handling running.
