@@ -10,8 +10,8 @@ using static Welvevik.Screens.Tests.Screens;
 namespace Welvevik.Screens3.Tests
 {
     /// <summary>
-    /// the settings pages, each in a window of its own as SoftWareSettingForm shows it in its right panel (the
-    /// settings window itself waits on InvoiceMenu_Product_UserControl), and the cash-back settings of the menu
+    /// the settings pages, each in a window of its own as SoftWareSettingForm shows it in its right panel, the
+    /// settings window itself with its security page, and the cash-back settings of the menu
     /// </summary>
     [Collection("screens")]
     public class SettingsScreenTests
