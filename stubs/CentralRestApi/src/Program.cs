@@ -1,15 +1,17 @@
 // Stand-in for the central REST server (its address is the program's setting VelmeRiaFullRestAPI_Value): an install
 // that is not the main server asks it for a branch's database (BranchesDA.GetSerialConStringFromMarkazByAPI:
 // GET ADDRESS/BranchSerialGetDbSpec?MarkazSerial=...&BranchSerial=...). It answers from the main server's branch
-// records (the Branches table of its company database), building and testing the branch's connection as the main
-// server does (BranchesDA.GetRemoteConnectionStringWithTestConnection): a BranchSerialGetDbSpecDTO {BranchSerial,
+// records (the Branches table of its company database), its connection built and tested by the main server's own
+// BranchesDA (GetBranchConnectionStringAsync, through GetRemoteConnectionStringWithTestConnection): a BranchSerialGetDbSpecDTO {BranchSerial,
 // BranchName, ConnectionString}, the connection "" when the branch's database cannot be opened; 404 for a branch
 // the main server does not hold. It serves one main server, so MarkazSerial is not looked at.
 using System;
-using System.Data.SqlClient;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json;
+using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DTO;
+using Welvevik.WinUI.Forms;
 
 namespace CentralRestApi
 {
@@ -19,7 +21,7 @@ namespace CentralRestApi
         /// server's company database CONNECTION (welvevik1 on this machine's SQL Server when not given) </summary>
         static void Main(string[] args)
         {
-            string markaz = args.Length > 1 ? args[1] : "Data Source=127.0.0.1;Initial Catalog=welvevik1;User Id=sa;Password=sa;";
+            SplashForm.ConStr = args.Length > 1 ? args[1] : "Data Source=127.0.0.1;Initial Catalog=welvevik1;User Id=sa;Password=sa;";
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + (args.Length > 0 ? args[0] : "18091") + "/");
             listener.Start();
@@ -31,7 +33,7 @@ namespace CentralRestApi
                 string answer;
                 try
                 {
-                    answer = context.Request.Url.AbsolutePath.EndsWith("/BranchSerialGetDbSpec") ? DbSpec(markaz, context.Request.QueryString["BranchSerial"]) : null;
+                    answer = context.Request.Url.AbsolutePath.EndsWith("/BranchSerialGetDbSpec") ? DbSpec(context.Request.QueryString["BranchSerial"]) : null;
                     context.Response.StatusCode = answer == null ? 404 : 200;
                 }
                 catch (Exception e)
@@ -46,29 +48,12 @@ namespace CentralRestApi
             }
         }
 
-        /// <summary> the branch's name and tested connection from the main server's record of it; null when it holds none </summary>
-        static string DbSpec(string markaz, string branchSerial)
+        /// <summary> the branch's name and tested connection from the main server's record of it (BranchesDA, as the main
+        /// server builds it); null when it holds none </summary>
+        static string DbSpec(string branchSerial)
         {
-            using (var con = new SqlConnection(markaz))
-            using (var cmd = new SqlCommand("select BranchName, BranchIp, InstanceName, BranchPort, WelvevikDbName, DbUserId, DbPassword from Branches where BranchSerial = @BranchSerial", con))
-            {
-                cmd.Parameters.AddWithValue("@BranchSerial", branchSerial ?? "");
-                con.Open();
-                using (var r = cmd.ExecuteReader())
-                {
-                    if (!r.Read()) return null;
-                    Func<int, string> text = i => r.IsDBNull(i) ? "" : r.GetString(i);
-                    var builder = new SqlConnectionStringBuilder
-                    {
-                        DataSource = text(1) + (text(2) != "" ? @"\" + text(2) : "") + (text(3) != "" ? "," + text(3) : ""),
-                        InitialCatalog = text(4), IntegratedSecurity = false, UserID = text(5), Password = text(6), ConnectTimeout = 15
-                    };
-                    string connection = builder.ConnectionString;
-                    try { using (var branch = new SqlConnection(connection)) branch.Open(); }
-                    catch (Exception) { connection = ""; }
-                    return JsonConvert.SerializeObject(new { BranchSerial = branchSerial, BranchName = text(0), ConnectionString = connection });
-                }
-            }
+            var (name, connection) = new BranchesDA().GetBranchConnectionStringAsync(branchSerial).Result;
+            return name == "" ? null : JsonConvert.SerializeObject(new BranchSerialGetDbSpecDTO { BranchSerial = branchSerial, BranchName = name, ConnectionString = connection });
         }
     }
 }
