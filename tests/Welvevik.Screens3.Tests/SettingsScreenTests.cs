@@ -114,14 +114,14 @@ namespace Welvevik.Screens3.Tests
             Assert.Contains(new UserDA().FindDTO(" where IsActive = 1 "), u => u.UserName == "فروشنده" && u.UserPassword == "123");
         }
 
-        /// <summary> the settings window as the menu opens it for a supervisor, on its security page </summary>
-        static (Form, Control) SecurityPage()
+        /// <summary> the settings window as the menu opens it for a supervisor, on its security page (or another node's) </summary>
+        static (Form, Control) SecurityPage(string node = "NodeSecurity")
         {
             var settings = new SoftWareSettingForm();
             settings.Show();
             Application.DoEvents();
             var tree = Get<TreeView>(settings, "treeView1");
-            tree.SelectedNode = tree.Nodes["NodeSecurity"];
+            tree.SelectedNode = tree.Nodes[node];
             return (settings, Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2.Controls[0]);
         }
 
@@ -139,6 +139,39 @@ namespace Welvevik.Screens3.Tests
             Assert.Equal("mail-42", Get<TextEdit>(page, "textEdit_EmailPassword").Text);
             Assert.Equal("del-42", Get<TextEdit>(page, "textEdit_SecurityForDelRow").Text);
             settings.Close();
+        }
+
+        /// <summary> issue 45: the SMS page's take-away switch is saved and ticked again at the next opening; a take-away quick sale to a party with a mobile then queues its SMS </summary>
+        [Fact]
+        public void TheTakeAwaySmsSwitchOfTheSmsPageQueuesTheSaleSms()
+        {
+            var (settings, page) = SecurityPage("SmsPanel");
+            Get<CheckEdit>(page, "checkEdit_InvoiceOuterSMS").Checked = true;
+            settings.Close();
+            (settings, page) = SecurityPage("SmsPanel");
+            Assert.True(Get<CheckEdit>(page, "checkEdit_InvoiceOuterSMS").Checked);
+            settings.Close();
+            int customer = db.Customer("C-45");
+            db.Sql("update Customer set SellTypeId = 1, OfficeMobile = '09120000045' where CustomerId = " + customer + "\nupdate Setup1 set BooleanValue = 1 where Name = 'SendSMS'\n" +
+                "insert into UOM (UOMName) values (N'عدد')\ninsert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) select N'قند', 'T-45', max(UOMId), 1, 1000, 1 from UOM\n" +
+                "insert into Product_Anbar (AnbarId, ProductId, Exist) select 1, ProductId, 10 from Product where ProductCode = 'T-45'\n" +
+                "insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + System.Net.Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            var sale = new InvoiceSForm();
+            try
+            {
+                sale.Show();
+                Get<LookUpEdit>(sale, "lookUpEdit_Customer").EditValue = customer;
+                sale.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(sale, new object[] { new TextEdit { EditValue = "T-45" }, new KeyEventArgs(Keys.Return) });
+                Get<CheckEdit>(sale, "checkEdit_BiroonBar").Checked = true;
+                Get<SimpleButton>(sale, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(sale, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                Assert.Equal(1, db.Number("select count(*) from SMSCenter where Number = '09120000045' and CustomerId = " + customer));
+            }
+            finally
+            {
+                sale.Dispose();
+                db.Sql("update Setup1 set BooleanValue = 0 where Name in ('SendSMS', 'InvoiceOuterSMS')\ndelete from MyPcDefault where Name = 'DontShowSearchProduct'");
+            }
         }
 
         /// <summary> issue 42: a cost-centre slip's "delete all rows" takes the delete-row password saved on the security page from a user who is no supervisor, and refuses another </summary>
