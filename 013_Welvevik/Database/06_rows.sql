@@ -15,6 +15,8 @@ INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('MyName', N'شرکت 
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('MyDefaultSave', 'C:\MyBak')
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('WelvevikSerial', '')
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('TimeOfSendBirthdayMessage', '')
+-- the kiosks' exit password as the kiosk settings page stores an emptied box: EncryptionDA.Encrypt("", "ENCRYPTION_KEY_PLACEHOLDER")
+INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('KioskExitPassword', 'grjLHYCEBPeEDbb60kJScg==')
 INSERT INTO [dbo].[Setup1] ([Name], [BigStringValue]) VALUES ('FileLinkOfBirthday', '')
 INSERT INTO [dbo].[Setup1] ([Name], [BooleanValue]) VALUES ('EncryptThisDateINT', 0)
 INSERT INTO [dbo].[Setup1] ([Name], [BooleanValue]) VALUES ('SendSMS', 0)

@@ -60,7 +60,10 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
         void Clean() => db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where Fcart = 90000)\ndelete from SpeedInvoice where Fcart = 90000\n" +
             "delete from MyPcDefault where Name = 'KioskConnectedPosId'\ndelete from Setup1 where Name in ('IsDefaultCustIdForFac', 'DefaultCustIdForFac')\ndelete from PcCategory\ndelete from PCShenaseh where Shenaseh = 7");
 
-        /// <summary> issue 42: the exit password set in the kiosk settings lets both kiosks close, another keeps them open </summary>
+        /// <summary>
+        /// issue 42: the exit password set in the kiosk settings lets both kiosks close, another keeps them open; issue 45: on a
+        /// company from the first-start rows the page opens whole, with its defaults
+        /// </summary>
         [Fact]
         public void TheExitPasswordOfTheKioskSettingsClosesTheKiosks()
         {
@@ -70,6 +73,8 @@ insert into Setup1 (Name, BooleanValue, IntegerValue) values ('IsDefaultCustIdFo
             settings.Controls.Add(page);
             settings.Show();
             Application.DoEvents();
+            Assert.Equal(500m, Get<SpinEdit>(page, "spinEdit_KioskInvoiceHeight").Value);
+            Assert.Equal(1m, Get<SpinEdit>(page, "spinEdit_KioskPOSTimeoutTimerByMinute").Value);
             Get<CheckEdit>(page, "checkEdit_KioskExitPasswordRequset").Checked = true;
             Get<TextEdit>(page, "textEdit_KioskExitPassword").Text = "4242";
             settings.Close();
