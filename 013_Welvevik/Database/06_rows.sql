@@ -131,6 +131,10 @@ GO
 -- discount scheme 1, on the invoice's total (the invoice forms apply it; DiscountGroupForm asks for a scheme)
 INSERT INTO [dbo].[DiscountTarh] ([DiscountTarhName], [Description]) VALUES (N'تخفیف روی جمع کل فاکتور', N'')
 GO
+-- the restaurant's one shift: both restaurant invoice forms refuse to save without one and offer the first by name
+-- (InvoiceRForm, InvoiceR2Form); no screen makes one
+INSERT INTO [dbo].[RestShift] ([ShiftName]) VALUES (N'شیفت اصلی')
+GO
 -- the birthday message the main window's timer sends at TimeOfSendBirthdayMessage
 INSERT INTO [dbo].[SMSPooya] ([SMSPooyaKey], [SMSPooyaName], [IsActive], [SMSBody], [CreateByUserId]) VALUES ('BirthdayMessage', N'پیام تبریک تولد', 1, N'[FullName] عزیز، زادروزتان مبارک [FileLink]', 1)
 GO

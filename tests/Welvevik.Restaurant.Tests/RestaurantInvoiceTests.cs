@@ -68,6 +68,46 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary>
+        /// a new company's restaurant invoice from the list's New: its rows' grid and payment side are on the form, a code typed
+        /// into the grid makes its row, and it is saved with the shift of the first-start rows
+        /// </summary>
+        [Fact]
+        public void TypedItemsAreSavedWithTheFirstStartShift()
+        {
+            int customer = Menu();
+            db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + System.Net.Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            string last = "select isnull(max(InvoiceId), 0) from Invoice where InvoiceType = 'R'";
+            int before = Count(last);
+            var list = Open(new RestInvoiceList(false));
+            bool placed = false;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                placed = form.Contains(Get<Control>(form, "gridControl1")) && Get<Control>(form, "textEdit_Naghd").Visible;
+                foreach (var code in new[] { "R-1", "R-1" })
+                {
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                }
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                form.Close();
+            });
+            list.Close();
+            int id = Count(last);
+            // the other test counts the restaurant invoices
+            try
+            {
+                Assert.True(placed);
+                Assert.True(id > before, string.Join("\n", db.Messages));
+                Assert.Equal(Count("select ShiftId from RestShift"), Count("select ShiftId from Invoice where InvoiceId = " + id));
+                Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceId = " + id + " and 2 = (select sum(Few) from InvoiceItem where InvoiceId = " + id + ")"));
+            }
+            finally { if (id > before) new Welvevik.MODEL.DA.InvoiceDA().Delete(id, false); }
+        }
+
+        /// <summary>
         /// the menu of one dish that this computer's invoice forms show (made once: the tests share the database);
         /// the party that buys and sells
         /// </summary>
@@ -78,8 +118,7 @@ namespace Welvevik.Screens.Tests
             customer = db.Customer("C-R1");
             db.Sql("update Customer set SellTypeId = 1, Kharid = 1");
             db.Sql(@"insert into UOM (UOMName) values (N'پرس')
-insert into Anbar (AnbarName) values (N'آشپزخانه')
-insert into RestShift (ShiftName) values (N'ناهار')");
+insert into Anbar (AnbarName) values (N'آشپزخانه')");
             // the year's books are open: their opening voucher is final
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش غذا', '9010009', '901', '0009', '')");

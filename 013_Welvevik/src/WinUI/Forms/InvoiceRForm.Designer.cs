@@ -115,7 +115,6 @@ namespace Welvevik.WinUI.Forms
             this.layoutControlItem_PardakhteBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_UseBon = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControl_Mali = new DevExpress.XtraLayout.LayoutControl();
-            this.layoutControl_Mali.Visible = false;
             this.lookUpEdit_CartBank = new LookUpEdit();
             this.lookUpEdit_CartBank.Visible = false;
             this.repositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
@@ -577,6 +576,7 @@ namespace Welvevik.WinUI.Forms
             this.popupContainerControl_ProductCode.Controls.Add(this.gridControl_PopupContainerEdit_ProductCode);
             this.popupContainerControl_ProductCode.Controls.Add(this.panelControl2);
             this.popupContainerControl_ProductCode.Controls.Add(this.panelControl1);
+            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(597, 247);
             this.gridControl_PopupContainerEdit_ProductCode.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
             this.gridControl_PopupContainerEdit_ProductCode.MenuManager = this.barManager1;
@@ -588,8 +588,10 @@ namespace Welvevik.WinUI.Forms
             this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl2.Size = new System.Drawing.Size(597, 52);
             this.panelControl1.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl1.Size = new System.Drawing.Size(597, 50);
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
@@ -598,6 +600,7 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.OptionsNavigation.AutoFocusNewRow = true;
             this.gridView1.OptionsNavigation.EnterMoveNextColumn = true;
+            this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.hideContainerTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PreInvoiceToInvoice),
@@ -630,6 +633,7 @@ namespace Welvevik.WinUI.Forms
             this.splitContainerControl_ProductMenu.Panel2.Controls.Add(this.xtraTabControl_Sarbarg);
             this.xtraTabControl_Category.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraTabControl_Sarbarg.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Controls.Add(this.groupControl_Invoice);
             this.Controls.Add(this.panelControl_CallerId);
             this.Controls.Add(this.panelControl_BottomInvoice);
             this.Controls.Add(this.dockPanel_TopInvoice);
@@ -638,7 +642,8 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
-            this.Name = "InvoiceR2Form";
+            this.ClientSize = new System.Drawing.Size(1061, 648);
+            this.Name = "InvoiceRForm";
             this.Controls.Add(this.b);
             this.barManager1.Items.Add(this.barButtonItem11);
             this.barManager1.Items.Add(this.barButtonItem13);
@@ -886,6 +891,35 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Customer.Text = "...";
             this.labelControl_Customer.Text = "نام طرف حساب :";
             this.labelControl_InvoiceDescription.Text = "توضیحات :";
+            // layoutControl_Mali: the payment side on the left of the rows' grid, as InvoiceDForm's
+            this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
+            this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
+            this.layoutControl_Mali.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_TotalPrice) { Text = " جمع ناخالص :", Location = new System.Drawing.Point(0, 0), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_ServiceDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 26), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Service) { Text = "حق سرویس :", Location = new System.Drawing.Point(0, 52), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_AfzoodehDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 78), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Afzoodeh) { Text = "ارزش افزوده  :", Location = new System.Drawing.Point(0, 104), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_DiscountDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 130), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Discount) { Text = "تخفیف :", Location = new System.Drawing.Point(0, 156), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GhabelePardakht) { Text = "جمع خالص :", Location = new System.Drawing.Point(0, 208), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 260), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 286), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 312), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 338), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(0, 374), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) }});
+            this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
+            this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
+            this.simpleButton_SendToPos.Text = "ارسال به پوز";
+            this.simpleButton_DellOneRow.Text = "حذف یک سطر";
+            this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
+            this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
+            this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_BottomInvoice, this.panelControl_CallerId, this.panelControl2);
         }
