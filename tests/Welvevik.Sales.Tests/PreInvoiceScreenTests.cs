@@ -115,6 +115,16 @@ namespace Welvevik.Sales.Tests
             list.Close();
         }
 
+        /// <summary> the Other menu's settlement with no row focused (as on an empty list) does nothing </summary>
+        [Fact]
+        public void SettlementWithNoRowFocusedDoesNothing()
+        {
+            var list = Open(new PreInvoiceList(false, 'P', ' '));
+            Get<GridView>(list, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+            Get<BarManager>(list, "barManager1").Items.Cast<BarItem>().Single(i => i.Caption == "تسویه حساب کالای امانی").PerformClick();
+            list.Close();
+        }
+
         /// <summary>
         /// a given consignment of two items settled from its list's Other menu: the sale is paid in the payment form (on credit,
         /// as the form offers it, so the day's totals count it), each product leaves the stock once (at the consignment),

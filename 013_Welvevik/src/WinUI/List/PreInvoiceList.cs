@@ -138,6 +138,7 @@ public partial class PreInvoiceList : MySavedLayoutBaseList
     /// </summary>
     private void Settle()
     {
+        if (FocusedId() == 0) return;
         var pre = m_PreInvoiceDA.GetById(FocusedId());
         var items = pre.ThePreInvoiceItem.Where(i => i.Few > 0).ToList();
         if (pre.PreInvoiceType != 'A' && pre.PreInvoiceType != 'B' || items.Count == 0) return;
