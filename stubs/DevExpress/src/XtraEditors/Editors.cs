@@ -220,6 +220,14 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); Properties.RaiseCheckedChanged(this); CheckedChanged?.Invoke(this, EventArgs.Empty); CheckStateChanged?.Invoke(this, EventArgs.Empty); }
         protected internal override void PropertiesChanged() { Check.Text = Properties.Caption; Check.AutoCheck = !Properties.ReadOnly; base.PropertiesChanged(); }
         public void Toggle() => Checked = !Checked;
+        /// <summary>With Properties.AutoWidth the editor keeps its left and is as wide as its box and caption (text + 4 and the 13 px box, as
+        /// Mono sizes a check box), whatever width the designer or the form's font scaling gives it (stretched by the scaling, the
+        /// security page's right-hand boxes reached past its edge)</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (base.Properties is RepositoryItemCheckEdit p && p.AutoWidth && Inner != null) width = TextRenderer.MeasureText(Check.Text, Check.Font).Width + 17 + Check.Padding.Horizontal;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
     public class ToggleSwitch : CheckEdit
     {
