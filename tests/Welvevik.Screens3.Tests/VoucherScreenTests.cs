@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.MODEL.DA;
+using Welvevik.MODEL.DapperDATA;
 using Welvevik.MODEL.DATA;
 using Welvevik.WinUI.Forms;
 using Xunit;
@@ -74,6 +76,34 @@ namespace Welvevik.Screens3.Tests
             until = DateTime.Now.AddSeconds(20);
             while (view.DataRowCount > 0 && DateTime.Now < until) Application.DoEvents();
             Assert.Equal(2, Convert.ToInt32(Scalar(db.ConStr, "select count(*) from Sanad where MergeSanad_Number = " + merge + " and SanadId in (" + first + "," + second + ")")));
+            form.Close();
+        }
+
+        [Fact]
+        public void VoucherAmountsTypedKeyByKeyAreSavedAsTyped()
+        {
+            db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '2000-01-01', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            var form = new ManualSanadForm();
+            form.Show();
+            foreach (var code in new[] { "1010001", "7010002" })
+                form.GetType().GetMethod("InsertSarfaslIntoGridView", Hidden).Invoke(form, new object[] { new ManualSanadItemGrid_DapperDATA { SarfaslId = db.Number("select SarfaslId from Sarfasl where SarfaslCode = '" + code + "'"),
+                    SarfaslCode = code, Col_Code = code.Substring(0, 3), Moien_Code = code.Substring(3), Tafzili_Code = "", CommentLine = "", TypeLine = "" }, -1 });
+            var view = Get<GridView>(form, "gridView1");
+            var rows = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().First();
+            // each line's amount typed into its cell's open editor, one key at a time (while it stays open)
+            foreach (var (row, field) in new[] { (0, "Bed"), (1, "Bes") })
+            {
+                rows.Focus();
+                rows.CurrentCell = rows[rows.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns[field]).Index, row];
+                rows.BeginEdit(true);
+                var editor = rows.EditingControl;
+                editor.Focus();
+                foreach (char key in "300000") if (!editor.IsDisposed) { Post(editor, 0x102, key, System.Drawing.Point.Empty); Pump(100); }
+            }
+            Dialog<SabtSanadForm>(() => Click(Get<SimpleButton>(form, "simpleButton_Taeed")), s => s.Close());
+            int id = db.Number("select max(SanadId) from SanadDetail");
+            Assert.True(300000m == Convert.ToDecimal(Scalar(db.ConStr, "select sum(Bed) from SanadDetail where Col_Code = '101' and SanadId = " + id)), string.Join("\n", db.Messages));
+            Assert.Equal(300000m, Convert.ToDecimal(Scalar(db.ConStr, "select sum(Bes) from SanadDetail where Col_Code = '701' and SanadId = " + id)));
             form.Close();
         }
     }

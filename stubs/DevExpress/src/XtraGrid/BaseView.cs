@@ -594,7 +594,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
         public void RefreshRow(int rowHandle) { if (IsDataRow(rowHandle)) Source.ResetItem(rowHandle); }
-        public override void RefreshData() { if (Source.DataSource == null || GridControl?.ResolvedSource != Source.DataSource) Bind(); else { Source.ResetBindings(false); UpdateFooter(); } }
+        /// <summary> the rows shown anew; a cell being edited keeps its editor and text: its rows, all still there, are only drawn again from the data </summary>
+        public override void RefreshData() { if (Source.DataSource == null || GridControl?.ResolvedSource != Source.DataSource) Bind(); else { if (Grid?.IsCurrentCellInEditMode == true && Grid.Rows.Count == Source.Count) Grid.Invalidate(); else Source.ResetBindings(false); UpdateFooter(); } }
 
         // ---- selection ----
         public int[] GetSelectedRows()
