@@ -106,6 +106,15 @@ namespace Welvevik.Production.Tests
             Assert.Equal(3m, Exist(anbar, cake));
         }
 
+        /// <summary> the dock panels of the branch order (its product menu) and of the production and print-house forms (their
+        /// cost grids) sit in their forms </summary>
+        [Fact]
+        public void ProductionScreensHoldTheirDockPanels()
+        {
+            foreach (var (form, name) in new (Form, string)[] { (new BranchSefareshForm(), "xtraTabControl_Category"), (new InvoiceTolidFromFormulaForm(), "gridControl_Hazineh"), (new SefareshChapForm(), "gridControl_Hazineh") })
+                using (form) Assert.True(form == Get<Control>(form, name).FindForm(), form.Name + "." + name);
+        }
+
         [Fact]
         public void FormulaWithoutRowsIsRefused()
         {

@@ -353,5 +353,15 @@ namespace Welvevik.Sales.Tests
             }
             finally { Clean(); }
         }
+
+        /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
+        /// scale's gauge) sit in their forms, where their first-commit kin puts them </summary>
+        [Fact]
+        public void QuickSaleAndSaleInvoiceHoldTheControlsTheirCodeReads()
+        {
+            foreach (var (form, names) in new (Form, string[])[] { (new InvoiceDForm(), new[] { "pictureEdit_ProductPicture", "buttonEdit_InvoiceDescription", "gaugeControl_WeigthFromComScale" }), (new InvoiceFForm(false, false), new[] { "buttonEdit_InvoiceDescription" }) })
+                using (form)
+                    foreach (string name in names) Assert.True(form == Get<Control>(form, name).FindForm(), form.Name + "." + name);
+        }
     }
 }

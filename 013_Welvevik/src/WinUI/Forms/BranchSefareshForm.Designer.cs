@@ -288,6 +288,7 @@ namespace Welvevik.WinUI.Forms
             this.stiReport_BranchSefaresh.ReportName = "BranchSefaresh";
             this.stiReport_BranchSefaresh.Dictionary.DataSources.Add(this.stiReportDataSource1);
             this.Controls.Add(this.dockPanel1);
+            this.Controls.Add(this.dockPanel_ProductMenu);
             this.gridControl1.BringToFront();
             this.FormClosed += this.BranchSefareshForm_FormClosed;
             this.FormClosing += this.BranchSefareshForm_FormClosing;

@@ -416,7 +416,6 @@ namespace Welvevik.WinUI.Forms
             this.bar_MovaghatInvoice = new DevExpress.XtraBars.Bar();
             this.simpleButton_ZakhirehMovaghat = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_DiscountCode = new DevExpress.XtraEditors.SimpleButton();
-            this.layoutControlItem_DiscountCode = new DevExpress.XtraLayout.LayoutControlItem();
             this.dockPanel_ComScale = new DevExpress.XtraBars.Docking.DockPanel();
             this.gaugeControl_WeigthFromComScale = new DevExpress.XtraGauges.Win.GaugeControl();
             this.digitalGauge_ComScaleValue = new DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge();
@@ -672,6 +671,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel1_Container.Controls.Add(this.textEdit_Address);
             this.dockPanel1_Container.Controls.Add(this.textEdit_CustomerCode);
             this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Customer);
+            this.dockPanel1_Container.Controls.Add(this.pictureEdit_ProductPicture);
             this.lookUpEdit_Peik.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -1078,15 +1078,23 @@ namespace Welvevik.WinUI.Forms
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehMovaghat) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 518), Size = new System.Drawing.Size(280, 36) }});
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 518), Size = new System.Drawing.Size(280, 36) },
+            this.layoutControlItem_DiscountCode = new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DiscountCode) { Location = new System.Drawing.Point(0, 554), Size = new System.Drawing.Size(280, 36) }});
             this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
             this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
             this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
             this.simpleButton_SendToPos.Text = "ارسال به پوز";
             this.simpleButton_DellOneRow.Text = "حذف یک سطر";
             this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
+            this.simpleButton_DiscountCode.Text = "کد تخفیف";
             this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            this.buttonEdit_InvoiceDescription.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.groupControl_Invoice.Controls.Add(this.buttonEdit_InvoiceDescription);
+            this.dockPanel_ComScale.Controls.Add(this.gaugeControl_WeigthFromComScale);
+            this.dockPanel_ComScale.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
+            this.dockPanel_ComScale.Text = "ترازوی پورت سریال ( COM )";
+            this.Controls.Add(this.dockPanel_ComScale);
             this.Controls.Add(this.groupControl_Invoice);
             this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
             this.Controls.SetChildIndex(this.groupControl_Invoice, 0);

@@ -17,6 +17,7 @@ namespace Welvevik.WinUI.Forms
             lookUpEdit_Vaseteh.QueryPopUp += new System.ComponentModel.CancelEventHandler(lookUpEdit_Vaseteh_QueryPopUp);
             lookUpEdit_Vaseteh.EditValueChanged += new System.EventHandler(lookUpEdit_Vaseteh_EditValueChanged);
             lookUpEdit_Vaseteh.KeyPress += new System.Windows.Forms.KeyPressEventHandler(lookUpEdit_Vaseteh_KeyPress);
+            panelControl_BottomInvoice.Controls.Add(buttonEdit_InvoiceDescription);
             panelControl_BottomInvoice.Controls.Add(labelControl_InvoiceDescription);
             panelControl_BottomInvoice.Dock = System.Windows.Forms.DockStyle.Bottom;
             buttonEdit_InvoiceDescription.MenuManager = barManager1;

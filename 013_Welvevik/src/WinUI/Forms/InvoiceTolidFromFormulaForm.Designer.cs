@@ -183,6 +183,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.panelControl_BottomInvoice);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Top;
             this.Controls.Add(this.panelControl1);
+            this.Controls.Add(this.dockPanel1);
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.barDockControlLeft);

@@ -239,6 +239,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.panelControl_Top);
             this.panelControl_Price.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.Controls.Add(this.panelControl_Price);
+            this.Controls.Add(this.dockPanel_Hazineh);
             this.panelControl_Tolid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.panelControl_Tolid);
             this.popupContainerControl_ProductCode.Visible = false;
