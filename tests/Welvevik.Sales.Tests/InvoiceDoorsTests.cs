@@ -354,6 +354,28 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
+        /// <summary> part of a code typed into the restaurant quick sale's code cell: its popup shows the matches in its grid </summary>
+        [Fact]
+        public void QuickSaleCodePopupShowsTheMatchesOfAPartOfACode()
+        {
+            Party();
+            using (var f = new InvoiceDForm())
+            {
+                f.Show();
+                var view = Get<GridView>(f, "gridView1");
+                view.FocusedColumn = view.Columns["ProductCode"];
+                var cell = new PopupContainerEdit { EditValue = "DR-" };
+                cell.Properties.Assign(Get<DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit>(f, "repositoryItemPopupContainerEdit_ProductCode"));
+                f.GetType().GetMethod("RepositoryItemPopupContainerEdit_ProductCode_KeyDown", Hidden).Invoke(f, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                Pump(1500);
+                // its two matches, the grid whole in the popup
+                var grid = Get<Control>(f, "gridControl_PopupContainerEdit_ProductCode");
+                Assert.Equal(2, grid.Controls.OfType<DataGridView>().First().DisplayedRowCount(false));
+                Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientRectangle);
+                cell.ClosePopup();
+            }
+        }
+
         /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
         /// scale's gauge) sit in their forms, where their first-commit kin puts them </summary>
         [Fact]

@@ -800,6 +800,7 @@ namespace Welvevik.WinUI.Forms
             this.popupContainerControl_ProductCode.Controls.Add(this.gridControl_PopupContainerEdit_ProductCode);
             this.popupContainerControl_ProductCode.Controls.Add(this.panelControl2);
             this.popupContainerControl_ProductCode.Controls.Add(this.panelControl1);
+            this.popupContainerControl_ProductCode.Size = new System.Drawing.Size(597, 247);
             this.gridControl_PopupContainerEdit_ProductCode.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
             this.gridControl_PopupContainerEdit_ProductCode.MenuManager = this.barManager1;
@@ -811,8 +812,10 @@ namespace Welvevik.WinUI.Forms
             this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl2.Size = new System.Drawing.Size(597, 52);
             this.panelControl1.Controls.Add(this.simpleButton_PopupContainerEdit_ProductCode_Taeed);
             this.panelControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelControl1.Size = new System.Drawing.Size(597, 50);
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
@@ -850,7 +853,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
-            this.Name = "InvoiceR2Form";
+            this.Name = "InvoiceDForm";
             this.Controls.Add(this.b);
             this.barManager1.Items.Add(this.barButtonItem_CallerIdReport);
             this.barManager1.Items.Add(this.barButtonItem_ConvertAndroidInvoiceToInvoice);
@@ -1092,6 +1095,8 @@ namespace Welvevik.WinUI.Forms
             this.buttonEdit_InvoiceDescription.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.groupControl_Invoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.dockPanel_ComScale.Controls.Add(this.gaugeControl_WeigthFromComScale);
+            this.gaugeControl_WeigthFromComScale.Gauges.AddRange(new DevExpress.XtraGauges.Base.IGauge[] {
+            this.digitalGauge_ComScaleValue});
             this.dockPanel_ComScale.Dock = DevExpress.XtraBars.Docking.DockingStyle.Bottom;
             this.dockPanel_ComScale.Text = "ترازوی پورت سریال ( COM )";
             this.Controls.Add(this.dockPanel_ComScale);
