@@ -384,6 +384,13 @@ namespace Welvevik.Sales.Tests
             foreach (var (form, names) in new (Form, string[])[] { (new InvoiceDForm(), new[] { "pictureEdit_ProductPicture", "buttonEdit_InvoiceDescription", "gaugeControl_WeigthFromComScale" }), (new InvoiceFForm(false, false), new[] { "buttonEdit_InvoiceDescription" }) })
                 using (form)
                     foreach (string name in names) Assert.True(form == Get<Control>(form, name).FindForm(), form.Name + "." + name);
+            // the sale invoice's description box across its bottom panel, as InvoiceR2Form's
+            using (var sale = new InvoiceFForm(false, false))
+            {
+                var box = Get<Control>(sale, "buttonEdit_InvoiceDescription");
+                Assert.True(box.Width > box.Parent.ClientSize.Width / 2, box.Bounds + " in " + box.Parent.ClientSize);
+            }
         }
+
     }
 }

@@ -20,6 +20,10 @@ namespace Welvevik.WinUI.Forms
             panelControl_BottomInvoice.Controls.Add(buttonEdit_InvoiceDescription);
             panelControl_BottomInvoice.Controls.Add(labelControl_InvoiceDescription);
             panelControl_BottomInvoice.Dock = System.Windows.Forms.DockStyle.Bottom;
+            panelControl_BottomInvoice.Size = new System.Drawing.Size(1041, 34);
+            buttonEdit_InvoiceDescription.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            buttonEdit_InvoiceDescription.Location = new System.Drawing.Point(10, 5);
+            buttonEdit_InvoiceDescription.Size = new System.Drawing.Size(963, 20);
             buttonEdit_InvoiceDescription.MenuManager = barManager1;
             buttonEdit_InvoiceDescription.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
