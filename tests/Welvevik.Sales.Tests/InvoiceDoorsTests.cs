@@ -392,5 +392,19 @@ namespace Welvevik.Sales.Tests
             }
         }
 
+        /// <summary> a saved sale opened for edit from the invoice list shows its rows </summary>
+        [Fact]
+        public void SaleOpenedForEditFromTheListShowsItsRows()
+        {
+            int sale = Invoice('F', "DR-1", "DR-2");
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            Focus(list, "InvoiceId", sale.ToString());
+            int rows = 0;
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceFForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f => { rows = Get<GridView>(f, "gridView1").DataRowCount; f.Close(); });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal(2, rows);
+        }
     }
 }

@@ -307,11 +307,11 @@ public partial class InvoiceList : MySavedLayoutBaseList
             Form form;
             switch (Convert.ToChar(gridView1.GetRowCellValue(focusedRowHandle, "InvoiceType")))
             {
-                case 'F': form = new InvoiceFForm(false, invoice, false); break;
-                case 'K': form = new InvoiceKForm(false, invoice, false); break;
-                case 'X': form = new InvoiceXForm(false, invoice, false); break;
-                case 'Y': form = new InvoiceYForm(false, invoice, false); break;
-                case 'Z': form = new InvoiceZForm(false, invoice); break;
+                case 'F': form = new InvoiceFForm(false, m_InvoiceDA.GetInvoiceFSimpleById(invoiceId), false); break;
+                case 'K': form = new InvoiceKForm(false, m_InvoiceDA.GetInvoiceKSimpleById(invoiceId), false); break;
+                case 'X': form = new InvoiceXForm(false, m_InvoiceDA.GetInvoiceXSimpleById(invoiceId), false); break;
+                case 'Y': form = new InvoiceYForm(false, m_InvoiceDA.GetInvoiceYSimpleById(invoiceId), false); break;
+                case 'Z': form = new InvoiceZForm(false, m_InvoiceDA.GetInvoiceZSimpleById(invoiceId)); break;
                 default: return;
             }
             form.ShowDialog();
