@@ -354,6 +354,28 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
+        /// <summary> part of a code typed into the restaurant quick sale's code cell: its popup shows the matches in its grid </summary>
+        [Fact]
+        public void QuickSaleCodePopupShowsTheMatchesOfAPartOfACode()
+        {
+            Party();
+            using (var f = new InvoiceDForm())
+            {
+                f.Show();
+                var view = Get<GridView>(f, "gridView1");
+                view.FocusedColumn = view.Columns["ProductCode"];
+                var cell = new PopupContainerEdit { EditValue = "DR-" };
+                cell.Properties.Assign(Get<DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit>(f, "repositoryItemPopupContainerEdit_ProductCode"));
+                f.GetType().GetMethod("RepositoryItemPopupContainerEdit_ProductCode_KeyDown", Hidden).Invoke(f, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                Pump(1500);
+                // its two matches, the grid whole in the popup
+                var grid = Get<Control>(f, "gridControl_PopupContainerEdit_ProductCode");
+                Assert.Equal(2, grid.Controls.OfType<DataGridView>().First().DisplayedRowCount(false));
+                Assert.True(grid.Parent.ClientRectangle.Contains(grid.Bounds), grid.Bounds + " in " + grid.Parent.ClientRectangle);
+                cell.ClosePopup();
+            }
+        }
+
         /// <summary> the controls the quick sale's and the sale invoice's code reads (the product picture, the description, the
         /// scale's gauge) sit in their forms, where their first-commit kin puts them </summary>
         [Fact]
@@ -362,6 +384,27 @@ namespace Welvevik.Sales.Tests
             foreach (var (form, names) in new (Form, string[])[] { (new InvoiceDForm(), new[] { "pictureEdit_ProductPicture", "buttonEdit_InvoiceDescription", "gaugeControl_WeigthFromComScale" }), (new InvoiceFForm(false, false), new[] { "buttonEdit_InvoiceDescription" }) })
                 using (form)
                     foreach (string name in names) Assert.True(form == Get<Control>(form, name).FindForm(), form.Name + "." + name);
+            // the sale invoice's description box across its bottom panel, as InvoiceR2Form's
+            using (var sale = new InvoiceFForm(false, false))
+            {
+                var box = Get<Control>(sale, "buttonEdit_InvoiceDescription");
+                Assert.True(box.Width > box.Parent.ClientSize.Width / 2, box.Bounds + " in " + box.Parent.ClientSize);
+            }
+        }
+
+        /// <summary> a saved sale opened for edit from the invoice list shows its rows </summary>
+        [Fact]
+        public void SaleOpenedForEditFromTheListShowsItsRows()
+        {
+            int sale = Invoice('F', "DR-1", "DR-2");
+            var list = Open(new InvoiceList(false, 'F', ' '));
+            Focus(list, "InvoiceId", sale.ToString());
+            int rows = 0;
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceFForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f => { rows = Get<GridView>(f, "gridView1").DataRowCount; f.Close(); });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal(2, rows);
         }
     }
 }
