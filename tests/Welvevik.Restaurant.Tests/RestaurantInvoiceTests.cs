@@ -107,6 +107,34 @@ namespace Welvevik.Screens.Tests
             finally { if (id > before) new Welvevik.MODEL.DA.InvoiceDA().Delete(id, false); }
         }
 
+        /// <summary> a code typed in the new-item row opens the code search popup; Enter in its grid picks the product found </summary>
+        [Fact]
+        public void EnterInTheCodeSearchPopupPicksTheProduct()
+        {
+            Menu();
+            var list = Open(new RestInvoiceList(false));
+            int rows = -1;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                view.FocusedColumn = view.Columns["ProductCode"];
+                var item = Get<DevExpress.XtraEditors.Repository.RepositoryItem>(form, "repositoryItemPopupContainerEdit_ProductCode");
+                var cell = item.CreateEditor();
+                cell.Properties.Assign(item);
+                cell.EditValue = "R-1";
+                form.GetType().GetMethod("RepositoryItemPopupContainerEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                var found = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl_PopupContainerEdit_ProductCode");
+                for (var until = DateTime.Now.AddSeconds(10); found.MainView.DataRowCount == 0 && DateTime.Now < until;) Pump(100);
+                // the key as the found codes' grid gets it
+                typeof(Control).GetMethod("OnKeyDown", Hidden).Invoke(found.Controls.OfType<DataGridView>().First(), new object[] { new KeyEventArgs(Keys.Return) });
+                rows = view.DataRowCount;
+                form.Close();
+            });
+            list.Close();
+            Assert.Equal(1, rows);
+        }
+
         /// <summary>
         /// the menu of one dish that this computer's invoice forms show (made once: the tests share the database);
         /// the party that buys and sells
