@@ -296,6 +296,7 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_PrintBarcodeListi.ItemClick += this.barButtonItem_PrintBarcodeListi_ItemClick;
             this.barButtonItem_PrintBarcode.ItemClick += this.barButtonItem_PrintBarcode_ItemClick;
             this.simpleButton_Attachment.Click += this.simpleButton_Attachment_Click;
+            this.simpleButton_Enseraf.Click += this.simpleButton_Enseraf_Click;
             this.simpleButton_GetLastInvoiceNumber.Click += this.simpleButton_GetLastInvoiceNumber_Click;
             InvoiceDesignerCaptions.Set(this);
             this.barButtonItem_GetProductListFromExcellFile.Caption = "فراخوانی اقلام فاکتور از فایل اکسل";

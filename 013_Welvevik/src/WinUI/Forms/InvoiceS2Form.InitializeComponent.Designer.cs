@@ -565,6 +565,7 @@ namespace Welvevik.WinUI.Forms
             this.stiReport_ForFishPrinting.ReportDataSources.Add(this.stiReportDataSource4);
             this.stiReport_PrintEachRowOfInvoice.ReportDataSources.Add(this.stiReportDataSource5);
             this.stiReport_BarcodeLablePrint.ReportDataSources.Add(this.stiReportDataSource6);
+            this.pictureEdit_ProductPicture.DoubleClick += this.pictureEdit1_DoubleClick;
             this.repositoryItemButtonEdit_Minus.ButtonClick += this.repositoryItemButtonEdit_Minus_ButtonClick;
             this.repositoryItemButtonEdit_Minus.Click += this.repositoryItemButtonEdit_Minus_Click;
             this.repositoryItemButtonEdit_Plus.ButtonClick += this.repositoryItemButtonEdit_Plus_ButtonClick;

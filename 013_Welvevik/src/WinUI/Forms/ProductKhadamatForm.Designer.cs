@@ -647,6 +647,8 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_MasrafkonandehPrice.KeyDown += this.textEdit_MasrafkonandehPrice_KeyDown;
             this.lookUpEdit_ProductAgeGroup.QueryPopUp += this.lookUpEdit_ProductAgeGroup_QueryPopUp;
             this.simpleButton_ProductAgeGroup.Click += this.simpleButton_ProductAgeGroup_Click;
+            this.simpleButton_Taeed.Click += this.simpleButton_Taeed_Click;
+            this.simpleButton_Enseraf.Click += this.simpleButton_Enseraf_Click;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(780, 700);
             this.Name = "ProductKhadamatForm";
