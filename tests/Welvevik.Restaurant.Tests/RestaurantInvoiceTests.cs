@@ -46,7 +46,8 @@ namespace Welvevik.Screens.Tests
                 // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
                 Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
                 Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
-            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
+            }, form => { db.Answer = DialogResult.Yes; form.Close(); }); // a new form asks before it closes
+            db.Answer = DialogResult.OK;
             Assert.Null(failed);
             Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
             Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
@@ -92,8 +93,10 @@ namespace Welvevik.Screens.Tests
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
                 Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                db.Answer = DialogResult.Yes;
                 form.Close();
             });
+            db.Answer = DialogResult.OK;
             list.Close();
             int id = Count(last);
             // the other test counts the restaurant invoices
@@ -129,6 +132,8 @@ namespace Welvevik.Screens.Tests
                 // the key as the found codes' grid gets it
                 typeof(Control).GetMethod("OnKeyDown", Hidden).Invoke(found.Controls.OfType<DataGridView>().First(), new object[] { new KeyEventArgs(Keys.Return) });
                 rows = view.DataRowCount;
+                // a new form with rows does not close: it is let go as its layout's restore lets it
+                form.GetType().GetField("_RestoreFormClick", Hidden).SetValue(form, true);
                 form.Close();
             });
             list.Close();

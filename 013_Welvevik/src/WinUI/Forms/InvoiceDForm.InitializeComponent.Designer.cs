@@ -903,6 +903,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.textEdit_ServiceDarsad);
             this.Controls.Add(this.textEdit_TotalPrice);
             this.FormClosed += this.InvoiceDForm_FormClosed;
+            this.FormClosing += this.InvoiceDForm_FormClosing;
             this.KeyDown += this.InvoiceDForm_KeyDown;
             this.Load += this.InvoiceDForm_Load;
             this.ParsianTimer.Tick += this.ParsianTimer_Tick;

@@ -735,6 +735,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.textEdit_ServiceDarsad);
             this.Controls.Add(this.textEdit_TotalPrice);
             this.FormClosed += this.InvoiceRForm_FormClosed;
+            this.FormClosing += this.InvoiceRForm_FormClosing;
             this.KeyDown += this.InvoiceRForm_KeyDown;
             this.Load += this.InvoiceRForm_Load;
             this.ParsianTimer.Tick += this.ParsianTimer_Tick;
