@@ -46,7 +46,8 @@ namespace Welvevik.Screens.Tests
                 // the whole bill is paid in cash (the refused save saved nothing: one invoice in all)
                 Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
                 Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
-            }, form => form.Close()); // the saved form has closed itself: this step runs only if it did not
+            }, form => { db.Answer = DialogResult.Yes; form.Close(); }); // a new form asks before it closes
+            db.Answer = DialogResult.OK;
             Assert.Null(failed);
             Assert.Contains(db.Messages, m => m.Contains("طرف حسابی انتخاب نشده"));
             Assert.True(1 == Count("select count(*) from Invoice where InvoiceType = 'R'"), string.Join("\n", db.Messages));
@@ -92,8 +93,10 @@ namespace Welvevik.Screens.Tests
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
                 Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                db.Answer = DialogResult.Yes;
                 form.Close();
             });
+            db.Answer = DialogResult.OK;
             list.Close();
             int id = Count(last);
             // the other test counts the restaurant invoices
@@ -105,6 +108,36 @@ namespace Welvevik.Screens.Tests
                 Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceId = " + id + " and 2 = (select sum(Few) from InvoiceItem where InvoiceId = " + id + ")"));
             }
             finally { if (id > before) new Welvevik.MODEL.DA.InvoiceDA().Delete(id, false); }
+        }
+
+        /// <summary> a code typed in the new-item row opens the code search popup; Enter in its grid picks the product found </summary>
+        [Fact]
+        public void EnterInTheCodeSearchPopupPicksTheProduct()
+        {
+            Menu();
+            var list = Open(new RestInvoiceList(false));
+            int rows = -1;
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                view.FocusedColumn = view.Columns["ProductCode"];
+                var item = Get<DevExpress.XtraEditors.Repository.RepositoryItem>(form, "repositoryItemPopupContainerEdit_ProductCode");
+                var cell = item.CreateEditor();
+                cell.Properties.Assign(item);
+                cell.EditValue = "R-1";
+                form.GetType().GetMethod("RepositoryItemPopupContainerEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { cell, new KeyEventArgs(Keys.Return) });
+                var found = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl_PopupContainerEdit_ProductCode");
+                for (var until = DateTime.Now.AddSeconds(10); found.MainView.DataRowCount == 0 && DateTime.Now < until;) Pump(100);
+                // the key as the found codes' grid gets it
+                typeof(Control).GetMethod("OnKeyDown", Hidden).Invoke(found.Controls.OfType<DataGridView>().First(), new object[] { new KeyEventArgs(Keys.Return) });
+                rows = view.DataRowCount;
+                // a new form with rows does not close: it is let go as its layout's restore lets it
+                form.GetType().GetField("_RestoreFormClick", Hidden).SetValue(form, true);
+                form.Close();
+            });
+            list.Close();
+            Assert.Equal(1, rows);
         }
 
         /// <summary>

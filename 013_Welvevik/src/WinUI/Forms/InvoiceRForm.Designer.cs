@@ -735,6 +735,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.textEdit_ServiceDarsad);
             this.Controls.Add(this.textEdit_TotalPrice);
             this.FormClosed += this.InvoiceRForm_FormClosed;
+            this.FormClosing += this.InvoiceRForm_FormClosing;
             this.KeyDown += this.InvoiceRForm_KeyDown;
             this.Load += this.InvoiceRForm_Load;
             this.ParsianTimer.Tick += this.ParsianTimer_Tick;
@@ -745,6 +746,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_DefineInOtherAnbar.ItemClick += this.barButtonItem_DefineInOtherAnbar_ItemClick;
             this.barButtonItem_DelAllRow.ItemClick += this.barButtonItem_DelAllRow_ItemClick;
             this.barButtonItem_DelOneRow.ItemClick += this.barButtonItem_DelOneRow_ItemClick;
+            this.barButtonItem_DelRowComment.ItemClick += this.barButtonItem_DelRowComment_ItemClick;
+            this.barButtonItem_EstalamFromBranch.ItemClick += this.barButtonItem_EstalamFromBranch_ItemClick;
             this.barButtonItem_EstelamPriceFCustomer.ItemClick += this.barButtonItem_EstelamPriceFCustomer_ItemClick;
             this.barButtonItem_EstelamPriceF.ItemClick += this.barButtonItem_EstelamPriceF_ItemClick;
             this.barButtonItem_EstelamPriceKCustomer.ItemClick += this.barButtonItem_EstelamPriceKCustomer_ItemClick;
@@ -783,11 +786,14 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.CustomDrawFooterCell += this.gridView1_CustomDrawFooterCell;
             this.gridView1.CustomRowCellEditForEditing += this.gridView1_CustomRowCellEditForEditing;
             this.gridView1.FocusedColumnChanged += this.gridView1_FocusedColumnChanged;
+            this.gridView1.FocusedRowChanged += this.gridView1_FocusedRowChanged;
             this.gridView1.PopupMenuShowing += this.gridView1_PopupMenuShowing;
             this.gridView1.ShownEditor += this.gridView1_ShownEditor;
+            this.gridView1.ValidateRow += this.gridView1_ValidateRow;
             this.gridView_PopupContainerEdit_ProductCode.CustomColumnDisplayText += this.gridView_PopupContainerEdit_ProductCode_CustomColumnDisplayText;
             this.gridView_PopupContainerEdit_ProductCode.CustomDrawRowIndicator += this.gridView_PopupContainerEdit_ProductCode_CustomDrawRowIndicator;
             this.gridView_PopupContainerEdit_ProductCode.DoubleClick += this.gridView_PopupContainerEdit_ProductCode_DoubleClick;
+            this.gridView_PopupContainerEdit_ProductCode.KeyDown += this.gridView_PopupContainerEdit_ProductCode_KeyDown;
             this.groupControl_Invoice.CustomButtonClick += this.groupControl_Invoice_CustomButtonClick;
             this.groupControl_Invoice.Paint += this.groupControl_Invoice_Paint;
             this.lookUpEdit_CartBank.QueryPopUp += this.lookUpEdit_CartBank_QueryPopUp;
@@ -820,9 +826,12 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Calculatore.Click += this.simpleButton_Calculatore_Click;
             this.simpleButton_CallerIdAccept.Click += this.simpleButton_CallerIdAccept_Click;
             this.simpleButton_CallerIdCancel.Click += this.simpleButton_CallerIdCancel_Click;
+            this.simpleButton_Customer.Click += this.simpleButton_Customer_Click;
             this.simpleButton_CustomerCode.Click += this.simpleButton_CustomerCode_Click;
             this.simpleButton_DellAllRow.Click += this.simpleButton_DellAllRow_Click;
             this.simpleButton_DellOneRow.Click += this.simpleButton_DellOneRow_Click;
+            this.simpleButton_EnteghalToCart.Click += this.simpleButton_EnteghalVajhePos_Click;
+            this.simpleButton_EnteghalToNaghd.Click += this.simpleButton_EnteghalVajheNaghd_Click;
             this.simpleButton_EnteghalVajheNesiyeh.Click += this.simpleButton_EnteghalVajheNesiyeh_Click;
             this.simpleButton_LessFewChange.Click += this.simpleButton_LessFewChange_Click;
             this.simpleButton_Line1.Click += this.simpleButton_Line1_Click;
@@ -837,11 +846,13 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_MandehToNaghd.Click += this.simpleButton_MandehToNaghd_Click;
             this.simpleButton_MandehToNesiyeh.Click += this.simpleButton_MandehToNesiyeh_Click;
             this.simpleButton_NahveyeLandevan.Click += this.simpleButton_NahveyeLandevan_Click;
+            this.simpleButton_Peik.Click += this.simpleButton_Peik_Click;
             this.simpleButton_PlusFewChange.Click += this.simpleButton_PlusFewChange_Click;
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += this.simpleButton_PopupContainerEdit_ProductCode_Taeed_Click;
             this.simpleButton_SendToPos.Click += this.simpleButton_SendToPos_Click;
             this.simpleButton_ZakhirehForiNoPrint.Click += this.simpleButton_ZakhirehForiNoPrint_Click;
             this.simpleButton_ZakhirehFori.Click += this.simpleButton_ZakhirehFori_Click;
+            this.splitContainerControl_ProductMenu.SplitterPositionChanged += this.splitContainerControl_ProductMenu_SplitterPositionChanged;
             this.textEdit_AfzoodehDarsad.EditValueChanged += this.textEdit_AfzoodehDarsad_EditValueChanged;
             this.textEdit_AfzoodehDarsad.KeyPress += this.textEdit_AfzoodehDarsad_KeyPress;
             this.textEdit_AfzoodehDarsad.Validated += this.textEdit_AfzoodehDarsad_Validated;
