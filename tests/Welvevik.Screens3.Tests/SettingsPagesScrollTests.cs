@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Welvevik.WinUI.Forms;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
 
@@ -18,13 +17,8 @@ namespace Welvevik.Screens3.Tests
         [Fact]
         public void EachBoxOfTheSecurityPageIsWholeAtAnEndOfItsScroll()
         {
-            var settings = new SoftWareSettingForm();
-            settings.Show();
-            Application.DoEvents();
-            var tree = Get<TreeView>(settings, "treeView1");
-            tree.SelectedNode = tree.Nodes["NodeSecurity"];
-            var panel = Get<SplitContainerControl>(settings, "splitContainerControl1").Panel2;
-            var page = panel.Controls[0];
+            var (settings, page) = SettingsScreenTests.SecurityPage();
+            var panel = (ScrollableControl)page.Parent;
             var h = panel.HorizontalScroll;
             int seen = panel.ClientSize.Width - (panel.VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0);
             var cut = page.Controls.OfType<CheckEdit>().Where(b => b.Visible).ToList();

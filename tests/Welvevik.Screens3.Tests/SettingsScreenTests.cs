@@ -115,7 +115,7 @@ namespace Welvevik.Screens3.Tests
         }
 
         /// <summary> the settings window as the menu opens it for a supervisor, on its security page (or another node's) </summary>
-        static (Form, Control) SecurityPage(string node = "NodeSecurity")
+        internal static (Form, Control) SecurityPage(string node = "NodeSecurity")
         {
             var settings = new SoftWareSettingForm();
             settings.Show();
