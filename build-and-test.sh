@@ -12,10 +12,15 @@ total=0; failed=0; rc=0
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   [ -e "$dll" ] || continue
   out=$(mktemp)
-  set +e
-  $x mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
-  r=${PIPESTATUS[0]}
-  set -e
+  # a native crash inside Mono or libgdiplus (not a test's failure; it can hang in Mono's crash dumper) runs the
+  # assembly once more; each run is bounded in time
+  for try in 1 2; do
+    set +e
+    $x timeout -k 30 900 mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
+    r=${PIPESTATUS[0]}
+    set -e
+    grep -q "Native Crash Reporting" "$out" || break
+  done
   [ "$r" -eq 0 ] || rc=1
   line=$(grep -E "Total: [0-9]+" "$out" | tail -1 || true)
   if [ -z "$line" ]; then rc=1; failed=$((failed+1)); continue; fi
