@@ -234,6 +234,40 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(3, db.Number("select Few from SpeedInvoiceItem where ProductId = " + product));
         }
 
+        /// <summary> a quantity typed into a purchase line, then Enter as the program's message loop takes it: the editor closes, the quantity posted, and the next column is focused (the view's EnterMoveNextColumn) </summary>
+        [Fact]
+        public void EnterPostsAQuantityTypedAndGoesToTheNextColumn()
+        {
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'enter-انبار') select scope_identity()");
+            db.Sql("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'enter-1', 'enter-1', " + db.Number("insert into UOM (UOMName) values (N'enter-عدد') select scope_identity()") + ", " + anbar + ", 2000, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode = 'enter-1'");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
+            object few = null; bool editing = true; string next = null;
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("enter-1");
+                var grid = Get<GridControl>(form, "gridControl1");
+                var row = ClickCell(grid, "NewItemRow", "ProductCode", 0);
+                Type(row, "enter-1");
+                Type(row, "{ENTER}");
+                var rows = ClickCell(grid, "Grid", "Few", 0);
+                Type(rows.EditingControl ?? rows, "^a3");
+                Post(rows.EditingControl, 0x100, 13, Point.Empty); // Enter, taken by the dialog's own message loop
+            }, form =>
+            {
+                var view = Get<GridView>(form, "gridView1");
+                few = view.GetRowCellValue(0, "Few"); editing = view.ActiveEditor != null; next = view.FocusedColumn.FieldName;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
+            Assert.Equal(3m, Convert.ToDecimal(few));
+            Assert.False(editing, "Enter closes the editor");
+            Assert.NotEqual("Few", next);
+        }
+
         /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>
         [Fact]
         public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()

@@ -143,7 +143,7 @@ namespace DevExpress.XtraEditors
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         public virtual void CancelPopup() { }
-        public bool IsPopupOpen => false;
+        public virtual bool IsPopupOpen => false;
         public virtual string GetDisplayText(object value) => properties.GetDisplayText(value);
     }
 }

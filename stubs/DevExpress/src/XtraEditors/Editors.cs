@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
         public event CancelEventHandler QueryCloseUp { add => Properties.QueryCloseUp += value; remove => Properties.QueryCloseUp -= value; }
         public override void ShowPopup() { if (Inner is ComboBox c) c.DroppedDown = true; Properties.RaisePopup(this); }
         public override void ClosePopup() { if (Inner is ComboBox c) c.DroppedDown = false; Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true)); }
-        public new bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
+        public override bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
         protected override bool OwnArrow(EditorButton b) => Inner is ComboBox && b.Index == 0 && (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown);
         protected ComboBox Combo => Inner as ComboBox;
         protected void HookCombo()
@@ -594,6 +594,7 @@ namespace DevExpress.XtraEditors
             Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true));
         }
         public override void CancelPopup() => ClosePopup();
+        public override bool IsPopupOpen => popup != null;
     }
     /// <summary>Shown only in its editor's popup, not where the form places it.</summary>
     public class PopupContainerControl : PanelControl

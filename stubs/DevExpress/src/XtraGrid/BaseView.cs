@@ -354,7 +354,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 box.Tag = this;
                 Func<RepositoryItem> item = () => ActiveEditor == null || g.CurrentCell == null || !box.Focused ? null : ColumnOf(g.CurrentCell.ColumnIndex)?.ColumnEdit;
                 // a key that adds a line from the new-item row (Enter on a code) leaves that row empty for the next line, its editor closed
-                box.KeyDown += (s2, k) => { int rows = Source.Count; item()?.RaiseKeyDown(ActiveEditor, k); if (g != Grid && Source.Count > rows && g.Rows.Count > 0) { g.EndEdit(); foreach (DataGridViewCell c in g.Rows[0].Cells) c.Value = null; } };
+                box.KeyDown += (s2, k) =>
+                {
+                    int rows = Source.Count; item()?.RaiseKeyDown(ActiveEditor, k); if (g != Grid && Source.Count > rows && g.Rows.Count > 0) { g.EndEdit(); foreach (DataGridViewCell c in g.Rows[0].Cells) c.Value = null; }
+                    // Enter not taken by the handlers nor by a popup they opened posts the value to the row, as a click elsewhere does, then goes to the next column where the view's options say so
+                    if (k.KeyCode != Keys.Enter || k.Handled || g != Grid || g.EditingControl != box || ActiveEditor?.IsPopupOpen == true || !g.EndEdit()) return;
+                    if ((this as GridView)?.OptionsNavigation.EnterMoveNextColumn == true && g.CurrentCell?.ColumnIndex + 1 < g.Columns.Count) try { g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells[g.CurrentCell.ColumnIndex + 1]; } catch (InvalidOperationException) { }
+                };
                 box.KeyPress += (s2, k) => item()?.RaiseKeyPress(ActiveEditor, k);
                 // the text typed is the editor's: it takes it as its value, and the column's handlers of the value run
                 box.TextChanged += (s2, k) => { if (item() != null && ActiveEditor.Text != box.Text) ActiveEditor.Text = box.Text; };

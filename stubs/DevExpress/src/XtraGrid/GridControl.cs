@@ -28,6 +28,8 @@ namespace DevExpress.XtraGrid
             base.OnMouseDown(e);
             keep?.ForEach(r => r.Selected = true);
         }
+        /// <summary> Enter reaches the grid, or its open cell editor, as a key, for the view's and the editors' handlers (Mono's grid would take it first, to go down a row) </summary>
+        protected override bool ProcessDialogKey(Keys keyData) => keyData != Keys.Enter && base.ProcessDialogKey(keyData);
     }
 
     /// <summary>The grid: DataSource is read by its MainView; the rows are shown in a DataGridView.</summary>
@@ -43,7 +45,7 @@ namespace DevExpress.XtraGrid
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window,
         };
         /// <summary> the view's new-item row, shown when the view's options ask for one </summary>
-        internal readonly DataGridView NewItemRow = new DataGridView
+        internal readonly DataGridView NewItemRow = new RowsView
         {
             Dock = DockStyle.Bottom, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ColumnHeadersVisible = false,
             ScrollBars = ScrollBars.None, RowHeadersWidth = 24, BackgroundColor = SystemColors.Window, Visible = false,
