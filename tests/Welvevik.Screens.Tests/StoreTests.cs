@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -116,10 +118,54 @@ namespace Welvevik.Screens.Tests
                 form.Close();
             });
             Focus(list, "ProductCode", "khadamat-2");
-            object name = null;
-            Press<ProductKhadamatForm>(list, "barButtonItem_Edit", form => { name = Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductName").EditValue; form.Close(); });
+            object name = null, tabs = null, pageIn = null;
+            string[] uncaptioned = null;
+            bool okInside = false;
+            Press<ProductKhadamatForm>(list, "barButtonItem_Edit", form =>
+            {
+                name = Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductName").EditValue;
+                // laid out as ProductForm: the pages in the tab control, every label captioned, OK inside the window
+                tabs = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                pageIn = Get<DevExpress.XtraTab.XtraTabPage>(form, "xtraTabPage_Fanni").Parent;
+                uncaptioned = typeof(ProductKhadamatForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(LabelControl))
+                    .Select(f => (LabelControl)f.GetValue(form)).Where(l => l.Text == "").Select(l => l.Name).ToArray();
+                var ok = Get<SimpleButton>(form, "simpleButton_Taeed");
+                okInside = form.ClientRectangle.Contains(form.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle)));
+                form.Close();
+            });
             list.Close();
             Assert.Equal("khadamat-تعمیر", name);
+            Assert.Same(tabs, pageIn);
+            Assert.Empty(uncaptioned);
+            Assert.True(okInside, "OK inside the window");
+        }
+
+        /// <summary> the list's New → «کار خدماتی» opens an empty service form: an empty name refused, two services saved from it (name, price, kitchen) and listed </summary>
+        [Fact]
+        public void NewServicesAreMadeFromTheListsNew()
+        {
+            db.Sql("insert into ProductMainGroup (ProductMainGroupName) values (N'new-خدمات')\n" +
+                   "insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'new-نصب', ProductMainGroupId from ProductMainGroup where ProductMainGroupName = N'new-خدمات'\n" +
+                   "insert into UOM (UOMName) values (N'new-ساعت')\ninsert into Kitchen (KitchenName) values (N'new-آشپزخانه')");
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            bool refused = false;
+            Press<ProductKhadamatForm>(list, "barSubItem_New2", form => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(), form =>
+            {
+                refused = true;
+                foreach (var name in new[] { "new-نصب کولر", "new-تعمیر یخچال" })
+                {
+                    Get<TextEdit>(form, "textEdit_ProductName").EditValue = name;
+                    Get<TextEdit>(form, "textEdit_SalePrice").EditValue = 150000;
+                    Get<RadioGroup>(form, "radioGroup_Kitchen").SelectedIndex = 1;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                }
+                form.Close();
+            });
+            Assert.True(refused, "an empty name is refused");
+            Assert.Contains("new-نصب کولر", Column(list, "ProductName"));
+            Assert.Contains("new-تعمیر یخچال", Column(list, "ProductName"));
+            list.Close();
+            Assert.Equal(2, db.Number("select count(*) from Product where ProductName like N'new-%' and Model = N'#*Not_Article*#' and SalePrice = 150000 and KitchenId > 0"));
         }
     }
 }

@@ -73,6 +73,13 @@ public partial class ProductsList : MySavedLayoutBaseList
         m_SetupNetDA = new SetupNetDA();
 
         Text = "کالا";
+        // New offers goods and services, each under its right, as the invoice list's New offers its kinds
+        var user = HomePageForm.CurrentUser_Data;
+        barSubItem_New1.Caption = "کالا";
+        barSubItem_New2.Caption = "کار خدماتی";
+        barSubItem_New1.Visibility = Allowed(user.NewProduct1);
+        barSubItem_New2.Visibility = Allowed(user.NewProduct2);
+        barSubItem_New3.Visibility = BarItemVisibility.Never;
         gridView1.ShowLoadingPanel();
         RefreshGrid();
         DvDataGridView = gridView1;
@@ -143,6 +150,9 @@ public partial class ProductsList : MySavedLayoutBaseList
     private void ProductsList_Load(object sender, EventArgs e)
     {
         OpenSavedLayouts(myBarLayout, mListLayout);
+        // New's kinds in the plain New's place, under the New right (none where OpenSavedLayouts took New away)
+        barSubItem_New.Visibility = barButtonItem_New.Enabled ? Allowed(HomePageForm.CurrentUser_Data.NewProduct) : BarItemVisibility.Never;
+        barButtonItem_New.Visibility = BarItemVisibility.Never;
     }
 
     private void ProductsList_FormClosed(object sender, FormClosedEventArgs e)
@@ -230,6 +240,11 @@ public partial class ProductsList : MySavedLayoutBaseList
             XtraMessageBox.Show(this, ex.Message);
         }
     }
+
+    protected override void barSubItem_New1_ItemClick(object sender, ItemClickEventArgs e) => barButtonItem_New_ItemClick(sender, e);
+
+    /// <summary> a new service item, with the focused row's warehouse, groups and unit </summary>
+    protected override void barSubItem_New2_ItemClick(object sender, ItemClickEventArgs e) => ShowAndRefresh(() => new ProductKhadamatForm(), RefreshGrid);
 
     protected override void barButtonItem_Edit_ItemClick(object sender, ItemClickEventArgs e)
     {
