@@ -162,6 +162,30 @@ namespace Welvevik.Accounting.Tests
             form.Close();
         }
 
+        /// <summary> issue 48: of two cheques, the one ticked by a click on its «Selected» cell is collected, the other left </summary>
+        [Fact]
+        public void TheChequeTickedByAClickIsCollected()
+        {
+            OpeningVoucher(Sarfasl("1010001"), Sarfasl("506"));
+            int customer = db.Customer("VC-2");
+            db.Sql("insert into Banks (BankName) values (N'ملت')");
+            int bank = Convert.ToInt32(Scalar("select max(BankId) from Banks"));
+            ReceivedCheque("777002", DateTime.Today, customer, bank);
+            ReceivedCheque("777003", DateTime.Today, customer, bank);
+
+            var form = Open(new VosoolCheckForm(false));
+            Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
+            var rows = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", Hidden).GetValue(Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1"));
+            var cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Selected").Index, Column(form, "CheckNumber").IndexOf("777003"), false);
+            Click(rows, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            db.Answer = DialogResult.Yes;
+            Click(Get<SimpleButton>(form, "simpleButton_Taeed"));
+            db.Answer = DialogResult.OK;
+            form.Close();
+            Assert.True(Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777003'")) > 0, string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(Scalar("select VosoolSanadId from [Check] where CheckNumber = '777002'")));
+        }
+
         /// <summary> opening vouchers 1 (debits) and 2 (credits), which the opening-balance screens rewrite </summary>
         void OpeningVouchers()
         {

@@ -95,6 +95,52 @@ namespace Welvevik.Purchase.Tests
             Assert.Equal(total, Math.Abs(new CustomerDA().RetMandehHesab(seller) - debtBefore));
         }
 
+        /// <summary>
+        /// issue 48: Enter after a quantity typed into a purchase line goes on to its price: the columns stand where the
+        /// screen places them (the multi-word search after them) and the unit, which takes no focus, is passed over
+        /// </summary>
+        [Fact]
+        public void EnterAfterTheQuantityGoesToThePrice()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار 48')");
+            Scalar("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive) values (N'K-48', 'K-48', " + Id("insert into UOM (UOMName) values (N'عدد')") + ", " + anbar + ", 1000, 1)\n" +
+                   "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 5 from Product where ProductCode = 'K-48'");
+            Scalar("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
+            string next = null;
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("K-48");
+                form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = "K-48" }, new KeyEventArgs(Keys.Return) });
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = view.Columns["Few"];
+                view.ShowEditor();
+                var rows = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", Hidden).GetValue(Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1"));
+                rows.EditingControl.Text = "2";
+                Post(rows.EditingControl, 0x100, 13, System.Drawing.Point.Empty); // Enter, taken by the dialog's own message loop
+            }, form =>
+            {
+                next = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedColumn.FieldName;
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Equal("Price", next);
+        }
+
+        /// <summary> issue 48: a line's list of serials is no column of the purchase grid </summary>
+        [Fact]
+        public void TheLinesSerialListIsNoColumn()
+        {
+            var form = new InvoiceKForm(false, false);
+            form.Show();
+            var column = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").Columns["TheProduct_SerialList"];
+            db.Answer = DialogResult.Yes;
+            form.Close();
+            db.Answer = DialogResult.OK;
+            Assert.Null(column);
+        }
+
         /// <summary> a purchase is started from the invoice list's New (the menu has no purchase item of its own) </summary>
         [Fact]
         public void PurchaseIsStartedFromTheInvoiceList()

@@ -69,7 +69,8 @@ namespace DevExpress.Data
             if (source is DataView dv) source = dv.Table;
             if (source is DataTable t) { foreach (DataColumn c in t.Columns) names.Add(c.ColumnName); return names; }
             var props = ItemProperties(source);
-            if (props != null) foreach (PropertyDescriptor p in props) names.Add(p.Name);
+            // a property holding a list (not text, nor an image's bytes) is no field of the row
+            if (props != null) foreach (PropertyDescriptor p in props) if (p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)) names.Add(p.Name);
             return names;
         }
 

@@ -172,6 +172,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public virtual GridColumn CreateColumn() => new GridColumn();
+        /// <summary> the column put at that place among the shown ones, the others numbered around it (none while the view loads or restores a layout) </summary>
+        internal bool Place(GridColumn c, int index)
+        {
+            if (syncing || InitCount > 0) return false;
+            var shown = Columns.Cast<GridColumn>().Where(x => x.Visible && x != c).OrderBy(x => x.VisibleIndex).ToList();
+            c.Place(-1);
+            if (index >= 0) shown.Insert(Math.Min(index, shown.Count), c);
+            for (int i = 0; i < shown.Count; i++) shown[i].Place(i);
+            return true;
+        }
         internal int NextVisibleIndex() => Columns.Cast<GridColumn>().Where(c => c.Visible && c != null).Select(c => c.VisibleIndex).DefaultIfEmpty(-1).Max() + 1;
         internal DataGridView Grid => GridControl?.MainView == this ? GridControl.Grid : null;
 
@@ -220,12 +230,14 @@ namespace DevExpress.XtraGrid.Views.Base
             ActiveEditor = null;
             if (g.DataSource != Source) { Hook(g); g.DataSource = Source; }
             var fields = new HashSet<string>(ListHelper.Fields(Source.DataSource ?? (object)Source.List), StringComparer.OrdinalIgnoreCase);
+            var props = Source.GetItemProperties(null);
             ForgetCurrentCell(g);
             g.Columns.Clear();
             foreach (var c in Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
                 DataGridViewColumn dc;
-                if (c.ColumnEdit is RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
+                // a true/false field with no editor of its own shows a tick box too
+                if (c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit == null && props.Find(c.FieldName, true)?.PropertyType is Type ft && (Nullable.GetUnderlyingType(ft) ?? ft) == typeof(bool)) dc = new DataGridViewCheckBoxColumn();
                 else if (c.ColumnEdit is RepositoryItemLookUpEditBase lk && !lk.ReadOnly && c.OptionsColumn.AllowEdit)
                 {
                     var cb = new DataGridViewComboBoxColumn { DisplayMember = "Text", ValueMember = "Key", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
@@ -359,7 +371,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     int rows = Source.Count; item()?.RaiseKeyDown(ActiveEditor, k); if (g != Grid && Source.Count > rows && g.Rows.Count > 0) { g.EndEdit(); foreach (DataGridViewCell c in g.Rows[0].Cells) c.Value = null; }
                     // Enter not taken by the handlers nor by a popup they opened posts the value to the row, as a click elsewhere does, then goes to the next column where the view's options say so
                     if (k.KeyCode != Keys.Enter || k.Handled || g != Grid || g.EditingControl != box || ActiveEditor?.IsPopupOpen == true || !g.EndEdit()) return;
-                    if ((this as GridView)?.OptionsNavigation.EnterMoveNextColumn == true && g.CurrentCell?.ColumnIndex + 1 < g.Columns.Count) try { g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells[g.CurrentCell.ColumnIndex + 1]; } catch (InvalidOperationException) { }
+                    var next = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(dc => dc.Index > g.CurrentCell?.ColumnIndex && ((GridColumn)dc.Tag).OptionsColumn.AllowFocus); // a column that takes no focus is passed over
+                    if ((this as GridView)?.OptionsNavigation.EnterMoveNextColumn == true && next != null) try { g.CurrentCell = g.Rows[g.CurrentCell.RowIndex].Cells[next.Index]; } catch (InvalidOperationException) { }
                 };
                 box.KeyPress += (s2, k) => item()?.RaiseKeyPress(ActiveEditor, k);
                 // the text typed is the editor's: it takes it as its value, and the column's handlers of the value run

@@ -55,8 +55,10 @@ namespace DevExpress.XtraGrid.Columns
         internal string DataField;
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
         public string ToolTip { get; set; }
-        public bool Visible { get => visible; set { if (visible == value) return; visible = value; if (value && visibleIndex < 0) visibleIndex = OwnerView?.NextVisibleIndex() ?? 0; if (!value) visibleIndex = -1; Changed(); } }
-        public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
+        public bool Visible { get => visible; set { if (visible != value) VisibleIndex = value ? OwnerView?.NextVisibleIndex() ?? 0 : -1; } }
+        /// <summary>a column of a view moves to that place among the shown ones, the others renumbered (-1 hides it); while the view loads or restores a layout the number is only kept</summary>
+        public int VisibleIndex { get => visibleIndex; set { if (OwnerView?.Place(this, value) != true) Place(value); Changed(); } }
+        internal void Place(int index) { visibleIndex = index; visible = index >= 0; }
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
