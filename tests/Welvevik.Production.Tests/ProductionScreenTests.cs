@@ -85,9 +85,11 @@ namespace Welvevik.Production.Tests
             // three cakes take six of the flour; a hundred would take more than there is
             var invoices = Open(new Invoice_TolidList(false));
             bool refused = false;
+            string uncaptioned = null;
             db.Answer = DialogResult.Yes;
             Press<InvoiceTolidFromFormulaForm>(invoices, "barButtonItem_New", form =>
             {
+                uncaptioned = string.Join(", ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(form)).OfType<LabelControl>().Where(l => l.Text == "").Select(l => l.Name));
                 Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = cake;
                 Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 100;
                 db.Messages.Clear();
@@ -99,6 +101,7 @@ namespace Welvevik.Production.Tests
                     accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
             });
             db.Answer = DialogResult.OK;
+            Assert.Equal("", uncaptioned);
             Assert.True(refused, "more than the stock is refused");
             Assert.True(Column(invoices, "ProductName").Contains("کیک ساده"), string.Join("\n", db.Messages));
             invoices.Close();

@@ -65,5 +65,18 @@ namespace Welvevik.Sales.Tests
                 db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId in (select SpeedInvoiceId from SpeedInvoice where CustomerId = " + customer + ")\nGO\ndelete from SpeedInvoice where CustomerId = " + customer);
             }
         }
+
+        /// <summary> job: with the Tozin Sadr scale (its kit and this machine's switch) the form keeps the scale's panel, whose label
+        /// for a weight below zero (the gauge shows only its size) holds its caption </summary>
+        [Fact]
+        public void ScalePanelHoldsTheNegativeWeightCaption()
+        {
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'UsePosScaleTozinSadr', 1)");
+            SplashForm._Kit = " PosScaleTozinSadr";
+            string caption = null;
+            try { Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form => { caption = Get<LabelControl>(form, "labelControl_NegativeWeightOfTozinSadrScale").Text; form.Close(); }); }
+            finally { SplashForm._Kit = ""; db.Sql("delete from MyPcDefault where Name = N'UsePosScaleTozinSadr'"); }
+            Assert.Equal("وزن منفی", caption);
+        }
     }
 }

@@ -419,6 +419,9 @@ namespace Welvevik.WinUI.Forms
             this.gaugeControl_WeigthFromTozinSadr.Gauges.Add(this.digitalGauge_TozinSadrScaleValue);
             this.labelControl_MessageFromTozinSadrScale.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.labelControl_NegativeWeightOfTozinSadrScale.Dock = System.Windows.Forms.DockStyle.Top;
+            // shown by the weight handler while the scale's weight is below zero (the gauge shows its magnitude)
+            this.labelControl_NegativeWeightOfTozinSadrScale.Text = "وزن منفی";
+            this.labelControl_NegativeWeightOfTozinSadrScale.Visible = false;
             this.simpleButton_TARE_TozinSadrPosScale.Dock = System.Windows.Forms.DockStyle.Right;
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;

@@ -237,8 +237,22 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_PrintBarcode.ItemClick += this.barButtonItem_PrintBarcode_ItemClick;
             this.groupControl_Hazineha.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
                 new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton("چاپ", null) { Tag = 0 }});
+            this.labelControl_Anbar.Text = "انبار :";
+            this.labelControl_MainGroup.Text = "گروه اصلی :";
+            this.labelControl_SubGroup.Text = "گروه فرعی :";
+            this.labelControl_Product.Text = "نام کالا :";
+            this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
+            this.labelControl_TedadTolidi.Text = "تعداد تولیدی :";
+            this.labelControl_UOMName.Text = "واحد سنجش :";
+            this.labelControl_Exist.Text = "مقدار موجودی فعلی کالا :";
+            this.labelControl_PurchasePrice.Text = "قیمت خرید :";
+            this.labelControl_PhiMavadAvvaliyeh.Text = "فی مواد اولیه :";
+            this.labelControl_Comment.Text = "توضیحات :";
+            this.labelControl_TamamShodeh.Text = "بهای تمام شده واحد :";
+            this.labelControl_TamamShodehKol.Text = "بهای تمام شده کل :";
             this.comboBoxEdit_PhiMavadAvvaliyeh.Properties.Items.AddRange(new object[] { "میانگین قیمت خرید", "آخرین قیمت خرید" });
             this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Name = "InvoiceTolidFromFormulaForm";
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.panelControl1, this.panelControl_BottomInvoice);
