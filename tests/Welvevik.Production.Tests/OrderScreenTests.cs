@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -140,6 +141,32 @@ namespace Welvevik.Production.Tests
             Check();
             Assert.True(orders + 1 == Convert.ToInt32(Scalar("select count(*) from BranchSefaresh")), string.Join("\n", db.Messages));
             Assert.Equal(4m, Convert.ToDecimal(Scalar("select Few from BranchSefareshItem where ProductId = " + product)));
+            list.Close();
+        }
+
+        /// <summary> issue 48: a new branch order shows the buttons of this computer's one menu category; a button clicked adds its product's row </summary>
+        [Fact]
+        public void BranchOrderMenuButtonAddsItsProduct()
+        {
+            int product = Product("BS-2", "کالای منو");
+            string pc = Dns.GetHostName().Trim().ToLower();
+            db.Sql(@"insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'شعبه', 1, 1)
+insert into PcCategory (PPC_ProductMenuCategoryId, PcName) select max(PPC_ProductMenuCategoryId), N'" + pc + @"' from PPC_ProductMenuCategory
+insert into Rest_ProductMenu (PPC_ProductMenuCategoryId, Shenaseh, IsActive, TabName, TabOrder, BackColorR, BackColorG, BackColorB) select max(PPC_ProductMenuCategoryId), 1, 1, N'کالا', 1, 255, 255, 255 from PPC_ProductMenuCategory
+insert into PCShenaseh (Shenaseh, PcName) values (1, N'" + pc + @"')
+insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + @"', 'UseMenuInRestInvoice', 1)
+insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select max(Rest_ProductMenuId), 1, (select Product_AnbarId from Product_Anbar where ProductId = " + product + @"), N'کالای منو', 'BS-2', 1 from Rest_ProductMenu
+insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu', 10, null), ('FontNameInRestMenu', null, 'Tahoma'), ('ButtonWitdhInRestMenu', 120, null), ('HeightButtonInRestMenu', 60, null), ('FewColInRestMenu', 4, null)");
+
+            var list = Open(new BranchSefareshList(false));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
+            {
+                Click(Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single());
+                Assert.Equal("BS-2", Get<GridView>(form, "gridView1").GetRowCellValue(0, "ProductCode"));
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
             list.Close();
         }
 

@@ -114,7 +114,8 @@ namespace DevExpress.XtraTab
             foreach (var p in shown) base.TabPages.Add(p);
             if (sel != null && base.TabPages.Contains(sel)) SelectedTab = sel;
             syncing = false;
-            if (last == null) last = SelectedTabPage;
+            // the first page shown in an empty control becomes the selected page, as a page chosen does
+            if (sel == null && SelectedTabPage != null) { last = SelectedTabPage; SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(null, last)); }
         }
     }
 }
