@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -138,6 +140,46 @@ namespace Welvevik.Screens.Tests
             });
             list.Close();
             Assert.Equal(1, rows);
+        }
+
+        /// <summary>
+        /// issue 48: the payment side's buttons are where the mouse reaches them on the form as the list's New opens it (the
+        /// topmost control at each one's middle is the button), and a click there does their work: the whole bill to cash,
+        /// the remainder to credit, all the rows deleted
+        /// </summary>
+        [Fact]
+        public void PaymentButtonsAreInViewAndDoTheirWork()
+        {
+            Menu();
+            var list = Open(new RestInvoiceList(false));
+            var missed = new List<string>();
+            var got = new List<object>();
+            Press<InvoiceRForm>(list, "barButtonItem_New", form =>
+            {
+                Dish(form).PerformClick();
+                Dish(form).PerformClick();
+                foreach (var name in new[] { "MandehToNaghd", "MandehToNesiyeh", "MandehToCart", "EnteghalToNaghd", "EnteghalVajheNesiyeh", "EnteghalToCart", "ZakhirehForiNoPrint", "SendToPos", "DellOneRow", "DellAllRow" })
+                {
+                    var button = Get<Control>(form, "simpleButton_" + name);
+                    var at = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
+                    Control over = form;
+                    for (Control next; (next = over.GetChildAtPoint(over.PointToClient(at), GetChildAtPointSkip.Invisible)) != null;) over = next;
+                    if (over != button && over.Parent != button) missed.Add(name);
+                }
+                Click(Get<Control>(form, "simpleButton_EnteghalToNaghd"));
+                got.Add(Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Naghd").EditValue));
+                Get<TextEdit>(form, "textEdit_Naghd").EditValue = 1000;
+                Click(Get<Control>(form, "simpleButton_MandehToNesiyeh"));
+                got.Add(Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Nesiyeh").EditValue));
+                db.Answer = DialogResult.Yes;
+                Click(Get<Control>(form, "simpleButton_DellAllRow"));
+                got.Add(Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").DataRowCount);
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Empty(missed);
+            Assert.Equal(new object[] { 3000m, 2000m, 0 }, got);
         }
 
         /// <summary>

@@ -345,11 +345,23 @@ namespace Welvevik.Sales.Tests
                     var side = Get<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl_Mali");
                     got.Add(side.Visible && Get<TextEdit>(f, "textEdit_Naghd").Parent == side && Get<SimpleButton>(f, "simpleButton_ZakhirehFori").Parent == side);
                     got.Add(Get<GridView>(f, "gridView1").DataRowCount);
+                    // issue 48: the payment side's buttons where the mouse reaches them (the topmost control at each one's middle),
+                    // and a click there does its work (the whole bill on credit)
+                    got.Add(string.Join(" ", new[] { "MandehToNaghd", "MandehToNesiyeh", "MandehToCart", "EnteghalToNaghd", "EnteghalVajheNesiyeh", "ZakhirehForiNoPrint", "SendToPos", "DellOneRow", "DellAllRow" }.Where(name =>
+                    {
+                        var button = Get<Control>(f, "simpleButton_" + name);
+                        var at = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+                        Control over = f;
+                        for (Control next; (next = over.GetChildAtPoint(over.PointToClient(at), GetChildAtPointSkip.Invisible)) != null;) over = next;
+                        return over != button && over.Parent != button;
+                    })));
+                    Welvevik.Screens.Tests.Screens.Click(Get<Control>(f, "simpleButton_EnteghalVajheNesiyeh"));
+                    got.Add(Convert.ToDecimal(Get<TextEdit>(f, "textEdit_Nesiyeh").EditValue));
                     f.Close();
                 });
                 db.Answer = DialogResult.OK;
                 list.Close();
-                Assert.Equal(new object[] { true, true, 2 }, got);
+                Assert.Equal(new object[] { true, true, 2, "", 2000m }, got);
             }
             finally { Clean(); }
         }

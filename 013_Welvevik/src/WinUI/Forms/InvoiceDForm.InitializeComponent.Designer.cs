@@ -1071,7 +1071,9 @@ namespace Welvevik.WinUI.Forms
             barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
             bar_MovaghatInvoice.Text = "فاکتورهای موقت";
             //
-            // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid
+            // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid; from under the
+            // top panel to the bottom as InvoiceSForm's dockPanel_Mali, the buttons that move the remainder or the whole to cash,
+            // credit or card beside their boxes, the discount code beside the rounded sum and the buttons under them in pairs, as its
             //
             this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
@@ -1083,19 +1085,24 @@ namespace Welvevik.WinUI.Forms
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Afzoodeh) { Text = "ارزش افزوده  :", Location = new System.Drawing.Point(0, 104), Size = new System.Drawing.Size(280, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_DiscountDarsad) { Text = "درصد :", Location = new System.Drawing.Point(0, 130), Size = new System.Drawing.Size(280, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Discount) { Text = "تخفیف :", Location = new System.Drawing.Point(0, 156), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(280, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(207, 26) },
+            this.layoutControlItem_DiscountCode = new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DiscountCode) { Location = new System.Drawing.Point(207, 182), Size = new System.Drawing.Size(92, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GhabelePardakht) { Text = "جمع خالص :", Location = new System.Drawing.Point(0, 208), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 260), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 286), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 312), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 338), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(0, 374), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehMovaghat) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 518), Size = new System.Drawing.Size(280, 36) },
-            this.layoutControlItem_DiscountCode = new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DiscountCode) { Location = new System.Drawing.Point(0, 554), Size = new System.Drawing.Size(280, 36) }});
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToNaghd) { Location = new System.Drawing.Point(211, 234), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalToNaghd) { Location = new System.Drawing.Point(255, 234), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 278), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToNesiyeh) { Location = new System.Drawing.Point(211, 278), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalVajheNesiyeh) { Location = new System.Drawing.Point(255, 278), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 322), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToCart) { Location = new System.Drawing.Point(211, 322), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 366), Size = new System.Drawing.Size(143, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(143, 366), Size = new System.Drawing.Size(137, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 408), Size = new System.Drawing.Size(143, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(143, 408), Size = new System.Drawing.Size(156, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehMovaghat) { Location = new System.Drawing.Point(0, 450), Size = new System.Drawing.Size(143, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 492), Size = new System.Drawing.Size(143, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(143, 492), Size = new System.Drawing.Size(156, 42) }});
             this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
             this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
             this.simpleButton_ZakhirehMovaghat.Text = "ذخیره موقت";
@@ -1103,6 +1110,11 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_DellOneRow.Text = "حذف یک سطر";
             this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
             this.simpleButton_DiscountCode.Text = "کد تخفیف";
+            this.simpleButton_MandehToNaghd.ToolTip = "انتقال مانده Ctrl+G";
+            this.simpleButton_MandehToNesiyeh.ToolTip = "انتقال مانده CTRL+Z";
+            this.simpleButton_MandehToCart.ToolTip = "انتقال مانده CTRL+U";
+            this.simpleButton_EnteghalToNaghd.ToolTip = "انتقال وجه Ctrl+N";
+            this.simpleButton_EnteghalVajheNesiyeh.ToolTip = "انتقال وجه Ctrl+W";
             this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.buttonEdit_InvoiceDescription.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -1114,7 +1126,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel_ComScale.Text = "ترازوی پورت سریال ( COM )";
             this.Controls.Add(this.dockPanel_ComScale);
             this.Controls.Add(this.groupControl_Invoice);
-            this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
+            this.Controls.SetChildIndex(this.layoutControl_Mali, this.Controls.GetChildIndex(this.dockPanel_TopInvoice));
             this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
             this.ClientSize = new System.Drawing.Size(1061, 648);
             DesignerParts.NameFields(this);

@@ -902,7 +902,9 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Customer.Text = "...";
             this.labelControl_Customer.Text = "نام طرف حساب :";
             this.labelControl_InvoiceDescription.Text = "توضیحات :";
-            // layoutControl_Mali: the payment side on the left of the rows' grid, as InvoiceDForm's
+            // layoutControl_Mali: the payment side on the left of the rows' grid, as InvoiceDForm's; from under the top panel to the
+            // bottom as InvoiceSForm's dockPanel_Mali, the buttons that move the remainder or the whole to cash, credit or card
+            // beside their boxes and the buttons under them in pairs, as InvoiceSForm's
             this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
             this.layoutControl_Mali.Root.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -915,21 +917,33 @@ namespace Welvevik.WinUI.Forms
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Discount) { Text = "تخفیف :", Location = new System.Drawing.Point(0, 156), Size = new System.Drawing.Size(280, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GerdShodeh) { Text = "گرد شده :", Location = new System.Drawing.Point(0, 182), Size = new System.Drawing.Size(280, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_GhabelePardakht) { Text = "جمع خالص :", Location = new System.Drawing.Point(0, 208), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 260), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 286), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 312), Size = new System.Drawing.Size(280, 26) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 338), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(0, 374), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(0, 410), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 446), Size = new System.Drawing.Size(280, 36) },
-            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(0, 482), Size = new System.Drawing.Size(280, 36) }});
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Naghd) { Text = "نقد  :", Location = new System.Drawing.Point(0, 234), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToNaghd) { Location = new System.Drawing.Point(211, 234), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalToNaghd) { Location = new System.Drawing.Point(255, 234), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Nesiyeh) { Text = "نسیه :", Location = new System.Drawing.Point(0, 278), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToNesiyeh) { Location = new System.Drawing.Point(211, 278), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalVajheNesiyeh) { Location = new System.Drawing.Point(255, 278), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 322), Size = new System.Drawing.Size(211, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToCart) { Location = new System.Drawing.Point(211, 322), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalToCart) { Location = new System.Drawing.Point(255, 322), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 366), Size = new System.Drawing.Size(143, 26) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(143, 366), Size = new System.Drawing.Size(137, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 408), Size = new System.Drawing.Size(143, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehForiNoPrint) { Location = new System.Drawing.Point(143, 408), Size = new System.Drawing.Size(156, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellOneRow) { Location = new System.Drawing.Point(0, 450), Size = new System.Drawing.Size(143, 42) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_DellAllRow) { Location = new System.Drawing.Point(143, 450), Size = new System.Drawing.Size(156, 42) }});
             this.simpleButton_ZakhirehFori.Text = "ذخیره فوری";
             this.simpleButton_ZakhirehForiNoPrint.Text = "ذخیره فوری بدون چاپ";
             this.simpleButton_SendToPos.Text = "ارسال به پوز";
             this.simpleButton_DellOneRow.Text = "حذف یک سطر";
             this.simpleButton_DellAllRow.Text = "حذف همه سطرها";
-            this.Controls.SetChildIndex(this.layoutControl_Mali, 0);
+            this.simpleButton_MandehToNaghd.ToolTip = "انتقال مانده Ctrl+G";
+            this.simpleButton_MandehToNesiyeh.ToolTip = "انتقال مانده CTRL+Z";
+            this.simpleButton_MandehToCart.ToolTip = "انتقال مانده CTRL+U";
+            this.simpleButton_EnteghalToNaghd.ToolTip = "انتقال وجه Ctrl+N";
+            this.simpleButton_EnteghalVajheNesiyeh.ToolTip = "انتقال وجه Ctrl+W";
+            this.simpleButton_EnteghalToCart.ToolTip = "انتقال وجه Ctrl+A";
+            this.Controls.SetChildIndex(this.layoutControl_Mali, this.Controls.GetChildIndex(this.dockPanel_TopInvoice));
             this.Controls.SetChildIndex(this.groupControl_Invoice, 0);
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_BottomInvoice, this.panelControl_CallerId, this.panelControl2);
