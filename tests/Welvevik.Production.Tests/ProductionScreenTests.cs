@@ -89,7 +89,7 @@ namespace Welvevik.Production.Tests
             db.Answer = DialogResult.Yes;
             Press<InvoiceTolidFromFormulaForm>(invoices, "barButtonItem_New", form =>
             {
-                uncaptioned = string.Join(", ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(form)).OfType<LabelControl>().Where(l => l.Text == "").Select(l => l.Name));
+                uncaptioned = string.Join(", ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(form)).OfType<Control>().Where(l => (l is LabelControl || l is SimpleButton) && l.Text == "").Select(l => l.Name));
                 Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = cake;
                 Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 100;
                 db.Messages.Clear();

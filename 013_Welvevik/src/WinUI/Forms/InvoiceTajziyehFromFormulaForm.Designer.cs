@@ -300,10 +300,23 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.CustomDrawRowIndicator += this.gridView1_CustomDrawRowIndicator;
             this.gridView1.ValidateRow += this.gridView1_ValidateRow;
             this.gridView1.CustomDrawFooterCell += this.gridView1_CustomDrawFooterCell;
+            this.labelControl_Anbar.Text = "انبار :";
+            this.labelControl_MainGroup.Text = "گروه اصلی :";
+            this.labelControl_SubGroup.Text = "گروه فرعی :";
+            this.labelControl_Product.Text = "نام کالا :";
+            this.simpleButton_Product.Text = "...";
+            this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
+            this.labelControl_TedadTolidi.Text = "تعداد تجزیه :";
+            this.labelControl_UOMName.Text = "واحد سنجش :";
+            this.labelControl_Exist.Text = "مقدار موجودی فعلی کالا :";
+            this.labelControl_PurchasePrice.Text = "قیمت خرید :";
+            this.labelControl_PhiMavadAvvaliyeh.Text = "فی مواد اولیه :";
+            this.labelControl_Comment.Text = "توضیحات :";
             this.comboBoxEdit_PhiMavadAvvaliyeh.Properties.Items.AddRange(new object[] { "میانگین قیمت خرید", "آخرین قیمت خرید" });
             this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.ClientSize = new System.Drawing.Size(950, 600);
             this.Name = "InvoiceTajziyehFromFormulaForm";
+            DesignerParts.Flow(this.panelControl1, this.panelControl_BottomInvoice);
             this.ResumeLayout(false);
         }
 

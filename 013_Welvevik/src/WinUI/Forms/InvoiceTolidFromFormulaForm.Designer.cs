@@ -241,6 +241,7 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_MainGroup.Text = "گروه اصلی :";
             this.labelControl_SubGroup.Text = "گروه فرعی :";
             this.labelControl_Product.Text = "نام کالا :";
+            this.simpleButton_Product.Text = "...";
             this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
             this.labelControl_TedadTolidi.Text = "تعداد تولیدی :";
             this.labelControl_UOMName.Text = "واحد سنجش :";
@@ -250,6 +251,8 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_Comment.Text = "توضیحات :";
             this.labelControl_TamamShodeh.Text = "بهای تمام شده واحد :";
             this.labelControl_TamamShodehKol.Text = "بهای تمام شده کل :";
+            this.simpleButton_CalculateTamamShodeh.Text = "محاسبه قیمت تمام شده";
+            this.simpleButton_CalculateTamamShodeh.Width = 150;
             this.comboBoxEdit_PhiMavadAvvaliyeh.Properties.Items.AddRange(new object[] { "میانگین قیمت خرید", "آخرین قیمت خرید" });
             this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ClientSize = new System.Drawing.Size(1000, 600);
