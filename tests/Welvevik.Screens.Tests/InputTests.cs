@@ -268,6 +268,49 @@ namespace Welvevik.Screens.Tests
             Assert.NotEqual("Few", next);
         }
 
+        /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape closes it picking nothing </summary>
+        [Fact]
+        public void TheCodeSearchOpensUnderItsCellAndTakesTheKeys()
+        {
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'popup-انبار') select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'popup-عدد') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'popup-زیرگروه', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'popup-گروه') select scope_identity()") + ") select scope_identity()");
+            foreach (string code in new[] { "popup-1", "popup-2" })
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
+            var cells = new List<Point>(); var windows = new List<Point>();
+            var codes = new List<object>();
+            bool open = false;
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("popup-1");
+                var view = Get<GridView>(form, "gridView1");
+                var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                // Down and Enter in the list, then Escape (posted to it: Mono's SendKeys gives no key for it)
+                foreach (string keys in new[] { "{DOWN}{ENTER}", null })
+                {
+                    var row = ClickCell(view.GridControl, "NewItemRow", "ProductCode", 0);
+                    var cell = row.RectangleToScreen(row.GetCellDisplayRectangle(row.CurrentCell.ColumnIndex, 0, false));
+                    cells.Add(new Point(cell.Left, cell.Bottom));
+                    Type(row, "popup-");
+                    Type(row, "{ENTER}");
+                    for (var until = DateTime.Now.AddSeconds(10); found.DataRowCount < 2 && DateTime.Now < until;) Pump(100);
+                    var popup = found.GridControl.FindForm();
+                    windows.Add(popup.Location);
+                    if (keys != null) Type(popup, keys); else { Post(popup.ActiveControl, 0x100, 27, Point.Empty); Pump(500); }
+                    open |= popup.Visible;
+                }
+                for (int r = 0; r < view.DataRowCount; r++) codes.Add(view.GetRowCellValue(r, "ProductCode"));
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Equal(cells, windows);
+            Assert.Equal(new object[] { "popup-2" }, codes);
+            Assert.False(open, "Enter and Escape close the search");
+        }
+
         /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>
         [Fact]
         public void GridsShowTheirDataCaptionsAndTheNamesTheyLookUp()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -572,28 +573,39 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
         private Form popup;
+        private Control before;
         public PopupContainerEdit() { ((RepositoryItemButtonEdit)base.Properties).ButtonClick += (s, e) => ShowPopup(); }
+        /// <summary> opens under the editor; a grid's in-place editor is the grid's cell editor, which has the focus: under that cell. Its controls take the keys; Escape cancels it; closed, the focus goes back </summary>
         public override void ShowPopup()
         {
             var pc = Properties.PopupControl;
             if (pc == null || popup != null) return;
             pc.OwnerEdit = this;
-            popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Location = PointToScreen(new Point(0, Height)), ClientSize = pc.Size };
+            Control at = null;
+            foreach (Form f in Application.OpenForms) if (f.ContainsFocus) at = f;
+            for (var c = at; c != null; c = c.Controls.Cast<Control>().FirstOrDefault(x => x.ContainsFocus)) at = c;
+            before = at;
+            var g = Parent == null ? (at as IDataGridViewEditingControl)?.EditingControlDataGridView : null;
+            var under = g?.CurrentCell == null ? RectangleToScreen(ClientRectangle) : g.RectangleToScreen(g.GetCellDisplayRectangle(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex, false));
+            popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Location = new Point(under.Left, under.Bottom), ClientSize = pc.Size, KeyPreview = true };
             pc.Dock = DockStyle.Fill; pc.Visible = true;
             popup.Controls.Add(pc);
             popup.Deactivate += (s, e) => ClosePopup();
+            popup.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) CancelPopup(); };
             Properties.RaisePopup(this);
-            popup.Show(FindForm());
+            popup.Show(FindForm() ?? g?.FindForm());
         }
-        public override void ClosePopup()
+        public override void ClosePopup() => EndPopup(true);
+        public override void CancelPopup() => EndPopup(false);
+        private void EndPopup(bool accept)
         {
             if (popup == null) return;
             var f = popup; popup = null;
             f.Controls.Clear(); f.Close();
-            EditValue = Properties.QueryResult(this, EditValue);
-            Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, true));
+            before?.Focus();
+            if (accept) EditValue = Properties.QueryResult(this, EditValue);
+            Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, accept) { CloseMode = accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel });
         }
-        public override void CancelPopup() => ClosePopup();
         public override bool IsPopupOpen => popup != null;
     }
     /// <summary>Shown only in its editor's popup, not where the form places it.</summary>

@@ -121,6 +121,8 @@ namespace DevExpress.XtraGrid
         public void ExportToRtf(string path) => mainView?.ExportToHtml(path);
         public void ExportToDocx(string path) => mainView?.ExportToHtml(path);
         public new bool Focus() => ((mainView as ColumnView)?.FocusedGrid ?? Grid).Focus();
+        /// <summary> selected (by Tab, or first in a window that opens), the grid gives the focus to its rows, which take the keys </summary>
+        protected override void Select(bool directed, bool forward) => Focus();
         internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
         internal void RaiseDoubleClick(EventArgs e) => OnDoubleClick(e);
         internal void RaiseClick(EventArgs e) => OnClick(e);
