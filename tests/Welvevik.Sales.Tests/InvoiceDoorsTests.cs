@@ -347,7 +347,7 @@ namespace Welvevik.Sales.Tests
                     got.Add(Get<GridView>(f, "gridView1").DataRowCount);
                     // issue 48: the payment side's buttons where the mouse reaches them (the topmost control at each one's middle),
                     // and a click there does its work (the whole bill on credit)
-                    got.Add(string.Join(" ", new[] { "MandehToNaghd", "MandehToNesiyeh", "MandehToCart", "EnteghalToNaghd", "EnteghalVajheNesiyeh", "ZakhirehForiNoPrint", "SendToPos", "DellOneRow", "DellAllRow" }.Where(name =>
+                    got.Add(string.Join(" ", new[] { "MandehToNaghd", "MandehToNesiyeh", "MandehToCart", "EnteghalToNaghd", "EnteghalVajheNesiyeh", "EnteghalToCart", "ZakhirehForiNoPrint", "SendToPos", "DellOneRow", "DellAllRow" }.Where(name =>
                     {
                         var button = Get<Control>(f, "simpleButton_" + name);
                         var at = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
@@ -362,6 +362,28 @@ namespace Welvevik.Sales.Tests
                 db.Answer = DialogResult.OK;
                 list.Close();
                 Assert.Equal(new object[] { true, true, 2, "", 2000m }, got);
+            }
+            finally { Clean(); }
+        }
+
+        /// <summary> the restaurant quick sale opened for edit keeps its rows' draft: its edit leaves the draft's type unset, a NUL
+        /// character, which SQL Server stores </summary>
+        [Fact]
+        public void RestaurantQuickSaleOpenedForEditKeepsItsDraft()
+        {
+            int desk = Quick('D', "DR-1", "DR-2");
+            try
+            {
+                var list = Open(new SpeedInvoiceDList(false));
+                Focus(list, "SpeedInvoiceId", desk.ToString());
+                db.Messages.Clear();
+                db.Answer = DialogResult.Yes;
+                int kept = 0;
+                Dialog<InvoiceDForm>(Get<BarItem>(list, "barButtonItem_Edit").PerformClick, f => { kept = db.Number("select count(*) from InvoiceItemAutoSave where InvoiceAutoSaveId = " + Get<long>(f, "InvoiceAutoSaveId")); f.Close(); });
+                db.Answer = DialogResult.OK;
+                list.Close();
+                Assert.Equal(2, kept);
+                Assert.True(db.Messages.All(m => m.Contains("مطمئن")), string.Join("\n", db.Messages));
             }
             finally { Clean(); }
         }

@@ -80,6 +80,9 @@ namespace SqlServer
         public static string Text(object v) => v switch
         {
             DateTime d => d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture),
+            // a NUL character (a char never set), which PostgreSQL's text cannot hold, is kept as a blank: it reads back as one
+            // character, as SQL Server's NUL does, and at a string's end weighs nothing in comparisons, as NUL does there
+            string s => s.Replace('\0', ' '),
             _ => Convert.ToString(v, CultureInfo.InvariantCulture),
         };
 

@@ -270,6 +270,7 @@ namespace Welvevik.WinUI.Forms
         private SimpleButton simpleButton_Calculatore;
         private SimpleButton simpleButton_DellAllRow;
         private SimpleButton simpleButton_DellOneRow;
+        private SimpleButton simpleButton_EnteghalToCart;
         private SimpleButton simpleButton_EnteghalToNaghd;
         private SimpleButton simpleButton_EnteghalVajheNesiyeh;
         private SimpleButton simpleButton_EnteghlVajhBon;
@@ -474,6 +475,8 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_DellAllRow.Visible = false;
             this.simpleButton_DellOneRow = new SimpleButton();
             this.simpleButton_DellOneRow.Visible = false;
+            this.simpleButton_EnteghalToCart = new SimpleButton();
+            this.simpleButton_EnteghalToCart.Visible = false;
             this.simpleButton_EnteghalToNaghd = new SimpleButton();
             this.simpleButton_EnteghalToNaghd.Visible = false;
             this.simpleButton_EnteghalVajheNesiyeh = new SimpleButton();
@@ -878,6 +881,7 @@ namespace Welvevik.WinUI.Forms
             this.Controls.Add(this.simpleButton_Calculatore);
             this.Controls.Add(this.simpleButton_DellAllRow);
             this.Controls.Add(this.simpleButton_DellOneRow);
+            this.Controls.Add(this.simpleButton_EnteghalToCart);
             this.Controls.Add(this.simpleButton_EnteghalToNaghd);
             this.Controls.Add(this.simpleButton_EnteghalVajheNesiyeh);
             this.Controls.Add(this.simpleButton_EnteghlVajhBon);
@@ -1000,6 +1004,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_DellAllRow.Click += this.simpleButton_DellAllRow_Click;
             this.simpleButton_DellOneRow.Click += this.simpleButton_DellOneRow_Click;
             this.simpleButton_DiscountCode.Click += this.simpleButton_DiscountCode_Click;
+            this.simpleButton_EnteghalToCart.Click += this.simpleButton_EnteghalVajhePos_Click;
             this.simpleButton_EnteghalToNaghd.Click += this.simpleButton_EnteghalVajheNaghd_Click;
             this.simpleButton_EnteghalVajheNesiyeh.Click += this.simpleButton_EnteghalVajheNesiyeh_Click;
             this.simpleButton_LessFewChange.Click += this.simpleButton_LessFewChange_Click;
@@ -1096,6 +1101,7 @@ namespace Welvevik.WinUI.Forms
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalVajheNesiyeh) { Location = new System.Drawing.Point(255, 278), Size = new System.Drawing.Size(44, 44) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.textEdit_Pos) { Text = "کارت  :", Location = new System.Drawing.Point(0, 322), Size = new System.Drawing.Size(211, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_MandehToCart) { Location = new System.Drawing.Point(211, 322), Size = new System.Drawing.Size(44, 44) },
+            new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_EnteghalToCart) { Location = new System.Drawing.Point(255, 322), Size = new System.Drawing.Size(44, 44) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.lookUpEdit_CartBank) { Location = new System.Drawing.Point(0, 366), Size = new System.Drawing.Size(143, 26) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_SendToPos) { Location = new System.Drawing.Point(143, 366), Size = new System.Drawing.Size(137, 42) },
             new DevExpress.XtraLayout.LayoutControlItem(this.layoutControl_Mali, this.simpleButton_ZakhirehFori) { Location = new System.Drawing.Point(0, 408), Size = new System.Drawing.Size(143, 42) },
@@ -1115,6 +1121,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_MandehToCart.ToolTip = "انتقال مانده CTRL+U";
             this.simpleButton_EnteghalToNaghd.ToolTip = "انتقال وجه Ctrl+N";
             this.simpleButton_EnteghalVajheNesiyeh.ToolTip = "انتقال وجه Ctrl+W";
+            this.simpleButton_EnteghalToCart.ToolTip = "انتقال وجه Ctrl+A";
             this.simpleButton_ZakhirehMovaghat.Click += this.simpleButton_ZakhirehMovaghat_Click;
             this.gridView1.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.buttonEdit_InvoiceDescription.Dock = System.Windows.Forms.DockStyle.Bottom;
