@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -144,10 +145,10 @@ namespace Welvevik.Production.Tests
             list.Close();
         }
 
-        /// <summary> issue 48: a new branch order shows the buttons of this computer's one menu category; a button clicked adds its product's row </summary>
-        [Fact]
-        public void BranchOrderMenuButtonAddsItsProduct()
+        /// <summary> this computer's one menu category: one button, the product BS-2 (made once) </summary>
+        void Menu()
         {
+            if (Convert.ToInt32(Scalar("select count(*) from Product where ProductCode = 'BS-2'")) > 0) return;
             int product = Product("BS-2", "کالای منو");
             string pc = Dns.GetHostName().Trim().ToLower();
             db.Sql(@"insert into PPC_ProductMenuCategory (CategoryName, CategoryOrder, IsActive) values (N'شعبه', 1, 1)
@@ -157,13 +158,43 @@ insert into PCShenaseh (Shenaseh, PcName) values (1, N'" + pc + @"')
 insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + @"', 'UseMenuInRestInvoice', 1)
 insert into Rest_ProductMenuItem (Rest_ProductMenuId, ButtonNo, Product_AnbarID, ProductMinName, ProductCode, IsActive) select max(Rest_ProductMenuId), 1, (select Product_AnbarId from Product_Anbar where ProductId = " + product + @"), N'کالای منو', 'BS-2', 1 from Rest_ProductMenu
 insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu', 10, null), ('FontNameInRestMenu', null, 'Tahoma'), ('ButtonWitdhInRestMenu', 120, null), ('HeightButtonInRestMenu', 60, null), ('FewColInRestMenu', 4, null)");
+        }
 
+        /// <summary> issue 48: a new branch order shows the buttons of this computer's one menu category; a button clicked adds its product's row </summary>
+        [Fact]
+        public void BranchOrderMenuButtonAddsItsProduct()
+        {
+            Menu();
             var list = Open(new BranchSefareshList(false));
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
             {
                 Click(Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single());
                 Assert.Equal("BS-2", Get<GridView>(form, "gridView1").GetRowCellValue(0, "ProductCode"));
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            list.Close();
+        }
+
+        /// <summary> the restaurant quick sale's product menu, auto-hidden in its designer and made Visible, is shown docked,
+        /// a whole button wide; its button clicked adds its product's row </summary>
+        [Fact]
+        public void QuickSaleMenuIsDockedAndItsButtonAddsItsProduct()
+        {
+            Menu();
+            var list = Open(new SpeedInvoiceDList(false));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<InvoiceDForm>(form =>
+            {
+                var panel = Get<Control>(form, "dockPanel_ProductMenu");
+                var button = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single();
+                var shown = Rectangle.Intersect(panel.Parent.ClientRectangle, panel.Bounds);
+                Assert.True(panel.Visible && shown.Width >= button.Width, "menu shown " + shown + " in " + panel.Parent.Name);
+                Click(button);
+                Assert.Equal("BS-2", Get<GridView>(form, "gridView1").GetRowCellValue(0, "ProductCode"));
+                // a new quick sale with rows refuses to close: its row deleted first (the toolbar's F4)
+                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_DelOneRow").PerformClick();
             }));
             db.Answer = DialogResult.OK;
             Check();

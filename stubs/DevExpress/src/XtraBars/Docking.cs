@@ -88,7 +88,9 @@ namespace DevExpress.XtraBars.Docking
             TextRenderer.DrawText(e.Graphics, Text, Font, bar, SystemColors.ActiveCaptionText, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
         }
         public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
-        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; Visible = value == DockVisibility.Visible || value == DockVisibility.AutoHide && !(Parent is AutoHideContainer); if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
+        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; if (value == DockVisibility.Visible && Parent is AutoHideContainer h) DockFrom(h); Visible = value == DockVisibility.Visible || value == DockVisibility.AutoHide && !(Parent is AutoHideContainer); if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
+        /// <summary>Made Visible, an auto-hidden panel leaves its strip and docks in the strip's place at its own width; an emptied strip goes.</summary>
+        private void DockFrom(AutoHideContainer h) { var f = h.Parent; int i = f.Controls.GetChildIndex(h); f.Controls.Add(this); f.Controls.SetChildIndex(this, i); h.Visible = h.HasChildren; }
         public event VisibilityChangedEventHandler VisibilityChanged;
         public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
