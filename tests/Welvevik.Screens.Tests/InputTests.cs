@@ -268,7 +268,7 @@ namespace Welvevik.Screens.Tests
             Assert.NotEqual("Few", next);
         }
 
-        /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape closes it picking nothing </summary>
+        /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape or a click on the form outside it close it picking nothing </summary>
         [Fact]
         public void TheCodeSearchOpensUnderItsCellAndTakesTheKeys()
         {
@@ -287,18 +287,18 @@ namespace Welvevik.Screens.Tests
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("popup-1");
                 var view = Get<GridView>(form, "gridView1");
                 var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
-                // Down and Enter in the list, then Escape (posted to it: Mono's SendKeys gives no key for it)
-                foreach (string keys in new[] { "{DOWN}{ENTER}", null })
+                // Down and Enter in the list, then Escape (posted to it: Mono's SendKeys gives no key for it), then a click on the form
+                foreach (string keys in new[] { "{DOWN}{ENTER}", null, "" })
                 {
                     var row = ClickCell(view.GridControl, "NewItemRow", "ProductCode", 0);
                     var cell = row.RectangleToScreen(row.GetCellDisplayRectangle(row.CurrentCell.ColumnIndex, 0, false));
-                    cells.Add(new Point(cell.Left, cell.Bottom));
+                    cells.Add(new Point(Math.Max(Screen.PrimaryScreen.WorkingArea.Left, cell.Left), cell.Bottom)); // kept on the screen
                     Type(row, "popup-");
                     Type(row, "{ENTER}");
                     for (var until = DateTime.Now.AddSeconds(10); found.DataRowCount < 2 && DateTime.Now < until;) Pump(100);
                     var popup = found.GridControl.FindForm();
                     windows.Add(popup.Location);
-                    if (keys != null) Type(popup, keys); else { Post(popup.ActiveControl, 0x100, 27, Point.Empty); Pump(500); }
+                    if (keys == "") Click(view.GridControl); else if (keys != null) Type(popup, keys); else { Post(popup.ActiveControl, 0x100, 27, Point.Empty); Pump(500); }
                     open |= popup.Visible;
                 }
                 for (int r = 0; r < view.DataRowCount; r++) codes.Add(view.GetRowCellValue(r, "ProductCode"));
@@ -308,7 +308,7 @@ namespace Welvevik.Screens.Tests
             });
             Assert.Equal(cells, windows);
             Assert.Equal(new object[] { "popup-2" }, codes);
-            Assert.False(open, "Enter and Escape close the search");
+            Assert.False(open, "Enter, Escape and a click outside close the search");
         }
 
         /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>

@@ -568,14 +568,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Opens its PopupControl in a drop-down window; the code's QueryResultValue gives the value.</summary>
-    public class PopupContainerEdit : PopupBaseEdit
+    public class PopupContainerEdit : PopupBaseEdit, IMessageFilter
     {
         protected override RepositoryItem CreateProperties() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
         private Form popup;
         private Control before;
         public PopupContainerEdit() { ((RepositoryItemButtonEdit)base.Properties).ButtonClick += (s, e) => ShowPopup(); }
-        /// <summary> opens under the editor; a grid's in-place editor is the grid's cell editor, which has the focus: under that cell. Its controls take the keys; Escape cancels it; closed, the focus goes back </summary>
+        /// <summary> opens under the editor (above it when there is no room below); a grid's in-place editor is the grid's cell editor, which has the focus: under that cell. Its controls take the keys; Escape, a click outside it or its losing activation cancel it; closed, the focus goes back </summary>
         public override void ShowPopup()
         {
             var pc = Properties.PopupControl;
@@ -587,10 +587,12 @@ namespace DevExpress.XtraEditors
             before = at;
             var g = Parent == null ? (at as IDataGridViewEditingControl)?.EditingControlDataGridView : null;
             var under = g?.CurrentCell == null ? RectangleToScreen(ClientRectangle) : g.RectangleToScreen(g.GetCellDisplayRectangle(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex, false));
-            popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Location = new Point(under.Left, under.Bottom), ClientSize = pc.Size, KeyPreview = true };
+            var area = Screen.FromRectangle(under).WorkingArea;
+            popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, Location = new Point(Math.Max(area.Left, Math.Min(under.Left, area.Right - pc.Width)), under.Bottom + pc.Height > area.Bottom ? under.Top - pc.Height : under.Bottom), ClientSize = pc.Size, KeyPreview = true };
             pc.Dock = DockStyle.Fill; pc.Visible = true;
             popup.Controls.Add(pc);
-            popup.Deactivate += (s, e) => ClosePopup();
+            popup.Deactivate += (s, e) => CancelPopup();
+            Application.AddMessageFilter(this);
             popup.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) CancelPopup(); };
             Properties.RaisePopup(this);
             popup.Show(FindForm() ?? g?.FindForm());
@@ -601,12 +603,19 @@ namespace DevExpress.XtraEditors
         {
             if (popup == null) return;
             var f = popup; popup = null;
+            Application.RemoveMessageFilter(this);
             f.Controls.Clear(); f.Close();
             before?.Focus();
             if (accept) EditValue = Properties.QueryResult(this, EditValue);
             Properties.RaiseCloseUp(this, new CloseUpEventArgs(EditValue, accept) { CloseMode = accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel });
         }
         public override bool IsPopupOpen => popup != null;
+        /// <summary> a mouse button pressed on a window other than the popup (the display moves no activation without a window manager) </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0xA1) && Control.FromHandle(m.HWnd)?.FindForm() != popup) CancelPopup();
+            return false;
+        }
     }
     /// <summary>Shown only in its editor's popup, not where the form places it.</summary>
     public class PopupContainerControl : PanelControl
