@@ -1078,7 +1078,7 @@ namespace Welvevik.WinUI.Forms
             //
             // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid; from under the
             // top panel to the bottom as InvoiceSForm's dockPanel_Mali, the buttons that move the remainder or the whole to cash,
-            // credit or card beside their boxes, the discount code beside the rounded sum and the buttons under them in pairs, as its
+            // credit or card beside their boxes, the discount code beside the rounded sum and the buttons under them in pairs, as InvoiceSForm's
             //
             this.layoutControl_Mali.Dock = System.Windows.Forms.DockStyle.Left;
             this.layoutControl_Mali.Size = new System.Drawing.Size(300, 648);
