@@ -182,6 +182,30 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new object[] { 3000m, 2000m, 0 }, got);
         }
 
+        /// <summary> issue 52: the mouse resting on a payment button that shows no text (move to cash) shows its tip, as the suite's does </summary>
+        [Fact]
+        public void PaymentButtonShowsItsTipUnderTheMouse()
+        {
+            var list = Open(new RestInvoiceList(false));
+            var tips = new List<string>();
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceRForm>(Get<DevExpress.XtraBars.BarItem>(list, "barButtonItem_New").PerformClick, form =>
+            {
+                // the mouse comes onto the button (the one inside it) as X tells it, and rests there
+                var button = Get<Control>(form, "simpleButton_EnteghalToNaghd").Controls[0];
+                Post(button, 0x401, 0, new Point(button.Width / 2, button.Height / 2));
+                Pump(1500);
+                // the windows shown on the display: the tip's is one of them
+                var windows = (System.Collections.Hashtable)typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", Hidden).GetValue(null);
+                tips.AddRange(windows.Values.Cast<object>().Select(h => Control.FromHandle((IntPtr)h.GetType().GetProperty("Handle").GetValue(h))).Distinct()
+                    .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible).Select(c => c.Text));
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.Equal(new[] { "انتقال وجه Ctrl+N" }, tips);
+        }
+
         /// <summary>
         /// the menu of one dish that this computer's invoice forms show (made once: the tests share the database);
         /// the party that buys and sells

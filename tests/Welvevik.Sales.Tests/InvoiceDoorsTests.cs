@@ -366,6 +366,19 @@ namespace Welvevik.Sales.Tests
             finally { Clean(); }
         }
 
+        /// <summary> issue 52: the quick sale's payment side shows no button whose layout item it hides (simpleButton1) </summary>
+        [Fact]
+        public void QuickSaleShowsNoButtonItsLayoutHides()
+        {
+            var list = Open(new SpeedInvoiceSList(false));
+            bool shown = true;
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceSForm>(Get<BarItem>(list, "barButtonItem_New").PerformClick, f => { shown = Get<Control>(f, "simpleButton1").Visible; f.Close(); });
+            db.Answer = DialogResult.OK;
+            list.Close();
+            Assert.False(shown);
+        }
+
         /// <summary> the restaurant quick sale opened for edit keeps its rows' draft: its edit leaves the draft's type unset, a NUL
         /// character, which SQL Server stores </summary>
         [Fact]

@@ -148,7 +148,9 @@ namespace DevExpress.XtraEditors
         /// Mono closes a modal form as soon as its DialogResult is set, so the click's handler runs first (as it does before the close under .NET).
         public void PerformClick() { if (!Enabled) return; OnClick(EventArgs.Empty); var f = FindForm(); if (f != null && DialogResult != DialogResult.None) f.DialogResult = DialogResult; }
         protected override void OnClick(EventArgs e) { base.OnClick(e); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); }
+        /// <summary>the ToolTip, shown when the mouse rests on the button, on an inactive form too (no window manager here moves activation to the form clicked)</summary>
+        private System.Windows.Forms.ToolTip tip;
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); ApplyLook(); if (!string.IsNullOrEmpty(ToolTip)) (tip = tip ?? new System.Windows.Forms.ToolTip { ShowAlways = true }).SetToolTip(Inner, ToolTip); }
         private void ApplyLook()
         {
             if (Appearance.Font != null) Inner.Font = Appearance.Font;

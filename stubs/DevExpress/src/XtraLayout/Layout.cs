@@ -130,7 +130,7 @@ namespace DevExpress.XtraLayout
         internal void Arrange()
         {
             if (init > 0 || root == null) return;
-            foreach (var item in Items)
+            foreach (var item in Items.Concat(HiddenItems))
             {
                 bool hidden = item.IsHidden || HiddenItems.Contains(item) || HiddenParent(item);
                 if (!(item is LayoutControlItem li) || li.Control == null) continue;
