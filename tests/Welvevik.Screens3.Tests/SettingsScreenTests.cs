@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.MODEL.DA;
@@ -112,6 +114,45 @@ namespace Welvevik.Screens3.Tests
             });
             form.Close();
             Assert.Contains(new UserDA().FindDTO(" where IsActive = 1 "), u => u.UserName == "فروشنده" && u.UserPassword == "123");
+        }
+
+        /// <summary> issue 52: the users' rights tree gives each node a tick box; two rights ticked with the mouse are saved and ticked again at the next opening </summary>
+        [Fact]
+        public void RightsTickedWithTheMouseInTheUsersTreeAreSaved()
+        {
+            var form = new Form();
+            var page = new Security_UserControl();
+            form.Controls.Add(page);
+            form.Show();
+            Get<CheckEdit>(page, "checkEdit_UseUser").Checked = true;
+            Func<Form, DevExpress.XtraTreeList.TreeList> tree = f => Get<DevExpress.XtraTreeList.TreeList>(f, "treeList_User");
+            var ticked = new List<object>();
+            Dialog<Welvevik.WinUI.List.UserList>(() => Get<SimpleButton>(page, "simpleButton_UserList").PerformClick(), list =>
+            {
+                Loaded(list);
+                Press<UserForm>(list, "barButtonItem_New", f =>
+                {
+                    Get<TextEdit>(f, "textEdit_UserName").Text = "حسابدار";
+                    Get<TextEdit>(f, "textEdit_Pass1").Text = Get<TextEdit>(f, "textEdit_Pass2").Text = "52";
+                    Click(Get<SimpleButton>(f, "simpleButton_TaeenDastresi"));
+                    var view = tree(f).Controls.OfType<TreeView>().Single();
+                    foreach (var tag in new[] { "FirstDoreh", "Parvandeh" })
+                    {
+                        var box = view.Nodes.Cast<TreeNode>().Single(n => Equals(((DevExpress.XtraTreeList.Nodes.TreeListNode)n.Tag).Tag, tag)).Bounds;
+                        Click(view, new System.Drawing.Point(box.X - 8, box.Y + box.Height / 2));
+                    }
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                });
+                Focus(list, "UserName", "حسابدار");
+                Dialog<UserForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_Edit").PerformClick(), f =>
+                {
+                    ticked.AddRange(tree(f).GetNodeList().Where(n => n.Checked).Select(n => n.Tag));
+                    f.Close();
+                });
+                list.Close();
+            });
+            form.Close();
+            Assert.Equal(new object[] { "FirstDoreh", "Parvandeh" }, ticked);
         }
 
         /// <summary> the settings window as the menu opens it for a supervisor, on its security page (or another node's) </summary>

@@ -15,7 +15,13 @@ namespace DevExpress.XtraTreeList
     public enum TreeListViewStyle { Default, TreeList, TreeView }
     public class TreeListOptionsView
     {
-        public bool ShowCheckBoxes { get; set; }
+        internal TreeView View;
+        private bool showCheckBoxes;
+        private DefaultNodeCheckBoxStyle checkBoxStyle;
+        /// <summary> either gives every node a tick box, as the suite draws it, that a click or Space ticks </summary>
+        public bool ShowCheckBoxes { get => showCheckBoxes; set { showCheckBoxes = value; ShowBoxes(); } }
+        public DefaultNodeCheckBoxStyle CheckBoxStyle { get => checkBoxStyle; set { checkBoxStyle = value; ShowBoxes(); } }
+        private void ShowBoxes() { if (View != null) View.CheckBoxes = showCheckBoxes || checkBoxStyle == DefaultNodeCheckBoxStyle.Check; }
         public bool ShowSummaryFooter { get; set; }
         public bool ShowPreview { get; set; }
         public bool ShowCaption { get; set; }
@@ -23,8 +29,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
-        public DefaultNodeCheckBoxStyle CheckBoxStyle { get; set; }
-        
     }
     public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowRecursiveNodeChecking { get; set; } public bool EnableFiltering { get; set; } public bool AllowIndeterminateCheckState { get; set; } }
     public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; }
@@ -48,6 +52,7 @@ namespace DevExpress.XtraTreeList
             Nodes = new TreeListNodes(this, null);
             Columns = new TreeListColumnCollection(this);
             Controls.Add(View);
+            OptionsView.View = View;
             View.AfterSelect += (s, e) => { if (!filling) FocusedNode = e.Node?.Tag as TreeListNode; };
             View.AfterCheck += (s, e) => { if (filling || !(e.Node.Tag is TreeListNode n)) return; n.CheckedValue = e.Node.Checked; AfterCheckNode?.Invoke(this, new NodeEventArgs(n)); };
             View.DoubleClick += (s, e) => OnDoubleClick(e);
@@ -211,7 +216,6 @@ namespace DevExpress.XtraTreeList.Nodes
             Add(n);
             n.ViewNode = new TreeNode(n.Text) { Tag = n, Checked = n.Checked };
             (owner?.ViewNode?.Nodes ?? tree.View.Nodes).Add(n.ViewNode);
-            tree.View.CheckBoxes = tree.OptionsView.ShowCheckBoxes;
         }
         public new void Remove(TreeListNode n) { base.Remove(n); n.ViewNode?.Remove(); }
         public new void Clear() { foreach (var n in this) n.ViewNode?.Remove(); base.Clear(); }
