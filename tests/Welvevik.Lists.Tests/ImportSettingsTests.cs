@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
@@ -54,7 +56,10 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(Get<Control>(form, "spinEdit_ExistColIndex").Top + 3, Get<Control>(form, "labelControl_Exist").Top);
             var ok = Get<Control>(form, "simpleButton_Taeed");
             Assert.True(form.Height <= 768 && form.RectangleToScreen(form.ClientRectangle).Contains(ok.RectangleToScreen(ok.ClientRectangle)));
-            view.SelectAll();
+            // the rows' menu (a right click on a row) offers select-all and delete-row, as the sister form's; select-all picks the rows
+            var menu = Get<PopupMenu>(form, "popupMenu1").ItemLinks.Select(l => l.Item).ToList();
+            Assert.Equal(new[] { "انتخاب همه", "حذف سطر" }, menu.Select(i => i.Caption));
+            menu[0].PerformClick();
             db.Answer = DialogResult.Yes;
             Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
             db.Answer = DialogResult.OK;

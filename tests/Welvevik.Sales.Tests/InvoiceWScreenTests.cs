@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -99,6 +100,26 @@ namespace Welvevik.Sales.Tests
             Assert.True(id > 0, string.Join("\n", db.Messages));
             Assert.Equal(2, Convert.ToInt32(Scalar("select count(distinct ProductCode) from SpeedInvoiceItem where SpeedInvoiceId = " + id)));
             db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
+        }
+
+        /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button </summary>
+        [Fact]
+        public void ReturnHeaderShowsThePartyCodeBesideItsCaption()
+        {
+            Rectangle header = Rectangle.Empty, code = Rectangle.Empty, caption = Rectangle.Empty, name = Rectangle.Empty, button = Rectangle.Empty;
+            db.Answer = DialogResult.Yes;
+            Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
+            {
+                header = Get<Control>(form, "textEdit_CustomerCode").Parent.ClientRectangle;
+                code = Get<Control>(form, "textEdit_CustomerCode").Bounds;
+                caption = Get<Control>(form, "labelControl_CustomerCode").Bounds;
+                name = Get<Control>(form, "labelControl_Customer").Bounds;
+                button = Get<Control>(form, "simpleButton_CustomerCode").Bounds;
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            Assert.True(header.Contains(code) && header.Contains(caption) && caption.Left >= code.Right, header + " " + code + " " + caption);
+            Assert.False(name.IntersectsWith(button), name + " " + button);
         }
     }
 }

@@ -168,6 +168,10 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_DiscountValue.Text = "مبلغ تخفیف :";
             this.labelControl_ProductShenasehColIndex.Text = "شناسه کالا :";
             this.labelControl_Makan.Text = "مکان کالا :";
+            this.barButtonItem_SelectAll.Caption = "انتخاب همه";
+            this.barButtonItem_DellOneRow.Caption = "حذف سطر";
+            // the grid's context menu, which gridView1_PopupMenuShowing opens on a row (as the sister form's)
+            this.popupMenu1.AddItems(new BarItem[] { this.barButtonItem_SelectAll, this.barButtonItem_DellOneRow });
 
             // the options in a group at the top, as the sister ReadCorrectFromExcelFileForm has them: in four columns
             // from the right, each caption right of its box; the sheet's rows below it, the progress in the bottom panel

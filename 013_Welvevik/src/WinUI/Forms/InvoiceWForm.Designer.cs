@@ -1368,7 +1368,8 @@ namespace Welvevik.WinUI.Forms
             //
             // dockPanel_TopInvoice: number, date, party and courier
             //
-            this.dockManager1.RootPanels.AddRange(new DockPanel[] { this.dockPanel_TopInvoice, this.dockPanel_Mali, this.dockPanel_ProductMenu, this.dockPanel_PosScaleDibal });
+            // the header is docked first, across the whole width its controls are placed in, the side panels below it
+            this.dockManager1.RootPanels.AddRange(new DockPanel[] { this.dockPanel_Mali, this.dockPanel_ProductMenu, this.dockPanel_PosScaleDibal, this.dockPanel_TopInvoice });
             this.dockManager1.AutoHideContainers.AddRange(new AutoHideContainer[] { this.hideContainerRight, this.hideContainerTop });
             this.dockManager1.Form = this;
             this.dockPanel_TopInvoice.Dock = DockingStyle.Top;
@@ -1386,7 +1387,7 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_InvoiceNumber.SetBounds(1000, 8, 60, 16);
             this.textEdit_InvoiceNumber.SetBounds(880, 4, 110, 22);
             this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
-            this.labelControl_InvoiceDate.SetBounds(820, 8, 50, 16);
+            this.labelControl_InvoiceDate.SetBounds(812, 8, 50, 16);
             this.dateEdit_InvoiceDate.SetBounds(690, 4, 120, 22);
             this.labelControl_CustomerCode.Text = "کد طرف حساب :";
             this.labelControl_CustomerCode.SetBounds(990, 38, 80, 16);
@@ -1394,8 +1395,8 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_CustomerCode.Text = "...";
             this.simpleButton_CustomerCode.SetBounds(850, 34, 26, 22);
             this.labelControl_Customer.Text = "نام طرف حساب :";
-            this.labelControl_Customer.SetBounds(780, 38, 60, 16);
-            this.lookUpEdit_Customer.SetBounds(530, 34, 240, 22);
+            this.labelControl_Customer.SetBounds(750, 38, 60, 16);
+            this.lookUpEdit_Customer.SetBounds(530, 34, 215, 22);
             this.simpleButton_Customer.Text = "...";
             this.simpleButton_Customer.SetBounds(500, 34, 26, 22);
             this.labelControl_CustomerMandeh.Text = "مانده :";
@@ -1417,7 +1418,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Peik.Text = "...";
             this.simpleButton_Peik.SetBounds(410, 4, 26, 22);
             this.checkEdit_BiroonBar.Properties.Caption = "اوتی ( بیرون بر )";
-            this.checkEdit_BiroonBar.SetBounds(310, 4, 90, 22);
+            this.checkEdit_BiroonBar.SetBounds(290, 4, 110, 22);
             //
             // dockPanel_Mali: totals, charges, discount and the payment
             //
