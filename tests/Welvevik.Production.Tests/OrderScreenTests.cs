@@ -201,6 +201,51 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             list.Close();
         }
 
+        /// <summary> issue 52: on a computer whose product menu is off the bill's menu is hidden, and its folded strip with it </summary>
+        [Fact]
+        public void MenuSwitchedOffHidesItsStrip()
+        {
+            Menu();
+            db.Sql("update MyPcDefault set BooleanValue = 0 where Name = 'UseMenuInRestInvoice'");
+            try
+            {
+                var list = Open(new GhabzList(false));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<GhabzForm>(form => Assert.False(Get<Control>(form, "dockPanel_ProductMenu").Parent.Visible, "the menu's strip is shown")));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("update MyPcDefault set BooleanValue = 1 where Name = 'UseMenuInRestInvoice'"); }
+        }
+
+        /// <summary> issue 52: the bill's menu stored folded opens, its strip clicked, within the strip, its button on view; the button adds its product </summary>
+        [Fact]
+        public void FoldedMenuOpensWholeAndItsButtonAddsItsProduct()
+        {
+            Menu();
+            db.Sql("if exists (select * from MyPcDefault where Name = 'dockPanel_ProductMenuVisibility') update MyPcDefault set StringValue = 'AutoHide' where Name = 'dockPanel_ProductMenuVisibility' else insert into MyPcDefault (PcName, Name, StringValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', 'dockPanel_ProductMenuVisibility', 'AutoHide')");
+            try
+            {
+                var list = Open(new GhabzList(false));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<GhabzForm>(form =>
+                {
+                    var panel = Get<Control>(form, "dockPanel_ProductMenu");
+                    var strip = panel.Parent;
+                    Click(strip);
+                    var button = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl_Sarbarg").TabPages[0].Controls.OfType<SimpleButton>().Single();
+                    Assert.True(panel.Visible && strip.ClientRectangle.Contains(panel.Bounds) && strip.RectangleToScreen(strip.ClientRectangle).Contains(button.RectangleToScreen(button.ClientRectangle)), "menu at " + panel.Bounds + " in " + strip.Bounds);
+                    Click(button);
+                    Assert.Equal("BS-2", Get<GridView>(form, "gridView1").GetRowCellValue(0, "ProductCode"));
+                }));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("update MyPcDefault set StringValue = 'Visible' where Name = 'dockPanel_ProductMenuVisibility'"); }
+        }
+
         [Fact]
         public void BillSavedThroughItsList()
         {

@@ -30,20 +30,20 @@ namespace DevExpress.XtraBars.Docking
         public DevExpress.XtraBars.Docking.Helpers.ResizeDirection ResizeDirection { get; set; }
     }
     public class ControlContainer : Panel { public ControlContainer() { Dock = DockStyle.Fill; } }
-    /// <summary>The strip an auto-hidden panel waits in: clicking the strip opens the panel to its own size, clicking again folds it.</summary>
+    /// <summary>The strip an auto-hidden panel waits in: clicking the strip opens the panel to its own size (at least its OriginalSize), clicking again folds it.</summary>
     public class AutoHideContainer : Panel
     {
         private Size folded;
         private bool open;
         public DockingStyle Position { get; set; }
         public AutoHideContainer() { Cursor = Cursors.Hand; }
-        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is DockPanel p) { p.Dock = DockingStyle.Fill; p.Visible = false; } }
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is DockPanel p) p.Visible = false; }
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
             var p = Controls.OfType<DockPanel>().FirstOrDefault();
             if (p == null) return;
-            if (!open) { folded = Size; var want = p.OriginalSize.IsEmpty ? new Size(250, 250) : p.OriginalSize; if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = want.Width; else Height = want.Height; }
+            if (!open) { folded = Size; var want = p.OriginalSize.IsEmpty ? new Size(250, 250) : p.OriginalSize; if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = Math.Max(p.Width, want.Width); else Height = Math.Max(p.Height, want.Height); }
             else Size = folded;
             open = !open;
             p.Visible = open;
@@ -87,8 +87,11 @@ namespace DevExpress.XtraBars.Docking
             e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, bar);
             TextRenderer.DrawText(e.Graphics, Text, Font, bar, SystemColors.ActiveCaptionText, (RightToLeft == RightToLeft.Yes ? TextFormatFlags.Right | TextFormatFlags.RightToLeft : TextFormatFlags.Left) | TextFormatFlags.VerticalCenter);
         }
-        public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
-        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; if (value == DockVisibility.Visible && Parent is AutoHideContainer h) DockFrom(h); Visible = value == DockVisibility.Visible || value == DockVisibility.AutoHide && !(Parent is AutoHideContainer); if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
+        /// <summary>In a strip the panel fills it, keeping its own side for when it docks out.</summary>
+        public new DockingStyle Dock { get => dock; set { dock = value; base.Dock = Parent is AutoHideContainer ? DockStyle.Fill : value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); Dock = dock; }
+        /// <summary>Hidden hides the panel, and its strip with it when no other panel waits there.</summary>
+        public DockVisibility Visibility { get => visibility; set { var old = visibility; visibility = value; if (Parent is AutoHideContainer h) { h.Visible = h.Controls.OfType<DockPanel>().Any(x => x.visibility != DockVisibility.Hidden); if (value == DockVisibility.Visible) DockFrom(h); } Visible = value == DockVisibility.Visible || value == DockVisibility.AutoHide && !(Parent is AutoHideContainer); if (old != value) VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value, old)); } }
         /// <summary>Made Visible, an auto-hidden panel leaves its strip and docks in the strip's place at its own width; an emptied strip goes.</summary>
         private void DockFrom(AutoHideContainer h) { var f = h.Parent; int i = f.Controls.GetChildIndex(h); f.Controls.Add(this); f.Controls.SetChildIndex(this, i); h.Visible = h.HasChildren; }
         public event VisibilityChangedEventHandler VisibilityChanged;
