@@ -268,17 +268,24 @@ namespace Welvevik.Screens.Tests
             Assert.NotEqual("Few", next);
         }
 
+        /// <summary> products of these codes in a warehouse, unit and group of their own (named after the first code's part before '-'), 10 of each in stock </summary>
+        void Products(params string[] codes)
+        {
+            string tag = codes[0].Split('-')[0];
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'" + tag + "-انبار') select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'" + tag + "-عدد') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'" + tag + "-زیرگروه', " +
+                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'" + tag + "-گروه') select scope_identity()") + ") select scope_identity()");
+            foreach (string code in codes)
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
+        }
+
         /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape or a click on the form outside it close it picking nothing </summary>
         [Fact]
         public void TheCodeSearchOpensUnderItsCellAndTakesTheKeys()
         {
-            int anbar = db.Number("insert into Anbar (AnbarName) values (N'popup-انبار') select scope_identity()");
-            int uom = db.Number("insert into UOM (UOMName) values (N'popup-عدد') select scope_identity()");
-            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'popup-زیرگروه', " +
-                db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'popup-گروه') select scope_identity()") + ") select scope_identity()");
-            foreach (string code in new[] { "popup-1", "popup-2" })
-                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
-                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
+            Products("popup-1", "popup-2");
             var cells = new List<Point>(); var windows = new List<Point>();
             var codes = new List<object>();
             bool open = false;
@@ -309,6 +316,37 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(cells, windows);
             Assert.Equal(new object[] { "popup-2" }, codes);
             Assert.False(open, "Enter, Escape and a click outside close the search");
+        }
+
+        /// <summary> issue 52: each search shows its list from the first match, though the last pick was further down; Enter's pick leaves its match focused </summary>
+        [Fact]
+        public void TheCodeSearchShowsEachNewListFromItsFirstMatch()
+        {
+            Products("pick-1", "pick-2", "pick-31", "pick-32");
+            var codes = new List<object>();
+            int focused = -1;
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = db.Customer("pick-1");
+                var view = Get<GridView>(form, "gridView1");
+                var found = Get<GridView>(form, "gridView_PopupContainerEdit_ProductCode");
+                // the second of four matches, then the one match of a code, then the first of two
+                foreach (var (code, matches, keys) in new[] { ("pick-", 4, "{DOWN}{ENTER}"), ("pick-1", 1, "{ENTER}"), ("pick-3", 2, "{ENTER}") })
+                {
+                    var row = ClickCell(view.GridControl, "NewItemRow", "ProductCode", 0);
+                    Type(row, code);
+                    Type(row, "{ENTER}");
+                    for (var until = DateTime.Now.AddSeconds(10); found.DataRowCount != matches && DateTime.Now < until;) Pump(100);
+                    Type(found.GridControl.FindForm(), keys);
+                }
+                focused = found.FocusedRowHandle;
+                for (int r = 0; r < view.DataRowCount; r++) codes.Add(view.GetRowCellValue(r, "ProductCode"));
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            Assert.Equal(new object[] { "pick-2", "pick-1", "pick-31" }, codes);
+            Assert.Equal(0, focused);
         }
 
         /// <summary> issue 37: a grid's columns made from its rows take the captions their data class gives; a lookup column shows the name it looks up; a second code typed into the new-item row makes a second line </summary>

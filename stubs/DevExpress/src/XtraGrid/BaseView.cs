@@ -194,6 +194,8 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 fieldCache = null;
+                // a new list is shown from its first row, as the grid focuses it (Mono's list would keep the old place, past the end of a shorter one)
+                if (Source.DataSource != src && Source.Count > 0) Source.Position = 0;
                 Source.DataSource = src;
                 if (Columns.Count == 0 && src != null) PopulateColumns();
                 ApplyFilter();

@@ -30,6 +30,8 @@ namespace DevExpress.XtraGrid
         }
         /// <summary> Enter reaches the grid, or its open cell editor, as a key, for the view's and the editors' handlers (Mono's grid would take it first, to go down a row) </summary>
         protected override bool ProcessDialogKey(Keys keyData) => keyData != Keys.Enter && base.ProcessDialogKey(keyData);
+        /// <summary> nor does Enter go down a row, as the grid's Enter moves no row (its handlers may have picked the focused one) </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyData != Keys.Enter && base.ProcessDataGridViewKey(e);
     }
 
     /// <summary>The grid: DataSource is read by its MainView; the rows are shown in a DataGridView.</summary>
