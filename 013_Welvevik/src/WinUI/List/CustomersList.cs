@@ -71,11 +71,14 @@ public partial class CustomersList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
+        // the new list focuses its first row: the row focused before is focused again, as the other lists' RefreshGrid(focusedRowHandle) does
+        int focusedRowHandle = gridView1.FocusedRowHandle;
         var result = await Task<List<Welvevik.MODEL.DapperDTO.CustomerDTO>>.Run(() => { return GetData(); });
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.ToArray();
         gridControl1.ForceInitialize();
         gridView1.PopulateColumns(gridControl1.DataSource);
+        gridView1.FocusedRowHandle = focusedRowHandle;
 
         try
         {
