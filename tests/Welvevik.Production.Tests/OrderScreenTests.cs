@@ -145,6 +145,34 @@ namespace Welvevik.Production.Tests
             list.Close();
         }
 
+        /// <summary> issue 52: a new branch order shows the new-item row below its rows, where a click puts the code typed (its line
+        /// added), its code search the room for its matches, and its description box the caption beside it </summary>
+        [Fact]
+        public void BranchOrderTakesACodeTypedInItsNewItemRow()
+        {
+            Product("BS-3", "کالای سطر جدید");
+            var list = Open(new BranchSefareshList(false));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
+            {
+                Assert.Equal("توضیحات :", Get<Control>(form, "labelControl_Description").Text);
+                var grid = Get<Control>(form, "gridControl1");
+                var at = grid.PointToScreen(new Point(grid.Width / 2, grid.Height - 8));
+                Control over = grid;
+                for (Control next; (next = over.GetChildAtPoint(over.PointToClient(at), GetChildAtPointSkip.Invisible)) != null;) over = next;
+                Click(over, over.PointToClient(at));
+                var view = Get<GridView>(form, "gridView1");
+                Assert.True(view.IsNewItemRow(view.FocusedRowHandle), "the click fell on " + over.Name);
+                TypeCode(form, "BS-3");
+                Assert.Equal("BS-3", view.GetRowCellValue(0, "ProductCode"));
+                // the code search (where the search window is on) has room for its matches below its search box
+                Assert.True(Get<Control>(form, "gridControl_PopupContainerEdit_ProductCode").Height > 100);
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            list.Close();
+        }
+
         /// <summary> this computer's one menu category: one button, the product BS-2 (made once) </summary>
         void Menu()
         {

@@ -440,5 +440,54 @@ namespace Welvevik.Sales.Tests
             list.Close();
             Assert.Equal(2, rows);
         }
+
+        /// <summary> the invoice headers' captions and the boxes after them, and the code search's boxes and the keys after them </summary>
+        static readonly string[] Pairs = { "labelControl_Customer lookUpEdit_Customer", "labelControl_CustomerCode textEdit_CustomerCode", "labelControl_CustomerMandeh textEdit_CustomerMandeh",
+            "labelControl_InvoiceDate dateEdit_InvoiceDate", "labelControl_InvoiceNumber textEdit_InvoiceNumber", "labelControl_OfficeTel textEdit_OfficeTel", "labelControl_OfficeMobile textEdit_OfficeMobile",
+            "labelControl_Address textEdit_Address", "labelControl_ProductCodeInpopupContainerControlProductCode textEdit_ProductCodeInpopupContainerControlProductCode",
+            "labelControl_ProductCodeInpopupContainerControlProductName textEdit_ProductCodeInpopupContainerControlProductName",
+            "textEdit_ProductCodeInpopupContainerControlProductCode Ctrl+C", "textEdit_ProductCodeInpopupContainerControlProductName Ctrl+N", "labelControl_InvoiceDescription buttonEdit_InvoiceDescription" };
+
+        /// <summary> what a row read right to left shows of a control: a label its text, any other its name </summary>
+        static string Shown(Control c) => c is LabelControl ? c.Text : "[" + c.Name + "]";
+
+        /// <summary> the form's pairs (a field, then a field or a text) whose first's row read right to left does not go on with the second;
+        /// a pair the form lacks, or whose caption has no text, is passed over </summary>
+        static IEnumerable<string> Unpaired(Form form)
+        {
+            foreach (var pair in Pairs.Select(p => p.Split(' ')))
+            {
+                var first = form.GetType().GetField(pair[0], Hidden)?.GetValue(form) as Control;
+                var second = form.GetType().GetField(pair[1], Hidden)?.GetValue(form) as Control;
+                if (first == null || first is LabelControl && first.Text == "" || second == null && !first.Parent.Controls.Cast<Control>().Any(c => c.Text == pair[1]))
+                    continue;
+                var row = first.Parent.Controls.Cast<Control>().Where(c => c.Top + c.Height / 2 >= first.Top && c.Top + c.Height / 2 <= first.Bottom).OrderByDescending(c => c.Left);
+                if (!string.Join(" ", row.Select(Shown)).Contains(Shown(first) + " " + (second == null ? pair[1] : Shown(second))))
+                    yield return form.Name + "." + pair[0];
+            }
+        }
+
+        /// <summary> issue 52: each caption of the invoice headers stands right of its own box: the sale (also narrowed), the restaurant
+        /// invoice, the restaurant quick sale and the second quick sale with its code search (its name search's Ctrl+N beside the name), each from its list's New </summary>
+        [Fact]
+        public void InvoiceHeadersPairEachCaptionWithItsBox()
+        {
+            var unpaired = new List<string>();
+            db.Answer = DialogResult.Yes;
+            var sales = Open(new InvoiceList(false, 'F', ' '));
+            Dialog<InvoiceFForm>(Get<BarItem>(sales, "barSubItem_New1").PerformClick, f => { unpaired.AddRange(Unpaired(f)); f.Width = 1000; Pump(300); unpaired.AddRange(Unpaired(f)); f.Close(); });
+            sales.Close();
+            var rest = Open(new RestInvoiceList(false));
+            Press<InvoiceRForm>(rest, "barButtonItem_New", f => { unpaired.AddRange(Unpaired(f)); f.Close(); });
+            rest.Close();
+            var quick = Open(new SpeedInvoiceDList(false));
+            Press<InvoiceDForm>(quick, "barButtonItem_New", f => { unpaired.AddRange(Unpaired(f)); f.Close(); });
+            quick.Close();
+            var second = Open(new SpeedInvoiceSList(false));
+            Click<InvoiceS2Form>(second, "فاکتور جدید در فرم دوم فروش فوری", f => { unpaired.AddRange(Unpaired(f)); f.Close(); });
+            second.Close();
+            db.Answer = DialogResult.OK;
+            Assert.True(unpaired.Count == 0, string.Join(", ", unpaired));
+        }
     }
 }

@@ -78,5 +78,18 @@ namespace Welvevik.Sales.Tests
             finally { SplashForm._Kit = ""; db.Sql("delete from MyPcDefault where Name = N'UsePosScaleTozinSadr'"); }
             Assert.Equal("وزن منفی", caption);
         }
+
+        /// <summary> issue 52: the last sale's bar and the restore-from menu show their items' captions, as the first-commit designers give them </summary>
+        [Fact]
+        public void LastSaleBarAndRestoreMenuCaptionTheirItems()
+        {
+            string[] captions = null;
+            Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
+            {
+                captions = Array.ConvertAll(new[] { "barStaticItem_LastSpeedInvoiceNumberLable", "barButtonItem_GetInvoiceItemFromProductOrder" }, name => Get<DevExpress.XtraBars.BarItem>(form, name).Caption);
+                form.Close();
+            });
+            Assert.Equal(new[] { "آخرین فاکتور ثبتی :", "فراخوانی اقلام از ثبت سفارشات" }, captions);
+        }
     }
 }

@@ -213,6 +213,7 @@ namespace Welvevik.WinUI.Forms
             this.gridControl1.ViewCollection.AddRange(new global::DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
             this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.OptionsView.NewItemRowPosition = global::DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gridView1.OptionsNavigation.AutoFocusNewRow = true;
             this.gridView1.OptionsNavigation.EnterMoveNextColumn = true;
             this.gridView1.CustomDrawRowIndicator += new global::DevExpress.XtraGrid.Views.Grid.RowIndicatorCustomDrawEventHandler(this.gridView1_CustomDrawRowIndicator);
@@ -223,6 +224,7 @@ namespace Welvevik.WinUI.Forms
             this.gridView1.CustomColumnDisplayText += new global::DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
             this.popupContainerControl_ProductCode.Controls.Add(this.gridControl_PopupContainerEdit_ProductCode);
             this.popupContainerControl_ProductCode.Controls.Add(this.panelControl2);
+            this.popupContainerControl_ProductCode.Size = new global::System.Drawing.Size(597, 247);
             this.gridControl_PopupContainerEdit_ProductCode.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.gridControl_PopupContainerEdit_ProductCode.EmbeddedNavigator.TextStringFormat = "رکورد{0} از {1}";
             this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
@@ -238,6 +240,7 @@ namespace Welvevik.WinUI.Forms
             this.panelControl2.Controls.Add(this.textEdit_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Controls.Add(this.labelControl_ProductCodeInpopupContainerControlProductCode);
             this.panelControl2.Dock = global::System.Windows.Forms.DockStyle.Top;
+            this.panelControl2.Size = new global::System.Drawing.Size(597, 52);
             this.textEdit_ProductCodeInpopupContainerControlProductCode.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.textEdit_ProductCodeInpopupContainerControlProductCode_KeyDown);
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.DialogResult = global::System.Windows.Forms.DialogResult.OK;
             this.simpleButton_PopupContainerEdit_ProductCode_Taeed.Click += new global::System.EventHandler(this.simpleButton_PopupContainerEdit_ProductCode_Taeed_Click);
@@ -320,6 +323,7 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_BranchSefareshNumber.Text = "شماره سفارش :";
             this.simpleButton_GetLastInvoiceNumber.Text = "آخرین شماره";
             this.labelControl_BranchSefareshDate.Text = "تاریخ سفارش :";
+            this.labelControl_Description.Text = "توضیحات :";
             this.checkEdit_PrintInvoice.Properties.Caption = "چاپ سفارش پس از ثبت";
             this.simpleButton_Attachment.Text = "پیوستها";
             this.dockPanel1.Text = "سربرگ";

@@ -658,21 +658,21 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel_TopInvoice.Controls.Add(this.dockPanel1_Container);
             this.dockPanel_TopInvoice.Dock = DevExpress.XtraBars.Docking.DockingStyle.Top;
             this.dockPanel1_Container.Controls.Add(this.checkEdit_PersoneliFood);
-            this.dockPanel1_Container.Controls.Add(this.simpleButton_Peik);
-            this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Peik);
             this.dockPanel1_Container.Controls.Add(this.checkEdit_Peik);
+            this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Peik);
+            this.dockPanel1_Container.Controls.Add(this.simpleButton_Peik);
             this.dockPanel1_Container.Controls.Add(this.checkEdit_BiroonBar);
-            this.dockPanel1_Container.Controls.Add(this.textEdit_InvoiceNumber);
             this.dockPanel1_Container.Controls.Add(this.labelControl_InvoiceNumber);
-            this.dockPanel1_Container.Controls.Add(this.labelControl_CustomerMandehTashkhis);
+            this.dockPanel1_Container.Controls.Add(this.textEdit_InvoiceNumber);
             this.dockPanel1_Container.Controls.Add(this.labelControl_CustomerMandeh);
-            this.dockPanel1_Container.Controls.Add(this.dateEdit_InvoiceDate);
             this.dockPanel1_Container.Controls.Add(this.textEdit_CustomerMandeh);
-            this.dockPanel1_Container.Controls.Add(this.simpleButton_CustomerCode);
+            this.dockPanel1_Container.Controls.Add(this.labelControl_CustomerMandehTashkhis);
+            this.dockPanel1_Container.Controls.Add(this.dateEdit_InvoiceDate);
             this.dockPanel1_Container.Controls.Add(this.textEdit_OfficeTel);
             this.dockPanel1_Container.Controls.Add(this.textEdit_OfficeMobile);
             this.dockPanel1_Container.Controls.Add(this.textEdit_Address);
             this.dockPanel1_Container.Controls.Add(this.textEdit_CustomerCode);
+            this.dockPanel1_Container.Controls.Add(this.simpleButton_CustomerCode);
             this.dockPanel1_Container.Controls.Add(this.lookUpEdit_Customer);
             this.dockPanel1_Container.Controls.Add(this.pictureEdit_ProductPicture);
             this.lookUpEdit_Peik.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
