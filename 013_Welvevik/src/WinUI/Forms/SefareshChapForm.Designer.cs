@@ -401,7 +401,7 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Product.Width = 30;
             this.comboBoxEdit_PhiMavadAvvaliyeh.Width = 150;
             this.simpleButton_CalculateTamamShodeh.Width = 150;
-            this.panelControl_IsTolidFormul.Height = 60;
+            this.panelControl_IsTolidFormul.Height = 92;
             this.lookUpEdit_CartAccount.Width = 150;
             this.textEdit_Comment.Width = 300;
             this.panelControl_Price.Height = 56;
