@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
@@ -85,11 +87,10 @@ namespace Welvevik.Production.Tests
             // three cakes take six of the flour; a hundred would take more than there is
             var invoices = Open(new Invoice_TolidList(false));
             bool refused = false;
-            string uncaptioned = null;
+            string cost = null;
             db.Answer = DialogResult.Yes;
             Press<InvoiceTolidFromFormulaForm>(invoices, "barButtonItem_New", form =>
             {
-                uncaptioned = string.Join(", ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Select(f => f.GetValue(form)).OfType<Control>().Where(l => (l is LabelControl || l is SimpleButton) && l.Text == "").Select(l => l.Name));
                 Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = cake;
                 Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 100;
                 db.Messages.Clear();
@@ -97,11 +98,13 @@ namespace Welvevik.Production.Tests
                 refused = db.Messages.Contains("موجودی کالا به حد کافی نیست");
 
                 Get<TextEdit>(form, "textEdit_TedadTolidi").EditValue = 3;
+                cost = Get<TextEdit>(form, "textEdit_TamamShodeh").Text + " " + Get<TextEdit>(form, "textEdit_TamamShodehKol").Text;
                 Dialog<InvoiceTolidAcceptForm>(() => Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(),
                     accept => Get<SimpleButton>(accept, "simpleButton_Taeed").PerformClick());
             });
             db.Answer = DialogResult.OK;
-            Assert.Equal("", uncaptioned);
+            // the cost of one cake (two of the flour at 500) and of the three
+            Assert.Equal("1,000 3,000", cost);
             Assert.True(refused, "more than the stock is refused");
             Assert.True(Column(invoices, "ProductName").Contains("کیک ساده"), string.Join("\n", db.Messages));
             invoices.Close();
@@ -116,6 +119,31 @@ namespace Welvevik.Production.Tests
         {
             foreach (var (form, name) in new (Form, string)[] { (new BranchSefareshForm(), "xtraTabControl_Category"), (new InvoiceTolidFromFormulaForm(), "gridControl_Hazineh"), (new SefareshChapForm(), "gridControl_Hazineh") })
                 using (form) Assert.True(form == Get<Control>(form, name).FindForm(), form.Name + "." + name);
+        }
+
+        /// <summary> the formulas' and the production invoices' screens as their lists' New opens them: each label, button, tick box and
+        /// toolbar item has its caption, and each caption sits just right of its own box </summary>
+        [Fact]
+        public void ProductionScreensCaptionEachBoxBesideIt()
+        {
+            var shown = new List<string>();
+            void Look<T>(Form list, string item) where T : Form => Dialog<T>(Get<BarItem>(list, item).PerformClick, form =>
+            {
+                shown.Add(form.Name + ": " + (form is InvoiceTolidNoFormulForm ? "" : Uncaptioned(form)) + " | " + Misplaced(form));
+                form.Close();
+            });
+            db.Answer = DialogResult.Yes;
+            var formulas = Open(new TolidFormulaList(false, ""));
+            Look<TolidFormulaForm>(formulas, "barSubItem_New1");
+            Look<TajziyehFormulaForm>(formulas, "barSubItem_New2");
+            formulas.Close();
+            var invoices = Open(new Invoice_TolidList(false));
+            Look<InvoiceTolidFromFormulaForm>(invoices, "barSubItem_New1");
+            Look<InvoiceTajziyehFromFormulaForm>(invoices, "barSubItem_New2");
+            Look<InvoiceTolidNoFormulForm>(invoices, "barSubItem_New3");
+            invoices.Close();
+            db.Answer = DialogResult.OK;
+            Assert.Equal(new[] { "TolidFormulaForm:  | ", "TajziyehFormulaForm:  | ", "InvoiceTolidFromFormulaForm:  | ", "InvoiceTajziyehFromFormulaForm:  | ", "InvoiceTolidNoFormulForm:  | " }, shown);
         }
 
         [Fact]

@@ -102,6 +102,8 @@ namespace Welvevik.Sales.Tests
             lookup.GetType().GetMethod("RaiseCloseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookup, new object[] { cell,
                 new CloseUpEventArgs(Convert.ToInt32(Scalar("select Product_AnbarId from Product_Anbar where ProductId = " + product)), true) });
             Assert.Equal(product, Convert.ToInt32(Get<GridView>(blank, "gridView1").GetRowCellValue(0, "ProductId")));
+            // its header's and foot's captions each just right of their own box
+            Assert.Equal("", Misplaced(blank));
             blank.Close();
         }
     }

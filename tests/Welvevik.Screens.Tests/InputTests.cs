@@ -82,7 +82,7 @@ namespace Welvevik.Screens.Tests
             foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList()) f.Close();
         }
 
-        /// <summary> a second line typed into a purchase invoice: the code in the grid's new-item row, then Enter </summary>
+        /// <summary> a second line typed into a purchase invoice and a waste invoice: the code in the grid's new-item row, then Enter </summary>
         [Fact]
         public void TwoLinesAreTypedIntoAnInvoice()
         {
@@ -96,9 +96,8 @@ namespace Welvevik.Screens.Tests
             string pc = Dns.GetHostName().Trim().ToLower();
             db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + pc + "', N'DontShowSearchProduct', 1)");
             var codes = new List<string>();
-            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            Action<Form> twoLines = form =>
             {
-                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 var view = Get<GridView>(form, "gridView1");
                 var row = (DataGridView)typeof(GridControl).GetField("NewItemRow", Hidden).GetValue(Get<GridControl>(form, "gridControl1"));
                 foreach (string code in new[] { "input-1", "input-2" })
@@ -112,12 +111,31 @@ namespace Welvevik.Screens.Tests
                 db.Answer = DialogResult.Yes;
                 form.Close();
                 db.Answer = DialogResult.OK;
+            };
+            Dialog<InvoiceKForm>(() => new InvoiceKForm(false, false).ShowDialog(), form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                twoLines(form);
             });
+            // the waste invoice as the invoice list's New opens it: its OK on no line refuses and keeps it open, the close question answered Yes
+            var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+            bool kept = false;
+            Dialog<InvoiceZForm>(Get<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "فاکتور ضایعات").PerformClick, form =>
+            {
+                db.Answer = DialogResult.Yes;
+                Click(Get<SimpleButton>(form, "simpleButton_Taeed"));
+            }, form =>
+            {
+                kept = true;
+                twoLines(form);
+            });
+            list.Close();
             db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
-            Assert.Equal(new[] { "input-1", "input-2" }, codes);
+            Assert.True(kept, "a refused waste invoice stays open");
+            Assert.Equal(new[] { "input-1", "input-2", "input-1", "input-2" }, codes);
         }
 
-        /// <summary> a second line typed into the stock count and the production formula as they start (the search window on): the code in the new-item row, Enter, the product clicked in the search window, Enter </summary>
+        /// <summary> a second line typed into the stock count and the production and break-down formulas as they start (the search window on): the code in the new-item row, Enter, the product clicked in the search window, Enter </summary>
         [Fact]
         public void TwoLinesAreTypedIntoTheStockCountAndTheFormulaThroughTheSearchWindow()
         {
@@ -129,6 +147,7 @@ namespace Welvevik.Screens.Tests
                 db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
                        "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
             var codes = new List<string>();
+            var unseen = new List<string>();
             Action<Form> twoLines = form =>
             {
                 var view = Get<GridView>(form, "gridView1");
@@ -142,6 +161,7 @@ namespace Welvevik.Screens.Tests
                     Type(row, code);
                     Type(row, "{ENTER}");
                     for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) Pump(100);
+                    if (list.DisplayedRowCount(false) == 0 || !(form is AnbarGardaniForm) && Misplaced(form) != "") unseen.Add(form.Name + " " + Misplaced(form));
                     var product = list.GetCellDisplayRectangle(0, 0, false);
                     Click(list, new Point(product.X + product.Width / 2, product.Y + product.Height / 2));
                     Type(list, "{ENTER}");
@@ -158,7 +178,10 @@ namespace Welvevik.Screens.Tests
                 twoLines(form);
             });
             Dialog<TolidFormulaForm>(() => new TolidFormulaForm().ShowDialog(), twoLines);
-            Assert.Equal(new[] { "search-1", "search-2", "search-1", "search-2" }, codes);
+            Dialog<TajziyehFormulaForm>(() => new TajziyehFormulaForm().ShowDialog(), twoLines);
+            Assert.Equal(new[] { "search-1", "search-2", "search-1", "search-2", "search-1", "search-2" }, codes);
+            // the search window shows the products it found; the formulas' captions (the search window's too) each just right of its own box
+            Assert.Empty(unseen);
         }
 
         /// <summary> a branch message the main window's minute shows is marked read when the user closes it, and not shown again </summary>

@@ -99,6 +99,23 @@ namespace Welvevik.Screens.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
+        /// <summary> the screen's labels, buttons and tick boxes without a caption and its toolbar's items without one, by field name </summary>
+        public static string Uncaptioned(Form form)
+        {
+            var fields = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Where(f => f.GetValue(form) != null).ToList();
+            return string.Join(", ", fields.Where(f => f.GetValue(form) is Control c && (c is LabelControl || c is SimpleButton || c is CheckEdit) && c.Text == "").Select(f => f.Name)
+                .Concat(fields.Select(f => f.GetValue(form)).OfType<Bar>().SelectMany(b => b.ItemLinks.Cast<BarItemLink>()).Where(l => string.IsNullOrEmpty(l.Item.Caption)).Select(l => l.Item.Name)));
+        }
+
+        /// <summary> the screen's shown captions (labelControl_X) that are not just right of their own box (the editor ..._X), the screen reading from the right </summary>
+        public static string Misplaced(Form form)
+        {
+            var fields = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).ToDictionary(f => f.Name, f => f.GetValue(form) as Control);
+            return string.Join(", ", fields.Where(l => l.Value is LabelControl && l.Value.Visible && l.Key.StartsWith("labelControl_"))
+                .SelectMany(l => fields.Where(b => b.Value is BaseEdit && b.Key.EndsWith(l.Key.Substring(12))).Select(b => (name: l.Key, label: l.Value, box: b.Value)))
+                .Where(p => p.label.Parent != p.box.Parent || Math.Abs(p.label.Top - p.box.Top) > 8 || p.label.Left < p.box.Right || p.label.Left > p.box.Right + 12).Select(p => p.name));
+        }
+
         public const BindingFlags Hidden = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         public static readonly Type Xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
         static readonly Type Msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");

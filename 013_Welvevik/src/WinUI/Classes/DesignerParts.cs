@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace Welvevik.WinUI.Forms
 {
@@ -38,11 +40,13 @@ namespace Welvevik.WinUI.Forms
                 {
                     const int gap = 4;
                     int x = gap, y = panel.DisplayRectangle.Top + gap, rowHeight = 0;
-                    foreach (Control control in panel.Controls)
+                    var placed = panel.Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None && !(c is Button)).ToList();
+                    for (int i = 0; i < placed.Count; i++)
                     {
-                        if (control.Dock != DockStyle.None || control is Button)
-                            continue;
-                        if (x > gap && x + control.Width > panel.ClientSize.Width)
+                        Control control = placed[i];
+                        // a caption starts the next row with the box after it rather than end a row without it
+                        int width = control.Width + (control is LabelControl && i + 1 < placed.Count ? gap + placed[i + 1].Width : 0);
+                        if (x > gap && x + width > panel.ClientSize.Width)
                         {
                             x = gap; y += rowHeight + gap; rowHeight = 0;
                         }

@@ -235,20 +235,20 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Puts a caption, its editor and the editor's list button (if any) on the header panel,
-        /// in a grid of three columns of rows; returns the caption's label.
+        /// in a grid of three columns of rows read from the right, the caption right of its editor; returns the caption's label.
         /// </summary>
         public static LabelControl AddHeaderField(PanelControl panel, string caption, Control editor, Control button, int column, int row)
         {
-            int x = 8 + column * 300, y = 8 + row * 30;
-            var label = new LabelControl { Text = caption, Location = new Point(x, y + 3), Size = new Size(100, 22) };
+            int x = 8 + (2 - column) * 300, y = 8 + row * 30;
+            var label = new LabelControl { Text = caption, Location = new Point(x + 185, y + 3), Size = new Size(100, 22) };
             panel.Controls.Add(label);
-            editor.Location = new Point(x + 105, y);
+            editor.Location = new Point(button == null ? x : x + 30, y);
             editor.Size = new Size(button == null ? 180 : 150, 22);
             panel.Controls.Add(editor);
             if (button != null)
             {
                 button.Text = "...";
-                button.Location = new Point(x + 258, y);
+                button.Location = new Point(x, y);
                 button.Size = new Size(27, 22);
                 panel.Controls.Add(button);
             }

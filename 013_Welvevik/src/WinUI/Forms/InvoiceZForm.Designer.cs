@@ -192,6 +192,7 @@ namespace Welvevik.WinUI.Forms
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
+            this.gridView1.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
             this.panelControl_BottomInvoice.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelControl_BottomInvoice.Height = 36;
             this.labelControl_InvoiceDescription.Location = new System.Drawing.Point(12, 10);
@@ -228,8 +229,8 @@ namespace Welvevik.WinUI.Forms
             this.panelControl_Bottom.Controls.Add(this.checkEdit_PrintInvoice);
             this.panelControl_Bottom.Controls.Add(this.checkEdit_PrintHavaleh);
             this.groupControl_Invoice.Controls.Add(this.gridControl1);
-            this.panelControl_BottomInvoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.panelControl_BottomInvoice.Controls.Add(this.labelControl_InvoiceDescription);
+            this.panelControl_BottomInvoice.Controls.Add(this.buttonEdit_InvoiceDescription);
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_UserName));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_Today));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barCheckItem_AutoFilterRow, true));
@@ -255,6 +256,8 @@ namespace Welvevik.WinUI.Forms
             this.popupMenu1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintBarcodeListi));
             InvoiceFormDesign.BarFrame(this.barManager1, this, this.barDockControlTop, this.barDockControlBottom, this.barDockControlLeft, this.barDockControlRight);
             this.groupControl_Invoice.BringToFront();
+            this.simpleButton_Taeed.DialogResult = DialogResult.None;
+            DesignerParts.Flow(this.dockPanel1_Container, this.panelControl_BottomInvoice);
             this.simpleButton_Taeed.Click += this.simpleButton_Taeed_Click;
             this.simpleButton_Enseraf.Click += this.simpleButton_Enseraf_Click;
             this.textEdit_InvoiceNumber.KeyPress += this.textEdit_InvoiceNumber_KeyPress;
