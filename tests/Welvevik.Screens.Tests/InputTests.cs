@@ -135,7 +135,8 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(new[] { "input-1", "input-2", "input-1", "input-2" }, codes);
         }
 
-        /// <summary> a second line typed into the stock count and the production and break-down formulas as they start (the search window on): the code in the new-item row, Enter, the product clicked in the search window, Enter </summary>
+        /// <summary> a second line typed into the stock count and the production and break-down formulas as they start (the search window on): the code in the new-item row, Enter, the product clicked in the search window, Enter;
+        /// into the waste invoice: F4 in the code cell, the code in the search window, Enter, the product clicked, Enter </summary>
         [Fact]
         public void TwoLinesAreTypedIntoTheStockCountAndTheFormulaThroughTheSearchWindow()
         {
@@ -158,8 +159,21 @@ namespace Welvevik.Screens.Tests
                 {
                     var cell = row.GetCellDisplayRectangle(row.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == view.Columns["ProductCode"]).Index, 0, false);
                     Click(row, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
-                    Type(row, code);
-                    Type(row, "{ENTER}");
+                    if (form is InvoiceZForm)
+                    {
+                        // the waste invoice's code cell opens the search window by F4; the code is typed into the window's code box
+                        Post(row.EditingControl, 0x100, (int)Keys.F4, Point.Empty);
+                        Pump(500);
+                        var box = Get<TextEdit>(form, "textEdit_ProductCodeInpopupContainerControlProductCode").Controls[0];
+                        Click(box);
+                        Type(box, "{BS 20}" + code); // the box keeps the last code
+                        Type(box, "{ENTER}");
+                    }
+                    else
+                    {
+                        Type(row, code);
+                        Type(row, "{ENTER}");
+                    }
                     for (var until = DateTime.Now.AddSeconds(10); Convert.ToString(found.GetRowCellValue(0, "ProductCode")) != code && DateTime.Now < until;) Pump(100);
                     if (list.DisplayedRowCount(false) == 0 || !(form is AnbarGardaniForm) && Misplaced(form) != "") unseen.Add(form.Name + " " + Misplaced(form));
                     var product = list.GetCellDisplayRectangle(0, 0, false);
@@ -179,7 +193,10 @@ namespace Welvevik.Screens.Tests
             });
             Dialog<TolidFormulaForm>(() => new TolidFormulaForm().ShowDialog(), twoLines);
             Dialog<TajziyehFormulaForm>(() => new TajziyehFormulaForm().ShowDialog(), twoLines);
-            Assert.Equal(new[] { "search-1", "search-2", "search-1", "search-2", "search-1", "search-2" }, codes);
+            var invoices = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+            Dialog<InvoiceZForm>(Get<DevExpress.XtraBars.BarManager>(invoices, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "فاکتور ضایعات").PerformClick, twoLines);
+            invoices.Close();
+            Assert.Equal(new[] { "search-1", "search-2", "search-1", "search-2", "search-1", "search-2", "search-1", "search-2" }, codes);
             // the search window shows the products it found; the formulas' captions (the search window's too) each just right of its own box
             Assert.Empty(unseen);
         }

@@ -35,6 +35,7 @@ namespace Welvevik.WinUI.Forms
             // The name search column drops down the product-search popup.
             repositoryItemPopupContainerEdit_ProductCode = gridView1.AddColumnEditor(new RepositoryItemPopupContainerEdit { TextEditStyle = TextEditStyles.Standard, PopupControl = popupContainerControl_ProductCode }, "repositoryItemPopupContainerEdit_ProductCode", "MultiSearchProductName");
             repositoryItemPopupContainerEdit_ProductCode.CloseUp += RepositoryItemPopupContainerEdit_ProductCode_CloseUp;
+            repositoryItemPopupContainerEdit_ProductCode.Popup += (s, e) => focusedColumnInpopupContainerControl = gridView1.FocusedColumn.FieldName; // the column that opened the popup decides which search its text box runs
             repositoryItemTextEdit_MultiSearchProductName = gridView1.AddColumnEditor(new RepositoryItemTextEdit { MaxLength = 50 }, "repositoryItemTextEdit_MultiSearchProductName", null);
 
             repositoryItemTextEdit_Few = gridView1.AddColumnEditor(new RepositoryItemTextEdit(), "repositoryItemTextEdit_Few", "Few");

@@ -371,6 +371,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 box.KeyDown += (s2, k) =>
                 {
                     int rows = Source.Count; item()?.RaiseKeyDown(ActiveEditor, k); if (g != Grid && Source.Count > rows && g.Rows.Count > 0) { g.EndEdit(); foreach (DataGridViewCell c in g.Rows[0].Cells) c.Value = null; }
+                    // F4 or Alt+Down not taken by the handlers opens a popup container editor's popup under its cell
+                    if (!k.Handled && item() != null && ActiveEditor is PopupContainerEdit p && (k.KeyCode == Keys.F4 || k.Alt && k.KeyCode == Keys.Down)) { p.ShowPopup(); k.Handled = true; }
                     // Enter not taken by the handlers nor by a popup they opened posts the value to the row, as a click elsewhere does, then goes to the next column where the view's options say so
                     if (k.KeyCode != Keys.Enter || k.Handled || g != Grid || g.EditingControl != box || ActiveEditor?.IsPopupOpen == true || !g.EndEdit()) return;
                     var next = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(dc => dc.Index > g.CurrentCell?.ColumnIndex && ((GridColumn)dc.Tag).OptionsColumn.AllowFocus); // a column that takes no focus is passed over
