@@ -140,13 +140,7 @@ namespace Welvevik.Screens.Tests
         [Fact]
         public void TwoLinesAreTypedIntoTheStockCountAndTheFormulaThroughTheSearchWindow()
         {
-            int anbar = db.Number("insert into Anbar (AnbarName) values (N'search-انبار') select scope_identity()");
-            int uom = db.Number("insert into UOM (UOMName) values (N'search-عدد') select scope_identity()");
-            int main = db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'search-گروه') select scope_identity()");
-            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'search-زیرگروه', " + main + ") select scope_identity()");
-            foreach (string code in new[] { "search-1", "search-2" })
-                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
-                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
+            int anbar = Products("search-1", "search-2");
             var codes = new List<string>();
             var unseen = new List<string>();
             Action<Form> twoLines = form =>
@@ -308,8 +302,8 @@ namespace Welvevik.Screens.Tests
             Assert.NotEqual("Few", next);
         }
 
-        /// <summary> products of these codes in a warehouse, unit and group of their own (named after the first code's part before '-'), 10 of each in stock </summary>
-        void Products(params string[] codes)
+        /// <summary> products of these codes in a warehouse, unit and group of their own (named after the first code's part before '-'), 10 of each in stock; the warehouse </summary>
+        int Products(params string[] codes)
         {
             string tag = codes[0].Split('-')[0];
             int anbar = db.Number("insert into Anbar (AnbarName) values (N'" + tag + "-انبار') select scope_identity()");
@@ -319,6 +313,7 @@ namespace Welvevik.Screens.Tests
             foreach (string code in codes)
                 db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) values (N'" + code + "', '" + code + "', N'', N'', N'', 0, " + uom + ", " + anbar + ", " + sub + ", 100, 1)\n" +
                        "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select " + anbar + ", ProductId, 10, 0, 0, 0, 0, getdate() from Product where ProductCode = '" + code + "'");
+            return anbar;
         }
 
         /// <summary> issue 48: a code typed into a purchase line and Enter open the code search under the cell; its list takes the keys: Down and Enter pick the second match, Escape or a click on the form outside it close it picking nothing </summary>
