@@ -33,7 +33,9 @@ namespace Welvevik.Screens.Tests
             var list = Open(new GhestList(false));
             Assert.Contains("menu2-قسط اول", Column(list, "Description"));
 
-            // an empty schedule is refused; 900,000 in three saves the contract, its rows and no voucher (no interest set)
+            // an empty schedule is refused; 900,000 in three with a guarantor saves the contract, its rows and no voucher (no interest set);
+            // the form stays open, and the next contract, 600,000 in two, holds its own two rows and no guarantor
+            int zamen = db.Customer("menu2-gz");
             Press<GhestForm>(list, "barButtonItem_New", form =>
             {
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
@@ -41,12 +43,24 @@ namespace Welvevik.Screens.Tests
                 Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط دوم";
                 Get<TextEdit>(form, "textEdit_Few").EditValue = 3;
                 Get<TextEdit>(form, "textEdit_Price").EditValue = 900000m;
+                Dialog<GhestZamenList>(() => Get<SimpleButton>(form, "simpleButton_Zamen").PerformClick(), zl =>
+                {
+                    Press<GhestZamenForm>(zl, "barButtonItem_New", zf => { Get<LookUpEdit>(zf, "lookUpEdit_Zamen").EditValue = zamen; Get<SimpleButton>(zf, "simpleButton_Taeed").PerformClick(); });
+                    Get<SimpleButton>(zl, "simpleButton_Taeed").PerformClick();
+                });
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط سوم";
+                Get<TextEdit>(form, "textEdit_Few").EditValue = 2;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 600000m;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 form.Close();
             });
             Assert.Contains("جدول اقساط خالی می باشد", db.Messages);
             Assert.True(Column(list, "Description").Contains("menu2-قسط دوم"), string.Join("\n", db.Messages));
             Assert.Equal(3, db.Number("select count(*) from GhestItem i join Ghest g on g.GhestId = i.GhestId where g.Descriptoin = N'menu2-قسط دوم'"));
+            Assert.Equal(2, db.Number("select count(*) from GhestItem i join Ghest g on g.GhestId = i.GhestId where g.Descriptoin = N'menu2-قسط سوم'"));
+            Assert.Equal(1, db.Number("select count(*) from GhestZamen z join Ghest g on g.GhestId = z.GhestId where g.Descriptoin = N'menu2-قسط دوم' and z.ZamenId = " + zamen));
+            Assert.Equal(0, db.Number("select count(*) from GhestZamen z join Ghest g on g.GhestId = z.GhestId where g.Descriptoin = N'menu2-قسط سوم'"));
 
             Focus(list, "Description", "menu2-قسط دوم");
             Press<System.Windows.Forms.Form>(list, "barButtonItem_Delete", new Action<System.Windows.Forms.Form>[0]);

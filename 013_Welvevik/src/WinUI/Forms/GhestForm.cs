@@ -498,6 +498,9 @@ namespace Welvevik.WinUI.Forms
                 textEdit_Few.EditValue = 0;
                 textEdit_TotalSood.EditValue = 0;
                 textEdit_Description.EditValue = "";
+                // A fresh object keeps the next contract from carrying the saved one's rows and
+                // guarantors.
+                MyGhestData = new GhestDATA();
 
                 textEdit_Price.Select();
 
