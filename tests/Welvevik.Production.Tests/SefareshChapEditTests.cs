@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -48,8 +49,10 @@ namespace Welvevik.Production.Tests
                    "insert into Product_Anbar (AnbarId, ProductId, Exist) select " + anbar + ", ProductId, 10 from Product where ProductCode like '" + code + "-%'");
             var list = Open(new SefareshChapList(true));
             db.Answer = DialogResult.Yes;
+            string bars = null, cost = null;
             Press<SefareshChapForm>(list, "barButtonItem_New", form =>
             {
+                bars = string.Join(" | ", form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Select(i => i.Text));
                 Get<MemoEdit>(form, "memoEdit_Description").EditValue = code + "-کارت ویزیت";
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 Get<CheckEdit>(form, "checkEdit_HasProductTolidi").Checked = true;
@@ -59,11 +62,17 @@ namespace Welvevik.Production.Tests
                 Get<LookUpEdit>(form, "lookUpEdit_Product").EditValue = db.Number("select ProductId from Product where ProductCode = '" + code + "-card'");
                 foreach (string raw in new[] { code + "-1", code + "-2" })
                     form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", Hidden).Invoke(form, new object[] { new TextEdit { EditValue = raw }, new KeyEventArgs(Keys.Return) });
+                Get<SimpleButton>(form, "simpleButton_CalculateTamamShodeh").PerformClick();
+                cost = Get<TextEdit>(form, "textEdit_TamamShodehKol").Text;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 form.Close();
             });
             string lines = "select count(*) from Invoice_TolidItem i join SefareshChap s on s.Invoice_TolidId = i.Invoice_TolidId where s.Description = N'" + code + "-کارت ویزیت'";
             Assert.True(db.Number(lines) == 2, string.Join("\n", db.Messages));
+            // the base form's bars show the order's title and the user's name (its designer part hid them), the total cost an amount
+            Assert.Contains("ثبت برگ سفارش", bars);
+            Assert.Contains("نام کاربر : admin", bars);
+            Assert.Equal("3,500", cost);
             db.Messages.Clear();
             Focus(list, "Description", code + "-کارت ویزیت");
             int shown = 0;

@@ -85,6 +85,9 @@ namespace Welvevik.Screens3.Tests
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '2000-01-01', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
             var form = new ManualSanadForm();
             form.Show();
+            // each shown caption whole: none runs under another control of its group («ماره عطف», «ساب تفضیلی»)
+            Assert.Equal("", string.Join(", ", new[] { "groupControl1", "groupControl2" }.SelectMany(g => Get<Control>(form, g).Controls.OfType<LabelControl>())
+                .Where(l => l.Visible && l.Parent.Controls.Cast<Control>().Any(c => c != l && c.Visible && c.Bounds.IntersectsWith(l.Bounds))).Select(l => l.Text)));
             foreach (var code in new[] { "1010001", "7010002" })
                 form.GetType().GetMethod("InsertSarfaslIntoGridView", Hidden).Invoke(form, new object[] { new ManualSanadItemGrid_DapperDATA { SarfaslId = db.Number("select SarfaslId from Sarfasl where SarfaslCode = '" + code + "'"),
                     SarfaslCode = code, Col_Code = code.Substring(0, 3), Moien_Code = code.Substring(3), Tafzili_Code = "", CommentLine = "", TypeLine = "" }, -1 });

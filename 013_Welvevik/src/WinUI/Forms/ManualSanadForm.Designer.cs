@@ -169,10 +169,10 @@ namespace Welvevik.WinUI.Forms
             this.dateEdit_SanadDate.Name = "dateEdit_SanadDate";
             this.dateEdit_SanadDate.Size = new System.Drawing.Size(110, 20);
             this.dateEdit_SanadDate.TabIndex = 1;
-            this.labelControl_AtfNumber.Location = new System.Drawing.Point(590, 35);
+            this.labelControl_AtfNumber.Location = new System.Drawing.Point(570, 35);
             this.labelControl_AtfNumber.Name = "labelControl_AtfNumber";
             this.labelControl_AtfNumber.Text = "شماره عطف";
-            this.textEdit_AtfNumber.Location = new System.Drawing.Point(490, 32);
+            this.textEdit_AtfNumber.Location = new System.Drawing.Point(470, 32);
             this.textEdit_AtfNumber.Name = "textEdit_AtfNumber";
             this.textEdit_AtfNumber.Size = new System.Drawing.Size(90, 20);
             this.textEdit_AtfNumber.TabIndex = 2;
@@ -257,10 +257,10 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_Moien.Name = "textEdit_Moien";
             this.textEdit_Moien.Properties.ReadOnly = true;
             this.textEdit_Moien.Size = new System.Drawing.Size(220, 20);
-            this.labelControl_Tafzili.Location = new System.Drawing.Point(330, 30);
+            this.labelControl_Tafzili.Location = new System.Drawing.Point(310, 30);
             this.labelControl_Tafzili.Name = "labelControl_Tafzili";
             this.labelControl_Tafzili.Text = "حساب تفضیلی";
-            this.textEdit_Tafzili.Location = new System.Drawing.Point(100, 27);
+            this.textEdit_Tafzili.Location = new System.Drawing.Point(80, 27);
             this.textEdit_Tafzili.Name = "textEdit_Tafzili";
             this.textEdit_Tafzili.Properties.ReadOnly = true;
             this.textEdit_Tafzili.Size = new System.Drawing.Size(220, 20);

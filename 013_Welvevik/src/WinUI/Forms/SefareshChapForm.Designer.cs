@@ -128,18 +128,13 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_MoveDown = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_PrintBarcodeListi = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_DelRowComment = new DevExpress.XtraBars.BarButtonItem();
-            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
-            this.barStaticItem_TitleText = new DevExpress.XtraBars.BarStaticItem();
-            this.barStaticItem_Today = new DevExpress.XtraBars.BarStaticItem();
-            this.barStaticItem_UserName = new DevExpress.XtraBars.BarStaticItem();
             this.gridControl1.MainView = this.gridView1;
             this.gridView1.GridControl = this.gridControl1;
             this.gridControl_Hazineh.MainView = this.gridView_Hazineh;
             this.gridView_Hazineh.GridControl = this.gridControl_Hazineh;
             this.gridControl_PopupContainerEdit_ProductCode.MainView = this.gridView_PopupContainerEdit_ProductCode;
             this.gridView_PopupContainerEdit_ProductCode.GridControl = this.gridControl_PopupContainerEdit_ProductCode;
-            this.barManager1.Form = this;
-            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem_EstelamPrice, this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK, this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_SoftwareSetting, this.barButtonItem_PrintBarcode, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_Calculator, this.barButtonItem_Kardex, this.barSubItem_ReplaceRow, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barButtonItem_PrintBarcodeListi, this.barButtonItem_DelRowComment, this.barStaticItem_TitleText, this.barStaticItem_Today, this.barStaticItem_UserName });
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem_EstelamPrice, this.barButtonItem_EstelamPriceF, this.barButtonItem_EstelamPriceK, this.barButtonItem_DelOneRow, this.barButtonItem_DelAllRow, this.barButtonItem_SoftwareSetting, this.barButtonItem_PrintBarcode, this.barButtonItem_ChangeSpecificationOfProduct, this.barButtonItem_DefineInOtherAnbar, this.barButtonItem_Calculator, this.barButtonItem_Kardex, this.barSubItem_ReplaceRow, this.barButtonItem_GotoFirstRow, this.barButtonItem_GotoLastRow, this.barButtonItem_GotoCustomRow, this.barButtonItem_MoveUp, this.barButtonItem_MoveDown, this.barButtonItem_PrintBarcodeListi, this.barButtonItem_DelRowComment });
             this.popupMenu1.Manager = this.barManager1;
             this.dockManager1.Form = this;
             this.dockManager1.RootPanels.Add(this.dockPanel_Hazineh);
@@ -401,6 +396,8 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Product.Width = 30;
             this.comboBoxEdit_PhiMavadAvvaliyeh.Width = 150;
             this.simpleButton_CalculateTamamShodeh.Width = 150;
+            this.textEdit_TamamShodehKol.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.textEdit_TamamShodehKol.Properties.DisplayFormat.FormatString = "N0";
             this.panelControl_IsTolidFormul.Height = 92;
             this.lookUpEdit_CartAccount.Width = 150;
             this.textEdit_Comment.Width = 300;
@@ -414,11 +411,5 @@ namespace Welvevik.WinUI.Forms
             DesignerParts.NameFields(this);
             DesignerParts.Flow(this.panelControl_Top, this.panelControl2, this.panelControl_Price, this.panelControl_IsTolidFormul, this.panelControl1);
         }
-
-        private DevExpress.XtraBars.BarManager barManager1;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_TitleText;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Today;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_UserName;
-
     }
 }
