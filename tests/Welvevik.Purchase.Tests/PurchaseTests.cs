@@ -99,6 +99,28 @@ namespace Welvevik.Purchase.Tests
             form.Close();
         }
 
+        /// <summary>
+        /// issue 3: saved purchases and a purchase return set the product's average purchase price (the sale lines copy it):
+        /// bought 10 at 18,000 and 10 at 20,000 it is 19,000; 10 at 20,000 returned, 18,000 (dated apart from today's totals)
+        /// </summary>
+        [Fact]
+        public void PurchasesAndAReturnSetTheAveragePurchasePrice()
+        {
+            Setup("85");
+            int product = Product("K-85");
+            Scalar(db.ConStr, "update Product set SarfaslIdForBarKharid = " + buying + " where ProductId = " + product);
+            Func<char, int, decimal, decimal> save = (type, number, price) =>
+            {
+                var invoice = new InvoiceData { CustomerId = seller, UserId = 1, StatusId = 1, InvoiceType = type, InvoiceNumber = number, InvoiceDate = DateTime.Today.AddDays(-3), TasviehDate = DateTime.Today.AddDays(-3), TimeUser = "10:00:00", CaschId = cash, FNaghd = 10 * price, SubTotalPrice = 10 * price, TotalPrice = 10 * price, TotalProduct = 10 };
+                invoice.InvoiceItem.Add(new InvoiceItemData { AnbarId = anbar, ProductId = product, UOMId = uom, BaseUOMId = uom, ProductCode = "K-85", Few = 10, FewInUOM = 1, price = price, SubTotalPrice = 10 * price, TotalPrice = 10 * price });
+                Assert.True(new InvoiceDA().Insert(invoice, false, "", false) > 0, string.Join("\n", db.Messages));
+                return Convert.ToDecimal(Scalar(db.ConStr, "select AvePurchasePrice from Product where ProductId = " + product));
+            };
+            Assert.Equal(18000m, save('K', 85, 18000));
+            Assert.Equal(19000m, save('K', 86, 20000));
+            Assert.Equal(18000m, save('X', 85, 20000));
+        }
+
         [Fact]
         public void ArchivedRestaurantQuickSalesAreListedAndRemoved()
         {

@@ -72,6 +72,7 @@ namespace Welvevik.MODEL.DA
                     XtraMessageBox.Show(ex.Message);
                 }
             }
+            if (InvoiceId > 0) UpdateAvePurchasePrices(Invoice_Data);
             return InvoiceId;
         }
 
@@ -166,6 +167,7 @@ namespace Welvevik.MODEL.DA
                     XtraMessageBox.Show(ex.Message);
                 }
             }
+            if (NetWorkCode == 0) UpdateAvePurchasePrices(Invoice_Data);
         }
 
         /// <summary>
@@ -642,6 +644,19 @@ namespace Welvevik.MODEL.DA
                 new SanadDetailDA().Delete(sanadId, cmd);
                 new SanadDA().Delete(sanadId, cmd);
             }
+        }
+
+        /// <summary>
+        /// After a purchase (K) or a purchase return (X) is saved: each of its products' average purchase
+        /// price is computed anew from its committed rows (CommonDAExtensions.ChangeAveForOneProduct: the opening
+        /// stock at FirstPurchasePrice plus the purchases less the returns, over the quantity).
+        /// </summary>
+        void UpdateAvePurchasePrices(InvoiceData Invoice_Data)
+        {
+            if (Invoice_Data.InvoiceType != 'K' && Invoice_Data.InvoiceType != 'X') return;
+            var productDA = new ProductDA();
+            foreach (InvoiceItemData item in Invoice_Data.InvoiceItem)
+                new CommonDA().ChangeAveForOneProduct(productDA.GetByIdByDapper(item.ProductId));
         }
 
         /// <summary>
