@@ -480,7 +480,7 @@ namespace Welvevik.Sales.Tests
             }
         }
 
-        /// <summary> issue 52: each caption of the invoice headers stands right of its own box: the sale (also narrowed), the restaurant
+        /// <summary> issue 52: each caption of the invoice headers stands right of its own box: the sale (also narrowed, and its text-less last-number button showing its tip), the restaurant
         /// invoice, the restaurant quick sale and the second quick sale with its code search (its name search's Ctrl+N beside the name), each from its list's New </summary>
         [Fact]
         public void InvoiceHeadersPairEachCaptionWithItsBox()
@@ -488,7 +488,18 @@ namespace Welvevik.Sales.Tests
             var unpaired = new List<string>();
             db.Answer = DialogResult.Yes;
             var sales = Open(new InvoiceList(false, 'F', ' '));
-            Dialog<InvoiceFForm>(Get<BarItem>(sales, "barSubItem_New1").PerformClick, f => { unpaired.AddRange(Unpaired(f)); f.Width = 1000; Pump(300); unpaired.AddRange(Unpaired(f)); f.Close(); });
+            Dialog<InvoiceFForm>(Get<BarItem>(sales, "barSubItem_New1").PerformClick, f =>
+            {
+                unpaired.AddRange(Unpaired(f));
+                // the text-less button beside the number: the mouse resting on it (the one inside it) shows its tip
+                var last = Get<Control>(f, "simpleButton_GetLastInvoiceNumber").Controls[0];
+                Post(last, 0x401, 0, new System.Drawing.Point(last.Width / 2, last.Height / 2));
+                Pump(1500);
+                var windows = (System.Collections.Hashtable)typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", Hidden).GetValue(null);
+                if (!windows.Values.Cast<object>().Select(h => Control.FromHandle((IntPtr)h.GetType().GetProperty("Handle").GetValue(h)))
+                    .Any(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible && c.Text == "دریافت آخرین شماره فاکتور")) unpaired.Add("simpleButton_GetLastInvoiceNumber's tip");
+                f.Width = 1000; Pump(300); unpaired.AddRange(Unpaired(f)); f.Close();
+            });
             sales.Close();
             var rest = Open(new RestInvoiceList(false));
             Press<InvoiceRForm>(rest, "barButtonItem_New", f => { unpaired.AddRange(Unpaired(f)); f.Close(); });

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -79,17 +80,22 @@ namespace Welvevik.Sales.Tests
             Assert.Equal("وزن منفی", caption);
         }
 
-        /// <summary> issue 52: the last sale's bar and the restore-from menu show their items' captions, as the first-commit designers give them </summary>
+        /// <summary> issue 52: the last sale's bar and the restore-from menu show their items' captions, as the first-commit designers give them;
+        /// the bar reads right to left as the form's other rows: its caption is its rightmost item </summary>
         [Fact]
         public void LastSaleBarAndRestoreMenuCaptionTheirItems()
         {
             string[] captions = null;
+            string rightmost = null;
             Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
             {
                 captions = Array.ConvertAll(new[] { "barStaticItem_LastSpeedInvoiceNumberLable", "barButtonItem_GetInvoiceItemFromProductOrder" }, name => Get<DevExpress.XtraBars.BarItem>(form, name).Caption);
+                var bar = Get<Control>(form, "barDockControlTop").Controls.OfType<ToolStrip>().Single(s => s.Items.Cast<ToolStripItem>().Any(i => i.Text == captions[0]));
+                rightmost = bar.Items.Cast<ToolStripItem>().OrderBy(i => i.Bounds.Right).Last().Text;
                 form.Close();
             });
             Assert.Equal(new[] { "آخرین فاکتور ثبتی :", "فراخوانی اقلام از ثبت سفارشات" }, captions);
+            Assert.Equal(captions[0], rightmost);
         }
     }
 }

@@ -102,14 +102,27 @@ namespace Welvevik.Sales.Tests
             db.Sql("delete from SpeedInvoiceItem where SpeedInvoiceId = " + id + " delete from SpeedInvoiceAdjustment where SpeedInvoiceId = " + id + " delete from SpeedInvoice where SpeedInvoiceId = " + id);
         }
 
-        /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button </summary>
+        /// <summary> the header spans the form above the financial panel: the party code box and its caption are inside it, the party name's caption clear of the code's button;
+        /// issue 5: the financial panel's buttons are in view as the form opens (the topmost control at each one's middle is the button), the two its layout hides are not shown </summary>
         [Fact]
-        public void ReturnHeaderShowsThePartyCodeBesideItsCaption()
+        public void ReturnHeaderAndPaymentSideShowTheirControls()
         {
             Rectangle header = Rectangle.Empty, code = Rectangle.Empty, caption = Rectangle.Empty, name = Rectangle.Empty, button = Rectangle.Empty;
+            var missed = new System.Collections.Generic.List<string>();
             db.Answer = DialogResult.Yes;
+            // as a new user: no layout saved by an earlier run
+            foreach (string saved in System.IO.Directory.GetFiles(SplashForm.mySaveLayoutPath, "MaliLayoutControlInInvoiceWForm*")) System.IO.File.Delete(saved);
             Dialog<InvoiceWForm>(() => new InvoiceWForm().ShowDialog(), form =>
             {
+                foreach (var n in new[] { "MandehToNaghd", "EnteghalToNaghd", "MandehToNesiyeh", "EnteghalVajheNesiyeh", "NahveyeLandevan", "ZakhirehFori", "ZakhirehForiNoPrint", "DellOneRow", "DellAllRow", "PlusFewChange", "LessFewChange", "Calculatore" })
+                {
+                    var b = Get<Control>(form, "simpleButton_" + n);
+                    var at = b.PointToScreen(new Point(b.Width / 2, b.Height / 2));
+                    Control over = form;
+                    for (Control next; (next = over.GetChildAtPoint(over.PointToClient(at), GetChildAtPointSkip.Invisible)) != null;) over = next;
+                    if (over != b && over.Parent != b) missed.Add(n);
+                }
+                foreach (var n in new[] { "simpleButton1", "textEdit10" }) if (Get<Control>(form, n).Visible) missed.Add(n);
                 header = Get<Control>(form, "textEdit_CustomerCode").Parent.ClientRectangle;
                 code = Get<Control>(form, "textEdit_CustomerCode").Bounds;
                 caption = Get<Control>(form, "labelControl_CustomerCode").Bounds;
@@ -120,6 +133,7 @@ namespace Welvevik.Sales.Tests
             db.Answer = DialogResult.OK;
             Assert.True(header.Contains(code) && header.Contains(caption) && caption.Left >= code.Right, header + " " + code + " " + caption);
             Assert.False(name.IntersectsWith(button), name + " " + button);
+            Assert.Empty(missed);
         }
     }
 }

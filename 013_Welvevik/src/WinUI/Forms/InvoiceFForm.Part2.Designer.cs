@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms
             dockPanel1_Container.Controls.Add(checkEdit_Mhazineh);
             dockPanel1_Container.Controls.Add(lookUpEdit_Mhazineh);
             simpleButton_GetLastInvoiceNumber.Click += new System.EventHandler(simpleButton_GetLastInvoiceNumber_Click);
+            simpleButton_GetLastInvoiceNumber.ToolTip = "دریافت آخرین شماره فاکتور";
             dateEdit_InvoiceDate.EditValue = null;
             dateEdit_InvoiceDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
             dateEdit_InvoiceDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});

@@ -530,10 +530,11 @@ namespace Welvevik.WinUI.Forms
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_SaveLayout));
             this.bar1.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barToggleSwitchItem_SecondMonitor, true));
             this.bar_Common.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_Adjustment));
-            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_LastSpeedInvoiceNumberLable));
-            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem_LastSpeedInvoiceNumber));
-            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem_LastSpeedInvoiceTotalPrice));
+            // from the bar's left end, as bar_Navigation's: read right to left, the caption comes before its boxes
             this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintLastSpeedInvoice));
+            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem_LastSpeedInvoiceTotalPrice));
+            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barEditItem_LastSpeedInvoiceNumber));
+            this.bar_LastInvoice.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barStaticItem_LastSpeedInvoiceNumberLable));
             this.bar_Setting.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_PrintSetting));
             this.bar_Setting.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_OpenCashDrawerTop));
             this.popupMenu_PrinterSetting.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem1));

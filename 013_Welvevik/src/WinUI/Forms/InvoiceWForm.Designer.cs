@@ -1431,34 +1431,35 @@ namespace Welvevik.WinUI.Forms
             this.layoutControl_Mali.Root = this.Root;
             this.Root.GroupBordersVisible = false;
             this.layoutControl_Mali.BeginInit();
+            // the percent boxes beside their amounts, the move buttons beside the cash and credit boxes and the other buttons in pairs,
+            // as InvoiceSForm's, so that the whole side is in view in the panel (351 px at 1366x768); simpleButton1 and textEdit10 hidden
             this.Root.Items.AddRange(new BaseLayoutItem[] {
             MaliItem(this.layoutControlItem1, this.textEdit_TotalPrice, " جمع ناخالص :", 0),
-            MaliItem(this.layoutControlItem2, this.textEdit_ServiceDarsad, "درصد :", 1),
-            MaliItem(this.layoutControlItem3, this.textEdit_Service, "حق سرویس :", 2),
-            MaliItem(this.layoutControlItem4, this.textEdit_AfzoodehDarsad, "درصد :", 3),
-            MaliItem(this.layoutControlItem5, this.textEdit_Afzoodeh, "ارزش افزوده  :", 4),
-            MaliItem(this.layoutControlItem6, this.textEdit_DiscountDarsad, "درصد :", 5),
-            MaliItem(this.layoutControlItem7, this.textEdit_Discount, "تخفیف :", 6),
-            MaliItem(this.layoutControlItem_GerdShodeh, this.textEdit_GerdShodeh, "گرد شده :", 7),
-            MaliItem(this.layoutControlItem10, this.textEdit_GhabelePardakht, "جمع خالص :", 8),
-            MaliItem(this.layoutControlItem12, this.simpleButton_EnteghalToNaghd, "", 9),
-            MaliItem(this.layoutControlItem13, this.textEdit_Naghd, "نقد  : ", 10),
-            MaliItem(this.layoutControlItem14, this.simpleButton_EnteghalVajheNesiyeh, "", 11),
-            MaliItem(this.layoutControlItem15, this.textEdit_Nesiyeh, "نسیه :", 12),
-            MaliItem(this.layoutControlItem19, this.simpleButton_MandehToNaghd, "", 13),
-            MaliItem(this.layoutControlItem20, this.simpleButton_MandehToNesiyeh, "", 14),
-            MaliItem(this.layoutControlItem31, this.simpleButton_NahveyeLandevan, "", 15),
-            MaliItem(this.layoutControlItem25, this.simpleButton_ZakhirehFori, "", 16),
-            MaliItem(this.layoutControlItem8, this.simpleButton_ZakhirehForiNoPrint, "", 17),
-            MaliItem(this.layoutControlItem24, this.simpleButton_ZakhirehMovaghat, "", 18),
-            MaliItem(this.layoutControlItem26, this.simpleButton_DellOneRow, "", 19),
-            MaliItem(this.layoutControlItem27, this.simpleButton_DellAllRow, "", 20),
-            MaliItem(this.layoutControlItem28, this.simpleButton_PlusFewChange, "", 21),
-            MaliItem(this.layoutControlItem29, this.simpleButton_LessFewChange, "", 22),
-            MaliItem(this.layoutControlItem30, this.simpleButton_Calculatore, "", 23),
-            MaliItem(this.layoutControlItem18, this.simpleButton1, "", 24),
-            MaliItem(this.layoutControlItem11, this.textEdit10, "", 25),
+            MaliItem(this.layoutControlItem2, this.textEdit_ServiceDarsad, "درصد :", 1, 200, 110),
+            MaliItem(this.layoutControlItem3, this.textEdit_Service, "حق سرویس :", 1, 0, 200),
+            MaliItem(this.layoutControlItem4, this.textEdit_AfzoodehDarsad, "درصد :", 2, 200, 110),
+            MaliItem(this.layoutControlItem5, this.textEdit_Afzoodeh, "ارزش افزوده  :", 2, 0, 200),
+            MaliItem(this.layoutControlItem6, this.textEdit_DiscountDarsad, "درصد :", 3, 200, 110),
+            MaliItem(this.layoutControlItem7, this.textEdit_Discount, "تخفیف :", 3, 0, 200),
+            MaliItem(this.layoutControlItem_GerdShodeh, this.textEdit_GerdShodeh, "گرد شده :", 4, 155, 155),
+            MaliItem(this.layoutControlItem10, this.textEdit_GhabelePardakht, "جمع خالص :", 4, 0, 155),
+            MaliItem(this.layoutControlItem12, this.simpleButton_EnteghalToNaghd, "", 5, 220, 90),
+            MaliItem(this.layoutControlItem13, this.textEdit_Naghd, "نقد  : ", 5, 0, 130),
+            MaliItem(this.layoutControlItem14, this.simpleButton_EnteghalVajheNesiyeh, "", 6, 220, 90),
+            MaliItem(this.layoutControlItem15, this.textEdit_Nesiyeh, "نسیه :", 6, 0, 130),
+            MaliItem(this.layoutControlItem19, this.simpleButton_MandehToNaghd, "", 5, 130, 90),
+            MaliItem(this.layoutControlItem20, this.simpleButton_MandehToNesiyeh, "", 6, 130, 90),
+            MaliItem(this.layoutControlItem31, this.simpleButton_NahveyeLandevan, "", 8, 155, 155),
+            MaliItem(this.layoutControlItem25, this.simpleButton_ZakhirehFori, "", 7, 0, 155),
+            MaliItem(this.layoutControlItem8, this.simpleButton_ZakhirehForiNoPrint, "", 7, 155, 155),
+            MaliItem(this.layoutControlItem24, this.simpleButton_ZakhirehMovaghat, "", 8, 0, 155),
+            MaliItem(this.layoutControlItem26, this.simpleButton_DellOneRow, "", 9, 0, 155),
+            MaliItem(this.layoutControlItem27, this.simpleButton_DellAllRow, "", 9, 155, 155),
+            MaliItem(this.layoutControlItem28, this.simpleButton_PlusFewChange, "", 10, 155, 155),
+            MaliItem(this.layoutControlItem29, this.simpleButton_LessFewChange, "", 10, 0, 155),
+            MaliItem(this.layoutControlItem30, this.simpleButton_Calculatore, "", 11),
             this.simpleSeparator1, this.emptySpaceItem1, this.emptySpaceItem2, this.emptySpaceItem3, this.emptySpaceItem4, this.emptySpaceItem5, this.emptySpaceItem6 });
+            this.layoutControl_Mali.HiddenItems.AddRange(new BaseLayoutItem[] { MaliItem(this.layoutControlItem18, this.simpleButton1, "", 0), MaliItem(this.layoutControlItem11, this.textEdit10, "", 0) });
             this.layoutControl_Mali.EndInit();
             this.simpleButton_EnteghalToNaghd.Text = "انتقال به نقد";
             this.simpleButton_EnteghalVajheNesiyeh.Text = "انتقال به نسیه";
@@ -1679,14 +1680,14 @@ namespace Welvevik.WinUI.Forms
             this.ResumeLayout(false);
         }
 
-        /// <summary>Places one control of the financial panel in its layout item, one row per item.</summary>
-        private static LayoutControlItem MaliItem(LayoutControlItem item, Control control, string text, int row)
+        /// <summary>Places one control of the financial panel in its layout item, in its row at x, width wide (the whole row by default).</summary>
+        private static LayoutControlItem MaliItem(LayoutControlItem item, Control control, string text, int row, int x = 0, int width = 310)
         {
             item.Control = control;
             item.Text = text;
             item.TextVisible = text.Length > 0;
-            item.Location = new System.Drawing.Point(0, row * 30);
-            item.Size = new System.Drawing.Size(310, 28);
+            item.Location = new System.Drawing.Point(x, row * 28);
+            item.Size = new System.Drawing.Size(width, 28);
             return item;
         }
     }
