@@ -247,7 +247,7 @@ namespace Welvevik.Accounting.Tests
                 Get<TextEdit>(form, "textEdit_Price").EditValue = 1200000m;
                 Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
             db.Messages.Clear();
             // a number not in the account's cheque book is refused
             enter("888001");
@@ -424,7 +424,7 @@ namespace Welvevik.Accounting.Tests
                 Get<TextEdit>(form, "textEdit_Price").EditValue = 2500000m;
                 Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = number;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
             // a cheque without its number is not saved
             enter("");
             Assert.Empty(Column(list, "CheckNumber"));
@@ -436,7 +436,7 @@ namespace Welvevik.Accounting.Tests
             {
                 Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "654321";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
             Assert.Equal(new[] { "654321" }, Column(list, "CheckNumber"));
 
             Focus(list, "CheckNumber", "654321");

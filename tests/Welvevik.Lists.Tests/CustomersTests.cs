@@ -24,25 +24,43 @@ namespace Welvevik.Lists.Tests
             var list = Open(new CustomersList(false, true));
             Assert.Contains("1001", Column(list, "CustomerCode"));
 
-            // no name, then the code of a saved party: neither is saved; then a new code is
+            // no name, then the code of a saved party: neither is saved and the form stays open (each step runs only while
+            // it is open); then a new code is, and the form, cleared for the next party, takes a second one
             db.Messages.Clear();
-            bool stayedOpen = false;
+            int steps = 0;
             Press<CustomersForm>(list, "barButtonItem_New", form =>
             {
+                steps++;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                steps++;
                 Get<TextEdit>(form, "textEdit_FirstName").EditValue = "سارا";
                 Get<TextEdit>(form, "textEdit_LastName").EditValue = "احمدی";
                 Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1001";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-                stayedOpen = form.Visible;
+            }, form =>
+            {
+                steps++;
                 Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1002";
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                steps++;
+                Get<TextEdit>(form, "textEdit_FirstName").EditValue = "رضا";
+                Get<TextEdit>(form, "textEdit_LastName").EditValue = "نوری";
+                Get<TextEdit>(form, "textEdit_CustomerCode").EditValue = "1003";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                steps++;
                 form.Close();
             });
-            Assert.True(stayedOpen, string.Join("\n", db.Messages));
+            Assert.True(steps == 5, steps + " steps ran\n" + string.Join("\n", db.Messages));
             Assert.Contains(db.Messages, m => m.Contains("کد این شخص تکراری است"));
             Assert.Single(Column(list, "FullName"), "سارا احمدی");
             Assert.Contains("1002", Column(list, "CustomerCode"));
+            Assert.Contains("رضا نوری", Column(list, "FullName"));
 
             Focus(list, "CustomerCode", "1002");
             Press<CustomersForm>(list, "barButtonItem_Edit", form =>

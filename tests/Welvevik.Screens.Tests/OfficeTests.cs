@@ -20,7 +20,7 @@ namespace Welvevik.Screens.Tests
                 if (radif != null) Get<TextEdit>(form, "textEdit_Radif").EditValue = radif;
                 Get<TextEdit>(form, "textEdit_Sharh").EditValue = sharh;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
 
         [Fact]
         public void FileCartonsAreKeptThroughTheirListAndARowNumberIsNotTakenTwice()

@@ -214,7 +214,7 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary>
-        /// the round of a list whose form saves itself (a navigated form; its confirm button also closes it): an
+        /// the round of a list whose form saves itself (a navigated form, closed after each confirm that leaves it open): an
         /// empty <paramref name="field"/> and, answered Cancel (or <paramref name="refuse"/>), the name of <paramref name="existing"/>
         /// (when the form checks one) save nothing; then <paramref name="name"/> is saved, renamed to <paramref name="renamed"/> and deleted
         /// </summary>
@@ -226,7 +226,7 @@ namespace Welvevik.Screens.Tests
                 Get<TextEdit>(form, field).EditValue = value;
                 if (button == "barButtonItem_New") more?.Invoke(form);
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-            });
+            }, form => form.Close());
             int rows = Column(list, column).Count;
             save("barButtonItem_New", "");
             if (existing != null)

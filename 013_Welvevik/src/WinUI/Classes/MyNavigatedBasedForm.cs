@@ -65,6 +65,8 @@ namespace Welvevik.WinUI.Forms
                 this.barButtonItem_First, this.barButtonItem_Previous, this.barButtonItem_Next, this.barButtonItem_Last,
                 this.barStaticItem_TitleText, this.barStaticItem_UserName, this.barStaticItem_Today });
             this.barManager1.Form = this;
+            // a record form's own OK handler saves, then closes it or clears it for the next record; a refused OK keeps it open
+            this.simpleButton_Taeed.DialogResult = System.Windows.Forms.DialogResult.None;
             this.Name = "MyNavigatedBasedForm";
             this.ResumeLayout(false);
         }
