@@ -83,6 +83,7 @@ namespace Welvevik.Screens.Tests
             int before = Count(last);
             var list = Open(new RestInvoiceList(false));
             bool placed = false;
+            Exception threw = null;
             Press<InvoiceRForm>(list, "barButtonItem_New", form =>
             {
                 placed = form.Contains(Get<Control>(form, "gridControl1")) && Get<Control>(form, "textEdit_Naghd").Visible;
@@ -94,7 +95,10 @@ namespace Welvevik.Screens.Tests
                 }
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
                 Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
-                Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick();
+                // the line's price cell is in edit as the save is pressed: the grid cleared after the save lets that edit go
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                view.FocusedRowHandle = 0; view.FocusedColumn = view.Columns["Price"]; view.ShowEditor();
+                try { Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick(); } catch (Exception ex) { threw = ex; }
                 db.Answer = DialogResult.Yes;
                 form.Close();
             });
@@ -105,6 +109,7 @@ namespace Welvevik.Screens.Tests
             try
             {
                 Assert.True(placed);
+                Assert.Null(threw);
                 Assert.True(id > before, string.Join("\n", db.Messages));
                 Assert.Equal(Count("select ShiftId from RestShift"), Count("select ShiftId from Invoice where InvoiceId = " + id));
                 Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceId = " + id + " and 2 = (select sum(Few) from InvoiceItem where InvoiceId = " + id + ")"));

@@ -194,6 +194,8 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 fieldCache = null;
+                // an open cell's edit is let go before the rows change, as the grid lets it go (Mono's grid would end it as the old rows go, at a place the new list may lack)
+                if (Source.DataSource != src) Grid?.CancelEdit();
                 // a new list is shown from its first row, as the grid focuses it (Mono's list would keep the old place, past the end of a shorter one)
                 if (Source.DataSource != src && Source.Count > 0) Source.Position = 0;
                 Source.DataSource = src;
