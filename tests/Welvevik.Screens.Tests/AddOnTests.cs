@@ -34,8 +34,10 @@ namespace Welvevik.Screens.Tests
             Assert.Contains("menu2-قسط اول", Column(list, "Description"));
 
             // an empty schedule is refused; 900,000 in three with a guarantor saves the contract, its rows and no voucher (no interest set);
-            // the form stays open, and the next contract, 600,000 in two, holds its own two rows and no guarantor
+            // the form stays open, and the next contract, 600,000 in two, holds its own two rows and no guarantor;
+            // a first due date before a permanent voucher is refused first, and the corrected OK saves the three rows once
             int zamen = db.Customer("menu2-gz");
+            db.Sql("insert into Sanad (SanadDate, SanadNumber1, sanadnumber2, End_Save, Comment) values (dateadd(day, 15, cast(getdate() as date)), 0, 0, 1, N'menu2-قطعی')");
             Press<GhestForm>(list, "barButtonItem_New", form =>
             {
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
@@ -48,6 +50,9 @@ namespace Welvevik.Screens.Tests
                     Press<GhestZamenForm>(zl, "barButtonItem_New", zf => { Get<LookUpEdit>(zf, "lookUpEdit_Zamen").EditValue = zamen; Get<SimpleButton>(zf, "simpleButton_Taeed").PerformClick(); });
                     Get<SimpleButton>(zl, "simpleButton_Taeed").PerformClick();
                 });
+                Get<DateEdit>(form, "dateEdit_FirstDate").EditValue = DateTime.Now.AddDays(5);
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Get<DateEdit>(form, "dateEdit_FirstDate").EditValue = DateTime.Now.AddMonths(1);
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط سوم";
                 Get<TextEdit>(form, "textEdit_Few").EditValue = 2;
@@ -55,6 +60,8 @@ namespace Welvevik.Screens.Tests
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 form.Close();
             });
+            db.Sql("delete from Sanad where Comment = N'menu2-قطعی'");
+            Assert.Contains(db.Messages, m => m.StartsWith("شما در این تاریخ نمیتوانید"));
             Assert.Contains("جدول اقساط خالی می باشد", db.Messages);
             Assert.True(Column(list, "Description").Contains("menu2-قسط دوم"), string.Join("\n", db.Messages));
             Assert.Equal(3, db.Number("select count(*) from GhestItem i join Ghest g on g.GhestId = i.GhestId where g.Descriptoin = N'menu2-قسط دوم'"));

@@ -441,8 +441,8 @@ namespace Welvevik.WinUI.Forms
 
             gridView1.ClearColumnsFilter();
 
-            // Rows are appended to MyGhestData.TheGhestItem. That object may already carry
-            // guarantor data set by the guarantor dialog.
+            // The rows are taken afresh on each press; the guarantors the guarantor dialog set stay.
+            MyGhestData.TheGhestItem.Clear();
             for (int i = 0; i < gridView1.DataRowCount; i++)
             {
                 GhestItemDATA _GhestItemData = new GhestItemDATA();
