@@ -122,6 +122,12 @@ SELECT d.Col_Code, '' AS Moien_Code, '' AS Tafzili_Code, '1' AS sarfaslType, SUM
 FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
 WHERE h.StatusId = 1
 GROUP BY d.Col_Code
+UNION ALL
+SELECT s.Col_Code, s.Moien_Code, s.Tafzili_Code, CASE WHEN s.Tafzili_Code <> '' THEN '3' WHEN s.Moien_Code <> '' THEN '2' ELSE '1' END AS sarfaslType,
+    0 AS sumBed, 0 AS sumBes, 0 AS sum_mandeh, s.SarfaslCode
+FROM dbo.Sarfasl AS s
+WHERE NOT EXISTS (SELECT * FROM dbo.SanadDetail AS d INNER JOIN dbo.Sanad AS h ON d.SanadId = h.SanadId
+    WHERE h.StatusId = 1 AND d.Col_Code = s.Col_Code AND (s.Moien_Code = '' OR d.Moien_Code = s.Moien_Code) AND (s.Tafzili_Code = '' OR d.Tafzili_Code = s.Tafzili_Code))
 GO
 CREATE VIEW [dbo].[SarfaslMandehWithDate]
 AS

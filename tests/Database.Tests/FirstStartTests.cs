@@ -109,6 +109,39 @@ namespace Database.Tests
             Assert.Empty(db.Messages);
         }
 
+        /// <summary>
+        /// issue 6: the balance sheet (ترازنامه) with a supplier owed 280,000 (a purchase of 480,000 less a payment of 200,000) on
+        /// a party account under 103: the credit-balanced parties go on the payables' row (401), which holds no posting here
+        /// </summary>
+        [Fact]
+        public void TheBalanceSheetBalancesWithASupplierOwed()
+        {
+            Product("FS-5");
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروشنده', '1030095', '103', '0095', '')");
+            foreach (var (bed, bes, amount) in new[] { ("801", "103", 480000m), ("103", "101", 200000m) })
+            {
+                var sanad = new SanadDATA { SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "خرید", StatusId = 1, UserId = 1, SanadTime = "12:00:00" };
+                sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = bed, Moien_Code = bed == "103" ? "0095" : "0001", Tafzili_Code = "", Bed = amount, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new SanadDetailDATA { Col_Code = bes, Moien_Code = bes == "103" ? "0095" : "0001", Tafzili_Code = "", Bes = amount, CommentLine = "", TypeLine = "" });
+                Assert.True(new SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
+            }
+            var form = new Welvevik.WinUI.Forms.PreviewReport.TarazNameh_PreviewReport();
+            form.Show();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Screens.Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            Form preview = null;
+            for (var until = DateTime.Now.AddSeconds(30); preview == null && DateTime.Now < until; Application.DoEvents())
+                preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.GetType().Namespace == "Stimulsoft.Report");
+            Assert.NotNull(preview);
+            var tables = preview.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<DataGridView>()).Select(g => (DataTable)g.DataSource).ToList();
+            Func<string, DataRow[]> side = name => tables.Single(t => t.TableName == name).Rows.Cast<DataRow>().ToArray();
+            string shown = string.Join("\n", tables.SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => string.Join(",", r.ItemArray)));
+            Assert.True(side("جدول بدهی ها").Any(r => Convert.ToString(r["SarfaslCode"]) == "401" && Convert.ToDecimal(r["sum_mandeh"]) == 280000m), shown);
+            Assert.True(side("جدول دارایی ها").Sum(r => Convert.ToDecimal(r["sum_mandeh"])) == side("جدول بدهی ها").Sum(r => Convert.ToDecimal(r["sum_mandeh"])), shown);
+            preview.Close();
+            form.Close();
+        }
+
         /// <summary> a discount on a sale's whole invoice, taken in its payment dialog, is saved as the built-in factor 1 </summary>
         [Fact]
         public void ASaleTakesADiscountOnItsWholeInvoice()
