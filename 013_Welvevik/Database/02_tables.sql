@@ -1578,6 +1578,7 @@ GO
 CREATE TABLE [dbo].[EdariSubSection] (
     [EdariSubSectionId] int NOT NULL,
     [EdariSubSectionName] nvarchar(100) NULL,
+    [SubSectionDescription] nvarchar(max) NULL,
     [EdariSectionId] int NULL,
     [UserId] int NULL,
     [SabtDay] nvarchar(400) NULL,

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
@@ -21,6 +22,43 @@ namespace Welvevik.Screens.Tests
                 Get<TextEdit>(form, "textEdit_Sharh").EditValue = sharh;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
             }, form => form.Close());
+
+        /// <summary> New: an empty name refused (the form kept open), then two records saved one after the other in the same form </summary>
+        static void TwoSaved<TForm>(System.Windows.Forms.Form list, string column, string field, string first, string second) where TForm : System.Windows.Forms.Form
+        {
+            int steps = 0;
+            Action<TForm, string> ok = (form, name) =>
+            {
+                steps++;
+                Get<TextEdit>(form, field).EditValue = name;
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            };
+            Press<TForm>(list, "barButtonItem_New", form => ok(form, ""), form => ok(form, first), form => ok(form, second), form => form.Close());
+            Assert.Equal(3, steps);
+            Assert.Equal(new[] { first, second }, Column(list, column));
+        }
+
+        /// <summary> issue 7: the printing house's statuses and the office sections from the main window's items; a section opens for Edit without an error </summary>
+        [Fact]
+        public void StatusesAndOfficeSectionsAreKeptThroughTheirListsFromTheMainWindow()
+        {
+            using (var home = new HomePageForm())
+            {
+                var statuses = Open(Door(home, "barButtonItem_CommonStatusList"));
+                TwoSaved<CommonStatusForm>(statuses, "CommonStatusName", "textEdit_CommonStatusName", "در حال چاپ", "تحویل شده");
+                statuses.Close();
+
+                var sections = Open(Door(home, "barButtonItem_EdariSectionList"));
+                TwoSaved<EdariSectionForm>(sections, "EdariSectionName", "textEdit_EdariSectionName", "حسابداری", "انبار");
+                Focus(sections, "EdariSectionName", "انبار");
+                int messages = db.Messages.Count;
+                string shown = null;
+                Press<EdariSectionForm>(sections, "barButtonItem_Edit", form => { shown = Get<TextEdit>(form, "textEdit_EdariSectionName").Text; form.Close(); });
+                Assert.Equal("انبار", shown);
+                Assert.Empty(db.Messages.Skip(messages));
+                sections.Close();
+            }
+        }
 
         [Fact]
         public void FileCartonsAreKeptThroughTheirListAndARowNumberIsNotTakenTwice()

@@ -1567,5 +1567,37 @@ namespace Welvevik.WinUI.Forms
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
+
+        private void barButtonItem_CommonStatusList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new CommonStatusList(false)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        private void barButtonItem_EdariSectionList_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var _Form = new EdariSectionList(false)
+                {
+                    MdiParent = Form.ActiveForm,
+                };
+                _Form.Show();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
     }
 }

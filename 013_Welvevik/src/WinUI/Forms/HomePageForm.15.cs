@@ -39,7 +39,7 @@ namespace Welvevik.WinUI.Forms
         internal DevExpress.XtraBars.BarButtonItem SarfaslHesabDariFirstDoreh;
         /// <summary>
         /// Each ribbon button here must also appear in the ribbon's Items.AddRange list and carry
-        /// an Id unique within the ribbon. MaxItemId is 225, so a new item needs an unused Id, and
+        /// an Id unique within the ribbon. MaxItemId is 227, so a new item needs an unused Id, and
         /// MaxItemId must be raised if the new Id reaches it.
         /// </summary>
         internal DevExpress.XtraBars.BarButtonItem CustomerFirstDoreh;
@@ -274,6 +274,8 @@ namespace Welvevik.WinUI.Forms
         internal BarButtonItem barButtonItem_InvoiceTajmieeForm;
         internal BarButtonItem barButtonItem_FirstDorehEditedArshiveOfProductForm;
         internal BarButtonItem barButtonItem_FirstDorehEditedArshiveOfCustomerForm;
+        internal BarButtonItem barButtonItem_CommonStatusList;
+        internal BarButtonItem barButtonItem_EdariSectionList;
         internal BarButtonItem barButtonItem5;
         internal BarButtonItem barButtonItem_BranchSefaresh;
         internal BarButtonItem barButtonItem_SecondMonitorSetting;
@@ -504,6 +506,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_InvoiceTajmieeForm = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_FirstDorehEditedArshiveOfProductForm = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_CommonStatusList = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItem_EdariSectionList = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_BranchSefaresh = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_SecondMonitorSetting = new DevExpress.XtraBars.BarButtonItem();
@@ -1005,6 +1009,8 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_InvoiceTajmieeForm,
             this.barButtonItem_FirstDorehEditedArshiveOfProductForm,
             this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm,
+            this.barButtonItem_CommonStatusList,
+            this.barButtonItem_EdariSectionList,
             this.barButtonItem5,
             this.barButtonItem_BranchSefaresh,
             this.barButtonItem_SecondMonitorSetting,
@@ -1030,7 +1036,7 @@ namespace Welvevik.WinUI.Forms
             this.barButtonItem_SolriVel,
             this.barButtonItem_CashBackSetting});
             this.HomePageForm_ribbonControl.Location = new System.Drawing.Point(0, 0);
-            this.HomePageForm_ribbonControl.MaxItemId = 225;
+            this.HomePageForm_ribbonControl.MaxItemId = 227;
             this.HomePageForm_ribbonControl.MiniToolbars.Add(this.ribbonMiniToolbar1);
             this.HomePageForm_ribbonControl.Name = "HomePageForm_ribbonControl";
             this.HomePageForm_ribbonControl.OptionsStubGlyphs.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -240,12 +240,14 @@ namespace Welvevik.WinUI.Forms
             ribbonPageGroup_Borj.Text = "مجتمع مسکونی";
             ribbonPageGroup_PrintingHouse.ItemLinks.Add(PrintingHouse);
             ribbonPageGroup_PrintingHouse.ItemLinks.Add(barButtonItem_SefareshChapSettingForm);
+            ribbonPageGroup_PrintingHouse.ItemLinks.Add(barButtonItem_CommonStatusList);
             ribbonPageGroup_PrintingHouse.Name = "ribbonPageGroup_PrintingHouse";
             ribbonPageGroup_PrintingHouse.ShowCaptionButton = false;
             ribbonPageGroup_PrintingHouse.Text = "چاپخانه";
             ribbonPageGroup_Edari.ItemLinks.Add(Meeting);
             ribbonPageGroup_Edari.ItemLinks.Add(KartonParvandeh);
             ribbonPageGroup_Edari.ItemLinks.Add(EdariReport, true);
+            ribbonPageGroup_Edari.ItemLinks.Add(barButtonItem_EdariSectionList);
             ribbonPageGroup_Edari.ItemLinks.Add(UserDailyNote);
             ribbonPageGroup_Edari.Name = "ribbonPageGroup_Edari";
             ribbonPageGroup_Edari.ShowCaptionButton = false;

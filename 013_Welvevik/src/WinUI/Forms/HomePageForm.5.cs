@@ -413,6 +413,9 @@ namespace Welvevik.WinUI.Forms
                 navBarItem_EdariReport.Visible = false;
                 navBarItem_EdariReport.Enabled = false;
 
+                barButtonItem_EdariSectionList.Enabled = false;
+                barButtonItem_EdariSectionList.Visibility = _BarItemVisibility;
+
                 UserDailyNote.Enabled = false;
                 UserDailyNote.Visibility = _BarItemVisibility;
                 navBarItem_UserDailyNote.Visible = false;
@@ -436,6 +439,9 @@ namespace Welvevik.WinUI.Forms
 
                 barButtonItem_SefareshChapSettingForm.Visibility = _BarItemVisibility;
                 barButtonItem_SefareshChapSettingForm.Enabled = false;
+
+                barButtonItem_CommonStatusList.Visibility = _BarItemVisibility;
+                barButtonItem_CommonStatusList.Enabled = false;
             }
 
             #endregion

@@ -1563,6 +1563,24 @@ namespace Welvevik.WinUI.Forms
 			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.Name = "barButtonItem_FirstDorehEditedArshiveOfCustomerForm";
 			this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_FirstDorehEditedArshiveOfCustomerForm_ItemClick);
 			// 
+			// barButtonItem_CommonStatusList
+			// 
+			this.barButtonItem_CommonStatusList.Caption = "وضعیت عمومی";
+			this.barButtonItem_CommonStatusList.Id = 225;
+			this.barButtonItem_CommonStatusList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_CommonStatusList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_CommonStatusList.Name = "barButtonItem_CommonStatusList";
+			this.barButtonItem_CommonStatusList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_CommonStatusList_ItemClick);
+			// 
+			// barButtonItem_EdariSectionList
+			// 
+			this.barButtonItem_EdariSectionList.Caption = "بخشهای اداری";
+			this.barButtonItem_EdariSectionList.Id = 226;
+			this.barButtonItem_EdariSectionList.ItemAppearance.Normal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.barButtonItem_EdariSectionList.ItemAppearance.Normal.Options.UseFont = true;
+			this.barButtonItem_EdariSectionList.Name = "barButtonItem_EdariSectionList";
+			this.barButtonItem_EdariSectionList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_EdariSectionList_ItemClick);
+			// 
 			// barButtonItem5
 			// 
 			this.barButtonItem5.Id = 147;
