@@ -72,7 +72,8 @@ namespace Welvevik.Screens.Tests
 
         /// <summary>
         /// a new company's restaurant invoice from the list's New: its rows' grid and payment side are on the form, a code typed
-        /// into the grid makes its row, and it is saved with the shift of the first-start rows
+        /// into the grid makes its row, and it is saved with the shift of the first-start rows; three saved one after another
+        /// in its window take the next three numbers (their vouchers saying so), and a form opened afterwards the fourth
         /// </summary>
         [Fact]
         public void TypedItemsAreSavedWithTheFirstStartShift()
@@ -80,28 +81,32 @@ namespace Welvevik.Screens.Tests
             int customer = Menu();
             db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + System.Net.Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
             string last = "select isnull(max(InvoiceId), 0) from Invoice where InvoiceType = 'R'";
-            int before = Count(last);
+            int before = Count(last), number = new Welvevik.MODEL.DA.InvoiceDA().MaxInvoiceNumber('R'), next = 0;
             var list = Open(new RestInvoiceList(false));
             bool placed = false;
             Exception threw = null;
             Press<InvoiceRForm>(list, "barButtonItem_New", form =>
             {
                 placed = form.Contains(Get<Control>(form, "gridControl1")) && Get<Control>(form, "textEdit_Naghd").Visible;
-                foreach (var code in new[] { "R-1", "R-1" })
+                for (int n = 0; n < 3; n++)
                 {
-                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
-                    form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                    foreach (var code in new[] { "R-1", "R-1" })
+                    {
+                        Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1").FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        form.GetType().GetMethod("repositoryItemTextEdit_ProductCode_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { new TextEdit { EditValue = code }, new KeyEventArgs(Keys.Return) });
+                    }
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
+                    // the line's price cell is in edit as the save is pressed: the grid cleared after the save lets that edit go
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    view.FocusedRowHandle = 0; view.FocusedColumn = view.Columns["Price"]; view.ShowEditor();
+                    try { Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick(); } catch (Exception ex) { threw = ex; }
                 }
-                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
-                Get<SimpleButton>(form, "simpleButton_MandehToNaghd").PerformClick();
-                // the line's price cell is in edit as the save is pressed: the grid cleared after the save lets that edit go
-                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
-                view.FocusedRowHandle = 0; view.FocusedColumn = view.Columns["Price"]; view.ShowEditor();
-                try { Get<SimpleButton>(form, "simpleButton_ZakhirehForiNoPrint").PerformClick(); } catch (Exception ex) { threw = ex; }
                 db.Answer = DialogResult.Yes;
                 form.Close();
             });
+            Press<InvoiceRForm>(list, "barButtonItem_New", form => { next = Convert.ToInt32(Get<TextEdit>(form, "textEdit_InvoiceNumber").EditValue); form.Close(); });
             db.Answer = DialogResult.OK;
             list.Close();
             int id = Count(last);
@@ -113,8 +118,11 @@ namespace Welvevik.Screens.Tests
                 Assert.True(id > before, string.Join("\n", db.Messages));
                 Assert.Equal(Count("select ShiftId from RestShift"), Count("select ShiftId from Invoice where InvoiceId = " + id));
                 Assert.Equal(3000, Count("select TotalPrice from Invoice where InvoiceId = " + id + " and 2 = (select sum(Few) from InvoiceItem where InvoiceId = " + id + ")"));
+                for (int n = number; n < number + 3; n++)
+                    Assert.True(1 == Count("select count(*) from Invoice i join Sanad s on s.SanadId = i.SanadId where i.InvoiceId > " + before + " and i.InvoiceType = 'R' and i.InvoiceNumber = " + n + " and s.Comment like N'فاکتور شماره " + n + " -%'"), "one invoice numbered " + n + " with its voucher");
+                Assert.Equal(number + 3, next);
             }
-            finally { if (id > before) new Welvevik.MODEL.DA.InvoiceDA().Delete(id, false); }
+            finally { for (int n = 0; n < 3 && (id = Count(last)) > before; n++) new Welvevik.MODEL.DA.InvoiceDA().Delete(id, false); }
         }
 
         /// <summary> a code typed in the new-item row opens the code search popup; Enter in its grid picks the product found </summary>

@@ -340,6 +340,8 @@ namespace Welvevik.WinUI.Forms
             // one.
             _FaktorSabtShod = false;
             NewMode = true;
+            // the next invoice takes the next restaurant number, as the form's opening gives the first
+            textEdit_InvoiceNumber.EditValue = m_InvoiceDA.MaxInvoiceNumber('R');
             this.Text = "فاکتور فروش فوری ";
         }
 
