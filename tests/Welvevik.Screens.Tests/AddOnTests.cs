@@ -38,6 +38,10 @@ namespace Welvevik.Screens.Tests
             // a first due date before a permanent voucher is refused first, and the corrected OK saves the three rows once
             int zamen = db.Customer("menu2-gz");
             db.Sql("insert into Sanad (SanadDate, SanadNumber1, sanadnumber2, End_Save, Comment) values (dateadd(day, 15, cast(getdate() as date)), 0, 0, 1, N'menu2-قطعی')");
+            string date = DateEdit.ToShamsi(DateTime.Now.AddMonths(1));
+            var taken = new List<string>();
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
             Press<GhestForm>(list, "barButtonItem_New", form =>
             {
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
@@ -52,7 +56,14 @@ namespace Welvevik.Screens.Tests
                 });
                 Get<DateEdit>(form, "dateEdit_FirstDate").EditValue = DateTime.Now.AddDays(5);
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
-                Get<DateEdit>(form, "dateEdit_FirstDate").EditValue = DateTime.Now.AddMonths(1);
+                // the corrected date typed over the shown one, a key at a time: the form's handler reads that whole date only
+                var first = Get<DateEdit>(form, "dateEdit_FirstDate");
+                var box = first.Controls.OfType<TextBox>().First();
+                first.Properties.EditValueChanged += (s, e) => taken.Add(first.Text);
+                Application.ThreadException += caught;
+                box.Focus(); box.SelectAll();
+                InputTests.Type(box, date);
+                Application.ThreadException -= caught;
                 Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 Get<TextEdit>(form, "textEdit_Description").EditValue = "menu2-قسط سوم";
                 Get<TextEdit>(form, "textEdit_Few").EditValue = 2;
@@ -61,6 +72,8 @@ namespace Welvevik.Screens.Tests
                 form.Close();
             });
             db.Sql("delete from Sanad where Comment = N'menu2-قطعی'");
+            Assert.Null(thrown);
+            Assert.Equal(new[] { date }, taken);
             Assert.Contains(db.Messages, m => m.StartsWith("شما در این تاریخ نمیتوانید"));
             Assert.Contains("جدول اقساط خالی می باشد", db.Messages);
             Assert.True(Column(list, "Description").Contains("menu2-قسط دوم"), string.Join("\n", db.Messages));

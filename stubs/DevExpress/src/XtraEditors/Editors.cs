@@ -152,11 +152,13 @@ namespace DevExpress.XtraEditors
             string text = value is DateTime d ? ToShamsi(d) : (value == null || value == DBNull.Value ? "" : Convert.ToString(value));
             if (Inner.Text != text) Inner.Text = text;
         }
+        /// <summary>The suite's date editor hands its handlers whole dates: a box emptied while a typed key replaces its text is no value
+        /// where AllowNullInput is False, and a date typed in part ("1405/10/2" on the way to 1405/10/26) is taken once it reads as the box shows dates.</summary>
         protected override void OnInnerChanged()
         {
-            if (Inner.Text.Trim().Length == 0) { TakeInnerValue(null); return; }
+            if (Inner.Text.Trim().Length == 0) { if (Properties.AllowNullInput != DefaultBoolean.False) TakeInnerValue(null); return; }
             var d = Parse(Inner.Text);
-            if (d != null && !(EditValue is DateTime cur && cur.Date == d.Value)) TakeInnerValue(d.Value);
+            if (d != null && ToShamsi(d.Value) == Inner.Text.Trim() && !(EditValue is DateTime cur && cur.Date == d.Value)) TakeInnerValue(d.Value);
         }
     }
 
