@@ -79,6 +79,65 @@ namespace Welvevik.Tests
             Assert.Equal(0m, customerDA.RetMandehHesab(customer));
         }
 
+        decimal Account(string col, string moien) => Dec("select isnull(sum(Bed) - sum(Bes), 0) from SanadDetail where Col_Code = '" + col + "' and Moien_Code = '" + moien + "'");
+
+        static CheckDATA Cheque(string number, decimal price, int bank, int account) => new CheckDATA
+        {
+            CheckNumber = number, Price = price, BankId = bank, AccountIdSource = account, SodoorDate = DateTime.Today, SarresidDate = DateTime.Today,
+            BranchName = "", BranchNumber = "", AccountNumber = "", Comment = "", ShenasehSayyad = ""
+        };
+
+        [Fact]
+        public void ChequesAndFactorsOfAnInvoiceGoOnTheirOwnAccounts()
+        {
+            Setup("73");
+            var invoiceDA = new InvoiceDA();
+            var customerDA = new CustomerDA();
+            decimal received = Account("104", "0001"), discounts = Account("601", "0007");
+            db.Scalar("update Product set SarfaslIdForKharid = SarfaslIdForForosh where ProductId = " + product);
+            db.Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'اسناد پرداختنی', '40273', '402', '73', '')");
+            int bank = Id("insert into Banks (BankName) values (N'ملت')");
+            int account = Id("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values (" + bank + ", N'', '', 0, '73', 1, 1, '102', '73', '', '402', '73', '')");
+
+            // a sale of 5,000 paid by two received cheques: onto the received-cheques account, off the customer
+            InvoiceData sale = Sale(3, 5, 0);
+            sale.FCheck = 5000; sale.FNesieh = 0;
+            sale.theFCheck.Add(Cheque("7301", 2000, bank, 0));
+            sale.theFCheck.Add(Cheque("7302", 3000, bank, 0));
+            int id = invoiceDA.Insert(sale, false, "", false);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(0m, Unbalance(id));
+            Assert.Equal(0m, customerDA.RetMandehHesab(customer));
+            Assert.Equal(5000m, Account("104", "0001") - received);
+
+            // a purchase of 5,000 paid by our cheque of 3,000 and the received 2,000 passed on
+            InvoiceData purchase = Sale(4, 5, 0);
+            purchase.InvoiceType = 'K'; purchase.FCheck = 3000; purchase.FCheckKharji = 2000; purchase.FNesieh = 0;
+            purchase.theFCheck.Add(Cheque("7303", 3000, bank, account));
+            purchase.theFCheckKharji.Add(new CheckDA().GetByIdByDapper(Convert.ToInt32(db.Scalar("select CheckId from [Check] where CheckNumber = '7301'"))));
+            id = invoiceDA.Insert(purchase, false, "", false);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(0m, Unbalance(id));
+            Assert.Equal(0m, customerDA.RetMandehHesab(customer));
+            Assert.Equal(3000m, Account("104", "0001") - received);
+            Assert.Equal(-3000m, Account("402", "73"));
+
+            // a sale of 1,000 with a charge of 300 on its factor's account and the whole invoice's discount of 100 (factor 1)
+            db.Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'حمل', '90373', '903', '73', '')");
+            int charge = Id("insert into Adjustment (SarfaslId, AdjustmentName, AdjustmentTypeId, AdjustmentAliasName, IsPercent, BaseValue) values ((select SarfaslId from Sarfasl where SarfaslCode = '90373'), N'حمل', 1, N'حمل', 0, 0)");
+            InvoiceData factors = Sale(5, 1, 1200);
+            factors.TotalCharge = 300; factors.TotalDiscount = 100; factors.TotalPrice = 1200; factors.FNesieh = 0;
+            factors.TheInvoiceAdjustment.Add(new InvoiceAdjustmentDATA { AdjustmentId = charge, Amount = 300, CommentLine = "" });
+            factors.TheInvoiceAdjustment.Add(new InvoiceAdjustmentDATA { AdjustmentId = 1, Amount = 100, CommentLine = "" });
+            decimal sales = Account("901", "73");
+            id = invoiceDA.Insert(factors, false, "", false);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+            Assert.Equal(0m, Unbalance(id));
+            Assert.Equal(-1000m, Account("901", "73") - sales);
+            Assert.Equal(-300m, Account("903", "73"));
+            Assert.Equal(100m, Account("601", "0007") - discounts);
+        }
+
         [Fact]
         public void SaleEditIsRefusedOverAnotherUsersEditOrAfterDelete()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -462,9 +463,9 @@ namespace Welvevik.MODEL.DA
         /// The invoice's voucher. The customer's account takes the whole invoice (the net of the lines,
         /// charges less discounts, tax and levy) against each product's account for the invoice type
         /// (sales, purchases, sale returns, purchase returns: the four accounts the product form keeps),
-        /// the tax and levy accounts; what was settled at once (cash to the cash box, card to the bank
-        /// account, the voucher/bon account) is moved back off the customer's account. Cheques stay on it
-        /// until they are cleared. Waste has its own voucher (BuildWasteSanad); consumption and transfers have none.
+        /// the tax and levy accounts, each factor's own account; what was settled at once (cash to the cash box, card to the bank
+        /// account, the voucher/bon account, cheques) is moved back off the customer's account. Waste has its own voucher
+        /// (BuildWasteSanad); consumption and transfers have none.
         /// </summary>
         SanadDATA BuildSanad(InvoiceData Invoice_Data)
         {
@@ -500,8 +501,17 @@ namespace Welvevik.MODEL.DA
                 lines += net;
                 line(CodesOf(account), net, -1, product.ProductName);
             }
-            // charges less discounts of the whole invoice go with the first line's account
+            // charges less discounts of the whole invoice: each factor on its own account (AdjustmentForm's), what is left with the first line's account
             decimal adjust = whole - Invoice_Data.SumMaliatSatri - Invoice_Data.SumAvarezSatri - lines;
+            var adjustmentDA = new AdjustmentDA();
+            foreach (InvoiceAdjustmentDATA factor in Invoice_Data.TheInvoiceAdjustment)
+            {
+                AdjustmentDATA adjustment = adjustmentDA.GetByIdByDapper(factor.AdjustmentId);
+                if (adjustment == null || adjustment.TheSarfasl.SarfaslId == 0) continue;
+                decimal amount = adjustment.AdjustmentTypeId == 1 ? factor.Amount : -factor.Amount;
+                line(CodesOf(adjustment.TheSarfasl), amount, -1, adjustment.AdjustmentName);
+                adjust -= amount;
+            }
             if (adjust != 0)
             {
                 if (sanad.SanadDetails.Count < 2) throw new InvalidOperationException("فاکتور بدون قلم است");
@@ -531,6 +541,15 @@ namespace Welvevik.MODEL.DA
                 SarfaslDATA bon = Invoice_Data.TheSarfaslForBon.SarfaslId == Invoice_Data.SarfaslIdForBon ? Invoice_Data.TheSarfaslForBon : sarfaslDA.GetByIdByDapper(Invoice_Data.SarfaslIdForBon);
                 line(CodesOf(bon), Invoice_Data.Bon, 1, "بن");
                 line(customerCodes, Invoice_Data.Bon, -1, "بن");
+            }
+            // cheques: received ones onto the received-cheques account (104-0001, as the receipt screen posts them), ours onto
+            // their bank account's payable-cheques account; others' cheques passed on leave the received-cheques account
+            string[] receivedCheques = { "104", "0001", "" };
+            foreach (CheckDATA check in Invoice_Data.theFCheck.Concat(Invoice_Data.theFCheckKharji))
+            {
+                BankAccountsDATA bank = paying && Invoice_Data.theFCheck.Contains(check) ? new BankAccountsDA().GetById(check.AccountIdSource) : null;
+                line(bank != null ? new[] { bank.AsnadPardakhtaniColCode, bank.AsnadPardakhtaniMoienCode, bank.AsnadPardakhtaniTafziliCode } : receivedCheques, check.Price, 1, "چک " + check.CheckNumber);
+                line(customerCodes, check.Price, -1, "چک " + check.CheckNumber);
             }
             return sanad;
         }
