@@ -173,6 +173,8 @@ namespace Welvevik.Screens.Tests
                 }
                 Click(Get<Control>(form, "simpleButton_EnteghalToNaghd"));
                 got.Add(Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Naghd").EditValue));
+                // the bill and the cash shown as amounts, with their thousands (جمع ناخالص, نقد)
+                got.Add(Get<TextEdit>(form, "textEdit_TotalPrice").Text + " " + Get<TextEdit>(form, "textEdit_Naghd").Text);
                 Get<TextEdit>(form, "textEdit_Naghd").EditValue = 1000;
                 Click(Get<Control>(form, "simpleButton_MandehToNesiyeh"));
                 got.Add(Convert.ToDecimal(Get<TextEdit>(form, "textEdit_Nesiyeh").EditValue));
@@ -184,7 +186,7 @@ namespace Welvevik.Screens.Tests
             db.Answer = DialogResult.OK;
             list.Close();
             Assert.Empty(missed);
-            Assert.Equal(new object[] { 3000m, 2000m, 0 }, got);
+            Assert.Equal(new object[] { 3000m, "3,000 3,000", 2000m, 0 }, got);
         }
 
         /// <summary> issue 52: the mouse resting on a payment button that shows no text (move to cash) shows its tip, as the suite's does </summary>

@@ -357,11 +357,13 @@ namespace Welvevik.Sales.Tests
                     })));
                     Welvevik.Screens.Tests.Screens.Click(Get<Control>(f, "simpleButton_EnteghalVajheNesiyeh"));
                     got.Add(Convert.ToDecimal(Get<TextEdit>(f, "textEdit_Nesiyeh").EditValue));
+                    // the bill shown as an amount (N0, as InvoiceSForm's)
+                    got.Add(Get<TextEdit>(f, "textEdit_TotalPrice").Text);
                     f.Close();
                 });
                 db.Answer = DialogResult.OK;
                 list.Close();
-                Assert.Equal(new object[] { true, true, 2, "", 2000m }, got);
+                Assert.Equal(new object[] { true, true, 2, "", 2000m, "2,000" }, got);
             }
             finally { Clean(); }
         }

@@ -25,7 +25,8 @@ namespace Welvevik.Sales.Tests
 
         int Id(string insert) => Convert.ToInt32(Scalar(insert + " select scope_identity()"));
 
-        /// <summary> job: the form opens (its grid binds the row buttons) and a sale of two items, each code typed into the grid's new-item row, paid in cash is saved through its payment dialog </summary>
+        /// <summary> job: the form opens (its grid binds the row buttons) and a sale of two items, each code typed into the grid's new-item row, paid in cash is saved through its payment dialog;
+        /// the last-sale bar then shows its amount with thousands' separators </summary>
         [Fact]
         public void QuickSaleIsSavedThroughThePaymentDialog()
         {
@@ -38,6 +39,7 @@ namespace Welvevik.Sales.Tests
             db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 10), (" + anbar + ", " + second + ", 10)");
             db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
 
+            string last = null;
             Dialog<InvoiceS2Form>(() => new InvoiceS2Form().ShowDialog(), form =>
             {
                 Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
@@ -52,6 +54,7 @@ namespace Welvevik.Sales.Tests
                     Get<SimpleButton>(pay, "simpleButton_MandehToNaghd").PerformClick();
                     Get<SimpleButton>(pay, "simpleButton_ZakhirehForiNoPrint").PerformClick();
                 });
+                last = Get<DevExpress.XtraBars.BarEditItem>(form, "barEditItem_LastSpeedInvoiceTotalPrice").Editor.Text;
                 form.Close();
             });
             try
@@ -59,6 +62,8 @@ namespace Welvevik.Sales.Tests
                 string item = " from SpeedInvoiceItem i join SpeedInvoice s on s.SpeedInvoiceId = i.SpeedInvoiceId where s.CustomerId = " + customer;
                 Assert.Equal(product + second, Convert.ToInt32(Scalar("select sum(ProductId)" + item + " having count(*) = 2")));
                 Assert.Equal(Convert.ToDecimal(Scalar("select sum(Few * Price)" + item)), Convert.ToDecimal(Scalar("select FNaghd from SpeedInvoice where CustomerId = " + customer)));
+                // the last-sale bar shows the sale's amount as an amount (N0, as InvoiceSForm's)
+                Assert.Equal(Convert.ToDecimal(Scalar("select TotalPrice from SpeedInvoice where CustomerId = " + customer)).ToString("N0"), last);
             }
             finally
             {

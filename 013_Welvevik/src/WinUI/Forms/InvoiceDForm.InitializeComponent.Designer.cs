@@ -1076,6 +1076,12 @@ namespace Welvevik.WinUI.Forms
             barEditItem_LastSpeedInvoiceTotalPrice.Caption = "مبلغ آخرین فاکتور ثبتی";
             bar_MovaghatInvoice.Text = "فاکتورهای موقت";
             //
+            // the amounts with their thousands' separators, as InvoiceSForm's boxes show them (N0)
+            foreach (TextEdit amount in new[] { this.textEdit_TotalPrice, this.textEdit_Service, this.textEdit_Afzoodeh, this.textEdit_Discount, this.textEdit_GerdShodeh, this.textEdit_GhabelePardakht, this.textEdit_Naghd, this.textEdit_Nesiyeh, this.textEdit_Pos, this.textEdit_Bon, this.textEdit_CustomerMandeh })
+            {
+                amount.Properties.DisplayFormat.FormatString = "N0";
+                amount.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            }
             // layoutControl_Mali: the payment side of the quick sale (InvoiceSForm's) on the left of the rows' grid; from under the
             // top panel to the bottom as InvoiceSForm's dockPanel_Mali, the buttons that move the remainder or the whole to cash,
             // credit or card beside their boxes, the discount code beside the rounded sum and the buttons under them in pairs, as InvoiceSForm's

@@ -902,6 +902,12 @@ namespace Welvevik.WinUI.Forms
             this.simpleButton_Customer.Text = "...";
             this.labelControl_Customer.Text = "نام طرف حساب :";
             this.labelControl_InvoiceDescription.Text = "توضیحات :";
+            // the amounts with their thousands' separators, as InvoiceSForm's boxes show them (N0)
+            foreach (TextEdit amount in new[] { this.textEdit_TotalPrice, this.textEdit_Service, this.textEdit_Afzoodeh, this.textEdit_Discount, this.textEdit_GerdShodeh, this.textEdit_GhabelePardakht, this.textEdit_Naghd, this.textEdit_Nesiyeh, this.textEdit_Pos, this.textEdit_Bon, this.textEdit_CustomerMandeh })
+            {
+                amount.Properties.DisplayFormat.FormatString = "N0";
+                amount.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            }
             // layoutControl_Mali: the payment side on the left of the rows' grid, as InvoiceDForm's; from under the top panel to the
             // bottom as InvoiceSForm's dockPanel_Mali, the buttons that move the remainder or the whole to cash, credit or card
             // beside their boxes and the buttons under them in pairs, as InvoiceSForm's

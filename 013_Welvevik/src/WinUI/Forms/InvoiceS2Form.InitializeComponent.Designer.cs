@@ -228,6 +228,7 @@ namespace Welvevik.WinUI.Forms
             this.repositoryItemGridLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.repositoryItemTextEdit_CustomInvoice = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.repositoryItemTextEdit_LastSpeedInvoiceNumber = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+            this.repositoryItemTextEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
             this.serialPort1 = new System.IO.Ports.SerialPort();
             this.serialPort2 = new System.IO.Ports.SerialPort();
             this.simpleButton_CallerIdAccept = new DevExpress.XtraEditors.SimpleButton();
@@ -452,6 +453,13 @@ namespace Welvevik.WinUI.Forms
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
             this.barEditItem_CustomInvoice.Edit = this.repositoryItemTextEdit_CustomInvoice;
             this.barEditItem_LastSpeedInvoiceNumber.Edit = this.repositoryItemTextEdit_LastSpeedInvoiceNumber;
+            this.barEditItem_LastSpeedInvoiceTotalPrice.Edit = this.repositoryItemTextEdit2;
+            this.barEditItem_LastSpeedInvoiceTotalPrice.EditWidth = 170;
+            this.repositoryItemTextEdit2.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.repositoryItemTextEdit2.Appearance.Options.UseFont = true;
+            this.repositoryItemTextEdit2.DisplayFormat.FormatString = "N0";
+            this.repositoryItemTextEdit2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.repositoryItemTextEdit2.ReadOnly = true;
             this.popupMenu1.Manager = this.barManager1;
             this.popupMenu_PrinterSetting.Manager = this.barManager1;
             this.dockManager1.Form = this;

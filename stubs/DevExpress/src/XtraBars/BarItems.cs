@@ -221,6 +221,7 @@ namespace DevExpress.XtraBars
             if (from is RepositoryItemLookUpEditBase a && to is RepositoryItemLookUpEditBase b) { b.ValueMember = a.ValueMember; b.DisplayMember = a.DisplayMember; b.DataSource = a.DataSource; }
             if (from is RepositoryItemComboBox c && to is RepositoryItemComboBox d) foreach (var i in c.Items) d.Items.Add(i);
             to.ReadOnly = from.ReadOnly;
+            to.DisplayFormat.FormatType = from.DisplayFormat.FormatType; to.DisplayFormat.FormatString = from.DisplayFormat.FormatString;
         }
     }
 
