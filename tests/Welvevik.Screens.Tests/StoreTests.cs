@@ -99,18 +99,21 @@ namespace Welvevik.Screens.Tests
             Assert.Equal(db.Number("select ProductId from Product where ProductCode = 'sayer-1'"), new Welvevik.MODEL.DA.ProductCodeDA().GetByCode("sayer-2")?.ProductId);
         }
 
-        /// <summary> a service row opens in the service form from the list's Edit; its OK saves it and clears the form for the next service, saved by OK too and opened again with its values </summary>
+        /// <summary> a service row opens in the service form from the list's Edit, its price shown as an amount; its OK saves it and clears the form for the next service, saved by OK too and opened again with its values </summary>
         [Fact]
         public void ServiceProductIsSavedAndOpensAgainForEdit()
         {
             int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'khadamat-نصب', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'khadamat-خدمات') select scope_identity()") + ") select scope_identity()");
-            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive, SarfaslIdForKhadamat) select N'khadamat-نصب', 'khadamat-1', N'#*Not_Article*#', N'', N'', 0, "
+            db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive, SarfaslIdForKhadamat) select N'khadamat-نصب', 'khadamat-1', N'#*Not_Article*#', N'', N'', 5000, "
                    + db.Number("insert into UOM (UOMName) values (N'khadamat-ساعت') select scope_identity()") + ", min(AnbarId), " + sub + ", 0, 1, (select SarfaslId from Sarfasl where SarfaslCode = '701') from Anbar\n" +
                    "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 0, 0, 0, 0, 0, getdate() from Product where ProductCode = 'khadamat-1'");
             var list = Open(new ProductsList(false, 'I', "ProductName", ""));
             Focus(list, "ProductCode", "khadamat-1");
+            string price = null;
             Press<ProductKhadamatForm>(list, "barButtonItem_Edit", form =>
             {
+                // its price shown as an amount (N0, as ProductForm's)
+                price = Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_SalePrice").Text;
                 Get<DevExpress.XtraEditors.SimpleButton>(form, "simpleButton_Taeed").PerformClick();
                 Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductName").EditValue = "khadamat-تعمیر";
                 Get<DevExpress.XtraEditors.TextEdit>(form, "textEdit_ProductCode").EditValue = "khadamat-2";
@@ -134,6 +137,7 @@ namespace Welvevik.Screens.Tests
                 form.Close();
             });
             list.Close();
+            Assert.Equal("5,000", price);
             Assert.Equal("khadamat-تعمیر", name);
             Assert.Same(tabs, pageIn);
             Assert.Empty(uncaptioned);

@@ -320,6 +320,8 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_SalePrice.Name = "textEdit_SalePrice";
             this.textEdit_SalePrice.Location = new System.Drawing.Point(313, 134);
             this.textEdit_SalePrice.Size = new System.Drawing.Size(198, 20);
+            this.textEdit_SalePrice.Properties.DisplayFormat.FormatString = "N0";
+            this.textEdit_SalePrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEdit_ProductCode.Name = "textEdit_ProductCode";
             this.textEdit_ProductCode.Location = new System.Drawing.Point(346, 27);
             this.textEdit_ProductCode.Size = new System.Drawing.Size(166, 20);
@@ -627,6 +629,8 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_PhiTolidKonandeh.Name = "textEdit_PhiTolidKonandeh";
             this.textEdit_PhiTolidKonandeh.Location = new System.Drawing.Point(371, 65);
             this.textEdit_PhiTolidKonandeh.Size = new System.Drawing.Size(131, 20);
+            this.textEdit_PhiTolidKonandeh.Properties.DisplayFormat.FormatString = "N0";
+            this.textEdit_PhiTolidKonandeh.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.textEdit_Shenaseh.Name = "textEdit_Shenaseh";
             this.textEdit_Shenaseh.Location = new System.Drawing.Point(8, 27);
             this.textEdit_Shenaseh.Size = new System.Drawing.Size(143, 20);
@@ -663,6 +667,8 @@ namespace Welvevik.WinUI.Forms
             this.textEdit_MasrafkonandehPrice.Name = "textEdit_MasrafkonandehPrice";
             this.textEdit_MasrafkonandehPrice.Location = new System.Drawing.Point(371, 136);
             this.textEdit_MasrafkonandehPrice.Size = new System.Drawing.Size(131, 20);
+            this.textEdit_MasrafkonandehPrice.Properties.DisplayFormat.FormatString = "N0";
+            this.textEdit_MasrafkonandehPrice.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.labelControl_MasrafkonandehPrice.Name = "labelControl_MasrafkonandehPrice";
             this.labelControl_MasrafkonandehPrice.Location = new System.Drawing.Point(509, 140);
             this.labelControl_MasrafkonandehPrice.Size = new System.Drawing.Size(93, 13);
