@@ -45,9 +45,13 @@ FROM (SELECT i.InvoiceId, i.SanadId, ii.AnbarId, ii.ProductId, i.InvoiceDate, i.
     LEFT OUTER JOIN dbo.Customer AS c ON m.CustomerId = c.CustomerId
     LEFT OUTER JOIN dbo.Users AS u ON m.UserId = u.UserId
 UNION ALL
+-- production and break-down as Invoice_TolidDA.Insert saves them: a production (T) brings its product in and takes its items
+-- out, a break-down (J) takes its product out and brings its items in
 SELECT t.Invoice_TolidId, t.SanadId, t.AnbarId, t.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
-    ISNULL(t.Few, 0), 0, ISNULL(t.Price, 0), ISNULL(t.Few * t.Price, 0), 0, 0,
-    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, 'تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
+    CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(t.Few, 0) END, CASE WHEN t.InvoiceType = 'J' THEN ISNULL(t.Few, 0) ELSE 0 END,
+    CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(t.Price, 0) END, CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(t.Few * t.Price, 0) END,
+    CASE WHEN t.InvoiceType = 'J' THEN ISNULL(t.Price, 0) ELSE 0 END, CASE WHEN t.InvoiceType = 'J' THEN ISNULL(t.Few * t.Price, 0) ELSE 0 END,
+    p.ProductName, t.Comment, t.Comment, NULL, p.ProductCode, u.UserName, CASE WHEN t.InvoiceType = 'J' THEN 'تجزیه' ELSE 'تولید' END, a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
 FROM dbo.Invoice_Tolid AS t
     INNER JOIN dbo.Product AS p ON t.ProductId = p.ProductId
     INNER JOIN dbo.ProductSubGroup AS sg ON p.ProductSubGroupId = sg.ProductSubGroupId
@@ -56,8 +60,11 @@ FROM dbo.Invoice_Tolid AS t
     LEFT OUTER JOIN dbo.Users AS u ON t.UserId = u.UserId
 UNION ALL
 SELECT t.Invoice_TolidId, t.SanadId, ti.AnbarId, ti.ProductId, t.InvoiceDate, t.InvoiceTime, t.InvoiceType, t.InvoiceNumber,
-    0, ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0), 0, 0, ISNULL(ti.AvePurchasePrice, 0), ISNULL(ti.Few * ti.AvePurchasePrice, 0),
-    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, 'مصرف در تولید', a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
+    CASE WHEN t.InvoiceType = 'J' THEN ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0) ELSE 0 END,
+    CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(ti.Few * CASE WHEN ISNULL(ti.FewInUOM, 0) = 0 THEN 1 ELSE ti.FewInUOM END, 0) END,
+    CASE WHEN t.InvoiceType = 'J' THEN ISNULL(ti.AvePurchasePrice, 0) ELSE 0 END, CASE WHEN t.InvoiceType = 'J' THEN ISNULL(ti.Few * ti.AvePurchasePrice, 0) ELSE 0 END,
+    CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(ti.AvePurchasePrice, 0) END, CASE WHEN t.InvoiceType = 'J' THEN 0 ELSE ISNULL(ti.Few * ti.AvePurchasePrice, 0) END,
+    p.ProductName, ti.Description, t.Comment, NULL, p.ProductCode, u.UserName, CASE WHEN t.InvoiceType = 'J' THEN 'حاصل از تجزیه' ELSE 'مصرف در تولید' END, a.AnbarName, uo.UOMName, sg.ProductMainGroupId, p.ProductSubGroupId, 0, NULL, NULL
 FROM dbo.Invoice_TolidItem AS ti
     INNER JOIN dbo.Invoice_Tolid AS t ON ti.Invoice_TolidId = t.Invoice_TolidId
     INNER JOIN dbo.Product AS p ON ti.ProductId = p.ProductId

@@ -1,8 +1,11 @@
+using System;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Welvevik.WinUI.Forms;
+using Welvevik.WinUI.Forms.PreviewReportResult;
 using Welvevik.WinUI.List;
 using Xunit;
 using static Welvevik.Screens.Tests.Screens;
@@ -58,6 +61,8 @@ namespace Welvevik.Production.Tests
             int whole = Product(anbar, sub, uom, "W-3", "لاشه کامل", 2, 0);
             int leg = Product(anbar, sub, uom, "P-3", "ران", 0, 400);
             db.Sql("update Product set PurchasePrice = 1000 where ProductId = " + whole);
+            // the stock at a date lists the goods (Model not '#*Not_Article*#') from their opening stock
+            db.Sql("update Product set Model = '' where AnbarId = " + anbar + " update Product_Anbar set FirstExist = Exist where AnbarId = " + anbar);
             db.Sql("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadDate, End_Save, Comment) values ('2000-01-01', 1, N'افتتاحیه')");
             db.Sql("if not exists (select * from MyPcDefault where Name = N'DontShowSearchProduct') insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'DontShowSearchProduct', 1)");
 
@@ -85,6 +90,18 @@ namespace Welvevik.Production.Tests
             invoices.Close();
             Assert.Equal(1m, Exist(anbar, whole));
             Assert.Equal(2.5m, Exist(anbar, leg));
+
+            // the stock ledger takes the carcass out and the legs in, and the stock at a date lists the same in its grid
+            foreach (int product in new[] { whole, leg })
+            {
+                var kardex = new Welvevik.MODEL.DA.Product_AnbarDA().GetProductKardexTedadiDataSet(anbar, product, 0, true, DateTime.Today, DateTime.Today, 0).Tables["اطلاعات فاکتور"];
+                Assert.Equal(Exist(anbar, product), Convert.ToDecimal(kardex.Rows[kardex.Rows.Count - 1]["Mandeh"]));
+            }
+            var atDate = new MandehRialiAnbarByAve_previewReportResultForm(0, anbar, "انبار تجزیه", "", DateTime.Today);
+            atDate.Show();
+            var view = Loaded(atDate);
+            Assert.Equal(new[] { 1m, 2.5m }, Enumerable.Range(0, view.DataRowCount).Select(i => Convert.ToDecimal(view.GetRowCellValue(i, "Mandeh"))).OrderBy(m => m));
+            atDate.Close();
         }
     }
 }

@@ -2,14 +2,12 @@ using System.Data;
 
 namespace Welvevik.WinUI.Forms.stiDataSet
 {
-    /// <summary>The report data the screens fill and register: Anbar, اطلاعات فاکتور; columns are added by the fill unless listed.</summary>
+    /// <summary>The report data the screens fill and register: اطلاعات فاکتور (the first, the table the result form shows), Anbar; columns are added by the fill unless listed.</summary>
     public class ProductGroupKardexMain_DataSet : DataSet
     {
         public ProductGroupKardexMain_DataSet()
         {
             DataSetName = "ProductGroupKardexMain_DataSet";
-            DataTable table1 = Tables.Add("Anbar");
-            table1.Columns.Add("AnbarId", typeof(object));
             DataTable table2 = Tables.Add("اطلاعات فاکتور");
             table2.Columns.Add("AnbarId", typeof(object));
             table2.Columns.Add("AnbarName", typeof(object));
@@ -46,6 +44,8 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table2.Columns.Add("UserName", typeof(object));
             table2.Columns.Add("Varedeh", typeof(object));
             table2.Columns.Add("VaredehKol", typeof(object));
+            DataTable table1 = Tables.Add("Anbar");
+            table1.Columns.Add("AnbarId", typeof(object));
         }
     }
 }
