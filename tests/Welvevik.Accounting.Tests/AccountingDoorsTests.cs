@@ -242,9 +242,18 @@ namespace Welvevik.Accounting.Tests
                 Get<LookUpEdit>(f, "lookUpEdit_Bank").EditValue = db.Number("select max(BankId) from Banks");
                 Get<TextEdit>(f, "textEdit_AccountNumber").Text = "7007";
                 Get<CheckEdit>(f, "checkEdit_Jari").Checked = true;
+                // marked for this computer's card terminal
+                Get<CheckEdit>(f, "checkEdit_PosConnected").Checked = Get<CheckEdit>(f, "checkEdit_IsOnline").Checked = true;
+                Get<ComboBoxEdit>(f, "comboBoxEdit_PosName").EditValue = "parsian";
                 Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
             });
             int account = db.Number("select AccountId from BankAccounts where AccountNumber = '7007' and Jari_Hasaneh = 1 and CustomerId = 0");
+            // the receipt screen's card box offers it
+            var receipt = new AutoMaliForm(true);
+            receipt.Show();
+            var offered = ((System.Data.DataTable)Get<LookUpEdit>(receipt, "lookUpEdit_Pos").Properties.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["AccountId"]));
+            receipt.Close();
+            Assert.Contains(account, offered);
             foreach (var book in new[] { ("777001", "3"), ("778001", "2") })
                 Click<CheckNumbersForm>(list, "معرفی دسته چک", f =>
                 {
