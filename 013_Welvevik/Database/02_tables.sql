@@ -374,9 +374,9 @@ CREATE TABLE [dbo].[BankAccount_Pos] (
     [IsOnline] bit NULL DEFAULT (0),
     [PosName] nvarchar(100) NULL,
     [SerialNumber] nvarchar(100) NULL,
-    [AcceptorId] int NULL,
-    [TerminalId] int NULL,
-    [Shenaseh] int NULL,
+    [AcceptorId] nvarchar(100) NULL,
+    [TerminalId] nvarchar(100) NULL,
+    [Shenaseh] nvarchar(100) NULL,
     [PcName] nvarchar(100) NULL,
     CONSTRAINT [PK_BankAccount_Pos] PRIMARY KEY ([AccountId])
 )

@@ -108,14 +108,12 @@ namespace Welvevik.WinUI.Forms
             CustomerBankAccount_Data.PosSerial = CustomerBankAccount_Data.PosSerial ?? "";
             CustomerBankAccount_Data.Pos_Connected = checkEdit_PosConnected.Checked;
             int.TryParse(textEdit_LanPort.Text.Trim(), out int lanPort);
-            // the terminal's ids are numbers in BankAccount_Pos: an empty one is 0, as SQL Server takes an empty text
-            Func<TextEdit, string> number = t => t.Text.Trim() == "" ? "0" : t.Text.Trim();
             CustomerBankAccount_Data.TheBankAccount_Pos = new BankAccount_PosDATA
             {
                 PcName = System.Net.Dns.GetHostName().Trim().ToLower(), AccountId = CustomerBankAccount_Data.AccountId, IsOnline = checkEdit_IsOnline.Checked,
                 PosName = Convert.ToString(comboBoxEdit_PosName.EditValue), ConnectionType = Math.Max(comboBoxEdit_ConnectionType.SelectedIndex, 0),
                 ComPort = textEdit_ComPort.Text.Trim(), LanIP = textEdit_LanIP.Text.Trim(), LanPort = lanPort, SerialNumber = textEdit_SerialNumber.Text.Trim(),
-                AcceptorId = number(textEdit_AcceptorId), TerminalId = number(textEdit_TerminalId), Shenaseh = number(textEdit_Shenaseh)
+                AcceptorId = textEdit_AcceptorId.Text.Trim(), TerminalId = textEdit_TerminalId.Text.Trim(), Shenaseh = textEdit_Shenaseh.Text.Trim()
             };
 
             if (NewMode)
