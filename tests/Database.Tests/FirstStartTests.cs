@@ -110,7 +110,7 @@ namespace Database.Tests
         }
 
         /// <summary>
-        /// issue 6: the balance sheet (ترازنامه) with a supplier owed 280,000 (a purchase of 480,000 less a payment of 200,000) on
+        /// issue 59: the balance sheet (ترازنامه) with a supplier owed 280,000 (a purchase of 480,000 less a payment of 200,000) on
         /// a party account under 103: the credit-balanced parties go on the payables' row (401), which holds no posting here
         /// </summary>
         [Fact]
