@@ -132,6 +132,16 @@ namespace Welvevik.Accounting.Tests
 
             var form = Open(new VosoolCheckForm(false));
             Get<RadioGroup>(form, "radioGroup_CheckType").SelectedIndex = 1;
+            // issue 62: the cash-box picker lists each cash box once
+            Get<CheckEdit>(form, "checkEdit_SelectBankOrSandogh").Checked = true;
+            System.Collections.Generic.List<string> boxes = null;
+            Dialog<SandoghList>(() => Get<SimpleButton>(form, "simpleButton_SelectBankOrSandogh").PerformClick(), picker =>
+            {
+                boxes = Column(picker, "SarfaslCode");
+                Focus(picker, "SarfaslCode", "1010001");
+                Get<SimpleButton>(picker, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(boxes.Distinct(), boxes);
             var view = Get<GridView>(form, "gridView1");
             var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
             var date = Get<DateEdit>(form, "dateEdit_SanadDate");

@@ -68,7 +68,7 @@ public partial class SandoghList : MySavedLayoutBaseList
 
     private List<SarfaslSimpleDTO> GetData()
     {
-        return m_SarfaslDA.FindFinalSarfaslDTOByDapper(" WHERE (Col_Code = '101') ");
+        return m_SarfaslDA.FindFinalSarfaslDTOByDapper(" WHERE (Col_Code = '101') AND (Moien_Code = '') AND (Tafzili_Code = '') ");
     }
 
     #endregion
