@@ -299,6 +299,14 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Check();
             Assert.True(bills + 1 == Convert.ToInt64(Scalar("select count(*) from Ghabz")), string.Join("\n", db.Messages));
             Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from GhabzItem where ProductId = " + product)));
+
+            // issue 62: the bill edited, a count changed, is saved with its new total
+            Focus(list, "GhabzId", Convert.ToString(Scalar("select GhabzId from GhabzItem where ProductId = " + product)));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_Edit", Step<GhabzForm>(form => { TypeFew(form, 3); db.Messages.Clear(); Taeed(form); }));
+            db.Answer = DialogResult.OK;
+            Check();
+            Assert.True(3000m == Convert.ToDecimal(Scalar("select g.TotalPrice from Ghabz g join GhabzItem i on i.GhabzId = g.GhabzId where ProductId = " + product)), string.Join("\n", db.Messages));
             list.Close();
         }
     }

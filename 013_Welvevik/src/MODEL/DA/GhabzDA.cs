@@ -394,6 +394,7 @@ namespace Welvevik.MODEL.DA
                     Com.Parameters.AddWithValue("@SumMaliat", myData.SumMaliat);
                     Com.Parameters.AddWithValue("@SumAvarez", myData.SumAvarez);
                     Com.Parameters.AddWithValue("@Description", myData.Description);
+                    Com.Parameters.AddWithValue("@GhabzId", myData.GhabzId);
                     if (myData.RFIDId == 0) myData.RFIDId = null;
                     if (myData.RFIDId == null)
                     {
