@@ -135,6 +135,17 @@ namespace Welvevik.Accounting.Tests
             var view = Get<GridView>(form, "gridView1");
             var taeed = Get<SimpleButton>(form, "simpleButton_Taeed");
             var date = Get<DateEdit>(form, "dateEdit_SanadDate");
+            // issue 62: «سررسید بین دو تاریخ» ticked, the from date emptied and left: no exception, the range kept
+            var from = Get<DateEdit>(form, "dateEdit_FromDate");
+            Get<DateEdit>(form, "dateEdit_ToDate").EditValue = received;
+            Get<CheckEdit>(form, "checkEdit_SelectCkeckTwoDate").Checked = true;
+            var box = from.Controls.OfType<TextBox>().First();
+            box.Focus();
+            box.Text = "";
+            Get<DateEdit>(form, "dateEdit_ToDate").Controls.OfType<TextBox>().First().Focus();
+            Assert.Equal(DateEdit.ToShamsi(DateTime.Today), from.Text);
+            Assert.Contains("777001", Column(form, "CheckNumber"));
+            Get<CheckEdit>(form, "checkEdit_SelectCkeckTwoDate").Checked = false;
             db.Answer = DialogResult.Yes;
             db.Messages.Clear();
             // nothing ticked: refused

@@ -199,6 +199,9 @@ namespace Welvevik.WinUI.Forms
             this.dateEdit_FromDate.Enabled = false;
             this.dateEdit_FromDate.Location = new System.Drawing.Point(240, 44);
             this.dateEdit_FromDate.Name = "dateEdit_FromDate";
+            this.dateEdit_FromDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_FromDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_FromDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_FromDate.Size = new System.Drawing.Size(105, 20);
             this.dateEdit_FromDate.TabIndex = 6;
             this.dateEdit_FromDate.EditValueChanged += new System.EventHandler(this.dateEdit_FromDate_EditValueChanged);
@@ -215,6 +218,9 @@ namespace Welvevik.WinUI.Forms
             this.dateEdit_ToDate.Enabled = false;
             this.dateEdit_ToDate.Location = new System.Drawing.Point(80, 44);
             this.dateEdit_ToDate.Name = "dateEdit_ToDate";
+            this.dateEdit_ToDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_ToDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_ToDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_ToDate.Size = new System.Drawing.Size(105, 20);
             this.dateEdit_ToDate.TabIndex = 7;
             this.dateEdit_ToDate.EditValueChanged += new System.EventHandler(this.dateEdit_ToDate_EditValueChanged);
