@@ -155,6 +155,7 @@ namespace Welvevik.Accounting.Tests
             Get<DateEdit>(form, "dateEdit_ToDate").Controls.OfType<TextBox>().First().Focus();
             Assert.Equal(DateEdit.ToShamsi(DateTime.Today), from.Text);
             Assert.Contains("777001", Column(form, "CheckNumber"));
+            Open(new VosoolCheckForm(false)).Close(); // opens again with the range ticked
             Get<CheckEdit>(form, "checkEdit_SelectCkeckTwoDate").Checked = false;
             db.Answer = DialogResult.Yes;
             db.Messages.Clear();

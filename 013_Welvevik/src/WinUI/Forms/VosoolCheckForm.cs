@@ -72,9 +72,9 @@ namespace Welvevik.WinUI.Forms
             dateEdit_FromDate.EditValue = DateTime.Now;
             dateEdit_ToDate.EditValue = DateTime.Now;
             checkEdit_InsertCheckNumber.Checked = m_SetupNetDA.GetBoolByName(HomePageForm.CurrentUser_Data.UserId, "VosoolCheckInsertCheckNumber");
-            checkEdit_SelectCkeckTwoDate.Checked = m_SetupNetDA.GetBoolByName(HomePageForm.CurrentUser_Data.UserId, "VosoolCheckTwoDate");
             // Choosing the first status shows its picker and fills the grid.
             radioGroup_CheckType.SelectedIndex = 0;
+            checkEdit_SelectCkeckTwoDate.Checked = m_SetupNetDA.GetBoolByName(HomePageForm.CurrentUser_Data.UserId, "VosoolCheckTwoDate");
         }
 
         /// <summary>
