@@ -114,6 +114,21 @@ namespace Welvevik.Production.Tests
             Assert.Equal(customer, picker.ProductOrderCustomerId);
             Assert.Equal(3m, Assert.Single(picker.TheInvoiceFItemGridByDapper).Few);
             picker.Close();
+
+            // issue 62: opened for Edit, the order shows its row; its count changed is saved
+            list = Open(new ProductOrderList('F', "", 0));
+            Focus(list, "FullName", "علی رضایی");
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
+            {
+                Assert.Single((System.Collections.IEnumerable)Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1").DataSource);
+                TypeFew(form, 4);
+                Taeed(form);
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            Assert.True(4m == Convert.ToDecimal(Scalar("select Few from ProductOrderItem where ProductId = " + product)), string.Join("\n", db.Messages));
+            list.Close();
         }
 
         [Fact]

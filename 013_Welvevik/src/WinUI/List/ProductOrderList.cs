@@ -232,7 +232,7 @@ public partial class ProductOrderList : MySavedLayoutBaseList
         if (id <= 0) return;
 
         // The row may have been deleted by another user since the grid was loaded.
-        var _ProductOrderData = m_ProductOrderDA.GetById(id);
+        var _ProductOrderData = m_ProductOrderDA.GetProductOrderSimpleById(id);
         if (_ProductOrderData == null)
         {
             XtraMessageBox.Show(this, "سفارش مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
