@@ -1,7 +1,8 @@
 -- First-start rows: the administrator, the settings read by name, the default city, and the fixed accounts, warehouse and status rows,
 -- the built-in sale-price type, discount scheme and kind of stay, and the SMS template the main window reads.
--- the password 'admin' as UserDA stores it: EncryptionDA.Encrypt("admin", "ENCRYPTION_KEY_PLACEHOLDER")
-INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive]) VALUES (N'admin', N'9rynRgFW9pYN0HUMGD7fzA==', 1, 1)
+-- the password 'admin' as UserDA stores it: EncryptionDA.Encrypt("admin", "ENCRYPTION_KEY_PLACEHOLDER"); the cash box
+-- UserForm gives a new user, the first moien under 101 (the cash box 1010001)
+INSERT INTO [dbo].[Users] ([UserName], [UserPassword], [SuperVisor], [IsActive], [SandoghSarfaslCode]) VALUES (N'admin', N'9rynRgFW9pYN0HUMGD7fzA==', 1, 1, '1010001')
 GO
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('_Kit', '')
 INSERT INTO [dbo].[Setup1] ([Name], [StringValue]) VALUES ('CurrentShamsiDate', '')
@@ -110,6 +111,8 @@ INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Co
 INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [GroupsId], [CanDelete], [Mandeh]) VALUES (N'برگشت از فروش', '902', '902', '', '', 1, 11, 0, 0)
 INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [GroupsId], [CanDelete], [Mandeh]) VALUES (N'برگشت از فروش', '9020001', '902', '0001', '', 1, 11, 0, 0)
 INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [GroupsId], [CanDelete], [Mandeh]) VALUES (N'سایر درآمدها', '903', '903', '', '', 2, 7, 0, 0)
+-- the reception's discount (Room_CustomerDA posts it to 903-0001 with its cash)
+INSERT INTO [dbo].[Sarfasl] ([SarfaslName], [SarfaslCode], [Col_Code], [Moien_Code], [Tafzili_Code], [Eccense_GroupId], [GroupsId], [CanDelete], [Mandeh]) VALUES (N'تخفیف پذیرش', '9030001', '903', '0001', '', 2, 7, 0, 0)
 GO
 -- the two kinds of invoice factor AdjustmentForm writes (AdjustmentDA names them: 1 increasing, otherwise decreasing)
 INSERT INTO [dbo].[AdjustmentType] ([AdjustmentTypeId], [AdjustmentTypeName]) VALUES (1, N'افزاینده')

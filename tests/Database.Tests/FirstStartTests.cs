@@ -106,6 +106,31 @@ namespace Database.Tests
                 Assert.True(invoiceDA.Insert(invoice) > 0, string.Join("\n", db.Messages));
                 Assert.Equal(invoice.InvoiceNumber + 1, invoiceDA.MaxInvoiceNumber(series));
             }
+
+            // issue 62: a guest's reception of 1,400,000 with 100,000 off is saved with a balanced voucher, the discount
+            // on 903-0001; the administrator opens for Edit in the users list with the cash box a new user gets
+            db.Sql("insert into Room (RoomNumber, RoomPriceInOneDay, FewTakht, RoomStatus, Description, SarfaslIdForRent) select '202', 1400000, 2, 0, N'', SarfaslId from Sarfasl where SarfaslCode = '9010001'");
+            var receptions = Screens.Open(new ReceptionList(false));
+            Screens.Press<ReceptionForm>(receptions, "barButtonItem_New", form =>
+            {
+                Screens.Get<TextEdit>(form, "textEdit_PazireshNumber").EditValue = "8";
+                Screens.Get<TextEdit>(form, "textEdit_Discount").EditValue = 100000m;
+                Screens.Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            receptions.Close();
+            int voucher = db.Number("select PishPardakhtSanadId from Room_Customer where PazireshNumber = '8'");
+            Assert.True(voucher > 0, string.Join("\n", db.Messages));
+            Assert.Equal(0m, Convert.ToDecimal(Read("select sum(Bed - Bes) from SanadDetail where SanadId = " + voucher)));
+            Assert.Equal(100000m, Convert.ToDecimal(Read("select sum(Bed) from SanadDetail where Col_Code = '903' and Moien_Code = '0001' and SanadId = " + voucher)));
+            var users = Screens.Open(new UserList(false));
+            string cashBox = null;
+            Screens.Dialog<UserForm>(() => Screens.Get<BarButtonItem>(users, "barButtonItem_Edit").PerformClick(), f =>
+            {
+                cashBox = Screens.Get<LookUpEdit>(f, "lookUpEdit_Sandogh").Text;
+                f.Close();
+            });
+            users.Close();
+            Assert.Equal("صندوق", cashBox);
             Assert.Empty(db.Messages);
         }
 
