@@ -69,6 +69,8 @@ namespace Welvevik.Purchase.Tests
                 Assert.Equal(1, view.DataRowCount);
                 call("CallFewChanged", new object[] { 0, 2m });
                 call("CallPriceChanged", new object[] { 0, 900m });
+                // issue 62: the line's amount is shown with its thousands apart, as the screen formats its decimal cells
+                Assert.Equal("1,800", view.GetRowCellDisplayText(0, "TotalPrice"));
                 view.SetRowCellValue(0, "PhiForoshInKharidInvoice", 1200m);
                 Dialog<InvoiceResultForm>(() => taeed.PerformClick(), result => result.Close());
             }

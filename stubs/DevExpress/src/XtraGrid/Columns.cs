@@ -84,7 +84,8 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public StringAlignment ImageAlignment { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public Type ColumnType => typeof(object);
+        /// <summary>the type of the column's field in the view's data (object for a field it lacks)</summary>
+        public Type ColumnType => OwnerView?.Source.GetItemProperties(null).Find(FieldName, true)?.PropertyType ?? typeof(object);
         public bool Printable { get; set; } = true;
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public string FieldNameSortGroup { get; set; }
