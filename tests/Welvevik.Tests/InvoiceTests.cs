@@ -136,6 +136,22 @@ namespace Welvevik.Tests
             Assert.Equal(-1000m, Account("901", "73") - sales);
             Assert.Equal(-300m, Account("903", "73"));
             Assert.Equal(100m, Account("601", "0007") - discounts);
+
+            // issue 62: a sale, a purchase and their returns of 1,000 with 60 tax and 30 levy: the tax and levy on the accounts the
+            // VAT screen reads (the settings' defaults: 403-0002 and 403-0001 for sales, 107-0002 and 107-0001 for purchases), a return's on the other side
+            db.Scalar("update Product set SarfaslIdForBarForosh = SarfaslIdForForosh, SarfaslIdForBarKharid = SarfaslIdForForosh where ProductId = " + product);
+            foreach (var (type, col, side) in new[] { ('F', "403", -1m), ('Y', "403", 1m), ('K', "107", 1m), ('X', "107", -1m) })
+            {
+                decimal tax = Account(col, "0002"), levy = Account(col, "0001");
+                InvoiceData taxed = Sale(6, 1, 1090);
+                taxed.InvoiceType = type; taxed.SumMaliatSatri = 60; taxed.SumAvarezSatri = 30;
+                taxed.InvoiceItem.First().Maliat = 60; taxed.InvoiceItem.First().Avarez = 30; taxed.InvoiceItem.First().TotalPrice = 1090;
+                id = invoiceDA.Insert(taxed, false, "", false);
+                Assert.True(id > 0, string.Join("\n", db.Messages));
+                Assert.Equal(0m, Unbalance(id));
+                Assert.Equal(side * 60, Account(col, "0002") - tax);
+                Assert.Equal(side * 30, Account(col, "0001") - levy);
+            }
         }
 
         [Fact]

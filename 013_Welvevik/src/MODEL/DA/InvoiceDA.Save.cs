@@ -518,10 +518,12 @@ namespace Welvevik.MODEL.DA
                 SanadDetailDATA first = sanad.SanadDetails[1];
                 line(new[] { first.Col_Code, first.Moien_Code, first.Tafzili_Code }, adjust, -1, "اضافات و کسورات فاکتور");
             }
+            // tax and levy on the accounts the settings name, from which the VAT screen reads them back: purchases and their returns on its purchase side
+            bool kharid = type == 'K' || type == 'X';
             if (Invoice_Data.SumMaliatSatri != 0)
-                line(CodesOf(Invoice_Data.Sarfasl_Tax != null && Invoice_Data.Sarfasl_Tax.SarfaslId > 0 ? Invoice_Data.Sarfasl_Tax : throw new InvalidOperationException("حساب مالیات تعریف نشده است")), Invoice_Data.SumMaliatSatri, -1, "مالیات");
+                line(TaxCodes(kharid ? "MaliatKharidSarfaslCode" : "MaliatForoshSarfaslCode", kharid ? "1070002" : "4030002"), Invoice_Data.SumMaliatSatri, -1, "مالیات");
             if (Invoice_Data.SumAvarezSatri != 0)
-                line(CodesOf(Invoice_Data.Sarfasl_Avarez != null && Invoice_Data.Sarfasl_Avarez.SarfaslId > 0 ? Invoice_Data.Sarfasl_Avarez : throw new InvalidOperationException("حساب عوارض تعریف نشده است")), Invoice_Data.SumAvarezSatri, -1, "عوارض");
+                line(TaxCodes(kharid ? "AvarezKharidSarfaslCode" : "AvarezForoshSarfaslCode", kharid ? "1070001" : "4030001"), Invoice_Data.SumAvarezSatri, -1, "عوارض");
 
             // settled at once: off the customer's account, onto the cash box, the bank account, the bon account
             if (Invoice_Data.FNaghd != 0)
@@ -607,6 +609,14 @@ namespace Welvevik.MODEL.DA
         }
 
         static string[] CodesOf(SarfaslDATA s) => new[] { s.Col_Code, s.Moien_Code, s.Tafzili_Code };
+
+        /// <summary> the codes of the account a setting names (InvoiceProductSetting_UserControl), or, none chosen, of the default MohasebehMaliatAfzoodehForm gives it </summary>
+        static string[] TaxCodes(string setting, string byDefault)
+        {
+            string code = new SoftwareSettingDA().GetStringByName(setting);
+            new SarfaslDA().RetCol_Moein_TafziliOfSarfaslCode(code != "" ? code : byDefault, out string col, out string moien, out string tafzili);
+            return new[] { col, moien, tafzili };
+        }
 
         /// <summary> Takes back what SaveParts did for the stored invoice, in the order Delete(int, bool) uses. </summary>
         void UndoParts(InvoiceData oldInvoice, bool _BaskulInvoice, SqlCommand cmd)
