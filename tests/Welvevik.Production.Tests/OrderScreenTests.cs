@@ -117,7 +117,7 @@ namespace Welvevik.Production.Tests
 
             // issue 62: opened for Edit, the order shows its row; its count changed is saved
             list = Open(new ProductOrderList('F', "", 0));
-            Focus(list, "FullName", "علی رضایی");
+            Focus(list, "OrderNumber", Convert.ToString(Scalar("select OrderNumber from ProductOrder o join ProductOrderItem i on i.ProductOrderId = o.ProductOrderId where ProductId = " + product)));
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
             {
