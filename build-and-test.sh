@@ -8,7 +8,7 @@ runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tool
 export MONO_IOMAP=all
 # screens need a display: without one, the tests run under Xvfb
 x=""; [ -n "${DISPLAY:-}" ] || x="xvfb-run -a"
-total=0; failed=0; rc=0
+total=0; failed=0; rc=0; fails=""
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   [ -e "$dll" ] || continue
   out=$(mktemp)
@@ -22,6 +22,7 @@ for dll in tests/*/bin/Release/net48/*.Tests.dll; do
     grep -q "Native Crash Reporting" "$out" || break
   done
   [ "$r" -eq 0 ] || rc=1
+  failures=$(grep -A2 "\[FAIL\]" "$out" || true); [ -z "$failures" ] || fails+="$failures"$'\n'
   line=$(grep -E "Total: [0-9]+" "$out" | tail -1 || true)
   if [ -z "$line" ]; then rc=1; failed=$((failed+1)); continue; fi
   t=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
@@ -31,5 +32,7 @@ for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   total=$((total+t-s)); failed=$((failed+f+e))
   rm -f "$out"
 done
+# the failed tests again at the end, where a short excerpt of the output still shows them
+[ -z "$fails" ] || printf "failed:\n%s" "$fails"
 echo "$((total-failed)) passed, $failed failed"
 exit $rc
