@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds Welvevik.sln and runs every test project under tests/ with xunit's console runner under Mono.
-# Prints one closing line "N passed, N failed"; exits non-zero if the build or any test fails.
+# Prints the failed tests again, then one closing line "N passed, N failed"; exits non-zero if the build or any test fails.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Welvevik.sln -c Release -nologo -v:q
