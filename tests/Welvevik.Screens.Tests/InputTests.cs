@@ -422,8 +422,24 @@ namespace Welvevik.Screens.Tests
                 form.Close();
                 db.Answer = DialogResult.OK;
             });
+            // issue 65: the purchase return as the invoice list's New opens it shows a typed line's product by the name its lookup gives
+            var list = Open(new Welvevik.WinUI.List.InvoiceList(false, 'F', ' '));
+            object returned = null;
+            Dialog<InvoiceXForm>(Get<DevExpress.XtraBars.BarManager>(list, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "فاکتور برگشت از خرید").PerformClick, form =>
+            {
+                var row = ClickCell(Get<GridControl>(form, "gridControl1"), "NewItemRow", "ProductCode", 0);
+                var typed = row.EditingControl?.Visible == true ? row.EditingControl : row;
+                Type(typed, "name-1");
+                Type(typed, "{ENTER}");
+                returned = Get<GridView>(form, "gridView1").GetRowCellDisplayText(0, "Product_AnbarId");
+                db.Answer = DialogResult.Yes;
+                form.Close();
+                db.Answer = DialogResult.OK;
+            });
+            list.Close();
             db.Sql("delete from MyPcDefault where PcName = N'" + pc + "' and Name = N'DontShowSearchProduct'");
             Assert.Equal("name-قند", shown);
+            Assert.Equal("name-قند", returned);
             Assert.Equal(new object[] { "name-1", "name-2" }, codes);
         }
 
