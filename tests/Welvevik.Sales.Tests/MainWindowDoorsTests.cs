@@ -136,6 +136,23 @@ namespace Welvevik.Sales.Tests
                     var view = Get<GridView>(list, "gridView_Main");
                     view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount).First(i => Convert.ToInt32(view.GetRowCellValue(i, "SpeedInvoiceId")) == ids[0]);
                     Assert.Contains(Rows(list, "gridControl_Dest"), r => r.Contains("," + ids[0] + ",") && r.Contains(",3.000000,") && r.Contains(",3000.000000,"));
+                    // searched again by «مابین» yesterday and today and by «همه» (all dates; «مساوی»'s date set to another day), each option clicked where it shows in the date group, beside its boxes
+                    var group = Get<GroupControl>(list, "groupControl_Date");
+                    Get<DateEdit>(list, "dateEdit_Mosavi").EditValue = Day;
+                    Get<DateEdit>(list, "dateEdit_Mabayn1").EditValue = DateTime.Today.AddDays(-1);
+                    Get<DateEdit>(list, "dateEdit_Mabayn2").EditValue = DateTime.Today;
+                    foreach (var (caption, boxes) in new[] { ("مابین", new[] { "dateEdit_Mabayn1", "dateEdit_Mabayn2" }), ("همه", new string[0]) })
+                    {
+                        var option = Get<RadioGroup>(list, "radioGroup_Date").Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<RadioButton>()).SingleOrDefault(o => o.Text == caption);
+                        Assert.True(option != null, list.Name + " has no option " + caption);
+                        var row = group.RectangleToClient(option.RectangleToScreen(option.ClientRectangle));
+                        Assert.True(group.ClientRectangle.Contains(row) && boxes.Select(b => Get<DateEdit>(list, b).Bounds).All(box => Math.Abs(box.Top + box.Bottom - row.Top - row.Bottom) < row.Height), list.Name + ": " + caption + " at " + row);
+                        option.PerformClick();
+                        var shown = Get<GridControl>(list, "gridControl_Main").DataSource;
+                        Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+                        for (var until = DateTime.Now.AddSeconds(20); Get<GridControl>(list, "gridControl_Main").DataSource == shown && DateTime.Now < until;) Application.DoEvents();
+                        Assert.Contains(Rows(list, "gridControl_Main"), r => r.Contains("," + ids[0] + ","));
+                    }
                     list.Close();
                 }
 

@@ -192,7 +192,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
             this.dockPanel1.ID = new System.Guid("5c2a8f0e-6a0b-4a59-9a48-1d3f2c7b9e01");
             this.dockPanel1.Name = "dockPanel1";
-            this.dockPanel1.Size = new System.Drawing.Size(220, 500);
+            this.dockPanel1.Size = new System.Drawing.Size(300, 500);
             this.dockPanel1.Text = "جستجو";
             // 
             // dockPanel1_Container
@@ -202,7 +202,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel1_Container.Controls.Add(this.groupControl_SpeedInvoiceEditedListShowType);
             this.dockPanel1_Container.Location = new System.Drawing.Point(4, 23);
             this.dockPanel1_Container.Name = "dockPanel1_Container";
-            this.dockPanel1_Container.Size = new System.Drawing.Size(212, 473);
+            this.dockPanel1_Container.Size = new System.Drawing.Size(292, 473);
             this.dockPanel1_Container.TabIndex = 0;
             // 
             // groupControl_SpeedInvoiceEditedListShowType
@@ -235,20 +235,21 @@ namespace Welvevik.WinUI.Forms
             this.groupControl_Date.Controls.Add(this.radioGroup_Date);
             this.groupControl_Date.Location = new System.Drawing.Point(0, 76);
             this.groupControl_Date.Name = "groupControl_Date";
-            this.groupControl_Date.Size = new System.Drawing.Size(212, 190);
+            this.groupControl_Date.Size = new System.Drawing.Size(292, 190);
             this.groupControl_Date.TabIndex = 1;
             this.groupControl_Date.Text = "تاریخ";
             // 
             // radioGroup_Date
             // 
-            this.radioGroup_Date.Location = new System.Drawing.Point(110, 45);
+            this.radioGroup_Date.Location = new System.Drawing.Point(195, 45);
             this.radioGroup_Date.Name = "radioGroup_Date";
             this.radioGroup_Date.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مساوی"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "کمتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "بیشتر"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین")});
-            this.radioGroup_Date.Size = new System.Drawing.Size(95, 135);
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "همه")});
+            this.radioGroup_Date.Size = new System.Drawing.Size(93, 135);
             this.radioGroup_Date.TabIndex = 0;
             this.radioGroup_Date.SelectedIndexChanged += new System.EventHandler(this.radioGroup_Date_SelectedIndexChanged);
             // 
@@ -259,27 +260,42 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_SanadDate.TabIndex = 1;
             this.labelControl_SanadDate.Text = "تاریخ فاکتور";
             // 
-            // dateEdit_Mosavi .. dateEdit_Mabayn2
+            // dateEdit_Mosavi .. dateEdit_Mabayn2: each beside its date option (the two of «مابین» side by side), as the branch product list has them
             // 
-            this.dateEdit_Mosavi.Location = new System.Drawing.Point(6, 50);
+            this.dateEdit_Mosavi.Location = new System.Drawing.Point(107, 50);
             this.dateEdit_Mosavi.Name = "dateEdit_Mosavi";
-            this.dateEdit_Mosavi.Size = new System.Drawing.Size(100, 20);
+            this.dateEdit_Mosavi.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
+            this.dateEdit_Mosavi.Size = new System.Drawing.Size(85, 20);
             this.dateEdit_Mosavi.TabIndex = 2;
-            this.dateEdit_Kamtar.Location = new System.Drawing.Point(6, 80);
+            this.dateEdit_Kamtar.Location = new System.Drawing.Point(107, 76);
             this.dateEdit_Kamtar.Name = "dateEdit_Kamtar";
-            this.dateEdit_Kamtar.Size = new System.Drawing.Size(100, 20);
+            this.dateEdit_Kamtar.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Kamtar.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Kamtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
+            this.dateEdit_Kamtar.Size = new System.Drawing.Size(85, 20);
             this.dateEdit_Kamtar.TabIndex = 3;
-            this.dateEdit_Bishtar.Location = new System.Drawing.Point(6, 110);
+            this.dateEdit_Bishtar.Location = new System.Drawing.Point(107, 102);
             this.dateEdit_Bishtar.Name = "dateEdit_Bishtar";
-            this.dateEdit_Bishtar.Size = new System.Drawing.Size(100, 20);
+            this.dateEdit_Bishtar.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Bishtar.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Bishtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
+            this.dateEdit_Bishtar.Size = new System.Drawing.Size(85, 20);
             this.dateEdit_Bishtar.TabIndex = 4;
-            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(6, 140);
+            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(107, 128);
             this.dateEdit_Mabayn1.Name = "dateEdit_Mabayn1";
-            this.dateEdit_Mabayn1.Size = new System.Drawing.Size(100, 20);
+            this.dateEdit_Mabayn1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mabayn1.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mabayn1.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
+            this.dateEdit_Mabayn1.Size = new System.Drawing.Size(85, 20);
             this.dateEdit_Mabayn1.TabIndex = 5;
-            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(6, 165);
+            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(6, 128);
             this.dateEdit_Mabayn2.Name = "dateEdit_Mabayn2";
-            this.dateEdit_Mabayn2.Size = new System.Drawing.Size(100, 20);
+            this.dateEdit_Mabayn2.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mabayn2.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mabayn2.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
+            this.dateEdit_Mabayn2.Size = new System.Drawing.Size(85, 20);
             this.dateEdit_Mabayn2.TabIndex = 6;
             // 
             // simpleButton_RefreshList

@@ -108,7 +108,7 @@ namespace Welvevik.WinUI.Forms
             this.dockPanel1});
             this.dockPanel1.Controls.Add(this.dockPanel1_Container);
             this.dockPanel1.Dock = DevExpress.XtraBars.Docking.DockingStyle.Right;
-            this.dockPanel1.Size = new System.Drawing.Size(220, 500);
+            this.dockPanel1.Size = new System.Drawing.Size(310, 500);
             this.dockPanel1_Container.Controls.Add(this.simpleButton_RefreshList);
             this.dockPanel1_Container.Controls.Add(this.groupControl_SpeedInvoiceEditedListShowType);
             this.dockPanel1_Container.Controls.Add(this.groupControl_Date);
@@ -126,8 +126,22 @@ namespace Welvevik.WinUI.Forms
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مساوی"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "کمتر"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "بیشتر"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "مابین"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "همه")});
             this.radioGroup_Date.Size = new System.Drawing.Size(95, 135);
+            // each date option beside its box or boxes (the two of «مابین» side by side), as the branch product list has them (the boxes a little wider, so that a whole date shows)
+            this.radioGroup_Date.Location = new System.Drawing.Point(210, 23);
+            this.dateEdit_Mosavi.Location = new System.Drawing.Point(112, 28);
+            this.dateEdit_Kamtar.Location = new System.Drawing.Point(112, 54);
+            this.dateEdit_Bishtar.Location = new System.Drawing.Point(112, 80);
+            this.dateEdit_Mabayn1.Location = new System.Drawing.Point(112, 106);
+            this.labelControl_SanadDate.Location = new System.Drawing.Point(101, 108);
+            this.dateEdit_Mabayn2.Location = new System.Drawing.Point(4, 106);
+            this.dateEdit_Mosavi.Size = this.dateEdit_Kamtar.Size = this.dateEdit_Bishtar.Size = this.dateEdit_Mabayn1.Size = this.dateEdit_Mabayn2.Size = new System.Drawing.Size(95, 20);
+            // an emptied date gets its date back when left, as the first commit's date boxes do
+            this.dateEdit_Mosavi.Properties.AllowNullInput = this.dateEdit_Kamtar.Properties.AllowNullInput = this.dateEdit_Bishtar.Properties.AllowNullInput = this.dateEdit_Mabayn1.Properties.AllowNullInput = this.dateEdit_Mabayn2.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Kamtar.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Bishtar.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Mabayn1.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Mabayn2.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Kamtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Bishtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Mabayn1.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Mabayn2.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.radioGroup_Date.SelectedIndexChanged += new System.EventHandler(this.radioGroup_Date_SelectedIndexChanged);
             this.groupControl_SpeedInvoiceEditedListShowType.Controls.Add(this.radioGroup_SpeedInvoiceEditedListShowType);
             this.groupControl_SpeedInvoiceEditedListShowType.Dock = System.Windows.Forms.DockStyle.Top;
@@ -206,7 +220,6 @@ namespace Welvevik.WinUI.Forms
             this.groupControl_Top.Text = "فاکتورهای اصلی";
             this.groupControl_Down.Text = "فاکتورهای ویرایش شده";
             DesignerParts.NameFields(this);
-            DesignerParts.Flow(this.groupControl_Date);
         }
 
         #endregion
