@@ -80,7 +80,7 @@ namespace Welvevik.Production.Tests
         {
             int product = Product("PO-1", "کالای سفارش");
             int customer = db.Customer("C-PO");
-            db.Sql("update Customer set Kharid = 1 where CustomerId = " + customer);
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1 where CustomerId = " + customer);
             int orders = Convert.ToInt32(Scalar("select count(*) from ProductOrder"));
 
             var list = Open(new ProductOrderList('F', "", 0));
@@ -118,6 +118,8 @@ namespace Welvevik.Production.Tests
             // issue 62: opened for Edit, the order shows its row; its count changed is saved
             list = Open(new ProductOrderList('F', "", 0));
             Focus(list, "OrderNumber", Convert.ToString(Scalar("select OrderNumber from ProductOrder o join ProductOrderItem i on i.ProductOrderId = o.ProductOrderId where ProductId = " + product)));
+            // issue 65: its total listed as an amount (the customer buys at the products' own prices, 3 x 1,000)
+            Assert.Equal("3,000", Get<GridView>(list, "gridView1").GetFocusedRowCellDisplayText("TotalPrice"));
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
             {

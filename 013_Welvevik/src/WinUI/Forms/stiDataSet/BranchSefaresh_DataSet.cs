@@ -11,17 +11,17 @@ namespace Welvevik.WinUI.Forms.stiDataSet
         {
             DataSetName = "BranchSefaresh_DataSet";
             DataTable table0 = Tables.Add("اطلاعات سفارش");
-            table0.Columns.Add("BranchSefareshId", typeof(object));
+            table0.Columns.Add("BranchSefareshId", typeof(int));
             DataTable table1 = Tables.Add("اطلاعات اقلام سفارش");
-            table1.Columns.Add("AnbarId", typeof(object));
-            table1.Columns.Add("BaseUOMName", typeof(object));
-            table1.Columns.Add("BranchSefareshId", typeof(object));
-            table1.Columns.Add("Exist", typeof(object));
-            table1.Columns.Add("Few", typeof(object));
-            table1.Columns.Add("FewInUOM", typeof(object));
-            table1.Columns.Add("ProductId", typeof(object));
-            table1.Columns.Add("RealExist", typeof(object));
-            table1.Columns.Add("UnitMoadel", typeof(object));
+            table1.Columns.Add("AnbarId", typeof(int));
+            table1.Columns.Add("BaseUOMName", typeof(string));
+            table1.Columns.Add("BranchSefareshId", typeof(int));
+            table1.Columns.Add("Exist", typeof(decimal));
+            table1.Columns.Add("Few", typeof(decimal));
+            table1.Columns.Add("FewInUOM", typeof(decimal));
+            table1.Columns.Add("ProductId", typeof(int));
+            table1.Columns.Add("RealExist", typeof(decimal));
+            table1.Columns.Add("UnitMoadel", typeof(string));
             DataTable table2 = Tables.Add("stiUserReportDT");
             table2.Columns.Add("ReportKey", typeof(object));
             table2.Columns.Add("ReportName", typeof(object));
