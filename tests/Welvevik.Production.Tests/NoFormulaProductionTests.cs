@@ -97,6 +97,12 @@ namespace Welvevik.Production.Tests
                 var kardex = new Welvevik.MODEL.DA.Product_AnbarDA().GetProductKardexTedadiDataSet(anbar, product, 0, true, DateTime.Today, DateTime.Today, 0).Tables["اطلاعات فاکتور"];
                 Assert.Equal(Exist(anbar, product), Convert.ToDecimal(kardex.Rows[kardex.Rows.Count - 1]["Mandeh"]));
             }
+            // the kardex's list view («نمایش لیستی») shows the legs' balance as an amount
+            var kardexList = new ProductKardex_previewReportResultForm(0, 0, anbar, leg, 0, 0, true, DateTime.Today, DateTime.Today, 0, 0, "ران");
+            kardexList.Show();
+            var rows = Loaded(kardexList);
+            Assert.Equal("2/5", rows.GetRowCellDisplayText(rows.DataRowCount - 1, rows.Columns["Mandeh"]));
+            kardexList.Close();
             var atDate = new MandehRialiAnbarByAve_previewReportResultForm(0, anbar, "انبار تجزیه", "", DateTime.Today);
             atDate.Show();
             var view = Loaded(atDate);

@@ -17,9 +17,9 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table0.Columns.Add("ProductId", typeof(object));
             table0.Columns.Add("InvoiceDate", typeof(object));
             table0.Columns.Add("TimeUser", typeof(object));
-            table0.Columns.Add("Varedeh", typeof(object));
-            table0.Columns.Add("Sadereh", typeof(object));
-            table0.Columns.Add("Mandeh", typeof(object));
+            table0.Columns.Add("Varedeh", typeof(decimal));
+            table0.Columns.Add("Sadereh", typeof(decimal));
+            table0.Columns.Add("Mandeh", typeof(decimal));
             table0.Columns.Add("Description", typeof(object));
             table0.Columns.Add("InvoiceDescription", typeof(object));
             table0.Columns.Add("CustomerName", typeof(object));

@@ -15,12 +15,12 @@ namespace Welvevik.WinUI.Forms.stiDataSet
             table1.Columns.Add("gridColumn_MeghdareShart", typeof(object));
             table1.Columns.Add("gridColumn_NoeShart", typeof(object));
             DataTable table2 = Tables.Add("اطلاعات کالا");
-            table2.Columns.Add("Exist", typeof(object));
+            table2.Columns.Add("Exist", typeof(decimal));
             table2.Columns.Add("ExistDarSalePriceAfterDiscount", typeof(object));
             table2.Columns.Add("ExistInOtherUOM", typeof(object));
             table2.Columns.Add("OtherUOMName", typeof(object));
             table2.Columns.Add("ProductId", typeof(object));
-            table2.Columns.Add("SalePriceAfterDiscount", typeof(object));
+            table2.Columns.Add("SalePriceAfterDiscount", typeof(decimal));
             table2.Columns.Add("UOMId", typeof(object));
             Tables.Add("اطلاعات سایر واحدها");
             Tables.Add("اطلاعات سایر قیمتها");
