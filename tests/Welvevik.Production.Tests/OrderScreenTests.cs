@@ -144,6 +144,12 @@ namespace Welvevik.Production.Tests
             db.Answer = DialogResult.Yes;
             Press(list, "barButtonItem_New", Step<BranchSefareshForm>(form =>
             {
+                // issue 65: the order's date emptied and left shows its date again, and the order is saved
+                var date = Get<DateEdit>(form, "dateEdit_BranchSefareshDate");
+                date.Controls.OfType<TextBox>().First().Focus();
+                date.Controls.OfType<TextBox>().First().Text = "";
+                Get<TextEdit>(form, "textEdit_Description").Controls.OfType<TextBox>().First().Focus();
+                Assert.Equal(DateEdit.ToShamsi(DateTime.Today), date.Text);
                 db.Messages.Clear();
                 Taeed(form);
                 Assert.Contains("کاربر گرامی ، سطری در فاکتور ثبت نشده است", db.Messages);

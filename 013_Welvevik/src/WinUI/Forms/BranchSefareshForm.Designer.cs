@@ -323,6 +323,9 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_BranchSefareshNumber.Text = "شماره سفارش :";
             this.simpleButton_GetLastInvoiceNumber.Text = "آخرین شماره";
             this.labelControl_BranchSefareshDate.Text = "تاریخ سفارش :";
+            this.dateEdit_BranchSefareshDate.Properties.AllowNullInput = global::DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_BranchSefareshDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_BranchSefareshDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.labelControl_Description.Text = "توضیحات :";
             this.checkEdit_PrintInvoice.Properties.Caption = "چاپ سفارش پس از ثبت";
             this.simpleButton_Attachment.Text = "پیوستها";

@@ -243,6 +243,9 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_Product.Text = "نام کالا :";
             this.simpleButton_Product.Text = "...";
             this.labelControl_InvoiceDate.Text = "تاریخ فاکتور :";
+            this.dateEdit_InvoiceDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_InvoiceDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_InvoiceDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.labelControl_TedadTolidi.Text = "تعداد تولیدی :";
             this.labelControl_UOMName.Text = "واحد سنجش :";
             this.labelControl_Exist.Text = "مقدار موجودی فعلی کالا :";

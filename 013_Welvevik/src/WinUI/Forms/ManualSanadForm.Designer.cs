@@ -167,6 +167,9 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_SanadDate.Text = "تاریخ سند";
             this.dateEdit_SanadDate.Location = new System.Drawing.Point(650, 32);
             this.dateEdit_SanadDate.Name = "dateEdit_SanadDate";
+            this.dateEdit_SanadDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_SanadDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_SanadDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_SanadDate.Size = new System.Drawing.Size(110, 20);
             this.dateEdit_SanadDate.TabIndex = 1;
             this.labelControl_AtfNumber.Location = new System.Drawing.Point(570, 35);

@@ -343,6 +343,9 @@ namespace Welvevik.WinUI.Forms
             this.labelControl_SefareshDate.Text = "تاریخ سفارش :";
             this.labelControl_SefareshTime.Text = "ساعت سفارش :";
             this.labelControl_TahvilDate.Text = "تاریخ تحویل :";
+            this.dateEdit_SefareshDate.Properties.AllowNullInput = this.dateEdit_TahvilDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_SefareshDate.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_TahvilDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_SefareshDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_TahvilDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.labelControl_TahvilTime.Text = "ساعت تحویل :";
             this.simpleButton_Customer.Text = "...";
             this.labelControl_Customer.Text = "طرف حساب :";

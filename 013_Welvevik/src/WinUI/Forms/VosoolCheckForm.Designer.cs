@@ -92,6 +92,9 @@ namespace Welvevik.WinUI.Forms
             // 
             this.dateEdit_SanadDate.Location = new System.Drawing.Point(290, 16);
             this.dateEdit_SanadDate.Name = "dateEdit_SanadDate";
+            this.dateEdit_SanadDate.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_SanadDate.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_SanadDate.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_SanadDate.Size = new System.Drawing.Size(120, 20);
             this.dateEdit_SanadDate.TabIndex = 2;
             // 

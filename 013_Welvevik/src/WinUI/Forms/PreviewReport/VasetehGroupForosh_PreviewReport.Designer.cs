@@ -54,6 +54,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             this.dateEdit_Mabayn1.Location = new System.Drawing.Point(401, 117);
             this.dateEdit_Mabayn1.Name = "dateEdit_Mabayn1";
+            this.dateEdit_Mabayn1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mabayn1.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mabayn1.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_Mabayn1.Size = new System.Drawing.Size(94, 20);
             this.dateEdit_Mabayn1.TabIndex = 0;
             // 
@@ -67,6 +70,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // 
             this.dateEdit_Mabayn2.Location = new System.Drawing.Point(256, 117);
             this.dateEdit_Mabayn2.Name = "dateEdit_Mabayn2";
+            this.dateEdit_Mabayn2.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mabayn2.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mabayn2.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.dateEdit_Mabayn2.Size = new System.Drawing.Size(94, 20);
             this.dateEdit_Mabayn2.TabIndex = 1;
             // 

@@ -116,6 +116,9 @@
             this.labelControl_SanadDate.Location = new System.Drawing.Point(97, 108);
             this.dateEdit_Mabayn2.Location = new System.Drawing.Point(6, 106);
             this.dateEdit_Mosavi.Size = this.dateEdit_Kamtar.Size = this.dateEdit_Bishtar.Size = this.dateEdit_Mabayn1.Size = this.dateEdit_Mabayn2.Size = new System.Drawing.Size(85, 20);
+            this.dateEdit_Mosavi.Properties.AllowNullInput = this.dateEdit_Kamtar.Properties.AllowNullInput = this.dateEdit_Bishtar.Properties.AllowNullInput = this.dateEdit_Mabayn1.Properties.AllowNullInput = this.dateEdit_Mabayn2.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.False;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Kamtar.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Bishtar.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Mabayn1.Properties.Wellenia_CheckDateOnLeave = this.dateEdit_Mabayn2.Properties.Wellenia_CheckDateOnLeave = true;
+            this.dateEdit_Mosavi.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Kamtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Bishtar.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Mabayn1.Properties.Wellenia_CheckEmptyFillDateOnEnter = this.dateEdit_Mabayn2.Properties.Wellenia_CheckEmptyFillDateOnEnter = true;
             this.simpleButton_RefreshList.Location = new System.Drawing.Point(20, 406);
             this.simpleButton_RefreshList.Size = new System.Drawing.Size(167, 44);
             this.dockPanel1.Size = new System.Drawing.Size(383, 638);
