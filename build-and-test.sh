@@ -20,7 +20,7 @@ for dll in tests/*/bin/Release/net48/*.Tests.dll; do
     $x timeout -v -k 30 900 mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
     r=${PIPESTATUS[0]}
     set -e
-    grep -q "Native Crash Reporting" "$out" || { [ "$r" -gt 128 ] && ! grep -q "^timeout: sending signal" "$out"; } || break
+    grep -q "Native Crash Reporting" "$out" || { [ "$r" -gt 128 ] && ! grep -q "timeout: sending signal" "$out"; } || break
   done
   [ "$r" -eq 0 ] || rc=1
   failures=$(grep -A2 "\[FAIL\]" "$out" || true); [ -z "$failures" ] || fails+="$failures"$'\n'
