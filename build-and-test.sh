@@ -12,15 +12,15 @@ total=0; failed=0; rc=0; fails=""
 for dll in tests/*/bin/Release/net48/*.Tests.dll; do
   [ -e "$dll" ] || continue
   out=$(mktemp)
-  # a native crash inside Mono or libgdiplus (not a test's failure; it can hang in Mono's crash dumper), or a process
-  # ended by a signal (status above 128) that the time limit did not send, runs the assembly once more, and that run
-  # counts; each run is bounded in time
-  for try in 1 2; do
+  # a native crash inside Mono or libgdiplus (not a test's failure; it can hang in Mono's crash dumper), a process
+  # ended by a signal (status above 128) that the time limit did not send, or a display that could not be opened runs
+  # the assembly again, up to twice, and the last run counts; each run is bounded in time
+  for try in 1 2 3; do
     set +e
     $x timeout -v -k 30 900 mono "$runner" "$dll" -noappdomain -parallel none 2>&1 | tee "$out"
     r=${PIPESTATUS[0]}
     set -e
-    grep -q "Native Crash Reporting" "$out" || { [ "$r" -gt 128 ] && ! grep -q "timeout: sending signal" "$out"; } || break
+    grep -q "Native Crash Reporting\|Could not open display" "$out" || { [ "$r" -gt 128 ] && ! grep -q "timeout: sending signal" "$out"; } || break
   done
   [ "$r" -eq 0 ] || rc=1
   failures=$(grep -A2 "\[FAIL\]" "$out" || true); [ -z "$failures" ] || fails+="$failures"$'\n'
