@@ -198,7 +198,7 @@ namespace BastaneHesabha.WinUI.Forms
                 string strError;
 
                 // The archive is created under the given title before any entries are posted. If
-                // this fails, the form closes with nothing posted, and strError is not shown.
+                // this fails, strError is shown and the form closes with nothing posted.
                 if (m_DataBaseDA.CreateOldDB(Convert.ToString(textEdit_OldDataBaseName.EditValue).Trim(), Convert.ToString(textEdit_OldOnvan.EditValue).Trim(), out strError))
                 {
 
@@ -253,6 +253,7 @@ namespace BastaneHesabha.WinUI.Forms
                 }
                 else
                 {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(strError);
                     this.Close();
                 }
             }
