@@ -30,13 +30,19 @@ namespace BastaneHesabha.Model.DA
             theCommand.Parameters.Clear();
 
             SqlDataReader r = theCommand.ExecuteReader();
-            while (r.Read())
+            try
             {
-                int BranchInvoiceId = 0;
-                BranchInvoiceId = Convert.ToInt32(r["InvoiceId"]);
-                BranchInvoiceIdList.Add(BranchInvoiceId);
+                while (r.Read())
+                {
+                    int BranchInvoiceId = 0;
+                    BranchInvoiceId = Convert.ToInt32(r["InvoiceId"]);
+                    BranchInvoiceIdList.Add(BranchInvoiceId);
+                }
             }
-            r.Close();
+            finally
+            {
+                r.Close();
+            }
             return BranchInvoiceIdList;
         }
 

@@ -364,7 +364,8 @@ namespace Welvevik.MODEL.DA
                                   @"     InvoiceOfBranchOfflineId IN 
              ( SELECT InvoiceOfBranchOfflineId 
                From [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline " +
-                                  "              where [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                  "              where [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                  "       AND InvoiceItemOfBranchOfflineId IN (SELECT InvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.InvoiceItemOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
@@ -412,7 +413,8 @@ namespace Welvevik.MODEL.DA
                                   " SET TransferdToOfflineDB=1 " +
 
                                   "   WHERE ISNULL([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0 AND " +
-                                  "       ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                  "       ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) " +
+                                  "       AND SpeedInvoiceOfBranchOfflineId IN (SELECT SpeedInvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.SpeedInvoiceOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
@@ -458,7 +460,8 @@ namespace Welvevik.MODEL.DA
                                   @"     SpeedInvoiceOfBranchOfflineId IN 
              ( SELECT SpeedInvoiceOfBranchOfflineId 
                From [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline " +
-                                  "              where [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                  "              where [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                  "       AND SpeedInvoiceItemOfBranchOfflineId IN (SELECT SpeedInvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.SpeedInvoiceItemOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
@@ -507,7 +510,8 @@ namespace Welvevik.MODEL.DA
                                   " SET TransferdToOfflineDB=1 " +
 
                                   "   WHERE (ISNULL([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0) AND " +
-                                  "       ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                  "       ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) " +
+                                  "       AND OldSpeedInvoiceOfBranchOfflineId IN (SELECT OldSpeedInvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
@@ -552,7 +556,8 @@ namespace Welvevik.MODEL.DA
                                   @"     OldSpeedInvoiceOfBranchOfflineId IN 
              ( SELECT OldSpeedInvoiceOfBranchOfflineId 
                From [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline " +
-                                  "              where [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                  "              where [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                  "       AND OldSpeedInvoiceItemOfBranchOfflineId IN (SELECT OldSpeedInvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceItemOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
