@@ -147,6 +147,7 @@ namespace BastaneHesabha.Model.DA
             catch (Exception)
             {
                 _CheckDATA = null;
+                throw;
             }
 
 
@@ -197,8 +198,8 @@ namespace BastaneHesabha.Model.DA
                           OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].VosoolSanadId = Sanad_1.SanadId  " +
                             " WHERE     (" + OldDbName + ".dbo.[Check].PardakhtSanadId > 0) AND " +
                              " (" + OldDbName + ".dbo.[Check].VosoolSanadId > 0) AND " +
-                             " (" + OldDbName + ".dbo.[Check].VosoolDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                             " (" + OldDbName + ".dbo.[Check].VosoolDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
             theCommand.Parameters.Clear();
 
@@ -293,8 +294,8 @@ namespace BastaneHesabha.Model.DA
                           OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].BargashtSanadId = Sanad_1.SanadId  " +
                             " WHERE     (" + OldDbName + ".dbo.[Check].PardakhtSanadId > 0) AND " +
                              " (" + OldDbName + ".dbo.[Check].BargashtSanadId > 0) AND " +
-                             " (" + OldDbName + ".dbo.[Check].BargashtDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                             " (" + OldDbName + ".dbo.[Check].BargashtDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
             theCommand.Parameters.Clear();
 
@@ -320,8 +321,8 @@ namespace BastaneHesabha.Model.DA
                           OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].VosoolSanadId = Sanad_1.SanadId  " +
                             " WHERE     (" + OldDbName + ".dbo.[Check].LandevanSanadId > 0) AND " +
                              " (" + OldDbName + ".dbo.[Check].VosoolSanadId > 0) AND " +
-                             " (" + OldDbName + ".dbo.[Check].VosoolDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                             " (" + OldDbName + ".dbo.[Check].VosoolDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                              "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                             
             theCommand.Parameters.Clear();
 
@@ -352,8 +353,8 @@ namespace BastaneHesabha.Model.DA
                            OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].BargashtSanadId = Sanad_1.SanadId  " +
                              " WHERE     (" + OldDbName + ".dbo.[Check].LandevanSanadId > 0) AND " +
                               " (" + OldDbName + ".dbo.[Check].BargashtSanadId > 0) AND " +
-                              " (" + OldDbName + ".dbo.[Check].BargashtDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                              " (" + OldDbName + ".dbo.[Check].BargashtDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
              theCommand.Parameters.Clear();
 
@@ -381,8 +382,8 @@ namespace BastaneHesabha.Model.DA
                            OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].KharjSanadId = Sanad_1.SanadId  " +
                              " WHERE     (" + OldDbName + ".dbo.[Check].LandevanSanadId > 0) AND " +
                               " (" + OldDbName + ".dbo.[Check].KharjSanadId > 0) AND " +
-                              " (" + OldDbName + ".dbo.[Check].KharjiDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                              " (" + OldDbName + ".dbo.[Check].KharjiDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
              theCommand.Parameters.Clear();
 
@@ -411,8 +412,8 @@ namespace BastaneHesabha.Model.DA
                            OldDbName + ".dbo.Sanad AS Sanad_1 ON " + OldDbName + ".dbo.[Check].BeHesabKhabandanSanadId = Sanad_1.SanadId  " +
                              " WHERE     (" + OldDbName + ".dbo.[Check].LandevanSanadId > 0) AND " +
                               " (" + OldDbName + ".dbo.[Check].BeHesabKhabandanSanadId > 0) AND " +
-                              " (" + OldDbName + ".dbo.[Check].BeHesabKhabandanDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "') AND " +
-                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd") + "')";
+                              " (" + OldDbName + ".dbo.[Check].BeHesabKhabandanDate > '" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                               "  (" + OldDbName + ".dbo.Sanad.SanadDate <='" + System.Convert.ToDateTime(_EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
              theCommand.Parameters.Clear();
 
