@@ -26,13 +26,21 @@ namespace BastaneHesabha.Model.DA
 
             m_sqlcommand.Parameters.Clear();
             this.m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
-            if (dr.Read())
+            SqlDataReader dr = null;
+            try
             {
-                theLastId = Convert.ToInt32(dr["LastId"]);
+                dr = m_sqlcommand.ExecuteReader();
+                if (dr.Read())
+                {
+                    theLastId = Convert.ToInt32(dr["LastId"]);
+                }
             }
-            dr.Close();
-            this.m_sqlconn.Close();
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
+                this.m_sqlconn.Close();
+            }
             return theLastId;
         }
 
@@ -701,9 +709,10 @@ namespace BastaneHesabha.Model.DA
             string mi = Convert.ToString(DateTime.Now.Minute);
             string ss = Convert.ToString(DateTime.Now.Second);
 
-            if (Convert.ToInt32(hh) > 12)
+            if (Convert.ToInt32(hh) >= 12)
             {
-                hh = (Convert.ToInt32(hh) - 12).ToString();
+                if (Convert.ToInt32(hh) > 12)
+                    hh = (Convert.ToInt32(hh) - 12).ToString();
                 AmPm = "بعد از ظهر";
             }
 
