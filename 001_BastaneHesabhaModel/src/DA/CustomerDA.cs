@@ -37,8 +37,14 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.Parameters.Clear();
             myA.SelectCommand = m_sqlcommand;
             this.m_sqlconn.Open();
-            myA.Fill(myD, "Customer");
-            m_sqlconn.Close();
+            try
+            {
+                myA.Fill(myD, "Customer");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return myD;
         }
         /// <summary> مشخصات مشتری به همراه حسابی های
@@ -126,13 +132,20 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.CommandText += Criteria;
             m_sqlcommand.Parameters.Clear();
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
-            if ((dr.Read()) && (dr["SumBedBes"].ToString() != ""))
+            SqlDataReader dr = null;
+            try
             {
-                dec = Convert.ToDecimal(dr["SumBedBes"]);
+                dr = m_sqlcommand.ExecuteReader();
+                if ((dr.Read()) && (dr["SumBedBes"].ToString() != ""))
+                {
+                    dec = Convert.ToDecimal(dr["SumBedBes"]);
+                }
             }
-            dr.Close();
-            m_sqlconn.Close();
+            finally
+            {
+                if (dr != null) dr.Close();
+                m_sqlconn.Close();
+            }
             return dec;
         }
 
