@@ -35,8 +35,14 @@ namespace BastaneHesabha.Model.DA
             
             dataAdapter.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            dataAdapter.Fill(dataset, "Customer");
-            m_sqlconn.Close();
+            try
+            {
+                dataAdapter.Fill(dataset, "Customer");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
             
@@ -63,7 +69,7 @@ namespace BastaneHesabha.Model.DA
                                        "                                WHERE     (Col_Code_Bes <> '') AND (Moien_Code_Bes <> '')) AS cust ON cust.Col_Code = sd.Col_Code AND " +
                                        "                         cust.Moien_Code = sd.Moien_Code AND cust.Tafzili_Code = sd.Tafzili_Code INNER JOIN" +
                                        "                        " + OldDbName + ".dbo.Sanad ON sd.SanadId = " + OldDbName + ".dbo.Sanad.SanadId  " +
-                                       "  WHERE     ( " + OldDbName + ".dbo.Sanad.StatusId = 1)  AND (" + OldDbName + ".dbo.Sanad.SanadDate<='" + Convert.ToDateTime(EndDate).ToString("yyyy/MM/dd") + "') " +
+                                       "  WHERE     ( " + OldDbName + ".dbo.Sanad.StatusId = 1)  AND (" + OldDbName + ".dbo.Sanad.SanadDate<='" + Convert.ToDateTime(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') " +
                                        "  GROUP BY cust.CustomerId  " +
                                        "  ORDER BY cust.CustomerId) AS CustomerMandeh_1 ";
 
@@ -72,8 +78,14 @@ namespace BastaneHesabha.Model.DA
 
             dataAdapter.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            dataAdapter.Fill(dataset, "Customer");
-            m_sqlconn.Close();
+            try
+            {
+                dataAdapter.Fill(dataset, "Customer");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
 
