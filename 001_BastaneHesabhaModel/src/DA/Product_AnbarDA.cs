@@ -137,6 +137,7 @@ namespace BastaneHesabha.Model.DA
             {
                 XtraMessageBox.Show(exc.Message);
                 theSqlDataReader.Close();
+                throw;
             }
 
             return lstProduct_AnbarDTO;
@@ -177,6 +178,7 @@ namespace BastaneHesabha.Model.DA
             {
                 XtraMessageBox.Show(exc.Message);
                 theSqlDataReader.Close();
+                throw;
             }
 
             return lstProduct_AnbarSimpleDTO;
@@ -210,14 +212,14 @@ namespace BastaneHesabha.Model.DA
             theCommand.CommandText = theCommand.CommandText + " where  ( ExpenseCenterId = 0 ) " +//محاسج هاي بهاي تمام شده حذف شوند
                 " AND  ( AnbarId= " + _AnbarId + ") AND " +
                 " ( ProductId=" + _ProductId + ")" +
-                 " AND( InvoiceDate <='" + Convert.ToDateTime(_EndDateMiladi).ToString("yyyy/MM/dd") + "') ";
+                 " AND( InvoiceDate <='" + Convert.ToDateTime(_EndDateMiladi, System.Globalization.CultureInfo.InvariantCulture).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
             theCommand.CommandText = theCommand.CommandText + " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
             theCommand.Parameters.Clear();
 
             SqlDataAdapter theSqlDataAdapter = new SqlDataAdapter(theCommand.CommandText, theCommand.Connection);
-            theSqlDataAdapter.SelectCommand.CommandTimeout = 0;
             theSqlDataAdapter.SelectCommand = theCommand;
+            theSqlDataAdapter.SelectCommand.CommandTimeout = 0;
             OldProductKardex_DataSet = new ProductKardex_DataSet();
             theSqlDataAdapter.Fill(OldProductKardex_DataSet.Tables["ProductKardexDT"]);
 
