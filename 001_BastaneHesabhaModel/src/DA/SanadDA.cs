@@ -161,7 +161,7 @@ namespace BastaneHesabha.Model.DA
                     }
                     else
                     {
-                        XtraMessageBox.Show(" خطا در بانك اطلاعاتي");
+                        TheSanadNumber = 1;
                     }
                 }
                 else
