@@ -101,12 +101,16 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.Parameters.AddWithValue("@CheckId", Check_Id);
             m_sqlcommand.Parameters.AddWithValue("@SanadId", Sanad_Id);
             m_sqlconn.Open();
-            SqlDataReader m_sqlDataReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_sqlDataReader = null;
 
             try
             {
+                m_sqlDataReader = m_sqlcommand.ExecuteReader();
 
-                m_sqlDataReader.Read();
+                if (!m_sqlDataReader.Read())
+                {
+                    return SanadIdxData;
+                }
 
                 int SanadIndex_Id_, Sanad_Id_, Invoice_Id_;
 
@@ -130,7 +134,10 @@ namespace BastaneHesabha.Model.DA
             }
             finally
             {
-                m_sqlDataReader.Close();
+                if (m_sqlDataReader != null)
+                {
+                    m_sqlDataReader.Close();
+                }
                 m_sqlconn.Close();
             }
             return SanadIdxData;
@@ -144,8 +151,14 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@SanadIndexId", SanadIndex_Id);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
         //*****************************
         public void Delete(int Sanad_Id, int Check_Id, SqlCommand theCommand)
@@ -190,21 +203,30 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.Parameters.AddWithValue("@InvoiceId", Invoice_Id);
             m_sqlconn.Open();
 
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
-
-            while (reader.Read())
+            SqlDataReader reader = null;
+            try
             {
-                int checkNumber = 0;
-                checkNumber = Convert.ToInt32(reader["CheckId"]);
-                if (checkNumber > 0)
+                reader = m_sqlcommand.ExecuteReader();
+
+                while (reader.Read())
                 {
-                    checkNumbersList.Add(checkNumber);
+                    int checkNumber = 0;
+                    checkNumber = Convert.ToInt32(reader["CheckId"]);
+                    if (checkNumber > 0)
+                    {
+                        checkNumbersList.Add(checkNumber);
+                    }
                 }
             }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
 
-            reader.Close();
-
-            m_sqlconn.Close();
+                m_sqlconn.Close();
+            }
             return checkNumbersList;
         }
 
@@ -246,21 +268,30 @@ namespace BastaneHesabha.Model.DA
             m_sqlcommand.Parameters.AddWithValue("@SanadId", Sanad_Id);
             m_sqlconn.Open();
 
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
-
-            while (reader.Read())
+            SqlDataReader reader = null;
+            try
             {
-                int checkId = 0;
-                checkId = Convert.ToInt32(reader["CheckId"]);
-                if (checkId > 0)
+                reader = m_sqlcommand.ExecuteReader();
+
+                while (reader.Read())
                 {
-                    checkIdsList.Add(checkId);
+                    int checkId = 0;
+                    checkId = Convert.ToInt32(reader["CheckId"]);
+                    if (checkId > 0)
+                    {
+                        checkIdsList.Add(checkId);
+                    }
                 }
             }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
 
-            reader.Close();
-
-            m_sqlconn.Close();
+                m_sqlconn.Close();
+            }
             return checkIdsList;
         }
 
