@@ -10,7 +10,7 @@ namespace DBToolsPlus.MODEL.DA
 
     /// <summary>
     /// Maintenance routines over the Invoice table. Each method opens its own connections and
-    /// reports any SQL error in a message box instead of throwing.
+    /// reports any SQL error in a message box; a failed read is passed on to the caller too.
     /// </summary>
     public class InvoiceDA
     {
@@ -70,6 +70,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
@@ -149,6 +150,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
@@ -222,6 +224,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
@@ -293,6 +296,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
