@@ -59,6 +59,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
@@ -131,6 +132,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
