@@ -61,6 +61,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
@@ -133,6 +134,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                 }
             }
