@@ -63,10 +63,10 @@ namespace DBToolsPlus.Tests
             MainDA mainDA = new MainDA();
             try
             {
-                // a database missing from the company list: the lookup fails and says so
+                // a database missing from the company list has no name: the lookup says nothing
                 messages.Clear();
                 Assert.Equal("", mainDA.GetOldCompanyName("welvevikdt2"));
-                Assert.Single(messages);
+                Assert.Empty(messages);
 
                 // a database that is not there cannot be repaired
                 messages.Clear();

@@ -87,7 +87,7 @@ namespace DBToolsPlus.MODEL.DA
                         cn.Open();
                         using (SqlDataReader cmdReader = cmd.ExecuteReader())
                         {
-                            cmdReader.Read();
+                            if (!cmdReader.Read()) return myOldName;
                             int iDatabaseDesc = cmdReader.GetOrdinal("DatabaseDesc");
                             if (!cmdReader.IsDBNull(iDatabaseDesc))
                             {
