@@ -50,6 +50,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -117,6 +118,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -184,6 +186,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -251,6 +254,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
