@@ -48,6 +48,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
