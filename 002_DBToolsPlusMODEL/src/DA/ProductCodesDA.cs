@@ -78,16 +78,17 @@ namespace DBToolsPlus.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-                        // Errors are only shown. The partly filled list is still returned, so the
-                        // update loop runs over whatever rows were read before the failure.
+                        // The error is shown and passed on, so the update loop does not run over a
+                        // partly read table.
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
             return lst;
         }
         /// <summary>
-        /// Returns the product's code, or "" when the product is missing or the query fails. ISNULL
+        /// Returns the product's code, or "" when the product is missing; a failed query is passed on. ISNULL
         /// already turns NULL into "", so the IsDBNull check never fires.
         /// </summary>
         string GetProductCode(int ProductId)
@@ -122,6 +123,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
