@@ -42,6 +42,28 @@ namespace DBToolsPlus.Tests
             }
         }
 
+        [Fact]
+        public void UpdateOne_OrderWithoutItemQuantityOrPrice()
+        {
+            List<string> messages = new List<string>();
+            XtraMessageBox.Answer = (text, caption, buttons) => { messages.Add(text); return DialogResult.Yes; };
+            CompanyDatabase.Exec("master", "IF OBJECT_ID('dbo.Alias_Welvevik', 'U') IS NULL CREATE TABLE dbo.Alias_Welvevik (DatabaseName varchar(50) NOT NULL, DatabaseDesc nvarchar(50) NULL, DatabasePath varchar(200) NULL)");
+            using (CompanyDatabase one = new CompanyDatabase("welvevikdt5"))
+            {
+                // order 1 of two items; order 2's item has no quantity and no price (NULL): it keeps its totals
+                CompanyDatabase.Exec(one.Name, "INSERT INTO ProductOrder (OrderNumber, TotalPrice, TotalProduct) VALUES (1, 0, 0)");
+                CompanyDatabase.Exec(one.Name, "INSERT INTO ProductOrder (OrderNumber, TotalPrice, TotalProduct) VALUES (2, 0, 0)");
+                CompanyDatabase.Exec(one.Name, "INSERT INTO ProductOrderItem (ProductOrderId, Few, TotalPrice) SELECT ProductOrderId, 2, 300 FROM ProductOrder WHERE OrderNumber = 1");
+                CompanyDatabase.Exec(one.Name, "INSERT INTO ProductOrderItem (ProductOrderId, Few, TotalPrice) SELECT ProductOrderId, 3, 700 FROM ProductOrder WHERE OrderNumber = 1");
+                CompanyDatabase.Exec(one.Name, "INSERT INTO ProductOrderItem (ProductOrderId, Few, TotalPrice) SELECT ProductOrderId, NULL, NULL FROM ProductOrder WHERE OrderNumber = 2");
+
+                Press(one.Name, false, messages);
+                Assert.Equal(1000m, Convert.ToDecimal(one.Scalar("SELECT TotalPrice FROM ProductOrder WHERE OrderNumber = 1")));
+                Assert.Equal(5m, Convert.ToDecimal(one.Scalar("SELECT TotalProduct FROM ProductOrder WHERE OrderNumber = 1")));
+                Assert.Equal(0m, Convert.ToDecimal(one.Scalar("SELECT TotalPrice FROM ProductOrder WHERE OrderNumber = 2")));
+            }
+        }
+
         static void Press(string db, bool all, List<string> messages, params string[] others)
         {
             messages.Clear();

@@ -54,8 +54,8 @@ namespace DBToolsPlus.MODEL.DA
                             // Grouping the whole item table may run long, so the select has no
                             // timeout.
                             da.SelectCommand.CommandTimeout = 0;
-                            // If Fill fails, the "ProductOrderDT" table is never created and the
-                            // loop below throws on a null table.
+                            // If Fill fails, the "ProductOrderDT" table is never created, so the
+                            // catch below passes the error on to the caller.
                             da.Fill(ds, "ProductOrderDT");
                         }
 
@@ -63,6 +63,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -70,8 +71,9 @@ namespace DBToolsPlus.MODEL.DA
             {
                
                 int ProductOrderId = Convert.ToInt32(ds.Tables["ProductOrderDT"].Rows[i]["ProductOrderId"]);
-                // SUM over items whose TotalPrice is all NULL yields NULL, and Convert.ToDecimal
-                // throws on DBNull.
+                // SUM over items whose TotalPrice is all NULL yields NULL: that order keeps its total.
+                if (ds.Tables["ProductOrderDT"].Rows[i]["SumTotalPrice"] == DBNull.Value)
+                    continue;
                 decimal SumTotalPrice= Convert.ToDecimal(ds.Tables["ProductOrderDT"].Rows[i]["SumTotalPrice"]);
                
                 // Each order is updated on its own connection with no transaction. An error is
@@ -138,6 +140,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -145,6 +148,8 @@ namespace DBToolsPlus.MODEL.DA
             {
 
                 int ProductOrderId = Convert.ToInt32(ds.Tables["ProductOrderDT"].Rows[i]["ProductOrderId"]);
+                if (ds.Tables["ProductOrderDT"].Rows[i]["SumTotalProduct"] == DBNull.Value)
+                    continue;
                 decimal SumTotalProduct = Convert.ToDecimal(ds.Tables["ProductOrderDT"].Rows[i]["SumTotalProduct"]);
 
                 using (SqlConnection Con = new SqlConnection(_ConSTR))
