@@ -57,12 +57,13 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
                 }
             }
-            // If the select failed, the table was never added and this line throws; each update
+            // If the select failed, the error has been passed on to the caller; each update
             // below opens its own connection and commits alone, so a failure midway leaves earlier
             // invoices already updated.
             for (int i = 0; i < tblSpeedInvoice.Tables["SpeedInvoice"].Rows.Count; i++)
@@ -142,6 +143,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
@@ -222,6 +224,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
