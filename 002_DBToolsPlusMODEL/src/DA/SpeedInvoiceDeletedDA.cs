@@ -55,13 +55,13 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
                 }
             }
-            // Throws if the select failed, because the named table only exists after a successful
-            // Fill.
+            // The named table only exists after a successful Fill.
             for (int i = 0; i < tblSpeedInvoiceDeleted.Tables["SpeedInvoiceDeleted"].Rows.Count; i++)
             {
                 // The id is converted to Int64, so the parameter is sent as bigint.
@@ -140,6 +140,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
@@ -219,6 +220,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
