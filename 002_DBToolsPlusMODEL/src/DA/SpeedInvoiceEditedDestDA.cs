@@ -54,12 +54,13 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
                 }
             }
-            // Throws when the select failed, since no table named SpeedInvoiceEditedDest was added
+            // Reached only when the select succeeded and added the SpeedInvoiceEditedDest table
             // to the DataSet.
             for (int i = 0; i < tblSpeedInvoiceEditedDest.Tables["SpeedInvoiceEditedDest"].Rows.Count; i++)
             {
@@ -140,6 +141,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
@@ -220,6 +222,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception EX)
                     {
                         XtraMessageBox.Show(EX.Message);
+                        throw;
                     }
                     #endregion
 
