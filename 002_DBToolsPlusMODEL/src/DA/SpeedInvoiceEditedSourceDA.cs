@@ -54,9 +54,10 @@ namespace DBToolsPlus.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-                        // On a read failure the message is shown and the method carries on with an
-                        // empty table, so the loop below runs zero times.
+                        // On a read failure the message is shown and the error is passed on to the
+                        // caller without updating any invoice.
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -130,7 +131,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
-                        
+                        throw;
                     }
                 }
             }
@@ -199,7 +200,7 @@ namespace DBToolsPlus.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
-                        
+                        throw;
                     }
                 }
             }
