@@ -208,10 +208,13 @@ namespace DevExpress.SyvoRia.Export.Xls {
 			// unset.
 			if (!bodyProperties.Inset.IsDefault)
 				SetupInset(bodyProperties, vmlTextBox);
-			// Direction and font come only from the first paragraph and its first run; formatting
-			// of later runs is not written.
+			// Direction comes from the first paragraph, font from the first run of the first paragraph
+			// that has runs; formatting of later runs is not written.
 			DrawingTextParagraphProperties paraProperties = textProperties.Paragraphs.First.ParagraphProperties;
-			DrawingTextCharacterProperties runProperties = textProperties.Paragraphs.First.Runs.First.RunProperties;
+			DrawingTextCharacterProperties runProperties = null;
+			foreach (DrawingTextParagraph paragraph in textProperties.Paragraphs)
+				if (runProperties == null && paragraph.Runs.First != null)
+					runProperties = paragraph.Runs.First.RunProperties;
 			SetupTextDirection(paraProperties, vmlTextBox);
 			SetupFontProperties(runProperties, vmlTextBox);
 		}
