@@ -110,6 +110,18 @@ namespace Fragments.Tests
             Assert.Equal("Hithere now\r\nnext", box.Text);
         }
 
+        [Fact]
+        public void VmlTextBox_BreaksOnlyWhereTheHtmlHasABreak()
+        {
+            Worksheet sheet = Sheet(out DocumentModel workbook);
+            var importer = new SpreadsheetMLBaseImporter(workbook);
+            var box = new VmlTextBox();
+            const string xml = "<div><font face='Tahoma'>one<br/>two <b>three</b> four</font></div>";
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+                importer.Import(reader, new Root(importer, box));
+            Assert.Equal("one\r\ntwothreefour", box.Text);
+        }
+
         class Root : DevExpress.Office.Destination
         {
             readonly SpreadsheetMLBaseImporter importer;

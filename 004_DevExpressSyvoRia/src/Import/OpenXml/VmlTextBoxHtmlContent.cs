@@ -87,10 +87,11 @@ namespace DevExpress.SyvoRia.Import.OpenXml {
 		}
 		public override bool ProcessText(XmlReader reader) {
 			string value = reader.Value;
-			// newParagraph is never cleared, so after the first br every later text chunk starts
-			// with CRLF.
-			if(newParagraph)
+			// newParagraph is set by a br and cleared once the next text chunk starts with CRLF.
+			if(newParagraph) {
 				textBox.Text += "\r\n";
+				newParagraph = false;
+			}
 			textBox.Text += NormalizeText(value);
 			return true;
 		}
