@@ -52,6 +52,17 @@ namespace Fragments.Tests
         }
 
         [Fact]
+        public void ProtectionValidator_PassesAUnionOfUnlockedRanges()
+        {
+            Worksheet sheet = Sheet(out _);
+            sheet.IsProtected = true;
+            sheet.Columns.Add(0, 3).ActualProtection.Locked = false;
+            var a1 = new CellRange(sheet, new CellPosition(0, 0), new CellPosition(0, 0));
+            var c1 = new CellRange(sheet, new CellPosition(2, 0), new CellPosition(2, 0));
+            Assert.True(new CellRangeProtectionValidator().Validate(new CellUnion(sheet, new CellRangeBase[] { a1, c1 })));
+        }
+
+        [Fact]
         public void RowFormats_SplitARowIntoCellAndRowFormatRuns()
         {
             Worksheet sheet = Sheet(out _);

@@ -22,6 +22,7 @@ namespace DevExpress.SyvoRia.Model {
 					if (HasLockedItems(sheet, cellRange))
 						return true;
 				}
+				return false;
 			}
 			return HasLockedItemsCore(sheet, (CellRange)range);
 		}
