@@ -247,14 +247,17 @@ namespace DevExpress.SyvoRia.Model.CopyOperation {
 		ParsedExpression CreateParsedThingRefErrExpression() {
 			return new ParsedExpression() { new ParsedThingRefErr() };
 		}
+		static bool IsWorkbookScoped(DefinedNameBase definedName) {
+			return definedName != null && definedName.ScopedSheetId < 0;
+		}
 		public void ProcessParsedThingNameXWithExternalSheetDefinition(ParsedThingNameX thing) {	 
 			SheetDefinition sheetDefinition = Args.SourceDataContext.GetSheetDefinition(thing.SheetDefinitionIndex);
 			string sheetName = sheetDefinition.SheetNameStart;
 			bool isExternalReference = sheetDefinition.IsExternalReference;
 			// Global when the reference names no sheet or the name it finds is workbook-scoped;
-			// the lookup result is not checked for null.
+			// a name that is not found counts as sheet-scoped.
 			bool isGlobalScopedSheetDefinitionReferePockerWorkbook = !isExternalReference && 
-				(String.IsNullOrEmpty(sheetName) || Args.SourceDataContext.GetDefinedName(thing.DefinedName, sheetDefinition).ScopedSheetId < 0);
+				(String.IsNullOrEmpty(sheetName) || IsWorkbookScoped(Args.SourceDataContext.GetDefinedName(thing.DefinedName, sheetDefinition)));
 			bool isSourceWorksheetReferencePockerWorkbook = !isExternalReference && !isGlobalScopedSheetDefinitionReferePockerWorkbook && 
 				String.Equals(sheetName, this.Args.SourceWorksheet.Name, StringComparison.OrdinalIgnoreCase);
 			bool worksheetIsSelectedInInterOp = !isExternalReference && !isGlobalScopedSheetDefinitionReferePockerWorkbook && !Args.IsSheetWillBeExternalSheet(sheetName);
@@ -290,10 +293,9 @@ namespace DevExpress.SyvoRia.Model.CopyOperation {
 			}
 			sheet = workbook.GetSheetByName(sheetname);
 			definedName = GetSourceDefinedName(Args.SourceDataContext, name, workbook, sheet);
+			// Read before the pushes; a name that is not found counts as sheet-scoped.
+			bool isGlobalScoped = String.IsNullOrEmpty(sourceSheetDefinition.SheetNameStart) || IsWorkbookScoped(definedName);
 			try { 
-				// Read before the pushes, so a null definedName throws here with nothing pushed,
-				// and the finally then pops unpushed contexts.
-				bool isGlobalScoped = String.IsNullOrEmpty(sourceSheetDefinition.SheetNameStart) || definedName.ScopedSheetId < 0;
 				Args.SourceDataContext.PushCurrentWorksheet(sheet);
 				Args.SourceDataContext.PushCurrentWorkbook(workbook);
 				SheetDefinition targetSheetDefinition = TargetWorksheet.Workbook.SheetDefinitions[targetSheetDefinitionIndex];
