@@ -13,9 +13,10 @@ namespace DevExpress.SyvoRia.Model.CopyOperation {
 			string oldName = thing.TableName;
 			if (tableNameTranslation.TryGetNewTableName(thing.TableName, out newName)) {
 				thing.TableName = newName;
-				// FormulaChanged is set from this table alone, so a later table whose name maps to
-				// itself in any case resets it to false.
-				FormulaChanged = !String.Equals(oldName, newName, StringComparison.OrdinalIgnoreCase);
+				// FormulaChanged is only ever set to true here, so a later table whose name maps to
+				// itself in any case leaves it as it was.
+				if (!String.Equals(oldName, newName, StringComparison.OrdinalIgnoreCase))
+					FormulaChanged = true;
 			}
 			base.Visit(thing);
 		}
