@@ -26,7 +26,7 @@ namespace DevExpress.SyvoRia.Model {
 			return (obj is FloatingObjectCommonInfo);
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return 0;
 		}
 	}
 	#endregion
