@@ -600,14 +600,13 @@ namespace DevExpress.SyvoRia.Model.NumberFormatting {
 		}
 		void ConvertAMPM(StringBuilder builder, int i, char? c, ref int first) {
 			// first == i - 1 means the run was exactly one 't'; the pending char c is re-appended
-			// after it.
-			if (first == i - 1) {
+			// after the converted run.
+			if (first == i - 1)
 				builder.Append('t');
-				if (c != null)
-					builder.Append(c.Value);
-			}
 			else
 				builder.Append("AM/PM");
+			if (c != null)
+				builder.Append(c.Value);
 			first = -1;
 		}
 		/// <summary>
