@@ -105,6 +105,20 @@ namespace Fragments.Tests
         }
 
         [Fact]
+        public void Functions_IfNaTakesTheFallbackPastASmallerFirstArray()
+        {
+            var context = new WorkbookDataContext(new DocumentModel());
+            VariantArray first = VariantArray.Create(2, 1);
+            first.SetValue(0, 0, 1d);
+            first.SetValue(0, 1, 2d);
+            VariantArray fallback = VariantArray.Create(3, 1);
+            for (int i = 0; i < 3; i++)
+                fallback.SetValue(0, i, 7d + i);
+            IVariantArray result = new FunctionIfNA().Evaluate(new[] { VariantValue.FromArray(first), VariantValue.FromArray(fallback) }, context).ArrayValue;
+            Assert.Equal(new[] { (VariantValue)1d, (VariantValue)2d, (VariantValue)9d }, new[] { result.GetValue(0, 0), result.GetValue(0, 1), result.GetValue(0, 2) });
+        }
+
+        [Fact]
         public void VmlTextBox_ReadsTextAndFontFromHtmlContent()
         {
             Worksheet sheet = Sheet(out DocumentModel workbook);

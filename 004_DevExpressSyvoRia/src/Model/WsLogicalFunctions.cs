@@ -34,7 +34,7 @@ namespace DevExpress.SyvoRia.Model {
 			VariantArray result = VariantArray.Create(width, height);
 			for (int j = 0; j < height; j++)
 				for (int i = 0; i < width; i++) {
-					VariantValue value = array.GetValue(j, i);
+					VariantValue value = (j < array.Height && i < array.Width) ? array.GetValue(j, i) : VariantValue.ErrorValueNotAvailable;
 					// Element-wise: only #N/A elements take the fallback, read at the same row and
 					// column.
 					if (value != VariantValue.ErrorValueNotAvailable)
