@@ -239,9 +239,9 @@ namespace DevExpress.SyvoRia.Printing {
 			if (layoutCell.IsMergedCell)
 				return;
 			fillExporter.DrawItemBackground(layoutCell, cellBounds, tile, layoutPosition);
-			// The center is half the width, so it is measured from the cell's own left edge, not
-			// in page coordinates.
-			ExportItemContent(borderExporter, paneInfo, layoutCell, cellPosition, cellBounds, cellBounds.Width / 2);
+			// The center is the cell's left edge plus half its width, in page coordinates like the
+			// text bounds.
+			ExportItemContent(borderExporter, paneInfo, layoutCell, cellPosition, cellBounds, cellBounds.X + cellBounds.Width / 2);
 		}
 		void ExportRange(BorderExporter borderExporter, FillExporter fillExporter, LayoutTileRange layoutTileRange, CellRange cellRange, CellPosition cellPosition, Rectangle cellBounds, PaneInfo paneInfo) {
 			fillExporter.DrawItemBackground(layoutTileRange, cellBounds, null, DevExpress.SyvoRia.TileLayout.LayoutPosition.Empty);
