@@ -94,8 +94,8 @@ namespace DevExpress.XtraDiagram {
             return new ContainerDecorator();
         }
         protected virtual bool ShouldSerializeContentBackground() {
-            // Uses the resolved appearance, so an inherited content background is also serialized.
-            return GetActualAppearance().ContentBackground != Color.Empty;
+            // Uses the local appearance, so only an explicitly set content background is serialized.
+            return Appearance.ContentBackground != Color.Empty;
         }
         protected virtual void ResetContentBackground() {
             Appearance.ContentBackground = Color.Empty;
