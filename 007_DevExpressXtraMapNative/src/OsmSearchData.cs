@@ -13,8 +13,8 @@ namespace DevExpress.XtraMap.Native {
         public event SearchCompletedEventHandler SearchCompleted;
         protected override RequestResultBase CreateResult(XmlProvidedEventArgs e) {
             OsmSearchServiceInfo searchServiceInfo = new OsmSearchServiceInfo(e.Xml);
-            // The user state is read as the search keyword; Search below passes null, so the
-            // keyword can be null here.
+            // The user state is read as the search keyword; Search below passes the keyword
+            // as the user state.
             string keyword = (string)e.UserState;
             SearchRequestResult searchRequestResult = new SearchRequestResult(OsmServiceUtils.CreateInfoLocations(searchServiceInfo.Locations).ToList(), keyword);
             // Kept so that Addresses reflects the most recent parsed reply; it stays null until
@@ -44,7 +44,7 @@ namespace DevExpress.XtraMap.Native {
             // The limit and the bounding box are passed through unchanged; a null box is turned
             // into a null core box by the factory.
             RestClient = RestClientFactory.CreateOsmSearchRestClient(keyword, cultureCode,countryCodes, boundingBox, limit);
-            RestClient.BeginRequest(null);
+            RestClient.BeginRequest(keyword);
         }
     }
 }
