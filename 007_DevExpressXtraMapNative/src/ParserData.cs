@@ -61,7 +61,7 @@ namespace DevExpress.XtraMap.Native {
         }
         protected override void FillItems(List<SQLGeometryItemCore> items) {
             try {
-                SqlConnection connection = new SqlConnection(Adapter.ConnectionString);
+                using(SqlConnection connection = new SqlConnection(Adapter.ConnectionString)) {
                 connection.Open();
                 using(SqlCommand command = CreateCommand(connection, Adapter.SqlText)) {
                     try {
@@ -86,10 +86,11 @@ namespace DevExpress.XtraMap.Native {
                     }
                 }
                 connection.Close();
+                }
             }
             catch(Exception exception) {
                 // Any failure, including an open error, is reported instead of thrown; if an
-                // exception occurs, the Close call above is skipped.
+                // exception occurs, the connection is still disposed.
                 Adapter.ReportError(exception);
             }
         }
