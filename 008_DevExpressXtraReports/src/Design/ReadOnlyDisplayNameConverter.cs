@@ -9,7 +9,7 @@ namespace DevExpress.XtraReports.Design {
     /// </summary>
     class ReadOnlyDisplayNameConverter : ExpandableObjectConverter {
         public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) {
-            return true;
+            return destinationType == typeof(string);
         }
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
             var sourceType = value.GetType();
