@@ -47,9 +47,9 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo {
 			DestroyCache();
 		}
 		public void Clear(TKey key) { 
-			// Disposes the value but leaves its key, so a later lookup returns the disposed
+			// Disposes the value and drops its key, so a later lookup makes a new
 			// object.
-			if(Cache.ContainsKey(key)) DestroyValue(Cache[key]);
+			if(Cache.ContainsKey(key)) { DestroyValue(Cache[key]); Cache.Remove(key); }
 		}
 		protected virtual void DestroyCache() {
 			foreach(TValue value in cache.Values) {
