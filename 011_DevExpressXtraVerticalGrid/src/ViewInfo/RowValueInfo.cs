@@ -150,10 +150,10 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo {
 		void IRowCellInfo.SetRowCellIndex(int cellIndex) { SetRowCellIndex(cellIndex); }
 		void IRowCellInfo.SetToolTip(string toolTip) { SetToolTip(toolTip); }
 		/// <summary>
-		/// Only resets the editor's cached data and expects an editor to have been set.
+		/// Only resets the editor's cached data when an editor has been set.
 		/// </summary>
 		public void Dispose() {
-			EditorViewInfo.ResetCachedData();
+			if(EditorViewInfo != null) EditorViewInfo.ResetCachedData();
 		}
 		void  IRowCellInfo.SetAppearance(AppearanceObject appearance) {
 			base.SetAppearance(appearance);
