@@ -43,6 +43,20 @@ namespace Fragments.Tests
         }
 
         [Fact]
+        public void PropertyGridHelper_EditsReadOnlyLikeItDrawsIt()
+        {
+            var grid = new PropertyGridControl();
+            var helper = new PGridViewInfoHelper(grid);
+            var row = grid.AddRow(new PGridCustomEditorRow());
+            row.Properties.RenderReadOnly = true;
+            var cell = new RowValueInfo(null) { Properties = row.Properties };
+            Assert.True(helper.IsReadOnly(cell, grid));
+            cell.SetEditorViewInfo(new BaseEditViewInfo(grid.GetRowEdit(row.Properties, 0)));
+            Assert.Equal(helper.DrawReadOnly(cell), helper.IsReadOnly(cell, grid));
+            Assert.True(helper.IsReadOnly(cell, grid));
+        }
+
+        [Fact]
         public void EditorChoice_ColorFallbackContainerValueAndPersianCalendar()
         {
             var grid = new PropertyGridControl();

@@ -37,9 +37,10 @@ namespace DevExpress.XtraVerticalGrid.ViewInfo {
 		public override bool IsReadOnly(RowValueInfo cell, VGridControlBase grid) {
 			if(grid == null || cell == null || cell.Properties == null) return true;
 			if(cell.Properties.ReadOnly != null) return cell.Properties.ReadOnly.Value;
-			// Needs an editor item here; unlike DrawReadOnly it never falls back to
+			// Follows the same order as DrawReadOnly, falling back to
 			// RenderReadOnly.
-			return cell.Item.ReadOnly;
+			if(cell.Item != null && !Grid.IsDefault(cell.Item)) return cell.Item.ReadOnly;
+			return cell.Properties.RenderReadOnly;
 		}
 		public override bool DrawHeaderReadOnly(RowProperties properties, int recordIndex, VGridControlBase grid) {
 			if(grid == null || properties == null) return true;
