@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -92,6 +93,19 @@ namespace CentralSync.Tests
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
             Assert.Equal(2, Scalar(Central, "select count(*) from InvoiceOfBranchOffline"));
             Assert.Equal(false, Scalar(Branches[0], "select GetFromMarkaz from Invoice where InvoiceId = 2"));
+        }
+
+        // an item's real stock takes off the open quick sales (StatusId 1) only: 50 less an open 2, not less a closed 3
+        [Fact]
+        public async Task TheItemsRealStockTakesOffOnlyTheOpenQuickSales()
+        {
+            Make(Branches[0], "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql");
+            Sale(Branches[0], 1000);
+            Database.Run(ConStr(Branches[0]), "insert into SpeedInvoice (StatusId, CustomerId, UserId) values (1, 1, 1), (2, 1, 1)\n" +
+                "insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, Few, FewInUOM) values (1, 1, 1, 2, 1), (2, 1, 1, 3, 1)");
+            var items = await new BranchSyncService(ConStr(Branches[0]), "100948", "شعبه تنکابن").LoadInvoiceItemsAsync(new List<int> { 1 }, CancellationToken.None);
+            DataRow item = items.Select("ProductCode = '1001'").Single();
+            Assert.Equal(new[] { 48m, 2m }, new[] { Convert.ToDecimal(item["RealExist"]), Convert.ToDecimal(item["SumFewInSpeedInvoiceItem"]) });
         }
 
         // the window's branch status column follows the run (issue 42): a StartSync cancelled as it starts leaves each

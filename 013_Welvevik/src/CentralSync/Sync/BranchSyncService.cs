@@ -147,8 +147,8 @@ FROM            dbo.Invoice INNER JOIN
       SELECT p.AnbarId,p.ProductId,p.Exist,
       p.Exist-ISNULL(SUM(fr.Few*fr.FewInUOM),0) AS RealExist,ISNULL(SUM(fr.Few*fr.FewInUOM),0) AS SumFewInSpeedInvoiceItem
       from dbo.Product_Anbar p left join 
-           SpeedInvoiceItem fr on fr.AnbarId=p.AnbarId And fr.ProductId=p.ProductId LEFT join
-          SpeedInvoice s on s.SpeedInvoiceId=fr.SpeedInvoiceId and s.StatusId=1
+           (SpeedInvoiceItem fr INNER join
+          SpeedInvoice s on s.SpeedInvoiceId=fr.SpeedInvoiceId and s.StatusId=1) on fr.AnbarId=p.AnbarId And fr.ProductId=p.ProductId
           group by p.AnbarId,p.ProductId,p.Exist)
 SELECT  dbo.InvoiceItem.InvoiceItemId, @BranchSerial AS BranchSerial, dbo.Invoice.InvoiceId, dbo.Anbar.AnbarName, dbo.Product.ProductSubGroupId, dbo.InvoiceItem.ProductCode, dbo.Product.ProductFanniCode, 
                          dbo.Product.ProductName, dbo.InvoiceItem.Few, dbo.InvoiceItem.BaseUOMId, dbo.InvoiceItem.UOMId,dbo.InvoiceItem.FewInUOM, dbo.InvoiceItem.Price, 
@@ -308,8 +308,8 @@ FROM            dbo.OldspeedInvoice INNER JOIN
       SELECT p.AnbarId,p.ProductId,p.Exist,
       p.Exist-ISNULL(SUM(fr.Few*fr.FewInUOM),0) AS RealExist,ISNULL(SUM(fr.Few*fr.FewInUOM),0) AS SumFewInSpeedInvoiceItem
       from dbo.Product_Anbar p left join 
-           SpeedInvoiceItem fr on fr.AnbarId=p.AnbarId And fr.ProductId=p.ProductId LEFT join
-          SpeedInvoice s on s.SpeedInvoiceId=fr.SpeedInvoiceId and s.StatusId=1
+           (SpeedInvoiceItem fr INNER join
+          SpeedInvoice s on s.SpeedInvoiceId=fr.SpeedInvoiceId and s.StatusId=1) on fr.AnbarId=p.AnbarId And fr.ProductId=p.ProductId
           group by p.AnbarId,p.ProductId,p.Exist)
 SELECT  dbo.OldspeedInvoiceItem.OldspeedInvoiceItemId, @BranchSerial AS BranchSerial, dbo.OldspeedInvoice.OldspeedInvoiceId, dbo.Anbar.AnbarName, dbo.Product.ProductSubGroupId, dbo.OldspeedInvoiceItem.ProductCode, dbo.Product.ProductFanniCode, 
                          dbo.Product.ProductName, dbo.OldspeedInvoiceItem.Few, dbo.OldspeedInvoiceItem.BaseUOMId, dbo.OldspeedInvoiceItem.UOMId,dbo.OldspeedInvoiceItem.FewInUOM, dbo.OldspeedInvoiceItem.Price, 
