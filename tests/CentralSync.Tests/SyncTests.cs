@@ -108,6 +108,19 @@ namespace CentralSync.Tests
             Assert.Equal(new[] { 48m, 2m }, new[] { Convert.ToDecimal(item["RealExist"]), Convert.ToDecimal(item["SumFewInSpeedInvoiceItem"]) });
         }
 
+        // an archived quick sale's two lines copied straight into the central staging table (one chunk of ids)
+        [Fact]
+        public async Task AnArchivedQuickSalesItemsAreCopiedToTheCentralStaging()
+        {
+            Make(Central, "CentralVelmeRiaDB/02_tables.sql");
+            Make(Branches[0], "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql");
+            Sale(Branches[0], 1000);
+            Database.Run(ConStr(Branches[0]), "insert into OldSpeedInvoice (StatusId, CustomerId, UserId) values (2, 1, 1)\n" +
+                "insert into OldSpeedInvoiceItem (OldSpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId) values (1, 1, 1, N'1001', 1, 1), (1, 1, 2, N'1002', 1, 1)");
+            await new CentralSyncService(ConStr(Central)).CopyOldSpeedInvoiceItemToStaging(ConStr(Branches[0]), ConStr(Central), new List<long> { 1 }, "100948", CancellationToken.None);
+            Assert.Equal(2, Scalar(Central, "select count(*) from Temp_OldSpeedInvoiceItem_Staging where BranchSerial = N'100948'"));
+        }
+
         // the window's branch status column follows the run (issue 42): a StartSync cancelled as it starts leaves each
         // of the window's branches queued, touching none of their databases
         [Fact]

@@ -300,6 +300,7 @@ namespace Welvevik.CentralSync.Sync
                             tx.Rollback();
                         }
                         catch (Exception) { throw new Exception(ex.Message); }
+                        throw;
                     }
                 }
             }
@@ -527,8 +528,15 @@ namespace Welvevik.CentralSync.Sync
                         // reads the result without buffering it whole.
                         using (var reader = await cmd.ExecuteReaderAsync(System.Data.CommandBehavior.SequentialAccess, ct))
                         {
-                            // An empty result ends the whole method, not just the current chunk.
-                            if (!reader.HasRows) return;
+                            // An empty result ends the current chunk. Moves to the next 5000 ids of
+                            // the input list and restarts the cursor.
+                            if (!reader.HasRows)
+                            {
+                                skip += 5000;
+                                lastId = 0;
+                                hasMore = skip < oldspeedInvoiceIds.Count;
+                                continue;
+                            }
                             //use SqlBulkCopy with DbDataReader support
                             using (var bulkCopy = new SqlBulkCopy(destConn, SqlBulkCopyOptions.KeepIdentity, null))
                             {
@@ -539,15 +547,18 @@ namespace Welvevik.CentralSync.Sync
                                 // Temp_OldSpeedInvoiceItem_Staging, because no mappings are set.
                                 await bulkCopy.WriteToServerAsync(reader);
                             }
-                            // The reader is closed before GetLastIdAsync because sourceConn can
+                            // The reader is closed before the next query because sourceConn can
                             // run only one open reader at a time unless MARS is enabled.
                             if (!reader.IsClosed)
                                 reader.Close();
-                            lastId = await GetLastIdAsync(sourceConn,lastId,5000);
+                            using (var lastCmd = new SqlCommand($"SELECT MAX(t.OldspeedInvoiceItemId) FROM ({sql}) t", sourceConn))
+                            {
+                                lastCmd.Parameters.AddWithValue("@BranchSerial", branchSerial ?? string.Empty);
+                                var lastObj = await lastCmd.ExecuteScalarAsync(ct);
+                                lastId = (lastObj == null || lastObj == DBNull.Value) ? lastId : Convert.ToInt64(lastObj);
+                            }
                         }
                     }
-                    // Moves to the next 5000 ids of the input list.
-                    skip += 5000;
                 }
             }
         }
