@@ -24,7 +24,7 @@ namespace Welvevik.CentralSync.Sync
             FilePath = filePath;
 
             var dir = Path.GetDirectoryName(filePath);
-            if (!Directory.Exists(dir))
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                 Directory.CreateDirectory(dir);
 
             // Append keeps earlier runs, and FileShare.Read lets other programs read the file
@@ -68,7 +68,6 @@ namespace Welvevik.CentralSync.Sync
                 try
                 {
                     Log($"--- Log closed at {DateTime.Now:yyyy-MM-dd HH:mm:ss} ---");
-                    _writer?.WriteLine($"--- Log closed at {DateTime.Now:yyyy-MM-dd HH:mm:ss} ---");
                     _writer?.Flush();
                     _writer?.Close();
                     _writer?.Dispose();
