@@ -58,7 +58,7 @@ namespace Welvevik.FarazSmsPackage
             {
                 op = "webservice",
                 from = _senderNumber,
-                to = new { model.Recipients },
+                to = model.Recipients,
                 message = model.Message
             };
 
