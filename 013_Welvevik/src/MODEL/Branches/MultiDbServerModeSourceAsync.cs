@@ -53,9 +53,18 @@ namespace Welvevik.MODEL.Branches
                 // Once enough rows are gathered, later databases are not opened.
                 if (remaining <= 0) break;
 
+                int dbCount = 0;
                 using (var conn = new SqlConnection(connection))
                 {
                     await conn.OpenAsync();
+
+                    if (skipped > 0)
+                    {
+                        using (var countCmd = new SqlCommand("select count(*) from (" + _baseQuery + ") as T ", conn))
+                        {
+                            dbCount = (int)await countCmd.ExecuteScalarAsync();
+                        }
+                    }
 
                     // Rows are numbered by Id, so the base query must return an Id column.
                     string query=  "With OrderedRows AS (select *, ROW_NUMBER() over (order by Id) AS RN From (" + _baseQuery + ") AS Base)  Select * from OrderedRows where RN>@Skip AND RN<=@Skip + @Take Order By RN ";
@@ -84,10 +93,10 @@ namespace Welvevik.MODEL.Branches
 
                 }
 
-                // The skip and take for the next database are worked out from what has been
-                // collected so far. Example: start 10, count 5, first database yields 5 rows: skip
-                // becomes 5 and remaining 0.
-                skipped = Math.Max(0, skipped - allRows.Count);
+                // The skip for the next database is reduced by this database's row count, and the
+                // take by what has been collected so far. Example: start 10, count 5, first database
+                // yields 5 rows: skip becomes 0 and remaining 0.
+                skipped = Math.Max(0, skipped - dbCount);
                 remaining = rowCount - allRows.Count;
             }
             return allRows;
