@@ -118,14 +118,14 @@ namespace Welvevik.MODEL.Branches
                     {
                         // Runs on success, cancel and error alike, so the count always reaches the
                         // total and the slot is always given back.
-                        Interlocked.Increment(ref completedBranches);
-                        ProgressChanged?.Invoke(completedBranches, totalBranches);
+                        int done = Interlocked.Increment(ref completedBranches);
+                        ProgressChanged?.Invoke(done, totalBranches);
                         // Releasing here lets the loop start the next branch.
                         _semaphore.Release();
 
                     }
 
-                }, token);
+                }, CancellationToken.None);
                 tasks.Add(task);
             }
             // "All branches synced" is reported even if some branches logged errors.
