@@ -96,6 +96,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                Adjustment_Data = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
             }
 
