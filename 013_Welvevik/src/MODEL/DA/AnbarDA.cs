@@ -78,6 +78,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                Anbar_Data = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
@@ -141,8 +142,12 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection connection = new SqlConnection(_ConSTR))
                 {
-                    var sqlCommand = "update Anbar set AnbarName=@AnbarName,AnbarAddress=@AnbarAddress,Description=@Description where AnbarId=@AnbarId";
-                    connection.Execute(sqlCommand, new { AnbarId = AnbarData.AnbarId, AnbarName = AnbarData.AnbarName, AnbarAddress = AnbarData.AnbarAddress, Description = AnbarData.Description });
+                    var sqlCommand = "update Anbar set AnbarName=@AnbarName,AnbarAddress=@AnbarAddress,Description=@Description where AnbarId=@AnbarId and myTimeStamp=@MyTimeStamp";
+                    int rows = connection.Execute(sqlCommand, new { AnbarId = AnbarData.AnbarId, AnbarName = AnbarData.AnbarName, AnbarAddress = AnbarData.AnbarAddress, Description = AnbarData.Description, MyTimeStamp = AnbarData.MyTimeStamp });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
