@@ -122,6 +122,11 @@ WHERE        (AnbarGardaniId = @AnbarGardaniId)";
 
 
 
+                if (TheAnbarGardani == null)
+                {
+                    return TheAnbarGardani;
+                }
+
                 TheAnbarGardani.TheAnbarGardaniItem = anbarGardaniItemDA.FillAnbarGardaniListByDapper(anbarGardaniId);
                 // the count's form and its save to a file read the items as grid rows, with the stock and count saved
                 TheAnbarGardani.TheAnbargardaniItemGridByDapper = TheAnbarGardani.TheAnbarGardaniItem.Select(i =>
@@ -719,7 +724,10 @@ FROM            dbo.AnbarGardani INNER JOIN
 
                         using (SqlDataReader reader = cmd.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return 0;
+                            }
 
                             int OrdinalPersonId = reader.GetOrdinal("AnbarGardaniId");
 
@@ -732,9 +740,10 @@ FROM            dbo.AnbarGardani INNER JOIN
 
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         Ret = 0;
+                        XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                 }
             }
