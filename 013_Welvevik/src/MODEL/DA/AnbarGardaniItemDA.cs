@@ -158,6 +158,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exRecord)
                     {
+                        myList.Clear();
                         XtraMessageBox.Show(exRecord.Message);
                     }
                 }
