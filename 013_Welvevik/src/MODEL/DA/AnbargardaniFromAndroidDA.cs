@@ -32,6 +32,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                theAnbargardaniFromAndroidData = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
 
