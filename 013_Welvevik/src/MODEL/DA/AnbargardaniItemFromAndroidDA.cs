@@ -47,6 +47,8 @@ namespace Welvevik.MODEL.DA
         public List<AnbargardaniItemFromAndroidDATA> GetByListId(List<int> AnbargardaniFromAndroidIdList)
         {
             List<AnbargardaniItemFromAndroidDATA> theAnbargardaniItemFromAndroidList = new List<AnbargardaniItemFromAndroidDATA>();
+            if (AnbargardaniFromAndroidIdList.Count == 0)
+                return theAnbargardaniItemFromAndroidList;
             var myIdList = "(";
             for (int i = 0; i < AnbargardaniFromAndroidIdList.Count; i++)
             {
