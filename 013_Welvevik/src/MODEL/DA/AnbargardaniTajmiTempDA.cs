@@ -21,7 +21,7 @@ namespace Welvevik.MODEL.DA
             _ConSTR = SplashForm.ConStr;
         }
 
-        public void Insert(IList<AnbargardaniTajmiTempDATA> myList)
+        public bool Insert(IList<AnbargardaniTajmiTempDATA> myList)
         {
             using (SqlConnection connection = new SqlConnection(_ConSTR))
             {
@@ -42,7 +42,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        return;
+                        return false;
                     }
                 }
             }
@@ -81,11 +81,14 @@ namespace Welvevik.MODEL.DA
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            Delete(myList[i].PcName);
+                            return false;
                         }
                     }
                 }
             }
 
+            return true;
         }
 
         public IList<AnbargardaniTajmiTempDATA> SumAllSimilarByProductId(string PcName)

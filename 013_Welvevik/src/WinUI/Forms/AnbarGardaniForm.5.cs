@@ -75,7 +75,8 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
 
-                m_AnbargardaniTajmiTempDA.Insert(AnbargardaniTajmiTemp);
+                if (!m_AnbargardaniTajmiTempDA.Insert(AnbargardaniTajmiTemp))
+                    return;
 
                 IList<AnbargardaniTajmiTempDATA> MyAllAnbargardaniTajmiTemp = m_AnbargardaniTajmiTempDA.SumAllSimilarByProductId(Dns.GetHostName().Trim().ToLower());
 
