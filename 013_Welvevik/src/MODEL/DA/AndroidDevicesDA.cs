@@ -83,6 +83,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (System.Exception exp)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
 
