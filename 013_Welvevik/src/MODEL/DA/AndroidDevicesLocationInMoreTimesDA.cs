@@ -95,6 +95,7 @@ namespace Welvevik.MODEL.DA
                     catch (System.Exception exp)
                     {
                         XtraMessageBox.Show(exp.Message);
+                        throw;
                     }
 
                 }//using  cmd
