@@ -143,9 +143,9 @@ namespace Welvevik.MODEL.DA
                     return;
                 }
             }
-            // The timestamp check and the update run on separate connections without a transaction
-            // or a timestamp condition in the where clause. A write that lands between the two
-            // steps is not detected.
+            // The timestamp check and the update run on separate connections, so the where clause
+            // also matches the timestamp. A write that lands between the two steps leaves no row
+            // updated and is reported as 1.
             using (var myConnection = new SqlConnection(_ConSTR))
             {
                 using (var theCommand = new SqlCommand())
@@ -155,7 +155,7 @@ namespace Welvevik.MODEL.DA
                     // Only the permission flags change. AndroidDeviceId, TabadolKey and VasetehId
                     // keep the values they had at insert.
                     theCommand.CommandText =
-                        @"update AndroidDevicesPermision set NewInvoice=@NewInvoice,EditInvoice=@EditInvoice,DeleteInvoice=@DeleteInvoice,NewInvoiceY=@NewInvoiceY,EditInvoiceY=@EditInvoiceY,DeleteInvoiceY=@DeleteInvoiceY,NewPreInvoice=@NewPreInvoice,EditPreInvoice=@EditPreInvoice,DeletePreInvoice=@DeletePreInvoice,NewGetFromCustomer=@NewGetFromCustomer,EditGetFromCustomer=@EditGetFromCustomer,DeleteGetFromCustomer=@DeleteGetFromCustomer,ChangeSalePrice=@ChangeSalePrice,MoavvaghCustomer=@MoavvaghCustomer ,MojodiAnbar=@MojodiAnbar,PrintMandehOnPrint=@PrintMandehOnPrint,HavalehAnbar=@HavalehAnbar, ManualEshantion=@ManualEshantion  where AndroidDevicesPermisionId=@AndroidDevicesPermisionId";
+                        @"update AndroidDevicesPermision set NewInvoice=@NewInvoice,EditInvoice=@EditInvoice,DeleteInvoice=@DeleteInvoice,NewInvoiceY=@NewInvoiceY,EditInvoiceY=@EditInvoiceY,DeleteInvoiceY=@DeleteInvoiceY,NewPreInvoice=@NewPreInvoice,EditPreInvoice=@EditPreInvoice,DeletePreInvoice=@DeletePreInvoice,NewGetFromCustomer=@NewGetFromCustomer,EditGetFromCustomer=@EditGetFromCustomer,DeleteGetFromCustomer=@DeleteGetFromCustomer,ChangeSalePrice=@ChangeSalePrice,MoavvaghCustomer=@MoavvaghCustomer ,MojodiAnbar=@MojodiAnbar,PrintMandehOnPrint=@PrintMandehOnPrint,HavalehAnbar=@HavalehAnbar, ManualEshantion=@ManualEshantion  where AndroidDevicesPermisionId=@AndroidDevicesPermisionId and myTimeStamp=@MyTimeStamp";
 
                     theCommand.Parameters.Clear();
 
@@ -181,11 +181,13 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@PrintMandehOnPrint", AndroidDevicesPermisionData.PrintMandehOnPrint);
                     theCommand.Parameters.AddWithValue("@HavalehAnbar", AndroidDevicesPermisionData.HavalehAnbar);
                     theCommand.Parameters.AddWithValue("@ManualEshantion", AndroidDevicesPermisionData.ManualEshantion);
+                    theCommand.Parameters.AddWithValue("@MyTimeStamp", AndroidDevicesPermisionDataForcompare.MyTimeStamp);
                     try
                     {
                         myConnection.Open();
 
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                            NetWorkCode = 1;
                     }
                     catch (Exception ex)
                     {
