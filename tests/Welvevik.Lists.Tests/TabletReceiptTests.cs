@@ -58,5 +58,18 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(350000, db.Number("select sum(Bed) from SanadDetail where SanadId = " + sanad + " and Col_Code = '101'"));
             Assert.Equal(0, db.Number("select count(*) from AndroidGetFromCustomer where GetFromCustomerId = 71"));
         }
+
+        /// <summary> a tablet receipt's cheques listed with the name of their bank </summary>
+        [Fact]
+        public void TabletReceiptChequesAreListedWithTheirBank()
+        {
+            int customer = db.Customer("TR-3"), visitor = db.Customer("TR-4");
+            int bank = db.Number("insert into Banks (BankName) values (N'بانک تبلت') select scope_identity()");
+            db.Sql("insert into AndroidGetFromCustomer (AndroidGetFromCustomerId, GetFromCustomerId, VisitorId, GetFromCustomerDate, GetFromCustomerTime, CustomerId, StatusId, TotalLandevani, FNaghd, FCart, BankAccountIdForCart, FCheck, Discount, Comment) values (72, 72, " + visitor + ", '" + DateTime.Today.ToString("yyyy-MM-dd") + "', N'11:00', " + customer + ", 1, 90000, 0, 0, 0, 90000, 0, N'چک تبلت')");
+            db.Sql("insert into AndroidGetFromCustomerCheck (CheckNumber, Price, GetFromCustomerId, BankId) values (N'720001', 90000, 72, " + bank + ")");
+            var cheques = new Welvevik.MODEL.DA.AndroidGetFromCustomerCheckDA().FindCheckList(72);
+            Assert.Equal("720001", Assert.Single(cheques).CheckNumber);
+            Assert.Equal("بانک تبلت", cheques[0].BankName);
+        }
     }
 }

@@ -182,8 +182,9 @@ namespace Welvevik.MODEL.DA
                         {
                             while (Mydata.Read())
                             {
-                                // BankName is selected but never copied into the DTO.
+                                // BankName comes from the Banks join.
                                 var AndroidGetFromCustomerCheckData = new AndroidGetFromCustomerCheckDTO();
+                                var BankNameOrdinal = Mydata.GetOrdinal("BankName");
 
 
 
@@ -202,6 +203,8 @@ namespace Welvevik.MODEL.DA
 
                                 if (!Mydata.IsDBNull(SodoorDateOrdinal))
                                     AndroidGetFromCustomerCheckData.SodoorDate = Convert.ToDateTime(Mydata[SodoorDateOrdinal]);
+                                if (!Mydata.IsDBNull(BankNameOrdinal))
+                                    AndroidGetFromCustomerCheckData.BankName = Convert.ToString(Mydata[BankNameOrdinal]);
                                 if (!Mydata.IsDBNull(SarresidDateOrdinal))
                                     AndroidGetFromCustomerCheckData.SarresidDate = Convert.ToDateTime(Mydata[SarresidDateOrdinal]);
                                 if (!Mydata.IsDBNull(AccountNumberOrdinal))
