@@ -37,7 +37,10 @@ namespace Welvevik.MODEL.DA
                         conn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                            {
+                                return null;
+                            }
                             int AndroidGetFromCustomerId = dr.GetOrdinal("AndroidGetFromCustomerId");
                             int VisitorId = dr.GetOrdinal("VisitorId");
                             int GetFromCustomerDate = dr.GetOrdinal("GetFromCustomerDate");
@@ -114,6 +117,8 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         _AndroidGetFromCustomerDATA = null;
+                        XtraMessageBox.Show(ex.Message);
+                        return _AndroidGetFromCustomerDATA;
                     }
                 }// end of using cmd
             }// end of using conn
@@ -165,6 +170,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 _AndroidGetFromCustomerDATA = null;
+                XtraMessageBox.Show(ex.Message);
             }
             return _AndroidGetFromCustomerDATA;
         }
