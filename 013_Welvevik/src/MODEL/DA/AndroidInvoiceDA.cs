@@ -43,8 +43,9 @@ namespace Welvevik.MODEL.DA
                    _TheAndroidInvoice = conn.Query<AndroidInvoiceDATA>(Query, new { InvoiceId = Invoice_Id }).FirstOrDefault();
                }
            }
-           catch (Exception)
+           catch (Exception E)
            {
+               XtraMessageBox.Show(E.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                _TheAndroidInvoice = null;
            }
 
@@ -110,8 +111,9 @@ namespace Welvevik.MODEL.DA
                    }
                }
            }
-           catch (Exception)
+           catch (Exception E)
            {
+               XtraMessageBox.Show(E.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                _TheAndroidInvoice = null;
            }
            return _TheAndroidInvoice;
