@@ -146,6 +146,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception Exp)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
