@@ -194,12 +194,13 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "update AndroidVisitorMasirInWeek set VisitorId=@VisitorId,DayIndex=@DayIndex" +
-                    "  where AndroidVisitorMasirInWeekId=@AndroidVisitorMasirInWeekId";
+                    "  where AndroidVisitorMasirInWeekId=@AndroidVisitorMasirInWeekId and myTimeStamp=@myTimeStamp";
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@VisitorId", MyAndroidVisitorMasirInWeek.VisitorId);
                     myCommand.Parameters.AddWithValue("@DayIndex", MyAndroidVisitorMasirInWeek.DayIndex);
 
                     myCommand.Parameters.AddWithValue("@AndroidVisitorMasirInWeekId", MyAndroidVisitorMasirInWeek.AndroidVisitorMasirInWeekId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", MyAndroidVisitorMasirInWeek.MyTimeStamp);
                    
                     try
                     {
@@ -211,7 +212,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    mytrans.Rollback();
+                                    return;
+                                }
 
 
                                 ItemDA.Delete(MyAndroidVisitorMasirInWeek.AndroidVisitorMasirInWeekId, myCommand);
@@ -228,6 +234,7 @@ namespace Welvevik.MODEL.DA
 
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 mytrans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
