@@ -42,6 +42,7 @@ namespace Welvevik.MODEL.DA
                    catch (Exception ex)
                    {
                        XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                       throw;
                    }
 
                }
@@ -91,7 +92,7 @@ namespace Welvevik.MODEL.DA
                            {
 
                                mytrans.Rollback();
-                               XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                               throw;
 
                            }
                        }
@@ -100,7 +101,7 @@ namespace Welvevik.MODEL.DA
                    catch (Exception ex)
                    {
                        XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-
+                       throw;
                    }
                }
            }
