@@ -30,10 +30,11 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = "SELECT     cod1, disp1, Address, Tel   FROM         dbo.dcol3  WHERE     (cod1 LIKE '130%') ";
             m_sqlcommand.CommandText += Criteria;
 
-            m_sqlconn.Open();
-            SqlDataReader rd = m_sqlcommand.ExecuteReader();
+            SqlDataReader rd = null;
             try
             {
+                m_sqlconn.Open();
+                rd = m_sqlcommand.ExecuteReader();
                 while (rd.Read())
                 {
                     int ordinalCod1 = rd.GetOrdinal("cod1");
@@ -69,7 +70,7 @@ namespace Welvevik.MODEL.DA
             {
                 
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                rd.Close();
+                if (rd != null) rd.Close();
             }
             finally
             {
