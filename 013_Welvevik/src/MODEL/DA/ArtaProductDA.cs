@@ -34,7 +34,9 @@ namespace Welvevik.MODEL.DA
            m_sqlcommand.CommandText += Criteria;
 
            m_sqlconn.Open();
-           SqlDataReader rd = m_sqlcommand.ExecuteReader();
+           SqlDataReader rd;
+           try { rd = m_sqlcommand.ExecuteReader(); }
+           catch { m_sqlconn.Close(); throw; }
            try
            {
                while (rd.Read())
@@ -96,7 +98,9 @@ namespace Welvevik.MODEL.DA
           
 
            m_sqlconn.Open();
-           SqlDataReader rd = m_sqlcommand.ExecuteReader();
+           SqlDataReader rd;
+           try { rd = m_sqlcommand.ExecuteReader(); }
+           catch { m_sqlconn.Close(); throw; }
            try
            {
                int ordinalBarcode = rd.GetOrdinal("barcode");
