@@ -142,6 +142,30 @@ namespace Welvevik.Accounting.Tests
             Assert.Equal(name, Scalar("select SarfaslName from Sarfasl where SarfaslCode = '10200900001'"));
         }
 
+        /// <summary> issue 71: a bank account of a sub-ledger of the banks and a customer's bank account copied into another company's
+        /// database, as the voucher transfer copies them: both land there, the first with its own ledger account, not its sub-ledger </summary>
+        [Fact]
+        public void BankAccountsAreCopiedIntoAnotherCompanyWithTheirOwnLedgerAccount()
+        {
+            string target = Welvevik.Screens.Tests.Screens.Name + "_Target", targetConStr = Welvevik.Tests.Database.Server + "Initial Catalog=" + target + ";";
+            Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + target + "') IS NOT NULL DROP DATABASE [" + target + "]\nGO\nCREATE DATABASE [" + target + "]");
+            Welvevik.Tests.Database.Run(targetConStr, File.ReadAllText(Path.Combine(Welvevik.Tests.Database.FindSchema(), "02_tables.sql")));
+            db.Sql("insert into Banks (BankName) values (N'ملت') if not exists (select * from Sarfasl where SarfaslCode = '1020719') insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Description) values (N'بانکهای ملت', '1020719', '102', '0719', '', '')");
+            var da = new BankAccountsDA();
+            Func<string, int, string, BankAccountsDATA> account = (number, customer, moien) => da.GetById(da.Insert(new BankAccountsDATA
+            {
+                CustomerId = customer, Moien_Code = moien, IsActive = true, TheBankAccount_Pos = new BankAccount_PosDATA(), BankId = db.Number("select max(BankId) from Banks"), AccountNumber = number,
+                BranchName = "", BranchNumber = "", CartNumber = "", SahebHesab = "", Shaba = "", Descrition = "", PosSerial = ""
+            }));
+            var ours = account("7171", 0, "0719");
+            var customers = account("7272", db.Customer("BK-C"), null);
+            Assert.Equal(new[] { true, true }, new[] { da.Insert(targetConStr, ours, false), da.Insert(targetConStr, customers, false) });
+            Func<string, int> there = sql => { using (var con = new System.Data.SqlClient.SqlConnection(targetConStr)) using (var cmd = new System.Data.SqlClient.SqlCommand(sql, con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); } };
+            Assert.Equal(new[] { 1, 0, 2 }, new[] { there("select count(*) from Sarfasl where SarfaslCode = '1020719" + ours.Tafzili_Code + "'"), there("select count(*) from Sarfasl where SarfaslCode = '1020719'"),
+                there("select count(*) from BankAccounts where AccountNumber in ('7171', '7272')") });
+            Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + target + "]");
+        }
+
         [Fact]
         public void OpeningBalanceTypedForTheFocusedAccountIsKeptByTheList()
         {

@@ -40,7 +40,7 @@ namespace Welvevik.MODEL.DA
                                        " FROM  dbo.BankAccounts " +
                                        " WHERE     (AccountId = @AccountId)";
 
-                    a = cn.QuerySingle<int>(sqlString, new { AccountId = AccountId });
+                    a = cn.QuerySingleOrDefault<int>(sqlString, new { AccountId = AccountId });
                 }
             }
             catch (Exception ex)
@@ -66,7 +66,7 @@ namespace Welvevik.MODEL.DA
                                        " FROM  dbo.BankAccounts " +
                                        " WHERE  (Col_Code = @Col_Code) AND (Moien_Code = @Moien_Code) AND (Tafzili_Code = @Tafzili_Code) ";
 
-                    a = cn.QuerySingle<int>(sqlString, new { Col_Code = Col_Code, Moien_Code=Moien_Code, Tafzili_Code=Tafzili_Code });
+                    a = cn.QuerySingleOrDefault<int>(sqlString, new { Col_Code = Col_Code, Moien_Code=Moien_Code, Tafzili_Code=Tafzili_Code });
                 }
             }
             catch (Exception ex)
@@ -1028,7 +1028,7 @@ namespace Welvevik.MODEL.DA
             if (AccountsData.CustomerId == 0)
             {
                 SarfaslDA SarfaslDA = new SarfaslDA();
-                SarfaslDATA car2car_Sarfasl = SarfaslDA.GetSarfaslByCode(AccountsData.Col_Code + AccountsData.Moien_Code);
+                SarfaslDATA car2car_Sarfasl = SarfaslDA.GetSarfaslByCode(AccountsData.Col_Code + AccountsData.Moien_Code + AccountsData.Tafzili_Code);
 
                 SarfaslDATA DarJaryanVosool_Sarfasl = SarfaslDA.GetSarfaslByCode(AccountsData.DarJaryanVosoolCode);
                 SarfaslDATA AsnadPardakhtani_Sarfasl = SarfaslDA.GetSarfaslByCode(AccountsData.AsnadPardakhtaniCode);
@@ -1212,7 +1212,7 @@ namespace Welvevik.MODEL.DA
             AccountsData.AsnadPardakhtaniTafziliCode = "";
             AccountsData.AsnadPardakhtaniCode = "";
 
-            using (SqlConnection cn = new SqlConnection(_ConSTR))
+            using (SqlConnection cn = new SqlConnection(connectionString))
             {
                 using (SqlCommand cm = new SqlCommand())
                 {
@@ -1469,6 +1469,7 @@ namespace Welvevik.MODEL.DA
                                 catch (Exception exInner)
                                 {
                                     trn.Rollback();
+                                    Id = 0;
                                     XtraMessageBox.Show(exInner.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                 }
                             }
@@ -1580,6 +1581,8 @@ namespace Welvevik.MODEL.DA
 
             bool i = false;
             BankAccountsDATA BankAccountsData = GetById(AccountId);
+            if (BankAccountsData == null)
+                return i;
 
             if (SanadDetailDA.FindDTO("where dbo.SanadDetail.Col_Code='" + (BankAccountsData.Col_Code ?? "").Replace("'", "''") + "' AND dbo.SanadDetail.Moien_Code='" + (BankAccountsData.Moien_Code ?? "").Replace("'", "''") + "' AND dbo.SanadDetail.Tafzili_Code='" + (BankAccountsData.Tafzili_Code ?? "").Replace("'", "''") + "'").Count > 0)
             {
@@ -1948,6 +1951,7 @@ namespace Welvevik.MODEL.DA
                                             {
                                                 XtraMessageBox.Show("  این شماره حساب در این بانک تکراری است ، قبلا ثبت شده است ", "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                                 trn.Rollback();
+                                                NetWorkCode = -1;
                                             }
                                             else
                                                 trn.Commit();
