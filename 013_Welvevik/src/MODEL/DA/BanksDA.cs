@@ -34,7 +34,7 @@ namespace Welvevik.MODEL.DA
                       @" FROM  dbo.Banks  " +
                       @"WHERE     (BankId = @BankId)";
 
-                    cnt = cnn.QuerySingle<int>(sql1, param: new { BankId }, commandType: CommandType.Text);
+                    cnt = cnn.QuerySingleOrDefault<int>(sql1, param: new { BankId }, commandType: CommandType.Text);
 
 
                 }
