@@ -120,6 +120,7 @@ namespace Welvevik.MODEL.DA {
                         }
                     }catch(Exception ex) {
 						DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+						throw;
                     }
                 }
             }
