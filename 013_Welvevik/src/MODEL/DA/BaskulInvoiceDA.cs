@@ -45,7 +45,10 @@ namespace Welvevik.MODEL.DA
                         theConnection.Open();
                         using (System.Data.SqlClient.SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return null;
+                            }
                             int iBaskulInvoiceId = reader.GetOrdinal("BaskulInvoiceId");
                             int iMachinId = reader.GetOrdinal("MachinId");
                             int iDriverName = reader.GetOrdinal("DriverName");
@@ -87,7 +90,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception)
                     {
-                        theInfo = null;
+                        throw;
                     }
 
                 }
