@@ -36,7 +36,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = "SELECT     Name, Ucode, Mojodi, Rozkhar, Rozphor  FROM         dbo.kala ";
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader m_reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_reader;
+            try
+            {
+                m_reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (m_reader.Read())
