@@ -147,16 +147,15 @@ namespace Welvevik.MODEL.DA
                                     // A value of 0 removes the command timeout, so a large copy or
                                     // delete waits until it finishes.
                                     theCommand.CommandTimeout = 0;
-                                    // The SELECT returns rows only when @@ROWCOUNT is 0 at the
-                                    // moment it is evaluated. So this table is copied only in that
-                                    // state; it is meant for an archive table that has not yet
-                                    // been filled.
+                                    // The SELECT returns rows only when the archive table is still
+                                    // empty. So this table is copied only in that state; it is
+                                    // meant for an archive table that has not yet been filled.
                                     theCommand.CommandText = " INSERT INTO [" + BranchOfflineDbName + "].dbo.Branches " +
                                   "             (  BranchSerial, BranchName, BranchAddress, BranchDistanceByKM, WelvevikDbName, BranchIp, BranchPort, InstanceName, DbUserId, DbPassword, BranchTel1, BranchTel2, BranchFax, SalePercent, IsActive, CustomerId, GetBranchInvoicesOffline, GetBranchSpeedInvoicesOffline, GetBranchOldSpeedInvoicesOffline, BranchOfflineDatabaseName) " +
                                   "      SELECT    BranchSerial, BranchName, BranchAddress, BranchDistanceByKM, WelvevikDbName, BranchIp, BranchPort, InstanceName, DbUserId, DbPassword, BranchTel1, BranchTel2, BranchFax, SalePercent, IsActive, CustomerId, GetBranchInvoicesOffline, GetBranchSpeedInvoicesOffline, GetBranchOldSpeedInvoicesOffline, BranchOfflineDatabaseName " +
                                   "      FROM   [" + CurrentDbName + "].dbo.Branches " +
 
-                                  "    where @@ROWCOUNT = 0 ";
+                                  "    where NOT EXISTS (SELECT 1 FROM [" + BranchOfflineDbName + "].dbo.Branches) ";
                                     theCommand.Parameters.Clear();
                                     theCommand.ExecuteNonQuery();
                                 }
@@ -186,7 +185,7 @@ namespace Welvevik.MODEL.DA
                                   "      SELECT    UOMId, UOMName, ShenasehInTAX " +
                                   "      FROM   [" + CurrentDbName + "].dbo.UOM " +
 
-                                  "    where @@ROWCOUNT = 0 " +
+                                  "    where NOT EXISTS (SELECT 1 FROM [" + BranchOfflineDbName + "].dbo.UOM) " +
                                   "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.UOM OFF ";
                                     theCommand.Parameters.Clear();
                                     theCommand.ExecuteNonQuery();
@@ -218,7 +217,7 @@ namespace Welvevik.MODEL.DA
                                   "      SELECT    ProductMainGroupId, ProductMainGroupCode, ProductMainGroupName " +
                                   "      FROM   [" + CurrentDbName + "].dbo.ProductMainGroup " +
 
-                                  "    where @@ROWCOUNT = 0 " +
+                                  "    where NOT EXISTS (SELECT 1 FROM [" + BranchOfflineDbName + "].dbo.ProductMainGroup) " +
                                   "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.ProductMainGroup OFF ";
                                     theCommand.Parameters.Clear();
                                     theCommand.ExecuteNonQuery();
@@ -251,7 +250,7 @@ namespace Welvevik.MODEL.DA
                                   "      SELECT    ProductMainGroupId, ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName " +
                                   "      FROM   [" + CurrentDbName + "].dbo.ProductSubGroup " +
 
-                                  "    where @@ROWCOUNT = 0 " +
+                                  "    where NOT EXISTS (SELECT 1 FROM [" + BranchOfflineDbName + "].dbo.ProductSubGroup) " +
                                   "      SET IDENTITY_INSERT [" + BranchOfflineDbName + "].dbo.ProductSubGroup OFF ";
                                     theCommand.Parameters.Clear();
                                     theCommand.ExecuteNonQuery();
@@ -304,16 +303,17 @@ namespace Welvevik.MODEL.DA
                                     theCommand.Transaction = transaction;
                                     theCommand.CommandType = CommandType.Text;
                                     theCommand.CommandTimeout = 0;
-                                    // The WHERE clause matches the copy's filter exactly, so the
-                                    // rows flagged here are the rows just copied. This holds
-                                    // because the same transaction runs the copy and the update.
+                                    // The WHERE clause matches the copy's filter and also requires
+                                    // the row to be in the archive, so the rows flagged here are
+                                    // the rows just copied, even if new rows arrive in between.
                                     // Changing one filter without the other leaves rows copied but
                                     // unflagged, or flagged but not copied.
                                     theCommand.CommandText = " UPDATE [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline " +
                                   " SET TransferdToOfflineDB=1 " +
 
                                   "   WHERE (ISNULL([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0) AND " +
-                                  "       ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                  "       ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial) AND " +
+                                  "       InvoiceOfBranchOfflineId IN (SELECT InvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.InvoiceOfBranchOffline) ";
 
                                     theCommand.Parameters.Clear();
                                     theCommand.Parameters.AddWithValue("@BranchSerial", branchSerialValue);
