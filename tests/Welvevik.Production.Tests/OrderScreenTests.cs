@@ -168,6 +168,24 @@ namespace Welvevik.Production.Tests
             list.Close();
         }
 
+        /// <summary> issue 71: a branch order's stock (50) less only the open quick sales (StatusId 1: 3), not an approved one (5), in its list's three queries </summary>
+        [Fact]
+        public void BranchOrderStockLessOnlyOpenQuickSales()
+        {
+            int product = Product("BS-4", "کالای موجودی شعبه");
+            db.Sql("if not exists (select * from Branches where BranchSerial = N'SHOBE-1') insert into Branches (BranchSerial, BranchName) values (N'SHOBE-1', N'شعبه یک')");
+            string row = Convert.ToString(Scalar("select cast(a.AnbarId as nvarchar(9)) + ', ' + cast(p.ProductId as nvarchar(9)) + ', ' + cast(p.UOMId as nvarchar(9)) from Product_Anbar a join Product p on p.ProductId = a.ProductId where p.ProductId = " + product));
+            int order = Id("insert into BranchSefaresh (BranchSerial, BranchSefareshNumber) values (N'SHOBE-1', 7104)");
+            db.Sql("insert into BranchSefareshItem (BranchSefareshId, AnbarId, ProductId, UOMId, BaseUOMId, Few, FewInUOM) select " + order + ", " + row + ", UOMId, 1, 1 from Product where ProductId = " + product);
+            foreach (var (status, few) in new[] { (1, 3), (2, 5) })
+                db.Sql("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, UOMId, Few, FewInUOM) values (" + Id("insert into SpeedInvoice (InvoiceType, StatusId) values ('S', " + status + ")") + ", " + row + ", " + few + ", 1)");
+            var da = new Welvevik.MODEL.DA.BranchSefareshDA();
+            string where = " where dbo.BranchSefaresh.BranchSefareshId = " + order;
+            Assert.Equal(new[] { 47m, 47m, 47m }, new[] { da.FindDataSetDownBranchSefareshDapperDTO(order).Single().RealExist,
+                Convert.ToDecimal(da.FindDataSetDTO(where).Tables["اطلاعات اقلام سفارش"].Rows[0]["RealExist"]),
+                Convert.ToDecimal(da.FindDataSetDTOListi(where).Tables["اطلاعات سفارش"].Rows[0]["RealExist"]) });
+        }
+
         /// <summary> issue 52: a new branch order shows the new-item row below its rows, where a click puts the code typed (its line
         /// added), its code search the room for its matches, and its description box the caption beside it </summary>
         [Fact]

@@ -36,6 +36,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                _BranchSefaresh_DATA = null;
             }
 
             if (_BranchSefaresh_DATA == null)
@@ -82,6 +83,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                lResult = null;
             }
 
             if (lResult == null)
@@ -328,6 +330,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 myTran.Rollback();
+                                rt = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
                         }
@@ -450,6 +453,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 myTran.Rollback();
+                                NetWorkCode = -1;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
                             }
@@ -526,8 +530,9 @@ namespace Welvevik.MODEL.DA
           SELECT p.AnbarId,p.ProductId,p.Exist,
           p.Exist - ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS RealExist, ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS SumFewInSpeedInvoiceItem
          from dbo.Product_Anbar p left join
-     SpeedInvoiceItem fr on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId LEFT join
-         SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1
+     (SpeedInvoiceItem fr INNER join
+         SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1)
+     on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId
          group by p.AnbarId,p.ProductId,p.Exist)  
 
          SELECT dbo.BranchSefaresh.BranchSefareshId, dbo.BranchSefareshItem.BranchSefareshItemId, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName,
@@ -594,8 +599,9 @@ namespace Welvevik.MODEL.DA
          SELECT p.AnbarId,p.ProductId,p.Exist,
          p.Exist - ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS RealExist, ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS SumFewInSpeedInvoiceItem
          from dbo.Product_Anbar p left join
-     SpeedInvoiceItem fr on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId LEFT join
-         SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1
+     (SpeedInvoiceItem fr INNER join
+         SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1)
+     on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId
          group by p.AnbarId,p.ProductId,p.Exist)
      
       SELECT dbo.BranchSefaresh.BranchSefareshId,dbo.Branches.BranchName, dbo.BranchSefaresh.BranchSerial, dbo.BranchSefaresh.BranchSefareshNumber, 
@@ -686,8 +692,9 @@ namespace Welvevik.MODEL.DA
        SELECT p.AnbarId,p.ProductId,p.Exist,
         p.Exist - ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS RealExist, ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS SumFewInSpeedInvoiceItem
         from dbo.Product_Anbar p left join
-    SpeedInvoiceItem fr on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId LEFT join
-        SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1
+    (SpeedInvoiceItem fr INNER join
+        SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1)
+    on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId
         group by p.AnbarId,p.ProductId,p.Exist)
      
       SELECT dbo.BranchSefaresh.BranchSefareshId, dbo.BranchSefareshItem.BranchSefareshItemId, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName,  
