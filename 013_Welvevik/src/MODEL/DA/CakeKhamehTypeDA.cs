@@ -71,6 +71,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                retCakeKhamehTypeDATA = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
 
@@ -141,17 +142,20 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update CakeKhamehType set CakeKhamehTypeName=@CakeKhamehTypeName,  PriceAddedValue=@PriceAddedValue  where CakeKhamehTypeId=@CakeKhamehTypeId";
+                    theCommand.CommandText = "update CakeKhamehType set CakeKhamehTypeName=@CakeKhamehTypeName,  PriceAddedValue=@PriceAddedValue  where CakeKhamehTypeId=@CakeKhamehTypeId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@CakeKhamehTypeName", MyCakeKhamehType.CakeKhamehTypeName);
                     theCommand.Parameters.AddWithValue("@PriceAddedValue", MyCakeKhamehType.PriceAddedValue);
                     theCommand.Parameters.AddWithValue("@CakeKhamehTypeId", MyCakeKhamehType.CakeKhamehTypeId);
-                    
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", MyCakeKhamehType.MyTimeStamp);
                     
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
