@@ -66,6 +66,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception e)
             {
+                MyReturn = null;
                 XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return MyReturn;
@@ -128,19 +129,24 @@ namespace Welvevik.MODEL.DA
                     com.Connection = cnn;
                     com.CommandType = CommandType.Text;
                     com.CommandText = "update CakeMaghzType set CakeMaghzTypeName=@CakeMaghzTypeName , PriceAddedValue=@PriceAddedValue " +
-                                      " where CakeMaghzTypeId=@CakeMaghzTypeId";
+                                      " where CakeMaghzTypeId=@CakeMaghzTypeId and myTimeStamp=@myTimeStamp";
 
                     com.Parameters.Clear();
                     com.Parameters.AddWithValue("@CakeMaghzTypeName", MyCakeMaghzType.CakeMaghzTypeName);
                     com.Parameters.AddWithValue("@PriceAddedValue", MyCakeMaghzType.PriceAddedValue);
                     com.Parameters.AddWithValue("@CakeMaghzTypeId", MyCakeMaghzType.CakeMaghzTypeId);
+                    com.Parameters.AddWithValue("@myTimeStamp", MyCakeMaghzType.MyTimeStamp);
                     try
                     {
                         cnn.Open();
-                        com.ExecuteNonQuery();
+                        if (com.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception e)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
