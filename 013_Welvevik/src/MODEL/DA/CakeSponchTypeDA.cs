@@ -66,6 +66,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception e)
             {
+                MyReturn = null;
                 XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return MyReturn;
@@ -141,6 +142,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception e)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
