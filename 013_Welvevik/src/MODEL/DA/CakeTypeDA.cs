@@ -74,6 +74,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception Ex)
             {
+                objCakeTypeDATA = null;
                 XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -158,6 +159,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
