@@ -202,7 +202,7 @@ namespace Welvevik.MODEL.DA
                                        ",UserId=@UserId "+
                                        ",PazireshShod=@PazireshShod "+
                                        ",  PcName=@PcName "+
-                                       "  where CallerIdLogId=@CallerIdLogId";
+                                       "  where CallerIdLogId=@CallerIdLogId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@LineNumber", CallerIdLogData.LineNumber);
                     cmd.Parameters.AddWithValue("@CustomerId", CallerIdLogData.CustomerId);
@@ -213,13 +213,18 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@PazireshShod", CallerIdLogData.PazireshShod);
                     cmd.Parameters.AddWithValue("@CallerIdLogId", CallerIdLogData.CallerIdLogId);
                     cmd.Parameters.AddWithValue("@PcName", CallerIdLogData.PcName);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", CallerIdLogData.MyTimeStamp);
                     try
                     {
                         con.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
