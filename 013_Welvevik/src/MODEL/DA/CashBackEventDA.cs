@@ -90,7 +90,7 @@ namespace Welvevik.MODEL.DA
 
         public CashBackEventDATA GetById(int CashBackEventId)
         {
-            CashBackEventDATA result = new CashBackEventDATA();
+            CashBackEventDATA result = null;
             try
             {
                 using (IDbConnection dapperConnection = new SqlConnection(_ConSTR))
@@ -127,16 +127,17 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection dapperConnection = new SqlConnection(_ConSTR))
                 {
-                    string Sql = "update CashBackEvent set BranchSerial=@BranchSerial,CashBackEventIndex=@CashBackEventIndex,BaseValue=@BaseValue,BaseValueType=@BaseValueType,CashBackProductSettingFlag=@CashBackProductSettingFlag,IsActive=@IsActive  where CashBackEventId=@CashBackEventId ";
-                    dapperConnection.Execute(Sql, new { CashBackEventId = cashBackEvent.CashBackEventId, BranchSerial = cashBackEvent.BranchSerial, CashBackEventIndex = cashBackEvent.CashBackEventIndex, BaseValue = cashBackEvent.BaseValue, BaseValueType = cashBackEvent.BaseValueType, CashBackProductSettingFlag = cashBackEvent.CashBackProductSettingFlag, IsActive = cashBackEvent.IsActive },
+                    string Sql = "update CashBackEvent set BranchSerial=@BranchSerial,CashBackEventIndex=@CashBackEventIndex,BaseValue=@BaseValue,BaseValueType=@BaseValueType,CashBackProductSettingFlag=@CashBackProductSettingFlag,IsActive=@IsActive  where CashBackEventId=@CashBackEventId and MyTimeStamp=@MyTimeStamp ";
+                    int affected = dapperConnection.Execute(Sql, new { CashBackEventId = cashBackEvent.CashBackEventId, BranchSerial = cashBackEvent.BranchSerial, CashBackEventIndex = cashBackEvent.CashBackEventIndex, BaseValue = cashBackEvent.BaseValue, BaseValueType = cashBackEvent.BaseValueType, CashBackProductSettingFlag = cashBackEvent.CashBackProductSettingFlag, IsActive = cashBackEvent.IsActive, MyTimeStamp = cashBackEvent.MyTimeStamp },
                          commandType: CommandType.Text);
+                    if (affected == 0) NetWorkCode = 1;
 
                 }
 
             }
             catch (Exception ex)
             {
-
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
