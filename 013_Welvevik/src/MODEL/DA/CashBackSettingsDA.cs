@@ -43,7 +43,7 @@ namespace Welvevik.MODEL.DA
 
         public CashBackSettingDATA GetById(int CashBackSettingId)
         {
-            CashBackSettingDATA result = new CashBackSettingDATA();
+            CashBackSettingDATA result = null;
             try
             {
                 using (IDbConnection dapperConnection = new SqlConnection(_ConSTR))
@@ -101,9 +101,10 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection dapperConnection = new SqlConnection(_ConSTR))
                 {
-                    string Sql = "update CashBackSetting set BranchSerial=@BranchSerial,CashBackProductSettingFlag=@CashBackProductSettingFlag,ActiveCashBack=@ActiveCashBack where CashBackSettingId=@CashBackSettingId ";
-                    dapperConnection.Execute(Sql, new { BranchSerial = cashBackSetting.BranchSerial, CashBackProductSettingFlag = cashBackSetting.CashBackProductSettingFlag, ActiveCashBack = cashBackSetting.ActiveCashBack, CashBackSettingId = cashBackSetting.CashBackSettingId },
+                    string Sql = "update CashBackSetting set BranchSerial=@BranchSerial,CashBackProductSettingFlag=@CashBackProductSettingFlag,ActiveCashBack=@ActiveCashBack where CashBackSettingId=@CashBackSettingId and MyTimeStamp=@MyTimeStamp ";
+                    int affected = dapperConnection.Execute(Sql, new { BranchSerial = cashBackSetting.BranchSerial, CashBackProductSettingFlag = cashBackSetting.CashBackProductSettingFlag, ActiveCashBack = cashBackSetting.ActiveCashBack, CashBackSettingId = cashBackSetting.CashBackSettingId, MyTimeStamp = cashBackSetting.MyTimeStamp },
                          commandType: CommandType.Text);
+                    if (affected == 0) { NetWorkCode = 1; }
 
                 }
 
