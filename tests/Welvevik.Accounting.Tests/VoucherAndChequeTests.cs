@@ -88,5 +88,51 @@ namespace Welvevik.Accounting.Tests
 
             Assert.Contains("222001", AccountingTests.OurCheques());
         }
+
+        /// <summary> issue 71: the group cheques' voucher is committed before its number is shown, not while the dialog waits </summary>
+        [Fact]
+        public void GroupChequesVoucherIsSavedBeforeItsNumberIsShown()
+        {
+            int customer = db.Customer("GP-2");
+            db.Sql("update Customer set Col_Code_Bed = '103', Moien_Code_Bed = '0072', Tafzili_Code_Bed = '', Col_Code_Bes = '103', Moien_Code_Bes = '0072', Tafzili_Code_Bes = '' where CustomerId = " + customer +
+                "\ninsert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'مریم رضایی', '1030072', '103', '0072', '')" +
+                "\ninsert into Banks (BankName) values (N'پاسارگاد')");
+            int account = db.Number("insert into BankAccounts (BankId, BranchName, BranchNumber, CustomerId, AccountNumber, Jari_Hasaneh, IsActive, Col_Code, Moien_Code, Tafzili_Code, AsnadPardakhtaniColCode, AsnadPardakhtaniMoienCode, AsnadPardakhtaniTafziliCode) values ("
+                + "(select max(BankId) from Banks), N'بازار', '21', 0, '9120', 1, 1, '102', '', '', '402', '', '') select scope_identity()");
+            db.Sql("insert into CheckNumbers (CheckNumber, Description, AccountId, UserId, SanadId, BargashtSanadId, VosoolSanadId) values ('222101', N'', " + account + ", 1, 0, 0, 0)");
+            var list = Open(new GroupCheckOutList());
+            Press<GroupCheckOutForm>(list, "barButtonItem_New", form =>
+            {
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Get<LookUpEdit>(form, "lookUpEdit_AccountNumber").EditValue = account;
+                Get<TextEdit>(form, "textEdit_Price").EditValue = 300000m;
+                Get<TextEdit>(form, "textEdit_CheckNumber").EditValue = "222101";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+            });
+            Get<SimpleButton>(list, "simpleButton_Taeed").PerformClick();
+            list.Close();
+            var sanad = new SanadDATA { SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "چک گروهی", StatusId = 1, UserId = 1, SanadTime = "10:40:00", SanadType = 30 };
+            int seen = -1;
+            // another connection reads the cheque while the voucher's number is on the screen
+            Dialog<SabtSanadForm>(() => new CheckDA().InsertCheckInOutGroupList(sanad, list.myCheckList), s => { seen = db.Number("select count(*) from [Check] where CheckNumber = '222101'"); s.Close(); });
+            Assert.True(1 == seen, string.Join("\n", db.Messages));
+        }
+
+        /// <summary> issue 71: a paid cheque that came back (a return voucher, not collected) shows as returned in the cheque inquiry </summary>
+        [Fact]
+        public void AReturnedPaidChequeShowsAsReturnedInTheInquiry()
+        {
+            int customer = db.Customer("GP-3");
+            db.Sql("insert into Banks (BankName) values (N'تجارت')");
+            int bank = db.Number("select max(BankId) from Banks");
+            var da = new SanadDA();
+            Func<string, int> voucher = comment => da.Insert(new SanadDATA { SanadNumber1 = da.RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = comment, StatusId = 1, UserId = 1, SanadTime = "10:50:00" });
+            int paid = voucher("پرداخت چک"), back = voucher("برگشت چک");
+            db.Sql("insert into [Check] (LandevanSanadId, PardakhtSanadId, KharjSanadId, VosoolSanadId, BargashtSanadId, BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, SarfaslSourceId, SarfaslDestId, BankToBank, ShenasehSayyad) values (0, "
+                + paid + ", 0, 0, " + back + ", 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', " + bank + ", N'مرکزی', '10', '3003', '333101', 450000, N'', 0, 0, 0, " + customer + ", 0, 0, 0, '')");
+            var rows = new CheckDA().FindEstelamCheckOutDataSetDtos().Tables["EstelamCheckOutDT"].Select("CheckNumber = '333101'");
+            Assert.Single(rows);
+            Assert.Equal("برگشت شده", Convert.ToString(rows[0]["CheckStatus"]));
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace Welvevik.MODEL.DA
   WHERE     (CheckId = @CheckId)
 ";
 
-                    iCheckId = connection.QuerySingle<int>(SQL, new { CheckId });
+                    iCheckId = connection.QuerySingleOrDefault<int>(SQL, new { CheckId });
                 }
             }
             catch (Exception ex)
@@ -2096,15 +2096,15 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
                                 {
                                     ShomarehSanad = Sanad_Data.SanadNumber1.ToString() + "/" + Sanad_Data.SanadNumber2.ToString();
                                 }
+                                myTransaction.Commit();
+
                                 SabtSanadForm ShowSanad_Data = new SabtSanadForm(iSanadId, ShomarehSanad);
                                 ShowSanad_Data.ShowDialog();
-                                
-                                myTransaction.Commit();
                             }
                             catch (Exception ex2)
                             {
                                 myTransaction.Rollback();
-                                XtraMessageBox.Show("لغو عملیات ");
+                                XtraMessageBox.Show("لغو عملیات \n\n" + ex2.Message);
                             }
                         }
                     }
@@ -2298,10 +2298,10 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
                                 {
                                     ShomarehSanad = Sanad_Data.SanadNumber1.ToString() + "/" + Sanad_Data.SanadNumber2.ToString();
                                 }
+                                myTransaction.Commit();
+
                                 SabtSanadForm ShowSanad_Data = new SabtSanadForm(iSanadId, ShomarehSanad);
                                 ShowSanad_Data.ShowDialog();
-
-                                myTransaction.Commit();
                             }
                             catch (Exception ex)
                             {
@@ -2679,7 +2679,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
 +"      dbo.Banks.BankName, dbo.[Check].BranchName, dbo.[Check].CheckNumber, dbo.[Check].AccountNumber, dbo.[Check].SarresidDate,  "
 +"      dbo.[Check].SodoorDate, dbo.[Check].Price, dbo.[Check].Comment,  "
 +"      CASE WHEN customerDestid > 0 THEN C.FullName WHEN sarfaslDestid > 0 THEN Sarfasl.sarfaslname END AS CustomerName,  "
-+"      CASE WHEN vosoolsanadid = 0 AND bargashtsanadid = 0 THEN 'وصول نشده' WHEN vosoolsanadid > 0 THEN 'وصول شده' END AS CheckStatus,  "
++"      CASE WHEN vosoolsanadid = 0 AND bargashtsanadid = 0 THEN 'وصول نشده' WHEN vosoolsanadid > 0 THEN 'وصول شده' WHEN bargashtsanadid > 0 THEN 'برگشت شده' END AS CheckStatus,  "
 +"     dbo.[Check].ShenasehSayyad , "
 +" ISNULL(dbo.[Check].SahebCheckName,'') AS SahebCheckName, "
 +" ISNULL(dbo.[Check].SahebCheckMobile,'') AS SahebCheckMobile, "
