@@ -181,6 +181,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        throw;
                     }
 
                 }
