@@ -49,10 +49,13 @@ namespace Welvevik.MODEL.DA
                         myConnection.Open();
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
-                            // The return value of Read is ignored. If no row matches the name, the
-                            // first IsDBNull call throws, the catch shows an error box, and the
-                            // method returns null instead of an empty object.
-                            reader.Read();
+                            // If no row matches the name, an object holding only the report name
+                            // and default values is returned.
+                            if (!reader.Read())
+                            {
+                                _CheckPrintTarhSetting_DATA.ReportName = _ReportName;
+                                return _CheckPrintTarhSetting_DATA;
+                            }
 
                             // Ordinals are resolved by column name, so the order of the columns in
                             // the table does not matter. A renamed or missing column throws here
@@ -317,9 +320,8 @@ namespace Welvevik.MODEL.DA
                                             theCommand1.Parameters.AddWithValue("@SaderKonandeh", CheckPrintTarhSetting_DATA.Saderkonandeh);
                                             // The image parameter is typed explicitly here, while
                                             // the insert path leaves the type to AddWithValue. A
-                                            // null image would give a parameter with no value,
-                                            // which ADO.NET does not send as DBNull.
-                                            theCommand1.Parameters.Add(new SqlParameter("@CheckImage", System.Data.SqlDbType.Image)).Value = CheckPrintTarhSetting_DATA.CheckImage;
+                                            // null image is sent as DBNull.
+                                            theCommand1.Parameters.Add(new SqlParameter("@CheckImage", System.Data.SqlDbType.Image)).Value = (object)CheckPrintTarhSetting_DATA.CheckImage ?? DBNull.Value;
                                             theCommand1.Parameters.AddWithValue("@CheckWidth", CheckPrintTarhSetting_DATA.CheckWidth);
                                             theCommand1.Parameters.AddWithValue("@CheckHeight", CheckPrintTarhSetting_DATA.CheckHeight);
                                             theCommand1.ExecuteNonQuery();
