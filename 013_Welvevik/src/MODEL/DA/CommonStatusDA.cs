@@ -176,6 +176,7 @@ ORDER BY CommonStatusId";
                 }
                 catch (Exception exp)
                 {
+                    NetWorkCode = -1;
                     DevExpress.XtraEditors.XtraMessageBox.Show(exp.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                                                       System.Windows.Forms.MessageBoxIcon.Error,
                                                       System.Windows.Forms.MessageBoxDefaultButton.Button1);
