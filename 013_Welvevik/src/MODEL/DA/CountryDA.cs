@@ -168,6 +168,7 @@ namespace Welvevik.MODEL.DA
                 }
                 catch (Exception exp)
                 {
+                    NetWorkCode = -1;
                     DevExpress.XtraEditors.XtraMessageBox.Show(exp.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                                                       System.Windows.Forms.MessageBoxIcon.Error,
                                                       System.Windows.Forms.MessageBoxDefaultButton.Button1);
