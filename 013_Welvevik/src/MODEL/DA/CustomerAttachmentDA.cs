@@ -47,7 +47,7 @@ namespace Welvevik.MODEL.DA
                                         theInsertCommand.CommandType = CommandType.Text;
                                         theInsertCommand.CommandText = " Insert Into CustomerAttachment  (CustomerId,AttachmentIndex,Attachment,AttachmentPDF,AttachmentWord,AttachmentName)   values                             (@CustomerId,@AttachmentIndex,@Attachment,@AttachmentPDF,@AttachmentWord,@AttachmentName )      ";
                                         theInsertCommand.Parameters.Clear();
-                                        theInsertCommand.Parameters.AddWithValue("@CustomerId", ItemDataList[I].CustomerId);
+                                        theInsertCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
                                         theInsertCommand.Parameters.AddWithValue("@AttachmentIndex", I);
                                         if (ItemDataList[I].Attachment != null)
                                         {
@@ -82,13 +82,14 @@ namespace Welvevik.MODEL.DA
                             {
                                 transaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                                throw;
                             }
                         }
                     }
-                    catch (Exception ex)
+                    catch (Exception ex) when (theCommand.Transaction == null)
                     {
                         XtraMessageBox.Show(ex.Message);
-
+                        throw;
                     }
                 }
             }
@@ -143,7 +144,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-
+                throw;
             }
             return theItem;
 
