@@ -74,7 +74,7 @@ namespace Welvevik.MODEL.DA
         {
             NetWorkCode = 0;
             CustomerCommentDATA theItem = GetById(CustomerCommentData.CustomerCommentId);
-            if (theItem == null)
+            if (theItem == null || theItem.MyTimeStamp == null)
             {
                 NetWorkCode = -1;
                 return;
@@ -93,13 +93,16 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection cnn = new SqlConnection(_ConSTR))
                 {
-                    string strSQl = "update CustomerComments set CustomerComment=@CustomerComment  where CustomerCommentId=@CustomerCommentId";
-                    cnn.Execute(strSQl,
+                    string strSQl = "update CustomerComments set CustomerComment=@CustomerComment  where CustomerCommentId=@CustomerCommentId and myTimeStamp=@MyTimeStamp";
+                    int rows = cnn.Execute(strSQl,
                         new
                         {
                             @CustomerCommentId = CustomerCommentData.CustomerCommentId,
-                            @CustomerComment = CustomerCommentData.CustomerComment
+                            @CustomerComment = CustomerCommentData.CustomerComment,
+                            @MyTimeStamp = CustomerCommentData.MyTimeStamp
                         }, commandType: CommandType.Text);
+                    if (rows == 0)
+                        NetWorkCode = 1;
                 }
             }
             catch (Exception ex)
