@@ -48,6 +48,24 @@ namespace Welvevik.Tests
         }
 
         [Fact]
+        public void MediatorStatisticsCountAnInvoiceOnceForItsItems()
+        {
+            var customerDA = new CustomerDA();
+            int vaseteh = customerDA.InsertByDapper(NewCustomer("C-300"));
+            // one sale of 5,000 with two lines, each line's mediator the same party
+            object invoice = db.Scalar("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, SumMaliat, SumAvarez, UserId, StatusId) values ('F', 9301, '"
+                + System.DateTime.Today.ToString("yyyy/MM/dd") + "', 5000, 0, 0, 1, 1) select scope_identity()");
+            db.Scalar("insert into InvoiceItem (InvoiceId, VasetehId, TotalPrice) values (" + invoice + ", " + vaseteh + ", 2000) "
+                + "insert into InvoiceItem (InvoiceId, VasetehId, TotalPrice) values (" + invoice + ", " + vaseteh + ", 3000)");
+
+            // the statistics report's mediator tab (AmariReportForm): sales by amount, and by number of invoices
+            var sales = customerDA.FindAmarVasetehDataSetDTO(" WHERE (1=1) ", " DESC ", true, false, false).Tables[0].Select("CustomerCode = 'C-300'");
+            var invoices = customerDA.FindAmarVasetehDataSetDTO(" WHERE (1=1) ", " DESC ", false, false, true).Tables[0].Select("CustomerCode = 'C-300'");
+            Assert.Equal(5000m, System.Convert.ToDecimal(Assert.Single(sales)["TotalPrice"]));
+            Assert.Equal(1, System.Convert.ToInt32(Assert.Single(invoices)["TotalMoshtari"]));
+        }
+
+        [Fact]
         public void ChangeOverAnotherUsersChangeIsRefused()
         {
             var customerDA = new CustomerDA();

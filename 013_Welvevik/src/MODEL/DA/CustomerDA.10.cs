@@ -306,12 +306,12 @@ namespace Welvevik.MODEL.DA
                                          " 0 AS TotalMoshtari " +
                                         " FROM         dbo.Invoice " +
                                         " INNER JOIN  " +
-                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "   (SELECT DISTINCT InvoiceId, VasetehId FROM dbo.InvoiceItem) AS InvoiceItem ON dbo.Invoice.InvoiceId = InvoiceItem.InvoiceId " +
                                         "  INNER JOIN  " +
                                         "   dbo.Customer " +
-                                        "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        "  ON InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
                                         " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
-                                        " ORDER BY TotalPrice" + OrderSTR;
+                                        " ORDER BY TotalPrice " + OrderSTR;
 
                     }
                     else if (Porsant == true)
@@ -357,7 +357,7 @@ namespace Welvevik.MODEL.DA
                                    "  dbo.Customer.FirstName + ' ' +" +
                                    "  dbo.Customer.LastName AS CustomerName, " +
                                     " 0 AS TotalPrice, " +
-                                    "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0) " +
+                                    "  ISNULL(COUNT(DISTINCT dbo.Invoice.InvoiceId), 0) " +
                                     " AS TotalMoshtari " +
                                    " FROM         dbo.Invoice " +
                                    " INNER JOIN  " +
@@ -522,12 +522,12 @@ namespace Welvevik.MODEL.DA
                                          " 0 AS TotalMoshtari " +
                                         " FROM         dbo.Invoice " +
                                         " INNER JOIN  " +
-                                        "   dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " +
+                                        "   (SELECT DISTINCT InvoiceId, VasetehId FROM dbo.InvoiceItem) AS InvoiceItem ON dbo.Invoice.InvoiceId = InvoiceItem.InvoiceId " +
                                         "  INNER JOIN  " +
                                         "   dbo.Customer " +
-                                        "  ON dbo.InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
+                                        "  ON InvoiceItem.VasetehId = dbo.Customer.CustomerId " + Criteria +
                                         " GROUP BY dbo.Customer.CustomerCode, dbo.Customer.FirstName + ' ' + dbo.Customer.LastName " +
-                                        " ORDER BY TotalPrice" + OrderSTR;
+                                        " ORDER BY TotalPrice " + OrderSTR;
 
                     }
                     else if (Porsant == true)
@@ -573,7 +573,7 @@ namespace Welvevik.MODEL.DA
                                    "  dbo.Customer.FirstName + ' ' +" +
                                    "  dbo.Customer.LastName AS CustomerName, " +
                                     " 0 AS TotalPrice, " +
-                                    "  ISNULL(COUNT(dbo.Invoice.InvoiceId), 0) " +
+                                    "  ISNULL(COUNT(DISTINCT dbo.Invoice.InvoiceId), 0) " +
                                     " AS TotalMoshtari " +
                                    " FROM         dbo.Invoice " +
                                    " INNER JOIN  " +
@@ -727,12 +727,14 @@ namespace Welvevik.MODEL.DA
                             {
                                 myTrans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                return;
                             }
                         }
                     }
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return;
                     }
                 }
             }
