@@ -169,6 +169,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exp)
                     {
+                        Status2 = true;
                         XtraMessageBox.Show(exp.Message);
                     }
                 }
