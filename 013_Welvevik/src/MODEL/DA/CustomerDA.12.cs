@@ -178,12 +178,16 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Connection;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = " SELECT     dbo.Invoice.CustomerId, dbo.Customer.FullName, " +
-                                      " ISNULL(SUM(dbo.Invoice.TotalDiscount), 0) AS SumValue " +
-                                      " FROM         dbo.Invoice INNER JOIN " +
+                    cmd.CommandText = " SELECT     Invoice_0.CustomerId, Customer_0.FullName, " +
+                                      " ISNULL(SUM(Invoice_0.TotalDiscount), 0) AS SumValue " +
+                                      " FROM         dbo.Invoice AS Invoice_0 INNER JOIN " +
+                                      "       dbo.Customer AS Customer_0 ON Invoice_0.CustomerId = Customer_0.CustomerId " +
+                                      " WHERE     (Invoice_0.InvoiceId IN " +
+                                      "       (SELECT DISTINCT dbo.Invoice.InvoiceId " +
+                                      "         FROM         dbo.Invoice INNER JOIN " +
                                       "       dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN " +
-                                      "       dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " + Criteria +
-                                      " GROUP BY dbo.Invoice.CustomerId, dbo.Customer.FullName ";
+                                      "       dbo.InvoiceItem ON dbo.Invoice.InvoiceId = dbo.InvoiceItem.InvoiceId " + Criteria + " )) " +
+                                      " GROUP BY Invoice_0.CustomerId, Customer_0.FullName ";
                     cmd.Parameters.Clear();
 
                     try
@@ -269,7 +273,8 @@ namespace Welvevik.MODEL.DA
                                       " (SanadId <> @ElseSanadId) OR " +
                                       " (Col_Code = @Col_CodeBes) AND " +
                                       " (Moien_Code = @Moien_CodeBes) AND " +
-                                      " (Tafzili_Code = @Tafzili_CodeBes) ";
+                                      " (Tafzili_Code = @Tafzili_CodeBes) AND " +
+                                      " (SanadId <> @ElseSanadId) ";
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@Col_CodeBed", Col_CodeBed ?? string.Empty);
