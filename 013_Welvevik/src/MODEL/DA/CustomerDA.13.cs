@@ -15,16 +15,16 @@ namespace Welvevik.MODEL.DA
         /// <summary>
         /// Saves the payroll and insurance fields only if the row's stamp still matches the stamp
         /// the caller loaded. NetWorkCode reports the outcome: -1 means no stamp could be read for
-        /// this CustomerId, 1 means the stamps differ and nothing was written, and 0 means the
-        /// update was attempted.
+        /// this CustomerId or the update failed, 1 means the stamps differ and nothing was written,
+        /// and 0 means the update was written.
         /// </summary>
         public void UpdatePersoneliData(CustomerData my_customer, out int NetWorkCode)
         {
             NetWorkCode = 0;
 
             // The stamp is read on its own connection before the UPDATE opens one. The UPDATE
-            // filters only by CustomerId, so the comparison and the write are two separate round
-            // trips.
+            // filters by CustomerId and by the same stamp, so a save that lands between the two
+            // round trips leaves the UPDATE with no matching row.
             byte[] DB_MyTimeStamp = GetMyTimeStamp(my_customer.CustomerId);
             // A null stamp stops the method before any write. It is reported as -1, which is
             // distinct from a changed record.
@@ -59,8 +59,8 @@ namespace Welvevik.MODEL.DA
             }
 
 
-            // NetWorkCode is already 0 here and is not changed after this point. A failed UPDATE
-            // also returns 0, and the caller learns of the error only through the message box.
+            // NetWorkCode is already 0 here. It becomes 1 if the UPDATE matches no row with the
+            // loaded stamp, and -1 if the UPDATE fails.
             using (SqlConnection con = new SqlConnection(_ConSTR))
             {
                 using (SqlCommand cmd = new SqlCommand())
@@ -94,7 +94,7 @@ namespace Welvevik.MODEL.DA
                         "SalaryEydiPadashSarfaslId=@SalaryEydiPadashSarfaslId,  SalarySanavaatSarfaslId=@SalarySanavaatSarfaslId,  SalarySayer1SarfaslId=@SalarySayer1SarfaslId,  " +
                         "SalarySayer2SarfaslId=@SalarySayer2SarfaslId,  SalarySayer3SarfaslId=@SalarySayer3SarfaslId,  " +
                         "LastUpdateByUserId=@LastUpdateByUserId,  LastUpdateDate=@LastUpdateDate,  " +
-                        "LastUpdateTime=@LastUpdateTime  where (CustomerId=@CustomerId) ";
+                        "LastUpdateTime=@LastUpdateTime  where (CustomerId=@CustomerId) and (MyTimeStamp=@MyTimeStamp) ";
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@PersoneliCode", my_customer.PersoneliCode);
@@ -226,23 +226,26 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@LastUpdateByUserId", my_customer.LastUpdateByUserId);
                     cmd.Parameters.AddWithValue("@LastUpdateDate", my_customer.LastUpdateDate);
                     cmd.Parameters.AddWithValue("@LastUpdateTime", my_customer.LastUpdateTime);
-                    // CustomerId is the only WHERE condition. If no row has this id,
-                    // ExecuteNonQuery affects 0 rows and no error is raised. The affected count is
-                    // not read.
+                    // CustomerId and the stamp are the WHERE conditions. If no row matches both,
+                    // ExecuteNonQuery affects 0 rows and no error is raised. That count is
+                    // reported as code 1.
                     cmd.Parameters.AddWithValue("@CustomerId", my_customer.CustomerId);
+                    cmd.Parameters.Add(new SqlParameter("@MyTimeStamp", SqlDbType.Timestamp)).Value = DB_MyTimeStamp;
                     try
                     {
                         con.Open();
                         // The parameter names must match the placeholders in CommandText exactly.
                         // A placeholder with no matching parameter makes ExecuteNonQuery throw,
                         // and that exception is caught below.
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                            NetWorkCode = 1;
                     }
                     catch (Exception ex)
                     {
                         // Errors are shown to the user and swallowed, so this method never throws
                         // a SqlException to its caller.
                         XtraMessageBox.Show(ex.Message);
+                        NetWorkCode = -1;
                     }
                 }
             }
