@@ -489,6 +489,7 @@ namespace Welvevik.MODEL.DA
                 }
                 catch (Exception ex)
                 {
+                    HasInserted = false;
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                 }
             }
