@@ -303,9 +303,9 @@ namespace Welvevik.MODEL.DA
                                 catch (Exception ex)
                                 {
                                     // The error is shown to the user and not rethrown. The caller
-                                    // therefore gets _CustomerId back as the value read from the
-                                    // insert, even though that row was rolled back.
+                                    // therefore gets 0 back, since the row was rolled back.
                                     t.Rollback();
+                                    _CustomerId = 0;
                                     XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                                 }
                             }
@@ -323,9 +323,8 @@ namespace Welvevik.MODEL.DA
                 }
             }
 
-            // The value returned here is 0 only when the identity was never read. After a rollback
-            // in the inner catch, it still holds the identity that was returned before the
-            // failure.
+            // The value returned here is 0 when the identity was never read or when the
+            // transaction was rolled back in the inner catch.
             return _CustomerId;
         }
         #endregion
