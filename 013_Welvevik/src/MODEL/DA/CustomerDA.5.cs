@@ -18,8 +18,8 @@ namespace Welvevik.MODEL.DA
     {
 
         /// <summary>
-        /// Returns the Personel flag of one customer. When no row matches, Read is false and
-        /// IsDBNull throws, so the catch turns a missing customer into false without any message.
+        /// Returns the Personel flag of one customer. When no row matches, the method returns
+        /// false without any message.
         /// </summary>
         public bool IsPersonelGetById(int CustomerId)
         {
@@ -46,9 +46,10 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            // The result of Read is not checked. With zero rows the next reader
-                            // call throws and lands in the catch below.
-                            dr.Read();
+                            // With zero rows there is no flag to read, so a missing customer
+                            // gives false.
+                            if (!dr.Read())
+                                return false;
 
                             int Personel = dr.GetOrdinal("Personel");
 
@@ -66,9 +67,10 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-                        // Any failure, including no matching row or a closed server, gives false,
-                        // so callers cannot tell "not staff" from "lookup failed".
+                        // A failed lookup, such as a closed server, gives false and shows the
+                        // error message.
                         IsActive = false;
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
                     }
                 }
