@@ -165,6 +165,37 @@ namespace BastaneHesabha.Tests
         }
 
         [Fact]
+        public void ClosingAtAnEndDate_UnderANonGregorianCalendar_KeepsWhatFollowsIt()
+        {
+            using (CompanyDatabase db = new CompanyDatabase("welvevikbh4"))
+            {
+                Year(db.Name);
+                DataBaseDA da = Start();
+                SarfaslDA sarfasl = new SarfaslDA();
+                string err;
+                try
+                {
+                    // a culture whose calendar is not Gregorian (as fa-IR's Persian one on Windows): the main
+                    // program hands over the end date in it, the SQL must still get the Gregorian date
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+                    string EndDate = new DateTime(2025, 1, 10).ToString("yyyy/MM/dd");
+                    Assert.True(da.CreateOldDB(db.Name, "1403", out err), err);
+                    Assert.True(da.EnteghalWithDate(db.Name, "1403", "1403/10/21", "", "", "1403/10/20", "", "", 50, 80, 700, 0, 0, 300, 0, 0, 100, 0, EndDate,
+                        sarfasl.GetHazinehList(db.Name), sarfasl.GetDaramadList(db.Name), sarfasl.GetJariShorakaList(db.Name)), string.Join(" | ", messages));
+
+                    Assert.Equal(3, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM dbo.Sanad")));
+                    Assert.Equal(4, Convert.ToInt32(db.Scalar("SELECT LandevanSanadId FROM dbo.[Check]")));
+                    Assert.Equal(500m, Convert.ToDecimal(db.Scalar("SELECT FirstBedBes FROM dbo.Customer")));
+                    Assert.Equal(0, Convert.ToInt32(CompanyDatabase.ScalarIn("welvevikbh4_1403", "SELECT COUNT(*) FROM dbo.Sanad WHERE SanadId = 4")));
+                }
+                finally
+                {
+                    try { CompanyDatabase.Drop("welvevikbh4_1403"); } catch (Exception) { }
+                }
+            }
+        }
+
+        [Fact]
         public void ClosingChecks_NoVouchers_TitleTaken_FailedPostDeletesTheArchive()
         {
             using (CompanyDatabase db = new CompanyDatabase("welvevikbh2"))

@@ -217,7 +217,7 @@ namespace BastaneHesabha.Model.DA
             string OldDBName = OldYearDBName(DBName, Onvan);
             DateTime EkhDate = commonDA.ShamsiToMiladi(EkhtetamiyehDate);
             DateTime EftDate = commonDA.ShamsiToMiladi(EftetahiyehDate);
-            string EndMiladi = (EndDate == null ? EkhDate : Convert.ToDateTime(EndDate)).ToString("yyyy/MM/dd");
+            string EndMiladi = (EndDate == null ? EkhDate : Convert.ToDateTime(EndDate)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // Customers' closing balances are read on this class's own connection, before the transaction.
             m_sqlconn.ConnectionString = ConStr;
