@@ -144,6 +144,33 @@ namespace Welvevik.Stock.Tests
             Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + offline + "]");
         }
 
+        /// <summary> issue 71: the branch's mover run again (a new invoice since) copies the branches, units and groups only once,
+        /// with no "already filled" error, and moves the new invoice </summary>
+        [Fact]
+        public void BranchOfflineInvoicesMovedAgainCopyTheBaseInformationOnce()
+        {
+            string offline = "BranchOfflineVelmeRia_9902_again", dir = Path.GetDirectoryName(GetType().Assembly.Location);
+            while (!Directory.Exists(Path.Combine(dir, "013_Welvevik"))) dir = Path.GetDirectoryName(dir);
+            Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "IF DB_ID('" + offline + "') IS NOT NULL DROP DATABASE [" + offline + "]\nGO\nCREATE DATABASE [" + offline + "]");
+            Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=" + offline + ";", File.ReadAllText(Path.Combine(dir, "013_Welvevik", "Database", "02_tables.sql")));
+            db.Sql("insert into Branches (BranchSerial, BranchName, IsActive, BranchOfflineDatabaseName) values (N'9902', N'شعبه دوباره', 1, N'" + offline + "')");
+            Warehouse("انبار شعبه دوباره");
+            db.Messages.Clear();
+            foreach (int n in new[] { 1, 2 })
+            {
+                db.Sql("insert into InvoiceOfBranchOffline (BranchSerial, InvoiceNumber, InvoiceDate, TotalPrice) values (N'9902', " + n + ", getdate(), 100)");
+                var move = new MoveBranchInvoicesIntoNewDatabaseForm(new Welvevik.MODEL.DATA.BranchesDATA { BranchSerial = "9902", BranchName = "شعبه دوباره", BranchOfflineDatabaseName = offline }, Welvevik.Screens.Tests.Screens.Name);
+                move.Show();
+                Get<SimpleButton>(move, "simpleButton_DoWork").PerformClick();
+                move.Close();
+            }
+            Assert.DoesNotContain(db.Messages, m => m.Contains("قبلا مقداردهی شده است"));
+            Assert.Equal(new[] { Number("select count(*) from Branches"), Number("select count(*) from UOM"), Number("select count(*) from ProductSubGroup"), 2m }, new[] {
+                Number("select count(*) from [" + offline + "].dbo.Branches"), Number("select count(*) from [" + offline + "].dbo.UOM"),
+                Number("select count(*) from [" + offline + "].dbo.ProductSubGroup"), Number("select count(*) from [" + offline + "].dbo.InvoiceOfBranchOffline where BranchSerial = N'9902'") });
+            Welvevik.Tests.Database.Run(Welvevik.Tests.Database.Server + "Initial Catalog=master;Pooling=false;", "DROP DATABASE [" + offline + "]");
+        }
+
         [Fact]
         public void OpeningStockIsWrittenOnlyOnceConfirmedWithTheOpeningVouchers()
         {

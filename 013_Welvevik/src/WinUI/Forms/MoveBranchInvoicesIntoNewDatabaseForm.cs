@@ -287,7 +287,7 @@ namespace Welvevik.WinUI.Forms
                                                                   "      SELECT    BranchSerial, BranchName, BranchAddress, BranchDistanceByKM, WelvevikDbName, BranchIp, BranchPort, InstanceName, DbUserId, DbPassword, BranchTel1, BranchTel2, BranchFax, SalePercent, IsActive, CustomerId, GetBranchInvoicesOffline, GetBranchSpeedInvoicesOffline, GetBranchOldSpeedInvoicesOffline, BranchOfflineDatabaseName  " +
                                                                   "   FROM   " + QuoteDbName(CurrentDbName) + ".dbo.Branches " +
 
-                                                                  "  where @@ROWCOUNT = 0 ";
+                                                                  "  where NOT EXISTS (SELECT 1 FROM " + QuoteDbName(BranchOfflineDbName) + ".dbo.Branches) ";
 
                                     // No parameters are used, because the database names are
                                     // inlined after being escaped by QuoteDbName.
@@ -339,7 +339,7 @@ namespace Welvevik.WinUI.Forms
                                                                   "      SELECT    UOMId, UOMName, ShenasehInTAX  " +
                                                                   "   FROM   " + QuoteDbName(CurrentDbName) + ".dbo.UOM " +
 
-                                                                  "  where @@ROWCOUNT = 0  " +
+                                                                  "  where NOT EXISTS (SELECT 1 FROM " + QuoteDbName(BranchOfflineDbName) + ".dbo.UOM)  " +
                                                                   "  SET IDENTITY_INSERT " + QuoteDbName(BranchOfflineDbName) + ".dbo.UOM OFF ";
 
                                     InsertCommand.Parameters.Clear();
@@ -384,7 +384,7 @@ namespace Welvevik.WinUI.Forms
                                                                   "      SELECT    ProductMainGroupId, ProductMainGroupCode, ProductMainGroupName  " +
                                                                   "   FROM   " + QuoteDbName(CurrentDbName) + ".dbo.ProductMainGroup " +
 
-                                                                  "  where @@ROWCOUNT = 0  " +
+                                                                  "  where NOT EXISTS (SELECT 1 FROM " + QuoteDbName(BranchOfflineDbName) + ".dbo.ProductMainGroup)  " +
                                                                   "  SET IDENTITY_INSERT " + QuoteDbName(BranchOfflineDbName) + ".dbo.ProductMainGroup OFF ";
 
                                     InsertCommand.Parameters.Clear();
@@ -431,7 +431,7 @@ namespace Welvevik.WinUI.Forms
                                                                   "      SELECT    ProductMainGroupId, ProductSubGroupId, ProductSubGroupCode, ProductSubGroupName  " +
                                                                   "   FROM   " + QuoteDbName(CurrentDbName) + ".dbo.ProductSubGroup " +
 
-                                                                  "  where @@ROWCOUNT = 0  " +
+                                                                  "  where NOT EXISTS (SELECT 1 FROM " + QuoteDbName(BranchOfflineDbName) + ".dbo.ProductSubGroup)  " +
                                                                   "  SET IDENTITY_INSERT " + QuoteDbName(BranchOfflineDbName) + ".dbo.ProductSubGroup OFF ";
 
                                     InsertCommand.Parameters.Clear();
