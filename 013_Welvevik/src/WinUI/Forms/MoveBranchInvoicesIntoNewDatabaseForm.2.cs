@@ -152,7 +152,8 @@ namespace Welvevik.WinUI.Forms
                                       " UPDATE [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline " +
                                       " SET TransferdToOfflineDB=1 " +
                                       "  WHERE (ISNULL([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0) AND " +
-                                      "        ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                      "        ([" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial) " +
+                                      "        AND InvoiceOfBranchOfflineId IN (SELECT InvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.InvoiceOfBranchOffline) ";
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                     res_Update_InvoiceOfBranchOffline = cmd.ExecuteNonQuery();
@@ -230,7 +231,8 @@ namespace Welvevik.WinUI.Forms
                                     " InvoiceOfBranchOfflineId IN " +
                                     "              ( SELECT InvoiceOfBranchOfflineId" +
                                     "                From [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline" +
-                                    "               where [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                    "               where [" + CurrentDbName + "].dbo.InvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                    " AND InvoiceItemOfBranchOfflineId IN (SELECT InvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.InvoiceItemOfBranchOffline)";
 
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
@@ -292,7 +294,8 @@ namespace Welvevik.WinUI.Forms
                                       " UPDATE [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline " +
                                       " SET TransferdToOfflineDB=1 " +
                                       "  WHERE ISNULL([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0 AND " +
-                                      "        ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                      "        ([" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) " +
+                                      "        AND SpeedInvoiceOfBranchOfflineId IN (SELECT SpeedInvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.SpeedInvoiceOfBranchOffline) ";
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                     res_Update_SpeedInvoiceOfBranchOffline = cmd.ExecuteNonQuery();
@@ -361,7 +364,8 @@ namespace Welvevik.WinUI.Forms
                                     " SpeedInvoiceOfBranchOfflineId IN " +
                                     "              ( SELECT SpeedInvoiceOfBranchOfflineId" +
                                     "                From [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline" +
-                                    "               where [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                    "               where [" + CurrentDbName + "].dbo.SpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                    " AND SpeedInvoiceItemOfBranchOfflineId IN (SELECT SpeedInvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.SpeedInvoiceItemOfBranchOffline)";
 
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
@@ -423,7 +427,8 @@ namespace Welvevik.WinUI.Forms
                                       " UPDATE [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline " +
                                       " SET TransferdToOfflineDB=1 " +
                                       "  WHERE (ISNULL([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.TransferdToOfflineDB ,0)=0) AND " +
-                                      "        ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) ";
+                                      "        ([" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial) " +
+                                      "        AND OldSpeedInvoiceOfBranchOfflineId IN (SELECT OldSpeedInvoiceOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceOfBranchOffline) ";
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
                                     res_Update_OldSpeedInvoiceOfBranchOffline = cmd.ExecuteNonQuery();
@@ -490,7 +495,8 @@ namespace Welvevik.WinUI.Forms
                                     " OldSpeedInvoiceOfBranchOfflineId IN " +
                                     "              ( SELECT OldSpeedInvoiceOfBranchOfflineId" +
                                     "                From [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline" +
-                                    "               where [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)";
+                                    "               where [" + CurrentDbName + "].dbo.OldSpeedInvoiceOfBranchOffline.BranchSerial=@BranchSerial)" +
+                                    " AND OldSpeedInvoiceItemOfBranchOfflineId IN (SELECT OldSpeedInvoiceItemOfBranchOfflineId FROM [" + BranchOfflineDbName + "].dbo.OldSpeedInvoiceItemOfBranchOffline)";
 
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@BranchSerial", BranchSerial ?? string.Empty);
