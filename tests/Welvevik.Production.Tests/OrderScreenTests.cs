@@ -186,6 +186,24 @@ namespace Welvevik.Production.Tests
                 Convert.ToDecimal(da.FindDataSetDTOListi(where).Tables["اطلاعات سفارش"].Rows[0]["RealExist"]) });
         }
 
+        /// <summary> issue 71: the branch orders' joint preview counts the store's stock (50) less only the open quick sales
+        /// (StatusId 1: 3), not a closed one (5) </summary>
+        [Fact]
+        public void BranchOrdersJointPreviewStockLessOnlyOpenQuickSales()
+        {
+            int product = Product("BS-5", "کالای تجمیعی شعبه");
+            db.Sql("if not exists (select * from Branches where BranchSerial = N'SHOBE-1') insert into Branches (BranchSerial, BranchName) values (N'SHOBE-1', N'شعبه یک')");
+            string row = Convert.ToString(Scalar("select cast(a.AnbarId as nvarchar(9)) + ', ' + cast(p.ProductId as nvarchar(9)) from Product_Anbar a join Product p on p.ProductId = a.ProductId where p.ProductId = " + product));
+            int order = Id("insert into BranchSefaresh (BranchSerial, BranchSefareshNumber) values (N'SHOBE-1', 7105)");
+            db.Sql("insert into BranchSefareshItem (BranchSefareshId, AnbarId, ProductId, UOMId, BaseUOMId, Few, FewInUOM) select " + order + ", " + row + ", UOMId, UOMId, 1, 1 from Product where ProductId = " + product);
+            foreach (var (status, few) in new[] { (1, 3), (2, 5) })
+                db.Sql("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, UOMId, Few, FewInUOM) select " + Id("insert into SpeedInvoice (InvoiceType, StatusId) values ('S', " + status + ")") + ", " + row + ", UOMId, " + few + ", 1 from Product where ProductId = " + product);
+            var preview = new Welvevik.WinUI.Forms.PreviewReport.BranchSefareshTajmiee_PreviewReport(" WHERE (dbo.BranchSefaresh.BranchSefareshId IN (" + order + ")) ");
+            var data = (System.Data.DataSet)preview.GetType().GetMethod("GetGridDtos", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(preview, new object[] { " WHERE (dbo.BranchSefaresh.BranchSefareshId IN (" + order + ")) " });
+            Assert.Equal(47m, Convert.ToDecimal(data.Tables["اطلاعات موجودی اقلام در سفارش شعبات"].Rows[0]["RealExist"]));
+            preview.Close();
+        }
+
         /// <summary> issue 52: a new branch order shows the new-item row below its rows, where a click puts the code typed (its line
         /// added), its code search the room for its matches, and its description box the caption beside it </summary>
         [Fact]

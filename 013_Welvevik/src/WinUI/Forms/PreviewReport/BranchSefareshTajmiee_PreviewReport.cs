@@ -284,8 +284,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         SELECT p.AnbarId,p.ProductId,p.Exist, 
                                         p.Exist - ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS RealExist, ISNULL(SUM(fr.Few * fr.FewInUOM), 0) AS SumFewInSpeedInvoiceItem
                                         from dbo.Product_Anbar p left join
-                                        SpeedInvoiceItem fr on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId LEFT join
-                                        SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1
+                                        (SpeedInvoiceItem fr INNER join
+                                        SpeedInvoice s on s.SpeedInvoiceId = fr.SpeedInvoiceId and s.StatusId = 1)
+                                        on fr.AnbarId = p.AnbarId And fr.ProductId = p.ProductId
                                         group by p.AnbarId,p.ProductId,p.Exist)
   
                                         SELECT TOP(100) PERCENT dbo.BranchSefareshItem.AnbarId, dbo.BranchSefareshItem.ProductId, dbo.Product.ProductName, SUM(dbo.BranchSefareshItem.Few * dbo.BranchSefareshItem.FewInUOM)
