@@ -52,6 +52,17 @@ namespace Fragments.Tests
         }
 
         [Fact]
+        public void ProtectionValidator_PassesAUnionOfUnlockedRanges()
+        {
+            Worksheet sheet = Sheet(out _);
+            sheet.IsProtected = true;
+            sheet.Columns.Add(0, 3).ActualProtection.Locked = false;
+            var a1 = new CellRange(sheet, new CellPosition(0, 0), new CellPosition(0, 0));
+            var c1 = new CellRange(sheet, new CellPosition(2, 0), new CellPosition(2, 0));
+            Assert.True(new CellRangeProtectionValidator().Validate(new CellUnion(sheet, new CellRangeBase[] { a1, c1 })));
+        }
+
+        [Fact]
         public void RowFormats_SplitARowIntoCellAndRowFormatRuns()
         {
             Worksheet sheet = Sheet(out _);
@@ -94,6 +105,20 @@ namespace Fragments.Tests
         }
 
         [Fact]
+        public void Functions_IfNaTakesTheFallbackPastASmallerFirstArray()
+        {
+            var context = new WorkbookDataContext(new DocumentModel());
+            VariantArray first = VariantArray.Create(2, 1);
+            first.SetValue(0, 0, 1d);
+            first.SetValue(0, 1, 2d);
+            VariantArray fallback = VariantArray.Create(3, 1);
+            for (int i = 0; i < 3; i++)
+                fallback.SetValue(0, i, 7d + i);
+            IVariantArray result = new FunctionIfNA().Evaluate(new[] { VariantValue.FromArray(first), VariantValue.FromArray(fallback) }, context).ArrayValue;
+            Assert.Equal(new[] { (VariantValue)1d, (VariantValue)2d, (VariantValue)9d }, new[] { result.GetValue(0, 0), result.GetValue(0, 1), result.GetValue(0, 2) });
+        }
+
+        [Fact]
         public void VmlTextBox_ReadsTextAndFontFromHtmlContent()
         {
             Worksheet sheet = Sheet(out DocumentModel workbook);
@@ -108,6 +133,18 @@ namespace Fragments.Tests
             Assert.Equal(9f, box.FontSize);
             Assert.Equal(255, box.FontColor.R);
             Assert.Equal("Hithere now\r\nnext", box.Text);
+        }
+
+        [Fact]
+        public void VmlTextBox_BreaksOnlyWhereTheHtmlHasABreak()
+        {
+            Worksheet sheet = Sheet(out DocumentModel workbook);
+            var importer = new SpreadsheetMLBaseImporter(workbook);
+            var box = new VmlTextBox();
+            const string xml = "<div><font face='Tahoma'>one<br/>two <b>three</b> four</font></div>";
+            using (XmlReader reader = XmlReader.Create(new StringReader(xml)))
+                importer.Import(reader, new Root(importer, box));
+            Assert.Equal("one\r\ntwothreefour", box.Text);
         }
 
         class Root : DevExpress.Office.Destination
