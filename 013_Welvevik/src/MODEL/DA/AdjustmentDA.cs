@@ -180,12 +180,17 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection connection = new SqlConnection(_ConSTR))
                 {
-                    string sqlCommand = "update Adjustment set AdjustmentTypeId=@AdjustmentTypeId,SarfaslId=@SarfaslId,AdjustmentName=@AdjustmentName, AdjustmentAliasName=@AdjustmentAliasName , IsPercent=@IsPercent,BaseValue=@BaseValue  where AdjustmentId=@AdjustmentId";
-                    connection.Execute(sqlCommand, new { AdjustmentTypeId = Adjustment_Data.AdjustmentTypeId, SarfaslId = Adjustment_Data.SarfaslId, AdjustmentName = Adjustment_Data.AdjustmentName, AdjustmentAliasName = Adjustment_Data.AdjustmentAliasName, IsPercent = Adjustment_Data.IsPercent, BaseValue = Adjustment_Data.BaseValue, AdjustmentId = Adjustment_Data.AdjustmentId });
+                    string sqlCommand = "update Adjustment set AdjustmentTypeId=@AdjustmentTypeId,SarfaslId=@SarfaslId,AdjustmentName=@AdjustmentName, AdjustmentAliasName=@AdjustmentAliasName , IsPercent=@IsPercent,BaseValue=@BaseValue  where AdjustmentId=@AdjustmentId and myTimeStamp=@MyTimeStamp";
+                    int rows = connection.Execute(sqlCommand, new { AdjustmentTypeId = Adjustment_Data.AdjustmentTypeId, SarfaslId = Adjustment_Data.SarfaslId, AdjustmentName = Adjustment_Data.AdjustmentName, AdjustmentAliasName = Adjustment_Data.AdjustmentAliasName, IsPercent = Adjustment_Data.IsPercent, BaseValue = Adjustment_Data.BaseValue, AdjustmentId = Adjustment_Data.AdjustmentId, MyTimeStamp = Adjustment_Data.MyTimeStamp });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
