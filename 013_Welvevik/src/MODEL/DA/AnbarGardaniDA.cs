@@ -409,7 +409,7 @@ from AnbarGardani
                     cmd.CommandText = @" Update AnbarGardani  set  
                          SabtDate=@SabtDate,UserId=@UserId,Description=@Description,TaeedShodeh=@TaeedShodeh,
                          HasExistDate=@HasExistDate ,ExistDate=@ExistDate
-                          where AnbarGardaniId=@AnbarGardaniId ";
+                          where AnbarGardaniId=@AnbarGardaniId and myTimeStamp=@myTimeStamp ";
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@SabtDate", AnbarGardaniData.SabtDate);
@@ -419,6 +419,7 @@ from AnbarGardani
                     cmd.Parameters.AddWithValue("@AnbarGardaniId", AnbarGardaniData.AnbarGardaniId);
                     cmd.Parameters.AddWithValue("@HasExistDate", AnbarGardaniData.HasExistDate);
                     cmd.Parameters.AddWithValue("@ExistDate", AnbarGardaniData.ExistDate);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", AnbarGardaniData.MyTimeStamp);
                     try
                     {
                         cn.Open();
@@ -429,7 +430,12 @@ from AnbarGardani
                             try
                             {
 
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    Tr.Rollback();
+                                    return;
+                                }
 
                                 anbarGardaniItemDA.Delete(AnbarGardaniData.AnbarGardaniId, cmd);
                                 for (int i = 0; i < AnbarGardaniData.TheAnbarGardaniItem.Count; i++)
