@@ -69,17 +69,21 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update [AndroidDevices]  set TabadolKey=@TabadolKey,VisitorId=@VisitorId   where AndroidDeviceId=@AndroidDeviceId ";
+                    cmd.CommandText = "update [AndroidDevices]  set TabadolKey=@TabadolKey,VisitorId=@VisitorId   where AndroidDeviceId=@AndroidDeviceId and myTimeStamp=@myTimeStamp ";
                     cmd.Parameters.Clear();
 
                     cmd.Parameters.AddWithValue("@TabadolKey", AndroidDevice_Data.TabadolKey);
                     cmd.Parameters.AddWithValue("@VisitorId", AndroidDevice_Data.VisitorId);
                     cmd.Parameters.AddWithValue("@AndroidDeviceId", AndroidDevice_Data.AndroidDeviceId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", AndroidDevice_Data.MyTimeStamp);
 
                     try
                     {
                         conn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (System.Exception exp)
                     {
