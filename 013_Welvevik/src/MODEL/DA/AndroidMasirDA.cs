@@ -131,7 +131,7 @@ namespace Welvevik.MODEL.DA
                 {
                     command.Connection = conn;
                     command.CommandType = CommandType.Text;
-                    command.CommandText = "update [AndroidMasir]  set MasirCode=@MasirCode,MasirName=@MasirName,   MasirAliasName=@MasirAliasName,Description=@Description, IsActive=@IsActive  where MasirId=@MasirId ";
+                    command.CommandText = "update [AndroidMasir]  set MasirCode=@MasirCode,MasirName=@MasirName,   MasirAliasName=@MasirAliasName,Description=@Description, IsActive=@IsActive  where MasirId=@MasirId and myTimeStamp=@myTimeStamp ";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@MasirCode", My_VisitorMasir.MasirCode);
                     command.Parameters.AddWithValue("@MasirName", My_VisitorMasir.MasirName);
@@ -139,10 +139,14 @@ namespace Welvevik.MODEL.DA
                     command.Parameters.AddWithValue("@Description", My_VisitorMasir.Description);
                     command.Parameters.AddWithValue("@IsActive", My_VisitorMasir.IsActive);
                     command.Parameters.AddWithValue("@MasirId", My_VisitorMasir.MasirId);
+                    command.Parameters.AddWithValue("@myTimeStamp", My_VisitorMasir.MyTimeStamp);
                     try
                     {
                         conn.Open();
-                        command.ExecuteNonQuery();
+                        if (command.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Exp)
                     {
