@@ -1767,7 +1767,7 @@ namespace Welvevik.MODEL.DA
                                         ",Pos_Connected=@Pos_Connected,PosSerial=@PosSerial,HazinehId=@HazinehId,Cost=@Cost,MaxCost=@MaxCost " +
                                         ",IsActive=@IsActive,CartNumber=@CartNumber,SahebHesab=@SahebHesab " +
                                         ",Shaba=@Shaba ,HasShaba=@HasShaba " +
-                                        " where AccountId=@AccountId";
+                                        " where AccountId=@AccountId and myTimeStamp=@myTimeStamp";
                         cm.Parameters.Clear();
 
                         cm.Parameters.AddWithValue("@BankId", BankAccounts.BankId);
@@ -1793,6 +1793,7 @@ namespace Welvevik.MODEL.DA
                         cm.Parameters.AddWithValue("@SahebHesab", BankAccounts.SahebHesab);
                         cm.Parameters.AddWithValue("@Shaba", BankAccounts.Shaba);
                         cm.Parameters.AddWithValue("@HasShaba", BankAccounts.HasShaba);
+                        cm.Parameters.AddWithValue("@myTimeStamp", BankAccounts.MyTimeStamp);
 
                         try
                         {
@@ -1802,7 +1803,12 @@ namespace Welvevik.MODEL.DA
                                 cm.Transaction = trn;
                                 try
                                 {
-                                    cm.ExecuteNonQuery();
+                                    if (cm.ExecuteNonQuery() == 0)
+                                    {
+                                        NetWorkCode = 1;
+                                        trn.Rollback();
+                                        return;
+                                    }
 
                                     using (SqlCommand cmCheck = new SqlCommand())
                                     {
@@ -2021,7 +2027,7 @@ namespace Welvevik.MODEL.DA
                                         ",HazinehId=@HazinehId,Cost=@Cost,MaxCost=@MaxCost" +
                                         ",IsActive=@IsActive,CartNumber=@CartNumber,SahebHesab=@SahebHesab " +
                                         ",Shaba=@Shaba  ,HasShaba=@HasShaba  " +
-                                        " where AccountId=@AccountId ";
+                                        " where AccountId=@AccountId and myTimeStamp=@myTimeStamp ";
 
                         cm.Parameters.Clear();
                         cm.Parameters.AddWithValue("@BankId", BankAccounts.BankId);
@@ -2047,12 +2053,16 @@ namespace Welvevik.MODEL.DA
                         cm.Parameters.AddWithValue("@SahebHesab", BankAccounts.SahebHesab);
                         cm.Parameters.AddWithValue("@Shaba", BankAccounts.Shaba);
                         cm.Parameters.AddWithValue("@HasShaba", BankAccounts.HasShaba);
+                        cm.Parameters.AddWithValue("@myTimeStamp", BankAccounts.MyTimeStamp);
                         try
                         {
                             cn.Open();
                             try
                             {
-                                cm.ExecuteNonQuery();
+                                if (cm.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                }
                             }
                             catch (Exception exInner)
                             {
