@@ -216,17 +216,22 @@ System.Windows.Forms.MessageBoxDefaultButton.Button1);
             {
                 using (IDbConnection cnn = new SqlConnection(_ConSTR))
                 {
-                    string sql = "update Banks set BankName=@BankName where BankId=@BankId";
-                    cnn.Execute(sql, param: new
+                    string sql = "update Banks set BankName=@BankName where BankId=@BankId and myTimeStamp=@MyTimeStamp";
+                    int rows = cnn.Execute(sql, param: new
                     {
-                        Banks.BankId, Banks.BankName
+                        Banks.BankId, Banks.BankName, Banks.MyTimeStamp
                     },
                         commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
 System.Windows.Forms.MessageBoxIcon.Error,
 System.Windows.Forms.MessageBoxDefaultButton.Button1);
