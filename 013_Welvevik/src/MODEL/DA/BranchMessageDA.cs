@@ -131,18 +131,23 @@ namespace Welvevik.MODEL.DA
 
                 using (IDbConnection db = new System.Data.SqlClient.SqlConnection(_ConSTR))
                 {
-                    string qry = "update BranchMessage set ReaderUserName=@ReaderUserName,ReadDate=@ReadDate,ReadTime=@ReadTime  where BranchMessageId=@BranchMessageId";
-                    db.Execute(qry, new
+                    string qry = "update BranchMessage set ReaderUserName=@ReaderUserName,ReadDate=@ReadDate,ReadTime=@ReadTime  where BranchMessageId=@BranchMessageId and myTimeStamp=@MyTimeStamp";
+                    int rows = db.Execute(qry, new
                     {
                         BranchMessageData.BranchMessageId,
                         BranchMessageData.ReaderUserName,
                         
                         BranchMessageData.ReadDate,
-                        BranchMessageData.ReadTime
+                        BranchMessageData.ReadTime,
+                        BranchMessageData.MyTimeStamp
 
 
 
                     }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
