@@ -403,7 +403,7 @@ namespace Welvevik.MODEL.DA
                 {
                     myCom.Connection = Conn;
                     myCom.CommandType = CommandType.Text;
-                    myCom.CommandText = "Update BranchSefaresh  set BranchSefareshNumber=@BranchSefareshNumber,BranchSefareshDate=@BranchSefareshDate,BranchSefareshTime=@BranchSefareshTime,SumMaliat=@SumMaliat,SumAvarez=@SumAvarez,Description=@Description,UserNameOfBranch=@UserNameOfBranch,SumFewBox=@SumFewBox,TotalVazn=@TotalVazn where BranchSefareshId=@BranchSefareshId ";
+                    myCom.CommandText = "Update BranchSefaresh  set BranchSefareshNumber=@BranchSefareshNumber,BranchSefareshDate=@BranchSefareshDate,BranchSefareshTime=@BranchSefareshTime,SumMaliat=@SumMaliat,SumAvarez=@SumAvarez,Description=@Description,UserNameOfBranch=@UserNameOfBranch,SumFewBox=@SumFewBox,TotalVazn=@TotalVazn where BranchSefareshId=@BranchSefareshId and myTimeStamp=@myTimeStamp ";
                     myCom.Parameters.Clear();
 
                     myCom.Parameters.AddWithValue("@BranchSefareshId", BranchSefaresh_DATA.BranchSefareshId);
@@ -416,6 +416,7 @@ namespace Welvevik.MODEL.DA
                     myCom.Parameters.AddWithValue("@UserNameOfBranch", BranchSefaresh_DATA.UserNameOfBranch);
                     myCom.Parameters.AddWithValue("@SumFewBox", BranchSefaresh_DATA.SumFewBox);
                     myCom.Parameters.AddWithValue("@TotalVazn", BranchSefaresh_DATA.TotalVazn);
+                    myCom.Parameters.AddWithValue("@myTimeStamp", BranchSefaresh_DATA.MyTimeStamp);
 
 
                     try
@@ -427,7 +428,12 @@ namespace Welvevik.MODEL.DA
                             myCom.Transaction = myTran;
                             try
                             {
-                                myCom.ExecuteNonQuery();
+                                if (myCom.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTran.Rollback();
+                                    return;
+                                }
 
                                 bA.Delete(BranchSefaresh_DATA.BranchSefareshId, myCom);
                                 for (var i = 0; i < BranchSefaresh_DATA.TheBranchSefareshItemsFromMarkaz.Count; i++)
