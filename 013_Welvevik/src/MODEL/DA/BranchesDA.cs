@@ -194,14 +194,14 @@ namespace Welvevik.MODEL.DA
             Update(Branches_Data, out NetWorkCode,
                 "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchAddress=@BranchAddress,BranchDistanceByKM=@BranchDistanceByKM," +
                 "WelvevikDbName=@WelvevikDbName,BranchIp=@BranchIp,BranchPort=@BranchPort,InstanceName=@InstanceName,DbUserId=@DbUserId,DbPassword=@DbPassword," +
-                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive,BranchOfflineDatabaseName=@BranchOfflineDatabaseName where BranchSerial=@BranchSerial");
+                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive,BranchOfflineDatabaseName=@BranchOfflineDatabaseName where BranchSerial=@BranchSerial and myTimeStamp=@MyTimeStamp");
         }
 
         /// <summary> a sub-server changes only the party, name and distance of a branch (BranchesSubServerForm) </summary>
         public void UpdateBySubServer(BranchesDATA Branches_Data, out int NetWorkCode)
         {
             Update(Branches_Data, out NetWorkCode,
-                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchDistanceByKM=@BranchDistanceByKM where BranchSerial=@BranchSerial");
+                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchDistanceByKM=@BranchDistanceByKM where BranchSerial=@BranchSerial and myTimeStamp=@MyTimeStamp");
         }
 
         private void Update(BranchesDATA Branches_Data, out int NetWorkCode, string SQLUpdate)
@@ -214,10 +214,11 @@ namespace Welvevik.MODEL.DA
             try
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
-                    con.Execute(SQLUpdate, Branches_Data);
+                    if (con.Execute(SQLUpdate, Branches_Data) == 0) { NetWorkCode = 1; }
             }
             catch (Exception e)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
