@@ -162,15 +162,19 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update Brand set BrandName=@BrandName,BrandCode=@BrandCode  where BrandId=@BrandId";
+                    theCommand.CommandText = "update Brand set BrandName=@BrandName,BrandCode=@BrandCode  where BrandId=@BrandId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@BrandName", BrandData.BrandName);
                     theCommand.Parameters.AddWithValue("@BrandCode", BrandData.BrandCode);
                     theCommand.Parameters.AddWithValue("@BrandId", BrandData.BrandId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", BrandData.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
