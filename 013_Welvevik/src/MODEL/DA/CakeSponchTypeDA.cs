@@ -129,16 +129,20 @@ namespace Welvevik.MODEL.DA
                     com.Connection = cnn;
                     com.CommandType = CommandType.Text;
                     com.CommandText = "update CakeSponchType set CakeSponchTypeName=@CakeSponchTypeName,  PriceAddedValue=@PriceAddedValue " +
-                                      " where CakeSponchTypeId=@CakeSponchTypeId";
+                                      " where CakeSponchTypeId=@CakeSponchTypeId and myTimeStamp=@myTimeStamp";
 
                     com.Parameters.Clear();
                     com.Parameters.AddWithValue("@CakeSponchTypeName", MyCakeSponchType.CakeSponchTypeName);
                     com.Parameters.AddWithValue("@PriceAddedValue", MyCakeSponchType.PriceAddedValue);
                     com.Parameters.AddWithValue("@CakeSponchTypeId", MyCakeSponchType.CakeSponchTypeId);
+                    com.Parameters.AddWithValue("@myTimeStamp", MyCakeSponchType.MyTimeStamp);
                     try
                     {
                         cnn.Open();
-                        com.ExecuteNonQuery();
+                        if (com.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception e)
                     {
