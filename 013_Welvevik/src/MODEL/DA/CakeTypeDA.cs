@@ -147,15 +147,19 @@ namespace Welvevik.MODEL.DA
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "update CakeType set CakeTypeName=@CakeTypeName "+
                                        ",  PriceAddedValue=@PriceAddedValue "+
-                                       "  where CakeTypeId=@CakeTypeId";
+                                       "  where CakeTypeId=@CakeTypeId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@CakeTypeName", MyCakeType.CakeTypeName);
                     cmd.Parameters.AddWithValue("@PriceAddedValue",MyCakeType.PriceAddedValue);
                     cmd.Parameters.AddWithValue("@CakeTypeId", MyCakeType.CakeTypeId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", MyCakeType.MyTimeStamp);
                     try
                     {
                         con.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Ex)
                     {
