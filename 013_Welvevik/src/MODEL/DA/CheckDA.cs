@@ -209,17 +209,22 @@ update [Check]  set BackNumber=@BackNumber
   ,SahebCheckMobile=@SahebCheckMobile
   ,SahebCheckNationCode=@SahebCheckNationCode
   ,SahebCheckType=@SahebCheckType
-  where CheckId=@CheckId 
+  where CheckId=@CheckId and myTimeStamp=@MyTimeStamp
 ";
-                    connection.Execute(SQL, new {Check_Data.BackNumber,Check_Data.SodoorDate,Check_Data.SarresidDate,Check_Data.BankId
+                    int rows = connection.Execute(SQL, new {Check_Data.BackNumber,Check_Data.SodoorDate,Check_Data.SarresidDate,Check_Data.BankId
                    ,Check_Data.BranchName,Check_Data.BranchNumber,Check_Data.AccountNumber,Check_Data.CheckNumber
                     ,Check_Data.Price,Check_Data.Comment,Check_Data.AccountIdSource,Check_Data.AccountIdDest,Check_Data.CustomerSourceId,Check_Data.CustomerDestId
                    ,Check_Data.LandevanSanadId,Check_Data.PardakhtSanadId,Check_Data.KharjSanadId,Check_Data.VosoolSanadId,Check_Data.BargashtSanadId
-                   ,Check_Data.ShenasehSayyad,Check_Data.SahebCheckName,Check_Data.SahebCheckMobile,Check_Data.SahebCheckNationCode,Check_Data.SahebCheckType,Check_Data.CheckId});
+                   ,Check_Data.ShenasehSayyad,Check_Data.SahebCheckName,Check_Data.SahebCheckMobile,Check_Data.SahebCheckNationCode,Check_Data.SahebCheckType,Check_Data.CheckId,Check_Data.MyTimeStamp});
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
@@ -2266,7 +2271,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
                                 myCommand.CommandType = CommandType.Text;
                                 myCommand.CommandText = "Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2,SanadDate=@SanadDate,UserId=@UserId,Comment=@Comment ";
                                 myCommand.CommandText += " ,StatusId=@StatusId,SanadTime=@SanadTime ,End_Save=@End_Save ";
-                                myCommand.CommandText += " where SanadId=@SanadId";
+                                myCommand.CommandText += " where SanadId=@SanadId and myTimeStamp=@myTimeStamp";
                                 myCommand.Parameters.Clear();
                                 myCommand.Parameters.AddWithValue("@SanadNumber1", Sanad_Data.SanadNumber1);
                                 myCommand.Parameters.AddWithValue("@SanadNumber2", Sanad_Data.SanadNumber2);
@@ -2277,8 +2282,14 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
                                 myCommand.Parameters.AddWithValue("@SanadId", Sanad_Data.SanadId);
                                 myCommand.Parameters.AddWithValue("@SanadTime", Sanad_Data.SanadTime);
                                 myCommand.Parameters.AddWithValue("@End_Save", Sanad_Data.End_Save);
+                                myCommand.Parameters.AddWithValue("@myTimeStamp", Sanad_Data.MyTimeStamp);
 
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
 
 
                                 for (int i = 0; i < Sanad_Data.SanadDetails.Count; i++)
@@ -2305,6 +2316,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 myTransaction.Rollback();
                                 XtraMessageBox.Show("لغو عملیات \n\n"+ex.Message);
                             }
@@ -2313,6 +2325,7 @@ ELSE 'حقوقی' END AS SahebCheckTypeString
 
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message);
                     }
                 }
