@@ -164,7 +164,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = System.Data.CommandType.Text;
-                    theCommand.CommandText = "Update CheckNumbers  SET AccountId=@AccountId,CheckNumber=@CheckNumber, SanadId=@SanadId, Description=@Description,UserId=@UserId   Where ( AccountId=@OldAccountId) And (CheckNumber=@OldCheckNumber)";
+                    theCommand.CommandText = "Update CheckNumbers  SET AccountId=@AccountId,CheckNumber=@CheckNumber, SanadId=@SanadId, Description=@Description,UserId=@UserId   Where ( AccountId=@OldAccountId) And (CheckNumber=@OldCheckNumber) And (myTimeStamp=@myTimeStamp)";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("CheckNumber", myCheckNumbers.CheckNumber);
                     theCommand.Parameters.AddWithValue("AccountId", myCheckNumbers.AccountId);
@@ -173,10 +173,14 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("UserId", myCheckNumbers.UserId);
                     theCommand.Parameters.AddWithValue("OldAccountId", _OldAccountId);
                     theCommand.Parameters.AddWithValue("OldCheckNumber", _OldCheckNumber);
+                    theCommand.Parameters.AddWithValue("myTimeStamp", myCheckNumbers.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1; // Record has been changed 
+                        }
                     }
                     catch (Exception ex)
                     {
