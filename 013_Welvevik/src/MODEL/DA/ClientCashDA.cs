@@ -208,7 +208,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = cn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = $@"update ClientCash set CashCode=@CashCode,CashName=@CashName,CashPCIp=@CashPCIp,CashPcName=@CashPcName,
-                                       CashDbUserName=@CashDbUserName,CashDbPassword=@CashDbPassword ,CashDbCompanyName=@CashDbCompanyName,IsActive=@IsActive   where CashId=@CashId";
+                                       CashDbUserName=@CashDbUserName,CashDbPassword=@CashDbPassword ,CashDbCompanyName=@CashDbCompanyName,IsActive=@IsActive   where CashId=@CashId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
 
                     cmd.Parameters.AddWithValue("@CashCode", ClientCashData.CashCode);
@@ -221,10 +221,14 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@IsActive", ClientCashData.IsActive);
 
                     cmd.Parameters.AddWithValue("@CashId", ClientCashData.CashId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", ClientCashData.MyTimeStamp);
                     try
                     {
                         cn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
 
                     }
