@@ -159,7 +159,7 @@ ORDER BY CommonStatusId";
 
 
                 cmd.CommandText = @"update CommonStatus set CommonStatusName=@CommonStatusName
- where CommonStatusId=@CommonStatusId";
+ where CommonStatusId=@CommonStatusId and myTimeStamp=@myTimeStamp";
 
 
                 cmd.Parameters.Clear();
@@ -167,12 +167,16 @@ ORDER BY CommonStatusId";
                 CommonStatusData.CommonStatusName);
 
                 cmd.Parameters.AddWithValue("@CommonStatusId", CommonStatusData.CommonStatusId);
+                cmd.Parameters.AddWithValue("@myTimeStamp", CommonStatusData.MyTimeStamp);
 
 
                 try
                 {
                     cono.Open();
-                    cmd.ExecuteNonQuery();
+                    if (cmd.ExecuteNonQuery() == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
                 catch (Exception exp)
                 {
