@@ -152,19 +152,23 @@ namespace Welvevik.MODEL.DA
 
 
                 cmd.CommandText = @"update Country set CountryName=@CountryName,CountryCode=@CountryCode
- where CountryId=@CountryId";
+ where CountryId=@CountryId and myTimeStamp=@myTimeStamp";
 
 
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@CountryName", CountryData.CountryName);
                 cmd.Parameters.AddWithValue("@CountryCode", CountryData.CountryCode);
                 cmd.Parameters.AddWithValue("@CountryId", CountryData.CountryId);
+                cmd.Parameters.AddWithValue("@myTimeStamp", CountryData.MyTimeStamp);
 
 
                 try
                 {
                     cono.Open();
-                    cmd.ExecuteNonQuery();
+                    if (cmd.ExecuteNonQuery() == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
                 catch (Exception exp)
                 {
