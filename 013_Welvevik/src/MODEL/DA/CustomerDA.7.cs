@@ -17,8 +17,8 @@ namespace Welvevik.MODEL.DA
         /// Sets the opening debit/credit balance of one customer and logs the edit. It then
         /// rebuilds both opening vouchers (ids 1 and 2) from every customer's balance in one
         /// transaction. A positive balance is a debit and a negative one is a credit. NetWorkCode
-        /// is -1 when the customer is missing, 1 when the record was changed meanwhile, and
-        /// otherwise 0, even if the transaction later rolls back.
+        /// is -1 when the customer is missing or the transaction rolls back, 1 when the record
+        /// was changed meanwhile, and otherwise 0.
         /// </summary>
         public void UpdateFirstBedBes(CustomerData myCustomer, decimal FirstBedBes, out int NetWorkCode, bool WithMessage)
         {
@@ -102,11 +102,12 @@ namespace Welvevik.MODEL.DA
                 {
                     myCom.Connection = mySqlCon;
                     myCom.CommandType = CommandType.Text;
-                    myCom.CommandText = "update customer  Set FirstBedBes=@FirstBedBes  Where CustomerId=@CustomerId";
+                    myCom.CommandText = "update customer  Set FirstBedBes=@FirstBedBes  Where CustomerId=@CustomerId and myTimeStamp=@myTimeStamp";
                     myCom.Parameters.Clear();
 
                     myCom.Parameters.AddWithValue("@FirstBedBes", FirstBedBes);
                     myCom.Parameters.AddWithValue("@CustomerId", myCustomer.CustomerId);
+                    myCom.Parameters.AddWithValue("@myTimeStamp", myCustomer.MyTimeStamp);
 
                     try
                     {
@@ -121,7 +122,12 @@ namespace Welvevik.MODEL.DA
                             try
                             {
 
-                                myCom.ExecuteNonQuery();
+                                if (myCom.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;//  ' تغییر همزمان
+                                    myTran.Rollback();
+                                    return;
+                                }
 
                                 // The log row is written through the same command, so it is only
                                 // kept if the whole rebuild commits.
@@ -557,8 +563,9 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 // After rollback, the customer balance, the log row and both
-                                // vouchers are unchanged. The error is shown and not rethrown, so
-                                // the caller gets no sign of failure other than the message.
+                                // vouchers are unchanged. The error is shown and not rethrown; the
+                                // caller sees the failure as NetWorkCode -1.
+                                NetWorkCode = -1;
                                 myTran.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error
                                , MessageBoxDefaultButton.Button1);
@@ -569,6 +576,7 @@ namespace Welvevik.MODEL.DA
                     {
                         // Reached when opening the connection or beginning the transaction fails.
                         // Nothing has been written at that point.
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message);
                     }
                 }
