@@ -52,7 +52,7 @@ namespace Welvevik.MODEL.DA
                    cmd.Connection = Con;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText =
-                        "update customer set CustomerCode=@CustomerCode,FirstName=@FirstName,LastName=@LastName,FullName=@FullName,Address=@Address,OfficeTel=@OfficeTel,OfficeMobile=@OfficeMobile,Description=@Description,AliasName=@AliasName,EconomicCode=@EconomicCode,ContactDate=@ContactDate,NationCode=@NationCode,FaxNo=@FaxNo,Email=@Email,WebSite=@WebSite,ConnectCustName=@ConnectCustName,ConnectCustTel=@ConnectCustTel,ConnectCustMobile=@ConnectCustMobile,TakhfifPersent=@TakhfifPersent,MohlatTasviyeh=@MohlatTasviyeh,Etebar=@Etebar,FactOutOfEtebar=@FactOutOfEtebar,SumTakhfif=@SumTakhfif,FirstBedBes=@FirstBedBes,IsActive=@IsActive,Kharid=@Kharid,Foroosh=@Foroosh,Personel=@Personel,Vaseteh=@Vaseteh,Porsant=@Porsant,VasetehCode=@VasetehCode,VasetehPorsant=@VasetehPorsant,InBlackList=@InBlackList,SellTypeId=@SellTypeId,NoNesieh=@NoNesieh,SendSms=@SendSms,ActiveRamz=@ActiveRamz,CustomerRamz=@CustomerRamz,UseSMSTankYou=@UseSMSTankYou,PrintCode=@PrintCode,PrintAddress=@PrintAddress ,SmsToMobileJanebi=@SmsToMobileJanebi ,RemoteOrderRamz=@RemoteOrderRamz ,IsMalek=@IsMalek,IsSaken=@IsSaken ,MalekId=@MalekId ,CodePosti=@CodePosti ,PriceByLastKharid=@PriceByLastKharid ,Job=@Job ,MasirId=@MasirId ,RegionId=@RegionId ,Reserve1=@Reserve1 ,Reserve2=@Reserve2 ,Reserve3=@Reserve3 ,Reserve4=@Reserve4 ,Melliyat=@Melliyat ,CityCode=@CityCode ,ShakhsType=@ShakhsType ,KharidarType=@KharidarType ,ForoshandehType=@ForoshandehType ,CustomerGroupId=@CustomerGroupId ,CustomerWorkTypeId=@CustomerWorkTypeId ,CustomerWorkId=@CustomerWorkId ,PakhshCenterId=@PakhshCenterId ,PakhshZoneId=@PakhshZoneId ,Mobile2=@Mobile2 ,Mobile3=@Mobile3 ,VasetehGroupId=@VasetehGroupId,Picture=@Picture ,HasBirthDay=@HasBirthDay ,BirthDay=@BirthDay ,LastUpdateByUserId=@LastUpdateByUserId ,LastUpdateDate=@LastUpdateDate ,LastUpdateTime=@LastUpdateTime ,DigitalSignature=@DigitalSignature ,CustomerType=@CustomerType  where CustomerId=@CustomerId";
+                        "update customer set CustomerCode=@CustomerCode,FirstName=@FirstName,LastName=@LastName,FullName=@FullName,Address=@Address,OfficeTel=@OfficeTel,OfficeMobile=@OfficeMobile,Description=@Description,AliasName=@AliasName,EconomicCode=@EconomicCode,ContactDate=@ContactDate,NationCode=@NationCode,FaxNo=@FaxNo,Email=@Email,WebSite=@WebSite,ConnectCustName=@ConnectCustName,ConnectCustTel=@ConnectCustTel,ConnectCustMobile=@ConnectCustMobile,TakhfifPersent=@TakhfifPersent,MohlatTasviyeh=@MohlatTasviyeh,Etebar=@Etebar,FactOutOfEtebar=@FactOutOfEtebar,SumTakhfif=@SumTakhfif,FirstBedBes=@FirstBedBes,IsActive=@IsActive,Kharid=@Kharid,Foroosh=@Foroosh,Personel=@Personel,Vaseteh=@Vaseteh,Porsant=@Porsant,VasetehCode=@VasetehCode,VasetehPorsant=@VasetehPorsant,InBlackList=@InBlackList,SellTypeId=@SellTypeId,NoNesieh=@NoNesieh,SendSms=@SendSms,ActiveRamz=@ActiveRamz,CustomerRamz=@CustomerRamz,UseSMSTankYou=@UseSMSTankYou,PrintCode=@PrintCode,PrintAddress=@PrintAddress ,SmsToMobileJanebi=@SmsToMobileJanebi ,RemoteOrderRamz=@RemoteOrderRamz ,IsMalek=@IsMalek,IsSaken=@IsSaken ,MalekId=@MalekId ,CodePosti=@CodePosti ,PriceByLastKharid=@PriceByLastKharid ,Job=@Job ,MasirId=@MasirId ,RegionId=@RegionId ,Reserve1=@Reserve1 ,Reserve2=@Reserve2 ,Reserve3=@Reserve3 ,Reserve4=@Reserve4 ,Melliyat=@Melliyat ,CityCode=@CityCode ,ShakhsType=@ShakhsType ,KharidarType=@KharidarType ,ForoshandehType=@ForoshandehType ,CustomerGroupId=@CustomerGroupId ,CustomerWorkTypeId=@CustomerWorkTypeId ,CustomerWorkId=@CustomerWorkId ,PakhshCenterId=@PakhshCenterId ,PakhshZoneId=@PakhshZoneId ,Mobile2=@Mobile2 ,Mobile3=@Mobile3 ,VasetehGroupId=@VasetehGroupId,Picture=@Picture ,HasBirthDay=@HasBirthDay ,BirthDay=@BirthDay ,LastUpdateByUserId=@LastUpdateByUserId ,LastUpdateDate=@LastUpdateDate ,LastUpdateTime=@LastUpdateTime ,DigitalSignature=@DigitalSignature ,CustomerType=@CustomerType  where CustomerId=@CustomerId and myTimeStamp=@myTimeStamp";
 
 
                     cmd.Parameters.Clear();
@@ -191,6 +191,7 @@ namespace Welvevik.MODEL.DA
                             DBNull.Value;
                     }
                     cmd.Parameters.AddWithValue("@CustomerType", customer.CustomerType);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", customer.MyTimeStamp);
                     try
                     {
                         Con.Open();
@@ -200,7 +201,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    tr.Rollback();
+                                    return;
+                                }
 
 
 
@@ -297,6 +303,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception er)
                             {
                                 tr.Rollback();
+                                NetWorkCode = -1;
                                 XtraMessageBox.Show(er.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                     MessageBoxDefaultButton.Button1);
                             }
@@ -305,6 +312,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception er)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(er.Message);
                     }
                 }
