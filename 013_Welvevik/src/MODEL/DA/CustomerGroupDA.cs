@@ -150,20 +150,25 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update CustomerGroup set CustomerGroupName=@CustomerGroupName,CustomerGroupCode=@CustomerGroupCode  where CustomerGroupId=@CustomerGroupId";
+                    cmd.CommandText = "update CustomerGroup set CustomerGroupName=@CustomerGroupName,CustomerGroupCode=@CustomerGroupCode  where CustomerGroupId=@CustomerGroupId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@CustomerGroupName", CustomerGroupData.CustomerGroupName);
                     cmd.Parameters.AddWithValue("@CustomerGroupCode", CustomerGroupData.CustomerGroupCode);
                     cmd.Parameters.AddWithValue("@CustomerGroupId", CustomerGroupData.CustomerGroupId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", CustomerGroupData.MyTimeStamp);
 
                     try
                     {
                         Conn.Open();
 
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
