@@ -269,7 +269,7 @@ namespace Welvevik.MODEL.DA
                 {
                     com.Connection = con;
                     com.CommandType = CommandType.Text;
-                    com.CommandText = @" UPDATE CustomerRFID  SET TakhfifPersent=@TakhfifPersent,IsActive=@IsActive,InActiveReason=@InActiveReason  WHERE RFID=@RFID ";
+                    com.CommandText = @" UPDATE CustomerRFID  SET TakhfifPersent=@TakhfifPersent,IsActive=@IsActive,InActiveReason=@InActiveReason  WHERE RFID=@RFID and myTimeStamp=@myTimeStamp ";
                     com.Parameters.Clear();
 
 
@@ -277,17 +277,22 @@ namespace Welvevik.MODEL.DA
                     com.Parameters.AddWithValue("@IsActive", My_CustomerRFID.IsActive);
                     com.Parameters.AddWithValue("@RFID", My_CustomerRFID.RFID);
                     com.Parameters.AddWithValue("@InActiveReason", My_CustomerRFID.InActiveReason);
+                    com.Parameters.AddWithValue("@myTimeStamp", My_CustomerRFID.MyTimeStamp);
 
                     try
                     {
 
                         con.Open();
 
-                        com.ExecuteNonQuery();
+                        if (com.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
 
