@@ -118,8 +118,8 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// Saves the name and code. NetWorkCode: 0 saved, -1 the row is gone, 1 someone else changed it
-        /// since it was read (row version differs).
+        /// Saves the name and code. NetWorkCode: 0 saved, -1 the row is gone or the save failed, 1 someone
+        /// else changed it since it was read (row version differs).
         /// </summary>
         public void Update(CustomerWorkTypeDATA CustomerWorkTypeData, out int NetWorkCode)
         {
@@ -143,18 +143,23 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "UPDATE dbo.CustomerWorkType SET CustomerWorkTypeName=@CustomerWorkTypeName, CustomerWorkTypeCode=@CustomerWorkTypeCode WHERE CustomerWorkTypeId=@CustomerWorkTypeId";
+                    cmd.CommandText = "UPDATE dbo.CustomerWorkType SET CustomerWorkTypeName=@CustomerWorkTypeName, CustomerWorkTypeCode=@CustomerWorkTypeCode WHERE CustomerWorkTypeId=@CustomerWorkTypeId AND myTimeStamp=@myTimeStamp";
                     cmd.Parameters.AddWithValue("@CustomerWorkTypeName", (object)CustomerWorkTypeData.CustomerWorkTypeName ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@CustomerWorkTypeCode", (object)CustomerWorkTypeData.CustomerWorkTypeCode ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@CustomerWorkTypeId", CustomerWorkTypeData.CustomerWorkTypeId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", CustomerWorkTypeData.MyTimeStamp);
 
                     try
                     {
                         Conn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
