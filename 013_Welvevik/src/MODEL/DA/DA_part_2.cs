@@ -327,12 +327,17 @@ FROM         dbo.PreInvoiceResid INNER JOIN
                 using (var cnn = new SqlConnection(_ConSTR))
                 {
                     var sql = "update dbo.ProductAgeGroup set ProductAgeGroupName=@ProductAgeGroupName,ProductAgeGroupDescription=@ProductAgeGroupDescription" +
-                              " where ProductAgeGroupId=@ProductAgeGroupId";
-                    cnn.Execute(sql, new { ProductAgeGroupId = ProductAgeGroupData.ProductAgeGroupId, ProductAgeGroupName = ProductAgeGroupData.ProductAgeGroupName, ProductAgeGroupDescription = ProductAgeGroupData.ProductAgeGroupDescription }, commandType: CommandType.Text);
+                              " where ProductAgeGroupId=@ProductAgeGroupId and myTimeStamp=@myTimeStamp";
+                    var rows = cnn.Execute(sql, new { ProductAgeGroupId = ProductAgeGroupData.ProductAgeGroupId, ProductAgeGroupName = ProductAgeGroupData.ProductAgeGroupName, ProductAgeGroupDescription = ProductAgeGroupData.ProductAgeGroupDescription, myTimeStamp = ProductAgeGroupData.myTimeStamp }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
