@@ -110,18 +110,23 @@ namespace Welvevik.MODEL.DA
     @"update [DashboardRemoteDevices] 
         set TabadolKey=@TabadolKey
         ,IsActive=@IsActive 
-        where AndroidDeviceId=@AndroidDeviceId ";
+        where AndroidDeviceId=@AndroidDeviceId and myTimeStamp=@myTimeStamp ";
                     Com.Parameters.Clear();
                     Com.Parameters.AddWithValue("@IsActive", AndroidDevice_Data.IsActive);
                     Com.Parameters.AddWithValue("@AndroidDeviceId", AndroidDevice_Data.AndroidDeviceId);
                     Com.Parameters.AddWithValue("@TabadolKey", AndroidDevice_Data.TabadolKey);
+                    Com.Parameters.AddWithValue("@myTimeStamp", AndroidDevice_Data.MyTimeStamp);
                     try
                     {
                         Con.Open();
-                        Com.ExecuteNonQuery();
+                        if (Com.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
