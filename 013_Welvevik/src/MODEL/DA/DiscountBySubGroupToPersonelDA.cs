@@ -199,21 +199,27 @@ namespace Welvevik.MODEL.DA
                         " ProductSubGroupId=@ProductSubGroupId," +
                         " PercentDiscount=@PercentDiscount" +
 
-                        " where PersonelDiscountId=@PersonelDiscountId";
-                    con.Execute(sql, new
+                        " where PersonelDiscountId=@PersonelDiscountId and myTimeStamp=@MyTimeStamp";
+                    int rows = con.Execute(sql, new
                     {
                         ProductSubGroupId = DiscountBySubGroupToPersonelData.ProductSubGroupId,
                         PercentDiscount = DiscountBySubGroupToPersonelData.PercentDiscount,
 
-                        PersonelDiscountId = DiscountBySubGroupToPersonelData.PersonelDiscountId
+                        PersonelDiscountId = DiscountBySubGroupToPersonelData.PersonelDiscountId,
+                        MyTimeStamp = DiscountBySubGroupToPersonelData.MyTimeStamp
                     }
                     );
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;//همزمانی ویرایش- ویرایش مجدد
+                    }
 
 
                 }
             }
             catch (Exception err)
             {
+                NetWorkCode = -1;
                 string detailsMessage = err.Message;
                 if (detailsMessage.IndexOf("IX_PersonelDiscount") >= 0)
                 {
