@@ -417,12 +417,17 @@ namespace Welvevik.MODEL.DA
                 {
                     string sqlCmd = " update DiscountCode set " +
                                     " IsActive=@IsActive,DeactiveReason=@DeactiveReason,Description=@Description " +
-                                    " where DiscountCodeId=@DiscountCodeId";
-                    cn.Execute(sqlCmd, new { DiscountCodeId = myDiscountCode.DiscountCodeId, IsActive = myDiscountCode.IsActive, DeactiveReason = myDiscountCode.DeactiveReason, Description = myDiscountCode.Description }, commandType: CommandType.Text);
+                                    " where DiscountCodeId=@DiscountCodeId and myTimeStamp=@myTimeStamp";
+                    int rows = cn.Execute(sqlCmd, new { DiscountCodeId = myDiscountCode.DiscountCodeId, IsActive = myDiscountCode.IsActive, DeactiveReason = myDiscountCode.DeactiveReason, Description = myDiscountCode.Description, myTimeStamp = myDiscountCode.myTimeStamp }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
