@@ -148,19 +148,25 @@ namespace Welvevik.MODEL.DA
                                     " SmsTypeIndex=@SmsTypeIndex, " +
                                     " SMSBody=@SMSBody, " +
                                     " IsActive=@IsActive " +
-                                    " where DiscountCodeSMSId=@DiscountCodeSMSId ";
+                                    " where DiscountCodeSMSId=@DiscountCodeSMSId and myTimeStamp=@myTimeStamp ";
 
-                    cnn.Execute(sQuery, new
+                    int rows = cnn.Execute(sQuery, new
                     {
                         myDiscountCodeSMS.DiscountCodeSMSId,
                         myDiscountCodeSMS.SmsTypeIndex,
                         myDiscountCodeSMS.SMSBody,
-                        myDiscountCodeSMS.IsActive
+                        myDiscountCodeSMS.IsActive,
+                        myDiscountCodeSMS.myTimeStamp
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 string error = ex.Message;
                 if (error.IndexOf("IX_DiscountCodeSMS") > 0)
                 {
