@@ -234,9 +234,9 @@ namespace Welvevik.MODEL.DA
                     string sQuery       =" update DiscountGroup set " +
                                           " DiscountGroupName=@DiscountGroupName,FewMasraf=@FewMasraf,Expireday=@Expireday,IsActive=@IsActive, " +
                                           " DiscountByPercent=@DiscountByPercent,BaseValue=@BaseValue,MaxTotalPrice=@MaxTotalPrice,Description=@Description " +
-                                          " where DiscountGroupId=@DiscountGroupId";
+                                          " where DiscountGroupId=@DiscountGroupId and myTimeStamp=@myTimeStamp";
 
-                    cnn.Execute(sQuery, new
+                    int rows = cnn.Execute(sQuery, new
                     {
                         myDiscountGroup.DiscountGroupId,
                         myDiscountGroup.DiscountGroupName,
@@ -246,12 +246,18 @@ namespace Welvevik.MODEL.DA
                         myDiscountGroup.DiscountByPercent,
                         myDiscountGroup.BaseValue,
                         myDiscountGroup.MaxTotalPrice,
-                        myDiscountGroup.Description
+                        myDiscountGroup.Description,
+                        myDiscountGroup.myTimeStamp
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
