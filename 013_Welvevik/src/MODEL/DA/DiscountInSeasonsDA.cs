@@ -259,7 +259,7 @@ namespace Welvevik.MODEL.DA
                 {
                     myCmd.Connection = MyCon;
                     myCmd.CommandType = System.Data.CommandType.Text;
-                    myCmd.CommandText = "update DiscountInSeasons set DiscountType=@DiscountType, DiscountTypeValue=@DiscountTypeValue,  FromDate=@FromDate, ToDate=@ToDate, DiscountPercent=@DiscountPercent, DiscountTypeValueText=@DiscountTypeValueText, DiscountTypeText=@DiscountTypeText ,IsActive=@IsActive ,DiscountBySalePrice=@DiscountBySalePrice  ,SalePriceLowerChecker=@SalePriceLowerChecker ,SalePriceUpperChecker=@SalePriceUpperChecker  where  DiscountId=@DiscountId ";
+                    myCmd.CommandText = "update DiscountInSeasons set DiscountType=@DiscountType, DiscountTypeValue=@DiscountTypeValue,  FromDate=@FromDate, ToDate=@ToDate, DiscountPercent=@DiscountPercent, DiscountTypeValueText=@DiscountTypeValueText, DiscountTypeText=@DiscountTypeText ,IsActive=@IsActive ,DiscountBySalePrice=@DiscountBySalePrice  ,SalePriceLowerChecker=@SalePriceLowerChecker ,SalePriceUpperChecker=@SalePriceUpperChecker  where  DiscountId=@DiscountId and myTimeStamp=@myTimeStamp ";
                     myCmd.Parameters.Clear();
                     myCmd.Parameters.AddWithValue("@DiscountType", DiscountInSeasons_DATA.DiscountType);
                     myCmd.Parameters.AddWithValue("@FromDate", DiscountInSeasons_DATA.FromDate);
@@ -274,13 +274,17 @@ namespace Welvevik.MODEL.DA
                     myCmd.Parameters.AddWithValue("@DiscountBySalePrice", DiscountInSeasons_DATA.DiscountBySalePrice);
                     myCmd.Parameters.AddWithValue("@SalePriceLowerChecker", DiscountInSeasons_DATA.SalePriceLowerChecker);
                     myCmd.Parameters.AddWithValue("@SalePriceUpperChecker", DiscountInSeasons_DATA.SalePriceUpperChecker);
+                    myCmd.Parameters.AddWithValue("@myTimeStamp", DiscountInSeasons_DATA.MyTimeStamp);
 
                     try
                     {
                         MyCon.Open();
 
 
-                        myCmd.ExecuteNonQuery();
+                        if (myCmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
