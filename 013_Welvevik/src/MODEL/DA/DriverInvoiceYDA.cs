@@ -302,7 +302,7 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = "Update DriverInvoiceY "
                                       + " set "
                                       + " VisitorId=@VisitorId,DriverId=@DriverId,SabtDate=@SabtDate ,SabtTime=@SabtTime,UserId=@UserId,Pelak=@Pelak,Description=@Description,VasetehTypeSearch=@VasetehTypeSearch"
-                                      + " where DriverInvoiceYId=@DriverInvoiceYId ";
+                                      + " where DriverInvoiceYId=@DriverInvoiceYId and myTimeStamp=@myTimeStamp ";
 
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@VisitorId", DriverInvoiceYData.VisitorId);
@@ -314,13 +314,19 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@Description", DriverInvoiceYData.Description);
             m_sqlcommand.Parameters.AddWithValue("@VasetehTypeSearch", DriverInvoiceYData.VasetehTypeSearch);
             m_sqlcommand.Parameters.AddWithValue("@DriverInvoiceYId", DriverInvoiceYData.DriverInvoiceYId);
+            m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", DriverInvoiceYData.MyTimeStamp);
 
             m_sqlconn.Open();
             SqlTransaction m_transaction = m_sqlconn.BeginTransaction();
             m_sqlcommand.Transaction = m_transaction;
             try
             {
-                m_sqlcommand.ExecuteNonQuery();
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                    m_transaction.Rollback();
+                    return;
+                }
                 DA.Delete(DriverInvoiceYData.DriverInvoiceYId, this.m_sqlcommand);
                 for (int i = 0; i < DriverInvoiceYData.TheDriverInvoiceYItem.Count; i++)
                 {
