@@ -311,7 +311,7 @@ FROM         dbo.DriverPreInvoice INNER JOIN
 					TheCommand.CommandText = @"Update DriverPreInvoice 
 					    set VisitorId=@VisitorId,DriverId=@DriverId,SabtDate=@SabtDate 
 					    ,SabtTime=@SabtTime,UserId=@UserId,Pelak=@Pelak,Description=@Description,VasetehTypeSearch=@VasetehTypeSearch
- where DriverPreInvoiceId=@DriverPreInvoiceId ";
+ where DriverPreInvoiceId=@DriverPreInvoiceId and myTimeStamp=@myTimeStamp ";
 
 
 					TheCommand.Parameters.Clear();
@@ -324,6 +324,7 @@ FROM         dbo.DriverPreInvoice INNER JOIN
 					TheCommand.Parameters.AddWithValue("@Description", DriverPreInvoiceData.Description);
 					TheCommand.Parameters.AddWithValue("@VasetehTypeSearch", DriverPreInvoiceData.VasetehTypeSearch);
 					TheCommand.Parameters.AddWithValue("@DriverPreInvoiceId", DriverPreInvoiceData.DriverPreInvoiceId);
+					TheCommand.Parameters.AddWithValue("@myTimeStamp", DriverPreInvoiceData.MyTimeStamp);
 
 					try
 					{
@@ -333,7 +334,12 @@ FROM         dbo.DriverPreInvoice INNER JOIN
 							TheCommand.Transaction = TheTransaction;
 							try
 							{
-								TheCommand.ExecuteNonQuery();
+								if (TheCommand.ExecuteNonQuery() == 0)
+								{
+									NetWorkCode = 1;
+									TheTransaction.Rollback();
+									return;
+								}
                                 TheDriverPreInvoiceItemDA.Delete(DriverPreInvoiceData.DriverPreInvoiceId, TheCommand);
 								for (int i = 0; i < DriverPreInvoiceData.TheDriverPreInvoiceItem.Count; i++)
 								{
