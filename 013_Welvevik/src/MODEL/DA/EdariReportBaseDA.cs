@@ -194,22 +194,27 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update EdariReportBase set EdariReportBaseName=@EdariReportBaseName, EdariReportBaseCreatorName=@EdariReportBaseCreatorName, EdariReportBaseMozoName=@EdariReportBaseMozoName  where EdariReportBaseId=@EdariReportBaseId";
+                    theCommand.CommandText = "update EdariReportBase set EdariReportBaseName=@EdariReportBaseName, EdariReportBaseCreatorName=@EdariReportBaseCreatorName, EdariReportBaseMozoName=@EdariReportBaseMozoName  where EdariReportBaseId=@EdariReportBaseId and myTimeStamp=@myTimeStamp";
 
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@EdariReportBaseName", My_EdariReportBase.EdariReportBaseName);
                     theCommand.Parameters.AddWithValue("@EdariReportBaseCreatorName", My_EdariReportBase.EdariReportBaseCreatorName);
                     theCommand.Parameters.AddWithValue("@EdariReportBaseMozoName", My_EdariReportBase.EdariReportBaseMozoName);
                     theCommand.Parameters.AddWithValue("@EdariReportBaseId", My_EdariReportBase.EdariReportBaseId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", My_EdariReportBase.MyTimeStamp);
 
 
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ",
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Error,
