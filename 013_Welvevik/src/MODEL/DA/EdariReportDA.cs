@@ -259,7 +259,7 @@ namespace Welvevik.MODEL.DA
           " , SabtDate=@SabtDate" +
           ",SabtTime=@SabtTime" +
           " ,SabtDay=@SabtDay" +
-          "  where EdariReportId=@EdariReportId";
+          "  where EdariReportId=@EdariReportId and myTimeStamp=@myTimeStamp";
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@Number1", EdariReport_Data.Number1);
                     myCommand.Parameters.AddWithValue("@Number2", EdariReport_Data.Number2);
@@ -275,6 +275,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.AddWithValue("@SabtTime", EdariReport_Data.SabtTime);
                     myCommand.Parameters.AddWithValue("@SabtDay", EdariReport_Data.SabtDay);
                     myCommand.Parameters.AddWithValue("@EdariReportId", EdariReport_Data.EdariReportId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", EdariReport_Data.MyTimeStamp);
                     try
                     {
                         conn.Open();
@@ -284,7 +285,12 @@ namespace Welvevik.MODEL.DA
                             try
                             {
                                 //--------Step4:  اقدام به ویرایش آن در منبع داده
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    trans.Rollback();
+                                    return;
+                                }
                                 objInsertList.Delete(EdariReport_Data.EdariReportId, myCommand);
                                 for (int i = 0; i < EdariReport_Data.TheEdariReportAttachment.Count; i++)
                                 {
@@ -296,6 +302,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 trans.Rollback();
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
@@ -303,6 +310,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
