@@ -171,7 +171,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText = (
                         @"update EdariReportErjaPasokh
                         set  Pasokh=@Pasokh,PasokhDay=@PasokhDay,PasokhTime=@PasokhTime,PasokhDate=@PasokhDate,Description=@Description,UserId=@UserId,SabtDay=@SabtDay,SabtTime=@SabtTime,SabtDate=@SabtDate,Finished=@Finished 
-  where EdariReportErjaPasokhId=@EdariReportErjaPasokhId");
+  where EdariReportErjaPasokhId=@EdariReportErjaPasokhId and myTimeStamp=@myTimeStamp");
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Pasokh", EdariReportErjaPasokh_Data.Pasokh);
                     theCommand.Parameters.AddWithValue("@PasokhDay", EdariReportErjaPasokh_Data.PasokhDay);
@@ -184,6 +184,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@SabtDate", EdariReportErjaPasokh_Data.SabtDate);
                     theCommand.Parameters.AddWithValue("@Finished", EdariReportErjaPasokh_Data.Finished);
                     theCommand.Parameters.AddWithValue("@EdariReportErjaPasokhId", EdariReportErjaPasokh_Data.EdariReportErjaPasokhId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", EdariReportErjaPasokh_Data.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
@@ -193,7 +194,12 @@ namespace Welvevik.MODEL.DA
                             try
                             {
 
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
                                 EdariReportErjaPasokhAttachment_DA.Delete(EdariReportErjaPasokh_Data.EdariReportErjaPasokhId, theCommand);
                                 for (int n = 0; n < EdariReportErjaPasokh_Data.TheEdariReportErjaPasokhAttachment.Count; n++)
                                 {
@@ -204,6 +210,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception myerror)
                             {
+                                NetWorkCode = -1;
                                 myTransaction.Rollback();
                                 XtraMessageBox.Show(myerror.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
                             }
@@ -211,6 +218,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception myerror)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(myerror.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
                     }
                 }
