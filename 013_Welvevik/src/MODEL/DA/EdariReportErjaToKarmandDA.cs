@@ -161,7 +161,7 @@ namespace Welvevik.MODEL.DA
 
                     Com.Connection = Con;
                     Com.CommandType = CommandType.Text;
-                    Com.CommandText = "update EdariReportErjaToKarmand set ErjaDay=@ErjaDay,ErjaTime=@ErjaTime,ErjaDate=@ErjaDate,Description=@Description,UserId=@UserId,SabtDay=@SabtDay,SabtTime=@SabtTime,SabtDate=@SabtDate where EdariReportErjaToKarmandId=@EdariReportErjaToKarmandId";
+                    Com.CommandText = "update EdariReportErjaToKarmand set ErjaDay=@ErjaDay,ErjaTime=@ErjaTime,ErjaDate=@ErjaDate,Description=@Description,UserId=@UserId,SabtDay=@SabtDay,SabtTime=@SabtTime,SabtDate=@SabtDate where EdariReportErjaToKarmandId=@EdariReportErjaToKarmandId and myTimeStamp=@myTimeStamp";
                     Com.Parameters.Clear();
                     Com.Parameters.AddWithValue("@ErjaDay", EdariReportErjaToKarmand_Data.ErjaDay);
                     Com.Parameters.AddWithValue("@ErjaTime", EdariReportErjaToKarmand_Data.ErjaTime);
@@ -172,14 +172,19 @@ namespace Welvevik.MODEL.DA
                     Com.Parameters.AddWithValue("@SabtTime", EdariReportErjaToKarmand_Data.SabtTime);
                     Com.Parameters.AddWithValue("@SabtDate", EdariReportErjaToKarmand_Data.SabtDate);
                     Com.Parameters.AddWithValue("@EdariReportErjaToKarmandId", EdariReportErjaToKarmand_Data.EdariReportErjaToKarmandId);
+                    Com.Parameters.AddWithValue("@myTimeStamp", EdariReportErjaToKarmand_Data.MyTimeStamp);
 
                     try
                     {
                         Con.Open();
-                        Com.ExecuteNonQuery();
+                        if (Com.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                 }
