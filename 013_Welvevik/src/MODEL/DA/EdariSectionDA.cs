@@ -227,20 +227,25 @@ namespace Welvevik.MODEL.DA
                     comm.CommandText =
                         "update EdariSection  set EdariSectionName=@EdariSectionName, "
                         + " Description=@Description,UserId=@UserId "
-                        + " where EdariSectionId=@EdariSectionId";
+                        + " where EdariSectionId=@EdariSectionId and myTimeStamp=@myTimeStamp";
                     comm.Parameters.Clear();
                     comm.Parameters.AddWithValue("@EdariSectionName", My_EdariSectionData.EdariSectionName);
                     comm.Parameters.AddWithValue("@Description", My_EdariSectionData.Description);
                     comm.Parameters.AddWithValue("@UserId", My_EdariSectionData.UserId);
                     comm.Parameters.AddWithValue("@EdariSectionId", My_EdariSectionData.EdariSectionId);
+                    comm.Parameters.AddWithValue("@myTimeStamp", My_EdariSectionData.MyTimeStamp);
                     try
                     {
                         conn.Open();
 
-                        comm.ExecuteNonQuery();
+                        if (comm.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
                     }
