@@ -330,11 +330,12 @@ namespace Welvevik.MODEL.DA
                 m_sqlcommand.CommandType = System.Data.CommandType.Text;
                 // This first update must stay inside the transaction. If a later voucher insert
                 // fails, the rollback also undoes the collected flag.
-                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId ";
+                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp ";
                 m_sqlcommand.Parameters.Clear();
                 m_sqlcommand.Parameters.AddWithValue("@Price", Price);
                 m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
                 m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
+                m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
                 m_sqlconn.Open();
                 // Every later statement, including the voucher-number lookups and the voucher
                 // inserts, goes through m_sqlcommand, so all of them belong to this transaction.
@@ -343,7 +344,12 @@ namespace Welvevik.MODEL.DA
 
             try
             {
-                m_sqlcommand.ExecuteNonQuery();
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                    theTransaction.Rollback();
+                    return;
+                }
                 // Days are counted from the due date to the collection date. A collection before
                 // the due date gives a negative count, which never exceeds the grace period.
                 int Days = (VosoolDate- myGhestItemData.GhestDate).Days;
@@ -669,9 +675,10 @@ namespace Welvevik.MODEL.DA
 
              m_sqlcommand.CommandType = System.Data.CommandType.Text;
             // The ids are reset to 0, not NULL, so 0 is the "no voucher" value throughout.
-            m_sqlcommand.CommandText = "Update GhestItem  SET Vosool = 0 , VosoolDate = NULL ,  LandevanSanadId = 0 , TakhirSanadId = 0  , PriceJarimeh = 0  Where GhestItemId=@GhestItemId";
+            m_sqlcommand.CommandText = "Update GhestItem  SET Vosool = 0 , VosoolDate = NULL ,  LandevanSanadId = 0 , TakhirSanadId = 0  , PriceJarimeh = 0  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp";
             m_sqlcommand.Parameters.Clear();
              m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
+             m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
              SanadDA mySanadDA = new SanadDA();
              SanadDetailDA mySanadDetailDA = new SanadDetailDA();
                 m_sqlconn.Open();
@@ -679,7 +686,12 @@ namespace Welvevik.MODEL.DA
                 m_sqlcommand.Transaction = theTransaction;
                 try
                 {
-                    m_sqlcommand.ExecuteNonQuery();
+                    if (m_sqlcommand.ExecuteNonQuery() == 0)
+                    {
+                        NetWorkCode = 1;
+                        theTransaction.Rollback();
+                        return;
+                    }
                     // The voucher ids come from the caller rather than from the stored row, so
                     // they must be the ones saved on this installment. Each header and its details
                     // are deleted together inside the transaction.
@@ -735,12 +747,16 @@ namespace Welvevik.MODEL.DA
             }
 
             m_sqlcommand.CommandType = System.Data.CommandType.Text;
-            m_sqlcommand.CommandText = "Update GhestItem  SET Vosool=1 , VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId";
+            m_sqlcommand.CommandText = "Update GhestItem  SET Vosool=1 , VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp";
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
             m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
+            m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
+            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            {
+                NetWorkCode = 1;
+            }
             m_sqlconn.Close();
 
         }
