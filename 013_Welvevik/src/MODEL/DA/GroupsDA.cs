@@ -252,18 +252,22 @@ namespace Welvevik.MODEL.DA
                    theCommand.Connection = theConnection;
                    theCommand.CommandType = CommandType.Text;
                    theCommand.CommandText = "update Groups set GroupsName=@GroupsName,GroupUpsideId=@GroupUpsideId,Eccense_GroupId=@Eccense_GroupId" +
-                                            " where GroupsId=@GroupsId";
+                                            " where GroupsId=@GroupsId and myTimeStamp=@myTimeStamp";
                    theCommand.Parameters.Clear();
 
                    theCommand.Parameters.AddWithValue("@GroupsName", Groups.GroupsName);
                    theCommand.Parameters.AddWithValue("@GroupUpsideId", Groups.GroupupsideId);
                    theCommand.Parameters.AddWithValue("@Eccense_GroupId", Groups.Eccense_GroupId);
                    theCommand.Parameters.AddWithValue("@GroupsId", Groups.GroupsId);
+                   theCommand.Parameters.AddWithValue("@myTimeStamp", Groups.MyTimeStamp);
 
                    try
                    {
                        theConnection.Open();
-                       theCommand.ExecuteNonQuery();
+                       if (theCommand.ExecuteNonQuery() == 0)
+                       {
+                           NetWorkCode = 1;
+                       }
                    }
                    catch (Exception exp)
                    {
