@@ -204,7 +204,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
  Kasr10=@Kasr10,Kasr11=@Kasr11,Kasr12=@Kasr12,Kasr13=@Kasr13,Kasr14=@Kasr14,Kasr15=@Kasr15,Kasr16=@Kasr16,
  Kasr17=@Kasr17,Kasr18=@Kasr18,Kasr19=@Kasr19,Kasr20=@Kasr20,
  SumMaz=@SumMaz,SumKasr=@SumKasr,KhalesePardakhti=@KhalesePardakhti
-  where HoghoghDastmozdItemId=@HoghoghDastmozdItemId";
+  where HoghoghDastmozdItemId=@HoghoghDastmozdItemId and myTimeStamp=@myTimeStamp";
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdItemData.HoghoghDastmozdId);
             m_sqlcommand.Parameters.AddWithValue("@CustomerId", HoghoghDastmozdItemData.CustomerId);
@@ -269,10 +269,14 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 
             m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdItemId", HoghoghDastmozdItemData.HoghoghDastmozdItemId);
+            m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", HoghoghDastmozdItemData.MyTimeStamp);
 
 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
+            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            {
+                NetWorkCode = 1;
+            }
             m_sqlconn.Close();
 
 
