@@ -122,13 +122,18 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
                     string Query = "update InvoiceComments set InvoiceComment=@InvoiceComment" +
-                    "  where InvoiceCommentId=@InvoiceCommentId";
+                    "  where InvoiceCommentId=@InvoiceCommentId and myTimeStamp=@myTimeStamp";
 
-                    db.Execute(Query, new
+                    int rows = db.Execute(Query, new
                     {
                         InvoiceComment = InvoiceCommentsData.InvoiceComment,
                         InvoiceCommentId = InvoiceCommentsData.InvoiceCommentId,
+                        myTimeStamp = InvoiceCommentsData.myTimeStamp,
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
 
                 }
@@ -136,6 +141,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
 
