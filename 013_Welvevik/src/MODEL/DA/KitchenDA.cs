@@ -204,11 +204,12 @@ namespace Welvevik.MODEL.DA
 
 
 
-                    where KitchenId=@KitchenId";
+                    where KitchenId=@KitchenId and myTimeStamp=@myTimeStamp";
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@KitchenName", KitchenData.KitchenName);
                     Cmd.Parameters.AddWithValue("@Description", KitchenData.Description);
                     Cmd.Parameters.AddWithValue("@KitchenId", KitchenData.KitchenId);
+                    Cmd.Parameters.AddWithValue("@myTimeStamp", KitchenData.MyTimeStamp);
                     Cmd.Parameters.AddWithValue("@PrinterName", KitchenData.PrinterName);
                     Cmd.Parameters.AddWithValue("@PaperName", KitchenData.PaperName);
                     Cmd.Parameters.AddWithValue("@FewPrint", KitchenData.FewPrint);
@@ -226,10 +227,14 @@ namespace Welvevik.MODEL.DA
                     try
                     {
                         Conn.Open();
-                        Cmd.ExecuteNonQuery();
+                        if (Cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
