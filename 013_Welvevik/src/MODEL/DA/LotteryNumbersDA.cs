@@ -216,11 +216,15 @@ namespace Welvevik.MODEL.DA
                 {
 
                     var strSql =
-                        @"UPDATE dbo.LotteryNumbers set IsActive=@IsActive  where LotteryId=@LotteryId ";
+                        @"UPDATE dbo.LotteryNumbers set IsActive=@IsActive  where LotteryId=@LotteryId and myTimeStamp=@myTimeStamp ";
 
 
-                    sqlConnection.Execute(strSql, new { LotteryNumbersData.IsActive, LotteryNumbersData.LotteryId },
+                    var rows = sqlConnection.Execute(strSql, new { LotteryNumbersData.IsActive, LotteryNumbersData.LotteryId, myTimeStamp = LotteryNumbersData.MyTimeStamp },
                         commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
