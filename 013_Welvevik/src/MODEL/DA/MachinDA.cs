@@ -135,16 +135,21 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection cnn = new SqlConnection(_ConSTR))
                 {
-                    string strSql = "update Machin set MachinName=@MachinName,MachinCode=@MachinCode,MachinPelak=@MachinPelak,MachinEmptyWeight=@MachinEmptyWeight,Description=@Description where MachinId=@MachinId";
-                    cnn.Execute(strSql, new
+                    string strSql = "update Machin set MachinName=@MachinName,MachinCode=@MachinCode,MachinPelak=@MachinPelak,MachinEmptyWeight=@MachinEmptyWeight,Description=@Description where MachinId=@MachinId and myTimeStamp=@myTimeStamp";
+                    int rows = cnn.Execute(strSql, new
                     {
                         MachinName = My_Machin.MachinName,
                         MachinCode = My_Machin.MachinCode,
                         MachinPelak = My_Machin.MachinPelak,
                         MachinEmptyWeight = My_Machin.MachinEmptyWeight,
                         Description = My_Machin.Description,
-                        MachinId = My_Machin.MachinId
+                        MachinId = My_Machin.MachinId,
+                        myTimeStamp = My_Machin.MyTimeStamp
                     }, null, null, CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
@@ -153,6 +158,7 @@ namespace Welvevik.MODEL.DA
 
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
             }
