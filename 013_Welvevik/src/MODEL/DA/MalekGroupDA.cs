@@ -155,12 +155,13 @@ namespace Welvevik.MODEL.DA
 
                     sqlCom.CommandText = " Update MalekGroup " +
                                                      " set MalekGroupName=@MalekGroupName,Description=@Description" +
-                                                     " where MalekGroupId=@MalekGroupId ";
+                                                     " where MalekGroupId=@MalekGroupId and myTimeStamp=@myTimeStamp ";
 
                     sqlCom.Parameters.Clear();
                     sqlCom.Parameters.AddWithValue("@MalekGroupName", MalekGroupData.MalekGroupName);
                     sqlCom.Parameters.AddWithValue("@Description", MalekGroupData.Description);
                     sqlCom.Parameters.AddWithValue("@MalekGroupId", MalekGroupData.MalekGroupId);
+                    sqlCom.Parameters.AddWithValue("@myTimeStamp", MalekGroupData.MyTimeStamp);
 
                     try
                     {
@@ -171,7 +172,12 @@ namespace Welvevik.MODEL.DA
                             sqlCom.Transaction = sqlTr;
                             try
                             {
-                                sqlCom.ExecuteNonQuery();
+                                if (sqlCom.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    sqlTr.Rollback();
+                                    return;
+                                }
 
                                 //Insert MalekGroup Items
 
