@@ -302,7 +302,7 @@ namespace Welvevik.MODEL.DA
                                             "MeetingComment=@MeetingComment,"+
                                             "MeetingReasonId=@MeetingReasonId,"+
                                             "UserId=@UserId "+
-                                            " where MeetingId=@MeetingId";
+                                            " where MeetingId=@MeetingId and myTimeStamp=@myTimeStamp";
                     sqlcom.Parameters.Clear();
                     sqlcom.Parameters.AddWithValue("@DaftarNumber", myMeeting.DaftarNumber);
                     sqlcom.Parameters.AddWithValue("@MeetingNumber1", myMeeting.MeetingNumber1);
@@ -320,6 +320,7 @@ namespace Welvevik.MODEL.DA
                     sqlcom.Parameters.AddWithValue("@MeetingReasonId", myMeeting.MeetingReasonId);
                     sqlcom.Parameters.AddWithValue("@UserId", myMeeting.UserId);
                     sqlcom.Parameters.AddWithValue("@MeetingId", myMeeting.MeetingId);
+                    sqlcom.Parameters.AddWithValue("@myTimeStamp", myMeeting.MyTimeStamp);
                     try
                     {
                         sqlcon.Open();
@@ -328,7 +329,12 @@ namespace Welvevik.MODEL.DA
                             sqlcom.Transaction = tr;
                             try
                             {
-                                sqlcom.ExecuteNonQuery();
+                                if (sqlcom.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    tr.Rollback();
+                                    return;
+                                }
 
                                 aaza.Delete(myMeeting.MeetingId, sqlcom);
                                 for (int i = 0; i < myMeeting.TheMeetingAaza.Count; i++)
@@ -357,6 +363,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception exc)
                             {
+                                NetWorkCode = -1;
                                 tr.Rollback();
                                 DevExpress.XtraEditors.XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
@@ -364,6 +371,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exc)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(exc.Message);
                     }
                 }
