@@ -176,17 +176,22 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText =
                                              "update MeetingPlace set " +
                                              "Place=@Place  " +
-                                             "where MeetingPlaceId=@MeetingPlaceId";
+                                             "where MeetingPlaceId=@MeetingPlaceId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Place", MeetingPlaceData.Place);
                     theCommand.Parameters.AddWithValue("@MeetingPlaceId", MeetingPlaceData.MeetingPlaceId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", MeetingPlaceData.MyTimeStamp);
                     try
                     {
                         connection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
                     }
