@@ -176,17 +176,22 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText =
                                              "update MeetingReason set " +
                                              "Reason=@Reason  " +
-                                             "where MeetingReasonId=@MeetingReasonId";
+                                             "where MeetingReasonId=@MeetingReasonId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Reason", MeetingReasonData.Reason);
                     theCommand.Parameters.AddWithValue("@MeetingReasonId", MeetingReasonData.MeetingReasonId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", MeetingReasonData.MyTimeStamp);
                     try
                     {
                         connection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
                     }
