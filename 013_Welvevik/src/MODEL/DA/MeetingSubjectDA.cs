@@ -140,17 +140,22 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = cn;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = @"update MeetingSubject set Subject=@Subject  where MeetingSubjectId=@MeetingSubjectId";
+                    theCommand.CommandText = @"update MeetingSubject set Subject=@Subject  where MeetingSubjectId=@MeetingSubjectId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Subject", MeetingSubjectData.Subject);
                     theCommand.Parameters.AddWithValue("@MeetingSubjectId", MeetingSubjectData.MeetingSubjectId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", MeetingSubjectData.MyTimeStamp);
                     try
                     {
                         cn.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception err)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(err.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
