@@ -140,15 +140,19 @@ namespace Welvevik.MODEL.DA
                 {
                     theSQLCommand.Connection = connection;
                     theSQLCommand.CommandType = CommandType.Text;
-                    theSQLCommand.CommandText = "update MobileNumber set MobileNumber=@MobileNumber, Description=@Description where MobileNumberId=@MobileNumberId";
+                    theSQLCommand.CommandText = "update MobileNumber set MobileNumber=@MobileNumber, Description=@Description where MobileNumberId=@MobileNumberId and myTimeStamp=@myTimeStamp";
                     theSQLCommand.Parameters.Clear();
                     theSQLCommand.Parameters.AddWithValue("@MobileNumber", MobileNumberData.MobileNumber);
                     theSQLCommand.Parameters.AddWithValue("@Description", MobileNumberData.Description);
                     theSQLCommand.Parameters.AddWithValue("@MobileNumberId", MobileNumberData.MobileNumberId);
+                    theSQLCommand.Parameters.AddWithValue("@myTimeStamp", MobileNumberData.MyTimeStamp);
                     try
                     {
                         connection.Open();
-                        theSQLCommand.ExecuteNonQuery();
+                        if (theSQLCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
