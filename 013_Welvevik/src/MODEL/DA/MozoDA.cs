@@ -369,7 +369,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = Con;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update Mozo  set " + "MozoCode=@MozoCode ," + "MozoName=@MozoName, " + " CreatorId=@CreatorId ," + "CreateDate=@CreateDate," + "CreateTime=@CreateTime ," + "CreateDay=@CreateDay," + "Description=@Description," + "UserId=@UserId " + " where MozoId=@MozoId";
+                    theCommand.CommandText = "update Mozo  set " + "MozoCode=@MozoCode ," + "MozoName=@MozoName, " + " CreatorId=@CreatorId ," + "CreateDate=@CreateDate," + "CreateTime=@CreateTime ," + "CreateDay=@CreateDay," + "Description=@Description," + "UserId=@UserId " + " where MozoId=@MozoId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@MozoCode", My_MozoData.MozoCode);
                     theCommand.Parameters.AddWithValue("@MozoName", My_MozoData.MozoName);
@@ -380,13 +380,18 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@Description", My_MozoData.Description);
                     theCommand.Parameters.AddWithValue("@UserId", My_MozoData.UserId);
                     theCommand.Parameters.AddWithValue("@MozoId", My_MozoData.MozoId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", My_MozoData.MyTimeStamp);
                     try
                     {
                         Con.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
