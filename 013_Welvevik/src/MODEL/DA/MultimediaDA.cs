@@ -141,18 +141,24 @@ namespace Welvevik.MODEL.DA
           {
               using (IDbConnection conn = new SqlConnection(_ConSTR))
               {
-                  string sQuery = "update Multimedia  set CategoryName=@CategoryName , Favorite=@Favorite,Description=@Description  where MultimediaId=@MultimediaId";
-                   conn.Execute(sQuery,
+                  string sQuery = "update Multimedia  set CategoryName=@CategoryName , Favorite=@Favorite,Description=@Description  where MultimediaId=@MultimediaId and myTimeStamp=@myTimeStamp";
+                   int rows = conn.Execute(sQuery,
                      new {
                             MultimediaId = My_Multimedia.MultimediaId,
                             CategoryName = My_Multimedia.CategoryName,
                             Favorite = My_Multimedia.Favorite, 
-                            Description = My_Multimedia.Description},
+                            Description = My_Multimedia.Description,
+                            myTimeStamp = My_Multimedia.MyTimeStamp},
                       commandType: CommandType.Text);
+                   if (rows == 0)
+                   {
+                       NetWorkCode = 1;
+                   }
               }
           }
           catch (Exception ex)
           {
+              NetWorkCode = -1;
               XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
           }
       }
