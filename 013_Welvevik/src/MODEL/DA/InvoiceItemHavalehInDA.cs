@@ -326,7 +326,7 @@ namespace Welvevik.MODEL.DA
                                               "LastUpdateByUserId=@LastUpdateByUserId, " +
                                               " LastUpdateDate=@LastUpdateDate," +
                                               "LastUpdateTime=@LastUpdateTime " +
-                                              " where InvoiceItemHavalehInId=@InvoiceItemHavalehInId ";
+                                              " where InvoiceItemHavalehInId=@InvoiceItemHavalehInId and myTimeStamp=@myTimeStamp ";
                     _SqlCommand.Parameters.Clear();
                     _SqlCommand.Parameters.AddWithValue("@HavalehNumber", InvoiceItemHavalehIn_DATA.HavalehNumber);
                     _SqlCommand.Parameters.AddWithValue("@HavalehDate", InvoiceItemHavalehIn_DATA.HavalehDate);
@@ -337,6 +337,7 @@ namespace Welvevik.MODEL.DA
                     _SqlCommand.Parameters.AddWithValue("@LastUpdateDate", InvoiceItemHavalehIn_DATA.LastUpdateDate);
                     _SqlCommand.Parameters.AddWithValue("@LastUpdateTime", InvoiceItemHavalehIn_DATA.LastUpdateTime);
                     _SqlCommand.Parameters.AddWithValue("@InvoiceItemHavalehInId", InvoiceItemHavalehIn_DATA.InvoiceItemHavalehInId);
+                    _SqlCommand.Parameters.AddWithValue("@myTimeStamp", InvoiceItemHavalehIn_DATA.MyTimeStamp);
                     try
                     {
                         _SqlConnection.Open();
@@ -345,7 +346,12 @@ namespace Welvevik.MODEL.DA
                             _SqlCommand.Transaction = _Transaction;
                             try
                             {
-                                _SqlCommand.ExecuteNonQuery();
+                                if (_SqlCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    _Transaction.Rollback();
+                                    return;
+                                }
 
                                 for (int i = 0; i < _InvoiceItemHavalehIn_DATA.TheInvoiceItemHavalehInItemGrid .Count; i++)
                                 {
@@ -487,6 +493,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
 
                         XtraMessageBox.Show(ex.Message);
                     }
