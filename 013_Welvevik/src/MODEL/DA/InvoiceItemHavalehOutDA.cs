@@ -233,7 +233,7 @@ namespace Welvevik.MODEL.DA
                                         set HavalehNumber=@HavalehNumber,HavalehDate=@HavalehDate, Description=@Description,TotalVazn=@TotalVazn,SumFewBox=@SumFewBox, 
                                         TahvilGirandeh=@TahvilGirandeh, TahvilGirandehMobile=@TahvilGirandehMobile, 
                                         LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime 
-                                        where InvoiceItemHavalehOutId=@InvoiceItemHavalehOutId ";
+                                        where InvoiceItemHavalehOutId=@InvoiceItemHavalehOutId and myTimeStamp=@myTimeStamp ";
 
 
                     cmd.Parameters.Clear();
@@ -248,6 +248,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@LastUpdateDate", InvoiceItemHavalehOut_DATA.LastUpdateDate);
                     cmd.Parameters.AddWithValue("@LastUpdateTime", InvoiceItemHavalehOut_DATA.LastUpdateTime);
                     cmd.Parameters.AddWithValue("@InvoiceItemHavalehOutId", InvoiceItemHavalehOut_DATA.InvoiceItemHavalehOutId);                     
+                    cmd.Parameters.AddWithValue("@myTimeStamp", InvoiceItemHavalehOut_DATA.MyTimeStamp);
                     try
                     {
                         cnn.Open();
@@ -257,7 +258,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    transaction.Rollback();
+                                    return;
+                                }
                                
                                 for (int x = 0; x < OldTheHavalehOutItem.TheInvoiceItemHavalehOutItemGrid.Count; x++)
                                 {  
@@ -277,6 +283,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception Ex1)
                             {
+                                NetWorkCode = -1;
                                 transaction.Rollback();
                                 DevExpress.XtraEditors.XtraMessageBox.Show(Ex1.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
@@ -285,6 +292,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message);
                     }
                 }
