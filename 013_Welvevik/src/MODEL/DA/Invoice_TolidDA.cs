@@ -524,9 +524,10 @@ namespace Welvevik.MODEL.DA
                 {
                     theSqlCommand.Connection = _Connection;
                     theSqlCommand.CommandType = System.Data.CommandType.Text;
-                    theSqlCommand.CommandText = "Update Invoice_Tolid  set AnbarId=@AnbarId,ProductId=@ProductId,ProductCode=@ProductCode, UOMId=@UOMId,InvoiceType=@InvoiceType,InvoiceNumber=@InvoiceNumber,InvoiceDate=@InvoiceDate,InvoiceTime=@InvoiceTime,Few=@Few,Price=@Price,Comment=@Comment,UserId=@UserId,TolidFormulaId=@TolidFormulaId  where Invoice_TolidId=@Invoice_TolidId";
+                    theSqlCommand.CommandText = "Update Invoice_Tolid  set AnbarId=@AnbarId,ProductId=@ProductId,ProductCode=@ProductCode, UOMId=@UOMId,InvoiceType=@InvoiceType,InvoiceNumber=@InvoiceNumber,InvoiceDate=@InvoiceDate,InvoiceTime=@InvoiceTime,Few=@Few,Price=@Price,Comment=@Comment,UserId=@UserId,TolidFormulaId=@TolidFormulaId  where Invoice_TolidId=@Invoice_TolidId and myTimeStamp=@myTimeStamp";
                     theSqlCommand.Parameters.Clear();
                     theSqlCommand.Parameters.AddWithValue("@Invoice_TolidId", InvoiceTolid_Data.Invoice_TolidId);
+                    theSqlCommand.Parameters.AddWithValue("@myTimeStamp", InvoiceTolid_Data.MyTimeStamp);
                     theSqlCommand.Parameters.AddWithValue("@AnbarId", InvoiceTolid_Data.AnbarId);
                     theSqlCommand.Parameters.AddWithValue("@ProductId", InvoiceTolid_Data.ProductId);
                     theSqlCommand.Parameters.AddWithValue("@ProductCode", InvoiceTolid_Data.ProductCode);
@@ -549,7 +550,12 @@ namespace Welvevik.MODEL.DA
                             theSqlCommand.Transaction = theSqlTransaction;
                             try
                             {
-                                theSqlCommand.ExecuteNonQuery();
+                                if (theSqlCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theSqlTransaction.Rollback();
+                                    return;
+                                }
 
                                 #region Invoice_TolidItem
                                 Invoice_TolidItemDA theInvoice_TolidItemDA = new Invoice_TolidItemDA();
