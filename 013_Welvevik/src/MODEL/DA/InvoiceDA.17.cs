@@ -89,7 +89,7 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = t;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId";
+                    cmd.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@InvoiceID", Invoice_Data.InvoiceId);
                     cmd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
@@ -116,6 +116,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@ShiftId", Invoice_Data.ShiftId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@LocationId", Invoice_Data.LocationId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@RestCustom", Invoice_Data.RestCustom);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", Invoice_Data.MyTimeStamp);
                     try
                     {
                         t.Open();
@@ -124,7 +125,12 @@ namespace Welvevik.MODEL.DA
                             cmd.Transaction = myTran;
                             try
                             {
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTran.Rollback();
+                                    return;
+                                }
                                 Pro_UOMDATA Pro_UOM1 = new Pro_UOMDATA();
                                 decimal few = 1;
 
@@ -180,7 +186,7 @@ namespace Welvevik.MODEL.DA
                                     // The destination voucher is written with its own command on
                                     // the same connection and transaction, leaving the source
                                     // command and its parameters untouched.
-                                    cmdDest.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId";
+                                    cmdDest.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
                                     cmdDest.Parameters.Clear();
                                     cmdDest.Parameters.AddWithValue("@InvoiceID", Invoice_DataDest.InvoiceId);
                                     cmdDest.Parameters.AddWithValue("@InvoiceNumber", Invoice_DataDest.InvoiceNumber);
@@ -207,7 +213,13 @@ namespace Welvevik.MODEL.DA
                                     cmdDest.Parameters.AddWithValue("@ShiftId", Invoice_DataDest.ShiftId.ToDbNullValueIfZero());
                                     cmdDest.Parameters.AddWithValue("@LocationId", Invoice_DataDest.LocationId.ToDbNullValueIfZero());
                                     cmdDest.Parameters.AddWithValue("@RestCustom", Invoice_DataDest.RestCustom);
-                                    cmdDest.ExecuteNonQuery();
+                                    cmdDest.Parameters.AddWithValue("@myTimeStamp", Invoice_DataDest.MyTimeStamp);
+                                    if (cmdDest.ExecuteNonQuery() == 0)
+                                    {
+                                        NetWorkCode = 1;
+                                        myTran.Rollback();
+                                        return;
+                                    }
                                 }
 
                                 // Old source items are deleted and their quantities added back to
