@@ -117,7 +117,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandText = "Update Invoice " +
                                             " set " +
                                             " InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId " +
-                                            " where InvoiceId=@InvoiceId";
+                                            " where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
 
                     myCommand.Parameters.Clear();
                     // The name differs in case from @InvoiceId in the SQL. SQL Server matches
@@ -153,6 +153,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.AddWithValue("@ShiftId", Invoice_Data.ShiftId.ToDbNullValueIfZero());
                     myCommand.Parameters.AddWithValue("@LocationId", Invoice_Data.LocationId.ToDbNullValueIfZero());
                     myCommand.Parameters.AddWithValue("@RestCustom", Invoice_Data.RestCustom);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", Invoice_Data.MyTimeStamp);
 
                     try
                     {
@@ -168,7 +169,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTrans.Rollback();
+                                    return;
+                                }
 
                                 using (SqlCommand myCommand2 = new SqlCommand())
                                 {
@@ -181,7 +187,7 @@ namespace Welvevik.MODEL.DA
                                     myCommand2.CommandText = "Update Invoice " +
                                      " set " +
                                      " InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId " +
-                                     " where InvoiceId=@InvoiceId";
+                                     " where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
 
                                     myCommand2.Parameters.Clear();
                                     myCommand2.Parameters.AddWithValue("@InvoiceID", Invoice_DataDest.InvoiceId);
@@ -214,9 +220,15 @@ namespace Welvevik.MODEL.DA
                                     myCommand2.Parameters.AddWithValue("@ShiftId", Invoice_DataDest.ShiftId.ToDbNullValueIfZero());
                                     myCommand2.Parameters.AddWithValue("@LocationId", Invoice_DataDest.LocationId.ToDbNullValueIfZero());
                                     myCommand2.Parameters.AddWithValue("@RestCustom", Invoice_DataDest.RestCustom);
+                                    myCommand2.Parameters.AddWithValue("@myTimeStamp", Invoice_DataDest.MyTimeStamp);
 
 
-                                    myCommand2.ExecuteNonQuery();
+                                    if (myCommand2.ExecuteNonQuery() == 0)
+                                    {
+                                        NetWorkCode = 1;
+                                        myTrans.Rollback();
+                                        return;
+                                    }
                                 }
 
 
