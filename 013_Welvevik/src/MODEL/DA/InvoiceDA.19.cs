@@ -85,7 +85,7 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId";
+                    cmd.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@InvoiceID", Invoice_Data.InvoiceId);                
                     cmd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
@@ -112,6 +112,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@ShiftId", Invoice_Data.ShiftId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@LocationId", Invoice_Data.LocationId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@RestCustom", Invoice_Data.RestCustom);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", Invoice_Data.MyTimeStamp);
                     // The outer catch only covers failures before the transaction exists, such as
                     // opening the connection. Errors after that are handled by the inner catch,
                     // which rolls back.
@@ -126,14 +127,19 @@ namespace Welvevik.MODEL.DA
                                 // This command carries the transaction, and it is passed to every
                                 // helper below. That keeps the item, stock, ledger and index
                                 // writes in the same unit of work as the two header updates.
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    trans.Rollback();
+                                    return;
+                                }
 
                                 using (SqlCommand cmdInvoice = new SqlCommand())
                                 {
                                     cmdInvoice.Transaction = trans;
                                     cmdInvoice.Connection = conn;
                                     cmdInvoice.CommandType = CommandType.Text;
-                                    cmdInvoice.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId";
+                                    cmdInvoice.CommandText = "Update Invoice  set InvoiceNumber=@InvoiceNumber,customerId=@CustomerId,InvoiceDate=@InvoiceDate,FNaghd=@FNaghd,FCart=@FCart,FCheck=@FCheck,FNesieh=@FNesieh,SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,Description=@Description,EndComment=@EndComment,TimeUser=@TimeUser,TasviehDate=@TasviehDate,HasTasviehDate=@HasTasviehDate,CaschId=@CaschId,BankAccountIdForCart=@BankAccountIdForCart,DeskNumber=@DeskNumber ,Outer_Order=@Outer_Order ,ShiftId=@ShiftId ,RestCustom=@RestCustom ,LocationId=@LocationId  where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
                                     cmdInvoice.Parameters.Clear();
                                     cmdInvoice.Parameters.AddWithValue("@InvoiceID", Invoice_DataDest.InvoiceId);                                   
                                     cmdInvoice.Parameters.AddWithValue("@InvoiceNumber", Invoice_DataDest.InvoiceNumber);
@@ -160,7 +166,13 @@ namespace Welvevik.MODEL.DA
                                     cmdInvoice.Parameters.AddWithValue("@ShiftId", Invoice_DataDest.ShiftId.ToDbNullValueIfZero());
                                     cmdInvoice.Parameters.AddWithValue("@LocationId", Invoice_DataDest.LocationId.ToDbNullValueIfZero());
                                     cmdInvoice.Parameters.AddWithValue("@RestCustom", Invoice_DataDest.RestCustom);
-                                    cmdInvoice.ExecuteNonQuery();
+                                    cmdInvoice.Parameters.AddWithValue("@myTimeStamp", Invoice_DataDest.MyTimeStamp);
+                                    if (cmdInvoice.ExecuteNonQuery() == 0)
+                                    {
+                                        NetWorkCode = 1;
+                                        trans.Rollback();
+                                        return;
+                                    }
                                 }
 
                                 InvoiceItemDA invoiceItemDA = new InvoiceItemDA();
