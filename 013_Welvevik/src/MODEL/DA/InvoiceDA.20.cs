@@ -597,11 +597,12 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = con;
                     cmd.CommandType = CommandType.Text;
 
-                    cmd.CommandText = "update Invoice set CustomerId=@CustomerId where InvoiceId=@InvoiceId";
+                    cmd.CommandText = "update Invoice set CustomerId=@CustomerId where InvoiceId=@InvoiceId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
 
                     cmd.Parameters.AddWithValue("@CustomerId", Invoice_Data.CustomerId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@InvoiceId", Invoice_Data.InvoiceId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", Invoice_Data.MyTimeStamp);
 
 
                     try
@@ -612,7 +613,12 @@ namespace Welvevik.MODEL.DA
                             cmd.Transaction = Trans;
                             try
                             {
-                                cmd.ExecuteNonQuery();
+                                if (cmd.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    Trans.Rollback();
+                                    return;
+                                }
 
                                 var _SanadDetailDA = new SanadDetailDA();
                                 switch (Invoice_Data.InvoiceType)
@@ -679,6 +685,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 Trans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
@@ -686,6 +693,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message);
                     }
                 }
