@@ -232,21 +232,26 @@ namespace Welvevik.MODEL.DA
                     Cmd.CommandText =
                         " update Nesbat " +
                         " set NesbatName=@NesbatName" +
-                        " where NesbatId=@NesbatId ";
+                        " where NesbatId=@NesbatId and myTimeStamp=@myTimeStamp ";
 
                     Cmd.Parameters.Clear();
 
                     Cmd.Parameters.AddWithValue("@NesbatName", Nesbat.NesbatName);
 
                     Cmd.Parameters.AddWithValue("@NesbatId", Nesbat.NesbatId);
+                    Cmd.Parameters.AddWithValue("@myTimeStamp", Nesbat.MyTimeStamp);
 
                     try
                     {
                         Con.Open();
-                        Cmd.ExecuteNonQuery();
+                        if (Cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ",
                         MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
