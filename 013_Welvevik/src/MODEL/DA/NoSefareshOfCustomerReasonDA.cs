@@ -160,21 +160,26 @@ namespace Welvevik.MODEL.DA
                     Cmd.CommandText =
                         "update NoSefareshOfCustomerReason set " +
                         " Reason=@Reason" +
-                        " where NoSefareshOfCustomerReasonId=@NoSefareshOfCustomerReasonId";
+                        " where NoSefareshOfCustomerReasonId=@NoSefareshOfCustomerReasonId and myTimeStamp=@myTimeStamp";
 
                     Cmd.Parameters.Clear();
 
                     Cmd.Parameters.AddWithValue("@Reason", MyNoSefareshOfCustomerReason.Reason);
 
                     Cmd.Parameters.AddWithValue("@NoSefareshOfCustomerReasonId", MyNoSefareshOfCustomerReason.NoSefareshOfCustomerReasonId);
+                    Cmd.Parameters.AddWithValue("@myTimeStamp", MyNoSefareshOfCustomerReason.MyTimeStamp);
 
                     try
                     {
                         Con.Open();
-                        Cmd.ExecuteNonQuery();
+                        if (Cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ",
                         MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
