@@ -144,19 +144,24 @@ namespace Welvevik.MODEL.DA
                    Command.CommandType = CommandType.Text;
                    Command.CommandText = "update NovisitOfCustomerReason " +
                        "set Reason=@Reason" +
-                       "  where NovisitOfCustomerReasonId=@NovisitOfCustomerReasonId";
+                       "  where NovisitOfCustomerReasonId=@NovisitOfCustomerReasonId and myTimeStamp=@myTimeStamp";
                    Command.Parameters.Clear();
 
                    Command.Parameters.AddWithValue("@Reason", MyNovisitOfCustomerReason.Reason);
                    Command.Parameters.AddWithValue("@NovisitOfCustomerReasonId", MyNovisitOfCustomerReason.NovisitOfCustomerReasonId);
+                   Command.Parameters.AddWithValue("@myTimeStamp", MyNovisitOfCustomerReason.MyTimeStamp);
                    try
                    {
                        Connection.Open();
-                       Command.ExecuteNonQuery();
+                       if (Command.ExecuteNonQuery() == 0)
+                       {
+                           NetWorkCode = 1;
+                       }
 
                    }
                    catch (Exception Ex)
                    {
+                       NetWorkCode = -1;
                        DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                    }
                }
