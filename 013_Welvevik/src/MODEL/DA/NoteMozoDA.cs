@@ -198,15 +198,19 @@ namespace Welvevik.MODEL.DA
                     Command.Connection = Connection;
                     Command.CommandType = CommandType.Text;
                     Command.CommandText = "update NoteMozo  set NoteMozoName=@NoteMozoName" +
-                        "  where NoteMozoId=@NoteMozoId";
+                        "  where NoteMozoId=@NoteMozoId and myTimeStamp=@myTimeStamp";
                     Command.Parameters.Clear();
 
                     Command.Parameters.AddWithValue("@NoteMozoName", NoteMozo_Data.NoteMozoName);
                     Command.Parameters.AddWithValue("@NoteMozoId", NoteMozo_Data.NoteMozoId);
+                    Command.Parameters.AddWithValue("@myTimeStamp", NoteMozo_Data.MyTimeStamp);
                     try
                     {
                         Connection.Open();
-                        Command.ExecuteNonQuery();
+                        if (Command.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception Ex)
