@@ -199,21 +199,27 @@ namespace Welvevik.MODEL.DA
                     string updateStr =
                         "update PPC_ProductMenuCategory " +
                              "set CategoryName=@CategoryName, CategoryOrder=@CategoryOrder,IsActive=@IsActive " +
-                            " where PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId";
+                            " where PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId and myTimeStamp=@MyTimeStamp";
 
-                    Dtafet.Execute
+                    int rows = Dtafet.Execute
                         (updateStr,
                             new
                             {
                                 myPPC_ProductMenuCategory.PPC_ProductMenuCategoryId,
                                 myPPC_ProductMenuCategory.CategoryName,
                                 myPPC_ProductMenuCategory.CategoryOrder,
-                                myPPC_ProductMenuCategory.IsActive
+                                myPPC_ProductMenuCategory.IsActive,
+                                myPPC_ProductMenuCategory.MyTimeStamp
                             });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception objException)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(objException.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
