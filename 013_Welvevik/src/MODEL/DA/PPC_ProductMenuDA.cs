@@ -302,7 +302,7 @@ namespace Welvevik.MODEL.DA
                 {
                     objSQLComm.Connection = objConn;
                     objSQLComm.CommandType = System.Data.CommandType.Text;
-                    objSQLComm.CommandText = "update PPC_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh,  PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId  where PPC_ProductMenuId=@PPC_ProductMenuId";
+                    objSQLComm.CommandText = "update PPC_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh,  PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId  where PPC_ProductMenuId=@PPC_ProductMenuId and myTimeStamp=@myTimeStamp";
                     objSQLComm.Parameters.Clear();
                     objSQLComm.Parameters.AddWithValue("@PPC_ProductMenuId", PPC_ProductMenuData.PPC_ProductMenuId);
                     objSQLComm.Parameters.AddWithValue("@TabName", PPC_ProductMenuData.TabName);
@@ -310,10 +310,14 @@ namespace Welvevik.MODEL.DA
                     objSQLComm.Parameters.AddWithValue("@IsActive", PPC_ProductMenuData.IsActive);
                     objSQLComm.Parameters.AddWithValue("@Shenaseh", PPC_ProductMenuData.Shenaseh);
                     objSQLComm.Parameters.AddWithValue("@PPC_ProductMenuCategoryId", PPC_ProductMenuData.PPC_ProductMenuCategoryId);
+                    objSQLComm.Parameters.AddWithValue("@myTimeStamp", PPC_ProductMenuData.MyTimeStamp);
                     try
                     {
                         objConn.Open();
-                        objSQLComm.ExecuteNonQuery();
+                        if (objSQLComm.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
