@@ -138,18 +138,23 @@ namespace Welvevik.MODEL.DA
                     theCommand.Connection = cn;
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "update PakhshCenter set PakhshCenterName=@PakhshCenterName,PakhshCenterCode=@PakhshCenterCode " +
-                        " where PakhshCenterId=@PakhshCenterId";
+                        " where PakhshCenterId=@PakhshCenterId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@PakhshCenterName", PakhshCenterData.PakhshCenterName);
                     theCommand.Parameters.AddWithValue("@PakhshCenterCode", PakhshCenterData.PakhshCenterCode);
                     theCommand.Parameters.AddWithValue("@PakhshCenterId", PakhshCenterData.PakhshCenterId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", PakhshCenterData.MyTimeStamp);
                     try
                     {
                         cn.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
