@@ -154,19 +154,24 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = Con;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText =
-                        "update PakhshZone set PakhshZoneName=@PakhshZoneName,PakhshZoneCode=@PakhshZoneCode  where PakhshZoneId=@PakhshZoneId";
+                        "update PakhshZone set PakhshZoneName=@PakhshZoneName,PakhshZoneCode=@PakhshZoneCode  where PakhshZoneId=@PakhshZoneId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
 
                     cmd.Parameters.AddWithValue("@PakhshZoneName", PakhshZoneData.PakhshZoneName);
                     cmd.Parameters.AddWithValue("@PakhshZoneCode", PakhshZoneData.PakhshZoneCode);
                     cmd.Parameters.AddWithValue("@PakhshZoneId", PakhshZoneData.PakhshZoneId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", PakhshZoneData.MyTimeStamp);
                     try
                     {
                         Con.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
                     }
