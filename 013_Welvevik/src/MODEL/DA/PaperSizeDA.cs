@@ -171,19 +171,23 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = Con;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update PaperSize set PaperSizeName=@PaperSizeName,Tool=@Tool,Arz=@Arz where PaperSizeId=@PaperSizeId";
+                    cmd.CommandText = "update PaperSize set PaperSizeName=@PaperSizeName,Tool=@Tool,Arz=@Arz where PaperSizeId=@PaperSizeId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
 
                     cmd.Parameters.AddWithValue("@PaperSizeName", PaperSizeData.PaperSizeName);
                     cmd.Parameters.AddWithValue("@Tool", PaperSizeData.Tool);
                     cmd.Parameters.AddWithValue("@Arz", PaperSizeData.Arz);
                     cmd.Parameters.AddWithValue("@PaperSizeId", PaperSizeData.PaperSizeId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", PaperSizeData.MyTimeStamp);
                                    
                     try
                     {
 
                         Con.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
