@@ -363,7 +363,7 @@ namespace Welvevik.MODEL.DA
                                             "FewSandaliFastFood=@FewSandaliFastFood,FewCofeeShop=@FewCofeeShop,FewMizCofeeShop=@FewMizCofeeShop,FewSandaliCofeeShop=@FewSandaliCofeeShop,HammamKarkonan=@HammamKarkonan,ServiceBehdashtiOmomi=@ServiceBehdashtiOmomi,NamazKhaneh=@NamazKhaneh,Ashpazkhaneh=@Ashpazkhaneh,AbdarKhaneh=@AbdarKhaneh,SardKhaneh=@SardKhaneh," +
                                             "AnbarMavadGhazaee=@AnbarMavadGhazaee,LebasShooee=@LebasShooee,TajhizateImeni=@TajhizateImeni,SafarCartSystem=@SafarCartSystem,Rayaneh=@Rayaneh,Parking=@Parking,WebSite=@WebSite,Email=@Email,Internet=@Internet,CofeeNet=@CofeeNet,AberBank=@AberBank,Address=@Address," +
                                            "CodePosti=@CodePosti,Tel=@Tel,Fax=@Fax";
-                    myCommand.CommandText += "  where PaziraeeUnitId=@PaziraeeUnitId";
+                    myCommand.CommandText += "  where PaziraeeUnitId=@PaziraeeUnitId and myTimeStamp=@myTimeStamp";
                     myCommand.Parameters.Clear();
 
                     myCommand.Parameters.AddWithValue("@PaziraeeUnitId", My_PaziraeeUnit.PaziraeeUnitId);
@@ -418,10 +418,14 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.AddWithValue("@CodePosti", My_PaziraeeUnit.CodePosti);
                     myCommand.Parameters.AddWithValue("@Tel", My_PaziraeeUnit.Tel);
                     myCommand.Parameters.AddWithValue("@Fax", My_PaziraeeUnit.Fax);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", My_PaziraeeUnit.MyTimeStamp);
                     try
                     {
                         Conn.Open();
-                        myCommand.ExecuteNonQuery();
+                        if (myCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
