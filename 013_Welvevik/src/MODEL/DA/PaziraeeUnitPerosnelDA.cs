@@ -203,7 +203,7 @@ namespace Welvevik.MODEL.DA
                 {
                     My_Command.Connection = SQL_Connection;
                     My_Command.CommandType = CommandType.Text;
-                    My_Command.CommandText = "update PaziraeeUnitPerosnel set PaziraeeUnitId=@PaziraeeUnitId,FirstName=@FirstName,LastName=@LastName,FullName=@FullName,FatherName=@FatherName,ShenasnamehNo=@ShenasnamehNo,CodeMelli=@CodeMelli,Sex=@Sex,BirthDay=@BirthDay,Tahsilat=@Tahsilat,Reshteh=@Reshteh,NoeTakhassos=@NoeTakhassos,OnvaneShoghli=@OnvaneShoghli,StartWorkingDate=@StartWorkingDate,MizaneSabegheKar=@MizaneSabegheKar,NoeMaharat=@NoeMaharat,SatheMaharat=@SatheMaharat,AshnaeeBeZabanType=@AshnaeeBeZabanType,Bimeh=@Bimeh,TaahholStatus=@TaahholStatus,FewFarzand=@FewFarzand,Mobile=@Mobile  where PaziraeeUnitPerosnelId=@PaziraeeUnitPerosnelId";
+                    My_Command.CommandText = "update PaziraeeUnitPerosnel set PaziraeeUnitId=@PaziraeeUnitId,FirstName=@FirstName,LastName=@LastName,FullName=@FullName,FatherName=@FatherName,ShenasnamehNo=@ShenasnamehNo,CodeMelli=@CodeMelli,Sex=@Sex,BirthDay=@BirthDay,Tahsilat=@Tahsilat,Reshteh=@Reshteh,NoeTakhassos=@NoeTakhassos,OnvaneShoghli=@OnvaneShoghli,StartWorkingDate=@StartWorkingDate,MizaneSabegheKar=@MizaneSabegheKar,NoeMaharat=@NoeMaharat,SatheMaharat=@SatheMaharat,AshnaeeBeZabanType=@AshnaeeBeZabanType,Bimeh=@Bimeh,TaahholStatus=@TaahholStatus,FewFarzand=@FewFarzand,Mobile=@Mobile  where PaziraeeUnitPerosnelId=@PaziraeeUnitPerosnelId and myTimeStamp=@myTimeStamp";
                     My_Command.Parameters.Clear();
                     My_Command.Parameters.AddWithValue("@PaziraeeUnitPerosnelId", My_PaziraeeUnitPerosnel.PaziraeeUnitPerosnelId);
                     My_Command.Parameters.AddWithValue("@PaziraeeUnitId", My_PaziraeeUnitPerosnel.PaziraeeUnitId);
@@ -228,11 +228,15 @@ namespace Welvevik.MODEL.DA
                     My_Command.Parameters.AddWithValue("@TaahholStatus", My_PaziraeeUnitPerosnel.TaahholStatus);
                     My_Command.Parameters.AddWithValue("@FewFarzand", My_PaziraeeUnitPerosnel.FewFarzand);
                     My_Command.Parameters.AddWithValue("@Mobile", My_PaziraeeUnitPerosnel.Mobile);
+                    My_Command.Parameters.AddWithValue("@myTimeStamp", My_PaziraeeUnitPerosnel.MyTimeStamp);
 
                     try
                     {
                         SQL_Connection.Open();
-                        My_Command.ExecuteNonQuery();
+                        if (My_Command.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception ex)
