@@ -160,11 +160,12 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = conn;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "update PaziraeeUnitNerkh set NerkhDate=@NerkhDate" +                                          
-                                          "  where PaziraeeUnitNerkhId=@PaziraeeUnitNerkhId";
+                                          "  where PaziraeeUnitNerkhId=@PaziraeeUnitNerkhId and myTimeStamp=@myTimeStamp";
                     
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@PaziraeeUnitNerkhId", My_PaziraeeUnitNerkh.PaziraeeUnitNerkhId);
                     myCommand.Parameters.AddWithValue("@NerkhDate", My_PaziraeeUnitNerkh.NerkhDate);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", My_PaziraeeUnitNerkh.MyTimeStamp);
   
                     try
                     {
@@ -174,7 +175,12 @@ namespace Welvevik.MODEL.DA
                             myCommand.Transaction = transact;
                             try
                             { 
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    transact.Rollback();
+                                    return;
+                                }
                                 ItemDA.Delete(My_PaziraeeUnitNerkh.PaziraeeUnitNerkhId, myCommand);
                                 for( int i = 0; i < My_PaziraeeUnitNerkh.ThePaziraeeUnitNerkhItem.Count; i++)
                                 {
