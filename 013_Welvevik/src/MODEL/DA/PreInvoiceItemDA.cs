@@ -545,17 +545,21 @@ namespace Welvevik.MODEL.DA
                 {
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
-                    myCommand.CommandText = "update PreInvoiceItem set Description=@Description where  PreInvoiceItemId=@PreInvoiceItemId";
+                    myCommand.CommandText = "update PreInvoiceItem set Description=@Description where  PreInvoiceItemId=@PreInvoiceItemId and myTimeStamp=@myTimeStamp";
 
                     myCommand.Parameters.Clear();
 
                     myCommand.Parameters.AddWithValue("@Description", NewDescription);
                     myCommand.Parameters.AddWithValue("@PreInvoiceItemId", ItemData.PreInvoiceItemId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", ItemData.MyTimeStamp);
 
                     try
                     {
                         myConnection.Open();
-                        myCommand.ExecuteNonQuery();
+                        if (myCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception exp)
                     {
@@ -593,17 +597,21 @@ namespace Welvevik.MODEL.DA
                 {
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
-                    myCommand.CommandText = "update PreInvoiceItem set MaxReturnDate=@MaxReturnDate where  PreInvoiceItemId=@PreInvoiceItemId";
+                    myCommand.CommandText = "update PreInvoiceItem set MaxReturnDate=@MaxReturnDate where  PreInvoiceItemId=@PreInvoiceItemId and myTimeStamp=@myTimeStamp";
 
                     myCommand.Parameters.Clear();
 
                     myCommand.Parameters.AddWithValue("@MaxReturnDate", NewMaxReturnDate);
                     myCommand.Parameters.AddWithValue("@PreInvoiceItemId", ItemData.PreInvoiceItemId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", ItemData.MyTimeStamp);
 
                     try
                     {
                         myConnection.Open();
-                        myCommand.ExecuteNonQuery();
+                        if (myCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception exp)
                     {
