@@ -643,7 +643,7 @@ namespace Welvevik.MODEL.DA
                          ",DiscountHajmiPercent=@DiscountHajmiPercent " +
                          ",CustomerDiscountPercent=@CustomerDiscountPercent " +
                          ",SumTakhfifSatri=@SumTakhfifSatri " +
-                         " where PreInvoiceId=@PreInvoiceId";
+                         " where PreInvoiceId=@PreInvoiceId and myTimeStamp=@myTimeStamp";
 
                     theCommand.Parameters.Clear();
 
@@ -671,6 +671,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@DiscountHajmiPercent", PreInvoice_Data.DiscountHajmiPercent);
                     theCommand.Parameters.AddWithValue("@CustomerDiscountPercent", PreInvoice_Data.CustomerDiscountPercent);
                     theCommand.Parameters.AddWithValue("@SumTakhfifSatri", PreInvoice_Data.SumTakhfifSatri);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", PreInvoice_Data.MyTimeStamp);
 
 
                     try
@@ -682,7 +683,12 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = myTransaction;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
                                 PreInvoiceAdjustmentDA.Delete(PreInvoice_Data.PreInvoiceId, theCommand);
                                 PreInvoiceItemDA.Delete(PreInvoice_Data.PreInvoiceId, theCommand);
                                 for (int i = 0; i < PreInvoice_Data.ThePreInvoiceItem.Count; i++)
@@ -1300,15 +1306,19 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "update    PreInvoice " +
                                              "set     Description=@Description" +
-                                             " where PreInvoiceId=@PreInvoiceId ";
+                                             " where PreInvoiceId=@PreInvoiceId and myTimeStamp=@myTimeStamp ";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Description", NewDescription);
                     theCommand.Parameters.AddWithValue("@PreInvoiceId", PreInvoice_Data.PreInvoiceId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", PreInvoice_Data.MyTimeStamp);
 
                     try
                     {
                         thCon.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
