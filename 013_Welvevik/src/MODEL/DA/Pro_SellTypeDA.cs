@@ -193,18 +193,23 @@ SET IDENTITY_INSERT dbo.Pro_SellType OFF
                     cmd.Connection = MyConnection;
                     cmd.CommandType = CommandType.Text;
 
-                    cmd.CommandText = "update Pro_SellType  set price=@Price  where Pro_SellTypeId=@Pro_SellTypeId";
+                    cmd.CommandText = "update Pro_SellType  set price=@Price  where Pro_SellTypeId=@Pro_SellTypeId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@Price", Pro_SellType_Data.Price);
                     cmd.Parameters.AddWithValue("@Pro_SellTypeId", Pro_SellType_Data.Pro_SellTypeId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", Pro_SellType_Data.MyTimeStamp);
                     try
                     {
 
                         MyConnection.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
