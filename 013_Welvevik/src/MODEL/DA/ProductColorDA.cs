@@ -95,15 +95,20 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection CN = new SqlConnection(_ConSTR))
                 {
 
-                    string sqlQuery = @"update dbo.ProductColor  set ProductColorName=@ProductColorName  where ProductColorCode=@ProductColorCode";
+                    string sqlQuery = @"update dbo.ProductColor  set ProductColorName=@ProductColorName  where ProductColorCode=@ProductColorCode and myTimeStamp=@MyTimeStamp";
 
-                    CN.Execute(sqlQuery, new { ProductColorName = ProductColorData.ProductColorName, ProductColorCode = ProductColorData.ProductColorCode }, commandType: CommandType.Text);
+                    int rows = CN.Execute(sqlQuery, new { ProductColorName = ProductColorData.ProductColorName, ProductColorCode = ProductColorData.ProductColorCode, MyTimeStamp = ProductColorData.MyTimeStamp }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
