@@ -209,18 +209,24 @@ namespace Welvevik.MODEL.DA
                     {
                         string SQLUp = "update ProductMainGroup " +
                             "  set ProductMainGroupName=@ProductMainGroupName , ProductMainGroupCode=@ProductMainGroupCode " +
-                            "  where ProductMainGroupId=@ProductMainGroupId";
+                            "  where ProductMainGroupId=@ProductMainGroupId and myTimeStamp=@MyTimeStamp";
 
-                        con.Execute(SQLUp, new
+                        int rows = con.Execute(SQLUp, new
                         {
                             ProductMainGroupId = ProductMain_Data.ProductMainGroupId,
                             ProductMainGroupName = ProductMain_Data.ProductMainGroupName,
-                            ProductMainGroupCode = ProductMain_Data.ProductMainGroupCode
+                            ProductMainGroupCode = ProductMain_Data.ProductMainGroupCode,
+                            MyTimeStamp = ProductMain_Data.MyTimeStamp
                         });
+                        if (rows == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                 }
                 catch (Exception e)
                 {
+                    NetWorkCode = -1;
                     DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
                                                    MessageBoxButtons.OK, MessageBoxIcon.Error,
                   MessageBoxDefaultButton.Button1);
