@@ -147,7 +147,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "Update ProductEshantion " +
                                              " set Few=@Few,UserId=@UserId " +
-                                             " where ProductEshantionId=@ProductEshantionId";
+                                             " where ProductEshantionId=@ProductEshantionId and myTimeStamp=@myTimeStamp";
 
 
 
@@ -157,6 +157,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UserId", ProductEshantion_Data.UserId);
 
                     theCommand.Parameters.AddWithValue("@ProductEshantionId", ProductEshantion_Data.ProductEshantionId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", ProductEshantion_Data.MyTimeStamp);
 
                     try
                     {
@@ -166,13 +167,19 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = myTrans;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTrans.Rollback();
+                                    return;
+                                }
 
                                 TheProductEshantionItemsDA.Update(ProductEshantion_Data, theCommand);
                                 myTrans.Commit();
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 myTrans.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
