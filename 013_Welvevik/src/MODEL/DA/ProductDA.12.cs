@@ -165,9 +165,9 @@ namespace Welvevik.MODEL.DA
                 {
                     using (IDbConnection db = new SqlConnection(_ConSTR))
                     {
-                        string Sql = @"update Product set ProductFanniCode=@ProductFanniCode,ProductCode=@ProductCode,ProductName=@ProductName,SalePrice=@SalePrice,PercentDiscount=@PercentDiscount, DiscountValue=@DiscountValue,ForceDiscountByValue=@ForceDiscountByValue,PurchasePrice=@PurchasePrice  where ProductId=@ProductId ";
+                        string Sql = @"update Product set ProductFanniCode=@ProductFanniCode,ProductCode=@ProductCode,ProductName=@ProductName,SalePrice=@SalePrice,PercentDiscount=@PercentDiscount, DiscountValue=@DiscountValue,ForceDiscountByValue=@ForceDiscountByValue,PurchasePrice=@PurchasePrice  where ProductId=@ProductId and myTimeStamp=@MyTimeStamp ";
 
-                        db.Execute(Sql, new
+                        int rows = db.Execute(Sql, new
                         {
                             ProductFanniCode = myProduct.ProductFanniCode,
                             ProductCode = myProduct.ProductCode,
@@ -177,18 +177,23 @@ namespace Welvevik.MODEL.DA
                             DiscountValue = myProduct.DiscountValue,
                             ForceDiscountByValue = myProduct.ForceDiscountByValue,
                             PurchasePrice = myProduct.PurchasePrice,
-                            ProductId = myProduct.ProductId
+                            ProductId = myProduct.ProductId,
+                            MyTimeStamp = myProduct.MyTimeStamp
 
                         }, commandType: CommandType.Text);
+                        if (rows == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                 }
                 else
                 {
                     using (IDbConnection db = new SqlConnection(_ConSTR))
                     {
-                        string Sql = @"update Product set ProductFanniCode=@ProductFanniCode,ProductCode=@ProductCode,ProductName=@ProductName,SalePrice=@SalePrice,PercentDiscount=@PercentDiscount, DiscountValue=@DiscountValue,ForceDiscountByValue=@ForceDiscountByValue  where ProductId=@ProductId ";
+                        string Sql = @"update Product set ProductFanniCode=@ProductFanniCode,ProductCode=@ProductCode,ProductName=@ProductName,SalePrice=@SalePrice,PercentDiscount=@PercentDiscount, DiscountValue=@DiscountValue,ForceDiscountByValue=@ForceDiscountByValue  where ProductId=@ProductId and myTimeStamp=@MyTimeStamp ";
 
-                        db.Execute(Sql, new
+                        int rows = db.Execute(Sql, new
                         {
                             ProductFanniCode = myProduct.ProductFanniCode,
                             ProductCode = myProduct.ProductCode,
@@ -197,14 +202,20 @@ namespace Welvevik.MODEL.DA
                             PercentDiscount = myProduct.PercentDiscount,
                             DiscountValue = myProduct.DiscountValue,
                             ForceDiscountByValue = myProduct.ForceDiscountByValue,
-                            ProductId = myProduct.ProductId
+                            ProductId = myProduct.ProductId,
+                            MyTimeStamp = myProduct.MyTimeStamp
 
                         }, commandType: CommandType.Text);
+                        if (rows == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
             }
