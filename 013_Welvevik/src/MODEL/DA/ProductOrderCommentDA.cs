@@ -141,19 +141,24 @@ namespace Welvevik.MODEL.DA
 
                         cmd.CommandText = "update ProductOrderComments " +
                             "set ProductOrderComment=@ProductOrderComment " +
-                            "where ProductOrderCommentId=@ProductOrderCommentId";
+                            "where ProductOrderCommentId=@ProductOrderCommentId and myTimeStamp=@myTimeStamp";
 
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@ProductOrderComment", ProductOrderCommentData.ProductOrderComment);
                         cmd.Parameters.AddWithValue("@ProductOrderCommentId", ProductOrderCommentData.ProductOrderCommentId);
+                        cmd.Parameters.AddWithValue("@myTimeStamp", ProductOrderCommentData.MyTimeStamp);
 
                         try
                         {
                             conn.Open();
-                            cmd.ExecuteNonQuery();
+                            if (cmd.ExecuteNonQuery() == 0)
+                            {
+                                NetWorkCode = 1;
+                            }
                         }
                         catch (Exception e)
                         {
+                            NetWorkCode = -1;
                             DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error,
                                 MessageBoxDefaultButton.Button1);
