@@ -781,7 +781,7 @@ namespace Welvevik.MODEL.DA
                 {
                     oComm.Connection = oConn;
                     oComm.CommandType = System.Data.CommandType.Text;
-                    oComm.CommandText = "Update ProductOrder  set OrderNumber=@OrderNumber,customerId=@CustomerId,UserId=@UserId ,OrderDate=@OrderDate,OrderTime=@OrderTime,OrderType=@OrderType,Description=@Description,SumMaliat=@SumMaliat,SumAvarez=@SumAvarez,VasetehId=@VasetehId,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,LastUpdateByUserId=@LastUpdateByUserId ,LastUpdateDate=@LastUpdateDate ,LastUpdateTime=@LastUpdateTime  where ProductOrderId=@ProductOrderId";
+                    oComm.CommandText = "Update ProductOrder  set OrderNumber=@OrderNumber,customerId=@CustomerId,UserId=@UserId ,OrderDate=@OrderDate,OrderTime=@OrderTime,OrderType=@OrderType,Description=@Description,SumMaliat=@SumMaliat,SumAvarez=@SumAvarez,VasetehId=@VasetehId,TotalPrice=@TotalPrice,TotalProduct=@TotalProduct,LastUpdateByUserId=@LastUpdateByUserId ,LastUpdateDate=@LastUpdateDate ,LastUpdateTime=@LastUpdateTime  where ProductOrderId=@ProductOrderId and myTimeStamp=@myTimeStamp";
                     oComm.Parameters.Clear();
                     oComm.Parameters.AddWithValue("@ProductOrderId", ProductOrder_DATA.ProductOrderId);
                     oComm.Parameters.AddWithValue("@OrderNumber", ProductOrder_DATA.OrderNumber);
@@ -799,6 +799,7 @@ namespace Welvevik.MODEL.DA
                     oComm.Parameters.AddWithValue("@LastUpdateByUserId", ProductOrder_DATA.LastUpdateByUserId);
                     oComm.Parameters.AddWithValue("@LastUpdateDate", ProductOrder_DATA.LastUpdateDate);
                     oComm.Parameters.AddWithValue("@LastUpdateTime", ProductOrder_DATA.LastUpdateTime);
+                    oComm.Parameters.AddWithValue("@myTimeStamp", ProductOrder_DATA.MyTimeStamp);
 
                     try
                     {
@@ -808,7 +809,12 @@ namespace Welvevik.MODEL.DA
                             oComm.Transaction = oTran;
                             try
                             {
-                                oComm.ExecuteNonQuery();
+                                if (oComm.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    oTran.Rollback();
+                                    return;
+                                }
 
                                 theProductOrderItemDA.Delete(ProductOrder_DATA.ProductOrderId, oComm);
                                 for (int i = 0; i < ProductOrder_DATA.TheProductOrderItem.Count; i++)
@@ -821,6 +827,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception e)
                             {
+                                NetWorkCode = -1;
                                 oTran.Rollback();
                                 XtraMessageBox.Show(e.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
