@@ -99,15 +99,20 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection CN = new SqlConnection(_ConSTR))
                 {
 
-                    string sqlQuery = @"update dbo.ProductSize  set ProductSizeName=@ProductSizeName  where ProductSizeCode=@ProductSizeCode";
+                    string sqlQuery = @"update dbo.ProductSize  set ProductSizeName=@ProductSizeName  where ProductSizeCode=@ProductSizeCode and myTimeStamp=@MyTimeStamp";
 
-                    CN.Execute(sqlQuery, new { ProductSizeName = ProductSizeData.ProductSizeName, ProductSizeCode = ProductSizeData.ProductSizeCode }, commandType: CommandType.Text);
+                    int rows = CN.Execute(sqlQuery, new { ProductSizeName = ProductSizeData.ProductSizeName, ProductSizeCode = ProductSizeData.ProductSizeCode, MyTimeStamp = ProductSizeData.MyTimeStamp }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
