@@ -191,11 +191,13 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId", SubGroupData);
+                    if (con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId and myTimeStamp=@MyTimeStamp", SubGroupData) == 0)
+                        NetWorkCode = 1;
                 }
             }
             catch (Exception e)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
                                                MessageBoxButtons.OK, MessageBoxIcon.Error,
                 MessageBoxDefaultButton.Button1);
