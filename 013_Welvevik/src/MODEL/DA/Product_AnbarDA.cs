@@ -237,11 +237,12 @@ namespace Welvevik.MODEL.DA
                                   ",PhiTamamShodehAfterMaliatAvarez=@PhiTamamShodehAfterMaliatAvarez ,ProductSize=@ProductSize ,ProductColor=@ProductColor ,SortCode=@SortCode ,SarfaslIdForForosh=@SarfaslIdForForosh ,SarfaslIdForKharid=@SarfaslIdForKharid ,SarfaslIdForBarForosh=@SarfaslIdForBarForosh ,SarfaslIdForBarKharid=@SarfaslIdForBarKharid ,MohlatTasviyeh=@MohlatTasviyeh ,HasOtherKitchen=@HasOtherKitchen ,OtherKitchenId=@OtherKitchenId ,Vazn=@Vazn ,CountryId=@CountryId ,BrandId=@BrandId " +
                                   ",TaminkonandehBarcode=@TaminkonandehBarcode ,Taminkonandehcode=@Taminkonandehcode ,PagePLU=@PagePLU ,PLUKey=@PLUKey " +
                                   ",SectionOfDibal=@SectionOfDibal,ForFishPrinting=@ForFishPrinting ,ProductArea=@ProductArea ,MasrafkonandehPrice=@MasrafkonandehPrice ,Tool=@Tool ,Arz=@Arz ,Jens=@Jens ,PaperOfChap=@PaperOfChap ,IsCake=@IsCake ,DiscountValue=@DiscountValue ,ForceDiscountByValue=@ForceDiscountByValue ,ProductSizeCode=@ProductSizeCode ,ProductColorCode=@ProductColorCode ,PhiTolidKonandeh=@PhiTolidKonandeh ,TolidKonandehSoodPercent=@TolidKonandehSoodPercent ,KhordehForoshiSoodPercent=@KhordehForoshiSoodPercent ,Shenaseh=@Shenaseh ,DefaultPro_UOMId=@DefaultPro_UOMId ,LastUpdateByUserId=@LastUpdateByUserId ,LastUpdateDate=@LastUpdateDate ,LastUpdateTime=@LastUpdateTime " +
-                                  ",ProductAgeGroupId=@ProductAgeGroupId where AnbarId=@AnbarId AND ProductId=@ProductId ";
+                                  ",ProductAgeGroupId=@ProductAgeGroupId where AnbarId=@AnbarId AND ProductId=@ProductId and myTimeStamp=@myTimeStamp ";
                 Cmd.Parameters.Clear();
 
                 Cmd.Parameters.AddWithValue("@AnbarId", _BaseAnbarId);
                 Cmd.Parameters.AddWithValue("@ProductId", ProductAnbar_Data.ProductId);
+                Cmd.Parameters.AddWithValue("@myTimeStamp", ProductAnbar_Data.TheProduct.MyTimeStamp);
                 Cmd.Parameters.AddWithValue("@ProductSubGroupId", ProductAnbar_Data.TheProduct.ProductSubGroupId);
                 if (_ChangeUOMId)
                 {
@@ -379,7 +380,12 @@ namespace Welvevik.MODEL.DA
                         Cmd.Transaction = Transaction;
                         try
                         {
-                            Cmd.ExecuteNonQuery();
+                            if (Cmd.ExecuteNonQuery() == 0)
+                            {
+                                NetWorkCode = 1;
+                                Transaction.Rollback();
+                                return;
+                            }
                             using (SqlCommand SqlCmd = new SqlCommand())
                             {
                                 SqlCmd.Transaction = Transaction;
@@ -435,6 +441,7 @@ namespace Welvevik.MODEL.DA
                         }
                         catch (Exception ex)
                         {
+                            NetWorkCode = -1;
                             Transaction.Rollback();
                             XtraMessageBox.Show(ex.Message, "خطا  ",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Error,
