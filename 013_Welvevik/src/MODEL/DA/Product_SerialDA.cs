@@ -211,13 +211,17 @@ namespace Welvevik.MODEL.DA {
        
         try {
             using (IDbConnection cnn = new SqlConnection(_ConSTR)) {
-                string sql = @"update Product_Serial set ProductSerial=@ProductSerial,ShenasehRahgiri=@ShenasehRahgiri,Description=@Description,IsBlock=@IsBlock ,IsActive=@IsActive  where Product_SerialId=@Product_SerialId ";
-                cnn.Execute(sql, new { ProductSerial = mySerial.ProductSerial, ShenasehRahgiri = mySerial.ShenasehRahgiri, Description = mySerial.Description,IsBlock=mySerial.IsBlock, IsActive = mySerial.IsActive, Product_SerialId = mySerial.Product_SerialId });
+                string sql = @"update Product_Serial set ProductSerial=@ProductSerial,ShenasehRahgiri=@ShenasehRahgiri,Description=@Description,IsBlock=@IsBlock ,IsActive=@IsActive  where Product_SerialId=@Product_SerialId and myTimeStamp=@MyTimeStamp ";
+                if (cnn.Execute(sql, new { ProductSerial = mySerial.ProductSerial, ShenasehRahgiri = mySerial.ShenasehRahgiri, Description = mySerial.Description,IsBlock=mySerial.IsBlock, IsActive = mySerial.IsActive, Product_SerialId = mySerial.Product_SerialId, MyTimeStamp = mySerial.MyTimeStamp }) == 0) {
+                    NetWorkCode = 1;
+                    return (false);
+                }
                     rt=true;
 
                 }
         }
             catch (Exception exc) {
+                NetWorkCode = -1;
                 if (exc.Message.IndexOf("IX_Product_Serial_ShenasehRahgiri") > 0) {
                     XtraMessageBox.Show("شناسه رهگیری نباید تکراری باشد", "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
