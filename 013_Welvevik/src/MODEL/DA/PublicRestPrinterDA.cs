@@ -142,7 +142,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = @"Update PublicRestPrinter
   set PublicRestPrinterName=@PublicRestPrinterName,PrinterName=@PrinterName,PaperName=@PaperName,FewPrint=@FewPrint,PrintTypeInPublicRestPrinter=@PrintTypeInPublicRestPrinter
-  where PublicRestPrinterId=@PublicRestPrinterId";
+  where PublicRestPrinterId=@PublicRestPrinterId and myTimeStamp=@myTimeStamp";
 
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@PublicRestPrinterName", myData.PublicRestPrinterName);
@@ -152,6 +152,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@PrintTypeInPublicRestPrinter", myData.PrintTypeInPublicRestPrinter);
 
                     theCommand.Parameters.AddWithValue("@PublicRestPrinterId", myData.PublicRestPrinterId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", myData.MyTimeStamp);
 
                     try
                     {
@@ -161,7 +162,12 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = theTransaction;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theTransaction.Rollback();
+                                    return;
+                                }
 
 
                                 myPublicRestPrinterItemDA.Delete(myData.PublicRestPrinterId, theCommand);
