@@ -171,18 +171,24 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
                     var sql = "update dbo.RFID set RFIDValue=@RFIDValue " +
-                             " where RFIDId=@RFIDId";
+                             " where RFIDId=@RFIDId and myTimeStamp=@myTimeStamp";
 
-                    db.Execute(sql,
+                    var rows = db.Execute(sql,
                         new
                         {
                             RFIDValue = myRFID.RFIDValue,
-                            RFIDId = myRFID.RFIDId
+                            RFIDId = myRFID.RFIDId,
+                            myTimeStamp = myRFID.myTimeStamp
                         });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception Exp)
             {
+                NetWorkCode = -1;
                 string errorMessage = Exp.Message;
                 if (errorMessage.IndexOf("IX_RFID") > 0)
                 {
