@@ -314,7 +314,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = cn;
                     cmd.CommandType = System.Data.CommandType.Text;
 
-                    cmd.CommandText = ("update RadinScale " + " set RadinScaleIp=@RadinScaleIp, RadinScalePort=@RadinScalePort, Workstation_number=@Workstation_number , Model=@Model " + " where RadinId=@RadinId ");
+                    cmd.CommandText = ("update RadinScale " + " set RadinScaleIp=@RadinScaleIp, RadinScalePort=@RadinScalePort, Workstation_number=@Workstation_number , Model=@Model " + " where RadinId=@RadinId and myTimeStamp=@myTimeStamp ");
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@RadinScaleIp", My_RadinScale.RadinScaleIp);
@@ -322,17 +322,23 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@Workstation_number", My_RadinScale.Workstation_number);
                     cmd.Parameters.AddWithValue("@Model", My_RadinScale.Model);
                     cmd.Parameters.AddWithValue("@RadinId", My_RadinScale.RadinId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", My_RadinScale.MyTimeStamp);
 
                     try
                     {
                         cn.Open();
 
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                            return;
+                        }
                         IsOkMySql = true;
 
                     }
                     catch (Exception Err)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Err.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 
                     }
