@@ -108,12 +108,12 @@ namespace Welvevik.MODEL.DA
                 {
                     string sqlQuery = "update Region " +
                         "set RegionCode=@RegionCode,RegionName=@RegionName,HazinehPeik=@HazinehPeik" +
-                        " where RegionId=@RegionId ";
-                    db.Execute(sqlQuery, new { RegionCode = RegionData.RegionCode, RegionName = RegionData.RegionName, HazinehPeik = RegionData.HazinehPeik, RegionId = RegionData.RegionId }, commandType: CommandType.Text);
+                        " where RegionId=@RegionId and myTimeStamp=@MyTimeStamp ";
+                    if (db.Execute(sqlQuery, new { RegionCode = RegionData.RegionCode, RegionName = RegionData.RegionName, HazinehPeik = RegionData.HazinehPeik, RegionId = RegionData.RegionId, MyTimeStamp = RegionData.MyTimeStamp }, commandType: CommandType.Text) == 0) { NetWorkCode = 1; }
                 }
             }
             catch (Exception err)
-            { XtraMessageBox.Show(err.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1); }
+            { NetWorkCode = -1; XtraMessageBox.Show(err.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1); }
         }
 
         public RegionDATA GetByIdByDapper(int regionId)
