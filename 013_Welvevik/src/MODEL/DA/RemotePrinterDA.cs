@@ -212,7 +212,7 @@ namespace Welvevik.MODEL.DA
                     TheSqlCommand.Connection = TheSqlConnection;
                     TheSqlCommand.CommandType = CommandType.Text;
 
-                    TheSqlCommand.CommandText = "update RemotePrinter set RemotePrinterName=@RemotePrinterName, Description=@Description, PrinterName=@PrinterName,PaperName=@PaperName,FewPrint=@FewPrint where RemotePrinterId=@RemotePrinterId";
+                    TheSqlCommand.CommandText = "update RemotePrinter set RemotePrinterName=@RemotePrinterName, Description=@Description, PrinterName=@PrinterName,PaperName=@PaperName,FewPrint=@FewPrint where RemotePrinterId=@RemotePrinterId and myTimeStamp=@myTimeStamp";
 
                     TheSqlCommand.Parameters.Clear();
                    
@@ -222,16 +222,21 @@ namespace Welvevik.MODEL.DA
                     TheSqlCommand.Parameters.AddWithValue("@PrinterName", RemotePrinterData.PrinterName);
                     TheSqlCommand.Parameters.AddWithValue("@PaperName", RemotePrinterData.PaperName);
                     TheSqlCommand.Parameters.AddWithValue("@FewPrint", RemotePrinterData.FewPrint);
+                    TheSqlCommand.Parameters.AddWithValue("@myTimeStamp", RemotePrinterData.MyTimeStamp);
 
 
 
                     try
                     {
                         TheSqlConnection.Open();
-                        TheSqlCommand.ExecuteNonQuery();
+                        if (TheSqlCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception TheException)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(TheException.Message, "خطا  ", MessageBoxButtons.OK,
                              MessageBoxIcon.Error,
                              MessageBoxDefaultButton.Button1);
