@@ -109,20 +109,25 @@ namespace Welvevik.MODEL.DA
                 {
                     MyCommand.Connection = MyConnection;
                     MyCommand.CommandType = CommandType.Text;
-                    MyCommand.CommandText = "update RestInvoiceCommentMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh where RestInvoiceCommentMenuId=@RestInvoiceCommentMenuId";
+                    MyCommand.CommandText = "update RestInvoiceCommentMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh where RestInvoiceCommentMenuId=@RestInvoiceCommentMenuId and myTimeStamp=@myTimeStamp";
                     MyCommand.Parameters.Clear();
                     MyCommand.Parameters.AddWithValue("@RestInvoiceCommentMenuId", RestInvoiceCommentMenuData.RestInvoiceCommentMenuId);
                     MyCommand.Parameters.AddWithValue("@TabName", RestInvoiceCommentMenuData.TabName ?? "");
                     MyCommand.Parameters.AddWithValue("@TabOrder", RestInvoiceCommentMenuData.TabOrder);
                     MyCommand.Parameters.AddWithValue("@IsActive", RestInvoiceCommentMenuData.IsActive);
                     MyCommand.Parameters.AddWithValue("@Shenaseh", RestInvoiceCommentMenuData.Shenaseh);
+                    MyCommand.Parameters.AddWithValue("@myTimeStamp", RestInvoiceCommentMenuData.MyTimeStamp);
                     try
                     {
                         MyConnection.Open();
-                        MyCommand.ExecuteNonQuery();
+                        if (MyCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
