@@ -229,14 +229,18 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = myConnection;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update RestShift set ShiftName=@ShiftName where ShiftId=@ShiftId";
+                    cmd.CommandText = "update RestShift set ShiftName=@ShiftName where ShiftId=@ShiftId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@ShiftName", RestShifts.ShiftName);
                     cmd.Parameters.AddWithValue("@ShiftId", RestShifts.ShiftId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", RestShifts.MyTimeStamp);
                     try
                     {
                         myConnection.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                         return;
                     }
                     catch (Exception ex)
