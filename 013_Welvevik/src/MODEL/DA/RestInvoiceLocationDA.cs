@@ -156,18 +156,23 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "update RestInvoiceLocation set LocationName=@LocationName " +
                                              " ,FewButton=@FewButton " +
-                                              " where LocationId=@LocationId";
+                                              " where LocationId=@LocationId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@LocationName", LocationData.LocationName);
                     theCommand.Parameters.AddWithValue("@FewButton", LocationData.FewButton);
                     theCommand.Parameters.AddWithValue("@LocationId", LocationData.LocationId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", LocationData.MyTimeStamp);
                     try
                     {
                         theSqlConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception e)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
