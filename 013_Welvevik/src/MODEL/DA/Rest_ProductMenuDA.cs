@@ -137,9 +137,9 @@ namespace Welvevik.MODEL.DA
                     MyCommand.Connection = MyConnection;
                     MyCommand.CommandType = CommandType.Text;
                     if (Rest_ProductMenuData.Picture != null)
-                        MyCommand.CommandText = "update Rest_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh, BackColorR=@BackColorR,BackColorG=@BackColorG,BackColorB=@BackColorB,PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId, Picture=@Picture  where Rest_ProductMenuId=@Rest_ProductMenuId";
+                        MyCommand.CommandText = "update Rest_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh, BackColorR=@BackColorR,BackColorG=@BackColorG,BackColorB=@BackColorB,PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId, Picture=@Picture  where Rest_ProductMenuId=@Rest_ProductMenuId and myTimeStamp=@myTimeStamp";
                     else
-                        MyCommand.CommandText = "update Rest_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh, BackColorR=@BackColorR,BackColorG=@BackColorG,BackColorB=@BackColorB,PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId, Picture=NULL  where Rest_ProductMenuId=@Rest_ProductMenuId";
+                        MyCommand.CommandText = "update Rest_ProductMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh, BackColorR=@BackColorR,BackColorG=@BackColorG,BackColorB=@BackColorB,PPC_ProductMenuCategoryId=@PPC_ProductMenuCategoryId, Picture=NULL  where Rest_ProductMenuId=@Rest_ProductMenuId and myTimeStamp=@myTimeStamp";
 
 
 
@@ -153,16 +153,21 @@ namespace Welvevik.MODEL.DA
                     MyCommand.Parameters.AddWithValue("@BackColorG", Rest_ProductMenuData.BackColorG);
                     MyCommand.Parameters.AddWithValue("@BackColorB", Rest_ProductMenuData.BackColorB);
                     MyCommand.Parameters.AddWithValue("@PPC_ProductMenuCategoryId", Rest_ProductMenuData.PPC_ProductMenuCategoryId);
+                    MyCommand.Parameters.AddWithValue("@myTimeStamp", Rest_ProductMenuData.MyTimeStamp);
                     if (Rest_ProductMenuData.Picture != null)
                         MyCommand.Parameters.AddWithValue("@Picture", Rest_ProductMenuData.Picture);
                     try
                     {
                         MyConnection.Open();
-                        MyCommand.ExecuteNonQuery();
+                        if (MyCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
 
                     catch (Exception Ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
