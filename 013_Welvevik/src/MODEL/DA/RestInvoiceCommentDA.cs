@@ -129,12 +129,14 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId",
-                        new { myData.RestInvoiceComment, myData.PriceAddedValue, myData.RestInvoiceCommentId });
+                    if (con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId and myTimeStamp=@MyTimeStamp",
+                        new { myData.RestInvoiceComment, myData.PriceAddedValue, myData.RestInvoiceCommentId, myData.MyTimeStamp }) == 0)
+                        NetWorkCode = 1;
                 }
             }
             catch (Exception e)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
