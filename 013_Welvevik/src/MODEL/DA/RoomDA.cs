@@ -194,20 +194,25 @@ namespace Welvevik.MODEL.DA
                 {
                     cmd.Connection = con;
                     cmd.CommandType = CommandType.Text;
-                    cmd.CommandText = "update Room set RoomPriceInOneDay=@RoomPriceInOneDay,FewTakht=@FewTakht,SarfaslIdForRent=@SarfaslIdForRent,Description=@Description  where RoomNumber=@RoomNumber";
+                    cmd.CommandText = "update Room set RoomPriceInOneDay=@RoomPriceInOneDay,FewTakht=@FewTakht,SarfaslIdForRent=@SarfaslIdForRent,Description=@Description  where RoomNumber=@RoomNumber and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@RoomPriceInOneDay",Room.RoomPriceInOneDay);
                     cmd.Parameters.AddWithValue("@FewTakht",Room.FewTakht );
                     cmd.Parameters.AddWithValue("@SarfaslIdForRent",Room.SarfaslIdForRent);
                     cmd.Parameters.AddWithValue("@Description", Room.Description);
                     cmd.Parameters.AddWithValue("@RoomNumber", Room.RoomNumber);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", Room.MyTimeStamp);
                     try
                     {
                         con.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch(Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                 }
