@@ -223,18 +223,23 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update RoomPazireshPricing  set price=@Price  where RoomPazireshPricingId=@RoomPazireshPricingId";
+                    theCommand.CommandText = "update RoomPazireshPricing  set price=@Price  where RoomPazireshPricingId=@RoomPazireshPricingId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@Price", RoomPazireshPricing_Data.Price);
                     theCommand.Parameters.AddWithValue("@RoomPazireshPricingId", RoomPazireshPricing_Data.RoomPazireshPricingId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", RoomPazireshPricing_Data.MyTimeStamp);
 
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
                     }
