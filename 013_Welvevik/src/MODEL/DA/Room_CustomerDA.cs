@@ -647,7 +647,7 @@ namespace Welvevik.MODEL.DA
                                                 "GozarnamehExpireDate=@GozarnamehExpireDate ,VisaNumber=@VisaNumber,VisaType=@VisaType ," +
                                                 "VisaExpireDate=@VisaExpireDate,FNaghd=@FNaghd ,FCart=@FCart,FNesieh=@FNesieh,Discount=@Discount  ,CashId=@CashId,AccountId=@AccountId ," +
                                                 "PishPardakhtSanadId=@PishPardakhtSanadId,Description=@Description ,UserId=@UserId ,RoomPazireshTypeId=@RoomPazireshTypeId " +
-                                           " where Room_CustomerId=@Room_CustomerId";
+                                           " where Room_CustomerId=@Room_CustomerId and myTimeStamp=@myTimeStamp";
 
 
                     theCommand.Parameters.Clear();
@@ -694,6 +694,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UserId", Room_CustomerData.UserId);
                     theCommand.Parameters.AddWithValue("@Room_CustomerId", Room_CustomerData.Room_CustomerId);
                     theCommand.Parameters.AddWithValue("@RoomPazireshTypeId", Room_CustomerData.RoomPazireshTypeId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", Room_CustomerData.MyTimeStamp);
                     try
                     {
 
@@ -703,7 +704,12 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = theSqlTransaction;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theSqlTransaction.Rollback();
+                                    return;
+                                }
 
                                 theRoom_Customer_HamrahDA.Delete(Room_CustomerData.Room_CustomerId, theCommand);
                                 for (int i = 0; i < Room_CustomerData.TheCustomer_Hamrah.Count; i++)
@@ -847,6 +853,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 theSqlTransaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                             }
