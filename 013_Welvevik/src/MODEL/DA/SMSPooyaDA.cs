@@ -141,23 +141,29 @@ namespace Welvevik.MODEL.DA
                 {
                     // Name, key and creation fields are left out on purpose, so an edit cannot
                     // rename the template or rewrite who created it.
-                    string sql = @"update dbo.SMSPooya set IsActive=@IsActive,SMSBody=@SMSBody,LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime  where SMSPooyaId=@SMSPooyaId " ;
-                    connection2.Execute(sql, new
+                    string sql = @"update dbo.SMSPooya set IsActive=@IsActive,SMSBody=@SMSBody,LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime  where SMSPooyaId=@SMSPooyaId and myTimeStamp=@myTimeStamp " ;
+                    int rows = connection2.Execute(sql, new
                     {
                         IsActive = sMSPooyaDATA.IsActive,
                         SMSBody = sMSPooyaDATA.SMSBody,
                         LastUpdateByUserId = sMSPooyaDATA.LastUpdateByUserId,
                         LastUpdateDate = sMSPooyaDATA.LastUpdateDate,
                         LastUpdateTime = sMSPooyaDATA.LastUpdateTime,
-                        SMSPooyaId = sMSPooyaDATA.SMSPooyaId
+                        SMSPooyaId = sMSPooyaDATA.SMSPooyaId,
+                        myTimeStamp = sMSPooyaDATA.myTimeStamp
 
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                     
                 }
             }
             catch (Exception mye)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(mye.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
