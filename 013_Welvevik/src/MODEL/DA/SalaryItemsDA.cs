@@ -148,9 +148,9 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection connection = new SqlConnection(_ConSTR))
                 {
                     string sqlStatement = @"update SalaryItems set ItemName=@ItemName,ItemType=@ItemType,HasFormul=@HasFormul,BaseValue=@BaseValue,FormulValue=@FormulValue,LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime 
-                                              where SalaryItemsId=@SalaryItemsId ";
+                                              where SalaryItemsId=@SalaryItemsId and myTimeStamp=@myTimeStamp ";
 
-                    connection.Execute(sqlStatement, new
+                    int rows = connection.Execute(sqlStatement, new
                     {
                         salaryItems.SalaryItemsId,
                         salaryItems.ItemName,
@@ -160,13 +160,19 @@ namespace Welvevik.MODEL.DA
                         salaryItems.FormulValue,
                         salaryItems.LastUpdateByUserId,
                         salaryItems.LastUpdateDate,
-                        salaryItems.LastUpdateTime
+                        salaryItems.LastUpdateTime,
+                        salaryItems.myTimeStamp
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
 
             }
             catch (Exception exc)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
