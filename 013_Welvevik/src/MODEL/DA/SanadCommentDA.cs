@@ -150,22 +150,27 @@ namespace Welvevik.MODEL.DA
                     myCommand.Connection = myConnection;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = @"update SanadComments set SanadComment=@SanadComment
-                                              where SanadCommentId=@SanadCommentId";
+                                              where SanadCommentId=@SanadCommentId and myTimeStamp=@myTimeStamp";
 
                     myCommand.Parameters.Clear();
 
                     myCommand.Parameters.AddWithValue("@SanadComment", SanadCommentData.SanadComment);
                     
                     myCommand.Parameters.AddWithValue("@SanadCommentId", SanadCommentData.SanadCommentId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", SanadCommentData.MyTimeStamp);
 
                     try
                     {
                         myConnection.Open();
 
-                        myCommand.ExecuteNonQuery();
+                        if (myCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception exc)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
