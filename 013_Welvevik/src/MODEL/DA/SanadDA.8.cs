@@ -383,7 +383,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2,SanadDate=@SanadDate,UserId=@UserId,Comment=@Comment ,StatusId=@StatusId,SanadTime=@SanadTime ,End_Save=@End_Save ,AtfNumber=@AtfNumber,VasetehId=@VasetehId  where SanadId=@SanadId";
+                    theCommand.CommandText = "Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2,SanadDate=@SanadDate,UserId=@UserId,Comment=@Comment ,StatusId=@StatusId,SanadTime=@SanadTime ,End_Save=@End_Save ,AtfNumber=@AtfNumber,VasetehId=@VasetehId  where SanadId=@SanadId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@SanadNumber1", Sanad_Data.SanadNumber1);
                     theCommand.Parameters.AddWithValue("@SanadNumber2", Sanad_Data.SanadNumber2);
@@ -396,6 +396,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@End_Save", Sanad_Data.End_Save);
                     theCommand.Parameters.AddWithValue("@AtfNumber", Sanad_Data.AtfNumber);
                     theCommand.Parameters.AddWithValue("@VasetehId", Sanad_Data.VasetehId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", Sanad_Data.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
@@ -409,7 +410,12 @@ namespace Welvevik.MODEL.DA
                             
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theTransaction.Rollback();
+                                    return;
+                                }
                                 // Cheques the user removed on the form are deleted together with
                                 // their index links to this voucher before the remaining cheques
                                 // are written.
@@ -566,6 +572,7 @@ namespace Welvevik.MODEL.DA
 
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 theTransaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                                          MessageBoxIcon.Error,
@@ -637,6 +644,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1);
