@@ -76,7 +76,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText =
-                        " Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2, SanadDate=@SanadDate,Comment=@Comment,SanadTime=@SanadTime ,End_Save=@End_Save ,VasetehId=@VasetehId ,AtfNumber=@AtfNumber  where SanadId=@SanadId";
+                        " Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2, SanadDate=@SanadDate,Comment=@Comment,SanadTime=@SanadTime ,End_Save=@End_Save ,VasetehId=@VasetehId ,AtfNumber=@AtfNumber  where SanadId=@SanadId and myTimeStamp=@myTimeStamp";
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@SanadNumber1", Sanad_Data.SanadNumber1);
@@ -88,6 +88,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.AddWithValue("@VasetehId", Sanad_Data.VasetehId);
                     myCommand.Parameters.AddWithValue("@AtfNumber", Sanad_Data.AtfNumber);
                     myCommand.Parameters.AddWithValue("@SanadId", Sanad_Data.SanadId);
+                    myCommand.Parameters.AddWithValue("@myTimeStamp", Sanad_Data.MyTimeStamp);
                     try
                     {
                         myConnection.Open();
@@ -100,7 +101,12 @@ namespace Welvevik.MODEL.DA
                             try
                             {
 
-                                myCommand.ExecuteNonQuery();
+                                if (myCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
                                 // Links from cheque numbers to this voucher are cleared first. The
                                 // loops below then re-link only the cheques that are still on the
                                 // voucher, so dropped cheques end up with no link.
@@ -721,7 +727,8 @@ namespace Welvevik.MODEL.DA
                             catch (Exception e)
                             {
                                 // Any exception during the writes undoes the whole edit. The
-                                // message is shown and NetWorkCode stays 0.
+                                // message is shown and NetWorkCode is set to -1.
+                                NetWorkCode = -1;
                                 myTransaction.Rollback();
                                 XtraMessageBox.Show(e.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
