@@ -80,7 +80,7 @@ namespace Welvevik.MODEL.DA
                 {
                     command.Connection = cn;
                     command.CommandType = CommandType.Text;
-                    command.CommandText = "update Sarfasl set SarfaslName=@SarfaslName,SarfaslCode=@SarfaslCode,Eccense_GroupId=@Eccense_GroupId,GroupsId=@GroupsId,Col_Code=@Col_Code,Moien_Code=@Moien_Code,Tafzili_Code=@Tafzili_Code,CanDelete=@CanDelete ,Mandeh=@Mandeh,Description=@Description,ExpenseCenterId=@ExpenseCenterId where SarfaslId=@SarfaslId";
+                    command.CommandText = "update Sarfasl set SarfaslName=@SarfaslName,SarfaslCode=@SarfaslCode,Eccense_GroupId=@Eccense_GroupId,GroupsId=@GroupsId,Col_Code=@Col_Code,Moien_Code=@Moien_Code,Tafzili_Code=@Tafzili_Code,CanDelete=@CanDelete ,Mandeh=@Mandeh,Description=@Description,ExpenseCenterId=@ExpenseCenterId where SarfaslId=@SarfaslId and myTimeStamp=@myTimeStamp";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@SarfaslName", sarfasl.SarfaslName);
                     command.Parameters.AddWithValue("@SarfaslCode", sarfasl.SarfaslCode);
@@ -94,6 +94,7 @@ namespace Welvevik.MODEL.DA
                     command.Parameters.AddWithValue("@Description", sarfasl.Description);
                     command.Parameters.AddWithValue("@ExpenseCenterId", sarfasl.ExpenseCenterId);
                     command.Parameters.AddWithValue("@SarfaslId", sarfasl.SarfaslId);
+                    command.Parameters.AddWithValue("@myTimeStamp", sarfasl.MyTimeStamp);
                    
 
 
@@ -106,7 +107,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                command.ExecuteNonQuery();
+                                if (command.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
                                 using (var com = new SqlCommand())
                                 {
                                     com.Transaction = myTransaction;
@@ -126,6 +132,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception EX)
                             {
+                                NetWorkCode = -1;
                                 myTransaction.Rollback();
                                 XtraMessageBox.Show(EX.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
@@ -166,7 +173,7 @@ namespace Welvevik.MODEL.DA
                 {
                     command.Connection = cn;
                     command.CommandType = CommandType.Text;
-                    command.CommandText = "update Sarfasl set SarfaslName=@SarfaslName,Eccense_GroupId=@Eccense_GroupId,GroupsId=@GroupsId,CanDelete=@CanDelete ,Mandeh=@Mandeh,Description=@Description,ExpenseCenterId=@ExpenseCenterId where SarfaslCode=@SarfaslCode";
+                    command.CommandText = "update Sarfasl set SarfaslName=@SarfaslName,Eccense_GroupId=@Eccense_GroupId,GroupsId=@GroupsId,CanDelete=@CanDelete ,Mandeh=@Mandeh,Description=@Description,ExpenseCenterId=@ExpenseCenterId where SarfaslCode=@SarfaslCode and myTimeStamp=@myTimeStamp";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@SarfaslName", sarfasl.SarfaslName);
                     command.Parameters.AddWithValue("@Eccense_GroupId", sarfasl.Eccense_GroupId);
@@ -176,6 +183,7 @@ namespace Welvevik.MODEL.DA
                     command.Parameters.AddWithValue("@Description", sarfasl.Description);
                     command.Parameters.AddWithValue("@ExpenseCenterId", sarfasl.ExpenseCenterId);
                     command.Parameters.AddWithValue("@SarfaslCode", sarfasl.SarfaslCode);
+                    command.Parameters.AddWithValue("@myTimeStamp", sarfasl.MyTimeStamp);
 
 
 
@@ -188,7 +196,12 @@ namespace Welvevik.MODEL.DA
 
                             try
                             {
-                                command.ExecuteNonQuery();
+                                if (command.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    myTransaction.Rollback();
+                                    return;
+                                }
                                 using (var com = new SqlCommand())
                                 {
                                     com.Transaction = myTransaction;
@@ -208,6 +221,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception EX)
                             {
+                                NetWorkCode = -1;
                                 myTransaction.Rollback();
                                 XtraMessageBox.Show(EX.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
