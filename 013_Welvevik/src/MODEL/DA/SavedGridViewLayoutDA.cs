@@ -139,14 +139,19 @@ namespace Welvevik.MODEL.DA
                 using (System.Data.IDbConnection conn = new System.Data.SqlClient.SqlConnection(_ConSTR))
                 {
                     string UpdateQ = "update SavedGridViewLayout set GridViewLayoutFileStream=@GridViewLayoutFileStream " +
-                                     " where SavedLayoutKey=@SavedLayoutKey AND SavedLayoutName=@SavedLayoutName ";
+                                     " where SavedLayoutKey=@SavedLayoutKey AND SavedLayoutName=@SavedLayoutName and MyTimeStamp=@MyTimeStamp ";
 
-                    conn.Execute(UpdateQ, new { GridViewLayoutFileStream = LayoutData.GridViewLayoutFileStream, SavedLayoutKey = LayoutData.SavedLayoutKey, SavedLayoutName = LayoutData.SavedLayoutName }, null, commandType: CommandType.Text);
+                    int rows = conn.Execute(UpdateQ, new { GridViewLayoutFileStream = LayoutData.GridViewLayoutFileStream, SavedLayoutKey = LayoutData.SavedLayoutKey, SavedLayoutName = LayoutData.SavedLayoutName, MyTimeStamp = LayoutData.MyTimeStamp }, null, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
             }
             catch (Exception exc)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
