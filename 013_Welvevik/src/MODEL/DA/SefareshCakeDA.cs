@@ -953,7 +953,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update SefareshCake set CustomerId=@CustomerId ,SefareshDahandehName=@SefareshDahandehName ,SefareshDahandehTel=@SefareshDahandehTel ,TahivilGirandehName=@TahivilGirandehName ,TahivilGirandehTel=@TahivilGirandehTel ,SefareshDate=@SefareshDate ,TahvilDate=@TahvilDate ,TahvilTime=@TahvilTime ,TahvilAddress=@TahvilAddress ,Comment=@Comment ,SefareshCakeNumber=@SefareshCakeNumber ,SefareshCakeBarcode=@SefareshCakeBarcode ,BeyanehNaghd=@BeyanehNaghd ,BeyanehCart=@BeyanehCart ,BeyanehCartAccountId=@BeyanehCartAccountId ,TahvilType=@TahvilType  ,AmaniAnbarId=@AmaniAnbarId ,AmaniProductId=@AmaniProductId ,AmaniComment=@AmaniComment ,AmaniFew=@AmaniFew ,AmaniPrice=@AmaniPrice ,AmaniTotalPrice=@AmaniTotalPrice ,AmaniNaghd=@AmaniNaghd ,AmaniCart=@AmaniCart ,AmaniCartAccountId=@AmaniCartAccountId ,UserId=@UserId ,MasoolSefareshOfCake=@MasoolSefareshOfCake where SefareshCakeId=@SefareshCakeId";
+                    theCommand.CommandText = "update SefareshCake set CustomerId=@CustomerId ,SefareshDahandehName=@SefareshDahandehName ,SefareshDahandehTel=@SefareshDahandehTel ,TahivilGirandehName=@TahivilGirandehName ,TahivilGirandehTel=@TahivilGirandehTel ,SefareshDate=@SefareshDate ,TahvilDate=@TahvilDate ,TahvilTime=@TahvilTime ,TahvilAddress=@TahvilAddress ,Comment=@Comment ,SefareshCakeNumber=@SefareshCakeNumber ,SefareshCakeBarcode=@SefareshCakeBarcode ,BeyanehNaghd=@BeyanehNaghd ,BeyanehCart=@BeyanehCart ,BeyanehCartAccountId=@BeyanehCartAccountId ,TahvilType=@TahvilType  ,AmaniAnbarId=@AmaniAnbarId ,AmaniProductId=@AmaniProductId ,AmaniComment=@AmaniComment ,AmaniFew=@AmaniFew ,AmaniPrice=@AmaniPrice ,AmaniTotalPrice=@AmaniTotalPrice ,AmaniNaghd=@AmaniNaghd ,AmaniCart=@AmaniCart ,AmaniCartAccountId=@AmaniCartAccountId ,UserId=@UserId ,MasoolSefareshOfCake=@MasoolSefareshOfCake where SefareshCakeId=@SefareshCakeId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@CustomerId", SefareshCake_DATA.CustomerId);
                     theCommand.Parameters.AddWithValue("@SefareshDahandehName", SefareshCake_DATA.SefareshDahandehName);
@@ -1011,6 +1011,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UserId", SefareshCake_DATA.UserId);
                     theCommand.Parameters.AddWithValue("@SefareshCakeId", SefareshCake_DATA.SefareshCakeId);
                     theCommand.Parameters.AddWithValue("@MasoolSefareshOfCake", SefareshCake_DATA.MasoolSefareshOfCake);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", SefareshCake_DATA.MyTimeStamp);
 
 
                     try
@@ -1021,7 +1022,12 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = tr;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    tr.Rollback();
+                                    return;
+                                }
 
                                 SefareshCakeItemDA mySefareshCakeItemDA = new SefareshCakeItemDA();
                                 mySefareshCakeItemDA.Delete(SefareshCake_DATA.SefareshCakeId,theCommand);
