@@ -444,7 +444,7 @@ namespace Welvevik.MODEL.DA
                                                " ReferPrice=@ReferPrice,Comment=@Comment,BeyanehNaghd=@BeyanehNaghd, " +
                                                " CaschId=@CaschId,BeyanehCart=@BeyanehCart,BeyanehCartAccountId=@BeyanehCartAccountId, " +
                                                " Description=@Description,SanadCommentLine=@SanadCommentLine,UserId=@UserId " +
-                                               " where SefareshChapId=@SefareshChapId";
+                                               " where SefareshChapId=@SefareshChapId and myTimeStamp=@myTimeStamp";
 
                         aCommand.Parameters.Clear();
                         aCommand.Parameters.AddWithValue("@ShomarehKol", SefareshChapData.ShomarehKol);
@@ -466,13 +466,19 @@ namespace Welvevik.MODEL.DA
                         aCommand.Parameters.AddWithValue("@SanadCommentLine", SefareshChapData.SanadCommentLine);
                         aCommand.Parameters.AddWithValue("@UserId", SefareshChapData.UserId);
                         aCommand.Parameters.AddWithValue("@SefareshChapId", SefareshChapData.SefareshChapId);
+                        aCommand.Parameters.AddWithValue("@myTimeStamp", SefareshChapData.MyTimeStamp);
                         aConnection.Open();
                         using (SqlTransaction aTransaction = aConnection.BeginTransaction())
                         {
                             aCommand.Transaction = aTransaction;
                             try
                             {
-                                aCommand.ExecuteNonQuery();
+                                if (aCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    aTransaction.Rollback();
+                                    return;
+                                }
                                 //BeyanehSanadId
                                 int BeyanehSanadId = 0;
                                 if (My_SefareshChapDATA.BeyanehSanadId == 0)
@@ -960,6 +966,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception exp)
                             {
+                                NetWorkCode = -1;
                                 aTransaction.Rollback();
                                 XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
