@@ -142,8 +142,8 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection IDC = new SqlConnection(_ConSTR))
                 {
-                    string strSql="update SolriVel  set ScaleTypeNameIndex=@ScaleTypeNameIndex, ScaleId=@ScaleId, ShopName=@ShopName, ConnectionType=@ConnectionType, SolriVelIp=@SolriVelIp , NetworkPortNumber=@NetworkPortNumber,  ComPort=@ComPort,  ClientNameOfComScale=@ClientNameOfComScale  where SolriVelId=@SolriVelId ";
-                    IDC.Execute(strSql, new
+                    string strSql="update SolriVel  set ScaleTypeNameIndex=@ScaleTypeNameIndex, ScaleId=@ScaleId, ShopName=@ShopName, ConnectionType=@ConnectionType, SolriVelIp=@SolriVelIp , NetworkPortNumber=@NetworkPortNumber,  ComPort=@ComPort,  ClientNameOfComScale=@ClientNameOfComScale  where SolriVelId=@SolriVelId and myTimeStamp=@myTimeStamp ";
+                    int rows = IDC.Execute(strSql, new
                     {
                         SolriVelId = My_SolriVel.SolriVelId,
                         ScaleTypeNameIndex = My_SolriVel.ScaleTypeNameIndex,
@@ -153,13 +153,19 @@ namespace Welvevik.MODEL.DA
                         SolriVelIp = My_SolriVel.SolriVelIp,
                        NetworkPortNumber=My_SolriVel.NetworkPortNumber,
                         ComPort = My_SolriVel.ComPort,
-                        ClientNameOfComScale=My_SolriVel.ClientNameOfComScale
+                        ClientNameOfComScale=My_SolriVel.ClientNameOfComScale,
+                        myTimeStamp = My_SolriVel.MyTimeStamp
 
                     }, null, null, CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 string txt = ex.Message;
                 if (txt.IndexOf("IX_ScaleIdInMahak") >= 0)
                 {
