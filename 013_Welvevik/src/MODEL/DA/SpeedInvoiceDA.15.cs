@@ -540,18 +540,23 @@ namespace Welvevik.MODEL.DA
                 {
                     MyCommand.Connection = MyConnection;
                     MyCommand.CommandType = CommandType.Text;
-                    MyCommand.CommandText = "update SpeedInvoice  set Editting=@Editting where SpeedInvoiceId=@SpeedInvoiceId";
+                    MyCommand.CommandText = "update SpeedInvoice  set Editting=@Editting where SpeedInvoiceId=@SpeedInvoiceId and myTimeStamp=@myTimeStamp";
 
                     MyCommand.Parameters.Clear();
                     MyCommand.Parameters.AddWithValue("@SpeedInvoiceId", SpeedInvoice.SpeedInvoiceId);
                     MyCommand.Parameters.AddWithValue("@Editting", _Value);
+                    MyCommand.Parameters.AddWithValue("@myTimeStamp", SpeedInvoice.MyTimeStamp);
                     try
                     {
                         MyConnection.Open();
-                        MyCommand.ExecuteNonQuery();
+                        if (MyCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception Err)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(Err.Message, "خطا  "
                                                        , System.Windows.Forms.MessageBoxButtons.OK
                                                        , System.Windows.Forms.MessageBoxIcon.Error
