@@ -207,7 +207,7 @@ namespace Welvevik.MODEL.DA
                     TheCom.CommandType = System.Data.CommandType.Text;
                     // Editting and GetFromMarkaz are always reset to 0 by this update, whatever
                     // the caller sends.
-                    TheCom.CommandText = "Update SpeedInvoice  set CustomerId=@CustomerId,InvoiceVasetehId=@InvoiceVasetehId,UserId=@UserId,StatusId=@StatusId,DeskNumber=@DeskNumber,Outer_Order=@Outer_Order,FNaghd=@FNaghd,FNesieh=@FNesieh,Bon=@Bon,BonBes=@BonBes,SarfaslIdForBon=@SarfaslIdForBon, SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,Description=@Description,TotalProduct=@TotalProduct,SaveFlag=@SaveFlag,InvoiceType=@InvoiceType,ShiftId=@ShiftId,LocationId=@LocationId,Fcart=@Fcart ,BankAccountIdForCart=@BankAccountIdForCart ,FewGuest=@FewGuest ,Personeli=@Personeli, GerdShodeh=@GerdShodeh ,Editting = 0 ,RFID=@RFID ,SumMaliat=@SumMaliat , SumAvarez=@SumAvarez, TotalVazn=@TotalVazn, SumTakhfifSatri=@SumTakhfifSatri,SumFewBox=@SumFewBox, GetFromMarkaz=0  where (SpeedInvoiceId=@SpeedInvoiceId) ";
+                    TheCom.CommandText = "Update SpeedInvoice  set CustomerId=@CustomerId,InvoiceVasetehId=@InvoiceVasetehId,UserId=@UserId,StatusId=@StatusId,DeskNumber=@DeskNumber,Outer_Order=@Outer_Order,FNaghd=@FNaghd,FNesieh=@FNesieh,Bon=@Bon,BonBes=@BonBes,SarfaslIdForBon=@SarfaslIdForBon, SubTotalPrice=@SubTotalPrice,TotalDiscount=@TotalDiscount,TotalCharge=@TotalCharge,TotalPrice=@TotalPrice,Description=@Description,TotalProduct=@TotalProduct,SaveFlag=@SaveFlag,InvoiceType=@InvoiceType,ShiftId=@ShiftId,LocationId=@LocationId,Fcart=@Fcart ,BankAccountIdForCart=@BankAccountIdForCart ,FewGuest=@FewGuest ,Personeli=@Personeli, GerdShodeh=@GerdShodeh ,Editting = 0 ,RFID=@RFID ,SumMaliat=@SumMaliat , SumAvarez=@SumAvarez, TotalVazn=@TotalVazn, SumTakhfifSatri=@SumTakhfifSatri,SumFewBox=@SumFewBox, GetFromMarkaz=0  where (SpeedInvoiceId=@SpeedInvoiceId) and myTimeStamp=@myTimeStamp ";
                     TheCom.Parameters.Clear();
 
                     TheCom.Parameters.AddWithValue("@CustomerId", myData.CustomerId);
@@ -243,6 +243,7 @@ namespace Welvevik.MODEL.DA
                     TheCom.Parameters.AddWithValue("@SpeedInvoiceId", myData.SpeedInvoiceId);
                     TheCom.Parameters.AddWithValue("@SumTakhfifSatri", myData.SumTakhfifSatri);
                     TheCom.Parameters.AddWithValue("@SumFewBox", myData.SumFewBox);
+                    TheCom.Parameters.AddWithValue("@myTimeStamp", myData.MyTimeStamp);
 
 
 
@@ -260,7 +261,12 @@ namespace Welvevik.MODEL.DA
                             {
                                 // Every step below shares TheCom and its transaction, so a failure
                                 // in any of them rolls back the header update too.
-                                TheCom.ExecuteNonQuery();
+                                if (TheCom.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    Mytransaction.Rollback();
+                                    return;
+                                }
 
                                 // Lines are replaced as a whole: old rows are deleted and the
                                 // current list is inserted, so an empty list leaves the invoice
