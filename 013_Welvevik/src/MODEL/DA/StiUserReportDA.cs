@@ -91,18 +91,23 @@ namespace Welvevik.MODEL.DA
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "update StiUserReport set StiReportFileStream=@StiReportFileStream " +
-                                            " where ReportKey=@ReportKey AND ReportName=@ReportName ";
+                                            " where ReportKey=@ReportKey AND ReportName=@ReportName and myTimeStamp=@myTimeStamp ";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@StiReportFileStream", stiData.StiReportFileStream);
                     theCommand.Parameters.AddWithValue("@ReportKey", stiData.ReportKey);
                     theCommand.Parameters.AddWithValue("@ReportName", stiData.ReportName);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", stiData.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
                     }
