@@ -192,11 +192,15 @@ namespace Welvevik.MODEL.DA
                 {
                     string sets = string.Join(", ", Columns.Split(new[] { ", " }, StringSplitOptions.None)
                         .Where(c => c != "TaxAdvantageId").Select(c => c + "=@" + c));
-                    CN.Execute("UPDATE dbo.TaxAdvantage SET " + sets + " WHERE TaxAdvantageId=@TaxAdvantageId", data, commandType: CommandType.Text);
+                    if (CN.Execute("UPDATE dbo.TaxAdvantage SET " + sets + " WHERE TaxAdvantageId=@TaxAdvantageId and myTimeStamp=@MyTimeStamp", data, commandType: CommandType.Text) == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
