@@ -184,10 +184,10 @@ namespace Welvevik.MODEL.DA
                     Command.CommandType = CommandType.Text;
                     if (HasSarresidDate)
                         Command.CommandText =
-                            @"update CheckTazmini set CustomerId=@CustomerId,BackNumber=@BackNumber, CheckNumber=@CheckNumber,BankId=@BankId,AccountNumber=@AccountNumber,BranchName=@BranchName,BranchNumber=@BranchNumber, SarresidDate=@SarresidDate,SodoorDate=@SodoorDate, Price=@Price,In_Out=@In_Out,Description=@Description,Amani_Bargashti=@Amani_Bargashti, LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime, ShenasehSayyad=@ShenasehSayyad, SahebCheckName=@SahebCheckName, SahebCheckMobile=@SahebCheckMobile,SahebCheckNationCode=@SahebCheckNationCode,SahebCheckType=@SahebCheckType   where CheckTazminiId=@CheckTazminiId ";
+                            @"update CheckTazmini set CustomerId=@CustomerId,BackNumber=@BackNumber, CheckNumber=@CheckNumber,BankId=@BankId,AccountNumber=@AccountNumber,BranchName=@BranchName,BranchNumber=@BranchNumber, SarresidDate=@SarresidDate,SodoorDate=@SodoorDate, Price=@Price,In_Out=@In_Out,Description=@Description,Amani_Bargashti=@Amani_Bargashti, LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime, ShenasehSayyad=@ShenasehSayyad, SahebCheckName=@SahebCheckName, SahebCheckMobile=@SahebCheckMobile,SahebCheckNationCode=@SahebCheckNationCode,SahebCheckType=@SahebCheckType   where CheckTazminiId=@CheckTazminiId and myTimeStamp=@myTimeStamp ";
                     else
                         Command.CommandText =
-                            @"update CheckTazmini set CustomerId=@CustomerId,BackNumber=@BackNumber, CheckNumber=@CheckNumber,BankId=@BankId,AccountNumber=@AccountNumber,BranchName=@BranchName,BranchNumber=@BranchNumber, SarresidDate=NULL,SodoorDate=@SodoorDate,Price=@Price,In_Out=@In_Out,Description=@Description,Amani_Bargashti=@Amani_Bargashti, LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime , ShenasehSayyad=@ShenasehSayyad, SahebCheckName=@SahebCheckName, SahebCheckMobile=@SahebCheckMobile,SahebCheckNationCode=@SahebCheckNationCode,SahebCheckType=@SahebCheckType  where CheckTazminiId=@CheckTazminiId ";
+                            @"update CheckTazmini set CustomerId=@CustomerId,BackNumber=@BackNumber, CheckNumber=@CheckNumber,BankId=@BankId,AccountNumber=@AccountNumber,BranchName=@BranchName,BranchNumber=@BranchNumber, SarresidDate=NULL,SodoorDate=@SodoorDate,Price=@Price,In_Out=@In_Out,Description=@Description,Amani_Bargashti=@Amani_Bargashti, LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime , ShenasehSayyad=@ShenasehSayyad, SahebCheckName=@SahebCheckName, SahebCheckMobile=@SahebCheckMobile,SahebCheckNationCode=@SahebCheckNationCode,SahebCheckType=@SahebCheckType  where CheckTazminiId=@CheckTazminiId and myTimeStamp=@myTimeStamp ";
                     Command.Parameters.Clear();
                     Command.Parameters.AddWithValue("@CustomerId", TazminCheck_Data.CustomerId);
                     Command.Parameters.AddWithValue("@BackNumber", TazminCheck_Data.BackNumber);
@@ -212,13 +212,18 @@ namespace Welvevik.MODEL.DA
                     Command.Parameters.AddWithValue("@SahebCheckMobile", TazminCheck_Data.SahebCheckMobile);
                     Command.Parameters.AddWithValue("@SahebCheckNationCode", TazminCheck_Data.SahebCheckNationCode);
                     Command.Parameters.AddWithValue("@SahebCheckType", TazminCheck_Data.SahebCheckType);
+                    Command.Parameters.AddWithValue("@myTimeStamp", TazminCheck_Data.MyTimeStamp);
                     try
                     {
                         Connection.Open();
-                        Command.ExecuteNonQuery();
+                        if (Command.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -255,21 +260,26 @@ namespace Welvevik.MODEL.DA
                     Command.CommandType = CommandType.Text;
                     if (!Amani_Bargashti)
                         Command.CommandText =
-                            @"update CheckTazmini  set Amani_Bargashti=@Amani_Bargashti,ReturnDate=@ReturnDate where CheckTazminiId=@CheckTazminiId";
+                            @"update CheckTazmini  set Amani_Bargashti=@Amani_Bargashti,ReturnDate=@ReturnDate where CheckTazminiId=@CheckTazminiId and myTimeStamp=@myTimeStamp";
                     else
                         Command.CommandText =
-                            @"update CheckTazmini  set Amani_Bargashti=@Amani_Bargashti,ReturnDate=NULL where CheckTazminiId=@CheckTazminiId";
+                            @"update CheckTazmini  set Amani_Bargashti=@Amani_Bargashti,ReturnDate=NULL where CheckTazminiId=@CheckTazminiId and myTimeStamp=@myTimeStamp";
                     Command.Parameters.Clear();
                     Command.Parameters.AddWithValue("@Amani_Bargashti", Amani_Bargashti);
                     if (!Amani_Bargashti) Command.Parameters.AddWithValue("@ReturnDate", ReturnDate);
                     Command.Parameters.AddWithValue("@CheckTazminiId", TazminCheck_Data.CheckTazminiId);
+                    Command.Parameters.AddWithValue("@myTimeStamp", TazminCheck_Data.MyTimeStamp);
                     try
                     {
                         Connection.Open();
-                        Command.ExecuteNonQuery();
+                        if (Command.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
