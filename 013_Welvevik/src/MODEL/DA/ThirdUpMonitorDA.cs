@@ -313,7 +313,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Connection = cn;
                         cmd.CommandType = CommandType.Text;
 
-                    cmd.CommandText=" Update ThirdUpMonitor  set ThirdUpMonitorIndex=@ThirdUpMonitorIndex,ThirdUpMonitorName=@ThirdUpMonitorName,FewColumn=@FewColumn,IsActive=@IsActive,ShowProductPicture=@ShowProductPicture ,ShowTypeIndex=@ShowTypeIndex ,SlideTimeRefresh=@SlideTimeRefresh ,TopTextInMonitor=@TopTextInMonitor  where ThirdUpMonitorId=@ThirdUpMonitorId " ;
+                    cmd.CommandText=" Update ThirdUpMonitor  set ThirdUpMonitorIndex=@ThirdUpMonitorIndex,ThirdUpMonitorName=@ThirdUpMonitorName,FewColumn=@FewColumn,IsActive=@IsActive,ShowProductPicture=@ShowProductPicture ,ShowTypeIndex=@ShowTypeIndex ,SlideTimeRefresh=@SlideTimeRefresh ,TopTextInMonitor=@TopTextInMonitor  where ThirdUpMonitorId=@ThirdUpMonitorId and myTimeStamp=@myTimeStamp " ;
                     cmd.Parameters.Clear();
                     
                         cmd.Parameters.AddWithValue("@ThirdUpMonitorIndex",ThirdUpMonitorData.ThirdUpMonitorIndex);
@@ -325,6 +325,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@SlideTimeRefresh", ThirdUpMonitorData.SlideTimeRefresh);
                     cmd.Parameters.AddWithValue("@TopTextInMonitor", ThirdUpMonitorData.TopTextInMonitor);
                     cmd.Parameters.AddWithValue("@ThirdUpMonitorId",ThirdUpMonitorData.ThirdUpMonitorId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", ThirdUpMonitorData.myTimeStamp);
                     #endregion
 
                     try
@@ -339,7 +340,12 @@ namespace Welvevik.MODEL.DA
 
                                 try
                                 {
-                                    cmd.ExecuteNonQuery();
+                                    if (cmd.ExecuteNonQuery() == 0)
+                                    {
+                                        NetWorkCode = 1;
+                                        trn.Rollback();
+                                        return;
+                                    }
                                     // Products are replaced as a whole. All existing links are
                                     // deleted, then the current list is inserted again, inside the
                                     // same transaction as the screen UPDATE.
