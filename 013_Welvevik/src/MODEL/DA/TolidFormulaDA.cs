@@ -568,7 +568,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Connection = theCon;
                     theCommand.CommandType = CommandType.Text;
                     theCommand.CommandText = "Update TolidFormula  set " +
-                    "AnbarId=@AnbarId,ProductId=@ProductId,ProductCode=@ProductCode, UOMId=@UOMId,Comment=@Comment,UserId=@UserId,TypeLine=@TypeLine where TolidFormulaId=@TolidFormulaId";
+                    "AnbarId=@AnbarId,ProductId=@ProductId,ProductCode=@ProductCode, UOMId=@UOMId,Comment=@Comment,UserId=@UserId,TypeLine=@TypeLine where TolidFormulaId=@TolidFormulaId and myTimeStamp=@myTimeStamp";
 
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@TolidFormulaId", TolidFormula_Data.TolidFormulaId);
@@ -579,6 +579,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@Comment", TolidFormula_Data.Comment);
                     theCommand.Parameters.AddWithValue("@UserId", TolidFormula_Data.UserId);
                     theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", TolidFormula_Data.MyTimeStamp);
 
                     try
                     {
@@ -589,7 +590,12 @@ namespace Welvevik.MODEL.DA
                             try
                             {
 
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theTransaction.Rollback();
+                                    return;
+                                }
 
                                 TolidFormulaItemDA MyTolidFormulaItemDA = new TolidFormulaItemDA();
                                 MyTolidFormulaItemDA.Delete(TolidFormula_Data.TolidFormulaId, theCommand);
@@ -626,6 +632,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 theTransaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                             }
