@@ -185,11 +185,15 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId", UOM_Data);
+                    if (con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId and myTimeStamp=@MyTimeStamp", UOM_Data) == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception e)
             {
+                NetWorkCode = -1;
                 DevExpress.XtraEditors.XtraMessageBox.Show(e.Message, "خطا  ",
                                                MessageBoxButtons.OK, MessageBoxIcon.Error,
                 MessageBoxDefaultButton.Button1);
