@@ -120,17 +120,22 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "update UnknownMobile set MobileNumber=@MobileNumber  where UnknownMobileId=@UnknownMobileId";
+                    theCommand.CommandText = "update UnknownMobile set MobileNumber=@MobileNumber  where UnknownMobileId=@UnknownMobileId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@MobileNumber", UnknownMobileData.MobileNumber);
                     theCommand.Parameters.AddWithValue("@UnknownMobileId", UnknownMobileData.UnknownMobileId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", UnknownMobileData.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception exp)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
                     }
