@@ -524,7 +524,7 @@ UserForooshGroupedByProductAgeGroupName=@UserForooshGroupedByProductAgeGroupName
 LoadInvoiceFromMarkazMoreThanOne=@LoadInvoiceFromMarkazMoreThanOne,
 TransferAsnad=@TransferAsnad
 
- where UserId=@UserId";
+ where UserId=@UserId and myTimeStamp=@myTimeStamp";
 
                     cmd.Parameters.Clear();
 
@@ -1009,6 +1009,7 @@ TransferAsnad=@TransferAsnad
                     // error. Its return value is not read, and the method still ends with
                     // NetWorkCode 0.
                     cmd.Parameters.AddWithValue("@UserId", myUser.UserId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", myUser.MyTimeStamp);
 
 
                     try
@@ -1017,10 +1018,14 @@ TransferAsnad=@TransferAsnad
                         // reported the same way as a failed UPDATE. It shows in the message box,
                         // and no exception reaches the caller.
                         conn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         // Every exception type is caught here and shown with its Message.
                         // Execution then runs the finally block and the method returns normally.
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
