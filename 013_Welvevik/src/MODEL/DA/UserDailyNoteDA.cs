@@ -205,7 +205,7 @@ namespace Welvevik.MODEL.DA
                                   ",NoteDay=@NoteDay,NoteTime=@NoteTime, " +
                                   " NoteDate=@NoteDate,NoteMozoId=@NoteMozoId " +
                                   ",Sharh=@Sharh " +
-                                  " where UserDailyNoteId=@UserDailyNoteId";
+                                  " where UserDailyNoteId=@UserDailyNoteId and myTimeStamp=@myTimeStamp";
 
                     comm.Parameters.Clear();
                     comm.Parameters.AddWithValue("@KarmandId", UserDailyNote_Data.KarmandId);
@@ -216,6 +216,7 @@ namespace Welvevik.MODEL.DA
                     comm.Parameters.AddWithValue("@NoteMozoId", UserDailyNote_Data.NoteMozoId);
                     comm.Parameters.AddWithValue("@Sharh", UserDailyNote_Data.Sharh);
                     comm.Parameters.AddWithValue("@UserDailyNoteId", UserDailyNote_Data.UserDailyNoteId);
+                    comm.Parameters.AddWithValue("@myTimeStamp", UserDailyNote_Data.MyTimeStamp);
                     try
                     {
                         Conn.Open();
@@ -224,7 +225,12 @@ namespace Welvevik.MODEL.DA
                             comm.Transaction = tr;
                             try
                             {
-                                comm.ExecuteNonQuery();
+                                if (comm.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    tr.Rollback();
+                                    return;
+                                }
                                 UserDailyNoteAttachmentDAManager.Delete(UserDailyNote_Data.UserDailyNoteId, comm);
                                 for (int i = 0; i < UserDailyNote_Data.TheUserDailyNoteAttachmentList.Count; i++)
                                 {
@@ -235,6 +241,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 tr.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                                          MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
