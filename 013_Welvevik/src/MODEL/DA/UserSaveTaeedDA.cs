@@ -289,7 +289,7 @@ namespace Welvevik.MODEL.DA
                      " TotalNaghdi=@TotalNaghdi,TotalForoosh=@TotalForoosh,TotalBargashti=@TotalBargashti, " +
                      " TotalSandogh=@TotalSandogh,EndPos=@EndPos,FirstPos=@FirstPos,TotalPos=@TotalPos,  " +
                      " TotalLandevani=@TotalLandevani,Taraz=@Taraz   " +
-                     " where UserSaveTaeedId=@UserSaveTaeedId ";
+                     " where UserSaveTaeedId=@UserSaveTaeedId and myTimeStamp=@myTimeStamp ";
 
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@ModirId", UserSaveTaeed_DATA.ModirId);
@@ -316,14 +316,19 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@TotalLandevani", UserSaveTaeed_DATA.TotalLandevani);
                     theCommand.Parameters.AddWithValue("@Taraz", UserSaveTaeed_DATA.Taraz);
                     theCommand.Parameters.AddWithValue("@UserSaveTaeedId", UserSaveTaeed_DATA.UserSaveTaeedId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", UserSaveTaeed_DATA.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
-                        theCommand.ExecuteNonQuery();
+                        if (theCommand.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(
                            ex.Message,
                             "خطا  ",
