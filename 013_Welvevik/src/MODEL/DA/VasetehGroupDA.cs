@@ -166,19 +166,24 @@ namespace Welvevik.MODEL.DA
                     cmd.CommandType = CommandType.Text;
 
                     cmd.CommandText = @"update VasetehGroup set VasetehGroupName=@VasetehGroupName,VasetehGroupCode=@VasetehGroupCode " +
-                                               " where VasetehGroupId=@VasetehGroupId";
+                                               " where VasetehGroupId=@VasetehGroupId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@VasetehGroupName", VasetehGroupData.VasetehGroupName);
                     cmd.Parameters.AddWithValue("@VasetehGroupCode", VasetehGroupData.VasetehGroupCode);
                     cmd.Parameters.AddWithValue("@VasetehGroupId", VasetehGroupData.VasetehGroupId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", VasetehGroupData.MyTimeStamp);
                     try
                     {
                         cn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
