@@ -152,20 +152,25 @@ namespace Welvevik.MODEL.DA
 
                     cmd.CommandText = @"update VasetehLevelProduct set ProductId=@ProductId,VasetehId=@VasetehId " +
                         ",SahmVaseteh=@SahmVaseteh " +
-                                      " where VasetehLevelProductId=@VasetehLevelProductId";
+                                      " where VasetehLevelProductId=@VasetehLevelProductId and myTimeStamp=@myTimeStamp";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@ProductId", VasetehLevelProductData.ProductId);
                     cmd.Parameters.AddWithValue("@VasetehId", VasetehLevelProductData.VasetehId);
                     cmd.Parameters.AddWithValue("@SahmVaseteh", VasetehLevelProductData.SahmVaseteh);
                     cmd.Parameters.AddWithValue("@VasetehLevelProductId", VasetehLevelProductData.VasetehLevelProductId);
+                    cmd.Parameters.AddWithValue("@myTimeStamp", VasetehLevelProductData.MyTimeStamp);
                     try
                     {
                         cn.Open();
-                        cmd.ExecuteNonQuery();
+                        if (cmd.ExecuteNonQuery() == 0)
+                        {
+                            NetWorkCode = 1;
+                        }
 
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     }
                 }
