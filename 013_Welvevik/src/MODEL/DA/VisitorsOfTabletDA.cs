@@ -105,8 +105,8 @@ namespace Welvevik.MODEL.DA
          " CanDeleteInvoice=@CanDeleteInvoice , CanEditInvoice=@CanEditInvoice, " +
          " CanOptionalEshantion=@CanOptionalEshantion, " +
          " CanTakhfifSatri=@CanTakhfifSatri " +
-          " where VisitorId=@VisitorId";
-                    dbcon.Execute(strCmd, new
+          " where VisitorId=@VisitorId and myTimeStamp=@myTimeStamp";
+                    int rows = dbcon.Execute(strCmd, new
                     {
                         VisitorId = MyVisitorsOfTabletDATA.VisitorId,
                         AnbarIdForSard= MyVisitorsOfTabletDATA.AnbarIdForSard,
@@ -120,12 +120,18 @@ namespace Welvevik.MODEL.DA
                         CanDeleteInvoice = MyVisitorsOfTabletDATA.CanDeleteInvoice,
                         CanEditInvoice = MyVisitorsOfTabletDATA.CanEditInvoice,
                         CanOptionalEshantion = MyVisitorsOfTabletDATA.CanOptionalEshantion,
-                        CanTakhfifSatri = MyVisitorsOfTabletDATA.CanTakhfifSatri
+                        CanTakhfifSatri = MyVisitorsOfTabletDATA.CanTakhfifSatri,
+                        myTimeStamp = MyVisitorsOfTabletDATA.MyTimeStamp
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
                 }
             }
             catch (Exception Ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(Ex.Message, "خطا  ",
              MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
