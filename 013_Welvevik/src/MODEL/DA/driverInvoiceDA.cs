@@ -440,7 +440,7 @@ namespace Welvevik.MODEL.DA
                                 " ,SabtTime=@SabtTime,UserId=@UserId,Pelak=@Pelak,Description=@Description " +
                                 " ,VasetehTypeSearch=@VasetehTypeSearch " +
                                 " ,MovazzeId=@MovazzeId " +
-                                " where DriverInvoiceId=@DriverInvoiceId ";
+                                " where DriverInvoiceId=@DriverInvoiceId and myTimeStamp=@myTimeStamp ";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@VisitorId", DriverInvoiceData.VisitorId);
                     theCommand.Parameters.AddWithValue("@DriverId", DriverInvoiceData.DriverId);
@@ -452,6 +452,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@VasetehTypeSearch", DriverInvoiceData.VasetehTypeSearch);
                     theCommand.Parameters.AddWithValue("@DriverInvoiceId", DriverInvoiceData.DriverInvoiceId);
                     theCommand.Parameters.AddWithValue("@MovazzeId", DriverInvoiceData.MovazzeId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", DriverInvoiceData.MyTimeStamp);
                     try
                     {
                         cnn.Open();
@@ -460,7 +461,12 @@ namespace Welvevik.MODEL.DA
                             theCommand.Transaction = tr;
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    tr.Rollback();
+                                    return;
+                                }
                                 objDriverInvoiceItemDA.Delete(DriverInvoiceData.DriverInvoiceId, theCommand);
                                 for (int i = 0; i < DriverInvoiceData.TheDriverInvoiceItem.Count; i++)
                                 {
