@@ -96,6 +96,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                MyBranchMessageData = null;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  " , MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return MyBranchMessageData;
