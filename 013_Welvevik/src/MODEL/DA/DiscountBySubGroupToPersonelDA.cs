@@ -45,6 +45,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception err)
             {
+                PersonelDiscountData = null;
                 XtraMessageBox.Show(err.Message, "خطا  ",
 
                     MessageBoxButtons.OK, MessageBoxIcon.Error,
