@@ -34,6 +34,7 @@ namespace Welvevik.MODEL.DA
           }
           catch (Exception ex)
           {
+              My_Multimedia = null;
               XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
           }
 
