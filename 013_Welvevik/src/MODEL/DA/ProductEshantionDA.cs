@@ -63,6 +63,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                Result = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Result;
