@@ -23,8 +23,7 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Returns the row with this id, or null when no row matches, because FirstOrDefault yields
-        /// null. On an exception it returns a new empty object, so callers cannot tell a failure
-        /// from a blank record.
+        /// null. On an exception it also returns null, after showing the error.
         /// </summary>
         public SMSPooyaDATA GetByIdByDapper(int SMSPooyaId)
         {
@@ -41,6 +40,7 @@ namespace Welvevik.MODEL.DA
             }
             catch(Exception mye)
             {
+                sMSPooyaDATA = null;
                 XtraMessageBox.Show(mye.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return sMSPooyaDATA;
@@ -49,7 +49,7 @@ namespace Welvevik.MODEL.DA
     
         /// <summary>
         /// SMSPooyaKey is matched exactly. If several rows share a key, only the first row returned
-        /// is used. The empty-object and null results are the same as in GetByIdByDapper.
+        /// is used. No match gives null; an exception gives a new empty object.
         /// </summary>
         public SMSPooyaDATA GetBySMSPooyaKey(string SMSPooyaKey)
         {
