@@ -107,6 +107,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception exc)
             {
+                theData = null;
                 XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return theData;
