@@ -223,6 +223,7 @@ WHERE        (AnbarGardaniId = @AnbarGardaniId)";
             }
             catch (Exception ex)
             {
+                TheAnbarGardani = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
             }
