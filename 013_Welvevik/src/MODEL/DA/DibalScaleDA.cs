@@ -148,6 +148,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ee)
             {
+                DibalScaleData = null;
                 XtraMessageBox.Show(ee.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
