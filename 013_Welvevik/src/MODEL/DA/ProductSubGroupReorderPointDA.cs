@@ -117,6 +117,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception Ex)
             {
+                ProductSubGroupReorderPointData = null;
                 XtraMessageBox.Show(Ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error
                                                              , MessageBoxDefaultButton.Button1);
             }
