@@ -33,7 +33,7 @@ namespace Welvevik.MODEL.DA
                 {
                     string sqlQuery = @" SELECT     ISNULL(ProductCodeId,0) AS ProductCodeId  FROM  dbo.ProductCodes  WHERE     (ProductCodeId = @ProductCodeId)";
 
-                    Result = CN.QuerySingle<int>(sqlQuery, new { ProductCodeId = ProductCodeId }, commandType: CommandType.Text);
+                    Result = CN.QuerySingleOrDefault<int>(sqlQuery, new { ProductCodeId = ProductCodeId }, commandType: CommandType.Text);
 
                 }
             }
@@ -292,6 +292,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                ProCodeData = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
