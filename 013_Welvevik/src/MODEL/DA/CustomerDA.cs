@@ -32,7 +32,7 @@ namespace Welvevik.MODEL.DA
                     string sqlQuery = " SELECT     ISNULL(CustomerId,0) AS CustomerId " +
                                       " FROM  dbo.Customer  " +
                                        " WHERE     (CustomerId = @CustomerId)";
-                    _RowFound = _db.QuerySingle<int>(sqlQuery, new { CustomerId = CustomerId }, null, null, CommandType.Text);
+                    _RowFound = _db.QuerySingleOrDefault<int>(sqlQuery, new { CustomerId = CustomerId }, null, null, CommandType.Text);
                 }
             }
             catch (Exception ex)
@@ -65,7 +65,7 @@ namespace Welvevik.MODEL.DA
                     string sqlQuery = " SELECT     ISNULL(CustomerId,0) AS CustomerId " +
                                       " FROM  dbo.Customer  " +
                                        " WHERE     (CustomerId = @CustomerId)";
-                    _RowFound = _db.QuerySingle<int>(sqlQuery, new { CustomerId = CustomerId }, null, null, CommandType.Text);
+                    _RowFound = _db.QuerySingleOrDefault<int>(sqlQuery, new { CustomerId = CustomerId }, null, null, CommandType.Text);
                 }
             }
             catch (Exception ex)
