@@ -435,7 +435,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
                     var sql = @" SELECT     ISNULL(ProductAgeGroupId,0) AS ProductAgeGroupId 
  FROM         dbo.ProductAgeGroup " +
                               " WHERE     (ProductAgeGroupId = @ProductAgeGroupId)";
-                    theNo = cnn.QuerySingle<int>(sql, new { ProductAgeGroupId = ProductAgeGroupId }, commandType: CommandType.Text);
+                    theNo = cnn.QuerySingleOrDefault<int>(sql, new { ProductAgeGroupId = ProductAgeGroupId }, commandType: CommandType.Text);
                 }
             }
             catch (Exception ex)
