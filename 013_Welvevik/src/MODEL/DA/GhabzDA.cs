@@ -485,7 +485,7 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
                     string q = @" SELECT     GhabzId  FROM  dbo.Ghabz  WHERE     (GhabzId = @GhabzId)";
-                    t = db.QuerySingle<long>(q, new { GhabzId = GhabzId });
+                    t = db.QuerySingleOrDefault<long>(q, new { GhabzId = GhabzId });
                 }
             }
             catch (Exception ex)
