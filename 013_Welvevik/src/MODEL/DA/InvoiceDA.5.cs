@@ -571,7 +571,7 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection conn1 = new SqlConnection(connectionString))
                 {
                     var sp1 = @" SELECT  ISNULL(InvoiceId,0) AS InvoiceId  FROM  dbo.Invoice  WHERE     (InvoiceId = @InvoiceId)";
-                    InvoiceCount = conn1.QuerySingle<int>(sp1, param: new { InvoiceId = InvoiceId }, commandTimeout: null, commandType: CommandType.Text);
+                    InvoiceCount = conn1.QuerySingleOrDefault<int>(sp1, param: new { InvoiceId = InvoiceId }, commandTimeout: null, commandType: CommandType.Text);
 
                 }
             }
