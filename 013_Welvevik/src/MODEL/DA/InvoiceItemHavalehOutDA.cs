@@ -565,7 +565,7 @@ namespace Welvevik.MODEL.DA
                         FROM         dbo.InvoiceItemHavalehOut 
                         WHERE        (InvoiceItemHavalehOutId = @InvoiceItemHavalehOutId) ";
 
-                    int InvoiceItemHavalehOut = OreginalCnn.QuerySingle<int>(Query, new { InvoiceItemHavalehOutId = InvoiceItemHavalehOutId });
+                    int InvoiceItemHavalehOut = OreginalCnn.QuerySingleOrDefault<int>(Query, new { InvoiceItemHavalehOutId = InvoiceItemHavalehOutId });
 
                     if (InvoiceItemHavalehOut > 0)
                     {
