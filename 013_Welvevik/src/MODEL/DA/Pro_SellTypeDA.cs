@@ -31,7 +31,7 @@ namespace Welvevik.MODEL.DA
 FROM         dbo.Pro_SellType
 WHERE     (Pro_SellTypeId = @Pro_SellTypeId)";
 
-                    resultBak = db.QuerySingle<int>(SqlCommand, new
+                    resultBak = db.QuerySingleOrDefault<int>(SqlCommand, new
                     {
                         Pro_SellTypeId = Pro_SellTypeId
                     }, commandType: CommandType.Text);
