@@ -38,7 +38,7 @@ namespace Welvevik.MODEL.DA
 " WHERE     (Pro_UOMId = @Pro_UOMId)";
 
 
-                    myPro_UOMId = cn.QuerySingle<int>(sql,
+                    myPro_UOMId = cn.QuerySingleOrDefault<int>(sql,
                         new { Pro_UOMId = Pro_UOMId });
                 }
             }
