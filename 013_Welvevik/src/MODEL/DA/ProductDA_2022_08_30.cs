@@ -48,7 +48,7 @@ namespace Welvevik.MODEL.DA
                     string myQuery = @" SELECT     ISNULL(ProductId,0) AS ProductId
                                         FROM         dbo.Product
                                         WHERE     (ProductId = @ProductId)";
-                    RowEffect = conn.QuerySingle<int>(myQuery, new { ProductId }, commandType: CommandType.Text);
+                    RowEffect = conn.QuerySingleOrDefault<int>(myQuery, new { ProductId }, commandType: CommandType.Text);
                 }
 
             } // try
