@@ -41,7 +41,7 @@ namespace Welvevik.MODEL.DA
                                 " FROM  dbo.ProductMainGroup " +
                                 " WHERE     (ProductMainGroupId = @ProductMainGroupId)";
 
-                    I = con.QuerySingle<int>(SQLLInq, new { ProductMainGroupId = ProductMainGroupId });
+                    I = con.QuerySingleOrDefault<int>(SQLLInq, new { ProductMainGroupId = ProductMainGroupId });
                 }
             }
             catch (Exception e)
