@@ -38,9 +38,9 @@ namespace Welvevik.MODEL.DA
                     string SqlCommand = @" SELECT     ISNULL(SanadId,0) AS SanadId  FROM  dbo.Sanad" +
                                       @"  WHERE     (SanadId = @SanadId)";
                     // The query returns the SanadId itself, not a row count, so count ends up as
-                    // the id or 0. When no row matches, QuerySingle throws. That lands in the
-                    // catch, count stays 0, and the result is false.
-                    count = cnn.QuerySingle<int>(SqlCommand, new
+                    // the id or 0. When no row matches, QuerySingleOrDefault gives 0, so
+                    // count stays 0 and the result is false.
+                    count = cnn.QuerySingleOrDefault<int>(SqlCommand, new
                     {
                         SanadId = SanadId
                     });
