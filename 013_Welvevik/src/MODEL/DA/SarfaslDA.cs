@@ -25,7 +25,7 @@ namespace Welvevik.MODEL.DA
                 using (IDbConnection db = new SqlConnection(connectionString))
                 {
                     string _Query = " SELECT     ISNULL(SarfaslId,0) AS SarfaslId  FROM  dbo.Sarfasl  WHERE     (SarfaslId = @SarfaslId)";
-                    ss = db.QuerySingle<int>(_Query, new { SarfaslId = SarfaslId }, null, null, CommandType.Text);
+                    ss = db.QuerySingleOrDefault<int>(_Query, new { SarfaslId = SarfaslId }, null, null, CommandType.Text);
                 }
             }
             catch (Exception ex)
