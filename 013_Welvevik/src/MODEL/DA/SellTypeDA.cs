@@ -37,7 +37,7 @@ namespace Welvevik.MODEL.DA
                     string query = @" SELECT     ISNULL(SellTypeId,0) AS SellTypeId
 FROM         dbo.SellType
 WHERE     (SellTypeId = @SellTypeId)";
-                    lngID = conn.QuerySingle<int>(query, new { SellTypeId });
+                    lngID = conn.QuerySingleOrDefault<int>(query, new { SellTypeId });
                 }
             }
             catch (Exception ex)
