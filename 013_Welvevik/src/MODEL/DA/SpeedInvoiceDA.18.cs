@@ -171,7 +171,7 @@ WHERE     (dbo.SpeedInvoice.StatusId = 1) AND
                     string sqlQuery = @" SELECT  ISNULL(SpeedInvoiceId,0) AS SpeedInvoiceId
   FROM  dbo.SpeedInvoice
   WHERE  (SpeedInvoiceId = @SpeedInvoiceId)";
-                    SpeedInvoiceId2 = db.QuerySingle<int>(sqlQuery, new { SpeedInvoiceId });
+                    SpeedInvoiceId2 = db.QuerySingleOrDefault<int>(sqlQuery, new { SpeedInvoiceId });
 
                 }
             }
