@@ -29,7 +29,7 @@ namespace Welvevik.MODEL.DA
                                          " FROM  dbo.Users " +
                                          " WHERE     (UserId = @UserId)";
 
-                    Id = connection.QuerySingle<int>(sqlCommanad, new
+                    Id = connection.QuerySingleOrDefault<int>(sqlCommanad, new
                         {
                             UserId = UserId
                         }, commandTimeout: null, commandType: CommandType.Text);
