@@ -194,14 +194,14 @@ namespace Welvevik.MODEL.DA
             Update(Branches_Data, out NetWorkCode,
                 "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchAddress=@BranchAddress,BranchDistanceByKM=@BranchDistanceByKM," +
                 "WelvevikDbName=@WelvevikDbName,BranchIp=@BranchIp,BranchPort=@BranchPort,InstanceName=@InstanceName,DbUserId=@DbUserId,DbPassword=@DbPassword," +
-                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive,BranchOfflineDatabaseName=@BranchOfflineDatabaseName where BranchSerial=@BranchSerial and myTimeStamp=@MyTimeStamp");
+                "BranchTel1=@BranchTel1,BranchTel2=@BranchTel2,BranchFax=@BranchFax,SalePercent=@SalePercent,IsActive=@IsActive,BranchOfflineDatabaseName=@BranchOfflineDatabaseName where BranchSerial=@BranchSerial and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)");
         }
 
         /// <summary> a sub-server changes only the party, name and distance of a branch (BranchesSubServerForm) </summary>
         public void UpdateBySubServer(BranchesDATA Branches_Data, out int NetWorkCode)
         {
             Update(Branches_Data, out NetWorkCode,
-                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchDistanceByKM=@BranchDistanceByKM where BranchSerial=@BranchSerial and myTimeStamp=@MyTimeStamp");
+                "update Branches set CustomerId=@CustomerId,BranchName=@BranchName,BranchDistanceByKM=@BranchDistanceByKM where BranchSerial=@BranchSerial and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)");
         }
 
         private void Update(BranchesDATA Branches_Data, out int NetWorkCode, string SQLUpdate)
