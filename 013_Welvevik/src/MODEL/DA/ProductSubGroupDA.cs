@@ -191,7 +191,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    if (con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId and myTimeStamp=@MyTimeStamp", SubGroupData) == 0)
+                    if (con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)", SubGroupData) == 0)
                         NetWorkCode = 1;
                 }
             }
