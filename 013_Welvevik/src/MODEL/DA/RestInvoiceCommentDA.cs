@@ -129,7 +129,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    if (con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId and myTimeStamp=@MyTimeStamp",
+                    if (con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)",
                         new { myData.RestInvoiceComment, myData.PriceAddedValue, myData.RestInvoiceCommentId, myData.MyTimeStamp }) == 0)
                         NetWorkCode = 1;
                 }
