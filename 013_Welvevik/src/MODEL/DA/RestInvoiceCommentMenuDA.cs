@@ -109,14 +109,14 @@ namespace Welvevik.MODEL.DA
                 {
                     MyCommand.Connection = MyConnection;
                     MyCommand.CommandType = CommandType.Text;
-                    MyCommand.CommandText = "update RestInvoiceCommentMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh where RestInvoiceCommentMenuId=@RestInvoiceCommentMenuId and myTimeStamp=@myTimeStamp";
+                    MyCommand.CommandText = "update RestInvoiceCommentMenu set TabName=@TabName,TabOrder=@TabOrder,IsActive=@IsActive,Shenaseh=@Shenaseh where RestInvoiceCommentMenuId=@RestInvoiceCommentMenuId and (@myTimeStamp is null or myTimeStamp=@myTimeStamp)";
                     MyCommand.Parameters.Clear();
                     MyCommand.Parameters.AddWithValue("@RestInvoiceCommentMenuId", RestInvoiceCommentMenuData.RestInvoiceCommentMenuId);
                     MyCommand.Parameters.AddWithValue("@TabName", RestInvoiceCommentMenuData.TabName ?? "");
                     MyCommand.Parameters.AddWithValue("@TabOrder", RestInvoiceCommentMenuData.TabOrder);
                     MyCommand.Parameters.AddWithValue("@IsActive", RestInvoiceCommentMenuData.IsActive);
                     MyCommand.Parameters.AddWithValue("@Shenaseh", RestInvoiceCommentMenuData.Shenaseh);
-                    MyCommand.Parameters.AddWithValue("@myTimeStamp", RestInvoiceCommentMenuData.MyTimeStamp);
+                    MyCommand.Parameters.AddWithValue("@myTimeStamp", (object)RestInvoiceCommentMenuData.MyTimeStamp ?? DBNull.Value);
                     try
                     {
                         MyConnection.Open();
