@@ -185,7 +185,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    if (con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId and myTimeStamp=@MyTimeStamp", UOM_Data) == 0)
+                    if (con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)", UOM_Data) == 0)
                     {
                         NetWorkCode = 1;
                     }
