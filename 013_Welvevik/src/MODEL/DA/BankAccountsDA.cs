@@ -2066,11 +2066,13 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception exInner)
                             {
+                                NetWorkCode = -1;
                                 XtraMessageBox.Show(exInner.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                             }
                         }
                         catch (Exception ex)
                         {
+                            NetWorkCode = -1;
                             XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         }
                     }
