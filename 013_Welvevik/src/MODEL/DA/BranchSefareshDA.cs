@@ -468,6 +468,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                     }
 
