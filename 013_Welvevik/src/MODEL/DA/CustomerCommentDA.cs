@@ -107,6 +107,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
             }
