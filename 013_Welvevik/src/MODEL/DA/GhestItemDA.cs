@@ -706,8 +706,7 @@ namespace Welvevik.MODEL.DA
 
             catch (Exception exc)
             {
-                    // A failure is shown and rolled back, but NetWorkCode stays 0, so the caller
-                    // cannot tell this outcome apart from success.
+                    NetWorkCode = -1;
                     DevExpress.XtraEditors.XtraMessageBox.Show(exc.Message);
                     theTransaction.Rollback();
             }
