@@ -271,6 +271,7 @@ namespace Welvevik.MODEL.DA
                    }
                    catch (Exception exp)
                    {
+                       NetWorkCode = -1;
                        XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                    }
                }
