@@ -191,6 +191,7 @@ namespace Welvevik.MODEL.DA
                             }
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 transact.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
@@ -198,6 +199,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
