@@ -563,6 +563,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exp)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
@@ -615,6 +616,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception exp)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
                 }
