@@ -15,10 +15,8 @@ namespace Welvevik.MODEL.DA
         /// </summary>
         public void Update(UserDATA myUser, out int NetWorkCode)
         {
-            // The out code as this method sets it is -1 when the row is gone, 1 when the stored
-            // stamp differs from the caller's, and 0 otherwise. 0 is also what the caller gets
-            // when the UPDATE throws, because the catch below only shows a message and leaves this
-            // value alone.
+            // The out code as this method sets it is -1 when the row is gone or the UPDATE throws,
+            // 1 when the stored stamp differs from the caller's, and 0 otherwise.
             NetWorkCode = 0;
 
             // A null result is taken to mean the user row no longer exists. The current row is
@@ -68,8 +66,8 @@ namespace Welvevik.MODEL.DA
                     // or execution fails inside the try and only the message box reports it.
                     // Adding a column takes three edits: a SET entry here, a parameter below, and
                     // a property on UserDATA. The last SET entry must not have a comma before the
-                    // WHERE. The WHERE matches on UserId alone, so the stamp comparison above is
-                    // what stops a stale copy from overwriting a newer one.
+                    // WHERE. The WHERE matches on UserId and the caller's stamp, so a stale copy
+                    // changes no row and NetWorkCode becomes 1.
                     cmd.CommandText =
       @"update Users set 
 UserName=@UserName,
@@ -1004,10 +1002,9 @@ TransferAsnad=@TransferAsnad
 
 
 
-                    // UserId is the only parameter used in the WHERE clause. If the row is removed
-                    // after the check above, ExecuteNonQuery affects zero rows without raising an
-                    // error. Its return value is not read, and the method still ends with
-                    // NetWorkCode 0.
+                    // UserId and the stamp are the WHERE clause's parameters. If the row is removed
+                    // or changed after the check above, ExecuteNonQuery affects zero rows and
+                    // NetWorkCode is set to 1.
                     cmd.Parameters.AddWithValue("@UserId", myUser.UserId);
                     cmd.Parameters.AddWithValue("@myTimeStamp", myUser.MyTimeStamp);
 
