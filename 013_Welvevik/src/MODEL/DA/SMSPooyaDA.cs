@@ -105,15 +105,15 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// NetWorkCode results: 0 means the update ran or hit a database error, which is shown in a
-        /// message box. -1 means the row no longer exists. 1 means the stored myTimeStamp differs
-        /// from the caller's copy, so someone else saved the row since it was read.
+        /// NetWorkCode results: 0 means the update ran. -1 means the row no longer exists or a
+        /// database error occurred, which is shown in a message box. 1 means the stored myTimeStamp
+        /// differs from the caller's copy, so someone else saved the row since it was read.
         /// </summary>
         public void  UpdateByDapper(SMSPooyaDATA sMSPooyaDATA,out int NetWorkCode)
         {
             NetWorkCode = 0;
             // The current row is read first so the caller's timestamp can be checked against it
-            // before any write. This check-then-update happens in two separate round trips.
+            // before any write. The UPDATE checks the timestamp again in its WHERE clause.
             SMSPooyaDATA oldsMSPooyaDATA = GetByIdByDapper(sMSPooyaDATA.SMSPooyaId);
             if (oldsMSPooyaDATA == null)
             {
