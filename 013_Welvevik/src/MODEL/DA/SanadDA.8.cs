@@ -310,9 +310,8 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Saves an edited voucher. NetWorkCode returns -1 when the voucher no longer exists in the
-        /// database, 1 when its row timestamp differs from the one the form loaded (another user
-        /// changed it), and 0 otherwise. A 0 does not mean the save succeeded, because database
-        /// errors are only shown to the user.
+        /// database or the save fails (the error is shown to the user), 1 when its row timestamp
+        /// differs from the one the form loaded (another user changed it), and 0 when it is saved.
         /// </summary>
         public void Update(SanadDATA Sanad_Data, out int NetWorkCode)
         {
