@@ -188,7 +188,7 @@ namespace Welvevik.MODEL.DA
             }
         }
 
-        /// <summary> NetWorkCode: -1 when the branch is gone, 1 when another user changed it since it was read, else 0 </summary>
+        /// <summary> NetWorkCode: -1 when the branch is gone or the save failed, 1 when another user changed it since it was read, else 0 </summary>
         public void UpdateByDapper(BranchesDATA Branches_Data, out int NetWorkCode)
         {
             Update(Branches_Data, out NetWorkCode,
