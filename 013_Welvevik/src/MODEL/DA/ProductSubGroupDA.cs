@@ -171,7 +171,7 @@ namespace Welvevik.MODEL.DA
             return LI;
         }
 
-        /// <summary> rewrites a ProductSubGroup row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        /// <summary> rewrites a ProductSubGroup row; NetWorkCode -1 when it was deleted meanwhile or the save failed, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
         public void UpdateByDapper(ProductSubGroupDATA SubGroupData, out int NetWorkCode)
         {
             NetWorkCode = 0;
