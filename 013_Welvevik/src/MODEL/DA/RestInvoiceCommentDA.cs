@@ -109,7 +109,7 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// NetWorkCode: 0 saved, 1 changed by another user since it was read, -1 deleted meanwhile.
+        /// NetWorkCode: 0 saved, 1 changed by another user since it was read, -1 deleted meanwhile or the save failed.
         /// </summary>
         public void Update(RestInvoiceCommentDATA myData, out int NetWorkCode)
         {
