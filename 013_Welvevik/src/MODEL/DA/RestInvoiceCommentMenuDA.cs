@@ -85,7 +85,7 @@ namespace Welvevik.MODEL.DA
             return NewId;
         }
 
-        /// <summary>NetWorkCode: -1 the tab was deleted meanwhile, 1 another user changed it, 0 saved.</summary>
+        /// <summary>NetWorkCode: -1 the tab was deleted meanwhile or the save failed, 1 another user changed it, 0 saved.</summary>
         public void Update(RestInvoiceCommentMenuDATA RestInvoiceCommentMenuData, out int NetWorkCode)
         {
             NetWorkCode = 0;
