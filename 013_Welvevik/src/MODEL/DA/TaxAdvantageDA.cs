@@ -169,7 +169,7 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// Saves an edited period. NetWorkCode: 0 saved, -1 the period is gone, 1 someone else changed it since
+        /// Saves an edited period. NetWorkCode: 0 saved, -1 the period is gone or the save failed, 1 someone else changed it since
         /// it was read (row version differs).
         /// </summary>
         public void Update(TaxAdvantageDATA data, out int NetWorkCode)
