@@ -165,7 +165,7 @@ namespace Welvevik.MODEL.DA
             return retVal;
         }
 
-        /// <summary> rewrites a UOM row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        /// <summary> rewrites a UOM row; NetWorkCode -1 when it was deleted meanwhile or the save failed, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
         public void UpdateByDapper(UOMData UOM_Data, out int NetWorkCode)
         {
             NetWorkCode = 0;
