@@ -116,7 +116,7 @@ namespace Welvevik.MODEL.DA
                     MyCommand.Parameters.AddWithValue("@TabOrder", RestInvoiceCommentMenuData.TabOrder);
                     MyCommand.Parameters.AddWithValue("@IsActive", RestInvoiceCommentMenuData.IsActive);
                     MyCommand.Parameters.AddWithValue("@Shenaseh", RestInvoiceCommentMenuData.Shenaseh);
-                    MyCommand.Parameters.AddWithValue("@myTimeStamp", (object)RestInvoiceCommentMenuData.MyTimeStamp ?? DBNull.Value);
+                    MyCommand.Parameters.Add("@myTimeStamp", SqlDbType.VarBinary).Value = (object)RestInvoiceCommentMenuData.MyTimeStamp ?? DBNull.Value;
                     try
                     {
                         MyConnection.Open();
