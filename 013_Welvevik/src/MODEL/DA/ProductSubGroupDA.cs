@@ -171,7 +171,7 @@ namespace Welvevik.MODEL.DA
             return LI;
         }
 
-        /// <summary> rewrites a ProductSubGroup row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        /// <summary> rewrites a ProductSubGroup row; NetWorkCode -1 when it was deleted meanwhile or the save failed, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
         public void UpdateByDapper(ProductSubGroupDATA SubGroupData, out int NetWorkCode)
         {
             NetWorkCode = 0;
@@ -191,7 +191,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    if (con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId and myTimeStamp=@MyTimeStamp", SubGroupData) == 0)
+                    if (con.Execute("update ProductSubGroup set ProductSubGroupName=@ProductSubGroupName, ProductSubGroupCode=@ProductSubGroupCode, ProductMainGroupId=@ProductMainGroupId where ProductSubGroupId=@ProductSubGroupId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)", SubGroupData) == 0)
                         NetWorkCode = 1;
                 }
             }

@@ -165,7 +165,7 @@ namespace Welvevik.MODEL.DA
             return retVal;
         }
 
-        /// <summary> rewrites a UOM row; NetWorkCode -1 when it was deleted meanwhile, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
+        /// <summary> rewrites a UOM row; NetWorkCode -1 when it was deleted meanwhile or the save failed, 1 when another user changed it (its myTimeStamp differs), 0 when saved </summary>
         public void UpdateByDapper(UOMData UOM_Data, out int NetWorkCode)
         {
             NetWorkCode = 0;
@@ -185,7 +185,7 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    if (con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId and myTimeStamp=@MyTimeStamp", UOM_Data) == 0)
+                    if (con.Execute("update UOM set UOMName=@UOMName, ShenasehInTAX=@ShenasehInTAX where UOMId=@UOMId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)", UOM_Data) == 0)
                     {
                         NetWorkCode = 1;
                     }
