@@ -96,6 +96,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                MyBranchMessageData = null;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  " , MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return MyBranchMessageData;
@@ -131,18 +132,23 @@ namespace Welvevik.MODEL.DA
 
                 using (IDbConnection db = new System.Data.SqlClient.SqlConnection(_ConSTR))
                 {
-                    string qry = "update BranchMessage set ReaderUserName=@ReaderUserName,ReadDate=@ReadDate,ReadTime=@ReadTime  where BranchMessageId=@BranchMessageId";
-                    db.Execute(qry, new
+                    string qry = "update BranchMessage set ReaderUserName=@ReaderUserName,ReadDate=@ReadDate,ReadTime=@ReadTime  where BranchMessageId=@BranchMessageId and myTimeStamp=@MyTimeStamp";
+                    int rows = db.Execute(qry, new
                     {
                         BranchMessageData.BranchMessageId,
                         BranchMessageData.ReaderUserName,
                         
                         BranchMessageData.ReadDate,
-                        BranchMessageData.ReadTime
+                        BranchMessageData.ReadTime,
+                        BranchMessageData.MyTimeStamp
 
 
 
                     }, commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 

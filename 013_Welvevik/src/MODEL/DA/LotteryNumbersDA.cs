@@ -216,17 +216,22 @@ namespace Welvevik.MODEL.DA
                 {
 
                     var strSql =
-                        @"UPDATE dbo.LotteryNumbers set IsActive=@IsActive  where LotteryId=@LotteryId ";
+                        @"UPDATE dbo.LotteryNumbers set IsActive=@IsActive  where LotteryId=@LotteryId and myTimeStamp=@myTimeStamp ";
 
 
-                    sqlConnection.Execute(strSql, new { LotteryNumbersData.IsActive, LotteryNumbersData.LotteryId },
+                    var rows = sqlConnection.Execute(strSql, new { LotteryNumbersData.IsActive, LotteryNumbersData.LotteryId, myTimeStamp = LotteryNumbersData.MyTimeStamp },
                         commandType: CommandType.Text);
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
 
             }
             catch (Exception ex)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(ex.Message
                     , @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }

@@ -109,7 +109,7 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// NetWorkCode: 0 saved, 1 changed by another user since it was read, -1 deleted meanwhile.
+        /// NetWorkCode: 0 saved, 1 changed by another user since it was read, -1 deleted meanwhile or the save failed.
         /// </summary>
         public void Update(RestInvoiceCommentDATA myData, out int NetWorkCode)
         {
@@ -129,12 +129,14 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection con = new SqlConnection(_ConSTR))
                 {
-                    con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId",
-                        new { myData.RestInvoiceComment, myData.PriceAddedValue, myData.RestInvoiceCommentId });
+                    if (con.Execute("update RestInvoiceComment set RestInvoiceComment=@RestInvoiceComment,PriceAddedValue=@PriceAddedValue where RestInvoiceCommentId=@RestInvoiceCommentId and (@MyTimeStamp is null or myTimeStamp=@MyTimeStamp)",
+                        new { myData.RestInvoiceComment, myData.PriceAddedValue, myData.RestInvoiceCommentId, myData.MyTimeStamp }) == 0)
+                        NetWorkCode = 1;
                 }
             }
             catch (Exception e)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }

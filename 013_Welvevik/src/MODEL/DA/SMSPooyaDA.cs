@@ -23,8 +23,7 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Returns the row with this id, or null when no row matches, because FirstOrDefault yields
-        /// null. On an exception it returns a new empty object, so callers cannot tell a failure
-        /// from a blank record.
+        /// null. On an exception it also returns null, after showing the error.
         /// </summary>
         public SMSPooyaDATA GetByIdByDapper(int SMSPooyaId)
         {
@@ -41,6 +40,7 @@ namespace Welvevik.MODEL.DA
             }
             catch(Exception mye)
             {
+                sMSPooyaDATA = null;
                 XtraMessageBox.Show(mye.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return sMSPooyaDATA;
@@ -49,7 +49,7 @@ namespace Welvevik.MODEL.DA
     
         /// <summary>
         /// SMSPooyaKey is matched exactly. If several rows share a key, only the first row returned
-        /// is used. The empty-object and null results are the same as in GetByIdByDapper.
+        /// is used. No match gives null; an exception gives a new empty object.
         /// </summary>
         public SMSPooyaDATA GetBySMSPooyaKey(string SMSPooyaKey)
         {
@@ -105,15 +105,15 @@ namespace Welvevik.MODEL.DA
         }
 
         /// <summary>
-        /// NetWorkCode results: 0 means the update ran or hit a database error, which is shown in a
-        /// message box. -1 means the row no longer exists. 1 means the stored myTimeStamp differs
-        /// from the caller's copy, so someone else saved the row since it was read.
+        /// NetWorkCode results: 0 means the update ran. -1 means the row no longer exists or a
+        /// database error occurred, which is shown in a message box. 1 means the stored myTimeStamp
+        /// differs from the caller's copy, so someone else saved the row since it was read.
         /// </summary>
         public void  UpdateByDapper(SMSPooyaDATA sMSPooyaDATA,out int NetWorkCode)
         {
             NetWorkCode = 0;
             // The current row is read first so the caller's timestamp can be checked against it
-            // before any write. This check-then-update happens in two separate round trips.
+            // before any write. The UPDATE checks the timestamp again in its WHERE clause.
             SMSPooyaDATA oldsMSPooyaDATA = GetByIdByDapper(sMSPooyaDATA.SMSPooyaId);
             if (oldsMSPooyaDATA == null)
             {
@@ -141,23 +141,29 @@ namespace Welvevik.MODEL.DA
                 {
                     // Name, key and creation fields are left out on purpose, so an edit cannot
                     // rename the template or rewrite who created it.
-                    string sql = @"update dbo.SMSPooya set IsActive=@IsActive,SMSBody=@SMSBody,LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime  where SMSPooyaId=@SMSPooyaId " ;
-                    connection2.Execute(sql, new
+                    string sql = @"update dbo.SMSPooya set IsActive=@IsActive,SMSBody=@SMSBody,LastUpdateByUserId=@LastUpdateByUserId,LastUpdateDate=@LastUpdateDate,LastUpdateTime=@LastUpdateTime  where SMSPooyaId=@SMSPooyaId and myTimeStamp=@myTimeStamp " ;
+                    int rows = connection2.Execute(sql, new
                     {
                         IsActive = sMSPooyaDATA.IsActive,
                         SMSBody = sMSPooyaDATA.SMSBody,
                         LastUpdateByUserId = sMSPooyaDATA.LastUpdateByUserId,
                         LastUpdateDate = sMSPooyaDATA.LastUpdateDate,
                         LastUpdateTime = sMSPooyaDATA.LastUpdateTime,
-                        SMSPooyaId = sMSPooyaDATA.SMSPooyaId
+                        SMSPooyaId = sMSPooyaDATA.SMSPooyaId,
+                        myTimeStamp = sMSPooyaDATA.myTimeStamp
 
                     });
+                    if (rows == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                     
                 }
             }
             catch (Exception mye)
             {
+                NetWorkCode = -1;
                 XtraMessageBox.Show(mye.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }

@@ -310,9 +310,8 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Saves an edited voucher. NetWorkCode returns -1 when the voucher no longer exists in the
-        /// database, 1 when its row timestamp differs from the one the form loaded (another user
-        /// changed it), and 0 otherwise. A 0 does not mean the save succeeded, because database
-        /// errors are only shown to the user.
+        /// database or the save fails (the error is shown to the user), 1 when its row timestamp
+        /// differs from the one the form loaded (another user changed it), and 0 when it is saved.
         /// </summary>
         public void Update(SanadDATA Sanad_Data, out int NetWorkCode)
         {
@@ -383,7 +382,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theCommand.Connection = theConnection;
                     theCommand.CommandType = CommandType.Text;
-                    theCommand.CommandText = "Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2,SanadDate=@SanadDate,UserId=@UserId,Comment=@Comment ,StatusId=@StatusId,SanadTime=@SanadTime ,End_Save=@End_Save ,AtfNumber=@AtfNumber,VasetehId=@VasetehId  where SanadId=@SanadId";
+                    theCommand.CommandText = "Update Sanad  set SanadNumber1=@SanadNumber1,SanadNumber2=@SanadNumber2,SanadDate=@SanadDate,UserId=@UserId,Comment=@Comment ,StatusId=@StatusId,SanadTime=@SanadTime ,End_Save=@End_Save ,AtfNumber=@AtfNumber,VasetehId=@VasetehId  where SanadId=@SanadId and myTimeStamp=@myTimeStamp";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@SanadNumber1", Sanad_Data.SanadNumber1);
                     theCommand.Parameters.AddWithValue("@SanadNumber2", Sanad_Data.SanadNumber2);
@@ -396,6 +395,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@End_Save", Sanad_Data.End_Save);
                     theCommand.Parameters.AddWithValue("@AtfNumber", Sanad_Data.AtfNumber);
                     theCommand.Parameters.AddWithValue("@VasetehId", Sanad_Data.VasetehId);
+                    theCommand.Parameters.AddWithValue("@myTimeStamp", Sanad_Data.MyTimeStamp);
                     try
                     {
                         theConnection.Open();
@@ -409,7 +409,12 @@ namespace Welvevik.MODEL.DA
                             
                             try
                             {
-                                theCommand.ExecuteNonQuery();
+                                if (theCommand.ExecuteNonQuery() == 0)
+                                {
+                                    NetWorkCode = 1;
+                                    theTransaction.Rollback();
+                                    return;
+                                }
                                 // Cheques the user removed on the form are deleted together with
                                 // their index links to this voucher before the remaining cheques
                                 // are written.
@@ -566,6 +571,7 @@ namespace Welvevik.MODEL.DA
 
                             catch (Exception ex)
                             {
+                                NetWorkCode = -1;
                                 theTransaction.Rollback();
                                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                                          MessageBoxIcon.Error,
@@ -637,6 +643,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
+                        NetWorkCode = -1;
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error,
                                                 MessageBoxDefaultButton.Button1);
