@@ -268,12 +268,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 
             }
-            // If the query threw, Fill never created the table, so this indexer returns null and
-            // the Rows access throws after the error box has already been shown.
+            // If the query threw, the handler has already returned after the error box, so the
+            // table exists here.
             if (dSt.Tables["HotelReportForAmakenDT"].Rows.Count == 0)
             {
                 XtraMessageBox.Show(this, "هیچ داده ای برای نمایش یافت نشد");
@@ -375,6 +376,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
             }
