@@ -176,6 +176,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceP()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "پیش فاکتور";
             InvoiceP_DataSet myInvoiceP_DataSet = GetInvoicePGridDtos();
@@ -489,6 +490,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceA()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی پرداختی";
             InvoiceA_DataSet myInvoiceA_DataSet = GetInvoiceAGridDtos();
@@ -730,6 +732,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceB()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی دریافتی";
             InvoiceB_DataSet myInvoiceB_DataSet = GetInvoiceBGridDtos();
@@ -1066,6 +1069,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
            {
                components.Dispose();
            }
+           Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
            base.Dispose(disposing);
        }
 
