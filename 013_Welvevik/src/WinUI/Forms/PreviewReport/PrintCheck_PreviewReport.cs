@@ -121,6 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var myDataSet = GetGridDtos();
@@ -269,6 +270,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         protected override void Dispose(bool disposing)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (disposing && (components != null))
             {
                 components.Dispose();
