@@ -144,8 +144,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new StiUserReport.PrintEachRowOfInvoice_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new StiUserReport.PrintEachRowOfInvoice_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Reloading after the editor closes makes added or renamed designs appear. It also
             // reselects the stored choice.
             RefreshlookUpEdit_ActiveReport();
