@@ -124,6 +124,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 Stimulsoft.Report.StiReport stiReport_myInvoiceDaraee = new Stimulsoft.Report.StiReport();
                 stiReport_myInvoiceDaraee.Load(stiUserReportDATA.StiReportFileStream);
                 stiReport_myInvoiceDaraee.ReportName = this.Text;
@@ -174,6 +176,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     
                     stiReport_myInvoiceDaraee.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -226,7 +234,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     // Any failure while building or printing the built-in layout is shown, and
-                    // then the window closes. The saved-layout branch has no such handler.
+                    // then the window closes. The saved-layout branch is handled the same way.
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
                     this.Close();
                 }
