@@ -304,21 +304,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // A customer-supplied picture is decoded and re-encoded as JPEG before it
                         // is placed in the row. The archive option uses the product picture as
                         // stored.
-                        Image returnImage = Image.FromStream(new MemoryStream(mySefareshCake.TheSefareshCakeItem[0].CakePicture));
-                        byte[] imageStream;
-                        //تبدیل کردن  
-                        using (MemoryStream ms = new MemoryStream())
+                        using (MemoryStream pictureStream = new MemoryStream(mySefareshCake.TheSefareshCakeItem[0].CakePicture))
+                        using (Image returnImage = Image.FromStream(pictureStream))
                         {
-                            returnImage.Save(ms, ImageFormat.Jpeg);
-                            imageStream = ms.ToArray();
-                            theRow2["CakePicture"] = imageStream;
+                            byte[] imageStream;
+                            //تبدیل کردن  
+                            using (MemoryStream ms = new MemoryStream())
+                            {
+                                returnImage.Save(ms, ImageFormat.Jpeg);
+                                imageStream = ms.ToArray();
+                                theRow2["CakePicture"] = imageStream;
+                            }
                         }
                     }
                     else
                     {
-                        // With no customer picture, the cell is set to null so the layout shows no
+                        // With no customer picture, the cell is set to DBNull so the layout shows no
                         // image.
-                        theRow2["CakePicture"] = null;
+                        theRow2["CakePicture"] = DBNull.Value;
                     }
                     break;
                 default:
@@ -537,7 +540,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 // This test looks at the template body, not the edited text, so removing the link
                 // in the confirmation form does not skip the upload.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
 
                     // The PDF export runs synchronously on the UI thread. Update forces the button
@@ -685,20 +688,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
-                    StiReport stiReport_SefareshCake1 = new StiReport();
-                    stiReport_SefareshCake1.Load(mydata.StiReportFileStream);
-                    stiReport_SefareshCake1.ReportName = this.Text + "- سفارش کیک شماره " + mySefareshCake.SefareshCakeNumber.ToString();
-                    stiReport_SefareshCake1.Compile();
-                    stiReport_SefareshCake1.RegData("جدول اطلاعات سفارش کیک", gridDtos);
-                    // False renders without the progress window, since this export runs silently
-                    // behind the SMS button.
-                    stiReport_SefareshCake1.Render(false);
-                    stiReport_SefareshCake1.Dictionary.Synchronize();
-                    // The Report folder must already exist. The temporary file is removed once its
-                    // bytes are in memory.
-                    stiReport_SefareshCake1.ExportDocument(StiExportFormat.Pdf, Application.StartupPath + "\\Report\\" + myFileName);
-                    fileBytes = File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
-                    File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                    try
+                    {
+                        StiReport stiReport_SefareshCake1 = new StiReport();
+                        stiReport_SefareshCake1.Load(mydata.StiReportFileStream);
+                        stiReport_SefareshCake1.ReportName = this.Text + "- سفارش کیک شماره " + mySefareshCake.SefareshCakeNumber.ToString();
+                        stiReport_SefareshCake1.Compile();
+                        stiReport_SefareshCake1.RegData("جدول اطلاعات سفارش کیک", gridDtos);
+                        // False renders without the progress window, since this export runs silently
+                        // behind the SMS button.
+                        stiReport_SefareshCake1.Render(false);
+                        stiReport_SefareshCake1.Dictionary.Synchronize();
+                        // The Report folder must already exist. The temporary file is removed once its
+                        // bytes are in memory.
+                        stiReport_SefareshCake1.ExportDocument(StiExportFormat.Pdf, Application.StartupPath + "\\Report\\" + myFileName);
+                        fileBytes = File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
+                        File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                    }
+                    catch (Exception theException)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(theException.Message);
+                        return null;
+                    }
                 }
             }
             else
