@@ -277,9 +277,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 				{
 					int anbarId = modelProductListNoGardesh[i].AnbarId;
 					int productId = modelProductListNoGardesh[i].ProductId;
-					// Unlike the value report, this loop has no check for a missing spec before
-					// its fields are read.
+					// As in the value report, a product whose spec cannot be found is skipped.
 					ProductSpecForGroupKardexTedadiDTO modelproductSpec = this.m_Product_AnbarDA.GetProductSpecForGroupKardexTedadi(anbarId, productId);
+					if (modelproductSpec == null)
+					{
+						XtraMessageBox.Show(this, "کالا یافت نشد");
+						continue;
+					}
 					decimal varedehKol = 0;
 					decimal saderehKol = 0;
 					decimal avvaleDoreh = 0;
