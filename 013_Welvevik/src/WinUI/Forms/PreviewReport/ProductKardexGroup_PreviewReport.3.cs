@@ -132,9 +132,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failed query is shown to the user and the method continues with
-                        // whatever rows were filled, possibly none.
+                        // A failed query is shown to the user and an empty result is returned.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return new ProductGroupKardexMain_DataSet();
 
                     }
                 }
@@ -249,7 +249,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 catch (Exception ex)
                                 {
                                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                                    return new ProductGroupKardexMain_DataSet();
                                 }
                             }
                         }
