@@ -399,8 +399,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// Builds the quantity ledger for the chosen warehouse or group. Because this is async
-        /// void, exceptions raised before the try block, such as a failing data load, are not
-        /// caught here. The splash form only stays up while the data is being loaded.
+        /// void, a failing data load is caught around the await, its message is shown and nothing
+        /// more is done. The splash form only stays up while the data is being loaded.
         /// </summary>
         private async void DoWorkGroupTedadi(int selectedId)
         {
@@ -408,7 +408,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The data is loaded on a worker thread so the wait form keeps painting. Everything
             // after the await runs back on the UI thread, which the report and control calls need.
-            stiDataSet.ProductGroupKardexMain_DataSet ds = await Task.Run(() => GetTedadiDataNew(selectedId));
+            stiDataSet.ProductGroupKardexMain_DataSet ds;
+            try
+            {
+                ds = await Task.Run(() => GetTedadiDataNew(selectedId));
+            }
+            catch (Exception exx)
+            {
+                SplashScreenManager.CloseForm();
+                XtraMessageBox.Show(exx.Message);
+                return;
+            }
 
             SplashScreenManager.CloseForm();
 
@@ -496,7 +506,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), false, false, false);
 
-            stiDataSet.ProductGroupKardexMain_DataSet ds = await Task.Run(() => GetRialiDataNew(selectedId));
+            stiDataSet.ProductGroupKardexMain_DataSet ds;
+            try
+            {
+                ds = await Task.Run(() => GetRialiDataNew(selectedId));
+            }
+            catch (Exception exx)
+            {
+                SplashScreenManager.CloseForm();
+                XtraMessageBox.Show(exx.Message);
+                return;
+            }
 
             SplashScreenManager.CloseForm();
 
