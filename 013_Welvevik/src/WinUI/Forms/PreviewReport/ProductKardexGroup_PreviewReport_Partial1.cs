@@ -355,7 +355,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row["PhiKolVaredeh"] = 0;
                                 row["Sadereh"] = Math.Abs(Convert.ToDecimal(row["Mandeh"]));
                                 row["PhiSadereh"] = Convert.ToDecimal(row["PhiMandeh"]);
-                                row["PhiKolSadereh"] = Convert.ToDecimal(row["PhiKolMandeh"]);
+                                row["PhiKolSadereh"] = -Convert.ToDecimal(row["PhiKolMandeh"]);
                             }
 
                             row["Description"] = "";
@@ -613,10 +613,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     mainDs.Tables["اطلاعات فاکتور"].Rows.InsertAt(row, k);
                                 }
-                                // Moves k back over the two inserted rows so the running balance
+                                // Moves k back to the first inserted row so the running balance
                                 // can be recomputed on rows k and k + 1. Their previous balance
                                 // comes from the row before each of them.
-                                k -= 2;
+                                k -= 1;
                                 if (ravesheMohasebehIdx == 0)
                                 {// موزون
                                     Decimal prevExist = Convert.ToDecimal(mainDs.Tables["اطلاعات فاکتور"].Rows[k - 1]["Mandeh"]);
@@ -650,7 +650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiKolMandeh"] = phiMandehKol_new;
                                     // Moves k forward past the inserted rows so the i = k - 1 step
                                     // resumes on the next group.
-                                    k += 2;
+                                    k += 1;
                                 }
                                 else
                                 {// میانگین متحرک
@@ -697,7 +697,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiMandeh"] = phiMandehKolMiangin;
                                         mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiKolMandeh"] = phiMandehKol_new;
                                     }
-                                    k += 2;
+                                    k += 1;
                                 }
                             }
                             //گروه بندی
