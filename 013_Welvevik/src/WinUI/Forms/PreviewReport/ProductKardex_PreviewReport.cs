@@ -147,6 +147,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             this.Text = "  نمایش کاردکس کالا";
             showInMdiParentForm = ShowInMdiParentForm;
+            myDirectPrintKey = "ProductKardexDirectPrint";
+            mydefaultPrinterName = "DefaultProductKardexPrinterName";
+            myFewPrintKey = "ProductKardexFewPrint";
             comboBoxEdit_NoeKardex.SelectedIndex = 0;
             comboBoxEdit_NoeReport.SelectedIndex = 0;
             comboBoxEdit_RavesheMohasebeh.SelectedIndex = 0;
@@ -567,6 +570,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // A fresh StiReport is loaded from the stored stream on each run, so the user
                 // design is never cached on the form.
+                try
+                {
                 Stimulsoft.Report.StiReport sti_XX = new Stimulsoft.Report.StiReport();
                 sti_XX.Load(myReportDATA.StiReportFileStream);
                 sti_XX.ReportName = this.Text;
@@ -602,6 +607,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         sti_XX.Show(Form.ActiveForm);
                     else
                         sti_XX.Show(this, true);
+                }
+                }
+                catch (System.Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -772,18 +783,26 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private stiDataSet.ProductKardexTedadi_DataSet GetTedadiData()
         {
             stiDataSet.ProductKardexTedadi_DataSet ds = new stiDataSet.ProductKardexTedadi_DataSet();
-            var noDate = (radioGroup_Date.SelectedIndex == 0);
-            var anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
-            var productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
-            var noeReport = comboBoxEdit_NoeReport.SelectedIndex;
-            var fromDate = m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-            var toDate = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-
+            bool noDate = false;
+            int anbarId = 0, productId = 0, noeReport = 0;
+            string fromText = "", toText = "";
             int customerId = 0;
-            if (checkEdit_Customer.Checked)
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-            }
+                noDate = (radioGroup_Date.SelectedIndex == 0);
+                anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
+                productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
+                noeReport = comboBoxEdit_NoeReport.SelectedIndex;
+                fromText = dateEdit_FromDate.Text;
+                toText = dateEdit_ToDate.Text;
+                if (checkEdit_Customer.Checked)
+                {
+                    customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                }
+            }));
+            var fromDate = m_CommonDA.ShamsiToMiladi(fromText);
+            var toDate = m_CommonDA.ShamsiToMiladi(toText);
 
             return m_Product_AnbarDA.GetProductKardexTedadiDataSet(anbarId, productId, noeReport, noDate, fromDate, toDate, customerId);
         }
