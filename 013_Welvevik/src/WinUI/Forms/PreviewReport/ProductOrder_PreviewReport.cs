@@ -175,10 +175,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             f.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private void PrintMyProductOrderF(ProductOrderDATA myProductOrderPrint)
         {
             // This subscribes to the static page-painting event so each rendered page gets the
             // vertical caption drawn by StiPage_PagePainting.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             ProductOrder_DataSet myds = GetGridDtos();
@@ -232,6 +239,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyProductOrderK(ProductOrderDATA myProductOrderPrint)
         {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             ProductOrder_DataSet myds = GetGridDtos();
