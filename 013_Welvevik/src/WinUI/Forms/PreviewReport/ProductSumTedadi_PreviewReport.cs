@@ -668,12 +668,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private async void DoWork()
         {
+            Enabled = false;
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             Welvevik.WinUI.Forms.stiDataSet.ProductSumTedadi_DataSet ds = await Task.Run(() =>
             {
                 return GetGridDtos();
             });
             SplashScreenManager.CloseForm(false);
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
             stiDataSet.ProductSumTedadi_DataSet myDataSet = ds;
 
@@ -697,6 +703,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport myRep = new StiReport();
                 myRep.ReportName = Text;
                 myRep.Load(myStiU.StiReportFileStream);
@@ -727,6 +735,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myRep.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             else
@@ -885,6 +898,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
