@@ -278,12 +278,12 @@ public class ProductWithConditions_PreviewReport : MyBase_PreviewReport
 		if (radioGroup_GroupCondition.SelectedIndex == 0 && ((BaseEdit)lookUpEdit_MainGroup).EditValue != null)
 		{
 			text = text + " AND (dbo.ProductMainGroup.ProductMainGroupId= " + Convert.ToInt32(((BaseEdit)lookUpEdit_MainGroup).EditValue) + ") ";
-			str = "گروه اصلی مساوی " + ((Control)lookUpEdit_MainGroup).Text + " باشد";
+			str = str + ((str == "") ? "" : " و ") + "گروه اصلی مساوی " + ((Control)lookUpEdit_MainGroup).Text + " باشد";
 		}
 		else if (radioGroup_GroupCondition.SelectedIndex == 1 && ((BaseEdit)lookUpEdit_SubGroup).EditValue != null)
 		{
 			text = text + " AND (dbo.ProductSubGroup.ProductSubGroupId = " + Convert.ToInt32(((BaseEdit)lookUpEdit_SubGroup).EditValue) + ") ";
-			str = "گروه فرعی مساوی " + ((Control)lookUpEdit_SubGroup).Text + " باشد";
+			str = str + ((str == "") ? "" : " و ") + "گروه فرعی مساوی " + ((Control)lookUpEdit_SubGroup).Text + " باشد";
 		}
 		// The chosen condition's caption is appended to the description shown with the results. It
 		// is always added, even when no warehouse or group text was set.
@@ -315,6 +315,7 @@ public class ProductWithConditions_PreviewReport : MyBase_PreviewReport
 		// text and the description.
 		ProductWithCondition_previewReportResultForm productWithCondition_previewReportResultForm = new ProductWithCondition_previewReportResultForm(radioGroup_Condition.SelectedIndex, text, str);
 		((Form)productWithCondition_previewReportResultForm).ShowDialog();
+		((Form)productWithCondition_previewReportResultForm).Dispose();
 	}
 
 	private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
