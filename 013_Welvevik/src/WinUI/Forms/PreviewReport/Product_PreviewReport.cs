@@ -1158,8 +1158,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
-        /// Shows the wait form while the data loads off the UI thread. It then renders either the
+        /// Shows the wait form while the data loads. It then renders either the
         /// user-chosen saved design or the built-in stiReport_Product, and prints or previews it.
         /// The form stays disabled while the report runs.
         /// </summary>
@@ -1167,16 +1173,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            stiDataSet.Product_DataSet _dataReport = await Task.Run(()
-               => GetGridDtos());
+            stiDataSet.Product_DataSet _dataReport = GetGridDtos();
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
 
             stiDataSet.Product_DataSet datas = _dataReport;
 
             this.Enabled = false;
 
-            // The handler is attached to the static StiPage event on every run, so each run adds
-            // one more subscription.
+            // The handler is detached before being attached to the static StiPage event, so each
+            // run keeps a single subscription; it is detached again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             // The saved default design name is read per machine. An empty name or the
@@ -1196,28 +1202,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
-                Stimulsoft.Report.StiReport StiReport_UserReport = new Stimulsoft.Report.StiReport();
-                StiReport_UserReport.Load(M.StiReportFileStream);
-                StiReport_UserReport.ReportName = this.Text;
-                if (checkEdit_DirectPrint.Checked == true)
+                try
                 {
-                    // The printer is set before Compile so the compiled report carries it.
-                    StiReport_UserReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
-                }
-                StiReport_UserReport.Compile();
-                // Data is registered under "جدول کالا", the name the designs use for their data
-                // source. Renaming it would leave the designs without data.
-                StiReport_UserReport.RegData("جدول کالا", datas);
-                StiReport_UserReport.Render();
-                StiReport_UserReport.Dictionary.Synchronize();
+                    Stimulsoft.Report.StiReport StiReport_UserReport = new Stimulsoft.Report.StiReport();
+                    StiReport_UserReport.Load(M.StiReportFileStream);
+                    StiReport_UserReport.ReportName = this.Text;
+                    if (checkEdit_DirectPrint.Checked == true)
+                    {
+                        // The printer is set before Compile so the compiled report carries it.
+                        StiReport_UserReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+                    StiReport_UserReport.Compile();
+                    // Data is registered under "جدول کالا", the name the designs use for their data
+                    // source. Renaming it would leave the designs without data.
+                    StiReport_UserReport.RegData("جدول کالا", datas);
+                    StiReport_UserReport.Render();
+                    StiReport_UserReport.Dictionary.Synchronize();
 
-                if (checkEdit_DirectPrint.Checked == true)
-                {
-                    StiReport_UserReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    if (checkEdit_DirectPrint.Checked == true)
+                    {
+                        StiReport_UserReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        StiReport_UserReport.Show();
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    StiReport_UserReport.Show();
+                    XtraMessageBox.Show(this, ex.Message);
                 }
             }
             else
@@ -1253,7 +1266,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Runs on a worker thread from DoWork. It fills the report dataset with the main product
+        /// Runs on the UI thread from DoWork. It fills the report dataset with the main product
         /// rows, all other-unit rows, and optionally other prices and other codes. It then
         /// post-processes the discounted price and the split of stock into another unit.
         /// </summary>
