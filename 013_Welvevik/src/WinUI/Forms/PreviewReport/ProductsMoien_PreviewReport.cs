@@ -823,8 +823,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     for (int i = 1; i <= 12; i++)
                     {
                         // MonthIndex is emitted as a quoted string, so SQL Server types it as
-                        // text; the later ORDER BY and the Convert.ToInt32 in the naming loop both
-                        // work on that text.
+                        // text; the later ORDER BY casts it to a number and the Convert.ToInt32
+                        // in the naming loop parses that text.
                         cmd.CommandText += "SELECT     TOP (100) PERCENT '" + i + "' AS MonthIndex, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName, " +
                         " dbo.ProductSubGroup.ProductSubGroupName, dbo.Product.ProductName, dbo.InvoiceItem.ProductCode, SUM(dbo.InvoiceItem.Few) AS Few, " +
                         " dbo.UOM.UOMName, dbo.InvoiceItem.Price, SUM(dbo.InvoiceItem.SubTotalPrice) AS SubTotalPrice, dbo.InvoiceItem.DiscountPercent,  " +
@@ -917,9 +917,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // text means changing this count too.
                     cmd.CommandText = cmd.CommandText.Substring(0, cmd.CommandText.Length - 7);
                     cmd.CommandText += " ) AS td ";
-                    // MonthIndex is text here, so DESC sorts it as a string ("9" before "12"
-                    // before "10"), not as a number.
-                    cmd.CommandText += " Order BY MonthIndex DESC ";
+                    // MonthIndex is text here, so it is cast to int and DESC sorts it as a
+                    // number (12 down to 1).
+                    cmd.CommandText += " Order BY CAST(MonthIndex AS int) DESC ";
                     cmd.Parameters.Clear();
                     try
                     {
@@ -1011,9 +1011,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // Saves the direct-print choice at once; this does not change the button caption or
-            // the printer panel, which are set only in the constructor.
+            // Saves the direct-print choice at once and updates the button caption and the
+            // printer panel to match.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
