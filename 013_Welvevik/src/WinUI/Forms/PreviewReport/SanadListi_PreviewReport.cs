@@ -261,6 +261,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -333,6 +335,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The form stays disabled while the query runs, so a second click cannot start a
             // parallel run; every exit path below must set Enabled back to true.
             Enabled = false;
+            try
+            {
             // GetData reads grid cells and runs the query on a pool thread; the controls are only
             // read there, never changed.
             var dataSet = await Task.Run(() =>
@@ -415,6 +419,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     XtraMessageBox.Show(exp.Message);
                     Close();
                 }
+            }
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show(this, exp.Message);
             }
             Enabled = true;
         }
@@ -512,7 +521,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             // The entered date is taken as a Shamsi date, converted to Miladi and
                             // written as a quoted yyyy/MM/dd literal.
-                            stringWhere += " AND (" + Convert.ToString(itemShart) + " " + Convert.ToString(noeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                            stringWhere += " AND (" + Convert.ToString(itemShart) + " " + Convert.ToString(noeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                 }
@@ -532,7 +541,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Invariant culture is tried first, then the current culture, so "1500.25" always
             // parses; under a culture with a comma decimal separator "1500,25" parses on the
             // second try. Either way the output is "1500.25".
-            if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ||
+            if (decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number) ||
                 decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number))
                 return number.ToString(CultureInfo.InvariantCulture);
             // Text that is not a number, e.g. abc, becomes N'abc' instead of raw text in the
