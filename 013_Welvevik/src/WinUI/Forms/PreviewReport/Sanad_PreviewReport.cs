@@ -222,6 +222,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 checkEdit_Daemi.Enabled = true;
             }
+
+            if (comboBoxEdit_NoeSanad.SelectedIndex == 2)
+            {
+                reportKey = checkEdit_Edgham.Checked ? "SanadByHesabJozWithEdgham" : "SanadByHesabJoz";
+                RefreshlookUpEdit_ActiveReport();
+            }
         }
 
         private async void ShowIndex0()
@@ -334,28 +340,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport sanadByHesabCol_Report = new StiReport();
-                sanadByHesabCol_Report.Load(dat.StiReportFileStream);
-                sanadByHesabCol_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadByHesabCol_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
-                }
+                    StiReport sanadByHesabCol_Report = new StiReport();
+                    sanadByHesabCol_Report.Load(dat.StiReportFileStream);
+                    sanadByHesabCol_Report.ReportName = Text;
 
-                sanadByHesabCol_Report.Compile();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabCol_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
 
-                sanadByHesabCol_Report.RegData("جدول اسناد بصورت حسابهای کل", ds);
-                sanadByHesabCol_Report.Render();
-                sanadByHesabCol_Report.Dictionary.Synchronize();
+                    sanadByHesabCol_Report.Compile();
+
+                    sanadByHesabCol_Report.RegData("جدول اسناد بصورت حسابهای کل", ds);
+                    sanadByHesabCol_Report.Render();
+                    sanadByHesabCol_Report.Dictionary.Synchronize();
                 
-                if (checkEdit_DirectPrint.Checked)
-                {
-                    sanadByHesabCol_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabCol_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadByHesabCol_Report.Show();
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    sanadByHesabCol_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -1632,11 +1645,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // user has finished adding or removing templates.
                     SanadMamooli_stiUserReportForm f0 = new SanadMamooli_stiUserReportForm(reportKey);
                     f0.ShowDialog();
+                    f0.Dispose();
                     break;
                 case 1:
                     reportKey = "SanadByHesabCol";
                     SanadByHesabCol_stiUserReportForm f1 = new SanadByHesabCol_stiUserReportForm(reportKey);
                     f1.ShowDialog();
+                    f1.Dispose();
                     break;
                 case 2:
 
@@ -1645,6 +1660,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         reportKey = "SanadByHesabJoz";
                         SanadByHesabJoz_DataSet_stiUserReportForm f2 = new SanadByHesabJoz_DataSet_stiUserReportForm(reportKey);
                         f2.ShowDialog();
+                        f2.Dispose();
 
                     }
                     else
@@ -1652,6 +1668,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         reportKey = "SanadByHesabJozWithEdgham";
                         SanadByHesabJozWithEdgham_DataSet_stiUserReportForm f22 = new SanadByHesabJozWithEdgham_DataSet_stiUserReportForm(reportKey);
                         f22.ShowDialog();
+                        f22.Dispose();
                     }
 
                     break;
@@ -1659,6 +1676,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     reportKey = "SanadA4Paper";
                     SanadA4Paper_DataSet_stiUserReportForm f3 = new SanadA4Paper_DataSet_stiUserReportForm(reportKey);
                     f3.ShowDialog();
+                    f3.Dispose();
                     break;
 
             }
