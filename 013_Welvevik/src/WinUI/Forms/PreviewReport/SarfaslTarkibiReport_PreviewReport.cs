@@ -300,7 +300,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// Fills the table "جدول اسناد" for printing. On a query error it shows the message and
-        /// returns the data set as it stands, and the caller still renders it.
+        /// returns null, and the caller renders nothing.
         /// </summary>
         private SarfaslTarkibi_DataSet GetGridDtos()
         {
@@ -368,7 +368,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        return stiSet;
+                        return null;
                     }
                 }
             }
@@ -481,6 +481,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             simpleButton_Taeed.Update();
 
             SarfaslTarkibi_DataSet stiSet = GetGridDtos();
+            if (stiSet == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
 
             string stiReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SarfaslTarkibi_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -493,7 +498,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 if (sti == null)
                 {
                     XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    this.Enabled = true;
+                    simpleButton_Taeed.Enabled = true;
                     return;
                 }
 
