@@ -145,6 +145,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (myInvoicePrint == null) { return; }
 
             Welvevik.WinUI.Forms.stiDataSet.speedInvoiceD_DataSet myDs = GetInvoiceDGridDtos(myInvoicePrint.SpeedInvoiceId);
+            if (myDs == null) { return; }
 
 
             // Columns for features not in the kit are dropped before RegData, so layouts never
@@ -298,6 +299,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -418,6 +420,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -463,6 +466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // hours.
                     string timework = m_CommonDA.FixedMyNumber(
                         ((decimal)60 * _few * (decimal)totalTime.TotalHours).ToString());
+                    myDs.Tables["اطلاعات اقلام فاکتور"].Rows[i]["TimeWork"] = timework;
 
 
                     // When the end time is earlier than the start time, the span crosses midnight.
