@@ -125,9 +125,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceS(int SpeedInvoiceId)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             var dataSet1 = new stiDataSet.SpeedInvoiceS_DataSet();
             dataSet1 = GetInvoiceSGridDtos(SpeedInvoiceId);
+            if (dataSet1 == null)
+            {
+                StiPage.PagePainting -= StiPage_PagePainting;
+                return;
+            }
             // These columns are dropped before the data reaches the report when the kit lacks the
             // matching feature, so layouts only see fields that apply.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
@@ -164,6 +170,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ",
                         "خطای شبکه ");
                     Enabled = true;
+                    StiPage.PagePainting -= StiPage_PagePainting;
                     return;
                 }
                 var stiReport_SpeedInvoiceS = new Stimulsoft.Report.StiReport();
@@ -223,6 +230,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Close();
                 }
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
         }
 
 #endregion
@@ -265,6 +273,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -334,6 +343,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
