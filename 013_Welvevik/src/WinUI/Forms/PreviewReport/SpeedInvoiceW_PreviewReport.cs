@@ -127,6 +127,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fnt, Brushes.Black, e.ClientRectangle, sf);
             fnt.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         #endregion
@@ -135,13 +142,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         void PrintMyInvoiceW(int SpeedInvoiceId)
         {
-            // The handler is attached to a static event on every print, so each call adds another
-            // subscription. Repeated prints in one session then paint the side text once per
-            // subscription.
+            // The handler is detached before being attached to the static event, so repeated
+            // prints keep a single subscription. It is detached again when the form closes.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
 
             var m_stiDataSet_SpeedInvoiceW = GetInvoiceWGridDtos(SpeedInvoiceId);
+            if (m_stiDataSet_SpeedInvoiceW == null)
+            {
+                return;
+            }
 
             // Columns for optional features are removed from the data set when the kit string
             // lacks the feature. A layout that binds to a removed column cannot resolve it.
@@ -181,33 +192,41 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
 
                 var OpenedReport = new StiReport();
-                OpenedReport.ReportName = Text;
-                OpenedReport.Load(MyStiUserReportDATA.StiReportFileStream);
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    OpenedReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    OpenedReport.ReportName = Text;
+                    OpenedReport.Load(MyStiUserReportDATA.StiReportFileStream);
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        OpenedReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    // The order matters: compile first, then register data under the dataset name that
+                    // the layout expects, then render. Registering under any other name leaves the
+                    // layout's data sources empty.
+                    OpenedReport.Compile();
+
+                    OpenedReport.RegData("جدول اطلاعات فاکتور", m_stiDataSet_SpeedInvoiceW);
+
+                    OpenedReport.Render();
+                    OpenedReport.Dictionary.Synchronize();
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        // Copies are taken from the spin editor and converted to Int16, so values
+                        // above 32767 overflow. The false argument suppresses the print dialog.
+                        OpenedReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        OpenedReport.Show(true);
+                    }
                 }
-
-                // The order matters: compile first, then register data under the dataset name that
-                // the layout expects, then render. Registering under any other name leaves the
-                // layout's data sources empty.
-                OpenedReport.Compile();
-
-                OpenedReport.RegData("جدول اطلاعات فاکتور", m_stiDataSet_SpeedInvoiceW);
-
-                OpenedReport.Render();
-                OpenedReport.Dictionary.Synchronize();
-
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception Ex)
                 {
-                    // Copies are taken from the spin editor and converted to Int16, so values
-                    // above 32767 overflow. The false argument suppresses the print dialog.
-                    OpenedReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    OpenedReport.Show(true);
+                    XtraMessageBox.Show(Ex.Message);
+                    Close();
                 }
             }
             else
@@ -288,13 +307,13 @@ WHERE     (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
-            // Rows[0] is read without a row-count check: a missing invoice id, or a query that
-            // failed and only showed a message above, throws IndexOutOfRange here instead of
-            // returning an empty data set.
+            // Rows[0] is read without a row-count check: a missing invoice id throws
+            // IndexOutOfRange here instead of returning an empty data set.
             var m_CurrentDateValue = Convert.ToDateTime(m_stiDataSet.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             var m_CurrentTimeValue = Convert.ToString(m_stiDataSet.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
 
@@ -407,6 +426,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
