@@ -112,6 +112,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         private void simpleButton_Taeed_Click(object sender, EventArgs e) {
             // PagePainting is a static event, so this watermark handler runs for pages of both the
             // saved design and the built-in report.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             // Reads the saved choice, not the lookup. The lookup's EditValueChanged writes this
             // same key (reportKey + "_RepDefaultName") on every change, so the two agree by the
@@ -236,6 +237,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             }
             base.Dispose(disposing);
         }
