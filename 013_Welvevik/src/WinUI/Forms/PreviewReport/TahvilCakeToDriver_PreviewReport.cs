@@ -168,6 +168,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             // Reads the stored choice rather than the lookup. The two agree because every lookup
             // change is written straight back.
@@ -349,6 +350,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 components.Dispose();
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
             base.Dispose(disposing);
         }
 
