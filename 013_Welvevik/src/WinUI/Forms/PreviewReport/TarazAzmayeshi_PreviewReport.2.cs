@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using DevExpress.XtraEditors;
@@ -344,16 +345,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         case 0:
 
-                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate = '" + FirstYear_EndDate + "')";
-                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate = '" + FirstYear_EndDate + "')";
-                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate = '" + FirstYear_EndDate + "')";
+                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate = '" + FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate = '" + FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate = '" + FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                             // The period part starts strictly after the first-year date, so
                             // documents on that date count only as opening. This keeps them from
                             // being counted twice.
-                            _WhereQueryInSanad4 = _WhereQueryInSanad4 + "AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_2.SanadDate > '" + FirstYear_EndDate + "')";
-                            _WhereQueryInSanad5 = _WhereQueryInSanad5 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate > '" + FirstYear_EndDate + "')";
-                            _WhereQueryInSanad6 = _WhereQueryInSanad6 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd")+"') AND (Sanad_1.SanadDate > '"+FirstYear_EndDate+"')";
+                            _WhereQueryInSanad4 = _WhereQueryInSanad4 + "AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_2.SanadDate > '" + FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad5 = _WhereQueryInSanad5 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate > '" + FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad6 = _WhereQueryInSanad6 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)+"') AND (Sanad_1.SanadDate > '"+FirstYear_EndDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)+"')";
 
 
                             break;
