@@ -88,6 +88,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 0:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi2_DataSet dt2DataSet = GetTarazAzmayeshi2GridDtos();
+            if (dt2DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             // The saved default layout is looked up by the lower-cased host name, so each computer
             // keeps its own choice. An empty name or the default design name means the built-in
             // report is used.
@@ -546,6 +551,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           catch (System.Exception ex)
           {
             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return null;
           }
         }
       }
