@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel.DataAnnotations;
@@ -332,12 +333,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_DateRange.SelectedIndex)
             {
                 case 0:
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1 + "')";
-                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1 + "')";
-                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1 + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     break;
                 case 1:
