@@ -360,20 +360,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_TarazType.SelectedIndex)
             {
                 case 0:
-                    var _TarazAzmayeshi2_stiUserReportForm = new TarazAzmayeshi2_stiUserReportForm("TarazAzmayeshi2");
-                    _TarazAzmayeshi2_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi2_stiUserReportForm = new TarazAzmayeshi2_stiUserReportForm("TarazAzmayeshi2"))
+                        _TarazAzmayeshi2_stiUserReportForm.ShowDialog();
                     break;
                 case 1:
-                    var _TarazAzmayeshi4_stiUserReportForm = new TarazAzmayeshi4_stiUserReportForm("TarazAzmayeshi4");
-                    _TarazAzmayeshi4_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi4_stiUserReportForm = new TarazAzmayeshi4_stiUserReportForm("TarazAzmayeshi4"))
+                        _TarazAzmayeshi4_stiUserReportForm.ShowDialog();
                     break;
                 case 2:
-                    var _TarazAzmayeshi6_stiUserReportForm = new TarazAzmayeshi6_stiUserReportForm("TarazAzmayeshi6");
-                    _TarazAzmayeshi6_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi6_stiUserReportForm = new TarazAzmayeshi6_stiUserReportForm("TarazAzmayeshi6"))
+                        _TarazAzmayeshi6_stiUserReportForm.ShowDialog();
                     break;
                 case 3:
-                    var _TarazAzmayeshi8_stiUserReportForm = new TarazAzmayeshi8_stiUserReportForm("TarazAzmayeshi8");
-                    _TarazAzmayeshi8_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi8_stiUserReportForm = new TarazAzmayeshi8_stiUserReportForm("TarazAzmayeshi8"))
+                        _TarazAzmayeshi8_stiUserReportForm.ShowDialog();
                     break;
             }
         }
