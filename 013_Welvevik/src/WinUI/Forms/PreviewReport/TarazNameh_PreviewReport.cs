@@ -169,8 +169,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
-            // The inputs that drive the calculation are disabled while the worker is being
-            // started.
+            // The inputs that drive the calculation are disabled until the worker has
+            // completed.
             checkEdit_DirectPrint.Enabled = false; checkEdit_DirectPrint.Update();
             comboBoxEdit_SoodType.Enabled = false; comboBoxEdit_SoodType.Update();
             dateEdit_UpDate.Enabled = false; dateEdit_UpDate.Update();
@@ -179,12 +179,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
 
             Mohasebeh();
-
-            checkEdit_DirectPrint.Enabled = true; checkEdit_DirectPrint.Update();
-            comboBoxEdit_SoodType.Enabled = true; comboBoxEdit_SoodType.Update();
-            dateEdit_UpDate.Enabled = true; dateEdit_UpDate.Update();
-            simpleButton_Taeed.Enabled = true; simpleButton_Taeed.Update();
-            simpleButton_AdvancedForm.Enabled = true; simpleButton_AdvancedForm.Update();
         }
 
         /// <summary>
@@ -210,7 +204,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Each run creates a new worker, and the busy check guards the start.
             if (!backgroundWorker1.IsBusy)
             {
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(new object[] { dateEdit_UpDate.Text, comboBoxEdit_SoodType.SelectedIndex });
             }
         }
 
@@ -218,7 +212,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The date is read once as text and converted to Gregorian at each query. Every figure
             // is cumulative up to and including this date.
-            string _Date = dateEdit_UpDate.Text;
+            object[] _Args = (object[])e.Argument;
+            string _Date = (string)_Args[0];
 
             #region ارزش دارائیهای آغاز دوره
             System.Decimal _FirstDoreh = 0;
@@ -238,7 +233,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // 0 is last purchase price, 1 is average purchase price and 2 is FIFO, in the same
             // order as the combo items.
-            int _soodType = comboBoxEdit_SoodType.SelectedIndex;
+            int _soodType = (int)_Args[1];
             switch (_soodType)
             {
                 case 0:
@@ -304,15 +299,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         // A timeout of 0 lets the fill run without a time limit,
                                         // since the kardex views can be large.
                                         sda.SelectCommand.CommandTimeout = 0;
-                                        // On a failed fill, the error is shown and the table stays
-                                        // empty. The product is then treated as having no
-                                        // movements.
+                                        // On a failed fill, the error is passed on and the
+                                        // calculation stops.
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -412,9 +406,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -510,9 +504,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -727,7 +721,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             #endregion
 
-            _soodType = comboBoxEdit_SoodType.SelectedIndex;
+            _soodType = (int)_Args[1];
             // For last-price and average-price valuation, each asset and liability row is
             // refreshed from the ledger up to the chosen date. Account 105 is skipped because it
             // must keep the computed closing stock. With FIFO, the balances from SarfaslMandeh are
@@ -746,7 +740,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // Assets use debit-minus-credit here; liabilities below use
                         // credit-minus-debit. This keeps both sides positive in their normal
                         // direction.
-                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')");
+                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
                         ds.Tables["جدول دارایی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                     }
                 }
@@ -757,7 +751,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     string _Tafzili_Code = "";
                     m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(System.Convert.ToString(ds.Tables["جدول بدهی ها"].Rows[i]["SarfaslCode"]), out _Col_Code, out _Moien_Code, out _Tafzili_Code);
 
-                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')");
+                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
 
                     ds.Tables["جدول بدهی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                 }
@@ -769,7 +763,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Only accounts 103 and 401 are read here. TypeColumn 1 carries the 103 balance and
             // TypeColumn 2 the 401 balance. The 401 balance is stored as an absolute value so it
             // shows as positive on the liability side.
-            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')";
             List<Welvevik.MODEL.DapperDTO.TaraznamehHelperDTO> tTaraznamehHelper = m_SarfaslDA.FindTaraznamehHelper(Condition1);
             System.Decimal Mandeh1 = 0, Mandeh2 = 0;
             for (int i = 0; i < tTaraznamehHelper.Count; i++)
@@ -907,6 +901,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             backgroundWorker1.Dispose();
 
+            checkEdit_DirectPrint.Enabled = true; checkEdit_DirectPrint.Update();
+            comboBoxEdit_SoodType.Enabled = true; comboBoxEdit_SoodType.Update();
+            dateEdit_UpDate.Enabled = true; dateEdit_UpDate.Update();
+            simpleButton_Taeed.Enabled = true; simpleButton_Taeed.Update();
+            simpleButton_AdvancedForm.Enabled = true; simpleButton_AdvancedForm.Update();
+
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (e.Cancelled)
+            {
+                return;
+            }
+
 
             string FirstStr = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "TarazNameh_RepDefaultName");
 
@@ -991,8 +1001,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, System.EventArgs e)
         {
-            TarazNameh_stiUserReportForm m_stiUserReportForm = new TarazNameh_stiUserReportForm(reportKey);
-            m_stiUserReportForm.ShowDialog();
+            using (TarazNameh_stiUserReportForm m_stiUserReportForm = new TarazNameh_stiUserReportForm(reportKey))
+            {
+                m_stiUserReportForm.ShowDialog();
+            }
 
             // The layout list is reloaded after the designer dialog closes, so added or removed
             // layouts appear.
