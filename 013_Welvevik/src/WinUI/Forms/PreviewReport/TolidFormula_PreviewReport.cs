@@ -168,6 +168,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 'J':
                     TolidFormulJ_stiUserReportForm kf_Open = new TolidFormulJ_stiUserReportForm(reportKey);
                     kf_Open.ShowDialog();
+                    kf_Open.Dispose();
                     // Reloads the list after the layout editor closes, because layouts may have
                     // been added, renamed or removed there.
                     RefreshlookUpEdit_ActiveReport();
@@ -175,6 +176,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 'T':
                     TolidFormulT_stiUserReportForm kf_Open2 = new TolidFormulT_stiUserReportForm(reportKey);
                     kf_Open2.ShowDialog();
+                    kf_Open2.Dispose();
                     RefreshlookUpEdit_ActiveReport();
                     break;
             }
@@ -196,6 +198,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, sf);
             font.Dispose();
+            sf.Dispose();
         }
 
         #region printTolidFomulT
@@ -204,6 +207,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event, so this handler applies to every StiPage being
             // painted, not only this report's pages.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تولید";
             TolidFormulT_DataSet gridDTO_DataSet = GetTolidFomulT_GridDtos(TolidFormulaId);
@@ -336,9 +340,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
 
             // The cost total comes from a separate call and is written into the first header row.
-            // If the header query returned no row, Rows[0] throws here.
+            // It is written only if the header query returned a row.
             decimal SumHazinehValue = m_TolidFormula_HazinehSarfaslDA.GetSumHazinehValue(TolidFormulaId);
-            gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
+            if (gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows.Count > 0)
+                gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
 
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
@@ -413,6 +418,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyTolidFomulJ(int TolidFormulaId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تجزیه";
             TolidFormulJ_DataSet gridDTO_DataSet = GetTolidFomulJ_GridDtos(TolidFormulaId);
@@ -630,6 +636,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 components.Dispose();
             }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             base.Dispose(disposing);
         }
 
