@@ -197,7 +197,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // The Shamsi text of each date box is converted to a Gregorian date and written as
                 // yyyy/MM/dd. Both ends use >= and <=, so the range includes both days. For
                 // example, a range of one day makes the two literals equal.
-                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + @"') ";
+                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
             }
             if (checkEdit_User.Checked)
             {
@@ -228,7 +228,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // This builds the same filter as the list button. A change to one copy needs the
                 // same change in the other, so the preview and the list stay in step.
-                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + @"') ";
+                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
             }
             if (checkEdit_User.Checked)
             {
@@ -366,6 +366,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // is used. Any other name is loaded from the stored designs by report key and name.
             if (defaultName != "" && defaultName != SafeFarsiStr("طرح پیش فرض"))
             {
+                try
+                {
                 StiUserReportDATA userRepDATA = m_StiUserReportDA.GetByReportName(reportKey, defaultName);
                 // The saved name can point to a design that no longer exists. The form is
                 // re-enabled before returning, because otherwise it would stay disabled.
@@ -394,6 +396,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     report.Show();
+                }
+                catch (Exception eEx)
+                {
+                    XtraMessageBox.Show(eEx.Message);
+                }
             }
             else
             {
