@@ -155,14 +155,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void DoWork()
         {
+            Enabled = false;
             UserForoosh_DataSet userForoosh_DataSet = new UserForoosh_DataSet();
             Task t1 = Task.Run(() =>
             {
                 userForoosh_DataSet = GetGridDtos();
             });
-            await t1;
+            try
+            {
+                await t1;
+            }
+            catch (Exception)
+            {
+                Enabled = true;
+                return;
+            }
 
-            Enabled = false;
             decimal SumEzafat = 0;
             decimal SumKosorat = 0;
             decimal SumNaghd = 0;
@@ -223,6 +231,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport2 = new StiReport();
                 stiReport2.Load(myDA.StiReportFileStream);
                 stiReport2.ReportName = Text;
@@ -254,6 +264,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport2.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             else
@@ -401,6 +416,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
@@ -507,6 +523,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }
@@ -576,6 +593,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }
@@ -615,6 +633,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }
