@@ -121,6 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // lookup's Text supplies the name shown by the report window.
                             VasetehForoshTedadi_previewReportResultForm m_VasetehForoshTedadi_previewReportResultForm = new VasetehForoshTedadi_previewReportResultForm(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue), lookUpEdit_Vaseteh.Text, fromDateM, toDateM, comboBoxEdit_VasetehType.SelectedIndex, checkEdit_GroupByDate.Checked);
                             m_VasetehForoshTedadi_previewReportResultForm.ShowDialog();
+                            m_VasetehForoshTedadi_previewReportResultForm.Dispose();
                         }
                         else
                         {
@@ -128,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             DateTime toDateM = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
                             VasetehForoshGroupedTedadi_previewReportResultForm m_VasetehForoshGroupedTedadi_previewReportResultForm = new VasetehForoshGroupedTedadi_previewReportResultForm(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue), lookUpEdit_Vaseteh.Text, fromDateM, toDateM, comboBoxEdit_VasetehType.SelectedIndex, checkEdit_GroupByDate.Checked);
                             m_VasetehForoshGroupedTedadi_previewReportResultForm.ShowDialog();
+                            m_VasetehForoshGroupedTedadi_previewReportResultForm.Dispose();
                         }
                         break;
                     }
@@ -141,6 +143,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             DateTime toDateM = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
                             VasetehForoshAndBargashtiRiali_previewReportResultForm m_VasetehForoshAndBargashtiRiali_previewReportResultForm = new VasetehForoshAndBargashtiRiali_previewReportResultForm(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue), lookUpEdit_Vaseteh.Text, fromDateM, toDateM, comboBoxEdit_VasetehType.SelectedIndex);
                             m_VasetehForoshAndBargashtiRiali_previewReportResultForm.ShowDialog();
+                            m_VasetehForoshAndBargashtiRiali_previewReportResultForm.Dispose();
                         }
                         else
                         {
@@ -148,6 +151,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             DateTime toDateM = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
                             VasetehForoshAndBargashtiRialiGrouped_previewReportResultForm m_VasetehForoshAndBargashtiRialiGrouped_previewReportResultForm = new VasetehForoshAndBargashtiRialiGrouped_previewReportResultForm(Convert.ToInt32(lookUpEdit_Vaseteh.EditValue), lookUpEdit_Vaseteh.Text, fromDateM, toDateM, comboBoxEdit_VasetehType.SelectedIndex);
                             m_VasetehForoshAndBargashtiRialiGrouped_previewReportResultForm.ShowDialog();
+                            m_VasetehForoshAndBargashtiRialiGrouped_previewReportResultForm.Dispose();
                         }
                         break;
                     }
