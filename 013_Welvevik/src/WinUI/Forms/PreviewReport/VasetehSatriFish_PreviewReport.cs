@@ -236,9 +236,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event, so this handler draws its caption on every page any
             // report paints after this point, not only on this slip.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var myDs = GetInvoiceFGridDtos(invoiceId, vasetehId);
+            if (myDs == null)
+            {
+                return;
+            }
 
             // These feature checks drop optional columns before the data is registered, so a
             // layout cannot show fields the installed kit does not include.
@@ -375,6 +380,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private DataSet GetVasetehSatriRows(int invoiceId)
         {
             var myDs = new DataSet();
+            myDs.Tables.Add("myVasetehDT");
             using (var myCn = new SqlConnection(SplashForm.ConStr))
             {
                 using (var myCm = new SqlCommand())
@@ -511,6 +517,11 @@ WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
                 }
             }
 
+            if (myDs.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+            {
+                return null;
+            }
+
             //محاسبات کالا و خدمات
             decimal MyInvoiceG = 0, MyInvoiceF = 0;
             using (var myCn = new SqlConnection(SplashForm.ConStr))
@@ -568,8 +579,8 @@ WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
                 }
             }
 
-            // This assumes the header query returned a row. An invoice with no row here would
-            // throw at Rows[0].
+            // This assumes the header query returned a row. An empty header returns null
+            // earlier, so Rows[0] exists here.
             myDs.Tables["اطلاعات فاکتور"].Rows[0]["SumKala"] = MyInvoiceG;
             myDs.Tables["اطلاعات فاکتور"].Rows[0]["SumKhadamaat"] = MyInvoiceF;
 
@@ -817,6 +828,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
             {
                 components.Dispose();
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
             base.Dispose(disposing);
         }
 
