@@ -38,6 +38,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Settings are keyed by the trimmed, lower-case host name so each computer reads back
             // its own choices.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            if (checkEdit_DirectPrint.Checked)
+            {
+                simpleButton_Taeed.Text = "چاپ  F3";
+            }
+            else
+            {
+                simpleButton_Taeed.Text = "پیش نمایش  F3";
+            }
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -114,6 +123,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_StiUserReportDA = new StiUserReportDA();
             viewInMdiParent = _viewInMdiParent;
             _ds = ds;
+            this.FormClosed += (s, a) => Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
 
             this.Text = "گزارش طراحی شده چکها";
             reportKey = "VosoolCheck";
@@ -189,7 +199,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             #region-----------PagePaintning----------
 
             // PagePainting is a static event on StiPage, so StiPage_PagePainting also runs for
-            // pages of any other report painted after this point.
+            // pages of any other report painted while this form is open.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             #endregion
