@@ -88,23 +88,23 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         #region ========================================= RefreshGrid =========
 
         /// <summary>
-        /// async void so the constructor can start the load without waiting; exceptions thrown
-        /// before the try block, including those from GetGridDtos, are not caught here.
+        /// async void so the constructor can start the load without waiting; exceptions, including
+        /// those from GetGridDtos, are caught here and shown to the user.
         /// </summary>
         private async void RefreshGrid()
         {
             gridView1.ShowLoadingPanel();
-            // The data is built off the UI thread so the loading panel stays responsive; execution
-            // resumes on the UI thread before the grid is touched.
-            ChartForoosh_DataSet _Dataset = await  Task.Run(() => GetGridDtos());
-            gridControl1.DataSource = _Dataset.Tables[0];
-            gridControl1.ForceInitialize();
-            // Columns are created from the table before the saved layout is restored, so the
-            // layout has columns to apply widths, order and formats to.
-            gridView1.PopulateColumns(gridControl1.DataSource);
-            gridView1.HideLoadingPanel();
             try
             {
+                // The data is built off the UI thread so the loading panel stays responsive; execution
+                // resumes on the UI thread before the grid is touched.
+                ChartForoosh_DataSet _Dataset = await  Task.Run(() => GetGridDtos());
+                gridControl1.DataSource = _Dataset.Tables[0];
+                gridControl1.ForceInitialize();
+                // Columns are created from the table before the saved layout is restored, so the
+                // layout has columns to apply widths, order and formats to.
+                gridView1.PopulateColumns(gridControl1.DataSource);
+                gridView1.HideLoadingPanel();
                 // On first use, or after a reset, no layout file exists and the grid keeps the
                 // columns generated from the table.
                 if (File.Exists(SavedGridViewLayoutFileName))
@@ -133,6 +133,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             }
             catch (Exception Exp)
             {
+                gridView1.HideLoadingPanel();
                 XtraMessageBox.Show(this,Exp.Message);
             }
         }
