@@ -90,7 +90,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             gridView1.ShowLoadingPanel();
             // The query runs on a worker thread. The code after the await resumes on the UI
             // thread, which is why it can touch the grid directly.
-            var myDt = await Task.Run(() => GetGridDtos());
+            ChartForoosh_DataSet myDt;
+            try
+            {
+                myDt = await Task.Run(() => GetGridDtos());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridControl1.DataSource = myDt.Tables[0];
             gridControl1.ForceInitialize();
             // Columns exist only after PopulateColumns, so the caption change below and the
