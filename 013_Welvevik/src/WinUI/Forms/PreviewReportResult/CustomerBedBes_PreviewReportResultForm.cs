@@ -91,10 +91,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             // GetData runs off the UI thread. After the await, execution returns to the UI thread
             // through the Windows Forms synchronization context, so the grid can be updated
             // directly.
-            var returnValue = await Task.Run(() =>
+            DataSet returnValue;
+            try
             {
-                return GetData();
-            });
+                returnValue = await Task.Run(() =>
+                {
+                    return GetData();
+                });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = returnValue.Tables["CustomerBedBesDT"];
             gridControl1.ForceInitialize();
