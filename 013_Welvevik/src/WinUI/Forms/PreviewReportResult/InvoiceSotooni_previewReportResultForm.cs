@@ -237,6 +237,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
         private void InvoiceSotooni_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (_RestoreFormClick)
             {
                 return;
@@ -347,6 +348,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     rep.Tables["اطلاعات فاکتور"].Columns.Remove(
                         "MasirName");
                 }
+                StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
                 var DefReportName =
                     m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
