@@ -181,6 +181,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         }
         private void PreviewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (_RestoreFormClick)//اگر فرم با کلیک روی گزینه بازگشت به حالت پیش فرض بسته شود دیگر تنظیمات در زمان بسته شدن فرم ذخیره نشود
             {
                 return;
@@ -261,6 +262,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     DS.Tables["اطلاعات فاکتور"].Columns.Remove("PakhshZoneName");
                     DS.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                 }
+                StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
                 string reportDefaultName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "InvoiceTitr_RepDefaultName");
                 StiDesigner.DontAskSaveReport = true;//این خط عدم نمایش پیغام خروج از طراح در هنگام بستن را جبران میکند
