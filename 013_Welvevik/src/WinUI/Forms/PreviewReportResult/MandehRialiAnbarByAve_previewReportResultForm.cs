@@ -28,6 +28,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         private int _SelectedId = 0;
         private string _SeletecdText;
         private DateTime _MyDate;
+        private IProgress<string> _ProgressReporter;
 
         public MandehRialiAnbarByAve_previewReportResultForm(int SelectedRadioButton, int SelectedId, string SeletecdText, string Tozihat, DateTime MyDate)
         {
@@ -56,10 +57,26 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ShowLoadingPanel();
             gridView1.ViewCaption = this.Text;
+            _ProgressReporter = new Progress<string>(caption =>
+            {
+                barStaticItem_ProgressText.BeginUpdate();
+                barStaticItem_ProgressText.Caption = caption;
+                barStaticItem_ProgressText.EndUpdate();
+            });
 
             // GetData runs on a worker thread so the window stays responsive; the DataSource
             // assignment and column setup that follow resume on the UI thread after the await.
-            stiDataSet.MandehProductByAveAtDate_DataSet stiDataSet_ = await Task.Run(() => GetData());
+            stiDataSet.MandehProductByAveAtDate_DataSet stiDataSet_;
+            try
+            {
+                stiDataSet_ = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             // Columns only exist after the data source is bound, so the AnbarId and ProductId
             // settings below must come after this line.
             gridControl1.DataSource = stiDataSet_.Tables[0];
@@ -143,10 +160,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 int ProductId = Convert.ToInt32(ds_AllProduct.Tables["Product_Anbar"].Rows[i]["ProductId"]);
                 MODEL.DTO.SimpleProduct_AnbarDTO SimpleProduct_AnbarDTO = m_Product_AnbarDA.GetSimpleProduct_Anbar(AnbarId, ProductId);
 
-                barStaticItem_ProgressText.BeginUpdate();
                 // The progress caption is numbered from 1, for example "3 از 40" while the third
                 // of 40 rows is loading.
-                barStaticItem_ProgressText.Caption = "نام کالا = " + SimpleProduct_AnbarDTO.ProductName + "  " + (i + 1) + " از " + Counter;
+                _ProgressReporter.Report("نام کالا = " + SimpleProduct_AnbarDTO.ProductName + "  " + (i + 1) + " از " + Counter);
 
                 decimal temp_Mandeh;
                 temp_Mandeh = m_Product_AnbarDA.MandehOfProductAnbarAtDate(AnbarId, ProductId, _MyDate);
@@ -198,7 +214,6 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 r["TotalPriceByPurchasePrice"] = temp_Mandeh * Convert.ToDecimal(solvedTempPrice_pp);
 
                 PublicDS.Tables["اطلاعات کالا"].Rows.Add(r);
-                barStaticItem_ProgressText.EndUpdate();
             }
 
             return PublicDS;
