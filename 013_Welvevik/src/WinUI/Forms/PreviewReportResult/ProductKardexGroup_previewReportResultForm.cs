@@ -91,10 +91,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             {
                 case 0: //تعدادی
                     gridView1.ShowLoadingPanel();
-                    var ds2 =await Task.Run(() =>
+                    stiDataSet.ProductGroupKardexTedadiMain_DataSet ds2;
+                    try
                     {
-                        return GetTedadiDataNew();
-                    });
+                        ds2 =await Task.Run(() =>
+                        {
+                            return GetTedadiDataNew();
+                        });
+                    }
+                    catch (Exception ex)
+                    {
+                        gridView1.HideLoadingPanel();
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
                     gridView1.HideLoadingPanel();
                     // The columns are looked up by name just below. They exist only after the
                     // DataSource is bound and ForceInitialize has run; before that, Columns["..."]
@@ -152,10 +162,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 case 1: //ریالی
                     gridView1.ShowLoadingPanel();
 
-                    var ds1 = await Task.Run(() =>
+                    stiDataSet.ProductGroupKardexMain_DataSet ds1;
+                    try
                     {
-                        return GetRialiDataNew();
-                    });
+                        ds1 = await Task.Run(() =>
+                        {
+                            return GetRialiDataNew();
+                        });
+                    }
+                    catch (Exception ex)
+                    {
+                        gridView1.HideLoadingPanel();
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     gridView1.HideLoadingPanel();
                     gridControl1.DataSource = ds1.Tables[0];
@@ -1524,10 +1544,14 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // in the list.
                     if (productSpecForGroupKardexTedadiDTO == null)
                     {
-                        XtraMessageBox.Show(this, "کالا یافت نشد");
-                        barStaticItem_ProgressText.BeginUpdate();
-                        barStaticItem_ProgressText.Caption =  "بدون گردش - نام کالا = " + productId.ToString() +
-                                    "  " + (count + 1).ToString() + " از " + productListNoGardesh.Count.ToString();
+                        Invoke((Action)(() =>
+                        {
+                            XtraMessageBox.Show(this, "کالا یافت نشد");
+                            barStaticItem_ProgressText.BeginUpdate();
+                            barStaticItem_ProgressText.Caption =  "بدون گردش - نام کالا = " + productId.ToString() +
+                                        "  " + (count + 1).ToString() + " از " + productListNoGardesh.Count.ToString();
+                            barStaticItem_ProgressText.EndUpdate();
+                        }));
                     }
                     else
                     {
@@ -1659,6 +1683,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     int anbarId = productListNoGardesh[count].AnbarId;
                     int productId = productListNoGardesh[count].ProductId;
                     ProductSpecForGroupKardexTedadiDTO productSpecForGroupKardexTedadiDTO = m_Product_AnbarDA.GetProductSpecForGroupKardexTedadi(anbarId, productId);
+                    if (productSpecForGroupKardexTedadiDTO == null)
+                    {
+                        continue;
+                    }
                     decimal varedehKol = 0;
                     decimal saderehKol = 0;
                     decimal avvaleDoreh = 0;
@@ -1803,7 +1831,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     {
                         string text = hitInfo.Column.GetCaption();
                     }
-                    popupMenu1.ShowPopup(new Point(ea.X, ea.Y+50));
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(new Point(ea.X, ea.Y+50)));
                 }
             }
         }
@@ -1818,7 +1846,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // The clicked row is focused first, because the menu command acts on the
                     // focused row and not on the row under the mouse.
                     view.FocusedRowHandle = e.HitInfo.RowHandle;
-                    popupMenu1.ShowPopup(e.Point);
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(e.Point));
                 }
             }
         }
