@@ -658,8 +658,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                         // With no rows, ISNULL makes every field 0.
                                         aCommand.CommandText = " SELECT     CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                                                                " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                                                               " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                                                               " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                                                               " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                                                               " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                                                                " FROM         dbo.KardexOnlyAmani ";
 
                                         aCommand.CommandText += " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=@AnbarId) AND (ProductId=@ProductId) ";
@@ -918,8 +918,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                             aCommand.CommandType = CommandType.Text;
                             aCommand.CommandText = " SELECT     CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                                                    " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                                                   " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                                                    " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                                                   " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                                                    " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                                                    " FROM         dbo.KardexOnlyAmani";
 
                             aCommand.CommandText += " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=@AnbarId) AND (ProductId=@ProductId) ";
@@ -1607,7 +1607,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // day before DateFrom, taken in the same report type.
                     Decimal t = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(aid, pid, _DateFrom, _NoeReport);
                     dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["AvvaleDoreh"] = t;
-                    dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["TayeDoreh"] = Convert.ToDecimal(dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["VaredehKol"]) - t; 
+                    dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["TayeDoreh"] = Convert.ToDecimal(dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["VaredehKol"]) - Math.Max(t, 0); 
                 }
             }
             return (ProductGroupKardexMain_DataSet)dsRiali;
@@ -2586,7 +2586,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
                     Decimal t = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(aid, pid, _DateFrom, _NoeReport);
                     dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["AvvaleDoreh"] = t;
-                    dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["TayeDoreh"] = Convert.ToDecimal(dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["VaredehKol"]) - t; 
+                    dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["TayeDoreh"] = Convert.ToDecimal(dsRiali.Tables["اطلاعات فاکتور"].Rows[k]["VaredehKol"]) - Math.Max(t, 0); 
                 }
             }
             return (ProductGroupKardexTedadiMain_DataSet)dsRiali;
