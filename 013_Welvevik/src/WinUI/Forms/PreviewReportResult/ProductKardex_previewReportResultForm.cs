@@ -435,10 +435,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // itself has a recorded tax offset.
                     if (m_SoftwareSettingDA.GetIdByName("InsEditInvoiceAfterTahator") == 0)
                     {
-                        // The first ten characters of the invoice date string are used as the date
-                        // in the filter, so the result depends on the current culture's date
-                        // format.
-                        var _TaxAdvantageDto = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + __InvoiceDate.ToString().Substring(0, 10) + "' <= ToDate )");
+                        // The invoice date is written into the filter in a fixed form that does
+                        // not depend on the current culture or calendar.
+                        var _TaxAdvantageDto = m_TaxAdvantageDA.FindDTO(" WHERE   ('" + __InvoiceDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' <= ToDate )");
                         if (_TaxAdvantageDto.Count > 0)
                         {
                             // Only the first matching tax period is reloaded, just to show its end
