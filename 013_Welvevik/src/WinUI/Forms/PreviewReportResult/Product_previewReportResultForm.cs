@@ -79,6 +79,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 verticalFormat.Alignment = StringAlignment.Far;
                 verticalFormat.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, verticalFormat);
+                verticalFormat.Dispose();
                 e.Handled = true;
             }
         }
@@ -121,7 +122,16 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ShowLoadingPanel();
             gridView1.ViewCaption = this.Text;
-            var _ProductDTs = await (System.Threading.Tasks.Task.Run(() => GetGridDtos()));
+            Welvevik.WinUI.Forms.stiDataSet.Product_DataSet _ProductDTs;
+            try
+            {
+                _ProductDTs = await (System.Threading.Tasks.Task.Run(() => GetGridDtos()));
+            }
+            catch (Exception)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
 
             gridView1.HideLoadingPanel();
 
@@ -267,7 +277,8 @@ dbo.Sarfasl.SarfaslId ";
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        throw;
                     }
                 }
             }
@@ -381,8 +392,8 @@ dbo.Sarfasl.SarfaslId ";
                                 {
                                     if ((int)_Pro_UOMDATA.ConvertionFactor > 0)
                                     {
-                                        int mExistInMainUOM = 0;
-                                        int mExistInOtherUOM = Math.DivRem((int)mExist, (int)_Pro_UOMDATA.ConvertionFactor, out mExistInMainUOM);
+                                        int mExistInOtherUOM = (int)(mExist / (int)_Pro_UOMDATA.ConvertionFactor);
+                                        decimal mExistInMainUOM = mExist - (decimal)mExistInOtherUOM * (int)_Pro_UOMDATA.ConvertionFactor;
                                         if (mExistInOtherUOM > 0)
                                         {
                                             if (mExistInMainUOM > 0)
