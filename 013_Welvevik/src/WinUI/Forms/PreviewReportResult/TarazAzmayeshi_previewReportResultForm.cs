@@ -202,7 +202,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             // responsive. The await brings execution back to the UI thread before the grid is
             // touched. This method is async void, so any exception that escapes it is not observed
             // by the caller.
-            var mydts = await System.Threading.Tasks.Task.Run(() => GetGridDtos());
+            DataSet mydts;
+            try
+            {
+                mydts = await System.Threading.Tasks.Task.Run(() => GetGridDtos());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
             // The loading panel is hidden before binding, because it was shown in Load just before
             // this call.
@@ -364,7 +374,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
@@ -497,8 +507,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 }
                             }
                         }
+                    }
 
-                        if (myWithMoien == false)
+                    if (myWithMoien == false)
                         {
                             for (var i = 0; i < DTs.Tables["TarazAzmayeshi24DT"].Rows.Count; i++)
                             {
@@ -528,7 +539,6 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 }
                             }
                         }
-                    }
                     break;
             }
 
