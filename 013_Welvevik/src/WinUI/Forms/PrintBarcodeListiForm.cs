@@ -262,6 +262,7 @@ namespace Welvevik.WinUI.Forms
         #region Events
         private void PrintBarcodeListiForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             // After restoring defaults the layout files have just been deleted, so saving here
             // would write them again.
             if (_RestoreFormClick)
@@ -304,6 +305,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet myDS = new Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet();
             int[] TempRow = this.gridView1.GetSelectedRows();//انتخاب یک یا چند سطر
