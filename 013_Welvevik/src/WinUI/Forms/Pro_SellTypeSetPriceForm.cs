@@ -181,11 +181,12 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_NewSalePrice_TextChanged(object sender, EventArgs e)
         {
-            // An emptied regular price is reset to "0" so the percent calculation converts it to
-            // zero instead of failing.
-            if (textEdit_SalePrice.Text.Trim() == "")
+            // An emptied new price is reset to "0" so confirm converts it to
+            // zero instead of failing; the "0" is selected so the next key typed replaces it.
+            if (textEdit_NewSalePrice.Text.Trim() == "")
             {
-                textEdit_SalePrice.Text = "0";
+                textEdit_NewSalePrice.Text = "0";
+                textEdit_NewSalePrice.SelectAll();
             }
         }
 
@@ -351,7 +352,10 @@ namespace Welvevik.WinUI.Forms
         {
             // This runs only after Validating succeeds, so the value here has already passed the
             // numeric check.
-            textEdit_DarsadOfForosh.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_DarsadOfForosh.EditValue.ToString());
+            if (textEdit_DarsadOfForosh.EditValue != null)
+            {
+                textEdit_DarsadOfForosh.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_DarsadOfForosh.EditValue.ToString());
+            }
         }
 
         private void textEdit_DarsadOfForosh_EditValueChanged(object sender, EventArgs e)
