@@ -59,7 +59,17 @@ namespace Welvevik.WinUI.Forms
             gridView1.ShowLoadingPanel();
             // The query runs on a pool thread. The await resumes on the UI thread, so the grid is
             // only touched from there.
-            var DS = await Task.Run(() => { return GetData(); });
+            DataSet DS;
+            try
+            {
+                DS = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridControl1.DataSource = DS.Tables[0];
             gridControl1.ForceInitialize();
             // Columns are rebuilt from the table before the saved layout is restored, so the
