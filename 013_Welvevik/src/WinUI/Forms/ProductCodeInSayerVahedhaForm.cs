@@ -45,8 +45,8 @@ namespace Welvevik.WinUI.Forms
             RefreshGrid();
         }
         /// <summary>
-        /// This method is async void, so exceptions from GetData are not caught by the try block
-        /// below and are not seen by the constructor that calls it.
+        /// This method is async void, so exceptions are not seen by the constructor that calls it;
+        /// exceptions from GetData are reported here instead.
         /// </summary>
         async void RefreshGrid()
         {
@@ -55,11 +55,21 @@ namespace Welvevik.WinUI.Forms
             gridView1.ShowLoadingPanel();
             // Loading runs off the UI thread so the loading panel stays live. Code after the await
             // runs back on the UI thread, which the grid calls need.
-            DataSet ds = await
-                Task.Run(() =>
-                {
-                    return GetData();
-                });
+            DataSet ds;
+            try
+            {
+                ds = await
+                    Task.Run(() =>
+                    {
+                        return GetData();
+                    });
+            }
+            catch (Exception exc)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, exc.Message);
+                return;
+            }
             gridControl1.DataSource = ds.Tables[0];
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
