@@ -231,6 +231,8 @@ namespace Welvevik.WinUI.Forms
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.SetError(textEdit_ProductColorName, "");
+            dxErrorProvider1.SetError(textEdit_ProductColorCode, "");
             // A blank name or code only sets the error icon on that field and stops here. No
             // message box is shown.
             if (Convert.ToString(textEdit_ProductColorName.EditValue).Trim() == "")
@@ -394,6 +396,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.SetError(textEdit_ProductColorName, "");
+            dxErrorProvider1.SetError(textEdit_ProductColorCode, "");
             if (Convert.ToString(textEdit_ProductColorName.EditValue).Trim() == "")
             {
                dxErrorProvider1
