@@ -87,7 +87,8 @@ namespace Welvevik.WinUI.Forms
 
             // An empty or zero quantity is rejected. The KeyPress filter lets only digits be
             // typed, so no minus sign can be entered.
-            if (Convert.ToString(textEdit_Few.EditValue).Trim() == "" || Convert.ToInt32(textEdit_Few.EditValue) == 0)
+            int few;
+            if (Convert.ToString(textEdit_Few.EditValue).Trim() == "" || !int.TryParse(Convert.ToString(textEdit_Few.EditValue), out few) || few == 0)
             {
                 dxErrorProvider1.SetError(textEdit_Few, "لطفا تعداد اشانتیون را وارد نمایید");
                 _Error = true;
