@@ -515,7 +515,7 @@ namespace Welvevik.WinUI.Forms
                             // The image is stored in its own original format. If encoding fails,
                             // the user is told and the product is saved without a picture.
                             pictureEdit1.Image.Save(m_ms, pictureEdit1.Image.RawFormat);
-                            ProductAnbar_Data.TheProduct.Picture = m_ms.GetBuffer();
+                            ProductAnbar_Data.TheProduct.Picture = m_ms.ToArray();
                             m_ms.Close();
                         }
                         catch (Exception ex)
