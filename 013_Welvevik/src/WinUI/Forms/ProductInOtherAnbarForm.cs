@@ -147,7 +147,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void simpleButton_AnbarName_Click(object sender, EventArgs e)
         {
-            var anbarDialog = new AnbarList(true);
+            using (var anbarDialog = new AnbarList(true))
             if (anbarDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The default warehouse cannot be chosen as the other warehouse. Picking it leaves
@@ -198,6 +198,7 @@ namespace Welvevik.WinUI.Forms
                 XtraMessageBox.Show("کاربر گرامی : \n این کالا در این انبار قبلا معرفی شده است ", " ",
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk,
                     System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                _Error = true;
                 return;
             }
 
