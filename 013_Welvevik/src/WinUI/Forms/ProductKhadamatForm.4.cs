@@ -77,6 +77,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void textEdit_PercentDiscount_Validated(object sender, EventArgs e)
         {
+            if (textEdit_PercentDiscount.EditValue == null) return;
             textEdit_PercentDiscount.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_PercentDiscount.EditValue.ToString());
         }
 
@@ -101,6 +102,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_SahmVaseteh_Validated(object sender, EventArgs e)
         {
+            if (textEdit_SahmVaseteh.EditValue == null) return;
             textEdit_SahmVaseteh.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_SahmVaseteh.EditValue.ToString());
         }
 
@@ -124,6 +126,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Maliat_Validated(object sender, EventArgs e)
         {
+            if (textEdit_Maliat.EditValue == null) return;
             textEdit_Maliat.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_Maliat.EditValue.ToString());
         }
 
@@ -147,6 +150,7 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_Avarez_Validated(object sender, EventArgs e)
         {
+            if (textEdit_Avarez.EditValue == null) return;
             textEdit_Avarez.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_Avarez.EditValue.ToString());
         }
 
