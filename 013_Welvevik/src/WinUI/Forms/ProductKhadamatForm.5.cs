@@ -478,9 +478,8 @@ namespace Welvevik.WinUI.Forms
                         try
                         {
                             pictureEdit1.Image.Save(ms, pictureEdit1.Image.RawFormat);
-                            // GetBuffer returns the stream's whole internal buffer, which can be
-                            // longer than the data written.
-                            ProductAnbar_Data.TheProduct.Picture = ms.GetBuffer();
+                            // ToArray copies only the bytes written to the stream.
+                            ProductAnbar_Data.TheProduct.Picture = ms.ToArray();
                             ms.Close();
 
                         }
