@@ -261,7 +261,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 dt = null;
             }
-
+            m_fr.Dispose();
         }
 
         private void simpleButton_Brand_Click(object sender, EventArgs e)
@@ -314,7 +314,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 dt = null;
             }
-
+            m_fr.Dispose();
         }
 
     }
