@@ -605,7 +605,7 @@ namespace Welvevik.WinUI.Forms
                                     ProductAnbar_Data.TheProduct.LastUpdateDate = m_CommonDA.ShamsiToMiladi(ShamsiDate);
                                     ProductAnbar_Data.TheProduct.LastUpdateTime = m_CommonDA.CurrentTimeLong();
                                     m_Product_AnbarDA.Update1(ProductAnbar_Data, ChangeUOM, _OldUOMId, out Changed);
-                                    if (Changed != 0)
+                                    if (Changed != 0 && Changed != -1)
                                     {
                                         XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح کالا ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                         return;
