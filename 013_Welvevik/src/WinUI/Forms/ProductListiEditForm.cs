@@ -251,7 +251,17 @@ namespace Welvevik.WinUI.Forms
         {
             // The database query runs off the UI thread. Everything after the await runs back on
             // the UI thread, where the grid may be changed.
-            DataSet myDS = await Task.Run(() => GetData());
+            DataSet myDS;
+            try
+            {
+                myDS = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
             // A new table with the full column set replaces the old source, so a new search never
             // keeps rows from an earlier one.
@@ -365,7 +375,10 @@ namespace Welvevik.WinUI.Forms
                     case "VasetehPercent":
                         // Only the price and percent columns go through FixedMyNumber; text and id
                         // columns keep their raw display.
-                        e.DisplayText = m_CommonDA.FixedMyNumber(e.Value.ToString());
+                        if (e.Value != null)
+                        {
+                            e.DisplayText = m_CommonDA.FixedMyNumber(e.Value.ToString());
+                        }
                         break;
                     default:
                         break;
@@ -547,6 +560,7 @@ namespace Welvevik.WinUI.Forms
                 this.labelControl_Wait.Visible = false;
                 this.labelControl_Wait.Update();
             }
+            myFrm.Dispose();
         }
 
         private void RefreshGridFromTextFile(IList<PrintOfTicketDiscountDTO> myList)
@@ -782,6 +796,7 @@ namespace Welvevik.WinUI.Forms
                     this.labelControl_Wait.Update();
                 }
             }
+            myFrm.Dispose();
         }
 
         private void ProductListiEditForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -819,7 +834,7 @@ namespace Welvevik.WinUI.Forms
             // Row numbers start at 1 for handle 0.
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
-            // The indicator width is changed only when this runs off the UI thread, and then
+            // The indicator width is widened to fit the row number. Off the UI thread this goes
             // through Invoke so the grid is touched on its own thread.
             if (gridControl1.InvokeRequired)
             {
@@ -827,6 +842,14 @@ namespace Welvevik.WinUI.Forms
                 {
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 });
+            }
+            else
+            {
+                int mIndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                if (view.IndicatorWidth < mIndicatorWidth)
+                {
+                    view.IndicatorWidth = mIndicatorWidth;
+                }
             }
         }
 
