@@ -223,6 +223,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 ds = null;
             }
+            theForm.Dispose();
         }
 
         private void lookUpEdit_SubGroup_KeyPress(object sender, KeyPressEventArgs e)
@@ -301,6 +302,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_SubGroup.EditValue = null;
                 }
             }
+            theForm.Dispose();
         }
 
 
@@ -334,13 +336,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Closing is vetoed while _Error is set, so a failed validation in the confirm button
-        /// keeps the dialog open; every button handler must reset _Error first or a stale true
-        /// would block the next close.
+        /// Closing is vetoed once after a failed validation in the confirm button, which keeps the
+        /// dialog open; the flag is cleared here so it does not block the next close.
         /// </summary>
         private void ProductMainSubGroupChangingForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         /// <summary>
