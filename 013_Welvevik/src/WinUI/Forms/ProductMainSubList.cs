@@ -59,9 +59,20 @@ namespace Welvevik.WinUI.Forms
             // The query runs on a worker thread; the await brings the rest back to the UI thread,
             // where the grid can be touched.
             gridView1.ShowLoadingPanel();
-            List<AllSubMainDTO> list =
-                await Task.Run(() => GetAllSubMain());
-            gridView1.HideLoadingPanel();
+            List<AllSubMainDTO> list;
+            try
+            {
+                list = await Task.Run(() => GetAllSubMain());
+            }
+            catch (Exception exc)
+            {
+                XtraMessageBox.Show(this, exc.Message);
+                return;
+            }
+            finally
+            {
+                gridView1.HideLoadingPanel();
+            }
             gridControl1.DataSource = list;
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
