@@ -326,8 +326,8 @@ namespace Welvevik.WinUI.Forms
                 if (DevExpress.XtraEditors.XtraMessageBox.Show((IWin32Window)this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) != System.Windows.Forms.DialogResult.Yes)
                     return;
                 List<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA> list = (this.gridControl1.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA>).ToList<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA>();
-                // The focused handle is used directly as the index into the bound list.
-                list.RemoveAt(focusedRowHandle);
+                // The focused handle is mapped to its index in the bound list.
+                list.RemoveAt(this.gridView1.GetDataSourceRowIndex(focusedRowHandle));
                 this.my_ProductOrderDATA.TheProductOrderItemGrid_Dapper = list;
                 this.gridControl1.DataSource = (object)list;
                 this.gridControl1.ForceInitialize();
@@ -339,7 +339,7 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 List<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA> list = (this.gridControl1.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA>).ToList<Welvevik.MODEL.DapperDATA.ProductOrderItemGrid_DapperDATA>();
-                list.RemoveAt(focusedRowHandle);
+                list.RemoveAt(this.gridView1.GetDataSourceRowIndex(focusedRowHandle));
                 this.my_ProductOrderDATA.TheProductOrderItemGrid_Dapper = list;
                 this.gridControl1.DataSource = (object)list;
                 this.gridControl1.ForceInitialize();
