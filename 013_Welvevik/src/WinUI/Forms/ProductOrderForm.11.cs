@@ -418,6 +418,8 @@ namespace Welvevik.WinUI.Forms
                         // Filters are cleared so that the loop over DataRowCount reaches every
                         // row, not only visible ones.
                         grdView.ClearColumnsFilter();
+                        grdView.ApplyFindFilter(string.Empty);
+                        grdView.FindFilterText = string.Empty;
                         // Each row goes through CallFewChanged with the same quantity, so per-row
                         // recalculation runs just as for a manual edit.
                         for (int i = 0; i < gridView1.DataRowCount; i++)
