@@ -36,7 +36,7 @@ namespace Welvevik.WinUI.Forms
                     CustomerData cd_Customer = this.m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
                     // A broker code stored on the customer wins when it is positive; otherwise the
                     // first active broker is preselected.
-                    if (cd_Customer.VasetehCode > 0)
+                    if (cd_Customer != null && cd_Customer.VasetehCode > 0)
                     {
                         this.lookUpEdit_Vaseteh.EditValue = cd_Customer.VasetehCode;
                     }
