@@ -330,11 +330,12 @@ namespace Welvevik.WinUI.Forms
 
                 m_ProductOrderDA.Update(my_ProductOrderDATA, out Errcode);
 
-                // A nonzero Errcode means a concurrent change. The message is shown, but printing,
-                // SMS and closing still go ahead.
+                // A nonzero Errcode means a concurrent change. The message is shown, and printing,
+                // SMS and closing are skipped.
                 if (Errcode != 0)
                 {
                     XtraMessageBox.Show(this, "سفارش مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح سفارش ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
                 }
 
                 ProductOrderDATA myProductOrderDATAPrint = m_ProductOrderDA.GetById(my_ProductOrderDATA.ProductOrderId);
@@ -424,10 +425,9 @@ namespace Welvevik.WinUI.Forms
                 string Takhfif = "";
                 string CustomerMandeh = "";
 
-                // IndexOf returns 0 when the body begins with the token, so a template that starts
-                // with [CustomerMandeh] fails this test and the balance is never loaded. The token
-                // is then replaced with an empty string.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                // IndexOf returns 0 when the body begins with the token, so position 0 also counts
+                // as present and the balance is loaded.
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
 
                     decimal customerMandeh = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
@@ -519,8 +519,8 @@ namespace Welvevik.WinUI.Forms
 
                 // This check reads SMSBody after the [FileLink] token may already have been
                 // stripped when the kit lacks SmsFileLink. In that case nothing is uploaded. As
-                // with the balance check, a token at position 0 also counts as absent.
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                // with the balance check, a token at position 0 also counts as present.
+                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     ProductOrderDATA my_ProductOrderDATAPrint = m_ProductOrderDA.GetById(my_ProductOrderDATA.ProductOrderId);
 
@@ -528,9 +528,12 @@ namespace Welvevik.WinUI.Forms
 
 
                     // The PDF comes from a fresh database read of the order, while the SMS text
-                    // above uses the in-memory totals. If this returns null, Base64 conversion of
-                    // null throws and the async void method ends with an unhandled exception.
-                    string AOfFileContent = Convert.ToBase64String(SaveMyProductOrderKReportToPdfFile(my_ProductOrderDATAPrint, TempFileName));
+                    // above uses the in-memory totals. If this returns null, the upload and the
+                    // SMS queue are skipped.
+                    byte[] pdfBytes = SaveMyProductOrderKReportToPdfFile(my_ProductOrderDATAPrint, TempFileName);
+                    if (pdfBytes == null)
+                        return;
+                    string AOfFileContent = Convert.ToBase64String(pdfBytes);
 
                     var client = new RestClient("http://files.example:8088" + @"/Home/SaveSmsFileLink");
                     client.Timeout = -1;
@@ -660,8 +663,8 @@ namespace Welvevik.WinUI.Forms
                 {
                     XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
                     base.Enabled = true;
-                    // A missing user layout returns null bytes, which the caller converts to
-                    // Base64.
+                    // A missing user layout returns null bytes, which the caller checks before
+                    // converting to Base64.
                     return MyFileContainterBytes;
                 }
 
