@@ -34,6 +34,7 @@ namespace Welvevik.WinUI.Forms
             byte[] pdf_file_bytes_base64 = null;
             // The painting handler is attached to a static Stimulsoft event, so it applies to
             // every page the report engine paints, not only this report.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             // اطلاعات مربوط به گزارش پیش فاکتور فروش را ایجاد میکند
             stiDataSet.ProductOrder_DataSet myDataSet = GetGridDtos(myProductOrderPrint);
@@ -226,12 +227,17 @@ namespace Welvevik.WinUI.Forms
                 myText = mysmspanel.FinalSmsBody;
                 //در صورت وجود تگ فایل لینک در بدنه پیامک
                 //تولید فایل پی دی اف و آپلود آن به وب سرور
-                if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
+                if (sFileName != "" && my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                 {
                     // The order is reloaded from the database so that the PDF is built from the
                     // stored record with its related customer, item and product data.
                     ProductOrderDATA theProductOrderForSmSFill = m_ProductOrderDA.GetById(my_ProductOrderDATA.ProductOrderId);
-                    string sContent = Convert.ToBase64String(SaveMyProductOrderFReportToPdfFile(theProductOrderForSmSFill, sFileName));
+                    byte[] pdfBytes = SaveMyProductOrderFReportToPdfFile(theProductOrderForSmSFill, sFileName);
+                    if (pdfBytes == null)
+                    {
+                        return;
+                    }
+                    string sContent = Convert.ToBase64String(pdfBytes);
                     string apiurl = "http://www.vendor-site.example:8088" + "/" + "Home/SaveSmsFileLink";
                     var client = new RestClient(apiurl);
                     client.Timeout = -1;
@@ -346,13 +352,15 @@ namespace Welvevik.WinUI.Forms
             // 8-point size in the viewer at any zoom.
             using (var font1 = new Font("Tahoma", 8 * (float)((StiPage)sender).Zoom))
             {
-                var frmt = new StringFormat();
-                frmt.LineAlignment = StringAlignment.Far;
-                frmt.Alignment = StringAlignment.Near;
-                // The label is drawn vertically, right to left, without wrapping, along the far
-                // edge of the page's client rectangle.
-                frmt.FormatFlags = StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap | StringFormatFlags.DirectionRightToLeft;
-                e.Graphics.DrawString(" نرم افزار حسابداری ", font1, Brushes.Black, e.ClientRectangle, frmt);
+                using (var frmt = new StringFormat())
+                {
+                    frmt.LineAlignment = StringAlignment.Far;
+                    frmt.Alignment = StringAlignment.Near;
+                    // The label is drawn vertically, right to left, without wrapping, along the far
+                    // edge of the page's client rectangle.
+                    frmt.FormatFlags = StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap | StringFormatFlags.DirectionRightToLeft;
+                    e.Graphics.DrawString(" نرم افزار حسابداری ", font1, Brushes.Black, e.ClientRectangle, frmt);
+                }
             }
         }
         //متد چاپ فاکتور سفارش فروش
@@ -363,6 +371,7 @@ namespace Welvevik.WinUI.Forms
         {
             // This follows the same layout choice as the PDF export, but renders with the progress
             // window and opens the viewer instead of writing a file.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             // اطلاعات مربوط به گزارش پیش فاکتور فروش را ایجاد میکند
             stiDataSet.ProductOrder_DataSet myDataSet = GetGridDtos(myProductOrderPrint);
@@ -424,6 +433,7 @@ namespace Welvevik.WinUI.Forms
         {
             // This variant reads the ProductOrderK settings key and saved layouts and falls back
             // to stiReport_ProductOrderK; otherwise it matches PrintMyProductOrderF.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             // اطلاعات مربوط به گزارش پیش فاکتور فروش را ایجاد میکند
             stiDataSet.ProductOrder_DataSet myDataSet = GetGridDtos(myProductOrderPrint);
@@ -608,8 +618,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only managed designer components are released here; base.Dispose must still run in
-            // every case.
+            // Managed designer components and the static page-painting handler are released
+            // here; base.Dispose must still run in every case.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             if (disposing && (components != null))
             {
                 components.Dispose();
