@@ -201,7 +201,7 @@ namespace Welvevik.WinUI.Forms
                 e.Handled = true;
                 if (!(gridView1.GetRow(focusedrow) is ProductOrderItemGrid_DapperDATA currentRow))
                     return;
-                ChangeRowFewInvoiceForm cr = new ChangeRowFewInvoiceForm();
+                using (ChangeRowFewInvoiceForm cr = new ChangeRowFewInvoiceForm())
                 if (cr.ShowDialog() == DialogResult.OK)
                 {
                     CallFewChanged(focusedrow, cr.myNewFew);
@@ -333,12 +333,9 @@ namespace Welvevik.WinUI.Forms
         {
             GridLookUpEdit lookupEdit = sender as GridLookUpEdit;
             if (lookupEdit == null) return;
-            // The saved layout is restored before the columns are regenerated and hidden. As in
-            // RefreshpopupGrid, the rights checks below then override whatever the layout says.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                lookupEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
+            // The saved layout is restored after the columns are regenerated and before they are
+            // hidden. As in RefreshpopupGrid, the rights checks below then override whatever the
+            // layout says.
             lookupEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             lookupEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             // On the new-item row the editor is pre-filled with the last selected Product_AnbarId,
@@ -350,6 +347,10 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
             }
             lookupEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                lookupEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             // Columns are touched only once PopulateViewColumns has produced some. With no data
             // source bound yet, the indexers below would find no column.
             if (lookupEdit.Properties.PopupView.Columns.Count > 0)
