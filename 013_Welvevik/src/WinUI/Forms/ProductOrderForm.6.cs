@@ -138,7 +138,7 @@ namespace Welvevik.WinUI.Forms
                         // in other units keep their earlier discount value.
                         if (productOrderItemGrid_DapperDATA.FewInUOM == 1m)
                         {
-                            if (productAnbarData.TheProduct.ForceDiscountByValue)
+                            if (productAnbarData.TheProduct.ForceDiscountByValue && productOrderItemGrid_DapperDATA.DiscountPercent > 0m)
                             {
                                 // Fixed per-unit discount: for example, 3 units at a discount of
                                 // 500 gives 1500.
