@@ -71,7 +71,7 @@ namespace Welvevik.WinUI.Forms
             // 12 here.
             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "FewInUOM", cf);
             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMId", Convert.ToInt32(edtit.EditValue));
-            gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMName", Convert.ToInt32(edtit.EditValue));
+            gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMName", edtit.Properties.GetDisplayText(edtit.EditValue));
             decimal MyPrice = 0;
             CustomerData m = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
 
@@ -585,7 +585,11 @@ namespace Welvevik.WinUI.Forms
             }
             // A discount amount typed with a trailing '.' is parsed here, as this handler does not
             // wait for the user to finish.
-            decimal dicountvalue = Convert.ToDecimal(edit.EditValue);
+            decimal dicountvalue;
+            if (!decimal.TryParse(Convert.ToString(edit.EditValue), out dicountvalue))
+            {
+                return;
+            }
             CallDiscountValueChanged(this.gridView1.FocusedRowHandle, dicountvalue);
         }
         private void repositoryItemTextEdit_Maliat_EditValueChanged(object sender, EventArgs e)
