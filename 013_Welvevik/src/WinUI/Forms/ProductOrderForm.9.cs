@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms
                                                                         // On this path the quick-define form gets only the
                                                                         // five-character product code cut from the barcode,
                                                                         // not the whole scanned text.
-                                                                        ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss.Substring(2, 5));
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss.Substring(2, 5)))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -228,8 +228,8 @@ namespace Welvevik.WinUI.Forms
                                             bool _IsTrueJamFlag = false;
                                             // The first two characters count as a receipt barcode
                                             // only if they equal a registered scale's ScaleID as
-                                            // text. ScaleID.ToString() has no leading zero, so an
-                                            // ID of 5 matches "5" and never "05".
+                                            // text; ScaleForm takes IDs 20 to 29 only, so
+                                            // ScaleID.ToString() always has two digits.
                                             IList<ScaleDTO> scaleList = m_MizanNetScaleDA.FindDTO("");
                                             for (int i = 0; i < scaleList.Count; i++)
                                             {
