@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms
@@ -446,7 +447,7 @@ namespace Welvevik.WinUI.Forms
 
                 // On OK the first entry of the dialog's selection is used. With no selection, both
                 // the main and the sub group are cleared.
-                if (m_DataSet.Tables["ProductMainGroup"].Rows.Count > 0 && m_List.TheProductMainGroupList != null)
+                if (m_DataSet.Tables["ProductMainGroup"].Rows.Count > 0 && m_List.TheProductMainGroupList != null && m_List.TheProductMainGroupList.Any())
                 {
                     lookUpEdit_MainGroup.EditValue = m_List.TheProductMainGroupList[0].ProductMainGroupId;
                 }
