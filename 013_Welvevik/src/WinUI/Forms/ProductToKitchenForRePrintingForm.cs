@@ -43,15 +43,24 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// Runs as async void, so it returns to the constructor at the first await and the grid is
-        /// filled later on the UI thread; any exception from Getproducts is raised outside the try
-        /// below.
+        /// filled later on the UI thread; any exception from Getproducts is caught and shown.
         /// </summary>
         private async void RefreshGrid()
         {
             gridView1.ViewCaption = this.Text;           
-            var findList = await Task.Run(() =>
-              Getproducts()
-            );
+            List<ProductToKitchenForRePrintingDTO> findList;
+            try
+            {
+                findList = await Task.Run(() =>
+                  Getproducts()
+                );
+            }
+            catch (Exception Ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(Ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
 
 
