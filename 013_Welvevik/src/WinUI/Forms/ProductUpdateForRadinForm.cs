@@ -344,9 +344,11 @@ namespace Welvevik.WinUI.Forms
                             }
                             catch (Exception _ex)
                             {
-                                // A failure while writing goes only to the console, the user sees
-                                // no message, and the form still closes below.
+                                // A failure while writing goes to the console and is shown to the
+                                // user, and the form stays open.
                                 Console.WriteLine("The process failed: {0}", _ex.Message);
+                                XtraMessageBox.Show(this, _ex.Message);
+                                return;
                             }
                             this.Close();
                             return;
