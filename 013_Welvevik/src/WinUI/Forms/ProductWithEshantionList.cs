@@ -78,16 +78,25 @@ namespace Welvevik.WinUI.Forms
         }
         /// <summary>
         /// async void keeps the UI thread free while data loads; everything after the await runs
-        /// back on the UI thread, and errors from GetData itself are not caught by the try block
-        /// below.
+        /// back on the UI thread; an error from GetData is shown and the refresh stops.
         /// </summary>
         private async void RefreshGrid(int focusedRowHandle)
         {
             gridView1.ShowLoadingPanel();
-            DataSet dataSet = await Task.Run(() =>
+            DataSet dataSet;
+            try
             {
-                return GetData();
-            });
+                dataSet = await Task.Run(() =>
+                {
+                    return GetData();
+                });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // The relation joins master and detail on ProductEshantionId; both tables must carry
             // that column or Add throws before the grid is bound.
@@ -103,6 +112,11 @@ namespace Welvevik.WinUI.Forms
 
             // A new detail view is created on every refresh and registered under the relation name
             // "MasterDetail", so the level tree key must match the relation added above.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
             gridViewDetail.ViewCaption = "لیست اشانتیون ها";
