@@ -148,9 +148,8 @@ namespace Welvevik.WinUI.Forms
             {
                 int SheLen = m_SoftwareSettingDA.GetIdByName("ShenasehRahgiriLength");
                 // A length of zero or less means no rule. With a setting of 20, a 19-character
-                // code is rejected. Length is measured before trimming, while the stored value is
-                // trimmed.
-                if ((SheLen > 0) && (Convert.ToString(textEdit_ShenasehRahgiri.EditValue).Length != SheLen))
+                // code is rejected. Length is measured after trimming, matching the stored value.
+                if ((SheLen > 0) && (Convert.ToString(textEdit_ShenasehRahgiri.EditValue).Trim().Length != SheLen))
                 {
                     dxErrorProvider1.SetError(textEdit_ShenasehRahgiri,
                         "تعداد ارقام شناسه رهگیری کالا روی " + SheLen + " رقم تنظیم شده است");
