@@ -90,11 +90,12 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void FillForm(RadinScaleDATA myRadinScaledata)
         {
+            RadinScale_Data = myRadinScaledata;
             Text = "اصلاح مشخصات ترازو";
             textEdit_RadinScaleIp.EditValue = myRadinScaledata.RadinScaleIp;
             textEdit_RadinScalePort.EditValue = myRadinScaledata.RadinScalePort.ToString();
             textEdit_Workstation_number.EditValue = myRadinScaledata.Workstation_number.ToString();
-            // The switch reads the stored Model field, not the argument. Model 0 is the first
+            // The switch reads the record's Model field. Model 0 is the first
             // combo item and 1 is the second. Any other value falls back to index 0 and its help
             // text.
             switch (RadinScale_Data.Model)
@@ -171,6 +172,9 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.SetError(textEdit_RadinScaleIp, "");
+            dxErrorProvider1.SetError(textEdit_RadinScalePort, "");
+            dxErrorProvider1.SetError(textEdit_Workstation_number, "");
             if (Convert.ToString(textEdit_RadinScaleIp.EditValue).Trim() == "")
             {
                 _Error = true;
@@ -228,12 +232,23 @@ namespace Welvevik.WinUI.Forms
             {
                 if (IpNew)
                 {
-                    RadinScale_Data.RadinScaleIp = SafeFarsiStr(Convert.ToString(textEdit_RadinScaleIp.EditValue));
                     // The key filter allows only digits, but MaxLength is 10. A ten-digit value
-                    // above 2147483647 makes Convert.ToInt32 throw OverflowException. Non-ASCII
-                    // digits let through by char.IsNumber make it throw FormatException.
-                    RadinScale_Data.RadinScalePort = Convert.ToInt32(textEdit_RadinScalePort.EditValue);
-                    RadinScale_Data.Workstation_number = Convert.ToInt32(textEdit_Workstation_number.EditValue);
+                    // above 2147483647, or non-ASCII digits let through by char.IsNumber, flag the
+                    // field and nothing is saved.
+                    int port, number;
+                    if (!int.TryParse(Convert.ToString(textEdit_RadinScalePort.EditValue), out port))
+                    {
+                        dxErrorProvider1.SetError(textEdit_RadinScalePort, "لطفا شماره پورت ترازو را وارد کنید");
+                        return;
+                    }
+                    if (!int.TryParse(Convert.ToString(textEdit_Workstation_number.EditValue), out number))
+                    {
+                        dxErrorProvider1.SetError(textEdit_Workstation_number, "لطفا شماره دستگاه ترازو را وارد کنید");
+                        return;
+                    }
+                    RadinScale_Data.RadinScaleIp = SafeFarsiStr(Convert.ToString(textEdit_RadinScaleIp.EditValue));
+                    RadinScale_Data.RadinScalePort = port;
+                    RadinScale_Data.Workstation_number = number;
                     // The stored model is the combo index: 0 or 1.
                     RadinScale_Data.Model = comboBoxEdit_Model.SelectedIndex;
                     if (NewMode)
@@ -401,6 +416,9 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
             _Error = false;
+            dxErrorProvider1.SetError(textEdit_RadinScaleIp, "");
+            dxErrorProvider1.SetError(textEdit_RadinScalePort, "");
+            dxErrorProvider1.SetError(textEdit_Workstation_number, "");
             if (Convert.ToString(textEdit_RadinScaleIp.EditValue).Trim() == "")
             {
                 _Error = true;
@@ -452,9 +470,20 @@ namespace Welvevik.WinUI.Forms
             {
                 if (IpNew)
                 {
+                    int port, number;
+                    if (!int.TryParse(Convert.ToString(textEdit_RadinScalePort.EditValue), out port))
+                    {
+                        dxErrorProvider1.SetError(textEdit_RadinScalePort, "لطفا شماره پورت ترازو را وارد کنید");
+                        return;
+                    }
+                    if (!int.TryParse(Convert.ToString(textEdit_Workstation_number.EditValue), out number))
+                    {
+                        dxErrorProvider1.SetError(textEdit_Workstation_number, "لطفا شماره دستگاه ترازو را وارد کنید");
+                        return;
+                    }
                     RadinScale_Data.RadinScaleIp = SafeFarsiStr(Convert.ToString(textEdit_RadinScaleIp.EditValue));
-                    RadinScale_Data.RadinScalePort = Convert.ToInt32(textEdit_RadinScalePort.EditValue);
-                    RadinScale_Data.Workstation_number = Convert.ToInt32(textEdit_Workstation_number.EditValue);
+                    RadinScale_Data.RadinScalePort = port;
+                    RadinScale_Data.Workstation_number = number;
                     RadinScale_Data.Model = comboBoxEdit_Model.SelectedIndex;
                     if (NewMode)
                     {
