@@ -42,6 +42,7 @@ namespace Welvevik.WinUI.Forms
         string branchConnectionString;
         private bool _RestoreFormClick = false;
         GridView gridViewDetail;
+        private bool _ListiShown = false;
 
         /// <summary>
         /// Layout file names end with the user id, so each user restores only their own layout.
@@ -182,9 +183,9 @@ namespace Welvevik.WinUI.Forms
                     break;
 
                 case 3://مابین
-                    // The upper bound is midnight at the start of the second date. A receipt
-                    // stamped later that day is greater than that bound and is not matched.
-                    myWhereStr = myWhereStr + " AND ( dbo.ReceiptHeader.Receipt_time>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') " + " AND ( dbo.ReceiptHeader.Receipt_time<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                    // The upper bound is midnight at the start of the day after the second date,
+                    // so receipts stamped any time on the second date are matched.
+                    myWhereStr = myWhereStr + " AND ( dbo.ReceiptHeader.Receipt_time>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') " + " AND ( dbo.ReceiptHeader.Receipt_time<'" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).AddDays(1).ToString("yyyy/MM/dd") + "') ";
                     break;
 
                 default:
@@ -244,6 +245,7 @@ namespace Welvevik.WinUI.Forms
             ds.Relations.Add("MasterDetail", keyColumn, foreignColumn);
 
             gridControl1.DataSource = ds.Tables["ReceiptHeaderDT"];
+            _ListiShown = false;
             gridControl1.ForceInitialize();
 
             // Columns are generated from the new table before the captions are set. The caption
@@ -253,6 +255,11 @@ namespace Welvevik.WinUI.Forms
             gridView1.HideLoadingPanel();
 
             //build the child level
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
@@ -393,6 +400,7 @@ namespace Welvevik.WinUI.Forms
 
 
             gridControl1.DataSource = ds.Tables["ReceiptListiDT"];
+            _ListiShown = true;
             gridControl1.ForceInitialize();
 
             gridView1.PopulateColumns(gridControl1.DataSource);
@@ -651,9 +659,9 @@ namespace Welvevik.WinUI.Forms
 
             try
             {
-                // The layout is saved to the file of whichever mode is active at close. The other
+                // The layout is saved to the file of whichever mode is displayed at close. The other
                 // mode's file is left unchanged.
-                if (this.checkEdit_ShowListi.Checked)
+                if (_ListiShown)
                 {
                     //------- GridView ذخیره جدول        
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewListiLayoutFileName);
