@@ -674,6 +674,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport sti_XX = new Stimulsoft.Report.StiReport();
                 sti_XX.Load(myReportDATA.StiReportFileStream);
                 sti_XX.ReportName = this.Text;
@@ -704,6 +706,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         sti_XX.Show(Form.ActiveForm);
                     else
                         sti_XX.Show();
+                }
+                }
+                catch (System.Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -757,22 +765,30 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiDataSet.ProductKardex_DataSet ds = new stiDataSet.ProductKardex_DataSet();
             // Index 0, the whole kardex, sends noDate = true. The converted dates are passed
             // either way.
-            var noDate = (radioGroup_Date.SelectedIndex == 0);
-            var anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
-            var productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
-            var noeReport = comboBoxEdit_NoeReport.SelectedIndex;
-            // The date boxes' text is converted from the Shamsi calendar to Gregorian by the data
-            // layer before querying.
-            var fromDate = m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-            var toDate = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-            var ravesheMohasebeh = comboBoxEdit_RavesheMohasebeh.SelectedIndex;
-
+            bool noDate = false;
+            int anbarId = 0, productId = 0, noeReport = 0, ravesheMohasebeh = 0;
+            string fromText = "", toText = "";
             // Customer id 0 is sent whenever the customer box is unchecked.
             int customerId = 0;
-            if (checkEdit_Customer.Checked)
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-            }
+                noDate = (radioGroup_Date.SelectedIndex == 0);
+                anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
+                productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
+                noeReport = comboBoxEdit_NoeReport.SelectedIndex;
+                fromText = dateEdit_FromDate.Text;
+                toText = dateEdit_ToDate.Text;
+                ravesheMohasebeh = comboBoxEdit_RavesheMohasebeh.SelectedIndex;
+                if (checkEdit_Customer.Checked)
+                {
+                    customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                }
+            }));
+            // The date boxes' text is converted from the Shamsi calendar to Gregorian by the data
+            // layer before querying.
+            var fromDate = m_CommonDA.ShamsiToMiladi(fromText);
+            var toDate = m_CommonDA.ShamsiToMiladi(toText);
             return m_Product_AnbarDA.GetProductKardexRialiDataSet(anbarId, productId, noeReport, noDate, fromDate, toDate, customerId, ravesheMohasebeh);
         }
 
