@@ -421,7 +421,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         byte[] ByteArrayOfReport = null;
                         // The original template is tested here, not the edited text. Without the
                         // token in the template, nothing is uploaded or queued.
-                        if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                        if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                         {
                             // Rendering runs synchronously on the UI thread. Update() forces the
                             // disabled "please wait" state to paint before the UI blocks.
