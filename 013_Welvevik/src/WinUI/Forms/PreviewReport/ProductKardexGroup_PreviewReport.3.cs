@@ -810,7 +810,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 catch (Exception ex)
                                 {
                                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                                    return new ProductGroupKardexMain_DataSet();
                                 }
                             }
                         }
