@@ -139,9 +139,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failed query only shows a message. The method goes on with an empty
-                        // table and returns a report without rows.
+                        // A failed query shows its message and an empty result is returned.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return new stiDataSet.ProductGroupKardexMain_DataSet();
                     }
                 }
             }
@@ -1078,6 +1078,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 catch (Exception ex)
                                 {
                                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                    return new stiDataSet.ProductGroupKardexMain_DataSet();
                                 }
                             }
                         }
