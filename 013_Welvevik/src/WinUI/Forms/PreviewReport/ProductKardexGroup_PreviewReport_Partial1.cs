@@ -1196,7 +1196,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row["PhiKolVaredeh"] = 0;
                                 row["Sadereh"] = Math.Abs(Convert.ToDecimal(row["Mandeh"]));
                                 row["PhiSadereh"] = Convert.ToDecimal(row["PhiMandeh"]);
-                                row["PhiKolSadereh"] = Convert.ToDecimal(row["PhiKolMandeh"]);
+                                row["PhiKolSadereh"] = -Convert.ToDecimal(row["PhiKolMandeh"]);
                             }
 
                             row["Description"] = "";
