@@ -176,6 +176,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 return GetGridDtos();
             });
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             #region Save StiUserReport 1395/11/23_145335
 
