@@ -200,9 +200,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("PreInvoiceItemId");
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("PreInvoiceType");
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("Radif");
-            // StiPage.PagePainting is a static event and a new handler is added on every run, so
-            // after several runs the footer text is drawn once per accumulated handler on each
-            // page.
+            // StiPage.PagePainting is a static event, so the handler is removed before it is added
+            // and the footer text is drawn once on each page however often the report runs.
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             this.Enabled = false;
             string RepDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "AmaniInKardex_RepDefaultName");
