@@ -150,6 +150,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             var dt = GetGridDtos(myCriteria);
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             var activeRepDefault = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
