@@ -143,8 +143,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             stiDataSet.BranchSefaresh_DataSet invoiceDS = GetGridDtos();
 
-            // The handler is added each time the button is clicked and never removed, so the
-            // watermark is drawn once more for every later click.
+            // The handler is removed before it is added, so a later click does not draw the
+            // watermark once more.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             // This reads the same per-machine key that RefreshlookUpEdit_ActiveReport and the
