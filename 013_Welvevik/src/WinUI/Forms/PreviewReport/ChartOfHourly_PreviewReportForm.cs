@@ -176,6 +176,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             myCaption = "";
