@@ -1005,9 +1005,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 _DsCustomer.Tables["اطلاعات طرف حساب"].Columns.Remove("MasirName");
             }
 
-            // PagePainting is a static event, so every run adds one more handler for all pages in
-            // the process. After several runs each page gets the vertical caption drawn several
-            // times.
+            // PagePainting is a static event, so the handler is removed before it is added and
+            // each page gets the vertical caption once however often the report runs.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             // The form is disabled while rendering. Every exit path below must set Enabled back to
