@@ -170,8 +170,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyEmtenaeFasli()
         {
-            // The handler is attached to the static StiPage.PagePainting on every print, so
-            // printing twice adds it twice and the caption is drawn once per attach.
+            // The handler is removed from the static StiPage.PagePainting before it is attached,
+            // so printing twice still draws the caption once.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "EmtenaeFasli_RepDefaultName");
 
