@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event on StiPage, so this handler applies to all pages
             // painted after this point, not only this report's.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             //============================================================
