@@ -174,9 +174,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyGhabz(long GhabzId)
         {
-            // The handler is attached to the static StiPage event on every print, never detached,
-            // and applies to all reports. The vertical caption is painted once more for each
-            // earlier print in the same session.
+            // The handler is removed from the static StiPage event before it is attached on each
+            // print, and applies to all reports. The vertical caption is painted once.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             Ghabz_DataSet _dataSet = GetGhabzGridDtos(GhabzId);
             // Ordinal search is used elsewhere, but this IndexOf compares by the current culture.
