@@ -128,6 +128,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Hooks the page-painting event so every painted page gets the vertical caption drawn
             // by StiPage_PagePainting.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string InvoiceIdStr = "(";
             for (int index = 0; index < myInvoiceIdList.Count; index++)
