@@ -288,6 +288,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The painting handler is attached to the static StiPage event on every print, so the
             // text is drawn on pages of every report, not only this one.
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "حواله خروج کالا";
             HavalehF_DataSet myGridDataSet = new HavalehF_DataSet();
@@ -520,6 +521,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehK
         private void PrintMyHavalehK()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید ورود کالا";
             // The purchase slip always queries by id. The combined dataset is used only by the
@@ -705,6 +707,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehY
         private void PrintMyHavalehY()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید ورود کالا";
             HavalehY_DataSet myGridDataSet = GetHavalehYGridDtos();
@@ -870,6 +873,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehX
         private void PrintMyHavalehX()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehX_DataSet myGridDataSet = GetHavalehXGridDtos();
@@ -1035,6 +1039,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehZ
         private void PrintMyHavalehZ()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehZ_DataSet myGridDataSet = GetHavalehZGridDtos();
@@ -1202,6 +1207,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehQ
         private void PrintMyHavalehQ()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehQ_DataSet myGridDataSet = GetHavalehQGridDtos();
