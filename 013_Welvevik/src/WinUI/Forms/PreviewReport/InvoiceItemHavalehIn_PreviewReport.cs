@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         private void PrintMyInvoiceItemHavalehIn() {
             // Subscribes to a static event, so the handler runs for pages of every Stimulsoft
             // report painted after this point, not only this one.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             Welvevik.WinUI.Forms.stiDataSet.InvoiceItemHavalehIn_DataSet ds = GetInvoiceItemHavalehInDtos();
             string defaultReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
