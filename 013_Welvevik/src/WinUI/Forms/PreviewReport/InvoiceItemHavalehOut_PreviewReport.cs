@@ -169,8 +169,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceItemHavalehOut()
         {
-            // The handler is added to the static StiPage event each time printing runs, and is
-            // never removed in the code here, so repeated prints attach it again.
+            // The handler is removed from the static StiPage event before it is added, so
+            // repeated prints do not attach it again.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
 
