@@ -791,6 +791,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     ds.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                }
 
+                Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
                 Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
                 string defaultRepNameStr = "InvoiceSotooni_RepDefaultName";
                 string defaultRepName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), defaultRepNameStr);
