@@ -900,6 +900,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // PagePainting is a static StiPage event, so the handler applies to pages painted
                 // by any report from here on.
+                StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
 
                 // The per-computer key is the trimmed, lower-cased host name, the same form used
