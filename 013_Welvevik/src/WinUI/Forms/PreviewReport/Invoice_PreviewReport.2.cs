@@ -26,6 +26,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event on StiPage, so the handler is not tied to one report
             // instance and also applies to the custom layout created below.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceZGridDtos();
@@ -164,6 +165,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedSourceZGridDtos();
@@ -267,6 +269,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedDestZGridDtos();
@@ -368,6 +371,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceDeletedZGridDtos();
@@ -472,6 +476,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceX()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceXGridDtos();
@@ -593,6 +598,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedX()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceDeletedXGridDtos();
