@@ -25,8 +25,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceX()
         {
-            // Hooked before rendering so StiPage_PagePainting runs as pages are painted. Each call
-            // adds a further subscription.
+            // Hooked before rendering so StiPage_PagePainting runs as pages are painted. It is removed
+            // first, so a further call adds no further subscription.
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از خرید";
@@ -172,6 +174,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestX()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از خرید";
@@ -289,6 +293,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
@@ -412,6 +418,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceDeletedY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
@@ -527,6 +535,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedSourceY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
@@ -639,6 +649,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
