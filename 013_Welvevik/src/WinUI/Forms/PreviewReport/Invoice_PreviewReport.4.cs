@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // PagePainting is a static Stimulsoft event, so the handler applies to pages of every
             // StiReport in the process, not just the one built below. It must be attached before
             // the report is printed or shown.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
@@ -167,6 +168,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
@@ -263,6 +265,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
@@ -359,6 +362,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
@@ -458,6 +462,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور فروش";
@@ -571,6 +576,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور فروش";
