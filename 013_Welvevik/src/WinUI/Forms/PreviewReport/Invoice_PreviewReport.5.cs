@@ -18,7 +18,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyInvoiceEditedSourceF()
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to pages of every
-            // report. Each call of this method adds one more subscription.
+            // report. It is removed first, so a further call adds no further subscription.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportTitle = "فاکتور فروش";
@@ -188,6 +189,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportTitle = "فاکتور فروش";
