@@ -650,6 +650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to every page
             // Stimulsoft paints in the process, not only this report.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_FromFormul_DataSet GridDetail = GetInvoiceTolid_T_FromFormulGridDtos(Invoice_TolidId);
 
@@ -1045,6 +1046,7 @@ WHERE (dbo.TolidFormula_HazinehSarfasl.TolidFormulaId = @TolidFormulaId) ";
         /// </summary>
         private void PrintMyInvoiceTolid_T_NoFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_NoFormul_DataSet GridDetail = GetInvoiceTolid_T_NoFormulGridDtos(Invoice_TolidId);
 
@@ -1274,6 +1276,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
         /// </summary>
         private void PrintMyInvoiceTolid_J_FromFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_FromFormul_DataSet GridDetail = GetInvoiceTolid_J_FromFormulGridDtos(Invoice_TolidId);
 
@@ -1551,6 +1554,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
         /// </summary>
         private void PrintMyInvoiceTolid_J_NoFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_NoFormul_DataSet GridDetail = GetInvoiceTolid_J_NoFormulGridDtos(Invoice_TolidId);
 
