@@ -153,6 +153,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to every StiPage
             // painted while it is attached.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(
+                StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(
                 StiPage_PagePainting);
 
