@@ -328,6 +328,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The watermark painter is attached to the static page event before any rendering, so
             // it draws on every page of whichever report is rendered next.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var defaultPrinterName = "DefaultLotteryPrinterName";
