@@ -149,6 +149,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.simpleButton_Taeed.Enabled = false;
             this.simpleButton_Taeed.Update();
 
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
