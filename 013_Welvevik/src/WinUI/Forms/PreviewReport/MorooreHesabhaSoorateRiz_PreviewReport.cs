@@ -147,6 +147,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             simpleButton_Taeed.Update();
             // StiPage.PagePainting is a static event, so this handler is not tied to this report
             // instance; it draws the caption on pages painted after this point.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             // The choice is read back from per-computer storage rather than from the lookup, which
