@@ -287,8 +287,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            AmaniInKardex_stiUserReportForm newfrm = new AmaniInKardex_stiUserReportForm("AmaniInKardex");
-            newfrm.ShowDialog();
+            using (AmaniInKardex_stiUserReportForm newfrm = new AmaniInKardex_stiUserReportForm("AmaniInKardex"))
+                newfrm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
