@@ -264,8 +264,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            AmaniOutKardex_stiUserReportForm frm = new AmaniOutKardex_stiUserReportForm(Convert.ToString("AmaniOutKardex"));
-            frm.ShowDialog();
+            using (AmaniOutKardex_stiUserReportForm frm = new AmaniOutKardex_stiUserReportForm(Convert.ToString("AmaniOutKardex")))
+                frm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
