@@ -384,8 +384,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new StiUserReport.BranchSefareshTajmiee_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new StiUserReport.BranchSefareshTajmiee_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
