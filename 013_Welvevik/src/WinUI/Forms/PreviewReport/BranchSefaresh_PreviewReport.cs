@@ -271,8 +271,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            BranchSefaresh_stiUserReportForm myInvoice_stiUserReportForm = new BranchSefaresh_stiUserReportForm(reportKey);
-            myInvoice_stiUserReportForm.ShowDialog();
+            using (BranchSefaresh_stiUserReportForm myInvoice_stiUserReportForm = new BranchSefaresh_stiUserReportForm(reportKey))
+                myInvoice_stiUserReportForm.ShowDialog();
             // The list is reloaded after the designer closes so layouts that were added or removed
             // show up at once.
             RefreshlookUpEdit_ActiveReport();
