@@ -212,8 +212,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ChartOfDaily_stiUserReportForm myForm = new ChartOfDaily_stiUserReportForm("ChartOfDaily");
-            myForm.ShowDialog();
+            using (ChartOfDaily_stiUserReportForm myForm = new ChartOfDaily_stiUserReportForm("ChartOfDaily"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
