@@ -878,8 +878,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Opens the form that manages saved custom designs for the "ChartOfFasli" report. The
             // design chosen there is the one DoWork later loads by its stored name.
-            ChartOfFasli_stiUserReportForm myForm = new ChartOfFasli_stiUserReportForm("ChartOfFasli");
-            myForm.ShowDialog();
+            using (ChartOfFasli_stiUserReportForm myForm = new ChartOfFasli_stiUserReportForm("ChartOfFasli"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
