@@ -428,8 +428,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ChartOfHourly_stiUserReportForm f = new ChartOfHourly_stiUserReportForm("ChartOfHourly");
-            f.ShowDialog();
+            using (ChartOfHourly_stiUserReportForm f = new ChartOfHourly_stiUserReportForm("ChartOfHourly"))
+                f.ShowDialog();
         }
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
