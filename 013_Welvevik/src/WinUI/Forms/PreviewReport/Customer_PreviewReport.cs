@@ -1200,8 +1200,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Customer_stiUserReportForm frmStiUserReport = new Customer_stiUserReportForm(reportKey);
-            frmStiUserReport.ShowDialog();
+            using (Customer_stiUserReportForm frmStiUserReport = new Customer_stiUserReportForm(reportKey))
+                frmStiUserReport.ShowDialog();
             // The user may add or delete layouts in the advanced form, so the list is rebound and
             // the per-PC choice is applied again.
             RefreshlookUpEdit_ActiveReport();
