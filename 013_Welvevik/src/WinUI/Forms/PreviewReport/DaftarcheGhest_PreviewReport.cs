@@ -293,8 +293,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Opens the layout manager for the "DaftarcheGhest" group. The names it saves are the
             // ones DoWork looks up.
-            DaftarcheGhest_stiUserReportForm f = new DaftarcheGhest_stiUserReportForm("DaftarcheGhest");
-            f.ShowDialog();
+            using (DaftarcheGhest_stiUserReportForm f = new DaftarcheGhest_stiUserReportForm("DaftarcheGhest"))
+                f.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
