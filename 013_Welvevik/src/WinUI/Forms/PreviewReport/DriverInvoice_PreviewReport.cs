@@ -287,8 +287,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            DriverInvoice_stiUserReportForm myForm = new DriverInvoice_stiUserReportForm("DriverInvoice");
-            myForm.ShowDialog();
+            using (DriverInvoice_stiUserReportForm myForm = new DriverInvoice_stiUserReportForm("DriverInvoice"))
+                myForm.ShowDialog();
             // The lookup is rebuilt after the design manager closes, so designs that were added,
             // renamed or removed there show up in the list.
             RefreshlookUpEdit_ActiveReport();
