@@ -296,8 +296,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Saved designs are managed under the same "EmtenaeFasli" key that the print path
             // looks up.
-            EmtenaeFasli_stiUserReportForm frm = new EmtenaeFasli_stiUserReportForm("EmtenaeFasli");
-            frm.ShowDialog();
+            using (EmtenaeFasli_stiUserReportForm frm = new EmtenaeFasli_stiUserReportForm("EmtenaeFasli"))
+                frm.ShowDialog();
         }
 
 
