@@ -109,8 +109,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
             // "ForFishPrinting" names the slip template the editor opens.
-            StiUserReport.ForFishPrinting_stiUserReportForm frm = new StiUserReport.ForFishPrinting_stiUserReportForm("ForFishPrinting");
-            frm.ShowDialog();
+            using (StiUserReport.ForFishPrinting_stiUserReportForm frm = new StiUserReport.ForFishPrinting_stiUserReportForm("ForFishPrinting"))
+                frm.ShowDialog();
         }
     }
 }
