@@ -232,8 +232,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
             // This key must match the one used to look up layouts when printing.
-            ForooshFasli_stiUserReportForm stiReport_ForooshFaslijiUserReportForm = new ForooshFasli_stiUserReportForm("ForooshFasli");
-            stiReport_ForooshFaslijiUserReportForm.ShowDialog();
+            using (ForooshFasli_stiUserReportForm stiReport_ForooshFaslijiUserReportForm = new ForooshFasli_stiUserReportForm("ForooshFasli"))
+                stiReport_ForooshFaslijiUserReportForm.ShowDialog();
         }
 
         //-----------------------------------------
