@@ -147,8 +147,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ForooshRoozaneh_stiUserReportForm myFLst = new ForooshRoozaneh_stiUserReportForm("ForooshRoozaneh");
-            myFLst.ShowDialog();
+            using (ForooshRoozaneh_stiUserReportForm myFLst = new ForooshRoozaneh_stiUserReportForm("ForooshRoozaneh"))
+                myFLst.ShowDialog();
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
