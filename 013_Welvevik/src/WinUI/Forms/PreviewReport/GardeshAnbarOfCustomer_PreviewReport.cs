@@ -183,8 +183,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm frm = new StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm frm = new StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // The list is rebuilt after the layout editor closes so added, renamed or deleted
             // layouts appear.
             RefreshlookUpEdit_ActiveReport();
