@@ -363,8 +363,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
       // The advanced layout form opens only when no customer is selected.
       if(checkEdit_Customer.Checked==false)
       {
-      Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm myFrm = new Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm("GardeshKoliKala");
-      myFrm.ShowDialog();
+      using (Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm myFrm = new Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm("GardeshKoliKala"))
+          myFrm.ShowDialog();
       }
     }
 
