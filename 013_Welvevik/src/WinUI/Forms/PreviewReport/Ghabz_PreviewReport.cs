@@ -399,8 +399,8 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
         {
             // The "Ghabz" key matches the report name used to look up stored layouts in
             // PrintMyGhabz.
-            var _Ghabz_stiUserReportForm = new Ghabz_stiUserReportForm("Ghabz");
-            _Ghabz_stiUserReportForm.ShowDialog();
+            using (var _Ghabz_stiUserReportForm = new Ghabz_stiUserReportForm("Ghabz"))
+                _Ghabz_stiUserReportForm.ShowDialog();
         }
 
         private void spinEdit_GhabzJamFlagCode_EditValueChanged(object sender, EventArgs e)
