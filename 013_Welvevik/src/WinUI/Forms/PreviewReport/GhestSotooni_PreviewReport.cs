@@ -823,8 +823,8 @@ FROM         dbo.Ghest INNER JOIN
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            GhestSotooni_stiUserReportForm myForm = new GhestSotooni_stiUserReportForm("GhestSotooni");
-            myForm.ShowDialog();
+            using (GhestSotooni_stiUserReportForm myForm = new GhestSotooni_stiUserReportForm("GhestSotooni"))
+                myForm.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
