@@ -800,8 +800,8 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            GhestTitr_stiUserReportForm f = new GhestTitr_stiUserReportForm("GhestTitr");
-            f.ShowDialog();
+            using (GhestTitr_stiUserReportForm f = new GhestTitr_stiUserReportForm("GhestTitr"))
+                f.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
