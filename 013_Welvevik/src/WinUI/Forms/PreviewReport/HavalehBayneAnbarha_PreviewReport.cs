@@ -369,8 +369,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm(this.reportKey);
-            frm.ShowDialog();
+            using (Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm(this.reportKey))
+                frm.ShowDialog();
             // Reloads the lookup so layouts added or removed in the designer show up.
             RefreshlookUpEdit_ActiveReport();
         }
