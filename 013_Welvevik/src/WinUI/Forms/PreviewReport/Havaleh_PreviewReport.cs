@@ -200,28 +200,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (myInvoiceType)
             {
                 case 'F':
-                    HavalehF_stiUserReportForm f = new HavalehF_stiUserReportForm(reportKey);
-                    f.ShowDialog();
+                    using (HavalehF_stiUserReportForm f = new HavalehF_stiUserReportForm(reportKey))
+                        f.ShowDialog();
                     break;
                 case 'K':
-                    HavalehK_stiUserReportForm k = new HavalehK_stiUserReportForm(reportKey);
-                    k.ShowDialog();
+                    using (HavalehK_stiUserReportForm k = new HavalehK_stiUserReportForm(reportKey))
+                        k.ShowDialog();
                     break;
                 case 'Y':
-                    HavalehY_stiUserReportForm y = new HavalehY_stiUserReportForm(reportKey);
-                    y.ShowDialog();
+                    using (HavalehY_stiUserReportForm y = new HavalehY_stiUserReportForm(reportKey))
+                        y.ShowDialog();
                     break;
                 case 'X':
-                    HavalehX_stiUserReportForm x = new HavalehX_stiUserReportForm(reportKey);
-                    x.ShowDialog();
+                    using (HavalehX_stiUserReportForm x = new HavalehX_stiUserReportForm(reportKey))
+                        x.ShowDialog();
                     break;
                 case 'Z':
-                    HavalehZ_stiUserReportForm z = new HavalehZ_stiUserReportForm(reportKey);
-                    z.ShowDialog();
+                    using (HavalehZ_stiUserReportForm z = new HavalehZ_stiUserReportForm(reportKey))
+                        z.ShowDialog();
                     break;
                 case 'Q':
-                    HavalehQ_stiUserReportForm q = new HavalehQ_stiUserReportForm(reportKey);
-                    q.ShowDialog();
+                    using (HavalehQ_stiUserReportForm q = new HavalehQ_stiUserReportForm(reportKey))
+                        q.ShowDialog();
                     break;
             }
             // Reloads the layout list after the designer closes so layouts added or renamed there
