@@ -116,8 +116,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The user picks or designs layouts here. This method does not read the choice back.
             // simpleButton_Taeed_Click looks up the selected layout name on every click, so a
             // change applies to the next print.
-            Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm o = new Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm("Resid");
-            o.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm o = new Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm("Resid"))
+                o.ShowDialog();
         }
 
         /// <summary>
