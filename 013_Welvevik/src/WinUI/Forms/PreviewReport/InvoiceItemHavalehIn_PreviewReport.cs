@@ -94,8 +94,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e) {
-            Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Layouts may have been added, renamed or deleted in the dialog, so the list is
             // rebuilt once it closes.
             RefreshlookUpEdit_ActiveReport();
