@@ -131,8 +131,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var myFormAdvanced = new InvoiceItemHavalehOut_stiUserReportForm(reportKey);
-            myFormAdvanced.ShowDialog();
+            using (var myFormAdvanced = new InvoiceItemHavalehOut_stiUserReportForm(reportKey))
+                myFormAdvanced.ShowDialog();
 
 
             // Reloads the list after the layout editor closes so that added, renamed or removed
