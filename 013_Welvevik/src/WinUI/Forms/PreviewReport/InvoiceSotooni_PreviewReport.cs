@@ -1020,8 +1020,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            InvoiceSotooni_stiUserReportForm frm = new InvoiceSotooni_stiUserReportForm("InvoiceSotooni");
-            frm.ShowDialog();
+            using (InvoiceSotooni_stiUserReportForm frm = new InvoiceSotooni_stiUserReportForm("InvoiceSotooni"))
+                frm.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
