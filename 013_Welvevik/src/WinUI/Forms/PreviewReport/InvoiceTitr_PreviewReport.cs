@@ -1168,8 +1168,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            InvoiceTitr_stiUserReportForm myInvoiceTitr_stiUserReportForm = new InvoiceTitr_stiUserReportForm("InvoiceTitr");
-            myInvoiceTitr_stiUserReportForm.ShowDialog();
+            using (InvoiceTitr_stiUserReportForm myInvoiceTitr_stiUserReportForm = new InvoiceTitr_stiUserReportForm("InvoiceTitr"))
+                myInvoiceTitr_stiUserReportForm.ShowDialog();
         }
 
         /// <summary>
