@@ -207,28 +207,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch(this.myInvoiceType)
             {
                 case 'F':
-                    StiUserReport.InvoiceF_stiUserReportForm frmF= new StiUserReport.InvoiceF_stiUserReportForm("InvoiceF");
-                    frmF.ShowDialog();
+                    using (StiUserReport.InvoiceF_stiUserReportForm frmF= new StiUserReport.InvoiceF_stiUserReportForm("InvoiceF"))
+                        frmF.ShowDialog();
                     break;
                 case 'K':
-                    StiUserReport.InvoiceK_stiUserReportForm frmK= new StiUserReport.InvoiceK_stiUserReportForm("InvoiceK");
-                    frmK.ShowDialog();
+                    using (StiUserReport.InvoiceK_stiUserReportForm frmK= new StiUserReport.InvoiceK_stiUserReportForm("InvoiceK"))
+                        frmK.ShowDialog();
                     break;
                 case 'Y':
-                    StiUserReport.InvoiceY_stiUserReportForm frmY= new StiUserReport.InvoiceY_stiUserReportForm("InvoiceY");
-                    frmY.ShowDialog();
+                    using (StiUserReport.InvoiceY_stiUserReportForm frmY= new StiUserReport.InvoiceY_stiUserReportForm("InvoiceY"))
+                        frmY.ShowDialog();
                     break;
                 case 'X':
-                    StiUserReport.InvoiceX_stiUserReportForm frmx= new StiUserReport.InvoiceX_stiUserReportForm("InvoiceX");
-                    frmx.ShowDialog();
+                    using (StiUserReport.InvoiceX_stiUserReportForm frmx= new StiUserReport.InvoiceX_stiUserReportForm("InvoiceX"))
+                        frmx.ShowDialog();
                     break;
                 case 'Z':
-                    StiUserReport.InvoiceZ_stiUserReportForm frmZ= new StiUserReport.InvoiceZ_stiUserReportForm("InvoiceZ");
-                    frmZ.ShowDialog();
+                    using (StiUserReport.InvoiceZ_stiUserReportForm frmZ= new StiUserReport.InvoiceZ_stiUserReportForm("InvoiceZ"))
+                        frmZ.ShowDialog();
                     break;
                 case 'Q':
-                    StiUserReport.InvoiceQ_stiUserReportForm frmQ= new StiUserReport.InvoiceQ_stiUserReportForm("InvoiceQ");
-                    frmQ.ShowDialog();
+                    using (StiUserReport.InvoiceQ_stiUserReportForm frmQ= new StiUserReport.InvoiceQ_stiUserReportForm("InvoiceQ"))
+                        frmQ.ShowDialog();
                     break;
             }
             // The designer dialog can add, rename or delete designs, so the list is rebuilt after
