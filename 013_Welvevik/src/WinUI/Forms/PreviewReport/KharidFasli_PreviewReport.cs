@@ -267,8 +267,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
             // The same "KharidFasli" key is used for saved layouts in PrintMyKharidFasli.
-            KharidFasli_stiUserReportForm f = new KharidFasli_stiUserReportForm("KharidFasli");
-            f.ShowDialog();
+            using (KharidFasli_stiUserReportForm f = new KharidFasli_stiUserReportForm("KharidFasli"))
+                f.ShowDialog();
         }
 
         #region " Windows Form Designer generated code "
