@@ -1066,18 +1066,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 if (checkEdit_GroupBySarfasl.Checked)
                 {
-                    KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm = new KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm("KholaseVaziyateDaftariWithDateGroupBySarfasl");
-                    myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm.ShowDialog();
+                    using (KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm = new KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm("KholaseVaziyateDaftariWithDateGroupBySarfasl"))
+                        myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm.ShowDialog();
                 }
                 else
                 {
-                    KholaseVaziyateDaftariWithDate_stiUserReportForm myKholaseVaziyateDaftariWithDate_stiUserReportForm = new KholaseVaziyateDaftariWithDate_stiUserReportForm("KholaseVaziyateDaftariWithDate");
-                    myKholaseVaziyateDaftariWithDate_stiUserReportForm.ShowDialog();
+                    using (KholaseVaziyateDaftariWithDate_stiUserReportForm myKholaseVaziyateDaftariWithDate_stiUserReportForm = new KholaseVaziyateDaftariWithDate_stiUserReportForm("KholaseVaziyateDaftariWithDate"))
+                        myKholaseVaziyateDaftariWithDate_stiUserReportForm.ShowDialog();
                 }
                 return;
             }
-            KholaseVaziyateDaftari_stiUserReportForm myKholaseVaziyateDaftari_stiUserReportForm = new KholaseVaziyateDaftari_stiUserReportForm("KholaseVaziyateDaftari");
-            myKholaseVaziyateDaftari_stiUserReportForm.ShowDialog();
+            using (KholaseVaziyateDaftari_stiUserReportForm myKholaseVaziyateDaftari_stiUserReportForm = new KholaseVaziyateDaftari_stiUserReportForm("KholaseVaziyateDaftari"))
+                myKholaseVaziyateDaftari_stiUserReportForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
