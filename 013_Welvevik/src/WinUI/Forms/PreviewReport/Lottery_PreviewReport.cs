@@ -317,8 +317,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var FrmTreeStiUserReport = new StiUserReport.Lottery_stiUserReportForm(reportKey);
-            FrmTreeStiUserReport.ShowDialog();
+            using (var FrmTreeStiUserReport = new StiUserReport.Lottery_stiUserReportForm(reportKey))
+                FrmTreeStiUserReport.ShowDialog();
             // The list is reloaded after the layout manager closes so added or removed layouts
             // appear.
             RefreshlookUpEdit_ActiveReport();
