@@ -794,8 +794,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region User Advanced Form
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MandehAmaniIn_stiUserReportForm _stiUserReportForm = new MandehAmaniIn_stiUserReportForm("MandehAmaniIn");
-            _stiUserReportForm.ShowDialog();
+            using (MandehAmaniIn_stiUserReportForm _stiUserReportForm = new MandehAmaniIn_stiUserReportForm("MandehAmaniIn"))
+                _stiUserReportForm.ShowDialog();
         }
         #endregion
         //------------------------------------------
