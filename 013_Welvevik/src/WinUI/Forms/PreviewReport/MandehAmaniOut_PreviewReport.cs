@@ -727,8 +727,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MandehAmaniOut_stiUserReportForm frmstiReport = new MandehAmaniOut_stiUserReportForm("MandehAmaniOut");
-            frmstiReport.ShowDialog();
+            using (MandehAmaniOut_stiUserReportForm frmstiReport = new MandehAmaniOut_stiUserReportForm("MandehAmaniOut"))
+                frmstiReport.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
