@@ -307,8 +307,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MergeSanad_stiUserReportForm f = new MergeSanad_stiUserReportForm(reportKey);
-            f.ShowDialog();
+            using (MergeSanad_stiUserReportForm f = new MergeSanad_stiUserReportForm(reportKey))
+                f.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
