@@ -1180,8 +1180,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                MizaneKoleSood_stiUserReportForm _Form = new MizaneKoleSood_stiUserReportForm("MizaneKoleSood");
-                _Form.ShowDialog();
+                using (MizaneKoleSood_stiUserReportForm _Form = new MizaneKoleSood_stiUserReportForm("MizaneKoleSood"))
+                    _Form.ShowDialog();
             }
             catch (Exception exp)
             {
