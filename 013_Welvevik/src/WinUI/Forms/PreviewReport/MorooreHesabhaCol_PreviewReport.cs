@@ -234,8 +234,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaCol_stiUserReportForm myfrm = new MorooreHesabhaCol_stiUserReportForm(reportKey);
-            myfrm.ShowDialog();
+            using (MorooreHesabhaCol_stiUserReportForm myfrm = new MorooreHesabhaCol_stiUserReportForm(reportKey))
+                myfrm.ShowDialog();
             // The list is reloaded because layouts may have been added, renamed or removed in the
             // management dialog.
             RefreshlookUpEdit_ActiveReport();
