@@ -282,8 +282,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaMoien_stiUserReportForm s_MorooreHesabhaMoien_stiUserReportForm = new MorooreHesabhaMoien_stiUserReportForm(reportKey);
-            s_MorooreHesabhaMoien_stiUserReportForm.ShowDialog();
+            using (MorooreHesabhaMoien_stiUserReportForm s_MorooreHesabhaMoien_stiUserReportForm = new MorooreHesabhaMoien_stiUserReportForm(reportKey))
+                s_MorooreHesabhaMoien_stiUserReportForm.ShowDialog();
             // The list is rebuilt after the layout dialog closes because layouts may have been
             // added, renamed or deleted there.
             RefreshlookUpEdit_ActiveReport();
