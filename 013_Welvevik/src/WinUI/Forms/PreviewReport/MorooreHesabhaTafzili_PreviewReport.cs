@@ -234,8 +234,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaTafzili_stiUserReportForm _frm = new MorooreHesabhaTafzili_stiUserReportForm(reportKey);
-            _frm.ShowDialog();
+            using (MorooreHesabhaTafzili_stiUserReportForm _frm = new MorooreHesabhaTafzili_stiUserReportForm(reportKey))
+                _frm.ShowDialog();
             // The design list is reloaded because designs may have been added, renamed or deleted
             // in the dialog.
             RefreshlookUpEdit_ActiveReport();
