@@ -977,16 +977,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                     
             case 'A':
-                    var invoiceA_stiUserReportForm = new StiUserReport.InvoiceA_stiUserReportForm(reportKey);
-                    invoiceA_stiUserReportForm.ShowDialog();
+                    using (var invoiceA_stiUserReportForm = new StiUserReport.InvoiceA_stiUserReportForm(reportKey))
+                        invoiceA_stiUserReportForm.ShowDialog();
                     break;
                 case 'B':
-                    var invoiceB_stiUserReportForm = new StiUserReport.InvoiceB_stiUserReportForm(reportKey);
-                    invoiceB_stiUserReportForm.ShowDialog();
+                    using (var invoiceB_stiUserReportForm = new StiUserReport.InvoiceB_stiUserReportForm(reportKey))
+                        invoiceB_stiUserReportForm.ShowDialog();
                     break;
                 case 'P':
-                    var invoiceP_stiUserReportForm = new StiUserReport.InvoiceP_stiUserReportForm(reportKey);
-                    invoiceP_stiUserReportForm.ShowDialog();
+                    using (var invoiceP_stiUserReportForm = new StiUserReport.InvoiceP_stiUserReportForm(reportKey))
+                        invoiceP_stiUserReportForm.ShowDialog();
                     break;
             }
 
