@@ -225,8 +225,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                var stiUserReportListForm = new StiUserReport.CheckDesign_stiUserReportForm("PrintCheck");
-                stiUserReportListForm.ShowDialog();
+                using (var stiUserReportListForm = new StiUserReport.CheckDesign_stiUserReportForm("PrintCheck"))
+                    stiUserReportListForm.ShowDialog();
             }
             catch (Exception ex)
             {
