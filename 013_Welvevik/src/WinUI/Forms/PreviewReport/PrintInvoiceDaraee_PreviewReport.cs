@@ -254,8 +254,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var myF = new Welvevik.WinUI.Forms.StiUserReport.InvoiceDaraee_stiUserReportForm(reportKey);
-            myF.ShowDialog();
+            using (var myF = new Welvevik.WinUI.Forms.StiUserReport.InvoiceDaraee_stiUserReportForm(reportKey))
+                myF.ShowDialog();
             // Reloads the list after the layout manager closes so that added or removed layouts
             // appear. It also re-applies this computer's stored choice.
             RefreshlookUpEdit_ActiveReport();
