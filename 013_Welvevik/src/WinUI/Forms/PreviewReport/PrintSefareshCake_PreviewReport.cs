@@ -386,8 +386,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            SefareshCakeFishPrint_stiUserReportForm theForm = new SefareshCakeFishPrint_stiUserReportForm(reportKey);
-            theForm.ShowDialog();
+            using (SefareshCakeFishPrint_stiUserReportForm theForm = new SefareshCakeFishPrint_stiUserReportForm(reportKey))
+                theForm.ShowDialog();
             // The layout designer may add, rename or delete layouts, so the list is rebuilt after
             // it closes.
             RefreshlookUpEdit_ActiveReport();
