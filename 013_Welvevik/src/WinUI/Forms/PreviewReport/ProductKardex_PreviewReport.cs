@@ -1135,14 +1135,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
 
-                    Forms.StiUserReport.KardexTedadi_stiUserReportForm frmKardexTedadi = new Forms.StiUserReport.KardexTedadi_stiUserReportForm("KardexTedadi");
-                    frmKardexTedadi.ShowDialog();
+                    using (Forms.StiUserReport.KardexTedadi_stiUserReportForm frmKardexTedadi = new Forms.StiUserReport.KardexTedadi_stiUserReportForm("KardexTedadi"))
+                        frmKardexTedadi.ShowDialog();
                     break;
 
                 case 1:
 
-                    Forms.StiUserReport.KardexRiali_stiUserReportForm frmKardexRiali = new Forms.StiUserReport.KardexRiali_stiUserReportForm("KardexRiali");
-                    frmKardexRiali.ShowDialog();
+                    using (Forms.StiUserReport.KardexRiali_stiUserReportForm frmKardexRiali = new Forms.StiUserReport.KardexRiali_stiUserReportForm("KardexRiali"))
+                        frmKardexRiali.ShowDialog();
                     break;
             }
         }
