@@ -201,6 +201,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     simpleButton_Taeed.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport _customStiReport = new StiReport();
                 _customStiReport.Load(_stiUserReportData.StiReportFileStream);
                 _customStiReport.ReportName = Text;
@@ -264,6 +266,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 this.simpleButton_Taeed.Enabled = true;
                 this.simpleButton_Taeed.Update();
 
+                }
+                catch (Exception ex1)
+                {
+                    XtraMessageBox.Show(ex1.Message);
+                    this.Close();
+                }
             }
             else
             {
