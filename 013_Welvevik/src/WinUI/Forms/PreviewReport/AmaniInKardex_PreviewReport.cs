@@ -222,6 +222,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport = new StiReport();
                 stiReport.Load(StiUserReportDATA.StiReportFileStream);
                 stiReport.ReportName = this.Text;
@@ -245,6 +247,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
