@@ -200,6 +200,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport sti = new StiReport();
                 sti.ReportName = this.Text;
+                try
+                {
                 sti.Load(StiUserReport_DATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -222,6 +224,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     sti.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
