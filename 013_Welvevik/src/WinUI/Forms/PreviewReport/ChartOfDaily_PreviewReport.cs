@@ -144,8 +144,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 myStiReport = new StiReport();
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
+                }
+                catch (Exception x)
+                {
+                    XtraMessageBox.Show(x.Message);
+                    Enabled = true;
+                    return;
+                }
             }
             try
             {
