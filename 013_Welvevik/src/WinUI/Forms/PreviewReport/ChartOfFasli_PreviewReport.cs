@@ -283,6 +283,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // A loaded custom design takes the form's title as its report name, the same as
                 // the built-in report.
                 myStiReport.ReportName = Text;
+                try
+                {
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true) { myStiReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue); }
                 // The report is compiled before the variables and data are set, so that the values
@@ -307,6 +309,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 { myStiReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue)); }
                 else
                 { myStiReport.Show(); }
+                }
+                catch (Exception x)
+                {
+                    XtraMessageBox.Show(x.Message);
+                    Close();
+                }
             }
             else
             {
