@@ -1032,6 +1032,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport newReport = new Stimulsoft.Report.StiReport();
                 newReport.Load(reprtDataRecord.StiReportFileStream);
                 newReport.ReportName = Text;
@@ -1048,6 +1050,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     newReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     newReport.Show();
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {
