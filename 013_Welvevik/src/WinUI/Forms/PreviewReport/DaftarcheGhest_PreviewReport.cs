@@ -122,6 +122,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport sti_Report = new Stimulsoft.Report.StiReport();
                 sti_Report.ReportName = this.Text;
+                try
+                {
                 sti_Report.Load(stiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -156,6 +158,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     sti_Report.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
