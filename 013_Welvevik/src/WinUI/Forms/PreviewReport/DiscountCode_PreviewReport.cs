@@ -176,6 +176,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 var m_StiReport = new StiReport();
                 m_StiReport.ReportName = Text;
                 //-
+                try
+                {
                 m_StiReport.Load(stiDTO.StiReportFileStream);
                
                 if (checkEdit_DirectPrint.Checked)
@@ -201,6 +203,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
+                }
+                catch (Exception ex)
+                {
+
+                    XtraMessageBox.Show(ex.Message);
+                    Close();
+                }
             }
             else
             {
