@@ -181,6 +181,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 StiReport stiReport_User = new StiReport();
                 stiReport_User.Load(_StiUserReportDATA.StiReportFileStream);
 
@@ -208,6 +210,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport_User.Show();
+                }
+                }
+                catch (Exception myEx)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(myEx.Message);
+                    this.Close();
                 }
             }
             //در غیر اینصورت از طرح پیش فرض برنامه استفاده می کنیم
