@@ -138,6 +138,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         Stimulsoft.Report.StiReport rep = new Stimulsoft.Report.StiReport();
         rep.ReportName = this.Text;
+        try
+        {
         rep.Load(myUserReportStream.StiReportFileStream);
         if (checkEdit_DirectPrint.Checked == true)
           rep.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
@@ -155,6 +157,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           rep.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
         else
           rep.Show();
+        }
+        catch (Exception Ex)
+        {
+          XtraMessageBox.Show(Ex.Message);
+          this.Close();
+        }
       }
       else
       {
