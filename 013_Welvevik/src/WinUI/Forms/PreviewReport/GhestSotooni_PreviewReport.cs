@@ -608,6 +608,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 StiReport _stiReport = new StiReport();
                 _stiReport.ReportName = Text;
                
+                try
+                {
                 _stiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -630,6 +632,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     _stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    Close();
                 }
             }
             else
