@@ -558,6 +558,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport rep = new Stimulsoft.Report.StiReport();
                 rep.ReportName = Text;
+                try
+                {
                 rep.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -579,6 +581,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     rep.Show();
+                }
+                }
+                catch (Exception Ess)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(Ess.Message);
+                    Close();
                 }
             }
             else
