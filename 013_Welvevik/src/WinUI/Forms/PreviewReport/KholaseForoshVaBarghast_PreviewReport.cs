@@ -427,6 +427,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport stiReport1 = new StiReport();
                 stiReport1.ReportName = this.Text;
+                try
+                {
                 stiReport1.Load(userReport.StiReportFileStream);
                 // The printer name is set only in direct-print mode; a preview lets the user
                 // choose a printer.
@@ -452,6 +454,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport1.Show();
+                }
+                }
+                catch (Exception exc)
+                {
+                    XtraMessageBox.Show(exc.Message);
+                    this.Close();
                 }
             }
             else
@@ -579,6 +587,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport stiReport1 = new StiReport();
                 stiReport1.ReportName = this.Text;
+                try
+                {
                 stiReport1.Load(userReport.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -597,6 +607,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport1.Show();
+                }
+                }
+                catch (Exception exc)
+                {
+                    XtraMessageBox.Show(exc.Message);
+                    this.Close();
                 }
             }
             else
