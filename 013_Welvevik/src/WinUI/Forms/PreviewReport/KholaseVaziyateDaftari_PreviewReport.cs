@@ -391,6 +391,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myReport.ReportName = Text;
@@ -409,6 +411,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -458,6 +466,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myReport.ReportName = Text;
@@ -476,6 +486,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -526,6 +542,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.ReportName = Text;
+                try
+                {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -542,6 +560,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
