@@ -581,6 +581,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 Stimulsoft.Report.StiReport myReport = new StiReport();
                 myReport.ReportName = this.Text;
+                try
+                {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -604,6 +606,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
