@@ -564,6 +564,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport stiReport = new StiReport();
                 stiReport.ReportName = this.Text;
+                try
+                {
                 stiReport.Load(stiReportGetOne.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -581,6 +583,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
