@@ -151,6 +151,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     Stimulsoft.Report.StiReport stiReport_Sanad_LaserTypeink1 = new Stimulsoft.Report.StiReport();
                     stiReport_Sanad_LaserTypeink1.Load(stiUserReportDATA1.StiReportFileStream);
                     stiReport_Sanad_LaserTypeink1.ReportName = this.Text;
@@ -171,6 +173,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         stiReport_Sanad_LaserTypeink1.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                     else
                         stiReport_Sanad_LaserTypeink1.Show();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                        this.Close();
+                    }
                 }
             }
             else
