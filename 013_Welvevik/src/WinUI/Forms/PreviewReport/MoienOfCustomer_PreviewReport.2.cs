@@ -80,6 +80,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(userReport.StiReportFileStream);
                 stiReport1.ReportName = this.Text;
@@ -111,6 +113,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         stiReport1.Show(ActiveForm);
                     else
                         stiReport1.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else {
@@ -298,6 +306,8 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(userReport.StiReportFileStream);
                 stiReport1.ReportName = this.Text;
@@ -326,6 +336,12 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         stiReport1.Show();
                 }
 
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {
@@ -422,6 +438,8 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 StiReport stiReport1 = new StiReport();
                 // ReportName is set before Load here, while the other variants set it after.
                 stiReport1.ReportName = this.Text;
+                try
+                {
                 stiReport1.Load(userReport.StiReportFileStream);
                 if (this.checkEdit_DirectPrint.Checked)
                     stiReport1.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
@@ -448,6 +466,12 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         stiReport1.Show();
                 }
 
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {
