@@ -482,6 +482,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             if (myDs.Tables["BedehkaranDT"].Rows.Count == 0)
@@ -519,6 +520,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 
