@@ -20,19 +20,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
 			ProductGroupKardexMain_DataSet table_DataSet = new ProductGroupKardexMain_DataSet();
 
-			int noeKardexSelectedIndex = this.comboBoxEdit_NoeKardex.SelectedIndex;
-			int productGroupSelectedIndex = this.radioGroup_ProductGroup.SelectedIndex;
+			int noeKardexSelectedIndex = 0, productGroupSelectedIndex = 0, noeReportSelectedIndex = 0, ravesheMohasebehSelectedIndex = 0;
+			string fromText = "", toText = "";
+			bool filterByDate = false, withNoGardesh = false;
 			int productGroupId = selectedId;
+			// Control values are read on the UI thread.
+			this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+			{
+				noeKardexSelectedIndex = this.comboBoxEdit_NoeKardex.SelectedIndex;
+				productGroupSelectedIndex = this.radioGroup_ProductGroup.SelectedIndex;
+				fromText = dateEdit_FromDate.Text;
+				toText = dateEdit_ToDate.Text;
+				noeReportSelectedIndex = this.comboBoxEdit_NoeReport.SelectedIndex;
+				// Index 0 of the date radio group means filtering by date. This flag also selects
+				// which opening-balance query is used below.
+				filterByDate = this.radioGroup_Date.SelectedIndex == 0;
+				ravesheMohasebehSelectedIndex = this.comboBoxEdit_RavesheMohasebeh.SelectedIndex;
+				withNoGardesh = this.checkEdit_WithNoGardesh.Checked;
+			}));
 			// The date editors hold Shamsi dates as text. They are converted to Gregorian before
 			// being passed to the data layer.
-			DateTime fromDateMiladi = this.m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-			DateTime toDateMiladi = this.m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-			int noeReportSelectedIndex = this.comboBoxEdit_NoeReport.SelectedIndex;
-			// Index 0 of the date radio group means filtering by date. This flag also selects
-			// which opening-balance query is used below.
-			bool filterByDate = this.radioGroup_Date.SelectedIndex == 0;
-			int ravesheMohasebehSelectedIndex = this.comboBoxEdit_RavesheMohasebeh.SelectedIndex;
-			bool withNoGardesh = this.checkEdit_WithNoGardesh.Checked;
+			DateTime fromDateMiladi = this.m_CommonDA.ShamsiToMiladi(fromText);
+			DateTime toDateMiladi = this.m_CommonDA.ShamsiToMiladi(toText);
 
 			ProductGroupKardexTedadi_DataSet tedadiDataSet = this.m_Product_AnbarDA.GetProductGroupKardexTedadiDataSet(noeReportSelectedIndex, filterByDate, fromDateMiladi, toDateMiladi, productGroupSelectedIndex, productGroupId);
 			int tedadiTableCount = tedadiDataSet.Tables["اطلاعات فاکتور"].Rows.Count;
@@ -194,15 +203,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 		{
 			ProductGroupKardexMain_DataSet table_DataSet = new ProductGroupKardexMain_DataSet();
 
-			int noeKardexSelectedIndex = this.comboBoxEdit_NoeKardex.SelectedIndex;
-			int productGroupSelectedIndex = this.radioGroup_ProductGroup.SelectedIndex;
+			int noeKardexSelectedIndex = 0, productGroupSelectedIndex = 0, noeReportSelectedIndex = 0, ravesheMohasebehSelectedIndex = 0;
+			string fromText = "", toText = "";
+			bool filterByDate = false, withNoGardesh = false;
 			int productGroupId = selectedId;
-			DateTime fromDateMiladi = this.m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-			DateTime toDateMiladi = this.m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-			int noeReportSelectedIndex = this.comboBoxEdit_NoeReport.SelectedIndex;
-			bool filterByDate = this.radioGroup_Date.SelectedIndex == 0;
-			int ravesheMohasebehSelectedIndex = this.comboBoxEdit_RavesheMohasebeh.SelectedIndex;
-			bool withNoGardesh = this.checkEdit_WithNoGardesh.Checked;
+			// Control values are read on the UI thread.
+			this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+			{
+				noeKardexSelectedIndex = this.comboBoxEdit_NoeKardex.SelectedIndex;
+				productGroupSelectedIndex = this.radioGroup_ProductGroup.SelectedIndex;
+				fromText = dateEdit_FromDate.Text;
+				toText = dateEdit_ToDate.Text;
+				noeReportSelectedIndex = this.comboBoxEdit_NoeReport.SelectedIndex;
+				filterByDate = this.radioGroup_Date.SelectedIndex == 0;
+				ravesheMohasebehSelectedIndex = this.comboBoxEdit_RavesheMohasebeh.SelectedIndex;
+				withNoGardesh = this.checkEdit_WithNoGardesh.Checked;
+			}));
+			DateTime fromDateMiladi = this.m_CommonDA.ShamsiToMiladi(fromText);
+			DateTime toDateMiladi = this.m_CommonDA.ShamsiToMiladi(toText);
 
 			ProductGroupKardexTedadi_DataSet tedadiDataSet = this.m_Product_AnbarDA.GetProductGroupKardexTedadiDataSet(noeReportSelectedIndex, filterByDate, fromDateMiladi, toDateMiladi, productGroupSelectedIndex, productGroupId);
 			int tedadiTableCount = tedadiDataSet.Tables["اطلاعات فاکتور"].Rows.Count;
