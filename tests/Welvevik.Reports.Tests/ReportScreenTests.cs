@@ -432,5 +432,32 @@ namespace Welvevik.Reports.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Namespace == "Stimulsoft.Report");
             form.Close();
         }
+
+        /// <summary> the product kardex opened on a product (as the invoices' and the product card's doors open it) keeps its direct print under its own key: the kardex opened from the menu shows it ticked </summary>
+        [Fact]
+        public void ProductKardexOpenedOnAProductKeepsItsDirectPrint()
+        {
+            Func<string, int> id = sql =>
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+            };
+            int uom = id("insert into UOM (UOMName) values (N'بسته')");
+            int anbar = id("insert into Anbar (AnbarName) values (N'انبار کاردکس')");
+            int sub = id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'چای', " + id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'نوشیدنی گرم', '97')") + ")");
+            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId, IsActive) values (N'چای سبز', 'KDX-1', " + uom + ", " + anbar + ", 1000, " + sub + ", 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 0)");
+            try
+            {
+                var onProduct = new ProductKardex_PreviewReport(new Product_AnbarDA().GetByAnbarIdProductIdByDapper(anbar, product), false);
+                onProduct.Show();
+                Get<CheckEdit>(onProduct, "checkEdit_DirectPrint").Checked = true;
+                onProduct.Close();
+                var fromMenu = new ProductKardex_PreviewReport();
+                Assert.True(Get<CheckEdit>(fromMenu, "checkEdit_DirectPrint").Checked, string.Join("\n", db.Messages));
+                fromMenu.Dispose();
+            }
+            finally { db.Sql("delete from MyPcDefault where Name in (N'ProductKardexDirectPrint', N'')"); }
+        }
     }
 }
