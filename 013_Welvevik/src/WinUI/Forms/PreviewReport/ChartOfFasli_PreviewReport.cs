@@ -363,14 +363,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string myFirstDate = "";
             string mySecondDate = "";
             DateTime myFirstMDate, mySecondMDate;
-            int myShamsiYear = Convert.ToInt32(spinEdit_Year.Value);
+            int myShamsiYear = 0;
             int userId = 0;
-            // A userId of 0 means all users. It is used when the user checkbox is off or when no
-            // user is selected.
-            if (checkEdit_User.Checked == true && lookUpEdit_User.EditValue != null) { userId = Convert.ToInt32(lookUpEdit_User.EditValue); }
+            int invoiceType = 0;
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
+                myShamsiYear = Convert.ToInt32(spinEdit_Year.Value);
+                // A userId of 0 means all users. It is used when the user checkbox is off or when no
+                // user is selected.
+                if (checkEdit_User.Checked == true && lookUpEdit_User.EditValue != null) { userId = Convert.ToInt32(lookUpEdit_User.EditValue); }
+                invoiceType = radioGroup_InvoiceType.SelectedIndex;
+            }));
 
 
-            switch (radioGroup_InvoiceType.SelectedIndex)
+            switch (invoiceType)
             {
                 case 0:
                     {
