@@ -189,8 +189,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             // Data is loaded on a worker thread so the wait form can keep painting;
-            // GetAmaniInKardexDtos reads the editor values from that thread, so the customer and
-            // filter must not be changed while it runs.
+            // GetAmaniInKardexDtos reads the editor values on the UI thread.
             AmaniInKardex_DataSet stiInvoiceDataSet = await Task.Run(() => GetAmaniInKardexDtos());
             SplashScreenManager.CloseForm(false);
             AmaniInKardex_DataSet ds = stiInvoiceDataSet;
@@ -290,7 +289,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private AmaniInKardex_DataSet GetAmaniInKardexDtos()
         {
-            return m_InvoiceDA.FindAmaniInKardex(Convert.ToInt32(lookUpEdit_Customer.EditValue), checkEdit_ShowTasviyehNashodeh.Checked); 
+            int customerId = 0;
+            bool showTasviyehNashodeh = false;
+            // Control values are read on the UI thread.
+            this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+            {
+                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                showTasviyehNashodeh = checkEdit_ShowTasviyehNashodeh.Checked;
+            }));
+            return m_InvoiceDA.FindAmaniInKardex(customerId, showTasviyehNashodeh);
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
