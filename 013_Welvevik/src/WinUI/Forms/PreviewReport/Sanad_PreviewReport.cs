@@ -255,36 +255,43 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport sanadMamooli_Report = new StiReport();
-                sanadMamooli_Report.Load(dat.StiReportFileStream);
-                sanadMamooli_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadMamooli_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport sanadMamooli_Report = new StiReport();
+                    sanadMamooli_Report.Load(dat.StiReportFileStream);
+                    sanadMamooli_Report.ReportName = Text;
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadMamooli_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    // Compile runs before the ShowZamimeh variable is set and the data is registered,
+                    // so both apply to the compiled instance that renders.
+                    sanadMamooli_Report.Compile();
+                    sanadMamooli_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
+
+                    // The registered name must match the data source name the template was designed
+                    // with. The designer file uses the same Persian names.
+                    sanadMamooli_Report.RegData("جدول اسناد بصورت معمولی", ds);
+                    sanadMamooli_Report.Render();
+                    // Synchronize runs after Render. It only refreshes the dictionary for later
+                    // designer use and does not change the pages already rendered.
+                    sanadMamooli_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        // Passing false prints without a dialog to the printer set above. The copy
+                        // count comes from the spin editor as a short.
+                        sanadMamooli_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadMamooli_Report.Show();
+                    }
                 }
-
-                // Compile runs before the ShowZamimeh variable is set and the data is registered,
-                // so both apply to the compiled instance that renders.
-                sanadMamooli_Report.Compile();
-                sanadMamooli_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
-
-                // The registered name must match the data source name the template was designed
-                // with. The designer file uses the same Persian names.
-                sanadMamooli_Report.RegData("جدول اسناد بصورت معمولی", ds);
-                sanadMamooli_Report.Render();
-                // Synchronize runs after Render. It only refreshes the dictionary for later
-                // designer use and does not change the pages already rendered.
-                sanadMamooli_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    // Passing false prints without a dialog to the printer set above. The copy
-                    // count comes from the spin editor as a short.
-                    sanadMamooli_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    sanadMamooli_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -603,29 +610,36 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // The saved template is loaded from its stored stream and given the form title as
                 // its report name.
-                StiReport sanadByHesabJoz_Report = new StiReport();
-                sanadByHesabJoz_Report.Load(dat.StiReportFileStream);
-
-                sanadByHesabJoz_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport sanadByHesabJoz_Report = new StiReport();
+                    sanadByHesabJoz_Report.Load(dat.StiReportFileStream);
+
+                    sanadByHesabJoz_Report.ReportName = Text;
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+
+                    sanadByHesabJoz_Report.Compile();
+
+                    sanadByHesabJoz_Report.RegData("جدول اسناد ادغام شده بصورت حسابهای جزء", ds);
+                    sanadByHesabJoz_Report.Render();
+                    sanadByHesabJoz_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadByHesabJoz_Report.Show();
+                    }
                 }
-
-
-                sanadByHesabJoz_Report.Compile();
-
-                sanadByHesabJoz_Report.RegData("جدول اسناد ادغام شده بصورت حسابهای جزء", ds);
-                sanadByHesabJoz_Report.Render();
-                sanadByHesabJoz_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    sanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    sanadByHesabJoz_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -896,31 +910,38 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport stiReport_SanadA4Paper_Report = new StiReport();
-                stiReport_SanadA4Paper_Report.Load(dat.StiReportFileStream);
-                stiReport_SanadA4Paper_Report.ReportName = Text;
-
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    stiReport_SanadA4Paper_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport stiReport_SanadA4Paper_Report = new StiReport();
+                    stiReport_SanadA4Paper_Report.Load(dat.StiReportFileStream);
+                    stiReport_SanadA4Paper_Report.ReportName = Text;
+
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_SanadA4Paper_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    stiReport_SanadA4Paper_Report.Compile();
+                    // This is set after Compile so that the compiled A4 report receives the attachment
+                    // switch.
+                    stiReport_SanadA4Paper_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
+
+                    stiReport_SanadA4Paper_Report.RegData("جدول اسناد بصورت کاغذ A4", ds);
+                    stiReport_SanadA4Paper_Report.Render();
+                    stiReport_SanadA4Paper_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_SanadA4Paper_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        stiReport_SanadA4Paper_Report.Show();
+                    }
                 }
-
-                stiReport_SanadA4Paper_Report.Compile();
-                // This is set after Compile so that the compiled A4 report receives the attachment
-                // switch.
-                stiReport_SanadA4Paper_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
-
-                stiReport_SanadA4Paper_Report.RegData("جدول اسناد بصورت کاغذ A4", ds);
-                stiReport_SanadA4Paper_Report.Render();
-                stiReport_SanadA4Paper_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    stiReport_SanadA4Paper_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    stiReport_SanadA4Paper_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -1092,28 +1113,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport stiReport_RepSanadByHesabJoz_Report = new StiReport();
-                stiReport_RepSanadByHesabJoz_Report.Load(dat.StiReportFileStream);
-                stiReport_RepSanadByHesabJoz_Report.ReportName = Text;
-
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    stiReport_RepSanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport stiReport_RepSanadByHesabJoz_Report = new StiReport();
+                    stiReport_RepSanadByHesabJoz_Report.Load(dat.StiReportFileStream);
+                    stiReport_RepSanadByHesabJoz_Report.ReportName = Text;
+
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    stiReport_RepSanadByHesabJoz_Report.Compile();
+
+                    stiReport_RepSanadByHesabJoz_Report.RegData("جدول اسناد بصورت حسابهای جزء", ds);
+                    stiReport_RepSanadByHesabJoz_Report.Render();
+                    stiReport_RepSanadByHesabJoz_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.Show();
+                    }
                 }
-
-                stiReport_RepSanadByHesabJoz_Report.Compile();
-
-                stiReport_RepSanadByHesabJoz_Report.RegData("جدول اسناد بصورت حسابهای جزء", ds);
-                stiReport_RepSanadByHesabJoz_Report.Render();
-                stiReport_RepSanadByHesabJoz_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    stiReport_RepSanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    stiReport_RepSanadByHesabJoz_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
