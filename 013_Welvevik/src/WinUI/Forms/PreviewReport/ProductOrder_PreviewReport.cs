@@ -173,6 +173,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, Brushes.Black, e.ClientRectangle, format);
 
             f.Dispose();
+            format.Dispose();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
