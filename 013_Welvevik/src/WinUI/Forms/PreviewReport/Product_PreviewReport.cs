@@ -1153,9 +1153,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
 
             e.Graphics.DrawString(" نرم افزار ستاره ", font, Brushes.Black, e.ClientRectangle, stringFormat);
-            // The scaled font is created per page paint and disposed here. The StringFormat is not
-            // disposed.
+            // The scaled font and the StringFormat are created per page paint and disposed here.
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
