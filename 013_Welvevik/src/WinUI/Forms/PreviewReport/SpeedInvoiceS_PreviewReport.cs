@@ -119,6 +119,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار ستاره ", fx, Brushes.Black, e.ClientRectangle, myfx);
             fx.Dispose();
+            myfx.Dispose();
         }
 
         #region PrintMyInvoiceS
