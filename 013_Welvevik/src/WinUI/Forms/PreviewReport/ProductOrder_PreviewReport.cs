@@ -68,8 +68,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // and writes across this form must use the same form of the name.
             checkEdit_DirectPrint.Checked =
                 m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // The printer panel is shown only when direct printing is on at the time the form
-            // opens.
+            // The printer panel is shown only when direct printing is on.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked == true)
             {
@@ -415,9 +414,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // Toggling direct print is saved at once, but the button caption and the printer panel
-            // are set only when the form opens.
+            // Toggling direct print is saved at once, and the button caption and the printer panel
+            // follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
