@@ -327,6 +327,8 @@ public class ProductWithConditions_PreviewReport : MyBase_PreviewReport
 		// Settings are keyed by the host name, trimmed and lower-cased, so each computer keeps its
 		// own choice. This key form must match the one used when reading in the constructor.
 		m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, ((BaseCheckEdit)checkEdit_DirectPrint).Checked);
+		((Control)panelControl_SelectPrinter).Visible = ((BaseCheckEdit)checkEdit_DirectPrint).Checked;
+		((Control)simpleButton_Taeed).Text = ((BaseCheckEdit)checkEdit_DirectPrint).Checked ? "چاپ  F3" : "پیش نمایش  F3";
 	}
 
 	private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
