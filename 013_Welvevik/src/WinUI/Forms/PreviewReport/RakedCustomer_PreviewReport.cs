@@ -38,8 +38,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // setting belongs to this computer.
             myDirectPrintKey = "RakedCustomerDirectPrint";
             this.checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // The printer panel and the button caption follow the loaded flag only here. Later
-            // toggles save the flag but do not update either of them.
+            // The printer panel and the button caption follow the loaded flag here and on every
+            // later toggle.
             this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
             if (this.checkEdit_DirectPrint.Checked)
                 this.simpleButton_Taeed.Text = "چاپ  F3";
@@ -147,6 +147,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, this.checkEdit_DirectPrint.Checked);
+            this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
+            this.simpleButton_Taeed.Text = this.checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
