@@ -1715,10 +1715,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // This saves the direct-print choice for this computer. The toggle does not change the
-            // button caption or the printer panel's visibility while the form is open; only the
-            // constructor sets them.
+            // This saves the direct-print choice for this computer and updates the button caption
+            // and the printer panel's visibility to match.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
