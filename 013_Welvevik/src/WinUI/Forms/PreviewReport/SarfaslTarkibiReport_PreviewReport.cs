@@ -94,8 +94,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Setting Checked here fires the CheckedChanged handler wired in InitializeComponent,
             // which writes the same value straight back.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // The panel and button caption are set only here. The CheckedChanged handler saves the
-            // choice but does not update them.
+            // The panel and button caption are set here and again by the CheckedChanged handler,
+            // which also saves the choice.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -399,6 +399,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
 
         }
         #endregion printer control area 
