@@ -508,6 +508,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The direct-print choice is saved per machine each time it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "InvoiceSDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
