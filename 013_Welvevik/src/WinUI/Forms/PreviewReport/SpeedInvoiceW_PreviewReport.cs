@@ -497,6 +497,7 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
             // The setting is saved immediately on every toggle, including the assignment made in
             // the constructor, which writes back the value that was just loaded.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), MyPcDefaultEn.InvoiceWDirectPrint.ToString(), checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
