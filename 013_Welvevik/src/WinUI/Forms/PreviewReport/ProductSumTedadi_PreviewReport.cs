@@ -513,7 +513,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         // Dates are converted from Shamsi to Gregorian and written as a quoted
                         // yyyy/MM/dd string.
-                        myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd") + "') ";
+                        myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     }
                 }
             }
@@ -852,7 +852,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " " + myParamName + ") ";
-                        myParameters.Add(new System.Data.SqlClient.SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd")));
+                        myParameters.Add(new System.Data.SqlClient.SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     }
                 }
             }
