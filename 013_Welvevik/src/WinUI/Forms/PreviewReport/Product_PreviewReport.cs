@@ -1083,7 +1083,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             strWhere = strWhere + " AND (" + Convert.ToString(_Sharti) + " " + Convert.ToString(_NoeShart) + " '"
-                                             + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                             + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else
