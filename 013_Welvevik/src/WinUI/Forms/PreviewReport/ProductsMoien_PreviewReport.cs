@@ -372,7 +372,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // The Shamsi text from the date editors is converted to Gregorian and written
                     // as yyyy/MM/dd literals; the <= bound compares against midnight of the end
                     // date.
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     myCaption = myCaption + " از تاریخ : " + dateEdit_Mabayn1.Text + " تا تاریخ : " + dateEdit_Mabayn2.Text + " ";
                     break;
             }
@@ -846,58 +846,58 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // Months 1..6 end on day 31 and months 7..11 on day 30, following
                                 // the Shamsi calendar month lengths; each range is converted to a
                                 // Gregorian date before it goes into the SQL text.
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 2:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 3:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 4:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 5:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 6:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 7:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 8:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 9:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 10:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 11:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 12:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 // Month 12 ends on day 30 only in years where ShamsiDateIsTrue
                                 // accepts the thirtieth; otherwise it ends on day 29, so the last
                                 // bound is always a real date.
                                 if (!m_CommonDA.ShamsiDateIsTrue(myYear + "/12/30"))
-                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd") + "')";
+                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 else
-                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd") + "')";
+                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                         }
                         // myWhereStr opens with " Where(1 = 1) ", so every month's block carries
@@ -1103,12 +1103,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_NamayeshType.SelectedIndex)
             {
                 case 0:
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     var __frm0 = new Forms.PreviewReportResult.ProductsMoienWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
                     __frm0.ShowDialog();
                     break;
                 case 1:
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     var __frm1 = new Forms.PreviewReportResult.ProductsMoienKolli_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
                     __frm1.ShowDialog();
                     break;
