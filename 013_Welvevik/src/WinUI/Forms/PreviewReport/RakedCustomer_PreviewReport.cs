@@ -112,19 +112,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 0:
                     // Dates are formatted as yyyy/MM/dd, for example 2024/03/05. If InvoiceDate
                     // holds a time part, "=" matches only rows at exactly midnight.
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(this.dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(this.dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 1:
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(this.dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(this.dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 2:
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(this.dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(this.dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 3:
                     // Both bounds are inclusive. If the first date is after the second, the clause
                     // matches nothing and no error is raised.
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(this.dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd") + "')  AND " +
-                                  " ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(this.dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(this.dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
+                                  " ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(this.dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 default:
                     break;
