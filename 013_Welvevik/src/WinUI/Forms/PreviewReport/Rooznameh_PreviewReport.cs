@@ -618,13 +618,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     switch (radioGroup_ReportType.SelectedIndex)
                     {
                         case 1:
-                            // The "/" in the format string is replaced by the current culture's
-                            // date separator. The literal sent to SQL therefore depends on that
-                            // culture.
-                            tmpRestriction += " AND bt.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                            // The date is written with the invariant culture, so the literal
+                            // sent to SQL keeps its "/" and Gregorian year on any machine.
+                            tmpRestriction += " AND bt.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
                             break;
                         case 2:
-                            tmpRestriction += " AND bt.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND bt.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                            tmpRestriction += " AND bt.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "' AND bt.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
                             break;
                         case 3:
                             // The voucher numbers are sent as quoted literals, so SQL Server
@@ -672,13 +671,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         // The voucher-number case uses only the lower bound. Vouchers below the
@@ -701,10 +700,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_ReportType.SelectedIndex)
             {
                 case 1:
-                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 2:
-                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 3:
                     tmpRestriction += " AND (dbo.sanad.SanadNumber1>='" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "') AND (dbo.sanad.SanadNumber1<='" + ToSanadNumber(textEdit_SanadNumber2.EditValue) + "')";
@@ -783,13 +782,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case 1:
                         // These sums repeat StatusId = 1 in the restriction passed to the
                         // account-level helper, so that filter must stay in the fragment.
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadNumber1 < '" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "')");
@@ -809,10 +808,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_ReportType.SelectedIndex)
             {
                 case 1:
-                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 2:
-                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 3:
                     tmpRestriction += " AND (dbo.sanad.SanadNumber1>='" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "') AND (dbo.sanad.SanadNumber1<='" + ToSanadNumber(textEdit_SanadNumber2.EditValue) + "')";
@@ -880,13 +879,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadNumber1 < '" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "')");
@@ -920,13 +919,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 ";
                     break;
                 case 1:
-                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') ";
+                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                     // The fragment is built first and then prefixed, because WHERE is followed
                     // directly by tmpRestriction with no leading AND.
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 AND " + tmpRestriction;
                     break;
                 case 2:
-                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 AND " + tmpRestriction;
                     break;
                 case 3:
