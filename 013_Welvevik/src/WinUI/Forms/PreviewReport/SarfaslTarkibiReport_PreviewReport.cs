@@ -325,12 +325,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             stiWhere = stiWhere + "";
                             break;
                         case 1: //در تاریخ
-                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             break;
                         case 2: //مابین دو تاریخ
                             // Dates are converted from the Shamsi editor text to yyyy/MM/dd. Both
                             // ends of the range are inclusive.
-                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             break;
                         case 3: //مابین دو شماره سند
                             // Compares SanadNumber1 only, inclusive at both ends, so every
@@ -443,10 +443,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     stiWhere = stiWhere + "";
                     break;
                 case 1: // در تاریخ
-                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     break;
                 case 2: // مابین دو تاریخ
-                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     break;
                 case 3: // مابین دو شماره سند
                     // Here the voucher numbers are inlined with invariant culture, not passed as
