@@ -662,7 +662,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Loads the data off the UI thread behind a wait form, then renders either the saved user
+        /// Loads the data behind a wait form, then renders either the saved user
         /// template or the built-in report, and prints or previews it depending on the direct-print
         /// setting.
         /// </summary>
@@ -670,10 +670,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             Enabled = false;
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
-            Welvevik.WinUI.Forms.stiDataSet.ProductSumTedadi_DataSet ds = await Task.Run(() =>
-            {
-                return GetGridDtos();
-            });
+            Welvevik.WinUI.Forms.stiDataSet.ProductSumTedadi_DataSet ds = GetGridDtos();
             SplashScreenManager.CloseForm(false);
             if (ds == null)
             {
@@ -858,8 +855,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
 
 
-            // The query runs on a worker thread through Task.Run, so it opens its own connection
-            // instead of sharing one with the form.
+            // The query opens its own connection instead of sharing one with the form.
             using (System.Data.SqlClient.SqlConnection myConn = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
             {
                 using (System.Data.SqlClient.SqlCommand myComm = new System.Data.SqlClient.SqlCommand())
