@@ -327,7 +327,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DoWork();
         }
         /// <summary>
-        /// Builds the query off the UI thread, then compiles, fills and renders the chosen report
+        /// Builds the query, then compiles, fills and renders the chosen report
         /// design and either prints it or opens the preview.
         /// </summary>
         async void DoWork()
@@ -337,12 +337,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Enabled = false;
             try
             {
-            // GetData reads grid cells and runs the query on a pool thread; the controls are only
+            // GetData reads grid cells and runs the query on the UI thread; the controls are only
             // read there, never changed.
-            var dataSet = await Task.Run(() =>
-            {
-                return GetData();
-            });
+            var dataSet = GetData();
 
             // The saved design name is read again here rather than taken from the lookup, so the
             // last value stored for this computer decides which design is used.
@@ -429,7 +426,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Runs on a worker thread from DoWork; both clauses are built from the current grid
+        /// Runs from DoWork; both clauses are built from the current grid
         /// contents and passed to the data layer as text.
         /// </summary>
         private stiDataSet.SanadListi_DataSet GetData()
