@@ -418,18 +418,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Loads the detailed data off the UI thread, then shows or prints it with either the
+        /// Loads the detailed data, then shows or prints it with either the
         /// user's saved layout for this PC or the built-in one.
         /// </summary>
         private async void DoWorkIndex0()
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienWithDetailDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienWithDetailDtos();
 
             SplashScreenManager.CloseForm(false);
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
@@ -583,11 +579,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienKolliDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienKolliDtos();
 
             SplashScreenManager.CloseForm(false);
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
@@ -718,11 +710,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienMonthlyDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienMonthlyDtos();
 
             SplashScreenManager.CloseForm(false);
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
@@ -810,8 +798,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     cmd.Connection = Acn;
                     cmd.CommandType = CommandType.Text;
-                    // Reads the year from the spin editor on the worker thread that Task.Run uses
-                    // in DoWorkIndex2, not on the UI thread.
+                    // Reads the year from the spin editor, on the UI thread like the rest of
+                    // DoWorkIndex2.
                     Int32 myYear = Convert.ToInt32(spinEdit_Year.Value);
                     string myDate1 = "";
                     string myDate2 = "";
