@@ -232,10 +232,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex0()
         {
-            // Task.Run performs the queries off the UI thread, and the await resumes on the form's
-            // context before the report is built. Unlike the other layouts, this one does not
-            // disable the form.
-            stiDataSet.SanadMamooli_DataSet ds = await Task.Run(() => { return (GetSanadMamooliGridDtos()); });
+            // The queries run on the UI thread before the report is built. Unlike the other
+            // layouts, this one does not disable the form.
+            stiDataSet.SanadMamooli_DataSet ds = GetSanadMamooliGridDtos();
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadMamooli_RepDefaultName");
             // This static flag affects every Stimulsoft designer in the process, not only this
@@ -330,7 +329,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex1()
         {
-            stiDataSet.SanadByHesabCol_DataSet ds = await Task.Run(() => { return (GetSanadByHesabColGridDtos()); });
+            stiDataSet.SanadByHesabCol_DataSet ds = GetSanadByHesabColGridDtos();
             // The form is disabled only after the data is loaded, and enabled again at the end or
             // when the template is missing.
             Enabled = false;
@@ -591,9 +590,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex2_WithEdgham()
         {
-            // This merged layout loads its data off the UI thread, then disables the form until
-            // the report is shown or printed.
-            stiDataSet.sanadByHesabJozWithEdgham_DataSet ds = await Task.Run(() => { return (GetSanadByHesabJozWithEdghamGridDtos()); });
+            // This merged layout loads its data, then disables the form until the report is
+            // shown or printed.
+            stiDataSet.sanadByHesabJozWithEdgham_DataSet ds = GetSanadByHesabJozWithEdghamGridDtos();
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJozWithEdgham_RepDefaultName");
@@ -893,9 +892,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex3()
         {
-            // This loads the A4 data off the UI thread, then disables the form until output
-            // finishes.
-            stiDataSet.SanadA4Paper_DataSet ds = await Task.Run(() => { return (GetSanadA4PaperGridDtos()); });
+            // This loads the A4 data, then disables the form until output finishes.
+            stiDataSet.SanadA4Paper_DataSet ds = GetSanadA4PaperGridDtos();
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadA4Paper_RepDefaultName");
@@ -1097,9 +1095,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex2()
         {
-            // This loads the detail-account data off the UI thread. Unlike the other detail
+            // This loads the detail-account data. Unlike the other detail
             // layouts, this method never disables the form; it only enables it.
-            stiDataSet.SanadByHesabJoz_DataSet ds = await Task.Run(() => { return (GetSanadByHesabJozGridDtos()); });
+            stiDataSet.SanadByHesabJoz_DataSet ds = GetSanadByHesabJozGridDtos();
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJoz_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
