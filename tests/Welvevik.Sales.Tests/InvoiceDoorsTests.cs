@@ -515,5 +515,30 @@ namespace Welvevik.Sales.Tests
             db.Answer = DialogResult.OK;
             Assert.True(unpaired.Count == 0, string.Join(", ", unpaired));
         }
+
+        /// <summary> issue 73: a restaurant quick sale's print, with the play-centre kit, shows a line's work time: 10:00 to 11:30 at one is 90 minutes </summary>
+        [Fact]
+        public void QuickSalePrintShowsALinesWorkTime()
+        {
+            Clean();
+            int id = Quick('D', "DR-1");
+            db.Sql("update SpeedInvoiceItem set FirstTime = '10:00', EndTime = '11:30' where SpeedInvoiceId = " + id);
+            SplashForm._Kit = " ShahreBazi";
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var form = new SpeedInvoiceD_PreviewReport(new SpeedInvoiceDA().GetById(id));
+            try
+            {
+                form.Show();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                Form preview = null;
+                for (var until = DateTime.Now.AddSeconds(20); preview == null && DateTime.Now < until; Application.DoEvents())
+                    preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.GetType().Namespace == "Stimulsoft.Report");
+                Assert.True(preview != null, string.Join("\n", db.Messages));
+                var items = preview.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => (System.Data.DataTable)p.Controls.OfType<DataGridView>().Single().DataSource).Single(t => t.Columns.Contains("TimeWork"));
+                preview.Close();
+                Assert.Equal("90", Convert.ToString(items.Rows[0]["TimeWork"]));
+            }
+            finally { SplashForm._Kit = ""; form.Close(); Clean(); }
+        }
     }
 }
