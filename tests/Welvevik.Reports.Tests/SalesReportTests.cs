@@ -164,5 +164,27 @@ namespace Welvevik.Reports.Tests
             finally { db.Answer = DialogResult.OK; }
             form.Close();
         }
+
+        /// <summary> issue 73: the monthly mode lists a year's months from the last down: a sale in Dey (10) before one in Azar (9) </summary>
+        [Fact]
+        public void ProductLedgerMonthlyModeListsTheMonthsFromTheLast()
+        {
+            Sales();
+            int product = db.Number("select ProductId from Product where ProductCode = 'PST'");
+            int uom = db.Number("select UOMId from Product where ProductId = " + product);
+            string columns = db.Number("select AnbarId from Product where ProductId = " + product) + ", " + product + ", " + uom + ", " + uom;
+            foreach (var (number, date) in new[] { (83, "1380/09/15"), (84, "1380/10/15") })
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, UOMId, BaseUOMId, ProductCode, Few, FewInUOM, Price, SubTotalPrice, TotalPrice) values (" +
+                    Id("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, CustomerId, UserId, StatusId, TimeUser) values ('F', " + number + ", '" + new CommonDA().ShamsiToMiladi(date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) +
+                    "', " + db.Number("select CustomerId from Customer where CustomerCode = 'SR-1'") + ", 1, 1, '10:00:00')") + ", " + columns + ", 'PST', 1, 1, 1000, 1000, 1000)");
+            var form = new ProductsMoien_PreviewReport();
+            form.Show();
+            Get<RadioGroup>(form, "radioGroup_NamayeshType").SelectedIndex = 2;
+            Get<SpinEdit>(form, "spinEdit_Year").Value = 1380;
+            string[] monthly = ReportScreenTests.Shown(form, "simpleButton_Taeed");
+            form.Close();
+            Assert.True(monthly.Count(r => r.Contains("پسته اکبری")) == 2, string.Join("\n", monthly.Concat(db.Messages)));
+            Assert.Equal(new[] { "دی", "آذر" }, monthly.Where(r => r.Contains("پسته اکبری")).Select(r => r.Split(',').First(x => x == "دی" || x == "آذر")));
+        }
     }
 }
