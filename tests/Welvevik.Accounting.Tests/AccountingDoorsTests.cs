@@ -372,5 +372,23 @@ namespace Welvevik.Accounting.Tests
             }
             finally { service.Kill(); }
         }
+
+        /// <summary> issue 73: the voucher print's detail-account layout, «merged» ticked after it was chosen, offers the merged layout's saved designs </summary>
+        [Fact]
+        public void VoucherPrintOffersTheMergedDesignsOnceMergedIsTicked()
+        {
+            db.Sql("insert into StiUserReport (ID, ReportKey, ReportName, UserId, CreateDate, CreateTime, Description) values (newid(), N'SanadByHesabJozWithEdgham', N'طرح ادغام', 1, getdate(), N'10:00', N'')");
+            SplashForm._Kit = " merge";
+            var form = new Sanad_PreviewReport(new List<int>());
+            try
+            {
+                form.Show();
+                Get<ComboBoxEdit>(form, "comboBoxEdit_NoeSanad").SelectedIndex = 2;
+                Get<CheckEdit>(form, "checkEdit_Edgham").Checked = true;
+                var offered = ((System.Data.DataTable)Get<LookUpEdit>(form, "lookUpEdit_ActiveReport").Properties.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["ReportName"]));
+                Assert.Contains("طرح ادغام", offered);
+            }
+            finally { SplashForm._Kit = ""; form.Close(); db.Sql("delete from StiUserReport where ReportKey = N'SanadByHesabJozWithEdgham'"); }
+        }
     }
 }
