@@ -52,7 +52,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The date of voucher 1 is used as the start of the year. In "up to date" mode it
             // decides which vouchers count as opening and which count as period.
-            DateTime startYear = m_SanadDA.GetSanadDateBySanadId(1);
+            string startYear = m_SanadDA.GetSanadDateBySanadId(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             string strCriteria = " WHERE (1=1) ";
             string strCriteriaFirstA = "";
             string strCriteriaFirstB = "";
