@@ -169,6 +169,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 1:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi4_DataSet dt4DataSet = GetTarazAzmayeshi4GridDtos();
+            if (dt4DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi4_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -235,6 +240,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 2:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi6_DataSet dt6DataSet = GetTarazAzmayeshi6GridDtos();
+            if (dt6DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi6_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -301,6 +311,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 3:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi8_DataSet dt8DataSet = GetTarazAzmayeshi8GridDtos();
+            if (dt8DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi8_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
