@@ -301,9 +301,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failure is shown to the user instead of being thrown. The method still
-                        // runs the loop and returns the result with whatever rows were filled.
+                        // A failure is shown to the user instead of being thrown, and no data set
+                        // is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
