@@ -682,9 +682,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             sda.Fill(ds.Tables["جدول دارایی ها"]);
                         }
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                 }
             }
@@ -713,9 +713,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             sda.Fill(ds.Tables["جدول بدهی ها"]);
                         }
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                 }
             }
