@@ -564,6 +564,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Saves the flag each time it changes, including the change the constructor makes
             // while loading the stored value.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "TolidFormula" + myInvoiceType.ToString() + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void spinEdit_FewPrint_EditValueChanged(object sender, EventArgs e)
         {
