@@ -151,6 +151,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(),
                 "VasetehSatriFishDirectPrint",
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
