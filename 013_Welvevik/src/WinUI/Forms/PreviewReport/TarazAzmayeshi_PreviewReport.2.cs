@@ -119,17 +119,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // The Shamsi date text is converted to a Gregorian date, and the
                             // yyyy/MM/dd string is placed in the SQL literal. "Up to" includes the
                             // chosen day.
-                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                             break;
 
                         case 1:
 
-                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                             break;
 
 
@@ -364,13 +364,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // With a date range, the opening part is everything before the start
                             // date. The period part is from the start date to the end date, both
                             // days included.
-                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
+                            _WhereQueryInSanad1 = _WhereQueryInSanad1 + "AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad2 = _WhereQueryInSanad2 + "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad3 = _WhereQueryInSanad3 + "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
-                            _WhereQueryInSanad4 = _WhereQueryInSanad4 + "AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad5 = _WhereQueryInSanad5 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                            _WhereQueryInSanad6 = _WhereQueryInSanad6 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd")+"')";
+                            _WhereQueryInSanad4 = _WhereQueryInSanad4 + "AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad5 = _WhereQueryInSanad5 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                            _WhereQueryInSanad6 = _WhereQueryInSanad6 + "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture)+"')";
                             break;
 
                     }
