@@ -102,15 +102,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // The Shamsi date text is converted to a Gregorian date and written as
                     // yyyy/MM/dd for comparison with SanadDate. "Up to" includes the end date
                     // itself.
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 1:
                     // A range includes both the start date and the end date.
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
             }
 
@@ -336,18 +336,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     CommandWhere1 += @"AND (dbo.Sanad.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     CommandWhere2 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     CommandWhere3 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
-                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
-                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
-                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     break;
                 case 1:
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere4 += @"AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere5 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere6 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere4 += @"AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere5 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere6 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     break;
             }
