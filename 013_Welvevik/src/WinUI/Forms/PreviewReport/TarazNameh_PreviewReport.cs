@@ -284,7 +284,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
                                 // The Shamsi date typed in the editor is converted to a Gregorian
                                 // yyyy/MM/dd string for comparison with InvoiceDate.
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 // Ordering by date and then TimeUser makes the running balance
                                 // follow the real sequence of movements within a day.
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
@@ -392,7 +392,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mycom.CommandText += " FROM         dbo.ProductKardexAllArea ";
                                 }
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser ";
                                 mycom.Parameters.Clear();
                                 try
@@ -490,7 +490,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mycom.CommandText += " FROM         dbo.ProductKardexAllArea ";
                                 }
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].AnbarId}) AND ( ProductId={ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].AnbarId}) AND ( ProductId={ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                                 mycom.Parameters.Clear();
                                 try
@@ -542,7 +542,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
 
                         System.Decimal K = Mandeh;
-                        string condition = $" AND( dbo.Invoice.InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                        string condition = $" AND( dbo.Invoice.InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                         List<Welvevik.MODEL.DTO.LastInvoiceKProductIdDTO> LastInvoiceK = m_Product_AnbarDA.GetLastInvoiceKProductId(ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId, condition);
                         // With no purchase lines up to the date, the whole closing quantity is
                         // valued at the first purchase price. The rest of the FIFO walk is
@@ -609,9 +609,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             System.Decimal BarGashtKol;
             System.Decimal TahfifKol;
 
-            KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            BarGashtKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            TahfifKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            BarGashtKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            TahfifKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // Net sales are gross sales minus sales returns and sales discounts, with each sum
             // taken on its normal side.
@@ -624,16 +624,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             System.Decimal BarGashtKharidKol;
             System.Decimal TahfifKharidKol;
 
-            KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            BarGashtKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            TahfifKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            BarGashtKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            TahfifKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // Net purchases are gross purchases minus purchase returns and purchase discounts.
             KoleKharid = KoleKharid - BarGashtKharidKol - TahfifKharidKol;
 
             #endregion
-            Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            Hazineh= m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            Hazineh= m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // When the setting names an intermediate expense account, its balance, taken as an
             // absolute value, is removed from total expenses. A setting of zero or below leaves
@@ -642,7 +642,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (SarfaslVasetehId > 0)
             {
                 Welvevik.MODEL.DATA.SarfaslDATA s_mSarfasl = m_SarfaslDA.GetByIdByDapper(SarfaslVasetehId);
-                System.Decimal s_SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + s_mSarfasl.Col_Code + "') AND (dbo.SanadDetail.Moien_Code = '" + s_mSarfasl.Moien_Code + "') AND (dbo.SanadDetail.Tafzili_Code = '" + s_mSarfasl.Tafzili_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+                System.Decimal s_SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + s_mSarfasl.Col_Code + "') AND (dbo.SanadDetail.Moien_Code = '" + s_mSarfasl.Moien_Code + "') AND (dbo.SanadDetail.Tafzili_Code = '" + s_mSarfasl.Tafzili_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                 Hazineh = Hazineh - System.Math.Abs(s_SarfaslMandeh);
             }
 
@@ -740,7 +740,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // Assets use debit-minus-credit here; liabilities below use
                         // credit-minus-debit. This keeps both sides positive in their normal
                         // direction.
-                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                         ds.Tables["جدول دارایی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                     }
                 }
@@ -751,7 +751,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     string _Tafzili_Code = "";
                     m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(System.Convert.ToString(ds.Tables["جدول بدهی ها"].Rows[i]["SarfaslCode"]), out _Col_Code, out _Moien_Code, out _Tafzili_Code);
 
-                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
 
                     ds.Tables["جدول بدهی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                 }
@@ -763,7 +763,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Only accounts 103 and 401 are read here. TypeColumn 1 carries the 103 balance and
             // TypeColumn 2 the 401 balance. The 401 balance is stored as an absolute value so it
             // shows as positive on the liability side.
-            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')";
+            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
             List<Welvevik.MODEL.DapperDTO.TaraznamehHelperDTO> tTaraznamehHelper = m_SarfaslDA.FindTaraznamehHelper(Condition1);
             System.Decimal Mandeh1 = 0, Mandeh2 = 0;
             for (int i = 0; i < tTaraznamehHelper.Count; i++)
@@ -1060,7 +1060,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             System.Decimal LastPurchasePrice = 0;
             InvoiceDA m_InvoiceDA = new InvoiceDA();
-            System.Collections.Generic.IList<Welvevik.MODEL.DTO.LastProductPriceDTO> LastPrice = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+            System.Collections.Generic.IList<Welvevik.MODEL.DTO.LastProductPriceDTO> LastPrice = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (LastPrice.Count > 0)
             {
                 LastPurchasePrice = LastPrice[0].Price;
