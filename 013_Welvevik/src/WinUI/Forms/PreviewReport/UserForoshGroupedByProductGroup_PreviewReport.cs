@@ -279,7 +279,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // Both bounds are inclusive. The Shamsi text of the editors is converted to a
                 // Gregorian date and formatted yyyy/MM/dd for the comparison.
-                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             }
             // A checked user filter with no selected user adds no condition, so all users are
             // included.
@@ -318,7 +318,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // Same filter construction as the list button. The two must stay in step, or
                 // preview and printout will differ from the listed results.
-                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             }
             if (checkEdit_User.Checked)
                 if (lookUpEdit_User.EditValue != null) myWhereStr += " AND (dbo.Invoice.UserId =" + Convert.ToInt32(lookUpEdit_User.EditValue) + ") ";
