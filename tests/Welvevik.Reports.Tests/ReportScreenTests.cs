@@ -459,5 +459,27 @@ namespace Welvevik.Reports.Tests
             }
             finally { db.Sql("delete from MyPcDefault where Name in (N'ProductKardexDirectPrint', N'')"); }
         }
+
+        /// <summary> issue 73: the six- and eight-column trial balances up to today, on a machine whose dates are day-first (en-GB), show the voucher </summary>
+        [Fact]
+        public void SixAndEightColumnTrialBalancesShowTheVoucherUnderADayFirstCulture()
+        {
+            Voucher();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                foreach (int columns in new[] { 2, 3 })
+                {
+                    var form = new TarazAzmayeshi_PreviewReport();
+                    form.Show();
+                    Get<RadioGroup>(form, "radioGroup_TarazType").SelectedIndex = columns;
+                    string[] rows = Shown(form, "simpleButton_Taeed");
+                    Assert.True(rows.Any(r => r.Contains(",101,") && r.Contains("700")), columns + ":\n" + string.Join("\n", rows.Concat(db.Messages)));
+                    form.Close();
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
