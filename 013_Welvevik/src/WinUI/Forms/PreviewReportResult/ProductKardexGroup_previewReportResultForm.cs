@@ -615,8 +615,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                         myCommandOne.CommandText = " SELECT " +
                                         "    CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                                         " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                                             " FROM         dbo.KardexOnlyAmani ";
                                         myCommandOne.CommandText += " Where ( ExpenseCenterId = 0 ) AND "+
                                             " (AnbarId=" + s2 + ") AND (ProductId=" + p2 + ") ";
@@ -829,8 +829,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                         myCommandOne.CommandText = " SELECT " +
                         "    CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                         " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                             " FROM         dbo.KardexOnlyAmani";
                         myCommandOne.CommandText += " Where ( ExpenseCenterId = 0 ) AND " +
                             " (AnbarId=" + s2 + ") AND (ProductId=" + p2 + ") ";
@@ -1427,7 +1427,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     int p4 = Convert.ToInt32(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["ProductId"]);
                     decimal exist = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(s4, p4,_DateFrom,_NoeReport);
                     dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["AvvaleDoreh"] = exist;
-                    dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["TayeDoreh"] = Convert.ToDecimal(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["VaredehKol"]) - exist;
+                    dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["TayeDoreh"] = Convert.ToDecimal(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["VaredehKol"]) - Math.Max(exist, 0);
                 }
             }
             return dsTemp;
@@ -1495,8 +1495,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId, _DateFrom, _NoeReport);
                 }
                 // This assumes the inflow total includes the opening balance. For example, an
-                // opening of 10 and total inflow of 25 give 15 received during the period.
-                tayeDoreh = varedehKol - avvaleDoreh;
+                // opening of 10 and total inflow of 25 give 15 received during the period. A
+                // dated report shows a negative opening as an outflow, so it is not subtracted.
+                tayeDoreh = varedehKol - (_ReportAll ? avvaleDoreh : Math.Max(avvaleDoreh, 0));
 
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
@@ -1652,8 +1653,9 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId,_DateFrom,_NoeReport);
                 }
                 // Here too, the inflow total is taken to include the opening balance. For example,
-                // an opening of 4 and total inflow of 9 give 5 received within the period.
-                tayeDoreh = varedehKol - avvaleDoreh;
+                // an opening of 4 and total inflow of 9 give 5 received within the period. A
+                // negative opening of a dated report is an outflow and is not subtracted.
+                tayeDoreh = varedehKol - (_ReportAll ? avvaleDoreh : Math.Max(avvaleDoreh, 0));
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
                 dr["ProductId"] = productId;
