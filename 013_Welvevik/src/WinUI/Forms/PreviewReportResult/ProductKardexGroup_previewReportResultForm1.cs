@@ -2701,7 +2701,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     {
                         info.Column.GetCaption();
                     }
-                    popupMenu1.ShowPopup(new Point(mouseArgs.X, mouseArgs.Y + 50)); 
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(new Point(mouseArgs.X, mouseArgs.Y + 50))); 
                 }
             }
         }
@@ -2717,7 +2717,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 if (view != null)
                 {
                     view.FocusedRowHandle = e.HitInfo.RowHandle;
-                    popupMenu1.ShowPopup(e.Point);
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(e.Point));
                 }
             }
         }
