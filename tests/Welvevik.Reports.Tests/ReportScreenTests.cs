@@ -481,5 +481,44 @@ namespace Welvevik.Reports.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        /// <summary> a product, its warehouse and groups of its own; returns (anbar, product) </summary>
+        (int, int) Product(string code, decimal exist)
+        {
+            int uom = db.Number("insert into UOM (UOMName) values (N'عدد') select scope_identity()");
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار " + code + "') select scope_identity()");
+            int main = db.Number("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'گروه " + code + "', '" + code + "') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه " + code + "', " + main + ") select scope_identity()");
+            int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId, Model) values (N'کالای " + code + "', '" + code + "', " + uom + ", " + anbar + ", 1000, " + sub + ", '') select scope_identity()");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, FirstExist, Exist) values (" + anbar + ", " + product + ", 0, " + exist + ")");
+            return (anbar, product);
+        }
+
+        static DataTable Loaded(Form form)
+        {
+            var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            var until = DateTime.Now.AddSeconds(20);
+            while (grid.DataSource == null && DateTime.Now < until) Application.DoEvents();
+            return (DataTable)grid.DataSource;
+        }
+
+        [Fact]
+        public void GroupKardexOfADayDoesNotCountANegativeOpeningAsItsInflow()
+        {
+            // 5 out yesterday from no stock, 10 in today: today's report opens at -5 (an outflow row) and takes in 10
+            var (anbar, product) = Product("GK73", 5);
+            foreach (var (type, date, few) in new[] { ("H", DateTime.Today.AddDays(-1), 5), ("G", DateTime.Today, 10) })
+            {
+                int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('" + type + "', 97301, '" + date.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", " + few + ", 1, 0, 0, 0)");
+            }
+            var form = new ProductKardexGroup_previewReportResultForm(0, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(-5m, Convert.ToDecimal(row["AvvaleDoreh"]));
+            Assert.Equal(10m, Convert.ToDecimal(row["TayeDoreh"]));
+            form.Close();
+        }
     }
 }
