@@ -520,5 +520,21 @@ namespace Welvevik.Reports.Tests
             Assert.Equal(10m, Convert.ToDecimal(row["TayeDoreh"]));
             form.Close();
         }
+
+        [Fact]
+        public void ProductListKeepsTheFractionOfTheStockLeftInTheMainUnit()
+        {
+            // 25.5 units at 12 a box: 2 boxes and 1.5 units
+            var (anbar, product) = Product("PU73", 25.5m);
+            int box = db.Number("insert into UOM (UOMName) values (N'جعبه') select scope_identity()");
+            db.Sql("insert into Pro_UOM (ProductId, ProductCode, ConvertionFactor, UOMId) values (" + product + ", 'PU73B', 12, " + box + ")");
+            var form = new Product_previewReportResultForm(" WHERE (dbo.Product.ProductId = " + product + ") ", "", false, false, false, true);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(2m, Convert.ToDecimal(row["ExistInOtherUOM"]));
+            Assert.Equal(1.5m, Convert.ToDecimal(row["Exist"]));
+            form.Close();
+        }
     }
 }
