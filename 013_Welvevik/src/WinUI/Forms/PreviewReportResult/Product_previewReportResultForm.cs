@@ -198,6 +198,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 verticalFormat.Alignment = StringAlignment.Far;
                 verticalFormat.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, verticalFormat);
+                verticalFormat.Dispose();
                 e.Handled = true;
             }
         }
