@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", drawFont, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             drawFont.Dispose();
+            format.Dispose();
         }
         private void barButtonItem_PrintStimulSelectedRows_ItemClick(object sender, ItemClickEventArgs e)
         {
