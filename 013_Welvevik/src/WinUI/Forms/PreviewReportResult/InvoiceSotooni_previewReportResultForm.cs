@@ -291,6 +291,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 _format);
 
             _font.Dispose();
+            _format.Dispose();
         }
 
         private void barButtonItem_PrintStimulSelectedRows_ItemClick(object sender, ItemClickEventArgs e)
