@@ -443,7 +443,7 @@ namespace Welvevik.WinUI.Forms
                         try
                         {
                             pictureEdit1.Image.Save(stream, pictureEdit1.Image.RawFormat);
-                            ProductAnbar_Data.TheProduct.Picture = stream.GetBuffer();
+                            ProductAnbar_Data.TheProduct.Picture = stream.ToArray();
                             stream.Close();
                         }
                         catch (Exception ex)
