@@ -491,9 +491,20 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private async void RefreshGridOtherPrice()
         {
-            System.Collections.Generic.IList<Pro_SellTypeDTO> list = await Task.Run(() => GetOtherPrice());
-
-            gridView_OtherPrice.HideLoadingPanel();
+            System.Collections.Generic.IList<Pro_SellTypeDTO> list;
+            try
+            {
+                list = await Task.Run(() => GetOtherPrice());
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
+            finally
+            {
+                gridView_OtherPrice.HideLoadingPanel();
+            }
             gridControl_OtherPrice.DataSource = list.ToArray();
             gridControl_OtherPrice.ForceInitialize();
 
