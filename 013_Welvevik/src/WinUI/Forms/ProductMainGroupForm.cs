@@ -214,8 +214,20 @@ namespace Welvevik.WinUI.Forms
 
         private async void RefreshGrid()
         {
-            var ProMainGroupList = await System.Threading.Tasks.Task.Run(() => GetProductMainGroup()).ConfigureAwait(true);
-            Welvevik.WinUI.List.ProductMainGroupList.DvDataGridView.HideLoadingPanel();
+            List<Welvevik.MODEL.DapperDTO.ProductMainGroupDTO> ProMainGroupList;
+            try
+            {
+                ProMainGroupList = await System.Threading.Tasks.Task.Run(() => GetProductMainGroup()).ConfigureAwait(true);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
+            finally
+            {
+                Welvevik.WinUI.List.ProductMainGroupList.DvDataGridView.HideLoadingPanel();
+            }
             Welvevik.WinUI.List.ProductMainGroupList.DvGridControl.DataSource = ProMainGroupList;
             Welvevik.WinUI.List.ProductMainGroupList.DvGridControl.ForceInitialize();
         }
