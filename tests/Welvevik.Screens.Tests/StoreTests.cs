@@ -171,5 +171,44 @@ namespace Welvevik.Screens.Tests
             list.Close();
             Assert.Equal(2, db.Number("select count(*) from Product where ProductName like N'new-%' and Model = N'#*Not_Article*#' and SalePrice = 150000 and KitchenId > 0"));
         }
+
+        /// <summary> a service's picture, saved by the new service form's OK and again by OK from the list's Edit, is kept as the image: its PNG ends at its end chunk </summary>
+        [Fact]
+        public void ServicePictureIsSavedAsItsImage()
+        {
+            db.Sql("insert into ProductMainGroup (ProductMainGroupName) values (N'pic-خدمات')\n" +
+                   "insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'pic-نصب', ProductMainGroupId from ProductMainGroup where ProductMainGroupName = N'pic-خدمات'\n" +
+                   "insert into UOM (UOMName) values (N'pic-ساعت')");
+            var png = new System.IO.MemoryStream();
+            using (var bmp = new System.Drawing.Bitmap(3, 2)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            Press<ProductKhadamatForm>(list, "barSubItem_New2", form =>
+            {
+                Get<TextEdit>(form, "textEdit_ProductName").EditValue = "pic-نصب کولر";
+                Get<TextEdit>(form, "textEdit_SalePrice").EditValue = 1000;
+                Get<PictureEdit>(form, "pictureEdit1").Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(png.ToArray()));
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            var saved = Picture("pic-نصب کولر");
+            Focus(list, "ProductName", "pic-نصب کولر");
+            Press<ProductKhadamatForm>(list, "barButtonItem_Edit", form => { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); form.Close(); });
+            var edited = Picture("pic-نصب کولر");
+            list.Close();
+            var end = new byte[] { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 };
+            Assert.Equal(end, saved.Skip(saved.Length - 8));
+            Assert.Equal(end, edited.Skip(edited.Length - 8));
+        }
+
+        byte[] Picture(string name)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select Picture from Product where ProductName = @name", con))
+            {
+                cmd.Parameters.AddWithValue("@name", name);
+                con.Open();
+                return (byte[])cmd.ExecuteScalar();
+            }
+        }
     }
 }
