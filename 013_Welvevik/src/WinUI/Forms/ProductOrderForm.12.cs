@@ -33,10 +33,11 @@ namespace Welvevik.WinUI.Forms
                     decimal MyValue;
                     MyValue = f.myValue;
                     gridView1.GridControl.Focus();
-                    // Column filters are cleared so that DataRowCount and the handles
+                    // Column filters and the find text are cleared so that DataRowCount and the handles
                     // 0..DataRowCount-1 cover every line. With a filter left on, only the visible
                     // lines would be changed.
                     gridView1.ClearColumnsFilter();
+                    gridView1.ApplyFindFilter(string.Empty);
                     for (int i = 0; i < gridView1.DataRowCount; i++)
                     {
                         // The cell is written first, and then the change handler is given the row
@@ -67,6 +68,7 @@ namespace Welvevik.WinUI.Forms
                     // Clears filters for the same reason as the price change, so every line gets
                     // the new discount percent.
                     gridView1.ClearColumnsFilter();
+                    gridView1.ApplyFindFilter(string.Empty);
                     for (int i = 0; i < gridView1.DataRowCount; i++)
                     {
                         gridView1.SetRowCellValue(i, "DiscountPercent", MyValue);
@@ -93,6 +95,7 @@ namespace Welvevik.WinUI.Forms
                     // Clears filters for the same reason as the price change, so every line gets
                     // the new discount value.
                     gridView1.ClearColumnsFilter();
+                    gridView1.ApplyFindFilter(string.Empty);
                     for (int i = 0; i < gridView1.DataRowCount; i++)
                     {
                         gridView1.SetRowCellValue(i, "DiscountValue", MyValue);
@@ -117,6 +120,7 @@ namespace Welvevik.WinUI.Forms
                     MyValue = f.myValue;
                     gridView1.GridControl.Focus();
                     gridView1.ClearColumnsFilter();
+                    gridView1.ApplyFindFilter(string.Empty);
                     for (int i = 0; i < gridView1.DataRowCount; i++)
                     {
                         // Each row is focused in turn because the ProductId and Few reads below go
