@@ -85,7 +85,7 @@ namespace Welvevik.WinUI.Forms
                     // or the last purchase price or sale price per the customer flag. Other tiers
                     // look up a per-product tier price, and a missing or zero tier price is saved
                     // as 0 after a warning.
-                    if (m.SellTypeId != 1)
+                    if (m != null && m.SellTypeId != 1)
                     {
                         Pro_SellTypeDATA c0 = m_Pro_SellTypeDA.GetByProductId_SellTypeId(item.ProductId, m.SellTypeId);
                         if (c0 != null)
@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms
                         else
                         {
 
-                            if (m.PriceByLastKharid == true)
+                            if (m != null && m.PriceByLastKharid == true)
                             {
                                 MyPrice = item.TheProduct.PurchasePrice;
                             }
@@ -185,7 +185,7 @@ namespace Welvevik.WinUI.Forms
                         // A customer on a non-default tier keeps the scaled tier price. A tier-1
                         // customer gets the unit row's own SalePrice, which is used as it is and
                         // not multiplied by the factor.
-                        if (m.SellTypeId != 1)
+                        if (m != null && m.SellTypeId != 1)
                         {                            
                             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "Price", MyPrice);
                             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "DiscountPercent", pUOM.PercentDiscount);
