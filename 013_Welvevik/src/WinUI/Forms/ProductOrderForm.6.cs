@@ -581,7 +581,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     return;
                 }
-                ChangeRowFewInvoiceForm changeRowFewInvoiceForm = new ChangeRowFewInvoiceForm();
+                using (ChangeRowFewInvoiceForm changeRowFewInvoiceForm = new ChangeRowFewInvoiceForm())
                 if (changeRowFewInvoiceForm.ShowDialog() == DialogResult.OK)
                 {
                     // After the new quantity is applied, focus returns to the new item row
@@ -599,13 +599,12 @@ namespace Welvevik.WinUI.Forms
             object focusedRowCellValue = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.gridView1).GetFocusedRowCellValue("ProductId");
             if (focusedRowCellValue != null && Convert.ToString(focusedRowCellValue) != "")
             {
-                // The question repeats until the user answers Yes. Focus then moves to the new
-                // item row, so a code typed on a filled row never overwrites its product.
-                do
-                {
-                }
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                ((DevExpress.XtraGrid.Views.Base.ColumnView)this.gridView1).FocusedRowHandle = -2147483647;
+                // Yes moves focus to the new item row; No keeps the row and drops the key. Either
+                // way a code typed on a filled row never overwrites its product.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    ((DevExpress.XtraGrid.Views.Base.ColumnView)this.gridView1).FocusedRowHandle = -2147483647;
+                else
+                    e.Handled = true;
             }
         }
 
