@@ -314,7 +314,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -594,7 +594,7 @@ namespace Welvevik.WinUI.Forms
                                                                 {
                                                                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                     {
-                                                                        ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -670,7 +670,7 @@ namespace Welvevik.WinUI.Forms
                                                             {
                                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                 {
-                                                                    ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                     {
                                                                         if (pqd.Product_AnbarId > 0)
@@ -746,7 +746,7 @@ namespace Welvevik.WinUI.Forms
                                                         {
                                                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                             {
-                                                                ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                 if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                 {
                                                                     if (pqd.Product_AnbarId > 0)
@@ -821,7 +821,7 @@ namespace Welvevik.WinUI.Forms
                                                     {
                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                         {
-                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                             {
                                                                 if (pqd.Product_AnbarId > 0)
@@ -902,7 +902,7 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                 {
-                                                    ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                     {
                                                         if (pqd.Product_AnbarId > 0)
