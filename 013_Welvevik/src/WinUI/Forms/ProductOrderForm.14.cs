@@ -644,8 +644,9 @@ namespace Welvevik.WinUI.Forms
             byte[] MyFileContainterBytes = null;
 
 
-            // A handler is added to a static event on every call. Each call to this method adds
-            // one more subscription.
+            // The handler is taken off the static event before it is added, so repeated calls
+            // keep one subscription; Dispose takes it off.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             ProductOrder_DataSet ProductOrderDs = GetGridDtos(myProductOrderPrint);
