@@ -368,5 +368,35 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.True(3000m == Convert.ToDecimal(Scalar("select g.TotalPrice from Ghabz g join GhabzItem i on i.GhabzId = g.GhabzId where ProductId = " + product)), string.Join("\n", db.Messages));
             list.Close();
         }
+
+        /// <summary> issue 73: a product order's code typed twice, summed into one row, keeps the row without a discount when its
+        /// product's per-unit discount (500) has no discount percent, as the row had it at its first code (the rows' total saved whole) </summary>
+        [Fact]
+        public void ProductOrderCodeTypedTwiceTakesNoPerUnitDiscountWithoutAPercent()
+        {
+            int product = Product("PO-2", "کالای تخفیف مبلغی");
+            db.Sql("update Product set ForceDiscountByValue = 1, DiscountValue = 500, PercentDiscount = 0 where ProductId = " + product);
+            int customer = db.Customer("C-PO2");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1 where CustomerId = " + customer);
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'SumTekrariInOwnRow', 1)");
+            try
+            {
+                var list = Open(new ProductOrderList('F', "", 0));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+                {
+                    TypeCode(form, "PO-2");
+                    TypeCode(form, "PO-2");
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Dialog<ProductOrderResultForm>(() => Taeed(form), result => result.Close());
+                }));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow'"); }
+            Assert.True(0m == Convert.ToDecimal(Scalar("select DiscountValue from ProductOrderItem where ProductId = " + product)), string.Join("\n", db.Messages));
+            Assert.Equal(Convert.ToDecimal(Scalar("select Few * 1000 from ProductOrderItem where ProductId = " + product)), Convert.ToDecimal(Scalar("select TotalPrice from ProductOrderItem where ProductId = " + product)));
+        }
     }
 }
