@@ -398,5 +398,37 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.True(0m == Convert.ToDecimal(Scalar("select DiscountValue from ProductOrderItem where ProductId = " + product)), string.Join("\n", db.Messages));
             Assert.Equal(Convert.ToDecimal(Scalar("select Few * 1000 from ProductOrderItem where ProductId = " + product)), Convert.ToDecimal(Scalar("select TotalPrice from ProductOrderItem where ProductId = " + product)));
         }
+
+        /// <summary> issue 73: a new purchase order's SMS whose text begins with the party's balance tag queues the balance (صفر) in its place </summary>
+        [Fact]
+        public void ProductOrderSmsBeginningWithTheBalanceQueuesTheBalance()
+        {
+            Product("PO-3", "کالای پیامک");
+            int customer = db.Customer("C-PO3");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1, OfficeMobile = '09120000073' where CustomerId = " + customer + "\nupdate Setup1 set BooleanValue = 1 where Name = 'SendSMS'\nupdate Setup1 set StringValue = '3000' where Name = 'ShomarehFerestandeh'\n" +
+                "insert into SMSPooya (SMSPooyaKey, SMSPooyaName, IsActive, SMSBody) values ('NewProductOrderK', N'سفارش خرید', 1, N'[CustomerMandeh] مانده حساب شما')");
+            try
+            {
+                var list = Open(new ProductOrderList('K', "", 0));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+                {
+                    TypeCode(form, "PO-3");
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                    Get<CheckEdit>(form, "checkEdit_SendSMSFileLink").Checked = true;
+                    Dialog<ProductOrderResultForm>(() => Dialog<SmsPooyaBodyConfirmationForm>(() => Taeed(form), sms =>
+                    {
+                        Get<SimpleButton>(sms, "simpleButton_Taeed").PerformClick();
+                        if (sms.Visible) sms.DialogResult = DialogResult.OK;
+                    }), result => result.Close());
+                }));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("update Setup1 set BooleanValue = 0 where Name = 'SendSMS'\ndelete from SMSPooya where SMSPooyaKey = 'NewProductOrderK'"); }
+            Assert.Equal("صفر مانده حساب شما", Convert.ToString(Scalar("select Message from SMSCenter where Number = '09120000073'")));
+        }
     }
 }
