@@ -430,5 +430,43 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             finally { db.Sql("update Setup1 set BooleanValue = 0 where Name = 'SendSMS'\ndelete from SMSPooya where SMSPooyaKey = 'NewProductOrderK'"); }
             Assert.Equal("صفر مانده حساب شما", Convert.ToString(Scalar("select Message from SMSCenter where Number = '09120000073'")));
         }
+
+        /// <summary> issue 73: a product order opened for Edit and changed meanwhile by another user is refused at OK with its
+        /// message, the form kept open (not closed as if saved), the other user's count kept </summary>
+        [Fact]
+        public void ProductOrderChangedMeanwhileIsRefusedAndItsFormKeptOpen()
+        {
+            int product = Product("PO-4", "کالای ویرایش همزمان");
+            int customer = db.Customer("C-PO4");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1 where CustomerId = " + customer);
+            var list = Open(new ProductOrderList('F', "", 0));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+            {
+                TypeCode(form, "PO-4");
+                TypeFew(form, 2);
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Dialog<ProductOrderResultForm>(() => Taeed(form), result => result.Close());
+            }));
+            Check();
+            Focus(list, "OrderNumber", Convert.ToString(Scalar("select OrderNumber from ProductOrder o join ProductOrderItem i on i.ProductOrderId = o.ProductOrderId where ProductId = " + product)));
+            bool open = false;
+            Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
+            {
+                db.Sql("update ProductOrder set Description = N'کاربر دیگر' where ProductOrderId = (select ProductOrderId from ProductOrderItem where ProductId = " + product + ")");
+                Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                Get<CheckEdit>(form, "checkEdit_SendSMSFileLink").Checked = false;
+                TypeFew(form, 5);
+                db.Messages.Clear();
+                Taeed(form);
+                open = form.Visible;
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            list.Close();
+            Assert.Contains(db.Messages, m => m.StartsWith("سفارش مورد نظر توسط کاربر دیگری تغییر داده شده است"));
+            Assert.True(open, "the form closed as if the order were saved");
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from ProductOrderItem where ProductId = " + product)));
+        }
     }
 }
