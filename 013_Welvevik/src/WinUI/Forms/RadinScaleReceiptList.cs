@@ -531,7 +531,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     // Only the grid files for the current display mode are removed. The other mode
                     // keeps its saved layout.
-                    if (checkEdit_ShowListi.Checked)
+                    if (_ListiShown)
                     {
                         System.IO.File.Delete(SavedGridViewListiLayoutFileName);
 
