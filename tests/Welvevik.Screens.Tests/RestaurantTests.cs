@@ -47,5 +47,27 @@ namespace Welvevik.Screens.Tests
                 if (Get<TextEdit>(form, "textEdit_ScaleIP").Text == "127.0.0.2") Get<DevExpress.XtraEditors.SpinEdit>(form, "spinEdit_ScaleId").Value = 21;
             });
         }
+
+        /// <summary> a Radin scale stepped to with «بعدی» in the form opened on another is the one its OK saves </summary>
+        [Fact]
+        public void RadinScaleSteppedToIsTheOneSaved()
+        {
+            db.Sql("delete from RadinScale where RadinScaleIp like '127.0.1.%'; insert into RadinScale (RadinScaleIp, RadinScalePort, Workstation_number) values (N'127.0.1.1', 5001, 1), (N'127.0.1.2', 5002, 2)");
+            var list = Open(new RadinScaleList(false));
+            Focus(list, "RadinScaleIp", "127.0.1.1");
+            string shown = null;
+            Press<RadinScaleForm>(list, "barButtonItem_Edit", form =>
+            {
+                Get<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItem_Next").PerformClick();
+                shown = Get<TextEdit>(form, "textEdit_RadinScaleIp").Text;
+                Get<TextEdit>(form, "textEdit_RadinScaleIp").EditValue = "127.0.1.9";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form => form.Close());
+            list.Close();
+            var ips = db.Texts("select RadinScaleIp from RadinScale where RadinScaleIp like '127.0.1.%' order by RadinScaleIp");
+            db.Sql("delete from RadinScale where RadinScaleIp like '127.0.1.%'");
+            Assert.Equal("127.0.1.2", shown);
+            Assert.Equal(new[] { "127.0.1.1", "127.0.1.9" }, ips);
+        }
     }
 }
