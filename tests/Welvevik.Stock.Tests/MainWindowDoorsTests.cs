@@ -144,5 +144,22 @@ namespace Welvevik.Stock.Tests
             // the service items' list has no order: the settings themselves, as the invoice form reads them
             Assert.Equal(new[] { services[0] + "", services[1] + "" }, db.Texts("select IntegerValue from Setup1 where Name in ('SefareshChap_ChapKhadamatId', 'SefareshChap_TypeKhadamatId') order by Name"));
         }
+
+        /// <summary> the Radin WIFI receipts «مابین» today and today list one stamped this afternoon </summary>
+        [Fact]
+        public void RadinReceiptsBetweenTwoDatesTakeTheLastDayWhole()
+        {
+            db.Sql("delete from ReceiptHeader where Receipt_no = 83; insert into ReceiptHeader (Receipt_no, Receipt_time, Gorfeh_name, Total_amounts, Total_weights) values (83, '" + DateTime.Today.AddHours(15).ToString("yyyy-MM-dd HH:mm:ss") + "', N'غرفه 83', 300, 1000)");
+            var f = Door<Form>("RadinScaleReceiptList");
+            Assert.Contains("83", Rows(f, "Receipt_no"));
+            Get<RadioGroup>(f, "radioGroup_Date").SelectedIndex = 3;
+            var grid = Get<DevExpress.XtraGrid.GridControl>(f, "gridControl1");
+            object shown = grid.DataSource;
+            Get<SimpleButton>(f, "simpleButton_RefreshList").PerformClick();
+            for (var until = DateTime.Now.AddSeconds(20); grid.DataSource == shown && DateTime.Now < until;) Application.DoEvents();
+            var rows = Column(f, "Receipt_no");
+            f.Close();
+            Assert.Contains("83", rows);
+        }
     }
 }
