@@ -167,6 +167,8 @@ namespace Welvevik.WinUI.Forms
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupName, "");
+            this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupCode, "");
             if (this.textEdit_ProductSubGroupName.Text.Trim() == "")
             {
                 this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupName, "لطفا نام گروه را وارد کنید");
@@ -258,6 +260,8 @@ namespace Welvevik.WinUI.Forms
         }
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupName, "");
+            this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupCode, "");
             if (this.textEdit_ProductSubGroupName.Text.Trim() == "")
             {
                 this.dxErrorProvider1.SetError(this.textEdit_ProductSubGroupName, "لطفا نام گروه را وارد کنید");
