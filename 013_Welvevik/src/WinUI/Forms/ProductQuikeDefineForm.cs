@@ -708,6 +708,12 @@ namespace Welvevik.WinUI.Forms
             // Reset at the start of every attempt, so an earlier failure cannot keep blocking the
             // close once the input is valid.
             _Error = false;
+            dxErrorProvider1.SetError(lookUpEdit_Anbar, "");
+            dxErrorProvider1.SetError(lookUpEdit_MainGroup, "");
+            dxErrorProvider1.SetError(lookUpEdit_SubGroup, "");
+            dxErrorProvider1.SetError(textEdit_ProductCode, "");
+            dxErrorProvider1.SetError(textEdit_ProductName, "");
+            dxErrorProvider1.SetError(lookUpEdit_Product, "");
 
             // The checks run in a fixed order and stop at the first missing value, so only one
             // error mark is set per attempt.
