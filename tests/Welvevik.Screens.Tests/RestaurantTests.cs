@@ -69,5 +69,24 @@ namespace Welvevik.Screens.Tests
             Assert.Equal("127.0.1.2", shown);
             Assert.Equal(new[] { "127.0.1.1", "127.0.1.9" }, ips);
         }
+
+        /// <summary> a new Radin scale whose port of ten digits passes int's range is refused, the form kept </summary>
+        [Fact]
+        public void RadinScalePortPastIntRangeIsRefused()
+        {
+            var list = Open(new RadinScaleList(false));
+            bool open = false;
+            Press<RadinScaleForm>(list, "barButtonItem_New", form =>
+            {
+                Get<TextEdit>(form, "textEdit_RadinScaleIp").EditValue = "127.0.2.1";
+                Get<TextEdit>(form, "textEdit_RadinScalePort").EditValue = "9999999999";
+                Get<TextEdit>(form, "textEdit_Workstation_number").EditValue = "1";
+                Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick();
+                open = form.Visible;
+            }, form => form.Close());
+            list.Close();
+            Assert.True(open);
+            Assert.Empty(db.Texts("select RadinScaleIp from RadinScale where RadinScaleIp = '127.0.2.1'"));
+        }
     }
 }
