@@ -463,7 +463,7 @@ namespace Welvevik.WinUI.Forms
                         try
                         {
                             pictureEdit1.Image.Save(MyStream, pictureEdit1.Image.RawFormat);
-                            ProductAnbar_Data.TheProduct.Picture = MyStream.GetBuffer();
+                            ProductAnbar_Data.TheProduct.Picture = MyStream.ToArray();
                             MyStream.Close();
                         }
                         catch (Exception ex)
