@@ -146,7 +146,17 @@ namespace Welvevik.WinUI.Forms
         {
             this.gridView1.ViewCaption = this.Text;
             gridView1.ShowLoadingPanel();
-            List<PrintBarcodeListiDapperDTO> Productds = await Task.Run(() => GetData());
+            List<PrintBarcodeListiDapperDTO> Productds;
+            try
+            {
+                Productds = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = Productds.ToArray();
             gridControl1.ForceInitialize();
