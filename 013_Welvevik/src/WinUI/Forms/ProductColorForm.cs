@@ -362,7 +362,17 @@ namespace Welvevik.WinUI.Forms
         async void RefreshGrid()
         {
             // set grid data..
-            var _ProductColor_DTO = await Task.Run(() => { return GetProductColor(); });
+            List<ProductColorDTO> _ProductColor_DTO;
+            try
+            {
+                _ProductColor_DTO = await Task.Run(() => { return GetProductColor(); });
+            }
+            catch (Exception ex)
+            {
+                Welvevik.WinUI.List.ProductColorList.DvDataGridView.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // hide grid loading panel..
             Welvevik.WinUI.List.ProductColorList.DvDataGridView.HideLoadingPanel();
