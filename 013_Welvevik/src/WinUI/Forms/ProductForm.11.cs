@@ -61,7 +61,17 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetSub_UOM();
             });
-            var globalWorker = await workTask;
+            IList<Pro_UOMDTO> globalWorker;
+            try
+            {
+                globalWorker = await workTask;
+            }
+            catch (Exception ex)
+            {
+                gridView_SubUOM.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView_SubUOM.HideLoadingPanel();
             gridControl_SubUOM.DataSource = globalWorker.ToArray();
             // Columns are only created once the grid is initialized. The column lookups below need
@@ -132,7 +142,17 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetSayerCodeha();
             });
-            var globalWorker = await workTask;
+            IList<ProductCodeDTO> globalWorker;
+            try
+            {
+                globalWorker = await workTask;
+            }
+            catch (Exception ex)
+            {
+                gridView_SayerCodeha.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView_SayerCodeha.HideLoadingPanel();
             gridControl_SayerCodeha.DataSource = globalWorker.ToArray();
             gridControl_SayerCodeha.ForceInitialize();
@@ -177,7 +197,17 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetOtherPrice();
             });
-            var globalWorker = await workTask;
+            IList<Pro_SellTypeDTO> globalWorker;
+            try
+            {
+                globalWorker = await workTask;
+            }
+            catch (Exception ex)
+            {
+                gridView_OtherPrice.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView_OtherPrice.HideLoadingPanel();
             gridControl_OtherPrice.DataSource = globalWorker.ToArray();
             gridControl_OtherPrice.ForceInitialize();
