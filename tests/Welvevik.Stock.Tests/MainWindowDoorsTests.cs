@@ -161,5 +161,21 @@ namespace Welvevik.Stock.Tests
             f.Close();
             Assert.Contains("83", rows);
         }
+
+        /// <summary> a gift item's quantity too large for its number refused by its OK, the form kept open (issue 73) </summary>
+        [Fact]
+        public void GiftItemWithTooLargeAQuantityIsRefused()
+        {
+            Products("ES", out _, out _);
+            Exception thrown = null;
+            bool kept = false;
+            Dialog<ProductEshantionItemsForm>(() => new ProductEshantionItemsForm().ShowDialog(), f =>
+            {
+                Get<TextEdit>(f, "textEdit_Few").EditValue = "9999999999";
+                try { Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(); } catch (Exception e) { thrown = e; }
+            }, f => { kept = true; Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick(); });
+            Assert.Null(thrown);
+            Assert.True(kept, "the form stays open");
+        }
     }
 }
