@@ -210,5 +210,36 @@ namespace Welvevik.Screens.Tests
                 return (byte[])cmd.ExecuteScalar();
             }
         }
+
+        /// <summary> a product's picture saved by the form's OK and by its other save button (Enseraf's, which closes it) is the image's bytes alone, nothing after it (issue 73) </summary>
+        [Fact]
+        public void ProductPictureIsSavedAsTheImageAlone()
+        {
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'pic-نان', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'pic-خوراکی') select scope_identity()") + ") select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'pic-عدد') select scope_identity()");
+            var png = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(20, 20).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var buttons = new[] { "simpleButton_Taeed", "simpleButton_Enseraf" };
+            for (int i = 0; i < 2; i++)
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'pic-نان" + i + "', 'pic-" + i + "', N'', N'', N'', 0, " + uom + ", min(AnbarId), " + sub + ", 0, 1 from Anbar\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 0, 0, 0, 0, 0, getdate() from Product where ProductCode = 'pic-" + i + "'");
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            for (int i = 0; i < 2; i++)
+            {
+                Focus(list, "ProductCode", "pic-" + i);
+                Press<ProductForm>(list, "barButtonItem_Edit", form =>
+                {
+                    Get<PictureEdit>(form, "pictureEdit1").Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(png.ToArray()));
+                    Get<SimpleButton>(form, buttons[i]).PerformClick();
+                    if (form.Visible) form.Close();
+                });
+            }
+            list.Close();
+            var t = new System.Data.DataTable();
+            new System.Data.SqlClient.SqlDataAdapter("select Picture from Product where ProductCode like 'pic-%' order by ProductCode", db.ConStr).Fill(t);
+            Assert.Equal(2, t.Rows.Count);
+            foreach (System.Data.DataRow r in t.Rows)
+                Assert.Equal(new byte[] { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 }, ((byte[])r[0]).Skip(((byte[])r[0]).Length - 8));
+        }
     }
 }
