@@ -212,6 +212,9 @@ namespace Welvevik.WinUI.Forms
         {
             // Cleared on every attempt, so an earlier failure does not keep blocking the close.
             _Error = false;
+            foreach (Control priority in new Control[] { comboBoxEdit_CountryCodePrioty, comboBoxEdit_TaminkonandehCode, comboBoxEdit_PurchasePrice, comboBoxEdit_SalePrice, comboBoxEdit_ProductMainGroupCode,
+                comboBoxEdit_ProductSubGroupCode, comboBoxEdit_TaminkonandehBarcode, comboBoxEdit_BrandCode, comboBoxEdit_ProductSizeCode, comboBoxEdit_ProductColorCode })
+                dxErrorProvider1.SetError(priority, "");
             m_SoftwareSettingDA.UpdateId("NoOfDigitDeleteFromRigthPrice", Convert.ToInt32(spinEdit_NoOfDigitDeleteFromRigthPrice.Value));
             m_SoftwareSettingDA.UpdateBool("CreateEvenBarcodeInAutoCode", checkEdit_CreateEvenBarcodeInAutoCode.Checked);
             m_SoftwareSettingDA.UpdateBool("UseFormulForAutoProductCode", checkEdit_UseFormulForAutoProductCode.Checked);
@@ -234,8 +237,7 @@ namespace Welvevik.WinUI.Forms
             // one stops the save at the first such part, in form order.
             if (kalaAutoBarocdeSettingDATA.IsSelect && kalaAutoBarocdeSettingDATA.Priority == -1)
             {
-                // The error icon stays on this combo until something else changes it. Nothing in
-                // this method clears it on a later successful save.
+                // The error icon stays on this combo until the next save attempt clears it.
                 this.dxErrorProvider1.SetError(this.comboBoxEdit_CountryCodePrioty, "لطفا اولویت را مشخص نمایید");
                 _Error = true;
                 return;
