@@ -802,7 +802,7 @@ namespace Welvevik.WinUI.Forms
 
         private void barButtonItem_GetProductFromAndroidCheckPrice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ProductFromAndroidAppList frm = new ProductFromAndroidAppList(true);
+            using (ProductFromAndroidAppList frm = new ProductFromAndroidAppList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 List<PrintBarcodeListiDapperDTO> Productds = frm.myFinalList;
