@@ -221,8 +221,7 @@ namespace Welvevik.WinUI.Forms
 
         private void SellTypeButtonClick()
         {
-            SellTypeList _SellList = new SellTypeList(true);
-
+            using (SellTypeList _SellList = new SellTypeList(true))
             // The list is reloaded in both branches because the dialog may have added, renamed or
             // deleted sell types.
             if (_SellList.ShowDialog() == DialogResult.OK)
