@@ -621,8 +621,7 @@ namespace Welvevik.WinUI.Forms
         {
             // The list may have added, edited or removed kitchens, so the lookup source is
             // reloaded whichever way the dialog closes.
-            KitchenList kitchenListForm = new KitchenList(true);
-
+            using (KitchenList kitchenListForm = new KitchenList(true))
             if (kitchenListForm.ShowDialog() == DialogResult.OK)
             {
                 DataSet ds = m_KitchenDA.FindAllKitchen("");
