@@ -443,8 +443,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void AnbarButtonClick()
         {
-            AnbarList dlg = new AnbarList(true);
             DataSet myDmFor;
+            using (AnbarList dlg = new AnbarList(true))
             if (dlg.ShowDialog() == DialogResult.OK)
             {
 
@@ -517,8 +517,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void ButtonProductMainGroupClick()
         {
-            ProductMainGroupList dlg = new ProductMainGroupList(true);
             DataSet myDmFor;
+            using (ProductMainGroupList dlg = new ProductMainGroupList(true))
             if (dlg.ShowDialog() == DialogResult.OK)
             {
 
@@ -721,8 +721,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void BaseUOMButtonClick()
         {
-            UOMList dlg = new UOMList(true);
             List<UOMDTO> myDmFor;
+            using (UOMList dlg = new UOMList(true))
             if (dlg.ShowDialog() == DialogResult.OK)
             {
 
