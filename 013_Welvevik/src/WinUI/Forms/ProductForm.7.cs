@@ -206,7 +206,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void CountryButtonClick()
         {
-            CountryList CountryListForm = new CountryList(true);
+            using (CountryList CountryListForm = new CountryList(true))
             if (CountryListForm.ShowDialog() == DialogResult.OK)
             {
                 DataSet FindCountry = m_CountryDA.FindAllCountry("");
@@ -259,7 +259,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void BrandButtonClick()
         {
-            BrandList BrandListForm = new BrandList(true);
+            using (BrandList BrandListForm = new BrandList(true))
             if (BrandListForm.ShowDialog() == DialogResult.OK)
             {
                 DataSet FindBrand = m_BrandDA.FindAllBrand("");
