@@ -435,6 +435,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The choice is saved as soon as it changes, under this machine's host name.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
