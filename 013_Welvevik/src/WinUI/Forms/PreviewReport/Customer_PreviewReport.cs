@@ -1217,9 +1217,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // Saved as soon as the check changes, but the button caption and printer panel are set
-            // only in the constructors.
+            // Saved as soon as the check changes; the button caption and printer panel follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
