@@ -308,9 +308,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // Every toggle is saved at once for this computer. The button caption and printer
-            // panel are set only in the constructor, so they change on the next opening.
+            // panel follow it.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
                                    checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
