@@ -46,8 +46,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // machine shares them.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
 
-            // The printer panel and button text reflect the saved mode only at construction time.
-            // Toggling the check box later saves the mode but does not change either of them.
+            // The printer panel and button text reflect the saved mode; toggling the check box
+            // later saves the mode and changes both of them.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -297,6 +297,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
