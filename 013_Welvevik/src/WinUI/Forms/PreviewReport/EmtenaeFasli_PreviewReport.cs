@@ -134,6 +134,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // This handler also runs when the constructor sets Checked from the stored value, so
             // loading the form writes that value straight back.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "EmtenaeFasliDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
