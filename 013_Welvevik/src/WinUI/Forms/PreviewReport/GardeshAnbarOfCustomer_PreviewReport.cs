@@ -168,6 +168,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The direct-print choice is saved as soon as it changes, including changes made
             // during construction.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void spinEdit_FewPrint_EditValueChanged(object sender, EventArgs e)
