@@ -423,6 +423,7 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "GhabzDirectPrint",
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
