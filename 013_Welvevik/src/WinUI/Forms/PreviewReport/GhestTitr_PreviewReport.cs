@@ -820,6 +820,8 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
         {
             // The direct-print choice is saved as soon as it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? @"چاپ  F3" : @"پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
