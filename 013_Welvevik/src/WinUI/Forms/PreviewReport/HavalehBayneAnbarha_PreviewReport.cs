@@ -355,6 +355,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The direct-print choice is saved per computer as soon as it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), this.reportKey + "DirectPrint", this.checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void lookUpEdit_ActiveReport_EditValueChanged(object sender, EventArgs e)
