@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // includes both end dates.
             if (checkEdit_SanadDate.Checked)
             {
-                myWhereSTR += " AND (SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadStartDate.Text).ToString("yyyy/MM/dd") + "') AND (SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadEndDate.Text).ToString("yyyy/MM/dd") + "')";
+                myWhereSTR += " AND (SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadStartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadEndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
             }
             DataSet myDs = new DataSet();
             string connectionString = SplashForm.ConStr;
@@ -504,7 +504,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "SELECT     CustomerId, SUM(SumBed) AS SumBed, SUM(SumBes) AS SumBes, SUM(SumMandeh) AS SumMandeh  ";
                     myCommand.CommandText += "FROM         dbo.Bedehkaran ";
-                    myCommand.CommandText += " Where (SanadDate <'" + Convert.ToDateTime(dateEdit_BeforeDate.EditValue).ToString("yyyy/MM/dd") + "')";
+                    myCommand.CommandText += " Where (SanadDate <'" + Convert.ToDateTime(dateEdit_BeforeDate.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     myCommand.CommandText += " GROUP BY CustomerId ";
                     myCommand.Parameters.Clear();
                     try
