@@ -344,8 +344,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                        Convert.ToDecimal(
                            result.Tables["اطلاعات موجودی اقلام در سفارش شعبات"]
                                .Rows[i]["FewSefaresh"]);
-                    var forosh = speedInvoiceDa.GetSumForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd"));
-                    var bargashtAzForosh = speedInvoiceDa.GetSumBargashtAzForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd"));
+                    var forosh = speedInvoiceDa.GetSumForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                    var bargashtAzForosh = speedInvoiceDa.GetSumBargashtAzForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                     var realExist = firstExist - (forosh - bargashtAzForosh);
                     result.Tables["اطلاعات موجودی اقلام در سفارش شعبات"]
                                 .Rows[i]["RealExist"] = realExist;
