@@ -920,7 +920,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            strWhere = strWhere + " AND (" + Convert.ToString(cocValue) + " " + Convert.ToString(noeShartValue) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdarShart)).ToString("yyyy/MM/dd") + "') ";
+                            strWhere = strWhere + " AND (" + Convert.ToString(cocValue) + " " + Convert.ToString(noeShartValue) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdarShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }//if (Convert.ToString(noeShartValue).IndexOf("Like") < 0)
                     else
