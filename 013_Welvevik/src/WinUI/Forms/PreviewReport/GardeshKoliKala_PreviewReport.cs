@@ -99,8 +99,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
           // The Shamsi dates in the editors are converted to Gregorian and put in the SQL as
           // yyyy/MM/dd literals. Rows with a null InvoiceDate are also selected.
-          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-                      " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') OR (InvoiceDate IS NULL) ";
+          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                      " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') OR (InvoiceDate IS NULL) ";
           // The caption goes into the report variable myCondition to show the chosen range.
           myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
         }
@@ -461,8 +461,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           {
             // In the customer case the condition begins with AND, not Where, so it must follow an
             // existing condition in the receiving form.
-            myWhereStr = " AND (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-            " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+            myWhereStr = " AND (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+            " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
           }
           // The customer name is always appended to the caption, with or without a date range.
@@ -498,8 +498,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
           // This must build the same condition as simpleButton_Taeed_Click, so the list and the
           // report cover the same rows.
-          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-                       " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') OR (InvoiceDate IS NULL) ";
+          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                       " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') OR (InvoiceDate IS NULL) ";
           myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
         }
         Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm(
