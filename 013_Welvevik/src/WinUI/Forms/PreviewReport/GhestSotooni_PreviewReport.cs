@@ -729,7 +729,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // The parameter is bound as text in yyyy/MM/dd form, so comparing
                             // against GhestDate depends on SQL Server converting that string back
                             // to a date.
-                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(myStatusRowOperand2)).ToString("yyyy/MM/dd")));
+                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(myStatusRowOperand2)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
 
