@@ -666,7 +666,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             myWhere = myWhere + " AND (" + Convert.ToString(ItemShart) + " " + Convert.ToString(NoeShart) + " " + myParamName + ") ";
-                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(MeghdareShart)).ToString("yyyy/MM/dd")));
+                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
                     else
