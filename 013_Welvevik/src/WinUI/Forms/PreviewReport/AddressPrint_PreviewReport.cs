@@ -161,6 +161,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint, so it is disposed here to release the GDI
             // handle.
             font.Dispose();
+            geoStringFormat.Dispose();
         }
 
         async void DoWork()
