@@ -182,6 +182,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, format);
 
             font.Dispose();
+            format.Dispose();
 
         }
 
