@@ -148,6 +148,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             };
             e.Graphics.DrawString(@" نرم افزار کهکشان پلاس ", font1, Brushes.Black, e.ClientRectangle, format);
             font1.Dispose();
+            format.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
