@@ -138,6 +138,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myStringFormat.Alignment = StringAlignment.Near; myStringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", My_WaterMarkFont, Brushes.Black, e.ClientRectangle, myStringFormat);
             My_WaterMarkFont.Dispose();
+            myStringFormat.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
