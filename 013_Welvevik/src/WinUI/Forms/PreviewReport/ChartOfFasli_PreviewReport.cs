@@ -205,6 +205,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
         #endregion
 
