@@ -173,6 +173,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font1, Brushes.Black, e.ClientRectangle, fmt);
             font1.Dispose();
+            fmt.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
