@@ -969,9 +969,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
 
             e.Graphics.DrawString(" نرم افزار نمونه ", font, Brushes.Black, e.ClientRectangle, sf);
-            // The font is created on every page paint, so it is disposed here. The StringFormat is
-            // not disposed.
+            // The font and StringFormat are created on every page paint, so they are disposed here.
             font.Dispose();
+            sf.Dispose();
 
         }
 
