@@ -127,6 +127,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, stringFormat1);
             font.Dispose();
+            stringFormat1.Dispose();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
