@@ -95,6 +95,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             sf.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", FooterFont, System.Drawing.Brushes.Black, e.ClientRectangle, sf);
             FooterFont.Dispose();
+            sf.Dispose();
         }
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
