@@ -153,7 +153,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void StiPage_PagePainting(StiPage sender, StiPagePaintEventArgs e)
         {
             // The font scales with the page zoom so the caption keeps its size relative to the
-            // page at any zoom level. It is disposed after drawing; the StringFormat is not.
+            // page at any zoom level. It is disposed after drawing, as is the StringFormat.
             var font = new System.Drawing.Font("Tahoma", 8f * (float) sender.Zoom);
             var format = new System.Drawing.StringFormat();
             format.LineAlignment = System.Drawing.StringAlignment.Far;
@@ -166,6 +166,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(@" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle,
                 format);
             font.Dispose();
+            format.Dispose();
         }
 
         #endregion StiPage_PagePainting
