@@ -330,6 +330,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint, so it is disposed here to keep GDI handles from
             // piling up.
             font.Dispose();
+            _format.Dispose();
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
