@@ -277,9 +277,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             frmtv.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, frmtv);
-            // The font is created for each page painted, so it is disposed here. The StringFormat
-            // is not disposed.
+            // The font and StringFormat are created for each page painted, so they are disposed
+            // here.
             font.Dispose();
+            frmtv.Dispose();
         }
         #endregion
         #region Handlers for stiHavalehF
