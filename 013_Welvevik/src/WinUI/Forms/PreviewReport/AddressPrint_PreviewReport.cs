@@ -391,7 +391,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                userReport.ShowDialog();
+                using (userReport)
+                    userReport.ShowDialog();
             }
         }
 
