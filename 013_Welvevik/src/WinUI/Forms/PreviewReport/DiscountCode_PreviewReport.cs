@@ -294,7 +294,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                aForm.ShowDialog();
+                using (aForm)
+                    aForm.ShowDialog();
             }
             // The list is reloaded after the design form so added or removed designs show up; in
             // MDI mode Show does not wait, so the reload runs before the user edits anything
