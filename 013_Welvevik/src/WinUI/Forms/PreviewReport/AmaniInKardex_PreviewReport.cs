@@ -148,8 +148,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (lookUpEdit_Customer.EditValue != null)
             {
-                AmaniInKardex_PreviewReportResultForm newfrm = new AmaniInKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked);
-                newfrm.ShowDialog();
+                using (AmaniInKardex_PreviewReportResultForm newfrm = new AmaniInKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked))
+                    newfrm.ShowDialog();
             }
             else
             {
