@@ -128,8 +128,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (lookUpEdit_Customer.EditValue != null)
             {
                 // show Result Form
-                AmaniOutKardex_PreviewReportResultForm frm = new AmaniOutKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked);
-                frm.ShowDialog();
+                using (AmaniOutKardex_PreviewReportResultForm frm = new AmaniOutKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked))
+                    frm.ShowDialog();
             }
             else
             {
