@@ -237,7 +237,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void RegionButtonClick()
         {
-            RegionList myForm = new RegionList(true);
+            using (RegionList myForm = new RegionList(true))
             if (myForm.ShowDialog() == DialogResult.OK)
             {
                 DataSet myRegionDS_DS = new DataSet();
@@ -554,7 +554,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
-                    myFormResult.ShowDialog();
+                    using (myFormResult)
+                        myFormResult.ShowDialog();
                 }
         }
 
