@@ -396,8 +396,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                var frm = new BranchSefareshTajmieeListiForm(myCriteria);
-                frm.ShowDialog();
+                using (var frm = new BranchSefareshTajmieeListiForm(myCriteria))
+                    frm.ShowDialog();
             }
             catch (Exception exception)
             {
