@@ -215,8 +215,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myUserId = Convert.ToInt32(lookUpEdit_User.EditValue);
                 myUserName = lookUpEdit_User.Text;
             }
-            ChartOfDaily_previewReportResultForm myForm = new ChartOfDaily_previewReportResultForm(Convert.ToInt32(spinEdit_Year.Value), comboBoxEdit_Month.SelectedIndex, comboBoxEdit_Month.Text, myUserId, myUserName);
-            myForm.ShowDialog();
+            using (ChartOfDaily_previewReportResultForm myForm = new ChartOfDaily_previewReportResultForm(Convert.ToInt32(spinEdit_Year.Value), comboBoxEdit_Month.SelectedIndex, comboBoxEdit_Month.Text, myUserId, myUserName))
+                myForm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
