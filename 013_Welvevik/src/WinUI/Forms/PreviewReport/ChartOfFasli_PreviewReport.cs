@@ -942,8 +942,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myUserId = Convert.ToInt32(lookUpEdit_User.EditValue);
                 myUserName = lookUpEdit_User.Text;
             }
-            ChartOfFasli_previewReportResultForm myForm = new ChartOfFasli_previewReportResultForm( radioGroup_InvoiceType.SelectedIndex, Convert.ToInt32(spinEdit_Year.Value), myUserId, myUserName);
-            myForm.ShowDialog();
+            using (ChartOfFasli_previewReportResultForm myForm = new ChartOfFasli_previewReportResultForm( radioGroup_InvoiceType.SelectedIndex, Convert.ToInt32(spinEdit_Year.Value), myUserId, myUserName))
+                myForm.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
