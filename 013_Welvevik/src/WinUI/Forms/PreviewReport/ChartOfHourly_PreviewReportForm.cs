@@ -154,9 +154,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // SelectedIndex is passed as the sale type: 0, 1 or 2, in the order of the radio
             // items.
-            ChartOfHourly_previewReportResultForm previewReportResultForm =
-                new ChartOfHourly_previewReportResultForm(radioGroup_InvoiceType.SelectedIndex, dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, UserId, UserName);
-            previewReportResultForm.ShowDialog();
+            using (ChartOfHourly_previewReportResultForm previewReportResultForm =
+                new ChartOfHourly_previewReportResultForm(radioGroup_InvoiceType.SelectedIndex, dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, UserId, UserName))
+                previewReportResultForm.ShowDialog();
         }
         /// <summary>
         /// Draws the text vertically, right to left, along the page edge. The font scales with
