@@ -535,7 +535,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "Like":
                             case "NotLike":
                                 {
-                                    GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                                    using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                                     if (frmGetValue.ShowDialog() == DialogResult.OK)
                                         bEdit.EditValue = frmGetValue.myValue;
                                 }
@@ -547,7 +547,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     // Picking one customer here makes the filter compare the name
                                     // column with that customer's numeric id, because GetWhereStr
                                     // uses IdValue whenever it is set.
-                                    CustomersList frmLstCust = new CustomersList(true, viewInMdiParent);
+                                    using (CustomersList frmLstCust = new CustomersList(true, viewInMdiParent))
                                     if (frmLstCust.ShowDialog() == DialogResult.OK)
                                     {
                                         if (frmLstCust.myCustomerData != null)
@@ -566,7 +566,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "Like":
                             case "NotLike":
                                 {
-                                    GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                                    using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                                     if (frmGetValue.ShowDialog() == DialogResult.OK)
                                         bEdit.EditValue = frmGetValue.myValue;
                                 }
@@ -575,7 +575,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 {
-                                    CustomersList frmLstCust = new CustomersList(true, false);
+                                    using (CustomersList frmLstCust = new CustomersList(true, false))
                                     if (frmLstCust.ShowDialog() == DialogResult.OK)
                                     {
                                         if (frmLstCust.myCustomerData != null)
@@ -590,7 +590,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         break;
                     case "c.ContactDate":
                         {
-                            GetDateValueForm frmGetValue = new GetDateValueForm(cocCaption + " " + noeShartCaption + " :");
+                            using (GetDateValueForm frmGetValue = new GetDateValueForm(cocCaption + " " + noeShartCaption + " :"))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -614,7 +614,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.City.StateName":
                     case "dbo.City.CityName":
                         {
-                            GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                            using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -622,7 +622,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                     case "c.TakhfifPersent":
                         {
-                            GetFloatValueForm frmGetValue = new GetFloatValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue));
+                            using (GetFloatValueForm frmGetValue = new GetFloatValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue)))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -631,7 +631,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.CustomerDT.sum_mandeh":
                     case "CustomerDT_1.sum_mandeh":
                         {
-                            GetDecimalValueForm frmGetValue = new GetDecimalValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue));
+                            using (GetDecimalValueForm frmGetValue = new GetDecimalValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue)))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -650,7 +650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         lstDataSource.Add("مالک");
                                         lstDataSource.Add("ساکن");
                                     }
-                                    GetComboBoxValueForm frmComboBoxValue = new GetComboBoxValueForm(cocCaption + " " + noeShartCaption + " :", lstDataSource);
+                                    using (GetComboBoxValueForm frmComboBoxValue = new GetComboBoxValueForm(cocCaption + " " + noeShartCaption + " :", lstDataSource))
                                     if (frmComboBoxValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                     {
                                         // Stores the position of the chosen label in the list, not
@@ -670,7 +670,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // Only customers flagged as intermediaries (Vaseteh=1) are offered,
                             // because c1 is the intermediary join.
                             List<CustomerSimpleDTO> lstData = m_CustomerDA.FindAllCustomerByDapper("  Where ( Vaseteh=1 ) ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", lstData, "Customer", "CustomerName", "CustomerId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", lstData, "Customer", "CustomerName", "CustomerId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -682,7 +682,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.Region.RegionId":
                         {
                             DataSet _DtRegion = m_RegionDA.FindAllRegion(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtRegion, "Region", "RegionName", "RegionId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtRegion, "Region", "RegionName", "RegionId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -694,7 +694,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerGroupId":
                         {
                             DataSet _DtCustomerGroup = m_CustomerGroupDA.FindAllCustomerGroup(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerGroup, "CustomerGroup", "CustomerGroupName", "CustomerGroupId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerGroup, "CustomerGroup", "CustomerGroupName", "CustomerGroupId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -705,7 +705,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerWorkTypeId":
                         {
                             DataSet _DtCustomerWorkType = m_CustomerWorkTypeDA.FindAllCustomerWorkType(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWorkType, "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWorkType, "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -716,7 +716,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerWorkId":
                         {
                             DataSet _DtCustomerWork = m_CustomerWorkDA.FindAllCustomerWork(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWork, "CustomerWork", "CustomerWorkName", "CustomerWorkId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWork, "CustomerWork", "CustomerWorkName", "CustomerWorkId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -727,7 +727,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.PakhshCenterId":
                         {
                             DataSet _DtPakhshCenter = m_PakhshCenterDA.FindAllPakhshCenter(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshCenter, "PakhshCenter", "PakhshCenterName", "PakhshCenterId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshCenter, "PakhshCenter", "PakhshCenterName", "PakhshCenterId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -738,7 +738,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.PakhshZoneId":
                         {
                             DataSet _DtPakhshZone = m_PakhshZoneDA.FindAllPakhshZone(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshZone, "PakhshZone", "PakhshZoneName", "PakhshZoneId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshZone, "PakhshZone", "PakhshZoneName", "PakhshZoneId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -749,7 +749,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.MasirId":
                         {
                             DataSet _DtMasir = m_AndroidMasirDA.FindAllMasir(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMasir, "AndroidMasir", "MasirName", "MasirId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMasir, "AndroidMasir", "MasirName", "MasirId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -761,7 +761,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.MalekGroupItems.MalekGroupId":
                         {
                             DataSet _DtMalekGroup = m_MalekGroupDA.FindAllMalekGroup(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMalekGroup, "MalekGroup", "MalekGroupName", "MalekGroupId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMalekGroup, "MalekGroup", "MalekGroupName", "MalekGroupId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -842,8 +842,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             // The date editor text is treated as Shamsi and converted even when balance
             // recalculation is off. In that case the date is passed but ignored.
-            Customer_previewReportResultForm frm = new Customer_previewReportResultForm(strWhere, checkEdit_MandehDate.Checked, m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text));
-            frm.ShowDialog();
+            using (Customer_previewReportResultForm frm = new Customer_previewReportResultForm(strWhere, checkEdit_MandehDate.Checked, m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text)))
+                frm.ShowDialog();
 
         }
         /// <summary>
