@@ -458,8 +458,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            ForooshRoozanehSpeedInvoiceForm myFLst = new ForooshRoozanehSpeedInvoiceForm(myUserId, myInvoiceType, _MiladiFromDate);
-            myFLst.ShowDialog();
+            using (ForooshRoozanehSpeedInvoiceForm myFLst = new ForooshRoozanehSpeedInvoiceForm(myUserId, myInvoiceType, _MiladiFromDate))
+                myFLst.ShowDialog();
         }
         #endregion
 
