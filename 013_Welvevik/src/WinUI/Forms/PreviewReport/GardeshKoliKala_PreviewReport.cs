@@ -472,17 +472,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           // and the caption.
           if (checkEdit_GroupByInvoiceDate.Checked== true)
           {
-            Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm(
+            using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm(
             System.Convert.ToInt32(lookUpEdit_Customer.EditValue),
-            myWhereStr, myCaption);
-            myFrm.ShowDialog();
+            myWhereStr, myCaption))
+                myFrm.ShowDialog();
           }
           else
           {
-            Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm(
+            using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm(
             System.Convert.ToInt32(lookUpEdit_Customer.EditValue),
-            myWhereStr, myCaption);
-            myFrm.ShowDialog();
+            myWhereStr, myCaption))
+                myFrm.ShowDialog();
           }
         }
         else
@@ -502,9 +502,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                        " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') OR (InvoiceDate IS NULL) ";
           myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
         }
-        Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm(
-          myWhereStr, myCaption);
-        myFrm.ShowDialog();
+        using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm(
+          myWhereStr, myCaption))
+            myFrm.ShowDialog();
       }
     }
 
