@@ -367,7 +367,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     case "dbo.GhestItem.GhestDate":
                         {
-                            GetDateValueForm myGetValueForm = new GetDateValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                            using (GetDateValueForm myGetValueForm = new GetDateValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
@@ -383,7 +383,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "<>":
                                     {
                                         List<CustomerSimpleDTO> myLst = m_CustomerDA.FindAllCustomerByDapper("");
-                                        GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myLst, "Customer", "CustomerName", "CustomerId");
+                                        using (GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myLst, "Customer", "CustomerName", "CustomerId"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             // Lookup choices store the key in the hidden IdValue
@@ -399,7 +399,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "FirstLike":
                                 case "EndLike":
                                     {
-                                        GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                                        using (GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             be.EditValue = myGetValueForm.myValue;
@@ -419,7 +419,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "=":
                                 case "<>":
                                     {
-                                        GetIntValueForm myGetValueForm = new GetIntValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",Convert.ToString(myFocuseRow_ItemShart),0);
+                                        using (GetIntValueForm myGetValueForm = new GetIntValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",Convert.ToString(myFocuseRow_ItemShart),0))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             be.EditValue = myGetValueForm.myValue;
@@ -441,7 +441,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     "قسط پرداختی", "قسط دریافتی"
                                 };
-                                GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus);
+                                using (GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus))
                                 if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                     // The combo index is stored as the id, so the order of this
@@ -466,7 +466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         {
                                            "تسویه شده","تسویه نشده"
                                         };
-                                        GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus);
+                                        using (GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             // The index of this list, 0 or 1, is stored as the id
@@ -490,8 +490,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         DataSet myLst = m_UserDA.FindAllUser(" ");
 
-                                        GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",
-                                            myLst, "Users", "UserName", "UserId");
+                                        using (GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",
+                                            myLst, "Users", "UserName", "UserId"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             myFocuseRow["gridColumn_IdValue"] = myGetValueForm.myValue;
@@ -506,7 +506,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "OfficeMobile":
                     case "OfficeTel":
                     {
-                        GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                        using (GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
@@ -517,7 +517,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "TakhirSanadNumber":
                     case "dbo.GhestItem.Price":
                         {
-                            GetDecimalValueForm myGetValueForm = new GetDecimalValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", "");
+                            using (GetDecimalValueForm myGetValueForm = new GetDecimalValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", ""))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
