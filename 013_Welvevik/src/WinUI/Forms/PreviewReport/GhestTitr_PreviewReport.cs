@@ -385,7 +385,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "<>":
                                 // For these two fields only = and <> open a value dialog. Other
                                 // operators leave the switch without one.
-                                GetIntValueForm f = new GetIntValueForm(itemShartDisplay + " " + noeShartDisplay + " :", Convert.ToString(itemShart), 0);
+                                using (GetIntValueForm f = new GetIntValueForm(itemShartDisplay + " " + noeShartDisplay + " :", Convert.ToString(itemShart), 0))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     s.EditValue = f.myValue;
@@ -402,21 +402,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "df2.Sood":
                         // SanadNumber is entered through the decimal dialog like the amounts,
                         // although the query builds it as text such as "12/3".
-                        GetDecimalValueForm ff = new GetDecimalValueForm(itemShartDisplay + " " + noeShartDisplay + " :", "");
+                        using (GetDecimalValueForm ff = new GetDecimalValueForm(itemShartDisplay + " " + noeShartDisplay + " :", ""))
                         if (ff.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = ff.myValue;
                         }
                         return;
                     case "df2.GhestDate":
-                        GetDateValueForm fDate = new GetDateValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                        using (GetDateValueForm fDate = new GetDateValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                         if (fDate.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = fDate.myValue;
                         }
                         return;
                     case "df2.Sharh":
-                        GetStringValueForm s19 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                        using (GetStringValueForm s19 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                         if (s19.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = s19.myValue;
@@ -431,7 +431,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // returns both the id, which goes into IdValue, and the name that
                                 // is shown.
                                 var myDTO = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm f = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", myDTO, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm f = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", myDTO, "Customer", "CustomerName", "CustomerId"))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     row["gridColumn_IdValue"] = f.myValue;
@@ -442,7 +442,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "NotLike":
                             case "FirstLike":
                             case "EndLike":
-                                GetStringValueForm s1917 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                                using (GetStringValueForm s1917 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                                 if (s1917.ShowDialog() == DialogResult.OK)
                                 {
                                     s.EditValue = s1917.myValue;
@@ -460,7 +460,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                    "قسط دریافتی",
                                    "قسط پرداختی"
                                 };
-                                GetComboBoxValueForm fff2 = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2);
+                                using (GetComboBoxValueForm fff2 = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2))
                                 if (fff2.ShowDialog() == DialogResult.OK)
                                 {
                                     // The combo index is stored as the key. Index 0 is the
@@ -483,7 +483,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // the key and the UserName as the displayed value.
                                 var dt14 = m_UserDA.FindAllUser(" ");
 
-                                GetLookUpValueForm f14 = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", dt14, "Users", "UserName", "UserId");
+                                using (GetLookUpValueForm f14 = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", dt14, "Users", "UserName", "UserId"))
                                 if (f14.ShowDialog() == DialogResult.OK)
                                 {
                                     row["gridColumn_IdValue"] = f14.myValue;
