@@ -234,6 +234,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(stidata.StiReportFileStream);
                 r.ReportName = Text;
@@ -254,6 +256,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    Close();
+                }
             }
             else
             {
