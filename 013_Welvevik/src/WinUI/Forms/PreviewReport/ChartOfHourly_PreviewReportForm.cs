@@ -302,12 +302,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             ChartForoosh_DataSet grdDethInvoice = new ChartForoosh_DataSet();
 
             int UserId = 0;
-            if (checkEdit_User.Checked && lookUpEdit_User.EditValue != null)
+            int invoiceType = 0;
+            string mabayn1Text = "", mabayn2Text = "";
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                UserId = Convert.ToInt32(lookUpEdit_User.EditValue);
-                string UserName = lookUpEdit_User.Text;
-            }
-            switch (radioGroup_InvoiceType.SelectedIndex)
+                if (checkEdit_User.Checked && lookUpEdit_User.EditValue != null)
+                {
+                    UserId = Convert.ToInt32(lookUpEdit_User.EditValue);
+                }
+                invoiceType = radioGroup_InvoiceType.SelectedIndex;
+                mabayn1Text = dateEdit_Mabayn1.Text;
+                mabayn2Text = dateEdit_Mabayn2.Text;
+            }));
+            switch (invoiceType)
             {
                 //فاکتور
                 case 0:
@@ -317,8 +325,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_InvoiceDA.SumTotalPriceOfAllUserForChart(mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_InvoiceDA.SumCountOfAllUserForChart(mabayn1, mabayn2, i, i + 1);
                             // The label is the hour span, e.g. i = 9 gives "9-10" and i = 23 gives
@@ -334,8 +342,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_InvoiceDA.SumTotalPriceOfUserForChart(mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_InvoiceDA.SumCountOfUserForChart(mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -362,8 +370,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_SpeedInvoiceDA.SumTotalPriceOfAllUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_SpeedInvoiceDA.SumCountOfAllUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -377,8 +385,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_SpeedInvoiceDA.SumTotalPriceOfUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_SpeedInvoiceDA.SumCountOfUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -406,8 +414,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_OldSpeedInvoiceDA.SumTotalPriceOfAllUserForChart(Type, mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_OldSpeedInvoiceDA.SumCountOfAllUserForChart(Type, mabayn1, mabayn2, i, i + 1);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -421,8 +429,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_OldSpeedInvoiceDA.SumTotalPriceOfUserForChart(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_OldSpeedInvoiceDA.SumCountOfUserForChart(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
