@@ -160,8 +160,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true,false);
 
             // The query runs off the UI thread so the wait form stays responsive;
-            // GetAmaniOutKardexDtos reads the customer and checkbox controls from that worker
-            // thread, so they must not change while it runs.
+            // GetAmaniOutKardexDtos reads the customer and checkbox controls on the UI thread.
             stiDataSet.AmaniOutKardex_DataSet AmaniOutKardexDataSet = await Task.Run(() =>
             {
                 return GetAmaniOutKardexDtos();
@@ -267,7 +266,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Data for the selected customer; the checkbox restricts it to unsettled items when
             // checked.
-            return m_InvoiceDA.FindAmaniOutKardex(Convert.ToInt32(lookUpEdit_Customer.EditValue), checkEdit_ShowTasviyehNashodeh.Checked);
+            int customerId = 0;
+            bool showTasviyehNashodeh = false;
+            // Control values are read on the UI thread.
+            this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+            {
+                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                showTasviyehNashodeh = checkEdit_ShowTasviyehNashodeh.Checked;
+            }));
+            return m_InvoiceDA.FindAmaniOutKardex(customerId, showTasviyehNashodeh);
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
