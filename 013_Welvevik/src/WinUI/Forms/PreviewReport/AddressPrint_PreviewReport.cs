@@ -177,6 +177,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 return GetGridDtos();
             });
+            if (_AddressPrintDS == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             #region Save StiUserReport 1395/11/23_145335
@@ -372,8 +377,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception myex)
                     {
-                        XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                                              MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                                              MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
