@@ -102,6 +102,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 return GetInvoiceSotooniDtos();
             });
             SplashScreenManager.CloseForm(false);
+            if (ds == null)
+            {
+                return;
+            }
             stiDataSet.DaftarGhest_DataSet ds1 = ds;
             // The form stays disabled while the report is built. Every exit path that keeps the
             // form open must set Enabled back to true, as the early return below does.
@@ -245,9 +249,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // Errors are reported and swallowed, so the report can still render with
-                        // an empty table.
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        // Errors are reported on the UI thread and the run stops.
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
                 using (SqlCommand SelectCommand1 = new SqlCommand())
@@ -270,7 +274,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
