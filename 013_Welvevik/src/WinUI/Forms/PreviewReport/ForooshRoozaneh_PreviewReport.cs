@@ -163,6 +163,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The query and totals run on a worker thread so the window stays responsive while the
             // database is read.
             ForooshRoozaneh_DataSet myForooshRoozaneh_DataSet = await Task.Run(() => { return GetGridDtos(); });
+            if (myForooshRoozaneh_DataSet == null)
+            {
+                return;
+            }
 
             string _UserReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "ForooshRoozaneh_RepDefaultName");
             // Stops the designer from asking to save the report when it closes.
@@ -362,7 +366,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception myex)
                     {
-                        XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
