@@ -116,6 +116,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
       {
         return GetGridDtos();
       });
+      if (gridDtos == null)
+      {
+        return;
+      }
 
       string de = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "GardeshKoliKala_RepDefaultName");
       Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -229,11 +233,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           }
           catch (Exception ex)
           {
-            XtraMessageBox.Show(ex.Message, "خطا  ",
+            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(ex.Message, "خطا  ",
                                             System.Windows.Forms.MessageBoxButtons.OK,
                                             System.Windows.Forms.MessageBoxIcon.Hand,
                                             System.Windows.Forms.MessageBoxDefaultButton.Button1
-                                );
+                                )));
+            return null;
           }
         }
       }
