@@ -583,6 +583,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                                              return GetInvoiceSotooniDtos();
                                                                          });
             SplashScreenManager.CloseForm(false);
+            if (GhestSotooniDtos == null)
+            {
+                return;
+            }
             stiDataSet.GhestSotooni_DataSet rptDataSet = GhestSotooniDtos;
 
             // The form is disabled while the report is compiled, rendered and shown, and
@@ -681,6 +685,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // every instalment item.
             string myWhere = " Where ( 1=1) ";
             List<SqlParameter> myParameters = new List<SqlParameter>();
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object myStatusRowOperand1 = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -770,6 +777,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 }
             }
+            }));
 
             using (SqlConnection sqlCon = new SqlConnection(SplashForm.ConStr))
             {
@@ -817,14 +825,13 @@ FROM         dbo.Ghest INNER JOIN
                     }
                     catch (Exception ex)
                     {
-                        // This runs on the Task.Run worker thread started by DoWork, yet it shows
-                        // a message box owned by the form.
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                            MessageBoxDefaultButton.Button1);
+                        // This runs on the Task.Run worker thread started by DoWork, so the
+                        // message box is shown on the UI thread.
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1)));
                     }
-                    // On a query failure the empty dataset is still returned, so the report
-                    // renders with no rows instead of aborting.
-                    return CarInvoicesDT;
+                    // On a query failure null is returned, and DoWork stops without a report.
+                    return null;
                 }
             }
         }
