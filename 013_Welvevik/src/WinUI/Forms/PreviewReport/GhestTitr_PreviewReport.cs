@@ -535,6 +535,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // resumes on the UI thread.
             GhestTitr_DataSet stiData = await Task.Run(() => GetInvoiceSotooniDtos());
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (stiData == null)
+            {
+                return;
+            }
             GhestTitr_DataSet stiData1 = stiData;
 
             // The form is disabled while the report is compiled and shown, so the button cannot
@@ -627,6 +631,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // only incomplete rows, the report returns every contract.
             string myWhere = " Where ( 1=1) ";
             List<SqlParameter> myParameters = new List<SqlParameter>();
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object ItemShart = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -695,6 +702,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
+            }));
 
 
             using (SqlConnection scn = new SqlConnection(SplashForm.ConStr))
@@ -790,14 +798,14 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
                             // Zero removes the command timeout, so a large result set is never cut
                             // off by a time limit.
                             sda.SelectCommand.CommandTimeout = 0;
-                            // Query errors are shown, and the dataset is still returned empty. The
-                            // report then renders with no rows instead of stopping.
+                            // Query errors are shown, and null is returned so the run stops.
                             sda.Fill(gTemp, "اطلاعات قسط");
                         }
                     }
                     catch (Exception Ess)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, Ess.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, Ess.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
