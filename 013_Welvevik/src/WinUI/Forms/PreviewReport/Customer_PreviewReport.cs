@@ -990,6 +990,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The wait form must be closed before the message boxes and the report preview below
             // can take focus.
             SplashScreenManager.CloseForm(false);
+            if (DsCustomer == null)
+            {
+                return;
+            }
 
             Customer_DataSet _DsCustomer = DsCustomer;
             // When the kit string lacks "PakhsheSard" (or has it only at index 0), the
@@ -1088,16 +1092,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <summary>
         /// Builds the report data set: one query with the grid filter or id list, then an optional
         /// per-customer balance recalculation up to the chosen date. It is called from Task.Run, so
-        /// it reads control values from a background thread.
+        /// it reads control values through Invoke on the UI thread.
         /// </summary>
         private Customer_DataSet GetGridDtos()
         {
             string strWhere = "";
+            bool mandehDateChecked = false;
+            string mandehDateText = "";
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
+                mandehDateChecked = checkEdit_MandehDate.Checked;
+                mandehDateText = dateEdit_MandehDate.Text;
+            }));
             // _CustomerIdList is set only by the second constructor. When it is present the
             // condition grid is ignored entirely.
             if (_CustomerIdList == null)
             {
-                strWhere = GetWhereStr();
+                this.Invoke((MethodInvoker)(() => strWhere = GetWhereStr()));
             }
             else
             {
@@ -1172,21 +1184,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // This runs on the worker thread started by Task.Run in DoWork, yet it
-                        // passes the form as the message box owner.
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        // This runs on the worker thread started by Task.Run in DoWork, so the
+                        // message box is shown on the UI thread and the run stops.
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
             // Runs only after the fill, so it overwrites CustomerMandeh on rows already loaded.
             // VasetehMandeh keeps the stored sum.
-            if (checkEdit_MandehDate.Checked)
+            if (mandehDateChecked)
             {
                 // Today is converted to a Shamsi string and back so its time of day is dropped and
                 // it compares with the date-only value read from the date editor.
                 string strToday = m_CommonDA.MiladiToShamsi(DateTime.Now);
                 DateTime dtToday = m_CommonDA.ShamsiToMiladi(strToday);
-                DateTime dtMandehTa = m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text);
+                DateTime dtMandehTa = m_CommonDA.ShamsiToMiladi(mandehDateText);
                 // A chosen date of today or later keeps the stored balance. Only an earlier date
                 // triggers one RetMandehHesabByEndDate call per row, so the cost grows with the
                 // row count.
