@@ -153,6 +153,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             var dt = GetGridDtos(myCriteria);
+            if (dt == null)
+            {
+                return;
+            }
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             var activeRepDefault = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
@@ -256,6 +260,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exception)
                     {
                         XtraMessageBox.Show(this, exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -321,6 +326,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exception)
                     {
                         XtraMessageBox.Show(this, exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
