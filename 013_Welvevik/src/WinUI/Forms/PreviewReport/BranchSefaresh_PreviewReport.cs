@@ -143,6 +143,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             stiDataSet.BranchSefaresh_DataSet invoiceDS = GetGridDtos();
+            if (invoiceDS == null)
+            {
+                return;
+            }
 
             // The handler is removed before it is added, so a later click does not draw the
             // watermark once more.
@@ -380,9 +384,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A query error is shown and then ignored, so the report can still be
-                        // built with an empty header table.
+                        // A query error is shown and the run stops.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -429,12 +433,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return null;
                     }
                 }
             }
 
-            // This loop runs after both queries. If the items query failed, its table may have no
-            // rows, so nothing is computed and the report is given an empty item list.
+            // This loop runs after both queries have succeeded.
             for (int i = 0; i < myDs.Tables["اطلاعات اقلام سفارش"].Rows.Count; i++)
             {
 
