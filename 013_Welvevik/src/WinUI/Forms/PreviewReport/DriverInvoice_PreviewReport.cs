@@ -127,6 +127,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             DriverInvoice_DataSet dtGridDtos = GetGridDtos();
+            if (dtGridDtos == null)
+            {
+                return;
+            }
             // This reads the same per-workstation key that the lookup change handler writes, so
             // the button uses the last design chosen in the lookup.
             string Reportname = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DriverInvoice_RepDefaultName");
@@ -247,15 +251,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failed header query is reported and the method carries on, so the
-                        // report can still render with fewer or no header rows.
+                        // A failed header query is reported and the run stops.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
-                // The connection is already open from the first query. If that first Open failed,
-                // this command runs on a closed connection and its error goes to the message
-                // below.
+                // The connection is already open from the first query.
                 using (SqlCommand sqlc = new SqlCommand())
                 {
                     sqlc.Connection = connection;
@@ -279,6 +281,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return null;
                     }
                 }
             }
