@@ -180,6 +180,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             Ghabz_DataSet _dataSet = GetGhabzGridDtos(GhabzId);
+            if (_dataSet == null)
+            {
+                return;
+            }
             // Ordinal search is used elsewhere, but this IndexOf compares by the current culture.
             // Without the kit flag, the column is removed before the data is bound, so a layout
             // that refers to it has no such field.
@@ -313,6 +317,7 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
                     {
                         XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -334,9 +339,8 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
             {
                 newbarcode = _GhabzJamFlagCode + "0" + GhabzId;
             }
-            // Assumes the receipt query returned a row. When the id matches nothing, or the fill
-            // above failed and only showed a message, Rows[0] throws here, because the error is
-            // not passed back to the caller.
+            // Assumes the receipt query returned a row. When the id matches nothing, Rows[0]
+            // throws here; a failed fill has already returned null above.
             _dataSet.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = newbarcode;
 
             #endregion إGhabzJamFlagCode
@@ -385,6 +389,7 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
                     {
                         XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
