@@ -300,6 +300,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myGridDataSet = GetHavalehFGridDtos();
             else
                 myGridDataSet = myHavalehTajmiee;
+            if (myGridDataSet == null)
+            {
+                return;
+            }
 
             // With no ProductSerial feature, the serial table is removed before the dataset is
             // registered, so layouts bound to that table get nothing. CanRemove guards against a
@@ -432,6 +436,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -462,6 +467,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -528,6 +534,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The purchase slip always queries by id. The combined dataset is used only by the
             // sales slip.
             HavalehK_DataSet myGridDataSet = GetHavalehKGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -618,6 +628,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -645,6 +656,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -712,6 +724,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید ورود کالا";
             HavalehY_DataSet myGridDataSet = GetHavalehYGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -803,6 +819,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -828,6 +845,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -878,6 +896,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehX_DataSet myGridDataSet = GetHavalehXGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -969,6 +991,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -994,6 +1017,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -1044,6 +1068,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehZ_DataSet myGridDataSet = GetHavalehZGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -1137,6 +1165,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -1162,6 +1191,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -1212,6 +1242,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehQ_DataSet myGridDataSet = GetHavalehQGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -1303,6 +1337,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -1328,6 +1363,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
