@@ -164,6 +164,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             geoStringFormat.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         async void DoWork()
         {
             // The button stays disabled while the data loads so a second click cannot start
