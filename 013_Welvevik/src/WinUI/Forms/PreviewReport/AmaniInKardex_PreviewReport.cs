@@ -186,6 +186,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private async void DoWork()
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
