@@ -150,6 +150,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font1.Dispose();
             format.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             var dt = GetGridDtos(myCriteria);
