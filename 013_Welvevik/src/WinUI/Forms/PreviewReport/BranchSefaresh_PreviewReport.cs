@@ -140,6 +140,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             My_WaterMarkFont.Dispose();
             myStringFormat.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             stiDataSet.BranchSefaresh_DataSet invoiceDS = GetGridDtos();
