@@ -207,6 +207,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font.Dispose();
             format.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
         #endregion
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
