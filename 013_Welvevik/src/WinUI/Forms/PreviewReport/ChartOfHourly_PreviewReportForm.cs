@@ -175,6 +175,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font1.Dispose();
             fmt.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
