@@ -975,6 +975,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
         /// async void, so exceptions thrown after the await are not returned to the caller. The
         /// data is fetched on a worker thread while a wait form is shown, then the report is built
