@@ -130,6 +130,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat1.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // This handler also runs when the constructor sets Checked from the stored value, so
