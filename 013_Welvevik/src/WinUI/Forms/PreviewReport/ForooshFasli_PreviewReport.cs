@@ -97,6 +97,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             FooterFont.Dispose();
             sf.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "ForooshFasliDirectPrint", checkEdit_DirectPrint.Checked);
@@ -130,7 +136,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyForooshFasli()
         {
             // PagePainting is a static event on StiPage, so this handler applies to all pages
-            // painted after this point, not only this report's.
+            // painted while this form is open, not only this report's.
             StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
