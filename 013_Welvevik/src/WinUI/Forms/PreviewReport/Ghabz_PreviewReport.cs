@@ -169,6 +169,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         #endregion StiPage_PagePainting
 
         #region PrintMyGhabz
