@@ -333,6 +333,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             _format.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
             printDialog1.UseEXDialog = false;
