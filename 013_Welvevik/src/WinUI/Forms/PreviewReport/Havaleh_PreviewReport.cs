@@ -282,13 +282,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font.Dispose();
             frmtv.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         #endregion
         #region Handlers for stiHavalehF
         string reportKey = "";
         private void PrintMyHavalehF()
         {
             // The painting handler is attached to the static StiPage event on every print, so the
-            // text is drawn on pages of every report, not only this one.
+            // text is drawn on pages of every report painted while this form is open.
             StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "حواله خروج کالا";
