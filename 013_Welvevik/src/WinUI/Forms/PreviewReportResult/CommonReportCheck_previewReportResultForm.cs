@@ -77,8 +77,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             using (var myCommand = new SqlCommand(mySql, myConnection))
             {
                 myCommand.Parameters.AddWithValue("@CustomerSourceId", myCustomerId);
-                myCommand.Parameters.AddWithValue("@StartSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myStartSarresidDate).ToString("yyyy/MM/dd") : "");
-                myCommand.Parameters.AddWithValue("@EndSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myEndSarresidDate).ToString("yyyy/MM/dd") : "");
+                myCommand.Parameters.AddWithValue("@StartSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myStartSarresidDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : "");
+                myCommand.Parameters.AddWithValue("@EndSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myEndSarresidDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : "");
                 try
                 {
                     using (var myAdapter = new SqlDataAdapter(myCommand))
