@@ -145,13 +145,13 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 case 1:
                     myRange = " AND dbo.Sanad.SanadDate=@UpDate";
                     myBefore = " AND dbo.Sanad.SanadDate<@UpDate";
-                    myParameters.Add(new SqlParameter("@UpDate", m_CommonDA.ShamsiToMiladi(myUpDate).ToString("yyyy/MM/dd")));
+                    myParameters.Add(new SqlParameter("@UpDate", m_CommonDA.ShamsiToMiladi(myUpDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case 2:
                     myRange = " AND dbo.Sanad.SanadDate>=@Mabayn1 AND dbo.Sanad.SanadDate<=@Mabayn2";
                     myBefore = " AND dbo.Sanad.SanadDate<@Mabayn1";
-                    myParameters.Add(new SqlParameter("@Mabayn1", m_CommonDA.ShamsiToMiladi(myMabayn1).ToString("yyyy/MM/dd")));
-                    myParameters.Add(new SqlParameter("@Mabayn2", m_CommonDA.ShamsiToMiladi(myMabayn2).ToString("yyyy/MM/dd")));
+                    myParameters.Add(new SqlParameter("@Mabayn1", m_CommonDA.ShamsiToMiladi(myMabayn1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
+                    myParameters.Add(new SqlParameter("@Mabayn2", m_CommonDA.ShamsiToMiladi(myMabayn2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case 3:
                     myRange = " AND dbo.Sanad.SanadNumber1>=@SanadNumber1 AND dbo.Sanad.SanadNumber1<=@SanadNumber2";
