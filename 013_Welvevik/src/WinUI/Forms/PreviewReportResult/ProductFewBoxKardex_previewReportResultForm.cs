@@ -64,8 +64,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             {
                 myCommand.Parameters.AddWithValue("@AnbarId", myProduct.AnbarId);
                 myCommand.Parameters.AddWithValue("@ProductId", myProduct.ProductId);
-                myCommand.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd"));
-                myCommand.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd"));
+                myCommand.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                myCommand.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                 myCommand.Parameters.AddWithValue("@CustomerId", myCustomerId);
                 try
                 {
