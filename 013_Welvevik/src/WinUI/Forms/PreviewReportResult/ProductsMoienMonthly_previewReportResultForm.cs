@@ -104,53 +104,53 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 						switch (i)
 						{
 							case 1:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 2:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 3:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 4:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 5:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 6:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 7:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 8:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 9:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 10:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 11:
-								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd") + "')";
-								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd") + "')";
+								startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+								endDate = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 								break;
 							case 12:
 								{
-									startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd") + "')";
-									endDate = ((!m_CommonDA.ShamsiDateIsTrue(myYear + "/12/30")) ? (" AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd") + "')") : (" AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd") + "')"));
+									startDate = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+									endDate = ((!m_CommonDA.ShamsiDateIsTrue(myYear + "/12/30")) ? (" AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')") : (" AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')"));
 									break;
 								}
 						}
