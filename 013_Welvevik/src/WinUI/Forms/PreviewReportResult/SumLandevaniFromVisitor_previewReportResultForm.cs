@@ -98,8 +98,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     " GROUP BY " + groupCols + " ORDER BY " + groupCols;
                 myCmd.Parameters.AddWithValue("@SanadType", (int)Welvevik.MODEL.Enums.SanadType.LandevanFromCustomer);
                 myCmd.Parameters.AddWithValue("@VasetehId", myVasetehId);
-                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd"));
-                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd"));
+                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                 try
                 {
                     myCon.Open();
