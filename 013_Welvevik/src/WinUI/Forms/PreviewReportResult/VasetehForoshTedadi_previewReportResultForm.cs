@@ -98,8 +98,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     " WHERE (dbo.Invoice.InvoiceType IN ('F', 'R', 'Y')) AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) AND " + vasetehWhere +
                     " GROUP BY " + groupCols + " ORDER BY " + groupCols;
                 myCmd.Parameters.AddWithValue("@VasetehId", myVasetehId);
-                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd"));
-                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd"));
+                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                 try
                 {
                     myCon.Open();
