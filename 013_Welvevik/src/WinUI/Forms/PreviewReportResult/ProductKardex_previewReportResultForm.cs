@@ -294,8 +294,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     List<int> InvoiceIdList = new List<int>() { theInvoice.InvoiceId };
                     char InvoiceType = theInvoice.InvoiceType;
-                    var PrintInvoice_PreviewReport = new Invoice_PreviewReport(InvoiceIdList, InvoiceType, false, false, false);
-                    PrintInvoice_PreviewReport.ShowDialog();
+                    using (var PrintInvoice_PreviewReport = new Invoice_PreviewReport(InvoiceIdList, InvoiceType, false, false, false))
+                        PrintInvoice_PreviewReport.ShowDialog();
                 }
                 else
                 {
@@ -329,8 +329,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 // grid loaded.
                 if (m_SanadDA.SanadIsValid(SanadId) == true)
                 {
-                    var FishReport = new Sanad_PreviewReport(new List<int>() { SanadId });
-                    FishReport.ShowDialog();
+                    using (var FishReport = new Sanad_PreviewReport(new List<int>() { SanadId }))
+                        FishReport.ShowDialog();
                 }
                 else
                 {
@@ -676,8 +676,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 return;
                             }
 
-                            var theForooshFForm = new InvoiceFForm(false, theForooshF, false);
-                            theForooshFForm.ShowDialog();
+                            using (var theForooshFForm = new InvoiceFForm(false, theForooshF, false))
+                                theForooshFForm.ShowDialog();
                             break;
                         case 'K':
                             var theForooshK = m_InvoiceDA.GetInvoiceKSimpleById(InvoiceId);
@@ -704,8 +704,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 return;
                             }
 
-                            var theForooshKForm = new InvoiceKForm(false, theForooshK, false);
-                            theForooshKForm.ShowDialog();
+                            using (var theForooshKForm = new InvoiceKForm(false, theForooshK, false))
+                                theForooshKForm.ShowDialog();
                             break;
                         case 'Y':
                             var theForooshY = m_InvoiceDA.GetInvoiceYSimpleById(InvoiceId);
@@ -730,8 +730,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 return;
                             }
 
-                            var theForooshYForm = new InvoiceYForm(false, theForooshY, false);
-                            theForooshYForm.ShowDialog();
+                            using (var theForooshYForm = new InvoiceYForm(false, theForooshY, false))
+                                theForooshYForm.ShowDialog();
                             break;
                         case 'X':
                             var theForooshX = m_InvoiceDA.GetInvoiceXSimpleById(InvoiceId);
@@ -758,20 +758,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 return;
                             }
 
-                            var theForooshXForm = new InvoiceXForm(false, theForooshX, false);
-                            theForooshXForm.ShowDialog();
+                            using (var theForooshXForm = new InvoiceXForm(false, theForooshX, false))
+                                theForooshXForm.ShowDialog();
                             break;
                         // Consumption and waste invoices have no counterparty, so they open
                         // without the credit and customer checks.
                         case 'Q':
                             var theMasrfQ = m_InvoiceDA.GetInvoiceQSimpleById(InvoiceId);
-                            var theMasrfQForm = new InvoiceQForm(false, theMasrfQ);
-                            theMasrfQForm.ShowDialog();
+                            using (var theMasrfQForm = new InvoiceQForm(false, theMasrfQ))
+                                theMasrfQForm.ShowDialog();
                             break;
                         case 'Z':
                             var theZayeatZ = m_InvoiceDA.GetInvoiceZSimpleById(InvoiceId);
-                            var theZayeatZForm = new InvoiceZForm(false, theZayeatZ);
-                            theZayeatZForm.ShowDialog();
+                            using (var theZayeatZForm = new InvoiceZForm(false, theZayeatZ))
+                                theZayeatZForm.ShowDialog();
                             break;
                     }
                     // The window closes after any editor returns, so the grid is not left showing
@@ -819,7 +819,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                         XtraMessageBox.Show(this, "این سند مربوط به حواله مرکز هزینه می باشد ، لذا از قمست مربوط به حواله مرکز هزینه اقدام به اصلاح نمایید ", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    var theWin = new ChangeClockOfInvoice(InvoiceData.TimeUser);
+                    using (var theWin = new ChangeClockOfInvoice(InvoiceData.TimeUser))
                     if (theWin.ShowDialog() == DialogResult.OK)
                     {
                         DialogResult dr1 = XtraMessageBox.Show(this, "کاربر گرامی ! \n\n آیا از تغییر ساعت فاکتور انتخاب شده مطمئن هستید؟", "تائیدیه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
