@@ -70,7 +70,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = Text;
             gridView1.ShowLoadingPanel();
-            var ds = await Task.Run(() => GetGridDtos());
+            InvoiceSotooni_DataSet ds;
+            try
+            {
+                ds = await Task.Run(() => GetGridDtos());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
 
             gridControl1.DataSource = ds.Tables[0];
@@ -226,8 +236,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(ex.Message, @"خطا  ",
-                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
