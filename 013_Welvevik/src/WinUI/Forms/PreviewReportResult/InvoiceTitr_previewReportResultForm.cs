@@ -73,7 +73,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ShowLoadingPanel();
             ((ColumnView)gridView1).ViewCaption = this.Text;
-            InvoiceTitr_DataSet DS = await Task.Run(() => { return GetGridDtos(); });
+            InvoiceTitr_DataSet DS;
+            try
+            {
+                DS = await Task.Run(() => { return GetGridDtos(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = DS.Tables[0];
             gridControl1.ForceInitialize();
@@ -173,7 +183,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     catch (Exception e)
                     {
-                        XtraMessageBox.Show(e.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
