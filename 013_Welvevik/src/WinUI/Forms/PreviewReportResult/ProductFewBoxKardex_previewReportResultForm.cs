@@ -40,7 +40,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
             gridView1.ShowLoadingPanel();
-            DataTable myTable = await Task.Run(() => GetData());
+            DataTable myTable;
+            try
+            {
+                myTable = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = myTable;
             gridControl1.ForceInitialize();
@@ -76,7 +86,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             if (!myTable.Columns.Contains("VaredehBox"))
