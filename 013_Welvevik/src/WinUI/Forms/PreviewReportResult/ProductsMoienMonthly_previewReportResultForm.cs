@@ -63,7 +63,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 		{
 			gridView1.ShowLoadingPanel();
 			this.gridView1.ViewCaption = this.Text;
-			ProductMoien_DataSet gridDtos = await Task.Run(() => this.GetGridDtos());
+			ProductMoien_DataSet gridDtos;
+			try
+			{
+				gridDtos = await Task.Run(() => this.GetGridDtos());
+			}
+			catch (Exception ex)
+			{
+				gridView1.HideLoadingPanel();
+				XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
 			this.gridControl1.DataSource = gridDtos.Tables[0];
 			this.gridControl1.ForceInitialize();
 			this.gridView1.Columns["InvoiceDate"].Visible = false;
@@ -174,7 +184,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 					}
 					catch (Exception ex)
 					{
-						XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+						throw;
 					}
 				}
 			}
