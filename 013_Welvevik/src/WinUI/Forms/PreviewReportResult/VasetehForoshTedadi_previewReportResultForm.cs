@@ -53,7 +53,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = this.Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
             gridView1.ShowLoadingPanel();
-            DataTable myTable = await Task.Run(() => { return GetData(); });
+            DataTable myTable;
+            try
+            {
+                myTable = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             gridView1.HideLoadingPanel();
 
             gridControl1.DataSource = myTable;
@@ -111,7 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    throw;
                 }
             }
             return myTable;
