@@ -316,7 +316,7 @@ dbo.Sarfasl.SarfaslId ";
                         }
                         catch (Exception ex)
                         {
-                            XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
                         }
                     }
                 }
@@ -438,7 +438,7 @@ dbo.Sarfasl.SarfaslId ";
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(i.ToString() + "\n" + ex.Message);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(i.ToString() + "\n" + ex.Message)));
                     }
                 }
 
