@@ -1660,6 +1660,13 @@ namespace Welvevik.WinUI.Forms
                 e.ClientRectangle, format);
 
             crrFont.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         #region PrintMyResidAutoMaliSanad
@@ -1670,8 +1677,9 @@ namespace Welvevik.WinUI.Forms
 /// </summary>
 private void PrintMyResidAutoMaliSanad(int _SanadId,bool directPrint, int fewPrint)
 {
-    // The handler is added on every call and never removed, so each print after the first adds one
-    // more subscription to the static event.
+    // The handler is taken off the static event before it is added, so each print keeps one
+    // subscription; it is taken off again when the form closes.
+    StiPage.PagePainting -= StiPage_PagePainting;
     StiPage.PagePainting += StiPage_PagePainting;
     // The receipt rows are read back from the saved voucher, so what is printed matches what was
     // stored rather than the form data.
