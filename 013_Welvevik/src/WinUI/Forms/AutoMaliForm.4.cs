@@ -358,6 +358,7 @@ namespace Welvevik.WinUI.Forms
             string_format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار حسابداری ", StringFont, Brushes.Black, e.ClientRectangle, string_format);
             StringFont.Dispose();
+            string_format.Dispose();
         }
 
         /// <summary>
@@ -368,8 +369,9 @@ namespace Welvevik.WinUI.Forms
         private byte[] SaveMyResidReportToPdfFile(int _SanadId, string myFileName)
         {
             byte[] _content = null;
-            // The handler is attached to a static event on every call and never detached in this
-            // method, so repeated exports add it again each time.
+            // The handler is detached from the static event before it is attached, so repeated
+            // exports keep one subscription; it is detached again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             Welvevik.WinUI.Forms.stiDataSet.AutoMaliResid_DataSet dataSet = m_SanadDA.FindResidAutoMaliSanadDataSet(_SanadId);
             Welvevik.MODEL.DATA.AutomaliFormDATA myFA = AutoMaliData;
