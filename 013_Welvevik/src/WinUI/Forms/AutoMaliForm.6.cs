@@ -503,8 +503,10 @@ namespace Welvevik.WinUI.Forms
         }
         private void AutoMaliForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The timer is stopped so no Tick runs on a closed form.
+            // The timer is stopped so no Tick runs on a closed form, and the static page-painting
+            // handler of the receipt's PDF export is released.
             ParsianTimer.Enabled = false;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
         }
         private void ParsianTimer_Tick(object sender, EventArgs e)
         {
