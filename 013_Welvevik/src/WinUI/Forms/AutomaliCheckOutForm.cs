@@ -938,6 +938,13 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.Clear(Color.White);
 
             R8.Dispose();
+            RightV.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -950,6 +957,7 @@ namespace Welvevik.WinUI.Forms
             myGetStringValueForm.ShowDialog();
             DarVajhe = myGetStringValueForm.myValue;
 
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             stiDataSet.PrintCheck_DataSet ds = GetGridDtos();
