@@ -670,10 +670,18 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.Clear(Color.White);
             //***
             myContentFont.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
         //----------------------------
         private void simpleButton_PrintCheck_Click(object sender, EventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             ///--------------
             var DataSetTemp = GetGridDtos();
