@@ -844,13 +844,21 @@ namespace Welvevik.WinUI.Forms
                 | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.Clear(System.Drawing.Color.White);
             theFont.Dispose();
+            theStringFormat.Dispose();
             return;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_PrintCheck_Click(object sender, EventArgs e)
         {
-            // PagePainting is a static event, and this line adds another subscription on every
-            // click.
+            // PagePainting is a static event: the handler is removed before it is added, so each
+            // click keeps one subscription; it is removed again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             // ایجاد جدول چک
             stiDataSet.PrintCheck_DataSet theData = GetGridDtos();
