@@ -260,6 +260,7 @@ namespace Welvevik.WinUI.Forms
                 // closing.
                 XtraMessageBox.Show(this, ex.Message);
             }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
         }
 
         private void textEdit_Price_EditValueChanged(object sender, EventArgs e)
@@ -854,10 +855,12 @@ namespace Welvevik.WinUI.Forms
             // Paints each report page's background white before its content.
             e.Graphics.Clear(Color.White);
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         private void simpleButton_PrintCheck_Click(object sender, EventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             PrintCheck_DataSet _PrintCheck_DataSet = GetGridDtos();
 
