@@ -504,13 +504,16 @@ namespace Welvevik.WinUI.Forms
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار ستاره ", font1, Brushes.Black, e.ClientRectangle, format);
             font1.Dispose();
+            format.Dispose();
         }
 
 
         void PrintMyBranchSefaresh(BranchSefareshDATA myBranchSefareshPrint)
         {
             // PagePainting is a static event, so the watermark is drawn on every page that StiPage
-            // paints after this point.
+            // paints after this point. The handler is taken off before it is added, so each print
+            // keeps one subscription; it is taken off again when the form closes.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             BranchSefaresh_DataSet MyGridDts = GetGridDtos(myBranchSefareshPrint);
