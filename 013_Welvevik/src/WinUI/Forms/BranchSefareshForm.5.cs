@@ -293,6 +293,7 @@ namespace Welvevik.WinUI.Forms
             {
                 XtraMessageBox.Show(this, ex.Message);
             }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
         }
 
         private void RepositoryItemPopupContainerEdit_ProductCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
