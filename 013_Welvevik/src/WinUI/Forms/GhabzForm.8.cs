@@ -515,6 +515,7 @@ namespace Welvevik.WinUI.Forms
 
             e.Graphics.DrawString(" نرم افزار ستاره ", f, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             f.Dispose();
+            format.Dispose();
         }
         /// <summary>
         /// Prints the saved receipt. If the host has a saved report design name other than the
@@ -524,8 +525,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyGhabz(long GhabzId)
         {
-            // This handler is added to a static event on every call and is never removed. After n
-            // prints, each page gets the caption drawn n times.
+            // This handler is removed from the static event before it is added, so each page gets
+            // the caption once however many prints were made; the form's close removes it.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             int iPrintValue = m_InvoicePrintSettingDA.GetIdByName("GhabzFewPrint");
             string defGhabzDirect = "GhabzDirectPrint";
