@@ -621,6 +621,7 @@ namespace Welvevik.WinUI.Forms
         #region Group -- Save Layout
         private void GhabzForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After a layout restore, nothing is saved, so the restored layout is not overwritten
             // on close.
             if (_RestoreFormClick == true)
