@@ -383,6 +383,7 @@ namespace Welvevik.WinUI.Forms
         {
             #region قالب کاغذ چاپ تحویل کیک به میهمان
             //تحویل کیک به میهمان
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             // Printer and layout choices are stored per machine, keyed by the lowercased host
             // name.
@@ -507,6 +508,7 @@ namespace Welvevik.WinUI.Forms
         {
             #region قالب کاغذ چاپ رسید تحویل کیک به پیک
             //تحویل کیک به پیک
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string tmpPrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultTahvilCakeToDriverPrinterName");
             string tmpRepDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SefareshCakeTahvilToDriver_RepDefaultName");
@@ -631,7 +633,13 @@ namespace Welvevik.WinUI.Forms
             myFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", printFont, System.Drawing.Brushes.Black, e.ClientRectangle, myFormat);
             printFont.Dispose();
+            myFormat.Dispose();
+        }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         private void textEdit_MaliatDarsad_EditValueChanged(object sender, EventArgs e)
         {
