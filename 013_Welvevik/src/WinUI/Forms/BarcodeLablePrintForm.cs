@@ -170,6 +170,13 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.Clear(Color.White);
 
             font.Dispose();
+            sFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         bool loadFromSubUOMOfProductForm;
         /// <summary>
@@ -314,6 +321,7 @@ namespace Welvevik.WinUI.Forms
         private void PrintBarcodeLable(BarcodePrint_DataSet ds)
         {
             StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             // Columns for features missing from the kit string are dropped before RegData, so
             // layouts never see them. The null checks keep a repeated removal harmless.
