@@ -559,12 +559,15 @@ namespace Welvevik.WinUI.Forms
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار آسمان ", font, Brushes.Black, e.ClientRectangle, stringFormat);
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         private void PrintMyInvoiceA(PreInvoiceDATA myPreInvoiceWithoutDetail)
         {
             // The handler is added to a static event, so it applies to every report page painted
-            // after this point, not only to this invoice.
+            // after this point, not only to this invoice. It is removed before it is added, so
+            // each print keeps one subscription, and removed again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             string mall1Caption = "فاکتور امانی پرداختی";
