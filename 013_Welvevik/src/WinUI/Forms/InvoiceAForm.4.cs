@@ -354,6 +354,7 @@ namespace Welvevik.WinUI.Forms
         }
         private void InvoiceAForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // When this flag is set, nothing is saved, so the stored grid, window and dock layouts
             // are left as they are.
             if (_RestoreFormClick) return;
