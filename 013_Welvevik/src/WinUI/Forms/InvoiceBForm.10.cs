@@ -519,12 +519,15 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, (RectangleF)e.ClientRectangle, format);
             // Each paint creates a new font, so it is disposed here to avoid leaking GDI handles.
             font.Dispose();
+            format.Dispose();
         }
 
         private void PrintMyInvoiceB(PreInvoiceDATA myPreInvoiceWithoutDetail)
         {
             // The page-painting handler is static and application wide, so it applies to every
-            // Stimulsoft page shown afterwards.
+            // Stimulsoft page shown afterwards. It is removed before it is added, so each print
+            // keeps one subscription, and removed again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور امانی دریافتی";
 
