@@ -446,6 +446,7 @@ namespace Welvevik.WinUI.Forms
         #region Form Event's
         private void InvoiceBForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After a restore-layout click the saved files are left alone, so the restored
             // defaults are not overwritten by the current screen state on close.
             if (_RestoreFormClick == true)
