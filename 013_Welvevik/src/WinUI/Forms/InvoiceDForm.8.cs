@@ -692,8 +692,11 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceDForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The timer is stopped first, even when the layout is not saved.
+            // The timer is stopped and the static page-painting handlers of the prints are
+            // released first, even when the layout is not saved.
             ParsianTimer.Enabled = false;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             // A restore-layout close skips saving, so the layout the user asked to restore is not
             // overwritten.
             if (_RestoreFormClick == true)
