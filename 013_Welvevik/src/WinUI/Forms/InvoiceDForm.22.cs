@@ -734,6 +734,7 @@ namespace Welvevik.WinUI.Forms
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.Clear(Color.White);
             f.Dispose();
+            format.Dispose();
         }
         private void StiPage_PagePainting(StiPage sender, StiPagePaintEventArgs e)
         {
@@ -746,12 +747,15 @@ namespace Welvevik.WinUI.Forms
             // zoom.
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, Brushes.Black, e.ClientRectangle, format);
             f.Dispose();
+            format.Dispose();
         }
 
         //---------------------------
         private void PrintMyInvoiceD(int SpeedInvoiceId, int fewPrint, bool directPrint)
         {
-            // PagePainting is a static event, and a handler is added on every print call.
+            // PagePainting is a static event; the handler is removed before it is added, so each
+            // print call keeps one subscription.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             // The printer name is a per-machine setting keyed by host name.
