@@ -276,6 +276,7 @@ namespace Welvevik.WinUI.Forms
         private byte[] SaveMyInvoiceSReportToPdfFile(int SpeedInvoiceId, string myFileName)
         {
             byte[] returnValue = null;
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             //--------------------------------------------------
