@@ -276,7 +276,9 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
         {
             #region فرمان شکل دادن به پرینت تا در کل ایستگاه چاپ به عنوان تنها شیی نمایش داده شود در چاپگرهای حرارتی
             // The handler is attached before any report is rendered, so every page painted below
-            // passes through StiPage_PagePainting.
+            // passes through StiPage_PagePainting; it is removed first, so repeated prints keep
+            // one subscription.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             #endregion
 
