@@ -34,8 +34,9 @@ namespace Welvevik.WinUI.Forms
         /// <param name="SpeedInvoiceId"></param>
         private void PrintMyForFishPrinting(int SpeedInvoiceId)
         {
-            // The handler is added on every call and never removed in this method. Repeated prints
-            // therefore attach StiPage_PagePainting more than once.
+            // The handler is removed before it is added, so repeated prints attach
+            // StiPage_PagePainting once; the form's close removes it.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             int FewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
