@@ -220,8 +220,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintBarcodeLable(BarcodePrint_DataSet ds)
         {
             StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
-            // This subscribes to the static Stimulsoft PagePainting event on every call, and the
-            // handler is never removed here. Each print therefore adds one more subscription.
+            // The handler is removed from the static Stimulsoft PagePainting event before it is
+            // added, so each print keeps one subscription; the form's close removes it.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting_Label;
             string RepDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "BarcodeLablePrint_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
