@@ -157,8 +157,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyGhabz(long GhabzId)
         {
-            // This adds a handler on a static event every time a receipt prints, so repeated
-            // prints register it again.
+            // The handler on the static event is removed before it is added, so repeated receipt
+            // prints keep one registration.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             int _GhabzFewPrint = this.m_InvoicePrintSettingDA.GetIdByName("GhabzFewPrint");
             string _DirectPrintKey = "GhabzDirectPrint";
