@@ -620,6 +620,7 @@ namespace Welvevik.WinUI.Forms
           object sender,
           FormClosedEventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // When the form is closing because of a restore action, the layouts are not saved, so
             // the current layout is not written over the one being restored.
             if (this._RestoreFormClick)
