@@ -384,7 +384,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyHavalehF(int invoiceId, bool directPrint, int fewPrint)
         {
             // Stimulsoft raises PagePainting as a static event, so this handler runs for every
-            // page painted by any report.
+            // page painted by any report. It is removed before it is added, so repeated prints
+            // keep one subscription, and removed again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             string myReportTitle = "حواله خروج کالا";
@@ -687,6 +689,7 @@ namespace Welvevik.WinUI.Forms
                StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, myFormat);
             font.Dispose();
+            myFormat.Dispose();
         }
 
         /// <summary>
@@ -696,6 +699,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceF(int invoiceId, int invoiceNumber, bool directPrint, int fewPrint)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             string myReportTitle = "فاکتور فروش";
