@@ -283,8 +283,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyVasetehSatriFish(int invoiceId, int vasetehId, int VasetehSatriFishFewPrint, bool VasetehSatriFishDirectPrint
             , string defaultVasetehSatriFishPrinterName)
         {
-            // This handler is added on every call and is never removed here, so repeated prints
-            // attach it again each time.
+            // This handler is removed before it is added, so repeated prints keep one
+            // subscription; the form's close removes it.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             var vds = GetInvoiceFGridDtos(invoiceId, vasetehId);
 
