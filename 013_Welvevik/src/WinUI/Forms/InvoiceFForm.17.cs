@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceResid(InvoiceData myInvoicePrint)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             // The cheque rows are loaded before either branch runs, so both layouts bind to the
