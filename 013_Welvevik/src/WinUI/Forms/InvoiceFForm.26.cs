@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms
         {
 
             byte[] MyByte = null;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string DocTitle = "فاکتور فروش";
 
