@@ -469,8 +469,6 @@ namespace Welvevik.WinUI.Forms
         {
             GridLookUpEdit sd = sender as GridLookUpEdit;
             if (sd == null) return;
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                sd.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
 
             sd.Properties.View.Appearance.Row.Font = this.gridView1.Appearance.Row.Font;
             sd.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -483,9 +481,12 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
 
             }
-            // Columns are rebuilt after any saved layout is restored. The hiding below therefore
-            // runs last, so a saved layout cannot bring back the id, price or stock columns.
+            // Columns are rebuilt before any saved layout is restored, so the rebuild keeps the
+            // user's layout. The hiding below runs last, so a saved layout cannot bring back the
+            // id, price or stock columns.
             sd.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                sd.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
 
             // With no data source the popup view has no columns, and the name lookups below would
             // return null. This guard skips the hiding in that case.
