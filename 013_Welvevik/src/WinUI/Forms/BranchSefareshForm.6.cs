@@ -17,12 +17,6 @@ namespace Welvevik.WinUI.Forms
             if (baseEdit == null)
                 return;
 
-            // The saved popup layout is restored first and the hiding below runs after it. A
-            // stored layout therefore cannot bring back a column that the kit or the user's rights
-            // keep hidden.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                baseEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-
             baseEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
             // On the new-item row the lookup opens pre-set to the last product chosen, so repeated
@@ -41,6 +35,11 @@ namespace Welvevik.WinUI.Forms
             // proves that some columns exist, so each named column must exist in the lookup's data
             // source. A missing name gives a null column and the property access throws.
             baseEdit.Properties.PopulateViewColumns();
+            // The saved popup layout is restored after the columns are generated and the hiding
+            // below runs after it. A stored layout therefore cannot bring back a column that the
+            // kit or the user's rights keep hidden.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                baseEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             if (baseEdit.Properties.PopupView.Columns.Count > 0)
             {
                 // Key columns are hidden, cannot be re-shown from the column chooser, and cannot
