@@ -263,9 +263,6 @@ namespace Welvevik.WinUI.Forms
             GridLookUpEdit baseEdit = sender as GridLookUpEdit;
             if (baseEdit == null) return;
 
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                baseEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-
             // On the new-item row the lookup opens on the last product chosen.
             if (gridView1.FocusedRowHandle == GridControl.NewItemRowHandle && Last_Product_AnbarId_Selected > 0)
             {
@@ -274,6 +271,8 @@ namespace Welvevik.WinUI.Forms
             }
 
             baseEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                baseEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             var hidden = new List<string> { "Product_AnbarId", "AnbarId", "ProductId" };
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0) hidden.Add("ProductFanniCode");
             if (!HomePageForm.CurrentUser_Data.SuperVisor)
