@@ -567,10 +567,10 @@ namespace Welvevik.WinUI.Forms
         {
             GridLookUpEdit sd = sender as GridLookUpEdit;
             if (sd == null) return;
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                sd.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             sd.Properties.View.Appearance.Row.Font = this.gridView1.Appearance.Row.Font;
             sd.Properties.PopulateViewColumns();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                sd.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             foreach (var hidden in new[] { "Product_AnbarId", "AnbarId", "ProductId" })
                 if (sd.Properties.PopupView.Columns[hidden] != null)
                 {
