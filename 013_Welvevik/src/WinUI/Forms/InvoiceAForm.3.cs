@@ -251,8 +251,6 @@ namespace Welvevik.WinUI.Forms
         private void RepositoryItemGridLookUpEdit_Product_AnbarId_QueryPopUp(object sender, CancelEventArgs e)
         {
             if (!(sender is GridLookUpEdit repositoryItemGridLookUpEdit_Product_AnbarId)) return;
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                repositoryItemGridLookUpEdit_Product_AnbarId.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             repositoryItemGridLookUpEdit_Product_AnbarId.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             repositoryItemGridLookUpEdit_Product_AnbarId.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             // Only on the new-item row is the last chosen product offered as the starting value.
@@ -270,6 +268,8 @@ namespace Welvevik.WinUI.Forms
                 }
             }
             repositoryItemGridLookUpEdit_Product_AnbarId.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                repositoryItemGridLookUpEdit_Product_AnbarId.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             // The column tweaks run only once the view has columns. Before data is bound, the
             // indexers below would find no column.
             if (repositoryItemGridLookUpEdit_Product_AnbarId.Properties.PopupView.Columns.Count > 0)
