@@ -279,10 +279,6 @@ namespace Welvevik.WinUI.Forms
         private void RepositoryItemGridLookUpEdit_Product_AnbarId_QueryPopUp(object sender, CancelEventArgs e)
         {
             if (!(sender is DevExpress.XtraEditors.GridLookUpEdit myGridLookUpEdit)) return;
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                myGridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             myGridLookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             myGridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             // On the new-item row the last chosen id is put back and a Backspace is queued.
@@ -293,9 +289,13 @@ namespace Welvevik.WinUI.Forms
                 myGridLookUpEdit.EditValue = Last_Product_AnbarId_Selected;
                 System.Windows.Forms.SendKeys.Send("{BACKSPACE}");
             }
-            // Columns are rebuilt after the layout restore, and hiding is skipped when there are
+            // Columns are rebuilt before the layout restore, and hiding is skipped when there are
             // none. Otherwise the named column lookups below would fail on an empty view.
             myGridLookUpEdit.Properties.PopulateViewColumns();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                myGridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             if (myGridLookUpEdit.Properties.PopupView.Columns.Count <= 0) return;
             myGridLookUpEdit.Properties.PopupView.Columns["Product_AnbarId"].Visible = false;
             myGridLookUpEdit.Properties.PopupView.Columns["Product_AnbarId"].OptionsColumn.AllowShowHide = false;
