@@ -407,12 +407,6 @@ namespace Welvevik.WinUI.Forms
             if (gridlookUpEdit == null)
                 return;
 
-            //View Saved Layout
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-
-            }
             gridlookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             gridlookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
@@ -432,6 +426,12 @@ namespace Welvevik.WinUI.Forms
             // after this call. Hiding them earlier would be undone. The count check skips the
             // column lookups when the source has produced no columns.
             gridlookUpEdit.Properties.PopulateViewColumns();
+            //View Saved Layout
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+
+            }
             if (gridlookUpEdit.Properties.PopupView.Columns.Count > 0)
             {
                 gridlookUpEdit.Properties.PopupView.Columns["Product_AnbarId"].Visible = false;
