@@ -336,12 +336,6 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         {
             return;
         }
-        // The layout saved on close is restored before columns are hidden below, so the
-        // rights-based hiding always has the final say.
-        if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-        {
-            gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-        }
         gridLookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
         gridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
         // On the new-item row the last chosen product is preselected, and a Backspace is sent so
@@ -354,6 +348,12 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         // Columns are rebuilt on every open. An empty data source gives no columns, and the named
         // lookups below would fail, so the method stops there.
         gridLookUpEdit.Properties.PopulateViewColumns();
+        // The layout saved on close is restored after the columns are rebuilt and before they are
+        // hidden below, so the rights-based hiding always has the final say.
+        if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+        {
+            gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+        }
         if (gridLookUpEdit.Properties.PopupView.Columns.Count <= 0)
         {
             return;
