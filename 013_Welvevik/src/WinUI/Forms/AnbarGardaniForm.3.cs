@@ -604,17 +604,16 @@ namespace Welvevik.WinUI.Forms
                 var focusedRowCellValue = gridView1.GetFocusedRowCellValue("ProductId");
                 if (focusedRowCellValue != null && Convert.ToString(focusedRowCellValue) != "")
                 {
-                    // This loop repeats until the user answers Yes. No is not a way out, so the
-                    // message only tells the user that typing must happen on the empty new-item
-                    // row, where focus moves next.
-                    while (XtraMessageBox.Show(this,
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    // Either way a code typed on a row that already holds a product never
+                    // overwrites it.
+                    if (XtraMessageBox.Show(this,
                         "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید"
                         + " \n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    }
-
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                 }
             }
         }
