@@ -279,15 +279,13 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(value) != "")
                     {
-                        // The loop keeps asking until the user answers Yes. Then focus moves to
-                        // the new-item row, so a code is never typed over a row that already holds
-                        // a product.
-                        do
-                        {
-                        }
-                        while (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n" + "\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید " + "\n" + "\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
-                        this.gridView1.FocusedRowHandle = -2147483647; //nrow = -2147483647
+                        // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                        // Either way a code typed on a row that already holds a product never
+                        // overwrites it.
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : " + "\n" + "\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید " + "\n" + "\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            this.gridView1.FocusedRowHandle = -2147483647; //nrow = -2147483647
+                        else
+                            e.Handled = true;
                         return;
                     }
                 }
