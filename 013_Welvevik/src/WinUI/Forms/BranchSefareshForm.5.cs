@@ -70,15 +70,13 @@ namespace Welvevik.WinUI.Forms
             object currentProductId = gridView1.GetFocusedRowCellValue("ProductId");
             if (currentProductId != null && Convert.ToString(currentProductId) != "")
             {
-                // This dialog keeps reappearing until the user answers Yes, so No cannot dismiss
-                // it. Either answer ends with focus moved to the new-item row, so a code typed on
-                // a row that already has a product is never applied to that row.
-                do
-                {
-                }
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
-                gridView1.FocusedRowHandle = Int32.MinValue + 1;
+                // Yes moves focus to the new-item row; No keeps the row and drops the key. Either
+                // way a code typed on a row that already has a product is never applied to that
+                // row.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = Int32.MinValue + 1;
+                else
+                    e.Handled = true;
             }
         }
 
@@ -165,15 +163,14 @@ namespace Welvevik.WinUI.Forms
                 object currentProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (currentProductId != null && Convert.ToString(currentProductId) != "")
                 {
-                    // As in the product-code handler, the warning repeats until Yes is chosen.
-                    // This check runs only when the search popup is turned off, because only then
-                    // does Enter in this column insert a product directly.
-                    do
-                    {
-                    }
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
-                    gridView1.FocusedRowHandle = Int32.MinValue + 1;
+                    // As in the product-code handler, Yes moves focus to the new-item row and No
+                    // keeps the row and drops the key. This check runs only when the search popup
+                    // is turned off, because only then does Enter in this column insert a product
+                    // directly.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = Int32.MinValue + 1;
+                    else
+                        e.Handled = true;
                 }
             }
         }
