@@ -162,14 +162,15 @@ namespace Welvevik.WinUI.Forms
                 object myProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (myProductId != null && Convert.ToString(myProductId) != "")
                 {
-                    // The loop has an empty body and repeats the question until the user answers
-                    // Yes. Both answers therefore lead to moving focus to the new item row.
-                    do
-                    {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    // Either way a code typed on a row that already holds a product never
+                    // overwrites it.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                                                     "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                                                     " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                                                     " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
@@ -251,12 +252,10 @@ namespace Welvevik.WinUI.Forms
                 object myProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (myProductId != null && Convert.ToString(myProductId) != "")
                 {
-                    do
-                    {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                                                     "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                                                     " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                                                     " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     return;
                 }
             }
