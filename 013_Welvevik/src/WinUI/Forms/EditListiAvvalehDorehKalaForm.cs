@@ -498,13 +498,16 @@ namespace Welvevik.WinUI.Forms
                 var obj = gridView1.GetFocusedRowCellValue("ProductId");
                 if (obj != null && Convert.ToString(obj) != "")
                 {
-                    // The dialog is shown again for as long as the answer is not Yes, so the user
-                    // can only leave it by confirming. Focus then moves to the new-item row,
-                    // keeping a filled row's product from being replaced by a second code.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes) { }
-                    // -2147483647 is the same handle as GridControl.NewItemRowHandle used
-                    // elsewhere on this form.
-                    gridView1.FocusedRowHandle = -2147483647;//سطر جدید
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    // Either way a filled row's product is not replaced by a second code.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                    {
+                        // -2147483647 is the same handle as GridControl.NewItemRowHandle used
+                        // elsewhere on this form.
+                        gridView1.FocusedRowHandle = -2147483647;//سطر جدید
+                    }
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
