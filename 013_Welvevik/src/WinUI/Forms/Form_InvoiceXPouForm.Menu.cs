@@ -180,16 +180,17 @@ namespace Welvevik.WinUI.Forms
             _KeyPressInInvoice = true;
             if (InvoiceGridDTO != null)
             {
-                // The dialog repeats until the user answers Yes; No, the default button, only
-                // shows it again, so the serial is never entered on a row that already holds a
-                // product.
-                do
+                // Yes moves focus to the new-item row; No, the default button, keeps the row and
+                // drops the key. Either way the serial is never entered on a row that already holds
+                // a product.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
                 {
-
-                } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
-                // Moves focus off the filled row to the grid's special row handle, which is where
-                // a new serial is meant to be typed.
-                gridView1.FocusedRowHandle = -2147483647;
+                    // Moves focus off the filled row to the grid's special row handle, which is where
+                    // a new serial is meant to be typed.
+                    gridView1.FocusedRowHandle = -2147483647;
+                }
+                else
+                    e.Handled = true;
                 return;
             }
 
