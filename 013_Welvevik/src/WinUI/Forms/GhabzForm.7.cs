@@ -246,14 +246,13 @@ namespace  Welvevik.WinUI.Forms
                 var MyValue = gridView1.GetFocusedRowCellValue("ProductId");
                 if ((MyValue != null) && (System.Convert.ToString(MyValue) != ""))
                 {
-                    // As with the price check, this loop continues only on Yes and then moves
-                    // focus to the new-item row.
-                    do
+                    // Yes moves focus to the new-item row; No keeps the row. The key is already
+                    // dropped above.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        gridView1.FocusedColumn.FieldName = Mycombo;
                     }
-                    while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
-                    gridView1.FocusedColumn.FieldName = Mycombo;
                     return;
                 }
             }            
