@@ -78,12 +78,13 @@ namespace Welvevik.WinUI.Forms
             var _productIddc = gridView1.GetFocusedRowCellValue("ProductId");
             if (_productIddc != null && Convert.ToString(_productIddc) != "")
             {
-                // The loop ignores No: the box reappears until the user answers Yes, so the
-                // warning cannot be dismissed any other way.
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ",
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes) ;
-
-                gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                // Yes moves focus to the new-item row; No keeps the row and drops the key. Either
+                // way a code typed on a row that already holds a product never overwrites it.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                    gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
                 return;
             }
         }
