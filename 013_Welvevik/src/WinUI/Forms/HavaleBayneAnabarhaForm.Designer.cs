@@ -40,11 +40,10 @@ namespace Welvevik.WinUI.Forms
             o = this.gridView1.GetFocusedRowCellValue("ProductId");
             if (o != null && System.Convert.ToString(o) != "")
             {
-                do
-                {
-                } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
-
-                this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                    this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
 
                 return;
             }
@@ -419,11 +418,10 @@ namespace Welvevik.WinUI.Forms
                 o = this.gridView1.GetFocusedRowCellValue("ProductId");
                 if (o != null && System.Convert.ToString(o) != "")
                 {
-                    do
-                    {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
-
-                    this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                        this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
