@@ -376,13 +376,14 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(result) != "")
                     {
-                        // The loop repeats the question until the user answers Yes, so the only
-                        // way out is to accept; focus then moves to the new-item row, which keeps
-                        // a product code from being typed over a row that already holds a product.
-                        while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید" +
-                            " \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                        { }
-                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                        // Either way a code typed on a row that already holds a product never
+                        // overwrites it.
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید" +
+                            " \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        else
+                            e.Handled = true;
                         return;
                     }
                 }
