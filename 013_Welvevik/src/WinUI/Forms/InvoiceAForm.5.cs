@@ -602,19 +602,16 @@ namespace Welvevik.WinUI.Forms
                     // read elsewhere in the form.
                     _KeyPressInInvoice = true;
                     object theGetFocusRowCellValue = gridView1.GetFocusedRowCellValue("ProductId");
-                    // Typing into a row that already holds a product shows a prompt that repeats
-                    // until the user answers Yes. The focus is then moved to the new-item row, so
-                    // the existing row is not overwritten.
+                    // Typing into a row that already holds a product shows a prompt. Yes moves the
+                    // focus to the new-item row; No keeps the row and drops the key. Either way the
+                    // existing row is not overwritten.
                     if (theGetFocusRowCellValue != null &&
                         Convert.ToString(theGetFocusRowCellValue) != "")
                     {
-                        while (XtraMessageBox.Show(this, "\u06a9\u0627\u0631\u0628\u0631 \u06af\u0631\u0627\u0645\u06cc : \n\n\u062f\u0631 \u0633\u0637\u0631 \u062c\u0627\u0631\u06cc \u06a9\u0627\u0644\u0627 \u062f\u0631\u062c \u0634\u062f\u0647 \u0627\u0633\u062a \u060c \u0644\u0637\u0641\u0627 \u0628\u0647 \u0633\u0637\u0631 \u062e\u0627\u0644\u06cc \u0628\u0631\u0648\u06cc\u062f \u0648 \u06a9\u062f \u06a9\u0627\u0644\u0627 \u0631\u0627 \u0648\u0627\u0631\u062f \u0646\u0645\u0627\u06cc\u06cc\u062f \n\n\u0622\u06cc\u0627 \u0627\u062f\u0627\u0645\u0647 \u0645\u06cc \u062f\u0647\u06cc\u062f\u061f", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                        {
-
-                        }
-
-
-                        rowHandle = gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        if (XtraMessageBox.Show(this, "\u06a9\u0627\u0631\u0628\u0631 \u06af\u0631\u0627\u0645\u06cc : \n\n\u062f\u0631 \u0633\u0637\u0631 \u062c\u0627\u0631\u06cc \u06a9\u0627\u0644\u0627 \u062f\u0631\u062c \u0634\u062f\u0647 \u0627\u0633\u062a \u060c \u0644\u0637\u0641\u0627 \u0628\u0647 \u0633\u0637\u0631 \u062e\u0627\u0644\u06cc \u0628\u0631\u0648\u06cc\u062f \u0648 \u06a9\u062f \u06a9\u0627\u0644\u0627 \u0631\u0627 \u0648\u0627\u0631\u062f \u0646\u0645\u0627\u06cc\u06cc\u062f \n\n\u0622\u06cc\u0627 \u0627\u062f\u0627\u0645\u0647 \u0645\u06cc \u062f\u0647\u06cc\u062f\u061f", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            rowHandle = gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        else
+                            e.Handled = true;
 
                     }
 
