@@ -329,14 +329,16 @@ namespace Welvevik.WinUI.Forms
             object focusedRowCellValue = this.gridView1.GetFocusedRowCellValue("ProductId");
             if (focusedRowCellValue == null || Convert.ToString(focusedRowCellValue) == "")
                 return;
-            // The prompt repeats until the user answers Yes; answering No only shows it again, so
-            // this handler never returns while the focused row still holds a product.
-            do
-                ;
-            while (XtraMessageBox.Show((IWin32Window)this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-            // -2147483647 is the grid's new item row handle, so after the prompt focus moves to
-            // the blank entry row where a new technical code can be typed.
-            this.gridView1.FocusedRowHandle = -2147483647;
+            // Yes moves focus to the new-item row; No keeps the row and drops the key, so a
+            // technical code is never typed over a row that still holds a product.
+            if (XtraMessageBox.Show((IWin32Window)this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                // -2147483647 is the grid's new item row handle, so after the prompt focus moves to
+                // the blank entry row where a new technical code can be typed.
+                this.gridView1.FocusedRowHandle = -2147483647;
+            }
+            else
+                e.Handled = true;
         }
 
         private void lookUpEdit_Customer_KeyPress(object sender, KeyPressEventArgs e)
