@@ -507,20 +507,19 @@ namespace Welvevik.WinUI.Forms
                 object val = this.gridView1.GetFocusedRowCellValue(ocol);
                 if (val != null)
                 {
-                    // Typing into a row that already holds a product is refused. The question
-                    // repeats while the user answers No, and only a Yes leads on to move focus to
-                    // the new-item row.
+                    // Typing into a row that already holds a product is refused. Yes moves focus
+                    // to the new-item row; No keeps the row and drops the key.
                     if ((Convert.ToString(val) != ""))
                     {
                         DialogResult result = DialogResult.Yes;
-                        do
-                        {
-                        } while (!(XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                                                                                " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == result));
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
+                                                                                " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == result)
                         {
 
                             this.gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                         }
+                        else
+                            e.Handled = true;
                     }
                 }
             }
