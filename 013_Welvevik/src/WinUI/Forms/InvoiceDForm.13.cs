@@ -327,12 +327,12 @@ namespace Welvevik.WinUI.Forms
                     {
                         if (Convert.ToString(o) != "")
                         {
-                            // The loop repeats until Yes. The focus then moves to the new-item row
-                            // so the code is entered on an empty line.
-                            do
-                            {
-                            } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                            gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                            // Yes moves focus to the new-item row so the code is entered on an
+                            // empty line; No keeps the row and drops the key.
+                            if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                            else
+                                e.Handled = true;
                             return;
                         }
                     }
