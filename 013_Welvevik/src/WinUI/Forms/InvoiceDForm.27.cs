@@ -575,15 +575,15 @@ namespace Welvevik.WinUI.Forms
 				else
 				{
 					// Typing into a row that already has a product asks the user to move to the
-					// empty row. The loop repeats the question until Yes is chosen, and focus then
-					// goes to the new-item row.
+					// empty row. Yes moves focus to the new-item row; No keeps the row and drops
+					// the key.
 					object productID = gridView1.GetFocusedRowCellValue("ProductId");
 					if (productID != null && Convert.ToString(productID) != "")
 					{
-						do
-						{
-						} while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-						gridView1.FocusedRowHandle = -2147483647;
+						if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+							gridView1.FocusedRowHandle = -2147483647;
+						else
+							e.Handled = true;
 					}
 				}
 			}
