@@ -43,14 +43,15 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         {
             return;
         }
-        // The prompt repeats until the user answers Yes, so the only way out is to continue to the
-        // new-item row.
-        while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+        // Yes moves focus to the new-item row; No keeps the row and drops the key.
+        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
         {
+            // -2147483647 is the DevExpress new-item row handle. Focusing it gives the typed code an
+            // empty row to fill.
+            gridView1.FocusedRowHandle = -2147483647;
         }
-        // -2147483647 is the DevExpress new-item row handle. Focusing it gives the typed code an
-        // empty row to fill.
-        gridView1.FocusedRowHandle = -2147483647;
+        else
+            e.Handled = true;
     }
 
     /// <summary>
