@@ -660,19 +660,18 @@ namespace Welvevik.WinUI.Forms
 
             if (theRow != null)
             {
-                // The message repeats until Yes is chosen. Focus then moves to the new-item row.
-                do
+                // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                var result = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
+                    " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                    MessageBoxDefaultButton.Button2);
+                if (result == DialogResult.Yes)
                 {
-                    var result = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                        " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2);
-                    if (result == DialogResult.Yes)
-                    {
-                        break;
-                    }
-                } while (true);
-
-                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                }
+                else
+                {
+                    e.Handled = true;
+                }
             }
         }
 
@@ -720,18 +719,17 @@ namespace Welvevik.WinUI.Forms
 
             if (theRow != null)
             {
-                do
+                var result = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
+                    " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                    MessageBoxDefaultButton.Button2);
+                if (result == DialogResult.Yes)
                 {
-                    var result = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                        " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2);
-                    if (result == DialogResult.Yes)
-                    {
-                        break;
-                    }
-                } while (true);
-
-                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                }
+                else
+                {
+                    e.Handled = true;
+                }
             }
         }
     }
