@@ -302,7 +302,8 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        new PreviewReport.TahvilCakeToCustomer_PreviewReport(myDs).ShowDialog();
+                        using (var frm = new PreviewReport.TahvilCakeToCustomer_PreviewReport(myDs))
+                            frm.ShowDialog();
                     }
                 }
                 #endregion
@@ -366,7 +367,8 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        new PreviewReport.TahvilCakeToDriver_PreviewReport(myDs).ShowDialog();
+                        using (var frm = new PreviewReport.TahvilCakeToDriver_PreviewReport(myDs))
+                            frm.ShowDialog();
                     }
                 }
                 #endregion
