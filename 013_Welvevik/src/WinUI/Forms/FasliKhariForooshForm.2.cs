@@ -352,7 +352,7 @@ namespace Welvevik.WinUI.Forms
 
                 // Company details from the form are trimmed and passed as they stand; apart from
                 // the three checks above, none of them are checked here.
-                PreviewReport.KharidFasli_PreviewReport frmKharidFasli_PreviewReport = new PreviewReport.KharidFasli_PreviewReport(
+                using (PreviewReport.KharidFasli_PreviewReport frmKharidFasli_PreviewReport = new PreviewReport.KharidFasli_PreviewReport(
                         ds_KharidFasli,
                         _FaslNumber,
                         Convert.ToString(textEdit_PostalCodeField.EditValue).Trim(),
@@ -364,8 +364,8 @@ namespace Welvevik.WinUI.Forms
                         Convert.ToString(textEdit_CompanyNameField.EditValue).Trim(),
                         Convert.ToString(textEdit_AmalkardYear.EditValue).Trim(),
                         checkEdit_RedColorForBargashti.Checked
-                        );
-                frmKharidFasli_PreviewReport.ShowDialog();
+                        ))
+                    frmKharidFasli_PreviewReport.ShowDialog();
                 #endregion
             }
             else
@@ -646,7 +646,7 @@ namespace Welvevik.WinUI.Forms
                     ds_ForooshFasli.Tables["اطلاعات فروش"].Rows.Add(drow);
                 }
 
-                PreviewReport.ForooshFasli_PreviewReport frmForooshFasli_PreviewReport = new PreviewReport.ForooshFasli_PreviewReport(
+                using (PreviewReport.ForooshFasli_PreviewReport frmForooshFasli_PreviewReport = new PreviewReport.ForooshFasli_PreviewReport(
                         ds_ForooshFasli,
                         _FaslNumber,
                         Convert.ToString(textEdit_PostalCodeField.EditValue).Trim(),
@@ -658,8 +658,8 @@ namespace Welvevik.WinUI.Forms
                         Convert.ToString(textEdit_CompanyNameField.EditValue).Trim(),
                         Convert.ToString(textEdit_AmalkardYear.EditValue).Trim(),
                         checkEdit_RedColorForBargashti.Checked
-                        );
-                frmForooshFasli_PreviewReport.ShowDialog();
+                        ))
+                    frmForooshFasli_PreviewReport.ShowDialog();
                 #endregion
             }
         }
