@@ -125,15 +125,14 @@ namespace Welvevik.WinUI.Forms
                 string whereClause = " WHERE     (ISNULL(dbo.Customer.EconomicCode, '') = '') AND  (dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R' OR dbo.Invoice.InvoiceType = 'Y') AND (dbo.Invoice.InvoiceDate >= '" + dateFrom.ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + dateTo.ToString("yyyy/MM/dd") + "') ";
 
                 // باز کردن فرم جدید برای نمایش گزارش
-                PreviewReport.EmtenaeFasli_PreviewReport myEmtenaeFasli_PreviewReport =
+                using (PreviewReport.EmtenaeFasli_PreviewReport myEmtenaeFasli_PreviewReport =
                    new PreviewReport.EmtenaeFasli_PreviewReport(m_InvoiceDA.FindEmtenaeFasliDS(whereClause), monthName,
                    Convert.ToString(textEdit_AmalkardYear.EditValue).Trim(),
                 Convert.ToString(textEdit_CompanyNameField.EditValue).Trim(),
                 Convert.ToString(textEdit_Address.EditValue).Trim(), Convert.ToString(textEdit_PostalCodeField.EditValue).Trim(),
                 Convert.ToString(textEdit_OldEconomicNoField.EditValue).Trim(), Convert.ToString(textEdit_NewEconomicNoField.EditValue).Trim(),
-                Convert.ToString(textEdit_RegistrationNoField.EditValue).Trim(), Convert.ToString(textEdit_TelNoField.EditValue).Trim());
-
-                myEmtenaeFasli_PreviewReport.ShowDialog();
+                Convert.ToString(textEdit_RegistrationNoField.EditValue).Trim(), Convert.ToString(textEdit_TelNoField.EditValue).Trim()))
+                    myEmtenaeFasli_PreviewReport.ShowDialog();
             }
         }
 
