@@ -469,8 +469,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var dlg = new Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport();
-                dlg.ShowDialog();
+                using (var dlg = new Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport())
+                    dlg.ShowDialog();
             }
             catch (System.Exception ex)
             {
