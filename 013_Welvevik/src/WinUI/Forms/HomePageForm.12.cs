@@ -789,8 +789,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport form = new Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport();
-                form.ShowDialog();
+                using (Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport form = new Welvevik.WinUI.Forms.PreviewReport.ChartOfHourly_PreviewReport())
+                    form.ShowDialog();
             }
             catch (Exception Ex)
             {
