@@ -430,8 +430,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var dlg = new Welvevik.WinUI.Forms.PreviewReport.AmaniInKardex_PreviewReport(0);
-                dlg.ShowDialog();
+                using (var dlg = new Welvevik.WinUI.Forms.PreviewReport.AmaniInKardex_PreviewReport(0))
+                    dlg.ShowDialog();
             }
             catch (System.Exception ex)
             {
@@ -443,8 +443,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var dlg = new Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport();
-                dlg.ShowDialog();
+                using (var dlg = new Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport())
+                    dlg.ShowDialog();
             }
             catch (System.Exception ex)
             {
