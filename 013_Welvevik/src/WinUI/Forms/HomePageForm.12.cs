@@ -765,8 +765,8 @@ namespace Welvevik.WinUI.Forms
             {
                 // The chart previews here and the summary reports below open modally. The ledger
                 // and journal previews open as MDI children.
-                Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport form = new Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport();
-                form.ShowDialog();
+                using (Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport form = new Welvevik.WinUI.Forms.PreviewReport.ChartOfFasli_PreviewReport())
+                    form.ShowDialog();
             }
             catch (Exception Ex)
             {
