@@ -208,8 +208,8 @@ namespace Welvevik.WinUI.Forms
         {
             try
             {
-                var _Form = new AmaniInKardex_PreviewReport(0);
-                _Form.ShowDialog();
+                using (var _Form = new AmaniInKardex_PreviewReport(0))
+                    _Form.ShowDialog();
             }
             catch (Exception ex)
             {
