@@ -176,13 +176,13 @@ namespace Welvevik.WinUI.Forms
             switch (comboBoxEdit_ReportType.SelectedIndex)
             {
                 case 0://ستونی
-                    InvoiceSotooni_PreviewReport m_form0 = new InvoiceSotooni_PreviewReport(invoiceType);
-                    m_form0.ShowDialog();
+                    using (InvoiceSotooni_PreviewReport m_form0 = new InvoiceSotooni_PreviewReport(invoiceType))
+                        m_form0.ShowDialog();
                     break;
                 case 1://تیتر
-                    InvoiceTitr_PreviewReport m_form1 = new InvoiceTitr_PreviewReport(invoiceType,
-                        Convert.ToInt32(lookUpEdit_MainGroup.EditValue));
-                    m_form1.ShowDialog();
+                    using (InvoiceTitr_PreviewReport m_form1 = new InvoiceTitr_PreviewReport(invoiceType,
+                        Convert.ToInt32(lookUpEdit_MainGroup.EditValue)))
+                        m_form1.ShowDialog();
                     break;
             }
         }
