@@ -327,7 +327,7 @@ namespace Welvevik.WinUI.Forms
                 preview.Show();
             }
             else
-                preview.ShowDialog();
+                using (preview) preview.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
