@@ -387,7 +387,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                _Form.ShowDialog();
+                using (_Form) _Form.ShowDialog();
             }
         }
     }
