@@ -311,7 +311,7 @@ namespace Welvevik.WinUI.Forms
                 frmPreviewReport.Show();
             }
             else
-                frmPreviewReport.ShowDialog();
+                using (frmPreviewReport) frmPreviewReport.ShowDialog();
         }
     }
 }
