@@ -588,9 +588,9 @@ namespace Welvevik.WinUI.Forms
                         else
                         {
                             List<int> InvoiceIdList = new List<int> { invoiceData.InvoiceId };
-                            Invoice_PreviewReport frm =
-                                new Invoice_PreviewReport(InvoiceIdList, invoiceData.InvoiceType, false, false, false);
-                            frm.ShowDialog();
+                            using (Invoice_PreviewReport frm =
+                                new Invoice_PreviewReport(InvoiceIdList, invoiceData.InvoiceType, false, false, false))
+                                frm.ShowDialog();
                         }
                     }
                     else
@@ -2610,7 +2610,7 @@ namespace Welvevik.WinUI.Forms
             }
             else
             {
-                frm.ShowDialog();
+                using (frm) frm.ShowDialog();
             }
         }
 
