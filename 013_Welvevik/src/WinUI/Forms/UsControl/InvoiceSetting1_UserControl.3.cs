@@ -291,8 +291,8 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             // The argument 0 is passed to the slip-design preview as it stands; the dialog is
             // modal, so this panel waits until it closes.
-            VasetehSatriFish_PreviewReport form = new VasetehSatriFish_PreviewReport(0);
-            form.ShowDialog();
+            using (VasetehSatriFish_PreviewReport form = new VasetehSatriFish_PreviewReport(0))
+                form.ShowDialog();
         }
 
         private void checkEdit_ZayeaatNegativeSale_CheckedChanged(object sender, EventArgs e)
