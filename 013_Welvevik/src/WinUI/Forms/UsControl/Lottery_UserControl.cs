@@ -315,8 +315,8 @@ namespace Welvevik.WinUI.Forms.UsControl
         /// </summary>
         private void simpleButton_DesignLotteryPaper_Click(object sender, EventArgs e)
         {
-            Forms.PreviewReport.Lottery_PreviewReport frm = new Forms.PreviewReport.Lottery_PreviewReport();
-            frm.ShowDialog();
+            using (Forms.PreviewReport.Lottery_PreviewReport frm = new Forms.PreviewReport.Lottery_PreviewReport())
+                frm.ShowDialog();
         }
 
         /// <summary>
