@@ -506,8 +506,8 @@ namespace Welvevik.WinUI.Forms
 		{
 			try
 			{
-				PrintCheck_PreviewReport printCheck_PreviewReport = new PrintCheck_PreviewReport();
-				printCheck_PreviewReport.ShowDialog();
+				using (PrintCheck_PreviewReport printCheck_PreviewReport = new PrintCheck_PreviewReport())
+					printCheck_PreviewReport.ShowDialog();
 			}
 			catch (Exception ex)
 			{
