@@ -726,8 +726,8 @@ namespace Welvevik.WinUI.Forms
                         VosoolCheckDS.Tables["اطلاعات چک"].Rows.Add(row);
                     }
 
-                    VosoolCheck_PreviewReport theVosoolCheckPreviewReport = new VosoolCheck_PreviewReport(false, VosoolCheckDS);
-                    theVosoolCheckPreviewReport.ShowDialog();
+                    using (VosoolCheck_PreviewReport theVosoolCheckPreviewReport = new VosoolCheck_PreviewReport(false, VosoolCheckDS))
+                        theVosoolCheckPreviewReport.ShowDialog();
                     break;
             }
         }
