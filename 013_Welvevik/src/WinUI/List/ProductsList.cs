@@ -396,13 +396,13 @@ public partial class ProductsList : MySavedLayoutBaseList
 
     private void barButtonItem_ProductPreview_ItemClick(object sender, ItemClickEventArgs e)
     {
-        new Product_PreviewReport().ShowDialog();
+        using (var frm = new Product_PreviewReport()) frm.ShowDialog();
     }
 
     private void barButtonItem_SelectedProductPreview_ItemClick(object sender, ItemClickEventArgs e)
     {
         var ids = SelectedProductIds();
-        if (ids.Count > 0) new Product_PreviewReport(ids).ShowDialog();
+        if (ids.Count > 0) using (var frm = new Product_PreviewReport(ids)) frm.ShowDialog();
     }
     #endregion
 
