@@ -51,8 +51,8 @@ public partial class SpeedInvoiceSList : MySavedLayoutBaseList
         print.ItemClick += (s, e) =>
         {
             if (FocusedId() == 0) return;
-            if (Convert.ToChar(gridView1.GetFocusedRowCellValue("InvoiceType")) == 'W') new SpeedInvoiceW_PreviewReport(FocusedId()).ShowDialog();
-            else new SpeedInvoiceS_PreviewReport(FocusedId()).ShowDialog();
+            if (Convert.ToChar(gridView1.GetFocusedRowCellValue("InvoiceType")) == 'W') using (var frm = new SpeedInvoiceW_PreviewReport(FocusedId())) frm.ShowDialog();
+            else using (var frm = new SpeedInvoiceS_PreviewReport(FocusedId())) frm.ShowDialog();
         };
         ToolBar.AddItem(print);
         splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
