@@ -305,7 +305,7 @@ public partial class TolidFormulaList : MySavedLayoutBaseList
     private void barButtonItem_TolidFormulaPreview_ItemClick(object sender, ItemClickEventArgs e)
     {
         if (gridView1.IsDataRow(gridView1.FocusedRowHandle))
-            new Forms.PreviewReport.TolidFormula_PreviewReport(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "TolidFormulaId"))).ShowDialog();
+            using (var frm = new Forms.PreviewReport.TolidFormula_PreviewReport(Convert.ToInt32(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "TolidFormulaId")))) frm.ShowDialog();
     }
 
     private void barButtonItem_SaveLayout_ItemClick(object sender, ItemClickEventArgs e)
