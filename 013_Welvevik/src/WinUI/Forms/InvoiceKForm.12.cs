@@ -719,12 +719,12 @@ namespace Welvevik.WinUI.Forms
             _KeyPressInInvoice = true;
             if (innvoiceRow != null)
             {
-                // Repeats the prompt until the user answers Yes. Focus then always moves to the
-                // new-item row, so a serial is never entered on a row that already holds a
-                // product.
-                do
-                { } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                // Yes moves focus to the new-item row; No keeps the row and drops the key. Either
+                // way a serial is never entered on a row that already holds a product.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید " + "\n\n" + "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
 
                 return;
             }
