@@ -824,8 +824,10 @@ namespace Welvevik.WinUI.Forms
             {
                 //هرگاه این سطر دارای کالای درج شده باشد
                 //از کاربر می خواهد به سطر خالی برود و دوباره کد کالا را وارد نماید
-                while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                gridView1.FocusedRowHandle = -2147483647;
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = -2147483647;
+                else
+                    e.Handled = true;
 
                 return;
             }
