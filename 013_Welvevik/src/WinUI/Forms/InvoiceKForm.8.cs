@@ -334,15 +334,14 @@ namespace Welvevik.WinUI.Forms
 				object pid = gridView1.GetFocusedRowCellValue("ProductId");
 				if (pid != null && Convert.ToString(pid) != "")
 				{
-					do
-					{
-					} while (XtraMessageBox.Show(this,
+					if (XtraMessageBox.Show(this,
 												 "کاربر گرامی : \n\n" +
 													"در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید " + "\n\n" +
 													"آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-									   MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
-					gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+									   MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+						gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+					else
+						e.Handled = true;
 					return;
 				}
 			}
