@@ -105,12 +105,11 @@ namespace Welvevik.WinUI.Forms
                 object ProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (ProductId != null && Convert.ToString(ProductId) != "")
                 {
-                    // The loop only ends on Yes; No simply shows the prompt again, so the user
-                    // must agree before focus moves to the new-item row.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    };
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
