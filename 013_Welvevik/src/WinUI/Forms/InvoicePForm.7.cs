@@ -689,15 +689,14 @@ namespace Welvevik.WinUI.Forms
             if (fieldValue != null)
             {
 
-                // Typing a code into a row that already holds a product is refused. The question
-                // repeats until the user answers Yes, and then focus moves to row handle
-                // -2147483647.
+                // Typing a code into a row that already holds a product is refused. Yes moves
+                // focus to row handle -2147483647; No keeps the row and drops the key.
                 if (Convert.ToString(fieldValue) != "")
                 {
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    }
-                    this.gridView1.FocusedRowHandle = -2147483647;
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        this.gridView1.FocusedRowHandle = -2147483647;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
