@@ -359,14 +359,14 @@ namespace Welvevik.WinUI.Forms
             this._KeyPressInInvoice = true;
             if (invoiceQItemGrid_DapperDATA != null)
             {
-                // The empty loop keeps showing the prompt until the user answers Yes; No has no
-                // way out of this dialog.
-                do { } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
-                   " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
+                // No keeps the row and drops the key.
                 // Moving focus to the new item row gives the user an empty row to type the serial
                 // into.
-                this.gridView1.FocusedRowHandle = -2147483647;
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
+                   " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    this.gridView1.FocusedRowHandle = -2147483647;
+                else
+                    e.Handled = true;
                 return;
             }
         }
