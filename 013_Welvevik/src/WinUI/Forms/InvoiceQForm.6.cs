@@ -535,12 +535,11 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(MyProductId) != "")
                     {
-                        // The dialog repeats until the user answers Yes. It is only a notice, and
-                        // focus always moves to the empty row afterward.
-                        do
-                        {
-                        } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
-                        gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        // Yes moves focus to the empty row; No keeps the row and drops the key.
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                            gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        else
+                            e.Handled = true;
                     }
                 }
 
