@@ -247,14 +247,14 @@ namespace Welvevik.WinUI.Forms
                 var productIdEdit = gridView1.GetFocusedRowCellValue("ProductId");
                 if (productIdEdit != null && Convert.ToString(productIdEdit) != "")
                 {
-                    // The loop repeats until Yes. After that, focus moves to the new-item row so
-                    // the fanni code is typed into an empty row and not over an existing product.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    }
+                    // Yes moves focus to the new-item row so the fanni code is typed into an empty
+                    // row; No keeps the row and drops the key. Neither overwrites the product.
                     // This value is the new-item row handle, the empty row where new products are
                     // entered.
-                    gridView1.FocusedRowHandle = -2147483647;
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = -2147483647;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
