@@ -347,23 +347,19 @@ namespace Welvevik.WinUI.Forms
             _KeyPressInInvoice = true;
             if (row != null)
             {
-                // The empty loop body means the question is shown again until the user answers
-                // Yes. No only brings it back, and the focus move below waits for Yes.
-                do
-                { }
-                 
-                while 
-                    (XtraMessageBox.Show(
+                // Yes moves focus to the auto-filter row, where a new product entry starts; No
+                // keeps the row and drops the key.
+                if (XtraMessageBox.Show(
                          this,
                          "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و سریال کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
                          " ", 
                          MessageBoxButtons.YesNo, 
                          MessageBoxIcon.Question, 
                          MessageBoxDefaultButton.Button2) 
-                        != DialogResult.Yes);
-
-                // Focus goes to the auto-filter row, where a new product entry starts.
-                gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
+                        == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
+                else
+                    e.Handled = true;
             }
         }
 
@@ -409,21 +405,18 @@ namespace Welvevik.WinUI.Forms
 
             if (row != null)
             {
-                // Same repeat-until-Yes prompt as the serial column: the focus move below runs
-                // only after the user answers Yes.
-                do
-                { }
-                while
-                    (XtraMessageBox.Show(
+                // Same prompt as the serial column: Yes moves focus, No drops the key.
+                if (XtraMessageBox.Show(
                          this,
                          "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
                          " ",
                          MessageBoxButtons.YesNo,
                          MessageBoxIcon.Question,
                          MessageBoxDefaultButton.Button2)
-                        != DialogResult.Yes);
-
-                gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
+                        == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
+                else
+                    e.Handled = true;
             }
         }
 
