@@ -40,14 +40,13 @@ namespace Welvevik.WinUI.Forms
 					object focusedRowCellValue = gridView1.GetFocusedRowCellValue("ProductId");
 					if (focusedRowCellValue != null && Convert.ToString(focusedRowCellValue) != "")
 					{
-						// This dialog is shown again and again until Yes is chosen; with the
-						// default on No, pressing Enter only brings it back.
-						while ((XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes))
-						{
-						}
-                        // -2147483647 is the DevExpress new-item row handle, so after confirming,
-                        // focus moves to the blank append row where a technical code can go.
-                        gridView1.FocusedRowHandle = -2147483647;
+						// -2147483647 is the DevExpress new-item row handle, so after confirming,
+						// focus moves to the blank append row where a technical code can go; No
+						// keeps the row and drops the key.
+						if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+							gridView1.FocusedRowHandle = -2147483647;
+						else
+							e.Handled = true;
 					}
 				}
 			}
