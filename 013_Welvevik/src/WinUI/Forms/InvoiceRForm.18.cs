@@ -270,14 +270,13 @@ namespace Welvevik.WinUI.Forms
                 if (tmpValue != null && Convert.ToString(tmpValue) != "")
                 {
                     DialogResult dlgRes;
-                    // The loop repeats until Yes is chosen, so No only shows the question again
-                    // and the move to the new-item row always follows.
-                    do
-                    {
-                        dlgRes = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-                    } while (dlgRes != DialogResult.Yes);
+                    // Yes moves to the new-item row; No keeps the row and drops the key.
+                    dlgRes = XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 
-                    this.gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    if (dlgRes == DialogResult.Yes)
+                        this.gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                 }
             }
         }
