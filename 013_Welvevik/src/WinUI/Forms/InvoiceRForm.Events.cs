@@ -500,14 +500,15 @@ namespace Welvevik.WinUI.Forms
                 object _ProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (_ProductId != null && Convert.ToString(_ProductId) != "")
                 {
-                    // The prompt repeats until Yes. Focus then moves to the new-item row so the
-                    // code is entered there and not over an existing product.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                    // Yes moves focus to the new-item row so the code is entered there; No keeps
+                    // the row and drops the key. Neither overwrites an existing product.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                                 "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\n" + "آیا ادامه می دهید؟", " ",
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
-                                != DialogResult.Yes) ;
-
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                                == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
