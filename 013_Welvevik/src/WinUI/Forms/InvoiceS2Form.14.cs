@@ -462,13 +462,12 @@ namespace Welvevik.WinUI.Forms
                 System.Object myproductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (myproductId != null && Convert.ToString(myproductId) != "")
                 {
-                    do
-                    {
-                    } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                   
-                    // Focus moves to the new-item row so that the code is entered on an empty
-                    // line, and _KeyPressInInvoice stays unset.
-                    gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    // Yes moves focus to the new-item row so that the code is entered on an empty
+                    // line; No keeps the row and drops the key. _KeyPressInInvoice stays unset.
+                    if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
