@@ -302,16 +302,18 @@ namespace Welvevik.WinUI.Forms
                 object myRowObj = gridView1.GetFocusedRowCellValue("ProductId");
                 if (myRowObj != null && System.Convert.ToString(myRowObj) != "")
                 {
-                    // The loop shows the question again until Yes is chosen; the focus then moves
-                    // to the new item row, since this row already holds a product.
-                    while (XtraMessageBox.Show(
+                    // This row already holds a product: Yes moves focus to the new item row, No
+                    // keeps the row and drops the key.
+                    if (XtraMessageBox.Show(
                         this,
                         "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
                         " ",
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                 }
             }
         }
