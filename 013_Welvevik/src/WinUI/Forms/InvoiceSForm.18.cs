@@ -539,17 +539,18 @@ namespace Welvevik.WinUI.Forms
                 return;
 
             // This check is a per-machine setting keyed by the lowercased host name. If the
-            // focused row already holds a product, the user must confirm, and focus is then moved
-            // to the auto-filter row.
+            // focused row already holds a product, Yes moves focus to the new-item row and No
+            // keeps the row and drops the key.
             if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "DontShowSearchProduct"))
             {
                 object pid = gridView1.GetFocusedRowCellValue("ProductId");
 
                 if (pid != null && Convert.ToString(pid) != "")
                 {
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) { }
-
-                    gridView1.FocusedRowHandle = -2147483647;
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = -2147483647;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
