@@ -695,14 +695,12 @@ namespace Welvevik.WinUI.Forms
                 object cValue = gridView1.GetFocusedRowCellValue("ProductId");
                 if (cValue != null && Convert.ToString(cValue) != "")
                 {
-                    // The loop repeats until the user answers Yes, so the only way forward is to
-                    // move focus to the new-item row.
-                    while (true)
-                    {
-                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
-                            , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) break;
-                    }
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
+                            , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                 }
             }
         }
