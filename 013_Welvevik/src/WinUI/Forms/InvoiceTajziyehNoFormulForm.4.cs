@@ -351,16 +351,13 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(ProductValue) != "")
                     {
-                        // The empty loop keeps asking until the user answers Yes; No only repeats
-                        // the same prompt, so there is no way to stay on the filled row.
-                        do
-                        {
-                        }
-                        while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                        // Moves focus to the new-item row (int.MinValue + 1), so the code typed
+                        // No keeps the filled row and drops the key; Yes moves focus to the new-item row (int.MinValue + 1), so the code typed
                         // next goes into an empty row instead of overwriting the product already
                         // in this one.
-                        gridView1.FocusedRowHandle = -2147483647;
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            gridView1.FocusedRowHandle = -2147483647;
+                        else
+                            e.Handled = true;
                     }
                 }
             }
