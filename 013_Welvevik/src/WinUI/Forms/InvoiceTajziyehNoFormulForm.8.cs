@@ -488,12 +488,12 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
 
             _KeyPressInInvoice = true;
 
-            // Typing a code into a row that already holds a product is warned against, again until
-            // the user answers Yes, and focus is then moved to the new-item row.
+            // Typing a code into a row that already holds a product is warned against; Yes moves
+            // focus to the new-item row, No keeps the row and drops the key.
             var x = gridView1.GetFocusedRowCellValue("ProductId");
             if (x != null && Convert.ToString(x) != "")
             {
-                while (XtraMessageBox.Show(this,
+                if (XtraMessageBox.Show(this,
               "کاربر گرامی : \n\n" +
               "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید " +
               "\n\n" +
@@ -501,11 +501,10 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
               " ",
               MessageBoxButtons.YesNo,
               MessageBoxIcon.Question,
-              MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                {
-
-                }
-                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+              MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
             }
         }
 
