@@ -472,14 +472,11 @@ namespace Welvevik.WinUI.Forms
 				{
 					if (Convert.ToString(ProductIdCell) != "")
 					{
-						// The dialog repeats until the user answers Yes, so No cannot be used to
-						// stay on a row that already holds a product. Focus then moves to the
-						// new-item row.
-						do
-						{
-
-						} while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-						gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+						// Yes moves focus to the new-item row; No keeps the row and drops the key.
+						if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+							gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+						else
+							e.Handled = true;
 						return;
 					}
 				}
