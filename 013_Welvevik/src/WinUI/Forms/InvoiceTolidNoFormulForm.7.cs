@@ -437,15 +437,16 @@ namespace Welvevik.WinUI.Forms
             if (mytempObj != null && Convert.ToString(mytempObj) != "")
             {
 
-                // Typing a code into a row that already has a product is refused; the prompt
-                // repeats until Yes and focus then goes to the new-item row.
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this,
+                // Typing a code into a row that already has a product is refused; Yes moves focus
+                // to the new-item row, No keeps the row and drops the key.
+                if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
                         "کاربر گرامی : \n\n" +
                         "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید " + "\n\n" +
                         "آیا ادامه می دهید؟", " ",
-                       MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-
-                gridView1.FocusedRowHandle = -2147483647;
+                       MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = -2147483647;
+                else
+                    e.Handled = true;
                 return;
 
             }
