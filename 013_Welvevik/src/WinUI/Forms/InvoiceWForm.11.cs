@@ -326,12 +326,12 @@ namespace Welvevik.WinUI.Forms
                 var _Check = gridView1.GetFocusedRowCellValue("ProductId");
                 if (_Check != null && Convert.ToString(_Check) != "")
                 {
-                    do
-                    {
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-                    // Focus is moved away from the filled row after the message, so the code is
-                    // typed into another row.
-                    gridView1.FocusedRowHandle = -2147483647;
+                    // Yes moves focus away from the filled row, so the code is typed into another
+                    // row; No keeps the row and drops the key.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = -2147483647;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
