@@ -429,14 +429,12 @@ namespace Welvevik.WinUI.Forms
             var o = gridView1.GetFocusedRowCellValue("ProductId");
             if (o != null && Convert.ToString(o) != "")
             {
-                // The loop only ends when the user answers Yes; No just shows the same question
-                // again, so the dialog works as a forced acknowledgement before focus moves to the
-                // new-item row.
-                do
-                {
-                } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
-, " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                gridView1.FocusedRowHandle = -2147483647;
+                // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
+, " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = -2147483647;
+                else
+                    e.Handled = true;
                 return;
             }
         }
