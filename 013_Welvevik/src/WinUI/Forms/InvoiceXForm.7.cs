@@ -515,8 +515,10 @@ namespace Welvevik.WinUI.Forms
 			{
 				if (Convert.ToString(myValue) != "")
 				{
-					while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-					((GridView) gridView1).FocusedRowHandle = GridControl.NewItemRowHandle;
+					if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+						((GridView) gridView1).FocusedRowHandle = GridControl.NewItemRowHandle;
+					else
+						e.Handled = true;
 				}
 			}
 		}
