@@ -190,16 +190,16 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             // When DontShowSearchProduct is set, typing on a row that already has a ProductId
-            // moves focus to the handle int.MinValue + 1 instead of editing that row.
+            // never edits that row: Yes moves focus to the handle int.MinValue + 1, No drops the key.
             if (DontShowSearchProduct)
             {
                 object val = gridView1.GetFocusedRowCellValue("ProductId");
                 if (val != null && Convert.ToString(val) != "")
                 {
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    }
-                    gridView1.FocusedRowHandle = int.MinValue + 1;
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" + "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = int.MinValue + 1;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
