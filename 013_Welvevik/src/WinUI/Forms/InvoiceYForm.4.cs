@@ -364,11 +364,12 @@ namespace Welvevik.WinUI.Forms
                 if (myvalue != null && Convert.ToString(myvalue) != "")
                 {
                     DialogResult result;
-                    do
+                    result = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                    if (result != DialogResult.Yes)
                     {
-                        result = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                        e.Handled = true;
+                        return;
                     }
-                    while (result != DialogResult.Yes);
 
                     // -2147483647 is the grid's new-item row handle. Focus moves there so that the
                     // product code is entered on an empty row instead of overwriting the product
