@@ -118,20 +118,16 @@ namespace Welvevik.WinUI.Forms
 
             if (eachrow != null)
             {
-                // The prompt repeats until the user answers Yes; No only shows it again, so the
-                // only way out is to accept moving focus to the new-item row.
-                do
-                {
-                }
-                while (XtraMessageBox.Show(
+                // Yes moves focus to the new-item row so the serial is typed into an empty line
+                // instead of over an existing item; No keeps the row and drops the key.
+                if (XtraMessageBox.Show(
                     this, "کاربر گرامی : " + "\n" + "\n" + "در سطر جاری کالا درج شده است ، " +
                     "لطفا به سطر خالی بروید و سریال کالا را وارد نمایید " + "\n" + "\n" +
                     "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo
-                    , MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-
-                // Focus moves to the new-item row so the serial is typed into an empty line
-                // instead of over an existing item.
-                temp.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    , MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    temp.FocusedRowHandle = GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
                 return;
             }
         }
