@@ -616,13 +616,11 @@ namespace Welvevik.WinUI.Forms
             object obj = gridView1.GetFocusedRowCellValue("ProductId");
             if (obj != null && Convert.ToString(obj) != "")
             {
-                // The empty loop body is intentional. The prompt is shown again after every No, so
-                // the user can only leave it with Yes, and focus then moves to the new-item row.
-                do
-                {
-                }
-                while (!(XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes));
-                gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                    gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
             }
         }
         /// <summary>
