@@ -572,12 +572,14 @@ namespace Welvevik.WinUI.Forms
             object FocusedRowProductId = gridView1.GetFocusedRowCellValue("ProductId");
             if (FocusedRowProductId != null)
             {
-                // A row that already holds a product does not take a new code. The question
-                // repeats until the user answers Yes, and focus then moves to the new-item row.
+                // A row that already holds a product does not take a new code. Yes moves focus
+                // to the new-item row; No keeps the row and drops the key.
                 if (Convert.ToString(FocusedRowProductId) != "")
                 {
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return ;
                 }
             }
