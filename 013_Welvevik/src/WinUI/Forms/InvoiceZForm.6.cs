@@ -323,14 +323,13 @@ namespace Welvevik.WinUI.Forms
             {
                 if (gridView1.GetFocusedRowCellValue("ProductId") != null && Convert.ToString(gridView1.GetFocusedRowCellValue("ProductId")) != "")
                 {
-                    // The dialog repeats until Yes, after which focus moves to the new-item row so
-                    // the code is typed on an empty line and not over the current product.
-                    do
-                    {
-
-                    } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
-                   , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                    gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    // Yes moves focus to the new-item row so the code is typed on an empty line;
+                    // No keeps the row and drops the key. Neither overwrites the current product.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟"
+                   , " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
 
