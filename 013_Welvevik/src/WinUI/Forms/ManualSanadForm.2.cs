@@ -64,16 +64,14 @@ namespace Welvevik.WinUI.Forms
                 // The keystroke is swallowed so an account cannot be retyped over a line that
                 // already has one.
                 e.Handled = true;
-                do
-                {
-                    // The flag stays false while the prompt is repeated until the user answers
-                    // Yes, so the Enter handler cannot open the popup during this time. Afterwards
-                    // focus moves to the new-item row, where a code can be typed.
-                    RepositoryItemPopupContainerEdit_SarfaslCodeCanShow = false;
-                }
-                while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری سرفصل درج شده است ، لطفا به سطر خالی بروید و کد سرفصل را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != DialogResult.Yes);
+                // The flag stays false while the prompt is shown, so the Enter handler cannot
+                // open the popup during this time. Yes then moves focus to the new-item row,
+                // where a code can be typed; No keeps the row.
+                RepositoryItemPopupContainerEdit_SarfaslCodeCanShow = false;
+                DialogResult answer = DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری سرفصل درج شده است ، لطفا به سطر خالی بروید و کد سرفصل را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2);
                 RepositoryItemPopupContainerEdit_SarfaslCodeCanShow = true;
-                this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                if (answer == DialogResult.Yes)
+                    this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                 return;
             }
         }
