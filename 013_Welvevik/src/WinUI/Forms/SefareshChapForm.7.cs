@@ -291,10 +291,11 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(FocRowVal) != "")
                     {
-                        // This loop keeps showing the message until the user answers Yes. The user
-                        // cannot cancel; the only way on is to accept and move to the empty row.
-                        do { } while (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes);
-                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        // Yes moves to the empty row; No keeps the row and drops the key.
+                        if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                            gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                        else
+                            e.Handled = true;
                         return;
                     }
                 }
