@@ -501,17 +501,15 @@ namespace Welvevik.WinUI.Forms
                 object o = gridView1.GetFocusedRowCellValue("ProductId");
                 if (o != null && Convert.ToString(o) != "")
                 {
-                    // The prompt repeats until the user answers Yes, so it cannot be dismissed any
-                    // other way. The focus then leaves the filled row.
-                    while (XtraMessageBox.Show(this,
+                    // Yes moves the focus off the filled row; No keeps the row and drops the key.
+                    if (XtraMessageBox.Show(this,
                     "کاربر گرامی : \n\n" +
                     "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\n" +
                     "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                    MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-
-                    }
-                    gridView1.FocusedRowHandle = GridControl.InvalidRowHandle;
+                    MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.InvalidRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }
