@@ -541,13 +541,15 @@ namespace Welvevik.WinUI.Forms
 
                 if (ProuctId != null && Convert.ToString(ProuctId) != "")
                 {
-                    // The loop only ends when the user answers Yes, so No or closing the box just
-                    // shows the prompt again. Afterwards focus always moves to the new-item row.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
+                    // Yes moves focus to the new-item row; No or closing the box keeps the row and
+                    // drops the key.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\n" +
                         "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\n" +
                         "آیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo,
-                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) ;
-                    gridView1.FocusedRowHandle = int.MinValue + 1;
+                        MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = int.MinValue + 1;
+                    else
+                        e.Handled = true;
                 }
                 #endregion
             }
