@@ -72,16 +72,12 @@ namespace Welvevik.WinUI.Forms
                         // user must move to an empty row to add another product.
                         if (System.Convert.ToString(occu) != "")
                         {
-                            // This loop exits only on Yes, so the question repeats until the user
-                            // answers Yes.
-                            do
+                            // No keeps the row and drops the key; Yes moves on to the new row.
+                            if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes)
                             {
-                                if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
-                                {
-                                    break;
-                                }
+                                e.Handled = true;
+                                return;
                             }
-                            while (true);
 
                             // اگر حالت فوکوس به حالتی تغییر کرده باشد که نمیتوان روی هیچ سلولی فوکوس داشت ،
                             // چند خط کد زیر باعث خواهند شد تا فوکوس را روی یک سلول یا سطر جدید برگردانیم
