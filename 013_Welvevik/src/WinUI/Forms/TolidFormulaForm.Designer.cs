@@ -441,20 +441,17 @@ namespace Welvevik.WinUI.Forms
             {
                 return;
             }
-            do
-            {
-            }
-            while (
-                DevExpress.XtraEditors.XtraMessageBox.Show(
+            if (DevExpress.XtraEditors.XtraMessageBox.Show(
                         this,
                         "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
                         " ",
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button2
-                    ) != DialogResult.Yes
-            );
-            this.gridView1.FocusedRowHandle = -2147483647;
+                    ) == DialogResult.Yes)
+                this.gridView1.FocusedRowHandle = -2147483647;
+            else
+                e.Handled = true;
         }
 
         private void repositoryItemTextEdit_ProductCode_KeyDown(
@@ -592,20 +589,17 @@ namespace Welvevik.WinUI.Forms
             {
                 return;
             }
-            do
-            {
-            }
-            while (
-                DevExpress.XtraEditors.XtraMessageBox.Show(
+            if (DevExpress.XtraEditors.XtraMessageBox.Show(
                         this,
                         "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟",
                         " ",
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question,
                         MessageBoxDefaultButton.Button2
-                    ) != DialogResult.Yes
-            );
-            this.gridView1.FocusedRowHandle = -2147483647;
+                    ) == DialogResult.Yes)
+                this.gridView1.FocusedRowHandle = -2147483647;
+            else
+                e.Handled = true;
         }
 
         private void repositoryItemLookUpEdit_UOMName_QueryPopUp(
