@@ -23,10 +23,6 @@ namespace Welvevik.WinUI.Forms
             if (xEdit == null)
                 return;
 
-            // The saved popup layout is restored before the columns are populated and hidden, so
-            // the permission rules below always override whatever the layout file holds.
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                xEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             xEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
 
             xEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -43,6 +39,11 @@ namespace Welvevik.WinUI.Forms
             }
 
             xEdit.Properties.PopulateViewColumns();
+            // The saved popup layout is restored after the columns are populated and before they
+            // are hidden, so the permission rules below always override whatever the layout file
+            // holds.
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                xEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             // Columns are looked up by name, so each name must exist in the populated view or the
             // indexer returns no column.
             if (xEdit.Properties.PopupView.Columns.Count > 0)
