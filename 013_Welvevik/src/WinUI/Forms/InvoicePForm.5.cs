@@ -29,12 +29,6 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
-            // A saved popup layout is restored before the columns are set up, so the
-            // permission-based hiding below always wins over the stored layout.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             glue.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             glue.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             //مشخصاتش عوضععوض شده و کالاجدیدی اضافه نشده
@@ -44,6 +38,12 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
             }
             glue.Properties.PopulateViewColumns();
+            // A saved popup layout is restored after the columns are set up, so the
+            // permission-based hiding below always wins over the stored layout.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             // The columns are accessed by name, so they must all exist in the populated view; with
             // no columns nothing is hidden.
             if (glue.Properties.PopupView.Columns.Count > 0)
