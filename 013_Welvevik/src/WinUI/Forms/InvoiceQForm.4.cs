@@ -29,12 +29,6 @@ namespace Welvevik.WinUI.Forms
             if (!(sender is GridLookUpEdit lookUpEditor))
                 return;
 
-            // If no saved popup layout file exists, the popup uses the columns that
-            // PopulateViewColumns builds from the data source.
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                lookUpEditor.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             // Gives the popup rows the same font as the invoice grid, so both read the same.
             lookUpEditor.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
@@ -50,9 +44,15 @@ namespace Welvevik.WinUI.Forms
                 //Need to apply some 'non-printable' character to the text of editor to exit the popup without resetting the editor value.
                 SendKeys.Send("{BACKSPACE}");
             }
-            // Columns are rebuilt from the data source here, after the layout restore, so the
-            // visibility rules below decide the final state.
+            // Columns are rebuilt from the data source here, before the layout restore, so the
+            // rebuild keeps the saved layout and the visibility rules below decide the final state.
             lookUpEditor.Properties.PopulateViewColumns();
+            // If no saved popup layout file exists, the popup uses the columns that
+            // PopulateViewColumns builds from the data source.
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                lookUpEditor.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // With no columns there is nothing to hide, and indexing by name would fail on the
             // first missing column.
