@@ -299,12 +299,6 @@ namespace Welvevik.WinUI.Forms
 			{
 				return;
 			}
-			// The saved layout is restored before the columns are hidden below, so the visibility
-			// rules always override whatever layout the user saved.
-			if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-			{
-				gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-			}
 			gridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             if (gridView1.FocusedRowHandle == -2147483647 && Last_Product_AnbarId_Selected > 0)
             {
@@ -316,6 +310,12 @@ namespace Welvevik.WinUI.Forms
 			// Columns are rebuilt from the data source on every open, which brings back hidden
 			// columns, so the hiding has to be repeated each time.
 			gridLookUpEdit.Properties.PopulateViewColumns();
+			// The saved layout is restored after the rebuild and before the columns are hidden
+			// below, so the visibility rules always override whatever layout the user saved.
+			if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+			{
+				gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+			}
 			if (gridLookUpEdit.Properties.PopupView.Columns.Count > 0)
 			{
 				gridLookUpEdit.Properties.PopupView.Columns["Product_AnbarId"].Visible = false;
