@@ -303,10 +303,6 @@ namespace Welvevik.WinUI.Forms
 
             if (gridLookUpEdit == null) return;
 
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                (gridLookUpEdit.Properties.PopupView as GridView).RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             // فونت گرید نمایش کالا برابر با فونت گرید اصلی فرم قرار داده می شود
             gridLookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             (gridLookUpEdit.Properties.PopupView as GridView).OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -321,6 +317,10 @@ namespace Welvevik.WinUI.Forms
             }
 
             gridLookUpEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                (gridLookUpEdit.Properties.PopupView as GridView).RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             // Column settings are applied only when PopulateViewColumns produced columns, so an
             // empty data source does not throw on missing column names.
             if (gridLookUpEdit.Properties.PopupView.Columns.Count > 0)
