@@ -589,10 +589,6 @@ namespace Welvevik.WinUI.Forms
 
 
 
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                Editor.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
 
 
@@ -615,10 +611,14 @@ namespace Welvevik.WinUI.Forms
             }
 
 
-            // Columns are rebuilt after the saved layout is restored, and the hiding below runs
+            // Columns are rebuilt before the saved layout is restored, and the hiding below runs
             // last. That keeps a saved layout from showing columns that rights or licensing should
             // hide.
             Editor.Properties.PopulateViewColumns();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                Editor.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
 
 
