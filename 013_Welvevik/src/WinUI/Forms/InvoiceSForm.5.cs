@@ -483,12 +483,6 @@ namespace Welvevik.WinUI.Forms
         {
             if (sender is GridLookUpEdit gridlookUpEdit)
             {
-                // The saved layout is restored before the columns are populated and hidden below,
-                // so the hiding rules are applied last.
-                if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                {
-                    gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-                }
                 gridlookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
                 gridlookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
                 // On the new-item row the last chosen stock item is preset. The sent Backspace
@@ -499,6 +493,12 @@ namespace Welvevik.WinUI.Forms
                     SendKeys.Send("{BACKSPACE}");
                 }
                 gridlookUpEdit.Properties.PopulateViewColumns();
+                // The saved layout is restored after the columns are populated and before they are
+                // hidden below, so the hiding rules are applied last.
+                if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                {
+                    gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+                }
                 // The column hiding is skipped when the view has no columns yet. Otherwise the
                 // column lookups by name below would find nothing.
                 if (gridlookUpEdit.Properties.PopupView.Columns.Count > 0)
