@@ -315,10 +315,6 @@ namespace Welvevik.WinUI.Forms
         {
             var edit = sender as GridLookUpEdit;
             if (edit == null) return;
-            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                edit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             edit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
@@ -331,9 +327,13 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
             }
 
-            // Columns are filled after the layout restore. The hiding below is applied to the
+            // Columns are filled before the layout restore. The hiding below is applied to the
             // final set of columns.
             edit.Properties.PopulateViewColumns();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                edit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // With an empty data source there are no columns, and indexing them by name would
             // fail, so the block is skipped.
