@@ -398,10 +398,6 @@ namespace Welvevik.WinUI.Forms
         {
             var gridLookUpEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
             if (gridLookUpEdit == null) return;
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             gridLookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             gridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -417,6 +413,10 @@ namespace Welvevik.WinUI.Forms
 
             //باعث میشه که ستون های سرچ در پاپ آپ قشنگتر بشوند
             gridLookUpEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // The column settings apply only when the popup view has columns. Each listed column
             // name must then exist, or the indexer returns null and the property access throws.
