@@ -25,12 +25,6 @@ namespace Welvevik.WinUI.Forms
 			{
 				return;
 			}
-			// The saved popup layout is restored first, so the column hiding below always wins
-			// over whatever the saved file says.
-			if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-			{
-				glk.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-			}
 			// The popup rows use the same font as the invoice grid.
 			glk.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
 			glk.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -45,6 +39,12 @@ namespace Welvevik.WinUI.Forms
 			// Columns must be populated from the data source before they can be looked up by name.
 			// The Count check skips all hiding when the lookup has no columns yet.
 			glk.Properties.PopulateViewColumns();
+			// The saved popup layout is restored once the columns are populated, so the column
+			// hiding below always wins over whatever the saved file says.
+			if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+			{
+				glk.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+			}
 			if (glk.Properties.PopupView.Columns.Count > 0)
 			{
 				// Inside the Count check, every column named here must exist in the data source,
