@@ -26,9 +26,6 @@ namespace Welvevik.WinUI.Forms
             if (t == null)
                 return;
 
-            //restore layout of grid look up edit when opened
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                t.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
 
             t.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
 
@@ -47,6 +44,9 @@ namespace Welvevik.WinUI.Forms
 
             //find columns
             t.Properties.PopulateViewColumns();
+            //restore layout of grid look up edit when opened
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                t.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             // Columns exist only after PopulateViewColumns has built them from the data source.
             // Each name below is indexed directly, so every one must be a field of the popup's
             // data items. A missing name gives a null column and the property access throws.
