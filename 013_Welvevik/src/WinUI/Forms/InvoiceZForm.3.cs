@@ -37,12 +37,6 @@ namespace Welvevik.WinUI.Forms
             var editor = sender as GridLookUpEdit;
             if (editor == null) return;
 
-            // A saved popup layout is restored on each open, before the columns are repopulated
-            // and hidden below, so the visibility rules here always win over the saved file.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                ((RepositoryItemGridLookUpEditBase)editor.Properties).PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             ((RepositoryItemGridLookUpEditBase)editor.Properties).View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             ((RepositoryItemGridLookUpEditBase)editor.Properties).PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
@@ -57,6 +51,13 @@ namespace Welvevik.WinUI.Forms
             }
 
             ((RepositoryItemGridLookUpEditBase)editor.Properties).PopulateViewColumns();
+            // A saved popup layout is restored on each open, after the columns are repopulated
+            // and before they are hidden below, so the visibility rules here always win over the
+            // saved file.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                ((RepositoryItemGridLookUpEditBase)editor.Properties).PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // Columns exist only after PopulateViewColumns has run against a data source; with no
             // columns, the name lookups below would return null, so the block is skipped.
