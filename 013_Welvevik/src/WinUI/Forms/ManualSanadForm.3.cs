@@ -676,10 +676,6 @@ namespace Welvevik.WinUI.Forms
             if (glue == null)
                 return;
 
-            if (System.IO.File.Exists(SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName))
-            {
-                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName);
-            }
 
             glue.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             glue.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
@@ -693,6 +689,10 @@ namespace Welvevik.WinUI.Forms
             }
 
             glue.Properties.PopulateViewColumns();
+            if (System.IO.File.Exists(SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName))
+            {
+                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_SarfaslIdGridViewLayoutFileName);
+            }
             // The named columns exist only once the popup holds rows, so an empty list skips the
             // lookups by name.
             if (glue.Properties.PopupView.Columns.Count > 0)
