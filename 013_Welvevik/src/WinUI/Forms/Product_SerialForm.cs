@@ -262,18 +262,18 @@ namespace Welvevik.WinUI.Forms
             if (!(sender is GridLookUpEdit myluekup)) return;
 
 
-            // The saved layout is restored first and the hiding rules below run after it, so a
-            // saved layout cannot bring back hidden columns.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                myluekup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             myluekup.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
             // Ensures all data-source columns exist before the indexers below look them up by
             // name.
             myluekup.Properties.PopulateViewColumns();
+            // The saved layout is restored once the columns exist and the hiding rules below run
+            // after it, so a saved layout cannot bring back hidden columns.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                myluekup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // Guards the name indexers when the view has no columns.
             if (myluekup.Properties.PopupView.Columns.Count > 0)
