@@ -207,16 +207,17 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
-            // A saved layout is restored before the columns are repopulated and hidden, so the
-            // permission rules below always override whatever the saved file contains.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName) == true)
-            {
-                myGridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             myGridLookUpEdit.Properties.PopupView.OptionsBehavior.WelleniaSearchArabicSupport = false;
 
             myGridLookUpEdit.Properties.PopulateViewColumns();
+            // A saved layout is restored after the columns are repopulated and before they are
+            // hidden, so the permission rules below always override whatever the saved file
+            // contains.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName) == true)
+            {
+                myGridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // The columns are hidden only when the data source produced columns, since the name
             // lookups below assume those fields exist.
