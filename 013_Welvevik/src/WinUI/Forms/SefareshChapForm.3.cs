@@ -588,11 +588,6 @@ namespace Welvevik.WinUI.Forms
             }
 
 
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(
-                    SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             gridlookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
 
@@ -612,6 +607,11 @@ namespace Welvevik.WinUI.Forms
             // Columns are regenerated on every open. The hiding below must run each time, and only
             // when the data source produced columns.
             gridlookUpEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                gridlookUpEdit.Properties.PopupView.RestoreLayoutFromXml(
+                    SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             if (gridlookUpEdit.Properties.PopupView.Columns.Count > 0)
             {
                 gridlookUpEdit.Properties.PopupView.Columns["Product_AnbarId"].Visible = false;
