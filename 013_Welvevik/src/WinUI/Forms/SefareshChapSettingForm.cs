@@ -186,15 +186,16 @@ namespace Welvevik.WinUI.Forms
             GridLookUpEdit _LookUpEdit = sender as GridLookUpEdit;
             if (_LookUpEdit == null) return;
 
-            if (File.Exists(SavedGridLookUpEdit_KhadamatSearchInSefareshChapLayoutFileName))
-            {
-                // The saved layout is restored first so the column rules below always override it,
-                // even if a user had shown the hidden columns before.
-                _LookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_KhadamatSearchInSefareshChapLayoutFileName);
-            }
 
             _LookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             _LookUpEdit.Properties.PopulateViewColumns();
+            if (File.Exists(SavedGridLookUpEdit_KhadamatSearchInSefareshChapLayoutFileName))
+            {
+                // The saved layout is restored after the columns are populated and before the
+                // column rules below, so those rules always override it,
+                // even if a user had shown the hidden columns before.
+                _LookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_KhadamatSearchInSefareshChapLayoutFileName);
+            }
 
             if (_LookUpEdit.Properties.PopupView.Columns.Count > 0)
             {
