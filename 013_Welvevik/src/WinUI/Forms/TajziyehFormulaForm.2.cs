@@ -311,10 +311,6 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
-            // The saved layout is applied before permissions are enforced below, so the permission
-            // rules always win over the stored file.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-                grlookup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
 
             grlookup.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             // Only when no grid row is focused and a product was picked before is the last choice
@@ -329,6 +325,10 @@ namespace Welvevik.WinUI.Forms
             }
 
             grlookup.Properties.PopulateViewColumns();
+            // The saved layout is applied after the columns are populated and before permissions
+            // are enforced below, so the permission rules always win over the stored file.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+                grlookup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
             // Columns are only hidden once PopulateViewColumns has produced them; with no columns
             // the by-name lookups below would find nothing.
             if (grlookup.Properties.PopupView.Columns.Count > 0)
