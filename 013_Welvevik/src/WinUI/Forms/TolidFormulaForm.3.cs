@@ -268,13 +268,6 @@ namespace Welvevik.WinUI.Forms
             if (gridLookUpEdit == null)
                 return;
 
-            // Restored before the columns are set below, so the permission-based hiding always
-            // overrides a saved per-user layout that showed those columns.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                gridLookUpEdit.Properties.PopupView
-                    .RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             gridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
@@ -290,6 +283,14 @@ namespace Welvevik.WinUI.Forms
             // Columns are rebuilt from the data source, so the hiding below must run after this or
             // it would be reset.
             gridLookUpEdit.Properties.PopulateViewColumns();
+            // Restored after the rebuild and before the columns are set below, so the
+            // permission-based hiding always overrides a saved per-user layout that showed those
+            // columns.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                gridLookUpEdit.Properties.PopupView
+                    .RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // Without columns, the name lookups below would fail, so all hiding is skipped when
             // the list has no fields.
