@@ -551,6 +551,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceItemHavalehInForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After a restore to default, saving is skipped so the deleted layouts stay deleted.
             if (_RestoreFormClick == true) return;
 
@@ -1407,12 +1410,14 @@ namespace Welvevik.WinUI.Forms
             format.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", myFont, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             myFont.Dispose();
+            format.Dispose();
         }
 
         private void PrintMyInvoiceItemHavalehIn(int InvoiceItemHavalehInId, bool directPrint, int fewPrint)
         {
             // The handler is attached to a static Stimulsoft event, so it paints on pages of every
             // report rendered afterwards.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string _InvoiceType = "InvoiceItemHavalehIn";
