@@ -612,6 +612,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceItemHavalehOutForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After restoring defaults, the layout is not saved, so the files just deleted stay
             // deleted and defaults load next time.
             if (_RestoreFormClick)
@@ -1603,12 +1606,14 @@ namespace Welvevik.WinUI.Forms
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", theFont, Brushes.Black, e.ClientRectangle, sf);
             theFont.Dispose();
+            sf.Dispose();
         }
 
         private void PrintMyInvoiceItemHavalehOut(int InvoiceItemHavalehOutId, bool directPrint, int fewPrint)
         {
             // The handler is attached to a static page-painting event. It draws vertical text
             // along the page edge of every report page.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var PackageName = "InvoiceItemHavalehOut";
