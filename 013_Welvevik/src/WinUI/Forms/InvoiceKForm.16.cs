@@ -71,6 +71,7 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyHavalehK(int invoiceId, bool directPrint, int fewPrint)
         {
 
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             string reportCaption = "رسید ورود کالا";
