@@ -413,12 +413,14 @@ namespace Welvevik.WinUI.Forms
             // the far end, without wrapping.
             format.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap; e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", Font, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             Font.Dispose();
+            format.Dispose();
         }
         /// <summary>
         /// چاپ فاکتور
         /// </summary>
         void PrintMyInvoiceK(int invoiceId, int invoiceNumber, bool directPrint, int fewPrint)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myReportTitle = "فاکتور خرید";
             stiDataSet.InvoiceK_DataSet invoiceK_DataSetObj = GetInvoiceKGridDtos(invoiceId);
@@ -589,6 +591,7 @@ namespace Welvevik.WinUI.Forms
         {
             byte[] myPdfReportFile = null;
 
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myReportTitle = "فاکتور خرید";
             string default_PrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
