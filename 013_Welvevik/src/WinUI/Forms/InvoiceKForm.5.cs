@@ -277,6 +277,9 @@ namespace Welvevik.WinUI.Forms
         #region *************************************** InvoiceKForm_FormClosed
         private void InvoiceKForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // When the form closes for a restore, the grid, window and dock layouts are not saved,
             // so the layout being restored is not overwritten.
             if (_RestoreFormClick)
