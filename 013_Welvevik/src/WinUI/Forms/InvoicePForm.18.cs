@@ -35,12 +35,14 @@ namespace Welvevik.WinUI.Forms
             stringFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", brush, System.Drawing.Brushes.Black, e.ClientRectangle, stringFormat);
             brush.Dispose();
+            stringFormat.Dispose();
         }
 
         private void PrintMyInvoiceP(PreInvoiceDATA myPreInvoiceWithoutDetail)
         {
-            // A handler is added to the static PagePainting event on every call and never removed.
-            // Each call adds one more handler, so the text is painted again for each one.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportHeader = "پیش فاکتور";
@@ -109,6 +111,7 @@ namespace Welvevik.WinUI.Forms
         {
             byte[] myFileContent = null;
 
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportHeader = "پیش فاکتور";
