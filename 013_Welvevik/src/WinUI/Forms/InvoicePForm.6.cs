@@ -163,6 +163,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoicePForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
 
             // After a restore click the current layout is not written, so the restored layout is
             // not overwritten when the form closes.
