@@ -262,8 +262,9 @@ namespace Welvevik.WinUI.Forms
 
 		private void PrintMyHavalehQ(int invoiceId, bool directPrint, int fewPrint)
 		{
-            // This handler is added to a static event on every print and never removed, so each
-            // later print paints the vertical footer text once more per earlier subscription.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             var Title = "حواله خروج کالا";
 
@@ -543,11 +544,12 @@ namespace Welvevik.WinUI.Forms
                               | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", font, System.Drawing.Brushes.Black, e.ClientRectangle, stringFormat);
             font.Dispose();
+            stringFormat.Dispose();
         }
 		private void PrintMyInvoiceQ(int invoiceId, int invoiceNumber , bool directPrint, int fewPrint)
 		{
-            // Same static subscription as the dispatch note; repeated prints of either kind stack
-            // the footer handler.
+            // Same static subscription as the dispatch note, taken off before it is added again.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             var Title = "فاکتور مصرفی";
             stiDataSet.InvoiceQ_DataSet ds = GetInvoiceQGridDtos(invoiceId);
