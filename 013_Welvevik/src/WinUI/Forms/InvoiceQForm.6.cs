@@ -19,6 +19,9 @@ namespace Welvevik.WinUI.Forms
     {
         private void InvoiceQForm_FormClosed(Object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // Layouts are not saved when the form is closing after a layout restore. Saving then
             // would write the current layout back over the restored one.
             if (_RestoreFormClick)
