@@ -219,6 +219,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Subscribes StiPage_PagePainting to the static PagePainting event, which affects
             // every Stimulsoft page rendered in the process, not only this receipt.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             InvoiceFResid_DataSet stdt_InvoiceC = GetInvoiceFResidGridDtos(myInvoicePrint);
             // Per-PC settings are keyed by the lower-cased, trimmed DNS host name. The same key
