@@ -160,9 +160,10 @@ namespace Welvevik.WinUI.Forms
             sfv.Alignment = StringAlignment.Near;
             sfv.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, Brushes.Black, e.ClientRectangle, sfv);
-            // The font is created on every page paint, so it is disposed here. The StringFormat is
-            // not.
+            // The font and the StringFormat are created on every page paint, so they are disposed
+            // here.
             f.Dispose();
+            sfv.Dispose();
         }
 
         /// <summary>
@@ -172,6 +173,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceR(InvoiceData myInvoiceWithoutDetail, bool directPrint, int fewPrint)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             string faktor = "فاکتور فروش";
