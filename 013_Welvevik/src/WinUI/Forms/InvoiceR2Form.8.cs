@@ -576,6 +576,9 @@ namespace Welvevik.WinUI.Forms
 
 		private void InvoiceR2Form_FormClosed(object sender, FormClosedEventArgs e)
 		{
+			// The static page-painting handler added at print is taken off, so the closed form
+			// is released and later reports do not draw its caption.
+			Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
 			// When the user asked to restore the default layout, saving is skipped so the reset is
 			// not overwritten on close.
 			if (!this._RestoreFormClick)
