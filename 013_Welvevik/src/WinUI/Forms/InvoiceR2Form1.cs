@@ -542,8 +542,9 @@ namespace Welvevik.WinUI.Forms
 
     private void PrintMyHavalehF(int invoiceId)
     {
-      // A handler is added to a static event each time this runs, so repeated prints attach it
-      // again.
+      // The handler is taken off the static event before it is added, so repeated prints
+      // keep one subscription; closing the form takes it off.
+      Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
       Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
       string str = "حواله خروج کالا";
       HavalehF_DataSet havalehFgridDtos = this.GetHavalehFGridDtos(invoiceId);
