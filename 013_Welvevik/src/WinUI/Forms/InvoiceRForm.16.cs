@@ -400,6 +400,7 @@ namespace Welvevik.WinUI.Forms
             format2.FormatFlags = StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap | StringFormatFlags.DirectionRightToLeft;
             e.Graphics.Clear(System.Drawing.Color.White);
             font.Dispose();
+            format2.Dispose();
         }
 
         private void StiPage_PagePainting(Stimulsoft.Report.Components.StiPage sender, Stimulsoft.Report.Events.StiPagePaintEventArgs e)
@@ -412,6 +413,7 @@ namespace Welvevik.WinUI.Forms
             // Writes the caption vertically, right to left, at the page's zoomed size.
             e.Graphics.DrawString(" نرم افزار نمونه ", font, Brushes.Black, e.ClientRectangle, format2);
             font.Dispose();
+            format2.Dispose();
         }
         #endregion
 
