@@ -38,6 +38,7 @@ namespace Welvevik.WinUI.Forms
         private void PrintBarcodeLable(stiDataSet.BarcodePrint_DataSet ds)
         {
             StiUserReportDA objUserReport = new StiUserReportDA();
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting_Label);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting_Label);
             // The layout name is a per-machine setting, looked up by the lower-cased host name. An
             // empty name, or the name compared on the next lines, selects the built-in report.
