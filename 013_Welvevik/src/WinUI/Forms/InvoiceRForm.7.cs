@@ -661,6 +661,9 @@ namespace Welvevik.WinUI.Forms
         }
         private void InvoiceRForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             // The timer is stopped first so it does not fire while the form is closing.
             ParsianTimer.Enabled = false;
             // When _RestoreFormClick is set the layout is not saved, so a restored default layout
