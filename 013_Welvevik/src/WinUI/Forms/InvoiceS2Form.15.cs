@@ -45,6 +45,7 @@ namespace Welvevik.WinUI.Forms
 
             // Subscribes to the static page-painting event of every StiPage, so the watermark text
             // drawn in StiPage_PagePainting appears on the pages rendered below.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             SpeedInvoiceS_DataSet ds;
             ds = GetInvoiceSGridDtos(SpeedInvoiceId);
@@ -706,6 +707,7 @@ namespace Welvevik.WinUI.Forms
 
             e.Graphics.Clear(System.Drawing.Color.White);
             fo.Dispose();       
+            sfc.Dispose();
         }
 
         private void StiPage_PagePainting(object sender, Stimulsoft.Report.Events.StiPagePaintEventArgs e)
@@ -721,6 +723,7 @@ namespace Welvevik.WinUI.Forms
             // Draws the watermark text into the page's client rectangle on every page paint.
             e.Graphics.DrawString(" نرم افزار نمونه ", fo, System.Drawing.Brushes.Black, e.ClientRectangle, sfc);
             fo.Dispose();       
+            sfc.Dispose();
         }
         #endregion
 
