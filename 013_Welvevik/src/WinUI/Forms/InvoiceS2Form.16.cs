@@ -23,6 +23,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceS(int SpeedInvoiceId, int fewPrint, bool directPrint)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             string myPrinterName = "";
             switch (fewPrint)
@@ -390,6 +391,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyPrintEachRowOfInvoice(int SpeedInvoiceId )
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             if (m_InvoicePrintSettingDA.GetIdByName("PrintEachRowOfInvoiceFewPrint")==0)
             {
