@@ -319,8 +319,9 @@ namespace Welvevik.WinUI.Forms
         {
             #region StiPage
 
-            // This handler is added on every call to this method, so repeated prints attach it
-            // again each time.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             #endregion
