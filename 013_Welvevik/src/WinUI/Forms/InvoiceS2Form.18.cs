@@ -12,8 +12,9 @@ namespace Welvevik.WinUI.Forms
     {
         private void PrintBarcodeLable(stiDataSet.BarcodePrint_DataSet ds, int fewOfLable)
         {
-            // The page-painting handler is static on StiPage and is attached on every call to this
-            // method.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting_Label;
 
             //اگر شرکت فنی ندارد
