@@ -24,8 +24,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyLottery(Lottery_DataSet ds, int fewPrint, bool directPrint)
         {
 
-            // Adds the handler on every call. Each print therefore attaches StiPage_PagePainting
-            // to the static event one more time.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string invoiceDefultPrinterName = "DefaultLotteryPrinterName";
@@ -110,6 +111,7 @@ namespace Welvevik.WinUI.Forms
 
         private void PrintMyGhabz(Int64 GhabzId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
 
