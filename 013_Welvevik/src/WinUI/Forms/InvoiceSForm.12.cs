@@ -97,6 +97,10 @@ namespace Welvevik.WinUI.Forms {
         }
 
         private void InvoiceSForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
+            // The static page-painting handlers added at print are taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             // Closing through the restore action skips every save, so the layouts already on disk
             // are kept and not overwritten by the current ones.
             if (this._RestoreFormClick) {
