@@ -30,6 +30,7 @@ namespace Welvevik.WinUI.Forms
             #region Event
             // This subscribes to a static Stimulsoft event, so the handler runs for page painting
             // in every report, not just this one.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             #endregion
 
