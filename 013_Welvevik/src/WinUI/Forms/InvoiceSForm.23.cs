@@ -32,6 +32,7 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyLottery(stiDataSet.Lottery_DataSet ds, int fewPrint, bool directPrint)
         {
           
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             string sKeyString = "DefaultLotteryPrinterName";
@@ -152,6 +153,7 @@ namespace Welvevik.WinUI.Forms
         {
 
             //============== Print ==========================
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
           
             int few = m_InvoicePrintSettingDA.GetIdByName("GhabzFewPrint");
