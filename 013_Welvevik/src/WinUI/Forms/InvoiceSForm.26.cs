@@ -642,6 +642,7 @@ namespace Welvevik.WinUI.Forms
             sFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.Clear(Color.White);
             headerFont.Dispose();
+            sFormat.Dispose();
         }
 
         private void StiPage_PagePainting(Stimulsoft.Report.Components.StiPage sender, Stimulsoft.Report.Events.StiPagePaintEventArgs e)
@@ -655,12 +656,14 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.DrawString(" نرم افزار نمونه ", headerFont, Brushes.Black, e.ClientRectangle, sFormat);
 
             headerFont.Dispose();
+            sFormat.Dispose();
         }
 
         private void PrintMyInvoiceS(int SpeedInvoiceId, int fewPrint, bool directPrint)
         {
-            // This is a static event, so each call adds another subscription and the watermark
-            // handler runs once per previous print.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string PrinterName = "";
 
