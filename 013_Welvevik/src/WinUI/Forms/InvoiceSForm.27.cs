@@ -312,6 +312,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         void PrintMyForFishPrinting(int SpeedInvoiceId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             // Nothing is printed unless the ForFishPrintingFewPrint setting exists.
