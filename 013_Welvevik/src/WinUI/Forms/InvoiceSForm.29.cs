@@ -417,6 +417,7 @@ namespace Welvevik.WinUI.Forms
         {
 
             StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting_Label;
 
             // Product columns for features not in the kit are removed so the label report cannot
