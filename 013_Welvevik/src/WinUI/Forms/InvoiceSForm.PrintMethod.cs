@@ -264,9 +264,9 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId)
         /// </summary>
         void PrintMyPrintEachRowOfInvoice(int SpeedInvoiceId)
         {
-            // The handler is attached to a static event every time this method runs, including
-            // when the early return below is taken. Repeated calls therefore add the handler more
-            // than once.
+            // The handler is taken off the static event before it is added, so repeated calls,
+            // including those that take the early return below, keep one subscription.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             // A setting id of 0 means per-unit slip printing is not configured, so nothing is
             // printed.
