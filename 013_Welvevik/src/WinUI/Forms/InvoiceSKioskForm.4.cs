@@ -521,6 +521,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceSKioskForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // The media timer is stopped even on restore, before the early return.
             timer_PlayMedia.Enabled = false;
 
