@@ -529,6 +529,7 @@ namespace Welvevik.WinUI.Forms
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, System.Drawing.Brushes.Black, e.ClientRectangle, sf);
             f.Dispose();
+            sf.Dispose();
         }
         /// <summary>
         /// Prints one slip per unit of each invoice row, using a stored user report if one is
@@ -536,8 +537,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyPrintEachRowOfInvoice(int SpeedInvoiceId)
         {
-            // The painting handler is static and added on every call, so repeated calls stack more
-            // subscriptions.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             int fewPrintId = m_InvoicePrintSettingDA.GetIdByName("PrintEachRowOfInvoiceFewPrint");
             string asd3 = "PrintEachRowOfInvoiceDirectPrint";
