@@ -193,6 +193,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceS(int SpeedInvoiceId, int fewPrint, bool directPrint)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string defaultRestCustPrinterName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
             stiDataSet.SpeedInvoiceS_DataSet speedInvoiceS_DataSet = this.GetInvoiceSGridDtos(SpeedInvoiceId);
@@ -480,6 +481,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyForFishPrinting(int SpeedInvoiceId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             if (m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint") == 0)
                 return;
