@@ -490,6 +490,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceTajziyehFromFormulaForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // Layout saving is skipped during a layout restore, so the restored defaults are not
             // overwritten on close.
             if (_RestoreFormClick)
