@@ -537,6 +537,7 @@ namespace Welvevik.WinUI.Forms
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fnt, Brushes.Black, e.ClientRectangle, format);
             fnt.Dispose();
+            format.Dispose();
         }
 
         /// <summary>
@@ -545,8 +546,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceTolid_J_FromFormul(int Invoice_TolidId)
         {
-            // The handler is added on the static event each time this runs, so repeated prints
-            // draw the caption more than once.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "InvoiceTolid_J_Fromformul";
             int Fewprint = m_InvoicePrintSettingDA.GetIdByName(reportName + "FewPrint");
