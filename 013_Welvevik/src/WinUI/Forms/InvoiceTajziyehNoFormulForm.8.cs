@@ -118,8 +118,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceTolid_J_NoFormul(int Invoice_TolidId)
         {
-            // This subscribes to a static event each time the method runs, so every call adds
-            // another handler for the watermark.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             string rt = "InvoiceTolid_J_Noformul";
             int FewPrint = m_InvoicePrintSettingDA.GetIdByName(rt + "FewPrint");
@@ -836,9 +837,18 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
 
         #endregion
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
