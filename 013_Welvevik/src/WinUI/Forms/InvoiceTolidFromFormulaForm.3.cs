@@ -362,6 +362,9 @@ namespace Welvevik.WinUI.Forms
 
         private void InvoiceTolidFromFormulaForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // When the form is closed to restore its layout, saving is skipped, so the layout
             // being restored is not overwritten.
             if (_RestoreFormClick)
