@@ -86,12 +86,15 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             // The font is disposed here because a new one is created on every page paint.
             font.Dispose();
+            format.Dispose();
         }
 
         private void PrintMyInvoiceTolid_T_FromFormul(int Invoice_TolidId)
         {
             // Adds a handler to a static event on StiPage, so it applies to every Stimulsoft page
-            // painted in the process, not just this report, and each call adds it again.
+            // painted in the process, not just this report; it is taken off first so each call
+            // keeps one subscription.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             string InvoiceTypeName = "InvoiceTolid_T_Fromformul";
