@@ -385,8 +385,9 @@ namespace Welvevik.WinUI.Forms
             //Line orientation = vertical (from bottom to top)       
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", font, Brushes.Black, e.ClientRectangle, stringFormat);
-            // Only the font is disposed here. The StringFormat is left to the garbage collector.
+            // The font and the StringFormat are disposed here.
             font.Dispose();
+            stringFormat.Dispose();
 
         }
 
@@ -398,8 +399,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         void PrintMyInvoiceTolid_T_NoFormul(Int32 Invoice_TolidId)
         {
-            // The handler is subscribed to a static event on every call and never removed, so each
-            // print adds another subscription.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             string ReportName = "فاکتور تولید بدون فرمول";
             string ReportFileName = "InvoiceTolid_T_Noformul";
