@@ -287,6 +287,7 @@ namespace Welvevik.WinUI.Forms
             format1.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.Clear(Color.White); //لایسنس رایگان باشد
             font10.Dispose();
+            format1.Dispose();
         }
         private void StiPage_PagePainting(Stimulsoft.Report.Components.StiPage sender, Stimulsoft.Report.Events.StiPagePaintEventArgs e)
         {
@@ -298,6 +299,7 @@ namespace Welvevik.WinUI.Forms
             format1.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font10, Brushes.Black, e.ClientRectangle, format1);//لایسنس پولی باشد
             font10.Dispose();
+            format1.Dispose();
         }
 
         #region تنظیمات چاپگر
@@ -308,6 +310,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceW(int SpeedInvoiceId, int fewPrint, bool directPrint)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             string PrinterName = "";
