@@ -518,8 +518,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintBarcodeLable(BarcodePrint_DataSet ds, int fewOfLable)
         {
             StiUserReportDA m_StiUserReportDA = new StiUserReportDA();
-            // The handler is attached to the static StiPage.PagePainting on every call and is
-            // never detached in this method, so repeated prints add it again.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting_Label);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting_Label);
 
             // The ProductFanniCode, ProductSize and ProductColor columns are removed unless the
