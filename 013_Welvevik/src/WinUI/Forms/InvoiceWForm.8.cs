@@ -41,6 +41,10 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void InvoiceWForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handlers added at print are taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting_Label;
             if (_RestoreFormClick) return;
             try
             {
