@@ -39,7 +39,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceResid(InvoiceData myInvoicePrint)
         {
-            // This adds the handler to a static event, so each call adds one more subscription.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             stiDataSet.InvoiceFResid_DataSet m_InvoiceFResidDataSet = GetInvoiceFResidGridDtos(myInvoicePrint);
