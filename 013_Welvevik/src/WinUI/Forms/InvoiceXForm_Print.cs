@@ -194,8 +194,10 @@ namespace Welvevik.WinUI.Forms
                 printerName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
             }
             #region StiReport
-            // PagePainting is a static event and a handler is added on every call, so each print
-            // adds another subscriber to the same event.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myStiRepTitle = "فاکتور برگشت از خرید";
@@ -477,6 +479,7 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font,
                 System.Drawing.Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
 
         /// <summary>
@@ -491,6 +494,8 @@ namespace Welvevik.WinUI.Forms
                 printerName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "DefaultPrinterName");
             }
             #region StiReport
+            Stimulsoft.Report.Components.StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myStiRepTitle = "رسید خروج کالا";
@@ -609,6 +614,8 @@ namespace Welvevik.WinUI.Forms
         {
             byte[] myPdfFileByte = null;
             #region StiReport
+            Stimulsoft.Report.Components.StiPage.PagePainting -=
+               new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting +=
                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string myStiRepTitle = "فاکتور برگشت از خرید";
