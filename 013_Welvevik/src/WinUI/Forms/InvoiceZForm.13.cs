@@ -316,6 +316,7 @@ namespace Welvevik.WinUI.Forms
         {
             // The static PagePainting handler draws the vertical caption on every page of every
             // Stimulsoft report while it stays subscribed.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string strReportName = "حواله خروج کالا";
@@ -584,11 +585,13 @@ namespace Welvevik.WinUI.Forms
 
             e.Graphics.DrawString(" نرم افزار نمونه ", f, System.Drawing.Brushes.Black, (System.Drawing.RectangleF)e.ClientRectangle, sf);
             f.Dispose();
+            sf.Dispose();
         }
 
 
         private void PrintMyInvoiceZ(int invoiceId, int invoiceNumber, bool directPrint, int fewPrint)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string strReportName = "فاکتور ضایعات";
             Welvevik.WinUI.Forms.stiDataSet.InvoiceZ_DataSet My_InvoiceZ_DataSet = GetInvoiceZGridDtos(invoiceId);
