@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
                 StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fnt, Brushes.Black, e.ClientRectangle, sf);
             fnt.Dispose();
+            sf.Dispose();
         }
         /// <summary>
         /// Prints the sale invoice either to this machine's restaurant customer printer or into a
@@ -42,6 +43,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         {
             // PagePainting is a static event, so the handler runs for pages of every report
             // rendered after this point.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             // Per-machine settings are keyed by the trimmed, lower-cased host name. Every lookup
             // must build the key the same way to find the same row.
@@ -170,6 +172,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         /// </summary>
         private void PrintMyForFishPrinting(int SpeedInvoiceId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             int fewPrint = m_InvoicePrintSettingDA.GetIdByName("ForFishPrintingFewPrint");
@@ -289,6 +292,9 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
 
         private void KioskS_Form_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // A restore click closes the form without saving the grid layout. Only a normal close
             // writes the layout file.
             if (this._RestoreFormClick)
@@ -406,6 +412,7 @@ namespace Welvevik.WinUI.Forms.Kiosk.Forms
         /// </summary>
         private void PrintMyPrintEachRowOfInvoice(int SpeedInvoiceId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             int fewPrint = m_InvoicePrintSettingDA.GetIdByName("PrintEachRowOfInvoiceFewPrint");
