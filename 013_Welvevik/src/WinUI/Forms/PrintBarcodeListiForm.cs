@@ -312,6 +312,7 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.Clear(Color.White);
 
             PageNumbersFont.Dispose();
+            DrawingStringFormat.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
