@@ -82,6 +82,9 @@ namespace Welvevik.WinUI.Forms
         /// <param name="e"></param>
         private void SpeedInvoiceDEditedList_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // A reset deletes the layout files and then closes the form. Returning here keeps the
             // closing handler from writing the current layout straight back, so the defaults apply
             // on the next open.
@@ -327,6 +330,7 @@ namespace Welvevik.WinUI.Forms
 
             e.Graphics.DrawString(" نرم افزار ستاره نو ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
 
         /// <summary>
@@ -339,6 +343,7 @@ namespace Welvevik.WinUI.Forms
         {
             // This subscribes to a static Stimulsoft event, so the watermark handler applies to
             // every page painted by any StiReport in the process, not just this form's reports.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             string monyCartePrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
