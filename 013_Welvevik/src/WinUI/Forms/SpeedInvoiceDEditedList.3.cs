@@ -268,8 +268,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceEditedDestD(long SpeedInvoiceEditedDestId, int fewPrint, bool directPrint)
         {
-            // This handler is attached on every call and never detached here, so repeated prints
-            // add it again.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             // Per-station settings are keyed by the trimmed, lower-cased host name. The same key
