@@ -61,6 +61,9 @@ namespace Welvevik.WinUI.Forms
         #region SpeedInvoiceEditedList_FormClosed
         private void SpeedInvoiceEditedList_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After Restore Default deletes the layout files and closes the form, this guard stops
             // the close from writing the current layout straight back.
             if (_RestoreFormClick)
@@ -282,16 +285,19 @@ namespace Welvevik.WinUI.Forms
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical |
                                        StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", MyFont, Brushes.Black, e.ClientRectangle, stringFormat);
-            // The font is disposed by hand on every page paint; the StringFormat is not.
+            // The font and the StringFormat are disposed by hand on every page paint.
             MyFont.Dispose();
+            stringFormat.Dispose();
         }
         #endregion
 
         #region PrintMyInvoiceEditedSourceS
         private void PrintMyInvoiceEditedSourceS(long SpeedInvoiceEditedSourceId, int fewPrint, bool directPrint)
         {
-            // The handler is static and is added again on every call and never removed, so each
-            // print adds one more subscription to every StiPage in the process.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(
+                this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(
                 this.StiPage_PagePainting);
             // Printer and report choices are stored per machine, keyed by the lower-cased, trimmed
