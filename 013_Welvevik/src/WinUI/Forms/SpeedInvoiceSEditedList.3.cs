@@ -231,8 +231,9 @@ namespace Welvevik.WinUI.Forms
         private void PrintMyInvoiceEditedDestS(long SpeedInvoiceEditedDestId, int fewPrint, bool directPrint)
         {
 
-            // This adds a handler on a static event each time the method runs, so repeated prints
-            // attach the handler again.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             // Per-machine settings are keyed by the lower-cased, trimmed host name.
             string PrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
