@@ -273,7 +273,10 @@ namespace Welvevik.WinUI.Forms
         //چاپ یک فاکتور خاص
         private void PrintMyInvoice(SpeedInvoiceDATA myInvoicePrint)
         {
-            // The handler is added every time this method is called.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             #region "تزریق دیتایی"
