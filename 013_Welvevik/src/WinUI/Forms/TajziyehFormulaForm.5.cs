@@ -41,6 +41,9 @@ namespace Welvevik.WinUI.Forms
 
         private void TajziyehFormulaForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // After Restore to Default the layout is not saved again on close, so the deleted
             // files stay gone and the defaults load next time.
             if (_RestoreFormClick)
