@@ -544,12 +544,15 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", Myfont, System.Drawing.Brushes.Black, e.ClientRectangle, stringFormat);
 
             Myfont.Dispose();
+            stringFormat.Dispose();
         }
 
         private void PrintMyTolidFomulJ(int TolidFormulaId)
         {
-            // This handler is static on StiPage and is added on every print call, so repeated
-            // prints attach it more than once.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            Stimulsoft.Report.Components.StiPage.PagePainting -=
+                     new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting +=
                      new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
