@@ -449,6 +449,9 @@ namespace Welvevik.WinUI.Forms
         //--------------------------------
         private void TolidFormulaForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             if (_RestoreFormClick) return;
             //-----------------------
             try
