@@ -479,10 +479,12 @@ public partial class TolidFormulaForm : MySimpleBasedSizableForm
         e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", p1, System.Drawing.Brushes.Black,
             (System.Drawing.RectangleF)e.ClientRectangle, value);
         p1.Dispose();
+        value.Dispose();
     }
 
     private void PrintMyTolidFomulT(int TolidFormulaId)
     {
+        StiPage.PagePainting -= StiPage_PagePainting;
         StiPage.PagePainting += StiPage_PagePainting;
         var text = "فرمول تولید";
         //==================================================== نسخه هر فرمول تولید
