@@ -324,6 +324,7 @@ namespace Welvevik.WinUI.Forms
 			e.Graphics.Clear(Color.White);
 
 			font.Dispose();
+			centerCenter.Dispose();
 		}
 
 		private void barButtonItem_PrintCheck_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -331,8 +332,9 @@ namespace Welvevik.WinUI.Forms
 			MyPcDefaultDA myPcDefaultDA = new MyPcDefaultDA();
 			InvoicePrintSettingDA invoicePrintSettingDA = new InvoicePrintSettingDA();
 
-			// The handler is added on every print click and never removed here, so repeated clicks
-			// attach it again each time.
+			// The handler is taken off the static event before it is added, so repeated prints
+			// keep one subscription; closing the form takes it off.
+			Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
 			Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 			// Machine settings are keyed by the lower-cased, trimmed host name, so the same key
 			// form must be used when they are saved.
