@@ -858,6 +858,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void VosoolCheckForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             try
             {
                 CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
