@@ -283,7 +283,7 @@ namespace Welvevik.MODEL.DA
                 Dr1 = PDT.NewRow();
                 // The opening row carries the last balance before the period. A positive quantity
                 // is shown as a receipt. Zero or negative is shown as an issue of the absolute
-                // quantity, with the value columns copied unchanged.
+                // quantity, with the same unit price and its total value's sign turned to match.
                 if (RowCount > 0)
                 {
                     Dr1["InvoiceId"] = 0;
@@ -311,7 +311,7 @@ namespace Welvevik.MODEL.DA
                         Dr1["PhiKolVaredeh"] = 0;
                         Dr1["Sadereh"] = Math.Abs(Convert.ToDecimal(Dr1["Mandeh"]));
                         Dr1["PhiSadereh"] = Convert.ToDecimal(Dr1["PhiMandeh"]);
-                        Dr1["PhiKolSadereh"] = Convert.ToDecimal(Dr1["PhiKolMandeh"]);
+                        Dr1["PhiKolSadereh"] = -Convert.ToDecimal(Dr1["PhiKolMandeh"]);
                     }
                     Dr1["Description"] = "";
                     Dr1["InvoiceDescription"] = "";
