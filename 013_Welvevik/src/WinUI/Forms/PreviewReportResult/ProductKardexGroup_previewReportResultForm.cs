@@ -493,7 +493,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                     dr["PhiKolVaredeh"] = 0;
                                     dr["Sadereh"] = Math.Abs(Convert.ToDecimal(dr["Mandeh"]));
                                     dr["PhiSadereh"] = Convert.ToDecimal(dr["PhiMandeh"]);
-                                    dr["PhiKolSadereh"] = Convert.ToDecimal(dr["PhiKolMandeh"]);
+                                    dr["PhiKolSadereh"] = -Convert.ToDecimal(dr["PhiKolMandeh"]);
                                 }
 
                                 dr["Description"] = "";
@@ -1265,7 +1265,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 dr["PhiKolVaredeh"] = 0;
                                 dr["Sadereh"] = Math.Abs(Convert.ToDecimal(dr["Mandeh"]));
                                 dr["PhiSadereh"] = Convert.ToDecimal(dr["PhiMandeh"]);
-                                dr["PhiKolSadereh"] = Convert.ToDecimal(dr["PhiKolMandeh"]);
+                                dr["PhiKolSadereh"] = -Convert.ToDecimal(dr["PhiKolMandeh"]);
                             }
 
                             dr["Description"] = "";
