@@ -518,7 +518,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 NewDataRow["PhiKolVaredeh"] = 0;
                                 NewDataRow["Sadereh"] = Math.Abs(Convert.ToDecimal(NewDataRow["Mandeh"]));
                                 NewDataRow["PhiSadereh"] = Convert.ToDecimal(NewDataRow["PhiMandeh"]);
-                                NewDataRow["PhiKolSadereh"] = Convert.ToDecimal(NewDataRow["PhiKolMandeh"]);
+                                NewDataRow["PhiKolSadereh"] = -Convert.ToDecimal(NewDataRow["PhiKolMandeh"]);
                             }
 
                             NewDataRow["Description"] = "";
@@ -1399,7 +1399,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 NewDataRow["PhiKolVaredeh"] = 0;
                                 NewDataRow["Sadereh"] = Math.Abs(Convert.ToDecimal(NewDataRow["Mandeh"]));
                                 NewDataRow["PhiSadereh"] = Convert.ToDecimal(NewDataRow["PhiMandeh"]);
-                                NewDataRow["PhiKolSadereh"] = Convert.ToDecimal(NewDataRow["PhiKolMandeh"]);
+                                NewDataRow["PhiKolSadereh"] = -Convert.ToDecimal(NewDataRow["PhiKolMandeh"]);
                             }
 
 
