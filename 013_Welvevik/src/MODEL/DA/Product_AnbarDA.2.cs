@@ -494,7 +494,7 @@ WHERE        (dbo.Product_Anbar.AnbarId = @AnbarId) AND(dbo.Product_Anbar.Produc
 
         /// <summary>
         /// Same as the single-product ledger header, plus the main and subgroup names and the sale
-        /// price, for group ledger reports. It returns null when not found or on error.
+        /// price, for group ledger reports. It returns null when not found and rethrows an error.
         /// </summary>
         public ProductSpecForGroupKardexTedadiDTO GetProductSpecForGroupKardexTedadi(int anbarId, int productId)
         {
@@ -521,10 +521,9 @@ WHERE (dbo.Product_Anbar.AnbarId = @AnbarId) AND (dbo.Product_Anbar.ProductId = 
 
                 }
             }
-            catch (Exception Exc)
+            catch (Exception)
             {
-                _ProductSpecForGroupKardexTedadiDTO = null;
-                DevExpress.XtraEditors.XtraMessageBox.Show(Exc.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
 
             }
             return _ProductSpecForGroupKardexTedadiDTO;
