@@ -596,14 +596,14 @@ public List<ProductSimpleOFGroupKardexDTO> FindProductListNoGardesh(int _NoeRepo
     {
         using (IDbConnection conn = new SqlConnection(_ConSTR))
         {
-            // On any error the message is shown and an empty list is returned.
+            // An error is passed on to the caller, which reports it.
             var result = conn.Query<ProductSimpleOFGroupKardexDTO>(_SqlKala, commandType: CommandType.Text);
             _productAnbarDTOList = result.ToList();
         }
     }
-    catch (Exception ex)
+    catch (Exception)
     {
-        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+        throw;
 
     }
 
