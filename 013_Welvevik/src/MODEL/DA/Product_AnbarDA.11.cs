@@ -638,9 +638,9 @@ namespace Welvevik.MODEL.DA
                             Sql_Adp.Fill(MojoodyDataSet1, "اطلاعات فاکتور");
                         }
                     }
-                    catch (Exception exception1)
+                    catch (Exception)
                     {
-                        XtraMessageBox.Show(exception1.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
