@@ -1494,10 +1494,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 {
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId, _DateFrom, _NoeReport);
                 }
-                // This assumes the inflow total includes the opening balance. For example, an
-                // opening of 10 and total inflow of 25 give 15 received during the period. A
-                // dated report shows a negative opening as an outflow, so it is not subtracted.
-                tayeDoreh = varedehKol - (_ReportAll ? avvaleDoreh : Math.Max(avvaleDoreh, 0));
+                // The inflow total includes the opening row's inflow. For example, an opening of
+                // 10 and total inflow of 25 give 15 received during the period. A negative opening
+                // after earlier movements is an outflow; a first stock with none is an inflow.
+                tayeDoreh = varedehKol - Convert.ToDecimal(productKardex_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["Varedeh"]);
 
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
@@ -1652,10 +1652,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 {
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId,_DateFrom,_NoeReport);
                 }
-                // Here too, the inflow total is taken to include the opening balance. For example,
-                // an opening of 4 and total inflow of 9 give 5 received within the period. A
-                // negative opening of a dated report is an outflow and is not subtracted.
-                tayeDoreh = varedehKol - (_ReportAll ? avvaleDoreh : Math.Max(avvaleDoreh, 0));
+                // Here too, the inflow total includes the opening row's inflow. For example, an
+                // opening of 4 and total inflow of 9 give 5 received within the period. A negative
+                // opening after earlier movements is an outflow, a first stock with none an inflow.
+                tayeDoreh = varedehKol - Convert.ToDecimal(productKardexTedadi_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["Varedeh"]);
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
                 dr["ProductId"] = productId;
