@@ -522,6 +522,29 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void GroupKardexOfADayCountsANegativeFirstStockWithNoEarlierMovementOnceInItsInflow()
+        {
+            // a first stock of -5 and nothing before today, 10 in today: the opening row books -5 as an inflow, today takes in 10
+            var (anbar, product) = Product("GF73", 5);
+            db.Sql("update Product_Anbar set FirstExist = -5 where AnbarId = " + anbar + " and ProductId = " + product);
+            // the opening voucher 1, whose date the first stock's row takes
+            db.Sql("if not exists (select * from Sanad where SanadId = 1) begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SaveFromInvoice, SaveFromAuto, SanadType, SanadTime) values (1, 1, '"
+                + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, 1, 1, N'سند افتتاحیه', 0, 0, 0, 0, '08:00:00'); set identity_insert Sanad off end");
+            int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('G', 97302, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+            db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", 10, 1, 0, 0, 0)");
+            foreach (int kind in new[] { 0, 1 })
+            {
+                var form = new ProductKardexGroup_previewReportResultForm(kind, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+                form.Show();
+                var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+                Assert.True(row != null, string.Join("\n", db.Messages));
+                Assert.Equal(-5m, Convert.ToDecimal(row["AvvaleDoreh"]));
+                Assert.Equal(10m, Convert.ToDecimal(row["TayeDoreh"]));
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ProductListKeepsTheFractionOfTheStockLeftInTheMainUnit()
         {
             // 25.5 units at 12 a box: 2 boxes and 1.5 units
