@@ -545,6 +545,25 @@ namespace Welvevik.Reports.Tests
         }
 
         [Fact]
+        public void GroupKardexOfADayByValueTakesANegativeOpeningOutAtItsValue()
+        {
+            // 5 out yesterday at 100 from no stock, 10 in today at 100: the opening of -5 (-500) is an outflow of 500, 500 is left
+            var (anbar, product) = Product("GV73", 5);
+            foreach (var (type, date, few) in new[] { ("H", DateTime.Today.AddDays(-1), 5), ("G", DateTime.Today, 10) })
+            {
+                int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('" + type + "', 97303, '" + date.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", " + few + ", 1, 100, " + few * 100 + ", 100)");
+            }
+            var form = new ProductKardexGroup_previewReportResultForm(1, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(500m, Convert.ToDecimal(row["PhiKolSadereh"]));
+            Assert.Equal(500m, Convert.ToDecimal(row["PhiKolMandeh"]));
+            form.Close();
+        }
+
+        [Fact]
         public void ProductListKeepsTheFractionOfTheStockLeftInTheMainUnit()
         {
             // 25.5 units at 12 a box: 2 boxes and 1.5 units
