@@ -108,6 +108,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             formatWatermark.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fontWatermark, System.Drawing.Brushes.Black, e.ClientRectangle, formatWatermark);
             fontWatermark.Dispose();
+            formatWatermark.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e) {
             // PagePainting is a static event, so this watermark handler runs for pages of both the
