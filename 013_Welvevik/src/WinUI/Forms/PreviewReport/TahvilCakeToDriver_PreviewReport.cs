@@ -164,6 +164,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, (RectangleF)e.ClientRectangle, stringFormat);
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
