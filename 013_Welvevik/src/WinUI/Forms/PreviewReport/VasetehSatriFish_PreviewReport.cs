@@ -222,6 +222,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار ستاره ", f, Brushes.Black, (RectangleF)e.ClientRectangle, strFormat);
             f.Dispose();
+            strFormat.Dispose();
         }
 
         #endregion
