@@ -109,6 +109,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", myfont, Brushes.Black, e.ClientRectangle, drawFormat);
 
             myfont.Dispose();
+            drawFormat.Dispose();
         }
 
         #endregion
