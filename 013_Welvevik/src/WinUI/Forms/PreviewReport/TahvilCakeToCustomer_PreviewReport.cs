@@ -237,6 +237,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 TopMost = true;
             }
         }
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
