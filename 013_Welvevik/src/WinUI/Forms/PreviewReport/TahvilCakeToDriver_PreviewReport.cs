@@ -347,6 +347,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 Convert.ToInt32(spinEdit_FewPrint.EditValue));
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
