@@ -237,7 +237,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyVasetehSatriFish(int invoiceId, int vasetehId)
         {
             // PagePainting is a static event, so this handler draws its caption on every page any
-            // report paints after this point, not only on this slip.
+            // report paints while this form is open, not only on this slip.
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
@@ -823,6 +823,12 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
         }
 
         #region Designer
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
 
         protected override void Dispose(bool disposing)
         {
