@@ -454,6 +454,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -478,6 +480,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
@@ -601,6 +608,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -620,6 +629,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
@@ -730,6 +744,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -751,6 +767,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
