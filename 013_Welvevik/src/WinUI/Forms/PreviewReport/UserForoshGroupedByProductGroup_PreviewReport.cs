@@ -380,6 +380,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -400,6 +402,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
@@ -425,7 +433,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception exception)
                 {
                     // Any error in the built-in path shows its message and closes the whole
-                    // screen. The saved-layout path has no such catch.
+                    // screen. The saved-layout path is handled the same way.
                     XtraMessageBox.Show(exception.Message);
                     Close();
                 }
@@ -529,6 +537,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -543,6 +553,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
@@ -642,6 +658,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -656,6 +674,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
