@@ -130,7 +130,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 myStiReport = new StiReport();
-                myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
+                try { myStiReport.Load(myStiUserReportDATA.StiReportFileStream); }
+                catch (Exception x) { XtraMessageBox.Show(x.Message); Enabled = true; return; }
             }
             try
             {
