@@ -276,8 +276,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // This opens the form that manages user layouts for the "ProductOrderMazadKasri"
             // report; the layout lookup on printing uses the same name.
-            Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm myForm = new Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm("ProductOrderMazadKasri");
-            myForm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm myForm = new Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm("ProductOrderMazadKasri"))
+                myForm.ShowDialog();
 
         }
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
