@@ -398,12 +398,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (myProductOrderPrint.OrderType)
             {
                 case 'F':
-                    ProductOrderF_stiUserReportForm frmSettingF = new ProductOrderF_stiUserReportForm("ProductOrderF");
-                    frmSettingF.ShowDialog();
+                    using (ProductOrderF_stiUserReportForm frmSettingF = new ProductOrderF_stiUserReportForm("ProductOrderF"))
+                        frmSettingF.ShowDialog();
                     break;
                 case 'K':
-                    ProductOrderK_stiUserReportForm frmSettingK = new ProductOrderK_stiUserReportForm("ProductOrderK");
-                    frmSettingK.ShowDialog();
+                    using (ProductOrderK_stiUserReportForm frmSettingK = new ProductOrderK_stiUserReportForm("ProductOrderK"))
+                        frmSettingK.ShowDialog();
                     break;
             }
 
