@@ -177,8 +177,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e) {
             try {
-                TahvilCakeToCustomer_stiUserReportForm myStiUserReport = new TahvilCakeToCustomer_stiUserReportForm("SefareshCakeTahvilToCustomer");
-                myStiUserReport.ShowDialog();
+                using (TahvilCakeToCustomer_stiUserReportForm myStiUserReport = new TahvilCakeToCustomer_stiUserReportForm("SefareshCakeTahvilToCustomer"))
+                    myStiUserReport.ShowDialog();
                 // The lookup is reloaded after the designer closes, so added or removed designs
                 // appear.
                 RefreshlookUpEdit_ActiveReport();
