@@ -265,8 +265,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                TahvilCakeToDriver_stiUserReportForm _ListForm = new TahvilCakeToDriver_stiUserReportForm("SefareshCakeTahvilToDriver");
-                _ListForm.ShowDialog();
+                using (TahvilCakeToDriver_stiUserReportForm _ListForm = new TahvilCakeToDriver_stiUserReportForm("SefareshCakeTahvilToDriver"))
+                    _ListForm.ShowDialog();
                 // Designs may have been added or deleted in the dialog, so the list is rebuilt.
                 // This also resets the selection and stores it again.
                 RefreshlookUpEdit_ActiveReport();
