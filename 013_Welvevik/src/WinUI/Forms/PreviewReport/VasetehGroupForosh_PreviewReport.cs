@@ -182,8 +182,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            VasetehGroupForosh_stiUserReportForm myForm = new VasetehGroupForosh_stiUserReportForm("VasetehGroupForosh");
-            myForm.ShowDialog();
+            using (VasetehGroupForosh_stiUserReportForm myForm = new VasetehGroupForosh_stiUserReportForm("VasetehGroupForosh"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
