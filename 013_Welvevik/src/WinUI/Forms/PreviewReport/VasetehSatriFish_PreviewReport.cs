@@ -175,8 +175,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new VasetehSatriFish_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new VasetehSatriFish_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Reloads the list after the layout dialog closes, so added or removed layouts show
             // up.
             RefreshlookUpEdit_ActiveReport();
