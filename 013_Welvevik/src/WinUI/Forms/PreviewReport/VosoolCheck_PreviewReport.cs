@@ -163,8 +163,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            VosoolCheck_stiUserReportForm frm = new VosoolCheck_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (VosoolCheck_stiUserReportForm frm = new VosoolCheck_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // The list is reloaded because designs may have been added, renamed or removed in the
             // dialog.
             RefreshlookUpEdit_ActiveReport();
