@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // date branch reads MeghdareShart instead.
                                 edit.EditValue = frm.myValue;
                             }
+                            frm.Dispose();
                             break;
                         }
 
@@ -372,6 +373,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             dr["gridColumn_IdValue"] = frm.myValue;
                                             edit.EditValue = frm.myValueSTR;
                                         }
+                                        frm.Dispose();
                                         break;
                                     }
                             }
@@ -395,6 +397,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             dr["gridColumn_IdValue"] = frm.myValue;
                                             edit.EditValue = myList[frm.myValue];
                                         }
+                                        frm.Dispose();
                                         break;
                                     }
                             }
@@ -576,8 +579,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myCondition = myCondition + " باشد ";
             }
 
-            Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm frm = new Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm(myreportName, myWhereStr, myCondition);
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm frm = new Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm(myreportName, myWhereStr, myCondition))
+                frm.ShowDialog();
         }
 
         /// <summary>
@@ -937,9 +940,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm frm =
-                new Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm("ProductSumTedadi");
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm frm =
+                new Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm("ProductSumTedadi"))
+                frm.ShowDialog();
         }
 
         private System.ComponentModel.IContainer components = null;
