@@ -728,6 +728,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "ProductCode":
@@ -738,6 +739,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "ProductFanniCode":
@@ -748,6 +750,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "FirstDate":
@@ -756,6 +759,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetDateValue.myValue;
                         }
+                        frmGetDateValue.Dispose();
                         break;
                     case "dbo.Product_Anbar.AnbarId":
                         DataSet DSAnbar = m_AnbarDA.FindAllAnbar();
@@ -766,6 +770,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueAnbar.myValue;
                             edit.EditValue = frmGetLookUpValueAnbar.myValueSTR;
                         }
+                        frmGetLookUpValueAnbar.Dispose();
                         break;
                     case "dbo.ProductMainGroup.ProductMainGroupId":
                         DataSet DSMainGroup = m_ProductMainGroupDA.FindAllMain();
@@ -776,6 +781,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueMainGroup.myValue;
                             edit.EditValue = frmGetLookUpValueMainGroup.myValueSTR;
                         }
+                        frmGetLookUpValueMainGroup.Dispose();
                         break;
                     case "dbo.ProductSubGroup.ProductSubGroupId":
                         List<Welvevik.MODEL.DapperDTO.AllSubMainDTO> lSubMainDTOs = m_ProductSubGroupDA.FindAllSubMainByDapper("");
@@ -786,6 +792,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueSubGroup.myValue;
                             edit.EditValue = frmGetLookUpValueSubGroup.myValueSTR;
                         }
+                        frmGetLookUpValueSubGroup.Dispose();
                         break;
                     case "dbo.UOM.UOMId":
                         DataSet DSUOM = m_UOMDA.FindUOM();
@@ -796,6 +803,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueUOM.myValue;
                             edit.EditValue = frmGetLookUpValueUOM.myValueSTR;
                         }
+                        frmGetLookUpValueUOM.Dispose();
                         break;
                     case "dbo.Product.SarfaslIdForKhadamat":
                         if (NoeShart.ToString() == "Like" || NoeShart.ToString() == "NotLike")
@@ -805,6 +813,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue2.myValue;
                             }
+                            frmGetStringValue2.Dispose();
                         }
                         else if (NoeShart.ToString() == "=" || NoeShart.ToString() == "<>")
                         {
@@ -818,6 +827,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetLookUpValueSarfasl.myValue;
                                 edit.EditValue = frmGetLookUpValueSarfasl.myValueSTR;
                             }
+                            frmGetLookUpValueSarfasl.Dispose();
                         }
                         break;
                     case "P_Country":
@@ -831,6 +841,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetStringValue3.myValue;
                         }
+                        frmGetStringValue3.Dispose();
                         break;
                     case "Exist":
                     case "AvePurchasePrice":
@@ -846,6 +857,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetDecimalValue.myValue;
                         }
+                        frmGetDecimalValue.Dispose();
                         break;
                     case "IsActive":
                         if (NoeShart.ToString() == "=" || NoeShart.ToString() == "<>")
@@ -862,6 +874,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                     case "Kasri":
@@ -875,6 +888,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                     case "Mazad":
@@ -888,6 +902,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                 }
@@ -956,9 +971,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 strWhere += "))";
             }
             string strOrderBy = GetOrderBy();
-            Product_previewReportResultForm frmProductPreviewReportResult = new Product_previewReportResultForm(strWhere, strOrderBy,
-                checkEdit_SayerPrice.Checked, checkEdit_SayerCodeha.Checked, checkEdit_ShowSalePriceAfterDiscount.Checked, checkEdit_ShowExistInOtherUOM.Checked);
-            frmProductPreviewReportResult.ShowDialog();
+            using (Product_previewReportResultForm frmProductPreviewReportResult = new Product_previewReportResultForm(strWhere, strOrderBy,
+                checkEdit_SayerPrice.Checked, checkEdit_SayerCodeha.Checked, checkEdit_ShowSalePriceAfterDiscount.Checked, checkEdit_ShowExistInOtherUOM.Checked))
+                frmProductPreviewReportResult.ShowDialog();
         }
 
         /// <summary>
@@ -1601,8 +1616,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Product_stiUserReportForm Frm = new Product_stiUserReportForm(reportKey);
-            Frm.ShowDialog();
+            using (Product_stiUserReportForm Frm = new Product_stiUserReportForm(reportKey))
+                Frm.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
