@@ -309,8 +309,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                SanadListiForm _form = new SanadListiForm();
-                _form.ShowDialog();
+                using (SanadListiForm _form = new SanadListiForm())
+                    _form.ShowDialog();
             }
             catch (Exception exp)
             {
@@ -821,6 +821,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = _GetIntValueForm.myValue;
                         }
+                        _GetIntValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.SanadDate":
@@ -829,6 +830,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetDateValueForm.myValue;
                         }
+                        GetDateValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.CommentLine":
@@ -841,6 +843,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetStringValueForm.myValue;
                         }
+                        GetStringValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.Bed":
@@ -850,6 +853,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetDecimalValueForm.myValue;
                         }
+                        GetDecimalValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.HesabColSarfaslId":
@@ -868,6 +872,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = GetLookUpValueForm.myValueSTR;
                                 }
+                                GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -877,6 +882,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -898,6 +904,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = GetLookUpValueForm.myValueSTR;
                                 }
+                                GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -907,6 +914,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -927,6 +935,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = _GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = _GetLookUpValueForm.myValueSTR;
                                 }
+                                _GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -936,6 +945,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -954,8 +964,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            SanadListi_stiUserReportForm _form = new SanadListi_stiUserReportForm("SanadListi");
-            _form.ShowDialog();
+            using (SanadListi_stiUserReportForm _form = new SanadListi_stiUserReportForm("SanadListi"))
+                _form.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
         #region Functions
