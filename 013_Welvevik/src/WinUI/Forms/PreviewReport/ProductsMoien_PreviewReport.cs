@@ -1004,16 +1004,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_NamayeshType.SelectedIndex)
             {
                 case 0:
-                    var __AdvancedForm0 = new Forms.StiUserReport.ProductsMoienWithDetail_stiUserReportForm("ProductsMoienWithDetail");
-                    __AdvancedForm0.ShowDialog();
+                    using (var __AdvancedForm0 = new Forms.StiUserReport.ProductsMoienWithDetail_stiUserReportForm("ProductsMoienWithDetail"))
+                        __AdvancedForm0.ShowDialog();
                     break;
                 case 1:
-                    var __AdvancedForm1 = new Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm("ProductsMoienKolli");
-                    __AdvancedForm1.ShowDialog();
+                    using (var __AdvancedForm1 = new Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm("ProductsMoienKolli"))
+                        __AdvancedForm1.ShowDialog();
                     break;
                 case 2:
-                    var __AdvancedForm2 = new Forms.StiUserReport.ProductsMoienMonthly_stiUserReportForm("ProductsMoienMonthly");
-                    __AdvancedForm2.ShowDialog();
+                    using (var __AdvancedForm2 = new Forms.StiUserReport.ProductsMoienMonthly_stiUserReportForm("ProductsMoienMonthly"))
+                        __AdvancedForm2.ShowDialog();
                     break;
             }
         }
@@ -1113,19 +1113,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
                     myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
-                    var __frm0 = new Forms.PreviewReportResult.ProductsMoienWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
-                    __frm0.ShowDialog();
+                    using (var __frm0 = new Forms.PreviewReportResult.ProductsMoienWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption))
+                        __frm0.ShowDialog();
                     break;
                 case 1:
                     myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
-                    var __frm1 = new Forms.PreviewReportResult.ProductsMoienKolli_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
-                    __frm1.ShowDialog();
+                    using (var __frm1 = new Forms.PreviewReportResult.ProductsMoienKolli_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption))
+                        __frm1.ShowDialog();
                     break;
                 case 2:
                     // The monthly list gets the year and the filter without dates; the result form
                     // applies the months itself.
-                    var __frm2 = new Forms.PreviewReportResult.ProductsMoienMonthly_previewReportResultForm(Convert.ToInt32(spinEdit_Year.EditValue), myWhereStr, myCaption);
-                    __frm2.ShowDialog();
+                    using (var __frm2 = new Forms.PreviewReportResult.ProductsMoienMonthly_previewReportResultForm(Convert.ToInt32(spinEdit_Year.EditValue), myWhereStr, myCaption))
+                        __frm2.ShowDialog();
                     break;
             }
         }
