@@ -514,8 +514,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm myNewFrom = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm(reportKey);
-            myNewFrom.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm myNewFrom = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm(reportKey))
+                myNewFrom.ShowDialog();
             // The layout list is reloaded because the dialog may have added, renamed or removed
             // layouts.
             this.RefreshlookUpEdit_ActiveReport();
@@ -530,8 +530,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                Welvevik.WinUI.Forms.Rest_SettingForm myForm = new Rest_SettingForm();
-                myForm.ShowDialog();
+                using (Welvevik.WinUI.Forms.Rest_SettingForm myForm = new Rest_SettingForm())
+                    myForm.ShowDialog();
             }
             catch (Exception ex)
             {
