@@ -484,8 +484,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm f = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm("InvoiceS");
-            f.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm f = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm("InvoiceS"))
+                f.ShowDialog();
             // The list is reloaded after the layout manager closes, so added or removed layouts
             // appear in the selector.
             RefreshlookUpEdit_ActiveReport();
@@ -495,8 +495,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                SetPrinterNameForm f = new SetPrinterNameForm('S');
-                f.ShowDialog();
+                using (SetPrinterNameForm f = new SetPrinterNameForm('S'))
+                    f.ShowDialog();
             }
             catch (Exception ex)
             {
