@@ -106,8 +106,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                var f2 = new SetPrinterNameForm('W');
-                f2.ShowDialog();
+                using (var f2 = new SetPrinterNameForm('W'))
+                    f2.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -525,8 +525,8 @@ Where (dbo.SpeedInvoiceItem.SpeedInvoiceId=@SpeedInvoiceId) ";
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var f2 = new SpeedInvoiceW_stiUserReportForm(ReportCategoryEn.InvoiceW.ToString());
-            f2.ShowDialog();
+            using (var f2 = new SpeedInvoiceW_stiUserReportForm(ReportCategoryEn.InvoiceW.ToString()))
+                f2.ShowDialog();
         }
 
         #region > > > > > > Designer < < < < < <
