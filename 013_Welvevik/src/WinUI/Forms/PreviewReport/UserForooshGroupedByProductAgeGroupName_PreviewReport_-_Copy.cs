@@ -218,8 +218,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            var form = new UserForoshGroupedByProductAgeGroup_previewReportResultForm(myWhereStr);
-            form.ShowDialog();
+            using (var form = new UserForoshGroupedByProductAgeGroup_previewReportResultForm(myWhereStr))
+                form.ShowDialog();
         }
        
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -311,8 +311,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm form = new Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm(reportKey);
-            form.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm form = new Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm(reportKey))
+                form.ShowDialog();
             // The design list is reloaded after the design form closes, so added or removed
             // designs show up here.
             Refreshd();
