@@ -288,8 +288,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             if (!checkEdit_MainGroup.Checked)
             {
-                UserForoshGroupedByProductSubGroup_previewReportResultForm f = new UserForoshGroupedByProductSubGroup_previewReportResultForm(myWhereStr,dateEdit_Mabayn1.Text,checkEdit_CalcExist.Checked);
-                f.ShowDialog();
+                using (UserForoshGroupedByProductSubGroup_previewReportResultForm f = new UserForoshGroupedByProductSubGroup_previewReportResultForm(myWhereStr,dateEdit_Mabayn1.Text,checkEdit_CalcExist.Checked))
+                    f.ShowDialog();
             }
             else
             {
@@ -300,13 +300,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 if (checkEdit_JustMainGroup.Checked)
                 {
-                    UserForoshGroupedByJustMainGroup_previewReportResultForm f = new UserForoshGroupedByJustMainGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByJustMainGroup_previewReportResultForm f = new UserForoshGroupedByJustMainGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked))
+                        f.ShowDialog();
                 }
                 else
                 {
-                    UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm f = new UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm f = new UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked))
+                        f.ShowDialog();
                 }
             }
         }
@@ -758,20 +758,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (!checkEdit_MainGroup.Checked)
             {
-                UserForoshGroupedByProductSubGroup_stiUserReportForm f = new UserForoshGroupedByProductSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductSubGroup);
-                f.ShowDialog();
+                using (UserForoshGroupedByProductSubGroup_stiUserReportForm f = new UserForoshGroupedByProductSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductSubGroup))
+                    f.ShowDialog();
             }
             else
             {
                 if (checkEdit_JustMainGroup.Checked)
                 {
-                    UserForoshGroupedByJustMainGroup_stiUserReportForm f = new UserForoshGroupedByJustMainGroup_stiUserReportForm(reportKey_UserForoshGroupedByJustMainGroup);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByJustMainGroup_stiUserReportForm f = new UserForoshGroupedByJustMainGroup_stiUserReportForm(reportKey_UserForoshGroupedByJustMainGroup))
+                        f.ShowDialog();
                 }
                 else
                 {
-                    UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm f = new UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductMainAndSubGroup);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm f = new UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductMainAndSubGroup))
+                        f.ShowDialog();
                 }
             }
             // The layout editor may add, rename or delete layouts, so the list is reloaded when it
