@@ -316,8 +316,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            UserForoosh_previewReportResultForm myfrm = new UserForoosh_previewReportResultForm(Text, myWhereSTR);
-            myfrm.ShowDialog();
+            using (UserForoosh_previewReportResultForm myfrm = new UserForoosh_previewReportResultForm(Text, myWhereSTR))
+                myfrm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -325,8 +325,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             try
             {
 
-                UsersForosh_stiUserReportForm frmUsersForosh = new UsersForosh_stiUserReportForm("UsersForosh");
-                frmUsersForosh.ShowDialog();
+                using (UsersForosh_stiUserReportForm frmUsersForosh = new UsersForosh_stiUserReportForm("UsersForosh"))
+                    frmUsersForosh.ShowDialog();
             }
             catch (Exception ex)
             {
