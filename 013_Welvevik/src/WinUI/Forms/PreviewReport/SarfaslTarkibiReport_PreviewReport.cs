@@ -419,6 +419,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             else
             {
                 frm.ShowDialog();
+                frm.Dispose();
             }
 
         }
@@ -461,10 +462,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiWhere += " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2 ";
 
 
-            SarfaslTarkibi_previewReportResultForm frm = new SarfaslTarkibi_previewReportResultForm(stiWhere,
+            using (SarfaslTarkibi_previewReportResultForm frm = new SarfaslTarkibi_previewReportResultForm(stiWhere,
               checkEdit_SharhBaTozihat.Checked,
-              checkEdit_ProgramSharh.Checked);
-            frm.ShowDialog();
+              checkEdit_ProgramSharh.Checked))
+                frm.ShowDialog();
         }
         #endregion ShowListi
 
