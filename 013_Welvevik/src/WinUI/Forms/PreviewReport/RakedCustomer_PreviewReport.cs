@@ -137,7 +137,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 RakedCustomer_previewReportResultForm.MdiParent = Form.ActiveForm; RakedCustomer_previewReportResultForm.Show();
             }
             else
+            {
                 RakedCustomer_previewReportResultForm.ShowDialog();
+                RakedCustomer_previewReportResultForm.Dispose();
+            }
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
