@@ -107,6 +107,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // ShowDialog blocks until the result form closes, so this form stays unchanged while
             // the report is open.
             frm.ShowDialog();
+            frm.Dispose();
 
         }
 
