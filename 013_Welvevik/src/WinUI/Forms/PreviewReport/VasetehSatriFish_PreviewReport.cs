@@ -577,6 +577,7 @@ WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -626,6 +627,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -637,6 +639,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -693,6 +696,7 @@ Where (InvoiceId=@InvoiceId) AND (dbo.InvoiceItem.VasetehId=@VasetehId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -704,6 +708,7 @@ Where (InvoiceId=@InvoiceId) AND (dbo.InvoiceItem.VasetehId=@VasetehId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -773,6 +778,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -784,6 +790,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
