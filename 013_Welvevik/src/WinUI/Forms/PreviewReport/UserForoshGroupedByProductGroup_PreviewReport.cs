@@ -345,7 +345,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Fetches the subgroup data on a worker thread, then prints or previews it with either the
+        /// Fetches the subgroup data, then prints or previews it with either the
         /// saved layout chosen for this machine or the built-in one. The form is disabled for the
         /// whole run and re-enabled on every exit path, including the missing-layout return. If the
         /// catch block closes the form, the final Enabled = true still runs on the closed form.
@@ -355,13 +355,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Disabling the form stops a second click from starting a parallel run while the query
             // is awaiting.
             Enabled = false;
-            UserForoshGroupedByProductSubGroupId_DataSet ds = await Task.Run(() =>
-            {
-                // The worker also reads checkEdit_CalcExist and dateEdit_Mabayn1 directly from the
-                // controls. Those values are taken at the moment they are read, not when the
-                // button was clicked.
-                return GetGroupedByProductSubGroupIdDtos();
-            });
+            UserForoshGroupedByProductSubGroupId_DataSet ds = GetGroupedByProductSubGroupIdDtos();
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductSubGroup + "_RepDefaultName");
             // This stops the designer from prompting to save when a layout opened from the report
@@ -477,8 +471,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         // A query error is only shown, and execution continues. The caller then
-                        // renders whatever the dataset holds, possibly no rows. This runs inside
-                        // Task.Run, so the message box is raised off the UI thread.
+                        // renders whatever the dataset holds, possibly no rows.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -521,10 +514,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void DoWorkUserForoshGroupedByJustProductMainGroup()
         {
             Enabled = false;
-            UserForoshGroupedByJustMainGroup_DataSet ds = await Task.Run(() =>
-            {
-                return GetGroupedByJustMainGroupDtos();
-            });
+            UserForoshGroupedByJustMainGroup_DataSet ds = GetGroupedByJustMainGroupDtos();
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByJustMainGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -642,10 +632,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void DoWorkUserForoshGroupedByProductMainAndSubGroup()
         {
             Enabled = false;
-            UserForoshGroupedByProductMainAndSubGroup_DataSet ds = await Task.Run(() =>
-            {
-                return GetGroupedByProductMainAndSubGroupDtos();
-            });
+            UserForoshGroupedByProductMainAndSubGroup_DataSet ds = GetGroupedByProductMainAndSubGroupDtos();
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductMainAndSubGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
