@@ -356,6 +356,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // is awaiting.
             Enabled = false;
             UserForoshGroupedByProductSubGroupId_DataSet ds = GetGroupedByProductSubGroupIdDtos();
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductSubGroup + "_RepDefaultName");
             // This stops the designer from prompting to save when a layout opened from the report
@@ -470,9 +475,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A query error is only shown, and execution continues. The caller then
-                        // renders whatever the dataset holds, possibly no rows.
+                        // A query error is shown and no dataset is returned, so the caller stops.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -485,8 +490,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // editor holds, today by default.
                 DateTime d = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).AddDays(-1);
                 // One stock lookup is made per result row, which is why the option's tooltip warns
-                // that it slows the report. If the query failed and nothing was filled, the loop
-                // runs zero times.
+                // that it slows the report.
                 for (int i = 0; i < x.Tables["اطلاعات فاکتور"].Rows.Count; i++)
                 {
                     int AnbarId = Convert.ToInt32(x.Tables["اطلاعات فاکتور"].Rows[i]["AnbarId"]);
@@ -515,6 +519,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             Enabled = false;
             UserForoshGroupedByJustMainGroup_DataSet ds = GetGroupedByJustMainGroupDtos();
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByJustMainGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -605,6 +614,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -633,6 +643,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             Enabled = false;
             UserForoshGroupedByProductMainAndSubGroup_DataSet ds = GetGroupedByProductMainAndSubGroupDtos();
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductMainAndSubGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -722,6 +737,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
