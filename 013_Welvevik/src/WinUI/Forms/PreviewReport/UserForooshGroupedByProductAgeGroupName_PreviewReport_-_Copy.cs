@@ -351,17 +351,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
        
         /// <summary>
         /// This is an async void method, so callers cannot await it. The form is disabled while the
-        /// query runs on a pool thread. Report building and showing then continue on the UI thread
-        /// after the await.
+        /// query runs. Report building and showing then continue on the UI thread.
         /// </summary>
         async private void DoWorkUserForoshGroupedByProductAgeGroupName()
         {
             Enabled = false;
 
-            // GetGroupedByProductAgeGroupNameDtos shows its own error box and returns the dataset
-            // even when the query fails. That can leave the dataset empty, and the report is still
-            // rendered from it.
-            var GroupedByProductAgeGroupNameDtos = await Task.Run(() => GetGroupedByProductAgeGroupNameDtos());
+            // GetGroupedByProductAgeGroupNameDtos shows its own error box and returns null when
+            // the query fails, and the run stops.
+            var GroupedByProductAgeGroupNameDtos = GetGroupedByProductAgeGroupNameDtos();
+            if (GroupedByProductAgeGroupNameDtos == null)
+            {
+                Enabled = true;
+                return;
+            }
             var defaultName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // An empty saved name or the placeholder name both mean the embedded designer report
@@ -467,6 +470,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception excp)
                     {
                         XtraMessageBox.Show(excp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
