@@ -157,13 +157,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             Enabled = false;
             UserForoosh_DataSet userForoosh_DataSet = new UserForoosh_DataSet();
-            Task t1 = Task.Run(() =>
-            {
-                userForoosh_DataSet = GetGridDtos();
-            });
             try
             {
-                await t1;
+                userForoosh_DataSet = GetGridDtos();
             }
             catch (Exception)
             {
