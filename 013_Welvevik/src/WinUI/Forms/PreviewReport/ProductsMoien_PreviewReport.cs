@@ -428,6 +428,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             var a = GetProductsMoienWithDetailDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
 
             // The typed dataset defines MonthIndex and MonthName for the monthly mode; the
@@ -570,9 +574,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On failure this shows the error and returns an empty dataset, so the
-                        // caller still renders a report with no rows instead of stopping.
+                        // On failure this shows the error and returns null, so the caller stops.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -589,6 +593,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             var a = GetProductsMoienKolliDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
             // The summary query returns no InvoiceDate and no month columns, so those typed
             // columns are removed to match the rows that come back.
@@ -711,6 +719,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -727,6 +736,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             var a = GetProductsMoienMonthlyDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
             // The monthly query returns no InvoiceDate; MonthIndex and MonthName stay because the
             // monthly layout groups by them.
@@ -943,12 +956,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
             // Fills MonthName from MonthIndex after loading; a MonthIndex outside 1..12 leaves
-            // MonthName as it was. If the query failed, the table is empty and the loop does
-            // nothing.
+            // MonthName as it was.
             for (int i = 0; i < __Ds.Tables["اطلاعات فاکتور"].Rows.Count; i++)
             {
                 switch (Convert.ToInt32(__Ds.Tables["اطلاعات فاکتور"].Rows[i]["MonthIndex"]))
