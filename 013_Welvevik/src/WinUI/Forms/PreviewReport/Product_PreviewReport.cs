@@ -1190,6 +1190,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             stiDataSet.Product_DataSet _dataReport = GetGridDtos();
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (_dataReport == null)
+            {
+                return;
+            }
 
             stiDataSet.Product_DataSet datas = _dataReport;
 
@@ -1384,6 +1388,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1415,6 +1420,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1459,6 +1465,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
