@@ -235,6 +235,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The queries run on the UI thread before the report is built. Unlike the other
             // layouts, this one does not disable the form.
             stiDataSet.SanadMamooli_DataSet ds = GetSanadMamooliGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadMamooli_RepDefaultName");
             // This static flag affects every Stimulsoft designer in the process, not only this
@@ -330,6 +334,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void ShowIndex1()
         {
             stiDataSet.SanadByHesabCol_DataSet ds = GetSanadByHesabColGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             // The form is disabled only after the data is loaded, and enabled again at the end or
             // when the template is missing.
             Enabled = false;
@@ -492,15 +500,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // A CommandTimeout of 0 lets this fill wait for as long as the server
                             // takes.
                             MyReport_DataSetAdapter.SelectCommand.CommandTimeout = 0;
-                            // If a query fails, the user sees the message and the table stays
-                            // empty. The method still returns the dataset, and the report is
-                            // rendered with whatever tables were filled.
+                            // If a query fails, the user sees the message and the method returns
+                            // null, so no report is rendered.
                             MyReport_DataSetAdapter.Fill(ds, "اطلاعات سند");
                         }
                     }
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -547,6 +555,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -593,6 +602,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // This merged layout loads its data, then disables the form until the report is
             // shown or printed.
             stiDataSet.sanadByHesabJozWithEdgham_DataSet ds = GetSanadByHesabJozWithEdghamGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJozWithEdgham_RepDefaultName");
@@ -742,6 +755,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -882,6 +896,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -894,6 +909,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // This loads the A4 data, then disables the form until output finishes.
             stiDataSet.SanadA4Paper_DataSet ds = GetSanadA4PaperGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadA4Paper_RepDefaultName");
@@ -1054,6 +1073,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1085,6 +1105,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1098,6 +1119,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // This loads the detail-account data. Unlike the other detail
             // layouts, this method never disables the form; it only enables it.
             stiDataSet.SanadByHesabJoz_DataSet ds = GetSanadByHesabJozGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJoz_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -1260,6 +1285,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1412,6 +1438,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1501,6 +1528,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1553,6 +1581,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1618,6 +1647,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
@@ -1651,6 +1681,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
