@@ -215,6 +215,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
                     var sanadRooznamehIndex0_DataSet1 = GetRooznamehIndex0GridDtos();
+                    if (sanadRooznamehIndex0_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex0_RepDefaultName");
 
@@ -336,6 +340,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 1:
 
                     var sanadRooznamehIndex1_DataSet1 = GetRooznamehIndex1GridDtos();
+                    if (sanadRooznamehIndex1_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex1_RepDefaultName");
 
@@ -426,6 +434,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 2:
 
                     var sanadRooznamehIndex2_DataSet1 = GetRooznamehIndex2GridDtos();
+                    if (sanadRooznamehIndex2_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex2_RepDefaultName");
 
@@ -506,6 +518,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 case 3:
                     var sanadRooznamehIndex3_DataSet1 = GetRooznamehIndex3GridDtos();
+                    if (sanadRooznamehIndex3_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex3_RepDefaultName");
 
@@ -654,9 +670,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On failure the dataset stays empty and the caller still renders a report
-                        // with no rows.
+                        // On failure the error is shown and null is returned, so the caller
+                        // stops.
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -744,6 +761,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -849,6 +867,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -972,6 +991,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
