@@ -211,6 +211,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تولید";
             TolidFormulT_DataSet gridDTO_DataSet = GetTolidFomulT_GridDtos(TolidFormulaId);
+            if (gridDTO_DataSet == null)
+            {
+                return;
+            }
             // Without the kit flag, the technical code column is removed from both tables before
             // the report binds, so layouts cannot show it. The cost table has no such column and
             // is left alone.
@@ -335,6 +339,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -370,6 +375,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -401,6 +407,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -422,6 +429,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تجزیه";
             TolidFormulJ_DataSet gridDTO_DataSet = GetTolidFomulJ_GridDtos(TolidFormulaId);
+            if (gridDTO_DataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
             {
                 gridDTO_DataSet.Tables["اطلاعات فرمول"].Columns.Remove("ProductFanniCode");
@@ -523,6 +534,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -550,6 +562,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
