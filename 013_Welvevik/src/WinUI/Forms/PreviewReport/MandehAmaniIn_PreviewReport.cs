@@ -703,7 +703,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // compared.
                             myWhere = myWhere + " AND (" + Convert.ToString(whereShart) + " "
                                               + Convert.ToString(noeShart) + " '"
-                                              + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                              + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
 
                         }
                     }
@@ -857,7 +857,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 myWhere = myWhere + " AND (" + Convert.ToString(whereShart) + " "
                                                   + Convert.ToString(noeShart) + " '"
-                                                  + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                                  + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
 
                             }
                         }
