@@ -659,7 +659,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             commandText = commandText +
                                 (" AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " " + paramName + ") ");
                             whereParameters.Add(new SqlParameter(paramName,
-                                m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd")));
+                                m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
                     else //*****************  Like
@@ -770,7 +770,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            commandText = commandText + " AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                            commandText = commandText + " AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else //*****************  Like
