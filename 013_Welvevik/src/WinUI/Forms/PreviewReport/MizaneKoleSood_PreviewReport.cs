@@ -258,7 +258,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@AnbarId", _AnbarId);
                                     cmd.Parameters.AddWithValue("@ProductId", _ProductId);
-                                    cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd"));
+                                    cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                     try
                                     {
                                         con.Open();
@@ -396,7 +396,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     cmd.Parameters.Clear();
                                     cmd.Parameters.AddWithValue("@AnbarId", _AnbarId);
                                     cmd.Parameters.AddWithValue("@ProductId", _ProductId);
-                                    cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd"));
+                                    cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                     try
                                     {
                                         con.Open();
@@ -466,9 +466,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // Net sales start from a credit-minus-debit sum of group 9, essence group 2,
                     // over the date range. The two debit-minus-credit sums below are then
                     // subtracted from it.
-                    KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl9bed1 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl9bes2 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl9bed1 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl9bes2 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     // For example, with sales credits of 1000, group 11 returns of 50 and group 9
                     // essence 1 at 20, KoleForosh is 1000 - 50 - 20 = 930.
                     KoleForosh = KoleForosh - kolebesofasl9bed1 - kolebesofasl9bes2;
@@ -479,13 +479,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // Net purchases are a debit-minus-credit sum of group 8, essence group 1. The
                     // credit-minus-debit sums of group 10 and of group 8, essence group 2, are
                     // subtracted from it.
-                    KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl8bes1 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl8bes2 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl8bes1 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl8bes2 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     KoleKharid = KoleKharid - kolebesofasl8bes1 - kolebesofasl8bes2;
 
-                    Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     // When a setting names an account, the absolute value of that account's
                     // balance in the range is taken out of the expenses. An id of 0 or less skips
                     // this step.
@@ -495,7 +495,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         SarfaslDATA _Sarfasl = m_SarfaslDA.GetByIdByDapper(m_MHazinehSarfaslVasetehId );
                         // The account is matched on all three code levels, so only that exact
                         // detail account is counted.
-                        decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                        decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                         Hazineh -= Math.Abs(khalesarfasl);
                     }
 
@@ -544,7 +544,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@AnbarId", _AnbarId);
                                 cmd.Parameters.AddWithValue("@ProductId", _ProductId);
-                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                 try
                                 {
                                     con.Open();
@@ -628,7 +628,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@AnbarId", _AnbarId);
                                 cmd.Parameters.AddWithValue("@ProductId", _ProductId);
-                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                 try
                                 {
                                     con.Open();
@@ -682,26 +682,26 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     KoleForosh = 0;
                     decimal kolebesofasl9bed1 = 0;
                     decimal kolebesofasl9bes2 = 0;
-                    KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl9bed1 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl9bes2 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl9bed1 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl9bes2 = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     KoleForosh = KoleForosh - kolebesofasl9bed1 - kolebesofasl9bes2;
 
                     KoleKharid = 0;
                     decimal kolebesofasl8bes1 = 0;
                     decimal kolebesofasl8bes2 = 0;
-                    KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl8bes1 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    kolebesofasl8bes2 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl8bes1 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    kolebesofasl8bes2 = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     KoleKharid = KoleKharid - kolebesofasl8bes1 - kolebesofasl8bes2;
 
-                    Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                    Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                    Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     int m_MHazinehSarfaslVasetehId = m_SoftwareSettingDA.GetIdByName("MHazinehSarfaslVasetehId");
                     if (m_MHazinehSarfaslVasetehId > 0)
                     {
                         SarfaslDATA _Sarfasl = m_SarfaslDA.GetByIdByDapper(m_MHazinehSarfaslVasetehId);
-                        decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                        decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                         Hazineh -= Math.Abs(khalesarfasl);
                     }
                 }
@@ -760,7 +760,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@AnbarId", _ProductList[i].AnbarId);
                                 cmd.Parameters.AddWithValue("@ProductId", _ProductList[i].ProductId);
-                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                 try
                                 {
                                     con.Open();
@@ -815,7 +815,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // price minus its unit discount.
                         decimal _unitFew = FirstMojodi;
                         string strwhere = " AND( dbo.Invoice.InvoiceDate <'" +
-                                 m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"') ";
+                                 m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
                         List<LastInvoiceKProductIdDTO> _LastInvoiceKProductIdDTOList = m_Product_AnbarDA.GetLastInvoiceKProductId(_ProductList[i].ProductId, strwhere);
                         if (_LastInvoiceKProductIdDTOList.Count == 0)
                             FirstDoreh += (_unitFew * _ProductList[i].FirstPurchasePrice);
@@ -898,7 +898,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@AnbarId", _ProductList[i].AnbarId);
                                 cmd.Parameters.AddWithValue("@ProductId", _ProductList[i].ProductId);
-                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd"));
+                                cmd.Parameters.AddWithValue("@InvoiceDate", m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                                 try
                                 {
                                     con.Open();
@@ -945,7 +945,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         decimal _unitFew = EndMojodi;
                         // The closing FIFO uses purchase lines up to and including the end date.
                         string strwhere = " AND( dbo.Invoice.InvoiceDate <='" +
-                                 m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ";
+                                 m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
                         List<LastInvoiceKProductIdDTO> _LastInvoiceKProductIdDTOList = m_Product_AnbarDA.GetLastInvoiceKProductId(_ProductList[i].ProductId, strwhere);
                         if (_LastInvoiceKProductIdDTOList.Count == 0)
                             FirstDorehEnd += (_unitFew * _ProductList[i].FirstPurchasePrice);
@@ -980,26 +980,26 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 FirstDorehEnd = Math.Round(FirstDorehEnd);
                 decimal kolebesofasl9bed1fifo = 0;
                 decimal kolebesofasl9bes2fifo = 0;
-                KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                kolebesofasl9bed1fifo = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                kolebesofasl9bes2fifo = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                kolebesofasl9bed1fifo = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                kolebesofasl9bes2fifo = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 KoleForosh = KoleForosh - kolebesofasl9bed1fifo - kolebesofasl9bes2fifo;
 
                 KoleKharid = 0;
                 decimal kolebesofasl8bes1fifo = 0;
                 decimal kolebesofasl8bes2fifo = 0;
-                KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                kolebesofasl8bes1fifo = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                kolebesofasl8bes2fifo = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                kolebesofasl8bes1fifo = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                kolebesofasl8bes2fifo = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 KoleKharid = KoleKharid - kolebesofasl8bes1fifo - kolebesofasl8bes2fifo;
 
-                Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
-                Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
+                Hazineh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                 int m_MHazinehSarfaslVasetehId = m_SoftwareSettingDA.GetIdByName("MHazinehSarfaslVasetehId");
                 if (m_MHazinehSarfaslVasetehId > 0)
                 {
                     SarfaslDATA _Sarfasl = m_SarfaslDA.GetByIdByDapper(m_MHazinehSarfaslVasetehId);
-                    decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd") + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd") + @"') ");
+                    decimal khalesarfasl = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + _Sarfasl.Col_Code + @"') AND (dbo.SanadDetail.Moien_Code = '" + _Sarfasl.Moien_Code + @"') AND (dbo.SanadDetail.Tafzili_Code = '" + _Sarfasl.Tafzili_Code + @"') AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(StartDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(EndDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ");
                     Hazineh -= Math.Abs(khalesarfasl);
                 }
             }
@@ -1336,7 +1336,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                                                   ") AND (dbo.Invoice.InvoiceType = 'K' )" +
                                                                                   " AND (dbo.Invoice.InvoiceDate<= '" +
                                                                                   m_CommonDA.ShamsiToMiladi(_Date).
-                                                                                      ToString("yyyy/MM/dd") + "')");
+                                                                                      ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (_LastPriceList.Count > 0)
                 _LastPurchasePrice = _LastPriceList[0].Price;
             else if (_LastPriceList.Count == 0)
