@@ -503,12 +503,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                             myQuery = myQuery + " AND dbo.Sanad.SanadDate=@UpDate";
                             // Shamsi text from the editor is turned into a Gregorian date and sent
                             // as a "yyyy/MM/dd" string, not as a DateTime.
-                            cmd.Parameters.AddWithValue("@UpDate", m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd"));
+                            cmd.Parameters.AddWithValue("@UpDate", m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case 2:
                             myQuery = myQuery + " AND dbo.Sanad.SanadDate>=@Mabayn1 AND dbo.Sanad.SanadDate<=@Mabayn2";
-                            cmd.Parameters.AddWithValue("@Mabayn1", m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd"));
-                            cmd.Parameters.AddWithValue("@Mabayn2", m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd"));
+                            cmd.Parameters.AddWithValue("@Mabayn1", m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                            cmd.Parameters.AddWithValue("@Mabayn2", m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                             break;
                         case 3:
                             // Both bounds are inclusive and apply to SanadNumber1 only. The
@@ -566,14 +566,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                         // Opening sums cover only lines dated strictly before the chosen day. They
                         // use the same status, account and cost-center filters as the main query,
                         // so the carried balance matches the listed rows.
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')  AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
                         break;
                     case 2:
                         // For a date span, the opening sums stop just before the span's first
                         // date. The end date plays no part.
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " + " (dbo.SanadDetail.Col_Code ='" + SqlEscape(myColCode) + "') AND " + " (dbo.SanadDetail.Moien_Code ='" + SqlEscape(myMoienCode) + "') AND " + " (dbo.SanadDetail.Tafzili_Code ='" + SqlEscape(myTafziliCode) + "' )" + myQueryMhazineh);
                         break;
                     case 3:
                         // For a voucher span, the opening sums take vouchers whose first number is
