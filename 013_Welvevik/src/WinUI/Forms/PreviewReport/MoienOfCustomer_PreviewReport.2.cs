@@ -45,13 +45,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // A single-day report carries over everything dated before that day. The row
                     // query uses SanadDate equal to the same day, so the two ranges never overlap.
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     // For a date range, only the start date matters here. Lines on or after it
                     // belong to the rows, and lines before it belong to the carried-over sums.
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     // This compares SanadNumber1 as a quoted literal, while the row query binds
                     // the same text as a parameter. The quotes in the text are doubled so the
                     // value stays inside the literal.
@@ -198,10 +198,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         switch (this.radioGroup_ReportType.SelectedIndex)
                         {
                             case 1:
-                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 2:
-                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 3:
                                 // Voucher numbers are bound as parameters holding the raw text of
@@ -283,11 +283,11 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 {
 
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
                         ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
@@ -412,11 +412,11 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 {
 
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
                         ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
