@@ -59,10 +59,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         switch (radioGroup_ReportType.SelectedIndex)
                         {
                             case 1:
-                                TheWhereString = TheWhereString + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                                TheWhereString = TheWhereString + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 2:
-                                TheWhereString = TheWhereString + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                                TheWhereString = TheWhereString + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 3:
                                 TheWhereString = TheWhereString + " AND SanadNumber1>=@SanadNumber1 AND SanadNumber1<=@SanadNumber2";
@@ -111,13 +111,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         case 1:
 
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", TheVasetehId);
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
 
                             break;
                         case 2:
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", TheVasetehId);
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
 
                             break;
                         case 3:
