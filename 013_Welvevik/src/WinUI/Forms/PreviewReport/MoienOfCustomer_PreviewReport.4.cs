@@ -584,12 +584,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
                         break;
                     case 3:
                         // Document numbers are compared as quoted strings, and single quotes are
