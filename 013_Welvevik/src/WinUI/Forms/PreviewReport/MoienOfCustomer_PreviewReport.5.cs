@@ -39,12 +39,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", "  AND   (SanadNumber1  < '" + textEdit_SanadNumber1.Text.Replace("'", "''") + "')", ProjectCode);
@@ -155,12 +155,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", "  AND   (SanadNumber1  < '" + textEdit_SanadNumber1.Text.Replace("'", "''") + "')", ProjectCode);
