@@ -559,19 +559,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     case 1:
                         myWhere = myWhere + " AND dbo.Sanad.SanadDate=@UpDate";
-                        // The date is sent as a "yyyy/MM/dd" string, not a DateTime. In a .NET
-                        // custom format, '/' is replaced by the current culture's date separator.
+                        // The date is sent as a "yyyy/MM/dd" string, not a DateTime. It is written
+                        // with the invariant culture, so '/' and the Gregorian calendar are kept.
                         mySqlParameters.Add(new SqlParameter("@UpDate",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         break;
                     case 2:
                         myWhere = myWhere + " AND dbo.Sanad.SanadDate>=@Mabayn1" +
                                   " AND " +
                                    "  dbo.Sanad.SanadDate<=@Mabayn2";
                         mySqlParameters.Add(new SqlParameter("@Mabayn1",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         mySqlParameters.Add(new SqlParameter("@Mabayn2",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         break;
                     case 3:
                         myWhere = myWhere + " AND dbo.Sanad.SanadNumber1>=@SanadNumber1" +
@@ -645,21 +645,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')  AND " +
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
                              " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                              " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                              " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND " +
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                             " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                             " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         break;
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND " +
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                             " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                             " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
                               " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                               " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                               " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
