@@ -151,21 +151,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_Date.SelectedIndex)
             {
                 case 0:
-                    // Dates are written as yyyy/MM/dd text from the current culture's calendar.
+                    // Dates are written as yyyy/MM/dd text with the invariant culture.
                     // The equality test only matches rows whose stored InvoiceDate carries no time
                     // part.
-                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 1:
-                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 2:
-                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 3:
                     // Both bounds are inclusive. If Mabayn1 is later than Mabayn2, the range is
                     // empty and no rows are returned.
-                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd") + "')  AND ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR = myWhereSTR + " AND ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
             }
             NoRakedCustomer_previewReportResultForm _frm = new NoRakedCustomer_previewReportResultForm(myWhereSTR);
