@@ -203,13 +203,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // Dates are written into the SQL text as yyyy/MM/dd strings taken from
                 // ShamsiToMiladi on the editor Text, so the filter follows the displayed text
                 // rather than EditValue. Both bounds use inclusive comparisons.
-                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             else if (radioGroup_Date.SelectedIndex == 1)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             DataSet dSt = new DataSet();
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
@@ -298,13 +298,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string stringDate = "";
             if (radioGroup_Date.SelectedIndex == 2)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             else if (radioGroup_Date.SelectedIndex == 1)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             DataSet dSt = new DataSet();
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
