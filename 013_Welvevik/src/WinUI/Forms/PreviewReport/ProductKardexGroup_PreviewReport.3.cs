@@ -89,7 +89,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             // Dates are sent as yyyy/MM/dd text in Gregorian form. Both bounds are
                             // inclusive.
-                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd") + "')";
+                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         // The running balances below depend on this order. Rows of one warehouse
                         // and product must be contiguous and in date and time order.
@@ -110,7 +110,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         _Cmd.CommandText += @" Where ( ExpenseCenterId = 0 ) " + _StrId;
                         if (!_DateFlag)
                         {
-                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd") + "')";
+                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         _Cmd.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
 
@@ -232,7 +232,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 _Cmd.CommandText += @" Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + _CurentAnbar + ") AND (ProductId=" + _CurentProduct + ") ";
                                 // Only movements strictly before FromDate count toward the opening
                                 // balance.
-                                _Cmd.CommandText += " AND  ( InvoiceDate <'" + _FromDate.ToString("yyyy/MM/dd") + "') ";
+                                _Cmd.CommandText += " AND  ( InvoiceDate <'" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                                 _Cmd.CommandText += "ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
 
                                 _Cmd.Parameters.Clear();
@@ -403,7 +403,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         _Cmd.CommandText += @" Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + _CurentAnbar + ") AND (ProductId=" + _CurentProduct + ") ";
                                         if (!_DateFlag)
                                         {
-                                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd") + "')";
+                                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                         }
 
                                         _Cmd.Parameters.Clear();
@@ -557,7 +557,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         _Cmd.CommandText += @" Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + _CurentAnbar + ") AND (ProductId=" + _CurentProduct + ") ";
                         if (!_DateFlag)
                         {
-                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd") + "')";
+                            _Cmd.CommandText += " AND InvoiceDate>=('" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + _ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         _Cmd.Parameters.Clear();
                         try
@@ -793,7 +793,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     _Cmd.CommandText += @" FROM         dbo.ProductKardexAll ";
                                 }
                                 _Cmd.CommandText += @" Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + _AnbarData + ") AND (ProductId=" + _ProductData + ") ";
-                                _Cmd.CommandText += " AND  ( InvoiceDate <'" + _FromDate.ToString("yyyy/MM/dd") + "') ";
+                                _Cmd.CommandText += " AND  ( InvoiceDate <'" + _FromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                                 _Cmd.CommandText += "ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
 
                                 _Cmd.Parameters.Clear();
