@@ -595,7 +595,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             decimal FinalPrice = new decimal();
             // The date is formatted as yyyy/MM/dd inside the filter text and compared with <=, so
             // invoices on the given day are included.
-            IList<LastProductPriceDTO> LastPriceList = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + (_Date.ToString("yyyy/MM/dd")) + "')");
+            IList<LastProductPriceDTO> LastPriceList = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + (_Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)) + "')");
 
             if (LastPriceList.Count > 0)
                 FinalPrice = LastPriceList[0].Price;
