@@ -90,7 +90,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // first option reads all rows.
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         //------------------------------
                         // کاردکس شامل امانیها می گردد
@@ -115,7 +115,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) " + whereAnbarProduct;
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         //------------------------------
                         // کاردکس بدون امانیها
@@ -508,7 +508,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + anbarId_Shoroo + ") AND (ProductId=" + productId_Shoroo + ") ";
                                         if (dateIdx == false)
                                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                         }
                                         myCommand.Parameters.Clear();
                                         try
@@ -739,7 +739,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + anbarId_Shoroo + ") AND (ProductId=" + productId_Shoroo + ") ";
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         myCommand.Parameters.Clear();
                         try
@@ -1057,7 +1057,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                                 // Reads only the movements before the report's start date, to
                                 // rebuild the opening balance.
-                                myCommand.CommandText = myCommand.CommandText + " AND  ( InvoiceDate <'" + fromDate.ToString("yyyy/MM/dd") + "') ";
+                                myCommand.CommandText = myCommand.CommandText + " AND  ( InvoiceDate <'" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
                                 //------------------------------
                                 // کاردکس شامل امانیها می گردد
