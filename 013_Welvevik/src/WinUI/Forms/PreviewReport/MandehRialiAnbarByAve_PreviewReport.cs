@@ -531,6 +531,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             this.m_MyPcDefaultDA.UpdateBool(global::System.Net.Dns.GetHostName().Trim().ToLower(),
                                             this.myDirectPrintKey,
                                             this.checkEdit_DirectPrint.Checked);
+            this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
+            this.simpleButton_Taeed.Text = this.checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
 
         }
 
