@@ -195,6 +195,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The setting is keyed by this computer's host name, trimmed and lowercased, so each
             // machine keeps its own direct-print choice regardless of name casing.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
