@@ -1151,12 +1151,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Print Setting
 
         /// <summary>
-        /// The flag is saved for this computer on every change. The printer panel and button
-        /// caption are set only in the default constructor.
+        /// The flag is saved for this computer on every change, and the printer panel and button
+        /// caption follow it.
         /// </summary>
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
