@@ -131,7 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         void StiPage_PagePainting(StiPage sender, StiPagePaintEventArgs e)
         {
             // The watermark font scales with the preview zoom, for example zoom 1.5 gives 8 × 1.5
-            // = 12 pt. The font is disposed after drawing.
+            // = 12 pt. The font and format are disposed after drawing.
             System.Drawing.Font key = new System.Drawing.Font("Tahoma", 8.0f * (float)sender.Zoom);
             StringFormat format = new StringFormat();
             format.LineAlignment = StringAlignment.Far;
@@ -141,6 +141,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", key, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             key.Dispose();
+            format.Dispose();
         }
         private void DoWork()
         {
