@@ -153,6 +153,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint call, so it is disposed here to avoid leaking a
             // GDI handle per page painted.
             font.Dispose();
+            format.Dispose();
         }
 
         /// <summary>
