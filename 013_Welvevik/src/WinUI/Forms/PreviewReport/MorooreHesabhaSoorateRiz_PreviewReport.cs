@@ -139,6 +139,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                  StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
 
         private void DoWork()
