@@ -172,6 +172,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", textFont, Brushes.Black, e.ClientRectangle, stringFormat);
             textFont.Dispose();
+            stringFormat.Dispose();
         }
 
         private void PrintMyInvoiceP()
