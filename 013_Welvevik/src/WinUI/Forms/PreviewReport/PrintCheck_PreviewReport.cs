@@ -117,6 +117,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             strFat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.Clear(Color.White);
             font1.Dispose();
+            strFat.Dispose();
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
