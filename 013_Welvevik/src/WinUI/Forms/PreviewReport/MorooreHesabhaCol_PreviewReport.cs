@@ -143,6 +143,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             key.Dispose();
             format.Dispose();
         }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         private void DoWork()
         {
             // The button stays disabled while the report renders, which blocks a second click.
