@@ -156,6 +156,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         /// <summary>
         /// Runs the chosen layout: prints directly to the saved printer or opens a preview, with
         /// the confirm button disabled while it works.
