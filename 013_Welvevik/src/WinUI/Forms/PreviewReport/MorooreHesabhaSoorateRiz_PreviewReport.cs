@@ -142,12 +142,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         private void DoWork()
         {
             simpleButton_Taeed.Enabled = false;
             simpleButton_Taeed.Update();
             // StiPage.PagePainting is a static event, so this handler is not tied to this report
-            // instance; it draws the caption on pages painted after this point.
+            // instance; it draws the caption on pages painted while this form is open.
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
