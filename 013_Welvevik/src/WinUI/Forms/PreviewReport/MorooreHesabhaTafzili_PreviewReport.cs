@@ -139,6 +139,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private void DoWork()
         {
             // The button stays disabled while the report compiles and renders, so a second click
