@@ -175,6 +175,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         private void PrintMyInvoiceP()
         {
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
