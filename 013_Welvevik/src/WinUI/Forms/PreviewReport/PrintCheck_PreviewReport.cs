@@ -120,6 +120,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             strFat.Dispose();
         }
 
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             StiPage.PagePainting -= StiPage_PagePainting;
