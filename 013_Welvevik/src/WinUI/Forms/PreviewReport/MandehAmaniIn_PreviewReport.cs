@@ -372,9 +372,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "FirstFew":
                     case "Few":
                         {
-                            GetDecimalValueForm myGetDecimalValueForm = new GetDecimalValueForm(itemTitle
+                            using (GetDecimalValueForm myGetDecimalValueForm = new GetDecimalValueForm(itemTitle
                                 + " " + noeTitle + " :",
-                                Convert.ToString(itemShart));
+                                Convert.ToString(itemShart)))
                             if (myGetDecimalValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetDecimalValueForm.myValue;
@@ -383,8 +383,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                     case "PreInvoiceDate":
                         {
-                            GetDateValueForm myGetDateValueForm = new GetDateValueForm(itemTitle
-                                + " " + noeTitle + " :");
+                            using (GetDateValueForm myGetDateValueForm = new GetDateValueForm(itemTitle
+                                + " " + noeTitle + " :"))
                             if (myGetDateValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetDateValueForm.myValue;
@@ -396,8 +396,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "Description":
                     case "dbo.PreInvoiceItem.Description":
                         {
-                            GetStringValueForm myGetStringValueForm = new GetStringValueForm(itemTitle
-                                + " " + noeTitle + " :");
+                            using (GetStringValueForm myGetStringValueForm = new GetStringValueForm(itemTitle
+                                + " " + noeTitle + " :"))
                             if (myGetStringValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetStringValueForm.myValue;
@@ -412,8 +412,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 List<DapperDTO.CustomerSimpleDTO> ds = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle
-                                    + " " + noeTitle + " :", ds, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle
+                                    + " " + noeTitle + " :", ds, "Customer", "CustomerName", "CustomerId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -427,9 +427,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_ProductDA.FindAllProductInMainAnbar("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "Product", "ProductName", "ProductId");
+                                    ds, "Product", "ProductName", "ProductId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -443,9 +443,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_ProductMainGroupDA.FindAllMain();
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
+                                    ds, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -459,9 +459,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 List<DapperDTO.AllSubMainDTO> ds = m_ProductSubGroupDA.FindAllSubMainByDapper("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "ProductSubGroup", "MainSub", "ProductSubGroupId");
+                                    ds, "ProductSubGroup", "MainSub", "ProductSubGroupId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -475,9 +475,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_UOMDA.FindUOM();
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "UOM", "UOMName", "UOMId");
+                                    ds, "UOM", "UOMName", "UOMId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -491,9 +491,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_UserDA.FindAllUser(" ");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "Users", "UserName", "UserId");
+                                    ds, "Users", "UserName", "UserId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -896,9 +896,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 }
 
-                MandehAmaniIn_previewReportResultForm frm =
-                    new MandehAmaniIn_previewReportResultForm(myWhere);
-                frm.ShowDialog();
+                using (MandehAmaniIn_previewReportResultForm frm =
+                    new MandehAmaniIn_previewReportResultForm(myWhere))
+                    frm.ShowDialog();
         }
         #endregion
 
