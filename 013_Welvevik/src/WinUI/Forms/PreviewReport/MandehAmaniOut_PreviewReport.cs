@@ -353,7 +353,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "Price":
                 case "FirstFew":
                 case "Few":
-                    GetDecimalValueForm noeGetDecimalVal = new GetDecimalValueForm(ItemShartView + " " + NoeShartView + " :", Convert.ToString(ItemShart));
+                    using (GetDecimalValueForm noeGetDecimalVal = new GetDecimalValueForm(ItemShartView + " " + NoeShartView + " :", Convert.ToString(ItemShart)))
                     if (noeGetDecimalVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetDecimalVal.myValue;
@@ -362,7 +362,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                     //*************Date********************
                 case "PreInvoiceDate":
-                    GetDateValueForm noeGetDateVal = new GetDateValueForm(ItemShartView + " " + NoeShartView + " :");
+                    using (GetDateValueForm noeGetDateVal = new GetDateValueForm(ItemShartView + " " + NoeShartView + " :"))
                     if (noeGetDateVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetDateVal.myValue;
@@ -375,7 +375,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 case "Description":
                 case "dbo.PreInvoiceItem.Description":
-                    GetStringValueForm noeGetStringVal = new GetStringValueForm(ItemShartView + " " + NoeShartView + " :");
+                    using (GetStringValueForm noeGetStringVal = new GetStringValueForm(ItemShartView + " " + NoeShartView + " :"))
                     if (noeGetStringVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetStringVal.myValue;
@@ -390,7 +390,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 List<CustomerSimpleDTO> Customers = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm noeGetLookUpValCustomer = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Customers, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm noeGetLookUpValCustomer = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Customers, "Customer", "CustomerName", "CustomerId"))
                                 if (noeGetLookUpValCustomer.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValCustomer.myValue;
@@ -408,7 +408,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet Products = m_ProductDA.FindAllProductInMainAnbar("");
-                                GetLookUpValueForm noeGetLookUpValProduct = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Products, "Product", "ProductName", "ProductId");
+                                using (GetLookUpValueForm noeGetLookUpValProduct = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Products, "Product", "ProductName", "ProductId"))
                                 if (noeGetLookUpValProduct.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValProduct.myValue;
@@ -426,7 +426,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet MainGroup = m_ProductMainGroupDA.FindAllMain();
-                                GetLookUpValueForm noeGetLookUpValMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", MainGroup, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
+                                using (GetLookUpValueForm noeGetLookUpValMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", MainGroup, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId"))
                                 if (noeGetLookUpValMainGroup.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValMainGroup.myValue;
@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "<>":
                                 List<AllSubMainDTO> SubMainGroups =
                                         m_ProductSubGroupDA.FindAllSubMainByDapper("");
-                                GetLookUpValueForm noeGetLookUpValSubMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", SubMainGroups, "ProductSubGroup", "MainSub", "ProductSubGroupId");
+                                using (GetLookUpValueForm noeGetLookUpValSubMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", SubMainGroups, "ProductSubGroup", "MainSub", "ProductSubGroupId"))
                                 if (noeGetLookUpValSubMainGroup.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValSubMainGroup.myValue;
@@ -462,7 +462,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet UOMs = m_UOMDA.FindUOM();
-                                GetLookUpValueForm noeGetLookUpValUOM = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", UOMs, "UOM", "UOMName", "UOMId");
+                                using (GetLookUpValueForm noeGetLookUpValUOM = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", UOMs, "UOM", "UOMName", "UOMId"))
                                 if (noeGetLookUpValUOM.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValUOM.myValue;
@@ -480,7 +480,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet Users = m_UserDA.FindAllUser(" ");
-                                GetLookUpValueForm noeGetLookUpValUser = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Users, "Users", "UserName", "UserId");
+                                using (GetLookUpValueForm noeGetLookUpValUser = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Users, "Users", "UserName", "UserId"))
                                 if (noeGetLookUpValUser.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValUser.myValue;
@@ -794,8 +794,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            MandehAmaniOut_previewReportResultForm frm =
-                new MandehAmaniOut_previewReportResultForm(commandText); frm.ShowDialog();
+            using (MandehAmaniOut_previewReportResultForm frm =
+                new MandehAmaniOut_previewReportResultForm(commandText)) frm.ShowDialog();
 
 
         }
