@@ -282,13 +282,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                     global::System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 // The result form receives the scope index, the selected id, its display text, the
                 // condition caption and the converted date.
-                global::Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm _Form =
+                using (global::Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm _Form =
                         new Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm(radioGroup_ProductGroup.SelectedIndex,
                                                                                                           _CriteriaId,
                                                                                                           _GroupName,
                                                                                                           _Tozihat,
-                                                                                                          m_CommonDA.ShamsiToMiladi(dateEdit_MyDate.Text));
-                _Form.ShowDialog();
+                                                                                                          m_CommonDA.ShamsiToMiladi(dateEdit_MyDate.Text)))
+                    _Form.ShowDialog();
             } else { global::DevExpress.XtraEditors.XtraMessageBox.Show(this, "گروه خاصی انتخاب نشده است ", "  "); }
         }
 
@@ -520,9 +520,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         /// Opens the saved-layout manager for the same report key that DoWork looks up.
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, global::System.EventArgs e) {
-            global::Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm _Form =
-                new Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm("MandehProductByAveAtDate");
-            _Form.ShowDialog();
+            using (global::Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm _Form =
+                new Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm("MandehProductByAveAtDate"))
+                _Form.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, global::System.EventArgs e) {
