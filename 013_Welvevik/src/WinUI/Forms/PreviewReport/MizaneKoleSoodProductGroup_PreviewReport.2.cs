@@ -31,7 +31,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // character while the dialog is open.
             e.Handled = true;
 
-            ProductsList frm = new ProductsList(true, 'K', "ProductName", e.KeyChar.ToString());
+            using (ProductsList frm = new ProductsList(true, 'K', "ProductName", e.KeyChar.ToString()))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataSet ds = new DataSet();
@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Handled = true;
 
-            ProductMainGroupList frm = new ProductMainGroupList(true);
+            using (ProductMainGroupList frm = new ProductMainGroupList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataSet ds = new DataSet();
