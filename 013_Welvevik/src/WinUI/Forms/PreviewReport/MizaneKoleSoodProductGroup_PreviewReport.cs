@@ -699,8 +699,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The report key passed here selects which saved user report design the advanced form
             // edits.
-            MizaneKoleSoodProductGroup_stiUserReportForm form = new MizaneKoleSoodProductGroup_stiUserReportForm("MizaneKoleSoodProductGroup");
-            form.ShowDialog();
+            using (MizaneKoleSoodProductGroup_stiUserReportForm form = new MizaneKoleSoodProductGroup_stiUserReportForm("MizaneKoleSoodProductGroup"))
+                form.ShowDialog();
         }
         #endregion
     }
