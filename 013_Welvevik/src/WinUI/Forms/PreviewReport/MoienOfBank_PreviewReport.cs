@@ -697,7 +697,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                     // In MDI mode the list opens as a child of the active form. Otherwise it opens
                     // modally.
                     MyForm.MdiParent = ActiveForm;MyForm.Show();}
-                else {MyForm.ShowDialog();}
+                else {MyForm.ShowDialog(); MyForm.Dispose();}
             }
         }
 
@@ -707,7 +707,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             if (viewInMdiParent) {
                 MyForm.MdiParent = ActiveForm;MyForm.Show();
             }
-            else {MyForm.ShowDialog();}
+            else {MyForm.ShowDialog(); MyForm.Dispose();}
         }
 
         /// <summary>
