@@ -114,6 +114,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
             else
@@ -133,6 +134,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
         }
@@ -154,6 +156,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
             else
@@ -169,6 +172,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myForm.ShowDialog();
+                        myForm.Dispose();
                     }
                 }
                 else
@@ -182,6 +186,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myForm.ShowDialog();
+                        myForm.Dispose();
                     }
                 }
             }
@@ -203,8 +208,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void CustomerButtonClick(string ColName, string myChar)
         {
-            CustomersList theCustomersList = new CustomersList(true, ColName, myChar, false);
             List<CustomerSimpleDTO> myDTOList;
+            using (CustomersList theCustomersList = new CustomersList(true, ColName, myChar, false))
             if (theCustomersList.ShowDialog() == DialogResult.OK)
             {
                 myDTOList = m_CustomerDA.FindAllCustomerByDapper(" WHERE  (IsActive=1) ");
@@ -410,7 +415,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                .Replace("[FileLink]", FileLink);
                     // The user can edit the final text. Cancel aborts before any report is
                     // rendered or anything is queued.
-                    SmsPooyaBodyConfirmationForm myForm = new SmsPooyaBodyConfirmationForm(myText);
+                    using (SmsPooyaBodyConfirmationForm myForm = new SmsPooyaBodyConfirmationForm(myText))
                     if (myForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return;
