@@ -265,8 +265,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                AmaniOutKardex_PreviewReport _AmaniOutKardex_PreviewReport = new AmaniOutKardex_PreviewReport(_CustomerId);
-                _AmaniOutKardex_PreviewReport.ShowDialog();
+                using (AmaniOutKardex_PreviewReport _AmaniOutKardex_PreviewReport = new AmaniOutKardex_PreviewReport(_CustomerId))
+                    _AmaniOutKardex_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -292,8 +292,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                AmaniInKardex_PreviewReport _AmaniInKardex_PreviewReport = new AmaniInKardex_PreviewReport(_CustomerId);
-                _AmaniInKardex_PreviewReport.ShowDialog();
+                using (AmaniInKardex_PreviewReport _AmaniInKardex_PreviewReport = new AmaniInKardex_PreviewReport(_CustomerId))
+                    _AmaniInKardex_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -311,8 +311,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                MandehAmaniOut_PreviewReport _MandehAmaniOut_PreviewReport = new MandehAmaniOut_PreviewReport();
-                _MandehAmaniOut_PreviewReport.ShowDialog();
+                using (MandehAmaniOut_PreviewReport _MandehAmaniOut_PreviewReport = new MandehAmaniOut_PreviewReport())
+                    _MandehAmaniOut_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -329,8 +329,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                MandehAmaniIn_PreviewReport _MandehAmaniIn_PreviewReport = new MandehAmaniIn_PreviewReport();
-                _MandehAmaniIn_PreviewReport.ShowDialog();
+                using (MandehAmaniIn_PreviewReport _MandehAmaniIn_PreviewReport = new MandehAmaniIn_PreviewReport())
+                    _MandehAmaniIn_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
