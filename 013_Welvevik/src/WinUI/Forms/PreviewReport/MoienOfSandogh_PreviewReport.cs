@@ -809,21 +809,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // filters, with dates and voucher numbers as raw display text.
             if (lookUpEdit_Sarfasl.EditValue != null)
             {
-                MoienOfSandogh_previewReportResultForm myForm =
+                using (MoienOfSandogh_previewReportResultForm myForm =
                     new MoienOfSandogh_previewReportResultForm(lookUpEdit_Sarfasl.Text, myColCode, myMoienCode,
                         myTafziliCode,
                        checkEdit_SharhBaTozihat.Checked,
                         checkEdit_ProgramSharh.Checked, checkEdit_ShowSanadId.Checked, checkEdit_ManghoolZero.Checked, checkEdit_NoShowBedBes.Checked,
                         radioGroup_ReportType.SelectedIndex, dateEdit_UpDate.Text, dateEdit_Mabayn1.Text,
-                        dateEdit_Mabayn2.Text, textEdit_SanadNumber1.Text, textEdit_SanadNumber2.Text, myMHazinehId);
-                myForm.ShowDialog();
+                        dateEdit_Mabayn2.Text, textEdit_SanadNumber1.Text, textEdit_SanadNumber2.Text, myMHazinehId))
+                    myForm.ShowDialog();
             }
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Form myForm = NewAdvancedForm();
-            myForm.ShowDialog();
+            using (Form myForm = NewAdvancedForm())
+                myForm.ShowDialog();
         }
 
         private void stiReport1_Paint(object sender, EventArgs e)
