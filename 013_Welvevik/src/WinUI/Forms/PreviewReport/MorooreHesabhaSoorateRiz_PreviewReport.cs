@@ -240,9 +240,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new stiUserReport.MorooreHesabhaSoorateRiz_stiUserReportForm(reportKey, Text);
-
-            frm.ShowDialog();
+            using (var frm = new stiUserReport.MorooreHesabhaSoorateRiz_stiUserReportForm(reportKey, Text))
+                frm.ShowDialog();
 
             // The designer dialog may add, remove or rename designs, so the list is rebuilt from
             // storage afterwards.
