@@ -179,6 +179,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             else
             {
                 _frm.ShowDialog();
+                _frm.Dispose();
             }
             
         }
