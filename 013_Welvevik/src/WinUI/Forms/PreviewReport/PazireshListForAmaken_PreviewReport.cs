@@ -131,7 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Handled = true;
 
 
-            CustomersList frm = new CustomersList(true, false);
+            using (CustomersList frm = new CustomersList(true, false))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The list is reloaded after the dialog in both cases so a customer added inside
@@ -281,8 +281,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 return;
             }
 
-            PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli);
-            frm.ShowDialog();
+            using (PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli))
+                frm.ShowDialog();
         }else
             {
             string stringCustomer = "";
@@ -460,8 +460,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli);
-            frm.ShowDialog();
+            using (PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli))
+                frm.ShowDialog();
         }}
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
