@@ -131,8 +131,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-           PreInvoice_PrintSettingForm myPreInvoice_PrintSettingForm = new PreInvoice_PrintSettingForm();
-           myPreInvoice_PrintSettingForm.ShowDialog();
+           using (PreInvoice_PrintSettingForm myPreInvoice_PrintSettingForm = new PreInvoice_PrintSettingForm())
+               myPreInvoice_PrintSettingForm.ShowDialog();
         }
 
 
