@@ -530,11 +530,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 SmsPooyaBodyConfirmationForm theForm = new SmsPooyaBodyConfirmationForm(myText);
                 if (theForm.ShowDialog() == DialogResult.Cancel)
                 {
+                    theForm.Dispose();
                     return;
                 }
                 // The text the user confirmed or edited replaces the generated one and is what
                 // gets queued.
                 myText = theForm.FinalSmsBody;
+                theForm.Dispose();
 
                 //**گرفتن آدرس فایل برای ارسال اس ام اس 
                 //اگر متن پیام آیتم فایل لینک وجود داشته فایل تشکیل و ذخیره در وب هاست می شود
