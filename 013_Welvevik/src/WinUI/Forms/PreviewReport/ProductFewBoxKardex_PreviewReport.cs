@@ -341,7 +341,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     previewBox.Show();
                 }
                 else
-                    previewBox.ShowDialog();
+                    using (previewBox)
+                        previewBox.ShowDialog();
             }
             else
                 XtraMessageBox.Show(this, "کالای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
