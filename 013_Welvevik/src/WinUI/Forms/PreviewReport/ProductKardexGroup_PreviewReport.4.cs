@@ -27,14 +27,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm("KardexGroupTedadi");
-                        frm.ShowDialog();
+                        using (Welvevik.WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm("KardexGroupTedadi"))
+                            frm.ShowDialog();
                     }
                     return;
                 case 1:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm("KardexGroupRiali");
-                        frm.ShowDialog();
+                        using (Welvevik.WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm("KardexGroupRiali"))
+                            frm.ShowDialog();
                     }
                     return;
             }
