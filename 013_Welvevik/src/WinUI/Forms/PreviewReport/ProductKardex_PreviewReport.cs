@@ -834,7 +834,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.AnbarList frm = new List.AnbarList(true);
+            using (Welvevik.WinUI.List.AnbarList frm = new List.AnbarList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // After the picker closes, the list is reloaded so warehouses added in the picker
@@ -870,7 +870,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.ProductMainGroupList frm = new List.ProductMainGroupList(true);
+            using (Welvevik.WinUI.List.ProductMainGroupList frm = new List.ProductMainGroupList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 System.Data.DataSet ds = new System.Data.DataSet();
@@ -921,7 +921,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // scoped to the current main group.
             if (lookUpEdit_MainGroup.EditValue != null)
             {
-                Welvevik.WinUI.List.ProductSubGroupList frm = new List.ProductSubGroupList(m_MainDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue)), true);
+                using (Welvevik.WinUI.List.ProductSubGroupList frm = new List.ProductSubGroupList(m_MainDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue)), true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     System.Collections.Generic.List<MODEL.DapperDTO.ProductSubGroupDTO> ds = new System.Collections.Generic.List<MODEL.DapperDTO.ProductSubGroupDTO>();
@@ -974,7 +974,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 int e2 = 75;
                 string fields = "ProductName";
-                Welvevik.WinUI.List.ProductsList frm = new List.ProductsList(true, (char)e2, fields, Convert.ToString(e.KeyChar));
+                using (Welvevik.WinUI.List.ProductsList frm = new List.ProductsList(true, (char)e2, fields, Convert.ToString(e.KeyChar)))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     System.Data.DataSet ds = new System.Data.DataSet();
@@ -1044,7 +1044,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.CustomersList frm = new List.CustomersList(true, false);
+            using (Welvevik.WinUI.List.CustomersList frm = new List.CustomersList(true, false))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 System.Collections.Generic.List<MODEL.DapperDTO.CustomerSimpleDTO> ds = new System.Collections.Generic.List<MODEL.DapperDTO.CustomerSimpleDTO>();
@@ -1115,6 +1115,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else
