@@ -624,6 +624,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return myByteArray;
                 }
 
+                try
+                {
                 StiReport myStiReport = new StiReport();
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myStiReport.ReportName = this.Text;
@@ -647,6 +649,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myStiReport.ExportDocument(Stimulsoft.Report.StiExportFormat.Pdf, Application.StartupPath + @"\Report\" + myFileName);
                 myByteArray = File.ReadAllBytes(Application.StartupPath + @"\Report\" + myFileName);
                 File.Delete(Application.StartupPath + @"\Report\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {
