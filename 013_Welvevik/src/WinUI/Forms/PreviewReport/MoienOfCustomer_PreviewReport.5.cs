@@ -68,6 +68,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return myFile;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(stiUserReportFind.StiReportFileStream);
 
@@ -96,6 +98,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {
@@ -184,6 +191,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return myFile;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(stiUserReportFind.StiReportFileStream);
 
@@ -208,6 +217,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {
