@@ -347,9 +347,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     string FNesieh = "";
                     string Takhfif = "";
                     string CustomerMandeh = "";
-                    // The balance is queried only when the template uses the token. A token at the
-                    // very start of the body is not matched, because the test is > 0.
-                    if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                    // The balance is queried only when the template uses the token, also when it
+                    // stands at the very start of the body.
+                    if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                     {
                         decimal my_decimal = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
                         // Positive balances are labelled as debtor and negative ones as creditor,
@@ -387,7 +387,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // Otherwise FileLink stays empty and the token is replaced with nothing below.
                     if (SplashForm._Kit.IndexOf("SmsFileLink") < 0)
                     {
-                        my_SMSPooya.SMSBody.Replace("[FileLink]", "");
+                        my_SMSPooya.SMSBody = my_SMSPooya.SMSBody.Replace("[FileLink]", "");
                     }
                     else
                     {
