@@ -469,7 +469,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 string myCustomerMandeh = "";
                 // The customer balance is looked up only when the template contains the balance
                 // placeholder.
-                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                 {
                     decimal mydecimalMandeh = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
                     // A positive balance is labelled debtor and a negative one creditor, using its
