@@ -557,6 +557,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiDataSet.MandehAmaniIn_DataSet myDataSet = await Task.Run(() => { return GetMandehAmaniInDtos(); });
 
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (myDataSet == null)
+            {
+                return;
+            }
 
             stiDataSet.MandehAmaniIn_DataSet dt_item = myDataSet;
             this.Enabled = false;
@@ -792,6 +796,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, @"خطا  ",
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
