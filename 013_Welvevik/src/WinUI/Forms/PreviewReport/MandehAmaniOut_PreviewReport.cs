@@ -546,6 +546,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return GetMandehAmaniOutDtos();
                 });
             SplashScreenManager.CloseForm(false);
+            if (_DataSet == null)
+            {
+                return;
+            }
 
 
             MandehAmaniOut_DataSet myDataSet = _DataSet;
@@ -726,6 +730,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
