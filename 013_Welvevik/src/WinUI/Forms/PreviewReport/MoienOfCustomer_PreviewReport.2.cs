@@ -19,6 +19,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The query runs off the UI thread. Everything after the await runs back on the UI
             // thread, and the report and message boxes need that.
             var stiDataSet= await  Task.Run(() => GetGridDtos());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
@@ -160,7 +164,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// This runs on a worker thread. It returns an empty dataset when GroupByCustomer is
-        /// checked or when the query fails; in the failure case the error is shown first.
+        /// checked, and null when the query fails, after the error is shown.
         /// </summary>
         Welvevik.WinUI.Forms.stiDataSet.MoienOfCustomer_DataSet GetGridDtos()
         {
@@ -238,6 +242,7 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
@@ -266,6 +271,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
             // This uses GetGridDtosUseA4, which returns the A4 dataset type that the A4 layouts
             // expect.
             var stiDataSet = await Task.Run(() => GetGridDtosUseA4());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
@@ -395,6 +404,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
         {
 
             var stiDataSet = await Task.Run(() => GetGridDtosUseA4());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
