@@ -94,6 +94,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
