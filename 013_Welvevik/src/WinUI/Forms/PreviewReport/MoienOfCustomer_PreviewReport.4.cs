@@ -573,6 +573,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             byte[] myByteArray = null;
             MoienOfCustomer_DataSet myDataTable = GetGridDtos();
+            if (myDataTable == null)
+            {
+                return myByteArray;
+            }
             int CustomerId = myCustomer.CustomerId;
             int IdVasateh = 0;
             if (checkEdit_Vaseteh.Checked && lookUpEdit_Vaseteh.EditValue != null)
