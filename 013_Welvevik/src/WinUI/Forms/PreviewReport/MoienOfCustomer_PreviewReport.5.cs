@@ -26,6 +26,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             byte[] myFile = null;
 
             MoienOfCustomerA4_DataSet InvoiceDataTableSchema = GetGridDtosUseA4();
+            if (InvoiceDataTableSchema == null)
+            {
+                return myFile;
+            }
 
 
             int CustomerId = myCustomer.CustomerId;
@@ -149,6 +153,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             byte[] myFile = null;
 
             MoienOfCustomerA4_DataSet InvoiceDataTableSchema = GetGridDtosUseA4();
+            if (InvoiceDataTableSchema == null)
+            {
+                return myFile;
+            }
 
 
             int CustomerId = myCustomer.CustomerId;
