@@ -131,6 +131,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             var thisFormTask = Task.Run(() => GetMergeSanadGridDtos());
             MergeSanad_DataSet stiDataSet_MergeSanad = await thisFormTask;
+            if (stiDataSet_MergeSanad == null)
+            {
+                return;
+            }
 
             string reportDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
             reportKey + "_RepDefaultName");
@@ -211,8 +215,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         /// <summary>
         /// Runs on a thread-pool thread through Task.Run, yet on a SQL error it shows a message box
-        /// from that thread. A failed query still returns the DataSet, with that table empty or
-        /// missing, so callers get no exception.
+        /// from that thread. A failed query returns null after its message, and the callers stop.
         /// </summary>
         private MergeSanad_DataSet GetMergeSanadGridDtos()
         {
@@ -259,6 +262,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -309,6 +313,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    return null;
                 }
             }
         }
@@ -331,9 +336,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             var thisFormTask = Task.Run(() => GetMergeSanadGridDtos());
             MergeSanad_DataSet stiDataSet_Re_Part = await thisFormTask;
+            if (stiDataSet_Re_Part == null)
+            {
+                return;
+            }
 
-            // If the row query failed and the table has no rows, the user gets the "empty" message
-            // and no Excel file is opened.
+            // If the table has no rows, the user gets the "empty" message and no Excel file is
+            // opened.
             if (stiDataSet_Re_Part.Tables["اطلاعات ردیفهای سند"].Rows.Count > 0)
             {
                 string filePath = "";
