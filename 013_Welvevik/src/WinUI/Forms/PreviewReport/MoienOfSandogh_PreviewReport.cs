@@ -377,6 +377,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             manghoolBes = 0;
             MoienOfSandogh_DataSet myMoienOfSandogh_DataSet = null;
             myMoienOfSandogh_DataSet = GetGridDtos();
+            if (myMoienOfSandogh_DataSet == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
 
             string ReprotName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                                    ReportKey + "_RepDefaultName");
@@ -620,6 +625,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    return null;
                 }
             }
 
