@@ -187,6 +187,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "پیش فاکتور";
             InvoiceP_DataSet myInvoiceP_DataSet = GetInvoicePGridDtos();
+            if (myInvoiceP_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceP_RepDefaultName");
 
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -297,6 +301,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -337,6 +342,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -396,6 +402,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                     
@@ -448,6 +455,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -485,6 +493,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -501,6 +510,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی پرداختی";
             InvoiceA_DataSet myInvoiceA_DataSet = GetInvoiceAGridDtos();
+            if (myInvoiceA_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceA_RepDefaultName");
             
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -611,6 +624,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -651,6 +665,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -709,6 +724,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
 
@@ -743,6 +759,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی دریافتی";
             InvoiceB_DataSet myInvoiceB_DataSet = GetInvoiceBGridDtos();
+            if (myInvoiceB_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceB_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if ((stiUserReportName != "") && (stiUserReportName != SafeFarsiStr("طرح پیش فرض")))
@@ -851,6 +871,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -891,6 +912,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -949,6 +971,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
 
