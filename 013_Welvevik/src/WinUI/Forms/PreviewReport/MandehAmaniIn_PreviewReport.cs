@@ -659,6 +659,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             //  where -----------------------
             string myWhere = " Where (dbo.PreInvoice.PreInvoiceType = 'B') AND (dbo.PreInvoiceItem.Few > 0)  ";
 
+            // The conditions are read from the grid on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int k = 0; k < gridView_Where.DataRowCount; k++)
             {
                 object whereShart = gridView_Where.GetRowCellValue(k, "gridColumn_ItemShart");
@@ -745,6 +748,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
 
             }
+            }));
             #endregion
             //++++++++++++++++++++++++++++++++++++
             //---------------------------------------------
@@ -793,9 +797,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, @"خطا  ",
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, @"خطا  ",
                             MessageBoxButtons.OK,
-                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
                         return null;
                     }
                 }
