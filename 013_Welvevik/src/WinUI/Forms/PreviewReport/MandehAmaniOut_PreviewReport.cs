@@ -630,6 +630,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             MandehAmaniOut_DataSet dSet = new MandehAmaniOut_DataSet();
             string commandText = " Where (dbo.PreInvoice.PreInvoiceType = 'A') AND (dbo.PreInvoiceItem.Few > 0)  ";
             List<SqlParameter> whereParameters = new List<SqlParameter>();
+            // The conditions are read from the grid on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object _ItemShart = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -687,6 +690,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
+            }));
 
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
@@ -729,7 +733,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
                         return null;
                     }
                 }
