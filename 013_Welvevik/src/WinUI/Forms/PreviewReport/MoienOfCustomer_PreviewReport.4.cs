@@ -565,8 +565,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         
         /// <summary>
         /// Renders the plain ledger PDF and returns its bytes, or null. Null comes back when the
-        /// saved design has been deleted, or when the embedded report fails (in which case the form
-        /// closes). The export goes through a temporary file in the Report folder under the startup
+        /// ledger query fails, when the saved design has been deleted or fails to load or export,
+        /// or when the embedded report fails (in which case the form closes). The export goes
+        /// through a temporary file in the Report folder under the startup
         /// path, which is deleted after reading.
         /// </summary>
         private byte[] SaveMyMoienOfCustomerIndex0ReportToPdfFile(CustomerData myCustomer, string myFileName)
