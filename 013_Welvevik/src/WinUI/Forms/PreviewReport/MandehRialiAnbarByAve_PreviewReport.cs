@@ -457,6 +457,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
 
         private global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet GetData(string _CriteriaFromBack) {
             global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet ds = new global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet();
+            // The date is read on the UI thread, because this method runs inside Task.Run.
+            string _MyDateText = "";
+            this.Invoke((global::System.Windows.Forms.MethodInvoker)(() => _MyDateText = this.dateEdit_MyDate.Text));
             global::System.Data.DataSet _ProductAnbar_DS = this.m_Product_AnbarDA.FindAllProductForGroupKardex(_CriteriaFromBack);
             // One row per warehouse and product pair returned for the filter. Each row makes
             // several data-access calls, so the cost grows with the number of pairs. This method
@@ -468,7 +471,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 // says the chosen date itself is included.
                 decimal _ProductCount = this.m_Product_AnbarDA.MandehOfProductAnbarAtDate(_AnbarId,
                                                                                           _ProductId,
-                                                                                          this.m_CommonDA.ShamsiToMiladi(this.dateEdit_MyDate.Text));
+                                                                                          this.m_CommonDA.ShamsiToMiladi(_MyDateText));
                 Welvevik.MODEL.DATA.Product_AnbarDATA Obj = this.m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProductId);
                 // The table name must match the typed dataset's table, or NewRow fails.
                 global::System.Data.DataRow _Row = ds.Tables["اطلاعات کالا"].NewRow();
@@ -493,7 +496,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 decimal _AvePurchasePriceInInvoiceK =this.m_Product_AnbarDA.CalcAvePurchasePriceInInvoiceKBeforOneDate(_ProductId,
                                                                                                                    FirstExist,
                                                                                                                    FirstPurchasePrice,
-                                                                                                                   this.m_CommonDA.ShamsiToMiladi(this.dateEdit_MyDate.Text));
+                                                                                                                   this.m_CommonDA.ShamsiToMiladi(_MyDateText));
                 // Formatting with N6 and parsing back rounds the average price to six decimals,
                 // and the total uses the rounded value. For example, 1234.5678915 becomes
                 // "1,234.567892" and then 1234.567892, so a count of 3 gives 3703.703676. The N6
@@ -504,7 +507,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 _Row["TotalPrice"] = _ProductCount * global::System.Convert.ToDecimal(_);
                 // This call gets the Shamsi date text as it is, while the other per-row calls get
                 // the converted Miladi date.
-                decimal _ProductPurchasePrice = this.m_Product_AnbarDA.RetLastPurchasePriceForSoodLIFO(_ProductId, this.dateEdit_MyDate.Text);
+                decimal _ProductPurchasePrice = this.m_Product_AnbarDA.RetLastPurchasePriceForSoodLIFO(_ProductId, _MyDateText);
                 // Same six-decimal rounding as the average price, applied to the last purchase
                 // price before it is multiplied by the count.
                 string __ = string.Format("{0:N6}", _ProductPurchasePrice);
