@@ -16,6 +16,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The date-range choice is read on the UI thread.
+            int dateRangeIndex = 0;
+            this.Invoke((MethodInvoker)(() => dateRangeIndex = this.radioGroup_DateRange.SelectedIndex));
 
             // The non-FIFO path only. The FIFO path is a separate `if` further down, so exactly
             // one of the two runs for a given _FIFO value.
@@ -23,7 +26,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // Selected index 0 means no date filter. The stock values come straight from the
                 // GetFirstDoreh helpers, and the invoice sums cover every date.
-                if (this.radioGroup_DateRange.SelectedIndex == 0)
+                if (dateRangeIndex == 0)
                 {
                     // Average-price valuation. The else branch uses the *PurchasePrice helpers
                     // instead of the *AvePurchasePrice ones. Apart from that, the two branches are
