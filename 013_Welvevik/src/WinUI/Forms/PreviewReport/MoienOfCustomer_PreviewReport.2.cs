@@ -169,14 +169,29 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         Welvevik.WinUI.Forms.stiDataSet.MoienOfCustomer_DataSet GetGridDtos()
         {
             Welvevik.WinUI.Forms.stiDataSet.MoienOfCustomer_DataSet ds = new stiDataSet.MoienOfCustomer_DataSet();
-            int customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+            int customerId = 0;
             int Vasetehid = 0;
+            bool groupByCustomer = false;
+            int reportType = 0;
+            string upDateText = "", mabayn1Text = "", mabayn2Text = "", sanadNumber1Text = "", sanadNumber2Text = "";
+            // Control values are read on the UI thread; this method runs inside Task.Run.
+            this.Invoke((MethodInvoker)(() =>
+            {
+            customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             if (checkEdit_Vaseteh.Checked && lookUpEdit_Vaseteh.EditValue != null)
             {
                 Vasetehid = Convert.ToInt32(lookUpEdit_Vaseteh.EditValue);
             }
+            groupByCustomer = checkEdit_GroupByCustomer.Checked;
+            reportType = this.radioGroup_ReportType.SelectedIndex;
+            upDateText = dateEdit_UpDate.Text;
+            mabayn1Text = dateEdit_Mabayn1.Text;
+            mabayn2Text = dateEdit_Mabayn2.Text;
+            sanadNumber1Text = textEdit_SanadNumber1.Text;
+            sanadNumber2Text = textEdit_SanadNumber2.Text;
+            }));
 
-            if (checkEdit_GroupByCustomer.Checked == false)
+            if (groupByCustomer == false)
             {
                 string strSqlSelect = "";
                 using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
@@ -199,13 +214,13 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         {
                             strSqlSelect = strSqlSelect + "  AND (dbo.Sanad.VasetehId = " + Vasetehid + ") ";
                         }
-                        switch (this.radioGroup_ReportType.SelectedIndex)
+                        switch (reportType)
                         {
                             case 1:
-                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(upDateText).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 2:
-                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(mabayn1Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(mabayn2Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 3:
                                 // Voucher numbers are bound as parameters holding the raw text of
@@ -221,10 +236,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         com.Parameters.Clear();
                         // Clear runs first, so parameters are added only for index 3. Adding them
                         // for other indexes would leave unused parameters on the command.
-                        if (this.radioGroup_ReportType.SelectedIndex == 3)
+                        if (reportType == 3)
                         {
-                            com.Parameters.AddWithValue("@SanadNumber1", textEdit_SanadNumber1.Text);
-                            com.Parameters.AddWithValue("@SanadNumber2", textEdit_SanadNumber2.Text);
+                            com.Parameters.AddWithValue("@SanadNumber1", sanadNumber1Text);
+                            com.Parameters.AddWithValue("@SanadNumber2", sanadNumber2Text);
                         }
 
                         try
@@ -241,7 +256,7 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         }
                         catch (Exception ex)
                         {
-                            XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1)));
                             return null;
                         }
                     }
