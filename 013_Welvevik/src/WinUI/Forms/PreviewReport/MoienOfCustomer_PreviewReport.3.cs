@@ -17,9 +17,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiDataSet.MoienOfCustomerA4_DataSet dtoReport = new stiDataSet.MoienOfCustomerA4_DataSet();
             stiDataSet.MoienOfCustomerA4_DataSet dto = new stiDataSet.MoienOfCustomerA4_DataSet();
 
-            int TheCustomerId;
-            TheCustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+            int TheCustomerId = 0;
             int TheVasetehId=0;
+            bool groupByCustomer = false, useA4 = false, showProductList = false, showProductCode = false, showListCheck = false,
+                kholaseCheck = false, manghoolZero = false, withInvoiceItemDescription = false;
+            int reportType = 0;
+            string upDateText = "", mabayn1Text = "", mabayn2Text = "", sanadNumber1Text = "", sanadNumber2Text = "";
+            // Control values are read on the UI thread; this method runs inside Task.Run.
+            this.Invoke((MethodInvoker)(() =>
+            {
+            TheCustomerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             if (checkEdit_Vaseteh.Checked)
             {
                 if (lookUpEdit_Vaseteh.EditValue!=null)
@@ -27,7 +34,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     TheVasetehId = Convert.ToInt32(lookUpEdit_Vaseteh.EditValue);
                 }
             }
-            if (checkEdit_GroupByCustomer.Checked == false)
+            groupByCustomer = checkEdit_GroupByCustomer.Checked;
+            useA4 = checkEdit_UseA4.Checked;
+            reportType = radioGroup_ReportType.SelectedIndex;
+            upDateText = dateEdit_UpDate.Text;
+            mabayn1Text = dateEdit_Mabayn1.Text;
+            mabayn2Text = dateEdit_Mabayn2.Text;
+            sanadNumber1Text = textEdit_SanadNumber1.Text;
+            sanadNumber2Text = textEdit_SanadNumber2.Text;
+            showProductList = checkEdit_ShowProductList.Checked;
+            showProductCode = checkEdit_ShowProductCode.Checked;
+            showListCheck = checkEdit_ShowListCheck.Checked;
+            kholaseCheck = checkEdit_KholaseCheck.Checked;
+            manghoolZero = checkEdit_ManghoolZero.Checked;
+            withInvoiceItemDescription = checkEdit_WithInvoiceItemDescription.Checked;
+            }));
+            if (groupByCustomer == false)
             {
                 
                 string TheWhereString = "";
@@ -56,13 +78,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             TheWhereString = TheWhereString + "  AND (dbo.Sanad.VasetehId = " + TheVasetehId + ") ";
                         }
 
-                        switch (radioGroup_ReportType.SelectedIndex)
+                        switch (reportType)
                         {
                             case 1:
-                                TheWhereString = TheWhereString + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
+                                TheWhereString = TheWhereString + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(upDateText).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 2:
-                                TheWhereString = TheWhereString + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
+                                TheWhereString = TheWhereString + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(mabayn1Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(mabayn2Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 3:
                                 TheWhereString = TheWhereString + " AND SanadNumber1>=@SanadNumber1 AND SanadNumber1<=@SanadNumber2";
@@ -76,10 +98,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                         theSqlCommand.CommandText += " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2, sd.SanadDetailId, sd.TypeLine ";
                         theSqlCommand.Parameters.Clear();
-                        if (radioGroup_ReportType.SelectedIndex == 3)
+                        if (reportType == 3)
                         {
-                            theSqlCommand.Parameters.AddWithValue("@SanadNumber1", textEdit_SanadNumber1.Text);
-                            theSqlCommand.Parameters.AddWithValue("@SanadNumber2", textEdit_SanadNumber2.Text);
+                            theSqlCommand.Parameters.AddWithValue("@SanadNumber1", sanadNumber1Text);
+                            theSqlCommand.Parameters.AddWithValue("@SanadNumber2", sanadNumber2Text);
                         }
                         try
                         {
@@ -93,7 +115,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         catch (Exception ex)
                         {
-                            XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
                             return null;
                         }
                     }
@@ -105,24 +127,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
 
 
-                if (checkEdit_ManghoolZero.Checked == false)
+                if (manghoolZero == false)
                 {
 
-                    switch (radioGroup_ReportType.SelectedIndex)
+                    switch (reportType)
                     {
                         case 1:
 
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(upDateText).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(upDateText).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
 
                             break;
                         case 2:
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
-                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(mabayn1Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
+                            m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(mabayn1Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", TheVasetehId);
 
                             break;
                         case 3:
-                            string TheSanadNumber1Literal = textEdit_SanadNumber1.Text.Replace("'", "''");
+                            string TheSanadNumber1Literal = sanadNumber1Text.Replace("'", "''");
                             m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBed", "  AND   (SanadNumber1  < '" + TheSanadNumber1Literal + "')", TheVasetehId);
                             m_CustomerDA.Customer_BedBesMandeh(TheCustomerId, "SumBes", "  AND   (SanadNumber1  < '" + TheSanadNumber1Literal + "')", TheVasetehId);
 
@@ -163,7 +185,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         row_New["Few"] = 0;
                         row_New["UOMName"] = "";
 
-                        if (checkEdit_UseA4.Checked)
+                        if (useA4)
                         {
                             if (Convert.ToDecimal(dtoReport.Tables["جدول اسناد"].Rows[i]["Bed"]) > 0)
                             {
@@ -212,7 +234,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            if (checkEdit_UseA4.Checked)
+                            if (useA4)
                             {
                                 row_New["TextInvoiceTitle"] = "سند";
                             }
@@ -294,7 +316,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            if (checkEdit_UseA4.Checked)
+                            if (useA4)
                             {
                                 row_New["TextInvoiceTitle"] = "سند";
                             }
@@ -376,7 +398,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            if (checkEdit_UseA4.Checked)
+                            if (useA4)
                             {
                                 row_New["TextInvoiceTitle"] = "سند";
                             }
@@ -397,7 +419,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         TheInvoiceId = m_SanadIndexDA.FindInvoiceIdFromSanadId(TheSanadId);
 
 
-                        if ((checkEdit_UseA4.Checked == false) || (checkEdit_UseA4.Checked && checkEdit_ShowProductList.Checked == false))
+                        if ((useA4 == false) || (useA4 && showProductList == false))
                         {
                             DataRow row_New = dto.Tables["جدول اسناد"].NewRow();
                             row_New["SanadId"] = TheSanadId;
@@ -413,7 +435,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             row_New["Bes"] = dtoReport.Tables["جدول اسناد"].Rows[i]["Bes"];
                             row_New["Mandeh"] = 0;
                             row_New["TypeLine"] = dtoReport.Tables["جدول اسناد"].Rows[i]["TypeLine"];
-                            if (checkEdit_UseA4.Checked)
+                            if (useA4)
                             {
                                 row_New["TextInvoiceTitle"] = "سند";
                             }
@@ -423,7 +445,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             }
                             dto.Tables["جدول اسناد"].Rows.Add(row_New);
                         }
-                        if (checkEdit_ShowProductList.Checked)
+                        if (showProductList)
                         {
                             MODEL.DapperDATA.InvoiceMoienOfCustomerWithProductGrid_DapperDATA theInvoiceDATA = m_InvoiceDA.GetInvoiceForMoienOfCustomerWithProductSimpleById(TheInvoiceId);
                             char InvoiceType;
@@ -435,7 +457,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row_New["SanadDate"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadDate"];
                                 row_New["Comment"] = "";
                                 row_New["InvoiceDescription"] = "";
-                                if (checkEdit_WithInvoiceItemDescription.Checked)
+                                if (withInvoiceItemDescription)
                                 {
                                     if (theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].ProductCode.Trim() == "")
                                     {
@@ -444,7 +466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     }
                                     else
                                     {
-                                        if (checkEdit_ShowProductCode.Checked)
+                                        if (showProductCode)
                                         {
                                             row_New["CommentLine"] = theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].ProductCode + " - " +
                                             theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].ProductName +
@@ -466,7 +488,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     }
                                     else
                                     {
-                                        if (checkEdit_ShowProductCode.Checked)
+                                        if (showProductCode)
                                         {
                                             row_New["CommentLine"] = theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].ProductCode + " - " +
                                             theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].ProductName;
@@ -482,7 +504,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row_New["Few"] = theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].Few;
                                 row_New["UOMName"] = theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].UOMName;
                                 row_New["Price"] = theInvoiceDATA.TheInvoiceMoienOfCustomerWithProductItemList[j].Price;
-                                if (checkEdit_UseA4.Checked)
+                                if (useA4)
                                 {
                                     if (Convert.ToDecimal(dtoReport.Tables["جدول اسناد"].Rows[i]["Bed"]) > 0)
                                     {
@@ -545,7 +567,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     row_New["InvoiceDescription"] = dtoReport.Tables["جدول اسناد"].Rows[i]["InvoiceDescription"];
                                     SarfaslDATA theSarfasl = m_SarfaslDA.GetSarfaslByCode(theSanad.TheManualSanadItemGridByDapper[j].Col_Code +
                                         theSanad.TheManualSanadItemGridByDapper[j].Moien_Code + theSanad.TheManualSanadItemGridByDapper[j].Tafzili_Code);
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         if (TheInvoiceId == 0)
                                         {
@@ -570,7 +592,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         row_New["Price"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
                                     }
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         row_New["Bed"] = theSanad.TheManualSanadItemGridByDapper[j].Bes;
                                         row_New["Bes"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
@@ -609,7 +631,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     }
                                     else
                                     {
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["TextInvoiceTitle"] = "سند";
                                         }
@@ -669,7 +691,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                         }
 
-                        if (checkEdit_UseA4.Checked == false)
+                        if (useA4 == false)
                         {
                             DataRow row_New_Line = dto.Tables["جدول اسناد"].NewRow();
                             row_New_Line["SanadId"] = TheSanadId;
@@ -709,7 +731,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     }
 
                                     row_New["SanadDate"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadDate"];
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         row_New["Comment"] = dtoReport.Tables["جدول اسناد"].Rows[i]["Comment"];
                                         row_New["InvoiceDescription"] = dtoReport.Tables["جدول اسناد"].Rows[i]["InvoiceDescription"];
@@ -770,7 +792,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         row_New["Price"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
                                     }
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         row_New["Bed"] = theSanad.TheManualSanadItemGridByDapper[j].Bes;
                                         row_New["Bes"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
@@ -821,7 +843,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 #region آماده سازی هرسطر غیر صفه
                                 else if (theSanad.TheManualSanadItemGridByDapper[j].Col_Code == "104")
                                 {
-                                    if (!checkEdit_ShowListCheck.Checked)
+                                    if (!showListCheck)
                                     {
                                         DataRow row_New = dto.Tables["جدول اسناد"].NewRow();
                                         row_New["SanadId"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadId"];
@@ -837,7 +859,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         }
                                         row_New["SanadDate"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadDate"];
                                         string theComment = Convert.ToString(dtoReport.Tables["جدول اسناد"].Rows[i]["CommentLine"]);
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["Comment"] = dtoReport.Tables["جدول اسناد"].Rows[i]["Comment"];
                                             row_New["InvoiceDescription"] = dtoReport.Tables["جدول اسناد"].Rows[i]["InvoiceDescription"];
@@ -892,7 +914,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         {
                                             row_New["Price"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
                                         }
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["Bed"] = theSanad.TheManualSanadItemGridByDapper[j].Bes;
                                             row_New["Bes"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
@@ -940,7 +962,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     else
                                     {
                                         IList<int> theCheckIdList = m_SanadIndexDA.FindCheckIdForSanad(TheSanadId);
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             for (int j1 = 0; j1 < theCheckIdList.Count; j1++)
                                             {
@@ -1090,7 +1112,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             }
 
                                         }
-                                        else if (checkEdit_KholaseCheck.Checked)
+                                        else if (kholaseCheck)
                                         {
                                             DataRow row_New = dto.Tables["جدول اسناد"].NewRow();
                                             row_New["SanadId"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadId"];
@@ -1263,7 +1285,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 }
                                 else if (theSanad.TheManualSanadItemGridByDapper[j].Col_Code == "402")
                                 {
-                                    if (!checkEdit_ShowListCheck.Checked)
+                                    if (!showListCheck)
                                     {
                                         DataRow row_New = dto.Tables["جدول اسناد"].NewRow();
                                         row_New["SanadId"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadId"];
@@ -1278,7 +1300,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             row_New["SanadNumber"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadNumber"];
                                         }
                                         row_New["SanadDate"] = dtoReport.Tables["جدول اسناد"].Rows[i]["SanadDate"];
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["Comment"] = dtoReport.Tables["جدول اسناد"].Rows[i]["Comment"];
                                             row_New["InvoiceDescription"] = dtoReport.Tables["جدول اسناد"].Rows[i]["InvoiceDescription"];
@@ -1307,7 +1329,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         {
                                             row_New["Price"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
                                         }
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["Bed"] = theSanad.TheManualSanadItemGridByDapper[j].Bes;
                                             row_New["Bes"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
@@ -1354,7 +1376,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     else
                                     {
                                         IList<int> theCheckIdList = m_SanadIndexDA.FindCheckIdForSanad(TheSanadId);
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             for (int j1 = 0; j1 < theCheckIdList.Count; j1++)
                                             {
@@ -1446,7 +1468,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             }
                                             j = j + theCheckIdList.Count - 1;
                                         }
-                                        else if (checkEdit_KholaseCheck.Checked)
+                                        else if (kholaseCheck)
                                         {
                                             decimal TotalPardakhtPrice = 0;
                                             string CheckPardakhtList = "";
@@ -1603,7 +1625,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     row_New["InvoiceDescription"] = dtoReport.Tables["جدول اسناد"].Rows[i]["InvoiceDescription"];
                                     SarfaslDATA theSarfasl = m_SarfaslDA.GetSarfaslByCode(theSanad.TheManualSanadItemGridByDapper[j].Col_Code +
                                      theSanad.TheManualSanadItemGridByDapper[j].Moien_Code + theSanad.TheManualSanadItemGridByDapper[j].Tafzili_Code);
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         if (TheInvoiceId == 0)
                                         {
@@ -1628,7 +1650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         row_New["Price"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
                                     }
-                                    if (checkEdit_UseA4.Checked)
+                                    if (useA4)
                                     {
                                         row_New["Bed"] = theSanad.TheManualSanadItemGridByDapper[j].Bes;
                                         row_New["Bes"] = theSanad.TheManualSanadItemGridByDapper[j].Bed;
@@ -1667,7 +1689,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     }
                                     else
                                     {
-                                        if (checkEdit_UseA4.Checked)
+                                        if (useA4)
                                         {
                                             row_New["TextInvoiceTitle"] = "سند";
                                         }
