@@ -506,10 +506,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // The direct-print flag is saved per computer as soon as it changes. The panel
-            // visibility and button caption are set only in the constructor, so they reflect the
-            // saved flag from the next time the form opens.
+            // The direct-print flag is saved per computer as soon as it changes, and the panel
+            // visibility and button caption follow it at once.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "InvoiceFResidDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
 
