@@ -103,7 +103,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The font is disposed on every paint because a new one is created for each page.
             font.Dispose();
+            format.Dispose();
 
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -114,6 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(),
                                              "KharidFasliDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
