@@ -183,6 +183,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The font is created on every page paint and disposed here to release the GDI handle.
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -197,7 +204,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The lookup is limited to the invoice id and to the invoice's own start date,
             // formatted as yyyy/MM/dd to match the stored date text.
             var where = " where (SpeedInvoiceId=" + speedInvoiceId + ") AND (StartDate='" +
-                        dtoSpeedInvoice.StartDate.ToString("yyyy/MM/dd") + "')";
+                        dtoSpeedInvoice.StartDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
             var lst = m_LotteryNumbersDA.FindDTO(where);
 
             //dataSet go to report
@@ -313,6 +320,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -327,7 +336,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyLottery(Lottery_DataSet ds, int fewPrint, bool directPrint)
         {
             // The watermark painter is attached to the static page event before any rendering, so
-            // it draws on every page of whichever report is rendered next.
+            // it draws on every page of whichever report is rendered while this form is open.
             StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
