@@ -121,6 +121,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, Brushes.Black, e.ClientRectangle, sf);
             f.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
 
@@ -128,7 +134,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         #region PrintMyInvoiceItemHavalehIn
         private void PrintMyInvoiceItemHavalehIn() {
             // Subscribes to a static event, so the handler runs for pages of every Stimulsoft
-            // report painted after this point, not only this one.
+            // report painted while this form is open, not only this one.
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             Welvevik.WinUI.Forms.stiDataSet.InvoiceItemHavalehIn_DataSet ds = GetInvoiceItemHavalehInDtos();
@@ -294,6 +300,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             // Saved on every toggle, so the choice carries over to the next time this window opens
             // on this computer.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e) {
