@@ -165,6 +165,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                              StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار آسمان ", font, Brushes.Black, e.ClientRectangle, sf);
             font.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void PrintMyInvoiceItemHavalehOut()
@@ -381,6 +388,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), reportKey + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
