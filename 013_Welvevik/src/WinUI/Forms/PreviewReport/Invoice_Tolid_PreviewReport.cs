@@ -462,8 +462,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // When the stored flag differs from the check box's current state, assigning Checked
             // fires checkEdit_DirectPrint_CheckedChanged, which writes the same value back.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // Panel visibility and button caption follow the flag only here. The CheckedChanged
-            // handler in this class only persists the flag.
+            // Panel visibility and button caption follow the flag here and in the CheckedChanged
+            // handler.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -640,6 +640,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fontChapName, Brushes.Black, e.ClientRectangle, stringFormat);
             // A new font is created for every painted page, so it is disposed here each time.
             fontChapName.Dispose();
+            stringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
         /// <summary>
         /// Prints or previews a type 'T' voucher built on a formula. A saved layout chosen on this
@@ -1740,25 +1747,25 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                 case 'J' :
                     if (myInvoice_Tolid.TolidFormulaId == 0)
                     {
-                        InvoiceTolid_J_Noformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Noformul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_J_Noformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Noformul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     else
                     {
-                        InvoiceTolid_J_Fromformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Fromformul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_J_Fromformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Fromformul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     break;
                 case 'T' :
                     if (myInvoice_Tolid.TolidFormulaId == 0)
                     {
-                        InvoiceTolid_T_NoFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_NoFormul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_T_NoFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_NoFormul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     else
                     {
-                        InvoiceTolid_T_FromFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_FromFormul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_T_FromFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_FromFormul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     break;
             }
@@ -1770,8 +1777,10 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // This handler only saves the flag.
+            // This handler saves the flag and sets the panel and caption to follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         /// <summary>
