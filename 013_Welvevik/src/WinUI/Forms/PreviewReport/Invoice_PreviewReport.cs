@@ -196,8 +196,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            Invoice_PrintSettingForm frm = new Invoice_PrintSettingForm();
-            frm.ShowDialog();
+            using (Invoice_PrintSettingForm frm = new Invoice_PrintSettingForm())
+                frm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -248,6 +248,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -257,8 +264,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceQ()
         {
-            // PagePainting is a static event, so the handler applies to every StiPage painted, not
-            // just this report's pages.
+            // PagePainting is a static event, so the handler applies to every StiPage painted while
+            // this form is open, not just this report's pages. It is removed first, so a further
+            // call adds no further subscription.
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
@@ -382,6 +391,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceDeletedQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
@@ -481,6 +491,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedSourceQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
@@ -580,6 +591,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
