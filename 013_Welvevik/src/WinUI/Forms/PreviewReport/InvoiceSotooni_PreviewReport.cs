@@ -479,13 +479,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.InvoiceDT.TotalTax":
                     case "dbo.InvoiceDT.TotalAvarez":
                         var f1 = new GetDecimalValueForm(itemStr + " " + shartStr + " :", Convert.ToString(item));
-                        if (f1.ShowDialog() != DialogResult.OK) return;
+                        using (f1) if (f1.ShowDialog() != DialogResult.OK) return;
                         buttonEdit.EditValue = f1.myValue;
                         break;
                     case "dbo.InvoiceDT.InvoiceDate":
                     case "dbo.InvoiceDT.TasviehDate":
                         var f20 = new GetDateValueForm(itemStr + " " + shartStr + " :");
-                        if (f20.ShowDialog() != DialogResult.OK) return;
+                        using (f20) if (f20.ShowDialog() != DialogResult.OK) return;
                         buttonEdit.EditValue = f20.myValue;
                         break;
                     case "dbo.CustomerDT.CustomerCode":
@@ -506,7 +506,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.InvoiceItemDT.ProductDescription":
                     case "dbo.Customer.Job":
                         var f2 = new GetStringValueForm(itemStr + " " + shartStr + " :");
-                        if (f2.ShowDialog() != DialogResult.OK) return;
+                        using (f2) if (f2.ShowDialog() != DialogResult.OK) return;
                         buttonEdit.EditValue = f2.myValue;
                         break;
                     case "dbo.InvoiceDT.CustomerId":
@@ -514,7 +514,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         List<CustomerSimpleDTO> d1 = m_CustomerDA.FindAllCustomerByDapper("");
                         var f3 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d1, "Customer",
                             "CustomerName", "CustomerId");
-                        if (f3.ShowDialog() != DialogResult.OK) return;
+                        using (f3) if (f3.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f3.myValue;
                         buttonEdit.EditValue = f3.myValueSTR;
                         break;
@@ -523,7 +523,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DataSet d2 = m_ProductDA.FindAllProductInMainAnbar("");
                         var f4 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d2, "Product",
                             "ProductName", "ProductId");
-                        if (f4.ShowDialog() != DialogResult.OK) return;
+                        using (f4) if (f4.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f4.myValue;
                         buttonEdit.EditValue = f4.myValueSTR;
                         break;
@@ -532,7 +532,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DataSet d3 = m_AnbarDA.FindAllAnbar();
                         var f5 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d3, "Anbar",
                             "AnbarName", "AnbarId");
-                        if (f5.ShowDialog() != DialogResult.OK) return;
+                        using (f5) if (f5.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f5.myValue;
                         buttonEdit.EditValue = f5.myValueSTR;
                         break;
@@ -541,7 +541,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DataSet d4 = m_ProductMainGroupDA.FindAllMain();
                         var f6 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d4,
                             "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
-                        if (f6.ShowDialog() != DialogResult.OK) return;
+                        using (f6) if (f6.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f6.myValue;
                         buttonEdit.EditValue = f6.myValueSTR;
                         break;
@@ -550,7 +550,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         List<AllSubMainDTO> d5 = m_ProductSubGroupDA.FindAllSubMainByDapper("");
                         var f7 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d5,
                             "ProductSubGroup", "MainSub", "ProductSubGroupId");
-                        if (f7.ShowDialog() != DialogResult.OK) return;
+                        using (f7) if (f7.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f7.myValue;
                         buttonEdit.EditValue = f7.myValueSTR;
                         break;
@@ -560,7 +560,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DataSet d6 = m_UOMDA.FindUOM();
                         var f8 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d6, "UOM", "UOMName",
                             "UOMId");
-                        if (f8.ShowDialog() != DialogResult.OK) return;
+                        using (f8) if (f8.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f8.myValue;
                         buttonEdit.EditValue = f8.myValueSTR;
                         break;
@@ -570,7 +570,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         List<CustomerSimpleDTO> d7 = m_CustomerDA.FindAllCustomerByDapper(" Where (Vaseteh=1) ");
                         var f9 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d7, "Customer",
                             "CustomerName", "CustomerId");
-                        if (f9.ShowDialog() != DialogResult.OK) return;
+                        using (f9) if (f9.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f9.myValue;
                         buttonEdit.EditValue = f9.myValueSTR;
                         break;
@@ -579,7 +579,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DataSet d8 = m_UserDA.FindAllUser(" ");
                         var f10 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d8, "Users",
                             "UserName", "UserId");
-                        if (f10.ShowDialog() != DialogResult.OK) return;
+                        using (f10) if (f10.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f10.myValue;
                         buttonEdit.EditValue = f10.myValueSTR;
                         break;
@@ -592,7 +592,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d10.Tables["CustomerGroup"].Rows.InsertAt(row1, 0);
                         var f13 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d10,
                             "CustomerGroup", "CustomerGroupName", "CustomerGroupId");
-                        if (f13.ShowDialog() != DialogResult.OK) return;
+                        using (f13) if (f13.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f13.myValue;
                         buttonEdit.EditValue = f13.myValueSTR;
                         break;
@@ -605,7 +605,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d11.Tables["CustomerWorkType"].Rows.InsertAt(row2, 0);
                         var f11 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d11,
                             "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId");
-                        if (f11.ShowDialog() != DialogResult.OK) return;
+                        using (f11) if (f11.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f11.myValue;
                         buttonEdit.EditValue = f11.myValueSTR;
                         break;
@@ -618,7 +618,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d12.Tables["CustomerWork"].Rows.InsertAt(row3, 0);
                         var f12 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d12,
                             "CustomerWork", "CustomerWorkName", "CustomerWorkId");
-                        if (f12.ShowDialog() != DialogResult.OK) return;
+                        using (f12) if (f12.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f12.myValue;
                         buttonEdit.EditValue = f12.myValueSTR;
                         break;
@@ -631,7 +631,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d14.Tables["PakhshCenter"].Rows.InsertAt(row5, 0);
                         var f15 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d14,
                             "PakhshCenter", "PakhshCenterName", "PakhshCenterId");
-                        if (f15.ShowDialog() != DialogResult.OK) return;
+                        using (f15) if (f15.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f15.myValue;
                         buttonEdit.EditValue = f15.myValueSTR;
                         break;
@@ -644,7 +644,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d15.Tables["Region"].Rows.InsertAt(row6, 0);
                         var f16 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d15,
                             "Region", "RegionName", "RegionId");
-                        if (f16.ShowDialog() != DialogResult.OK) return;
+                        using (f16) if (f16.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f16.myValue;
                         buttonEdit.EditValue = f16.myValueSTR;
                         break;
@@ -657,7 +657,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d16.Tables["PakhshZone"].Rows.InsertAt(row7, 0);
                         var f17 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d16,
                             "PakhshZone", "PakhshZoneName", "PakhshZoneId");
-                        if (f17.ShowDialog() != DialogResult.OK) return;
+                        using (f17) if (f17.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f17.myValue;
                         buttonEdit.EditValue = f17.myValueSTR;
                         break;
@@ -670,7 +670,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d17.Tables["AndroidMasir"].Rows.InsertAt(row8, 0);
                         var f18 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d17,
                             "AndroidMasir", "MasirName", "MasirId");
-                        if (f18.ShowDialog() != DialogResult.OK) return;
+                        using (f18) if (f18.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f18.myValue;
                         buttonEdit.EditValue = f18.myValueSTR;
                         break;
@@ -683,7 +683,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         d18.Tables["VasetehGroup"].Rows.InsertAt(row9, 0);
                         var f19 = new GetLookUpValueForm(itemStr + " " + shartStr + " :", d18,
                             "VasetehGroup", "VasetehGroupName", "VasetehGroupId");
-                        if (f19.ShowDialog() != DialogResult.OK) return;
+                        using (f19) if (f19.ShowDialog() != DialogResult.OK) return;
                         row["gridColumn_IdValue"] = f19.myValue;
                         buttonEdit.EditValue = f19.myValueSTR;
                         break;
@@ -693,7 +693,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             DataSet myDataSet = m_ProductAgeGroupDA.FindAllProductAgeGroup();
                             var f = new GetLookUpValueForm(itemStr + " " + shartStr + " :",
                                 myDataSet, "ProductAgeGroup", "ProductAgeGroupName", "ProductAgeGroupId");
-                            if (f.ShowDialog() != DialogResult.OK) return;
+                            using (f) if (f.ShowDialog() != DialogResult.OK) return;
                             row["gridColumn_IdValue"] = f.myValue;
                             buttonEdit.EditValue = f.myValueSTR;
                         }
@@ -744,6 +744,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             
             e.Graphics.DrawString(" نرم افزار آوا حساب ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -755,11 +762,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             try
             {
                 SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
-                var invoiceSotooniDataset = await System.Threading.Tasks.Task.Run(() =>
-                {
-                    return GetInvoiceSotooniDtos();
-                });
+                var invoiceSotooniDataset = GetInvoiceSotooniDtos();
                 SplashScreenManager.CloseForm(false);
+                if (invoiceSotooniDataset == null) return;
                 Enabled = false;
                 var ds = invoiceSotooniDataset;
                 if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
@@ -886,7 +891,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     else
                     {
-                        str += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(myMeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                        str += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(myMeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     }
                 }
                 else
@@ -1012,6 +1017,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ee)
                     {
                         XtraMessageBox.Show(ee.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1051,7 +1057,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     else
                     {
-                        filterCriteria += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(myMeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                        filterCriteria += " AND (" + Convert.ToString(myItemShart) + " " + Convert.ToString(myNoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(myMeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     }
                 }
                 else
@@ -1073,8 +1079,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
-            InvoiceSotooni_previewReportResultForm frm = new InvoiceSotooni_previewReportResultForm(invoiceType, filterCriteria);
-            frm.ShowDialog();
+            using (InvoiceSotooni_previewReportResultForm frm = new InvoiceSotooni_previewReportResultForm(invoiceType, filterCriteria))
+                frm.ShowDialog();
         }
 
         private static string EscapeSqlLiteral(string value)
@@ -1084,6 +1090,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
