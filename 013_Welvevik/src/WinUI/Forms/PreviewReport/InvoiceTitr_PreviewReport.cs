@@ -482,7 +482,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         // The decimal form also receives the column expression, not just the
                         // label.
-                        var formValue = new GetDecimalValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", Convert.ToString(selectedRow1StrValue));
+                        using (var formValue = new GetDecimalValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", Convert.ToString(selectedRow1StrValue)))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             l.EditValue = formValue.myValue;
@@ -493,7 +493,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "dbo.InvoiceSotooniTitr.InvoiceDate":
                 case "dbo.InvoiceSotooniTitr.TasviehDate":
                     {
-                        var formValue = new GetDateValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :");
+                        using (var formValue = new GetDateValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             l.EditValue = formValue.myValue;
@@ -518,7 +518,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "dbo.InvoiceSotooniTitr.ProductCode":
                 case "dbo.InvoiceSotooniTitr.Model":
                     {
-                        var formValue = new GetStringValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :");
+                        using (var formValue = new GetStringValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             l.EditValue = formValue.myValue;
@@ -532,8 +532,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // the value unchanged.
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_CustomerDA.FindAllCustomerByDapper("");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Customer", "CustomerName", "CustomerId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Customer", "CustomerName", "CustomerId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             // The picker's id goes to the hidden id column, which is what the
@@ -548,8 +548,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_ProductDA.FindAllProductInMainAnbar("");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Product", "ProductName", "ProductId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Product", "ProductName", "ProductId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -562,8 +562,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_AnbarDA.FindAllAnbar();
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Anbar", "AnbarName", "AnbarId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Anbar", "AnbarName", "AnbarId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -576,8 +576,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_ProductMainGroupDA.FindAllMain();
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -590,8 +590,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_ProductSubGroupDA.FindAllSubMainByDapper("");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "ProductSubGroup", "MainSub", "ProductSubGroupId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "ProductSubGroup", "MainSub", "ProductSubGroupId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -605,8 +605,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_UOMDA.FindUOM();
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "UOM", "UOMName", "UOMId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "UOM", "UOMName", "UOMId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -619,8 +619,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_CustomerDA.FindAllCustomerByDapper(" Where (Vaseteh=1) ");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Customer", "CustomerName", "CustomerId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Customer", "CustomerName", "CustomerId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -633,8 +633,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_UserDA.FindAllUser(" ");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Users", "UserName", "UserId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Users", "UserName", "UserId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -654,8 +654,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["CustomerGroupId"] = 0;
                         myTemp.Tables["CustomerGroup"].Rows.InsertAt(CustomerGroupRow1, 0);
                         
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "CustomerGroup", "CustomerGroupName", "CustomerGroupId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "CustomerGroup", "CustomerGroupName", "CustomerGroupId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -673,8 +673,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["CustomerWorkTypeId"] = 0;
                         myTemp.Tables["CustomerWorkType"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -692,8 +692,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["CustomerWorkId"] = 0;
                         myTemp.Tables["CustomerWork"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "CustomerWork", "CustomerWorkName", "CustomerWorkId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "CustomerWork", "CustomerWorkName", "CustomerWorkId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -711,8 +711,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["PakhshCenterId"] = 0;
                         myTemp.Tables["PakhshCenter"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "PakhshCenter", "PakhshCenterName", "PakhshCenterId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "PakhshCenter", "PakhshCenterName", "PakhshCenterId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -730,8 +730,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["RegionId"] = 0;
                         myTemp.Tables["Region"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Region", "RegionName", "RegionId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Region", "RegionName", "RegionId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -749,8 +749,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["PakhshZoneId"] = 0;
                         myTemp.Tables["PakhshZone"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "PakhshZone", "PakhshZoneName", "PakhshZoneId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "PakhshZone", "PakhshZoneName", "PakhshZoneId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -768,8 +768,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["MasirId"] = 0;
                         myTemp.Tables["AndroidMasir"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "AndroidMasir", "MasirName", "MasirId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "AndroidMasir", "MasirName", "MasirId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -787,8 +787,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         CustomerGroupRow1["VasetehGroupId"] = 0;
                         myTemp.Tables["VasetehGroup"].Rows.InsertAt(CustomerGroupRow1, 0);
 
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "VasetehGroup", "VasetehGroupName", "VasetehGroupId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "VasetehGroup", "VasetehGroupName", "VasetehGroupId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -801,8 +801,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         if (Convert.ToString(selectedRow2StrValue) != "=" && Convert.ToString(selectedRow2StrValue) != "<>") { break; }
                         var myTemp = m_CustomerDA.FindAllCustomerByDapper(" Where (Personel=1) ");
-                        var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
-                            "Customer", "CustomerName", "CustomerId");
+                        using (var formValue = new GetLookUpValueForm(selectedRow1StrDisplayText + " " + selectedRow2StrDisplayText + " :", myTemp,
+                            "Customer", "CustomerName", "CustomerId"))
                         if (formValue.ShowDialog() == DialogResult.OK)
                         {
                             selectedRow["gridColumn_IdValue"] = formValue.myValue;
@@ -859,6 +859,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             strF.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار نمونه ", f, System.Drawing.Brushes.Black, (RectangleF)e.ClientRectangle, strF);
             f.Dispose();
+            strF.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -866,7 +873,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DoWork();
         }
         /// <summary>
-        /// Runs the query off the UI thread, then renders the report. The wait form is closed
+        /// Runs the query, then renders the report. The wait form is closed
         /// before any message or report window opens. The form stays disabled while rendering, and
         /// every normal path sets Enabled back to true. Any exception closes this form.
         /// </summary>
@@ -875,8 +882,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             try
             {
                 SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
-                var tempDataSet = await Task.Run(() => GetInvoiceSotooniDtos());
+                var tempDataSet = GetInvoiceSotooniDtos();
                 SplashScreenManager.CloseForm(false);
+                if (tempDataSet == null) return;
                 // Disabling the form stops a second click from starting another render while this
                 // one is running.
                 Enabled = false;
@@ -899,7 +907,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     myDataset.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                 }
                 // PagePainting is a static StiPage event, so the handler applies to pages painted
-                // by any report from here on.
+                // by any report while this form is open.
                 StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
 
@@ -1038,7 +1046,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             myWhere = myWhere + " AND (" + Convert.ToString(selectedRow1StrValue) + " " + Convert.ToString(selectedRow2StrValue) + " " +
-                                    "'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(selectedRow3StrValue)).ToString("yyyy/MM/dd") + "') ";
+                                    "'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(selectedRow3StrValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else
@@ -1162,6 +1170,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception myEx)
                 {
                     XtraMessageBox.Show(myEx.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return null;
                 }
             }
             return myDataSet;
@@ -1206,7 +1215,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             myWhere = myWhere + " AND (" + Convert.ToString(selectedRow1StrValue) + " " + Convert.ToString(selectedRow2StrValue) + " " +
-                                    "'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(selectedRow3StrValue)).ToString("yyyy/MM/dd") + "') ";
+                                    "'" + m_CommonDA.ShamsiToMiladi(Convert.ToString(selectedRow3StrValue)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else
@@ -1241,8 +1250,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            InvoiceTitr_previewReportResultForm myInvoiceTitr_previewReportResultForm = new InvoiceTitr_previewReportResultForm(myInvoiceTitle, myWhere, myproductMainGroupId);
-            myInvoiceTitr_previewReportResultForm.ShowDialog();
+            using (InvoiceTitr_previewReportResultForm myInvoiceTitr_previewReportResultForm = new InvoiceTitr_previewReportResultForm(myInvoiceTitle, myWhere, myproductMainGroupId))
+                myInvoiceTitr_previewReportResultForm.ShowDialog();
         }
 
         /// <summary>
@@ -1302,6 +1311,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
