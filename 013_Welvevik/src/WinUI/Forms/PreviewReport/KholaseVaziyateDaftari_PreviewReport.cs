@@ -115,8 +115,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myWhereSTR = "Where (1=1) ";
             if (checkEdit_WithDate.Checked)
             {
-                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') ";
-                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
                 if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
@@ -340,8 +340,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
-            KholaseVaziyateDaftari_PreviewReportResultForm myForm = new KholaseVaziyateDaftari_PreviewReportResultForm(myWhereSTR, checkEdit_GroupBySarfasl.Checked);
-            myForm.ShowDialog();
+            using (KholaseVaziyateDaftari_PreviewReportResultForm myForm = new KholaseVaziyateDaftari_PreviewReportResultForm(myWhereSTR, checkEdit_GroupBySarfasl.Checked))
+                myForm.ShowDialog();
         }
 
         private void textEdit_Mandeh_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -379,7 +379,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void GetDataOfDataSetAndShowWithDate(string ShamsiDate1, string ShamsiDate2)
         {
             stiDataSet.KholaseVaziyateDaftariWithDate_DataSet myKholaseVaziyateDaftariWithDate_DataSet
-                = await Task.Run(() => GetGridDtosWithDate(ShamsiDate1, ShamsiDate2));
+                = GetGridDtosWithDate(ShamsiDate1, ShamsiDate2);
+            if (myKholaseVaziyateDaftariWithDate_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftariWithDate_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -454,7 +455,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void GetDataOfDataSetAndShowWithDateGroupBySarfasl(string ShamsiDate1, string ShamsiDate2)
         {
             stiDataSet.kholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet myKholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet
-                = await Task.Run(() => GetGridDtosWithDateGroupBySarfasl(ShamsiDate1, ShamsiDate2));
+                = GetGridDtosWithDateGroupBySarfasl(ShamsiDate1, ShamsiDate2);
+            if (myKholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftariWithDateGroupBySarfasl_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -528,7 +530,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void GetDataOfDataSetAndShow()
         {
-            stiDataSet.KholaseVaziyateDaftari_DataSet myKholaseVaziyateDaftari_DataSet = await Task.Run(() => GetGridDtos());
+            stiDataSet.KholaseVaziyateDaftari_DataSet myKholaseVaziyateDaftari_DataSet = GetGridDtos();
+            if (myKholaseVaziyateDaftari_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftari_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -771,6 +774,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -781,8 +785,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             myWhereSTR = "Where (1=1) ";
 
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd") + "') ";
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd") + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
             if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
             {
@@ -925,6 +929,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -935,8 +940,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             myWhereSTR = "Where (1=1) ";
 
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd") + "') ";
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd") + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
             if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
             {
@@ -1077,6 +1082,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
@@ -1107,6 +1113,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
