@@ -254,7 +254,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (buttonTag)
             {
                 case 0:
-                    CustomersList notCustomerListForm = new CustomersList(true, false);
+                    using (CustomersList notCustomerListForm = new CustomersList(true, false))
                     if (notCustomerListForm.ShowDialog() == DialogResult.OK)
                     {
                         CustomerData selectedCustomer = notCustomerListForm.myCustomerData;
@@ -344,8 +344,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // The result form receives the already scaled sales figure and one caption that
                 // joins both filter descriptions.
-                KholaseFY_previewReportResultForm newForm = new KholaseFY_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, totalForosh, totalBargasht, myCondition + " و " + filterVaseteh);
-                newForm.ShowDialog();
+                using (KholaseFY_previewReportResultForm newForm = new KholaseFY_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, totalForosh, totalBargasht, myCondition + " و " + filterVaseteh))
+                    newForm.ShowDialog();
             }
             else //with Detail
             {
@@ -366,8 +366,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // names the invoice source used.
                 string mytitle = (string)this.radioGroup_WithDetailType.Properties.Items[this.radioGroup_WithDetailType.SelectedIndex].Description;
                 // The source index is passed on, and the result form chooses the query from it.
-                KholasehFYWithDetail_previewReportResultForm newForm = new KholasehFYWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myUserId, myVasetehId, notCustomers, radioGroup_WithDetailType.SelectedIndex, (mytitle + " " + myCondition + " و " + filterVaseteh));
-                newForm.ShowDialog();
+                using (KholasehFYWithDetail_previewReportResultForm newForm = new KholasehFYWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myUserId, myVasetehId, notCustomers, radioGroup_WithDetailType.SelectedIndex, (mytitle + " " + myCondition + " و " + filterVaseteh)))
+                    newForm.ShowDialog();
             }
         }
 
@@ -404,9 +404,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 filterVaseteh = "واسطه : " + lookUpEdit_Vaseteh.Text;
             }
             myCondition = myCondition + " " + filterUser + " " + filterVaseteh;
-            // Filter ids and captions are read on the UI thread before the query starts. GetDtos
-            // itself still reads the date editors and the grid.
-            KholaseFY_DataSet dataTableFY = await Task.Run(() => GetDtos(myUserId, myVasetehId));
+            // Filter ids and captions are read before the query starts. GetDtos reads the date
+            // editors and the grid on the UI thread too.
+            KholaseFY_DataSet dataTableFY = GetDtos(myUserId, myVasetehId);
             // The form is disabled only after the data has returned, while the report is built and
             // shown. It is re-enabled on every exit path below.
             Enabled = false;
@@ -570,7 +570,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             string mytitle = (string)this.radioGroup_WithDetailType.Properties.Items[this.radioGroup_WithDetailType.SelectedIndex].Description;
             myCondition = myCondition + " " + mytitle + " " + filterUser + " " + filterVaseteh;
-            KholasehFYWithDetail_DataSet dataTableFY = await Task.Run(() => GetWithDetailDtos(myUserId, myVasetehId));
+            KholasehFYWithDetail_DataSet dataTableFY = GetWithDetailDtos(myUserId, myVasetehId);
             Enabled = false;
 
             string myRepName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "kholaseFYWithDetail_RepDefaultName");
@@ -690,13 +690,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // button would use.
             if (!checkEdit_WithDetail.Checked)
             {
-                kholaseFY_stiUserReportForm newForm = new kholaseFY_stiUserReportForm("kholaseFY");
-                newForm.ShowDialog();
+                using (kholaseFY_stiUserReportForm newForm = new kholaseFY_stiUserReportForm("kholaseFY"))
+                    newForm.ShowDialog();
             }
             else
             {
-                kholaseFYWithDetail_stiUserReportForm newForm = new kholaseFYWithDetail_stiUserReportForm("kholaseFYWithDetail");
-                newForm.ShowDialog();
+                using (kholaseFYWithDetail_stiUserReportForm newForm = new kholaseFYWithDetail_stiUserReportForm("kholaseFYWithDetail"))
+                    newForm.ShowDialog();
             }
         }
 
@@ -705,6 +705,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Persisted as soon as it is toggled. The constructor reads it back the next time the
             // dialog opens.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
