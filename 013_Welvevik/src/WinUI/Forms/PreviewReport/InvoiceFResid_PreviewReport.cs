@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Declaring object
             InvoiceFResid_DataSet myData = GetGridDtos();
+            if (myData == null) return;
             
             // An empty name, or the default-design name, selects the built-in
             // stiReport_InvoiceFResid. Any other name loads a stored user layout.
@@ -425,8 +426,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // This returns the cheque rows of the document in myInvoicePrint.SanadId. Only index
             // rows with CheckId above 0 are included, so a receipt with no cheques yields an empty
-            // table rather than null. If the query fails, the error is shown and the DataSet is
-            // still returned, possibly empty, so printing continues without cheque rows.
+            // table. If the query fails, the error is shown and null is returned, so nothing is
+            // printed without the cheque rows.
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
                 using (SqlCommand cmd = new SqlCommand())
@@ -463,6 +464,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK,
                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
