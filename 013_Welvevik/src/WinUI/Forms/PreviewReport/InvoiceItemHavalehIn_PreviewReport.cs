@@ -138,6 +138,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             Welvevik.WinUI.Forms.stiDataSet.InvoiceItemHavalehIn_DataSet ds = GetInvoiceItemHavalehInDtos();
+            if (ds == null) return;
             string defaultReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // A saved layout is loaded only when the remembered name is set and is not the
@@ -242,9 +243,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                             a.Fill(res, "اطلاعات حواله");
                         }
                     } catch (Exception ex) {
-                        // A failed header query is shown and swallowed. The item query still runs
-                        // and the report still renders, with an empty header table.
+                        // A failed header query is shown, and then nothing is printed.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -290,6 +291,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                         }
                     } catch (Exception ex) {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
