@@ -185,6 +185,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Prepare Data
             //----------------------------
             InvoiceItemHavalehOut_DataSet invoiceItemHavalehOutDtos = GetInvoiceItemHavalehOutDtos();
+            if (invoiceItemHavalehOutDtos == null) return;
 
 
             // The layout choice is read back from the per-computer settings rather than from the
@@ -324,6 +325,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -377,6 +379,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
