@@ -660,6 +660,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_FromFormul_DataSet GridDetail = GetInvoiceTolid_T_FromFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             // When SplashForm._Kit does not contain "ProductFanniCode", the column is removed from
             // all four tables that carry it. A layout bound to that column then has no data for
@@ -817,18 +818,18 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     }
                     catch (Exception Exc)
                     {
-                        // The error is shown and swallowed, so the caller still receives a partly
-                        // filled DataSet.
+                        // The error is shown and null is returned, so the caller prints nothing.
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
             decimal sumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
             // This replaces the 0 placeholder with the sum from Invoice_TolidHazinehSarfaslDA.
-            // Rows[0] throws if the header query returned no row, for example when it failed or an
-            // inner join dropped the voucher.
+            // Rows[0] throws if the header query returned no row, for example when an inner join
+            // dropped the voucher.
             GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
 
             using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
@@ -870,6 +871,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -908,6 +910,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -957,6 +960,7 @@ WHERE     (dbo.TolidFormula.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1003,6 +1007,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1039,6 +1044,7 @@ WHERE (dbo.TolidFormula_HazinehSarfasl.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1056,6 +1062,7 @@ WHERE (dbo.TolidFormula_HazinehSarfasl.TolidFormulaId = @TolidFormulaId) ";
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_NoFormul_DataSet GridDetail = GetInvoiceTolid_T_NoFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1178,6 +1185,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1223,6 +1231,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1259,6 +1268,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1286,6 +1296,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_FromFormul_DataSet GridDetail = GetInvoiceTolid_J_FromFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1411,6 +1422,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1454,6 +1466,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1502,6 +1515,7 @@ WHERE     (dbo.TolidFormula.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1544,6 +1558,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1564,6 +1579,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
             Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_NoFormul_DataSet GridDetail = GetInvoiceTolid_J_NoFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1686,6 +1702,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1727,6 +1744,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
