@@ -272,6 +272,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string reportTitle = "فاکتور مصرفی";
 
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceQGridDtos();
+            if (invoice_DataSet == null) return;
             // Each feature name missing from _Kit removes its data before the report sees it. This
             // way a design cannot show fields the licence does not include.
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
@@ -396,6 +397,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string reportTitle = "فاکتور مصرفی";
 
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceDeletedQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";
@@ -498,6 +500,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Only the data source differs. Table and column names must match the live dataset,
             // because the same kit removals and design apply.
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceEditedSourceQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";
@@ -598,6 +601,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Only the data source differs. Table and column names must match the live dataset,
             // because the same kit removals and design apply.
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceEditedDestQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";
