@@ -30,6 +30,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceZGridDtos();
+            if (Tdts == null) return;
 
             #region سریال
             // _Kit is searched as a plain substring, and a result below zero means the feature is
@@ -169,6 +170,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedSourceZGridDtos();
+            if (Tdts == null) return;
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
@@ -273,6 +275,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedDestZGridDtos();
+            if (Tdts == null) return;
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
@@ -375,6 +378,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceDeletedZGridDtos();
+            if (Tdts == null) return;
             
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
@@ -480,6 +484,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceXGridDtos();
+            if (dtA == null) return;
 
             #region ردیف راننده
             // The driver table is checked with Contains and CanRemove, the same way as the serial
@@ -602,6 +607,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceDeletedXGridDtos();
+            if (dtA == null) return;
             #region ردیف راننده
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
