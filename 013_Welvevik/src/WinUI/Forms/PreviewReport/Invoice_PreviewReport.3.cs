@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از خرید";
             InvoiceX_DataSet mydsInvoiceX = GetInvoiceEditedSourceXGridDtos();
+            if (mydsInvoiceX == null) return;
             // Remove by name throws when the table is absent, so Contains is checked first.
             // CanRemove is false while a relation or constraint ties the table to another, and
             // then the driver table stays even without the licence. IndexOf is a substring test,
@@ -301,6 +302,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // خواندن اطلاعات فاکتور
             InvoiceY_DataSet mydsInvoice = GetInvoiceYGridDtos();
+            if (mydsInvoice == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoice.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoice.Tables.CanRemove(mydsInvoice.Tables["اطلاعات راننده"]))
                 mydsInvoice.Tables.Remove("اطلاعات راننده");
@@ -425,6 +427,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string RepType = "فاکتور برگشت از فروش";
             // خواندن اطلاعات فاکتور
             InvoiceY_DataSet mydsInvoice = GetInvoiceDeletedYGridDtos();
+            if (mydsInvoice == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoice.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoice.Tables.CanRemove(mydsInvoice.Tables["اطلاعات راننده"]))
                 mydsInvoice.Tables.Remove("اطلاعات راننده");
@@ -541,6 +544,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
             InvoiceY_DataSet mydsInvoiceY = GetInvoiceEditedSourceYGridDtos();
+            if (mydsInvoiceY == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoiceY.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoiceY.Tables.CanRemove(mydsInvoiceY.Tables["اطلاعات راننده"]))
                 mydsInvoiceY.Tables.Remove("اطلاعات راننده");
@@ -655,6 +659,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
             InvoiceY_DataSet mydsInvoiceY = GetInvoiceEditedDestYGridDtos();
+            if (mydsInvoiceY == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoiceY.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoiceY.Tables.CanRemove(mydsInvoiceY.Tables["اطلاعات راننده"]))
                 mydsInvoiceY.Tables.Remove("اطلاعات راننده");
