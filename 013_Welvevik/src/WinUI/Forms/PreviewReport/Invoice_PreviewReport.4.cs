@@ -32,6 +32,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceKGridDtos();
+            if (gridDtos == null) return;
             // The licence check is a plain substring search on the kit text, so any kit text
             // containing "ProductSerial" counts as licensed. The data is trimmed only when the
             // name is absent.
@@ -173,6 +174,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceDeletedKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -270,6 +272,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceEditedSourceKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -367,6 +370,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceEditedDestKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -467,6 +471,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور فروش";
             var gridDtos = GetInvoiceFGridDtos();
+            if (gridDtos == null) return;
             // Only the sales methods check for the driver table. It is dropped unless the kit
             // contains "PakhsheSard", and the same Contains/CanRemove guard applies.
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
@@ -581,6 +586,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             var InvoiceType = "فاکتور فروش";
             var gridDtos = GetInvoiceDeletedFGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
                 string strTableName = "اطلاعات راننده";
