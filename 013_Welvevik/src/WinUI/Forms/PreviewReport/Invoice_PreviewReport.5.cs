@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.StiReport stReport;
 
             Welvevik.WinUI.Forms.stiDataSet.InvoiceF_DataSet myInvoiceDST = GetInvoiceEditedSourceFGridDtos();
+            if (myInvoiceDST == null) return;
 
             // _Kit is matched by substring, so any module name that contains "PakhsheSard" also
             // counts as licensed.
@@ -197,6 +198,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.StiReport stReport;
 
             Welvevik.WinUI.Forms.stiDataSet.InvoiceF_DataSet myInvoiceDST = GetInvoiceEditedDestFGridDtos();
+            if (myInvoiceDST == null) return;
 
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
@@ -498,9 +500,9 @@ FROM         dbo.Invoice INNER JOIN
                     }
                     catch (Exception e)
                     {
-                        // The error is shown and the fill carries on, so later steps may work on
-                        // an empty or partly filled table.
+                        // The error is shown and null is returned, so nothing is printed.
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -548,6 +550,7 @@ FROM            dbo.Invoice INNER JOIN
                     catch (Exception e)
                     {
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -650,6 +653,7 @@ FROM  dbo.Invoice INNER JOIN
                     {
                         // This message box has no owner window, unlike the two earlier ones.
                         XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
