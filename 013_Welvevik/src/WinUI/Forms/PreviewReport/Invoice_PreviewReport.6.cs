@@ -61,9 +61,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   " WHERE (dbo.InvoiceDeleted.InvoiceDeletedId IN" + InvoiceIdList +") " ;
 
                   dCmd1.Parameters.Clear();
-                  // A failed query only shows its message. The method goes on and returns the
-                  // dataset with this table empty, and the item query below still runs on its own
-                  // connection.
+                  // A failed query shows its message, and null is returned so nothing is printed.
                   try
                   {
                     sqlCon1.Open();
@@ -82,6 +80,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                      return null;
                   }
               }
           }
@@ -132,6 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                      return null;
                   }
 
               }
@@ -238,7 +238,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   " WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN" + InvoiceIdList +") " ;
 
                   dCmd1.Parameters.Clear();
-                  // As with the deleted headers, an error is only shown and the method carries on.
+                  // As with the deleted headers, an error is shown and null is returned.
                   try
                   {
                     sqlCon1.Open();
@@ -254,6 +254,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                      return null;
                   }
               }
           }
@@ -302,6 +303,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                   {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                      return null;
                   }
 
               }
