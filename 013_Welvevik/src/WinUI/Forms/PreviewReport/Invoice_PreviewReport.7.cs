@@ -64,8 +64,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     try
                     {
                         // Open sits inside the try, so connection failures are shown in the same
-                        // message box. After the box closes, the method carries on with whatever
-                        // was filled.
+                        // message box. After the box closes, null is returned and nothing is printed.
                         cnn.Open();
                         using (SqlDataAdapter myDA = new SqlDataAdapter(sqlCom))
                         {
@@ -79,6 +78,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
                 }
@@ -242,8 +243,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     sqlCom.Parameters.Clear();
                     try
                     {
-                        // A failed open or fill is only shown to the user, and loading continues
-                        // with the tables as they stand.
+                        // A failed open or fill is shown to the user, and null is returned.
                         cnn.Open();
                         using (SqlDataAdapter myDA = new SqlDataAdapter(sqlCom))
                         {
@@ -256,6 +256,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -307,6 +308,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
                 }
@@ -391,6 +393,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
