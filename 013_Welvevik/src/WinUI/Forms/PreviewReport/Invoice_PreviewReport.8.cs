@@ -68,9 +68,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On failure only a message is shown and the method carries on, so the
-                        // result may hold no header rows.
+                        // On failure a message is shown and null is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -119,9 +119,9 @@ WHERE (dbo.InvoiceDeletedItem.InvoiceDeletedId IN" + myInvoiceIdListString + ") 
                     }
                     catch (Exception ex)
                     {
-                        // If this fill fails, the loop below runs over whatever item rows were
-                        // loaded, possibly none.
+                        // If this fill fails, null is returned before the loop below.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -236,8 +236,9 @@ WHERE (dbo.InvoiceDeletedItem.InvoiceDeletedId IN" + myInvoiceIdListString + ") 
                     }
                     catch (Exception ex)
                     {
-                        // On failure only a message is shown and the method carries on.
+                        // On failure a message is shown and null is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -282,9 +283,9 @@ WHERE (dbo.InvoiceEditedSourceItem.InvoiceEditedSourceId IN " + myInvoiceIdListS
                     }
                     catch (Exception ex)
                     {
-                        // If this fill fails, the loop below works on whatever item rows were
-                        // loaded.
+                        // If this fill fails, null is returned before the loop below.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
