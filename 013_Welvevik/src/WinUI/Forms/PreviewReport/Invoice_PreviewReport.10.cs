@@ -22,8 +22,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     {
         /// <summary>
         /// Builds the dataset for the invoice report from the ids in myInvoiceIdList. Each query
-        /// runs on its own connection. A failed query is shown in a message box and not rethrown,
-        /// so the later queries still run and the caller may get a partly filled dataset.
+        /// runs on its own connection. A failed query is shown in a message box and null is
+        /// returned, so the caller prints nothing.
         /// </summary>
         stiDataSet.InvoiceX_DataSet GetInvoiceXGridDtos()
         {
@@ -74,6 +74,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -113,14 +114,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
                 }//using cm
             }//using cn
             // Fills each placeholder balance with RetMandehHesab, which runs once per row,
-            // including repeated customers. If the customer query failed, this loop finds no rows
-            // to fill.
+            // including repeated customers.
             for (int i = 0; i < RetDS.Tables["اطلاعات طرف حساب"].Rows.Count; i++)
             {
                 int CustomerId = Convert.ToInt32(RetDS.Tables["اطلاعات طرف حساب"].Rows[i]["CustomerId"]);
@@ -176,6 +177,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -247,6 +249,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -278,6 +281,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -312,6 +316,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -344,6 +349,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
@@ -408,6 +414,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
 
 
