@@ -21,8 +21,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <summary>
         /// Builds the report dataset for the deleted invoices whose ids are in myInvoiceIdList. It
         /// runs one query per section, and every query filters on the same id list. Each section
-        /// catches its own errors, so one failed query shows a message and the remaining sections
-        /// still run.
+        /// catches its own errors, so one failed query shows a message and null is returned.
         /// </summary>
         private InvoiceX_DataSet GetInvoiceDeletedXGridDtos()
         {
@@ -77,10 +76,10 @@ WHERE     (dbo.InvoiceDeleted.InvoiceDeletedId IN" + cListId + ") ";
                     }
                     catch (Exception ex)
                     {
-                        // After this message the method carries on, so the header table may be
-                        // empty while the later sections are still filled.
+                        // After this message null is returned, so nothing is printed.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -121,6 +120,7 @@ WHERE  (dbo.InvoiceDeleted.InvoiceDeletedId IN " + cListId + ")  ";
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -190,6 +190,7 @@ WHERE (dbo.InvoiceDeletedItem.InvoiceDeletedId IN " + cListId + ")  ";
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -267,6 +268,7 @@ WHERE  (dbo.InvoiceDeleted.InvoiceDeletedId IN " + cListId + ")  ";
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -302,6 +304,7 @@ WHERE  (dbo.InvoiceDeletedVaseteh.InvoiceDeletedId IN " + cListId + ")  ";
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -340,6 +343,7 @@ WHERE   (dbo.Adjustment.AdjustmentTypeId = 1) AND
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -378,6 +382,7 @@ WHERE   (dbo.Adjustment.AdjustmentTypeId = 2) AND
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
