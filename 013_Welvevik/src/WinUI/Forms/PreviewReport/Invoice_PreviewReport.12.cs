@@ -52,9 +52,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         " dbo.Users ON dbo.InvoiceEditedSource.UserId = dbo.Users.UserId  " +
                         "  WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN" + WhereStr + ") ";
                     myCmd.Parameters.Clear();
-                    // Every fill catches its own exception, shows the message and carries on. A
-                    // failed query leaves its table unfilled, and the later steps and the returned
-                    // dataset work with whatever the other queries loaded.
+                    // Every fill catches its own exception, shows the message and returns null, so
+                    // nothing is printed without that query's rows.
                     try
                     {
                         myCon.Open();
@@ -70,6 +69,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -104,6 +104,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -165,6 +166,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -232,6 +234,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -265,6 +268,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -299,6 +303,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -329,6 +334,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ",
                           MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
