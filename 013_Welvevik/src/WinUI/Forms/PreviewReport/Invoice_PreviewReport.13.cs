@@ -39,8 +39,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         $"SELECT     dbo.InvoiceEditedDest.InvoiceEditedDestId AS InvoiceId, dbo.InvoiceEditedDest.CustomerId, dbo.InvoiceEditedDest.SanadEditedDestId AS SanadId, CAST((CASE WHEN sanadnumber2 = 0 THEN CAST(sanadnumber1 AS varchar(10)) ELSE CAST(sanadnumber1 AS varchar(10))  + '/' + CAST(sanadnumber2 AS varchar(5)) END) AS varchar(15)) AS SanadNumber, dbo.Users.UserName, dbo.InvoiceEditedDest.InvoiceNumber, dbo.InvoiceEditedDest.InvoiceDate, dbo.InvoiceEditedDest.FNaghd,   dbo.InvoiceEditedDest.Fcart, dbo.InvoiceEditedDest.FCheck, dbo.InvoiceEditedDest.FNesieh, dbo.InvoiceEditedDest.SubTotalPrice, dbo.InvoiceEditedDest.TotalDiscount, dbo.InvoiceEditedDest.TotalCharge, dbo.InvoiceEditedDest.TotalPrice, dbo.InvoiceEditedDest.TotalProduct,   dbo.InvoiceEditedDest.SumMaliat, dbo.InvoiceEditedDest.SumAvarez, dbo.InvoiceEditedDest.TasviehDate, dbo.InvoiceEditedDest.EndComment, dbo.InvoiceEditedDest.TimeUser, dbo.InvoiceEditedDest.HasTasviehDate, dbo.InvoiceEditedDest.MohlatTasviyehRaas,   dbo.InvoiceEditedDest.Description, dbo.InvoiceEditedDest.TotalVazn  FROM         dbo.InvoiceEditedDest INNER JOIN  dbo.SanadEditedDest ON dbo.InvoiceEditedDest.SanadEditedDestId = dbo.SanadEditedDest.SanadEditedDestId INNER JOIN  dbo.Users ON dbo.InvoiceEditedDest.UserId = dbo.Users.UserId   WHERE (dbo.InvoiceEditedDest.InvoiceEditedDestId IN{
                             myInvoiceId}) ";
                     com.Parameters.Clear();
-                    // A failed query is only reported in a message box. The method then carries on
-                    // with the next query, so the returned dataset can lack that query's rows.
+                    // A failed query is reported in a message box, and null is returned so nothing
+                    // is printed without that query's rows.
                     try
                     {
                         con.Open();
@@ -58,6 +58,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -89,6 +90,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -128,6 +130,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -190,6 +193,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -220,6 +224,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -250,6 +255,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -279,6 +285,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
