@@ -80,13 +80,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception exp)
                     {
-                        // The error is shown and then swallowed, so the method goes on and later
-                        // steps run with whatever tables did get filled.
+                        // The error is shown and null is returned, so nothing is printed.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, exp.Message, "خطا  ",
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -131,6 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -200,6 +201,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -296,6 +298,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -334,6 +337,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -375,6 +379,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -411,6 +416,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
@@ -479,6 +485,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1
                             );
+                        return null;
                     }
                 }//cmd
             }//using
