@@ -17,8 +17,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private InvoiceY_DataSet GetInvoiceDeletedYGridDtos()
         {
             // Builds the report dataset for the deleted invoices in myInvoiceIdList. Each section
-            // fills one named table in its own connection, and a failing section only shows its
-            // error, so the later sections still run and the report may come out partial. The ids
+            // fills one named table in its own connection, and a failing section shows its
+            // error and returns null, so no partial report is printed. The ids
             // are first joined into an SQL IN list: for 12 and 15 the loop gives "(12, 15, ", the
             // trim drops the trailing ", " and the close gives "(12, 15)". With an empty list the
             // string is just "(", and Substring gets length -1 and throws, so at least one id is
@@ -75,6 +75,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -120,6 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -190,6 +192,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -272,6 +275,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -313,6 +317,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -354,6 +359,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -396,6 +402,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
