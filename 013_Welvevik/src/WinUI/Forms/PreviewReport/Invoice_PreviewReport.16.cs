@@ -12,8 +12,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     {
         /// <summary>
         /// Builds the report dataset for the invoices in myInvoiceIdList. Each section fills one
-        /// table with its own connection. A failed query shows its message and the method moves on
-        /// to the next section, so the report can still print without that table's rows.
+        /// table with its own connection. A failed query shows its message and null is returned,
+        /// so the report is not printed without that table's rows.
         /// </summary>
         private InvoiceY_DataSet GetInvoiceEditedSourceYGridDtos()
         {
@@ -65,6 +65,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -99,6 +100,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -152,6 +154,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -218,6 +221,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -247,6 +251,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -278,6 +283,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
@@ -309,6 +315,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
 
                 }
