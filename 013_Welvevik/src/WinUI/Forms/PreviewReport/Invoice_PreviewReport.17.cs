@@ -12,8 +12,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     {
         /// <summary>
         /// Collects every table the edited-invoice preview reads into one typed dataset, one query
-        /// per table, all keyed by the ids in myInvoiceIdList. A failing query only shows its
-        /// message; the method goes on, and that table simply gets no rows from it.
+        /// per table, all keyed by the ids in myInvoiceIdList. A failing query shows its
+        /// message and null is returned.
         /// </summary>
         private stiDataSet.InvoiceY_DataSet GetInvoiceEditedDestYGridDtos()
         {
@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -92,6 +93,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -137,6 +139,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -201,6 +204,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -234,6 +238,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -265,6 +270,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -298,6 +304,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
