@@ -63,9 +63,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception v)
                     {
-                        // The error is only shown, and the method carries on with the next part.
-                        // The report can therefore be produced without this part's rows.
+                        // The error is shown and null is returned, so the report is not produced
+                        // without this part's rows.
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -92,6 +93,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -138,6 +140,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -196,6 +199,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -226,6 +230,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -258,6 +263,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -285,6 +291,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(this, v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -371,6 +378,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception v)
                     {
                         XtraMessageBox.Show(v.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
