@@ -101,11 +101,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
 
 
-                        // A failed section only shows its message, and the method goes on to the
-                        // next section.
+                        // A failed section shows its message, and null is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -167,6 +167,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -245,6 +246,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -342,6 +344,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -403,6 +406,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -462,6 +466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
@@ -522,6 +527,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+                        return null;
                     }
                 }
             }
