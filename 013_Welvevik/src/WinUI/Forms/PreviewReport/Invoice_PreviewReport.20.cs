@@ -16,8 +16,8 @@
 
         /// <summary>
         /// Builds one typed data set for printing every invoice in myInvoiceIdList. Each section
-        /// runs its own query on its own connection. A load error is shown to the user and the next
-        /// section still runs, so the returned set can be partly filled.
+        /// runs its own query on its own connection. A load error is shown to the user and null is
+        /// returned, so nothing partly filled is printed.
         /// </summary>
         private InvoiceK_DataSet GetInvoiceEditedSourceKGridDtos()
          {
@@ -72,6 +72,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN" + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -110,6 +111,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -174,6 +176,7 @@ WHERE (dbo.InvoiceEditedSourceItem.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -242,6 +245,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -275,6 +279,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -312,6 +317,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
@@ -343,6 +349,7 @@ WHERE (dbo.InvoiceEditedSource.InvoiceEditedSourceId IN " + info +
                      catch (Exception e)
                      {
                          XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                         return null;
                      }
                  }
              }
