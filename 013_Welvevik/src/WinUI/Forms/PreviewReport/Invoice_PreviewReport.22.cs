@@ -18,8 +18,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// Builds the report dataset for the deleted invoices whose ids are in myInvoiceIdList.
-        /// Each step opens and disposes its own connection. A failing query only shows its message;
-        /// the method then goes on with the next step and returns whatever was filled. Later steps
+        /// Each step opens and disposes its own connection. A failing query shows its message and
+        /// null is returned. Later steps
         /// read tables filled by earlier ones, so the order of the steps matters.
         /// </summary>
         private stiDataSet.InvoiceF_DataSet GetInvoiceDeletedFGridDtos()
@@ -114,6 +114,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -219,6 +220,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -277,6 +279,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -380,6 +383,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -511,6 +515,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -552,6 +557,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -597,6 +603,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -636,6 +643,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                 "خطا  ",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
