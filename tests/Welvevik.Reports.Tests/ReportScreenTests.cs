@@ -578,5 +578,26 @@ namespace Welvevik.Reports.Tests
             Assert.Equal(1.5m, Convert.ToDecimal(row["Exist"]));
             form.Close();
         }
+
+        /// <summary> issue 73: the ledger summary between two dates, on a machine whose calendar is not Gregorian (th-TH), shows the day's voucher </summary>
+        [Fact]
+        public void LedgerSummaryBetweenTwoDatesShowsTheVoucherUnderAThaiCalendar()
+        {
+            Voucher();
+            var form = new KholaseVaziyateDaftari_PreviewReport();
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+            Get<CheckEdit>(form, "checkEdit_WithDate").Checked = true;
+            Get<DateEdit>(form, "dateEdit_Mabayn1").EditValue = DateTime.Today;
+            Get<DateEdit>(form, "dateEdit_Mabayn2").EditValue = DateTime.Today;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                string[] rows = Shown(form, "simpleButton_Taeed");
+                Assert.True(rows.Any(r => r.Contains("101") && r.Contains("700")), string.Join("\n", rows.Concat(db.Messages)));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; form.Close(); }
+        }
     }
 }
