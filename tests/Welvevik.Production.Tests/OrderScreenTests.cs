@@ -368,5 +368,105 @@ insert into Setup1 (Name, IntegerValue, StringValue) values ('FontSizeInRestMenu
             Assert.True(3000m == Convert.ToDecimal(Scalar("select g.TotalPrice from Ghabz g join GhabzItem i on i.GhabzId = g.GhabzId where ProductId = " + product)), string.Join("\n", db.Messages));
             list.Close();
         }
+
+        /// <summary> issue 73: a product order's code typed twice, summed into one row, keeps the row without a discount when its
+        /// product's per-unit discount (500) has no discount percent, as the row had it at its first code (the rows' total saved whole) </summary>
+        [Fact]
+        public void ProductOrderCodeTypedTwiceTakesNoPerUnitDiscountWithoutAPercent()
+        {
+            int product = Product("PO-2", "کالای تخفیف مبلغی");
+            db.Sql("update Product set ForceDiscountByValue = 1, DiscountValue = 500, PercentDiscount = 0 where ProductId = " + product);
+            int customer = db.Customer("C-PO2");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1 where CustomerId = " + customer);
+            db.Sql("insert into MyPcDefault (PcName, Name, BooleanValue) values (N'" + Dns.GetHostName().Trim().ToLower() + "', N'SumTekrariInOwnRow', 1)");
+            try
+            {
+                var list = Open(new ProductOrderList('F', "", 0));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+                {
+                    TypeCode(form, "PO-2");
+                    TypeCode(form, "PO-2");
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Dialog<ProductOrderResultForm>(() => Taeed(form), result => result.Close());
+                }));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("delete from MyPcDefault where Name = N'SumTekrariInOwnRow'"); }
+            Assert.True(0m == Convert.ToDecimal(Scalar("select DiscountValue from ProductOrderItem where ProductId = " + product)), string.Join("\n", db.Messages));
+            Assert.Equal(Convert.ToDecimal(Scalar("select Few * 1000 from ProductOrderItem where ProductId = " + product)), Convert.ToDecimal(Scalar("select TotalPrice from ProductOrderItem where ProductId = " + product)));
+        }
+
+        /// <summary> issue 73: a new purchase order's SMS whose text begins with the party's balance tag queues the balance (صفر) in its place </summary>
+        [Fact]
+        public void ProductOrderSmsBeginningWithTheBalanceQueuesTheBalance()
+        {
+            Product("PO-3", "کالای پیامک");
+            int customer = db.Customer("C-PO3");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1, OfficeMobile = '09120000073' where CustomerId = " + customer + "\nupdate Setup1 set BooleanValue = 1 where Name = 'SendSMS'\nupdate Setup1 set StringValue = '3000' where Name = 'ShomarehFerestandeh'\n" +
+                "insert into SMSPooya (SMSPooyaKey, SMSPooyaName, IsActive, SMSBody) values ('NewProductOrderK', N'سفارش خرید', 1, N'[CustomerMandeh] مانده حساب شما')");
+            try
+            {
+                var list = Open(new ProductOrderList('K', "", 0));
+                db.Answer = DialogResult.Yes;
+                Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+                {
+                    TypeCode(form, "PO-3");
+                    Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                    Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                    Get<CheckEdit>(form, "checkEdit_SendSMSFileLink").Checked = true;
+                    Dialog<ProductOrderResultForm>(() => Dialog<SmsPooyaBodyConfirmationForm>(() => Taeed(form), sms =>
+                    {
+                        Get<SimpleButton>(sms, "simpleButton_Taeed").PerformClick();
+                        if (sms.Visible) sms.DialogResult = DialogResult.OK;
+                    }), result => result.Close());
+                }));
+                db.Answer = DialogResult.OK;
+                Check();
+                list.Close();
+            }
+            finally { db.Sql("update Setup1 set BooleanValue = 0 where Name = 'SendSMS'\ndelete from SMSPooya where SMSPooyaKey = 'NewProductOrderK'"); }
+            Assert.Equal("صفر مانده حساب شما", Convert.ToString(Scalar("select Message from SMSCenter where Number = '09120000073'")));
+        }
+
+        /// <summary> issue 73: a product order opened for Edit and changed meanwhile by another user is refused at OK with its
+        /// message, the form kept open (not closed as if saved), the other user's count kept </summary>
+        [Fact]
+        public void ProductOrderChangedMeanwhileIsRefusedAndItsFormKeptOpen()
+        {
+            int product = Product("PO-4", "کالای ویرایش همزمان");
+            int customer = db.Customer("C-PO4");
+            db.Sql("update Customer set Kharid = 1, SellTypeId = 1 where CustomerId = " + customer);
+            var list = Open(new ProductOrderList('F', "", 0));
+            db.Answer = DialogResult.Yes;
+            Press(list, "barButtonItem_New", Step<ProductOrderForm>(form =>
+            {
+                TypeCode(form, "PO-4");
+                TypeFew(form, 2);
+                Get<LookUpEdit>(form, "lookUpEdit_Customer").EditValue = customer;
+                Dialog<ProductOrderResultForm>(() => Taeed(form), result => result.Close());
+            }));
+            Check();
+            Focus(list, "OrderNumber", Convert.ToString(Scalar("select OrderNumber from ProductOrder o join ProductOrderItem i on i.ProductOrderId = o.ProductOrderId where ProductId = " + product)));
+            bool open = false;
+            Press(list, "barButtonItem_Edit", Step<ProductOrderForm>(form =>
+            {
+                db.Sql("update ProductOrder set Description = N'کاربر دیگر' where ProductOrderId = (select ProductOrderId from ProductOrderItem where ProductId = " + product + ")");
+                Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                Get<CheckEdit>(form, "checkEdit_SendSMSFileLink").Checked = false;
+                TypeFew(form, 5);
+                db.Messages.Clear();
+                Taeed(form);
+                open = form.Visible;
+            }));
+            db.Answer = DialogResult.OK;
+            Check();
+            list.Close();
+            Assert.Contains(db.Messages, m => m.StartsWith("سفارش مورد نظر توسط کاربر دیگری تغییر داده شده است"));
+            Assert.True(open, "the form closed as if the order were saved");
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("select Few from ProductOrderItem where ProductId = " + product)));
+        }
     }
 }

@@ -432,5 +432,172 @@ namespace Welvevik.Reports.Tests
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Namespace == "Stimulsoft.Report");
             form.Close();
         }
+
+        /// <summary> the product kardex opened on a product (as the invoices' and the product card's doors open it) keeps its direct print under its own key: the kardex opened from the menu shows it ticked </summary>
+        [Fact]
+        public void ProductKardexOpenedOnAProductKeepsItsDirectPrint()
+        {
+            Func<string, int> id = sql =>
+            {
+                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
+            };
+            int uom = id("insert into UOM (UOMName) values (N'بسته')");
+            int anbar = id("insert into Anbar (AnbarName) values (N'انبار کاردکس')");
+            int sub = id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'چای', " + id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'نوشیدنی گرم', '97')") + ")");
+            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId, IsActive) values (N'چای سبز', 'KDX-1', " + uom + ", " + anbar + ", 1000, " + sub + ", 1)");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 0)");
+            try
+            {
+                var onProduct = new ProductKardex_PreviewReport(new Product_AnbarDA().GetByAnbarIdProductIdByDapper(anbar, product), false);
+                onProduct.Show();
+                Get<CheckEdit>(onProduct, "checkEdit_DirectPrint").Checked = true;
+                onProduct.Close();
+                var fromMenu = new ProductKardex_PreviewReport();
+                Assert.True(Get<CheckEdit>(fromMenu, "checkEdit_DirectPrint").Checked, string.Join("\n", db.Messages));
+                fromMenu.Dispose();
+            }
+            finally { db.Sql("delete from MyPcDefault where Name in (N'ProductKardexDirectPrint', N'')"); }
+        }
+
+        /// <summary> issue 73: the six- and eight-column trial balances up to today, on a machine whose dates are day-first (en-GB), show the voucher </summary>
+        [Fact]
+        public void SixAndEightColumnTrialBalancesShowTheVoucherUnderADayFirstCulture()
+        {
+            Voucher();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                foreach (int columns in new[] { 2, 3 })
+                {
+                    var form = new TarazAzmayeshi_PreviewReport();
+                    form.Show();
+                    Get<RadioGroup>(form, "radioGroup_TarazType").SelectedIndex = columns;
+                    string[] rows = Shown(form, "simpleButton_Taeed");
+                    Assert.True(rows.Any(r => r.Contains(",101,") && r.Contains("700")), columns + ":\n" + string.Join("\n", rows.Concat(db.Messages)));
+                    form.Close();
+                }
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        /// <summary> a product, its warehouse and groups of its own; returns (anbar, product) </summary>
+        (int, int) Product(string code, decimal exist)
+        {
+            int uom = db.Number("insert into UOM (UOMName) values (N'عدد') select scope_identity()");
+            int anbar = db.Number("insert into Anbar (AnbarName) values (N'انبار " + code + "') select scope_identity()");
+            int main = db.Number("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'گروه " + code + "', '" + code + "') select scope_identity()");
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه " + code + "', " + main + ") select scope_identity()");
+            int product = db.Number("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId, Model) values (N'کالای " + code + "', '" + code + "', " + uom + ", " + anbar + ", 1000, " + sub + ", '') select scope_identity()");
+            db.Sql("insert into Product_Anbar (AnbarId, ProductId, FirstExist, Exist) values (" + anbar + ", " + product + ", 0, " + exist + ")");
+            return (anbar, product);
+        }
+
+        static DataTable Loaded(Form form)
+        {
+            var grid = Get<DevExpress.XtraGrid.GridControl>(form, "gridControl1");
+            var until = DateTime.Now.AddSeconds(20);
+            while (grid.DataSource == null && DateTime.Now < until) Application.DoEvents();
+            return (DataTable)grid.DataSource;
+        }
+
+        [Fact]
+        public void GroupKardexOfADayDoesNotCountANegativeOpeningAsItsInflow()
+        {
+            // 5 out yesterday from no stock, 10 in today: today's report opens at -5 (an outflow row) and takes in 10
+            var (anbar, product) = Product("GK73", 5);
+            foreach (var (type, date, few) in new[] { ("H", DateTime.Today.AddDays(-1), 5), ("G", DateTime.Today, 10) })
+            {
+                int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('" + type + "', 97301, '" + date.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", " + few + ", 1, 0, 0, 0)");
+            }
+            var form = new ProductKardexGroup_previewReportResultForm(0, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(-5m, Convert.ToDecimal(row["AvvaleDoreh"]));
+            Assert.Equal(10m, Convert.ToDecimal(row["TayeDoreh"]));
+            form.Close();
+        }
+
+        [Fact]
+        public void GroupKardexOfADayCountsANegativeFirstStockWithNoEarlierMovementOnceInItsInflow()
+        {
+            // a first stock of -5 and nothing before today, 10 in today: the opening row books -5 as an inflow, today takes in 10
+            var (anbar, product) = Product("GF73", 5);
+            db.Sql("update Product_Anbar set FirstExist = -5 where AnbarId = " + anbar + " and ProductId = " + product);
+            // the opening voucher 1, whose date the first stock's row takes
+            db.Sql("if not exists (select * from Sanad where SanadId = 1) begin set identity_insert Sanad on; insert into Sanad (SanadId, StatusId, SanadDate, VasetehId, sanadnumber2, SanadNumber1, UserId, Comment, End_Save, SaveFromInvoice, SaveFromAuto, SanadType, SanadTime) values (1, 1, '"
+                + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "', 0, 0, 1, 1, N'سند افتتاحیه', 0, 0, 0, 0, '08:00:00'); set identity_insert Sanad off end");
+            int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('G', 97302, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+            db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", 10, 1, 0, 0, 0)");
+            foreach (int kind in new[] { 0, 1 })
+            {
+                var form = new ProductKardexGroup_previewReportResultForm(kind, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+                form.Show();
+                var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+                Assert.True(row != null, string.Join("\n", db.Messages));
+                Assert.Equal(-5m, Convert.ToDecimal(row["AvvaleDoreh"]));
+                Assert.Equal(10m, Convert.ToDecimal(row["TayeDoreh"]));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void GroupKardexOfADayByValueTakesANegativeOpeningOutAtItsValue()
+        {
+            // 5 out yesterday at 100 from no stock, 10 in today at 100: the opening of -5 (-500) is an outflow of 500, 500 is left
+            var (anbar, product) = Product("GV73", 5);
+            foreach (var (type, date, few) in new[] { ("H", DateTime.Today.AddDays(-1), 5), ("G", DateTime.Today, 10) })
+            {
+                int invoice = db.Number("insert into Invoice (InvoiceType, InvoiceNumber, InvoiceDate, TimeUser, UserId, StatusId) values ('" + type + "', 97303, '" + date.ToString("yyyy-MM-dd") + "', '09:00:00', 1, 1) select scope_identity()");
+                db.Sql("insert into InvoiceItem (InvoiceId, AnbarId, ProductId, Few, FewInUOM, Price, TotalPrice, AvePurchasePrice) values (" + invoice + ", " + anbar + ", " + product + ", " + few + ", 1, 100, " + few * 100 + ", 100)");
+            }
+            var form = new ProductKardexGroup_previewReportResultForm(1, 0, 0, anbar, false, DateTime.Today, DateTime.Today, 0, false);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["ProductId"]) == product);
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(500m, Convert.ToDecimal(row["PhiKolSadereh"]));
+            Assert.Equal(500m, Convert.ToDecimal(row["PhiKolMandeh"]));
+            form.Close();
+        }
+
+        [Fact]
+        public void ProductListKeepsTheFractionOfTheStockLeftInTheMainUnit()
+        {
+            // 25.5 units at 12 a box: 2 boxes and 1.5 units
+            var (anbar, product) = Product("PU73", 25.5m);
+            int box = db.Number("insert into UOM (UOMName) values (N'جعبه') select scope_identity()");
+            db.Sql("insert into Pro_UOM (ProductId, ProductCode, ConvertionFactor, UOMId) values (" + product + ", 'PU73B', 12, " + box + ")");
+            var form = new Product_previewReportResultForm(" WHERE (dbo.Product.ProductId = " + product + ") ", "", false, false, false, true);
+            form.Show();
+            var row = Loaded(form)?.Rows.Cast<DataRow>().SingleOrDefault();
+            Assert.True(row != null, string.Join("\n", db.Messages));
+            Assert.Equal(2m, Convert.ToDecimal(row["ExistInOtherUOM"]));
+            Assert.Equal(1.5m, Convert.ToDecimal(row["Exist"]));
+            form.Close();
+        }
+
+        /// <summary> issue 73: the ledger summary between two dates, on a machine whose calendar is not Gregorian (th-TH), shows the day's voucher </summary>
+        [Fact]
+        public void LedgerSummaryBetweenTwoDatesShowsTheVoucherUnderAThaiCalendar()
+        {
+            Voucher();
+            var form = new KholaseVaziyateDaftari_PreviewReport();
+            form.Show();
+            Get<CheckEdit>(form, "checkEdit_DirectPrint").Checked = false;
+            Get<CheckEdit>(form, "checkEdit_WithDate").Checked = true;
+            Get<DateEdit>(form, "dateEdit_Mabayn1").EditValue = DateTime.Today;
+            Get<DateEdit>(form, "dateEdit_Mabayn2").EditValue = DateTime.Today;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                string[] rows = Shown(form, "simpleButton_Taeed");
+                Assert.True(rows.Any(r => r.Contains("101") && r.Contains("700")), string.Join("\n", rows.Concat(db.Messages)));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; form.Close(); }
+        }
     }
 }

@@ -171,5 +171,75 @@ namespace Welvevik.Screens.Tests
             list.Close();
             Assert.Equal(2, db.Number("select count(*) from Product where ProductName like N'new-%' and Model = N'#*Not_Article*#' and SalePrice = 150000 and KitchenId > 0"));
         }
+
+        /// <summary> a service's picture, saved by the new service form's OK and again by OK from the list's Edit, is kept as the image: its PNG ends at its end chunk </summary>
+        [Fact]
+        public void ServicePictureIsSavedAsItsImage()
+        {
+            db.Sql("insert into ProductMainGroup (ProductMainGroupName) values (N'pic-خدمات')\n" +
+                   "insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) select N'pic-نصب', ProductMainGroupId from ProductMainGroup where ProductMainGroupName = N'pic-خدمات'\n" +
+                   "insert into UOM (UOMName) values (N'pic-ساعت')");
+            var png = new System.IO.MemoryStream();
+            using (var bmp = new System.Drawing.Bitmap(3, 2)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            Press<ProductKhadamatForm>(list, "barSubItem_New2", form =>
+            {
+                Get<TextEdit>(form, "textEdit_ProductName").EditValue = "pic-نصب کولر";
+                Get<TextEdit>(form, "textEdit_SalePrice").EditValue = 1000;
+                Get<PictureEdit>(form, "pictureEdit1").Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(png.ToArray()));
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                form.Close();
+            });
+            var saved = Picture("pic-نصب کولر");
+            Focus(list, "ProductName", "pic-نصب کولر");
+            Press<ProductKhadamatForm>(list, "barButtonItem_Edit", form => { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); form.Close(); });
+            var edited = Picture("pic-نصب کولر");
+            list.Close();
+            var end = new byte[] { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 };
+            Assert.Equal(end, saved.Skip(saved.Length - 8));
+            Assert.Equal(end, edited.Skip(edited.Length - 8));
+        }
+
+        byte[] Picture(string name)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
+            using (var cmd = new System.Data.SqlClient.SqlCommand("select Picture from Product where ProductName = @name", con))
+            {
+                cmd.Parameters.AddWithValue("@name", name);
+                con.Open();
+                return (byte[])cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary> a product's picture saved by the form's OK and by its other save button (Enseraf's, which closes it) is the image's bytes alone, nothing after it (issue 73) </summary>
+        [Fact]
+        public void ProductPictureIsSavedAsTheImageAlone()
+        {
+            int sub = db.Number("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'pic-نان', " + db.Number("insert into ProductMainGroup (ProductMainGroupName) values (N'pic-خوراکی') select scope_identity()") + ") select scope_identity()");
+            int uom = db.Number("insert into UOM (UOMName) values (N'pic-عدد') select scope_identity()");
+            var png = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(20, 20).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var buttons = new[] { "simpleButton_Taeed", "simpleButton_Enseraf" };
+            for (int i = 0; i < 2; i++)
+                db.Sql("insert into Product (ProductName, ProductCode, Model, P_Country, Description, SalePrice, UOMId, AnbarId, ProductSubGroupId, AvePurchasePrice, IsActive) select N'pic-نان" + i + "', 'pic-" + i + "', N'', N'', N'', 0, " + uom + ", min(AnbarId), " + sub + ", 0, 1 from Anbar\n" +
+                       "insert into Product_Anbar (AnbarId, ProductId, Exist, FirstExist, ReorderPoint, MinValue, MaxValue, FirstDate) select AnbarId, ProductId, 0, 0, 0, 0, 0, getdate() from Product where ProductCode = 'pic-" + i + "'");
+            var list = Open(new ProductsList(false, 'I', "ProductName", ""));
+            for (int i = 0; i < 2; i++)
+            {
+                Focus(list, "ProductCode", "pic-" + i);
+                Press<ProductForm>(list, "barButtonItem_Edit", form =>
+                {
+                    Get<PictureEdit>(form, "pictureEdit1").Image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(png.ToArray()));
+                    Get<SimpleButton>(form, buttons[i]).PerformClick();
+                    if (form.Visible) form.Close();
+                });
+            }
+            list.Close();
+            var t = new System.Data.DataTable();
+            new System.Data.SqlClient.SqlDataAdapter("select Picture from Product where ProductCode like 'pic-%' order by ProductCode", db.ConStr).Fill(t);
+            Assert.Equal(2, t.Rows.Count);
+            foreach (System.Data.DataRow r in t.Rows)
+                Assert.Equal(new byte[] { 0x49, 0x45, 0x4E, 0x44, 0xAE, 0x42, 0x60, 0x82 }, ((byte[])r[0]).Skip(((byte[])r[0]).Length - 8));
+        }
     }
 }

@@ -43,14 +43,15 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         {
             return;
         }
-        // The prompt repeats until the user answers Yes, so the only way out is to continue to the
-        // new-item row.
-        while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+        // Yes moves focus to the new-item row; No keeps the row and drops the key.
+        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
         {
+            // -2147483647 is the DevExpress new-item row handle. Focusing it gives the typed code an
+            // empty row to fill.
+            gridView1.FocusedRowHandle = -2147483647;
         }
-        // -2147483647 is the DevExpress new-item row handle. Focusing it gives the typed code an
-        // empty row to fill.
-        gridView1.FocusedRowHandle = -2147483647;
+        else
+            e.Handled = true;
     }
 
     /// <summary>
@@ -336,12 +337,6 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         {
             return;
         }
-        // The layout saved on close is restored before columns are hidden below, so the
-        // rights-based hiding always has the final say.
-        if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-        {
-            gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-        }
         gridLookUpEdit.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
         gridLookUpEdit.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
         // On the new-item row the last chosen product is preselected, and a Backspace is sent so
@@ -354,6 +349,12 @@ public partial class InvoiceFForm : MySimpleBasedSizableForm
         // Columns are rebuilt on every open. An empty data source gives no columns, and the named
         // lookups below would fail, so the method stops there.
         gridLookUpEdit.Properties.PopulateViewColumns();
+        // The layout saved on close is restored after the columns are rebuilt and before they are
+        // hidden below, so the rights-based hiding always has the final say.
+        if (System.IO.File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+        {
+            gridLookUpEdit.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+        }
         if (gridLookUpEdit.Properties.PopupView.Columns.Count <= 0)
         {
             return;

@@ -29,12 +29,6 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
-            // A saved popup layout is restored before the columns are set up, so the
-            // permission-based hiding below always wins over the stored layout.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
             glue.Properties.View.Appearance.Row.Font = gridView1.Appearance.Row.Font;
             glue.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
             //مشخصاتش عوضععوض شده و کالاجدیدی اضافه نشده
@@ -44,6 +38,12 @@ namespace Welvevik.WinUI.Forms
                 SendKeys.Send("{BACKSPACE}");
             }
             glue.Properties.PopulateViewColumns();
+            // A saved popup layout is restored after the columns are set up, so the
+            // permission-based hiding below always wins over the stored layout.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                glue.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
             // The columns are accessed by name, so they must all exist in the populated view; with
             // no columns nothing is hidden.
             if (glue.Properties.PopupView.Columns.Count > 0)
@@ -105,12 +105,11 @@ namespace Welvevik.WinUI.Forms
                 object ProductId = gridView1.GetFocusedRowCellValue("ProductId");
                 if (ProductId != null && Convert.ToString(ProductId) != "")
                 {
-                    // The loop only ends on Yes; No simply shows the prompt again, so the user
-                    // must agree before focus moves to the new-item row.
-                    while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                    {
-                    };
-                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    // Yes moves focus to the new-item row; No keeps the row and drops the key.
+                    if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد فنی کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                        gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                    else
+                        e.Handled = true;
                     return;
                 }
             }

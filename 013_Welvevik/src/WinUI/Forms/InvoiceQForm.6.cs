@@ -19,6 +19,9 @@ namespace Welvevik.WinUI.Forms
     {
         private void InvoiceQForm_FormClosed(Object sender, FormClosedEventArgs e)
         {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             // Layouts are not saved when the form is closing after a layout restore. Saving then
             // would write the current layout back over the restored one.
             if (_RestoreFormClick)
@@ -535,12 +538,11 @@ namespace Welvevik.WinUI.Forms
                 {
                     if (Convert.ToString(MyProductId) != "")
                     {
-                        // The dialog repeats until the user answers Yes. It is only a notice, and
-                        // focus always moves to the empty row afterward.
-                        do
-                        {
-                        } while (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != System.Windows.Forms.DialogResult.Yes);
-                        gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        // Yes moves focus to the empty row; No keeps the row and drops the key.
+                        if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید \n\nآیا ادامه می دهید؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes)
+                            gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                        else
+                            e.Handled = true;
                     }
                 }
 

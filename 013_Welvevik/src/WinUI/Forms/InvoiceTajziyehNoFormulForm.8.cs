@@ -118,8 +118,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void PrintMyInvoiceTolid_J_NoFormul(int Invoice_TolidId)
         {
-            // This subscribes to a static event each time the method runs, so every call adds
-            // another handler for the watermark.
+            // The handler is taken off the static event before it is added, so repeated prints
+            // keep one subscription; closing the form takes it off.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             string rt = "InvoiceTolid_J_Noformul";
             int FewPrint = m_InvoicePrintSettingDA.GetIdByName(rt + "FewPrint");
@@ -488,12 +489,12 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
 
             _KeyPressInInvoice = true;
 
-            // Typing a code into a row that already holds a product is warned against, again until
-            // the user answers Yes, and focus is then moved to the new-item row.
+            // Typing a code into a row that already holds a product is warned against; Yes moves
+            // focus to the new-item row, No keeps the row and drops the key.
             var x = gridView1.GetFocusedRowCellValue("ProductId");
             if (x != null && Convert.ToString(x) != "")
             {
-                while (XtraMessageBox.Show(this,
+                if (XtraMessageBox.Show(this,
               "کاربر گرامی : \n\n" +
               "در سطر جاری کالا درج شده است ، لطفا به سطر خالی بروید و کد کالا را وارد نمایید " +
               "\n\n" +
@@ -501,11 +502,10 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
               " ",
               MessageBoxButtons.YesNo,
               MessageBoxIcon.Question,
-              MessageBoxDefaultButton.Button2) != DialogResult.Yes)
-                {
-
-                }
-                gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+              MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
+                else
+                    e.Handled = true;
             }
         }
 
@@ -837,9 +837,18 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
         }
 
         #endregion
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // The static page-painting handler added at print is taken off, so the closed form
+            // is released and later reports do not draw its caption.
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

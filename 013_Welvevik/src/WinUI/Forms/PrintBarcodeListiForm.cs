@@ -146,7 +146,17 @@ namespace Welvevik.WinUI.Forms
         {
             this.gridView1.ViewCaption = this.Text;
             gridView1.ShowLoadingPanel();
-            List<PrintBarcodeListiDapperDTO> Productds = await Task.Run(() => GetData());
+            List<PrintBarcodeListiDapperDTO> Productds;
+            try
+            {
+                Productds = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = Productds.ToArray();
             gridControl1.ForceInitialize();
@@ -262,6 +272,7 @@ namespace Welvevik.WinUI.Forms
         #region Events
         private void PrintBarcodeListiForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             // After restoring defaults the layout files have just been deleted, so saving here
             // would write them again.
             if (_RestoreFormClick)
@@ -301,9 +312,11 @@ namespace Welvevik.WinUI.Forms
             e.Graphics.Clear(Color.White);
 
             PageNumbersFont.Dispose();
+            DrawingStringFormat.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet myDS = new Welvevik.WinUI.Forms.stiDataSet.BarcodePrint_DataSet();
             int[] TempRow = this.gridView1.GetSelectedRows();//انتخاب یک یا چند سطر
@@ -790,7 +803,7 @@ namespace Welvevik.WinUI.Forms
 
         private void barButtonItem_GetProductFromAndroidCheckPrice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ProductFromAndroidAppList frm = new ProductFromAndroidAppList(true);
+            using (ProductFromAndroidAppList frm = new ProductFromAndroidAppList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 List<PrintBarcodeListiDapperDTO> Productds = frm.myFinalList;

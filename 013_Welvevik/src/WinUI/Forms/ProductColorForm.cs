@@ -231,6 +231,8 @@ namespace Welvevik.WinUI.Forms
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.SetError(textEdit_ProductColorName, "");
+            dxErrorProvider1.SetError(textEdit_ProductColorCode, "");
             // A blank name or code only sets the error icon on that field and stops here. No
             // message box is shown.
             if (Convert.ToString(textEdit_ProductColorName.EditValue).Trim() == "")
@@ -360,7 +362,17 @@ namespace Welvevik.WinUI.Forms
         async void RefreshGrid()
         {
             // set grid data..
-            var _ProductColor_DTO = await Task.Run(() => { return GetProductColor(); });
+            List<ProductColorDTO> _ProductColor_DTO;
+            try
+            {
+                _ProductColor_DTO = await Task.Run(() => { return GetProductColor(); });
+            }
+            catch (Exception ex)
+            {
+                Welvevik.WinUI.List.ProductColorList.DvDataGridView.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // hide grid loading panel..
             Welvevik.WinUI.List.ProductColorList.DvDataGridView.HideLoadingPanel();
@@ -394,6 +406,8 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
+            dxErrorProvider1.SetError(textEdit_ProductColorName, "");
+            dxErrorProvider1.SetError(textEdit_ProductColorCode, "");
             if (Convert.ToString(textEdit_ProductColorName.EditValue).Trim() == "")
             {
                dxErrorProvider1

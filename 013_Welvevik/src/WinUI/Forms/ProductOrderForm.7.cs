@@ -71,7 +71,7 @@ namespace Welvevik.WinUI.Forms
             // 12 here.
             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "FewInUOM", cf);
             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMId", Convert.ToInt32(edtit.EditValue));
-            gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMName", Convert.ToInt32(edtit.EditValue));
+            gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "UOMName", edtit.Properties.GetDisplayText(edtit.EditValue));
             decimal MyPrice = 0;
             CustomerData m = m_CustomerDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_Customer.EditValue));
 
@@ -85,7 +85,7 @@ namespace Welvevik.WinUI.Forms
                     // or the last purchase price or sale price per the customer flag. Other tiers
                     // look up a per-product tier price, and a missing or zero tier price is saved
                     // as 0 after a warning.
-                    if (m.SellTypeId != 1)
+                    if (m != null && m.SellTypeId != 1)
                     {
                         Pro_SellTypeDATA c0 = m_Pro_SellTypeDA.GetByProductId_SellTypeId(item.ProductId, m.SellTypeId);
                         if (c0 != null)
@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms
                         else
                         {
 
-                            if (m.PriceByLastKharid == true)
+                            if (m != null && m.PriceByLastKharid == true)
                             {
                                 MyPrice = item.TheProduct.PurchasePrice;
                             }
@@ -185,7 +185,7 @@ namespace Welvevik.WinUI.Forms
                         // A customer on a non-default tier keeps the scaled tier price. A tier-1
                         // customer gets the unit row's own SalePrice, which is used as it is and
                         // not multiplied by the factor.
-                        if (m.SellTypeId != 1)
+                        if (m != null && m.SellTypeId != 1)
                         {                            
                             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "Price", MyPrice);
                             gridView1.SetRowCellValue(gridView1.FocusedRowHandle, "DiscountPercent", pUOM.PercentDiscount);
@@ -585,7 +585,11 @@ namespace Welvevik.WinUI.Forms
             }
             // A discount amount typed with a trailing '.' is parsed here, as this handler does not
             // wait for the user to finish.
-            decimal dicountvalue = Convert.ToDecimal(edit.EditValue);
+            decimal dicountvalue;
+            if (!decimal.TryParse(Convert.ToString(edit.EditValue), out dicountvalue))
+            {
+                return;
+            }
             CallDiscountValueChanged(this.gridView1.FocusedRowHandle, dicountvalue);
         }
         private void repositoryItemTextEdit_Maliat_EditValueChanged(object sender, EventArgs e)

@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms
                                                                         // On this path the quick-define form gets only the
                                                                         // five-character product code cut from the barcode,
                                                                         // not the whole scanned text.
-                                                                        ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss.Substring(2, 5));
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss.Substring(2, 5)))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -228,8 +228,8 @@ namespace Welvevik.WinUI.Forms
                                             bool _IsTrueJamFlag = false;
                                             // The first two characters count as a receipt barcode
                                             // only if they equal a registered scale's ScaleID as
-                                            // text. ScaleID.ToString() has no leading zero, so an
-                                            // ID of 5 matches "5" and never "05".
+                                            // text; ScaleForm takes IDs 20 to 29 only, so
+                                            // ScaleID.ToString() always has two digits.
                                             IList<ScaleDTO> scaleList = m_MizanNetScaleDA.FindDTO("");
                                             for (int i = 0; i < scaleList.Count; i++)
                                             {
@@ -314,7 +314,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms
                                                                     {
                                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                         {
-                                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                             {
                                                                                 if (pqd.Product_AnbarId > 0)
@@ -594,7 +594,7 @@ namespace Welvevik.WinUI.Forms
                                                                 {
                                                                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                     {
-                                                                        ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                        using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                         if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                         {
                                                                             if (pqd.Product_AnbarId > 0)
@@ -670,7 +670,7 @@ namespace Welvevik.WinUI.Forms
                                                             {
                                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                                 {
-                                                                    ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                     {
                                                                         if (pqd.Product_AnbarId > 0)
@@ -746,7 +746,7 @@ namespace Welvevik.WinUI.Forms
                                                         {
                                                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                             {
-                                                                ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                                using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                                 if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                                 {
                                                                     if (pqd.Product_AnbarId > 0)
@@ -821,7 +821,7 @@ namespace Welvevik.WinUI.Forms
                                                     {
                                                         if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                         {
-                                                            ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                            using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                             if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                             {
                                                                 if (pqd.Product_AnbarId > 0)
@@ -902,7 +902,7 @@ namespace Welvevik.WinUI.Forms
                                             {
                                                 if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nکد وارد شده در لیست کالاها موجود نمی باشد . \nآیا می خواهید این کد را تعریف نمایید ؟", "اخطار", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                                                 {
-                                                    ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss);
+                                                    using (ProductQuikeDefineForm pqd = new ProductQuikeDefineForm(ss))
                                                     if (pqd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                                     {
                                                         if (pqd.Product_AnbarId > 0)

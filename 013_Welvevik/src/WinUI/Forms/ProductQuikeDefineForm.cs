@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Welvevik.WinUI.Forms
@@ -446,7 +447,7 @@ namespace Welvevik.WinUI.Forms
 
                 // On OK the first entry of the dialog's selection is used. With no selection, both
                 // the main and the sub group are cleared.
-                if (m_DataSet.Tables["ProductMainGroup"].Rows.Count > 0 && m_List.TheProductMainGroupList != null)
+                if (m_DataSet.Tables["ProductMainGroup"].Rows.Count > 0 && m_List.TheProductMainGroupList != null && m_List.TheProductMainGroupList.Any())
                 {
                     lookUpEdit_MainGroup.EditValue = m_List.TheProductMainGroupList[0].ProductMainGroupId;
                 }
@@ -707,6 +708,12 @@ namespace Welvevik.WinUI.Forms
             // Reset at the start of every attempt, so an earlier failure cannot keep blocking the
             // close once the input is valid.
             _Error = false;
+            dxErrorProvider1.SetError(lookUpEdit_Anbar, "");
+            dxErrorProvider1.SetError(lookUpEdit_MainGroup, "");
+            dxErrorProvider1.SetError(lookUpEdit_SubGroup, "");
+            dxErrorProvider1.SetError(textEdit_ProductCode, "");
+            dxErrorProvider1.SetError(textEdit_ProductName, "");
+            dxErrorProvider1.SetError(lookUpEdit_Product, "");
 
             // The checks run in a fixed order and stop at the first missing value, so only one
             // error mark is set per attempt.

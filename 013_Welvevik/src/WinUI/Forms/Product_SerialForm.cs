@@ -148,9 +148,8 @@ namespace Welvevik.WinUI.Forms
             {
                 int SheLen = m_SoftwareSettingDA.GetIdByName("ShenasehRahgiriLength");
                 // A length of zero or less means no rule. With a setting of 20, a 19-character
-                // code is rejected. Length is measured before trimming, while the stored value is
-                // trimmed.
-                if ((SheLen > 0) && (Convert.ToString(textEdit_ShenasehRahgiri.EditValue).Length != SheLen))
+                // code is rejected. Length is measured after trimming, matching the stored value.
+                if ((SheLen > 0) && (Convert.ToString(textEdit_ShenasehRahgiri.EditValue).Trim().Length != SheLen))
                 {
                     dxErrorProvider1.SetError(textEdit_ShenasehRahgiri,
                         "تعداد ارقام شناسه رهگیری کالا روی " + SheLen + " رقم تنظیم شده است");
@@ -263,18 +262,18 @@ namespace Welvevik.WinUI.Forms
             if (!(sender is GridLookUpEdit myluekup)) return;
 
 
-            // The saved layout is restored first and the hiding rules below run after it, so a
-            // saved layout cannot bring back hidden columns.
-            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
-            {
-                myluekup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
-            }
 
             myluekup.Properties.PopupView.OptionsBehavior.ParmidaSearchArabicSupport = false;
 
             // Ensures all data-source columns exist before the indexers below look them up by
             // name.
             myluekup.Properties.PopulateViewColumns();
+            // The saved layout is restored once the columns exist and the hiding rules below run
+            // after it, so a saved layout cannot bring back hidden columns.
+            if (File.Exists(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName))
+            {
+                myluekup.Properties.PopupView.RestoreLayoutFromXml(SavedGridLookUpEdit_Product_AnbarIdGridViewLayoutFileName);
+            }
 
             // Guards the name indexers when the view has no columns.
             if (myluekup.Properties.PopupView.Columns.Count > 0)

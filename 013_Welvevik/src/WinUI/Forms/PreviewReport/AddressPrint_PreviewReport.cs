@@ -161,6 +161,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint, so it is disposed here to release the GDI
             // handle.
             font.Dispose();
+            geoStringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         async void DoWork()
@@ -176,6 +183,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 return GetGridDtos();
             });
+            if (_AddressPrintDS == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             #region Save StiUserReport 1395/11/23_145335
 
@@ -200,6 +213,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     simpleButton_Taeed.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport _customStiReport = new StiReport();
                 _customStiReport.Load(_stiUserReportData.StiReportFileStream);
                 _customStiReport.ReportName = Text;
@@ -263,6 +278,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 this.simpleButton_Taeed.Enabled = true;
                 this.simpleButton_Taeed.Update();
 
+                }
+                catch (Exception ex1)
+                {
+                    XtraMessageBox.Show(ex1.Message);
+                    this.Close();
+                }
             }
             else
             {
@@ -362,8 +383,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception myex)
                     {
-                        XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                                              MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                                              MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -381,7 +403,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                userReport.ShowDialog();
+                using (userReport)
+                    userReport.ShowDialog();
             }
         }
 
@@ -389,6 +412,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
            checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

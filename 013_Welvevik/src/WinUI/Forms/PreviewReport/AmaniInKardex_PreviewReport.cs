@@ -148,8 +148,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (lookUpEdit_Customer.EditValue != null)
             {
-                AmaniInKardex_PreviewReportResultForm newfrm = new AmaniInKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked);
-                newfrm.ShowDialog();
+                using (AmaniInKardex_PreviewReportResultForm newfrm = new AmaniInKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked))
+                    newfrm.ShowDialog();
             }
             else
             {
@@ -182,15 +182,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, format);
 
             font.Dispose();
+            format.Dispose();
 
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         private async void DoWork()
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
             // Data is loaded on a worker thread so the wait form can keep painting;
-            // GetAmaniInKardexDtos reads the editor values from that thread, so the customer and
-            // filter must not be changed while it runs.
+            // GetAmaniInKardexDtos reads the editor values on the UI thread.
             AmaniInKardex_DataSet stiInvoiceDataSet = await Task.Run(() => GetAmaniInKardexDtos());
             SplashScreenManager.CloseForm(false);
             AmaniInKardex_DataSet ds = stiInvoiceDataSet;
@@ -200,9 +206,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("PreInvoiceItemId");
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("PreInvoiceType");
             ds.Tables["اطلاعات کاردکس امانی دریافتی"].Columns.Remove("Radif");
-            // StiPage.PagePainting is a static event and a new handler is added on every run, so
-            // after several runs the footer text is drawn once per accumulated handler on each
-            // page.
+            // StiPage.PagePainting is a static event, so the handler is removed before it is added
+            // and the footer text is drawn once on each page however often the report runs.
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             this.Enabled = false;
             string RepDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "AmaniInKardex_RepDefaultName");
@@ -222,6 +228,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport = new StiReport();
                 stiReport.Load(StiUserReportDATA.StiReportFileStream);
                 stiReport.ReportName = this.Text;
@@ -245,6 +253,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -282,13 +296,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private AmaniInKardex_DataSet GetAmaniInKardexDtos()
         {
-            return m_InvoiceDA.FindAmaniInKardex(Convert.ToInt32(lookUpEdit_Customer.EditValue), checkEdit_ShowTasviyehNashodeh.Checked); 
+            int customerId = 0;
+            bool showTasviyehNashodeh = false;
+            // Control values are read on the UI thread.
+            this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+            {
+                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                showTasviyehNashodeh = checkEdit_ShowTasviyehNashodeh.Checked;
+            }));
+            return m_InvoiceDA.FindAmaniInKardex(customerId, showTasviyehNashodeh);
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            AmaniInKardex_stiUserReportForm newfrm = new AmaniInKardex_stiUserReportForm("AmaniInKardex");
-            newfrm.ShowDialog();
+            using (AmaniInKardex_stiUserReportForm newfrm = new AmaniInKardex_stiUserReportForm("AmaniInKardex"))
+                newfrm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
@@ -296,6 +318,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Saved immediately on every toggle, including the programmatic set in the
             // constructor.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

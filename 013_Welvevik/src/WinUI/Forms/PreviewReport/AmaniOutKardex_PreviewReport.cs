@@ -128,8 +128,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (lookUpEdit_Customer.EditValue != null)
             {
                 // show Result Form
-                AmaniOutKardex_PreviewReportResultForm frm = new AmaniOutKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked);
-                frm.ShowDialog();
+                using (AmaniOutKardex_PreviewReportResultForm frm = new AmaniOutKardex_PreviewReportResultForm(Convert.ToInt32(lookUpEdit_Customer.EditValue), lookUpEdit_Customer.Text, checkEdit_ShowTasviyehNashodeh.Checked))
+                    frm.ShowDialog();
             }
             else
             {
@@ -160,8 +160,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true,false);
 
             // The query runs off the UI thread so the wait form stays responsive;
-            // GetAmaniOutKardexDtos reads the customer and checkbox controls from that worker
-            // thread, so they must not change while it runs.
+            // GetAmaniOutKardexDtos reads the customer and checkbox controls on the UI thread.
             stiDataSet.AmaniOutKardex_DataSet AmaniOutKardexDataSet = await Task.Run(() =>
             {
                 return GetAmaniOutKardexDtos();
@@ -200,6 +199,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport sti = new StiReport();
                 sti.ReportName = this.Text;
+                try
+                {
                 sti.Load(StiUserReport_DATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -222,6 +223,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     sti.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -259,20 +266,30 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Data for the selected customer; the checkbox restricts it to unsettled items when
             // checked.
-            return m_InvoiceDA.FindAmaniOutKardex(Convert.ToInt32(lookUpEdit_Customer.EditValue), checkEdit_ShowTasviyehNashodeh.Checked);
+            int customerId = 0;
+            bool showTasviyehNashodeh = false;
+            // Control values are read on the UI thread.
+            this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
+            {
+                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                showTasviyehNashodeh = checkEdit_ShowTasviyehNashodeh.Checked;
+            }));
+            return m_InvoiceDA.FindAmaniOutKardex(customerId, showTasviyehNashodeh);
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            AmaniOutKardex_stiUserReportForm frm = new AmaniOutKardex_stiUserReportForm(Convert.ToString("AmaniOutKardex"));
-            frm.ShowDialog();
+            using (AmaniOutKardex_stiUserReportForm frm = new AmaniOutKardex_stiUserReportForm(Convert.ToString("AmaniOutKardex")))
+                frm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // Each toggle is saved at once for this computer; the button caption and printer panel
-            // are only set in the constructor, so they update on the next opening.
+            // follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

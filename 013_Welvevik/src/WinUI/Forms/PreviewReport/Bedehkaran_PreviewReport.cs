@@ -237,7 +237,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void RegionButtonClick()
         {
-            RegionList myForm = new RegionList(true);
+            using (RegionList myForm = new RegionList(true))
             if (myForm.ShowDialog() == DialogResult.OK)
             {
                 DataSet myRegionDS_DS = new DataSet();
@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // includes both end dates.
             if (checkEdit_SanadDate.Checked)
             {
-                myWhereSTR += " AND (SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadStartDate.Text).ToString("yyyy/MM/dd") + "') AND (SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadEndDate.Text).ToString("yyyy/MM/dd") + "')";
+                myWhereSTR += " AND (SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadStartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_SanadEndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
             }
             DataSet myDs = new DataSet();
             string connectionString = SplashForm.ConStr;
@@ -482,6 +482,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             if (myDs.Tables["BedehkaranDT"].Rows.Count == 0)
@@ -503,7 +504,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "SELECT     CustomerId, SUM(SumBed) AS SumBed, SUM(SumBes) AS SumBes, SUM(SumMandeh) AS SumMandeh  ";
                     myCommand.CommandText += "FROM         dbo.Bedehkaran ";
-                    myCommand.CommandText += " Where (SanadDate <'" + Convert.ToDateTime(dateEdit_BeforeDate.EditValue).ToString("yyyy/MM/dd") + "')";
+                    myCommand.CommandText += " Where (SanadDate <'" + Convert.ToDateTime(dateEdit_BeforeDate.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     myCommand.CommandText += " GROUP BY CustomerId ";
                     myCommand.Parameters.Clear();
                     try
@@ -519,6 +520,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 
@@ -552,7 +554,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
-                    myFormResult.ShowDialog();
+                    using (myFormResult)
+                        myFormResult.ShowDialog();
                 }
         }
 
@@ -567,6 +570,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

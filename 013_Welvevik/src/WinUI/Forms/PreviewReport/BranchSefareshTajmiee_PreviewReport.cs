@@ -118,6 +118,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -146,10 +148,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             };
             e.Graphics.DrawString(@" نرم افزار کهکشان پلاس ", font1, Brushes.Black, e.ClientRectangle, format);
             font1.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             var dt = GetGridDtos(myCriteria);
+            if (dt == null)
+            {
+                return;
+            }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             var activeRepDefault = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -252,6 +266,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exception)
                     {
                         XtraMessageBox.Show(this, exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -317,6 +332,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exception)
                     {
                         XtraMessageBox.Show(this, exception.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -341,8 +357,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                        Convert.ToDecimal(
                            result.Tables["اطلاعات موجودی اقلام در سفارش شعبات"]
                                .Rows[i]["FewSefaresh"]);
-                    var forosh = speedInvoiceDa.GetSumForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd"));
-                    var bargashtAzForosh = speedInvoiceDa.GetSumBargashtAzForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd"));
+                    var forosh = speedInvoiceDa.GetSumForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                    var bargashtAzForosh = speedInvoiceDa.GetSumBargashtAzForoshSD_LessEqualThanDate(anbarId, productId, dt.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                     var realExist = firstExist - (forosh - bargashtAzForosh);
                     result.Tables["اطلاعات موجودی اقلام در سفارش شعبات"]
                                 .Rows[i]["RealExist"] = realExist;
@@ -383,8 +399,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new StiUserReport.BranchSefareshTajmiee_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new StiUserReport.BranchSefareshTajmiee_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
@@ -392,8 +408,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                var frm = new BranchSefareshTajmieeListiForm(myCriteria);
-                frm.ShowDialog();
+                using (var frm = new BranchSefareshTajmieeListiForm(myCriteria))
+                    frm.ShowDialog();
             }
             catch (Exception exception)
             {

@@ -138,13 +138,25 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myStringFormat.Alignment = StringAlignment.Near; myStringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", My_WaterMarkFont, Brushes.Black, e.ClientRectangle, myStringFormat);
             My_WaterMarkFont.Dispose();
+            myStringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             stiDataSet.BranchSefaresh_DataSet invoiceDS = GetGridDtos();
+            if (invoiceDS == null)
+            {
+                return;
+            }
 
-            // The handler is added each time the button is clicked and never removed, so the
-            // watermark is drawn once more for every later click.
+            // The handler is removed before it is added, so a later click does not draw the
+            // watermark once more.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             // This reads the same per-machine key that RefreshlookUpEdit_ActiveReport and the
@@ -270,8 +282,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            BranchSefaresh_stiUserReportForm myInvoice_stiUserReportForm = new BranchSefaresh_stiUserReportForm(reportKey);
-            myInvoice_stiUserReportForm.ShowDialog();
+            using (BranchSefaresh_stiUserReportForm myInvoice_stiUserReportForm = new BranchSefaresh_stiUserReportForm(reportKey))
+                myInvoice_stiUserReportForm.ShowDialog();
             // The list is reloaded after the designer closes so layouts that were added or removed
             // show up at once.
             RefreshlookUpEdit_ActiveReport();
@@ -279,6 +291,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -376,9 +390,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A query error is shown and then ignored, so the report can still be
-                        // built with an empty header table.
+                        // A query error is shown and the run stops.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -425,12 +439,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return null;
                     }
                 }
             }
 
-            // This loop runs after both queries. If the items query failed, its table may have no
-            // rows, so nothing is computed and the report is given an empty item list.
+            // This loop runs after both queries have succeeded.
             for (int i = 0; i < myDs.Tables["اطلاعات اقلام سفارش"].Rows.Count; i++)
             {
 

@@ -144,8 +144,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 myStiReport = new StiReport();
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
+                }
+                catch (Exception x)
+                {
+                    XtraMessageBox.Show(x.Message);
+                    Enabled = true;
+                    return;
+                }
             }
             try
             {
@@ -206,19 +215,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myUserId = Convert.ToInt32(lookUpEdit_User.EditValue);
                 myUserName = lookUpEdit_User.Text;
             }
-            ChartOfDaily_previewReportResultForm myForm = new ChartOfDaily_previewReportResultForm(Convert.ToInt32(spinEdit_Year.Value), comboBoxEdit_Month.SelectedIndex, comboBoxEdit_Month.Text, myUserId, myUserName);
-            myForm.ShowDialog();
+            using (ChartOfDaily_previewReportResultForm myForm = new ChartOfDaily_previewReportResultForm(Convert.ToInt32(spinEdit_Year.Value), comboBoxEdit_Month.SelectedIndex, comboBoxEdit_Month.Text, myUserId, myUserName))
+                myForm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ChartOfDaily_stiUserReportForm myForm = new ChartOfDaily_stiUserReportForm("ChartOfDaily");
-            myForm.ShowDialog();
+            using (ChartOfDaily_stiUserReportForm myForm = new ChartOfDaily_stiUserReportForm("ChartOfDaily"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

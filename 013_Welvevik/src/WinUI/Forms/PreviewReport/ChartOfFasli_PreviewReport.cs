@@ -205,6 +205,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
         #endregion
 
@@ -283,6 +290,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // A loaded custom design takes the form's title as its report name, the same as
                 // the built-in report.
                 myStiReport.ReportName = Text;
+                try
+                {
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true) { myStiReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue); }
                 // The report is compiled before the variables and data are set, so that the values
@@ -307,6 +316,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 { myStiReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue)); }
                 else
                 { myStiReport.Show(); }
+                }
+                catch (Exception x)
+                {
+                    XtraMessageBox.Show(x.Message);
+                    Close();
+                }
             }
             else
             {
@@ -355,14 +370,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string myFirstDate = "";
             string mySecondDate = "";
             DateTime myFirstMDate, mySecondMDate;
-            int myShamsiYear = Convert.ToInt32(spinEdit_Year.Value);
+            int myShamsiYear = 0;
             int userId = 0;
-            // A userId of 0 means all users. It is used when the user checkbox is off or when no
-            // user is selected.
-            if (checkEdit_User.Checked == true && lookUpEdit_User.EditValue != null) { userId = Convert.ToInt32(lookUpEdit_User.EditValue); }
+            int invoiceType = 0;
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
+                myShamsiYear = Convert.ToInt32(spinEdit_Year.Value);
+                // A userId of 0 means all users. It is used when the user checkbox is off or when no
+                // user is selected.
+                if (checkEdit_User.Checked == true && lookUpEdit_User.EditValue != null) { userId = Convert.ToInt32(lookUpEdit_User.EditValue); }
+                invoiceType = radioGroup_InvoiceType.SelectedIndex;
+            }));
 
 
-            switch (radioGroup_InvoiceType.SelectedIndex)
+            switch (invoiceType)
             {
                 case 0:
                     {
@@ -878,8 +900,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Opens the form that manages saved custom designs for the "ChartOfFasli" report. The
             // design chosen there is the one DoWork later loads by its stored name.
-            ChartOfFasli_stiUserReportForm myForm = new ChartOfFasli_stiUserReportForm("ChartOfFasli");
-            myForm.ShowDialog();
+            using (ChartOfFasli_stiUserReportForm myForm = new ChartOfFasli_stiUserReportForm("ChartOfFasli"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
@@ -887,6 +909,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Every toggle is saved straight away under this PC's host name, so the choice is
             // restored the next time the form opens.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -924,8 +948,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myUserId = Convert.ToInt32(lookUpEdit_User.EditValue);
                 myUserName = lookUpEdit_User.Text;
             }
-            ChartOfFasli_previewReportResultForm myForm = new ChartOfFasli_previewReportResultForm( radioGroup_InvoiceType.SelectedIndex, Convert.ToInt32(spinEdit_Year.Value), myUserId, myUserName);
-            myForm.ShowDialog();
+            using (ChartOfFasli_previewReportResultForm myForm = new ChartOfFasli_previewReportResultForm( radioGroup_InvoiceType.SelectedIndex, Convert.ToInt32(spinEdit_Year.Value), myUserId, myUserName))
+                myForm.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)

@@ -154,9 +154,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // SelectedIndex is passed as the sale type: 0, 1 or 2, in the order of the radio
             // items.
-            ChartOfHourly_previewReportResultForm previewReportResultForm =
-                new ChartOfHourly_previewReportResultForm(radioGroup_InvoiceType.SelectedIndex, dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, UserId, UserName);
-            previewReportResultForm.ShowDialog();
+            using (ChartOfHourly_previewReportResultForm previewReportResultForm =
+                new ChartOfHourly_previewReportResultForm(radioGroup_InvoiceType.SelectedIndex, dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, UserId, UserName))
+                previewReportResultForm.ShowDialog();
         }
         /// <summary>
         /// Draws the text vertically, right to left, along the page edge. The font scales with
@@ -173,9 +173,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font1, Brushes.Black, e.ClientRectangle, fmt);
             font1.Dispose();
+            fmt.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
 
             myCaption = "";
@@ -232,6 +240,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(stidata.StiReportFileStream);
                 r.ReportName = Text;
@@ -252,6 +262,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    Close();
+                }
             }
             else
             {
@@ -292,12 +308,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             ChartForoosh_DataSet grdDethInvoice = new ChartForoosh_DataSet();
 
             int UserId = 0;
-            if (checkEdit_User.Checked && lookUpEdit_User.EditValue != null)
+            int invoiceType = 0;
+            string mabayn1Text = "", mabayn2Text = "";
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                UserId = Convert.ToInt32(lookUpEdit_User.EditValue);
-                string UserName = lookUpEdit_User.Text;
-            }
-            switch (radioGroup_InvoiceType.SelectedIndex)
+                if (checkEdit_User.Checked && lookUpEdit_User.EditValue != null)
+                {
+                    UserId = Convert.ToInt32(lookUpEdit_User.EditValue);
+                }
+                invoiceType = radioGroup_InvoiceType.SelectedIndex;
+                mabayn1Text = dateEdit_Mabayn1.Text;
+                mabayn2Text = dateEdit_Mabayn2.Text;
+            }));
+            switch (invoiceType)
             {
                 //فاکتور
                 case 0:
@@ -307,8 +331,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_InvoiceDA.SumTotalPriceOfAllUserForChart(mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_InvoiceDA.SumCountOfAllUserForChart(mabayn1, mabayn2, i, i + 1);
                             // The label is the hour span, e.g. i = 9 gives "9-10" and i = 23 gives
@@ -324,8 +348,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_InvoiceDA.SumTotalPriceOfUserForChart(mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_InvoiceDA.SumCountOfUserForChart(mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -352,8 +376,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_SpeedInvoiceDA.SumTotalPriceOfAllUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_SpeedInvoiceDA.SumCountOfAllUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -367,8 +391,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_SpeedInvoiceDA.SumTotalPriceOfUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_SpeedInvoiceDA.SumCountOfUserForChartNoTaeed(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -396,8 +420,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_OldSpeedInvoiceDA.SumTotalPriceOfAllUserForChart(Type, mabayn1, mabayn2, i, i + 1);
                             row["CountOfInvoice"] = m_OldSpeedInvoiceDA.SumCountOfAllUserForChart(Type, mabayn1, mabayn2, i, i + 1);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -411,8 +435,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             DataRow row = grdDethInvoice.Tables["اطلاعات فاکتور"].NewRow();
 
-                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text);
-                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text);
+                            DateTime mabayn1 = m_CommonDA.ShamsiToMiladi(mabayn1Text);
+                            DateTime mabayn2 = m_CommonDA.ShamsiToMiladi(mabayn2Text);
                             row["SumFaslForoosh"] = m_OldSpeedInvoiceDA.SumTotalPriceOfUserForChart(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["CountOfInvoice"] = m_OldSpeedInvoiceDA.SumCountOfUserForChart(Type, mabayn1, mabayn2, i, i + 1, UserId);
                             row["FaslName"] = i + "-" + (i + 1);
@@ -427,13 +451,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ChartOfHourly_stiUserReportForm f = new ChartOfHourly_stiUserReportForm("ChartOfHourly");
-            f.ShowDialog();
+            using (ChartOfHourly_stiUserReportForm f = new ChartOfHourly_stiUserReportForm("ChartOfHourly"))
+                f.ShowDialog();
         }
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // The choice is saved as soon as it changes, under this machine's host name.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {

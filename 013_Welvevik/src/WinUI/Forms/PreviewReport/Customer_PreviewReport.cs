@@ -535,7 +535,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "Like":
                             case "NotLike":
                                 {
-                                    GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                                    using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                                     if (frmGetValue.ShowDialog() == DialogResult.OK)
                                         bEdit.EditValue = frmGetValue.myValue;
                                 }
@@ -547,7 +547,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     // Picking one customer here makes the filter compare the name
                                     // column with that customer's numeric id, because GetWhereStr
                                     // uses IdValue whenever it is set.
-                                    CustomersList frmLstCust = new CustomersList(true, viewInMdiParent);
+                                    using (CustomersList frmLstCust = new CustomersList(true, viewInMdiParent))
                                     if (frmLstCust.ShowDialog() == DialogResult.OK)
                                     {
                                         if (frmLstCust.myCustomerData != null)
@@ -566,7 +566,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "Like":
                             case "NotLike":
                                 {
-                                    GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                                    using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                                     if (frmGetValue.ShowDialog() == DialogResult.OK)
                                         bEdit.EditValue = frmGetValue.myValue;
                                 }
@@ -575,7 +575,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 {
-                                    CustomersList frmLstCust = new CustomersList(true, false);
+                                    using (CustomersList frmLstCust = new CustomersList(true, false))
                                     if (frmLstCust.ShowDialog() == DialogResult.OK)
                                     {
                                         if (frmLstCust.myCustomerData != null)
@@ -590,7 +590,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         break;
                     case "c.ContactDate":
                         {
-                            GetDateValueForm frmGetValue = new GetDateValueForm(cocCaption + " " + noeShartCaption + " :");
+                            using (GetDateValueForm frmGetValue = new GetDateValueForm(cocCaption + " " + noeShartCaption + " :"))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -614,7 +614,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.City.StateName":
                     case "dbo.City.CityName":
                         {
-                            GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :");
+                            using (GetStringValueForm frmGetValue = new GetStringValueForm(cocCaption + " " + noeShartCaption + " :"))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -622,7 +622,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                     case "c.TakhfifPersent":
                         {
-                            GetFloatValueForm frmGetValue = new GetFloatValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue));
+                            using (GetFloatValueForm frmGetValue = new GetFloatValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue)))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -631,7 +631,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.CustomerDT.sum_mandeh":
                     case "CustomerDT_1.sum_mandeh":
                         {
-                            GetDecimalValueForm frmGetValue = new GetDecimalValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue));
+                            using (GetDecimalValueForm frmGetValue = new GetDecimalValueForm(cocCaption + " " + noeShartCaption + " :", Convert.ToString(cocValue)))
                             if (frmGetValue.ShowDialog() == DialogResult.OK)
                                 bEdit.EditValue = frmGetValue.myValue;
                         }
@@ -650,7 +650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         lstDataSource.Add("مالک");
                                         lstDataSource.Add("ساکن");
                                     }
-                                    GetComboBoxValueForm frmComboBoxValue = new GetComboBoxValueForm(cocCaption + " " + noeShartCaption + " :", lstDataSource);
+                                    using (GetComboBoxValueForm frmComboBoxValue = new GetComboBoxValueForm(cocCaption + " " + noeShartCaption + " :", lstDataSource))
                                     if (frmComboBoxValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                     {
                                         // Stores the position of the chosen label in the list, not
@@ -670,7 +670,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // Only customers flagged as intermediaries (Vaseteh=1) are offered,
                             // because c1 is the intermediary join.
                             List<CustomerSimpleDTO> lstData = m_CustomerDA.FindAllCustomerByDapper("  Where ( Vaseteh=1 ) ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", lstData, "Customer", "CustomerName", "CustomerId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", lstData, "Customer", "CustomerName", "CustomerId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -682,7 +682,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.Region.RegionId":
                         {
                             DataSet _DtRegion = m_RegionDA.FindAllRegion(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtRegion, "Region", "RegionName", "RegionId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtRegion, "Region", "RegionName", "RegionId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -694,7 +694,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerGroupId":
                         {
                             DataSet _DtCustomerGroup = m_CustomerGroupDA.FindAllCustomerGroup(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerGroup, "CustomerGroup", "CustomerGroupName", "CustomerGroupId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerGroup, "CustomerGroup", "CustomerGroupName", "CustomerGroupId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -705,7 +705,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerWorkTypeId":
                         {
                             DataSet _DtCustomerWorkType = m_CustomerWorkTypeDA.FindAllCustomerWorkType(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWorkType, "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWorkType, "CustomerWorkType", "CustomerWorkTypeName", "CustomerWorkTypeId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -716,7 +716,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.CustomerWorkId":
                         {
                             DataSet _DtCustomerWork = m_CustomerWorkDA.FindAllCustomerWork(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWork, "CustomerWork", "CustomerWorkName", "CustomerWorkId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtCustomerWork, "CustomerWork", "CustomerWorkName", "CustomerWorkId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -727,7 +727,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.PakhshCenterId":
                         {
                             DataSet _DtPakhshCenter = m_PakhshCenterDA.FindAllPakhshCenter(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshCenter, "PakhshCenter", "PakhshCenterName", "PakhshCenterId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshCenter, "PakhshCenter", "PakhshCenterName", "PakhshCenterId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -738,7 +738,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.PakhshZoneId":
                         {
                             DataSet _DtPakhshZone = m_PakhshZoneDA.FindAllPakhshZone(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshZone, "PakhshZone", "PakhshZoneName", "PakhshZoneId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtPakhshZone, "PakhshZone", "PakhshZoneName", "PakhshZoneId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -749,7 +749,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "C.MasirId":
                         {
                             DataSet _DtMasir = m_AndroidMasirDA.FindAllMasir(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMasir, "AndroidMasir", "MasirName", "MasirId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMasir, "AndroidMasir", "MasirName", "MasirId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -761,7 +761,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "dbo.MalekGroupItems.MalekGroupId":
                         {
                             DataSet _DtMalekGroup = m_MalekGroupDA.FindAllMalekGroup(" ");
-                            GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMalekGroup, "MalekGroup", "MalekGroupName", "MalekGroupId");
+                            using (GetLookUpValueForm frmLookUpValue = new GetLookUpValueForm(cocCaption + " " + noeShartCaption + " :", _DtMalekGroup, "MalekGroup", "MalekGroupName", "MalekGroupId"))
                             if (frmLookUpValue.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 row["gridColumn_IdValue"] = frmLookUpValue.myValue;
@@ -842,8 +842,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             // The date editor text is treated as Shamsi and converted even when balance
             // recalculation is off. In that case the date is passed but ignored.
-            Customer_previewReportResultForm frm = new Customer_previewReportResultForm(strWhere, checkEdit_MandehDate.Checked, m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text));
-            frm.ShowDialog();
+            using (Customer_previewReportResultForm frm = new Customer_previewReportResultForm(strWhere, checkEdit_MandehDate.Checked, m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text)))
+                frm.ShowDialog();
 
         }
         /// <summary>
@@ -920,7 +920,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            strWhere = strWhere + " AND (" + Convert.ToString(cocValue) + " " + Convert.ToString(noeShartValue) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdarShart)).ToString("yyyy/MM/dd") + "') ";
+                            strWhere = strWhere + " AND (" + Convert.ToString(cocValue) + " " + Convert.ToString(noeShartValue) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdarShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }//if (Convert.ToString(noeShartValue).IndexOf("Like") < 0)
                     else
@@ -969,10 +969,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
 
             e.Graphics.DrawString(" نرم افزار نمونه ", font, Brushes.Black, e.ClientRectangle, sf);
-            // The font is created on every page paint, so it is disposed here. The StringFormat is
-            // not disposed.
+            // The font and StringFormat are created on every page paint, so they are disposed here.
             font.Dispose();
+            sf.Dispose();
 
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -990,6 +996,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The wait form must be closed before the message boxes and the report preview below
             // can take focus.
             SplashScreenManager.CloseForm(false);
+            if (DsCustomer == null)
+            {
+                return;
+            }
 
             Customer_DataSet _DsCustomer = DsCustomer;
             // When the kit string lacks "PakhsheSard" (or has it only at index 0), the
@@ -1005,9 +1015,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 _DsCustomer.Tables["اطلاعات طرف حساب"].Columns.Remove("MasirName");
             }
 
-            // PagePainting is a static event, so every run adds one more handler for all pages in
-            // the process. After several runs each page gets the vertical caption drawn several
-            // times.
+            // PagePainting is a static event, so the handler is removed before it is added and
+            // each page gets the vertical caption once however often the report runs.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             // The form is disabled while rendering. Every exit path below must set Enabled back to
@@ -1032,6 +1042,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport newReport = new Stimulsoft.Report.StiReport();
                 newReport.Load(reprtDataRecord.StiReportFileStream);
                 newReport.ReportName = Text;
@@ -1048,6 +1060,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     newReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     newReport.Show();
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {
@@ -1080,16 +1098,24 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <summary>
         /// Builds the report data set: one query with the grid filter or id list, then an optional
         /// per-customer balance recalculation up to the chosen date. It is called from Task.Run, so
-        /// it reads control values from a background thread.
+        /// it reads control values through Invoke on the UI thread.
         /// </summary>
         private Customer_DataSet GetGridDtos()
         {
             string strWhere = "";
+            bool mandehDateChecked = false;
+            string mandehDateText = "";
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
+                mandehDateChecked = checkEdit_MandehDate.Checked;
+                mandehDateText = dateEdit_MandehDate.Text;
+            }));
             // _CustomerIdList is set only by the second constructor. When it is present the
             // condition grid is ignored entirely.
             if (_CustomerIdList == null)
             {
-                strWhere = GetWhereStr();
+                this.Invoke((MethodInvoker)(() => strWhere = GetWhereStr()));
             }
             else
             {
@@ -1164,21 +1190,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // This runs on the worker thread started by Task.Run in DoWork, yet it
-                        // passes the form as the message box owner.
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        // This runs on the worker thread started by Task.Run in DoWork, so the
+                        // message box is shown on the UI thread and the run stops.
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
             // Runs only after the fill, so it overwrites CustomerMandeh on rows already loaded.
             // VasetehMandeh keeps the stored sum.
-            if (checkEdit_MandehDate.Checked)
+            if (mandehDateChecked)
             {
                 // Today is converted to a Shamsi string and back so its time of day is dropped and
                 // it compares with the date-only value read from the date editor.
                 string strToday = m_CommonDA.MiladiToShamsi(DateTime.Now);
                 DateTime dtToday = m_CommonDA.ShamsiToMiladi(strToday);
-                DateTime dtMandehTa = m_CommonDA.ShamsiToMiladi(dateEdit_MandehDate.Text);
+                DateTime dtMandehTa = m_CommonDA.ShamsiToMiladi(mandehDateText);
                 // A chosen date of today or later keeps the stored balance. Only an earlier date
                 // triggers one RetMandehHesabByEndDate call per row, so the cost grows with the
                 // row count.
@@ -1200,8 +1227,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Customer_stiUserReportForm frmStiUserReport = new Customer_stiUserReportForm(reportKey);
-            frmStiUserReport.ShowDialog();
+            using (Customer_stiUserReportForm frmStiUserReport = new Customer_stiUserReportForm(reportKey))
+                frmStiUserReport.ShowDialog();
             // The user may add or delete layouts in the advanced form, so the list is rebound and
             // the per-PC choice is applied again.
             RefreshlookUpEdit_ActiveReport();
@@ -1209,9 +1236,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // Saved as soon as the check changes, but the button caption and printer panel are set
-            // only in the constructors.
+            // Saved as soon as the check changes; the button caption and printer panel follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

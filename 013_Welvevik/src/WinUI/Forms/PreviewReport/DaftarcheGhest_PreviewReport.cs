@@ -102,6 +102,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 return GetInvoiceSotooniDtos();
             });
             SplashScreenManager.CloseForm(false);
+            if (ds == null)
+            {
+                return;
+            }
             stiDataSet.DaftarGhest_DataSet ds1 = ds;
             // The form stays disabled while the report is built. Every exit path that keeps the
             // form open must set Enabled back to true, as the early return below does.
@@ -122,6 +126,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport sti_Report = new Stimulsoft.Report.StiReport();
                 sti_Report.ReportName = this.Text;
+                try
+                {
                 sti_Report.Load(stiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -156,6 +162,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     sti_Report.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -237,9 +249,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // Errors are reported and swallowed, so the report can still render with
-                        // an empty table.
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        // Errors are reported on the UI thread and the run stops.
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
                 using (SqlCommand SelectCommand1 = new SqlCommand())
@@ -262,7 +274,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -293,16 +306,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Opens the layout manager for the "DaftarcheGhest" group. The names it saves are the
             // ones DoWork looks up.
-            DaftarcheGhest_stiUserReportForm f = new DaftarcheGhest_stiUserReportForm("DaftarcheGhest");
-            f.ShowDialog();
+            using (DaftarcheGhest_stiUserReportForm f = new DaftarcheGhest_stiUserReportForm("DaftarcheGhest"))
+                f.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // Every toggle is saved at once for this computer. The button caption and printer
-            // panel are set only in the constructor, so they change on the next opening.
+            // panel follow it.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
                                    checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -137,6 +137,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -176,6 +178,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 var m_StiReport = new StiReport();
                 m_StiReport.ReportName = Text;
                 //-
+                try
+                {
                 m_StiReport.Load(stiDTO.StiReportFileStream);
                
                 if (checkEdit_DirectPrint.Checked)
@@ -201,6 +205,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 simpleButton_Taeed.Enabled = true;
                 simpleButton_Taeed.Update();
+                }
+                catch (Exception ex)
+                {
+
+                    XtraMessageBox.Show(ex.Message);
+                    Close();
+                }
             }
             else
             {
@@ -283,7 +294,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             else
             {
-                aForm.ShowDialog();
+                using (aForm)
+                    aForm.ShowDialog();
             }
             // The list is reloaded after the design form so added or removed designs show up; in
             // MDI mode Show does not wait, so the reload runs before the user edits anything

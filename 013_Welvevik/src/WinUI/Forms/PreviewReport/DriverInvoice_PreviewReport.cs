@@ -46,8 +46,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // machine shares them.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
 
-            // The printer panel and button text reflect the saved mode only at construction time.
-            // Toggling the check box later saves the mode but does not change either of them.
+            // The printer panel and button text reflect the saved mode; toggling the check box
+            // later saves the mode and changes both of them.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -127,6 +127,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             DriverInvoice_DataSet dtGridDtos = GetGridDtos();
+            if (dtGridDtos == null)
+            {
+                return;
+            }
             // This reads the same per-workstation key that the lookup change handler writes, so
             // the button uses the last design chosen in the lookup.
             string Reportname = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DriverInvoice_RepDefaultName");
@@ -247,15 +251,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failed header query is reported and the method carries on, so the
-                        // report can still render with fewer or no header rows.
+                        // A failed header query is reported and the run stops.
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
-                // The connection is already open from the first query. If that first Open failed,
-                // this command runs on a closed connection and its error goes to the message
-                // below.
+                // The connection is already open from the first query.
                 using (SqlCommand sqlc = new SqlCommand())
                 {
                     sqlc.Connection = connection;
@@ -279,6 +281,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        return null;
                     }
                 }
             }
@@ -287,8 +290,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            DriverInvoice_stiUserReportForm myForm = new DriverInvoice_stiUserReportForm("DriverInvoice");
-            myForm.ShowDialog();
+            using (DriverInvoice_stiUserReportForm myForm = new DriverInvoice_stiUserReportForm("DriverInvoice"))
+                myForm.ShowDialog();
             // The lookup is rebuilt after the design manager closes, so designs that were added,
             // renamed or removed there show up in the list.
             RefreshlookUpEdit_ActiveReport();
@@ -297,6 +300,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

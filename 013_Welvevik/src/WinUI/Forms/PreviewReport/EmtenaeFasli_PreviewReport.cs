@@ -127,6 +127,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, stringFormat1);
             font.Dispose();
+            stringFormat1.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
@@ -134,6 +141,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // This handler also runs when the constructor sets Checked from the stored value, so
             // loading the form writes that value straight back.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "EmtenaeFasliDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
@@ -170,8 +178,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyEmtenaeFasli()
         {
-            // The handler is attached to the static StiPage.PagePainting on every print, so
-            // printing twice adds it twice and the caption is drawn once per attach.
+            // The handler is removed from the static StiPage.PagePainting before it is attached,
+            // so printing twice still draws the caption once.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "EmtenaeFasli_RepDefaultName");
 
@@ -295,8 +304,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Saved designs are managed under the same "EmtenaeFasli" key that the print path
             // looks up.
-            EmtenaeFasli_stiUserReportForm frm = new EmtenaeFasli_stiUserReportForm("EmtenaeFasli");
-            frm.ShowDialog();
+            using (EmtenaeFasli_stiUserReportForm frm = new EmtenaeFasli_stiUserReportForm("EmtenaeFasli"))
+                frm.ShowDialog();
         }
 
 

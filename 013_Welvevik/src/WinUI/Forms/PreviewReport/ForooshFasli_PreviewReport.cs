@@ -95,10 +95,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             sf.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", FooterFont, System.Drawing.Brushes.Black, e.ClientRectangle, sf);
             FooterFont.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "ForooshFasliDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {
@@ -128,7 +136,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyForooshFasli()
         {
             // PagePainting is a static event on StiPage, so this handler applies to all pages
-            // painted after this point, not only this report's.
+            // painted while this form is open, not only this report's.
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
 
             //============================================================
@@ -231,8 +240,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
             // This key must match the one used to look up layouts when printing.
-            ForooshFasli_stiUserReportForm stiReport_ForooshFaslijiUserReportForm = new ForooshFasli_stiUserReportForm("ForooshFasli");
-            stiReport_ForooshFaslijiUserReportForm.ShowDialog();
+            using (ForooshFasli_stiUserReportForm stiReport_ForooshFaslijiUserReportForm = new ForooshFasli_stiUserReportForm("ForooshFasli"))
+                stiReport_ForooshFaslijiUserReportForm.ShowDialog();
         }
 
         //-----------------------------------------

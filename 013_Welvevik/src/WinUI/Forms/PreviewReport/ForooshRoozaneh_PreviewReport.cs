@@ -141,14 +141,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey
                 , checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
 
 
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            ForooshRoozaneh_stiUserReportForm myFLst = new ForooshRoozaneh_stiUserReportForm("ForooshRoozaneh");
-            myFLst.ShowDialog();
+            using (ForooshRoozaneh_stiUserReportForm myFLst = new ForooshRoozaneh_stiUserReportForm("ForooshRoozaneh"))
+                myFLst.ShowDialog();
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -161,6 +163,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The query and totals run on a worker thread so the window stays responsive while the
             // database is read.
             ForooshRoozaneh_DataSet myForooshRoozaneh_DataSet = await Task.Run(() => { return GetGridDtos(); });
+            if (myForooshRoozaneh_DataSet == null)
+            {
+                return;
+            }
 
             string _UserReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "ForooshRoozaneh_RepDefaultName");
             // Stops the designer from asking to save the report when it closes.
@@ -181,6 +187,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
 
+                try
+                {
                 StiReport stiReport_User = new StiReport();
                 stiReport_User.Load(_StiUserReportDATA.StiReportFileStream);
 
@@ -208,6 +216,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport_User.Show();
+                }
+                }
+                catch (Exception myEx)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(myEx.Message);
+                    this.Close();
                 }
             }
             //در غیر اینصورت از طرح پیش فرض برنامه استفاده می کنیم
@@ -352,7 +366,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception myex)
                     {
-                        XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, myex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -448,8 +463,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            ForooshRoozanehSpeedInvoiceForm myFLst = new ForooshRoozanehSpeedInvoiceForm(myUserId, myInvoiceType, _MiladiFromDate);
-            myFLst.ShowDialog();
+            using (ForooshRoozanehSpeedInvoiceForm myFLst = new ForooshRoozanehSpeedInvoiceForm(myUserId, myInvoiceType, _MiladiFromDate))
+                myFLst.ShowDialog();
         }
         #endregion
 

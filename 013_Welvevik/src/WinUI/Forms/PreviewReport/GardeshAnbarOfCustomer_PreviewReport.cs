@@ -168,6 +168,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The direct-print choice is saved as soon as it changes, including changes made
             // during construction.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void spinEdit_FewPrint_EditValueChanged(object sender, EventArgs e)
@@ -183,8 +185,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm frm = new StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm frm = new StiUserReport.GardeshAnbarOfCustomer_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // The list is rebuilt after the layout editor closes so added, renamed or deleted
             // layouts appear.
             RefreshlookUpEdit_ActiveReport();

@@ -99,8 +99,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
           // The Shamsi dates in the editors are converted to Gregorian and put in the SQL as
           // yyyy/MM/dd literals. Rows with a null InvoiceDate are also selected.
-          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-                      " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') OR (InvoiceDate IS NULL) ";
+          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                      " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') OR (InvoiceDate IS NULL) ";
           // The caption goes into the report variable myCondition to show the chosen range.
           myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
         }
@@ -116,6 +116,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
       {
         return GetGridDtos();
       });
+      if (gridDtos == null)
+      {
+        return;
+      }
 
       string de = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "GardeshKoliKala_RepDefaultName");
       Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -138,6 +142,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         Stimulsoft.Report.StiReport rep = new Stimulsoft.Report.StiReport();
         rep.ReportName = this.Text;
+        try
+        {
         rep.Load(myUserReportStream.StiReportFileStream);
         if (checkEdit_DirectPrint.Checked == true)
           rep.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
@@ -155,6 +161,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           rep.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
         else
           rep.Show();
+        }
+        catch (Exception Ex)
+        {
+          XtraMessageBox.Show(Ex.Message);
+          this.Close();
+        }
       }
       else
       {
@@ -221,11 +233,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           }
           catch (Exception ex)
           {
-            XtraMessageBox.Show(ex.Message, "خطا  ",
+            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(ex.Message, "خطا  ",
                                             System.Windows.Forms.MessageBoxButtons.OK,
                                             System.Windows.Forms.MessageBoxIcon.Hand,
                                             System.Windows.Forms.MessageBoxDefaultButton.Button1
-                                );
+                                )));
+            return null;
           }
         }
       }
@@ -363,8 +376,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
       // The advanced layout form opens only when no customer is selected.
       if(checkEdit_Customer.Checked==false)
       {
-      Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm myFrm = new Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm("GardeshKoliKala");
-      myFrm.ShowDialog();
+      using (Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm myFrm = new Welvevik.WinUI.Forms.StiUserReport.GardeshKoliKala_stiUserReportForm("GardeshKoliKala"))
+          myFrm.ShowDialog();
       }
     }
 
@@ -372,6 +385,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
     {
       // Every toggle is saved right away for this machine.
       m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+      panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+      simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
     }
 
     private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -451,8 +466,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           {
             // In the customer case the condition begins with AND, not Where, so it must follow an
             // existing condition in the receiving form.
-            myWhereStr = " AND (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-            " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+            myWhereStr = " AND (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+            " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
           }
           // The customer name is always appended to the caption, with or without a date range.
@@ -462,17 +477,17 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           // and the caption.
           if (checkEdit_GroupByInvoiceDate.Checked== true)
           {
-            Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm(
+            using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomerGroupByInvoiceDate_previewReportResultForm(
             System.Convert.ToInt32(lookUpEdit_Customer.EditValue),
-            myWhereStr, myCaption);
-            myFrm.ShowDialog();
+            myWhereStr, myCaption))
+                myFrm.ShowDialog();
           }
           else
           {
-            Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm(
+            using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKalaOfCustomer_previewReportResultForm(
             System.Convert.ToInt32(lookUpEdit_Customer.EditValue),
-            myWhereStr, myCaption);
-            myFrm.ShowDialog();
+            myWhereStr, myCaption))
+                myFrm.ShowDialog();
           }
         }
         else
@@ -488,13 +503,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
           // This must build the same condition as simpleButton_Taeed_Click, so the list and the
           // report cover the same rows.
-          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
-                       " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') OR (InvoiceDate IS NULL) ";
+          myWhereStr = " Where (InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
+                       " ( InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(this.dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') OR (InvoiceDate IS NULL) ";
           myCaption = " از تاریخ : " + this.dateEdit_Mabayn1.Text + " تا تاریخ : " + this.dateEdit_Mabayn2.Text + " ";
         }
-        Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm(
-          myWhereStr, myCaption);
-        myFrm.ShowDialog();
+        using (Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm myFrm = new Welvevik.WinUI.Forms.PreviewReportResult.GardeshKoliKala_previewReportResultForm(
+          myWhereStr, myCaption))
+            myFrm.ShowDialog();
       }
     }
 

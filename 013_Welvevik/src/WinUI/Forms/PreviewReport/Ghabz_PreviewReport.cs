@@ -153,7 +153,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void StiPage_PagePainting(StiPage sender, StiPagePaintEventArgs e)
         {
             // The font scales with the page zoom so the caption keeps its size relative to the
-            // page at any zoom level. It is disposed after drawing; the StringFormat is not.
+            // page at any zoom level. It is disposed after drawing, as is the StringFormat.
             var font = new System.Drawing.Font("Tahoma", 8f * (float) sender.Zoom);
             var format = new System.Drawing.StringFormat();
             format.LineAlignment = System.Drawing.StringAlignment.Far;
@@ -166,6 +166,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(@" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle,
                 format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         #endregion StiPage_PagePainting
@@ -174,11 +181,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyGhabz(long GhabzId)
         {
-            // The handler is attached to the static StiPage event on every print, never detached,
-            // and applies to all reports. The vertical caption is painted once more for each
-            // earlier print in the same session.
+            // The handler is removed from the static StiPage event before it is attached on each
+            // print, and applies to all reports. The vertical caption is painted once.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             Ghabz_DataSet _dataSet = GetGhabzGridDtos(GhabzId);
+            if (_dataSet == null)
+            {
+                return;
+            }
             // Ordinal search is used elsewhere, but this IndexOf compares by the current culture.
             // Without the kit flag, the column is removed before the data is bound, so a layout
             // that refers to it has no such field.
@@ -312,6 +323,7 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
                     {
                         XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -333,9 +345,8 @@ WHERE (dbo.Ghabz.GhabzId = @GhabzId) ";
             {
                 newbarcode = _GhabzJamFlagCode + "0" + GhabzId;
             }
-            // Assumes the receipt query returned a row. When the id matches nothing, or the fill
-            // above failed and only showed a message, Rows[0] throws here, because the error is
-            // not passed back to the caller.
+            // Assumes the receipt query returned a row. When the id matches nothing, Rows[0]
+            // throws here; a failed fill has already returned null above.
             _dataSet.Tables["اطلاعات قبض"].Rows[0]["TotalBarcode"] = newbarcode;
 
             #endregion إGhabzJamFlagCode
@@ -384,6 +395,7 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
                     {
                         XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -399,8 +411,8 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
         {
             // The "Ghabz" key matches the report name used to look up stored layouts in
             // PrintMyGhabz.
-            var _Ghabz_stiUserReportForm = new Ghabz_stiUserReportForm("Ghabz");
-            _Ghabz_stiUserReportForm.ShowDialog();
+            using (var _Ghabz_stiUserReportForm = new Ghabz_stiUserReportForm("Ghabz"))
+                _Ghabz_stiUserReportForm.ShowDialog();
         }
 
         private void spinEdit_GhabzJamFlagCode_EditValueChanged(object sender, EventArgs e)
@@ -423,6 +435,7 @@ Where (dbo.GhabzItem.GhabzId = @GhabzId) ";
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "GhabzDirectPrint",
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -367,7 +367,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     case "dbo.GhestItem.GhestDate":
                         {
-                            GetDateValueForm myGetValueForm = new GetDateValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                            using (GetDateValueForm myGetValueForm = new GetDateValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
@@ -383,7 +383,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "<>":
                                     {
                                         List<CustomerSimpleDTO> myLst = m_CustomerDA.FindAllCustomerByDapper("");
-                                        GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myLst, "Customer", "CustomerName", "CustomerId");
+                                        using (GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myLst, "Customer", "CustomerName", "CustomerId"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             // Lookup choices store the key in the hidden IdValue
@@ -399,7 +399,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "FirstLike":
                                 case "EndLike":
                                     {
-                                        GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                                        using (GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             be.EditValue = myGetValueForm.myValue;
@@ -419,7 +419,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 case "=":
                                 case "<>":
                                     {
-                                        GetIntValueForm myGetValueForm = new GetIntValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",Convert.ToString(myFocuseRow_ItemShart),0);
+                                        using (GetIntValueForm myGetValueForm = new GetIntValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",Convert.ToString(myFocuseRow_ItemShart),0))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             be.EditValue = myGetValueForm.myValue;
@@ -441,7 +441,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     "قسط پرداختی", "قسط دریافتی"
                                 };
-                                GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus);
+                                using (GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus))
                                 if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                     // The combo index is stored as the id, so the order of this
@@ -466,7 +466,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         {
                                            "تسویه شده","تسویه نشده"
                                         };
-                                        GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus);
+                                        using (GetComboBoxValueForm myGetValueForm = new GetComboBoxValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", myGhestStatus))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             // The index of this list, 0 or 1, is stored as the id
@@ -490,8 +490,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     {
                                         DataSet myLst = m_UserDA.FindAllUser(" ");
 
-                                        GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",
-                                            myLst, "Users", "UserName", "UserId");
+                                        using (GetLookUpValueForm myGetValueForm = new GetLookUpValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :",
+                                            myLst, "Users", "UserName", "UserId"))
                                         if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                         {
                                             myFocuseRow["gridColumn_IdValue"] = myGetValueForm.myValue;
@@ -506,7 +506,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "OfficeMobile":
                     case "OfficeTel":
                     {
-                        GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :");
+                        using (GetStringValueForm myGetValueForm = new GetStringValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :"))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
@@ -517,7 +517,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "TakhirSanadNumber":
                     case "dbo.GhestItem.Price":
                         {
-                            GetDecimalValueForm myGetValueForm = new GetDecimalValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", "");
+                            using (GetDecimalValueForm myGetValueForm = new GetDecimalValueForm(myFocuseRow_ItemShartDisplayText + " " + myFocuseRow_NoeShartDisplayText + " :", ""))
                             if (myGetValueForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 be.EditValue = myGetValueForm.myValue;
@@ -583,6 +583,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                                                              return GetInvoiceSotooniDtos();
                                                                          });
             SplashScreenManager.CloseForm(false);
+            if (GhestSotooniDtos == null)
+            {
+                return;
+            }
             stiDataSet.GhestSotooni_DataSet rptDataSet = GhestSotooniDtos;
 
             // The form is disabled while the report is compiled, rendered and shown, and
@@ -608,6 +612,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 StiReport _stiReport = new StiReport();
                 _stiReport.ReportName = Text;
                
+                try
+                {
                 _stiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -630,6 +636,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     _stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    Close();
                 }
             }
             else
@@ -673,6 +685,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // every instalment item.
             string myWhere = " Where ( 1=1) ";
             List<SqlParameter> myParameters = new List<SqlParameter>();
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object myStatusRowOperand1 = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -721,7 +736,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // The parameter is bound as text in yyyy/MM/dd form, so comparing
                             // against GhestDate depends on SQL Server converting that string back
                             // to a date.
-                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(myStatusRowOperand2)).ToString("yyyy/MM/dd")));
+                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(myStatusRowOperand2)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
 
@@ -762,6 +777,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 }
             }
+            }));
 
             using (SqlConnection sqlCon = new SqlConnection(SplashForm.ConStr))
             {
@@ -809,22 +825,21 @@ FROM         dbo.Ghest INNER JOIN
                     }
                     catch (Exception ex)
                     {
-                        // This runs on the Task.Run worker thread started by DoWork, yet it shows
-                        // a message box owned by the form.
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
-                            MessageBoxDefaultButton.Button1);
+                        // This runs on the Task.Run worker thread started by DoWork, so the
+                        // message box is shown on the UI thread.
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1)));
                     }
-                    // On a query failure the empty dataset is still returned, so the report
-                    // renders with no rows instead of aborting.
-                    return CarInvoicesDT;
+                    // On a query failure null is returned, and DoWork stops without a report.
+                    return null;
                 }
             }
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            GhestSotooni_stiUserReportForm myForm = new GhestSotooni_stiUserReportForm("GhestSotooni");
-            myForm.ShowDialog();
+            using (GhestSotooni_stiUserReportForm myForm = new GhestSotooni_stiUserReportForm("GhestSotooni"))
+                myForm.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
@@ -835,6 +850,8 @@ FROM         dbo.Ghest INNER JOIN
         {
             // Every toggle is written straight back to the per-machine setting.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(),myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -385,7 +385,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "<>":
                                 // For these two fields only = and <> open a value dialog. Other
                                 // operators leave the switch without one.
-                                GetIntValueForm f = new GetIntValueForm(itemShartDisplay + " " + noeShartDisplay + " :", Convert.ToString(itemShart), 0);
+                                using (GetIntValueForm f = new GetIntValueForm(itemShartDisplay + " " + noeShartDisplay + " :", Convert.ToString(itemShart), 0))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     s.EditValue = f.myValue;
@@ -402,21 +402,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "df2.Sood":
                         // SanadNumber is entered through the decimal dialog like the amounts,
                         // although the query builds it as text such as "12/3".
-                        GetDecimalValueForm ff = new GetDecimalValueForm(itemShartDisplay + " " + noeShartDisplay + " :", "");
+                        using (GetDecimalValueForm ff = new GetDecimalValueForm(itemShartDisplay + " " + noeShartDisplay + " :", ""))
                         if (ff.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = ff.myValue;
                         }
                         return;
                     case "df2.GhestDate":
-                        GetDateValueForm fDate = new GetDateValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                        using (GetDateValueForm fDate = new GetDateValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                         if (fDate.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = fDate.myValue;
                         }
                         return;
                     case "df2.Sharh":
-                        GetStringValueForm s19 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                        using (GetStringValueForm s19 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                         if (s19.ShowDialog() == DialogResult.OK)
                         {
                             s.EditValue = s19.myValue;
@@ -431,7 +431,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // returns both the id, which goes into IdValue, and the name that
                                 // is shown.
                                 var myDTO = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm f = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", myDTO, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm f = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", myDTO, "Customer", "CustomerName", "CustomerId"))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     row["gridColumn_IdValue"] = f.myValue;
@@ -442,7 +442,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "NotLike":
                             case "FirstLike":
                             case "EndLike":
-                                GetStringValueForm s1917 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :");
+                                using (GetStringValueForm s1917 = new GetStringValueForm(itemShartDisplay + " " + noeShartDisplay + " :"))
                                 if (s1917.ShowDialog() == DialogResult.OK)
                                 {
                                     s.EditValue = s1917.myValue;
@@ -460,7 +460,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                    "قسط دریافتی",
                                    "قسط پرداختی"
                                 };
-                                GetComboBoxValueForm fff2 = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2);
+                                using (GetComboBoxValueForm fff2 = new GetComboBoxValueForm(itemShartDisplay + " " + noeShartDisplay + " :", caption2))
                                 if (fff2.ShowDialog() == DialogResult.OK)
                                 {
                                     // The combo index is stored as the key. Index 0 is the
@@ -483,7 +483,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // the key and the UserName as the displayed value.
                                 var dt14 = m_UserDA.FindAllUser(" ");
 
-                                GetLookUpValueForm f14 = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", dt14, "Users", "UserName", "UserId");
+                                using (GetLookUpValueForm f14 = new GetLookUpValueForm(itemShartDisplay + " " + noeShartDisplay + " :", dt14, "Users", "UserName", "UserId"))
                                 if (f14.ShowDialog() == DialogResult.OK)
                                 {
                                     row["gridColumn_IdValue"] = f14.myValue;
@@ -535,6 +535,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // resumes on the UI thread.
             GhestTitr_DataSet stiData = await Task.Run(() => GetInvoiceSotooniDtos());
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (stiData == null)
+            {
+                return;
+            }
             GhestTitr_DataSet stiData1 = stiData;
 
             // The form is disabled while the report is compiled and shown, so the button cannot
@@ -558,6 +562,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport rep = new Stimulsoft.Report.StiReport();
                 rep.ReportName = Text;
+                try
+                {
                 rep.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -579,6 +585,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     rep.Show();
+                }
+                }
+                catch (Exception Ess)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(Ess.Message);
+                    Close();
                 }
             }
             else
@@ -619,6 +631,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // only incomplete rows, the report returns every contract.
             string myWhere = " Where ( 1=1) ";
             List<SqlParameter> myParameters = new List<SqlParameter>();
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object ItemShart = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -658,7 +673,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             myWhere = myWhere + " AND (" + Convert.ToString(ItemShart) + " " + Convert.ToString(NoeShart) + " " + myParamName + ") ";
-                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(MeghdareShart)).ToString("yyyy/MM/dd")));
+                            myParameters.Add(new SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
                     else
@@ -687,6 +702,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
+            }));
 
 
             using (SqlConnection scn = new SqlConnection(SplashForm.ConStr))
@@ -782,14 +798,14 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
                             // Zero removes the command timeout, so a large result set is never cut
                             // off by a time limit.
                             sda.SelectCommand.CommandTimeout = 0;
-                            // Query errors are shown, and the dataset is still returned empty. The
-                            // report then renders with no rows instead of stopping.
+                            // Query errors are shown, and null is returned so the run stops.
                             sda.Fill(gTemp, "اطلاعات قسط");
                         }
                     }
                     catch (Exception Ess)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, Ess.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, Ess.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -800,8 +816,8 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            GhestTitr_stiUserReportForm f = new GhestTitr_stiUserReportForm("GhestTitr");
-            f.ShowDialog();
+            using (GhestTitr_stiUserReportForm f = new GhestTitr_stiUserReportForm("GhestTitr"))
+                f.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
@@ -812,6 +828,8 @@ FROM         (SELECT     TOP (100) PERCENT id, CustomerId, CustomerName, SUM(Sum
         {
             // The direct-print choice is saved as soon as it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? @"چاپ  F3" : @"پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {

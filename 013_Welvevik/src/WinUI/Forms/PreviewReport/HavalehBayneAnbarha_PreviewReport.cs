@@ -128,6 +128,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Hooks the page-painting event so every painted page gets the vertical caption drawn
             // by StiPage_PagePainting.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string InvoiceIdStr = "(";
             for (int index = 0; index < myInvoiceIdList.Count; index++)
@@ -329,6 +330,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint, so it is disposed here to keep GDI handles from
             // piling up.
             font.Dispose();
+            _format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -354,6 +362,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The direct-print choice is saved per computer as soon as it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), this.reportKey + "DirectPrint", this.checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void lookUpEdit_ActiveReport_EditValueChanged(object sender, EventArgs e)
@@ -368,8 +378,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm(this.reportKey);
-            frm.ShowDialog();
+            using (Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.HavalehBayneAnbarha_stiUserReportForm(this.reportKey))
+                frm.ShowDialog();
             // Reloads the lookup so layouts added or removed in the designer show up.
             RefreshlookUpEdit_ActiveReport();
         }

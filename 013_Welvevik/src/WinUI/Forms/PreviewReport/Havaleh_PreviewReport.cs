@@ -200,28 +200,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (myInvoiceType)
             {
                 case 'F':
-                    HavalehF_stiUserReportForm f = new HavalehF_stiUserReportForm(reportKey);
-                    f.ShowDialog();
+                    using (HavalehF_stiUserReportForm f = new HavalehF_stiUserReportForm(reportKey))
+                        f.ShowDialog();
                     break;
                 case 'K':
-                    HavalehK_stiUserReportForm k = new HavalehK_stiUserReportForm(reportKey);
-                    k.ShowDialog();
+                    using (HavalehK_stiUserReportForm k = new HavalehK_stiUserReportForm(reportKey))
+                        k.ShowDialog();
                     break;
                 case 'Y':
-                    HavalehY_stiUserReportForm y = new HavalehY_stiUserReportForm(reportKey);
-                    y.ShowDialog();
+                    using (HavalehY_stiUserReportForm y = new HavalehY_stiUserReportForm(reportKey))
+                        y.ShowDialog();
                     break;
                 case 'X':
-                    HavalehX_stiUserReportForm x = new HavalehX_stiUserReportForm(reportKey);
-                    x.ShowDialog();
+                    using (HavalehX_stiUserReportForm x = new HavalehX_stiUserReportForm(reportKey))
+                        x.ShowDialog();
                     break;
                 case 'Z':
-                    HavalehZ_stiUserReportForm z = new HavalehZ_stiUserReportForm(reportKey);
-                    z.ShowDialog();
+                    using (HavalehZ_stiUserReportForm z = new HavalehZ_stiUserReportForm(reportKey))
+                        z.ShowDialog();
                     break;
                 case 'Q':
-                    HavalehQ_stiUserReportForm q = new HavalehQ_stiUserReportForm(reportKey);
-                    q.ShowDialog();
+                    using (HavalehQ_stiUserReportForm q = new HavalehQ_stiUserReportForm(reportKey))
+                        q.ShowDialog();
                     break;
             }
             // Reloads the layout list after the designer closes so layouts added or renamed there
@@ -277,9 +277,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             frmtv.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, frmtv);
-            // The font is created for each page painted, so it is disposed here. The StringFormat
-            // is not disposed.
+            // The font and StringFormat are created for each page painted, so they are disposed
+            // here.
             font.Dispose();
+            frmtv.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         #endregion
         #region Handlers for stiHavalehF
@@ -287,7 +294,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyHavalehF()
         {
             // The painting handler is attached to the static StiPage event on every print, so the
-            // text is drawn on pages of every report, not only this one.
+            // text is drawn on pages of every report painted while this form is open.
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "حواله خروج کالا";
             HavalehF_DataSet myGridDataSet = new HavalehF_DataSet();
@@ -298,6 +306,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myGridDataSet = GetHavalehFGridDtos();
             else
                 myGridDataSet = myHavalehTajmiee;
+            if (myGridDataSet == null)
+            {
+                return;
+            }
 
             // With no ProductSerial feature, the serial table is removed before the dataset is
             // registered, so layouts bound to that table get nothing. CanRemove guards against a
@@ -430,6 +442,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -460,6 +473,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -520,11 +534,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehK
         private void PrintMyHavalehK()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید ورود کالا";
             // The purchase slip always queries by id. The combined dataset is used only by the
             // sales slip.
             HavalehK_DataSet myGridDataSet = GetHavalehKGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -615,6 +634,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -642,6 +662,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -705,9 +726,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehY
         private void PrintMyHavalehY()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید ورود کالا";
             HavalehY_DataSet myGridDataSet = GetHavalehYGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -799,6 +825,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -824,6 +851,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -870,9 +898,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehX
         private void PrintMyHavalehX()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehX_DataSet myGridDataSet = GetHavalehXGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -964,6 +997,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -989,6 +1023,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -1035,9 +1070,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehZ
         private void PrintMyHavalehZ()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehZ_DataSet myGridDataSet = GetHavalehZGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -1131,6 +1171,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -1156,6 +1197,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -1202,9 +1244,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Handlers for stiHavalehQ
         private void PrintMyHavalehQ()
         {
+            StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string reportName = "رسید خروج کالا";
             HavalehQ_DataSet myGridDataSet = GetHavalehQGridDtos();
+            if (myGridDataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string _stTitleSerial = "اطلاعات سریال کالا";
@@ -1296,6 +1343,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
             using (SqlConnection Con2 = new SqlConnection(SplashForm.ConStr))
@@ -1321,6 +1369,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -1388,8 +1437,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             // The direct-print choice is saved per computer and slip type. The panel visibility
-            // and button text are set only when the form opens.
+            // and button text follow it.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "Invoice" + myInvoiceType + "HavalehDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void lookUpEdit_ActiveReport_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)

@@ -116,8 +116,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The user picks or designs layouts here. This method does not read the choice back.
             // simpleButton_Taeed_Click looks up the selected layout name on every click, so a
             // change applies to the next print.
-            Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm o = new Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm("Resid");
-            o.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm o = new Welvevik.WinUI.Forms.StiUserReport.Resid_stiUserReportForm("Resid"))
+                o.ShowDialog();
         }
 
         /// <summary>
@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Declaring object
             InvoiceFResid_DataSet myData = GetGridDtos();
+            if (myData == null) return;
             
             // An empty name, or the default-design name, selects the built-in
             // stiReport_InvoiceFResid. Any other name loads a stored user layout.
@@ -425,8 +426,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // This returns the cheque rows of the document in myInvoicePrint.SanadId. Only index
             // rows with CheckId above 0 are included, so a receipt with no cheques yields an empty
-            // table rather than null. If the query fails, the error is shown and the DataSet is
-            // still returned, possibly empty, so printing continues without cheque rows.
+            // table. If the query fails, the error is shown and null is returned, so nothing is
+            // printed without the cheque rows.
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
                 using (SqlCommand cmd = new SqlCommand())
@@ -463,6 +464,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK,
                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -506,10 +508,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // The direct-print flag is saved per computer as soon as it changes. The panel
-            // visibility and button caption are set only in the constructor, so they reflect the
-            // saved flag from the next time the form opens.
+            // The direct-print flag is saved per computer as soon as it changes, and the panel
+            // visibility and button caption follow it at once.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "InvoiceFResidDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
 

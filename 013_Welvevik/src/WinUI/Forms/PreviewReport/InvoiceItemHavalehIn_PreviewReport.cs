@@ -94,8 +94,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e) {
-            Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm frm = new Welvevik.WinUI.Forms.StiUserReport.InvoiceItemHavalehIn_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Layouts may have been added, renamed or deleted in the dialog, so the list is
             // rebuilt once it closes.
             RefreshlookUpEdit_ActiveReport();
@@ -121,6 +121,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", f, Brushes.Black, e.ClientRectangle, sf);
             f.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
 
@@ -128,9 +134,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         #region PrintMyInvoiceItemHavalehIn
         private void PrintMyInvoiceItemHavalehIn() {
             // Subscribes to a static event, so the handler runs for pages of every Stimulsoft
-            // report painted after this point, not only this one.
+            // report painted while this form is open, not only this one.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             Welvevik.WinUI.Forms.stiDataSet.InvoiceItemHavalehIn_DataSet ds = GetInvoiceItemHavalehInDtos();
+            if (ds == null) return;
             string defaultReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // A saved layout is loaded only when the remembered name is set and is not the
@@ -235,9 +243,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                             a.Fill(res, "اطلاعات حواله");
                         }
                     } catch (Exception ex) {
-                        // A failed header query is shown and swallowed. The item query still runs
-                        // and the report still renders, with an empty header table.
+                        // A failed header query is shown, and then nothing is printed.
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -283,6 +291,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                         }
                     } catch (Exception ex) {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -293,6 +302,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             // Saved on every toggle, so the choice carries over to the next time this window opens
             // on this computer.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e) {

@@ -131,8 +131,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var myFormAdvanced = new InvoiceItemHavalehOut_stiUserReportForm(reportKey);
-            myFormAdvanced.ShowDialog();
+            using (var myFormAdvanced = new InvoiceItemHavalehOut_stiUserReportForm(reportKey))
+                myFormAdvanced.ShowDialog();
 
 
             // Reloads the list after the layout editor closes so that added, renamed or removed
@@ -165,18 +165,27 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                              StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار آسمان ", font, Brushes.Black, e.ClientRectangle, sf);
             font.Dispose();
+            sf.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void PrintMyInvoiceItemHavalehOut()
         {
-            // The handler is added to the static StiPage event each time printing runs, and is
-            // never removed in the code here, so repeated prints attach it again.
+            // The handler is removed from the static StiPage event before it is added, so
+            // repeated prints do not attach it again.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
 
             // Prepare Data
             //----------------------------
             InvoiceItemHavalehOut_DataSet invoiceItemHavalehOutDtos = GetInvoiceItemHavalehOutDtos();
+            if (invoiceItemHavalehOutDtos == null) return;
 
 
             // The layout choice is read back from the per-computer settings rather than from the
@@ -316,6 +325,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -369,6 +379,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
+                    return null;
                 }
             }
 
@@ -380,6 +391,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), reportKey + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -26,9 +26,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event on StiPage, so the handler is not tied to one report
             // instance and also applies to the custom layout created below.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceZGridDtos();
+            if (Tdts == null) return;
 
             #region سریال
             // _Kit is searched as a plain substring, and a result below zero means the feature is
@@ -164,9 +166,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedSourceZGridDtos();
+            if (Tdts == null) return;
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
@@ -267,9 +271,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceEditedDestZGridDtos();
+            if (Tdts == null) return;
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
@@ -368,9 +374,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedZ()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور ضایعات";
             InvoiceZ_DataSet Tdts = GetInvoiceDeletedZGridDtos();
+            if (Tdts == null) return;
             
             #region سریال
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
@@ -472,9 +480,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceX()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceXGridDtos();
+            if (dtA == null) return;
 
             #region ردیف راننده
             // The driver table is checked with Contains and CanRemove, the same way as the serial
@@ -593,9 +603,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedX()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string MyReportTitle = "فاکتور برگشت از خرید";
             InvoiceX_DataSet dtA = GetInvoiceDeletedXGridDtos();
+            if (dtA == null) return;
             #region ردیف راننده
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {

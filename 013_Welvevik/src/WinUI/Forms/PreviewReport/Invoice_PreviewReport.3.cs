@@ -25,12 +25,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceX()
         {
-            // Hooked before rendering so StiPage_PagePainting runs as pages are painted. Each call
-            // adds a further subscription.
+            // Hooked before rendering so StiPage_PagePainting runs as pages are painted. It is removed
+            // first, so a further call adds no further subscription.
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از خرید";
             InvoiceX_DataSet mydsInvoiceX = GetInvoiceEditedSourceXGridDtos();
+            if (mydsInvoiceX == null) return;
             // Remove by name throws when the table is absent, so Contains is checked first.
             // CanRemove is false while a relation or constraint ties the table to another, and
             // then the driver table stays even without the licence. IndexOf is a substring test,
@@ -172,6 +175,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestX()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از خرید";
@@ -289,12 +294,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
 
             // خواندن اطلاعات فاکتور
             InvoiceY_DataSet mydsInvoice = GetInvoiceYGridDtos();
+            if (mydsInvoice == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoice.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoice.Tables.CanRemove(mydsInvoice.Tables["اطلاعات راننده"]))
                 mydsInvoice.Tables.Remove("اطلاعات راننده");
@@ -412,11 +420,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceDeletedY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
             // خواندن اطلاعات فاکتور
             InvoiceY_DataSet mydsInvoice = GetInvoiceDeletedYGridDtos();
+            if (mydsInvoice == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoice.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoice.Tables.CanRemove(mydsInvoice.Tables["اطلاعات راننده"]))
                 mydsInvoice.Tables.Remove("اطلاعات راننده");
@@ -527,10 +538,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedSourceY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
             InvoiceY_DataSet mydsInvoiceY = GetInvoiceEditedSourceYGridDtos();
+            if (mydsInvoiceY == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoiceY.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoiceY.Tables.CanRemove(mydsInvoiceY.Tables["اطلاعات راننده"]))
                 mydsInvoiceY.Tables.Remove("اطلاعات راننده");
@@ -639,10 +653,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestY()
         {
+            StiPage.PagePainting -=
+                new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             StiPage.PagePainting +=
                 new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             string RepType = "فاکتور برگشت از فروش";
             InvoiceY_DataSet mydsInvoiceY = GetInvoiceEditedDestYGridDtos();
+            if (mydsInvoiceY == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0 && mydsInvoiceY.Tables.Contains("اطلاعات راننده") &&
                 mydsInvoiceY.Tables.CanRemove(mydsInvoiceY.Tables["اطلاعات راننده"]))
                 mydsInvoiceY.Tables.Remove("اطلاعات راننده");

@@ -27,10 +27,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // PagePainting is a static Stimulsoft event, so the handler applies to pages of every
             // StiReport in the process, not just the one built below. It must be attached before
             // the report is printed or shown.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceKGridDtos();
+            if (gridDtos == null) return;
             // The licence check is a plain substring search on the kit text, so any kit text
             // containing "ProductSerial" counts as licensed. The data is trimmed only when the
             // name is absent.
@@ -167,10 +169,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceDeletedKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -263,10 +267,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedSourceK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceEditedSourceKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -359,10 +365,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestK()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور خرید";
             var gridDtos = GetInvoiceEditedDestKGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string strTableName = "اطلاعات سریال کالا";
@@ -458,10 +466,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور فروش";
             var gridDtos = GetInvoiceFGridDtos();
+            if (gridDtos == null) return;
             // Only the sales methods check for the driver table. It is dropped unless the kit
             // contains "PakhsheSard", and the same Contains/CanRemove guard applies.
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
@@ -571,10 +581,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceDeletedF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             var InvoiceType = "فاکتور فروش";
             var gridDtos = GetInvoiceDeletedFGridDtos();
+            if (gridDtos == null) return;
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
                 string strTableName = "اطلاعات راننده";

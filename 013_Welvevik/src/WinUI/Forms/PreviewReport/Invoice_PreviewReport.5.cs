@@ -18,7 +18,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyInvoiceEditedSourceF()
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to pages of every
-            // report. Each call of this method adds one more subscription.
+            // report. It is removed first, so a further call adds no further subscription.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportTitle = "فاکتور فروش";
@@ -26,6 +27,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.StiReport stReport;
 
             Welvevik.WinUI.Forms.stiDataSet.InvoiceF_DataSet myInvoiceDST = GetInvoiceEditedSourceFGridDtos();
+            if (myInvoiceDST == null) return;
 
             // _Kit is matched by substring, so any module name that contains "PakhsheSard" also
             // counts as licensed.
@@ -188,6 +190,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyInvoiceEditedDestF()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             string myReportTitle = "فاکتور فروش";
@@ -195,6 +198,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             Stimulsoft.Report.StiReport stReport;
 
             Welvevik.WinUI.Forms.stiDataSet.InvoiceF_DataSet myInvoiceDST = GetInvoiceEditedDestFGridDtos();
+            if (myInvoiceDST == null) return;
 
             if (SplashForm._Kit.IndexOf("PakhsheSard") < 0)
             {
@@ -496,9 +500,9 @@ FROM         dbo.Invoice INNER JOIN
                     }
                     catch (Exception e)
                     {
-                        // The error is shown and the fill carries on, so later steps may work on
-                        // an empty or partly filled table.
+                        // The error is shown and null is returned, so nothing is printed.
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -546,6 +550,7 @@ FROM            dbo.Invoice INNER JOIN
                     catch (Exception e)
                     {
                         XtraMessageBox.Show(this, e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -648,6 +653,7 @@ FROM  dbo.Invoice INNER JOIN
                     {
                         // This message box has no owner window, unlike the two earlier ones.
                         XtraMessageBox.Show(e.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }

@@ -196,8 +196,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            Invoice_PrintSettingForm frm = new Invoice_PrintSettingForm();
-            frm.ShowDialog();
+            using (Invoice_PrintSettingForm frm = new Invoice_PrintSettingForm())
+                frm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -207,28 +207,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch(this.myInvoiceType)
             {
                 case 'F':
-                    StiUserReport.InvoiceF_stiUserReportForm frmF= new StiUserReport.InvoiceF_stiUserReportForm("InvoiceF");
-                    frmF.ShowDialog();
+                    using (StiUserReport.InvoiceF_stiUserReportForm frmF= new StiUserReport.InvoiceF_stiUserReportForm("InvoiceF"))
+                        frmF.ShowDialog();
                     break;
                 case 'K':
-                    StiUserReport.InvoiceK_stiUserReportForm frmK= new StiUserReport.InvoiceK_stiUserReportForm("InvoiceK");
-                    frmK.ShowDialog();
+                    using (StiUserReport.InvoiceK_stiUserReportForm frmK= new StiUserReport.InvoiceK_stiUserReportForm("InvoiceK"))
+                        frmK.ShowDialog();
                     break;
                 case 'Y':
-                    StiUserReport.InvoiceY_stiUserReportForm frmY= new StiUserReport.InvoiceY_stiUserReportForm("InvoiceY");
-                    frmY.ShowDialog();
+                    using (StiUserReport.InvoiceY_stiUserReportForm frmY= new StiUserReport.InvoiceY_stiUserReportForm("InvoiceY"))
+                        frmY.ShowDialog();
                     break;
                 case 'X':
-                    StiUserReport.InvoiceX_stiUserReportForm frmx= new StiUserReport.InvoiceX_stiUserReportForm("InvoiceX");
-                    frmx.ShowDialog();
+                    using (StiUserReport.InvoiceX_stiUserReportForm frmx= new StiUserReport.InvoiceX_stiUserReportForm("InvoiceX"))
+                        frmx.ShowDialog();
                     break;
                 case 'Z':
-                    StiUserReport.InvoiceZ_stiUserReportForm frmZ= new StiUserReport.InvoiceZ_stiUserReportForm("InvoiceZ");
-                    frmZ.ShowDialog();
+                    using (StiUserReport.InvoiceZ_stiUserReportForm frmZ= new StiUserReport.InvoiceZ_stiUserReportForm("InvoiceZ"))
+                        frmZ.ShowDialog();
                     break;
                 case 'Q':
-                    StiUserReport.InvoiceQ_stiUserReportForm frmQ= new StiUserReport.InvoiceQ_stiUserReportForm("InvoiceQ");
-                    frmQ.ShowDialog();
+                    using (StiUserReport.InvoiceQ_stiUserReportForm frmQ= new StiUserReport.InvoiceQ_stiUserReportForm("InvoiceQ"))
+                        frmQ.ShowDialog();
                     break;
             }
             // The designer dialog can add, rename or delete designs, so the list is rebuilt after
@@ -248,6 +248,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -257,12 +264,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceQ()
         {
-            // PagePainting is a static event, so the handler applies to every StiPage painted, not
-            // just this report's pages.
+            // PagePainting is a static event, so the handler applies to every StiPage painted while
+            // this form is open, not just this report's pages. It is removed first, so a further
+            // call adds no further subscription.
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceQGridDtos();
+            if (invoice_DataSet == null) return;
             // Each feature name missing from _Kit removes its data before the report sees it. This
             // way a design cannot show fields the licence does not include.
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
@@ -382,10 +392,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceDeletedQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceDeletedQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";
@@ -481,12 +493,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedSourceQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
             // Only the data source differs. Table and column names must match the live dataset,
             // because the same kit removals and design apply.
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceEditedSourceQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";
@@ -580,12 +594,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void PrintMyInvoiceEditedDestQ()
         {
+            StiPage.PagePainting-= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting+= new Stimulsoft.Report.Events.StiPagePaintEventHandler(this.StiPage_PagePainting);
             string reportTitle = "فاکتور مصرفی";
 
             // Only the data source differs. Table and column names must match the live dataset,
             // because the same kit removals and design apply.
             InvoiceQ_DataSet invoice_DataSet = GetInvoiceEditedDestQGridDtos();
+            if (invoice_DataSet == null) return;
             if (Welvevik.WinUI.Forms.SplashForm._Kit.IndexOf("ProductSerial") < 0)
             {
                 string nameTableSerial = "اطلاعات سریال کالا";

@@ -462,8 +462,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // When the stored flag differs from the check box's current state, assigning Checked
             // fires checkEdit_DirectPrint_CheckedChanged, which writes the same value back.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // Panel visibility and button caption follow the flag only here. The CheckedChanged
-            // handler in this class only persists the flag.
+            // Panel visibility and button caption follow the flag here and in the CheckedChanged
+            // handler.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -640,6 +640,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fontChapName, Brushes.Black, e.ClientRectangle, stringFormat);
             // A new font is created for every painted page, so it is disposed here each time.
             fontChapName.Dispose();
+            stringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
         /// <summary>
         /// Prints or previews a type 'T' voucher built on a formula. A saved layout chosen on this
@@ -650,8 +657,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to every page
             // Stimulsoft paints in the process, not only this report.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_FromFormul_DataSet GridDetail = GetInvoiceTolid_T_FromFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             // When SplashForm._Kit does not contain "ProductFanniCode", the column is removed from
             // all four tables that carry it. A layout bound to that column then has no data for
@@ -809,18 +818,18 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     }
                     catch (Exception Exc)
                     {
-                        // The error is shown and swallowed, so the caller still receives a partly
-                        // filled DataSet.
+                        // The error is shown and null is returned, so the caller prints nothing.
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
             decimal sumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
             // This replaces the 0 placeholder with the sum from Invoice_TolidHazinehSarfaslDA.
-            // Rows[0] throws if the header query returned no row, for example when it failed or an
-            // inner join dropped the voucher.
+            // Rows[0] throws if the header query returned no row, for example when an inner join
+            // dropped the voucher.
             GridDetail.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
 
             using (SqlConnection cn = new SqlConnection(SplashForm.ConStr))
@@ -862,6 +871,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -900,6 +910,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -949,6 +960,7 @@ WHERE     (dbo.TolidFormula.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -995,6 +1007,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1031,6 +1044,7 @@ WHERE (dbo.TolidFormula_HazinehSarfasl.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1045,8 +1059,10 @@ WHERE (dbo.TolidFormula_HazinehSarfasl.TolidFormulaId = @TolidFormulaId) ";
         /// </summary>
         private void PrintMyInvoiceTolid_T_NoFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_T_NoFormul_DataSet GridDetail = GetInvoiceTolid_T_NoFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1169,6 +1185,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1214,6 +1231,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1250,6 +1268,7 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1274,8 +1293,10 @@ WHERE (dbo.Invoice_TolidHazinehSarfasl.Invoice_TolidId = @Invoice_TolidId) ";
         /// </summary>
         private void PrintMyInvoiceTolid_J_FromFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_FromFormul_DataSet GridDetail = GetInvoiceTolid_J_FromFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1401,6 +1422,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1444,6 +1466,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1492,6 +1515,7 @@ WHERE     (dbo.TolidFormula.TolidFormulaId = @TolidFormulaId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1534,6 +1558,7 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1551,8 +1576,10 @@ WHERE (dbo.TolidFormulaItem.TolidFormulaId = @TolidFormulaId)";
         /// </summary>
         private void PrintMyInvoiceTolid_J_NoFormul(int Invoice_TolidId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             InvoiceTolid_J_NoFormul_DataSet GridDetail = GetInvoiceTolid_J_NoFormulGridDtos(Invoice_TolidId);
+            if (GridDetail == null) return;
 
             if (SplashForm._Kit.IndexOf("ProductFanniCode", StringComparison.Ordinal) < 0)
             {
@@ -1675,6 +1702,7 @@ WHERE     (dbo.Invoice_Tolid.Invoice_TolidId = @Invoice_TolidId) ";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1716,6 +1744,7 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     {
                         XtraMessageBox.Show(this, Exc.Message, "خطا  ", MessageBoxButtons.OK,
                                                  MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1736,25 +1765,25 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                 case 'J' :
                     if (myInvoice_Tolid.TolidFormulaId == 0)
                     {
-                        InvoiceTolid_J_Noformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Noformul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_J_Noformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Noformul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     else
                     {
-                        InvoiceTolid_J_Fromformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Fromformul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_J_Fromformul_stiUserReportForm myFormEdit = new InvoiceTolid_J_Fromformul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     break;
                 case 'T' :
                     if (myInvoice_Tolid.TolidFormulaId == 0)
                     {
-                        InvoiceTolid_T_NoFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_NoFormul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_T_NoFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_NoFormul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     else
                     {
-                        InvoiceTolid_T_FromFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_FromFormul_stiUserReportForm(reportKey);
-                        myFormEdit.ShowDialog();
+                        using (InvoiceTolid_T_FromFormul_stiUserReportForm myFormEdit = new InvoiceTolid_T_FromFormul_stiUserReportForm(reportKey))
+                            myFormEdit.ShowDialog();
                     }
                     break;
             }
@@ -1766,8 +1795,10 @@ WHERE (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // This handler only saves the flag.
+            // This handler saves the flag and sets the panel and caption to follow it.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         /// <summary>

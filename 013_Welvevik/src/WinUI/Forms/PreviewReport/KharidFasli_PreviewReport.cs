@@ -103,7 +103,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The font is disposed on every paint because a new one is created for each page.
             font.Dispose();
+            format.Dispose();
 
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -114,6 +121,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(),
                                              "KharidFasliDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -153,6 +161,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static Stimulsoft event, so the handler applies to every StiPage
             // painted while it is attached.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(
+                StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(
                 StiPage_PagePainting);
 
@@ -265,8 +275,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
             // The same "KharidFasli" key is used for saved layouts in PrintMyKharidFasli.
-            KharidFasli_stiUserReportForm f = new KharidFasli_stiUserReportForm("KharidFasli");
-            f.ShowDialog();
+            using (KharidFasli_stiUserReportForm f = new KharidFasli_stiUserReportForm("KharidFasli"))
+                f.ShowDialog();
         }
 
         #region " Windows Form Designer generated code "

@@ -115,8 +115,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             myWhereSTR = "Where (1=1) ";
             if (checkEdit_WithDate.Checked)
             {
-                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') ";
-                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+                myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
 
                 if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
@@ -340,8 +340,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
-            KholaseVaziyateDaftari_PreviewReportResultForm myForm = new KholaseVaziyateDaftari_PreviewReportResultForm(myWhereSTR, checkEdit_GroupBySarfasl.Checked);
-            myForm.ShowDialog();
+            using (KholaseVaziyateDaftari_PreviewReportResultForm myForm = new KholaseVaziyateDaftari_PreviewReportResultForm(myWhereSTR, checkEdit_GroupBySarfasl.Checked))
+                myForm.ShowDialog();
         }
 
         private void textEdit_Mandeh_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -379,7 +379,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void GetDataOfDataSetAndShowWithDate(string ShamsiDate1, string ShamsiDate2)
         {
             stiDataSet.KholaseVaziyateDaftariWithDate_DataSet myKholaseVaziyateDaftariWithDate_DataSet
-                = await Task.Run(() => GetGridDtosWithDate(ShamsiDate1, ShamsiDate2));
+                = GetGridDtosWithDate(ShamsiDate1, ShamsiDate2);
+            if (myKholaseVaziyateDaftariWithDate_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftariWithDate_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -391,6 +392,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myReport.ReportName = Text;
@@ -409,6 +412,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -446,7 +455,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void GetDataOfDataSetAndShowWithDateGroupBySarfasl(string ShamsiDate1, string ShamsiDate2)
         {
             stiDataSet.kholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet myKholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet
-                = await Task.Run(() => GetGridDtosWithDateGroupBySarfasl(ShamsiDate1, ShamsiDate2));
+                = GetGridDtosWithDateGroupBySarfasl(ShamsiDate1, ShamsiDate2);
+            if (myKholaseVaziyateDaftariWithDateGroupBySarfasl_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftariWithDateGroupBySarfasl_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -458,6 +468,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myReport.ReportName = Text;
@@ -476,6 +488,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -512,7 +530,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void GetDataOfDataSetAndShow()
         {
-            stiDataSet.KholaseVaziyateDaftari_DataSet myKholaseVaziyateDaftari_DataSet = await Task.Run(() => GetGridDtos());
+            stiDataSet.KholaseVaziyateDaftari_DataSet myKholaseVaziyateDaftari_DataSet = GetGridDtos();
+            if (myKholaseVaziyateDaftari_DataSet == null) return;
             string tourDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "KholaseVaziyateDaftari_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
             if (tourDefaultName != "" && tourDefaultName != SafeFarsiStr("طرح پیش فرض"))
@@ -526,6 +545,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                 myReport.ReportName = Text;
+                try
+                {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -542,6 +563,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -747,6 +774,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -757,8 +785,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             myWhereSTR = "Where (1=1) ";
 
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd") + "') ";
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd") + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
             if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
             {
@@ -901,6 +929,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -911,8 +940,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             myWhereSTR = "Where (1=1) ";
 
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd") + "') ";
-            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd") + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate >='" + m_CommonDA.ShamsiToMiladi(ShamsiDate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
+            myWhereSTR = myWhereSTR + " AND ( dbo.SarfaslMandehWithDate.SanadDate <='" + m_CommonDA.ShamsiToMiladi(ShamsiDate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
             if (checkEdit_SarfaslCode.Checked && textEdit_SarfaslCode.Text.Trim() != "")
             {
@@ -1053,6 +1082,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
 
@@ -1066,23 +1096,25 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 if (checkEdit_GroupBySarfasl.Checked)
                 {
-                    KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm = new KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm("KholaseVaziyateDaftariWithDateGroupBySarfasl");
-                    myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm.ShowDialog();
+                    using (KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm = new KholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm("KholaseVaziyateDaftariWithDateGroupBySarfasl"))
+                        myKholaseVaziyateDaftariWithDateGroupBySarfasl_stiUserReportForm.ShowDialog();
                 }
                 else
                 {
-                    KholaseVaziyateDaftariWithDate_stiUserReportForm myKholaseVaziyateDaftariWithDate_stiUserReportForm = new KholaseVaziyateDaftariWithDate_stiUserReportForm("KholaseVaziyateDaftariWithDate");
-                    myKholaseVaziyateDaftariWithDate_stiUserReportForm.ShowDialog();
+                    using (KholaseVaziyateDaftariWithDate_stiUserReportForm myKholaseVaziyateDaftariWithDate_stiUserReportForm = new KholaseVaziyateDaftariWithDate_stiUserReportForm("KholaseVaziyateDaftariWithDate"))
+                        myKholaseVaziyateDaftariWithDate_stiUserReportForm.ShowDialog();
                 }
                 return;
             }
-            KholaseVaziyateDaftari_stiUserReportForm myKholaseVaziyateDaftari_stiUserReportForm = new KholaseVaziyateDaftari_stiUserReportForm("KholaseVaziyateDaftari");
-            myKholaseVaziyateDaftari_stiUserReportForm.ShowDialog();
+            using (KholaseVaziyateDaftari_stiUserReportForm myKholaseVaziyateDaftari_stiUserReportForm = new KholaseVaziyateDaftari_stiUserReportForm("KholaseVaziyateDaftari"))
+                myKholaseVaziyateDaftari_stiUserReportForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -372,9 +372,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "FirstFew":
                     case "Few":
                         {
-                            GetDecimalValueForm myGetDecimalValueForm = new GetDecimalValueForm(itemTitle
+                            using (GetDecimalValueForm myGetDecimalValueForm = new GetDecimalValueForm(itemTitle
                                 + " " + noeTitle + " :",
-                                Convert.ToString(itemShart));
+                                Convert.ToString(itemShart)))
                             if (myGetDecimalValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetDecimalValueForm.myValue;
@@ -383,8 +383,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                     case "PreInvoiceDate":
                         {
-                            GetDateValueForm myGetDateValueForm = new GetDateValueForm(itemTitle
-                                + " " + noeTitle + " :");
+                            using (GetDateValueForm myGetDateValueForm = new GetDateValueForm(itemTitle
+                                + " " + noeTitle + " :"))
                             if (myGetDateValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetDateValueForm.myValue;
@@ -396,8 +396,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case "Description":
                     case "dbo.PreInvoiceItem.Description":
                         {
-                            GetStringValueForm myGetStringValueForm = new GetStringValueForm(itemTitle
-                                + " " + noeTitle + " :");
+                            using (GetStringValueForm myGetStringValueForm = new GetStringValueForm(itemTitle
+                                + " " + noeTitle + " :"))
                             if (myGetStringValueForm.ShowDialog() == DialogResult.OK)
                             {
                                 myButtonEdit.EditValue = myGetStringValueForm.myValue;
@@ -412,8 +412,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 List<DapperDTO.CustomerSimpleDTO> ds = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle
-                                    + " " + noeTitle + " :", ds, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle
+                                    + " " + noeTitle + " :", ds, "Customer", "CustomerName", "CustomerId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -427,9 +427,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_ProductDA.FindAllProductInMainAnbar("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "Product", "ProductName", "ProductId");
+                                    ds, "Product", "ProductName", "ProductId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -443,9 +443,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_ProductMainGroupDA.FindAllMain();
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
+                                    ds, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -459,9 +459,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 List<DapperDTO.AllSubMainDTO> ds = m_ProductSubGroupDA.FindAllSubMainByDapper("");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "ProductSubGroup", "MainSub", "ProductSubGroupId");
+                                    ds, "ProductSubGroup", "MainSub", "ProductSubGroupId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -475,9 +475,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_UOMDA.FindUOM();
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "UOM", "UOMName", "UOMId");
+                                    ds, "UOM", "UOMName", "UOMId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -491,9 +491,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             if (noeShart.ToString() == "=" || noeShart.ToString() == "<>")
                             {
                                 DataSet ds = m_UserDA.FindAllUser(" ");
-                                GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
+                                using (GetLookUpValueForm myGetLookUpValueForm = new GetLookUpValueForm(itemTitle + " " +
                                                                                                  noeTitle + " :",
-                                    ds, "Users", "UserName", "UserId");
+                                    ds, "Users", "UserName", "UserId"))
                                 if (myGetLookUpValueForm.ShowDialog() == DialogResult.OK)
                                 {
                                     drMain["gridColumn_IdValue"] = myGetLookUpValueForm.myValue;
@@ -557,6 +557,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiDataSet.MandehAmaniIn_DataSet myDataSet = await Task.Run(() => { return GetMandehAmaniInDtos(); });
 
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (myDataSet == null)
+            {
+                return;
+            }
 
             stiDataSet.MandehAmaniIn_DataSet dt_item = myDataSet;
             this.Enabled = false;
@@ -581,6 +585,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 Stimulsoft.Report.StiReport myReport = new StiReport();
                 myReport.ReportName = this.Text;
+                try
+                {
                 myReport.Load(myStiUserReportDATA.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked == true)
                 {
@@ -604,6 +610,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -647,6 +659,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             //  where -----------------------
             string myWhere = " Where (dbo.PreInvoice.PreInvoiceType = 'B') AND (dbo.PreInvoiceItem.Few > 0)  ";
 
+            // The conditions are read from the grid on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int k = 0; k < gridView_Where.DataRowCount; k++)
             {
                 object whereShart = gridView_Where.GetRowCellValue(k, "gridColumn_ItemShart");
@@ -695,7 +710,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // compared.
                             myWhere = myWhere + " AND (" + Convert.ToString(whereShart) + " "
                                               + Convert.ToString(noeShart) + " '"
-                                              + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                              + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
 
                         }
                     }
@@ -733,6 +748,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
 
             }
+            }));
             #endregion
             //++++++++++++++++++++++++++++++++++++
             //---------------------------------------------
@@ -781,9 +797,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, @"خطا  ",
+                        this.Invoke((MethodInvoker)(() => DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, @"خطا  ",
                             MessageBoxButtons.OK,
-                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -794,8 +811,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region User Advanced Form
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MandehAmaniIn_stiUserReportForm _stiUserReportForm = new MandehAmaniIn_stiUserReportForm("MandehAmaniIn");
-            _stiUserReportForm.ShowDialog();
+            using (MandehAmaniIn_stiUserReportForm _stiUserReportForm = new MandehAmaniIn_stiUserReportForm("MandehAmaniIn"))
+                _stiUserReportForm.ShowDialog();
         }
         #endregion
         //------------------------------------------
@@ -849,7 +866,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 myWhere = myWhere + " AND (" + Convert.ToString(whereShart) + " "
                                                   + Convert.ToString(noeShart) + " '"
-                                                  + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                                  + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
 
                             }
                         }
@@ -888,9 +905,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 }
 
-                MandehAmaniIn_previewReportResultForm frm =
-                    new MandehAmaniIn_previewReportResultForm(myWhere);
-                frm.ShowDialog();
+                using (MandehAmaniIn_previewReportResultForm frm =
+                    new MandehAmaniIn_previewReportResultForm(myWhere))
+                    frm.ShowDialog();
         }
         #endregion
 
@@ -970,6 +987,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The direct-print choice is saved for this machine as soon as it changes.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
 

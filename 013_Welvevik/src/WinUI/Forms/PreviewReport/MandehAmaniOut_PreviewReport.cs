@@ -353,7 +353,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case "Price":
                 case "FirstFew":
                 case "Few":
-                    GetDecimalValueForm noeGetDecimalVal = new GetDecimalValueForm(ItemShartView + " " + NoeShartView + " :", Convert.ToString(ItemShart));
+                    using (GetDecimalValueForm noeGetDecimalVal = new GetDecimalValueForm(ItemShartView + " " + NoeShartView + " :", Convert.ToString(ItemShart)))
                     if (noeGetDecimalVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetDecimalVal.myValue;
@@ -362,7 +362,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                     //*************Date********************
                 case "PreInvoiceDate":
-                    GetDateValueForm noeGetDateVal = new GetDateValueForm(ItemShartView + " " + NoeShartView + " :");
+                    using (GetDateValueForm noeGetDateVal = new GetDateValueForm(ItemShartView + " " + NoeShartView + " :"))
                     if (noeGetDateVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetDateVal.myValue;
@@ -375,7 +375,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 case "Description":
                 case "dbo.PreInvoiceItem.Description":
-                    GetStringValueForm noeGetStringVal = new GetStringValueForm(ItemShartView + " " + NoeShartView + " :");
+                    using (GetStringValueForm noeGetStringVal = new GetStringValueForm(ItemShartView + " " + NoeShartView + " :"))
                     if (noeGetStringVal.ShowDialog() == DialogResult.OK)
                     {
                         edit.EditValue = noeGetStringVal.myValue;
@@ -390,7 +390,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 List<CustomerSimpleDTO> Customers = m_CustomerDA.FindAllCustomerByDapper("");
-                                GetLookUpValueForm noeGetLookUpValCustomer = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Customers, "Customer", "CustomerName", "CustomerId");
+                                using (GetLookUpValueForm noeGetLookUpValCustomer = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Customers, "Customer", "CustomerName", "CustomerId"))
                                 if (noeGetLookUpValCustomer.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValCustomer.myValue;
@@ -408,7 +408,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet Products = m_ProductDA.FindAllProductInMainAnbar("");
-                                GetLookUpValueForm noeGetLookUpValProduct = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Products, "Product", "ProductName", "ProductId");
+                                using (GetLookUpValueForm noeGetLookUpValProduct = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Products, "Product", "ProductName", "ProductId"))
                                 if (noeGetLookUpValProduct.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValProduct.myValue;
@@ -426,7 +426,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet MainGroup = m_ProductMainGroupDA.FindAllMain();
-                                GetLookUpValueForm noeGetLookUpValMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", MainGroup, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId");
+                                using (GetLookUpValueForm noeGetLookUpValMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", MainGroup, "ProductMainGroup", "ProductMainGroupName", "ProductMainGroupId"))
                                 if (noeGetLookUpValMainGroup.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValMainGroup.myValue;
@@ -444,7 +444,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "<>":
                                 List<AllSubMainDTO> SubMainGroups =
                                         m_ProductSubGroupDA.FindAllSubMainByDapper("");
-                                GetLookUpValueForm noeGetLookUpValSubMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", SubMainGroups, "ProductSubGroup", "MainSub", "ProductSubGroupId");
+                                using (GetLookUpValueForm noeGetLookUpValSubMainGroup = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", SubMainGroups, "ProductSubGroup", "MainSub", "ProductSubGroupId"))
                                 if (noeGetLookUpValSubMainGroup.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValSubMainGroup.myValue;
@@ -462,7 +462,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet UOMs = m_UOMDA.FindUOM();
-                                GetLookUpValueForm noeGetLookUpValUOM = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", UOMs, "UOM", "UOMName", "UOMId");
+                                using (GetLookUpValueForm noeGetLookUpValUOM = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", UOMs, "UOM", "UOMName", "UOMId"))
                                 if (noeGetLookUpValUOM.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValUOM.myValue;
@@ -480,7 +480,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             case "=":
                             case "<>":
                                 DataSet Users = m_UserDA.FindAllUser(" ");
-                                GetLookUpValueForm noeGetLookUpValUser = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Users, "Users", "UserName", "UserId");
+                                using (GetLookUpValueForm noeGetLookUpValUser = new GetLookUpValueForm(ItemShartView + " " + NoeShartView + " :", Users, "Users", "UserName", "UserId"))
                                 if (noeGetLookUpValUser.ShowDialog() == DialogResult.OK)
                                 {
                                     wheredr["gridColumn_IdValue"] = noeGetLookUpValUser.myValue;
@@ -546,6 +546,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return GetMandehAmaniOutDtos();
                 });
             SplashScreenManager.CloseForm(false);
+            if (_DataSet == null)
+            {
+                return;
+            }
 
 
             MandehAmaniOut_DataSet myDataSet = _DataSet;
@@ -564,6 +568,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 StiReport stiReport = new StiReport();
                 stiReport.ReportName = this.Text;
+                try
+                {
                 stiReport.Load(stiReportGetOne.StiReportFileStream);
                 if (checkEdit_DirectPrint.Checked)
                 {
@@ -581,6 +587,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -618,6 +630,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             MandehAmaniOut_DataSet dSet = new MandehAmaniOut_DataSet();
             string commandText = " Where (dbo.PreInvoice.PreInvoiceType = 'A') AND (dbo.PreInvoiceItem.Few > 0)  ";
             List<SqlParameter> whereParameters = new List<SqlParameter>();
+            // The conditions are read from the grid on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
+            {
             for (int i = 0; i < gridView_Where.DataRowCount; i++)
             {
                 object _ItemShart = gridView_Where.GetRowCellValue(i, "gridColumn_ItemShart");
@@ -651,7 +666,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             commandText = commandText +
                                 (" AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " " + paramName + ") ");
                             whereParameters.Add(new SqlParameter(paramName,
-                                m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd")));
+                                m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         }
                     }
                     else //*****************  Like
@@ -675,6 +690,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                 }
             }
+            }));
 
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
@@ -717,7 +733,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
+                        return null;
                     }
                 }
             }
@@ -727,8 +744,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MandehAmaniOut_stiUserReportForm frmstiReport = new MandehAmaniOut_stiUserReportForm("MandehAmaniOut");
-            frmstiReport.ShowDialog();
+            using (MandehAmaniOut_stiUserReportForm frmstiReport = new MandehAmaniOut_stiUserReportForm("MandehAmaniOut"))
+                frmstiReport.ShowDialog();
         }
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
@@ -762,7 +779,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
                         else
                         {
-                            commandText = commandText + " AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                            commandText = commandText + " AND (" + Convert.ToString(_ItemShart) + " " + Convert.ToString(_NoeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else //*****************  Like
@@ -786,8 +803,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            MandehAmaniOut_previewReportResultForm frm =
-                new MandehAmaniOut_previewReportResultForm(commandText); frm.ShowDialog();
+            using (MandehAmaniOut_previewReportResultForm frm =
+                new MandehAmaniOut_previewReportResultForm(commandText)) frm.ShowDialog();
 
 
         }
@@ -865,6 +882,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -282,13 +282,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                     global::System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 // The result form receives the scope index, the selected id, its display text, the
                 // condition caption and the converted date.
-                global::Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm _Form =
+                using (global::Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm _Form =
                         new Welvevik.WinUI.Forms.PreviewReportResult.MandehRialiAnbarByAve_previewReportResultForm(radioGroup_ProductGroup.SelectedIndex,
                                                                                                           _CriteriaId,
                                                                                                           _GroupName,
                                                                                                           _Tozihat,
-                                                                                                          m_CommonDA.ShamsiToMiladi(dateEdit_MyDate.Text));
-                _Form.ShowDialog();
+                                                                                                          m_CommonDA.ShamsiToMiladi(dateEdit_MyDate.Text)))
+                    _Form.ShowDialog();
             } else { global::DevExpress.XtraEditors.XtraMessageBox.Show(this, "گروه خاصی انتخاب نشده است ", "  "); }
         }
 
@@ -457,6 +457,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
 
         private global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet GetData(string _CriteriaFromBack) {
             global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet ds = new global::Welvevik.WinUI.Forms.stiDataSet.MandehProductByAveAtDate_DataSet();
+            // The date is read on the UI thread, because this method runs inside Task.Run.
+            string _MyDateText = "";
+            this.Invoke((global::System.Windows.Forms.MethodInvoker)(() => _MyDateText = this.dateEdit_MyDate.Text));
             global::System.Data.DataSet _ProductAnbar_DS = this.m_Product_AnbarDA.FindAllProductForGroupKardex(_CriteriaFromBack);
             // One row per warehouse and product pair returned for the filter. Each row makes
             // several data-access calls, so the cost grows with the number of pairs. This method
@@ -468,7 +471,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 // says the chosen date itself is included.
                 decimal _ProductCount = this.m_Product_AnbarDA.MandehOfProductAnbarAtDate(_AnbarId,
                                                                                           _ProductId,
-                                                                                          this.m_CommonDA.ShamsiToMiladi(this.dateEdit_MyDate.Text));
+                                                                                          this.m_CommonDA.ShamsiToMiladi(_MyDateText));
                 Welvevik.MODEL.DATA.Product_AnbarDATA Obj = this.m_Product_AnbarDA.GetByAnbarIdProductIdByDapper(_AnbarId, _ProductId);
                 // The table name must match the typed dataset's table, or NewRow fails.
                 global::System.Data.DataRow _Row = ds.Tables["اطلاعات کالا"].NewRow();
@@ -493,7 +496,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 decimal _AvePurchasePriceInInvoiceK =this.m_Product_AnbarDA.CalcAvePurchasePriceInInvoiceKBeforOneDate(_ProductId,
                                                                                                                    FirstExist,
                                                                                                                    FirstPurchasePrice,
-                                                                                                                   this.m_CommonDA.ShamsiToMiladi(this.dateEdit_MyDate.Text));
+                                                                                                                   this.m_CommonDA.ShamsiToMiladi(_MyDateText));
                 // Formatting with N6 and parsing back rounds the average price to six decimals,
                 // and the total uses the rounded value. For example, 1234.5678915 becomes
                 // "1,234.567892" and then 1234.567892, so a count of 3 gives 3703.703676. The N6
@@ -504,7 +507,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 _Row["TotalPrice"] = _ProductCount * global::System.Convert.ToDecimal(_);
                 // This call gets the Shamsi date text as it is, while the other per-row calls get
                 // the converted Miladi date.
-                decimal _ProductPurchasePrice = this.m_Product_AnbarDA.RetLastPurchasePriceForSoodLIFO(_ProductId, this.dateEdit_MyDate.Text);
+                decimal _ProductPurchasePrice = this.m_Product_AnbarDA.RetLastPurchasePriceForSoodLIFO(_ProductId, _MyDateText);
                 // Same six-decimal rounding as the average price, applied to the last purchase
                 // price before it is multiplied by the count.
                 string __ = string.Format("{0:N6}", _ProductPurchasePrice);
@@ -520,9 +523,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         /// Opens the saved-layout manager for the same report key that DoWork looks up.
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, global::System.EventArgs e) {
-            global::Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm _Form =
-                new Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm("MandehProductByAveAtDate");
-            _Form.ShowDialog();
+            using (global::Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm _Form =
+                new Welvevik.WinUI.Forms.StiUserReport.MandehProductByAveAtDate_stiUserReportForm("MandehProductByAveAtDate"))
+                _Form.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, global::System.EventArgs e) {
@@ -531,6 +534,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             this.m_MyPcDefaultDA.UpdateBool(global::System.Net.Dns.GetHostName().Trim().ToLower(),
                                             this.myDirectPrintKey,
                                             this.checkEdit_DirectPrint.Checked);
+            this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
+            this.simpleButton_Taeed.Text = this.checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
 
         }
 

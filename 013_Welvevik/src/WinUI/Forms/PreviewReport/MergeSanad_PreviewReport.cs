@@ -95,6 +95,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -129,6 +131,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             var thisFormTask = Task.Run(() => GetMergeSanadGridDtos());
             MergeSanad_DataSet stiDataSet_MergeSanad = await thisFormTask;
+            if (stiDataSet_MergeSanad == null)
+            {
+                return;
+            }
 
             string reportDefaultName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
             reportKey + "_RepDefaultName");
@@ -151,6 +157,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     Stimulsoft.Report.StiReport stiReport_Sanad_LaserTypeink1 = new Stimulsoft.Report.StiReport();
                     stiReport_Sanad_LaserTypeink1.Load(stiUserReportDATA1.StiReportFileStream);
                     stiReport_Sanad_LaserTypeink1.ReportName = this.Text;
@@ -171,6 +179,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         stiReport_Sanad_LaserTypeink1.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                     else
                         stiReport_Sanad_LaserTypeink1.Show();
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message);
+                        this.Close();
+                    }
                 }
             }
             else
@@ -201,8 +215,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         /// <summary>
         /// Runs on a thread-pool thread through Task.Run, yet on a SQL error it shows a message box
-        /// from that thread. A failed query still returns the DataSet, with that table empty or
-        /// missing, so callers get no exception.
+        /// from that thread. A failed query returns null after its message, and the callers stop.
         /// </summary>
         private MergeSanad_DataSet GetMergeSanadGridDtos()
         {
@@ -249,6 +262,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -299,6 +313,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception ex)
                 {
                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    return null;
                 }
             }
         }
@@ -307,8 +322,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MergeSanad_stiUserReportForm f = new MergeSanad_stiUserReportForm(reportKey);
-            f.ShowDialog();
+            using (MergeSanad_stiUserReportForm f = new MergeSanad_stiUserReportForm(reportKey))
+                f.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
@@ -321,9 +336,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             var thisFormTask = Task.Run(() => GetMergeSanadGridDtos());
             MergeSanad_DataSet stiDataSet_Re_Part = await thisFormTask;
+            if (stiDataSet_Re_Part == null)
+            {
+                return;
+            }
 
-            // If the row query failed and the table has no rows, the user gets the "empty" message
-            // and no Excel file is opened.
+            // If the table has no rows, the user gets the "empty" message and no Excel file is
+            // opened.
             if (stiDataSet_Re_Part.Tables["اطلاعات ردیفهای سند"].Rows.Count > 0)
             {
                 string filePath = "";

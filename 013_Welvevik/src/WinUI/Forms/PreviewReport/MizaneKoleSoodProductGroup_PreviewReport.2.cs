@@ -31,7 +31,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // character while the dialog is open.
             e.Handled = true;
 
-            ProductsList frm = new ProductsList(true, 'K', "ProductName", e.KeyChar.ToString());
+            using (ProductsList frm = new ProductsList(true, 'K', "ProductName", e.KeyChar.ToString()))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataSet ds = new DataSet();
@@ -117,7 +117,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Handled = true;
 
-            ProductMainGroupList frm = new ProductMainGroupList(true);
+            using (ProductMainGroupList frm = new ProductMainGroupList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DataSet ds = new DataSet();
@@ -195,6 +195,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The setting is keyed by this computer's host name, trimmed and lowercased, so each
             // machine keeps its own direct-print choice regardless of name casing.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -19,6 +19,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The query runs off the UI thread. Everything after the await runs back on the UI
             // thread, and the report and message boxes need that.
             var stiDataSet= await  Task.Run(() => GetGridDtos());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
@@ -45,13 +49,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // A single-day report carries over everything dated before that day. The row
                     // query uses SanadDate equal to the same day, so the two ranges never overlap.
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     // For a date range, only the start date matters here. Lines on or after it
                     // belong to the rows, and lines before it belong to the carried-over sums.
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     // This compares SanadNumber1 as a quoted literal, while the row query binds
                     // the same text as a parameter. The quotes in the text are doubled so the
                     // value stays inside the literal.
@@ -80,6 +84,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(userReport.StiReportFileStream);
                 stiReport1.ReportName = this.Text;
@@ -111,6 +117,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         stiReport1.Show(ActiveForm);
                     else
                         stiReport1.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else {
@@ -152,19 +164,34 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// This runs on a worker thread. It returns an empty dataset when GroupByCustomer is
-        /// checked or when the query fails; in the failure case the error is shown first.
+        /// checked, and null when the query fails, after the error is shown.
         /// </summary>
         Welvevik.WinUI.Forms.stiDataSet.MoienOfCustomer_DataSet GetGridDtos()
         {
             Welvevik.WinUI.Forms.stiDataSet.MoienOfCustomer_DataSet ds = new stiDataSet.MoienOfCustomer_DataSet();
-            int customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+            int customerId = 0;
             int Vasetehid = 0;
+            bool groupByCustomer = false;
+            int reportType = 0;
+            string upDateText = "", mabayn1Text = "", mabayn2Text = "", sanadNumber1Text = "", sanadNumber2Text = "";
+            // Control values are read on the UI thread; this method runs inside Task.Run.
+            this.Invoke((MethodInvoker)(() =>
+            {
+            customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             if (checkEdit_Vaseteh.Checked && lookUpEdit_Vaseteh.EditValue != null)
             {
                 Vasetehid = Convert.ToInt32(lookUpEdit_Vaseteh.EditValue);
             }
+            groupByCustomer = checkEdit_GroupByCustomer.Checked;
+            reportType = this.radioGroup_ReportType.SelectedIndex;
+            upDateText = dateEdit_UpDate.Text;
+            mabayn1Text = dateEdit_Mabayn1.Text;
+            mabayn2Text = dateEdit_Mabayn2.Text;
+            sanadNumber1Text = textEdit_SanadNumber1.Text;
+            sanadNumber2Text = textEdit_SanadNumber2.Text;
+            }));
 
-            if (checkEdit_GroupByCustomer.Checked == false)
+            if (groupByCustomer == false)
             {
                 string strSqlSelect = "";
                 using (SqlConnection con = new SqlConnection(SplashForm.ConStr))
@@ -187,13 +214,13 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         {
                             strSqlSelect = strSqlSelect + "  AND (dbo.Sanad.VasetehId = " + Vasetehid + ") ";
                         }
-                        switch (this.radioGroup_ReportType.SelectedIndex)
+                        switch (reportType)
                         {
                             case 1:
-                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate='" + m_CommonDA.ShamsiToMiladi(upDateText).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 2:
-                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                                strSqlSelect = strSqlSelect + " AND SanadDate>='" + m_CommonDA.ShamsiToMiladi(mabayn1Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND SanadDate<='" + m_CommonDA.ShamsiToMiladi(mabayn2Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                                 break;
                             case 3:
                                 // Voucher numbers are bound as parameters holding the raw text of
@@ -209,10 +236,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         com.Parameters.Clear();
                         // Clear runs first, so parameters are added only for index 3. Adding them
                         // for other indexes would leave unused parameters on the command.
-                        if (this.radioGroup_ReportType.SelectedIndex == 3)
+                        if (reportType == 3)
                         {
-                            com.Parameters.AddWithValue("@SanadNumber1", textEdit_SanadNumber1.Text);
-                            com.Parameters.AddWithValue("@SanadNumber2", textEdit_SanadNumber2.Text);
+                            com.Parameters.AddWithValue("@SanadNumber1", sanadNumber1Text);
+                            com.Parameters.AddWithValue("@SanadNumber2", sanadNumber2Text);
                         }
 
                         try
@@ -229,7 +256,8 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         }
                         catch (Exception ex)
                         {
-                            XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            this.Invoke((MethodInvoker)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1)));
+                            return null;
                         }
                     }
                 }
@@ -258,6 +286,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
             // This uses GetGridDtosUseA4, which returns the A4 dataset type that the A4 layouts
             // expect.
             var stiDataSet = await Task.Run(() => GetGridDtosUseA4());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
@@ -275,11 +307,11 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 {
 
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
                         ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
@@ -298,6 +330,8 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(userReport.StiReportFileStream);
                 stiReport1.ReportName = this.Text;
@@ -326,6 +360,12 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         stiReport1.Show();
                 }
 
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {
@@ -379,6 +419,10 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
         {
 
             var stiDataSet = await Task.Run(() => GetGridDtosUseA4());
+            if (stiDataSet == null)
+            {
+                return;
+            }
 
             int customerid = Convert.ToInt32(lookUpEdit_Customer.EditValue);
             Welvevik.MODEL.DATA.CustomerData objCustomer = m_CustomerDA.GetByIdByDapper(customerid);
@@ -396,11 +440,11 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 {
 
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", Vasetehid); break;
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", Vasetehid); break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBed", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
                         ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(customerid, "SumBes", "  AND   (SanadNumber1  < '" + EscapeSqlLiteral(textEdit_SanadNumber1.Text) + "')", Vasetehid);
@@ -422,6 +466,8 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                 StiReport stiReport1 = new StiReport();
                 // ReportName is set before Load here, while the other variants set it after.
                 stiReport1.ReportName = this.Text;
+                try
+                {
                 stiReport1.Load(userReport.StiReportFileStream);
                 if (this.checkEdit_DirectPrint.Checked)
                     stiReport1.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
@@ -448,6 +494,12 @@ FROM         dbo.ViewCustomer AS vc INNER JOIN  dbo.SanadDetail AS sd ON sd.Col_
                         stiReport1.Show();
                 }
 
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                    this.Close();
+                }
             }
             else
             {

@@ -114,6 +114,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
             else
@@ -133,6 +134,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
         }
@@ -154,6 +156,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myForm.ShowDialog();
+                    myForm.Dispose();
                 }
             }
             else
@@ -169,6 +172,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myForm.ShowDialog();
+                        myForm.Dispose();
                     }
                 }
                 else
@@ -182,6 +186,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myForm.ShowDialog();
+                        myForm.Dispose();
                     }
                 }
             }
@@ -203,8 +208,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         void CustomerButtonClick(string ColName, string myChar)
         {
-            CustomersList theCustomersList = new CustomersList(true, ColName, myChar, false);
             List<CustomerSimpleDTO> myDTOList;
+            using (CustomersList theCustomersList = new CustomersList(true, ColName, myChar, false))
             if (theCustomersList.ShowDialog() == DialogResult.OK)
             {
                 myDTOList = m_CustomerDA.FindAllCustomerByDapper(" WHERE  (IsActive=1) ");
@@ -342,9 +347,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     string FNesieh = "";
                     string Takhfif = "";
                     string CustomerMandeh = "";
-                    // The balance is queried only when the template uses the token. A token at the
-                    // very start of the body is not matched, because the test is > 0.
-                    if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") > 0)
+                    // The balance is queried only when the template uses the token, also when it
+                    // stands at the very start of the body.
+                    if (my_SMSPooya.SMSBody.IndexOf("[CustomerMandeh]") >= 0)
                     {
                         decimal my_decimal = m_CustomerDA.RetMandehHesab(theCustomer.CustomerId);
                         // Positive balances are labelled as debtor and negative ones as creditor,
@@ -382,7 +387,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // Otherwise FileLink stays empty and the token is replaced with nothing below.
                     if (SplashForm._Kit.IndexOf("SmsFileLink") < 0)
                     {
-                        my_SMSPooya.SMSBody.Replace("[FileLink]", "");
+                        my_SMSPooya.SMSBody = my_SMSPooya.SMSBody.Replace("[FileLink]", "");
                     }
                     else
                     {
@@ -410,7 +415,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                .Replace("[FileLink]", FileLink);
                     // The user can edit the final text. Cancel aborts before any report is
                     // rendered or anything is queued.
-                    SmsPooyaBodyConfirmationForm myForm = new SmsPooyaBodyConfirmationForm(myText);
+                    using (SmsPooyaBodyConfirmationForm myForm = new SmsPooyaBodyConfirmationForm(myText))
                     if (myForm.ShowDialog() == DialogResult.Cancel)
                     {
                         return;
@@ -421,7 +426,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         byte[] ByteArrayOfReport = null;
                         // The original template is tested here, not the edited text. Without the
                         // token in the template, nothing is uploaded or queued.
-                        if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") > 0)
+                        if (my_SMSPooya.SMSBody.IndexOf("[FileLink]") >= 0)
                         {
                             // Rendering runs synchronously on the UI thread. Update() forces the
                             // disabled "please wait" state to paint before the UI blocks.
@@ -560,14 +565,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         
         /// <summary>
         /// Renders the plain ledger PDF and returns its bytes, or null. Null comes back when the
-        /// saved design has been deleted, or when the embedded report fails (in which case the form
-        /// closes). The export goes through a temporary file in the Report folder under the startup
+        /// ledger query fails, when the saved design has been deleted or fails to load or export,
+        /// or when the embedded report fails (in which case the form closes). The export goes
+        /// through a temporary file in the Report folder under the startup
         /// path, which is deleted after reading.
         /// </summary>
         private byte[] SaveMyMoienOfCustomerIndex0ReportToPdfFile(CustomerData myCustomer, string myFileName)
         {
             byte[] myByteArray = null;
             MoienOfCustomer_DataSet myDataTable = GetGridDtos();
+            if (myDataTable == null)
+            {
+                return myByteArray;
+            }
             int CustomerId = myCustomer.CustomerId;
             int IdVasateh = 0;
             if (checkEdit_Vaseteh.Checked && lookUpEdit_Vaseteh.EditValue != null)
@@ -584,12 +594,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", IdVasateh);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", IdVasateh);
                         break;
                     case 3:
                         // Document numbers are compared as quoted strings, and single quotes are
@@ -619,6 +629,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return myByteArray;
                 }
 
+                try
+                {
                 StiReport myStiReport = new StiReport();
                 myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
                 myStiReport.ReportName = this.Text;
@@ -642,6 +654,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myStiReport.ExportDocument(Stimulsoft.Report.StiExportFormat.Pdf, Application.StartupPath + @"\Report\" + myFileName);
                 myByteArray = File.ReadAllBytes(Application.StartupPath + @"\Report\" + myFileName);
                 File.Delete(Application.StartupPath + @"\Report\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {

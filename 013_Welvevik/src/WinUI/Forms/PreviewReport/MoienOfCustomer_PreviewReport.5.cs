@@ -26,6 +26,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             byte[] myFile = null;
 
             MoienOfCustomerA4_DataSet InvoiceDataTableSchema = GetGridDtosUseA4();
+            if (InvoiceDataTableSchema == null)
+            {
+                return myFile;
+            }
 
 
             int CustomerId = myCustomer.CustomerId;
@@ -39,12 +43,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", "  AND   (SanadNumber1  < '" + textEdit_SanadNumber1.Text.Replace("'", "''") + "')", ProjectCode);
@@ -68,6 +72,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return myFile;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(stiUserReportFind.StiReportFileStream);
 
@@ -96,6 +102,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {
@@ -142,6 +153,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             byte[] myFile = null;
 
             MoienOfCustomerA4_DataSet InvoiceDataTableSchema = GetGridDtosUseA4();
+            if (InvoiceDataTableSchema == null)
+            {
+                return myFile;
+            }
 
 
             int CustomerId = myCustomer.CustomerId;
@@ -155,12 +170,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 2:
-                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
-                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')", ProjectCode);
+                        ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", " AND  (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
+                        ManghoolBes = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBes", "  AND   (SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')", ProjectCode);
                         break;
                     case 3:
                         ManghoolBed = m_CustomerDA.Customer_BedBesMandeh(CustomerId, "SumBed", "  AND   (SanadNumber1  < '" + textEdit_SanadNumber1.Text.Replace("'", "''") + "')", ProjectCode);
@@ -184,6 +199,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return myFile;
                 }
+                try
+                {
                 StiReport stiReport1 = new StiReport();
                 stiReport1.Load(stiUserReportFind.StiReportFileStream);
 
@@ -208,6 +225,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 myFile = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + myFileName);
                 File.Delete(Application.StartupPath + "\\Report\\" + myFileName);
+                }
+                catch (Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                }
             }
             else
             {
@@ -265,8 +287,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                AmaniOutKardex_PreviewReport _AmaniOutKardex_PreviewReport = new AmaniOutKardex_PreviewReport(_CustomerId);
-                _AmaniOutKardex_PreviewReport.ShowDialog();
+                using (AmaniOutKardex_PreviewReport _AmaniOutKardex_PreviewReport = new AmaniOutKardex_PreviewReport(_CustomerId))
+                    _AmaniOutKardex_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -292,8 +314,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                AmaniInKardex_PreviewReport _AmaniInKardex_PreviewReport = new AmaniInKardex_PreviewReport(_CustomerId);
-                _AmaniInKardex_PreviewReport.ShowDialog();
+                using (AmaniInKardex_PreviewReport _AmaniInKardex_PreviewReport = new AmaniInKardex_PreviewReport(_CustomerId))
+                    _AmaniInKardex_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -311,8 +333,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                MandehAmaniOut_PreviewReport _MandehAmaniOut_PreviewReport = new MandehAmaniOut_PreviewReport();
-                _MandehAmaniOut_PreviewReport.ShowDialog();
+                using (MandehAmaniOut_PreviewReport _MandehAmaniOut_PreviewReport = new MandehAmaniOut_PreviewReport())
+                    _MandehAmaniOut_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -329,8 +351,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             }
             try
             {
-                MandehAmaniIn_PreviewReport _MandehAmaniIn_PreviewReport = new MandehAmaniIn_PreviewReport();
-                _MandehAmaniIn_PreviewReport.ShowDialog();
+                using (MandehAmaniIn_PreviewReport _MandehAmaniIn_PreviewReport = new MandehAmaniIn_PreviewReport())
+                    _MandehAmaniIn_PreviewReport.ShowDialog();
             }
             catch (Exception ex)
             {

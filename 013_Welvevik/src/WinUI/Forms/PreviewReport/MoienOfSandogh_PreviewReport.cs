@@ -377,6 +377,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             manghoolBes = 0;
             MoienOfSandogh_DataSet myMoienOfSandogh_DataSet = null;
             myMoienOfSandogh_DataSet = GetGridDtos();
+            if (myMoienOfSandogh_DataSet == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
 
             string ReprotName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),
                                    ReportKey + "_RepDefaultName");
@@ -559,19 +564,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     case 1:
                         myWhere = myWhere + " AND dbo.Sanad.SanadDate=@UpDate";
-                        // The date is sent as a "yyyy/MM/dd" string, not a DateTime. In a .NET
-                        // custom format, '/' is replaced by the current culture's date separator.
+                        // The date is sent as a "yyyy/MM/dd" string, not a DateTime. It is written
+                        // with the invariant culture, so '/' and the Gregorian calendar are kept.
                         mySqlParameters.Add(new SqlParameter("@UpDate",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         break;
                     case 2:
                         myWhere = myWhere + " AND dbo.Sanad.SanadDate>=@Mabayn1" +
                                   " AND " +
                                    "  dbo.Sanad.SanadDate<=@Mabayn2";
                         mySqlParameters.Add(new SqlParameter("@Mabayn1",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         mySqlParameters.Add(new SqlParameter("@Mabayn2",
-                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd")));
+                                  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                         break;
                     case 3:
                         myWhere = myWhere + " AND dbo.Sanad.SanadNumber1>=@SanadNumber1" +
@@ -620,6 +625,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                                 System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    return null;
                 }
             }
 
@@ -645,21 +651,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')  AND " +
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
                              " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                              " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                              " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND " +
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                             " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                             " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
                         break;
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND " +
+                        manghoolBed = m_SarfaslDA.SumBedOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
                             " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                             " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                             " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
-                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND " +
+                        manghoolBes = m_SarfaslDA.SumBesOfSafasl(" WHERE  (dbo.Sanad.StatusId = 1) AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND " +
                               " (dbo.SanadDetail.Col_Code ='" + colCodeLiteral + "') AND " +
                               " ('" + moienCodeLiteral + "'='' OR dbo.SanadDetail.Moien_Code ='" + moienCodeLiteral + "') AND " +
                               " ('" + tafziliCodeLiteral + "'='' OR dbo.SanadDetail.Tafzili_Code ='" + tafziliCodeLiteral + "' )" + myWhere1);
@@ -809,21 +815,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // filters, with dates and voucher numbers as raw display text.
             if (lookUpEdit_Sarfasl.EditValue != null)
             {
-                MoienOfSandogh_previewReportResultForm myForm =
+                using (MoienOfSandogh_previewReportResultForm myForm =
                     new MoienOfSandogh_previewReportResultForm(lookUpEdit_Sarfasl.Text, myColCode, myMoienCode,
                         myTafziliCode,
                        checkEdit_SharhBaTozihat.Checked,
                         checkEdit_ProgramSharh.Checked, checkEdit_ShowSanadId.Checked, checkEdit_ManghoolZero.Checked, checkEdit_NoShowBedBes.Checked,
                         radioGroup_ReportType.SelectedIndex, dateEdit_UpDate.Text, dateEdit_Mabayn1.Text,
-                        dateEdit_Mabayn2.Text, textEdit_SanadNumber1.Text, textEdit_SanadNumber2.Text, myMHazinehId);
-                myForm.ShowDialog();
+                        dateEdit_Mabayn2.Text, textEdit_SanadNumber1.Text, textEdit_SanadNumber2.Text, myMHazinehId))
+                    myForm.ShowDialog();
             }
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Form myForm = NewAdvancedForm();
-            myForm.ShowDialog();
+            using (Form myForm = NewAdvancedForm())
+                myForm.ShowDialog();
         }
 
         private void stiReport1_Paint(object sender, EventArgs e)
@@ -845,6 +851,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
                     checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -131,7 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         void StiPage_PagePainting(StiPage sender, StiPagePaintEventArgs e)
         {
             // The watermark font scales with the preview zoom, for example zoom 1.5 gives 8 × 1.5
-            // = 12 pt. The font is disposed after drawing.
+            // = 12 pt. The font and format are disposed after drawing.
             System.Drawing.Font key = new System.Drawing.Font("Tahoma", 8.0f * (float)sender.Zoom);
             StringFormat format = new StringFormat();
             format.LineAlignment = StringAlignment.Far;
@@ -141,6 +141,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", key, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             key.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
         private void DoWork()
         {
@@ -149,6 +156,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             this.simpleButton_Taeed.Enabled = false;
             this.simpleButton_Taeed.Update();
 
+            StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -233,8 +241,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaCol_stiUserReportForm myfrm = new MorooreHesabhaCol_stiUserReportForm(reportKey);
-            myfrm.ShowDialog();
+            using (MorooreHesabhaCol_stiUserReportForm myfrm = new MorooreHesabhaCol_stiUserReportForm(reportKey))
+                myfrm.ShowDialog();
             // The list is reloaded because layouts may have been added, renamed or removed in the
             // management dialog.
             RefreshlookUpEdit_ActiveReport();
@@ -242,6 +250,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {

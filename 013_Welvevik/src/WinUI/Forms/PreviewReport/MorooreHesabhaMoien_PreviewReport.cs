@@ -153,6 +153,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The font is created on every paint call, so it is disposed here to avoid leaking a
             // GDI handle per page painted.
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         /// <summary>
@@ -282,8 +289,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaMoien_stiUserReportForm s_MorooreHesabhaMoien_stiUserReportForm = new MorooreHesabhaMoien_stiUserReportForm(reportKey);
-            s_MorooreHesabhaMoien_stiUserReportForm.ShowDialog();
+            using (MorooreHesabhaMoien_stiUserReportForm s_MorooreHesabhaMoien_stiUserReportForm = new MorooreHesabhaMoien_stiUserReportForm(reportKey))
+                s_MorooreHesabhaMoien_stiUserReportForm.ShowDialog();
             // The list is rebuilt after the layout dialog closes because layouts may have been
             // added, renamed or deleted there.
             RefreshlookUpEdit_ActiveReport();
@@ -292,6 +299,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), (myDirectPrintKey), checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

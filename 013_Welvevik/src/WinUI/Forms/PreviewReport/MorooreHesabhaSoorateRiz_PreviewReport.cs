@@ -139,6 +139,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                  StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, e.ClientRectangle, format);
             font.Dispose();
+            format.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void DoWork()
@@ -146,7 +153,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             simpleButton_Taeed.Enabled = false;
             simpleButton_Taeed.Update();
             // StiPage.PagePainting is a static event, so this handler is not tied to this report
-            // instance; it draws the caption on pages painted after this point.
+            // instance; it draws the caption on pages painted while this form is open.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             // The choice is read back from per-computer storage rather than from the lookup, which
@@ -232,9 +240,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new stiUserReport.MorooreHesabhaSoorateRiz_stiUserReportForm(reportKey, Text);
-
-            frm.ShowDialog();
+            using (var frm = new stiUserReport.MorooreHesabhaSoorateRiz_stiUserReportForm(reportKey, Text))
+                frm.ShowDialog();
 
             // The designer dialog may add, remove or rename designs, so the list is rebuilt from
             // storage afterwards.
@@ -245,6 +252,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey,
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ " + " F3" : "پیش نمایش " + " F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

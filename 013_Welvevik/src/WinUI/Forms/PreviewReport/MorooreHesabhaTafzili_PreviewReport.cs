@@ -139,6 +139,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             font.Dispose();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         private void DoWork()
         {
             // The button stays disabled while the report compiles and renders, so a second click
@@ -234,8 +240,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            MorooreHesabhaTafzili_stiUserReportForm _frm = new MorooreHesabhaTafzili_stiUserReportForm(reportKey);
-            _frm.ShowDialog();
+            using (MorooreHesabhaTafzili_stiUserReportForm _frm = new MorooreHesabhaTafzili_stiUserReportForm(reportKey))
+                _frm.ShowDialog();
             // The design list is reloaded because designs may have been added, renamed or deleted
             // in the dialog.
             RefreshlookUpEdit_ActiveReport();
@@ -244,6 +250,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -131,7 +131,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Handled = true;
 
 
-            CustomersList frm = new CustomersList(true, false);
+            using (CustomersList frm = new CustomersList(true, false))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The list is reloaded after the dialog in both cases so a customer added inside
@@ -203,13 +203,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // Dates are written into the SQL text as yyyy/MM/dd strings taken from
                 // ShamsiToMiladi on the editor Text, so the filter follows the displayed text
                 // rather than EditValue. Both bounds use inclusive comparisons.
-                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             else if (radioGroup_Date.SelectedIndex == 1)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             DataSet dSt = new DataSet();
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
@@ -268,20 +268,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
 
             }
-            // If the query threw, Fill never created the table, so this indexer returns null and
-            // the Rows access throws after the error box has already been shown.
+            // If the query threw, the handler has already returned after the error box, so the
+            // table exists here.
             if (dSt.Tables["HotelReportForAmakenDT"].Rows.Count == 0)
             {
                 XtraMessageBox.Show(this, "هیچ داده ای برای نمایش یافت نشد");
                 return;
             }
 
-            PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli);
-            frm.ShowDialog();
+            using (PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli))
+                frm.ShowDialog();
         }else
             {
             string stringCustomer = "";
@@ -297,13 +298,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             string stringDate = "";
             if (radioGroup_Date.SelectedIndex == 2)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckInDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckInDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckInTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             else if (radioGroup_Date.SelectedIndex == 1)
             {
-                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd") + "' )" +
-                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd") + "' ) ";
+                stringDate = " AND (dbo.Room_Customer.CheckOutDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutFrom.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' )" +
+                    "  AND (dbo.Room_Customer.CheckOutDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_CheckOutTo.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' ) ";
             }
             DataSet dSt = new DataSet();
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
@@ -375,6 +376,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                 }
             }
@@ -458,8 +460,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli);
-            frm.ShowDialog();
+            using (PazireshListForAmaken_previewReportResultForm frm = new PazireshListForAmaken_previewReportResultForm(dSt, _ForPrintKolli))
+                frm.ShowDialog();
         }}
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -472,6 +474,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Every toggle is saved at once for this host, and the constructor reads it back on
             // the next open.
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -131,8 +131,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-           PreInvoice_PrintSettingForm myPreInvoice_PrintSettingForm = new PreInvoice_PrintSettingForm();
-           myPreInvoice_PrintSettingForm.ShowDialog();
+           using (PreInvoice_PrintSettingForm myPreInvoice_PrintSettingForm = new PreInvoice_PrintSettingForm())
+               myPreInvoice_PrintSettingForm.ShowDialog();
         }
 
 
@@ -172,13 +172,25 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", textFont, Brushes.Black, e.ClientRectangle, stringFormat);
             textFont.Dispose();
+            stringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void PrintMyInvoiceP()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "پیش فاکتور";
             InvoiceP_DataSet myInvoiceP_DataSet = GetInvoicePGridDtos();
+            if (myInvoiceP_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceP_RepDefaultName");
 
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -289,6 +301,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -329,6 +342,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -388,6 +402,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                     
@@ -440,6 +455,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -477,6 +493,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -489,9 +506,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceA()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی پرداختی";
             InvoiceA_DataSet myInvoiceA_DataSet = GetInvoiceAGridDtos();
+            if (myInvoiceA_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceA_RepDefaultName");
             
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -602,6 +624,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -642,6 +665,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -700,6 +724,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
 
@@ -730,9 +755,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void PrintMyInvoiceB()
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
             string myReportFormalName = "فاکتور امانی دریافتی";
             InvoiceB_DataSet myInvoiceB_DataSet = GetInvoiceBGridDtos();
+            if (myInvoiceB_DataSet == null)
+            {
+                return;
+            }
             string stiUserReportName =m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "InvoiceB_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if ((stiUserReportName != "") && (stiUserReportName != SafeFarsiStr("طرح پیش فرض")))
@@ -841,6 +871,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -881,6 +912,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
                 }
@@ -939,6 +971,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 
 #endif
+                        return null;
 
                     }
 
@@ -974,16 +1007,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                     
             case 'A':
-                    var invoiceA_stiUserReportForm = new StiUserReport.InvoiceA_stiUserReportForm(reportKey);
-                    invoiceA_stiUserReportForm.ShowDialog();
+                    using (var invoiceA_stiUserReportForm = new StiUserReport.InvoiceA_stiUserReportForm(reportKey))
+                        invoiceA_stiUserReportForm.ShowDialog();
                     break;
                 case 'B':
-                    var invoiceB_stiUserReportForm = new StiUserReport.InvoiceB_stiUserReportForm(reportKey);
-                    invoiceB_stiUserReportForm.ShowDialog();
+                    using (var invoiceB_stiUserReportForm = new StiUserReport.InvoiceB_stiUserReportForm(reportKey))
+                        invoiceB_stiUserReportForm.ShowDialog();
                     break;
                 case 'P':
-                    var invoiceP_stiUserReportForm = new StiUserReport.InvoiceP_stiUserReportForm(reportKey);
-                    invoiceP_stiUserReportForm.ShowDialog();
+                    using (var invoiceP_stiUserReportForm = new StiUserReport.InvoiceP_stiUserReportForm(reportKey))
+                        invoiceP_stiUserReportForm.ShowDialog();
                     break;
             }
 
@@ -993,6 +1026,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "Invoice" + myPreInvoiceType + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void spinEdit_FewPrint_EditValueChanged(object sender, EventArgs e)
@@ -1066,6 +1101,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
            {
                components.Dispose();
            }
+           Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
            base.Dispose(disposing);
        }
 

@@ -117,10 +117,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             strFat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.Clear(Color.White);
             font1.Dispose();
+            strFat.Dispose();
+        }
+
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var myDataSet = GetGridDtos();
@@ -224,8 +232,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                var stiUserReportListForm = new StiUserReport.CheckDesign_stiUserReportForm("PrintCheck");
-                stiUserReportListForm.ShowDialog();
+                using (var stiUserReportListForm = new StiUserReport.CheckDesign_stiUserReportForm("PrintCheck"))
+                    stiUserReportListForm.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -246,6 +254,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // Saved as soon as the box toggles, not when the form closes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -269,6 +279,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         protected override void Dispose(bool disposing)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (disposing && (components != null))
             {
                 components.Dispose();

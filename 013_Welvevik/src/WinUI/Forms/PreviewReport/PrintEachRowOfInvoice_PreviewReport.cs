@@ -118,6 +118,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), "PrintEachRowOfInvoiceDirectPrint",
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
 
@@ -144,8 +145,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new StiUserReport.PrintEachRowOfInvoice_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new StiUserReport.PrintEachRowOfInvoice_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Reloading after the editor closes makes added or renamed designs appear. It also
             // reselects the stored choice.
             RefreshlookUpEdit_ActiveReport();

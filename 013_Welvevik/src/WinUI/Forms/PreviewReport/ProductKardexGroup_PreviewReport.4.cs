@@ -27,14 +27,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm("KardexGroupTedadi");
-                        frm.ShowDialog();
+                        using (Welvevik.WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupTedadi_stiUserReportForm("KardexGroupTedadi"))
+                            frm.ShowDialog();
                     }
                     return;
                 case 1:
                     {
-                        Welvevik.WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm("KardexGroupRiali");
-                        frm.ShowDialog();
+                        using (Welvevik.WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm frm = new WinUI.Forms.StiUserReport.KardexGroupRiali_stiUserReportForm("KardexGroupRiali"))
+                            frm.ShowDialog();
                     }
                     return;
             }
@@ -44,6 +44,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The host name is trimmed and lower-cased so the same computer always maps to one
             // settings key regardless of how the name is reported.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {

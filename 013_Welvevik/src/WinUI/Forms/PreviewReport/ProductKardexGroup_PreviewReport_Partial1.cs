@@ -90,7 +90,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // first option reads all rows.
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         //------------------------------
                         // کاردکس شامل امانیها می گردد
@@ -115,7 +115,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) " + whereAnbarProduct;
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         //------------------------------
                         // کاردکس بدون امانیها
@@ -139,9 +139,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failed query only shows a message. The method goes on with an empty
-                        // table and returns a report without rows.
+                        // A failed query shows its message and an empty result is returned.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return new stiDataSet.ProductGroupKardexMain_DataSet();
                     }
                 }
             }
@@ -355,7 +355,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row["PhiKolVaredeh"] = 0;
                                 row["Sadereh"] = Math.Abs(Convert.ToDecimal(row["Mandeh"]));
                                 row["PhiSadereh"] = Convert.ToDecimal(row["PhiMandeh"]);
-                                row["PhiKolSadereh"] = Convert.ToDecimal(row["PhiKolMandeh"]);
+                                row["PhiKolSadereh"] = -Convert.ToDecimal(row["PhiKolMandeh"]);
                             }
 
                             row["Description"] = "";
@@ -508,7 +508,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + anbarId_Shoroo + ") AND (ProductId=" + productId_Shoroo + ") ";
                                         if (dateIdx == false)
                                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                         }
                                         myCommand.Parameters.Clear();
                                         try
@@ -613,10 +613,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     mainDs.Tables["اطلاعات فاکتور"].Rows.InsertAt(row, k);
                                 }
-                                // Moves k back over the two inserted rows so the running balance
+                                // Moves k back to the first inserted row so the running balance
                                 // can be recomputed on rows k and k + 1. Their previous balance
                                 // comes from the row before each of them.
-                                k -= 2;
+                                k -= 1;
                                 if (ravesheMohasebehIdx == 0)
                                 {// موزون
                                     Decimal prevExist = Convert.ToDecimal(mainDs.Tables["اطلاعات فاکتور"].Rows[k - 1]["Mandeh"]);
@@ -650,7 +650,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiKolMandeh"] = phiMandehKol_new;
                                     // Moves k forward past the inserted rows so the i = k - 1 step
                                     // resumes on the next group.
-                                    k += 2;
+                                    k += 1;
                                 }
                                 else
                                 {// میانگین متحرک
@@ -697,7 +697,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiMandeh"] = phiMandehKolMiangin;
                                         mainDs.Tables["اطلاعات فاکتور"].Rows[k]["PhiKolMandeh"] = phiMandehKol_new;
                                     }
-                                    k += 2;
+                                    k += 1;
                                 }
                             }
                             //گروه بندی
@@ -739,7 +739,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         myCommand.CommandText = myCommand.CommandText + " Where ( ExpenseCenterId = 0 ) AND  (AnbarId=" + anbarId_Shoroo + ") AND (ProductId=" + productId_Shoroo + ") ";
                         if (dateIdx == false)
                         {//داده های فیلتر شده مورد نظر باید انتخاب گردند
-                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd") + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd") + "')";
+                            myCommand.CommandText += " AND InvoiceDate>=('" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND InvoiceDate<=('" + toDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         }
                         myCommand.Parameters.Clear();
                         try
@@ -1057,7 +1057,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                                 // Reads only the movements before the report's start date, to
                                 // rebuild the opening balance.
-                                myCommand.CommandText = myCommand.CommandText + " AND  ( InvoiceDate <'" + fromDate.ToString("yyyy/MM/dd") + "') ";
+                                myCommand.CommandText = myCommand.CommandText + " AND  ( InvoiceDate <'" + fromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
 
                                 //------------------------------
                                 // کاردکس شامل امانیها می گردد
@@ -1078,6 +1078,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 catch (Exception ex)
                                 {
                                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                                    return new stiDataSet.ProductGroupKardexMain_DataSet();
                                 }
                             }
                         }
@@ -1195,7 +1196,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 row["PhiKolVaredeh"] = 0;
                                 row["Sadereh"] = Math.Abs(Convert.ToDecimal(row["Mandeh"]));
                                 row["PhiSadereh"] = Convert.ToDecimal(row["PhiMandeh"]);
-                                row["PhiKolSadereh"] = Convert.ToDecimal(row["PhiKolMandeh"]);
+                                row["PhiKolSadereh"] = -Convert.ToDecimal(row["PhiKolMandeh"]);
                             }
 
                             row["Description"] = "";

@@ -147,6 +147,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             this.Text = "  نمایش کاردکس کالا";
             showInMdiParentForm = ShowInMdiParentForm;
+            myDirectPrintKey = "ProductKardexDirectPrint";
+            mydefaultPrinterName = "DefaultProductKardexPrinterName";
+            myFewPrintKey = "ProductKardexFewPrint";
             comboBoxEdit_NoeKardex.SelectedIndex = 0;
             comboBoxEdit_NoeReport.SelectedIndex = 0;
             comboBoxEdit_RavesheMohasebeh.SelectedIndex = 0;
@@ -567,6 +570,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // A fresh StiReport is loaded from the stored stream on each run, so the user
                 // design is never cached on the form.
+                try
+                {
                 Stimulsoft.Report.StiReport sti_XX = new Stimulsoft.Report.StiReport();
                 sti_XX.Load(myReportDATA.StiReportFileStream);
                 sti_XX.ReportName = this.Text;
@@ -602,6 +607,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         sti_XX.Show(Form.ActiveForm);
                     else
                         sti_XX.Show(this, true);
+                }
+                }
+                catch (System.Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -663,6 +674,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
+                try
+                {
                 Stimulsoft.Report.StiReport sti_XX = new Stimulsoft.Report.StiReport();
                 sti_XX.Load(myReportDATA.StiReportFileStream);
                 sti_XX.ReportName = this.Text;
@@ -693,6 +706,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         sti_XX.Show(Form.ActiveForm);
                     else
                         sti_XX.Show();
+                }
+                }
+                catch (System.Exception ex)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                    this.Close();
                 }
             }
             else
@@ -746,22 +765,30 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiDataSet.ProductKardex_DataSet ds = new stiDataSet.ProductKardex_DataSet();
             // Index 0, the whole kardex, sends noDate = true. The converted dates are passed
             // either way.
-            var noDate = (radioGroup_Date.SelectedIndex == 0);
-            var anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
-            var productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
-            var noeReport = comboBoxEdit_NoeReport.SelectedIndex;
-            // The date boxes' text is converted from the Shamsi calendar to Gregorian by the data
-            // layer before querying.
-            var fromDate = m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-            var toDate = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-            var ravesheMohasebeh = comboBoxEdit_RavesheMohasebeh.SelectedIndex;
-
+            bool noDate = false;
+            int anbarId = 0, productId = 0, noeReport = 0, ravesheMohasebeh = 0;
+            string fromText = "", toText = "";
             // Customer id 0 is sent whenever the customer box is unchecked.
             int customerId = 0;
-            if (checkEdit_Customer.Checked)
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-            }
+                noDate = (radioGroup_Date.SelectedIndex == 0);
+                anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
+                productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
+                noeReport = comboBoxEdit_NoeReport.SelectedIndex;
+                fromText = dateEdit_FromDate.Text;
+                toText = dateEdit_ToDate.Text;
+                ravesheMohasebeh = comboBoxEdit_RavesheMohasebeh.SelectedIndex;
+                if (checkEdit_Customer.Checked)
+                {
+                    customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                }
+            }));
+            // The date boxes' text is converted from the Shamsi calendar to Gregorian by the data
+            // layer before querying.
+            var fromDate = m_CommonDA.ShamsiToMiladi(fromText);
+            var toDate = m_CommonDA.ShamsiToMiladi(toText);
             return m_Product_AnbarDA.GetProductKardexRialiDataSet(anbarId, productId, noeReport, noDate, fromDate, toDate, customerId, ravesheMohasebeh);
         }
 
@@ -772,18 +799,26 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private stiDataSet.ProductKardexTedadi_DataSet GetTedadiData()
         {
             stiDataSet.ProductKardexTedadi_DataSet ds = new stiDataSet.ProductKardexTedadi_DataSet();
-            var noDate = (radioGroup_Date.SelectedIndex == 0);
-            var anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
-            var productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
-            var noeReport = comboBoxEdit_NoeReport.SelectedIndex;
-            var fromDate = m_CommonDA.ShamsiToMiladi(dateEdit_FromDate.Text);
-            var toDate = m_CommonDA.ShamsiToMiladi(dateEdit_ToDate.Text);
-
+            bool noDate = false;
+            int anbarId = 0, productId = 0, noeReport = 0;
+            string fromText = "", toText = "";
             int customerId = 0;
-            if (checkEdit_Customer.Checked)
+            // Control values are read on the UI thread.
+            this.Invoke((MethodInvoker)(() =>
             {
-                customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
-            }
+                noDate = (radioGroup_Date.SelectedIndex == 0);
+                anbarId = Convert.ToInt32(lookUpEdit_Anbar.EditValue);
+                productId = Convert.ToInt32(lookUpEdit_Product.EditValue);
+                noeReport = comboBoxEdit_NoeReport.SelectedIndex;
+                fromText = dateEdit_FromDate.Text;
+                toText = dateEdit_ToDate.Text;
+                if (checkEdit_Customer.Checked)
+                {
+                    customerId = Convert.ToInt32(lookUpEdit_Customer.EditValue);
+                }
+            }));
+            var fromDate = m_CommonDA.ShamsiToMiladi(fromText);
+            var toDate = m_CommonDA.ShamsiToMiladi(toText);
 
             return m_Product_AnbarDA.GetProductKardexTedadiDataSet(anbarId, productId, noeReport, noDate, fromDate, toDate, customerId);
         }
@@ -799,7 +834,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.AnbarList frm = new List.AnbarList(true);
+            using (Welvevik.WinUI.List.AnbarList frm = new List.AnbarList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // After the picker closes, the list is reloaded so warehouses added in the picker
@@ -835,7 +870,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.ProductMainGroupList frm = new List.ProductMainGroupList(true);
+            using (Welvevik.WinUI.List.ProductMainGroupList frm = new List.ProductMainGroupList(true))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 System.Data.DataSet ds = new System.Data.DataSet();
@@ -886,7 +921,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // scoped to the current main group.
             if (lookUpEdit_MainGroup.EditValue != null)
             {
-                Welvevik.WinUI.List.ProductSubGroupList frm = new List.ProductSubGroupList(m_MainDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue)), true);
+                using (Welvevik.WinUI.List.ProductSubGroupList frm = new List.ProductSubGroupList(m_MainDA.GetByIdByDapper(Convert.ToInt32(lookUpEdit_MainGroup.EditValue)), true))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     System.Collections.Generic.List<MODEL.DapperDTO.ProductSubGroupDTO> ds = new System.Collections.Generic.List<MODEL.DapperDTO.ProductSubGroupDTO>();
@@ -939,7 +974,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 int e2 = 75;
                 string fields = "ProductName";
-                Welvevik.WinUI.List.ProductsList frm = new List.ProductsList(true, (char)e2, fields, Convert.ToString(e.KeyChar));
+                using (Welvevik.WinUI.List.ProductsList frm = new List.ProductsList(true, (char)e2, fields, Convert.ToString(e.KeyChar)))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     System.Data.DataSet ds = new System.Data.DataSet();
@@ -1009,7 +1044,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (e.KeyChar == (char)13) { return; }
             e.Handled = true;
-            Welvevik.WinUI.List.CustomersList frm = new List.CustomersList(true, false);
+            using (Welvevik.WinUI.List.CustomersList frm = new List.CustomersList(true, false))
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 System.Collections.Generic.List<MODEL.DapperDTO.CustomerSimpleDTO> ds = new System.Collections.Generic.List<MODEL.DapperDTO.CustomerSimpleDTO>();
@@ -1080,6 +1115,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else
@@ -1100,14 +1136,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
 
-                    Forms.StiUserReport.KardexTedadi_stiUserReportForm frmKardexTedadi = new Forms.StiUserReport.KardexTedadi_stiUserReportForm("KardexTedadi");
-                    frmKardexTedadi.ShowDialog();
+                    using (Forms.StiUserReport.KardexTedadi_stiUserReportForm frmKardexTedadi = new Forms.StiUserReport.KardexTedadi_stiUserReportForm("KardexTedadi"))
+                        frmKardexTedadi.ShowDialog();
                     break;
 
                 case 1:
 
-                    Forms.StiUserReport.KardexRiali_stiUserReportForm frmKardexRiali = new Forms.StiUserReport.KardexRiali_stiUserReportForm("KardexRiali");
-                    frmKardexRiali.ShowDialog();
+                    using (Forms.StiUserReport.KardexRiali_stiUserReportForm frmKardexRiali = new Forms.StiUserReport.KardexRiali_stiUserReportForm("KardexRiali"))
+                        frmKardexRiali.ShowDialog();
                     break;
             }
         }
@@ -1116,12 +1152,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         #region Print Setting
 
         /// <summary>
-        /// The flag is saved for this computer on every change. The printer panel and button
-        /// caption are set only in the default constructor.
+        /// The flag is saved for this computer on every change, and the printer panel and button
+        /// caption follow it.
         /// </summary>
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -276,8 +276,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // This opens the form that manages user layouts for the "ProductOrderMazadKasri"
             // report; the layout lookup on printing uses the same name.
-            Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm myForm = new Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm("ProductOrderMazadKasri");
-            myForm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm myForm = new Welvevik.WinUI.Forms.StiUserReport.ProductOrderMazadKasri_stiUserReportForm("ProductOrderMazadKasri"))
+                myForm.ShowDialog();
 
         }
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
@@ -289,6 +289,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The direct-print choice is saved for this computer on every toggle, including when
             // the constructor loads the stored value.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
         {

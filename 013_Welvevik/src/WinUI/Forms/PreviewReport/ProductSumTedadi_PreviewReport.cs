@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // date branch reads MeghdareShart instead.
                                 edit.EditValue = frm.myValue;
                             }
+                            frm.Dispose();
                             break;
                         }
 
@@ -372,6 +373,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             dr["gridColumn_IdValue"] = frm.myValue;
                                             edit.EditValue = frm.myValueSTR;
                                         }
+                                        frm.Dispose();
                                         break;
                                     }
                             }
@@ -395,6 +397,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                             dr["gridColumn_IdValue"] = frm.myValue;
                                             edit.EditValue = myList[frm.myValue];
                                         }
+                                        frm.Dispose();
                                         break;
                                     }
                             }
@@ -513,7 +516,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     {
                         // Dates are converted from Shamsi to Gregorian and written as a quoted
                         // yyyy/MM/dd string.
-                        myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd") + "') ";
+                        myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     }
                 }
             }
@@ -576,8 +579,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 myCondition = myCondition + " باشد ";
             }
 
-            Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm frm = new Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm(myreportName, myWhereStr, myCondition);
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm frm = new Welvevik.WinUI.Forms.PreviewReportResult.ProductSumTedadi_previewReportResultForm(myreportName, myWhereStr, myCondition))
+                frm.ShowDialog();
         }
 
         /// <summary>
@@ -662,18 +665,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Loads the data off the UI thread behind a wait form, then renders either the saved user
+        /// Loads the data behind a wait form, then renders either the saved user
         /// template or the built-in report, and prints or previews it depending on the direct-print
         /// setting.
         /// </summary>
         private async void DoWork()
         {
+            Enabled = false;
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
-            Welvevik.WinUI.Forms.stiDataSet.ProductSumTedadi_DataSet ds = await Task.Run(() =>
-            {
-                return GetGridDtos();
-            });
+            Welvevik.WinUI.Forms.stiDataSet.ProductSumTedadi_DataSet ds = GetGridDtos();
             SplashScreenManager.CloseForm(false);
+            if (ds == null)
+            {
+                Enabled = true;
+                return;
+            }
 
             stiDataSet.ProductSumTedadi_DataSet myDataSet = ds;
 
@@ -697,6 +703,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport myRep = new StiReport();
                 myRep.ReportName = Text;
                 myRep.Load(myStiU.StiReportFileStream);
@@ -727,6 +735,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     myRep.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             else
@@ -839,14 +852,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         myWhereStr = myWhereStr + " AND (" + Convert.ToString(mItemshart) + " " + Convert.ToString(mNoeshart) + " " + myParamName + ") ";
-                        myParameters.Add(new System.Data.SqlClient.SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd")));
+                        myParameters.Add(new System.Data.SqlClient.SqlParameter(myParamName, m_CommonDA.ShamsiToMiladi(Convert.ToString(mMeghdareshart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     }
                 }
             }
 
 
-            // The query runs on a worker thread through Task.Run, so it opens its own connection
-            // instead of sharing one with the form.
+            // The query opens its own connection instead of sharing one with the form.
             using (System.Data.SqlClient.SqlConnection myConn = new System.Data.SqlClient.SqlConnection(SplashForm.ConStr))
             {
                 using (System.Data.SqlClient.SqlCommand myComm = new System.Data.SqlClient.SqlCommand())
@@ -885,6 +897,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -898,6 +911,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -925,9 +940,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm frm =
-                new Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm("ProductSumTedadi");
-            frm.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm frm =
+                new Welvevik.WinUI.Forms.StiUserReport.ProductSumTedadi_stiUserReportForm("ProductSumTedadi"))
+                frm.ShowDialog();
         }
 
         private System.ComponentModel.IContainer components = null;

@@ -728,6 +728,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "ProductCode":
@@ -738,6 +739,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "ProductFanniCode":
@@ -748,6 +750,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue.myValue;
                             }
+                            frmGetStringValue.Dispose();
                         }
                         break;
                     case "FirstDate":
@@ -756,6 +759,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetDateValue.myValue;
                         }
+                        frmGetDateValue.Dispose();
                         break;
                     case "dbo.Product_Anbar.AnbarId":
                         DataSet DSAnbar = m_AnbarDA.FindAllAnbar();
@@ -766,6 +770,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueAnbar.myValue;
                             edit.EditValue = frmGetLookUpValueAnbar.myValueSTR;
                         }
+                        frmGetLookUpValueAnbar.Dispose();
                         break;
                     case "dbo.ProductMainGroup.ProductMainGroupId":
                         DataSet DSMainGroup = m_ProductMainGroupDA.FindAllMain();
@@ -776,6 +781,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueMainGroup.myValue;
                             edit.EditValue = frmGetLookUpValueMainGroup.myValueSTR;
                         }
+                        frmGetLookUpValueMainGroup.Dispose();
                         break;
                     case "dbo.ProductSubGroup.ProductSubGroupId":
                         List<Welvevik.MODEL.DapperDTO.AllSubMainDTO> lSubMainDTOs = m_ProductSubGroupDA.FindAllSubMainByDapper("");
@@ -786,6 +792,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueSubGroup.myValue;
                             edit.EditValue = frmGetLookUpValueSubGroup.myValueSTR;
                         }
+                        frmGetLookUpValueSubGroup.Dispose();
                         break;
                     case "dbo.UOM.UOMId":
                         DataSet DSUOM = m_UOMDA.FindUOM();
@@ -796,6 +803,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             R_Focused["gridColumn_IdValue"] = frmGetLookUpValueUOM.myValue;
                             edit.EditValue = frmGetLookUpValueUOM.myValueSTR;
                         }
+                        frmGetLookUpValueUOM.Dispose();
                         break;
                     case "dbo.Product.SarfaslIdForKhadamat":
                         if (NoeShart.ToString() == "Like" || NoeShart.ToString() == "NotLike")
@@ -805,6 +813,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             {
                                 edit.EditValue = frmGetStringValue2.myValue;
                             }
+                            frmGetStringValue2.Dispose();
                         }
                         else if (NoeShart.ToString() == "=" || NoeShart.ToString() == "<>")
                         {
@@ -818,6 +827,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetLookUpValueSarfasl.myValue;
                                 edit.EditValue = frmGetLookUpValueSarfasl.myValueSTR;
                             }
+                            frmGetLookUpValueSarfasl.Dispose();
                         }
                         break;
                     case "P_Country":
@@ -831,6 +841,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetStringValue3.myValue;
                         }
+                        frmGetStringValue3.Dispose();
                         break;
                     case "Exist":
                     case "AvePurchasePrice":
@@ -846,6 +857,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             edit.EditValue = frmGetDecimalValue.myValue;
                         }
+                        frmGetDecimalValue.Dispose();
                         break;
                     case "IsActive":
                         if (NoeShart.ToString() == "=" || NoeShart.ToString() == "<>")
@@ -862,6 +874,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                     case "Kasri":
@@ -875,6 +888,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                     case "Mazad":
@@ -888,6 +902,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 R_Focused["gridColumn_IdValue"] = frmGetComboBoxValue.myValue;
                                 edit.EditValue = lstIsActive[frmGetComboBoxValue.myValue];
                             }
+                            frmGetComboBoxValue.Dispose();
                         }
                         break;
                 }
@@ -956,9 +971,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 strWhere += "))";
             }
             string strOrderBy = GetOrderBy();
-            Product_previewReportResultForm frmProductPreviewReportResult = new Product_previewReportResultForm(strWhere, strOrderBy,
-                checkEdit_SayerPrice.Checked, checkEdit_SayerCodeha.Checked, checkEdit_ShowSalePriceAfterDiscount.Checked, checkEdit_ShowExistInOtherUOM.Checked);
-            frmProductPreviewReportResult.ShowDialog();
+            using (Product_previewReportResultForm frmProductPreviewReportResult = new Product_previewReportResultForm(strWhere, strOrderBy,
+                checkEdit_SayerPrice.Checked, checkEdit_SayerCodeha.Checked, checkEdit_ShowSalePriceAfterDiscount.Checked, checkEdit_ShowExistInOtherUOM.Checked))
+                frmProductPreviewReportResult.ShowDialog();
         }
 
         /// <summary>
@@ -1083,7 +1098,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         else
                         {
                             strWhere = strWhere + " AND (" + Convert.ToString(_Sharti) + " " + Convert.ToString(_NoeShart) + " '"
-                                             + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                                             + m_CommonDA.ShamsiToMiladi(Convert.ToString(_MeghdareShart)).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                     else
@@ -1153,13 +1168,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
 
             e.Graphics.DrawString(" نرم افزار ستاره ", font, Brushes.Black, e.ClientRectangle, stringFormat);
-            // The scaled font is created per page paint and disposed here. The StringFormat is not
-            // disposed.
+            // The scaled font and the StringFormat are created per page paint and disposed here.
             font.Dispose();
+            stringFormat.Dispose();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
         }
 
         /// <summary>
-        /// Shows the wait form while the data loads off the UI thread. It then renders either the
+        /// Shows the wait form while the data loads. It then renders either the
         /// user-chosen saved design or the built-in stiReport_Product, and prints or previews it.
         /// The form stays disabled while the report runs.
         /// </summary>
@@ -1167,16 +1188,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            stiDataSet.Product_DataSet _dataReport = await Task.Run(()
-               => GetGridDtos());
+            stiDataSet.Product_DataSet _dataReport = GetGridDtos();
             DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            if (_dataReport == null)
+            {
+                return;
+            }
 
             stiDataSet.Product_DataSet datas = _dataReport;
 
             this.Enabled = false;
 
-            // The handler is attached to the static StiPage event on every run, so each run adds
-            // one more subscription.
+            // The handler is detached before being attached to the static StiPage event, so each
+            // run keeps a single subscription; it is detached again when the form closes.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new Stimulsoft.Report.Events.StiPagePaintEventHandler(StiPage_PagePainting);
 
             // The saved default design name is read per machine. An empty name or the
@@ -1196,28 +1221,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     this.Enabled = true;
                     return;
                 }
-                Stimulsoft.Report.StiReport StiReport_UserReport = new Stimulsoft.Report.StiReport();
-                StiReport_UserReport.Load(M.StiReportFileStream);
-                StiReport_UserReport.ReportName = this.Text;
-                if (checkEdit_DirectPrint.Checked == true)
+                try
                 {
-                    // The printer is set before Compile so the compiled report carries it.
-                    StiReport_UserReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
-                }
-                StiReport_UserReport.Compile();
-                // Data is registered under "جدول کالا", the name the designs use for their data
-                // source. Renaming it would leave the designs without data.
-                StiReport_UserReport.RegData("جدول کالا", datas);
-                StiReport_UserReport.Render();
-                StiReport_UserReport.Dictionary.Synchronize();
+                    Stimulsoft.Report.StiReport StiReport_UserReport = new Stimulsoft.Report.StiReport();
+                    StiReport_UserReport.Load(M.StiReportFileStream);
+                    StiReport_UserReport.ReportName = this.Text;
+                    if (checkEdit_DirectPrint.Checked == true)
+                    {
+                        // The printer is set before Compile so the compiled report carries it.
+                        StiReport_UserReport.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+                    StiReport_UserReport.Compile();
+                    // Data is registered under "جدول کالا", the name the designs use for their data
+                    // source. Renaming it would leave the designs without data.
+                    StiReport_UserReport.RegData("جدول کالا", datas);
+                    StiReport_UserReport.Render();
+                    StiReport_UserReport.Dictionary.Synchronize();
 
-                if (checkEdit_DirectPrint.Checked == true)
-                {
-                    StiReport_UserReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    if (checkEdit_DirectPrint.Checked == true)
+                    {
+                        StiReport_UserReport.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        StiReport_UserReport.Show();
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    StiReport_UserReport.Show();
+                    XtraMessageBox.Show(this, ex.Message);
                 }
             }
             else
@@ -1253,7 +1285,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Runs on a worker thread from DoWork. It fills the report dataset with the main product
+        /// Runs on the UI thread from DoWork. It fills the report dataset with the main product
         /// rows, all other-unit rows, and optionally other prices and other codes. It then
         /// post-processes the discounted price and the split of stock into another unit.
         /// </summary>
@@ -1356,6 +1388,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1387,6 +1420,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1431,6 +1465,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
@@ -1588,8 +1623,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Product_stiUserReportForm Frm = new Product_stiUserReportForm(reportKey);
-            Frm.ShowDialog();
+            using (Product_stiUserReportForm Frm = new Product_stiUserReportForm(reportKey))
+                Frm.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
 
@@ -1599,6 +1634,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -372,7 +372,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // The Shamsi text from the date editors is converted to Gregorian and written
                     // as yyyy/MM/dd literals; the <= bound compares against midnight of the end
                     // date.
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     myCaption = myCaption + " از تاریخ : " + dateEdit_Mabayn1.Text + " تا تاریخ : " + dateEdit_Mabayn2.Text + " ";
                     break;
             }
@@ -418,20 +418,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Loads the detailed data off the UI thread, then shows or prints it with either the
+        /// Loads the detailed data, then shows or prints it with either the
         /// user's saved layout for this PC or the built-in one.
         /// </summary>
         private async void DoWorkIndex0()
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienWithDetailDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienWithDetailDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
 
             // The typed dataset defines MonthIndex and MonthName for the monthly mode; the
@@ -458,6 +458,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -482,6 +484,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
@@ -567,9 +574,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On failure this shows the error and returns an empty dataset, so the
-                        // caller still renders a report with no rows instead of stopping.
+                        // On failure this shows the error and returns null, so the caller stops.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -583,13 +590,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienKolliDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienKolliDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
             // The summary query returns no InvoiceDate and no month columns, so those typed
             // columns are removed to match the rows that come back.
@@ -609,6 +616,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -628,6 +637,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
@@ -705,6 +719,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -718,13 +733,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, false);
 
-            var a = await Task.Run(() =>
-            {
-                var __Ds = GetProductsMoienMonthlyDtos();
-                return __Ds;
-            });
+            var a = GetProductsMoienMonthlyDtos();
 
             SplashScreenManager.CloseForm(false);
+            if (a == null)
+            {
+                return;
+            }
             stiDataSet.ProductMoien_DataSet __Ds100 = a;
             // The monthly query returns no InvoiceDate; MonthIndex and MonthName stay because the
             // monthly layout groups by them.
@@ -742,6 +757,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 else
                 {
+                    try
+                    {
                     var __stiReport = new Stimulsoft.Report.StiReport();
                     __stiReport.Load(__ReportObj.StiReportFileStream);
                     __stiReport.ReportName = Text;
@@ -763,6 +780,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     else
                     {
                         __stiReport.Show();
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(ex.Message); Close();
                     }
                 }
             }
@@ -810,8 +832,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 {
                     cmd.Connection = Acn;
                     cmd.CommandType = CommandType.Text;
-                    // Reads the year from the spin editor on the worker thread that Task.Run uses
-                    // in DoWorkIndex2, not on the UI thread.
+                    // Reads the year from the spin editor, on the UI thread like the rest of
+                    // DoWorkIndex2.
                     Int32 myYear = Convert.ToInt32(spinEdit_Year.Value);
                     string myDate1 = "";
                     string myDate2 = "";
@@ -823,8 +845,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     for (int i = 1; i <= 12; i++)
                     {
                         // MonthIndex is emitted as a quoted string, so SQL Server types it as
-                        // text; the later ORDER BY and the Convert.ToInt32 in the naming loop both
-                        // work on that text.
+                        // text; the later ORDER BY casts it to a number and the Convert.ToInt32
+                        // in the naming loop parses that text.
                         cmd.CommandText += "SELECT     TOP (100) PERCENT '" + i + "' AS MonthIndex, dbo.Anbar.AnbarName, dbo.ProductMainGroup.ProductMainGroupName, " +
                         " dbo.ProductSubGroup.ProductSubGroupName, dbo.Product.ProductName, dbo.InvoiceItem.ProductCode, SUM(dbo.InvoiceItem.Few) AS Few, " +
                         " dbo.UOM.UOMName, dbo.InvoiceItem.Price, SUM(dbo.InvoiceItem.SubTotalPrice) AS SubTotalPrice, dbo.InvoiceItem.DiscountPercent,  " +
@@ -846,58 +868,58 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 // Months 1..6 end on day 31 and months 7..11 on day 30, following
                                 // the Shamsi calendar month lengths; each range is converted to a
                                 // Gregorian date before it goes into the SQL text.
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/01/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 2:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/02/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 3:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/03/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 4:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/04/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 5:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/05/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 6:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/06/31").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 7:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/07/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 8:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/08/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 9:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/09/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 10:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/10/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 11:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd") + "')";
-                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                                myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/11/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                             case 12:
-                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd") + "')";
+                                myDate1 = " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/01").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 // Month 12 ends on day 30 only in years where ShamsiDateIsTrue
                                 // accepts the thirtieth; otherwise it ends on day 29, so the last
                                 // bound is always a real date.
                                 if (!m_CommonDA.ShamsiDateIsTrue(myYear + "/12/30"))
-                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd") + "')";
+                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/29").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 else
-                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd") + "')";
+                                    myDate2 = " AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(myYear + "/12/30").ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                                 break;
                         }
                         // myWhereStr opens with " Where(1 = 1) ", so every month's block carries
@@ -917,9 +939,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // text means changing this count too.
                     cmd.CommandText = cmd.CommandText.Substring(0, cmd.CommandText.Length - 7);
                     cmd.CommandText += " ) AS td ";
-                    // MonthIndex is text here, so DESC sorts it as a string ("9" before "12"
-                    // before "10"), not as a number.
-                    cmd.CommandText += " Order BY MonthIndex DESC ";
+                    // MonthIndex is text here, so it is cast to int and DESC sorts it as a
+                    // number (12 down to 1).
+                    cmd.CommandText += " Order BY CAST(MonthIndex AS int) DESC ";
                     cmd.Parameters.Clear();
                     try
                     {
@@ -934,12 +956,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
             // Fills MonthName from MonthIndex after loading; a MonthIndex outside 1..12 leaves
-            // MonthName as it was. If the query failed, the table is empty and the loop does
-            // nothing.
+            // MonthName as it was.
             for (int i = 0; i < __Ds.Tables["اطلاعات فاکتور"].Rows.Count; i++)
             {
                 switch (Convert.ToInt32(__Ds.Tables["اطلاعات فاکتور"].Rows[i]["MonthIndex"]))
@@ -995,25 +1017,27 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_NamayeshType.SelectedIndex)
             {
                 case 0:
-                    var __AdvancedForm0 = new Forms.StiUserReport.ProductsMoienWithDetail_stiUserReportForm("ProductsMoienWithDetail");
-                    __AdvancedForm0.ShowDialog();
+                    using (var __AdvancedForm0 = new Forms.StiUserReport.ProductsMoienWithDetail_stiUserReportForm("ProductsMoienWithDetail"))
+                        __AdvancedForm0.ShowDialog();
                     break;
                 case 1:
-                    var __AdvancedForm1 = new Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm("ProductsMoienKolli");
-                    __AdvancedForm1.ShowDialog();
+                    using (var __AdvancedForm1 = new Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm("ProductsMoienKolli"))
+                        __AdvancedForm1.ShowDialog();
                     break;
                 case 2:
-                    var __AdvancedForm2 = new Forms.StiUserReport.ProductsMoienMonthly_stiUserReportForm("ProductsMoienMonthly");
-                    __AdvancedForm2.ShowDialog();
+                    using (var __AdvancedForm2 = new Forms.StiUserReport.ProductsMoienMonthly_stiUserReportForm("ProductsMoienMonthly"))
+                        __AdvancedForm2.ShowDialog();
                     break;
             }
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // Saves the direct-print choice at once; this does not change the button caption or
-            // the printer panel, which are set only in the constructor.
+            // Saves the direct-print choice at once and updates the button caption and the
+            // printer panel to match.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -1101,20 +1125,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_NamayeshType.SelectedIndex)
             {
                 case 0:
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
-                    var __frm0 = new Forms.PreviewReportResult.ProductsMoienWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
-                    __frm0.ShowDialog();
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                    using (var __frm0 = new Forms.PreviewReportResult.ProductsMoienWithDetail_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption))
+                        __frm0.ShowDialog();
                     break;
                 case 1:
-                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
-                    var __frm1 = new Forms.PreviewReportResult.ProductsMoienKolli_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption);
-                    __frm1.ShowDialog();
+                    myWhereStr = myWhereStr + " AND (dbo.Invoice.InvoiceDate >='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                    using (var __frm1 = new Forms.PreviewReportResult.ProductsMoienKolli_previewReportResultForm(dateEdit_Mabayn1.Text, dateEdit_Mabayn2.Text, myWhereStr, myCaption))
+                        __frm1.ShowDialog();
                     break;
                 case 2:
                     // The monthly list gets the year and the filter without dates; the result form
                     // applies the months itself.
-                    var __frm2 = new Forms.PreviewReportResult.ProductsMoienMonthly_previewReportResultForm(Convert.ToInt32(spinEdit_Year.EditValue), myWhereStr, myCaption);
-                    __frm2.ShowDialog();
+                    using (var __frm2 = new Forms.PreviewReportResult.ProductsMoienMonthly_previewReportResultForm(Convert.ToInt32(spinEdit_Year.EditValue), myWhereStr, myCaption))
+                        __frm2.ShowDialog();
                     break;
             }
         }

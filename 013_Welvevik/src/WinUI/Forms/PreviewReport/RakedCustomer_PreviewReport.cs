@@ -38,8 +38,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // setting belongs to this computer.
             myDirectPrintKey = "RakedCustomerDirectPrint";
             this.checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // The printer panel and the button caption follow the loaded flag only here. Later
-            // toggles save the flag but do not update either of them.
+            // The printer panel and the button caption follow the loaded flag here and on every
+            // later toggle.
             this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
             if (this.checkEdit_DirectPrint.Checked)
                 this.simpleButton_Taeed.Text = "چاپ  F3";
@@ -112,19 +112,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 0:
                     // Dates are formatted as yyyy/MM/dd, for example 2024/03/05. If InvoiceDate
                     // holds a time part, "=" matches only rows at exactly midnight.
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(this.dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate='" + Convert.ToDateTime(this.dateEdit_Mosavi.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 1:
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(this.dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate<'" + Convert.ToDateTime(this.dateEdit_Kamtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 2:
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(this.dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>'" + Convert.ToDateTime(this.dateEdit_Bishtar.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 case 3:
                     // Both bounds are inclusive. If the first date is after the second, the clause
                     // matches nothing and no error is raised.
-                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(this.dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd") + "')  AND " +
-                                  " ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(this.dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd") + "') ";
+                    myWhereSTR += " Where ( dbo.Invoice.InvoiceDate>='" + Convert.ToDateTime(this.dateEdit_Mabayn1.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND " +
+                                  " ( dbo.Invoice.InvoiceDate<='" + Convert.ToDateTime(this.dateEdit_Mabayn2.EditValue).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
                     break;
                 default:
                     break;
@@ -137,7 +137,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 RakedCustomer_previewReportResultForm.MdiParent = Form.ActiveForm; RakedCustomer_previewReportResultForm.Show();
             }
             else
+            {
                 RakedCustomer_previewReportResultForm.ShowDialog();
+                RakedCustomer_previewReportResultForm.Dispose();
+            }
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
@@ -147,6 +150,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, this.checkEdit_DirectPrint.Checked);
+            this.panelControl_SelectPrinter.Visible = this.checkEdit_DirectPrint.Checked;
+            this.simpleButton_Taeed.Text = this.checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -215,6 +215,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 case 0:
                     var sanadRooznamehIndex0_DataSet1 = GetRooznamehIndex0GridDtos();
+                    if (sanadRooznamehIndex0_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex0_RepDefaultName");
 
@@ -336,6 +340,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 1:
 
                     var sanadRooznamehIndex1_DataSet1 = GetRooznamehIndex1GridDtos();
+                    if (sanadRooznamehIndex1_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex1_RepDefaultName");
 
@@ -426,6 +434,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 2:
 
                     var sanadRooznamehIndex2_DataSet1 = GetRooznamehIndex2GridDtos();
+                    if (sanadRooznamehIndex2_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex2_RepDefaultName");
 
@@ -506,6 +518,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 case 3:
                     var sanadRooznamehIndex3_DataSet1 = GetRooznamehIndex3GridDtos();
+                    if (sanadRooznamehIndex3_DataSet1 == null)
+                    {
+                        return;
+                    }
 
                     savedReporName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "RooznamehIndex3_RepDefaultName");
 
@@ -618,13 +634,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     switch (radioGroup_ReportType.SelectedIndex)
                     {
                         case 1:
-                            // The "/" in the format string is replaced by the current culture's
-                            // date separator. The literal sent to SQL therefore depends on that
-                            // culture.
-                            tmpRestriction += " AND bt.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                            // The date is written with the invariant culture, so the literal
+                            // sent to SQL keeps its "/" and Gregorian year on any machine.
+                            tmpRestriction += " AND bt.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
                             break;
                         case 2:
-                            tmpRestriction += " AND bt.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND bt.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                            tmpRestriction += " AND bt.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "' AND bt.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "'";
                             break;
                         case 3:
                             // The voucher numbers are sent as quoted literals, so SQL Server
@@ -655,9 +670,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On failure the dataset stays empty and the caller still renders a report
-                        // with no rows.
+                        // On failure the error is shown and null is returned, so the caller
+                        // stops.
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -672,13 +688,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehMamoli(checkEdit_RoozNoMovaghat.Checked, " AND  (bt.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         // The voucher-number case uses only the lower bound. Vouchers below the
@@ -701,10 +717,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_ReportType.SelectedIndex)
             {
                 case 1:
-                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 2:
-                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 3:
                     tmpRestriction += " AND (dbo.sanad.SanadNumber1>='" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "') AND (dbo.sanad.SanadNumber1<='" + ToSanadNumber(textEdit_SanadNumber2.EditValue) + "')";
@@ -745,6 +761,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -783,13 +800,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     case 1:
                         // These sums repeat StatusId = 1 in the restriction passed to the
                         // account-level helper, so that filter must stay in the fragment.
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadNumber1 < '" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "')");
@@ -809,10 +826,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_ReportType.SelectedIndex)
             {
                 case 1:
-                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND ( dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 2:
-                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "')";
+                    tmpRestriction += " AND (dbo.sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') AND ( dbo.sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 3:
                     tmpRestriction += " AND (dbo.sanad.SanadNumber1>='" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "') AND (dbo.sanad.SanadNumber1<='" + ToSanadNumber(textEdit_SanadNumber2.EditValue) + "')";
@@ -850,6 +867,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -880,13 +898,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 switch (radioGroup_ReportType.SelectedIndex)
                 {
                     case 1:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')"));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')"));
                         break;
 
                     case 2:
-                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
-                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "') "));
+                        manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
+                        manghoolBes = m_SarfaslDA.SumBesOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, "  AND (dbo.Sanad.StatusId = 1)AND  (dbo.sanad.SanadDate < '" + (m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') "));
                         break;
                     case 3:
                         manghoolBed = m_SarfaslDA.SumBedOfRooznamehHesabKol(checkEdit_RoozNoMovaghat.Checked, " AND (dbo.Sanad.StatusId = 1) AND  (dbo.sanad.SanadNumber1 < '" + ToSanadNumber(textEdit_SanadNumber1.EditValue) + "')");
@@ -920,13 +938,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 ";
                     break;
                 case 1:
-                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') ";
+                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                     // The fragment is built first and then prefixed, because WHERE is followed
                     // directly by tmpRestriction with no leading AND.
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 AND " + tmpRestriction;
                     break;
                 case 2:
-                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                    tmpRestriction += " ( dbo.Sanad.MergeSanad_Date>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')  AND ( dbo.Sanad.MergeSanad_Date<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                     tmpRestriction = " dbo.Sanad.MergeSanad_Number>0 AND " + tmpRestriction;
                     break;
                 case 3:
@@ -973,6 +991,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1053,6 +1072,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Saved under the host-name key, like the other per-machine settings read in the
             // constructor.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? @"چاپ  F3" : @"پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

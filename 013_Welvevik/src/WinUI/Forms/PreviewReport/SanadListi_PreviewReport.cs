@@ -261,6 +261,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -307,8 +309,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                SanadListiForm _form = new SanadListiForm();
-                _form.ShowDialog();
+                using (SanadListiForm _form = new SanadListiForm())
+                    _form.ShowDialog();
             }
             catch (Exception exp)
             {
@@ -325,7 +327,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             DoWork();
         }
         /// <summary>
-        /// Builds the query off the UI thread, then compiles, fills and renders the chosen report
+        /// Builds the query, then compiles, fills and renders the chosen report
         /// design and either prints it or opens the preview.
         /// </summary>
         async void DoWork()
@@ -333,12 +335,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // The form stays disabled while the query runs, so a second click cannot start a
             // parallel run; every exit path below must set Enabled back to true.
             Enabled = false;
-            // GetData reads grid cells and runs the query on a pool thread; the controls are only
-            // read there, never changed.
-            var dataSet = await Task.Run(() =>
+            try
             {
-                return GetData();
-            });
+            // GetData reads grid cells and runs the query on the UI thread; the controls are only
+            // read there, never changed.
+            var dataSet = GetData();
 
             // The saved design name is read again here rather than taken from the lookup, so the
             // last value stored for this computer decides which design is used.
@@ -416,11 +417,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Close();
                 }
             }
+            }
+            catch (Exception exp)
+            {
+                XtraMessageBox.Show(this, exp.Message);
+            }
             Enabled = true;
         }
 
         /// <summary>
-        /// Runs on a worker thread from DoWork; both clauses are built from the current grid
+        /// Runs from DoWork; both clauses are built from the current grid
         /// contents and passed to the data layer as text.
         /// </summary>
         private stiDataSet.SanadListi_DataSet GetData()
@@ -512,7 +518,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             // The entered date is taken as a Shamsi date, converted to Miladi and
                             // written as a quoted yyyy/MM/dd literal.
-                            stringWhere += " AND (" + Convert.ToString(itemShart) + " " + Convert.ToString(noeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd") + "') ";
+                            stringWhere += " AND (" + Convert.ToString(itemShart) + " " + Convert.ToString(noeShart) + " '" + m_CommonDA.ShamsiToMiladi(Convert.ToString(meghdareShart)).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "') ";
                         }
                     }
                 }
@@ -532,7 +538,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Invariant culture is tried first, then the current culture, so "1500.25" always
             // parses; under a culture with a comma decimal separator "1500,25" parses on the
             // second try. Either way the output is "1500.25".
-            if (decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number) ||
+            if (decimal.TryParse(text, NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number) ||
                 decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number))
                 return number.ToString(CultureInfo.InvariantCulture);
             // Text that is not a number, e.g. abc, becomes N'abc' instead of raw text in the
@@ -815,6 +821,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = _GetIntValueForm.myValue;
                         }
+                        _GetIntValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.SanadDate":
@@ -823,6 +830,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetDateValueForm.myValue;
                         }
+                        GetDateValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.CommentLine":
@@ -835,6 +843,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetStringValueForm.myValue;
                         }
+                        GetStringValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.Bed":
@@ -844,6 +853,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         {
                             btnEdit.EditValue = GetDecimalValueForm.myValue;
                         }
+                        GetDecimalValueForm.Dispose();
                         break;
 
                     case "derivedtbl_2.HesabColSarfaslId":
@@ -862,6 +872,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = GetLookUpValueForm.myValueSTR;
                                 }
+                                GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -871,6 +882,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -892,6 +904,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = GetLookUpValueForm.myValueSTR;
                                 }
+                                GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -901,6 +914,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -921,6 +935,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     dr["gridColumn_IdValue"] = _GetLookUpValueForm.myValue;
                                     btnEdit.EditValue = _GetLookUpValueForm.myValueSTR;
                                 }
+                                _GetLookUpValueForm.Dispose();
                                 break;
 
                             case "Like":
@@ -930,6 +945,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 {
                                     btnEdit.EditValue = _GetStringValueForm.myValue;
                                 }
+                                _GetStringValueForm.Dispose();
                                 break;
 
                             default:
@@ -948,8 +964,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            SanadListi_stiUserReportForm _form = new SanadListi_stiUserReportForm("SanadListi");
-            _form.ShowDialog();
+            using (SanadListi_stiUserReportForm _form = new SanadListi_stiUserReportForm("SanadListi"))
+                _form.ShowDialog();
             RefreshlookUpEdit_ActiveReport();
         }
         #region Functions

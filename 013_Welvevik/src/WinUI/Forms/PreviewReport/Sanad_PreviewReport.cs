@@ -222,14 +222,23 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 checkEdit_Daemi.Enabled = true;
             }
+
+            if (comboBoxEdit_NoeSanad.SelectedIndex == 2)
+            {
+                reportKey = checkEdit_Edgham.Checked ? "SanadByHesabJozWithEdgham" : "SanadByHesabJoz";
+                RefreshlookUpEdit_ActiveReport();
+            }
         }
 
         private async void ShowIndex0()
         {
-            // Task.Run performs the queries off the UI thread, and the await resumes on the form's
-            // context before the report is built. Unlike the other layouts, this one does not
-            // disable the form.
-            stiDataSet.SanadMamooli_DataSet ds = await Task.Run(() => { return (GetSanadMamooliGridDtos()); });
+            // The queries run on the UI thread before the report is built. Unlike the other
+            // layouts, this one does not disable the form.
+            stiDataSet.SanadMamooli_DataSet ds = GetSanadMamooliGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadMamooli_RepDefaultName");
             // This static flag affects every Stimulsoft designer in the process, not only this
@@ -249,36 +258,43 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport sanadMamooli_Report = new StiReport();
-                sanadMamooli_Report.Load(dat.StiReportFileStream);
-                sanadMamooli_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadMamooli_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport sanadMamooli_Report = new StiReport();
+                    sanadMamooli_Report.Load(dat.StiReportFileStream);
+                    sanadMamooli_Report.ReportName = Text;
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadMamooli_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    // Compile runs before the ShowZamimeh variable is set and the data is registered,
+                    // so both apply to the compiled instance that renders.
+                    sanadMamooli_Report.Compile();
+                    sanadMamooli_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
+
+                    // The registered name must match the data source name the template was designed
+                    // with. The designer file uses the same Persian names.
+                    sanadMamooli_Report.RegData("جدول اسناد بصورت معمولی", ds);
+                    sanadMamooli_Report.Render();
+                    // Synchronize runs after Render. It only refreshes the dictionary for later
+                    // designer use and does not change the pages already rendered.
+                    sanadMamooli_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        // Passing false prints without a dialog to the printer set above. The copy
+                        // count comes from the spin editor as a short.
+                        sanadMamooli_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadMamooli_Report.Show();
+                    }
                 }
-
-                // Compile runs before the ShowZamimeh variable is set and the data is registered,
-                // so both apply to the compiled instance that renders.
-                sanadMamooli_Report.Compile();
-                sanadMamooli_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
-
-                // The registered name must match the data source name the template was designed
-                // with. The designer file uses the same Persian names.
-                sanadMamooli_Report.RegData("جدول اسناد بصورت معمولی", ds);
-                sanadMamooli_Report.Render();
-                // Synchronize runs after Render. It only refreshes the dictionary for later
-                // designer use and does not change the pages already rendered.
-                sanadMamooli_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    // Passing false prints without a dialog to the printer set above. The copy
-                    // count comes from the spin editor as a short.
-                    sanadMamooli_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    sanadMamooli_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -317,7 +333,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex1()
         {
-            stiDataSet.SanadByHesabCol_DataSet ds = await Task.Run(() => { return (GetSanadByHesabColGridDtos()); });
+            stiDataSet.SanadByHesabCol_DataSet ds = GetSanadByHesabColGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             // The form is disabled only after the data is loaded, and enabled again at the end or
             // when the template is missing.
             Enabled = false;
@@ -334,28 +354,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport sanadByHesabCol_Report = new StiReport();
-                sanadByHesabCol_Report.Load(dat.StiReportFileStream);
-                sanadByHesabCol_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadByHesabCol_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
-                }
+                    StiReport sanadByHesabCol_Report = new StiReport();
+                    sanadByHesabCol_Report.Load(dat.StiReportFileStream);
+                    sanadByHesabCol_Report.ReportName = Text;
 
-                sanadByHesabCol_Report.Compile();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabCol_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
 
-                sanadByHesabCol_Report.RegData("جدول اسناد بصورت حسابهای کل", ds);
-                sanadByHesabCol_Report.Render();
-                sanadByHesabCol_Report.Dictionary.Synchronize();
+                    sanadByHesabCol_Report.Compile();
+
+                    sanadByHesabCol_Report.RegData("جدول اسناد بصورت حسابهای کل", ds);
+                    sanadByHesabCol_Report.Render();
+                    sanadByHesabCol_Report.Dictionary.Synchronize();
                 
-                if (checkEdit_DirectPrint.Checked)
-                {
-                    sanadByHesabCol_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabCol_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadByHesabCol_Report.Show();
+                    }
                 }
-                else
+                catch (Exception ex)
                 {
-                    sanadByHesabCol_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -473,15 +500,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             // A CommandTimeout of 0 lets this fill wait for as long as the server
                             // takes.
                             MyReport_DataSetAdapter.SelectCommand.CommandTimeout = 0;
-                            // If a query fails, the user sees the message and the table stays
-                            // empty. The method still returns the dataset, and the report is
-                            // rendered with whatever tables were filled.
+                            // If a query fails, the user sees the message and the method returns
+                            // null, so no report is rendered.
                             MyReport_DataSetAdapter.Fill(ds, "اطلاعات سند");
                         }
                     }
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -528,6 +555,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -571,9 +599,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex2_WithEdgham()
         {
-            // This merged layout loads its data off the UI thread, then disables the form until
-            // the report is shown or printed.
-            stiDataSet.sanadByHesabJozWithEdgham_DataSet ds = await Task.Run(() => { return (GetSanadByHesabJozWithEdghamGridDtos()); });
+            // This merged layout loads its data, then disables the form until the report is
+            // shown or printed.
+            stiDataSet.sanadByHesabJozWithEdgham_DataSet ds = GetSanadByHesabJozWithEdghamGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJozWithEdgham_RepDefaultName");
@@ -590,29 +622,36 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
                 // The saved template is loaded from its stored stream and given the form title as
                 // its report name.
-                StiReport sanadByHesabJoz_Report = new StiReport();
-                sanadByHesabJoz_Report.Load(dat.StiReportFileStream);
-
-                sanadByHesabJoz_Report.ReportName = Text;
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    sanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport sanadByHesabJoz_Report = new StiReport();
+                    sanadByHesabJoz_Report.Load(dat.StiReportFileStream);
+
+                    sanadByHesabJoz_Report.ReportName = Text;
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+
+                    sanadByHesabJoz_Report.Compile();
+
+                    sanadByHesabJoz_Report.RegData("جدول اسناد ادغام شده بصورت حسابهای جزء", ds);
+                    sanadByHesabJoz_Report.Render();
+                    sanadByHesabJoz_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        sanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        sanadByHesabJoz_Report.Show();
+                    }
                 }
-
-
-                sanadByHesabJoz_Report.Compile();
-
-                sanadByHesabJoz_Report.RegData("جدول اسناد ادغام شده بصورت حسابهای جزء", ds);
-                sanadByHesabJoz_Report.Render();
-                sanadByHesabJoz_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    sanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    sanadByHesabJoz_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -716,6 +755,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -856,6 +896,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -866,9 +907,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex3()
         {
-            // This loads the A4 data off the UI thread, then disables the form until output
-            // finishes.
-            stiDataSet.SanadA4Paper_DataSet ds = await Task.Run(() => { return (GetSanadA4PaperGridDtos()); });
+            // This loads the A4 data, then disables the form until output finishes.
+            stiDataSet.SanadA4Paper_DataSet ds = GetSanadA4PaperGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
             Enabled = false;
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadA4Paper_RepDefaultName");
@@ -883,31 +927,38 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport stiReport_SanadA4Paper_Report = new StiReport();
-                stiReport_SanadA4Paper_Report.Load(dat.StiReportFileStream);
-                stiReport_SanadA4Paper_Report.ReportName = Text;
-
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    stiReport_SanadA4Paper_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport stiReport_SanadA4Paper_Report = new StiReport();
+                    stiReport_SanadA4Paper_Report.Load(dat.StiReportFileStream);
+                    stiReport_SanadA4Paper_Report.ReportName = Text;
+
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_SanadA4Paper_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    stiReport_SanadA4Paper_Report.Compile();
+                    // This is set after Compile so that the compiled A4 report receives the attachment
+                    // switch.
+                    stiReport_SanadA4Paper_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
+
+                    stiReport_SanadA4Paper_Report.RegData("جدول اسناد بصورت کاغذ A4", ds);
+                    stiReport_SanadA4Paper_Report.Render();
+                    stiReport_SanadA4Paper_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_SanadA4Paper_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        stiReport_SanadA4Paper_Report.Show();
+                    }
                 }
-
-                stiReport_SanadA4Paper_Report.Compile();
-                // This is set after Compile so that the compiled A4 report receives the attachment
-                // switch.
-                stiReport_SanadA4Paper_Report["ShowZamimeh"] = checkEdit_Zamimeh.Checked;
-
-                stiReport_SanadA4Paper_Report.RegData("جدول اسناد بصورت کاغذ A4", ds);
-                stiReport_SanadA4Paper_Report.Render();
-                stiReport_SanadA4Paper_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    stiReport_SanadA4Paper_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    stiReport_SanadA4Paper_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -1022,6 +1073,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1053,6 +1105,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1063,9 +1116,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void ShowIndex2()
         {
-            // This loads the detail-account data off the UI thread. Unlike the other detail
+            // This loads the detail-account data. Unlike the other detail
             // layouts, this method never disables the form; it only enables it.
-            stiDataSet.SanadByHesabJoz_DataSet ds = await Task.Run(() => { return (GetSanadByHesabJozGridDtos()); });
+            stiDataSet.SanadByHesabJoz_DataSet ds = GetSanadByHesabJozGridDtos();
+            if (ds == null)
+            {
+                return;
+            }
 
             string repName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SanadByHesabJoz_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -1079,28 +1136,35 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
-                StiReport stiReport_RepSanadByHesabJoz_Report = new StiReport();
-                stiReport_RepSanadByHesabJoz_Report.Load(dat.StiReportFileStream);
-                stiReport_RepSanadByHesabJoz_Report.ReportName = Text;
-
-
-                if (checkEdit_DirectPrint.Checked)
+                try
                 {
-                    stiReport_RepSanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    StiReport stiReport_RepSanadByHesabJoz_Report = new StiReport();
+                    stiReport_RepSanadByHesabJoz_Report.Load(dat.StiReportFileStream);
+                    stiReport_RepSanadByHesabJoz_Report.ReportName = Text;
+
+
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.PrinterSettings.PrinterName = Convert.ToString(textEdit_PrinterName.EditValue);
+                    }
+
+                    stiReport_RepSanadByHesabJoz_Report.Compile();
+
+                    stiReport_RepSanadByHesabJoz_Report.RegData("جدول اسناد بصورت حسابهای جزء", ds);
+                    stiReport_RepSanadByHesabJoz_Report.Render();
+                    stiReport_RepSanadByHesabJoz_Report.Dictionary.Synchronize();
+                    if (checkEdit_DirectPrint.Checked)
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
+                    }
+                    else
+                    {
+                        stiReport_RepSanadByHesabJoz_Report.Show();
+                    }
                 }
-
-                stiReport_RepSanadByHesabJoz_Report.Compile();
-
-                stiReport_RepSanadByHesabJoz_Report.RegData("جدول اسناد بصورت حسابهای جزء", ds);
-                stiReport_RepSanadByHesabJoz_Report.Render();
-                stiReport_RepSanadByHesabJoz_Report.Dictionary.Synchronize();
-                if (checkEdit_DirectPrint.Checked)
+                catch (Exception ex)
                 {
-                    stiReport_RepSanadByHesabJoz_Report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
-                }
-                else
-                {
-                    stiReport_RepSanadByHesabJoz_Report.Show();
+                    XtraMessageBox.Show(ex.Message);
                 }
 
             }
@@ -1221,6 +1285,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1373,6 +1438,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1462,6 +1528,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1514,6 +1581,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1579,6 +1647,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            return null;
                         }
                     }
                 }
@@ -1612,6 +1681,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -1632,11 +1702,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // user has finished adding or removing templates.
                     SanadMamooli_stiUserReportForm f0 = new SanadMamooli_stiUserReportForm(reportKey);
                     f0.ShowDialog();
+                    f0.Dispose();
                     break;
                 case 1:
                     reportKey = "SanadByHesabCol";
                     SanadByHesabCol_stiUserReportForm f1 = new SanadByHesabCol_stiUserReportForm(reportKey);
                     f1.ShowDialog();
+                    f1.Dispose();
                     break;
                 case 2:
 
@@ -1645,6 +1717,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         reportKey = "SanadByHesabJoz";
                         SanadByHesabJoz_DataSet_stiUserReportForm f2 = new SanadByHesabJoz_DataSet_stiUserReportForm(reportKey);
                         f2.ShowDialog();
+                        f2.Dispose();
 
                     }
                     else
@@ -1652,6 +1725,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         reportKey = "SanadByHesabJozWithEdgham";
                         SanadByHesabJozWithEdgham_DataSet_stiUserReportForm f22 = new SanadByHesabJozWithEdgham_DataSet_stiUserReportForm(reportKey);
                         f22.ShowDialog();
+                        f22.Dispose();
                     }
 
                     break;
@@ -1659,6 +1733,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     reportKey = "SanadA4Paper";
                     SanadA4Paper_DataSet_stiUserReportForm f3 = new SanadA4Paper_DataSet_stiUserReportForm(reportKey);
                     f3.ShowDialog();
+                    f3.Dispose();
                     break;
 
             }
@@ -1669,10 +1744,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
-            // This saves the direct-print choice for this computer. The toggle does not change the
-            // button caption or the printer panel's visibility while the form is open; only the
-            // constructor sets them.
+            // This saves the direct-print choice for this computer and updates the button caption
+            // and the printer panel's visibility to match.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

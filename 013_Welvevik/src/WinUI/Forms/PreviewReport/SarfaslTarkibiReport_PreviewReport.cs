@@ -94,8 +94,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Setting Checked here fires the CheckedChanged handler wired in InitializeComponent,
             // which writes the same value straight back.
             checkEdit_DirectPrint.Checked = m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey);
-            // The panel and button caption are set only here. The CheckedChanged handler saves the
-            // choice but does not update them.
+            // The panel and button caption are set here and again by the CheckedChanged handler,
+            // which also saves the choice.
             panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
             if (checkEdit_DirectPrint.Checked)
             {
@@ -300,7 +300,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         /// <summary>
         /// Fills the table "جدول اسناد" for printing. On a query error it shows the message and
-        /// returns the data set as it stands, and the caller still renders it.
+        /// returns null, and the caller renders nothing.
         /// </summary>
         private SarfaslTarkibi_DataSet GetGridDtos()
         {
@@ -325,12 +325,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             stiWhere = stiWhere + "";
                             break;
                         case 1: //در تاریخ
-                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             break;
                         case 2: //مابین دو تاریخ
                             // Dates are converted from the Shamsi editor text to yyyy/MM/dd. Both
                             // ends of the range are inclusive.
-                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                            stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                             break;
                         case 3: //مابین دو شماره سند
                             // Compares SanadNumber1 only, inclusive at both ends, so every
@@ -368,7 +368,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception exc)
                     {
                         XtraMessageBox.Show(exc.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        return stiSet;
+                        return null;
                     }
                 }
             }
@@ -399,6 +399,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
 
         }
         #endregion printer control area 
@@ -417,6 +419,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             else
             {
                 frm.ShowDialog();
+                frm.Dispose();
             }
 
         }
@@ -441,10 +444,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     stiWhere = stiWhere + "";
                     break;
                 case 1: // در تاریخ
-                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "'";
+                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate='" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     break;
                 case 2: // مابین دو تاریخ
-                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "'";
+                    stiWhere = stiWhere + " AND dbo.Sanad.SanadDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "' AND dbo.Sanad.SanadDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "'";
                     break;
                 case 3: // مابین دو شماره سند
                     // Here the voucher numbers are inlined with invariant culture, not passed as
@@ -459,10 +462,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stiWhere += " ORDER BY dbo.Sanad.SanadDate, dbo.Sanad.SanadNumber1, dbo.Sanad.SanadNumber2 ";
 
 
-            SarfaslTarkibi_previewReportResultForm frm = new SarfaslTarkibi_previewReportResultForm(stiWhere,
+            using (SarfaslTarkibi_previewReportResultForm frm = new SarfaslTarkibi_previewReportResultForm(stiWhere,
               checkEdit_SharhBaTozihat.Checked,
-              checkEdit_ProgramSharh.Checked);
-            frm.ShowDialog();
+              checkEdit_ProgramSharh.Checked))
+                frm.ShowDialog();
         }
         #endregion ShowListi
 
@@ -481,6 +484,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             simpleButton_Taeed.Update();
 
             SarfaslTarkibi_DataSet stiSet = GetGridDtos();
+            if (stiSet == null)
+            {
+                simpleButton_Taeed.Enabled = true;
+                return;
+            }
 
             string stiReportName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "SarfaslTarkibi_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -493,7 +501,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 if (sti == null)
                 {
                     XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    this.Enabled = true;
+                    simpleButton_Taeed.Enabled = true;
                     return;
                 }
 

@@ -145,6 +145,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (myInvoicePrint == null) { return; }
 
             Welvevik.WinUI.Forms.stiDataSet.speedInvoiceD_DataSet myDs = GetInvoiceDGridDtos(myInvoicePrint.SpeedInvoiceId);
+            if (myDs == null) { return; }
 
 
             // Columns for features not in the kit are dropped before RegData, so layouts never
@@ -298,6 +299,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -368,6 +370,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -418,6 +421,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -463,6 +467,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // hours.
                     string timework = m_CommonDA.FixedMyNumber(
                         ((decimal)60 * _few * (decimal)totalTime.TotalHours).ToString());
+                    myDs.Tables["اطلاعات اقلام فاکتور"].Rows[i]["TimeWork"] = timework;
 
 
                     // When the end time is earlier than the start time, the span crosses midnight.
@@ -509,8 +514,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm myNewFrom = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm(reportKey);
-            myNewFrom.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm myNewFrom = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceD_stiUserReportForm(reportKey))
+                myNewFrom.ShowDialog();
             // The layout list is reloaded because the dialog may have added, renamed or removed
             // layouts.
             this.RefreshlookUpEdit_ActiveReport();
@@ -525,8 +530,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                Welvevik.WinUI.Forms.Rest_SettingForm myForm = new Rest_SettingForm();
-                myForm.ShowDialog();
+                using (Welvevik.WinUI.Forms.Rest_SettingForm myForm = new Rest_SettingForm())
+                    myForm.ShowDialog();
             }
             catch (Exception ex)
             {

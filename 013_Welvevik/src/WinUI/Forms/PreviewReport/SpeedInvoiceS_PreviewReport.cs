@@ -119,15 +119,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار ستاره ", fx, Brushes.Black, e.ClientRectangle, myfx);
             fx.Dispose();
+            myfx.Dispose();
         }
 
         #region PrintMyInvoiceS
 
         private void PrintMyInvoiceS(int SpeedInvoiceId)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             var dataSet1 = new stiDataSet.SpeedInvoiceS_DataSet();
             dataSet1 = GetInvoiceSGridDtos(SpeedInvoiceId);
+            if (dataSet1 == null)
+            {
+                StiPage.PagePainting -= StiPage_PagePainting;
+                return;
+            }
             // These columns are dropped before the data reaches the report when the kit lacks the
             // matching feature, so layouts only see fields that apply.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
@@ -164,6 +171,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "فایل مورد نظر توسط کاربر دیگری حذف شده است ",
                         "خطای شبکه ");
                     Enabled = true;
+                    StiPage.PagePainting -= StiPage_PagePainting;
                     return;
                 }
                 var stiReport_SpeedInvoiceS = new Stimulsoft.Report.StiReport();
@@ -223,6 +231,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Close();
                 }
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
         }
 
 #endregion
@@ -265,6 +274,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -334,6 +344,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -382,6 +393,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -472,8 +484,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm f = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm("InvoiceS");
-            f.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm f = new Welvevik.WinUI.Forms.StiUserReport.SpeedInvoiceS_stiUserReportForm("InvoiceS"))
+                f.ShowDialog();
             // The list is reloaded after the layout manager closes, so added or removed layouts
             // appear in the selector.
             RefreshlookUpEdit_ActiveReport();
@@ -483,8 +495,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                SetPrinterNameForm f = new SetPrinterNameForm('S');
-                f.ShowDialog();
+                using (SetPrinterNameForm f = new SetPrinterNameForm('S'))
+                    f.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -496,6 +508,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The direct-print choice is saved per machine each time it changes.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "InvoiceSDirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -108,10 +108,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
             formatWatermark.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft | System.Drawing.StringFormatFlags.DirectionVertical | System.Drawing.StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", fontWatermark, System.Drawing.Brushes.Black, e.ClientRectangle, formatWatermark);
             fontWatermark.Dispose();
+            formatWatermark.Dispose();
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e) {
             // PagePainting is a static event, so this watermark handler runs for pages of both the
             // saved design and the built-in report.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(this.StiPage_PagePainting);
             // Reads the saved choice, not the lookup. The lookup's EditValueChanged writes this
             // same key (reportKey + "_RepDefaultName") on every change, so the two agree by the
@@ -175,8 +177,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         }
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e) {
             try {
-                TahvilCakeToCustomer_stiUserReportForm myStiUserReport = new TahvilCakeToCustomer_stiUserReportForm("SefareshCakeTahvilToCustomer");
-                myStiUserReport.ShowDialog();
+                using (TahvilCakeToCustomer_stiUserReportForm myStiUserReport = new TahvilCakeToCustomer_stiUserReportForm("SefareshCakeTahvilToCustomer"))
+                    myStiUserReport.ShowDialog();
                 // The lookup is reloaded after the designer closes, so added or removed designs
                 // appear.
                 RefreshlookUpEdit_ActiveReport();
@@ -189,6 +191,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
         /// </summary>
         private void checkEdit_DirectPrint_CheckedChanged(object sender, System.EventArgs e) {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         /// <summary>
         /// انتخاب چاپگر
@@ -233,9 +237,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport {
                 TopMost = true;
             }
         }
+        protected override void OnFormClosed(FormClosedEventArgs e) {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(this.StiPage_PagePainting);
             }
             base.Dispose(disposing);
         }

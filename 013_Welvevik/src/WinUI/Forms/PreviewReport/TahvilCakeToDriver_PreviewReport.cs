@@ -164,10 +164,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             stringFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, Brushes.Black, (RectangleF)e.ClientRectangle, stringFormat);
             font.Dispose();
+            stringFormat.Dispose();
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
             // Reads the stored choice rather than the lookup. The two agree because every lookup
             // change is written straight back.
@@ -263,8 +265,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             try
             {
-                TahvilCakeToDriver_stiUserReportForm _ListForm = new TahvilCakeToDriver_stiUserReportForm("SefareshCakeTahvilToDriver");
-                _ListForm.ShowDialog();
+                using (TahvilCakeToDriver_stiUserReportForm _ListForm = new TahvilCakeToDriver_stiUserReportForm("SefareshCakeTahvilToDriver"))
+                    _ListForm.ShowDialog();
                 // Designs may have been added or deleted in the dialog, so the list is rebuilt.
                 // This also resets the selection and stores it again.
                 RefreshlookUpEdit_ActiveReport();
@@ -281,6 +283,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 Convert.ToString(System.Net.Dns.GetHostName().Trim().ToLower()),
                 myDirectPrintKey,
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -343,12 +347,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 Convert.ToInt32(spinEdit_FewPrint.EditValue));
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
             base.Dispose(disposing);
         }
 

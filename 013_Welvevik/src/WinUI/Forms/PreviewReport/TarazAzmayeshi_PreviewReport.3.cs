@@ -88,6 +88,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 0:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi2_DataSet dt2DataSet = GetTarazAzmayeshi2GridDtos();
+            if (dt2DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             // The saved default layout is looked up by the lower-cased host name, so each computer
             // keeps its own choice. An empty name or the default design name means the built-in
             // report is used.
@@ -164,6 +169,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 1:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi4_DataSet dt4DataSet = GetTarazAzmayeshi4GridDtos();
+            if (dt4DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi4_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -230,6 +240,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 2:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi6_DataSet dt6DataSet = GetTarazAzmayeshi6GridDtos();
+            if (dt6DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi6_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -296,6 +311,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         case 3:
           {
             Welvevik.WinUI.Forms.stiDataSet.TarazAzmayeshi8_DataSet dt8DataSet = GetTarazAzmayeshi8GridDtos();
+            if (dt8DataSet == null)
+            {
+              this.Enabled = true;
+              return;
+            }
             string ReportName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "TarazAzmayeshi8_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             if (ReportName != "" && ReportName != SafeFarsiStr("طرح پیش فرض"))
@@ -424,14 +444,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
       switch (radioGroup_DateRange.SelectedIndex)
       {
         case 0:
-          anvaeTaraz1StagingStr += "AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-          anvaeTaraz2StagingStr += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-          anvaeTaraz3StagingStr += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+          anvaeTaraz1StagingStr += "AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+          anvaeTaraz2StagingStr += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+          anvaeTaraz3StagingStr += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
           break;
         case 1:
-          anvaeTaraz1StagingStr += "AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-          anvaeTaraz2StagingStr += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-          anvaeTaraz3StagingStr += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+          anvaeTaraz1StagingStr += "AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+          anvaeTaraz2StagingStr += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+          anvaeTaraz3StagingStr += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
           break;
       }
 
@@ -546,6 +566,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
           catch (System.Exception ex)
           {
             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return null;
           }
         }
       }

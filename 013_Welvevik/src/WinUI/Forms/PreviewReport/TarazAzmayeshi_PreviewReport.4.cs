@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel.DataAnnotations;
@@ -101,15 +102,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     // The Shamsi date text is converted to a Gregorian date and written as
                     // yyyy/MM/dd for comparison with SanadDate. "Up to" includes the end date
                     // itself.
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
                 case 1:
                     // A range includes both the start date and the end date.
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
                     break;
             }
 
@@ -237,9 +238,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // On a database error, the message is shown and the method goes on with
-                        // whatever rows were already filled.
+                        // On a database error, the message is shown and no data set is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -332,21 +333,21 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_DateRange.SelectedIndex)
             {
                 case 0:
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1 + "')";
-                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1 + "')";
-                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1 + "')";
-                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1 + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate = '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere4 += @"AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_2.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere5 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere6 += @"AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate > '" + SanadDateBySanadId1.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     break;
                 case 1:
-                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere2 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere3 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere4 += @"AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere5 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    CommandWhere6 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                    CommandWhere1 += @"AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere2 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere3 += @"AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere4 += @"AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere5 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
+                    CommandWhere6 += @"AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + @"') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "')";
 
                     break;
             }
@@ -456,6 +457,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }

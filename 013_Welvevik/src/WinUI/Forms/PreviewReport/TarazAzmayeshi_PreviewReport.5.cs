@@ -52,7 +52,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // The date of voucher 1 is used as the start of the year. In "up to date" mode it
             // decides which vouchers count as opening and which count as period.
-            DateTime startYear = m_SanadDA.GetSanadDateBySanadId(1);
+            string startYear = m_SanadDA.GetSanadDateBySanadId(1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             string strCriteria = " WHERE (1=1) ";
             string strCriteriaFirstA = "";
             string strCriteriaFirstB = "";
@@ -96,19 +96,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     strCriteriaFirstB += "AND (Sanad_1.SanadDate = '" + startYear + "')";
                     strCriteriaFirstC += "AND (Sanad_1.SanadDate = '" + startYear + "')";
 
-                    strCriteriaSecA += "AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_2.SanadDate > '" + startYear + "')";
-                    strCriteriaSecB += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate > '" + startYear + "')";
-                    strCriteriaSecC += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate > '" + startYear + "')";
+                    strCriteriaSecA += "AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_2.SanadDate > '" + startYear + "')";
+                    strCriteriaSecB += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate > '" + startYear + "')";
+                    strCriteriaSecC += "AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate > '" + startYear + "')";
                     break;
                 case 1:
-                    strCriteriaFirstA += "AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
+                    strCriteriaFirstA += "AND (dbo.Sanad.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
-                    strCriteriaFirstB += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
-                    strCriteriaFirstC += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "')";
+                    strCriteriaFirstB += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                    strCriteriaFirstC += "AND (Sanad_1.SanadDate < '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
-                    strCriteriaSecA += "AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    strCriteriaSecB += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
-                    strCriteriaSecC += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd") + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd") + "')";
+                    strCriteriaSecA += "AND (Sanad_2.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_2.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                    strCriteriaSecB += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                    strCriteriaSecC += "AND (Sanad_1.SanadDate >= '" + m_CommonDA.ShamsiToMiladi(dateEdit_StartDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Sanad_1.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_EndDate.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                     break;
             }
 
@@ -301,9 +301,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A failure is shown to the user instead of being thrown. The method still
-                        // runs the loop and returns the result with whatever rows were filled.
+                        // A failure is shown to the user instead of being thrown, and no data set
+                        // is returned.
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -360,20 +361,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             switch (radioGroup_TarazType.SelectedIndex)
             {
                 case 0:
-                    var _TarazAzmayeshi2_stiUserReportForm = new TarazAzmayeshi2_stiUserReportForm("TarazAzmayeshi2");
-                    _TarazAzmayeshi2_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi2_stiUserReportForm = new TarazAzmayeshi2_stiUserReportForm("TarazAzmayeshi2"))
+                        _TarazAzmayeshi2_stiUserReportForm.ShowDialog();
                     break;
                 case 1:
-                    var _TarazAzmayeshi4_stiUserReportForm = new TarazAzmayeshi4_stiUserReportForm("TarazAzmayeshi4");
-                    _TarazAzmayeshi4_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi4_stiUserReportForm = new TarazAzmayeshi4_stiUserReportForm("TarazAzmayeshi4"))
+                        _TarazAzmayeshi4_stiUserReportForm.ShowDialog();
                     break;
                 case 2:
-                    var _TarazAzmayeshi6_stiUserReportForm = new TarazAzmayeshi6_stiUserReportForm("TarazAzmayeshi6");
-                    _TarazAzmayeshi6_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi6_stiUserReportForm = new TarazAzmayeshi6_stiUserReportForm("TarazAzmayeshi6"))
+                        _TarazAzmayeshi6_stiUserReportForm.ShowDialog();
                     break;
                 case 3:
-                    var _TarazAzmayeshi8_stiUserReportForm = new TarazAzmayeshi8_stiUserReportForm("TarazAzmayeshi8");
-                    _TarazAzmayeshi8_stiUserReportForm.ShowDialog();
+                    using (var _TarazAzmayeshi8_stiUserReportForm = new TarazAzmayeshi8_stiUserReportForm("TarazAzmayeshi8"))
+                        _TarazAzmayeshi8_stiUserReportForm.ShowDialog();
                     break;
             }
         }

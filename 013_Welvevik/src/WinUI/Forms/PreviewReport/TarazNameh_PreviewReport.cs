@@ -169,8 +169,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
-            // The inputs that drive the calculation are disabled while the worker is being
-            // started.
+            // The inputs that drive the calculation are disabled until the worker has
+            // completed.
             checkEdit_DirectPrint.Enabled = false; checkEdit_DirectPrint.Update();
             comboBoxEdit_SoodType.Enabled = false; comboBoxEdit_SoodType.Update();
             dateEdit_UpDate.Enabled = false; dateEdit_UpDate.Update();
@@ -179,12 +179,6 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
 
             Mohasebeh();
-
-            checkEdit_DirectPrint.Enabled = true; checkEdit_DirectPrint.Update();
-            comboBoxEdit_SoodType.Enabled = true; comboBoxEdit_SoodType.Update();
-            dateEdit_UpDate.Enabled = true; dateEdit_UpDate.Update();
-            simpleButton_Taeed.Enabled = true; simpleButton_Taeed.Update();
-            simpleButton_AdvancedForm.Enabled = true; simpleButton_AdvancedForm.Update();
         }
 
         /// <summary>
@@ -210,7 +204,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Each run creates a new worker, and the busy check guards the start.
             if (!backgroundWorker1.IsBusy)
             {
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(new object[] { dateEdit_UpDate.Text, comboBoxEdit_SoodType.SelectedIndex });
             }
         }
 
@@ -218,7 +212,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // The date is read once as text and converted to Gregorian at each query. Every figure
             // is cumulative up to and including this date.
-            string _Date = dateEdit_UpDate.Text;
+            object[] _Args = (object[])e.Argument;
+            string _Date = (string)_Args[0];
 
             #region ارزش دارائیهای آغاز دوره
             System.Decimal _FirstDoreh = 0;
@@ -238,7 +233,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             // 0 is last purchase price, 1 is average purchase price and 2 is FIFO, in the same
             // order as the combo items.
-            int _soodType = comboBoxEdit_SoodType.SelectedIndex;
+            int _soodType = (int)_Args[1];
             switch (_soodType)
             {
                 case 0:
@@ -289,7 +284,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
                                 // The Shamsi date typed in the editor is converted to a Gregorian
                                 // yyyy/MM/dd string for comparison with InvoiceDate.
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 // Ordering by date and then TimeUser makes the running balance
                                 // follow the real sequence of movements within a day.
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
@@ -304,15 +299,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         // A timeout of 0 lets the fill run without a time limit,
                                         // since the kardex views can be large.
                                         sda.SelectCommand.CommandTimeout = 0;
-                                        // On a failed fill, the error is shown and the table stays
-                                        // empty. The product is then treated as having no
-                                        // movements.
+                                        // On a failed fill, the error is passed on and the
+                                        // calculation stops.
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -398,7 +392,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mycom.CommandText += " FROM         dbo.ProductKardexAllArea ";
                                 }
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {AnbarId}) AND ( ProductId={ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser ";
                                 mycom.Parameters.Clear();
                                 try
@@ -412,9 +406,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -496,7 +490,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                     mycom.CommandText += " FROM         dbo.ProductKardexAllArea ";
                                 }
                                 else mycom.CommandText += " FROM         dbo.ProductKardexAll ";
-                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].AnbarId}) AND ( ProductId={ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                                mycom.CommandText += $" where  ( ExpenseCenterId = 0 ) AND  ( AnbarId= {ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].AnbarId}) AND ( ProductId={ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId}) AND( InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                                 mycom.CommandText += " ORDER BY AnbarId, ProductId,InvoiceDate, TimeUser";
                                 mycom.Parameters.Clear();
                                 try
@@ -510,9 +504,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                                         sda.Fill(ds, "اطلاعات فاکتور");
                                     }
                                 }
-                                catch (System.Exception ex)
+                                catch (System.Exception)
                                 {
-                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    throw;
                                 }
                             }
                         }
@@ -548,7 +542,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         }
 
                         System.Decimal K = Mandeh;
-                        string condition = $" AND( dbo.Invoice.InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd")}') ";
+                        string condition = $" AND( dbo.Invoice.InvoiceDate <='{m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)}') ";
                         List<Welvevik.MODEL.DTO.LastInvoiceKProductIdDTO> LastInvoiceK = m_Product_AnbarDA.GetLastInvoiceKProductId(ProductPriceForNextYearOrPreParedForBastaneJadavelList[j].ProductId, condition);
                         // With no purchase lines up to the date, the whole closing quantity is
                         // valued at the first purchase price. The rest of the FIFO walk is
@@ -615,9 +609,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             System.Decimal BarGashtKol;
             System.Decimal TahfifKol;
 
-            KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            BarGashtKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            TahfifKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            KoleForosh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            BarGashtKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 11) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            TahfifKol = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 9) AND (dbo.Sarfasl.Eccense_GroupId = 1)   AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // Net sales are gross sales minus sales returns and sales discounts, with each sum
             // taken on its normal side.
@@ -630,16 +624,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             System.Decimal BarGashtKharidKol;
             System.Decimal TahfifKharidKol;
 
-            KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            BarGashtKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            TahfifKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            KoleKharid = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 1)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            BarGashtKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 10) AND (dbo.Sarfasl.Eccense_GroupId = 2) AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            TahfifKharidKol = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 8) AND (dbo.Sarfasl.Eccense_GroupId = 2)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // Net purchases are gross purchases minus purchase returns and purchase discounts.
             KoleKharid = KoleKharid - BarGashtKharidKol - TahfifKharidKol;
 
             #endregion
-            Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
-            Hazineh= m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+            Daramad = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.Sarfasl.GroupsId = 7)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
+            Hazineh= m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.Sarfasl.GroupsId = 6)  AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
 
             // When the setting names an intermediate expense account, its balance, taken as an
             // absolute value, is removed from total expenses. A setting of zero or below leaves
@@ -648,7 +642,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             if (SarfaslVasetehId > 0)
             {
                 Welvevik.MODEL.DATA.SarfaslDATA s_mSarfasl = m_SarfaslDA.GetByIdByDapper(SarfaslVasetehId);
-                System.Decimal s_SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + s_mSarfasl.Col_Code + "') AND (dbo.SanadDetail.Moien_Code = '" + s_mSarfasl.Moien_Code + "') AND (dbo.SanadDetail.Tafzili_Code = '" + s_mSarfasl.Tafzili_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "') ");
+                System.Decimal s_SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code = '" + s_mSarfasl.Col_Code + "') AND (dbo.SanadDetail.Moien_Code = '" + s_mSarfasl.Moien_Code + "') AND (dbo.SanadDetail.Tafzili_Code = '" + s_mSarfasl.Tafzili_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ");
                 Hazineh = Hazineh - System.Math.Abs(s_SarfaslMandeh);
             }
 
@@ -688,9 +682,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             sda.Fill(ds.Tables["جدول دارایی ها"]);
                         }
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                 }
             }
@@ -719,15 +713,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                             sda.Fill(ds.Tables["جدول بدهی ها"]);
                         }
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        throw;
                     }
                 }
             }
             #endregion
 
-            _soodType = comboBoxEdit_SoodType.SelectedIndex;
+            _soodType = (int)_Args[1];
             // For last-price and average-price valuation, each asset and liability row is
             // refreshed from the ledger up to the chosen date. Account 105 is skipped because it
             // must keep the computed closing stock. With FIFO, the balances from SarfaslMandeh are
@@ -746,7 +740,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         // Assets use debit-minus-credit here; liabilities below use
                         // credit-minus-debit. This keeps both sides positive in their normal
                         // direction.
-                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')");
+                        System.Decimal SarfaslMandeh = m_SarfaslDA.SumBedBesOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
                         ds.Tables["جدول دارایی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                     }
                 }
@@ -757,7 +751,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     string _Tafzili_Code = "";
                     m_SarfaslDA.RetCol_Moein_TafziliOfSarfaslCode(System.Convert.ToString(ds.Tables["جدول بدهی ها"].Rows[i]["SarfaslCode"]), out _Col_Code, out _Moien_Code, out _Tafzili_Code);
 
-                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')");
+                    System.Decimal SarfaslMandeh = m_SarfaslDA.SumBesBedOfSafasl(" AND (dbo.SanadDetail.Col_Code='" + _Col_Code + "') AND (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
 
                     ds.Tables["جدول بدهی ها"].Rows[i]["sum_mandeh"] = SarfaslMandeh;
                 }
@@ -769,7 +763,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Only accounts 103 and 401 are read here. TypeColumn 1 carries the 103 balance and
             // TypeColumn 2 the 401 balance. The 401 balance is stored as an absolute value so it
             // shows as positive on the liability side.
-            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(dateEdit_UpDate.Text).ToString("yyyy/MM/dd") + "')";
+            Condition1 = " AND (dbo.SanadDetail.Col_Code = '103' OR dbo.SanadDetail.Col_Code = '401') AND " + " (dbo.Sanad.SanadDate <= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
             List<Welvevik.MODEL.DapperDTO.TaraznamehHelperDTO> tTaraznamehHelper = m_SarfaslDA.FindTaraznamehHelper(Condition1);
             System.Decimal Mandeh1 = 0, Mandeh2 = 0;
             for (int i = 0; i < tTaraznamehHelper.Count; i++)
@@ -907,6 +901,22 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             backgroundWorker1.Dispose();
 
+            checkEdit_DirectPrint.Enabled = true; checkEdit_DirectPrint.Update();
+            comboBoxEdit_SoodType.Enabled = true; comboBoxEdit_SoodType.Update();
+            dateEdit_UpDate.Enabled = true; dateEdit_UpDate.Update();
+            simpleButton_Taeed.Enabled = true; simpleButton_Taeed.Update();
+            simpleButton_AdvancedForm.Enabled = true; simpleButton_AdvancedForm.Update();
+
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (e.Cancelled)
+            {
+                return;
+            }
+
 
             string FirstStr = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "TarazNameh_RepDefaultName");
 
@@ -991,8 +1001,10 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, System.EventArgs e)
         {
-            TarazNameh_stiUserReportForm m_stiUserReportForm = new TarazNameh_stiUserReportForm(reportKey);
-            m_stiUserReportForm.ShowDialog();
+            using (TarazNameh_stiUserReportForm m_stiUserReportForm = new TarazNameh_stiUserReportForm(reportKey))
+            {
+                m_stiUserReportForm.ShowDialog();
+            }
 
             // The layout list is reloaded after the designer dialog closes, so added or removed
             // layouts appear.
@@ -1001,6 +1013,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, System.EventArgs e)
         {
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, System.EventArgs e)
@@ -1046,7 +1060,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             System.Decimal LastPurchasePrice = 0;
             InvoiceDA m_InvoiceDA = new InvoiceDA();
-            System.Collections.Generic.IList<Welvevik.MODEL.DTO.LastProductPriceDTO> LastPrice = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+            System.Collections.Generic.IList<Welvevik.MODEL.DTO.LastProductPriceDTO> LastPrice = m_InvoiceDA.FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + m_CommonDA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (LastPrice.Count > 0)
             {
                 LastPurchasePrice = LastPrice[0].Price;

@@ -168,6 +168,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 'J':
                     TolidFormulJ_stiUserReportForm kf_Open = new TolidFormulJ_stiUserReportForm(reportKey);
                     kf_Open.ShowDialog();
+                    kf_Open.Dispose();
                     // Reloads the list after the layout editor closes, because layouts may have
                     // been added, renamed or removed there.
                     RefreshlookUpEdit_ActiveReport();
@@ -175,6 +176,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 case 'T':
                     TolidFormulT_stiUserReportForm kf_Open2 = new TolidFormulT_stiUserReportForm(reportKey);
                     kf_Open2.ShowDialog();
+                    kf_Open2.Dispose();
                     RefreshlookUpEdit_ActiveReport();
                     break;
             }
@@ -196,6 +198,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", font, System.Drawing.Brushes.Black, e.ClientRectangle, sf);
             font.Dispose();
+            sf.Dispose();
         }
 
         #region printTolidFomulT
@@ -204,9 +207,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             // PagePainting is a static event, so this handler applies to every StiPage being
             // painted, not only this report's pages.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تولید";
             TolidFormulT_DataSet gridDTO_DataSet = GetTolidFomulT_GridDtos(TolidFormulaId);
+            if (gridDTO_DataSet == null)
+            {
+                return;
+            }
             // Without the kit flag, the technical code column is removed from both tables before
             // the report binds, so layouts cannot show it. The cost table has no such column and
             // is left alone.
@@ -331,14 +339,16 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
 
             // The cost total comes from a separate call and is written into the first header row.
-            // If the header query returned no row, Rows[0] throws here.
+            // It is written only if the header query returned a row.
             decimal SumHazinehValue = m_TolidFormula_HazinehSarfaslDA.GetSumHazinehValue(TolidFormulaId);
-            gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
+            if (gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows.Count > 0)
+                gridDTO_DataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
 
             using (SqlConnection conn = new SqlConnection(SplashForm.ConStr))
             {
@@ -365,6 +375,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -396,6 +407,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -413,9 +425,14 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         /// </summary>
         private void PrintMyTolidFomulJ(int TolidFormulaId)
         {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             Stimulsoft.Report.Components.StiPage.PagePainting += new StiPagePaintEventHandler(StiPage_PagePainting);
             string FormText = "فرمول تجزیه";
             TolidFormulJ_DataSet gridDTO_DataSet = GetTolidFomulJ_GridDtos(TolidFormulaId);
+            if (gridDTO_DataSet == null)
+            {
+                return;
+            }
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
             {
                 gridDTO_DataSet.Tables["اطلاعات فرمول"].Columns.Remove("ProductFanniCode");
@@ -517,6 +534,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -544,6 +562,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -558,6 +577,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Saves the flag each time it changes, including the change the constructor makes
             // while loading the stored value.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), "TolidFormula" + myInvoiceType.ToString() + "DirectPrint", checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
         private void spinEdit_FewPrint_EditValueChanged(object sender, EventArgs e)
         {
@@ -624,12 +645,19 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_MyPcDefaultDA.UpdateString(Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName", SafeFarsiStr(Convert.ToString(lookUpEdit_ActiveReport.EditValue)));
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
+            Stimulsoft.Report.Components.StiPage.PagePainting -= new StiPagePaintEventHandler(StiPage_PagePainting);
             base.Dispose(disposing);
         }
 

@@ -170,6 +170,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(System.Net.Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -197,7 +199,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // The Shamsi text of each date box is converted to a Gregorian date and written as
                 // yyyy/MM/dd. Both ends use >= and <=, so the range includes both days. For
                 // example, a range of one day makes the two literals equal.
-                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + @"') ";
+                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
             }
             if (checkEdit_User.Checked)
             {
@@ -216,8 +218,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 }
             }
 
-            var form = new UserForoshGroupedByProductAgeGroup_previewReportResultForm(myWhereStr);
-            form.ShowDialog();
+            using (var form = new UserForoshGroupedByProductAgeGroup_previewReportResultForm(myWhereStr))
+                form.ShowDialog();
         }
        
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -228,7 +230,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // This builds the same filter as the list button. A change to one copy needs the
                 // same change in the other, so the preview and the list stay in step.
-                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + @"') ";
+                myWhereStr += " AND ( dbo.Invoice.InvoiceDate>='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"')  AND ( dbo.Invoice.InvoiceDate<='" + m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + @"') ";
             }
             if (checkEdit_User.Checked)
             {
@@ -309,8 +311,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm form = new Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm(reportKey);
-            form.ShowDialog();
+            using (Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm form = new Welvevik.WinUI.Forms.StiUserReport.UserForoshGroupedByProductAgeGroup_stiUserReportForm(reportKey))
+                form.ShowDialog();
             // The design list is reloaded after the design form closes, so added or removed
             // designs show up here.
             Refreshd();
@@ -349,23 +351,28 @@ namespace Welvevik.WinUI.Forms.PreviewReport
        
         /// <summary>
         /// This is an async void method, so callers cannot await it. The form is disabled while the
-        /// query runs on a pool thread. Report building and showing then continue on the UI thread
-        /// after the await.
+        /// query runs. Report building and showing then continue on the UI thread.
         /// </summary>
         async private void DoWorkUserForoshGroupedByProductAgeGroupName()
         {
             Enabled = false;
 
-            // GetGroupedByProductAgeGroupNameDtos shows its own error box and returns the dataset
-            // even when the query fails. That can leave the dataset empty, and the report is still
-            // rendered from it.
-            var GroupedByProductAgeGroupNameDtos = await Task.Run(() => GetGroupedByProductAgeGroupNameDtos());
+            // GetGroupedByProductAgeGroupNameDtos shows its own error box and returns null when
+            // the query fails, and the run stops.
+            var GroupedByProductAgeGroupNameDtos = GetGroupedByProductAgeGroupNameDtos();
+            if (GroupedByProductAgeGroupNameDtos == null)
+            {
+                Enabled = true;
+                return;
+            }
             var defaultName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), reportKey + "_RepDefaultName");
             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
             // An empty saved name or the placeholder name both mean the embedded designer report
             // is used. Any other name is loaded from the stored designs by report key and name.
             if (defaultName != "" && defaultName != SafeFarsiStr("طرح پیش فرض"))
             {
+                try
+                {
                 StiUserReportDATA userRepDATA = m_StiUserReportDA.GetByReportName(reportKey, defaultName);
                 // The saved name can point to a design that no longer exists. The form is
                 // re-enabled before returning, because otherwise it would stay disabled.
@@ -394,6 +401,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     report.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     report.Show();
+                }
+                catch (Exception eEx)
+                {
+                    XtraMessageBox.Show(eEx.Message);
+                }
             }
             else
             {
@@ -458,6 +470,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception excp)
                     {
                         XtraMessageBox.Show(excp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }

@@ -279,7 +279,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // Both bounds are inclusive. The Shamsi text of the editors is converted to a
                 // Gregorian date and formatted yyyy/MM/dd for the comparison.
-                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             }
             // A checked user filter with no selected user adds no condition, so all users are
             // included.
@@ -288,8 +288,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             if (!checkEdit_MainGroup.Checked)
             {
-                UserForoshGroupedByProductSubGroup_previewReportResultForm f = new UserForoshGroupedByProductSubGroup_previewReportResultForm(myWhereStr,dateEdit_Mabayn1.Text,checkEdit_CalcExist.Checked);
-                f.ShowDialog();
+                using (UserForoshGroupedByProductSubGroup_previewReportResultForm f = new UserForoshGroupedByProductSubGroup_previewReportResultForm(myWhereStr,dateEdit_Mabayn1.Text,checkEdit_CalcExist.Checked))
+                    f.ShowDialog();
             }
             else
             {
@@ -300,13 +300,13 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
                 if (checkEdit_JustMainGroup.Checked)
                 {
-                    UserForoshGroupedByJustMainGroup_previewReportResultForm f = new UserForoshGroupedByJustMainGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByJustMainGroup_previewReportResultForm f = new UserForoshGroupedByJustMainGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked))
+                        f.ShowDialog();
                 }
                 else
                 {
-                    UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm f = new UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm f = new UserForoshGroupedByProductMainAndSubGroup_previewReportResultForm(myWhereStr, dateEdit_Mabayn1.Text, checkEdit_CalcExist.Checked))
+                        f.ShowDialog();
                 }
             }
         }
@@ -318,7 +318,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             {
                 // Same filter construction as the list button. The two must stay in step, or
                 // preview and printout will differ from the listed results.
-                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd") + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd") + "') ";
+                myWhereStr = " AND ( dbo.Invoice.InvoiceDate>='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')  AND ( dbo.Invoice.InvoiceDate<='" +  m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn2.Text).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') ";
             }
             if (checkEdit_User.Checked)
                 if (lookUpEdit_User.EditValue != null) myWhereStr += " AND (dbo.Invoice.UserId =" + Convert.ToInt32(lookUpEdit_User.EditValue) + ") ";
@@ -345,7 +345,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
 
         /// <summary>
-        /// Fetches the subgroup data on a worker thread, then prints or previews it with either the
+        /// Fetches the subgroup data, then prints or previews it with either the
         /// saved layout chosen for this machine or the built-in one. The form is disabled for the
         /// whole run and re-enabled on every exit path, including the missing-layout return. If the
         /// catch block closes the form, the final Enabled = true still runs on the closed form.
@@ -355,13 +355,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Disabling the form stops a second click from starting a parallel run while the query
             // is awaiting.
             Enabled = false;
-            UserForoshGroupedByProductSubGroupId_DataSet ds = await Task.Run(() =>
+            UserForoshGroupedByProductSubGroupId_DataSet ds = GetGroupedByProductSubGroupIdDtos();
+            if (ds == null)
             {
-                // The worker also reads checkEdit_CalcExist and dateEdit_Mabayn1 directly from the
-                // controls. Those values are taken at the moment they are read, not when the
-                // button was clicked.
-                return GetGroupedByProductSubGroupIdDtos();
-            });
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductSubGroup + "_RepDefaultName");
             // This stops the designer from prompting to save when a layout opened from the report
@@ -380,6 +379,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -400,6 +401,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
@@ -425,7 +432,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 catch (Exception exception)
                 {
                     // Any error in the built-in path shows its message and closes the whole
-                    // screen. The saved-layout path has no such catch.
+                    // screen. The saved-layout path is handled the same way.
                     XtraMessageBox.Show(exception.Message);
                     Close();
                 }
@@ -468,10 +475,9 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     }
                     catch (Exception ex)
                     {
-                        // A query error is only shown, and execution continues. The caller then
-                        // renders whatever the dataset holds, possibly no rows. This runs inside
-                        // Task.Run, so the message box is raised off the UI thread.
+                        // A query error is shown and no dataset is returned, so the caller stops.
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -484,8 +490,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 // editor holds, today by default.
                 DateTime d = m_CommonDA.ShamsiToMiladi(dateEdit_Mabayn1.Text).AddDays(-1);
                 // One stock lookup is made per result row, which is why the option's tooltip warns
-                // that it slows the report. If the query failed and nothing was filled, the loop
-                // runs zero times.
+                // that it slows the report.
                 for (int i = 0; i < x.Tables["اطلاعات فاکتور"].Rows.Count; i++)
                 {
                     int AnbarId = Convert.ToInt32(x.Tables["اطلاعات فاکتور"].Rows[i]["AnbarId"]);
@@ -513,10 +518,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void DoWorkUserForoshGroupedByJustProductMainGroup()
         {
             Enabled = false;
-            UserForoshGroupedByJustMainGroup_DataSet ds = await Task.Run(() =>
+            UserForoshGroupedByJustMainGroup_DataSet ds = GetGroupedByJustMainGroupDtos();
+            if (ds == null)
             {
-                return GetGroupedByJustMainGroupDtos();
-            });
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByJustMainGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -529,6 +536,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -543,6 +552,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
@@ -599,6 +614,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -626,10 +642,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private async void DoWorkUserForoshGroupedByProductMainAndSubGroup()
         {
             Enabled = false;
-            UserForoshGroupedByProductMainAndSubGroup_DataSet ds = await Task.Run(() =>
+            UserForoshGroupedByProductMainAndSubGroup_DataSet ds = GetGroupedByProductMainAndSubGroupDtos();
+            if (ds == null)
             {
-                return GetGroupedByProductMainAndSubGroupDtos();
-            });
+                Enabled = true;
+                return;
+            }
 
             string StrDefaultReport = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), reportKey_UserForoshGroupedByProductMainAndSubGroup + "_RepDefaultName");
             StiDesigner.DontAskSaveReport = true;
@@ -642,6 +660,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport r = new StiReport();
                 r.Load(dt.StiReportFileStream);
                 r.ReportName = Text;
@@ -656,6 +676,12 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     r.Print(false, Convert.ToInt16(spinEdit_FewPrint.EditValue));
                 else
                     r.Show();
+                }
+                catch (Exception exception)
+                {
+                    XtraMessageBox.Show(exception.Message);
+                    Close();
+                }
             }
             else
             {
@@ -711,6 +737,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -734,20 +761,20 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         {
             if (!checkEdit_MainGroup.Checked)
             {
-                UserForoshGroupedByProductSubGroup_stiUserReportForm f = new UserForoshGroupedByProductSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductSubGroup);
-                f.ShowDialog();
+                using (UserForoshGroupedByProductSubGroup_stiUserReportForm f = new UserForoshGroupedByProductSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductSubGroup))
+                    f.ShowDialog();
             }
             else
             {
                 if (checkEdit_JustMainGroup.Checked)
                 {
-                    UserForoshGroupedByJustMainGroup_stiUserReportForm f = new UserForoshGroupedByJustMainGroup_stiUserReportForm(reportKey_UserForoshGroupedByJustMainGroup);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByJustMainGroup_stiUserReportForm f = new UserForoshGroupedByJustMainGroup_stiUserReportForm(reportKey_UserForoshGroupedByJustMainGroup))
+                        f.ShowDialog();
                 }
                 else
                 {
-                    UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm f = new UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductMainAndSubGroup);
-                    f.ShowDialog();
+                    using (UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm f = new UserForoshGroupedByProductMainAndSubGroup_stiUserReportForm(reportKey_UserForoshGroupedByProductMainAndSubGroup))
+                        f.ShowDialog();
                 }
             }
             // The layout editor may add, rename or delete layouts, so the list is reloaded when it
@@ -766,6 +793,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // constructor reads it back on the next open.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
             
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

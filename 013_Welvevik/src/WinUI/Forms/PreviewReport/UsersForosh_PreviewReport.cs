@@ -155,14 +155,18 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private async void DoWork()
         {
+            Enabled = false;
             UserForoosh_DataSet userForoosh_DataSet = new UserForoosh_DataSet();
-            Task t1 = Task.Run(() =>
+            try
             {
                 userForoosh_DataSet = GetGridDtos();
-            });
-            await t1;
+            }
+            catch (Exception)
+            {
+                Enabled = true;
+                return;
+            }
 
-            Enabled = false;
             decimal SumEzafat = 0;
             decimal SumKosorat = 0;
             decimal SumNaghd = 0;
@@ -223,6 +227,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     Enabled = true;
                     return;
                 }
+                try
+                {
                 StiReport stiReport2 = new StiReport();
                 stiReport2.Load(myDA.StiReportFileStream);
                 stiReport2.ReportName = Text;
@@ -254,6 +260,11 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                 else
                 {
                     stiReport2.Show();
+                }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(ex.Message);
                 }
             }
             else
@@ -301,8 +312,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         }
         private void simpleButton_ShowListi_Click(object sender, EventArgs e)
         {
-            UserForoosh_previewReportResultForm myfrm = new UserForoosh_previewReportResultForm(Text, myWhereSTR);
-            myfrm.ShowDialog();
+            using (UserForoosh_previewReportResultForm myfrm = new UserForoosh_previewReportResultForm(Text, myWhereSTR))
+                myfrm.ShowDialog();
         }
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
@@ -310,8 +321,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             try
             {
 
-                UsersForosh_stiUserReportForm frmUsersForosh = new UsersForosh_stiUserReportForm("UsersForosh");
-                frmUsersForosh.ShowDialog();
+                using (UsersForosh_stiUserReportForm frmUsersForosh = new UsersForosh_stiUserReportForm("UsersForosh"))
+                    frmUsersForosh.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -325,6 +336,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -401,6 +414,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
@@ -507,6 +521,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }
@@ -576,6 +591,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }
@@ -615,6 +631,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                            throw;
                         }
                     }
                 }

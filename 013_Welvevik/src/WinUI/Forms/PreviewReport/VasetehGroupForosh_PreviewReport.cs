@@ -130,7 +130,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
                     return;
                 }
                 myStiReport = new StiReport();
-                myStiReport.Load(myStiUserReportDATA.StiReportFileStream);
+                try { myStiReport.Load(myStiUserReportDATA.StiReportFileStream); }
+                catch (Exception x) { XtraMessageBox.Show(x.Message); Enabled = true; return; }
             }
             try
             {
@@ -181,13 +182,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            VasetehGroupForosh_stiUserReportForm myForm = new VasetehGroupForosh_stiUserReportForm("VasetehGroupForosh");
-            myForm.ShowDialog();
+            using (VasetehGroupForosh_stiUserReportForm myForm = new VasetehGroupForosh_stiUserReportForm("VasetehGroupForosh"))
+                myForm.ShowDialog();
         }
 
         private void checkEdit_DirectPrint_CheckedChanged(object sender, EventArgs e)
         {
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            simpleButton_Taeed.Text = checkEdit_DirectPrint.Checked ? "چاپ  F3" : "پیش نمایش  F3";
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)

@@ -151,6 +151,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(),
                 "VasetehSatriFishDirectPrint",
                 checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -174,8 +175,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            var frm = new VasetehSatriFish_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (var frm = new VasetehSatriFish_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // Reloads the list after the layout dialog closes, so added or removed layouts show
             // up.
             RefreshlookUpEdit_ActiveReport();
@@ -221,6 +222,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
             e.Graphics.DrawString(" نرم افزار ستاره ", f, Brushes.Black, (RectangleF)e.ClientRectangle, strFormat);
             f.Dispose();
+            strFormat.Dispose();
         }
 
         #endregion
@@ -235,10 +237,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void PrintMyVasetehSatriFish(int invoiceId, int vasetehId)
         {
             // PagePainting is a static event, so this handler draws its caption on every page any
-            // report paints after this point, not only on this slip.
+            // report paints while this form is open, not only on this slip.
+            StiPage.PagePainting -= StiPage_PagePainting;
             StiPage.PagePainting += StiPage_PagePainting;
 
             var myDs = GetInvoiceFGridDtos(invoiceId, vasetehId);
+            if (myDs == null)
+            {
+                return;
+            }
 
             // These feature checks drop optional columns before the data is registered, so a
             // layout cannot show fields the installed kit does not include.
@@ -375,6 +382,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private DataSet GetVasetehSatriRows(int invoiceId)
         {
             var myDs = new DataSet();
+            myDs.Tables.Add("myVasetehDT");
             using (var myCn = new SqlConnection(SplashForm.ConStr))
             {
                 using (var myCm = new SqlCommand())
@@ -511,6 +519,11 @@ WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
                 }
             }
 
+            if (myDs.Tables["اطلاعات فاکتور"].Rows.Count == 0)
+            {
+                return null;
+            }
+
             //محاسبات کالا و خدمات
             decimal MyInvoiceG = 0, MyInvoiceF = 0;
             using (var myCn = new SqlConnection(SplashForm.ConStr))
@@ -564,12 +577,13 @@ WHERE (dbo.Invoice.InvoiceId =@InvoiceId ) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
-            // This assumes the header query returned a row. An invoice with no row here would
-            // throw at Rows[0].
+            // This assumes the header query returned a row. An empty header returns null
+            // earlier, so Rows[0] exists here.
             myDs.Tables["اطلاعات فاکتور"].Rows[0]["SumKala"] = MyInvoiceG;
             myDs.Tables["اطلاعات فاکتور"].Rows[0]["SumKhadamaat"] = MyInvoiceF;
 
@@ -613,6 +627,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -624,6 +639,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -680,6 +696,7 @@ Where (InvoiceId=@InvoiceId) AND (dbo.InvoiceItem.VasetehId=@VasetehId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -691,6 +708,7 @@ Where (InvoiceId=@InvoiceId) AND (dbo.InvoiceItem.VasetehId=@VasetehId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -760,6 +778,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                                     MessageBoxButtons.OK,
                                                     MessageBoxIcon.Error,
                                                     MessageBoxDefaultButton.Button1);
+                                return null;
                             }
                         }
                     }
@@ -771,6 +790,7 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error,
                                             MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -811,12 +831,19 @@ WHERE(dbo.Customer.CustomerId = @CustomerId) ";
 
         #region Designer
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StiPage.PagePainting -= StiPage_PagePainting;
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
             {
                 components.Dispose();
             }
+            StiPage.PagePainting -= StiPage_PagePainting;
             base.Dispose(disposing);
         }
 

@@ -38,6 +38,15 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             // Settings are keyed by the trimmed, lower-case host name so each computer reads back
             // its own choices.
             m_MyPcDefaultDA.UpdateBool(Dns.GetHostName().Trim().ToLower(), myDirectPrintKey, checkEdit_DirectPrint.Checked);
+            panelControl_SelectPrinter.Visible = checkEdit_DirectPrint.Checked;
+            if (checkEdit_DirectPrint.Checked)
+            {
+                simpleButton_Taeed.Text = "چاپ  F3";
+            }
+            else
+            {
+                simpleButton_Taeed.Text = "پیش نمایش  F3";
+            }
         }
 
         private void simpleButton_SelectPrinter_Click(object sender, EventArgs e)
@@ -100,6 +109,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", myfont, Brushes.Black, e.ClientRectangle, drawFormat);
 
             myfont.Dispose();
+            drawFormat.Dispose();
         }
 
         #endregion
@@ -114,6 +124,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             m_StiUserReportDA = new StiUserReportDA();
             viewInMdiParent = _viewInMdiParent;
             _ds = ds;
+            this.FormClosed += (s, a) => Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
 
             this.Text = "گزارش طراحی شده چکها";
             reportKey = "VosoolCheck";
@@ -152,8 +163,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
 
         private void simpleButton_AdvancedForm_Click(object sender, EventArgs e)
         {
-            VosoolCheck_stiUserReportForm frm = new VosoolCheck_stiUserReportForm(reportKey);
-            frm.ShowDialog();
+            using (VosoolCheck_stiUserReportForm frm = new VosoolCheck_stiUserReportForm(reportKey))
+                frm.ShowDialog();
             // The list is reloaded because designs may have been added, renamed or removed in the
             // dialog.
             RefreshlookUpEdit_ActiveReport();
@@ -189,7 +200,8 @@ namespace Welvevik.WinUI.Forms.PreviewReport
             #region-----------PagePaintning----------
 
             // PagePainting is a static event on StiPage, so StiPage_PagePainting also runs for
-            // pages of any other report painted after this point.
+            // pages of any other report painted while this form is open.
+            Stimulsoft.Report.Components.StiPage.PagePainting -= StiPage_PagePainting;
             Stimulsoft.Report.Components.StiPage.PagePainting += StiPage_PagePainting;
 
             #endregion

@@ -42,7 +42,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
             gridView1.ShowLoadingPanel();
-            DataTable myTable = await Task.Run(() => GetData());
+            DataTable myTable;
+            try
+            {
+                myTable = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = myTable;
             gridControl1.ForceInitialize();
@@ -77,8 +87,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             using (var myCommand = new SqlCommand(mySql, myConnection))
             {
                 myCommand.Parameters.AddWithValue("@CustomerSourceId", myCustomerId);
-                myCommand.Parameters.AddWithValue("@StartSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myStartSarresidDate).ToString("yyyy/MM/dd") : "");
-                myCommand.Parameters.AddWithValue("@EndSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myEndSarresidDate).ToString("yyyy/MM/dd") : "");
+                myCommand.Parameters.AddWithValue("@StartSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myStartSarresidDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : "");
+                myCommand.Parameters.AddWithValue("@EndSarresidDate", mySarresidDate ? m_CommonDA.ShamsiToMiladi(myEndSarresidDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) : "");
                 try
                 {
                     using (var myAdapter = new SqlDataAdapter(myCommand))
@@ -88,7 +98,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    throw;
                 }
             }
             return myTable;

@@ -70,7 +70,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = Text;
             gridView1.ShowLoadingPanel();
-            var ds = await Task.Run(() => GetGridDtos());
+            InvoiceSotooni_DataSet ds;
+            try
+            {
+                ds = await Task.Run(() => GetGridDtos());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, @"خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
 
 
             gridControl1.DataSource = ds.Tables[0];
@@ -226,8 +236,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(ex.Message, @"خطا  ",
-                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
@@ -237,6 +246,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
 
         private void InvoiceSotooni_previewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (_RestoreFormClick)
             {
                 return;
@@ -290,6 +300,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 _format);
 
             _font.Dispose();
+            _format.Dispose();
         }
 
         private void barButtonItem_PrintStimulSelectedRows_ItemClick(object sender, ItemClickEventArgs e)
@@ -347,6 +358,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     rep.Tables["اطلاعات فاکتور"].Columns.Remove(
                         "MasirName");
                 }
+                StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
                 var DefReportName =
                     m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(),

@@ -73,7 +73,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ShowLoadingPanel();
             ((ColumnView)gridView1).ViewCaption = this.Text;
-            InvoiceTitr_DataSet DS = await Task.Run(() => { return GetGridDtos(); });
+            InvoiceTitr_DataSet DS;
+            try
+            {
+                DS = await Task.Run(() => { return GetGridDtos(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                return;
+            }
             gridView1.HideLoadingPanel();
             gridControl1.DataSource = DS.Tables[0];
             gridControl1.ForceInitialize();
@@ -173,7 +183,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     }
                     catch (Exception e)
                     {
-                        XtraMessageBox.Show(e.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        throw;
                     }
                 }
             }
@@ -181,6 +191,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         }
         private void PreviewReportResultForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StiPage.PagePainting -= StiPage_PagePainting;
             if (_RestoreFormClick)//اگر فرم با کلیک روی گزینه بازگشت به حالت پیش فرض بسته شود دیگر تنظیمات در زمان بسته شدن فرم ذخیره نشود
             {
                 return;
@@ -231,6 +242,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             format.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical | StringFormatFlags.NoWrap;
             e.Graphics.DrawString(" نرم افزار کهکشان پلاس ", drawFont, System.Drawing.Brushes.Black, e.ClientRectangle, format);
             drawFont.Dispose();
+            format.Dispose();
         }
         private void barButtonItem_PrintStimulSelectedRows_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -261,6 +273,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     DS.Tables["اطلاعات فاکتور"].Columns.Remove("PakhshZoneName");
                     DS.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                 }
+                StiPage.PagePainting -= StiPage_PagePainting;
                 StiPage.PagePainting += StiPage_PagePainting;
                 string reportDefaultName = this.m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "InvoiceTitr_RepDefaultName");
                 StiDesigner.DontAskSaveReport = true;//این خط عدم نمایش پیغام خروج از طراح در هنگام بستن را جبران میکند

@@ -89,7 +89,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = this.Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
             gridView1.ShowLoadingPanel();
-            DataTable myTable = await Task.Run(() => { return GetData(); });
+            DataTable myTable;
+            try
+            {
+                myTable = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             gridView1.HideLoadingPanel();
 
             gridControl1.DataSource = myTable;
@@ -145,13 +155,13 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 case 1:
                     myRange = " AND dbo.Sanad.SanadDate=@UpDate";
                     myBefore = " AND dbo.Sanad.SanadDate<@UpDate";
-                    myParameters.Add(new SqlParameter("@UpDate", m_CommonDA.ShamsiToMiladi(myUpDate).ToString("yyyy/MM/dd")));
+                    myParameters.Add(new SqlParameter("@UpDate", m_CommonDA.ShamsiToMiladi(myUpDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case 2:
                     myRange = " AND dbo.Sanad.SanadDate>=@Mabayn1 AND dbo.Sanad.SanadDate<=@Mabayn2";
                     myBefore = " AND dbo.Sanad.SanadDate<@Mabayn1";
-                    myParameters.Add(new SqlParameter("@Mabayn1", m_CommonDA.ShamsiToMiladi(myMabayn1).ToString("yyyy/MM/dd")));
-                    myParameters.Add(new SqlParameter("@Mabayn2", m_CommonDA.ShamsiToMiladi(myMabayn2).ToString("yyyy/MM/dd")));
+                    myParameters.Add(new SqlParameter("@Mabayn1", m_CommonDA.ShamsiToMiladi(myMabayn1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
+                    myParameters.Add(new SqlParameter("@Mabayn2", m_CommonDA.ShamsiToMiladi(myMabayn2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture)));
                     break;
                 case 3:
                     myRange = " AND dbo.Sanad.SanadNumber1>=@SanadNumber1 AND dbo.Sanad.SanadNumber1<=@SanadNumber2";
@@ -200,7 +210,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    throw;
                 }
             }
             if (!myTable.Columns.Contains("Bed"))

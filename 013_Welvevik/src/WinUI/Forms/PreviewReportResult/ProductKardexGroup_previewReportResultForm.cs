@@ -91,10 +91,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
             {
                 case 0: //تعدادی
                     gridView1.ShowLoadingPanel();
-                    var ds2 =await Task.Run(() =>
+                    stiDataSet.ProductGroupKardexTedadiMain_DataSet ds2;
+                    try
                     {
-                        return GetTedadiDataNew();
-                    });
+                        ds2 =await Task.Run(() =>
+                        {
+                            return GetTedadiDataNew();
+                        });
+                    }
+                    catch (Exception ex)
+                    {
+                        gridView1.HideLoadingPanel();
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
                     gridView1.HideLoadingPanel();
                     // The columns are looked up by name just below. They exist only after the
                     // DataSource is bound and ForceInitialize has run; before that, Columns["..."]
@@ -152,10 +162,20 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 case 1: //ریالی
                     gridView1.ShowLoadingPanel();
 
-                    var ds1 = await Task.Run(() =>
+                    stiDataSet.ProductGroupKardexMain_DataSet ds1;
+                    try
                     {
-                        return GetRialiDataNew();
-                    });
+                        ds1 = await Task.Run(() =>
+                        {
+                            return GetRialiDataNew();
+                        });
+                    }
+                    catch (Exception ex)
+                    {
+                        gridView1.HideLoadingPanel();
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     gridView1.HideLoadingPanel();
                     gridControl1.DataSource = ds1.Tables[0];
@@ -473,7 +493,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                     dr["PhiKolVaredeh"] = 0;
                                     dr["Sadereh"] = Math.Abs(Convert.ToDecimal(dr["Mandeh"]));
                                     dr["PhiSadereh"] = Convert.ToDecimal(dr["PhiMandeh"]);
-                                    dr["PhiKolSadereh"] = Convert.ToDecimal(dr["PhiKolMandeh"]);
+                                    dr["PhiKolSadereh"] = -Convert.ToDecimal(dr["PhiKolMandeh"]);
                                 }
 
                                 dr["Description"] = "";
@@ -595,8 +615,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                         myCommandOne.CommandText = " SELECT " +
                                         "    CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                                         " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                                             " FROM         dbo.KardexOnlyAmani ";
                                         myCommandOne.CommandText += " Where ( ExpenseCenterId = 0 ) AND "+
                                             " (AnbarId=" + s2 + ") AND (ProductId=" + p2 + ") ";
@@ -809,8 +829,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                         myCommandOne.CommandText = " SELECT " +
                         "    CAST(ISNULL(SUM(Varedeh), 0) AS decimal(18, 6)) AS Varedeh, " +
                         " CAST(ISNULL(SUM(Sadereh), 0) AS decimal(18, 6)) AS Sadereh, " +
-                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / SUM(Varedeh), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
-                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / SUM(Sadereh), 0) AS decimal(18, 6)) AS PhiSadereh " +
+                        " CAST(ISNULL(SUM(Varedeh * PhiVaredeh) / NULLIF(SUM(Varedeh), 0), 0) AS decimal(18, 6)) AS PhiVaredeh, " +
+                        " CAST(ISNULL(SUM(Sadereh * PhiSadereh)  / NULLIF(SUM(Sadereh), 0), 0) AS decimal(18, 6)) AS PhiSadereh " +
                             " FROM         dbo.KardexOnlyAmani";
                         myCommandOne.CommandText += " Where ( ExpenseCenterId = 0 ) AND " +
                             " (AnbarId=" + s2 + ") AND (ProductId=" + p2 + ") ";
@@ -1245,7 +1265,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                                 dr["PhiKolVaredeh"] = 0;
                                 dr["Sadereh"] = Math.Abs(Convert.ToDecimal(dr["Mandeh"]));
                                 dr["PhiSadereh"] = Convert.ToDecimal(dr["PhiMandeh"]);
-                                dr["PhiKolSadereh"] = Convert.ToDecimal(dr["PhiKolMandeh"]);
+                                dr["PhiKolSadereh"] = -Convert.ToDecimal(dr["PhiKolMandeh"]);
                             }
 
                             dr["Description"] = "";
@@ -1407,7 +1427,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     int p4 = Convert.ToInt32(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["ProductId"]);
                     decimal exist = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(s4, p4,_DateFrom,_NoeReport);
                     dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["AvvaleDoreh"] = exist;
-                    dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["TayeDoreh"] = Convert.ToDecimal(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["VaredehKol"]) - exist;
+                    dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["TayeDoreh"] = Convert.ToDecimal(dsTemp.Tables["اطلاعات فاکتور"].Rows[count]["VaredehKol"]) - Math.Max(exist, 0);
                 }
             }
             return dsTemp;
@@ -1474,9 +1494,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 {
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId, _DateFrom, _NoeReport);
                 }
-                // This assumes the inflow total includes the opening balance. For example, an
-                // opening of 10 and total inflow of 25 give 15 received during the period.
-                tayeDoreh = varedehKol - avvaleDoreh;
+                // The inflow total includes the opening row's inflow. For example, an opening of
+                // 10 and total inflow of 25 give 15 received during the period. A negative opening
+                // after earlier movements is an outflow; a first stock with none is an inflow.
+                tayeDoreh = varedehKol - Convert.ToDecimal(productKardex_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["Varedeh"]);
 
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
@@ -1524,10 +1545,14 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // in the list.
                     if (productSpecForGroupKardexTedadiDTO == null)
                     {
-                        XtraMessageBox.Show(this, "کالا یافت نشد");
-                        barStaticItem_ProgressText.BeginUpdate();
-                        barStaticItem_ProgressText.Caption =  "بدون گردش - نام کالا = " + productId.ToString() +
-                                    "  " + (count + 1).ToString() + " از " + productListNoGardesh.Count.ToString();
+                        Invoke((Action)(() =>
+                        {
+                            XtraMessageBox.Show(this, "کالا یافت نشد");
+                            barStaticItem_ProgressText.BeginUpdate();
+                            barStaticItem_ProgressText.Caption =  "بدون گردش - نام کالا = " + productId.ToString() +
+                                        "  " + (count + 1).ToString() + " از " + productListNoGardesh.Count.ToString();
+                            barStaticItem_ProgressText.EndUpdate();
+                        }));
                     }
                     else
                     {
@@ -1627,9 +1652,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 {
                     avvaleDoreh = m_Product_AnbarDA.EndMojodiGardeshDarBeforDate(anbarId, productId,_DateFrom,_NoeReport);
                 }
-                // Here too, the inflow total is taken to include the opening balance. For example,
-                // an opening of 4 and total inflow of 9 give 5 received within the period.
-                tayeDoreh = varedehKol - avvaleDoreh;
+                // Here too, the inflow total includes the opening row's inflow. For example, an
+                // opening of 4 and total inflow of 9 give 5 received within the period. A negative
+                // opening after earlier movements is an outflow, a first stock with none an inflow.
+                tayeDoreh = varedehKol - Convert.ToDecimal(productKardexTedadi_DataSet.Tables["اطلاعات فاکتور"].Rows[0]["Varedeh"]);
                 DataRow dr = main_DataSet.Tables["اطلاعات فاکتور"].NewRow();
                 dr["AnbarId"] = anbarId;
                 dr["ProductId"] = productId;
@@ -1659,6 +1685,10 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     int anbarId = productListNoGardesh[count].AnbarId;
                     int productId = productListNoGardesh[count].ProductId;
                     ProductSpecForGroupKardexTedadiDTO productSpecForGroupKardexTedadiDTO = m_Product_AnbarDA.GetProductSpecForGroupKardexTedadi(anbarId, productId);
+                    if (productSpecForGroupKardexTedadiDTO == null)
+                    {
+                        continue;
+                    }
                     decimal varedehKol = 0;
                     decimal saderehKol = 0;
                     decimal avvaleDoreh = 0;
@@ -1803,7 +1833,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     {
                         string text = hitInfo.Column.GetCaption();
                     }
-                    popupMenu1.ShowPopup(new Point(ea.X, ea.Y+50));
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(new Point(ea.X, ea.Y+50)));
                 }
             }
         }
@@ -1818,7 +1848,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     // The clicked row is focused first, because the menu command acts on the
                     // focused row and not on the row under the mouse.
                     view.FocusedRowHandle = e.HitInfo.RowHandle;
-                    popupMenu1.ShowPopup(e.Point);
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(e.Point));
                 }
             }
         }

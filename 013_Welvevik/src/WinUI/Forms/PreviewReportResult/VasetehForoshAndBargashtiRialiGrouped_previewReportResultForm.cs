@@ -51,7 +51,17 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
         {
             gridView1.ViewCaption = this.Text + " - تاریخ تهیه گزارش : " + m_CommonDA.MiladiToShamsi(DateTime.Now);
             gridView1.ShowLoadingPanel();
-            DataTable myTable = await Task.Run(() => { return GetData(); });
+            DataTable myTable;
+            try
+            {
+                myTable = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                return;
+            }
             gridView1.HideLoadingPanel();
 
             gridControl1.DataSource = myTable;
@@ -96,8 +106,8 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                     " WHERE (dbo.Invoice.InvoiceType IN ('F', 'R', 'Y')) AND (dbo.Invoice.InvoiceDate >= @FromDate) AND (dbo.Invoice.InvoiceDate <= @ToDate) AND " + vasetehWhere +
                     " GROUP BY " + groupCols + " ORDER BY " + groupCols;
                 myCmd.Parameters.AddWithValue("@VasetehId", myVasetehId);
-                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd"));
-                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd"));
+                myCmd.Parameters.AddWithValue("@FromDate", myFromDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+                myCmd.Parameters.AddWithValue("@ToDate", myToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                 try
                 {
                     myCon.Open();
@@ -109,7 +119,7 @@ namespace Welvevik.WinUI.Forms.PreviewReportResult
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    throw;
                 }
             }
             return myTable;
