@@ -437,16 +437,7 @@ namespace Welvevik.Reports.Tests
         [Fact]
         public void ProductKardexOpenedOnAProductKeepsItsDirectPrint()
         {
-            Func<string, int> id = sql =>
-            {
-                using (var con = new System.Data.SqlClient.SqlConnection(db.ConStr))
-                using (var cmd = new System.Data.SqlClient.SqlCommand(sql + " select scope_identity()", con)) { con.Open(); return Convert.ToInt32(cmd.ExecuteScalar()); }
-            };
-            int uom = id("insert into UOM (UOMName) values (N'بسته')");
-            int anbar = id("insert into Anbar (AnbarName) values (N'انبار کاردکس')");
-            int sub = id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'چای', " + id("insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'نوشیدنی گرم', '97')") + ")");
-            int product = id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, ProductSubGroupId, IsActive) values (N'چای سبز', 'KDX-1', " + uom + ", " + anbar + ", 1000, " + sub + ", 1)");
-            db.Sql("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + product + ", 0)");
+            var (anbar, product) = Product("KDX1", 0);
             try
             {
                 var onProduct = new ProductKardex_PreviewReport(new Product_AnbarDA().GetByAnbarIdProductIdByDapper(anbar, product), false);
