@@ -149,7 +149,7 @@ namespace Welvevik.WinUI.Forms
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 filePath = dialog.FileName;
-                fileExt = Path.GetExtension(filePath);
+                fileExt = Path.GetExtension(filePath).ToLowerInvariant();
                 // The dialog filter already limits the choice, but a typed name can still carry
                 // another extension.
                 if (fileExt.CompareTo(".xls") == 0 ||
@@ -159,6 +159,8 @@ namespace Welvevik.WinUI.Forms
                 }
                 else
                 {
+                    filePath = string.Empty;
+                    fileExt = string.Empty;
                     XtraMessageBox.Show(this, "Please choose .xls or .xlsx file only.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
@@ -178,8 +180,8 @@ namespace Welvevik.WinUI.Forms
                 connectionString = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties='Excel 12.0;HDR=yes;IMEX=1';";
             using (OleDbConnection con = new OleDbConnection(connectionString))
             {
-                // When a read fails, the empty or partly filled table is returned and no error is
-                // shown, so a wrong sheet name appears as an empty grid.
+                // When a read fails, the error is shown and the empty or partly filled table is
+                // returned.
                 try
                 {
                     // Any "]" in the sheet name is removed so the name cannot close the bracket
@@ -191,6 +193,7 @@ namespace Welvevik.WinUI.Forms
                 }
                 catch (Exception e)
                 {
+                    this.BeginInvoke((Action)(() => XtraMessageBox.Show(this, e.Message)));
                     return dtexcel;
                 }
             }
@@ -721,11 +724,16 @@ namespace Welvevik.WinUI.Forms
                                 {
                                     string tempStr = Convert.ToString(gridView1.GetRowCellDisplayText(Handle, "FirstBedBes"));
                                     // A "/" decimal separator becomes ".", e.g. "1250/5" is read
-                                    // as 1250.5. An empty cell counts as 0. Any other non-numeric
-                                    // text makes Convert.ToDecimal throw.
+                                    // as 1250.5. An empty cell counts as 0. A row with any other
+                                    // non-numeric text is reported and skipped.
                                     tempStr = tempStr.Replace("/", ".");
                                     if (tempStr == "") tempStr = "0";
-                                    decimal FirstBedBes = Convert.ToDecimal(tempStr);
+                                    decimal FirstBedBes;
+                                    if (!decimal.TryParse(tempStr, out FirstBedBes))
+                                    {
+                                        XtraMessageBox.Show(this, "ردیف " + (i + 1).ToString() + " مبلغ مانده اول دوره معتبر نیست \nاین ردیف تعریف نشد");
+                                        continue;
+                                    }
                                     myData.FirstBedBes = FirstBedBes;
                                 }
                             }
@@ -746,7 +754,9 @@ namespace Welvevik.WinUI.Forms
                                     string tempStr = Convert.ToString(gridView1.GetRowCellDisplayText(Handle, "FirstBedBes"));
                                     tempStr = tempStr.Replace("/", ".");
                                     if (tempStr == "") tempStr = "0";
-                                    decimal FirstBedBes = Convert.ToDecimal(tempStr);
+                                    decimal FirstBedBes;
+                                    if (!decimal.TryParse(tempStr, out FirstBedBes))
+                                        XtraMessageBox.Show(this, "ردیف " + (i + 1).ToString() + " مبلغ مانده اول دوره معتبر نیست و ثبت نشد");
                                     if (FirstBedBes != decimal.Zero)
                                     {
                                         // The fresh record is read back first because
@@ -755,16 +765,16 @@ namespace Welvevik.WinUI.Forms
 
                                         int myCheck = 0;
                                         m_CustomerDA.UpdateFirstBedBes(myExistedData, FirstBedBes, out myCheck, false);
-                                        // A non-zero check result is reported as the account
-                                        // having been changed by another user. The loop still
-                                        // continues with the next row.
-                                        if (myCheck != 0)
-                                        {
-                                            XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح طرف حساب ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
-                                        }
-                                        else if (myCheck == -1)
+                                        // A check result of -1 is reported as the account having
+                                        // been deleted, and any other non-zero result as changed,
+                                        // by another user. The loop still continues with the next row.
+                                        if (myCheck == -1)
                                         {
                                             XtraMessageBox.Show(this,"طرف حساب مورد نظر توسط کاربر دیگری حذف شده است ","خطای شبکه ");
+                                        }
+                                        else if (myCheck != 0)
+                                        {
+                                            XtraMessageBox.Show(this, "طرف حساب مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح طرف حساب ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                                         }
                                     }
                                 }
