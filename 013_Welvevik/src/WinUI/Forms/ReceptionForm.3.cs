@@ -729,11 +729,11 @@ namespace Welvevik.WinUI.Forms
                                             if (byId.TheBankAccount_Pos.LanPort != 0 && byId.TheBankAccount_Pos.LanIP != "")
                                             {
                                                 this.AsanPardakhtPos = new PosInterface.PCPos();
-                                                // InitLAN is called outside the try, so its
-                                                // exceptions are not caught by the handler below.
-                                                this.AsanPardakhtPos.InitLAN(byId.TheBankAccount_Pos.LanIP, byId.TheBankAccount_Pos.LanPort);
+                                                // InitLAN is called inside the try, so its
+                                                // exceptions are caught by the handler below.
                                                 try
                                                 {
+                                                    this.AsanPardakhtPos.InitLAN(byId.TheBankAccount_Pos.LanIP, byId.TheBankAccount_Pos.LanPort);
                                                     string text = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(this.textEdit_Pos.EditValue))).ToString();
                                                     // DoSyncPayment blocks until the terminal answers
                                                     // and is stamped with the local time. ErrorCode 0 is
@@ -1028,8 +1028,9 @@ namespace Welvevik.WinUI.Forms
                                                             try
                                                             {
                                                                 // ResponseReady is attached before send_transaction
-                                                                // so the response event is not missed. The handler
-                                                                // is added again on every click of this path.
+                                                                // so the response event is not missed. Any earlier
+                                                                // subscription is removed first, so it runs once.
+                                                                this.Parsian_PCPOS.GetResponse -= this.ResponseReady;
                                                                 this.Parsian_PCPOS.GetResponse += this.ResponseReady;
 
                                                                 this.Parsian_PCPOS.send_transaction();
@@ -1053,6 +1054,7 @@ namespace Welvevik.WinUI.Forms
 
                                                         try
                                                         {
+                                                            this.Parsian_PCPOS.GetResponse -= this.ResponseReady;
                                                             this.Parsian_PCPOS.GetResponse += this.ResponseReady;
 
                                                             this.Parsian_PCPOS.send_transaction();
