@@ -67,6 +67,7 @@ namespace Welvevik.WinUI.Forms
 
         private void ReadLANResponse_Parsian(NetworkStream nwStream)
         {
+            TcpClient myClient = client;
             try
             {
                 if (nwStream.CanRead)
@@ -105,8 +106,8 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
-                    client.Close();
+                if (myClient != null)
+                    myClient.Close();
                 if (nwStream != null)
                     nwStream.Close();
                 showResponse_Parsian("Exception happend : " + ex.Message);
@@ -215,16 +216,16 @@ namespace Welvevik.WinUI.Forms
                 // spins of the loops below.
                 Thread.Sleep(300);
 
-                // ReadExisting does not block, so these loops spin until enough characters arrive;
-                // the first wait is for the 4-digit length prefix, the second for the full body.
+                // ReadChar blocks up to ReadTimeout, so these loops wait until enough characters
+                // arrive; the first wait is for the 4-digit length prefix, the second for the full body.
                 while (indata.Length < 4)
                 {
-                    indata += serialPort.ReadExisting();
+                    indata += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 length = int.Parse(indata.Substring(0, 4));
                 while (indata.Length < length + 4)
                 {
-                    indata += serialPort.ReadExisting();
+                    indata += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 // Keeps exactly the declared body and drops any trailing characters.
                 indata = indata.Substring(4, length);
@@ -247,9 +248,10 @@ namespace Welvevik.WinUI.Forms
         private void textEdit_RoomPriceInOneDay_EditValueChanged(object sender, EventArgs e)
         {
             // Total price is nights times nightly rate. Example: 3 nights at 250000 gives 750000.
-            // Convert.ToInt32 throws on a rate with a fractional part or on a product past int
-            // range.
-            textEdit_TotalPrice.EditValue = Convert.ToInt32(spinEdit_FewEghamat.Value) * Convert.ToInt32(textEdit_RoomPriceInOneDay.EditValue);
+            // A rate that cannot be parsed counts as zero.
+            decimal rate;
+            decimal.TryParse(Convert.ToString(textEdit_RoomPriceInOneDay.EditValue), out rate);
+            textEdit_TotalPrice.EditValue = spinEdit_FewEghamat.Value * rate;
         }
 
         private void spinEdit_FewEghamat_EditValueChanged(object sender, EventArgs e)
@@ -484,13 +486,12 @@ namespace Welvevik.WinUI.Forms
 
 
             // Cash, card, credit and discount must add up exactly to the total. Example: total
-            // 750000 is met by 500000 cash plus 250000 card. Amounts are compared as integers, so
-            // fractional values throw in Convert.ToInt32.
+            // 750000 is met by 500000 cash plus 250000 card. Amounts are compared as decimals.
             if (
-                Convert.ToInt32(textEdit_FNaghd.EditValue) +
-                Convert.ToInt32(textEdit_Pos.EditValue) +
-                Convert.ToInt32(textEdit_FNesieh.EditValue) +
-                Convert.ToInt32(textEdit_Discount.EditValue) != Convert.ToInt32(textEdit_TotalPrice.EditValue)
+                Convert.ToDecimal(textEdit_FNaghd.EditValue) +
+                Convert.ToDecimal(textEdit_Pos.EditValue) +
+                Convert.ToDecimal(textEdit_FNesieh.EditValue) +
+                Convert.ToDecimal(textEdit_Discount.EditValue) != Convert.ToDecimal(textEdit_TotalPrice.EditValue)
                 )
             {
                 XtraMessageBox.Show("کاربر گرامی : \n\n" + "جمع دریافتی پیش پرداخت با مبلغ کل برابر نمی باشد ", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
