@@ -183,7 +183,7 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Fills every lookup from the database and sets defaults. If no cash account is found, the
-        /// form closes inside the constructor and every step after that is skipped.
+        /// form closes as soon as it is shown and every step after that is skipped.
         /// </summary>
         public ReceptionForm()
         {
@@ -338,8 +338,8 @@ namespace Welvevik.WinUI.Forms
             {
                 this.lookUpEdit_FNaghd.EditValue = listS[0].SarfaslId;
             }
-            // A missing cash account is treated as a broken database. The form shows a message and
-            // closes before the card-terminal setup runs.
+            // A missing cash account is treated as a broken database. The form shows a message,
+            // skips the card-terminal setup and closes once it is shown.
             if (this.lookUpEdit_FNaghd.EditValue != null)
             {
                 // The cash account picker is shown only when there is more than one choice. With
@@ -356,7 +356,7 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "بانک اطلاعاتی ، دچار مشکل شده است ");
-                this.Close();
+                this.Shown += (s, e) => this.Close();
                 return;
             }
 
