@@ -123,6 +123,7 @@ namespace Welvevik.WinUI.Forms
                 if (iConflict != 0)
                 {
                     XtraMessageBox.Show(this, "ردیف مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح ردیف ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return false;
                 }
                 NewMode = true;
             }
