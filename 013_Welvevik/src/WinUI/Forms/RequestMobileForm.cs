@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Welvevik.MODEL.DA;
 using Welvevik.MODEL.DATA;
@@ -49,9 +50,9 @@ namespace Welvevik.WinUI.Forms
         {
             // Reset on each click so an earlier failure does not keep blocking the close.
             _Error = false;
-            // Nine trimmed characters become the stored mobile with "09" prefixed, e.g.
-            // "123456789" gives "09123456789"; any other nonempty length is rejected.
-            if (Convert.ToString(textEdit_OfficeMobile.EditValue).Trim().Length== 9)
+            // Nine trimmed Latin digits become the stored mobile with "09" prefixed, e.g.
+            // "123456789" gives "09123456789"; any other nonempty text is rejected.
+            if (Convert.ToString(textEdit_OfficeMobile.EditValue).Trim().Length== 9 && Convert.ToString(textEdit_OfficeMobile.EditValue).Trim().All(c => c >= '0' && c <= '9'))
             {
                 My_SpeedInvoiceMobileDATA.Mobile = "09" + Convert.ToString(textEdit_OfficeMobile.EditValue).Trim();
             }
@@ -75,9 +76,9 @@ namespace Welvevik.WinUI.Forms
         }
         private void textEdit_OfficeMobile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and backspace (char 8) reach the box, so the length check is the only
-            // remaining rule on the number.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+            // Only Latin digits and backspace (char 8) are typed into the box; the OK click also
+            // checks the digits, since pasted text does not pass through here.
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)8)
             {
                 e.Handled = true;
             }
@@ -105,6 +106,7 @@ namespace Welvevik.WinUI.Forms
             // also blocks the close that follows it, while an OK click that resets the flag lets
             // the closing checks decide alone.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void textEdit_OfficeMobile_KeyDown(object sender, KeyEventArgs e)
@@ -121,6 +123,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         textEdit_FirstName.EditValue = My_SpeedInvoiceMobileDATA.FirstName;
                         textEdit_LastName.EditValue = My_SpeedInvoiceMobileDATA.LastName;
+                        labelControl_NewCustomer.Visible = false;
                         simpleButton_Taeed.Select();
                     }
                     else
