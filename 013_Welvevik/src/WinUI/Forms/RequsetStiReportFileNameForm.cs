@@ -72,7 +72,7 @@ namespace Welvevik.WinUI.Forms
                 this._Error = true;
                 XtraMessageBox.Show("کاربر گرامی :\n\nاز این نام قبلا برای این گزارش استفاده شده است ، لطفا از نام دیگری استفاده نمایید .", "نام تکراری", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (File.Exists(Application.StartupPath + @"\Report\" + this.myReportFileName + ".mrt"))
+            if (File.Exists(Application.StartupPath + @"\Report\" + this.myReportFileName))
             {
                 this._Error = true;
                 XtraMessageBox.Show("کاربر گرامی :\n\nاین فایل در مسیر نرم افزار وجود دارد ، لطفا از نام دیگری استفاده نمایید .", "نام تکراری", MessageBoxButtons.OK, MessageBoxIcon.Hand);
