@@ -38,12 +38,12 @@ namespace Welvevik.WinUI.Forms
             this.m_SetupNetDA = new Welvevik.MODEL.DA.SetupNetDA();
             this.Text = "تنظیم منوی توضیحات رستوران";
             this.RestInvoiceCommentMenu = this.m_RestInvoiceCommentMenuDA.GetById(RestInvoiceCommentMenuId);
-            // Close is only requested here; the constructor still runs the button loop below with
-            // a null menu.
+            // A closed form cannot be shown, so only the message is given here; no buttons are
+            // built for a null menu, and Load closes the form.
             if (this.RestInvoiceCommentMenu == null)
             {
                 XtraMessageBox.Show(this, "منوی مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                base.Close();
+                return;
             }
             int left = this.groupControl_MenuPanel.Left;
             int top = this.groupControl_MenuPanel.Top - ButtonHeight;
@@ -218,6 +218,10 @@ namespace Welvevik.WinUI.Forms
             if (SplashForm._Kit.IndexOf("TopMost", StringComparison.Ordinal) > 0)
             {
                 base.TopMost = true;
+            }
+            if (this.RestInvoiceCommentMenu == null)
+            {
+                base.Close();
             }
         }
 
