@@ -17,6 +17,7 @@ namespace Welvevik.WinUI.Forms
         RestInvoiceCommentMenuItemDA m_RestInvoiceCommentMenuItemDA;
         RestInvoiceCommentDA m_RestInvoiceCommentDA;
         CommonDA m_CommonDA;
+        List<Font> m_Fonts = new List<Font>();
         public RestInvoiceCommentDATA myData;
         /// <summary>
         /// The layout file name includes the current user's id, so each user keeps a separate
@@ -58,6 +59,7 @@ namespace Welvevik.WinUI.Forms
 
 
                     Font myFont = new Font("tahoma", 16, FontStyle.Regular);
+                    m_Fonts.Add(myFont);
                     this.xtraTabControl_Sarbarg.AppearancePage.Header.Font = myFont;
 
                     List<RestInvoiceCommentMenuItemDTO> itemDTOList = m_RestInvoiceCommentMenuItemDA.FindDTO($" Where ( RestInvoiceCommentMenuId={menuDTOList[i].RestInvoiceCommentMenuId} AND IsActive=1 ) Order By ButtonNo ");
@@ -113,6 +115,7 @@ namespace Welvevik.WinUI.Forms
                         }
 
                         myFont = new Font(commentFontName, commentFontSize, fs);
+                        m_Fonts.Add(myFont);
                         b.Font = myFont;
                         b.ForeColor = Color.FromArgb(commentFontColor);
 
@@ -167,8 +170,9 @@ namespace Welvevik.WinUI.Forms
 
 
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
             }
 
 
@@ -231,6 +235,10 @@ namespace Welvevik.WinUI.Forms
 
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
             }
+            // The caller shows this form with ShowDialog and never disposes it, so the button and
+            // tab fonts are released here.
+            foreach (Font f in m_Fonts) f.Dispose();
+            m_Fonts.Clear();
         }
     }
 }
