@@ -75,7 +75,10 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
             if (textEdit_LocationName.Text.Trim() != "")
+            {
                 _Error = false;
+                dxErrorProvider1.SetError(textEdit_LocationName, "");
+            }
             else
             {
                 _Error = true;
@@ -85,9 +88,9 @@ namespace Welvevik.WinUI.Forms
             //--------------------------------بررسی تکراری نبودن نام مکان-------------
             var saveAllowed = true;
             // The name is put into the SQL text, so every single quote is doubled to keep it
-            // inside the string literal; e.g. O'Hara becomes 'O''Hara'. The match is on the raw
-            // text, while the value saved is passed through SafeFarsiStr first.
-            if (m_RestInvoiceLocationDA.FindDTO(" where LocationName='" + textEdit_LocationName.Text.Replace("'", "''") + "'").Count > 0)
+            // inside the string literal; e.g. O'Hara becomes 'O''Hara'. The match is on the text
+            // passed through SafeFarsiStr, the same form as the value saved.
+            if (m_RestInvoiceLocationDA.FindDTO(" where LocationName='" + SafeFarsiStr(textEdit_LocationName.Text).Replace("'", "''") + "'").Count > 0)
                 if (NewMode)
                 {
                     if (DevExpress.XtraEditors.XtraMessageBox.Show("نام مکان تکراری است . آیا ثبت شود ؟", " ",
