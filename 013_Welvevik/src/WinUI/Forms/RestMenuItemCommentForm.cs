@@ -195,6 +195,7 @@ namespace Welvevik.WinUI.Forms
                 }
 
             }
+            RestInvoiceCommentListOBJ.Dispose();
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
