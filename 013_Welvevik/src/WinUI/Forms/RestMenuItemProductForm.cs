@@ -224,6 +224,7 @@ namespace Welvevik.WinUI.Forms
             {
                 // The caller checks DelClick after close to remove this button.
                 DelClick = true;
+                _Error = false;
                 Close();
             }
         }
