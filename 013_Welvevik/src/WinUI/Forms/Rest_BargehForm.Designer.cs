@@ -152,7 +152,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_TabOrder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_TabOrder.Properties.Mask.EditMask = "n0";
-            this.spinEdit_TabOrder.Properties.MaxLength = 1;
+            this.spinEdit_TabOrder.Properties.MaxLength = 2;
             this.spinEdit_TabOrder.Properties.MaxValue = new decimal(new int[] {
             99,
             0,
