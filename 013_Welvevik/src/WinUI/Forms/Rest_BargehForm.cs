@@ -148,7 +148,7 @@ namespace Welvevik.WinUI.Forms
                 try
                 {
                     pictureEdit_Picture.Image.Save(myStream, pictureEdit_Picture.Image.RawFormat);
-                    myRest_ProductMenuDATA.Picture = myStream.GetBuffer();
+                    myRest_ProductMenuDATA.Picture = myStream.ToArray();
                     myStream.Close();
                 }
                 catch (Exception ex)
