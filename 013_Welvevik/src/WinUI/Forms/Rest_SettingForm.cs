@@ -140,9 +140,9 @@ namespace Welvevik.WinUI.Forms
         //-------------------------------------------------------------------------
         private void simpleButton_BoofehPrinter_Click(object sender, EventArgs e)
         {
-            // The designer sets UseEXDialog to true; each picker resets it to false before
+            // The designer sets UseEXDialog to true; each picker sets it to true again before
             // showing, so all four pickers show the same dialog.
-            printDialog1.UseEXDialog = false;
+            printDialog1.UseEXDialog = true;
             printDialog1.ShowNetwork = true;
             // Only OK copies the choice; cancelling keeps the values already shown. The paper name
             // comes from the chosen printer's default page settings, not from a page the user
@@ -156,7 +156,7 @@ namespace Welvevik.WinUI.Forms
         //-------------------------------------------------------------------------
         private void simpleButton_PrinterCustomer_Click(object sender, EventArgs e)
         {
-            printDialog1.UseEXDialog = false;
+            printDialog1.UseEXDialog = true;
             printDialog1.ShowNetwork = true;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms
         //-------------------------------------------------------------------------
         private void simpleButton_NoBoofeh_Click(object sender, EventArgs e)
         {
-            printDialog1.UseEXDialog = false;
+            printDialog1.UseEXDialog = true;
             printDialog1.ShowNetwork = true;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -180,7 +180,7 @@ namespace Welvevik.WinUI.Forms
         //-------------------------------------------------------------------------
         private void simpleButton_ModiPrinter_Click(object sender, EventArgs e)
         {
-            printDialog1.UseEXDialog = false;
+            printDialog1.UseEXDialog = true;
             printDialog1.ShowNetwork = true;
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
