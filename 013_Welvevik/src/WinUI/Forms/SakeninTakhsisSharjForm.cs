@@ -156,15 +156,17 @@ namespace Welvevik.WinUI.Forms
         {
             // The months value is truncated to int. The spin editor keeps it between 1 and 12, so
             // 3 months × 500,000 = 1,500,000.
-            textEdit_AllSharjValue.EditValue = Convert.ToInt32(spinEdit_FewMonth.Value) * Convert.ToDecimal(textEdit_SharjForOneMonth.EditValue);
+            decimal SharjForOneMonth;
+            decimal.TryParse(Convert.ToString(textEdit_SharjForOneMonth.EditValue), out SharjForOneMonth);
+            textEdit_AllSharjValue.EditValue = Convert.ToInt32(spinEdit_FewMonth.Value) * SharjForOneMonth;
+            textEdit_AllSharjVosooli.EditValue = Convert.ToDecimal(buttonEdit_SelectedSakenin.EditValue) * Convert.ToDecimal(textEdit_AllSharjValue.EditValue);
         }
 
         private void spinEdit_FewMonth_EditValueChanged(object sender, EventArgs e)
         {
-            textEdit_AllSharjValue.EditValue = Convert.ToInt32(spinEdit_FewMonth.Value) * Convert.ToDecimal(textEdit_SharjForOneMonth.EditValue);
-            // The collectable total is refreshed here as well, because changing the month count
-            // changes the per-resident total.
-            textEdit_AllSharjVosooli.EditValue = Convert.ToDecimal(buttonEdit_SelectedSakenin.EditValue) * Convert.ToDecimal(textEdit_AllSharjValue.EditValue);
+            // The per-resident and collectable totals are worked out again as for a new monthly
+            // charge, because changing the month count changes the per-resident total.
+            textEdit_SharjForOneMonth_EditValueChanged(sender, e);
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -173,7 +175,9 @@ namespace Welvevik.WinUI.Forms
                 MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
                 //---------------
-                if (Convert.ToDecimal(textEdit_SharjForOneMonth.EditValue) == 0)
+                decimal SharjForOneMonth;
+                decimal.TryParse(Convert.ToString(textEdit_SharjForOneMonth.EditValue), out SharjForOneMonth);
+                if (SharjForOneMonth == 0)
                 {
                     XtraMessageBox.Show("کاربر گرامی : \n\nلطفا ، مبلغ شارژ هر ماه را تعیین نمایید \n", " ",
                                           MessageBoxButtons.OK, MessageBoxIcon.Warning,
