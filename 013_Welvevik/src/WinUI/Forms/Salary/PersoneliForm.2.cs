@@ -247,13 +247,13 @@ namespace Welvevik.WinUI.Forms.Salary
 		/// <summary>
 		/// Hourly pay is always recomputed as daily pay divided by 7.33, so typing a daily rate
 		/// overwrites any hourly value entered by hand. For example, a daily rate of 733000 gives
-		/// an hourly rate of 100000. Convert.ToDecimal turns a null EditValue into 0, but
-		/// non-numeric text throws, which is why the daily field's KeyPress handler lets through
-		/// only digits and backspace.
+		/// an hourly rate of 100000. A null, empty or non-numeric EditValue counts as 0.
 		/// </summary>
 		private void textEdit_DailyPrice_EditValueChanged(object sender, EventArgs e)
 		{
-			textEdit_HourlyPrice.EditValue = Convert.ToDecimal(textEdit_DailyPrice.EditValue) / 7.33m;
+			decimal dailyPrice;
+			decimal.TryParse(Convert.ToString(textEdit_DailyPrice.EditValue), out dailyPrice);
+			textEdit_HourlyPrice.EditValue = dailyPrice / 7.33m;
 		}
 
 		/// <summary>
