@@ -9,8 +9,37 @@ namespace Welvevik.WinUI.Forms.Salary
     {
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // Each value is converted and written before the next editor is read. If a conversion
-            // throws, the method stops there, and the settings already written stay written.
+            foreach (BaseEdit edit in new BaseEdit[] {
+                textEdit_HagheBon, textEdit_HagheMaskan, textEdit_HagheOlad, textEdit_HagheAelehmandi,
+                textEdit_HagheSayer, textEdit_NerkhEzafehKari, textEdit_NerkhShabkari, textEdit_NerkhNobatkari,
+                textEdit_NerkhMamooriyat, textEdit_NerkhEydipadash, textEdit_NerkhShift1, textEdit_NerkhShift2,
+                textEdit_NerkhShift3, textEdit_NerkhSayer,
+                textEdit_PayehSanavaatLessThan1, textEdit_PayehSanavaatLessThan2, textEdit_PayehSanavaatLessThan3,
+                textEdit_PayehSanavaatLessThan4, textEdit_PayehSanavaatLessThan5, textEdit_PayehSanavaatLessThan6,
+                textEdit_PayehSanavaatLessThan7, textEdit_PayehSanavaatLessThan8, textEdit_PayehSanavaatLessThan9,
+                textEdit_PayehSanavaatLessThan10, textEdit_PayehSanavaatLessThan11, textEdit_PayehSanavaatLessThan12,
+                textEdit_PayehSanavaatLessThan13, textEdit_PayehSanavaatLessThan14, textEdit_PayehSanavaatLessThan15,
+                textEdit_PayehSanavaatLessThan16, textEdit_PayehSanavaatLessThan17, textEdit_PayehSanavaatLessThan18,
+                textEdit_PayehSanavaatLessThan19, textEdit_PayehSanavaatLessThan20, textEdit_PayehSanavaatLessThan21,
+                textEdit_PayehSanavaatLessThan22, textEdit_PayehSanavaatLessThan23, textEdit_PayehSanavaatLessThan24,
+                textEdit_PayehSanavaatLessThan25, textEdit_PayehSanavaatLessThan26, textEdit_PayehSanavaatLessThan27,
+                textEdit_PayehSanavaatLessThan28, textEdit_PayehSanavaatLessThan29, textEdit_PayehSanavaatLessThan30,
+                textEdit_HagheBimehTakmili, textEdit_PriceOfOneSahmOfSandogh })
+            {
+                try
+                {
+                    Convert.ToDecimal(edit.EditValue);
+                }
+                catch (FormatException)
+                {
+                    XtraMessageBox.Show(this, "مقدار وارد شده معتبر نیست", " ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    edit.Focus();
+                    return;
+                }
+            }
+
+            // Every editor is checked above before any value is written, so a value that cannot
+            // be converted stops the method before anything is saved.
             // Convert.ToDecimal turns a null EditValue into 0. It throws FormatException on an
             // empty or non-numeric string and parses text with the current culture.
             decimal HagheBon = Convert.ToDecimal(textEdit_HagheBon.EditValue);
