@@ -143,9 +143,8 @@ namespace Welvevik.WinUI.Forms
             }
             if (radioGroup_HasFormul.SelectedIndex == 0)//رقم ثابت
             {
-                // An empty edit value converts to 0, so an empty box is rejected the same way as a
-                // typed zero.
-                if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == 0)
+                // An empty box is rejected the same way as a typed zero.
+                if (Convert.ToString(textEdit_BaseValue.EditValue).Trim() == "" || Convert.ToDecimal(textEdit_BaseValue.EditValue) == 0)
                 {
                     _Error = true;
                     XtraMessageBox.Show(this, "لطفا رقم ثابت را وارد نمایید");
@@ -267,7 +266,7 @@ namespace Welvevik.WinUI.Forms
             {
                 int tmpID = Convert.ToInt32(tmpKeyWord);
                 // Ids 0 (base salary) and -1 (number of children) are not stored items, so they
-                // pass without a lookup. Any other id of zero or below also passes.
+                // pass without a lookup. Any other negative id is rejected.
                 if (tmpID > 0)
                 {
                     if (m_SalaryItemsDA.GetById(tmpID) == null)
@@ -276,6 +275,11 @@ namespace Welvevik.WinUI.Forms
                         XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر فرمول از مقدار کلیدی غیر مجاز استفاده شده است");
                     
                     }
+                }
+                else if (tmpID < -1)
+                {
+                    result = false;
+                    XtraMessageBox.Show(this, "کاربر گرامی : \n\nدر فرمول از مقدار کلیدی غیر مجاز استفاده شده است");
                 }
             }
             catch (Exception )
