@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is cancelled while _ERROR is set, so an empty name keeps the dialog open
             // with the error mark shown.
             e.Cancel = _ERROR;
+            _ERROR = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
