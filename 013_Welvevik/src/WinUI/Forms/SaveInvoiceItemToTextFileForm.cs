@@ -196,11 +196,11 @@ namespace Welvevik.WinUI.Forms
                             string _ProductCode = _MyInvoice.InvoiceItem[i].ProductCode;
                             string _Price = string.Format("{0:G0}", _MyInvoice.InvoiceItem[i].price);                          
                             // '/' is turned into '.' before FixedMyNumber, and commas are stripped
-                            // afterwards so the quantity cannot split into extra comma-separated
-                            // fields.
+                            // afterwards (from the product name too) so neither can split into
+                            // extra comma-separated fields.
                             string _Few = m_CommonDA.FixedMyNumber(_MyInvoice.InvoiceItem[i].Few.ToString().Replace('/', '.'));
                             _Few = _Few.Replace(",", "");
-                            string _ProductName = _MyInvoice.InvoiceItem[i].TheProduct.ProductName;
+                            string _ProductName = (_MyInvoice.InvoiceItem[i].TheProduct.ProductName ?? "").Replace(",", "");
                             string _QtyPerCarton = _MyInvoice.InvoiceItem[i].FewBox.ToString();
 
                            // Invoice line field order: code, quantity, price, product name,
