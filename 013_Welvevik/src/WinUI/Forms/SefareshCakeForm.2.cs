@@ -175,7 +175,7 @@ namespace Welvevik.WinUI.Forms {
                         MemoryStream ms = new MemoryStream();
                         try {
                             pictureEdit_CakePicture.Image.Save(ms, pictureEdit_CakePicture.Image.RawFormat);
-                            TheSefareshCakeItem.CakePicture = ms.GetBuffer();
+                            TheSefareshCakeItem.CakePicture = ms.ToArray();
                             ms.Close();
                         } catch (Exception ex) {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "لطفا تصویر مناسب انتخاب کنید " + ex.Message);
@@ -345,7 +345,7 @@ namespace Welvevik.WinUI.Forms {
                         MemoryStream ms = new MemoryStream();
                         try {
                             pictureEdit_CakePicture.Image.Save(ms, pictureEdit_CakePicture.Image.RawFormat);
-                            TheSefareshCakeItem.CakePicture = ms.GetBuffer();
+                            TheSefareshCakeItem.CakePicture = ms.ToArray();
                             ms.Close();
                         } catch (Exception ex) {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "لطفا تصویر مناسب انتخاب کنید " + ex.Message);
@@ -415,19 +415,25 @@ namespace Welvevik.WinUI.Forms {
                 }
                 else {
                     Stimulsoft.Report.StiReport stiReportTabAdl = new Stimulsoft.Report.StiReport();
-                    stiReportTabAdl.Load(StiUserReport.StiReportFileStream);
-                    stiReportTabAdl.ReportName = this.Text + "- سفارش کیک شماره " + mySefareshCake.SefareshCakeNumber;
+                    try {
+                        stiReportTabAdl.Load(StiUserReport.StiReportFileStream);
+                        stiReportTabAdl.ReportName = this.Text + "- سفارش کیک شماره " + mySefareshCake.SefareshCakeNumber;
 
-                    stiReportTabAdl.PrinterSettings.PrinterName = printerName;
-                    // The steps run in this order: compile, register the data under the name the
-                    // layout expects, render, synchronize, then print without a dialog. RegData
-                    // has to use the data source name used in the layout, or the report prints
-                    // empty.
-                    stiReportTabAdl.Compile();
-                    stiReportTabAdl.RegData("جدول اطلاعات سفارش کیک", stiSefareshCake_DataSet);
-                    stiReportTabAdl.Render();
-                    stiReportTabAdl.Dictionary.Synchronize();
-                    stiReportTabAdl.Print(false, (short)fewPrint);
+                        stiReportTabAdl.PrinterSettings.PrinterName = printerName;
+                        // The steps run in this order: compile, register the data under the name the
+                        // layout expects, render, synchronize, then print without a dialog. RegData
+                        // has to use the data source name used in the layout, or the report prints
+                        // empty.
+                        stiReportTabAdl.Compile();
+                        stiReportTabAdl.RegData("جدول اطلاعات سفارش کیک", stiSefareshCake_DataSet);
+                        stiReportTabAdl.Render();
+                        stiReportTabAdl.Dictionary.Synchronize();
+                        stiReportTabAdl.Print(false, (short)fewPrint);
+                    }
+                    catch (Exception ee) {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ee.Message);
+                        this.Close();
+                    }
                 }
             }
             else {
