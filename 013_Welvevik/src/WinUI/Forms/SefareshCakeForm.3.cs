@@ -89,7 +89,8 @@ namespace Welvevik.WinUI.Forms
                         // The stored customer picture is decoded and re-encoded as JPEG, so
                         // whatever format was saved, the report always receives JPEG bytes. Bytes
                         // that are not a readable image make FromStream throw.
-                        Image image = Image.FromStream(new MemoryStream(mySefareshCake.TheSefareshCakeItem[0].CakePicture));
+                        using (var source = new MemoryStream(mySefareshCake.TheSefareshCakeItem[0].CakePicture))
+                        using (Image image = Image.FromStream(source))
                         using (var ms = new MemoryStream())
                         {
                             image.Save(ms, ImageFormat.Jpeg);
