@@ -11,6 +11,8 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class SefareshCakeMaliForm : MySimpleBaseFixedForm
     {
+        private int parsianSerialBusy;
+
         private void sendToLan_Parsian(string msg, string lanIp, int lanPort)
         {
             try
@@ -18,7 +20,7 @@ namespace Welvevik.WinUI.Forms
                 errMsg = "Closing Thread Error";
                 // A reader left from an earlier request is stopped before its client is closed, so
                 // it cannot report a reply for the old payment.
-                if (tReader != null && tReader.ThreadState == ThreadState.Running)
+                if (tReader != null && tReader.IsAlive)
                 {
                     tReader.Abort();
                 }
@@ -27,6 +29,10 @@ namespace Welvevik.WinUI.Forms
                 if (client != null)
                 {
                     client.Close();
+                }
+                if (tReader != null)
+                {
+                    tReader.Join();
                 }
 
                 errMsg = "Creating Client Error";
@@ -211,6 +217,10 @@ namespace Welvevik.WinUI.Forms
         }
         private void DataReceivedHandler_Parsian(object sender, SerialDataReceivedEventArgs e)
         {
+            if (Interlocked.Exchange(ref parsianSerialBusy, 1) == 1)
+            {
+                return;
+            }
             try
             {
                 String tmp = "";
@@ -220,17 +230,18 @@ namespace Welvevik.WinUI.Forms
                 // fire after only the first few bytes.
                 Thread.Sleep(300);
 
-                // ReadExisting returns whatever is buffered, so these loops spin until the prefix
-                // and then the full body have arrived; they have no timeout of their own.
+                // ReadChar waits up to the port's read timeout for the next character and
+                // ReadExisting adds whatever else is buffered, until the prefix and then the full
+                // body have arrived.
                 while (tmp.Length < 4)
                 {
-                    tmp = tmp + serialPort.ReadExisting();
+                    tmp = tmp + (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
 
                 expectedLength = int.Parse(tmp.Substring(0, 4));
                 while (tmp.Length < expectedLength + 4)
                 {
-                    tmp = tmp + serialPort.ReadExisting();
+                    tmp = tmp + (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 // Only the declared body length is kept, so any bytes after the reply are dropped.
                 tmp = tmp.Substring(4, expectedLength);
@@ -255,6 +266,10 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 showResponse_Parsian("Exception happend : " + ex.Message);
+            }
+            finally
+            {
+                Interlocked.Exchange(ref parsianSerialBusy, 0);
             }
         }
         private void simpleButton_SendToPosAmaniCart_Click(object sender, EventArgs e)
