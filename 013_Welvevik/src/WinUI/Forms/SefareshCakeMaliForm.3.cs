@@ -879,11 +879,11 @@ namespace Welvevik.WinUI.Forms
                             }
                             else
                             {
-                                // This branch shows the message but does not return. Execution
-                                // goes on below and sends the request on the communication object
-                                // as it stands.
+                                // This branch shows the message and returns, so no request is
+                                // sent on the communication object.
                                 XtraMessageBox.Show(this, string.Format("کاربر گرامی : \n\n" +
                                        "لطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید "), " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                return;
                             }
                             break;
                     }
@@ -925,8 +925,7 @@ namespace Welvevik.WinUI.Forms
                     if (err == 0)
                     {
                         // An application code of "00" only means success when the switch response
-                        // code is also "00". Any other code leaves err2 empty, so an empty error
-                        // box is shown.
+                        // code is also "00". Any other code is shown as an undefined error.
                         switch (msg.cresponse.AppResponseCode)
                         {
                             case "00":
@@ -952,6 +951,7 @@ namespace Welvevik.WinUI.Forms
                                 err2 = "کارت فعال نیست";
                                 break;
                             default:
+                                err2 = "خطای تعریف نشده";
                                 break;
                         }
                     }
