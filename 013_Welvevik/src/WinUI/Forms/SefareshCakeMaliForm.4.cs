@@ -102,7 +102,7 @@ namespace Welvevik.WinUI.Forms
             _Error = false;
             //نقد بیانه + کارت بیانه  --> مفدار پیش پرداخت 
             //نقد امانی + کارت امانی  --> قیمت کل امانی ها
-            if (Convert.ToDecimal(textEdit_NaghdCake.EditValue) + Convert.ToDecimal(textEdit_PosCake.EditValue) != Convert.ToDecimal(textEdit_CakePishpardakht.EditValue))
+            if (ToAmount(textEdit_NaghdCake.EditValue) + ToAmount(textEdit_PosCake.EditValue) != ToAmount(textEdit_CakePishpardakht.EditValue))
             {
                 _Error = true;
                 XtraMessageBox.Show(this, "کاربر گرامی : \n\nجمع مبالغ نقد و کارت پیش پرداخت کیک با مبلغ پیش پرداخت برابر نمی باشد ");
@@ -111,7 +111,7 @@ namespace Welvevik.WinUI.Forms
 
             // The deposit split must equal the total price of the lent items exactly; a blank box
             // converts to zero, so a fully empty split only passes when the total is zero.
-            if (Convert.ToDecimal(textEdit_NaghdAmani.EditValue) + Convert.ToDecimal(textEdit_PosAmani.EditValue) != Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue))
+            if (ToAmount(textEdit_NaghdAmani.EditValue) + ToAmount(textEdit_PosAmani.EditValue) != ToAmount(textEdit_AmaniTotalPrice.EditValue))
             {
                 _Error = true;
                 XtraMessageBox.Show(this, "کاربر گرامی : \n\nجمع مبالغ نقد و کارت کالای امانی با مبلغ ودیعه کالای امانی برابر نمی باشد ");
@@ -120,23 +120,34 @@ namespace Welvevik.WinUI.Forms
 
             // A new data object is built on every successful confirm, replacing any earlier one.
             my_SefareshCakeMaliForm = new SefareshCakeMaliFormDATA();
-            my_SefareshCakeMaliForm.BeyanehNaghd = Convert.ToDecimal(textEdit_NaghdCake.EditValue);
-            my_SefareshCakeMaliForm.BeyanehCart = Convert.ToDecimal(textEdit_PosCake.EditValue);
+            my_SefareshCakeMaliForm.BeyanehNaghd = ToAmount(textEdit_NaghdCake.EditValue);
+            my_SefareshCakeMaliForm.BeyanehCart = ToAmount(textEdit_PosCake.EditValue);
             // The account id is recorded only when a bank account was chosen; a card amount with
             // no account still passes validation.
             if (lookUpEdit_CartBankCake.EditValue != null)
                 my_SefareshCakeMaliForm.BeyanehCartAccountId = Convert.ToInt32(lookUpEdit_CartBankCake.EditValue);
-            my_SefareshCakeMaliForm.AmaniNaghd = Convert.ToDecimal(textEdit_NaghdAmani.EditValue);
-            my_SefareshCakeMaliForm.AmaniCart = Convert.ToDecimal(textEdit_PosAmani.EditValue);
+            my_SefareshCakeMaliForm.AmaniNaghd = ToAmount(textEdit_NaghdAmani.EditValue);
+            my_SefareshCakeMaliForm.AmaniCart = ToAmount(textEdit_PosAmani.EditValue);
             if (lookUpEdit_CartBankAmani.EditValue != null)
                 my_SefareshCakeMaliForm.AmaniCartAccountId = Convert.ToInt32(lookUpEdit_CartBankAmani.EditValue);
+        }
+
+        private static decimal ToAmount(object value)
+        {
+            string text = Convert.ToString(value);
+            return string.IsNullOrWhiteSpace(text) ? 0 : Convert.ToDecimal(value);
         }
 
         private void textEdit1_Properties_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace (character 8) are accepted, so decimal points and minus
-            // signs cannot be typed and amounts stay non-negative whole numbers.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            // signs cannot be typed and amounts stay non-negative whole numbers. Persian and
+            // Arabic-Indic digits are entered as the matching Latin digits.
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -144,7 +155,11 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_PosCake_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -152,7 +167,11 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_NaghdAmani_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -160,7 +179,11 @@ namespace Welvevik.WinUI.Forms
 
         private void textEdit_PosAmani_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (char.IsDigit(e.KeyChar))
+            {
+                e.KeyChar = (char)('0' + (int)char.GetNumericValue(e.KeyChar));
+            }
+            else if (e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -232,7 +255,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void MandehToNaghdPish()
         {
-            decimal Mandeh = Convert.ToDecimal(textEdit_CakePishpardakht.EditValue) - Convert.ToDecimal(textEdit_PosCake.EditValue);
+            decimal Mandeh = ToAmount(textEdit_CakePishpardakht.EditValue) - ToAmount(textEdit_PosCake.EditValue);
             if (Mandeh > 0)
             {
                 textEdit_NaghdCake.EditValue = Mandeh;
@@ -257,7 +280,7 @@ namespace Welvevik.WinUI.Forms
 
         private void MandehToCartPish()
         {
-            decimal Mandeh = Convert.ToDecimal(textEdit_CakePishpardakht.EditValue) - Convert.ToDecimal(textEdit_NaghdCake.EditValue);
+            decimal Mandeh = ToAmount(textEdit_CakePishpardakht.EditValue) - ToAmount(textEdit_NaghdCake.EditValue);
             if (Mandeh > 0)
             {
                 textEdit_PosCake.EditValue = Mandeh;
@@ -282,7 +305,7 @@ namespace Welvevik.WinUI.Forms
 
         private void MandehToNaghdAmani()
         {
-            decimal Mandeh = Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue) - Convert.ToDecimal(textEdit_PosAmani.EditValue);
+            decimal Mandeh = ToAmount(textEdit_AmaniTotalPrice.EditValue) - ToAmount(textEdit_PosAmani.EditValue);
             if (Mandeh > 0)
             {
                 textEdit_NaghdAmani.EditValue = Mandeh;
@@ -307,7 +330,7 @@ namespace Welvevik.WinUI.Forms
 
         private void MandehToCartAmani()
         {
-            decimal Mandeh = Convert.ToDecimal(textEdit_AmaniTotalPrice.EditValue) - Convert.ToDecimal(textEdit_NaghdAmani.EditValue);
+            decimal Mandeh = ToAmount(textEdit_AmaniTotalPrice.EditValue) - ToAmount(textEdit_NaghdAmani.EditValue);
             if (Mandeh > 0)
             {
                 textEdit_PosAmani.EditValue = Mandeh;
