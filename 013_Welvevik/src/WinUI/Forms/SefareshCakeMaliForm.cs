@@ -741,8 +741,8 @@ namespace Welvevik.WinUI.Forms
                 else if (_BankAccountsDATA.TheBankAccount_Pos.PosName.ToLower() == "mabnacartaria")//مبنا کارت آریا
                 {
                     // The Mabna Card Aria connection settings are filled by the branches below.
-                    // The message built afterwards is sent in every case except the
-                    // missing-COM-port case, which returns early.
+                    // The message built afterwards is sent in every case except a missing COM
+                    // port or a missing LAN IP or port, which return early.
                     VPCPOS.clsCommunication comSet = new VPCPOS.clsCommunication();
                     if (_BankAccountsDATA.TheBankAccount_Pos.ConnectionType == 0)//serial
                     {
@@ -773,7 +773,10 @@ namespace Welvevik.WinUI.Forms
                             comSet.IPPort = _BankAccountsDATA.TheBankAccount_Pos.LanPort;
                         }
                         else
+                        {
                             XtraMessageBox.Show(this, "کاربر گرامی : \n\nلطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید ", " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                            return;
+                        }
                     }
                     // These settings apply to both link types and are set after the branch.
                     comSet.TimeOut = 120;
@@ -959,6 +962,7 @@ namespace Welvevik.WinUI.Forms
                             {
                                 // The reply arrives through ResponseReady. send_transaction does
                                 // not return the result.
+                                Parsian_PCPOS.GetResponse -= ResponseReady;
                                 Parsian_PCPOS.GetResponse += ResponseReady;
                                 Parsian_PCPOS.send_transaction();
                                 string sResult = Parsian_PCPOS.Request;
@@ -982,6 +986,7 @@ namespace Welvevik.WinUI.Forms
                             Parsian_PCPOS.Port = _BankAccountsDATA.TheBankAccount_Pos.LanPort;    // port Of Pos
                             try
                             {
+                                Parsian_PCPOS.GetResponse -= ResponseReady;
                                 Parsian_PCPOS.GetResponse += ResponseReady;
                                 Parsian_PCPOS.send_transaction();
                                 string sResult = Parsian_PCPOS.Request;
