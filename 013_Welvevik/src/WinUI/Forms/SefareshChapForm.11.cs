@@ -162,6 +162,7 @@ namespace Welvevik.WinUI.Forms
                                                             MessageBoxDefaultButton.Button1);
                                                         return;
                                                     }
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -262,6 +263,7 @@ namespace Welvevik.WinUI.Forms
                                                         MessageBoxDefaultButton.Button1);
                                                     return;
                                                 }
+                                                return;
                                             }
                                             else
                                             {
@@ -343,6 +345,7 @@ namespace Welvevik.WinUI.Forms
                                                     MessageBoxDefaultButton.Button1);
                                                 return;
                                             }
+                                            return;
                                         }
                                         else
                                         {
@@ -515,6 +518,7 @@ namespace Welvevik.WinUI.Forms
                                         XtraMessageBox.Show(this, "کد یافت نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                                         return;
                                     }
+                                    return;
 
                                 }
                                 else
