@@ -122,9 +122,9 @@ namespace Welvevik.WinUI.Forms
                         // the order data and the grid, which keeps the two holding the same
                         // instance.
                         var gridSource = (gridControl1.DataSource as IEnumerable<Invoice_TolidItemGrid_DapperDATA>).ToList();
-                        // The focused row handle is used directly as the list index, so this
-                        // relies on the handle matching the row's position in the data source.
-                        gridSource.RemoveAt(rHandle);
+                        // The focused row handle is mapped to the row's position in the data
+                        // source before it is used as the list index.
+                        gridSource.RemoveAt(gridView1.GetDataSourceRowIndex(rHandle));
                         _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper = gridSource;
                         this.gridControl1.DataSource = gridSource;
                         this.gridControl1.ForceInitialize();
@@ -137,7 +137,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var gridSource = (gridControl1.DataSource as IEnumerable<Invoice_TolidItemGrid_DapperDATA>).ToList();
-                    gridSource.RemoveAt(rHandle);
+                    gridSource.RemoveAt(gridView1.GetDataSourceRowIndex(rHandle));
                     _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper = gridSource;
                     this.gridControl1.DataSource = gridSource;
                     this.gridControl1.ForceInitialize();
