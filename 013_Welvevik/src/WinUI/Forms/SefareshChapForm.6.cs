@@ -51,6 +51,10 @@ namespace Welvevik.WinUI.Forms
 
         private void lookUpEdit_Anbar_EditValueChanged(object sender, EventArgs e)
         {
+            // While a formula is in use, the product list is not reloaded from the warehouse, so
+            // the formula's product stays selected.
+            if (checkEdit_HasTolidFormula.Checked == true)
+                return;
             if (lookUpEdit_Anbar.EditValue != null && lookUpEdit_SubGroup.EditValue != null)
             {
                 DataSet dt = new DataSet();
@@ -202,6 +206,7 @@ namespace Welvevik.WinUI.Forms
                 sf.Alignment = StringAlignment.Far;
                 sf.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sf);
+                sf.Dispose();
                 e.Handled = true;
             }
         }
@@ -411,10 +416,10 @@ namespace Welvevik.WinUI.Forms
                         gridView1.SetRowCellValue(i, "Price", purchasePrice);
                     }
 
-                    // TotalPrice is rebuilt here from Price times Few, not NewFew. The finished
-                    // total is not recalculated in this handler.
+                    // TotalPrice is rebuilt here from Price times NewFew with a formula, otherwise
+                    // Few. The finished total is not recalculated in this handler.
                     decimal valuePrice = Convert.ToDecimal(gridView1.GetRowCellValue(i, "Price")) *
-                                         Convert.ToDecimal(gridView1.GetRowCellValue(i, "Few"));
+                                         Convert.ToDecimal(gridView1.GetRowCellValue(i, checkEdit_HasTolidFormula.Checked ? "NewFew" : "Few"));
                     gridView1.SetRowCellValue(i, "TotalPrice", valuePrice);
                 }
             }
