@@ -103,9 +103,9 @@ namespace Welvevik.WinUI.Forms
                             ahi.Invoice_TolidId = Convert.ToInt32(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "Invoice_TolidId"));
                             ahi.HazinehSarfaslId = Convert.ToInt32(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "HazinehSarfaslId"));
                             ahi.HazinehValue = Convert.ToDecimal(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "HazinehValue"));
-                            // The row's stored RowIndex is read now, before the dialog opens. It
+                            // The focused row handle is kept now, before the dialog opens. It
                             // is used afterwards to find the same line in the rebuilt list.
-                            int MyRowIndex = Convert.ToInt32(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "RowIndex"));
+                            int MyRowIndex = focusedRowHandle;
                             var frm = new Invoice_TolidHazinehForm(ahi);
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
@@ -408,11 +408,11 @@ namespace Welvevik.WinUI.Forms
                                 }
 
                                 // The line total is recalculated from the new quantity and the
-                                // existing price. The line is written back to the list at the same
-                                // index i and the grid is bound again.
+                                // existing price. The line is written back to the list at its data
+                                // source index and the grid is bound again.
                                 it.TotalPrice = it.Few * it.Price;
                                 IsnewProduct = false;
-                                _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper[i] = it;
+                                _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper[gridView1.GetDataSourceRowIndex(i)] = it;
                                 gridControl1.DataSource = _mySefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper.ToArray();
                                 gridControl1.ForceInitialize();
                                 break;
