@@ -439,10 +439,16 @@ namespace Welvevik.WinUI.Forms
                 "\nکالای انتخابی شما = " + _mypro.ProductName + " \n  قیمت میانگین فعلی = " + m_CommonDA.FixedMyNumber(_mypro.AvePurchasePrice.ToString()), " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
             {
                 // The wait form locks the parent form while the recalculation queries run. It is
-                // closed again on the next line once they finish.
+                // closed again once they finish.
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, SplashFormStartPosition.Default, new Point(0, 0), ParentFormState.Locked);
-                ChangeAveForOneProduct(_mypro);
-                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                try
+                {
+                    ChangeAveForOneProduct(_mypro);
+                }
+                finally
+                {
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                }
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
             }
         }
@@ -504,7 +510,7 @@ namespace Welvevik.WinUI.Forms
                     // Net row value is Few times (price minus the per-unit discount), divided by
                     // the conversion factor. For example, Few 4, price 100, DiscountValue 20 and
                     // factor 2 give 4 * (100 - 5) / 2 = 190.
-                    mypricenew = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]))) / mycon;
+                    mypricenew = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) == 0 ? 0 : Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]) * (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["price"]) - (Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["DiscountValue"]) / Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]))) / mycon;
                     // The quantity is added as Few without conversion, while the value above is
                     // divided by the factor.
                     myfewnew = Convert.ToDecimal(ds.Tables["Invoice"].Rows[i]["Few"]);
