@@ -220,7 +220,6 @@ namespace Welvevik.WinUI.Forms
 
             DibalScaleSelectedList = new List<DibalScaleSelectDTO>();
 
-            gridView1.ClearColumnsFilter();
             for (int i = 0; i < selectedIndex.Length; i++)
             {
                 var index = selectedIndex[i];
@@ -232,6 +231,7 @@ namespace Welvevik.WinUI.Forms
                     DibalScaleSelectedList.Add(incategories);
                 }
             }
+            gridView1.ClearColumnsFilter();
         }
 
         private void SelectDibalScaleForm_FormClosing(object sender, FormClosingEventArgs e)
