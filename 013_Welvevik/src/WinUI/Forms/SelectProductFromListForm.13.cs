@@ -627,7 +627,7 @@ namespace Welvevik.WinUI.Forms
                 invoiceFItemGridDATA.PurchasePrice = _productAnbarData.TheProduct.PurchasePrice;
                 invoiceFItemGridDATA.AvePurchasePrice = _productAnbarData.TheProduct.AvePurchasePrice;
                 invoiceFItemGridDATA.ProductSerial = "";
-                invoiceFItemGridDATA.PhiTamamShodehAfterMaliatAvarez = (decimal)_productAnbarData.AnbarId;
+                invoiceFItemGridDATA.PhiTamamShodehAfterMaliatAvarez = invoiceFItemGridDATA.Price;
                 // The sale price is carried into the purchase-side row alongside the switch-chosen
                 // Price.
                 invoiceFItemGridDATA.PhiForoshInKharidInvoice = _productAnbarData.TheProduct.SalePrice;
