@@ -302,6 +302,7 @@ namespace Welvevik.WinUI.Forms
             var focusedRowHandle = gridView_Down.FocusedRowHandle;
             if (focusedRowHandle != Int32.MinValue && focusedRowHandle != -2147483646 && gridView_Down.IsDataRow(focusedRowHandle))
             {
+                var dataSourceIndex = gridView_Down.GetDataSourceRowIndex(focusedRowHandle);
                 // A confirmation is asked only where this machine has the "QuestionBeforDel"
                 // setting on. Otherwise the row is deleted at once by the identical switch in the
                 // else branch.
@@ -314,76 +315,76 @@ namespace Welvevik.WinUI.Forms
                         switch (invoiceType)
                         {
                             case 'F':
-                                // The bound source is copied to a new list, and the focused row
-                                // handle is used as the index into it. Both the list field and the
+                                // The bound source is copied to a new list, and the focused row's
+                                // data source index is used as the index into it. Both the list field and the
                                 // grid are then repointed to that new list, so they stay the same
                                 // object.
                                 var fItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>).ToList();
-                                fItems.RemoveAt(focusedRowHandle);
+                                fItems.RemoveAt(dataSourceIndex);
                                 invoiceFItemGridList = fItems;
                                 gridControl_Down.DataSource = fItems;
                                 break;
                             case 'R':
                                 var rItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                                rItems.RemoveAt(focusedRowHandle);
+                                rItems.RemoveAt(dataSourceIndex);
                                 invoiceRItemGridList = rItems;
                                 gridControl_Down.DataSource = rItems;
                                 break;
                             case 'P':
                                 var pItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoicePItemGrid_DapperDATA>).ToList();
-                                pItems.RemoveAt(focusedRowHandle);
+                                pItems.RemoveAt(dataSourceIndex);
                                 invoicePItemGridList = pItems;
                                 gridControl_Down.DataSource = pItems;
                                 break;
                             case 'K':
                                 var kItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceKItemGrid_DapperDATA>).ToList();
-                                kItems.RemoveAt(focusedRowHandle);
+                                kItems.RemoveAt(dataSourceIndex);
                                 invoiceKItemGridList = kItems;
                                 gridControl_Down.DataSource = kItems;
                                 break;
                             case 'X':
                                 var xItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceXItemGrid_DapperDATA>).ToList();
-                                xItems.RemoveAt(focusedRowHandle);
+                                xItems.RemoveAt(dataSourceIndex);
                                 invoiceXItemGridList = xItems;
                                 gridControl_Down.DataSource = xItems;
                                 break;
                             case 'Y':
                                 var yItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceYItemGrid_DapperDATA>).ToList();
-                                yItems.RemoveAt(focusedRowHandle);
+                                yItems.RemoveAt(dataSourceIndex);
                                 invoiceYItemGridList = yItems;
                                 gridControl_Down.DataSource = yItems;
                                 break;
                             case 'Z':
                                 var zItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceZItemGrid_DapperDATA>).ToList();
-                                zItems.RemoveAt(focusedRowHandle);
+                                zItems.RemoveAt(dataSourceIndex);
                                 invoiceZItemGridList = zItems;
                                 gridControl_Down.DataSource = zItems;
                                 break;
                             case 'Q':
                                 var qItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceQItemGrid_DapperDATA>).ToList();
-                                qItems.RemoveAt(focusedRowHandle);
+                                qItems.RemoveAt(dataSourceIndex);
                                 invoiceQItemGridList = qItems;
                                 gridControl_Down.DataSource = qItems;
                                 break;
                             case 'I':
                                 var havalehInItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceItemHavalehInItemGridDATA>).ToList();
-                                havalehInItems.RemoveAt(focusedRowHandle);
+                                havalehInItems.RemoveAt(dataSourceIndex);
                                 invoiceItemHavalehInItemGridList = havalehInItems;
                                 gridControl_Down.DataSource = havalehInItems;
                                 break;
                             case 'O':
                                 var havalehOutItems =
                                     (gridControl_Down.DataSource as IEnumerable<InvoiceItemHavalehOutItemGridDATA>).ToList();
-                                havalehOutItems.RemoveAt(focusedRowHandle);
+                                havalehOutItems.RemoveAt(dataSourceIndex);
                                 invoiceItemHavalehOutItemGridList = havalehOutItems;
                                 gridControl_Down.DataSource = havalehOutItems;
                                 break;
@@ -422,61 +423,61 @@ namespace Welvevik.WinUI.Forms
                     {
                         case 'F':
                             var fItems = (gridControl_Down.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>).ToList();
-                            fItems.RemoveAt(focusedRowHandle);
+                            fItems.RemoveAt(dataSourceIndex);
                             invoiceFItemGridList = fItems;
                             gridControl_Down.DataSource = fItems;
                             break;
                         case 'R':
                             var rItems = (gridControl_Down.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                            rItems.RemoveAt(focusedRowHandle);
+                            rItems.RemoveAt(dataSourceIndex);
                             invoiceRItemGridList = rItems;
                             gridControl_Down.DataSource = rItems;
                             break;
                         case 'P':
                             var pItems = (gridControl_Down.DataSource as IEnumerable<InvoicePItemGrid_DapperDATA>).ToList();
-                            pItems.RemoveAt(focusedRowHandle);
+                            pItems.RemoveAt(dataSourceIndex);
                             invoicePItemGridList = pItems;
                             gridControl_Down.DataSource = pItems;
                             break;
                         case 'K':
                             var kItems = (gridControl_Down.DataSource as IEnumerable<InvoiceKItemGrid_DapperDATA>).ToList();
-                            kItems.RemoveAt(focusedRowHandle);
+                            kItems.RemoveAt(dataSourceIndex);
                             invoiceKItemGridList = kItems;
                             gridControl_Down.DataSource = kItems;
                             break;
                         case 'X':
                             var xItems = (gridControl_Down.DataSource as IEnumerable<InvoiceXItemGrid_DapperDATA>).ToList();
-                            xItems.RemoveAt(focusedRowHandle);
+                            xItems.RemoveAt(dataSourceIndex);
                             invoiceXItemGridList = xItems;
                             gridControl_Down.DataSource = xItems;
                             break;
                         case 'Y':
                             var yItems = (gridControl_Down.DataSource as IEnumerable<InvoiceYItemGrid_DapperDATA>).ToList();
-                            yItems.RemoveAt(focusedRowHandle);
+                            yItems.RemoveAt(dataSourceIndex);
                             invoiceYItemGridList = yItems;
                             gridControl_Down.DataSource = yItems;
                             break;
                         case 'Z':
                             var zItems = (gridControl_Down.DataSource as IEnumerable<InvoiceZItemGrid_DapperDATA>).ToList();
-                            zItems.RemoveAt(focusedRowHandle);
+                            zItems.RemoveAt(dataSourceIndex);
                             invoiceZItemGridList = zItems;
                             gridControl_Down.DataSource = zItems;
                             break;
                         case 'Q':
                             var qItems = (gridControl_Down.DataSource as IEnumerable<InvoiceQItemGrid_DapperDATA>).ToList();
-                            qItems.RemoveAt(focusedRowHandle);
+                            qItems.RemoveAt(dataSourceIndex);
                             invoiceQItemGridList = qItems;
                             gridControl_Down.DataSource = qItems;
                             break;
                         case 'I':
                             var havalehInItems = (gridControl_Down.DataSource as IEnumerable<InvoiceItemHavalehInItemGridDATA>).ToList();
-                            havalehInItems.RemoveAt(focusedRowHandle);
+                            havalehInItems.RemoveAt(dataSourceIndex);
                             invoiceItemHavalehInItemGridList = havalehInItems;
                             gridControl_Down.DataSource = havalehInItems;
                             break;
                         case 'O':
                             var havalehOutItems = (gridControl_Down.DataSource as IEnumerable<InvoiceItemHavalehOutItemGridDATA>).ToList();
-                            havalehOutItems.RemoveAt(focusedRowHandle);
+                            havalehOutItems.RemoveAt(dataSourceIndex);
                             invoiceItemHavalehOutItemGridList = havalehOutItems;
                             gridControl_Down.DataSource = havalehOutItems;
                             break;
