@@ -44,11 +44,13 @@ namespace Welvevik.WinUI.Forms
         {
             if (e.Column.ColumnType == typeof(decimal) || e.Column.ColumnType == typeof(int))
             {
-                System.Drawing.StringFormat sft = new System.Drawing.StringFormat();
-                sft.FormatFlags = System.Drawing.StringFormatFlags.DirectionVertical;
-                sft.Alignment = System.Drawing.StringAlignment.Far;
-                sft.LineAlignment = System.Drawing.StringAlignment.Center;
-                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sft);
+                using (System.Drawing.StringFormat sft = new System.Drawing.StringFormat())
+                {
+                    sft.FormatFlags = System.Drawing.StringFormatFlags.DirectionVertical;
+                    sft.Alignment = System.Drawing.StringAlignment.Far;
+                    sft.LineAlignment = System.Drawing.StringAlignment.Center;
+                    e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sft);
+                }
                 // Setting Handled stops the grid from drawing the cell again over the custom text.
                 e.Handled = true;
             }
