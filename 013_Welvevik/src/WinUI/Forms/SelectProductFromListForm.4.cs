@@ -151,7 +151,7 @@ namespace Welvevik.WinUI.Forms
                     // Focuses the clicked row before the menu opens, so menu commands act on that
                     // row rather than the previously focused one.
                     view.FocusedRowHandle = e.HitInfo.RowHandle;
-                    popupMenu1.ShowPopup(gridLookUpEdit_Invoice.PointToScreen(e.Point));
+                    popupMenu1.ShowPopup(view.GridControl.PointToScreen(e.Point));
                 }
             }
         }
