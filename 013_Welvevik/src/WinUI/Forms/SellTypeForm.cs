@@ -49,15 +49,17 @@ namespace Welvevik.WinUI.Forms
                 _Error = true;
                 dxErrorProvider1.SetError(textEdit_SellTypeName, "لطفا نام قیمت فروش را وارد کنید ");
             }
-            // The name is copied even when empty; callers should check the dialog result before
+            // The name is copied only when it is not empty; callers should check the dialog result before
             // using it.
-            mySellType_Data.SellTypeName = textEdit_SellTypeName.Text;
+            if (!_Error)
+                mySellType_Data.SellTypeName = textEdit_SellTypeName.Text;
         }
 
         private void SellTypeForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Keeps the dialog open while the name is blank, so the error stays visible.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
