@@ -142,18 +142,24 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
+                            this._CustomerId = 0;
+                            this.textEdit_FullName.Text = "";
                             this.textEdit_RFID_Message.Text = "طرف حساب مرتبط با این کارت یافت نشد ";
                             this.textEdit_RFID_Message.Update();
                         }
                     }
                     else
                     {
+                        this._CustomerId = 0;
+                        this.textEdit_FullName.Text = "";
                         this.textEdit_RFID_Message.Text = "کارت غیر فعال است ";
                         this.textEdit_RFID_Message.Update();
                     }
                 }
                 else
                 {
+                    this._CustomerId = 0;
+                    this.textEdit_FullName.Text = "";
                     this.textEdit_RFID_Message.Text = "کارت شناسایی نشد ";
                     this.textEdit_RFID_Message.Update();
                 }
