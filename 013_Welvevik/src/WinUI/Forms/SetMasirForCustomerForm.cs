@@ -209,7 +209,6 @@ namespace Welvevik.WinUI.Forms
                 // The placeholder entry converts to 0 here.
                 var MasirId = Convert.ToInt32(lookUpEdit_Masir.EditValue);
                 var mCustomerId = 0;
-                gridView1.ClearColumnsFilter();
                 for (int i = 0; i < selectedRows.Length; i++)
                 {
                     var iRow = selectedRows[i];
@@ -224,6 +223,7 @@ namespace Welvevik.WinUI.Forms
                         m_CustomerDA.SetMasirForCustomer(MasirId, mCustomerId);
                     }
                 }
+                gridView1.ClearColumnsFilter();
                 //-------
                 XtraMessageBox.Show(this, "پایان عملیات");
             }
