@@ -264,6 +264,7 @@ namespace Welvevik.WinUI.Forms
                     }
                 }
                 gridView1.ClearColumnsFilter();
+                RefreshGrid();
                 XtraMessageBox.Show(this, "پایان عملیات");
             }
         }
