@@ -147,7 +147,7 @@ namespace Welvevik.WinUI.Forms
             // Rows that fail the balance test are dropped from the table here, after the query, so
             // the grid and its footer count only the kept rows. The threshold comes from the
             // amount box, and an empty or zero box compares against 0.
-            var mablagh = Convert.ToDecimal(textEdit_MablaghBedehkari.EditValue);
+            var mablagh = Convert.ToString(textEdit_MablaghBedehkari.EditValue).Trim() == "" ? 0M : Convert.ToDecimal(textEdit_MablaghBedehkari.EditValue);
             for (var I = 0; I < myDataSet.Tables[0].Rows.Count; I++)
             {
                 var mandeh = m_CustomerDA.RetMandehHesab(Convert.ToInt32(myDataSet.Tables[0].Rows[I]["CustomerId"]));
