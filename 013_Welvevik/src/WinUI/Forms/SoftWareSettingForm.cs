@@ -282,6 +282,8 @@ namespace Welvevik.WinUI.Forms
         {
 
             splitContainerControl1.Panel2.Text = e.Node.Text;
+            while (splitContainerControl1.Panel2.Controls.Count > 0)
+                splitContainerControl1.Panel2.Controls[0].Dispose();
             // Cases are matched by node Name as set in the designer. Renaming a node there means
             // changing both this switch and the removal code in Load.
             switch (e.Node.Name)
@@ -452,14 +454,15 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// These four writes are what Load reads back on the next open, per user. The values are
-        /// the form's bounds at the moment it closes.
+        /// the form's bounds at the moment it closes, or its restored bounds if it is minimized.
         /// </summary>
         private void SoftWareSettingForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormLeft", Location.X);
-            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormTop", Location.Y);
-            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormHeight", Height);
-            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormWidth", Width);
+            var bounds = WindowState == FormWindowState.Minimized ? RestoreBounds : Bounds;
+            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormLeft", bounds.X);
+            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormTop", bounds.Y);
+            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormHeight", bounds.Height);
+            m_SetupNetDA.UpdateId(HomePageForm.CurrentUser_Data.UserId, "SoftwareSettingFormWidth", bounds.Width);
         }
     }
 }
