@@ -145,6 +145,7 @@ namespace Welvevik.WinUI.Forms
             // Blocks closing only after a failed confirm; cancel clears the flag first so it
             // always closes.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
@@ -192,9 +193,22 @@ namespace Welvevik.WinUI.Forms
                 {
                     textEdit_NetworkPortNumber.EditValue = 0;
                 }
-                my_SolriVel.NetworkPortNumber = Convert.ToInt32(textEdit_NetworkPortNumber.EditValue);
+                my_SolriVel.NetworkPortNumber = Convert.ToInt32(ToLatinDigits(Convert.ToString(textEdit_NetworkPortNumber.EditValue).Trim()));
                 my_SolriVel.ClientNameOfComScale = Convert.ToString(textEdit_ClientNameOfComScale.EditValue);
             }
+        }
+
+        private static string ToLatinDigits(string text)
+        {
+            char[] chars = text.ToCharArray();
+            for (int i = 0; i < chars.Length; i++)
+            {
+                if (char.IsDigit(chars[i]))
+                {
+                    chars[i] = (char)('0' + (int)char.GetNumericValue(chars[i]));
+                }
+            }
+            return new string(chars);
         }
 
         private void textEdit_SolriVelPort_KeyPress(object sender, KeyPressEventArgs e)
