@@ -177,6 +177,7 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                         {
                             labelControl_Wait.Visible = false;
                             labelControl_Wait.Refresh();
+                            Disconnect();
                             XtraMessageBox.Show(@"ارتباط با ترازو برقرار نشد");
                             return;
                         }
@@ -196,6 +197,7 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
 
                         SelectedHostScaleId = Convert.ToInt32(IPAddress.Parse(My_SolriVel.SolriVelIp).GetAddressBytes()[3]);
 
+                        Disconnect();
                         HomePageForm._solriVel = new NewSolriVel(true,
                             selectedIpAddress,
                             5000,
@@ -321,6 +323,7 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
 
             catch (Exception ex)
             {
+                _baseResponseViewModel.Success = false;
                 XtraMessageBox.Show(ex.Message);
             }
 
@@ -434,9 +437,9 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
                         goodstate_TypeString = memoryNumber == "** V **" ? "دستی-وزنی" : "دستی تعدادی";
                     }
 
-                    // The weight is scaled by 1000 and truncated to an int. "1.25" becomes 1250,
+                    // The weight is scaled by 1000 and rounded to an int. "1.25" becomes 1250,
                     // and "0.0004" becomes 0.
-                    int quantatyWeightConvertInt = (int)(Convert.ToDouble(weightQuantaty) * 1000);
+                    int quantatyWeightConvertInt = (int)Math.Round(Convert.ToDouble(weightQuantaty) * 1000);
                     GetWeightResponseViewModel quantatyWeightConvert =
                         quantatyWeightConvertInt.ToString().ConvertGoodWeightValue(true);
 
