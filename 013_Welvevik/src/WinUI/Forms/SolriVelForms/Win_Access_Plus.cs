@@ -30,26 +30,31 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
             try
             {
                 string _message = string.Empty;
-                // The four sends run one after another and each overwrites the response, so only
-                // the messages are kept and the individual Success flags are never checked.
+                bool _success = true;
+                // The four sends run one after another and each overwrites the response, so the
+                // messages are kept and the individual Success flags are combined.
                 _baseResponseViewModel = RenderScaleInstructions.SetAccessSettingForPlusScale(_HostScaleId, checkEdit_MainSetting.Checked);
                 _message += _baseResponseViewModel.Message + "\n\n";
+                _success &= _baseResponseViewModel.Success;
 
                 _baseResponseViewModel = RenderScaleInstructions.SetAccessKeyboardForPlusScale(_HostScaleId, checkEdit_KeyboardDigitSetting.Checked);
                 _message += _baseResponseViewModel.Message + "\n\n";
+                _success &= _baseResponseViewModel.Success;
 
                 _baseResponseViewModel = RenderScaleInstructions.SetAccessGoodForPlusScale(_HostScaleId, checkEdit_GoodMemorySetting.Checked);
                 _message += _baseResponseViewModel.Message + "\n\n";
+                _success &= _baseResponseViewModel.Success;
 
                 // Report and operation access share a single call.
                 _baseResponseViewModel = RenderScaleInstructions.SetAccessReportVOperationForPlusScale(_HostScaleId, checkEdit_ReportSetting.Checked, checkEdit_OperationSetting.Checked);
                 _message += _baseResponseViewModel.Message + "\n";
+                _success &= _baseResponseViewModel.Success;
 
-                // Subscribers always receive Success = true with every step's message joined by
-                // blank lines, even when a step reported failure.
-                SetAccess?.Invoke(sender, new BaseResponseViewModel() { Success = true, Message = _message });
-                // The dialog closes whenever the box is ticked, regardless of step results.
-                if (checkEdit_ConfirmCloseForm.Checked) this.Close();
+                // Subscribers receive Success = true only when every step succeeded, with every
+                // step's message joined by blank lines.
+                SetAccess?.Invoke(sender, new BaseResponseViewModel() { Success = _success, Message = _message });
+                // The dialog closes when the box is ticked and every step succeeded.
+                if (_success && checkEdit_ConfirmCloseForm.Checked) this.Close();
             }
             catch (Exception ex)
             {
