@@ -260,11 +260,11 @@ namespace Welvevik.WinUI.Forms.SolriVelForms
         /// </summary>
         private void checkEdit_ClearForm_CheckedChanged(object sender, EventArgs e)
         {
-            // While the clear-form option is checked, only the memory number stays editable.
-            textEdit_GoodName.Enabled = !checkEdit_ClearForm.Checked;
-            textEdit_GoodPrice.Enabled = !checkEdit_ClearForm.Checked;
-            textEdit_GoodBarcode.Enabled = !checkEdit_ClearForm.Checked;
-            comboBoxEdit_GoodState.Enabled = !checkEdit_ClearForm.Checked;
+            // The clear-form option leaves every field editable.
+            textEdit_GoodName.Enabled = true;
+            textEdit_GoodPrice.Enabled = true;
+            textEdit_GoodBarcode.Enabled = true;
+            comboBoxEdit_GoodState.Enabled = true;
         }
     }
 }
