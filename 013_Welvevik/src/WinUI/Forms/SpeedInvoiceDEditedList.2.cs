@@ -348,6 +348,9 @@ namespace Welvevik.WinUI.Forms
 
             string monyCartePrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
             stiDataSet.SpeedInvoiceDEditedSource_DataSet M_InvoiceDSource = GetInvoiceDEditedSourceGridDtos(SpeedInvoiceEditedSourceId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (M_InvoiceDSource == null)
+                return;
             #region کد فنی
 
             // When the kit string lacks the feature name, the related columns are dropped from the

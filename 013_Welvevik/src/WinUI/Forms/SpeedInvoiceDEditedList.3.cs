@@ -121,11 +121,12 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
-            // A customer that no longer exists leaves the table empty, and the Rows[0] write then
-            // throws.
+            // The customer row is there: a failed read returned above, and the invoice's
+            // customer cannot be deleted (FK_SpeedInvoiceEditedSource_Customer).
             decimal Mandeh = m_CustomerDA.RetMandehHesab(CustomerId);
             dataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = Mandeh;
             
