@@ -279,6 +279,9 @@ namespace Welvevik.WinUI.Forms
             string printerName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
 
             Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceDEditedDest_DataSet SpeedInvoiceEDestDTOsList = this.GetInvoiceDEditedDestGridDtos(SpeedInvoiceEditedDestId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (SpeedInvoiceEDestDTOsList == null)
+                return;
             // Columns the kit string does not enable are removed before registering the data. A
             // layout that binds to a removed column cannot find it.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)

@@ -72,12 +72,13 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
 
             // Every query below assumes the header query returned a row. If the ID matches
-            // nothing, or the fill failed and only showed a message, Rows[0] throws here.
+            // nothing, Rows[0] throws here.
             DateTime PublicMyDate = Convert.ToDateTime(stiDataSetSpeedInvoiceDEditedDest.Tables["اطلاعات فاکتور"].Rows[0]["StartDate"]);
             string PublicMyTime = Convert.ToString(stiDataSetSpeedInvoiceDEditedDest.Tables["اطلاعات فاکتور"].Rows[0]["StartTime"]);
             int PublicInvoiceId = Convert.ToInt32(stiDataSetSpeedInvoiceDEditedDest.Tables["اطلاعات فاکتور"].Rows[0]["SpeedInvoiceId"]);
@@ -138,6 +139,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
