@@ -247,8 +247,14 @@ namespace Welvevik.WinUI.Forms
             // column lookups further down find them.
             gridControl_Dest.ForceInitialize();
 
-            // A new detail view is created on every refresh. Each call also subscribes the two
-            // draw and display handlers to that new view.
+            // A new detail view is created on every refresh, and the previous one is taken off the
+            // level tree and disposed. Each call also subscribes the two draw and display handlers
+            // to that new view.
+            if (gridViewDestDetail != null)
+            {
+                gridControl_Dest.LevelTree.Nodes.Clear();
+                gridViewDestDetail.Dispose();
+            }
             gridViewDestDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl_Dest);
             gridControl_Dest.LevelTree.Nodes.Add("MasterDetail", gridViewDestDetail);
             gridViewDestDetail.ViewCaption = "لیست اقلام فاکتور";
