@@ -260,7 +260,17 @@ namespace Welvevik.WinUI.Forms
             gridControl_Main.DataSource = myDataSet.Tables["SpeedInvoiceEditedSourceDT"];
             gridControl_Main.ForceInitialize();
             // A new detail view is built on every refresh. Its handlers and options are set again
-            // each time, and it replaces the view registered under "MasterDetail".
+            // each time; the previous view and its "MasterDetail" node are removed and disposed
+            // first.
+            if (gridViewMainDetail != null)
+            {
+                GridLevelNode oldNode = gridControl_Main.LevelTree.Nodes["MasterDetail"];
+                if (oldNode != null)
+                    gridControl_Main.LevelTree.Nodes.Remove(oldNode);
+                gridViewMainDetail.CustomColumnDisplayText -= GridViewMainDetailCustomColumnDisplayText;
+                gridViewMainDetail.CustomDrawCell -= GridViewMainDetailCustomDrawCell;
+                gridViewMainDetail.Dispose();
+            }
             gridViewMainDetail = new GridView(gridControl_Main);
             gridControl_Main.LevelTree.Nodes.Add("MasterDetail", gridViewMainDetail);
             gridViewMainDetail.ViewCaption = "لیست اقلام فاکتور";

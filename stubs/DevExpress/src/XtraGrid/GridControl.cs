@@ -154,6 +154,7 @@ namespace DevExpress.XtraGrid
     {
         public GridLevelNode Add(string relationName, BaseView template) { var n = new GridLevelNode { RelationName = relationName, LevelTemplate = template }; Add(n); return n; }
         public void AddRange(GridLevelNode[] nodes) => base.AddRange(nodes);
+        public GridLevelNode this[string relationName] => Find(n => n.RelationName == relationName);
     }
 
     /// <summary>The grid's navigator bar: its buttons raise ButtonClick; unhandled presses move the focused row.</summary>
