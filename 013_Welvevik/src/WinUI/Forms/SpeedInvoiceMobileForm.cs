@@ -49,13 +49,22 @@ namespace Welvevik.WinUI.Forms
 
             // Data is fetched on a worker thread; after the await, execution returns to the UI
             // thread that owns the grid.
-            var res = await Task.Run(() => GetData());
+            try
+            {
+                var res = await Task.Run(() => GetData());
 
-            gridControl1.DataSource = res.Tables["SpeedInvoiceMobileDT"];
-            // Columns must exist before the saved layout is restored and before they are looked up
-            // by field name below.
-            gridControl1.ForceInitialize();
-            gridView1.PopulateColumns(gridControl1.DataSource);
+                gridControl1.DataSource = res.Tables["SpeedInvoiceMobileDT"];
+                // Columns must exist before the saved layout is restored and before they are looked up
+                // by field name below.
+                gridControl1.ForceInitialize();
+                gridView1.PopulateColumns(gridControl1.DataSource);
+            }
+            catch (Exception exp)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, exp.Message);
+                return;
+            }
 
             gridView1.HideLoadingPanel();
 
