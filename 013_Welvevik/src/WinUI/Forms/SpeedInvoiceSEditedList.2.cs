@@ -304,6 +304,9 @@ namespace Welvevik.WinUI.Forms
             // host name.
             string PrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
             stiDataSet.SpeedInvoiceSEditedSource_DataSet stiDataSet = GetInvoiceSEditedSourceGridDtos(SpeedInvoiceEditedSourceId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (stiDataSet == null)
+                return;
             // Columns for features missing from the kit string are removed from the data set
             // before it is registered, so the report sees only the columns the installed features
             // provide.

@@ -21,7 +21,8 @@ namespace Welvevik.WinUI.Forms
         /// Builds the report dataset for one edited source invoice: header, customer, line items
         /// and one adjustments row. Each query fills a named table, and the later steps read
         /// Rows[0] of the header and customer tables, so the id must match an existing invoice and
-        /// customer or those reads throw.
+        /// customer or those reads throw. A failed header or customer query shows its message and
+        /// returns null.
         /// </summary>
         private Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceSEditedSource_DataSet GetInvoiceSEditedSourceGridDtos(Int64 SpeedInvoiceEditedSourceId)
         {
@@ -44,15 +45,15 @@ namespace Welvevik.WinUI.Forms
                         {
                             Sda.SelectCommand = sqlCommand;
                             Sda.SelectCommand.CommandTimeout = 0;
-                            // A failed query only shows a message and leaves the table empty or
-                            // missing, so the Rows[0] read below still throws; the message box
-                            // does not stop the method.
+                            // A failed query shows a message and returns null, so the Rows[0]
+                            // reads below are not reached.
                             Sda.Fill(stidataSet, "اطلاعات فاکتور");
                         }
                     }
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
@@ -111,6 +112,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return null;
                     }
                 }
             }
