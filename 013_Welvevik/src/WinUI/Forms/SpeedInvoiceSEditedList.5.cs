@@ -18,13 +18,15 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Runs after the data load as an async void, so an exception thrown by the load or by the
-        /// relation setup below is not caught by the try block and goes to the UI thread unhandled.
+        /// relation setup below is caught by the try block and shown to the user.
         /// </summary>
         private async void RefreshGrid_DestEdited(int speedInvoiceEditedSourceId)
         {
             // The query runs on a thread-pool thread so the form stays responsive. Everything
             // after the await resumes on the UI thread, which is required for touching the grid
             // controls.
+            try
+            {
             DataSet myDataSet = await Task.Run(() =>
             {
                 return GetData_DestEdited(speedInvoiceEditedSourceId);
@@ -73,8 +75,6 @@ namespace Welvevik.WinUI.Forms
             // The saved layouts are restored before the captions and role rules are applied. The
             // captions and the restrictions therefore always override whatever a saved layout
             // holds.
-            try
-            {
                 if (File.Exists(SavedDestGridViewLayoutFileName))
                 {
                     gridControl_Dest.MainView.RestoreLayoutFromXml(SavedDestGridViewLayoutFileName);
@@ -231,6 +231,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                gridView_Dest.HideLoadingPanel();
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
