@@ -283,7 +283,12 @@ namespace Welvevik.WinUI.Forms
             gridControl_Main.ForceInitialize();
             // A fresh detail view is created on every refresh and attached to the new level-tree
             // node, so its event handlers, captions and rights-based hiding are all set up again
-            // here each time.
+            // here each time. The previous view and its node are removed and disposed first.
+            if (gridViewMainDetail != null)
+            {
+                gridControl_Main.LevelTree.Nodes.Clear();
+                gridViewMainDetail.Dispose();
+            }
             gridViewMainDetail = new GridView(gridControl_Main);
             gridControl_Main.LevelTree.Nodes.Add("MasterDetail", gridViewMainDetail);
             gridViewMainDetail.ViewCaption = "لیست اقلام فاکتور";
