@@ -15,9 +15,10 @@ namespace Welvevik.WinUI.Forms
             m_InvoicePrintSettingDA = new MODEL.DA.InvoicePrintSettingDA();
             Text = "باقیمانده";
             textEdit_TotalInvoice.EditValue = _TotalInvoice;
-            textEdit_Mandeh.EditValue = _TotalInvoice;
+            textEdit_Mandeh.EditValue = -_TotalInvoice;
             // The words show the absolute value, so a shortfall and change of the same size read
-            // alike. Until something is entered, it shows the full total.
+            // alike. Until something is entered, nothing is received: the balance is minus the
+            // total, a shortfall, and the words show the full total.
             labelControl_TotalTextFarsi.Text = m_CommonDA.GetFigures(Math.Abs(Convert.ToDecimal(textEdit_Mandeh.EditValue)).ToString()) + " " + m_InvoicePrintSettingDA.GetStringLowByName("UnitMali");
             textEdit_Landevani.Select();
         }
