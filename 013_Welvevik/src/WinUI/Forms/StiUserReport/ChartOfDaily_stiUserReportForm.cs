@@ -84,11 +84,25 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         {
             gridView1.ViewCaption = this.Text;
 
-            DataSet dataset = await Task.Run(() => { return GetData(); });
+            DataSet dataset;
+            try
+            {
+                dataset = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // The caller shows the loading panel before each call, and it is hidden here once the
             // data arrives.
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table, so the grid is
+            // left as it was.
+            if (dataset.Tables["stiUserReportDT"] == null)
+                return;
 
             gridControl1.DataSource = dataset.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, so the Columns lookups
@@ -625,7 +639,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window bounds are saved on every normal close. A failure is
                 // reported but does not stop the close.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             { XtraMessageBox.Show(this, ex.Message); }
