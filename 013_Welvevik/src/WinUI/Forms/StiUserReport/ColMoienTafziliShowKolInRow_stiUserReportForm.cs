@@ -98,14 +98,28 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         }
         /// <summary>
         /// Runs the query on a worker thread, then binds and configures the grid back on the UI
-        /// thread after the await; any exception from the query is not caught here.
+        /// thread after the await; an exception from the query is shown as a message instead.
         /// </summary>
         private async void RefreshGrid()
         {
             gridView1.ViewCaption = Text;
-            var result = await System.Threading.Tasks.Task.Run(() =>
-            GetData());
+            DataSet result;
+            try
+            {
+                result = await System.Threading.Tasks.Task.Run(() =>
+                GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table, so the grid is
+            // left as it was.
+            if (result.Tables["stiUserReportDT"] == null)
+                return;
             // The column setup below only works once the grid is bound, and ForceInitialize is
             // what creates the columns for the new source; the DA table must contain every column
             // named here or the indexer returns null.
@@ -359,9 +373,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                                                        };
 
 
-                                // Edit and restore register SarfaslTarkibi_DataSet under the same
-                                // name as the ColMoienTafzili_DataSet used by New.
-                                var saveDs = new SarfaslTarkibi_DataSet();
+                                // Edit and restore register the same ColMoienTafzili_DataSet under
+                                // the same name as New.
+                                var saveDs = new ColMoienTafzili_DataSet();
                                 saveDs.DataSetName = "جدول اسناد";
                                 mStireport.RegData(saveDs);
 
@@ -660,7 +674,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                                                            };
 
 
-                                    var saveDs = new SarfaslTarkibi_DataSet();
+                                    var saveDs = new ColMoienTafzili_DataSet();
                                     saveDs.DataSetName = "جدول اسناد";
                                     mStireport.RegData(saveDs);
 
