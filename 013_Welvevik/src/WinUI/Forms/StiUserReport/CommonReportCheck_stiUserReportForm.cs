@@ -294,6 +294,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(exp.Message);
                         }
                     }
+                    frm.Dispose();
                     //--
                     break;
 
@@ -669,6 +670,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
                                 }
                             }
+                            frmR.Dispose();
                         }
                         catch (Exception exp)
                         {
