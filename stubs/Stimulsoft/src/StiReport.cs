@@ -116,6 +116,11 @@ namespace Stimulsoft.Report
             stream.Write(bytes, 0, bytes.Length);
         }
 
+        public byte[] SaveToByteArray()
+        {
+            return TemplateBytes();
+        }
+
         /// <summary>The template as loaded; a report that never had one saves an empty template.</summary>
         private byte[] TemplateBytes()
         {

@@ -493,8 +493,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myData.Description = this.Text;
 
                         String SingleFilePath = this.xtraOpenFileDialog1.FileName;
-                        // The chosen file's bytes are stored as they are. The designer opened
-                        // below works on that disk file.
+                        // The chosen file's bytes are stored first and replaced with the designed
+                        // report once the designer closes. The designer opened below works on that disk file.
                         myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
                         if (m_StiUserReportDA.Insert(myData))
                         {
@@ -506,6 +506,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport NewReport = new StiReport();
                                 NewReport.Load(this.xtraOpenFileDialog1.FileName);
                                 NewReport.Design(true, this);
+                                StiUserReportDATA savedData = m_StiUserReportDA.GetByReportName(reportKey, myData.ReportName);
+                                savedData.StiReportFileStream = NewReport.SaveToByteArray();
+                                Int32 IsFileBusy;
+                                m_StiUserReportDA.Update(savedData, out IsFileBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
