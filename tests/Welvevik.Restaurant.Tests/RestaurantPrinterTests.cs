@@ -1,6 +1,7 @@
 using System;
 using System.Drawing.Printing;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Welvevik.WinUI.Forms;
 using Welvevik.WinUI.List;
 using Xunit;
@@ -84,6 +85,34 @@ namespace Welvevik.Screens.Tests
             });
             Assert.Equal(kebab, Convert.ToInt32(Scalar("select i.KitchenId from PublicRestPrinterItem i join PublicRestPrinter p on p.PublicRestPrinterId = i.PublicRestPrinterId where p.PublicRestPrinterName = N'بار'")));
             list.Close();
+        }
+
+        /// <summary>
+        /// the back-slip layouts (the restaurant print settings' «design»): a column hidden in their list is still
+        /// hidden at the next opening, the list's layout kept apart from the window's place
+        /// </summary>
+        [Fact]
+        public void BackSlipLayoutsKeepAHiddenColumn()
+        {
+            foreach (string saved in System.IO.Directory.GetFiles(SplashForm.mySaveLayoutPath, "DesignPrintForBack_stiUserReportForm*")) System.IO.File.Delete(saved);
+            bool? shown = null;
+            using (var settings = new Rest_SettingForm())
+            {
+                settings.Show();
+                // the back slip's button sits in the buffet group, open while printing is split by food place
+                Get<CheckEdit>(settings, "checkEdit_Tafkik").Checked = true;
+                Get<CheckEdit>(settings, "checkEdit_PrintAllOrderInBack").Checked = true;
+                foreach (Action<GridView> step in new Action<GridView>[] { view => view.Columns["UserName"].Visible = false, view => shown = view.Columns["UserName"].Visible })
+                    Dialog<Welvevik.WinUI.Forms.StiUserReport.DesignPrintForBack_stiUserReportForm>(() => Get<SimpleButton>(settings, "simpleButton_DesignPrintForBack").PerformClick(), form =>
+                    {
+                        var view = Get<GridView>(form, "gridView1");
+                        for (var until = DateTime.Now.AddSeconds(10); view.Columns["UserName"] == null && DateTime.Now < until;) Pump(100);
+                        step(view);
+                        form.Close();
+                    });
+                settings.Close();
+            }
+            Assert.False(shown);
         }
     }
 }

@@ -36,10 +36,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         /// </summary>
         public DesignPrintForBack_stiUserReportForm(string ReportKey)
         {
-            // Grid layout and window position share one per-user file path (same user id, same
-            // name), so SaveLayoutToXml and CreateToXML on close write to the same file, and
-            // Restore deletes it twice.
-            SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\DesignPrintForBack_stiUserReportForm" + HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
+            // Grid layout and window position are kept in two per-user files, so SaveLayoutToXml
+            // and CreateToXML on close write to separate files, and Restore deletes both.
+            SavedGridViewLayoutFileName = SplashForm.mySaveLayoutPath + "\\DesignPrintForBack_stiUserReportForm_Grid" + HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
             mListLayout = SplashForm.mySaveLayoutPath + "\\DesignPrintForBack_stiUserReportForm" + HomePageForm.CurrentUser_Data.UserId.ToString() + ".xml";
             InitializeComponent();
             //--------------
@@ -215,8 +214,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // A report is saved to a temporary file under the Report folder,
                                 // read back as bytes and deleted, because the database stores
-                                // bytes, not a path. This path throws if the Report folder does
-                                // not exist.
+                                // bytes, not a path. The Report folder is created first if it
+                                // does not exist.
+                                Directory.CreateDirectory(Application.StartupPath + "\\Report");
                                 string tempFilePath = Application.StartupPath + "\\Report\\" + myRequsetStiReportFileNameForm.myReportFileName + ".mrt";
                                 myReport.Save(tempFilePath);
                                 myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFilePath);
@@ -648,8 +648,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         try
                         {
-                            // Both paths are the same file. The second Delete does nothing,
-                            // because File.Delete does not throw when the file is missing.
+                            // Both layout files are deleted. File.Delete does not throw when a
+                            // file is missing.
                             File.Delete(this.SavedGridViewLayoutFileName);
                             File.Delete(mListLayout);
                             // This flag stops FormClosed from writing the layout file again right
@@ -677,8 +677,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             }
             try
             {
-                // The grid layout is saved first, then CreateToXML writes the position to the same
-                // path, so the file ends up holding whatever CreateToXML writes.
+                // The grid layout and the window position are saved to separate files.
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
             }
