@@ -30,6 +30,8 @@ namespace Stimulsoft.Report.Dictionary
             Add(new StiVariable(category, name, alias, type, value, readOnly));
         }
 
+        public StiVariable this[string name] => Find(name);
+
         internal StiVariable Find(string name)
         {
             return this.LastOrDefault(v => v.Name == name);

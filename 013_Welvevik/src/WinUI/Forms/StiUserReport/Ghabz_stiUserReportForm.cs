@@ -329,7 +329,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             dataSet.DataSetName = "جدول اطلاعات قبض";
 
                             report.RegData(dataSet);
-                            report.Dictionary.Variables.Add("", "ShowGhabzItem", "نمایش اقلام قبض", typeof(bool), "true", false);
+                            if (report.Dictionary.Variables["ShowGhabzItem"] == null)
+                                report.Dictionary.Variables.Add("", "ShowGhabzItem", "نمایش اقلام قبض", typeof(bool), "true", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
                         }
