@@ -181,7 +181,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
 
                         W.Forms.stiDataSet.InvoiceDaraee_DataSet invoiceDataSet = new W.Forms.stiDataSet.InvoiceDaraee_DataSet();
-                        invoiceDataSet.DataSetName = "جدول اطلاعات فاکتور";
+                        invoiceDataSet.DataSetName = "جدول اطلاعات فاکتورها";
                         // These tables are removed from the new design's data source, so the
                         // dictionary of a freshly created layout offers only the remaining invoice
                         // tables.
