@@ -593,12 +593,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
                             // The length limit is 50 characters of the file name with its
-                            // extension. A longer name also closes the whole form, not just the
-                            // import.
+                            // extension. A longer name stops only the import.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
                             // The stored name is the picked file's name including its ".mrt"
