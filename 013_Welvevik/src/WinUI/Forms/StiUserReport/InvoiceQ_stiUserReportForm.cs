@@ -190,7 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //---------------New Report--------------------
                 case 0:
                     {
-                        RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey))
                         if (frm_Collector.ShowDialog() == DialogResult.OK)
                         {
                             // This suppresses the designer's own save prompt. Saving is handled by
@@ -694,7 +694,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 File.Copy(filePathOrg, filePathNew, true);
 
 
-                                RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey))
                                 if (frm_Collector.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
