@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // only to obtain its bytes. The file is deleted once the bytes are
                             // read, so the database copy is the only one kept.
                             string mypath = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + "Report");
                             myStiReport.Save(mypath);
 
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
