@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in layout goes at index 0 so the picker always has at
             // least one entry, and Rows[0] can serve as the fallback when no default is stored.
@@ -106,6 +107,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Columns exist only after the DataSource is set and ForceInitialize runs, so the
             // column settings below must follow it.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
