@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _dataset = new DataSet();
             _dataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_dataset.Tables["stiUserReportDT"] == null) return;
             DataRow _datarow = _dataset.Tables["stiUserReportDT"].NewRow();
             _datarow["ReportKey"] = reportKey;
             _datarow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The loading panel is hidden before binding. If GetData throws, this line is never
             // reached and the panel stays visible.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _data.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
