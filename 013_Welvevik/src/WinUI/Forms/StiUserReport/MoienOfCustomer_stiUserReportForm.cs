@@ -186,7 +186,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:  //New Report
                     {
-                        RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                         if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                         {
                             // This turns off the designer's own save prompt. Saving is handled
@@ -573,7 +573,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(NullPath, DefualtReport1, true);
-                                RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                                 if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
