@@ -38,6 +38,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.RefreshGrid();
             DataSet mDataSet = new DataSet();
             mDataSet = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
 
             // A blank row placed at index 0 stands for the built-in design, so the lookup always
             // has at least one entry even when no stored designs exist, and Rows[0] below never
@@ -74,6 +75,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the UI thread, which the grid and layout calls require.
             DataSet mDataSet = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table now, so the Columns lookups
             // below find them; without it they can be null on first load.
