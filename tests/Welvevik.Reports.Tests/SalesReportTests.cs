@@ -186,5 +186,32 @@ namespace Welvevik.Reports.Tests
             Assert.True(monthly.Count(r => r.Contains("پسته اکبری")) == 2, string.Join("\n", monthly.Concat(db.Messages)));
             Assert.Equal(new[] { "دی", "آذر" }, monthly.Where(r => r.Contains("پسته اکبری")).Select(r => r.Split(',').First(x => x == "دی" || x == "آذر")));
         }
+
+        /// <summary> issue 75: a new layout of the ledger's summary, designed where its Report folder is not yet made, is saved under its key </summary>
+        [Fact]
+        public void ANewLedgerSummaryLayoutIsSavedWithoutAReportFolder()
+        {
+            string folder = System.IO.Path.Combine(Application.StartupPath, "Report");
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            var form = new ProductsMoien_PreviewReport();
+            form.Show();
+            Get<RadioGroup>(form, "radioGroup_NamayeshType").SelectedIndex = 1;
+            // the designer (the stand-in's report window) closed as soon as it shows
+            var designer = new Timer { Interval = 300 };
+            designer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Namespace == "Stimulsoft.Report").ToList()) f.Close(); };
+            designer.Start();
+            try
+            {
+                Dialog<Welvevik.WinUI.Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm>(Get<SimpleButton>(form, "simpleButton_AdvancedForm").PerformClick, f =>
+                {
+                    var add = Get<GroupControl>(f, "groupControl_UserReport").Controls.OfType<Button>().Single(b => b.Text == "جدید");
+                    Dialog<RequsetStiReportFileNameForm>(add.PerformClick, ask => { Get<TextEdit>(ask, "textEdit_stiReportFileName").EditValue = "خلاصه کالاها"; Get<SimpleButton>(ask, "simpleButton_Taeed").PerformClick(); });
+                    f.Close();
+                });
+            }
+            finally { designer.Dispose(); }
+            form.Close();
+            Assert.True(db.Number("select count(*) from StiUserReport where ReportKey = 'ProductsMoienKolli' and ReportName = N'خلاصه کالاها.mrt'") == 1, string.Join("\n", db.Messages));
+        }
     }
 }

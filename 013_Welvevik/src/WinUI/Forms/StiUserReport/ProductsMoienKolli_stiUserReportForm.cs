@@ -239,6 +239,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // name comes from the name dialog.
                             var saveStiLocation = System.Windows.Forms.Application.StartupPath +
                                                   "\\Report\\" + frm1New.myReportFileName;
+                            Directory.CreateDirectory(Path.GetDirectoryName(saveStiLocation));
                             report.Save(saveStiLocation);
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(saveStiLocation);
                             File.Delete(saveStiLocation);
@@ -441,7 +442,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                         }
                         else
                         {
