@@ -54,6 +54,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet _DS = new DataSet();
             _DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DS.Tables["stiUserReportDT"] == null) return;
             // A built-in entry is put at index 0 so the lookup always offers the shipped layout,
             // even when the table has no user rows. It is added only to this copy of the table and
             // is never stored.
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The column tweaks below require the DataSource to be bound first. ForceInitialize
             // then makes the columns exist before they are looked up by name.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _DS.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // The key and the raw .mrt bytes stay hidden and cannot be re-shown or filtered by the
@@ -216,9 +219,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a temporary file under Report, read back as
-                            // bytes and deleted. The database holds only the bytes. This fails if
-                            // the Report folder does not exist.
+                            // bytes and deleted. The database holds only the bytes. The Report
+                            // folder is created first if it does not exist.
                             string pathFile = Application.StartupPath + @"\" + "Report" + @"\" + myform.myReportFileName; 
+                            Directory.CreateDirectory(Path.GetDirectoryName(pathFile));
                             Report1.Save(pathFile);
                             _data.StiReportFileStream = File.ReadAllBytes(pathFile);
                             File.Delete(pathFile);
