@@ -406,8 +406,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             mStiUserReportDATA.Description = this.Text;
                             // The database copy is read from the picked file before the designer
                             // opens. The grid and lookup are refreshed after the designer closes.
-                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
-                            if (m_StiUserReportDA.Insert(mStiUserReportDATA))
+                            bool inserted;
+                            try
+                            {
+                                mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                                inserted = m_StiUserReportDA.Insert(mStiUserReportDATA);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(ex.Message);
+                                return;
+                            }
+                            if (inserted)
                             {
                                 try
                                 {
