@@ -240,6 +240,9 @@ namespace Welvevik.WinUI.Forms
             // Per-machine settings are keyed by the lower-cased, trimmed host name.
             string PrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "1PrinterName");
             Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceSEditedDest_DataSet GridDtoInvoiceSEditedDest = GetInvoiceSEditedDestGridDtos(SpeedInvoiceEditedDestId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (GridDtoInvoiceSEditedDest == null)
+                return;
             ///--ProductFanniCode
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)
             {

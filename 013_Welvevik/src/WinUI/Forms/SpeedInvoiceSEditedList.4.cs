@@ -27,7 +27,7 @@ namespace Welvevik.WinUI.Forms
             // Builds the report data set for one edited invoice. It holds four tables: header,
             // customer, items and adjustments. The header and customer queries must each return
             // exactly one row, because later steps read Rows[0] directly and throw if a query
-            // failed or returned nothing.
+            // returned nothing. A failed query shows its message and returns null.
             stiDataSet.SpeedInvoiceSEditedDest_DataSet theResult = new stiDataSet.SpeedInvoiceSEditedDest_DataSet();
             //گرفتن اطلاعات فاکتور
             using (SqlConnection theSqlConnection = new SqlConnection(SplashForm.ConStr))
@@ -69,9 +69,10 @@ namespace Welvevik.WinUI.Forms
                     }
                     catch (Exception exp)
                     {
-                        // The error is only shown here, and execution goes on. With an empty
-                        // header table, the Rows[0] reads below then throw.
+                        // The error is shown here and null is returned, so the Rows[0] reads
+                        // below are not reached.
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -133,6 +134,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(this, exp.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
