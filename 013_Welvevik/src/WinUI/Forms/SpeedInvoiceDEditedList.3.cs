@@ -7,8 +7,7 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Builds the dataset for one edited invoice source: header, customer, line items and one
-        /// adjustments row. A read failure only shows a message, so an empty table then makes the
-        /// Rows[0] reads below throw.
+        /// adjustments row. A failed header or customer read shows a message and returns null.
         /// </summary>
         private Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceDEditedSource_DataSet GetInvoiceDEditedSourceGridDtos(long SpeedInvoiceEditedSourceId)
         {
@@ -54,6 +53,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
