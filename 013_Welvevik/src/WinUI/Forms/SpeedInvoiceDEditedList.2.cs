@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+                format.Dispose();
                 e.Handled = true;
             }
         }
@@ -70,6 +71,7 @@ namespace Welvevik.WinUI.Forms
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+                format.Dispose();
                 e.Handled = true;
             }
         }
