@@ -235,6 +235,8 @@ namespace Welvevik.WinUI.Forms
             // binding throws.
             gridView_Dest.HideLoadingPanel();
 
+            try
+            {
             DataColumn keyColumn = ds.Tables["SpeedInvoiceEditedDestDT"].Columns["SpeedInvoiceEditedDestId"];
             DataColumn foreignKeyColumn = ds.Tables["SpeedInvoiceEditedDestItemDT"].Columns["SpeedInvoiceEditedDestId"];
             // The relation name "MasterDetail" must match the LevelTree node added below, or the
@@ -278,8 +280,6 @@ namespace Welvevik.WinUI.Forms
             gridViewDestDetail.RowHeight = 30;
             gridViewDestDetail.OptionsView.RowAutoHeight = true;
 
-            try
-            {
                 // A saved layout takes precedence. The default hidden columns apply only when no
                 // layout file exists yet.
                 if (File.Exists(SavedDestGridViewLayoutFileName))
