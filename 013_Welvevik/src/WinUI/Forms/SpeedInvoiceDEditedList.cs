@@ -251,6 +251,8 @@ namespace Welvevik.WinUI.Forms
             DataSet myDataSet = await Task.Run(() => GetTopData());
 
             gridView_Main.HideLoadingPanel();
+            try
+            {
             DataColumn parentId = myDataSet.Tables["SpeedInvoiceEditedSourceDT"].Columns["SpeedInvoiceEditedSourceId"];
             DataColumn childid = myDataSet.Tables["SpeedInvoiceEditedSourceItemDT"].Columns["SpeedInvoiceEditedSourceId"];
             // A new DataSet arrives on every refresh, so the relation is added once to a fresh
@@ -291,8 +293,6 @@ namespace Welvevik.WinUI.Forms
             gridViewMainDetail.RowHeight = 30;
             gridViewMainDetail.OptionsView.RowAutoHeight = true;
 
-            try
-            {
                 // Saved layouts are restored before the permission and feature rules below. Those
                 // rules are then applied after the restore, so a saved layout cannot bring back a
                 // column the rules hide.
