@@ -272,6 +272,8 @@ namespace Welvevik.WinUI.Forms
             var dataSet =
                 await Task.Run(() => GetTopData());
             gridView_Main.HideLoadingPanel();
+            try
+            {
             // The relation is added only after the background query returns, and to a new DataSet
             // each refresh; the detail grid below depends on the "MasterDetail" name matching the
             // level-tree node.
@@ -310,8 +312,6 @@ namespace Welvevik.WinUI.Forms
             gridViewMainDetail.Appearance.HeaderPanel.Options.UseTextOptions = true;
             gridViewMainDetail.RowHeight = 30;
             gridViewMainDetail.OptionsView.RowAutoHeight = true;
-            try
-            {
                 // A saved main-grid layout replaces the default hidden columns; only when no file
                 // exists are Description and TotalVazn hidden by default.
                 if (File.Exists(SavedMainGridViewLayoutFileName))
