@@ -49,6 +49,13 @@ namespace Welvevik.WinUI.Forms
             // detail view is registered and before the saved layouts or captions refer to columns
             // by name.
             gridControl_Dest.ForceInitialize();
+            // The previous detail view is taken off the level tree and disposed before a new one
+            // is made.
+            if (gridViewDestDetail != null)
+            {
+                gridControl_Dest.LevelTree.Nodes.Clear();
+                gridViewDestDetail.Dispose();
+            }
             gridViewDestDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl_Dest);
             gridControl_Dest.LevelTree.Nodes.Add("MasterDetail", gridViewDestDetail);
 
