@@ -188,6 +188,7 @@ namespace Welvevik.WinUI.Forms
             format.Alignment = StringAlignment.Far;
             format.LineAlignment = StringAlignment.Center;
             e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+            format.Dispose();
             e.Handled = true;
         }
 
