@@ -153,6 +153,8 @@ namespace Welvevik.Sales.Tests
                         for (var until = DateTime.Now.AddSeconds(20); Get<GridControl>(list, "gridControl_Main").DataSource == shown && DateTime.Now < until;) Application.DoEvents();
                         Assert.Contains(Rows(list, "gridControl_Main"), r => r.Contains("," + ids[0] + ","));
                     }
+                    // each refresh replaced the detail level: one stays
+                    Assert.Single(Get<GridControl>(list, "gridControl_Main").LevelTree.Nodes);
                     list.Close();
                 }
 
