@@ -51,6 +51,8 @@ namespace Welvevik.WinUI.Forms
             // The query and the per-row counts run off the UI thread; the grid is touched only
             // after the await returns to the form's context.
             var getdataTask = Task.Run(() => this.GeData());
+            try
+            {
             var GridData_DT = await getdataTask;
             this.gridView1.HideLoadingPanel();
             this.gridControl1.DataSource = (object)GridData_DT.Tables["SpeedInvoiceDT"];
@@ -87,8 +89,6 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.Columns[i].OptionsColumn.AllowEdit = false;
                 }
             }
-            try
-            {
                 // A saved layout overrides the default column order; DayOfInvoice is moved to
                 // position 2 only when no layout file exists yet.
                 if (File.Exists(this.SavedGridViewLayoutFileName))
@@ -101,6 +101,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                this.gridView1.HideLoadingPanel();
                 int num = (int)XtraMessageBox.Show((IWin32Window)this, ex.Message);
             }
         }
