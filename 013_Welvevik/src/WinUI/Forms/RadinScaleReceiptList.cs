@@ -234,6 +234,8 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetData();
             });
+            try
+            {
 
             // Header and item tables are linked through their RowID columns. Each header row's
             // items are its children.
@@ -317,8 +319,6 @@ namespace Welvevik.WinUI.Forms
 
             gridViewDetail.Columns["Total_price"].Caption = @"جمع";
 
-            try
-            {
                 // The saved layout is restored after the captions are set, so saved captions,
                 // order and visibility take precedence. The default hidden columns apply only when
                 // no file exists.
@@ -381,6 +381,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                gridView1.HideLoadingPanel();
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
 
             }
@@ -397,6 +398,8 @@ namespace Welvevik.WinUI.Forms
             {
                 return GetListiData();
             });
+            try
+            {
 
 
             gridControl1.DataSource = ds.Tables["ReceiptListiDT"];
@@ -444,8 +447,6 @@ namespace Welvevik.WinUI.Forms
 
             gridView1.Columns["Total_price"].Caption = @"جمع";
 
-            try
-            {
                 if (System.IO.File.Exists(SavedGridViewListiLayoutFileName))
                 {
                     gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewListiLayoutFileName);
@@ -488,6 +489,7 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
+                gridView1.HideLoadingPanel();
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
 
             }
