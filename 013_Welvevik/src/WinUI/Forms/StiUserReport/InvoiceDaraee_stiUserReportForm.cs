@@ -429,12 +429,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected, and the whole
-                            // form closes in that case.
+                            // File names longer than 50 characters are rejected; only the import
+                            // stops in that case.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                         }
