@@ -506,12 +506,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     else
                     {
                         // The 50-character limit applies to the file name including ".mrt". An
-                        // over-long name closes the whole form rather than only cancelling the
-                        // import.
+                        // over-long name only cancels the import.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         var item            = new StiUserReportDATA();
