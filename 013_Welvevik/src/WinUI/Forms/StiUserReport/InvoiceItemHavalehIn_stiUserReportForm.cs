@@ -443,12 +443,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are rejected, and the whole form is
-                            // closed rather than just the import being cancelled.
+                            // Names longer than 50 characters are rejected, and just the import is
+                            // cancelled.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
