@@ -479,7 +479,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA _clsData = new StiUserReportDATA();
