@@ -436,12 +436,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Imported file names longer than 50 characters are rejected, and the
-                        // whole form closes rather than only the dialog.
+                        // Imported file names longer than 50 characters are rejected; only the
+                        // import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
