@@ -435,12 +435,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected. In that case the whole
-                        // form closes, not only the import.
+                        // Names longer than 50 characters are rejected. In that case only the
+                        // import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
