@@ -587,12 +587,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 break;
                             }
-                            // File names longer than 50 characters are refused, and the whole form
-                            // closes as well as the import stopping.
+                            // File names longer than 50 characters are refused, and only the import
+                            // stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 break;
                             }
 
