@@ -412,13 +412,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Imported file names over 50 characters are rejected and the whole
-                            // form closes. The limit guards the ReportName value that is stored
+                            // Imported file names over 50 characters are rejected and the import
+                            // stops. The limit guards the ReportName value that is stored
                             // as-is, extension included.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
                             StiUserReportDATA q1 = new StiUserReportDATA();
