@@ -508,11 +508,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole form closes.
+                        // Names longer than 50 characters are rejected, and the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
 
