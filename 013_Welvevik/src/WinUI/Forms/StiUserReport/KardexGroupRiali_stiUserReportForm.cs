@@ -416,7 +416,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
                         string myReportNameOnly = this.xtraOpenFileDialog1.SafeFileName;
