@@ -461,12 +461,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected and the form is
-                            // closed.
+                            // File names longer than 50 characters are rejected and the import
+                            // stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                         }
