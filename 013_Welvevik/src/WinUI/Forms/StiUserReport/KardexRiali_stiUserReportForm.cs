@@ -440,12 +440,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole window
-                        // closes rather than returning to the list.
+                        // Names longer than 50 characters are rejected, and the window returns
+                        // to the list.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
