@@ -502,12 +502,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole form is
-                        // closed, not only the dialog.
+                        // Names longer than 50 characters are rejected, and only the import
+                        // stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         //---------------
