@@ -449,12 +449,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused, and the form closes
-                            // instead of returning to the list.
+                            // Names longer than 50 characters are refused, and the form returns to
+                            // the list.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             Welvevik.MODEL.DATA.StiUserReportDATA newrec = new MODEL.DATA.StiUserReportDATA();
