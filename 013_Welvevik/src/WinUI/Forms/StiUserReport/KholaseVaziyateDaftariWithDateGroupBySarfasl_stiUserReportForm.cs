@@ -403,12 +403,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // A name longer than 50 characters is rejected, and the whole form
-                            // closes.
+                            // A name longer than 50 characters is rejected, and the import stops.
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA DataSaveNewReport = new StiUserReportDATA();
