@@ -431,12 +431,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are refused, and the whole window
-                        // closes, not only the import.
+                        // Names longer than 50 characters are refused, and only the import
+                        // stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA stidata = new StiUserReportDATA();
