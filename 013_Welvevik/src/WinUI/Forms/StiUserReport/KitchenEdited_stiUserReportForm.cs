@@ -456,12 +456,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names over 50 characters are refused and the whole form closes,
+                        // Names over 50 characters are refused and the import stops,
                         // presumably because of the width of the database column.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
