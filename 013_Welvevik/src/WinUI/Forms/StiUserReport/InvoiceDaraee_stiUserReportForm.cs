@@ -166,7 +166,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://Add_StiReportFileName
 
-                    RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
 
                     if (f.ShowDialog() == DialogResult.OK)
                     {
@@ -524,7 +524,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             System.IO.File.Copy(filenameReport1, filenameReport2, true);
 
-                            RequsetStiReportFileNameForm f1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f1 = new RequsetStiReportFileNameForm(reportKey))
 
                             if (f1.ShowDialog() == DialogResult.OK)
                             {
