@@ -210,7 +210,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             case 0:
                 // This dialog supplies the new template's name as myReportFileName. It is used
                 // both as the temporary file name and as the stored ReportName.
-                var form = new RequsetStiReportFileNameForm(reportKey);
+                using (var form = new RequsetStiReportFileNameForm(reportKey))
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     // unchecked dont ask me
@@ -603,7 +603,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         File.Copy(srcFileDefault, dscFileDefault, true);
                         // The name is asked for before the designer opens. Cancelling leaves the
                         // copied file in the Report folder.
-                        var Item = new RequsetStiReportFileNameForm(reportKey);
+                        using (var Item = new RequsetStiReportFileNameForm(reportKey))
                         if (Item.ShowDialog() == DialogResult.OK)
                         {
                             StiDesigner.DontAskSaveReport = true;
