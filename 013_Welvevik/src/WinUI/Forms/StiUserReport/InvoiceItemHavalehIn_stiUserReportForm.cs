@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://New
                     {
-                        var Frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (var Frm = new RequsetStiReportFileNameForm(reportKey))
                         if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             // The designer is told not to ask about saving, because saving is
@@ -534,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // starts from the factory template.
                                 System.IO.File.Copy(DefaultReportPath, ReportFullName, true);
 
-                                var Frm = new RequsetStiReportFileNameForm(reportKey);
+                                using (var Frm = new RequsetStiReportFileNameForm(reportKey))
                                 if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
