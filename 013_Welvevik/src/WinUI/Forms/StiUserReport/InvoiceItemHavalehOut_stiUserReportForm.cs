@@ -175,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     //Insert
                     {
-                        var frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (var frm = new RequsetStiReportFileNameForm(reportKey))
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer's own save prompt is suppressed. The form asks and
@@ -565,7 +565,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             File.Copy(defaultFile, destinationFile, true);
-                            var frm = new RequsetStiReportFileNameForm(reportKey);
+                            using (var frm = new RequsetStiReportFileNameForm(reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 #region try export
