@@ -201,7 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         // The name dialog supplies the new layout's name. Cancelling it creates
                         // nothing.
-                        var reqqq = new RequsetStiReportFileNameForm(reportKey);
+                        using (var reqqq = new RequsetStiReportFileNameForm(reportKey))
                         if (reqqq.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it applies to
@@ -692,7 +692,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The template is copied before the name is asked. If the dialog
                                 // is cancelled, the copy stays in Report.
-                                var reqqq = new RequsetStiReportFileNameForm(reportKey);
+                                using (var reqqq = new RequsetStiReportFileNameForm(reportKey))
                                 if (reqqq.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
