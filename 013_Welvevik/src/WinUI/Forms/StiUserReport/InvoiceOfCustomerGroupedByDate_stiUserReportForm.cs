@@ -167,7 +167,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (index)
             {
                 case 0: //------------ ایجاد گزارش جدید------------
-                    var frmReqReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (var frmReqReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmReqReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is turned off. The save decision is taken
@@ -531,7 +531,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites any working copy left from an earlier run.
                             File.Copy(ReportNulFileName, _ReportFileName_, true);
 
-                            var frmReqReportFileName2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (var frmReqReportFileName2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmReqReportFileName2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
