@@ -178,7 +178,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     #region
                     {
-                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
 
@@ -532,7 +532,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(FullReportNULLPath, DestinationFileName, true);
 
-                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                            using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
 
