@@ -195,7 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 #region CreateNewStiReportDesing
                 case 0:
-                    RequsetStiReportFileNameForm NewReportForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm NewReportForm = new RequsetStiReportFileNameForm(reportKey))
                     // Nothing is created unless the name dialog returns OK.
                     if (NewReportForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -592,7 +592,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // folder.
                         File.Copy(SourceFilePath, DestinationFilePath, true);
 
-                        RequsetStiReportFileNameForm RequsetNewReportForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm RequsetNewReportForm = new RequsetStiReportFileNameForm(reportKey))
                         // If the name dialog is cancelled, the copied template is left in the
                         // Report folder.
                         if (RequsetNewReportForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
