@@ -157,7 +157,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -503,7 +503,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                                 File.Copy(AdrNullReport, AdrReport, true);
 
-                                RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                                 if (frm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
