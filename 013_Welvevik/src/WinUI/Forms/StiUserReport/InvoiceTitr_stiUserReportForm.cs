@@ -151,7 +151,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //Add
                     {
-                        RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (NameForm.ShowDialog() == DialogResult.OK)
                         {
                             // Designer is opened with DontAskSaveReport set, so closing it does
@@ -547,7 +547,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The copy overwrites any earlier copy left in Report under the
                                 // same name.
                                 System.IO.File.Copy(TempPathNull, TempPath, true);
-                                RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (NameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
