@@ -217,7 +217,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //*************************************************
                 case 0: 
 
-                    RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
 
                     if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
@@ -671,7 +671,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             System.IO.File.Copy(DefaultReportPath, SourReportPath, true);
 
-                            RequsetStiReportFileNameForm _RequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
 
                             if (_RequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {
