@@ -161,7 +161,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
 
-                    RequsetStiReportFileNameForm RSRFNFobj = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RSRFNFobj = new RequsetStiReportFileNameForm(reportKey))
                     if (RSRFNFobj.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking about saving when it closes. Saving
@@ -488,7 +488,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(file1, file2, true);
 
-                            RequsetStiReportFileNameForm RSRFNFobj2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RSRFNFobj2 = new RequsetStiReportFileNameForm(reportKey))
                             if (RSRFNFobj2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
