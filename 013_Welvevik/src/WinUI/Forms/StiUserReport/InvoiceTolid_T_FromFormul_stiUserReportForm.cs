@@ -200,7 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (m_Tag)
             {
                 case 0:  //New
-                    RequsetStiReportFileNameForm NewFileFrm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm NewFileFrm = new RequsetStiReportFileNameForm(reportKey))
                     if (NewFileFrm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the Stimulsoft designer from asking to save on close, because
@@ -608,7 +608,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // from a previous run.
                             System.IO.File.Copy(m_Folder, m_Folder1, true);
                             
-                            RequsetStiReportFileNameForm NewFileFrm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm NewFileFrm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (NewFileFrm2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
