@@ -169,7 +169,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 //طراحی گزارش جدید
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static designer setting, so it also applies to every later
@@ -657,7 +657,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The template is copied into the Report folder, overwriting any
                             // earlier copy, so the original in ReportNULL is never edited.
                             File.Copy(defaultReportFileName, pathInMRT, true);
-                            RequsetStiReportFileNameForm frmSaveRepofile = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frmSaveRepofile = new RequsetStiReportFileNameForm(reportKey))
                             if (frmSaveRepofile.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
