@@ -145,7 +145,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (myButtonTag)
             {
                 case 0:    //New 
-                    RequsetStiReportFileNameForm myRequsetStiReportFileName = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileName = new RequsetStiReportFileNameForm(this.reportKey))
                     if (myRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt; saving is done here by writing
@@ -496,7 +496,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             // The copy overwrites any existing working file of the same name.
                             System.IO.File.Copy(myReportFileNameNULL, myReportFileNameNOW, true);
-                            var myRequsetDefaultReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (var myRequsetDefaultReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             if (myRequsetDefaultReportFileName.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
