@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0: //Add
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj = new RequsetStiReportFileNameForm(this.reportKey))
                     if (RequsetStiReportFileNameFormobj.ShowDialog() == DialogResult.OK)
                     {
                         // Set true 'DontAskSaveReport' property of Stimulsoft.Report.Design.StiDesigner. For prevent
@@ -559,7 +559,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Any earlier copy of the default layout is overwritten.
                             System.IO.File.Copy(sourceFileName, destFileName, true);
 
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (RequsetStiReportFileNameFormobj2.ShowDialog() == DialogResult.OK)
                             {
                                 // Set true 'DontAskSaveReport' property of Stimulsoft.Report.Design.StiDesigner. For prevent
