@@ -176,7 +176,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (TagValue)
             {
                 case 0: //Add StiUserReport
-                    RequsetStiReportFileNameForm r = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm r = new RequsetStiReportFileNameForm(reportKey))
                     if (r.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // Set before each Design call so the designer does not ask about saving on
@@ -534,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // same name is replaced.
                             System.IO.File.Copy(Str, MoveStr, true);
 
-                            RequsetStiReportFileNameForm r2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm r2 = new RequsetStiReportFileNameForm(reportKey))
                             if (r2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
