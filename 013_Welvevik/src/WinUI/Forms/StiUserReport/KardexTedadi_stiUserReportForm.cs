@@ -204,7 +204,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0://ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm frmReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frmReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // Stops the designer from asking to save on close. Whatever is saved is
@@ -606,7 +606,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(fileNameAndPath2, _FileNameToSave, true);
 
-                            RequsetStiReportFileNameForm frmReportFileName2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frmReportFileName2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmReportFileName2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
