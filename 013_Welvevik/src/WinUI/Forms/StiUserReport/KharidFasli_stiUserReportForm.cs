@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // then stores the result as "<name>.mrt".
                 case 0://شرایط جدید
                     {
-                        RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey))
                         if (frmget.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer from asking to save on close; the layout is
@@ -535,7 +535,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // overwrite is true, so a leftover Report\<reportKey>.mrt is
                                 // replaced.
                                 File.Copy(fileNULL, dir, true);
-                                RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey))
                                 if (frmget.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
