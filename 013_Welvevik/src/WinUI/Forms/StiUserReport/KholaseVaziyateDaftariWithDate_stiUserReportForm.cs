@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // the name the user enters.
                 case 0:
 
-                    RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myForm.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static designer flag, so it affects every designer opened
@@ -531,7 +531,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites any earlier copy left behind. If the name dialog
                             // is cancelled or the save is declined, the copy stays in Report.
                             System.IO.File.Copy(reportDefaultFileStream, reportDefaultFileStreamTest, true);
-                            RequsetStiReportFileNameForm DefaultForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm DefaultForm = new RequsetStiReportFileNameForm(reportKey))
                             if (DefaultForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
