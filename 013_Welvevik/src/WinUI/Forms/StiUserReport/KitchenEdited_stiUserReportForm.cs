@@ -184,7 +184,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonId)
             {
                 case 0://ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm Rq = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm Rq = new RequsetStiReportFileNameForm(this.reportKey))
                     if (Rq.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt, because the saving is
@@ -553,7 +553,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(DefFile, CrFile2, true);
 
-                            RequsetStiReportFileNameForm Rq2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm Rq2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (Rq2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
