@@ -153,7 +153,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region 0 > Add New Report
                 // New template. The name dialog returns a base name, and ".mrt" is appended here.
                 case 0:
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameFrm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameFrm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameFrm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, because the design is saved to
@@ -478,7 +478,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(SourceFileWithPath, DestinationFileWithPath, true);
 
                             // Unlike Add, no ".mrt" is appended to the chosen name on this path.
-                            RequsetStiReportFileNameFrm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameFrm = new RequsetStiReportFileNameForm(reportKey))
                             if (RequsetStiReportFileNameFrm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
