@@ -171,8 +171,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                     #region make new user report
                 case 0:
-                    var f =
-                        new RequsetStiReportFileNameForm(reportKey);
+                    using (var f =
+                        new RequsetStiReportFileNameForm(reportKey))
                     if (f.ShowDialog() ==
                         DialogResult.OK)
                     {
@@ -561,8 +561,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is true, so an earlier copy left in Report is replaced by
                             // a fresh copy of the shipped file.
                             File.Copy(mikPath, mreppath, true);
-                            var f1 =
-                                        new RequsetStiReportFileNameForm(reportKey);
+                            using (var f1 =
+                                        new RequsetStiReportFileNameForm(reportKey))
                             // Cancelling the name dialog leaves the copied file in the Report
                             // folder.
                             if (f1.ShowDialog() ==
