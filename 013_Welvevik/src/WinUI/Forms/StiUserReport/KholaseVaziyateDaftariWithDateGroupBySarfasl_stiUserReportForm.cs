@@ -145,7 +145,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
+                        using RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
                         if (NewReport.ShowDialog() != DialogResult.OK)
                         {
                             break;
@@ -497,7 +497,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The copy overwrites any Report\<reportKey>.mrt already there. If
                                 // the name dialog is cancelled, the copied file stays in place.
                                 File.Copy(ReportFileSourceName, ReportFileSaveName, true);
-                                RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
+                                using RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
                                 if (NewReport.ShowDialog() != DialogResult.OK)
                                 {
                                     break;
