@@ -146,6 +146,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (Ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = Ds.Tables["stiUserReportDT"];
 
             // Columns exist only after the grid is initialized with its data source. The column
