@@ -83,6 +83,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so touching the controls there is allowed.
             DataSet myDataSet = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (myDataSet.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new source now, so the Columns["..."]
             // lookups below find them. These lookups throw if the DA's table does not contain
