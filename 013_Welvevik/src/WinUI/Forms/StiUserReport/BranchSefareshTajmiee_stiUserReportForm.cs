@@ -81,6 +81,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet _DataSet = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (_DataSet.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = _DataSet.Tables["stiUserReportDT"];
               // ForceInitialize creates the columns from the new data source now, so the
               // Columns["..."] lookups below find them.
