@@ -107,6 +107,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
 
             this.gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // The columns must exist before they are hidden and captioned below, and
             // ForceInitialize creates them from the new DataSource.
