@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet AllData = await System.Threading.Tasks.Task.Run(() => GetData()); //استفاده از ثرد جدا برای پر کردن دیتا ست
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (AllData.Tables["stiUserReportDT"] == null)
+                return;
             //پر کردن گرید
             gridControl1.DataSource = AllData.Tables["stiUserReportDT"];
             // This forces the columns to be created now so that the by-name column lookups below
