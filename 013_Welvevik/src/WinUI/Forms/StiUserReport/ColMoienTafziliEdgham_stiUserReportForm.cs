@@ -101,6 +101,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			var ds = await Task.Run(() => GetData());
 
 			gridView1.HideLoadingPanel();
+			// A failed read has already shown its message and leaves no table.
+			if (ds.Tables["stiUserReportDT"] == null)
+				return;
 			gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
 			// ForceInitialize creates the columns from the new DataSource. Without it, the Columns
