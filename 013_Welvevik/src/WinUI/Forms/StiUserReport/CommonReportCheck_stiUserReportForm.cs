@@ -113,6 +113,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // ends each show and hide pair.
             gridView1.HideLoadingPanel();
             //--
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new table. Without it the
             // Columns[...] lookups below could find nothing and throw.
