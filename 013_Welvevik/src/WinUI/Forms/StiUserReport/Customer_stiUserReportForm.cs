@@ -110,6 +110,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
 
 
+            // A failed read has already shown its message and leaves no table.
+            if (myData.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = myData.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the new data source right away. Without it,
