@@ -93,6 +93,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet DSResult = await System.Threading.Tasks.Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (DSResult.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = DSResult.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, so the Columns lookups
             // below do not return null.
