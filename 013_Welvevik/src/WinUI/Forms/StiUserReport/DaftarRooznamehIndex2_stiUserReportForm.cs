@@ -81,6 +81,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Columns exist only after ForceInitialize, and the lines below index them by name. A
             // column missing from stiUserReportDT would throw here.
