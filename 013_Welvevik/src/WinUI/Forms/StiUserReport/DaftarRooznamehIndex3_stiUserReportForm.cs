@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.HideLoadingPanel();
             // Columns exist only once the data source is bound and ForceInitialize has run, so the
             // column setup below must come after these two lines.
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // ReportKey and the stored layout bytes are hidden and removed from the column chooser
