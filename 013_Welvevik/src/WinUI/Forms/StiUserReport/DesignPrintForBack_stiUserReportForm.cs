@@ -91,6 +91,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             //----------
