@@ -86,6 +86,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var dsGridView1 = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (dsGridView1.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = dsGridView1.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table now, so the Columns[...]
             // lookups below find them.
