@@ -102,6 +102,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // be changed here. Those columns exist only once the table is bound and
             // ForceInitialize has run, so the column setup must stay below this line.
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
