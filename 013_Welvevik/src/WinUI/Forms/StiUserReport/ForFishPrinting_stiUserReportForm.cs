@@ -74,6 +74,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is why the grid can be touched there.
             var ds =  await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below would find no columns.
