@@ -105,6 +105,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.HideLoadingPanel();
             // Binding replaces the previous data source, so repeated calls after add, edit or
             // delete rebuild the grid from scratch.
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns at once, so the lookups by column name below
             // find them.
