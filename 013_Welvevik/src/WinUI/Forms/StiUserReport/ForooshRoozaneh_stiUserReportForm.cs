@@ -103,6 +103,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // so the grid can be changed there.
             var DS = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (DS.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = DS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the Columns lookups
             // below can find them.
