@@ -98,6 +98,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
             // Columns are created here. The column lookups below by name would find nothing before
