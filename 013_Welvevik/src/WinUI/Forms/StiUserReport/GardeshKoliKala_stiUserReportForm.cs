@@ -92,6 +92,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = Text;
             var d = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (d.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = d.Tables["stiUserReportDT"];
             // The grid columns exist only after ForceInitialize, so the column settings below must
             // come after it.
