@@ -97,6 +97,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (data.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns now, so the column lookups below
             // find them by field name.
