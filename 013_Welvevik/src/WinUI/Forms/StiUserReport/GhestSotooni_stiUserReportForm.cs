@@ -55,6 +55,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			gridView1.ViewCaption = this.Text;
 			var myObject = await System.Threading.Tasks.Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed read has already shown its message and leaves no table.
+			if (myObject.Tables["stiUserReportDT"] == null)
+				return;
 			gridControl1.DataSource = myObject.Tables["stiUserReportDT"];
 			// ForceInitialize creates the columns from the table, so the Columns["..."] lookups
 			// below find them.
