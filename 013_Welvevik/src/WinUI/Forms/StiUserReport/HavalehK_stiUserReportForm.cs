@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // Columns are addressed by name, so the data access query must return every one of
