@@ -85,6 +85,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, where the grid may be touched.
             var result = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (result.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = result.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
