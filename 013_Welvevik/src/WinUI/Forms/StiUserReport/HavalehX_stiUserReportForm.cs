@@ -97,6 +97,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 return GetData();
             }));
             this.gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (dataSetResults.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = dataSetResults.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // The column names must match the DataTable returned by FindAllstiUserReport. A
