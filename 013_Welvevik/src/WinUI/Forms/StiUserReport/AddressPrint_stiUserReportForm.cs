@@ -1035,7 +1035,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is saved rather than Left and Top. The load handler clamps negative
                 // values back to 0.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
