@@ -603,7 +603,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // The position is saved from Location, which matches Left and Top as they are read
                 // back in Load.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y,this.Height,this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exc)
             {
