@@ -689,7 +689,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName); //ذخیره سازی مواردی مانند مقدار ستونها
                 // The position and size are saved from the form as it closes. A minimised or
                 // maximised window records those bounds.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width); //ذخیره سازی موقعیت و ابعاد فرم
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width); //ذخیره سازی موقعیت و ابعاد فرم
             }
             catch (Exception m)
             {
