@@ -731,7 +731,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 // Layouts are saved on every normal close. A failure only shows a message.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == System.Windows.Forms.FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {
