@@ -773,7 +773,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are written on every normal close. A failure
                 // only shows a message, and closing still goes ahead.
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                this.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                this.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
