@@ -727,7 +727,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location X and Y are written as the left and top values that the Load handler
                 // reads back.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
