@@ -638,7 +638,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Location and size are saved as they are at close time; if the window is
                 // minimized these values may not be usable, and the Load check only accepts a
                 // height and width above zero.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
