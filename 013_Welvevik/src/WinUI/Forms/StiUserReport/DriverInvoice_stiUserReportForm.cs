@@ -187,7 +187,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // active report choice is not saved here, because it is stored per workstation
                 // whenever it changes.
                 gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
