@@ -744,7 +744,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is saved without checking window state, so a minimized window stores
                 // its minimized position.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (Exception ex)
