@@ -619,7 +619,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, not Left/Top, is stored; Load clamps negative values when reading them
                 // back.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exception)
             {
