@@ -769,7 +769,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location is saved with Height and Width in the order that CreateToXML takes
                 // them. The Load handler reads them back and clamps negatives.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception eroor)
             {
