@@ -450,7 +450,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 				this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
 				// The position and size saved here are what Load reads back, in the order left,
 				// top, height, width.
-				this.CreateToXML(this.mListLayout, this.Location.X ,this.Location.Y,this.Height,this.Width);
+				System.Drawing.Rectangle bounds = this.WindowState == System.Windows.Forms.FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+				this.CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			} catch ( System.Exception E ) {
 				DevExpress.XtraEditors.XtraMessageBox.Show(this,E.Message);	
 			}
