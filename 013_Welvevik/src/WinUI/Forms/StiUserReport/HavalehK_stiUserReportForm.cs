@@ -645,7 +645,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 
                     //Save Form Location
-                    CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                    System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                    CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 }
                 catch (Exception exc)
                 {
