@@ -723,7 +723,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are saved on every close. Errors only show a
                 // message and do not block the close.
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
