@@ -729,6 +729,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 //گزارشگر تغییرات اعمالی را نشان میدهد
                                 stiReport2.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, ReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport2.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
                                 gridView1.ShowLoadingPanel();
