@@ -418,8 +418,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _StiUserReportDATA.Description = this.Text;
                         string filePath = xtraOpenFileDialog1.FileName;
                         // The chosen .mrt file is stored byte for byte before the designer opens,
-                        // so whatever is done in the designer afterwards is not saved to the
-                        // database.
+                        // and whatever is done in the designer afterwards replaces it once the
+                        // designer closes.
                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
@@ -429,6 +429,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport _stireport = new StiReport();
                                 _stireport.Load(xtraOpenFileDialog1.FileName);
                                 _stireport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = _stireport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
