@@ -452,7 +452,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiUserReportDATA.Description       = this.Text;
                         string OpenReport                   = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are, before the designer opens.
-                        // Edits made in the designer below are not written back to the database.
+                        // Edits made in the designer below replace them once it closes.
                         stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
@@ -463,6 +463,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport readstiReport              = new Stimulsoft.Report.StiReport();
                                 readstiReport.Load(xtraOpenFileDialog1.FileName);
                                 readstiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = readstiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
