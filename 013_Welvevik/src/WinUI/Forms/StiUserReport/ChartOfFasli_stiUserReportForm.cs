@@ -498,9 +498,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiDesigner.DontAskSaveReport = true;
                                     StiReport stiReport = new StiReport();
                                     // The designer opens on the source file after the insert.
-                                    // Changes made there are not written back to the database.
+                                    // Changes made there replace the stored bytes once it closes.
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
