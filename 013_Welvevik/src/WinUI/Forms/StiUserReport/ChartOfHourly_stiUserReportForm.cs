@@ -480,6 +480,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     mainReport.Load(xtraOpenFileDialog1.FileName);
 
                                     mainReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, oneStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = mainReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
