@@ -496,8 +496,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
 
 							// The database row is inserted before the designer opens. Changes made
-							// in the designer for an imported file are not written back to the
-							// row.
+							// in the designer for an imported file are written back to the row
+							// once it closes.
 							if (m_StiUserReportDA.Insert(ss))
 							{
 								try
@@ -507,6 +507,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 									var r = new StiReport();
 									r.Load(xtraOpenFileDialog1.FileName);
 									r.Design(true, this);
+									var importedData = m_StiUserReportDA.GetByReportName(reportKey, ss.ReportName);
+									importedData.StiReportFileStream = r.SaveToByteArray();
+									int importBusy;
+									m_StiUserReportDA.Update(importedData, out importBusy);
 
 									gridView1.ShowLoadingPanel();
 									RefreshGrid();
