@@ -566,7 +566,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             TmpDc.Description = this.Text;
                             var sada = xtraOpenFileDialog1.FileName;
                             // The bytes are stored as they are on disk before any designer edits;
-                            // changes made in the designer below are not saved to the database.
+                            // changes made in the designer below replace them once it closes.
                             TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
 
                             if (m_StiUserReportDA.Insert(TmpDc))
@@ -579,8 +579,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport mStireport = new StiReport();
                                     mStireport.Load(xtraOpenFileDialog1.FileName);
                                     // Opens the imported file from disk for viewing or editing;
-                                    // this copy is separate from the bytes already stored.
+                                    // the designed report replaces the stored bytes once it closes.
                                     mStireport.Design(true, this);  // فایل گزارش ساز ویرایش شده در فرم طراحی باز میگردد
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, TmpDc.ReportName);
+                                    importedData.StiReportFileStream = mStireport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     #endregion
 
                                     gridView1.ShowLoadingPanel();
