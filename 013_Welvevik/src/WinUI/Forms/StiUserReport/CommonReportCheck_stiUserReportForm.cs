@@ -523,6 +523,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 // Show the report in the Designer.
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 //--
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
