@@ -537,8 +537,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
 
                             // The designer opens only after the insert succeeds, and it works on
-                            // the file on disk. Changes made in it are not written back to the
-                            // database row.
+                            // the file on disk. Changes made in it are written back to the
+                            // database row once it closes.
                             if (this.m_StiUserReportDA.Insert(myStiUserReportDATA))
                             {
                                 try
@@ -547,6 +547,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport myStiReport = new Stimulsoft.Report.StiReport();
                                     myStiReport.Load(xtraOpenFileDialog1.FileName);
                                     myStiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
