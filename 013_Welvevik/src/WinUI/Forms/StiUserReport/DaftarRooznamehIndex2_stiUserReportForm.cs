@@ -469,7 +469,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
 
                         // The designer opens on the imported file only after the insert succeeds.
-                        // Any edits made there are not written back to the database.
+                        // Any edits made there are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(stiuserrepordata))
                         {
                             try
@@ -478,6 +478,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport rep = new StiReport();
                                 rep.Load(xtraOpenFileDialog1.FileName);
                                 rep.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiuserrepordata.ReportName);
+                                importedData.StiReportFileStream = rep.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
 
