@@ -440,6 +440,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiReport1 = new StiReport();
                                 stiReport1.Load(this.xtraOpenFileDialog1.FileName);
                                 stiReport1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
