@@ -479,6 +479,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport myStiReport = new StiReport();
                                     myStiReport.Load(((string)(this.xtraOpenFileDialog1.FileName)));
                                     myStiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     //-----
                                     gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
