@@ -453,6 +453,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
