@@ -496,8 +496,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         newStiUserReportDATA.Description = this.Text;
                         string ff = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file itself and inserted before the
-                        // designer is opened. Edits made in this designer session are not written
-                        // back to the record.
+                        // designer is opened. Edits made in this designer session are written
+                        // back to the record once it closes.
                         newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
 
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
@@ -508,6 +508,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport NewReport = new StiReport();
                                 NewReport.Load(xtraOpenFileDialog1.FileName);
                                 NewReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, newStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = NewReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
