@@ -416,7 +416,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             tmpStiUserReportDATA.Description = this.Text;
                             var myOpenFileDialog = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored before the designer opens. Changes made
-                            // in the designer below are not written back to the database.
+                            // in the designer below replace them once it closes.
                             tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
                             if (m_StiUserReportDA.Insert(tmpStiUserReportDATA))
                             {
@@ -426,6 +426,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport _report = new StiReport();
                                     _report.Load(xtraOpenFileDialog1.FileName);
                                     _report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, tmpStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = _report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
