@@ -556,11 +556,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The imported file is opened in the designer only after it is
-                                // stored; changes made there are not written back to the database.
+                                // stored; changes made there replace the stored bytes once it closes.
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport doc = new StiReport();
                                 doc.Load(xtraOpenFileDialog1.FileName);
                                 doc.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = doc.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
