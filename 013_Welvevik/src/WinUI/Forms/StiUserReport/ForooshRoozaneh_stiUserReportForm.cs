@@ -463,8 +463,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         myStiUserReportDATA.Description = Text;
                         // The imported file is stored exactly as read from disk, before the
-                        // designer opens. Anything changed in the designer afterwards is not
-                        // written back.
+                        // designer opens. Anything changed in the designer afterwards is
+                        // written back once it closes.
                         myStiUserReportDATA.StiReportFileStream =
                             File.ReadAllBytes(xtraOpenFileDialog1.FileName);
                         // The designer and the refresh run only after a successful insert.
@@ -476,6 +476,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var stiReport = new StiReport();
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
