@@ -463,8 +463,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiUserReportDATA.Description = Text;
                             var tmpFileName = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are. The designer opened
-                            // afterwards works on the file on disk, and its edits are not written
-                            // back to the database here.
+                            // afterwards works on the file on disk, and its edits are written
+                            // back to the database once it closes.
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
@@ -475,6 +475,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
