@@ -450,9 +450,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiDesigner.DontAskSaveReport = true;
                                 var stiReport = new StiReport();
                                 // The designer opens the file on disk, not the stored copy, and
-                                // nothing changed in it here is written back to the database.
+                                // what is changed in it is written back to the database once it closes.
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
