@@ -527,7 +527,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         string tempFile = xtraOpenFileDialog1.FileName;
                         // The file's bytes are read before Insert, so the database holds the file
-                        // as it was picked, and later designer changes to that file are not
+                        // as it was picked until the designer closes; its changes are then
                         // written back.
                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
 
@@ -540,6 +540,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The designer opens on the picked file, not on the database copy.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
