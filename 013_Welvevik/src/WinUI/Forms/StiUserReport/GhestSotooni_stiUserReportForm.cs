@@ -306,8 +306,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 						local_StiUserReportDATA.CreateTime = this.m_CommonDA.CurrentTimeLong() ;
 						local_StiUserReportDATA.Description = this.Text ;
 						string local_FilePath = this.xtraOpenFileDialog1.FileName ;
-						// The file bytes are stored as they were picked. Later designer edits to
-						// that file on disk do not reach the database.
+						// The file bytes are stored as they were picked, and replaced with the
+						// designer's edits once it closes.
 						local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
 						if ( this.m_StiUserReportDA.Insert(local_StiUserReportDATA) == true ) {
 							try {
@@ -315,6 +315,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 								Stimulsoft.Report.StiReport local_Report = new Stimulsoft.Report.StiReport();
 								local_Report.Load(this.xtraOpenFileDialog1.FileName);
 								local_Report.Design(true,this);
+								var importedData = this.m_StiUserReportDA.GetByReportName(reportKey, local_StiUserReportDATA.ReportName);
+								importedData.StiReportFileStream = local_Report.SaveToByteArray();
+								int importBusy;
+								this.m_StiUserReportDA.Update(importedData, out importBusy);
 								this.gridView1.ShowLoadingPanel();
 								this.RefreshGrid();
 								this.lookUpEdit_ActiveReport.Properties.DataSource =null;
