@@ -447,7 +447,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string tempNewUserReportFileName = xtraOpenFileDialog1.FileName;
                         newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
                         // The stored bytes are the file as chosen. The designer session opened
-                        // below does not write its changes back to the database.
+                        // below writes its changes back to the database once it closes.
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
                         {
                             try
@@ -457,6 +457,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 report.Load(xtraOpenFileDialog1.FileName);
 
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, newStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
