@@ -442,8 +442,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var filePath = xtraOpenFileDialog1.FileName;
                         sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
 
-                        // The file bytes are stored before the designer opens, so changes made in
-                        // this designer session are not written back to the database.
+                        // The file bytes are stored before the designer opens; changes made in
+                        // this designer session are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(sti))
                         {
                             try
@@ -454,6 +454,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, sti.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
