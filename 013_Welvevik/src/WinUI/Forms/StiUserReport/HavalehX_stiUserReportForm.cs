@@ -507,6 +507,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport mStiReport = new Stimulsoft.Report.StiReport();
                                 mStiReport.Load(this.xtraOpenFileDialog1.FileName);
                                 mStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objReport.ReportName);
+                                importedData.StiReportFileStream = mStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
