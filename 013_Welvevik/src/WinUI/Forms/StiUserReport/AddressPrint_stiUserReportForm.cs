@@ -455,8 +455,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     try
                     {
 
-                        // The stored layout is loaded first. The data set and variables are then
-                        // added to it again, so older layouts pick up the current dictionary.
+                        // The stored layout is loaded first. The data set and the variables it
+                        // lacks are then added to it, so older layouts pick up the current dictionary.
                         stiReport1.Load(repData1.StiReportFileStream);
 
                         stiReport1.ReferencedAssemblies =
@@ -471,38 +471,49 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         #region [- Variables -]
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyState", "استان", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyState"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyState", "استان", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyAddress", "آدرس", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyAddress"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyAddress", "آدرس", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyTel", "تلفن", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyTel"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyTel", "تلفن", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MySabtNumber", "شناسه ثبت / شماره ملی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MySabtNumber"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MySabtNumber", "شناسه ثبت / شماره ملی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyCity", "شهر", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyCity"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyCity", "شهر", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyFax", "فکس", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyFax"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyFax", "فکس", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyEconomicCode", "کد اقتصادی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyEconomicCode"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyEconomicCode", "کد اقتصادی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyPostalCode", "کد پستی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyPostalCode"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyPostalCode", "کد پستی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyMobile", "موبایل", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyMobile"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyMobile", "موبایل", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyName", "نام", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyName"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyName", "نام", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyAliasName", "نام مستعار", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyAliasName"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyAliasName", "نام مستعار", typeof(string), "", false);
 
                         #endregion
 
