@@ -305,7 +305,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             clsdataset.Tables["اطلاعات فاکتور"].Columns["FaslName"].Caption = "روز";
 
                             EditstiReport.RegData(clsdataset);
-                            EditstiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (EditstiReport.Dictionary.Variables["myCondition"] == null)
+                                EditstiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             EditstiReport.Dictionary.Synchronize();
                             EditstiReport.Design(true, this);
 
