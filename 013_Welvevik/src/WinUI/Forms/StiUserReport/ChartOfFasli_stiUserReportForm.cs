@@ -324,9 +324,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiReport.RegData(cds);
 
                             //تعریف متغیر جهت تغییر شرط گزارش
-                            stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             //تعریف متغیر جهت تغییر نوع فاکتور
-                            stiReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(int), "", false);
+                            if (stiReport.Dictionary.Variables["InvoiceType"] == null)
+                                stiReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(int), "", false);
 
                             //همسان سازی
                             stiReport.Dictionary.Synchronize();
