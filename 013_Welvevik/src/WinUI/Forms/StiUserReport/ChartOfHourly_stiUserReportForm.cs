@@ -311,7 +311,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 mainReport.RegData(myDataSet);
 
                                 //افزودن متغیر در محیط طراحی گزارش
-                                mainReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                if (mainReport.Dictionary.Variables["myCondition"] == null)
+                                    mainReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                                 mainReport.Dictionary.Synchronize();
 
                                 //باز کردن محیط طراحی
