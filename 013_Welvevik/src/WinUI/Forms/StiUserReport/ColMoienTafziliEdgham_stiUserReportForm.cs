@@ -325,9 +325,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							r.RegData(ds);
 
 
-							r.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-							r.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-							r.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
+							if (r.Dictionary.Variables["SarfaslCode"] == null)
+								r.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+							if (r.Dictionary.Variables["SarfaslName"] == null)
+								r.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+							if (r.Dictionary.Variables["DaftarType"] == null)
+								r.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
 							r.Dictionary.Synchronize();
 
 							r.Design(true, this);
