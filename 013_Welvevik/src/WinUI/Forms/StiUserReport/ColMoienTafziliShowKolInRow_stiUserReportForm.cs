@@ -383,13 +383,20 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 
                                 //***----CreateVariable--------
-                                mStireport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
-                                mStireport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                                if (mStireport.Dictionary.Variables["ProgramSharh"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "", false);
+                                if (mStireport.Dictionary.Variables["SharhBaTozihat"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "", false);
+                                if (mStireport.Dictionary.Variables["SarfaslCode"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["SarfaslName"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["DaftarType"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
+                                if (mStireport.Dictionary.Variables["MarkazHazineh"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["SanadColType"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                                 mStireport.Dictionary.Synchronize();
                                 mStireport.Design(true, this);
