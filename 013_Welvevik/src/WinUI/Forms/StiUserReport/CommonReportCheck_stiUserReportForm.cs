@@ -337,8 +337,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             MyDS.DataSetName = @"جدول اطلاعات چکها";
                             report.RegData(MyDS);
                             //--
-                            report.Dictionary.Variables.Add("", "ReportTitle", @"عنوان گزارش", typeof(string), "", false);
-                            report.Dictionary.Variables.Add("", "Condition", @"شرط تاریخ سررسید", typeof(string), "", false);
+                            if (report.Dictionary.Variables["ReportTitle"] == null)
+                                report.Dictionary.Variables.Add("", "ReportTitle", @"عنوان گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["Condition"] == null)
+                                report.Dictionary.Variables.Add("", "Condition", @"شرط تاریخ سررسید", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             //--
                             // Show the report in the Designer.
