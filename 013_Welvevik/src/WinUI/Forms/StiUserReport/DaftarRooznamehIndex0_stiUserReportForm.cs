@@ -318,12 +318,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myDS.DataSetName = "جدول اسناد";
                             myReport.RegData(myDS);
 
-                            myReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                            myReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                            myReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "RoozBaSharh", "نمایش دفتر روزنامه با شرح", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "RooznamehBaHesabKol", "نمایش دفتر روزنامه با حسابهای کل", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                            if (myReport.Dictionary.Variables["MangoolBed"] == null)
+                                myReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                            if (myReport.Dictionary.Variables["MangoolBes"] == null)
+                                myReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                            if (myReport.Dictionary.Variables["NoShowBedBes"] == null)
+                                myReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["RoozBaSharh"] == null)
+                                myReport.Dictionary.Variables.Add("", "RoozBaSharh", "نمایش دفتر روزنامه با شرح", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["RooznamehBaHesabKol"] == null)
+                                myReport.Dictionary.Variables.Add("", "RooznamehBaHesabKol", "نمایش دفتر روزنامه با حسابهای کل", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["SanadColType"] == null)
+                                myReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                             myReport.Dictionary.Synchronize();
 
