@@ -309,9 +309,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             SanadRooznamehIndex2_DataSet clasnbr_DataSet = new SanadRooznamehIndex2_DataSet();
                             clasnbr_DataSet.DataSetName = "جدول اسناد";
                             rep.RegData(clasnbr_DataSet);
-                            rep.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
-                            rep.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
-                            rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
+                            if (rep.Dictionary.Variables["MangoolBed"] == null)
+                                rep.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
+                            if (rep.Dictionary.Variables["MangoolBes"] == null)
+                                rep.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
+                            if (rep.Dictionary.Variables["NoShowBedBes"] == null)
+                                rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
                             rep.Dictionary.Synchronize();
                             rep.Design(true, this);
                             if (XtraMessageBox.Show(this, "آیا فایل طراحی ویرایش شده ذخیره گردد ؟", " ", MessageBoxButtons.YesNo,
