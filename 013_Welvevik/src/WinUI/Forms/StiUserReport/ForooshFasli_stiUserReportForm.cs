@@ -370,17 +370,28 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             doc.RegData(ds);
 
                             //متغیرهایی که به صورت خودکار وارد گزارش شده اند
-                            doc.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "ForooshandehName", "نام فروشنده", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
-                            doc.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(System.Boolean), "true", false);
-                            doc.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(System.Decimal), "", false);
-                            doc.Dictionary.Variables.Add("", "NewEconomicCode", "شماره اقتصادی جدید", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["YearAmalkard"] == null)
+                                doc.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["ForooshandehName"] == null)
+                                doc.Dictionary.Variables.Add("", "ForooshandehName", "نام فروشنده", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["Address"] == null)
+                                doc.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["OldEconomicCode"] == null)
+                                doc.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["Tel"] == null)
+                                doc.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["RegistrationNo"] == null)
+                                doc.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["PostalCode"] == null)
+                                doc.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["FaslNumber"] == null)
+                                doc.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
+                            if (doc.Dictionary.Variables["RedLine"] == null)
+                                doc.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(System.Boolean), "true", false);
+                            if (doc.Dictionary.Variables["SumPrice"] == null)
+                                doc.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(System.Decimal), "", false);
+                            if (doc.Dictionary.Variables["NewEconomicCode"] == null)
+                                doc.Dictionary.Variables.Add("", "NewEconomicCode", "شماره اقتصادی جدید", typeof(System.String), "", false);
                             doc.Dictionary.Synchronize();
 
                             // The save question is asked after the designer closes; answering No
