@@ -302,21 +302,33 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     GardeshAnbarOfCustomer_DataSet ds = new GardeshAnbarOfCustomer_DataSet();
                                     ds.DataSetName = "جدول اطلاعات گردش انبار طرف حساب";
                                     report.RegData(ds);
-                                    report.Dictionary.Variables.Add("", "FromDate", "از تاریخ", typeof(DateTime), "", false);
-                                    report.Dictionary.Variables.Add("", "ToDate", "تا تاریخ", typeof(DateTime), "", false);
+                                    if (report.Dictionary.Variables["FromDate"] == null)
+                                        report.Dictionary.Variables.Add("", "FromDate", "از تاریخ", typeof(DateTime), "", false);
+                                    if (report.Dictionary.Variables["ToDate"] == null)
+                                        report.Dictionary.Variables.Add("", "ToDate", "تا تاریخ", typeof(DateTime), "", false);
 
-                                    report.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "NegativeMasrafi", "مصرفی منفی", typeof(bool), "", false);
+                                    if (report.Dictionary.Variables["CustomerCode"] == null)
+                                        report.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["CustomerName"] == null)
+                                        report.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["NegativeMasrafi"] == null)
+                                        report.Dictionary.Variables.Add("", "NegativeMasrafi", "مصرفی منفی", typeof(bool), "", false);
 
-                                    report.Dictionary.Variables.Add("", "RowMoreThanOne", "کالای تکراری", typeof(bool), "", false);
-                                    report.Dictionary.Variables.Add("", "SumEzafat", "جمع اضافات", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "SumKosorat", "جمع کسورات", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["RowMoreThanOne"] == null)
+                                        report.Dictionary.Variables.Add("", "RowMoreThanOne", "کالای تکراری", typeof(bool), "", false);
+                                    if (report.Dictionary.Variables["SumEzafat"] == null)
+                                        report.Dictionary.Variables.Add("", "SumEzafat", "جمع اضافات", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumKosorat"] == null)
+                                        report.Dictionary.Variables.Add("", "SumKosorat", "جمع کسورات", typeof(decimal), "", false);
 
-                                    report.Dictionary.Variables.Add("", "SumTotalPrice", "جمع مبلغ کل", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "SumDiscountValue", "جمع تخفیف", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "FinalPrice_FasriText", "مبلغ فارسی جمع نهایی", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "FinalPrice", "مبلغ نهایی", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumTotalPrice"] == null)
+                                        report.Dictionary.Variables.Add("", "SumTotalPrice", "جمع مبلغ کل", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumDiscountValue"] == null)
+                                        report.Dictionary.Variables.Add("", "SumDiscountValue", "جمع تخفیف", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["FinalPrice_FasriText"] == null)
+                                        report.Dictionary.Variables.Add("", "FinalPrice_FasriText", "مبلغ فارسی جمع نهایی", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["FinalPrice"] == null)
+                                        report.Dictionary.Variables.Add("", "FinalPrice", "مبلغ نهایی", typeof(decimal), "", false);
                                     report.Dictionary.Synchronize();
 
                                     report.Design(true, this);
