@@ -294,7 +294,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ProductGardesh_DataSet DefaultData1 = new ProductGardesh_DataSet();
                             DefaultData1.DataSetName = "جدول اطلاعات";
                             stiReport.RegData(DefaultData1);
-                            stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             stiReport.Dictionary.Synchronize();
                             stiReport.Design(true, this);
                             // Because the designer's own prompt is off, this question alone
