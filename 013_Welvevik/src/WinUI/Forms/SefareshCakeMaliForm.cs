@@ -33,9 +33,9 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void SendToPosCakeCart()
         {
-            // Convert.ToInt64 turns a null EditValue into 0, so an empty amount box is stopped
+            // ToAmount turns a null or cleared EditValue into 0, so an empty amount box is stopped
             // here as well.
-            if (Convert.ToInt64(textEdit_PosCake.EditValue) == 0)
+            if (ToAmount(textEdit_PosCake.EditValue) == 0)
             {
                 XtraMessageBox.Show(this, "مبلغ کارت نباید صفر باشد");
                 return;
