@@ -18,8 +18,8 @@ namespace Welvevik.WinUI.Forms
 
             // The amount box is read as a whole number here, and again further down by each
             // vendor. A zero deposit stops the sale before any bank account is loaded or any
-            // terminal is contacted.
-            if (Convert.ToInt64(textEdit_PosAmani.EditValue) == 0)
+            // terminal is contacted. A cleared box counts as zero.
+            if (ToAmount(textEdit_PosAmani.EditValue) == 0)
             {
                 XtraMessageBox.Show(this, string.Format("مبلغ کارت نباید صفر باشد"));
                 return;
