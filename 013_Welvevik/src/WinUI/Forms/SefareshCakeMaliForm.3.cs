@@ -1090,9 +1090,9 @@ namespace Welvevik.WinUI.Forms
                                 Parsian_PCPOS.ComPort = TheBankAccount.TheBankAccount_Pos.ComPort;
                                 try
                                 {
-                                    // A new handler is attached on every sale. If the same
-                                    // Parsian_PCPOS object is reused, each earlier handler stays
-                                    // attached as well.
+                                    // The handler is taken off before it is attached, so a reused
+                                    // Parsian_PCPOS object runs it once per reply.
+                                    Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.send_transaction();
                                     string req = Parsian_PCPOS.Request;
@@ -1118,6 +1118,7 @@ namespace Welvevik.WinUI.Forms
                                 Parsian_PCPOS.Port = TheBankAccount.TheBankAccount_Pos.LanPort;
                                 try
                                 {
+                                    Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.send_transaction();
                                     string req = Parsian_PCPOS.Request;
