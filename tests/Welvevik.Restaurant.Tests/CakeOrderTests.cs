@@ -51,6 +51,29 @@ insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActi
             list.Close();
         }
 
+        /// <summary> the payment dialog of an order with no advance: a cash box the user cleared counts as zero and the split is confirmed </summary>
+        [Fact]
+        public void ClearedAmountOnThePaymentDialogCountsAsZero()
+        {
+            using (var mali = new SefareshCakeMaliForm(0, 0))
+            {
+                Exception failed = null;
+                var result = System.Windows.Forms.DialogResult.None;
+                Dialog<SefareshCakeMaliForm>(() => result = mali.ShowDialog(), form =>
+                {
+                    try
+                    {
+                        Get<TextEdit>(form, "textEdit_NaghdCake").EditValue = "";
+                        Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    }
+                    catch (Exception ex) { failed = ex; form.Close(); }
+                });
+                Assert.Null(failed);
+                Assert.Equal(System.Windows.Forms.DialogResult.OK, result);
+                Assert.Equal(0, mali.my_SefareshCakeMaliForm.BeyanehNaghd);
+            }
+        }
+
         /// <summary> New, the order filled in (first refused without a cake), its payment dialog confirmed </summary>
         void Order(System.Windows.Forms.Form list, int customer)
         {
