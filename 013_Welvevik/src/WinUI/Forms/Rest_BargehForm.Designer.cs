@@ -184,7 +184,7 @@ namespace Welvevik.WinUI.Forms
             this.spinEdit_Shenaseh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_Shenaseh.Properties.Mask.EditMask = "n0";
-            this.spinEdit_Shenaseh.Properties.MaxLength = 1;
+            this.spinEdit_Shenaseh.Properties.MaxLength = 2;
             this.spinEdit_Shenaseh.Properties.MaxValue = new decimal(new int[] {
             10,
             0,
