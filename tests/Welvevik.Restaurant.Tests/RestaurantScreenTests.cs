@@ -26,6 +26,36 @@ namespace Welvevik.Screens.Tests
         }
 
         /// <summary>
+        /// a product menu button's form, as the menu designer opens it for an empty button: a confirm refused for an empty
+        /// short name does not stop Delete (answered Yes) from closing it with the button's removal asked
+        /// </summary>
+        [Fact]
+        public void MenuButtonIsDeletedAfterARefusedConfirm()
+        {
+            db.Sql(@"insert into UOM (UOMName) values (N'لیوان')
+insert into Anbar (AnbarName) values (N'بار')
+insert into ProductMainGroup (ProductMainGroupName, ProductMainGroupCode) values (N'نوشیدنی', 'N')
+insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId, ProductSubGroupCode) select N'گرم', max(ProductMainGroupId), 'N' from ProductMainGroup
+insert into Product (ProductName, ProductCode, UOMId, AnbarId, SalePrice, IsActive, ProductSubGroupId) select N'چای', 'N-1', max(UOMId), max(AnbarId), 20000, 1, (select max(ProductSubGroupId) from ProductSubGroup) from UOM, Anbar
+insert into Product_Anbar (AnbarId, ProductId, Exist) select AnbarId, ProductId, 0 from Product where ProductCode = 'N-1'");
+            bool stuck = false;
+            using (var form = new RestMenuItemProductForm(new Welvevik.MODEL.DATA.Rest_ProductMenuDATA { Rest_ProductMenuId = 1, TabName = "نوشیدنی" }, 1))
+            {
+                Dialog<RestMenuItemProductForm>(() => form.ShowDialog(), f =>
+                {
+                    Get<TextEdit>(f, "textEdit_ProductMinName").Text = "";
+                    Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+                    db.Answer = DialogResult.Yes;
+                    Get<SimpleButton>(f, "simpleButton_Delete").PerformClick();
+                    db.Answer = DialogResult.OK;
+                }, f => { stuck = true; Get<SimpleButton>(f, "simpleButton_Enseraf").PerformClick(); });
+                Assert.Contains(db.Messages, m => m.Contains("نام اختصاری کالا نمی تواند خالی باشد"));
+                Assert.False(stuck, "the form stays open after Delete");
+                Assert.True(form.DelClick);
+            }
+        }
+
+        /// <summary>
         /// menu job 65: a guest's reception is entered through the reception list's form, which works out the stay's
         /// price and takes it in cash; one without its reception number is refused; then it is deleted. The job is
         /// offered once the opening period has ended (the main window hides it before): the reception's voucher is
