@@ -64,8 +64,8 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// This is async void. The query runs off the UI thread, but an exception from GetCustomer
-        /// escapes this method, because the try block below only covers the layout code.
+        /// This is async void. The query runs off the UI thread. A failed query, which the data
+        /// layer reports and returns without a table, leaves the grid empty.
         /// </summary>
         private async void RefreshGrid()
         {
@@ -77,6 +77,8 @@ namespace Welvevik.WinUI.Forms
             //----------------------------------
             gridView1.HideLoadingPanel();
             //----------------------------------
+            if (ds.Tables.Count == 0)
+                return;
             gridControl1.DataSource = ds.Tables[0];
             // The grid must be initialised before PopulateColumns, or the columns are not built
             // from the new data source.
