@@ -85,6 +85,9 @@ namespace Welvevik.WinUI.Forms
             gridView1.ShowLoadingPanel();
             DataSet myDataSet = await System.Threading.Tasks.Task.Run(() => GetCustomer());
             gridView1.HideLoadingPanel();
+            // A failed query, which the data layer reports, gives no table; the grid stays empty.
+            if (myDataSet.Tables.Count == 0)
+                return;
 
             gridControl1.DataSource = myDataSet.Tables[0];
             gridControl1.ForceInitialize();
