@@ -77,6 +77,24 @@ namespace Welvevik.Lists.Tests
                 + ids[0] + ", " + ids[1] + ", " + other + ") order by CustomerCode"));
         }
 
+        /// <summary> the route goes to the party picked from the filtered rows, not to the row at its place once the filter is cleared </summary>
+        [Fact]
+        public void RouteGoesToThePartyPickedFromFilteredRows()
+        {
+            var ids = Parties("3861", "3862");
+            int masir = db.Number("insert into AndroidMasir (MasirName, IsActive) values (N'مسیر غرب', 1) select scope_identity()");
+            db.Answer = DialogResult.Yes;
+            var f = Door<Form>("SetMasirForCustomerForm");
+            Rows(f, "CustomerCode");
+            Get<GridView>(f, "gridView1").ActiveFilterString = "[CustomerCode] = '3862'";
+            Select(f, "3862");
+            Get<LookUpEdit>(f, "lookUpEdit_Masir").EditValue = masir;
+            Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            f.Close();
+            db.Answer = DialogResult.OK;
+            Assert.Equal(new[] { "3861 0", "3862 " + masir }, db.Texts("select CustomerCode + ' ' + cast(isnull(MasirId, 0) as varchar) from Customer where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by CustomerCode"));
+        }
+
         /// <summary> one queued message per selected party, to its mobile, the text and the store's name </summary>
         [Fact]
         public void GroupSmsQueuesAMessageForEachSelectedParty()
@@ -115,6 +133,27 @@ namespace Welvevik.Lists.Tests
                 });
             Assert.Equal(new[] { "علی رضایی", "علی رضایی" }, found);
             Assert.Equal(new[] { "310000", "320000" }, db.Texts("select cast(cast(Etebar as int) as varchar) from Customer where CustomerId in (" + ids[0] + ", " + ids[1] + ") order by CustomerCode"));
+        }
+
+        /// <summary> a card with no party, read after a found one, leaves no party to take the credit </summary>
+        [Fact]
+        public void UnknownCardAfterAFoundOneSetsNoCredit()
+        {
+            var ids = Parties("3871", "3872");
+            db.Sql("insert into CustomerRFID (RFID, CustomerId, IsActive) values ('83871', " + ids[0] + ", 1)");
+            string credit = "select cast(cast(isnull(Etebar, 0) as int) as varchar) from Customer where CustomerId = " + ids[0];
+            var before = db.Texts(credit);
+            Door<SetEtebarOfCustomerByRFID_From>("SetEtebarOfCustomerByRFID_From", f =>
+            {
+                foreach (var card in new[] { "83871", "83879" })
+                {
+                    Get<TextEdit>(f, "textEdit_RFID").Text = card;
+                    f.GetType().GetMethod("textEdit_RFID_KeyDown", Hidden).Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+                }
+                Get<TextEdit>(f, "textEdit_Etebar").EditValue = "330000";
+                Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick();
+            });
+            Assert.Equal(before, db.Texts(credit));
         }
 
         /// <summary> two sub-groups' discounts for the staff added through the list's New </summary>
