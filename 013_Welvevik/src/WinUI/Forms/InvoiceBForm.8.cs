@@ -343,9 +343,9 @@ namespace Welvevik.WinUI.Forms
                     if (DevExpress.XtraEditors.XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                     {
                         List<InvoiceBItemGrid_DapperDATA> myList = (gridControl1.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-                        // The focused handle is used directly as a list index. That is only
-                        // correct while the view order matches the data source.
-                        myList.RemoveAt(focusedRowHandle);
+                        // The focused handle is mapped to its data-source index, so the focused
+                        // row is removed even while the view is sorted.
+                        myList.RemoveAt(gridView1.GetDataSourceRowIndex(focusedRowHandle));
                         my_PreInvoiceDATA.TheInvoiceBItemGridByDapper = myList;
                         gridControl1.DataSource = myList;
                         gridControl1.ForceInitialize();
@@ -360,7 +360,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<InvoiceBItemGrid_DapperDATA> myList = (gridControl1.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-                    myList.RemoveAt(focusedRowHandle);
+                    myList.RemoveAt(gridView1.GetDataSourceRowIndex(focusedRowHandle));
                     my_PreInvoiceDATA.TheInvoiceBItemGridByDapper = myList;
                     gridControl1.DataSource = myList;
                     gridControl1.ForceInitialize();
