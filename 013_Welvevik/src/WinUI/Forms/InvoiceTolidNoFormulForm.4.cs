@@ -98,9 +98,10 @@ namespace Welvevik.WinUI.Forms
                                 gridhit.HazinehSarfaslId = Convert.ToInt32(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "HazinehSarfaslId"));
                                 gridhit.HazinehValue = Convert.ToDecimal(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "HazinehValue"));
 
-                                // RowIndex is read before the dialog opens, because the list is
-                                // rebuilt afterwards and the edited line is located by this value.
-                                int RowIndex = Convert.ToInt32(gridView_Hazineh.GetRowCellValue(focusedRowHandle, "RowIndex"));
+                                // The focused row handle is kept before the dialog opens, because
+                                // the list is rebuilt afterwards and the edited line is located by
+                                // this value.
+                                int RowIndex = focusedRowHandle;
                                 Invoice_TolidHazinehForm frmE = new Invoice_TolidHazinehForm(gridhit);
                                 if (frmE.ShowDialog() == DialogResult.OK)
                                 {
