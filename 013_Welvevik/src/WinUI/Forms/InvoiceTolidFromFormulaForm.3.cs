@@ -276,6 +276,7 @@ namespace Welvevik.WinUI.Forms
                 printProperties.LineAlignment = StringAlignment.Center;
 
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, printProperties);
+                printProperties.Dispose();
                 e.Handled = true;
             }
         }
