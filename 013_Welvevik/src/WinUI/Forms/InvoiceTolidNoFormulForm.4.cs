@@ -244,6 +244,7 @@ namespace Welvevik.WinUI.Forms
                 drawFormat.Alignment = StringAlignment.Far;
                 drawFormat.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, drawFormat);
+                drawFormat.Dispose();
                 e.Handled = true;
             }
         }
