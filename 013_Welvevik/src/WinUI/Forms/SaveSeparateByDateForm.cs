@@ -287,6 +287,7 @@ namespace Welvevik.WinUI.Forms
                 my_StringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
 
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, my_StringFormat);
+                my_StringFormat.Dispose();
                 // Handled stops the grid from drawing this text a second time over the custom one.
                 e.Handled = true;
             }
