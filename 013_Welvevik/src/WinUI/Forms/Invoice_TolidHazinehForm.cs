@@ -126,6 +126,7 @@ namespace Welvevik.WinUI.Forms
         private void Invoice_TolidHazinehForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
         private void textEdit_HazinehValue_KeyPress(object sender, KeyPressEventArgs e)
         {
