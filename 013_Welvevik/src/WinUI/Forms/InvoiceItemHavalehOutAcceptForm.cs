@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms
         private void InvoiceItemHavalehOutAcceptForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         /// <summary>
