@@ -570,9 +570,10 @@ namespace Welvevik.WinUI.Forms
         //----------------------------
         private void InvoiceVasetehForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // _Error is set only by the confirm handler. While it is true, every close attempt is
-            // cancelled so the user can correct the commissions first.
+            // _Error is set only by the confirm handler. The close it triggers is cancelled so the
+            // user can correct the commissions first; a later close goes through.
             e.Cancel = _Error;
+            _Error = false;
         }
         //------------------------------------------
         private void gridView1_FocusedColumnChanged(object sender, FocusedColumnChangedEventArgs e)
