@@ -394,9 +394,10 @@ namespace Welvevik.WinUI.Forms
         private void ImportManualSanadFromExcellForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is refused while _Error is true. Every early exit of the confirm handler
-            // sets it, so the form stays open for the user to correct the mapping. The cancel
-            // button clears it first so that it can always close.
+            // sets it, so the form stays open for the user to correct the mapping. The refused
+            // close clears it, so a later close (the title bar's too) goes through.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
