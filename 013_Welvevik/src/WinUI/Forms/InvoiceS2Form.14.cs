@@ -511,8 +511,14 @@ namespace Welvevik.WinUI.Forms
             // The wait form locks the parent form while the whole stock history is recalculated,
             // and is closed after it.
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
-            ChangeAveForOneProduct(tempPro);
-            DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            try
+            {
+                ChangeAveForOneProduct(tempPro);
+            }
+            finally
+            {
+                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            }
 
             DevExpress.XtraEditors.XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
 
