@@ -245,11 +245,17 @@ namespace Welvevik.WinUI.Forms
                     {
                         if (XtraMessageBox.Show("کاربر گرامی : \n\n" + " آیا از اصلاح قیمت میانگین خرید کالای انتخابی مطمئن هستید ؟" + "\n" + "کالای انتخابی شما = " + _MyPro.ProductName + " \n " + " قیمت میانگین فعلی = " + m_CommonDA.FixedMyNumber(_MyPro.AvePurchasePrice.ToString()), " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            // The wait form is shown around the recalculation, but an exception
-                            // thrown inside it would leave the form open.
+                            // The wait form is shown around the recalculation and closed even
+                            // when the recalculation throws.
                             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, SplashFormStartPosition.Default, new Point(0, 0), ParentFormState.Unlocked);
-                            ChangeAveForOneProduct(_MyPro);
-                            SplashScreenManager.CloseForm(false);
+                            try
+                            {
+                                ChangeAveForOneProduct(_MyPro);
+                            }
+                            finally
+                            {
+                                SplashScreenManager.CloseForm(false);
+                            }
                             XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
                         }
                     }
