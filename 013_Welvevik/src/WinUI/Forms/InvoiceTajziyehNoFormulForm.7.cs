@@ -77,9 +77,14 @@ namespace Welvevik.WinUI.Forms
             //********************************** 
             SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, SplashFormStartPosition.Default, new Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
             //********************************** 
-            ChangeAveForOneProduct(theData);
-            //********************************** 
-            SplashScreenManager.CloseForm(false);
+            try
+            {
+                ChangeAveForOneProduct(theData);
+            }
+            finally
+            {
+                SplashScreenManager.CloseForm(false);
+            }
             //********************************** 
             XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
         }
