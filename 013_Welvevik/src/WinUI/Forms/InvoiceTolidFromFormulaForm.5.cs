@@ -326,8 +326,14 @@ namespace Welvevik.WinUI.Forms
             // The wait form stays up for the whole recalculation, because each invoice row issues
             // its own unit lookup.
             DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true);
-            this.ChangeAveForOneProduct(_MyPro);
-            DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            try
+            {
+                this.ChangeAveForOneProduct(_MyPro);
+            }
+            finally
+            {
+                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+            }
 
             XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
 
