@@ -371,11 +371,17 @@ namespace Welvevik.WinUI.Forms
 					{
 						if (DevExpress.XtraEditors.XtraMessageBox.Show("کاربر گرامی : \n\n آیا از اصلاح قیمت میانگین خرید کالای انتخابی مطمئن هستید ؟\nکالای انتخابی شما = " + MyProduct.ProductName + " \n  قیمت میانگین فعلی = " + m_CommonDA.FixedMyNumber(MyProduct.AvePurchasePrice.ToString()), " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
 						{
-							// The wait form locks the parent form during the recalculation. An
-							// exception in ChangeAveForOneProduct skips CloseForm.
+							// The wait form locks the parent form during the recalculation. It is
+							// closed even when ChangeAveForOneProduct throws.
 							DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
-							ChangeAveForOneProduct(MyProduct);
-							DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+							try
+							{
+								ChangeAveForOneProduct(MyProduct);
+							}
+							finally
+							{
+								DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+							}
 							DevExpress.XtraEditors.XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
 							return;
 						}
