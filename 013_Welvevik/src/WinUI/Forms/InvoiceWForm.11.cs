@@ -379,8 +379,14 @@ namespace Welvevik.WinUI.Forms
                 // The wait form locks the parent while the recalculation runs, and it is closed
                 // before the completion message is shown.
                 DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
-                ChangeAveForOneProduct(_ProductDATA);
-                DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                try
+                {
+                    ChangeAveForOneProduct(_ProductDATA);
+                }
+                finally
+                {
+                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                }
 
                 XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
 
