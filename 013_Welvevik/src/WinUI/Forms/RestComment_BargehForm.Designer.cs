@@ -97,7 +97,7 @@ namespace Welvevik.WinUI.Forms
             spinEdit_Shenaseh.Properties.Appearance.Options.UseFont = true;
             spinEdit_Shenaseh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete) });
             spinEdit_Shenaseh.Properties.Mask.EditMask = "n0";
-            spinEdit_Shenaseh.Properties.MaxLength = 1;
+            spinEdit_Shenaseh.Properties.MaxLength = 2;
             spinEdit_Shenaseh.Properties.MaxValue = new decimal(new int[] { 10, 0, 0, 0 });
             spinEdit_Shenaseh.RightToLeft = System.Windows.Forms.RightToLeft.No;
             spinEdit_Shenaseh.Size = new System.Drawing.Size(52, 20);
@@ -129,7 +129,7 @@ namespace Welvevik.WinUI.Forms
             spinEdit_TabOrder.Properties.Appearance.Options.UseFont = true;
             spinEdit_TabOrder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete) });
             spinEdit_TabOrder.Properties.Mask.EditMask = "n0";
-            spinEdit_TabOrder.Properties.MaxLength = 1;
+            spinEdit_TabOrder.Properties.MaxLength = 2;
             spinEdit_TabOrder.Properties.MaxValue = new decimal(new int[] { 99, 0, 0, 0 });
             spinEdit_TabOrder.Properties.MinValue = new decimal(new int[] { 1, 0, 0, 0 });
             spinEdit_TabOrder.RightToLeft = System.Windows.Forms.RightToLeft.No;
