@@ -215,9 +215,12 @@ namespace Welvevik.WinUI.Forms.Salary
 			customerData.CartePayaneKhedmat = checkEdit_CartePayaneKhedmat.Checked;
 			customerData.SalaryAccountNumber = Convert.ToString(textEdit_SalaryAccountNumber.EditValue);
 			customerData.SalaryAccountOwner = Convert.ToString(textEdit_SalaryAccountOwner.EditValue);
-			// Convert.ToDecimal gives 0 for a null EditValue. A non-numeric string throws
-			// FormatException and leaves customerData partly filled.
-			customerData.DailyPrice = Convert.ToDecimal(textEdit_DailyPrice.EditValue);
+			// A null, empty or non-numeric daily price counts as 0, as in its EditValueChanged.
+			// For the other amounts Convert.ToDecimal gives 0 for a null EditValue; a non-numeric
+			// string throws FormatException and leaves customerData partly filled.
+			decimal dailyPrice;
+			decimal.TryParse(Convert.ToString(textEdit_DailyPrice.EditValue), out dailyPrice);
+			customerData.DailyPrice = dailyPrice;
 			customerData.HourlyPrice = Convert.ToDecimal(textEdit_HourlyPrice.EditValue);
 			customerData.FixedMonthlyPrice = Convert.ToDecimal(textEdit_FixedMonthlyPrice.EditValue);
 			customerData.MashmoolBimeh = checkEdit_MashmoolBimeh.Checked;
