@@ -867,14 +867,13 @@ namespace Welvevik.WinUI.Forms
                             case 1:
                                 if ((entity.TheBankAccount_Pos.LanPort != 0) && entity.TheBankAccount_Pos.LanIP != "")
                                 {
-                                    // InitLAN is called before the try block, so an exception it
-                                    // throws is not caught here.
+                                    // InitLAN is called inside the try block, so an exception it
+                                    // throws is caught here.
                                     AsanPardakhtPos = new PCPos(); 
-
-                                    AsanPardakhtPos.InitLAN(entity.TheBankAccount_Pos.LanIP, entity.TheBankAccount_Pos.LanPort);
 
                                     try
                                     {
+                                        AsanPardakhtPos.InitLAN(entity.TheBankAccount_Pos.LanIP, entity.TheBankAccount_Pos.LanPort);
                                         decimal _number = Convert.ToDecimal(String.Format("{0:N0}", Convert.ToDecimal(textEdit_Pos.EditValue)));
                                         PosInterface.PaymentResult _DoSyncPayment = AsanPardakhtPos.DoSyncPayment(Convert.ToString(_number), "", "", DateTime.Now);
 
