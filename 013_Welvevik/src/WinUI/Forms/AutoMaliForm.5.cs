@@ -1197,9 +1197,9 @@ namespace Welvevik.WinUI.Forms
                                     Parsian_PCPOS.ComPort = entity.TheBankAccount_Pos.ComPort;
                                     try
                                     {
-                                        // += adds one more subscription to ResponseReady every
-                                        // time a transaction is sent through this shared object,
-                                        // and subscriptions added by earlier calls stay attached.
+                                        // Any earlier subscription of ResponseReady on this shared
+                                        // object is removed first, so it runs once per response.
+                                        Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         string q = Parsian_PCPOS.Request;
@@ -1230,6 +1230,7 @@ namespace Welvevik.WinUI.Forms
                                     Parsian_PCPOS.Port = entity.TheBankAccount_Pos.LanPort;
                                     try
                                     {
+                                          Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                           Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         string q = Parsian_PCPOS.Request;
