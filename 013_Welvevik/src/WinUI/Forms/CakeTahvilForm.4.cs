@@ -902,10 +902,10 @@ namespace Welvevik.WinUI.Forms
                                 if (_BankAccount.TheBankAccount_Pos.LanPort != 0 && _BankAccount.TheBankAccount_Pos.LanIP != "")
                                 {
                                     AsanPardakhtPos = new PosInterface.PCPos();
-                                    AsanPardakhtPos.InitLAN(_BankAccount.TheBankAccount_Pos.LanIP, _BankAccount.TheBankAccount_Pos.LanPort);
 
                                     try
                                     {
+                                        AsanPardakhtPos.InitLAN(_BankAccount.TheBankAccount_Pos.LanIP, _BankAccount.TheBankAccount_Pos.LanPort);
                                         var _PosAmount = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(textEdit_Pos.EditValue)));
                                         // This is a synchronous call, so the form waits here until
                                         // the terminal answers. An ErrorCode of 0 is success;
