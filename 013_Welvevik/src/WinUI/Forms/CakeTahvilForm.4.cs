@@ -1211,8 +1211,9 @@ namespace Welvevik.WinUI.Forms
                                     try
                                     {
                                         // ResponseReady is attached before send_transaction, so
-                                        // the reply is delivered to the handler. The handler is
-                                        // added again on every call.
+                                        // the reply is delivered to the handler. Any earlier
+                                        // subscription is removed first, so it runs once.
+                                        Parsian_PCPOS.GetResponse -= ResponseReady;
                                         Parsian_PCPOS.GetResponse += ResponseReady;
                                         Parsian_PCPOS.send_transaction();
                                         var s0 = Parsian_PCPOS.Request;
@@ -1243,6 +1244,7 @@ namespace Welvevik.WinUI.Forms
 
                                     try
                                     {
+                                        Parsian_PCPOS.GetResponse -= ResponseReady;
                                         Parsian_PCPOS.GetResponse += ResponseReady;
                                         Parsian_PCPOS.send_transaction();
                                         var s1 = Parsian_PCPOS.Request;
