@@ -38,8 +38,8 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 errMsg = "Creating Client Error";
-                // Each request opens a new connection. The field is replaced here, and the reader
-                // thread later closes whatever client the field holds at that moment.
+                // Each request opens a new connection. The field is replaced here; a reader
+                // thread that fails closes the client it started with, not the new one.
                 client = new TcpClient(lanIp, lanPort);
 
                 errMsg = "Creating NetworkStream Error";
@@ -88,6 +88,7 @@ namespace Welvevik.WinUI.Forms
 
         private void ReadLANResponse_Parsian(NetworkStream nwStream)
         {
+            TcpClient myClient = client;
             try
             {
                 if (nwStream.CanRead)
@@ -129,9 +130,9 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
+                if (myClient != null)
                 {
-                    client.Close();
+                    myClient.Close();
                 }
 
                 if (nwStream != null)
