@@ -254,17 +254,17 @@ namespace Welvevik.WinUI.Forms
                 // A short pause lets more of the reply arrive before the first ReadExisting.
                 Thread.Sleep(300);
 
-                // These loops poll with no sleep and no timeout until the 4-digit prefix and then
-                // the full body have arrived. If the terminal sends fewer bytes, this handler
-                // thread keeps spinning.
+                // ReadChar blocks up to ReadTimeout, so these loops wait until the 4-digit prefix
+                // and then the full body have arrived. If the terminal sends fewer bytes, the
+                // timeout ends the wait in the catch below.
                 while (response.Length < 4)
                 {
-                    response += serialPort.ReadExisting();
+                    response += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 responseLenght = int.Parse(response.Substring(0, 4));
                 while (response.Length < responseLenght + 4)
                 {
-                    response += serialPort.ReadExisting();
+                    response += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
 
                 // Only the declared body length is kept. Any trailing bytes after it are dropped.
