@@ -229,18 +229,18 @@ namespace Welvevik.WinUI.Forms
 
                 // The pause lets more of the reply arrive before the first ReadExisting.
                 System.Threading.Thread.Sleep(300);
-                // These loops spin without delay until enough chars arrive; a reply that never
-                // completes keeps this handler looping.
+                // ReadChar blocks up to ReadTimeout, so these loops wait until enough chars arrive;
+                // a reply that never completes ends the wait in the catch below.
                 while (completedMsg.Length < 4)
                 {
-                    completedMsg += serialPort.ReadExisting();
+                    completedMsg += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 msgLength = int.Parse(completedMsg.Substring(0, 4));
 
                 // A msgLength of 0 skips this wait and yields an empty body.
                 while (completedMsg.Length < msgLength + 4)
                 {
-                    completedMsg += serialPort.ReadExisting();
+                    completedMsg += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
 
                 // Substring with an explicit length drops any chars past the announced body.
