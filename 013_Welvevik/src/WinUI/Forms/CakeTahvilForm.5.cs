@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms
 
         private void ReadLANResponse_Parsian(NetworkStream nwStream)
         {
+            TcpClient myClient = client;
             try
             {
                 if (nwStream.CanRead)
@@ -117,9 +118,9 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
+                if (myClient != null)
                 {
-                    client.Close();
+                    myClient.Close();
                 }
                 if (nwStream != null)
                 {
