@@ -85,5 +85,22 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(14000000, db.Number("select DecimalValue from Setup1 where Name = 'HagheBon'"));
             Assert.Equal(9000000, db.Number("select DecimalValue from Setup1 where Name = 'HagheMaskan'"));
         }
+
+        /// <summary> an allowance box emptied refuses OK before any allowance is saved, not after the ones above it </summary>
+        [Fact]
+        public void AnEmptiedAllowanceSavesNone()
+        {
+            Exception thrown = null;
+            var form = new SalaryMazayaGhanoniSettingForm();
+            Dialog<SalaryMazayaGhanoniSettingForm>(() => form.ShowDialog(), f =>
+            {
+                Get<TextEdit>(f, "textEdit_HagheBon").EditValue = 15000000m;
+                Get<TextEdit>(f, "textEdit_HagheMaskan").EditValue = "";
+                try { Get<SimpleButton>(f, "simpleButton_Taeed").PerformClick(); }
+                catch (FormatException e) { thrown = e; f.Close(); }
+            });
+            Assert.Null(thrown);
+            Assert.NotEqual(15000000, db.Number("select DecimalValue from Setup1 where Name = 'HagheBon'"));
+        }
     }
 }
