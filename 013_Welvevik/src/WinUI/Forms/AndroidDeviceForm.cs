@@ -143,6 +143,7 @@ namespace Welvevik.WinUI.Forms
         private void AndroidDeviceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void lookUpEdit_visitor_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
