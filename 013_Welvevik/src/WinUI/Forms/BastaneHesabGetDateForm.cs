@@ -108,8 +108,9 @@ namespace Welvevik.WinUI.Forms
         private void BastaneHesabGetDateForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Returning a false result from the OK click leaves _ERROR set, so the dialog stays
-            // open; any path that closes the form must reset _ERROR first.
+            // open; the flag is then cleared, so a later close is not blocked by it.
             e.Cancel = _ERROR;
+            _ERROR = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
