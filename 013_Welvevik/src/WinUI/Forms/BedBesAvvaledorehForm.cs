@@ -69,6 +69,7 @@ namespace Welvevik.WinUI.Forms
             // Reflects the flag set by the confirm handler: answering No leaves _Error true, so
             // closing is cancelled and the dialog stays open for another try.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
