@@ -687,6 +687,7 @@ namespace Welvevik.WinUI.Forms
             // A failed check sets _Error, so the close is cancelled and the user can correct the
             // amounts.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
