@@ -150,6 +150,7 @@ namespace Welvevik.WinUI.Forms
             // Blocks closing while the last confirm left _Error set; cancel clears it first so the
             // dialog can always close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
