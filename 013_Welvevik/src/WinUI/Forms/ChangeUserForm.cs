@@ -76,6 +76,7 @@ namespace Welvevik.WinUI.Forms
         private void ChangeUserForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void lookUpEdit_User_QueryPopUp(object sender, CancelEventArgs e)
