@@ -72,6 +72,7 @@ namespace Welvevik.WinUI.Forms
             // Cancelling the close while _Error is set keeps the dialog open after a confirm with
             // no selection.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void lookUpEdit_User_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
