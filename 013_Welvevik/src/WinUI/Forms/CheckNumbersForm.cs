@@ -274,10 +274,10 @@ namespace Welvevik.WinUI.Forms
 
         private void CheckNumbersForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled whenever the last confirm attempt set _Error; cancelling the
-            // form also goes through here, so after a failed confirm it stays open until a later
-            // confirm succeeds.
+            // Closing is cancelled when the last confirm attempt set _Error; the flag is then
+            // cleared, so cancelling the form after a failed confirm closes it.
             e.Cancel = _Error;
+            _Error = false;
         }
     }
 }
