@@ -253,6 +253,7 @@ namespace Welvevik.WinUI.Forms
         private void CustomerRFIDForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         /// <summary>
