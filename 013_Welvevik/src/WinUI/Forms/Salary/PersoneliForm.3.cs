@@ -273,6 +273,7 @@ namespace Welvevik.WinUI.Forms.Salary
 			// While the last Taeed check failed, the dialog stays open so the user can correct the
 			// entry. Before any Taeed click, _Error keeps whatever value it was given elsewhere.
 			e.Cancel = _Error;
+			_Error = false;
 		}
 		private void PersoneliForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
