@@ -85,7 +85,7 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 XtraMessageBox.Show(this, "بانک اطلاعاتی ، دچار مشکل شده است ");
-                Close();
+                Shown += (s, e) => Close();
             }
 
 
@@ -193,12 +193,12 @@ namespace Welvevik.WinUI.Forms
                 }
                 else
                 {
-                    Close();
+                    Shown += (s, e) => Close();
                 }
             }
             else
             {
-                Close();
+                Shown += (s, e) => Close();
             }
         }
 
@@ -280,7 +280,7 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 XtraMessageBox.Show(this, "بانک اطلاعاتی ، دچار مشکل شده است ");
-                Close();
+                Shown += (s, e) => Close();
             }
 
 
