@@ -97,7 +97,7 @@ namespace Welvevik.WinUI.Forms
                     }
                     catch (Exception ex)
                     {
-                        XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        BeginInvoke((Action)(() => XtraMessageBox.Show(this, ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1)));
                     }
                 }
             }
