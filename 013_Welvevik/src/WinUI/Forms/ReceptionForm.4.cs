@@ -590,6 +590,7 @@ namespace Welvevik.WinUI.Forms
 
             // Closing is blocked while the last confirm attempt failed validation.
             e.Cancel = _ERROR;
+            _ERROR = false;
         }
 
 
