@@ -36,6 +36,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is refused while the last confirm attempt left _Error set, so the dialog
             // stays open until a usable name is entered or cancel clears the flag.
             e.Cancel = this._Error;
+            this._Error = false;
         }
 
         private void RequsetStiReportFileNameForm_Load(object sender, EventArgs e)
