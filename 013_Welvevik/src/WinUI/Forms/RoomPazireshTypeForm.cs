@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is refused while the last confirm click found an empty name, so the dialog
             // stays open until a name is entered or the user cancels.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
