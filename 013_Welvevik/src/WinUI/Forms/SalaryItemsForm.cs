@@ -129,6 +129,7 @@ namespace Welvevik.WinUI.Forms
             // stays open for correction. The cancel button clears the flag first so it can always
             // close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
