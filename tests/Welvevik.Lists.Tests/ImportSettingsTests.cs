@@ -72,6 +72,46 @@ namespace Welvevik.Lists.Tests
             Assert.Equal(1500, db.Number("select SalePrice from Product where ProductCode = 'E-1'"));
         }
 
+        /// <summary> parties read from a sheet in the opening period: a row whose balance is not a number is refused, the rows after it still imported </summary>
+        [Fact]
+        public void PartiesAfterARowWithAWrongBalanceAreImported()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "ImportedParties.xlsx");
+            using (var book = new XLWorkbook())
+            {
+                var sheet = book.AddWorksheet("Sheet1");
+                sheet.Cell(1, 1).Value = "نام"; sheet.Cell(1, 2).Value = "مانده";
+                sheet.Cell(2, 1).Value = "آرش اکسل"; sheet.Cell(2, 2).Value = 1000;
+                sheet.Cell(3, 1).Value = "بهرام اکسل"; sheet.Cell(3, 2).Value = "هزار";
+                sheet.Cell(4, 1).Value = "کاوه اکسل"; sheet.Cell(4, 2).Value = 2000;
+                book.SaveAs(path);
+            }
+            db.Sql("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code, Eccense_GroupId, GroupsId, CanDelete, Mandeh, Description) values (N'بدهکاران اکسل', '1039001', '103', '9001', '', 1, 1, 1, 0, '')");
+
+            // the parties' import of the opening period, as its menu item opens it
+            var form = new ReadCorrectFromExcelFileForm(true);
+            form.Show();
+            typeof(ReadCorrectFromExcelFileForm).GetField("filePath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, path);
+            typeof(ReadCorrectFromExcelFileForm).GetField("fileExt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, ".xlsx");
+            Get<SimpleButton>(form, "simpleButton_ReadFromExcelFile").PerformClick();
+            var view = Get<GridView>(form, "gridView1");
+            var until = DateTime.Now.AddSeconds(20);
+            while (view.DataRowCount == 0 && DateTime.Now < until) Application.DoEvents();
+            Assert.Equal(3, view.DataRowCount);
+            Get<TextEdit>(form, "textEdit_ColCode").Text = "103";
+            Get<TextEdit>(form, "textEdit_MoienCode").Text = "1039001";
+            Get<SpinEdit>(form, "spinEdit_FirstNameColIndex").Value = 0;
+            Get<SpinEdit>(form, "spinEdit_FirstBedBesColIndex").Value = 1;
+            Get<BarButtonItem>(form, "barButtonItem_SelectAll").PerformClick();
+            db.Answer = DialogResult.Yes;
+            Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            db.Answer = DialogResult.OK;
+            form.Close();
+
+            Assert.Contains(db.Messages, m => m.Contains("ردیف 2 مبلغ مانده اول دوره معتبر نیست"));
+            Assert.Equal(new[] { "آرش اکسل 1000", "کاوه اکسل 2000" }, db.Texts("select FullName + ' ' + cast(cast(FirstBedBes as int) as varchar) from Customer where FullName like N'%اکسل' order by FullName"));
+        }
+
         [Fact]
         public void LegalAllowancesAreSavedByOk()
         {
