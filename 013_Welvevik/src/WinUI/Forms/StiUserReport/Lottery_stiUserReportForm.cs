@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _DataSet_Files = new DataSet();
             _DataSet_Files = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet_Files.Tables["stiUserReportDT"] == null) return;
 
             DataRow newR_0_ALL = _DataSet_Files.Tables["stiUserReportDT"].NewRow();
             newR_0_ALL["ReportKey"] = reportKey;
@@ -100,6 +101,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var GetDataResult = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (GetDataResult.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = GetDataResult.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
