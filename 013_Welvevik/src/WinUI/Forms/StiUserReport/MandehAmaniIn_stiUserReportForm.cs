@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsListStiReport = new DataSet();
             dsListStiReport = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (dsListStiReport.Tables["stiUserReportDT"] == null) return;
 
             // The default entry is added only to the lookup's table, never to the database. It
             // sits at index 0 so the Rows[0] fallback below always selects it, even when no
@@ -97,6 +98,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // after the await touches controls, so it must stay after the await.
             DataSet _ds = await Task.Run(() => { return GetData(); });
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the Columns[...]
             // lookups below find them. Each lookup throws if the table lacks that column.
