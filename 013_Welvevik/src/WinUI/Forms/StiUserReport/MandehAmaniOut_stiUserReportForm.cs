@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			RefreshGrid();
 			DataSet dataSet = new DataSet();
 			dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (dataSet.Tables["stiUserReportDT"] == null) return;
 			// A placeholder row is inserted at index 0 so the lookup always offers the default
 			// layout, even when the database holds no user layouts for this key.
 			DataRow dataRow = dataSet.Tables["stiUserReportDT"].NewRow();
@@ -94,6 +95,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			gridView1.ViewCaption = base.Text;
 			DataSet dataSetImage = await Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed query has shown its message and left no table; the grid stays empty.
+			if (dataSetImage.Tables["stiUserReportDT"] == null) return;
 			gridControl1.DataSource = dataSetImage.Tables["stiUserReportDT"];
 			// ForceInitialize creates the columns from the new data source so the Columns lookups
 			// by name below find them.
