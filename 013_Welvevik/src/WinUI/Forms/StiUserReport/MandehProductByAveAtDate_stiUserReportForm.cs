@@ -41,6 +41,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             var _DataSet = new System.Data.DataSet();
             _DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row for the default layout is added to the lookup source only, not
             // to the grid; it carries the report key and the default-layout name but no file
             // bytes, so it exists only in memory.
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The grid is bound without the synthetic default row, so only stored layouts can be
             // edited or deleted from it.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _DataSet.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist now, so the column lookups by field name
             // below find them.
