@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // ReportName filled.
             DataSet _Report = new DataSet();
             _Report = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_Report.Tables["stiUserReportDT"] == null) return;
             DataRow dr = _Report.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -102,6 +103,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet _stiReportDataSet = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_stiReportDataSet.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = _stiReportDataSet.Tables["stiUserReportDT"];
             this.gridControl1.ForceInitialize();
 
