@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row with no file stream is put at index 0. It stands for the built-in
             // default design and is always the first choice in the picker.
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet data = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the column lookups
             // below find them.
