@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds1 = new DataSet();
             ds1 = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds1.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row is always inserted at index 0, even when the table is empty, so
             // Rows[0] below always exists and stands for the built-in layout.
@@ -107,6 +108,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet myDataSet = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns lookups below could find no columns yet.
