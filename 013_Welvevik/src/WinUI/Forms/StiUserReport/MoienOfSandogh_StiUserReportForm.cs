@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 			DataSet _DataSet1 = new DataSet();
 			_DataSet1 = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (_DataSet1.Tables["stiUserReportDT"] == null) return;
 
 			// A placeholder row for the built-in design is put at index 0. The fallback below
 			// reads Rows[0], so this row must stay first. Only ReportKey and ReportName are
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			// the grid can be touched here.
 			DataSet _DataSet1 = await Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed query has shown its message and left no table; the grid stays empty.
+			if (_DataSet1.Tables["stiUserReportDT"] == null) return;
 			gridControl1.DataSource = _DataSet1.Tables["stiUserReportDT"];
 			// ForceInitialize builds the columns from the new DataSource. Without it, the
 			// Columns["..."] lookups below may find nothing.
