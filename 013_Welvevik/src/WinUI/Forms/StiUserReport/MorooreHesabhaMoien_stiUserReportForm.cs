@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //------------------------------ Fill Report List
             DataSet dsActiveReport = new DataSet();
             dsActiveReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsActiveReport.Tables["stiUserReportDT"] == null) return;
             DataRow myActiveReport = dsActiveReport.Tables["stiUserReportDT"].NewRow();
             myActiveReport["ReportKey"] = this.reportKey;
             myActiveReport["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -104,6 +105,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so the grid is bound only after loading ends.
             DataSet dsReport = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsReport.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsReport.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist now, so the lookups by column name below
             // find them.
