@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet m_DataSet = new DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             System.Data.DataRow newDataRow1 = m_DataSet.Tables["stiUserReportDT"].NewRow();
             newDataRow1["ReportKey"] = this.reportKey;
             newDataRow1["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // to the UI thread, which the grid binding below requires.
             var ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist right away, so the Columns["..."] lookups
             // below do not return null for a grid that was just rebound.
