@@ -62,6 +62,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so touching the controls there is allowed.
             DataSet myDataSet = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new source now, so the Columns["..."]
             // lookups below find them. These lookups throw if the DA's table does not contain
@@ -101,6 +103,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         {
             lookUpEdit_ActiveReport.Properties.DataSource = null;
             DataSet m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
