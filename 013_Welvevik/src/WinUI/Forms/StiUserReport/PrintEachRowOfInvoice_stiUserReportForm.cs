@@ -67,6 +67,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This list is loaded separately from the grid's data, because the lookup needs an
             // extra row that must not appear in the grid.
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A row for the built-in default design is inserted at index 0, so Rows[0] is always
             // the fallback choice, even when no user layouts exist.
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
@@ -101,6 +102,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the form's thread, so touching the controls there is allowed.
             DataSet ds = await Task.Run(() => { return GetData(); });
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below could find no column.
