@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------------------------
             DataSet dsReport = new DataSet();
             dsReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReport.Tables["stiUserReportDT"] == null) return;
 
             DataRow drNewRow = dsReport.Tables["stiUserReportDT"].NewRow();
             drNewRow["ReportKey"] = reportKey;
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is why they can touch the grid.
             DataSet data = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new DataSource. The column lookups
             // by name below depend on that having happened.
