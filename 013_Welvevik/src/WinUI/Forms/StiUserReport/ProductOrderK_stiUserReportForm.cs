@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet mStiUserReportDS = new DataSet();
             mStiUserReportDS = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (mStiUserReportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row is added for the factory design. It has only ReportKey and
             // ReportName and no file bytes, and it is not inserted into the database.
             DataRow tDataRow = mStiUserReportDS.Tables["stiUserReportDT"].NewRow();
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet myDS = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDS.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
