@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // at index 0 for the built-in default.
             DataSet mDataset = new DataSet();
             mDataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mDataset.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow = mDataset.Tables["stiUserReportDT"].NewRow();
             NewRow["ReportKey"] = reportKey;
             NewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -103,6 +104,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet mDataSet = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = mDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns right away. The lookups by column name below
             // depend on it.
