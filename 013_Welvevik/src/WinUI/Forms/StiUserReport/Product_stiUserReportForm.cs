@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             #region طرح پیش فرض
             DataSet dsStiUserReport = new DataSet();
             dsStiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsStiUserReport.Tables["stiUserReportDT"] == null) return;
             // The placeholder row is added only to this in-memory table, at index 0, with just
             // ReportKey and ReportName set; every other column stays DBNull. It never reaches the
             // database, and it is not shown in the grid, which fills from its own call in GetData.
@@ -98,6 +99,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet ds = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Forces the columns to be created now. Otherwise the Columns lookups below could find
             // nothing before the grid is first shown.
