@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsReportLook = new DataSet();
             dsReportLook = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReportLook.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow;
             // A synthetic first row stands for the built-in layout. It exists only in this lookup
             // table and is never written to the database, so index 0 is always present even when
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The grid binds to its own DataSet, separate from the lookup's table, so changes to
             // one binding do not reach the other.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsData.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns now, so the lookups by field name below can find
             // them.
