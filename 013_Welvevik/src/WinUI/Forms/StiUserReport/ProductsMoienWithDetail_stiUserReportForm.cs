@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A "default design" row is inserted at position 0 so the lookup always has at least
             // one entry. If the database holds no layouts, the fallback selection still has a row
             // to pick.
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The column setup below needs ForceInitialize so the columns exist before they are
             // indexed by name. The named columns must be present in stiUserReportDT, or the
             // indexer returns null and the property access throws.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"]; ;
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
