@@ -43,6 +43,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet, separate from the grid's, so the extra default row
             // added below never shows in the grid.
             m_Data = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_Data.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = m_Data.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The table name "stiUserReportDT" must match what FindAllstiUserReport returns. The
             // column settings below index columns by name and depend on that schema.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns now, so the Columns[...] lookups below find them
             // right after binding.
