@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var myDataSet = new System.Data.DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
 
 
             var myRow = myDataSet.Tables["stiUserReportDT"].NewRow();
@@ -84,6 +85,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Matched with the ShowLoadingPanel call made before each RefreshGrid.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSetTypeOfProductCustomerFilter.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSetTypeOfProductCustomerFilter.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be
             // addressed by name below.
