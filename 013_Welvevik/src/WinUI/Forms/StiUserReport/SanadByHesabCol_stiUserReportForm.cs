@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // row. That row is inserted at index 0, so Rows[0] is always the default when falling
             // back.
             dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);// جهت افزودن مجدد به لیست پس از حذف یا روز آپدیت
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             DataRow dr = dataSet.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             // The built-in default row has no file bytes. It exists only so the lookup offers a
@@ -82,6 +83,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             var data = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns["..."] lookups below could find nothing.
