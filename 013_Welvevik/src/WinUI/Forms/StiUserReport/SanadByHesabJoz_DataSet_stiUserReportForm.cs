@@ -72,6 +72,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet, separate from the grid's. The placeholder row
             // inserted below therefore appears only in the drop-down list, never in the grid.
             SelectedData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (SelectedData.Tables["stiUserReportDT"] == null) return;
 
             // The placeholder row sets only ReportKey and ReportName, so all its other columns
             // stay DBNull.
@@ -135,6 +136,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // ForceInitialize creates the columns from the table right away, so the lookups by
             // column name below find them.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (MyData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = MyData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
