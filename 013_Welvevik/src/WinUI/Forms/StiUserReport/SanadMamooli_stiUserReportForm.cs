@@ -45,6 +45,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row holding the default-design name is added only to the lookup's
             // table, not to the grid's data, so the default layout can always be chosen even when
             // no stored designs exist.
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // after the await runs back on the UI thread and may touch controls.
             DataSet ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // Columns can only be configured after ForceInitialize has created them from the new
