@@ -35,6 +35,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             System.Data.DataSet m_DataSet = new System.Data.DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             System.Data.DataRow m_DataRow = m_DataSet.Tables["stiUserReportDT"].NewRow();
             m_DataRow["ReportKey"] = reportKey;
             m_DataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -78,6 +79,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Columns exist only after binding and ForceInitialize. The column setup below would
             // fail on missing columns if it ran earlier.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
