@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in default layout is inserted at index 0. The fallback
             // selection below always reads Rows[0], so this row must stay first.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // ForceInitialize creates the columns now, so the column lookups by name below find
             // them. Without it, the indexers could return no column.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (Dataset.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = Dataset.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
