@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet Rds = new DataSet();
             Rds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (Rds.Tables["stiUserReportDT"] == null) return;
             DataRow row = Rds.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var result = await myTask;
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (result.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = result.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new data source at once, so the
             // column lookups by name below find them.
