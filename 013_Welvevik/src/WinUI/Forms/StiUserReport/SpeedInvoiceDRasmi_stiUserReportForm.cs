@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //بخش دریافت و آماده سازی فایلهای گزارش موجود
             DataSet myDat = new DataSet();
             myDat = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDat.Tables["stiUserReportDT"] == null) return;
             DataRow NewDr = myDat.Tables["stiUserReportDT"].NewRow();
             NewDr["ReportKey"] = reportKey;
             NewDr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The loading panel is shown by each caller before this method runs and is hidden only
             // here, once data has arrived.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (datas.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = datas.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the new data source, so the Columns lookups
