@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet mData = new DataSet();
 
             mData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mData.Tables["stiUserReportDT"] == null) return;
 
             // The lookup gets an extra first row that exists only in memory and is never stored in
             // the database, so the built-in design can be chosen like a saved template.
@@ -118,6 +119,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // Each call site shows the loading panel before calling this, and it is hidden here
             // only after the data has arrived.
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mData.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mData.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table, so the Columns lookups below
             // find them.
