@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dataset_ActiveReport = new DataSet();
             dataset_ActiveReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset_ActiveReport.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic "default design" row is put at index 0 so the lookup always has at least
             // one entry, even when no stored designs exist. The fallback below relies on it being
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // panel is shown.
             DataSet myDataSetResult = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSetResult.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSetResult.Tables["stiUserReportDT"];
             // ForceInitialize builds the columns from the new data source right away. Without it,
             // the Columns lookups below could find nothing.
