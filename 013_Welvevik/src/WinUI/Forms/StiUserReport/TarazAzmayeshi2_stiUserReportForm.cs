@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet UserReportData = new DataSet();
             UserReportData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (UserReportData.Tables["stiUserReportDT"] == null) return;
 
             DataRow DrReportDefault = UserReportData.Tables["stiUserReportDT"].NewRow();
             DrReportDefault["ReportKey"] = reportKey;
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet TableData = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (TableData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = TableData.Tables["stiUserReportDT"];
 
             // Columns exist only after the grid has bound to the source, so this must run before
