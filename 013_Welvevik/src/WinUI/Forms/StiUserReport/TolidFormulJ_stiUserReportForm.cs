@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet ReportDS = new DataSet();
             ReportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDS.Tables["stiUserReportDT"] == null) return;
           
             // A placeholder row is inserted at index 0 so the lookup always has at least one
             // entry, even when the database holds no layouts for this reportKey. The fallback
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The DataSource is replaced on every refresh, and the columns are regenerated from
             // the table. Their visibility and captions therefore have to be set again after
             // ForceInitialize.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (gridData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = gridData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
