@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The combo gets its own query result rather than the grid's table, so the extra row
             // added below never appears in the grid.
             ReportDT = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDT.Tables["stiUserReportDT"] == null) return;
             // A row that does not exist in the database is inserted at index 0, so the combo
             // always offers the built-in default design, even when no user layouts are stored.
             DataRow myR1 = ReportDT.Tables["stiUserReportDT"].NewRow();
@@ -101,6 +102,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 
             //-----------------------------2- Grid
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = DS.Tables["stiUserReportDT"];
             // ForceInitialize builds the columns from the new DataSource now, so the column
             // lookups by name below find them. Each named column must exist in stiUserReportDT, or
