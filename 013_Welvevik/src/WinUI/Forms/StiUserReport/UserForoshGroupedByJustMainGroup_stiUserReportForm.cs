@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //جهت اینکه اولین رکورد جدول لیست طراحی ها ، طراحی پیش فرض باشد
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // The built-in default row is added only to this lookup's DataSet. The grid loads its
             // own copy, so this row never shows in the grid and can't be edited or deleted there.
@@ -95,6 +96,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet xds = await Task<DataSet>.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (xds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = xds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table at once, so the column
             // lookups by name below find them.
