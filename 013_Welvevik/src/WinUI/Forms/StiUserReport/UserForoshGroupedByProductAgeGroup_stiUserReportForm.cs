@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
          DataSet ds_stiUserReport = new DataSet();
          ds_stiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+         if (ds_stiUserReport.Tables["stiUserReportDT"] == null) return;
          // A placeholder row is inserted at index 0 so the lookup always has a default entry, even
          // when no layouts are stored for this key. The fallback below reads Rows[0] and relies on
          // this row being first.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
          gridView1.ViewCaption = this.Text;
          DataSet ds = await Task.Run(() => GetData());
          gridView1.HideLoadingPanel();
+         // A failed query has shown its message and left no table; the grid stays empty.
+         if (ds.Tables["stiUserReportDT"] == null) return;
          gridControl1.DataSource = ds.Tables["stiUserReportDT"];
          gridControl1.ForceInitialize();
 
