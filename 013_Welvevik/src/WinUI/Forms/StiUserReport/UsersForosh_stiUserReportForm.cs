@@ -70,6 +70,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup uses its own query rather than the grid's table, so adding the
             // default-design row never shows up in the grid.
             repDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (repDS.Tables["stiUserReportDT"] == null) return;
             //
             DataRow myDR = repDS.Tables["stiUserReportDT"].NewRow();
             // This row has no stored design bytes; it stands for the built-in design and is always
@@ -116,6 +117,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
             //
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be looked
             // up by name on the next lines.
