@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it needs the extra default row that the grid must not show.
             DataSet myDataSetstiUserReport = new DataSet();
             myDataSetstiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSetstiUserReport.Tables["stiUserReportDT"] == null) return;
 
 
             /*=============================================*/
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Binding replaces the grid's rows; columns are created by ForceInitialize, so the
             // column setup below must come after it or the lookups by name find nothing.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSetstiUserReport.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSetstiUserReport.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
