@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var myDataSet = new DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             // A row is added in memory only, for the built-in layout. It has a ReportKey and a
             // ReportName but no stream, and it is never inserted into the database.
             var dr = myDataSet.Tables["stiUserReportDT"].NewRow();
@@ -100,6 +101,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is required before touching gridView1 and gridControl1.
             var tables = await System.Threading.Tasks.Task<DataSet>.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (tables.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = tables.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, which must happen
             // before the Columns lookups by name below. A missing column name there would throw.
