@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------------------------------------
             DataSet dataset = new DataSet();
             dataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = dataset.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // ForceInitialize creates the grid columns right away. The column indexers below would
             // not find them until the view had built its columns.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
