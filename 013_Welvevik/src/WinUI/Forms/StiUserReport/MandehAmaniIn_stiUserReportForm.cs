@@ -473,12 +473,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // Names longer than 50 characters are refused, and the whole form
-                                // closes instead of returning to the grid.
+                                // Names longer than 50 characters are refused, and the form stays
+                                // open on the grid.
                                 if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
