@@ -393,8 +393,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						if (xtraOpenFileDialog1.SafeFileName.Length > 50)
 						{
 							XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-							// A name over the limit closes the whole form, not just the import.
-							Close();
 							break;
 						}
 						StiUserReportDATA stiUserReportDATA2 = new StiUserReportDATA();
