@@ -396,12 +396,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected and the form is closed
-                        // before anything is stored.
+                        // Names longer than 50 characters are rejected before anything is stored;
+                        // the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         var _StiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
