@@ -491,12 +491,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are rejected before the insert. In
-                            // that case the whole form closes, not only the dialog.
+                            // Names longer than 50 characters are rejected before the insert. Only
+                            // the import stops; the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA _StiReport = new StiUserReportDATA();
