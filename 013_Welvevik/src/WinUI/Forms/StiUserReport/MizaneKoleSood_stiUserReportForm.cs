@@ -473,12 +473,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
 
-                        // Names longer than 50 characters are refused and the whole form closes.
+                        // Names longer than 50 characters are refused and only the import stops.
                         // The limit applies to the file name as chosen, extension included.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
