@@ -501,11 +501,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names over 50 characters are refused, and the form is closed.
+                            // Names over 50 characters are refused; the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
