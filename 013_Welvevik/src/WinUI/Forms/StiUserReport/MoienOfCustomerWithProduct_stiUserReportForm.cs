@@ -486,12 +486,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // File names longer than 50 characters are rejected, and this
-                                // closes the whole form instead of just cancelling the import.
+                                // File names longer than 50 characters are rejected, and only the
+                                // import is cancelled.
                                 if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
