@@ -482,12 +482,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names over 50 characters are rejected, and the whole form closes
-                            // instead of only cancelling the import.
+                            // Names over 50 characters are rejected, and only the import is
+                            // cancelled.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
