@@ -450,11 +450,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
                         }
 
-                        // File names over 50 characters are refused and the whole form closes.
+                        // File names over 50 characters are refused; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
 
