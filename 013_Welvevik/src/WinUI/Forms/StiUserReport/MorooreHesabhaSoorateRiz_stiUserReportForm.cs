@@ -381,12 +381,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             return;
                         }
-                        // Names over 50 characters are refused before any insert, and the form is
-                        // closed.
+                        // Names over 50 characters are refused before any insert; the form stays
+                        // open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
 
                             return;
                         }
