@@ -388,7 +388,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA objFunctionPlandDATA = new StiUserReportDATA();
