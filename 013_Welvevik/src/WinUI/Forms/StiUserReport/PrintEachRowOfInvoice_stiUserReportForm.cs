@@ -442,7 +442,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA data = new StiUserReportDATA();
