@@ -457,12 +457,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // A file name longer than 50 characters is refused, and the whole form is
-                        // closed.
+                        // A file name longer than 50 characters is refused; the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
