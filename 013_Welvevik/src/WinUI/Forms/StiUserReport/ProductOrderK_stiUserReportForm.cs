@@ -369,12 +369,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 break;
                             }
-                            // Names longer than 50 characters are rejected and the whole form is
-                            // closed, not just the import.
+                            // Names longer than 50 characters are rejected; only the import stops,
+                            // not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 break;
                             }
 
