@@ -432,11 +432,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The limit of 50 includes the extension, so a 47-character base name plus
-                        // ".mrt" (51) is rejected, and the whole form closes.
+                        // ".mrt" (51) is rejected; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //---------------------------------------------------
