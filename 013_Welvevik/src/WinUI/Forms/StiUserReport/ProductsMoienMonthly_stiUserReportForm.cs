@@ -428,12 +428,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected. This action also closes
-                        // the whole form, not just the dialog.
+                        // Names longer than 50 characters are rejected. Only the import stops; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA _data = new StiUserReportDATA();
