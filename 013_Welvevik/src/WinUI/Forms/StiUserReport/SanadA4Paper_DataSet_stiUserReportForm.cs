@@ -450,11 +450,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 break;
                             }
 
-                            // Names longer than 50 characters are rejected and the form is closed.
+                            // Names longer than 50 characters are rejected; the form stays open.
                             if (ReportFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 break;
                             }
 
