@@ -391,12 +391,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused, and the whole form
-                            // closes.
+                            // Names longer than 50 characters are refused; only the import stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             Welvevik.MODEL.DATA.StiUserReportDATA mStiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
