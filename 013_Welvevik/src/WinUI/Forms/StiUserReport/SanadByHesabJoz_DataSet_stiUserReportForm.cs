@@ -684,13 +684,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Imported file names longer than 50 characters are refused, and the whole
-                        // form closes instead of returning to the list.
+                        // Imported file names longer than 50 characters are refused, and the form
+                        // stays open on the list.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this,
                                 "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
