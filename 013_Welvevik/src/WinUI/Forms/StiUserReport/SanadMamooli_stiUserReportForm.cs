@@ -391,12 +391,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // A file name longer than 50 characters is refused and the form is closed,
-                        // and nothing is inserted.
+                        // A file name longer than 50 characters is refused and nothing is inserted;
+                        // the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         Welvevik.MODEL.DATA.StiUserReportDATA mStiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
