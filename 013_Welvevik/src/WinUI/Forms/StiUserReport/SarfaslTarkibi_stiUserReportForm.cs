@@ -437,12 +437,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected. This path closes
-                            // the whole form rather than just cancelling the import.
+                            // File names longer than 50 characters are rejected. This path cancels
+                            // only the import, not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             else
