@@ -488,7 +488,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50) // طول نام فایل از 50 کاراکتر بیشتر باشد قبول نمی شود
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
