@@ -488,12 +488,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
 
                         }
-                        // Names longer than 50 characters are refused, and this also closes the
-                        // form.
+                        // Names longer than 50 characters are refused; the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
