@@ -512,13 +512,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         return;
                     }
 
-                    // Names longer than 50 characters close the whole form instead of just
-                    // cancelling the import.
+                    // Names longer than 50 characters cancel only the import; the form stays open.
                     if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
                        
-                        this.Close();
                         break;
                     }
 
