@@ -458,12 +458,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                              XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                              return;
                          }
-                         // Names longer than 50 characters are turned away with a message, and the
-                         // form closes.
+                         // Names longer than 50 characters are turned away with a message; the form
+                         // stays open.
                          if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                          {
                              XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                             Close();
                              return;
                          }
                          //در این قسمت فایل گزارش+اطلاعات اضافه می گردد
