@@ -489,12 +489,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                         return;
                      }
-                     // Names longer than 50 characters are rejected, and the form is closed rather
-                     // than left open.
+                     // Names longer than 50 characters are rejected, and the form is left open.
                      if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                      {
                         XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                        Close();
                         return;
                      }
                      StiUserReportDATA data = new StiUserReportDATA();
