@@ -637,12 +637,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Imported file names longer than 50 characters are refused and the whole
-                        // form closes, so the user has to reopen it to try again.
+                        // Imported file names longer than 50 characters are refused; the form stays
+                        // open to try again.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA myDATA = new StiUserReportDATA();
