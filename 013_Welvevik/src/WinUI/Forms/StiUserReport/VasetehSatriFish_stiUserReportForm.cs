@@ -491,12 +491,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are rejected. This path closes the
-                            // whole form, not just the dialog.
+                            // Names longer than 50 characters are rejected. This path stops only
+                            // the import, not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
