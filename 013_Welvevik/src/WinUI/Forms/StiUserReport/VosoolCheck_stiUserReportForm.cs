@@ -481,12 +481,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // Names longer than 50 characters are rejected, and the whole form
-                                // closes, not just the import.
+                                // Names longer than 50 characters are rejected; only the import
+                                // stops, not the whole form.
                                 if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
