@@ -238,6 +238,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // bytes, then the file is deleted. A name clash in that folder is
                                 // overwritten.
                                 string MyReportKartedaramFilePath1 = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportKartedaramFilePath1));
                                 report1.Save(MyReportKartedaramFilePath1);
                                 _StiUserReportDATA.StiReportFileStream = (System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1));
                                 System.IO.File.Delete(MyReportKartedaramFilePath1);
