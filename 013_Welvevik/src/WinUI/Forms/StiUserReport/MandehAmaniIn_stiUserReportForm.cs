@@ -221,10 +221,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The layout passes through a temporary file in the Report folder
                                 // and is kept only as bytes in the database. The file is deleted
-                                // straight after reading, so the folder must exist for Save to
-                                // succeed.
+                                // straight after reading; the folder is created first if it is
+                                // missing.
                                 string _FilePath = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
 
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FilePath));
                                 _mrt.Save(_FilePath);
 
                                 _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePath);
