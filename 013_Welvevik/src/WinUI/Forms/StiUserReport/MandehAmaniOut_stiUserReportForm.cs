@@ -205,6 +205,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// only to obtain its bytes, and the file is deleted right after
 							// reading.
 							string text2 = Application.StartupPath + "\\Report\\" + requsetStiReportFileNameForm.myReportFileName;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(text2));
 							stiReport.Save(text2);
 							stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(text2);
 							File.Delete(text2);
