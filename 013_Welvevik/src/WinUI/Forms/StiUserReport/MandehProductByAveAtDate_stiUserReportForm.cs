@@ -201,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted right after reading. A name matching
                             // an existing file there overwrites it.
                             var mSaveFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + _RequsetStiReportFileName_stiUserReportForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSaveFile));
                             report.Save(mSaveFile);
                             _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mSaveFile);
                             System.IO.File.Delete(mSaveFile);
