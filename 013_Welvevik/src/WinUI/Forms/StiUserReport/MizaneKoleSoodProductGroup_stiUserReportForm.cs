@@ -241,9 +241,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The report is written to a temporary file under
                                 // StartupPath\Report so its bytes can be read back and stored in
-                                // the database. That folder must already exist and be writable.
+                                // the database. That folder is created if missing and must be writable.
                                 // The file is deleted again right away.
                                 String filepath = Application.StartupPath + "\\Report\\" + frmName.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filepath));
                                 report.Save(filepath);
                                 _StiReport.StiReportFileStream = System.IO.File.ReadAllBytes(filepath);
                                 System.IO.File.Delete(filepath);
