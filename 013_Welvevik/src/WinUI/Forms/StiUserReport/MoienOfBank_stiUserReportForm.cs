@@ -257,6 +257,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // folder to get its bytes; the file is deleted once the bytes are
                                 // read, leaving the database as the sole copy.
                                 string path = Application.StartupPath + "\\Report\\" + objForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 report.Save(path);
                                 PcDefaultData.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
