@@ -254,10 +254,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The template is round-tripped through a temporary file in the
                                 // Report folder only to get its bytes. The file is deleted right
-                                // away, so the database blob is the only copy kept. If the Report
-                                // folder does not exist, Save throws and the catch below shows the
+                                // away, so the database blob is the only copy kept. The Report
+                                // folder is created first if it does not exist; a failed Save shows its
                                 // message.
                                 string path = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 rep.Save(path);
                                 Row.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
