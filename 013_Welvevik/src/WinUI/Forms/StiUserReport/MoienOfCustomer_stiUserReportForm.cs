@@ -248,10 +248,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The layout is saved to a temporary file, read back as bytes and
-                                // then deleted. Only the bytes are stored in the database. If the
-                                // Report folder is missing, Save throws and the message below is
+                                // then deleted. Only the bytes are stored in the database. The
+                                // Report folder is created first if it is missing; a failed Save's message is
                                 // shown.
                                 string Str1 = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileName.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Str1));
                                 stiReportApp.Save(Str1);
                                 newStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(Str1);
                                 System.IO.File.Delete(Str1);
