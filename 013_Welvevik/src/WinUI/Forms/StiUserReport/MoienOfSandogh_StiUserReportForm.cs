@@ -231,6 +231,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// the database row, and the file is then deleted. The database copy is
 							// what gets kept.
 							string FilePath = Application.StartupPath + "\\" + "Report" + "\\" + ParentForm.myReportFileName;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
 							_StiReport.Save(FilePath);
 							_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
 							File.Delete(FilePath);
