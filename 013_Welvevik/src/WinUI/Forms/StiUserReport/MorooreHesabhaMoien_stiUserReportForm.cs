@@ -223,6 +223,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the database and then deleted; the file name is the one entered in
                             // the dialog.
                             string SaveTempPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveTempPath));
                             myStiReport.Save(SaveTempPath);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
                             File.Delete(SaveTempPath);
