@@ -189,6 +189,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the Report folder, read back as bytes for the database row, and the
                             // file is deleted.
                             string tempPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                             newStiReport.Save(tempPath);
                             stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(tempPath);
                             File.Delete(tempPath);
