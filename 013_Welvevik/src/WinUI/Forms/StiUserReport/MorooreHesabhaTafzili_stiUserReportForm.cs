@@ -196,6 +196,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // saving fails, the catch below shows the message and nothing is
                             // inserted.
                             string myReportPatch = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportPatch));
                             myStiReport.Save(myReportPatch);
                             objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(myReportPatch);
                             File.Delete(myReportPatch);
