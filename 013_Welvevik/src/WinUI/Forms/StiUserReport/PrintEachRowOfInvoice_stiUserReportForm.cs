@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // back as bytes, and the file is then deleted. The database copy
                                 // is the only one that is kept.
                                 string filename = Application.StartupPath + @"\Report\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                                 report.Save(filename);
                                 data.StiReportFileStream = File.ReadAllBytes(filename);
                                 File.Delete(filename);
