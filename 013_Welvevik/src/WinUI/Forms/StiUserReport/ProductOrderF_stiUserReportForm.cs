@@ -224,9 +224,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The designer output is saved to a temporary file under Report, read
-                            // back as bytes for the database, and then deleted. This needs the
-                            // Report folder to exist; cases 3 and 4 create it.
+                            // back as bytes for the database, and then deleted. The
+                            // Report folder is created first if it is missing, as cases 3 and 4 do.
                             string TemPath = Application.StartupPath + "\\Report\\" + f0.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemPath));
                             stiReport.Save(TemPath);
                             stiUserReportData.StiReportFileStream = File.ReadAllBytes(TemPath);
                             File.Delete(TemPath);
