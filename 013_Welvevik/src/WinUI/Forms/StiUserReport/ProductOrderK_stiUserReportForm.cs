@@ -195,6 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the read fails, the catch below leaves the temporary file in
                                 // place.
                                 string tTmpFileNameSaveAs = Application.StartupPath + @"\Report\" + mFrm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tTmpFileNameSaveAs));
                                 report.Save(tTmpFileNameSaveAs);
                                 myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tTmpFileNameSaveAs);
                                 File.Delete(tTmpFileNameSaveAs);
