@@ -224,6 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // named after the user's chosen name, then read back as bytes and
                             // deleted. Only the bytes are stored.
                             string TempFilePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFilePath));
                             Stireport.Save(TempFilePath);
                             mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
                             File.Delete(TempFilePath);
