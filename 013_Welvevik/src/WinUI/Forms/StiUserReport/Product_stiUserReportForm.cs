@@ -213,10 +213,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // Save needs a path, so the file lands in the Report folder only long
-                            // enough to read its bytes back, and is then deleted. Any I/O failure,
-                            // such as a missing folder, ends in the catch below and nothing is
+                            // enough to read its bytes back, and is then deleted. The folder is created
+                            // first if missing; any I/O failure ends in the catch below and nothing is
                             // inserted.
                             string XtiFileNam = Application.StartupPath + "\\Report\\" + ReqFileInfo.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(XtiFileNam));
                             myReport.Save(XtiFileNam);
                             StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileNam);
                             File.Delete(XtiFileNam);
