@@ -230,6 +230,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the record and the file is deleted. If Save throws, no row is
                                 // inserted.
                                 fileName = Application.StartupPath + "\\Report\\" + pbuw.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                 stiReport.Save(fileName);
                                 insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
                                 File.Delete(fileName);
