@@ -259,6 +259,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // copy is the only one kept. If a file with this name already exists,
                             // it is overwritten and then removed.
                             var FilPath = Application.StartupPath + @"\Report\" + VAdd_Rep.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilPath));
                             stiReportOne.Save(FilPath);
                             Sti_Data.StiReportFileStream = File.ReadAllBytes(FilPath);
                             File.Delete(FilPath);
