@@ -216,6 +216,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // folder only to get its bytes, then the file is removed; the
                                 // database column holds the content.
                                 var _file = Application.StartupPath + "\\Report\\" + form.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_file));
                                 sti.Save(_file);
                                 aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
                                 File.Delete(_file);
