@@ -195,6 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // once its bytes are read. If Save throws, the message is shown
                                 // and nothing is inserted.
                                 string tmpFilePath = Application.StartupPath + "\\" + "Report" + "\\" + mRequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFilePath));
                                 myStiReport.Save(tmpFilePath);
                                 mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFilePath);
                                 File.Delete(tmpFilePath);
