@@ -305,6 +305,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var fileName = Application.StartupPath +
                                            @"\Report\" +
                                            myReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             MyStimulsoftReport.Save(fileName);
                             insert_stiUserReportDATA.StiReportFileStream =
                                 File.ReadAllBytes(fileName);
