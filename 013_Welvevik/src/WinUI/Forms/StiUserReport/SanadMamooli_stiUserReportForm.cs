@@ -200,6 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted right after it is read, so the folder
                             // does not keep a copy.
                             string tempFile = Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                             mReport.Save(tempFile);
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
                             System.IO.File.Delete(tempFile);
