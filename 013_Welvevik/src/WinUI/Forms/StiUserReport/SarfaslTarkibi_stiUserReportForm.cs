@@ -205,6 +205,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database row, and then the file is deleted. The stored
                             // copy is the only one left.
                             string TempPath = Application.StartupPath + @"\Report\" + myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempPath));
                             myReport.Save(TempPath);
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
                             System.IO.File.Delete(TempPath);
