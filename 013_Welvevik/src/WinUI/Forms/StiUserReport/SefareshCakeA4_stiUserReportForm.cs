@@ -241,6 +241,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes. It is deleted once read, so the database row is the only copy
                             // kept.
                             string FName = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FName));
                             report.Save(FName);
 
                             data.StiReportFileStream = File.ReadAllBytes(FName);
