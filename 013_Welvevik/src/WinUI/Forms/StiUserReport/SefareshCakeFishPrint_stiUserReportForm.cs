@@ -198,6 +198,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The report is saved to a temporary file under the Report folder only
                             // to get its bytes, and the file is deleted once they are read.
                             string mFilePath = Application.StartupPath + "\\Report\\" + RS.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFilePath));
                             Sti.Save(mFilePath);
                             Sficr.StiReportFileStream = File.ReadAllBytes(mFilePath);
                             System.IO.File.Delete(mFilePath);
