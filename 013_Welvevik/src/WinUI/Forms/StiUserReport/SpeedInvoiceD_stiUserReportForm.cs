@@ -254,6 +254,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // temporary.
                             string sReportFilePath = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileName.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(sReportFilePath));
                             mReport.Save(sReportFilePath);
                             mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sReportFilePath);
                             // The temporary file is deleted before the insert, so a failed insert
