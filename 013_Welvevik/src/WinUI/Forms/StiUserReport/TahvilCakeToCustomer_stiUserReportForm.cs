@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the database, and the file is then deleted. The database row holds
                             // the only lasting copy.
                             String TempFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm_RequsetStiReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFileName));
                             StiReport1.Save(TempFileName);
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempFileName);
                             System.IO.File.Delete(TempFileName);
