@@ -203,6 +203,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // temporary file under Report and is read back as bytes for the
                             // database. The file is deleted once the bytes are read.
                             string mSavePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSavePath));
                             myReport.Save(mSavePath);
                             StiReport.StiReportFileStream = File.ReadAllBytes(mSavePath);
                             File.Delete(mSavePath);
