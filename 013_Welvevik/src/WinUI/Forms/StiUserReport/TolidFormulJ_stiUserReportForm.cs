@@ -259,9 +259,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The report is saved to a temporary file under Report so its bytes
                             // can be read into the record. The file is then removed. A missing
-                            // Report folder makes Save throw, and the catch below turns that into
+                            // Report folder is created first; a failed Save ends in the catch below as
                             // a message.
                             string saveReportDir = Application.StartupPath + "\\Report\\" + frm.myReportFileName ;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(saveReportDir));
                             stiReport1.Save(saveReportDir);
                             stiUserRepDATA.StiReportFileStream = File.ReadAllBytes(saveReportDir);
                             File.Delete(saveReportDir);
