@@ -243,6 +243,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  // back as bytes, because the database stores the file content,
                                  // not a path. The temporary file is deleted right after.
                                  string accessFileName1 = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(accessFileName1));
                                  myStiReport.Save(accessFileName1);
                                  stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(accessFileName1);
                                  File.Delete(accessFileName1);
