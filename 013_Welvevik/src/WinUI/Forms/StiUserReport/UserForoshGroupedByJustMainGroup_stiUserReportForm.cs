@@ -216,6 +216,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, then the file is deleted. The database copy is the only
                             // lasting one.
                             String fff = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fff));
                             stiMainReport.Save(fff);
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
                             File.Delete(fff);
