@@ -246,6 +246,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // name in the Report folder, read back as bytes for the database, then
                         // deleted. Only the bytes are kept.
                         string tempPath = Application.StartupPath + "\\" + "Report" + "\\" + requsetReportFileNameForm.myReportFileName;
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                         stireport.Save(tempPath);
                         data.StiReportFileStream = File.ReadAllBytes(tempPath);
                         File.Delete((tempPath));
