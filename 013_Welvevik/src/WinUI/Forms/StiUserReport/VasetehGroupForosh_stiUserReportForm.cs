@@ -237,6 +237,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the database column is the lasting copy, and the file is
                             // deleted at once.
                             string myStiReportFileFullName = Application.StartupPath + "\\Report\\" + dialogForm0.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myStiReportFileFullName));
                             myStiReportFile_VasetehGroupForosh.Save(myStiReportFileFullName);
                             myStiUserReportData.StiReportFileStream = File.ReadAllBytes(myStiReportFileFullName);
                             File.Delete(myStiReportFileFullName);
