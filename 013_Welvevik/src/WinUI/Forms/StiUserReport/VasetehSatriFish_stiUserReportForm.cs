@@ -249,6 +249,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // read back into the record. The file is then deleted, so only the
                                 // database keeps the layout.
                                 var Path = Application.StartupPath + "\\Report\\" + thisForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
                                 frep.Save(Path);
                                 myStiUserReport.StiReportFileStream = File.ReadAllBytes(Path);
                                 File.Delete(Path);
