@@ -236,10 +236,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The report is saved to a file only to get its bytes for the
-                                // database, and the file is deleted at once. This needs the Report
-                                // folder under the startup path to exist. If it does not, Save
-                                // throws and the message is shown without inserting anything.
+                                // database, and the file is deleted at once. The Report
+                                // folder under the startup path is created first if missing. If Save
+                                // throws, the message is shown without inserting anything.
                                 string fileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + objRequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                 stiReport.Save(fileName);
                                 objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
                                 File.Delete(fileName);
