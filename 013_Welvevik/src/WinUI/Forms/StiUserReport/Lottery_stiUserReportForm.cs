@@ -184,7 +184,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0://new
                     {
 
-                        RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer's own save prompt is suppressed; saving to the database
@@ -612,7 +612,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // name.
                                 System.IO.File.Copy(reportDesignerOfSoftwarePath, reportOnButtonPath, true);
 
-                                RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
