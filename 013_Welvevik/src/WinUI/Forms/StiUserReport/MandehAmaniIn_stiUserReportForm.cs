@@ -174,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer is told not to ask about saving, because this form
@@ -595,7 +595,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The name is asked for after the copy, so cancelling here leaves
                                 // the copied template in the Report folder.
-                                RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
