@@ -170,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 				case 0:
 				{
-					RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+					using (RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
 					if (requsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
 					{
 						// Setting this before Design lets the designer close without its own save
@@ -472,7 +472,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// The template is copied into the Report folder and loaded from there,
 							// overwriting any earlier copy.
 							File.Copy(sourceFileName, text7, overwrite: true);
-							RequsetStiReportFileNameForm requsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+							using (RequsetStiReportFileNameForm requsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
 							if (requsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
 							{
 								StiDesigner.DontAskSaveReport = true;
