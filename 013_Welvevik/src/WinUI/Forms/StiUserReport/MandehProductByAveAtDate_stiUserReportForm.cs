@@ -156,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (myCommand)
             {
                 case 0:
-                    var _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey))
                     if (_RequsetStiReportFileName_stiUserReportForm.ShowDialog() == DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt; saving is done here by
@@ -482,7 +482,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // earlier copy, and the designer loads that copy.
                             System.IO.File.Copy(mDefaultFileFormName, mRepFileFormName, true);
 
-                            _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey))
                             if (_RequsetStiReportFileName_stiUserReportForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
