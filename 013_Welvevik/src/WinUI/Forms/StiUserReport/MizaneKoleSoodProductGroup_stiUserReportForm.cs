@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey))
                         if (frmName.ShowDialog() == DialogResult.OK)
                         {
                             // This suppresses the designer's own save prompt, because this form
@@ -590,7 +590,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                                 IOFile.Copy(_NullReportPath, _ReportPath, true);
 
-                                RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (frmName.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
