@@ -192,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (wTag)
             {
                 case 0:  // ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save. Saving is done here by
@@ -575,7 +575,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any earlier working copy of the template.
                             System.IO.File.Copy(DefaultmypathFile, mypathFile, true);
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey))
                             // The design name is asked for before the designer opens. Cancelling
                             // leaves the copied template in the Report folder.
                             if (RequsetStiReportFileNameForm1.ShowDialog() == DialogResult.OK)
