@@ -193,7 +193,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (objForm.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer's own save prompt; the layout is saved to the
@@ -603,7 +603,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // never works on the original in ReportNULL.
                                 File.Copy(InputReportUserPath, OutReportPath, true);
 
-                                RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (objForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
