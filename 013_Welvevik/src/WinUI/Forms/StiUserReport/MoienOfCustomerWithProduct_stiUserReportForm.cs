@@ -192,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region New
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it also affects
@@ -582,7 +582,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(DefaultFileName, StartupFileName, true);
-                                Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 // The name is asked for after the copy. Cancelling leaves
                                 // Report\<reportKey>.mrt on disk.
                                 if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
