@@ -171,7 +171,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 
 				case 0:
-					RequsetStiReportFileNameForm ParentForm = new RequsetStiReportFileNameForm(reportKey);
+					using (RequsetStiReportFileNameForm ParentForm = new RequsetStiReportFileNameForm(reportKey))
 					if (ParentForm.ShowDialog() == DialogResult.OK)
 					{
 						// Stops the designer's own save prompt. Saving is done by this form, which
@@ -585,7 +585,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							File.Copy(FilePath1, FilePath2, true);
 
 
-							RequsetStiReportFileNameForm ParentForm2 = new RequsetStiReportFileNameForm(reportKey);
+							using (RequsetStiReportFileNameForm ParentForm2 = new RequsetStiReportFileNameForm(reportKey))
 							if (ParentForm2.ShowDialog() == DialogResult.OK)
 							{
 								StiDesigner.DontAskSaveReport = true;
