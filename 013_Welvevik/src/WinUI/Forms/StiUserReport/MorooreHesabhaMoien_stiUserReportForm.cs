@@ -183,7 +183,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tag)
             {
                 case 0:  // New Report
-                    var RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer does not ask to save on close; what is stored is decided by
@@ -549,7 +549,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // designer always starts from the stored default, never from a
                             // previous edit.
                             File.Copy(myDefaultReportXMLPath, DefaultReportXMLTempPath, true);
-                            var ReqReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (var ReqReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             if (ReqReportFileName.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
