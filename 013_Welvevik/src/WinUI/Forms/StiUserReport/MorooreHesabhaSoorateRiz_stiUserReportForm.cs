@@ -148,7 +148,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tagItem)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey))
 
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -470,7 +470,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is allowed so an earlier copy left in the folder does not
                             // stop the copy.
                             File.Copy(defaultPath, destPath, true);
-                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
