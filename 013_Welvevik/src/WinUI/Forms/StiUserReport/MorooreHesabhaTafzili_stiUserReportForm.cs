@@ -156,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (BtnTag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save when it closes. Saving is
@@ -475,7 +475,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             // The copy overwrites any leftover temporary copy from an earlier run.
                             File.Copy(DefaultMrtReportFile, TempMrtReportFile, true);
-                            RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frmRequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
