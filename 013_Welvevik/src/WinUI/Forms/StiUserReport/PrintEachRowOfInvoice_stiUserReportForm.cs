@@ -177,7 +177,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     {
                         //افزودن
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // Because of this flag, the designer does not ask about saving on
@@ -523,7 +523,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 File.Copy(_path, _path2, true);
                                 // The name is requested after the copy. If the user cancels, the
                                 // copied file stays in the Report folder.
-                                RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
