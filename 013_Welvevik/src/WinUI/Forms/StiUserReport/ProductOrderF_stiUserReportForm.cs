@@ -170,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (xflag)
             {
                 case 0:     //create report
-                    RequsetStiReportFileNameForm f0 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm f0 = new RequsetStiReportFileNameForm(reportKey))
                     if (f0.ShowDialog() == DialogResult.OK)
                     {
                         // This static setting stops the designer from asking to save. Saving is
@@ -555,7 +555,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites an existing working file of the same name,
                             // because the third argument is true.
                             File.Copy(ReportNULFilePath, ReportFilePath, true);
-                            RequsetStiReportFileNameForm f02 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f02 = new RequsetStiReportFileNameForm(reportKey))
                             if (f02.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
