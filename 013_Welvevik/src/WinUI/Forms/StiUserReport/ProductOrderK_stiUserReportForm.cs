@@ -154,7 +154,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //new
                     {
-                        RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (mFrm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it affects every
@@ -460,7 +460,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(OriginalFileName, destFileName, true);
 
-                            RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey))
                             // If the name dialog is cancelled, the copy in Report is left in
                             // place.
                             if (mFrm.ShowDialog() == DialogResult.OK)
