@@ -182,7 +182,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Tag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt. Saving is handled here, by
@@ -514,7 +514,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(DirectoryReport, directorySecurity);
                             }
                             File.Copy(LocateNullFileName, TempFileName, true);
-                            RequsetStiReportFileNameForm mRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
                             if (mRequsetStiReportFileNameForm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
