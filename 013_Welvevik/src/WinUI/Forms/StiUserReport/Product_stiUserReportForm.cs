@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 #region طراحی طرح جدید
                 case 0:
-                    ReqFileInfo = new RequsetStiReportFileNameForm(reportKey);
+                    using (ReqFileInfo = new RequsetStiReportFileNameForm(reportKey))
                     if (ReqFileInfo.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static flag, so it affects every Stimulsoft designer in the
@@ -532,7 +532,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any working copy left in Report from an earlier run.
                             File.Copy(stifile, stifileDeploy, true);
                             //---------------------------------------------------                   
-                            ReqFileInfo = new RequsetStiReportFileNameForm(reportKey);
+                            using (ReqFileInfo = new RequsetStiReportFileNameForm(reportKey))
                             if (ReqFileInfo.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
