@@ -189,7 +189,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Convert.ToInt32(e.Button.Properties.Tag))
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm1New = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm1New = new RequsetStiReportFileNameForm(reportKey))
                     if (frm1New.ShowDialog() == DialogResult.OK)
                     {
                         // Set before opening the designer so that closing it does not prompt to
@@ -534,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any earlier copy. The copy is made before the name
                             // dialog, so cancelling that dialog leaves the copy in place.
                             File.Copy(DefaultTextReport, DefaultStiReport, true);
-                            RequsetStiReportFileNameForm frm1New2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm1New2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frm1New2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
