@@ -175,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             { 
                 case 0://new report
             #region کسب و بازسازی گزارش از طراح
-                    RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey))
                     if (myform.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt, because saving to the
@@ -520,7 +520,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is true, so a leftover copy from an earlier run is
                             // replaced with the shipped template.
                             System.IO.File.Copy(myReportNullFile, myReportFile, true);
-                            myform = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey))
                             if (myform.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
