@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //درج گزارش جدید
                     {
-                        var pbuw = new RequsetStiReportFileNameForm(reportKey);
+                        using (var pbuw = new RequsetStiReportFileNameForm(reportKey))
 
                         if (pbuw.ShowDialog() == DialogResult.OK)
                         {
@@ -559,7 +559,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 File.Copy(jfilename, tfilename, true);
 
-                                var pbuw = new RequsetStiReportFileNameForm(reportKey);
+                                using (var pbuw = new RequsetStiReportFileNameForm(reportKey))
                                 // If the name dialog is cancelled, the copied template stays in
                                 // the Report folder, and it is overwritten on the next restart.
                                 if (pbuw.ShowDialog() == DialogResult.OK)
