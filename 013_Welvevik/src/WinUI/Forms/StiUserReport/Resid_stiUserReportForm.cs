@@ -196,7 +196,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Convert.ToInt32(e.Button.Properties.Tag))
             {
                 case 0:  //ایجاد گزارش جدید
-                    var VAdd_Rep = new RequsetStiReportFileNameForm(reportKey);
+                    using (var VAdd_Rep = new RequsetStiReportFileNameForm(reportKey))
                     if (VAdd_Rep.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from offering its own save prompt.
@@ -587,7 +587,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(LogAddress, LogAddress2, true);
                             // The user names the new design before the designer opens. Cancelling
                             // this prompt leaves the copied file in the Report folder.
-                            var VAdd_Rep1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (var VAdd_Rep1 = new RequsetStiReportFileNameForm(reportKey))
                             if (VAdd_Rep1.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
