@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         //ایجاد گزارش جدید
 
-                        var form = new RequsetStiReportFileNameForm(reportKey);
+                        using (var form = new RequsetStiReportFileNameForm(reportKey))
                         if (form.ShowDialog() == DialogResult.OK)
                         {
                             // Turns off the designer's own save prompt; saving is handled by this
@@ -554,7 +554,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Overwrite is allowed, so a leftover copy from an earlier run
                                 // does not stop the copy.
                                 File.Copy(_file, _file1, true);
-                                var form = new RequsetStiReportFileNameForm(reportKey);
+                                using (var form = new RequsetStiReportFileNameForm(reportKey))
                                 if (form.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
