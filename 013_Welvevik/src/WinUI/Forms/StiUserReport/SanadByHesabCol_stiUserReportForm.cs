@@ -156,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://Add_New_Report
                     {
-                        RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it is set before
@@ -484,7 +484,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The template is copied before the name dialog, so a cancelled
                                 // dialog leaves the copy in the Report folder.
                                 File.Copy(tmpSourceFilePath, tmpDestFilePath, true);
-                                RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
