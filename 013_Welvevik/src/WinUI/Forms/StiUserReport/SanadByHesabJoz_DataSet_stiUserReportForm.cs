@@ -233,8 +233,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                 {
-                    var myReportFileName =
-                        new RequsetStiReportFileNameForm(reportKey);
+                    using (var myReportFileName =
+                        new RequsetStiReportFileNameForm(reportKey))
                     if (myReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is switched off because this form
@@ -880,8 +880,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(NullFile, smFileLocalPath,
                                 true);
 
-                            var myReportFileName =
-                                new RequsetStiReportFileNameForm(reportKey);
+                            using (var myReportFileName =
+                                new RequsetStiReportFileNameForm(reportKey))
                             if (myReportFileName
                                     .ShowDialog() ==
                                 DialogResult.OK)
