@@ -165,7 +165,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //ایجاد فرم گزارش جدید
-                    RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, so saving happens only through
@@ -477,7 +477,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             System.IO.File.Copy(filePath, filePath_Copy, true);
 
-                            mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
