@@ -155,7 +155,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     #region 0
 
-                    RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // Setting this keeps the designer from prompting about saving on exit.
@@ -534,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Copying with overwrite = true replaces any older working copy of the
                             // template.
                             System.IO.File.Copy(mReportNullFolder, mReportFile, true);
-                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
