@@ -190,7 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //افزودن
 
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt. Saving is handled here
@@ -585,7 +585,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // by a fresh copy of the template.
                             File.Copy(DFileName, DFileName1, true);
 
-                            RequsetStiReportFileNameForm FrmaReqName = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm FrmaReqName = new RequsetStiReportFileNameForm(reportKey))
                             if (FrmaReqName.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
