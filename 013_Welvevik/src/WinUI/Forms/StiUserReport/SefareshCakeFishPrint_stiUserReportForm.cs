@@ -162,7 +162,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (mButtonTag)
             {
                 case 0: //فرم جدید
-                    RequsetStiReportFileNameForm RS = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RS = new RequsetStiReportFileNameForm(reportKey))
                     if (RS.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, since saving is done here by
@@ -464,7 +464,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any earlier copy so each new design starts from the blank
                             // template.
                             System.IO.File.Copy(mFilePathSourceNULL, mFilePathDestination, true);
-                            RequsetStiReportFileNameForm RSNULL = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RSNULL = new RequsetStiReportFileNameForm(reportKey))
                             if (RSNULL.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
