@@ -192,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //ایجاد فایل جدید
             if (_ButtonTag == 0)
             {
-                RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
                 if (myFrm.ShowDialog() == DialogResult.OK)
                 {
                     //حذف گفتگوی دائما در خواست ذخیره فایل جاری
@@ -599,7 +599,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // replaced.
                         File.Copy(mySrcFile, myDesFile, true);
 
-                        RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
                         if (myFrm.ShowDialog() == DialogResult.OK)
                         {
                             //حذف گفتگوی دائما در خواست ذخیره فایل جاری
