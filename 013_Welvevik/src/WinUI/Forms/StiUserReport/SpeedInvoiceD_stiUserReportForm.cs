@@ -208,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (intTag)
             {
                 case 0: // Create Report
-                    frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is turned off because the template is
@@ -588,7 +588,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any earlier working copy with the same name.
                             File.Copy(sDefaultFilePath, sDefaultDesignFilePath, true);
-                            frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
