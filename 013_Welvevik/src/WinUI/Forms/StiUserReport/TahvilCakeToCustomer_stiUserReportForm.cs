@@ -188,7 +188,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     // New Design
-                    RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frm_RequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking about saving, because saving is
@@ -535,7 +535,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             System.IO.File.Copy(DefaultReportFileName, reportFilePath, true);
 
-                            frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             // Cancelling the name dialog leaves the copied template in Report.
                             if (frm_RequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                             {
