@@ -164,7 +164,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //new report
-                    var frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer is opened modally, and its own save prompt is turned off.
@@ -495,7 +495,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(path7Null, path7, true);
 
-                            frmd7 = new RequsetStiReportFileNameForm(reportKey);
+                            using (frmd7 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmd7.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
