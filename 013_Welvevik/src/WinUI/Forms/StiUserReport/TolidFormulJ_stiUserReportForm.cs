@@ -208,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // ابتدا پیغام پرسیدن نام فایل گزارش را نمایش می دهیم
 
 
-                    Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                    using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                        
@@ -631,7 +631,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                           
 
-                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm2 = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                            using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm2 = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
 
                             if (frm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
