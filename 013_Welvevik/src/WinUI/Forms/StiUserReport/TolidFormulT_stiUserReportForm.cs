@@ -188,7 +188,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
 
                 case 0:
-                         RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                         using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                          if (f.ShowDialog() == DialogResult.OK)
                          {
                              // Stops the designer from asking to save on close. Saving is handled
@@ -555,7 +555,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  }
                                  // The copy overwrites any earlier copy with the same name.
                                  System.IO.File.Copy(accessFileName, NEWaccessFileName, true);
-                                 RequsetStiReportFileNameForm f2 = new RequsetStiReportFileNameForm(reportKey);
+                                 using (RequsetStiReportFileNameForm f2 = new RequsetStiReportFileNameForm(reportKey))
                                  // The copy is made before asking for a name, so cancelling that
                                  // dialog leaves the copied file in Report.
                                  if (f2.ShowDialog() == DialogResult.OK)
