@@ -170,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonTag)
             {
                 case 0: //Add
-                    RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt. Saving is done here by writing
@@ -520,7 +520,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is allowed, so a copy left from an earlier run does not
                             // stop this step.
                             File.Copy(src, des, true);
-                            RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
 
                             if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
