@@ -192,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             #region  New StiReport
             case 0:
                {
-                  RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                  using (RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                   if (requsetReportFileNameForm.ShowDialog() == DialogResult.OK)
                   {
                      // This is a static designer setting, so the designer does not prompt to save.
@@ -594,7 +594,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         System.IO.File.Copy(SelectReportFile_ByReportKey_Path, NewReportFile_ByReportKey_Path, true);
 
-                        RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (requsetReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                            Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
