@@ -297,7 +297,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (btnIndex)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey))
                     //
                     if (frm2.ShowDialog() == DialogResult.OK)
                     {
@@ -729,7 +729,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // template stays untouched.
                             System.IO.File.Copy(m_Template, m_TargetSTI, true);
                             //
-                            RequsetStiReportFileNameForm frm22 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm22 = new RequsetStiReportFileNameForm(reportKey))
                             //
                             if (frm22.ShowDialog() == DialogResult.OK)
                             {
