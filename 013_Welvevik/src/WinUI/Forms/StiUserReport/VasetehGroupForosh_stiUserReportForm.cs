@@ -185,7 +185,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //ایجاد طرح جدید 
                     #region + + + ایجاد طرح جدید گزارش + + +
-                    RequsetStiReportFileNameForm dialogForm0 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm dialogForm0 = new RequsetStiReportFileNameForm(reportKey))
                     if (dialogForm0.ShowDialog() == DialogResult.OK)
                     {
                         // Stops the designer asking to save on close; saving is done here by
@@ -584,7 +584,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The name is asked for after the copy, so cancelling here leaves the
                             // copied base file in Report.
-                            RequsetStiReportFileNameForm dialogForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm dialogForm1 = new RequsetStiReportFileNameForm(reportKey))
                             if (dialogForm1.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
