@@ -187,7 +187,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         // Load Form Get Report File Name after button click 
                         //--------------------------------------------------
-                        var thisForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (var thisForm = new RequsetStiReportFileNameForm(reportKey))
                         if (thisForm.ShowDialog() == DialogResult.OK)
                         {
                             // This flag is static, so it affects every designer opened by the
@@ -587,7 +587,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 //-----------------------------------------------------------------------
 
                                 File.Copy(sourcePath, destinationPath, true);
-                                var thisForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (var thisForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (thisForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
