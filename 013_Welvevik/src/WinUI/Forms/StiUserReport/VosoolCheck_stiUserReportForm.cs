@@ -195,7 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region << افزودن طرح از مرکز >>
                 case 0:
                     {
-                        RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (objRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static Stimulsoft setting, so it affects every designer
@@ -576,7 +576,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // ReportNULL is never modified.
                                 File.Copy(f1, f2, true);
 
-                                RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (objRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
