@@ -517,7 +517,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string MyReportKartedaramFilePath1_Save = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are on disk, before the designer
                             // opens it.
-                            _StiUserReportDATA.StiReportFileStream = (System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1_Save));
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1_Save);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                             {
