@@ -499,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The imported file is stored exactly as read from disk. The designer
                             // below only displays it.
-                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePathOne);
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePathOne);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer is opened only after a successful insert, and edits
                             // made in it are not saved back.
