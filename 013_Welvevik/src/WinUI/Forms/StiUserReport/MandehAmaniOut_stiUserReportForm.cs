@@ -405,7 +405,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						stiUserReportDATA2.CreateTime = m_CommonDA.CurrentTimeLong();
 						stiUserReportDATA2.Description = base.Text;
 						string fileName2 = xtraOpenFileDialog1.FileName;
-						stiUserReportDATA2.StiReportFileStream = File.ReadAllBytes(fileName2);
+						try
+						{
+							stiUserReportDATA2.StiReportFileStream = File.ReadAllBytes(fileName2);
+						}
+						catch (Exception ex)
+						{
+							XtraMessageBox.Show(this, ex.Message);
+							return;
+						}
 						// The file bytes are inserted first; the designer is opened on the
 						// imported file only when the insert succeeds.
 						if (m_StiUserReportDA.Insert(stiUserReportDATA2))
