@@ -415,7 +415,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mFileName = xtraOpenFileDialog1.FileName;
                         // The whole chosen file is stored as the layout bytes, read from its full
                         // path rather than the short name kept as ReportName.
-                        _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mFileName);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens on the imported file only after the insert succeeds;
                         // a failed insert shows nothing and leaves the list unchanged.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
