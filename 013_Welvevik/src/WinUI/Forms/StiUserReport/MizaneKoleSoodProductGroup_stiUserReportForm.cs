@@ -511,7 +511,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             _StiReport.Description = this.Text;
 
                             String filepath = xtraOpenFileDialog1.FileName;
-                            _StiReport.StiReportFileStream = IOFile.ReadAllBytes(filepath);
+                            try
+                            {
+                                _StiReport.StiReportFileStream = IOFile.ReadAllBytes(filepath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             // The design is stored first. Opening the designer afterwards works on
                             // the disk file, and any edits made there are not written back to the
                             // database.
