@@ -493,7 +493,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mypath = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file as it is on disk, read before the designer
                         // opens.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after the insert succeeds. Changes made in it
                         // are not written back to the stored bytes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
