@@ -522,7 +522,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The chosen file is stored as-is; the designer is opened on it only
                             // after the insert succeeds, and edits made there are not written
                             // back.
-                            PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
+                            try
+                            {
+                                PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
 
                             if (m_StiUserReportDA.Insert(PcDefaultData))
