@@ -509,7 +509,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string _FileNamePath = xtraOpenFileDialog1.FileName;
                             // The bytes are taken from the original file on disk. Any changes made
                             // in the designer opened below are not saved back to the database.
-                            Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
+                            try
+                            {
+                                Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(Row))
                             {
                                 try
