@@ -501,7 +501,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             NewStiUserReport.CreateTime = m_CommonDA.CurrentTimeLong();
                             NewStiUserReport.Description = Text;
                             string xtraOpenFileDialog1FileName1 = xtraOpenFileDialog1.FileName;
-                            NewStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(xtraOpenFileDialog1FileName1);
+                            try
+                            {
+                                NewStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(xtraOpenFileDialog1FileName1);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The record is inserted before the designer opens. The designer works
                             // on the chosen disk file, so edits made there do not reach the stored
