@@ -504,7 +504,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						string FilePath = xtraOpenFileDialog1.FileName;
 						// The file's bytes are stored exactly as picked, before the designer is
 						// opened.
-						_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+						try
+						{
+							_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+						}
+						catch (Exception ex)
+						{
+							XtraMessageBox.Show(this, ex.Message);
+							return;
+						}
 						if (m_StiUserReportDA.Insert(_StiUserReportDATA))
 						{
 							try
