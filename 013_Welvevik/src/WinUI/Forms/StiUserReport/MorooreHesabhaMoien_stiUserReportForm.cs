@@ -470,7 +470,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.Description = this.Text;
 
                         string SaveTempPath = xtraOpenFileDialog1.FileName;
-                        myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The chosen file is stored in the database before it is opened in the
                         // designer; edits made in that designer session are not written back.
