@@ -403,7 +403,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored as they are, before the designer opens it;
                         // changes made in that designer session are not written back to the
                         // database.
-                        stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
+                        try
+                        {
+                            stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (this.m_StiUserReportDA.Insert(stiDataSetsDataRow))
                         {
                             try
