@@ -405,7 +405,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes stored are the file exactly as picked. Edits made in the
                         // designer that opens after the insert are not written back to the
                         // database.
-                        objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
+                        try
+                        {
+                            objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(objFunctionPlandDATA))
                         {
                             try
