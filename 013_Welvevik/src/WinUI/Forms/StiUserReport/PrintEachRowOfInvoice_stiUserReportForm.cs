@@ -457,7 +457,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The bytes come from the chosen file as it is. The designer opens
                             // only after the insert succeeds, and changes made in that session are
                             // not stored.
-                            data.StiReportFileStream = File.ReadAllBytes(filepath);
+                            try
+                            {
+                                data.StiReportFileStream = File.ReadAllBytes(filepath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(data))
                             {
                                 try
