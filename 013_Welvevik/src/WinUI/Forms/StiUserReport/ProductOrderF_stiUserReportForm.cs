@@ -482,7 +482,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are; the file is not loaded into a
                         // report before the insert.
-                        stiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //------------------------
                         if (m_StiUserReportDA.Insert(stiUserReportData))
                         {
