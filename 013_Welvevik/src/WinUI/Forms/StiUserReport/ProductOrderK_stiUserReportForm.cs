@@ -390,7 +390,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.Description = this.Text;
 
                             string xFilename = xtraOpenFileDialog1.FileName;
-                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xFilename);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xFilename);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The bytes are stored before the designer opens. Edits made in that
                             // designer session are not written back to the database on this path.
