@@ -448,7 +448,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string TempFilePath = xtraOpenFileDialog1.FileName;
                         // The imported file is stored byte for byte. No dataset is registered
                         // before the insert.
-                        mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The record is inserted before the designer opens. Changes made in the
                         // designer in this branch are not written back to the database.
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
