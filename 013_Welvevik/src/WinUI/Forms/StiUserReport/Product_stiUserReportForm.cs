@@ -453,7 +453,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string XtiFileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read before the insert, so the stored template is the file
                         // as it was when picked.
-                        StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileName);
+                        try
+                        {
+                            StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //---------------------------------------------------
                         if (m_StiUserReportDA.Insert(StiUserReport) == true)
                         {
