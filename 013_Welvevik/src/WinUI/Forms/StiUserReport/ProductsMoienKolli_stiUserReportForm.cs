@@ -462,7 +462,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored as they are. The designer is opened on
                             // the original file only after the insert succeeds, and that designer
                             // session is not saved back.
-                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
+                            try
+                            {
+                                StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(StiUserReportDATA))
                             {
                                 try
