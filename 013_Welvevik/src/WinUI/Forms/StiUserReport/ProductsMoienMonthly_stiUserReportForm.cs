@@ -446,7 +446,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string pathFile = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are. Unlike the other actions, no
                         // data set or variables are registered before the insert.
-                        _data.StiReportFileStream = File.ReadAllBytes(pathFile);
+                        try
+                        {
+                            _data.StiReportFileStream = File.ReadAllBytes(pathFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after a successful insert, and it edits the file
                         // on disk, not the stored copy. Changes made there are not written back to
                         // the database.
