@@ -484,7 +484,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The chosen file is stored byte for byte before the designer opens.
                             // Changes made in the designer afterwards are not saved into the
                             // record.
-                            insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                            try
+                            {
+                                insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(insStiUserReportData))
                             {
