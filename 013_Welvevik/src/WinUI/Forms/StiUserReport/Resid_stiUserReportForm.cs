@@ -506,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var ImportAddres = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored unchanged, with no data or variables
                         // registered.
-                        Sti_Data.StiReportFileStream = File.ReadAllBytes(ImportAddres);
+                        try
+                        {
+                            Sti_Data.StiReportFileStream = File.ReadAllBytes(ImportAddres);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(Sti_Data))
                         {
                             try
