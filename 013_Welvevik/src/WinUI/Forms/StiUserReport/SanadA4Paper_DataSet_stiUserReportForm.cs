@@ -468,7 +468,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             aReportDATA.Description = Text;
 
                             var _file = xtraOpenFileDialog1.FileName;
-                            aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
+                            try
+                            {
+                                aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The imported file is stored first; the designer then opens the
                             // original file only to show it, and edits made there are not saved to
