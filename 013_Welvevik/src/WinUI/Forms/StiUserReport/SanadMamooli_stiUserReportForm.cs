@@ -411,7 +411,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read from the chosen file and stored before the designer
                         // opens; changes made later in the designer are not written back to the
                         // database.
-                        mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
