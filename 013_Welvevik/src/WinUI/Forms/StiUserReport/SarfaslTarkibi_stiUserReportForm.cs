@@ -456,7 +456,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 mStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                 mStiUserReportDATA.Description = this.Text;
                                 string TempPath = xtraOpenFileDialog1.FileName;
-                                mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
+                                try
+                                {
+                                    mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
+                                }
+                                catch (Exception ex)
+                                {
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                    return;
+                                }
 
                                 // The imported bytes are stored before the designer opens. Changes
                                 // made in the designer afterwards are not written back to the
