@@ -506,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The raw file bytes are stored exactly as imported. The designer below is
                         // opened only after a successful insert, so the user can review the
                         // layout.
-                        data.StiReportFileStream = File.ReadAllBytes(FName);
+                        try
+                        {
+                            data.StiReportFileStream = File.ReadAllBytes(FName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(data) == true)
                         {
