@@ -395,7 +395,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored exactly as chosen; the designer opened
                         // afterwards edits only a copy in memory, and those edits are not saved
                         // back.
-                        Sficr.StiReportFileStream = File.ReadAllBytes(FF);
+                        try
+                        {
+                            Sficr.StiReportFileStream = File.ReadAllBytes(FF);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(Sficr))
                         {
                             try
