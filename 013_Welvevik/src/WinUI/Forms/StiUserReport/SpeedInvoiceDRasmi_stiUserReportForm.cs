@@ -520,7 +520,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // The chosen file's bytes are stored as they are; the designer opens only
                     // after a successful insert, and changes made there are not written back to
                     // the database.
-                    myData.StiReportFileStream = File.ReadAllBytes(myFileName);
+                    try
+                    {
+                        myData.StiReportFileStream = File.ReadAllBytes(myFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     bool myRes = m_StiUserReportDA.Insert(myData);
                     if (myRes)
