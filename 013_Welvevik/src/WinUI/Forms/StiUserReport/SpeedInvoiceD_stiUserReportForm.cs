@@ -510,7 +510,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string sFilePath = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are; the template is not loaded until
                         // after the insert succeeds.
-                        mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sFilePath);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
