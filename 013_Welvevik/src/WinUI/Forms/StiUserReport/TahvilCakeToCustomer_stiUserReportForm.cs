@@ -464,7 +464,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string SourceFileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read before the designer opens. They are the content
                         // stored by the insert below.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(SourceFileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(SourceFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA) == true)
                         {
                             try
