@@ -434,7 +434,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The selected file is stored unchanged in the database before the
                         // designer opens. Changes made in this designer session are not written
                         // back.
-                        StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
+                        try
+                        {
+                            StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiReport))
                         {
