@@ -544,7 +544,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // The file bytes are stored exactly as read. Unlike the other cases, no data
                     // set is registered and ReferencedAssemblies are not changed before the
                     // designer opens.
-                    stiUserRepDATA1.StiReportFileStream = File.ReadAllBytes(fileName);
+                    try
+                    {
+                        stiUserRepDATA1.StiReportFileStream = File.ReadAllBytes(fileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
 
                     if (m_StiUserReportDA.Insert(stiUserRepDATA1))
