@@ -482,7 +482,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                          string ss1 = xtraOpenFileDialog1.FileName;
                          // The bytes are read before the insert, so the stored copy is the file as
                          // chosen, not as it may be edited afterwards.
-                         stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(ss1);
+                         try
+                         {
+                             stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(ss1);
+                         }
+                         catch (Exception ex)
+                         {
+                             XtraMessageBox.Show(this, ex.Message);
+                             return;
+                         }
                           
                          if (m_StiUserReportDA.Insert(stiUserReportDATA1) == true)
                          {
