@@ -443,7 +443,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored as they are. The designer below only opens the
                         // picked file for viewing, and changes made there are not written back to
                         // the database.
-                        StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
+                        try
+                        {
+                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(StiUserReportDATA) == true)
                         {
                             try
