@@ -507,7 +507,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                      string Path = xtraOpenFileDialog1.FileName;
                      // The file bytes are read and inserted before the designer opens, so changes
                      // made in the designer here do not reach the stored copy.
-                     data.StiReportFileStream = File.ReadAllBytes(Path);
+                     try
+                     {
+                         data.StiReportFileStream = File.ReadAllBytes(Path);
+                     }
+                     catch (Exception ex)
+                     {
+                         XtraMessageBox.Show(this, ex.Message);
+                         return;
+                     }
                      if (m_StiUserReportDA.Insert(data) == true)
                      {
                         try
