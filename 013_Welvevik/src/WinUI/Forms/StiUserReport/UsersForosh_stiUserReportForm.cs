@@ -659,7 +659,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string myImportReportFileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are, without registering the sample
                         // data or variables, unlike the create and edit paths.
-                        myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myImportReportFileName);
+                        try
+                        {
+                            myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myImportReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //
                         if (m_StiUserReportDA.Insert(myDATA))
                         {
