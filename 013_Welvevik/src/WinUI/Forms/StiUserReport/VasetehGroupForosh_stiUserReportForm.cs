@@ -498,7 +498,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read straight from the chosen file before the insert, so
                         // what is stored is the file as it was picked; edits made in the designer
                         // below are not saved back.
-                        myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
+                        try
+                        {
+                            myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
 
                         // The designer opens only after the insert succeeds.
