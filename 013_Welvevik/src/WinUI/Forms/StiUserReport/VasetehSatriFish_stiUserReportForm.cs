@@ -514,7 +514,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The raw file bytes are stored as they are. The file is not loaded or
                             // checked as a report before the insert, so Insert gets whatever the
                             // file contains.
-                            myStiUserReport.StiReportFileStream = File.ReadAllBytes(path);
+                            try
+                            {
+                                myStiUserReport.StiReportFileStream = File.ReadAllBytes(path);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(myStiUserReport))
                             {
                                 try
