@@ -506,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string fileName = xtraOpenFileDialog1.FileName;
                             // The bytes are read before the designer opens. Changes made in the
                             // designer afterwards go to the file on disk, not to the stored row.
-                            objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                            try
+                            {
+                                objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(objStiUserReportDATA))
                             {
                                 try
