@@ -714,9 +714,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The database row holds the bytes read here, before the designer opens.
                         // Changes made in the designer that follows are not written to this row.
                         var fileName1 = xtraOpenFileDialog1.FileName;
-                        insert_stiUserReportDATA
-                                .StiReportFileStream =
-                            File.ReadAllBytes(fileName1);
+                        try
+                        {
+                            insert_stiUserReportDATA
+                                    .StiReportFileStream =
+                                File.ReadAllBytes(fileName1);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer and the list refresh run only after a successful insert.
                         if (m_StiUserReportDA
