@@ -532,9 +532,9 @@ namespace Welvevik.WinUI.Forms
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         var myList = (gridControl1.DataSource as IEnumerable<ManualSanadItemGrid_DapperDATA>).ToList();
-                        // The row handle is used as the list index. This matches only while the
-                        // grid is not sorted or filtered differently from the source list.
-                        myList.RemoveAt(focusedRowHandle);
+                        // The row handle is turned into its index in the source list, so a
+                        // filtered grid still removes the focused line.
+                        myList.RemoveAt(view.GetDataSourceRowIndex(focusedRowHandle));
                         // The voucher's item list and the grid source are set to the same new
                         // list, so the two stay in step.
                         mySanad_Data.TheManualSanadItemGridByDapper = myList;
@@ -550,7 +550,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var myList = (gridControl1.DataSource as IEnumerable<ManualSanadItemGrid_DapperDATA>).ToList();
-                    myList.RemoveAt(focusedRowHandle);
+                    myList.RemoveAt(view.GetDataSourceRowIndex(focusedRowHandle));
                     mySanad_Data.TheManualSanadItemGridByDapper = myList;
                     gridControl1.DataSource = myList;
                     gridControl1.ForceInitialize();
