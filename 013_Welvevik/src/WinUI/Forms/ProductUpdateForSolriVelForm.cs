@@ -463,9 +463,9 @@ namespace Welvevik.WinUI.Forms
                         bool isWeightShow = ReceiveInfoEx == "** V **";
                     }
 
-                    // Weight is converted to thousandths, e.g. "1.25" gives 1250, before
-                    // formatting for display.
-                    int _unitPriceEx = (int)(double.Parse(mWeight) * 1000);
+                    // Weight is converted to thousandths and rounded, e.g. "1.25" gives 1250,
+                    // before formatting for display.
+                    int _unitPriceEx = (int)Math.Round(double.Parse(mWeight) * 1000);
                   
                     GetWeightResponseViewModel viewWeightResponse = StaticMethod.ConvertGoodWeightValue(_unitPriceEx.ToString(),true);
 
