@@ -265,6 +265,7 @@ namespace Welvevik.WinUI.Forms
                     labelControl_Wait.Visible = true;
                     labelControl_Wait.Refresh();
 
+                    Disconnect();
                     if (myScale.ConnectionType == 0)
                     {
                         // ComPort is expected as "COM" followed by digits, e.g. "COM3" gives 3.
@@ -288,6 +289,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             labelControl_Wait.Visible = false;
                             labelControl_Wait.Refresh();
+                            Disconnect();
                             XtraMessageBox.Show( "ارتباط با ترازو برقرار نشد");
                             return;
                         }
