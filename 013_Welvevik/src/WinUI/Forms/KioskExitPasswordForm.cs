@@ -102,9 +102,10 @@ namespace Welvevik.WinUI.Forms
 
         private void KioskExitPasswordForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is vetoed only while _Error is true, so an empty confirm keeps the dialog
-            // open; Cancel resets the flag first so it can always close.
+            // Closing is vetoed once after a failed confirm, so an empty confirm keeps the dialog
+            // open; the flag is cleared here so it does not block the next close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
 
