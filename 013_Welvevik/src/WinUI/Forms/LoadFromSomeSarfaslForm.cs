@@ -312,9 +312,10 @@ namespace Welvevik.WinUI.Forms
 
         private void LoadFromSomeSarfaslForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is blocked only while the last confirm refused a row. Cancel clears the flag
-            // first, so it always closes.
+            // Closing is blocked once after a confirm refused a row; the flag is cleared here so it
+            // does not block the next close.
             e.Cancel = _errorInRow;
+            _errorInRow = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, System.EventArgs e)
