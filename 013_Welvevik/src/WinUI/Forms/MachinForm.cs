@@ -253,15 +253,17 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// Closing is cancelled while _Error is set. Port cleanup runs only on a close that goes
-        /// ahead and only when the scale is in use. Stopping the timer before closing the port
-        /// prevents a tick from reading a closed port.
+        /// Closing is cancelled once after _Error is set; the flag is cleared so the next close
+        /// goes ahead. Port cleanup runs only on a close that goes ahead and only when the scale
+        /// is in use. Stopping the timer before closing the port prevents a tick from reading a
+        /// closed port.
         /// </summary>
         private void MachinForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
 
-            if (_Error || !UseBaskul) return;
+            if (e.Cancel || !UseBaskul) return;
             timer_Baskul.Stop();
             timer_Baskul.Dispose();
             baskulPort.close_port();
