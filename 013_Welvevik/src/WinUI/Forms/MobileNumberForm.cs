@@ -42,6 +42,7 @@ namespace Welvevik.WinUI.Forms
 		private void MobileNumberForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			e.Cancel = _Error;
+			_Error = false;
 		}
 
 		private void simpleButton_Taeed_Click(object sender, EventArgs e)
