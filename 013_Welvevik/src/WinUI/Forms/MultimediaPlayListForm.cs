@@ -53,9 +53,10 @@ namespace Welvevik.WinUI.Forms
 
 		private void MultimediaPlayListForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Cancels closing whenever the last confirm click failed validation, so the dialog
-			// stays open on an empty or rejected duplicate name.
+			// Cancels closing once after a confirm click failed validation, so the dialog stays
+			// open on an empty or rejected duplicate name; the flag is cleared so the next close goes ahead.
 			e.Cancel = _Error;
+			_Error = false;
 		}
 
 		private void simpleButton_Taeed_Click(object sender, EventArgs e)
