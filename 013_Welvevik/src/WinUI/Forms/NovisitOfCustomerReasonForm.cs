@@ -41,6 +41,7 @@ namespace Welvevik.WinUI.Forms
 		private void NovisitOfCustomerReasonForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			e.Cancel = _Error;
+			_Error = false;
 		}
 
 		private void simpleButton_Taeed_Click(object sender, EventArgs e)
