@@ -291,9 +291,10 @@ namespace Welvevik.WinUI.Forms
 
         private void Pro_SellTypeSetPriceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The form refuses to close while the last confirm found an error. The cancel button
-            // resets the flag so the form can close.
+            // The form refuses to close once after a confirm found an error; the flag is cleared
+            // here so it does not block the next close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         #endregion
