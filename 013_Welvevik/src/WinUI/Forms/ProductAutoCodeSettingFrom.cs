@@ -389,12 +389,12 @@ namespace Welvevik.WinUI.Forms
 
         /// <summary>
         /// Cancels the close after a failed save, so the user stays on the form with the error
-        /// shown. _Error is not reset here, so a failed save blocks every later close until a later
-        /// save succeeds.
+        /// shown. _Error is cleared here, so it does not block the next close.
         /// </summary>
         private void ProductAutoCodeSettingFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
     }
 }
