@@ -119,9 +119,10 @@ namespace Welvevik.WinUI.Forms
         }
         private void ProductAvvaledorehFewEditForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is blocked only while the last confirm attempt failed; Cancel clears the
-            // flag so it can always close.
+            // Closing is blocked once after a failed confirm attempt; the flag is cleared here so
+            // it does not block the next close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         /// <summary>
