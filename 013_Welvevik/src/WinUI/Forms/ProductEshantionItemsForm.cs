@@ -115,9 +115,10 @@ namespace Welvevik.WinUI.Forms
         private void ProductEshantionItemsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Taeed sets _Error when the quantity is missing, and that cancels the close so the
-            // dialog stays open with the error shown. Enseraf clears _Error so cancelling always
-            // closes.
+            // dialog stays open with the error shown. The flag is cleared here so it does not block
+            // the next close.
             e.Cancel = _Error;
+            _Error = false;
         }
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
