@@ -235,10 +235,10 @@ namespace Welvevik.WinUI.Forms
         }
         private void ProductInOtherAnbarForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Cancels the close while the last save attempt failed validation, so the user stays
-            // on the form to correct input. Cancel and a fresh save both reset the flag first, so
-            // the form can still be closed.
+            // Cancels the close once after a save attempt failed validation, so the user stays
+            // on the form to correct input. The flag is cleared here, so the next close goes ahead.
             e.Cancel = _Error;
+            _Error = false;
         }
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
