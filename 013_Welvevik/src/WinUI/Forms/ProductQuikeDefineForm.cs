@@ -895,13 +895,13 @@ namespace Welvevik.WinUI.Forms
 
 
         /// <summary>
-        /// Closing is cancelled whenever the last confirm attempt failed validation, so the dialog
-        /// stays open for a correction. The cancel button clears the flag first, so it can always
-        /// close the form.
+        /// Closing is cancelled once after a confirm attempt failed validation, so the dialog
+        /// stays open for a correction. The flag is cleared here, so the next close goes ahead.
         /// </summary>
         private void ProductQuikeDefineForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
     }
