@@ -182,12 +182,13 @@ namespace Welvevik.WinUI.Forms
         }
 
         /// <summary>
-        /// The close is cancelled for as long as the last confirm failed validation, so the dialog
-        /// stays open after a warning.
+        /// The close is cancelled once after a confirm failed validation, so the dialog stays open
+        /// after a warning; the flag is cleared so the next close goes ahead.
         /// </summary>
         private void ProductSubGroupReorderPointForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
