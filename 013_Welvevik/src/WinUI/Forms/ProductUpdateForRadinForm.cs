@@ -507,9 +507,10 @@ namespace Welvevik.WinUI.Forms
 
         private void ProductUpdateForRadinForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A close is blocked only while _Error is set; the cancel button clears it before
-            // closing.
+            // A close is blocked once after _Error is set; it is cleared here so it does not block
+            // the next close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
