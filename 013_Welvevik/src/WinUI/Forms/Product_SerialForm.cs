@@ -185,9 +185,10 @@ namespace Welvevik.WinUI.Forms
 
         private void Product_SerialForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The OK handler sets _ERROR when validation fails, so closing is cancelled and the
-            // dialog stays open for correction.
+            // The OK handler sets _ERROR when validation fails, so closing is cancelled once and the
+            // dialog stays open for correction; the flag is cleared so the next close goes ahead.
             e.Cancel = _ERROR;
+            _ERROR = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
