@@ -483,11 +483,13 @@ namespace Welvevik.WinUI.Forms
             // suppressed through Handled.
             if (e.Column.ColumnType == typeof(decimal) || e.Column.ColumnType == typeof(int))
             {
-                StringFormat sf = new StringFormat();
-                sf.FormatFlags = StringFormatFlags.DirectionVertical;
-                sf.Alignment = StringAlignment.Far;
-                sf.LineAlignment = StringAlignment.Center;
-                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sf);
+                using (StringFormat sf = new StringFormat())
+                {
+                    sf.FormatFlags = StringFormatFlags.DirectionVertical;
+                    sf.Alignment = StringAlignment.Far;
+                    sf.LineAlignment = StringAlignment.Center;
+                    e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sf);
+                }
                 e.Handled = true;
             }
         }
