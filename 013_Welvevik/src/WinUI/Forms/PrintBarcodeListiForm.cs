@@ -293,11 +293,13 @@ namespace Welvevik.WinUI.Forms
             // from drawing the same text again over it.
             if (e.Column.FieldName == "ProductCode" || e.Column.FieldName == "ProductFanniCode" || e.Column.FieldName == "FewPrint")
             {
-                StringFormat DrawingStringFormat = new StringFormat();
-                DrawingStringFormat.FormatFlags = StringFormatFlags.DirectionVertical;
-                DrawingStringFormat.Alignment = StringAlignment.Far;
-                DrawingStringFormat.LineAlignment = StringAlignment.Center;
-                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, DrawingStringFormat);
+                using (StringFormat DrawingStringFormat = new StringFormat())
+                {
+                    DrawingStringFormat.FormatFlags = StringFormatFlags.DirectionVertical;
+                    DrawingStringFormat.Alignment = StringAlignment.Far;
+                    DrawingStringFormat.LineAlignment = StringAlignment.Center;
+                    e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, DrawingStringFormat);
+                }
                 e.Handled = true;
             }
         }
