@@ -393,15 +393,17 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             if (e.Column.ColumnType == typeof(decimal) || e.Column.ColumnType == typeof(int))
             {
-                System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat();
-                stringFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionVertical;
-                stringFormat.Alignment = System.Drawing.StringAlignment.Far;
-                stringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
+                using (System.Drawing.StringFormat stringFormat = new System.Drawing.StringFormat())
+                {
+                    stringFormat.FormatFlags = System.Drawing.StringFormatFlags.DirectionVertical;
+                    stringFormat.Alignment = System.Drawing.StringAlignment.Far;
+                    stringFormat.LineAlignment = System.Drawing.StringAlignment.Center;
 
-                // Numeric and decimal cells are drawn here with vertical text, right-aligned and
-                // centred. Setting Handled stops the grid from drawing the cell a second time over
-                // it.
-                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, stringFormat);
+                    // Numeric and decimal cells are drawn here with vertical text, right-aligned and
+                    // centred. Setting Handled stops the grid from drawing the cell a second time over
+                    // it.
+                    e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, stringFormat);
+                }
                 e.Handled = true;
             }
         }
