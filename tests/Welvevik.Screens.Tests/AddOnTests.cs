@@ -315,6 +315,40 @@ namespace Welvevik.Screens.Tests
             list.Close();
         }
 
+        /// <summary> issue 75: a scale's form refused once closes by its close box; a port typed in Persian digits is saved as its number </summary>
+        [Fact]
+        public void AMahakScaleFormClosesAfterARefusalAndTakesAPortInPersianDigits()
+        {
+            var list = Open(new SolriVelList(false));
+            bool stayedOpen = false;
+            Exception thrown = null;
+            Action<SolriVelForm> network = form =>
+            {
+                Get<RadioGroup>(form, "radioGroup_ConnectionType").SelectedIndex = 1;
+                Get<SpinEdit>(form, "spinEdit_ScaleId").Value = 75;
+            };
+            Dialog<SolriVelForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), form =>
+            {
+                network(form);
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = "";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form => form.Close(), form => { stayedOpen = true; Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick(); });
+            Assert.False(stayedOpen, "the refused form closes by its close box");
+
+            Dialog<SolriVelForm>(() => Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_New").PerformClick(), form =>
+            {
+                network(form);
+                Get<TextEdit>(form, "textEdit_SolriVelIp").EditValue = "127.0.0.75";
+                Get<TextEdit>(form, "textEdit_NetworkPortNumber").EditValue = "۵۰۷۵";
+                try { Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick(); }
+                catch (Exception e) { thrown = e; Get<SimpleButton>(form, "simpleButton_Enseraf").PerformClick(); }
+            });
+            Assert.Null(thrown);
+            Assert.Equal(5075, db.Number("select NetworkPortNumber from SolriVel where SolriVelIp = '127.0.0.75'"));
+            db.Sql("delete from SolriVel where SolriVelIp = '127.0.0.75'");
+            list.Close();
+        }
+
         /// <summary>
         /// the payroll list keeps no rows of its own (its first commit loads none and offers no edit or delete):
         /// New asks the month and opens that month's payroll over the staff
