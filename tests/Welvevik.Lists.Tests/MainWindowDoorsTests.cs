@@ -115,6 +115,29 @@ namespace Welvevik.Lists.Tests
                 .Select(m => m.Split('\n')[0]));
         }
 
+        /// <summary> issue 75: the debtors' search with its amount box emptied lists the parties as against 0 </summary>
+        [Fact]
+        public void GroupSmsDebtorsSearchWithTheAmountEmptiedListsTheParties()
+        {
+            Parties("3841", "3842", "OfficeMobile = '0912000' + CustomerCode");
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                var f = Door<Form>("SmsToGroupedmyCustomersForm");
+                Get<RadioGroup>(f, "radioGroup_CustomerStatus").SelectedIndex = 2;
+                Get<RadioGroup>(f, "radioGroup_CustomerType").SelectedIndex = 0;
+                Get<ComboBoxEdit>(f, "comboBoxEdit_Shart").SelectedIndex = 0;
+                Get<TextEdit>(f, "textEdit_MablaghBedehkari").EditValue = "";
+                Get<SimpleButton>(f, "simpleButton_Search").PerformClick();
+                Assert.Contains("3841", Rows(f, "CustomerCode"));
+                f.Close();
+            }
+            finally { Application.ThreadException -= caught; }
+            Assert.Null(thrown);
+        }
+
         /// <summary> the card typed (as its reader would) finds its party, whose credit the dialog sets </summary>
         [Fact]
         public void CreditIsSetForThePartyOfTheCard()
