@@ -867,14 +867,13 @@ namespace Welvevik.WinUI.Forms
                             case 1:
                                 if ((entity.TheBankAccount_Pos.LanPort != 0) && entity.TheBankAccount_Pos.LanIP != "")
                                 {
-                                    // InitLAN is called before the try block, so an exception it
-                                    // throws is not caught here.
+                                    // InitLAN is called inside the try block, so an exception it
+                                    // throws is caught here.
                                     AsanPardakhtPos = new PCPos(); 
-
-                                    AsanPardakhtPos.InitLAN(entity.TheBankAccount_Pos.LanIP, entity.TheBankAccount_Pos.LanPort);
 
                                     try
                                     {
+                                        AsanPardakhtPos.InitLAN(entity.TheBankAccount_Pos.LanIP, entity.TheBankAccount_Pos.LanPort);
                                         decimal _number = Convert.ToDecimal(String.Format("{0:N0}", Convert.ToDecimal(textEdit_Pos.EditValue)));
                                         PosInterface.PaymentResult _DoSyncPayment = AsanPardakhtPos.DoSyncPayment(Convert.ToString(_number), "", "", DateTime.Now);
 
@@ -1198,9 +1197,9 @@ namespace Welvevik.WinUI.Forms
                                     Parsian_PCPOS.ComPort = entity.TheBankAccount_Pos.ComPort;
                                     try
                                     {
-                                        // += adds one more subscription to ResponseReady every
-                                        // time a transaction is sent through this shared object,
-                                        // and subscriptions added by earlier calls stay attached.
+                                        // Any earlier subscription of ResponseReady on this shared
+                                        // object is removed first, so it runs once per response.
+                                        Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         string q = Parsian_PCPOS.Request;
@@ -1231,6 +1230,7 @@ namespace Welvevik.WinUI.Forms
                                     Parsian_PCPOS.Port = entity.TheBankAccount_Pos.LanPort;
                                     try
                                     {
+                                          Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                           Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                         Parsian_PCPOS.send_transaction();
                                         string q = Parsian_PCPOS.Request;

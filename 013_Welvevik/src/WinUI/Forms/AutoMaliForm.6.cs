@@ -38,8 +38,8 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 errMsg = "Creating Client Error";
-                // Each request opens a new connection. The field is replaced here, and the reader
-                // thread later closes whatever client the field holds at that moment.
+                // Each request opens a new connection. The field is replaced here; a reader
+                // thread that fails closes the client it started with, not the new one.
                 client = new TcpClient(lanIp, lanPort);
 
                 errMsg = "Creating NetworkStream Error";
@@ -88,6 +88,7 @@ namespace Welvevik.WinUI.Forms
 
         private void ReadLANResponse_Parsian(NetworkStream nwStream)
         {
+            TcpClient myClient = client;
             try
             {
                 if (nwStream.CanRead)
@@ -129,9 +130,9 @@ namespace Welvevik.WinUI.Forms
             }
             catch (Exception ex)
             {
-                if (client != null)
+                if (myClient != null)
                 {
-                    client.Close();
+                    myClient.Close();
                 }
 
                 if (nwStream != null)
@@ -253,17 +254,17 @@ namespace Welvevik.WinUI.Forms
                 // A short pause lets more of the reply arrive before the first ReadExisting.
                 Thread.Sleep(300);
 
-                // These loops poll with no sleep and no timeout until the 4-digit prefix and then
-                // the full body have arrived. If the terminal sends fewer bytes, this handler
-                // thread keeps spinning.
+                // ReadChar blocks up to ReadTimeout, so these loops wait until the 4-digit prefix
+                // and then the full body have arrived. If the terminal sends fewer bytes, the
+                // timeout ends the wait in the catch below.
                 while (response.Length < 4)
                 {
-                    response += serialPort.ReadExisting();
+                    response += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
                 responseLenght = int.Parse(response.Substring(0, 4));
                 while (response.Length < responseLenght + 4)
                 {
-                    response += serialPort.ReadExisting();
+                    response += (char)serialPort.ReadChar() + serialPort.ReadExisting();
                 }
 
                 // Only the declared body length is kept. Any trailing bytes after it are dropped.

@@ -902,10 +902,10 @@ namespace Welvevik.WinUI.Forms
                                 if (_BankAccount.TheBankAccount_Pos.LanPort != 0 && _BankAccount.TheBankAccount_Pos.LanIP != "")
                                 {
                                     AsanPardakhtPos = new PosInterface.PCPos();
-                                    AsanPardakhtPos.InitLAN(_BankAccount.TheBankAccount_Pos.LanIP, _BankAccount.TheBankAccount_Pos.LanPort);
 
                                     try
                                     {
+                                        AsanPardakhtPos.InitLAN(_BankAccount.TheBankAccount_Pos.LanIP, _BankAccount.TheBankAccount_Pos.LanPort);
                                         var _PosAmount = Convert.ToDecimal(string.Format("{0:N0}", Convert.ToDecimal(textEdit_Pos.EditValue)));
                                         // This is a synchronous call, so the form waits here until
                                         // the terminal answers. An ErrorCode of 0 is success;
@@ -1211,8 +1211,9 @@ namespace Welvevik.WinUI.Forms
                                     try
                                     {
                                         // ResponseReady is attached before send_transaction, so
-                                        // the reply is delivered to the handler. The handler is
-                                        // added again on every call.
+                                        // the reply is delivered to the handler. Any earlier
+                                        // subscription is removed first, so it runs once.
+                                        Parsian_PCPOS.GetResponse -= ResponseReady;
                                         Parsian_PCPOS.GetResponse += ResponseReady;
                                         Parsian_PCPOS.send_transaction();
                                         var s0 = Parsian_PCPOS.Request;
@@ -1243,6 +1244,7 @@ namespace Welvevik.WinUI.Forms
 
                                     try
                                     {
+                                        Parsian_PCPOS.GetResponse -= ResponseReady;
                                         Parsian_PCPOS.GetResponse += ResponseReady;
                                         Parsian_PCPOS.send_transaction();
                                         var s1 = Parsian_PCPOS.Request;

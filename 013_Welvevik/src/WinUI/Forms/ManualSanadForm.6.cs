@@ -483,11 +483,13 @@ namespace Welvevik.WinUI.Forms
             // suppressed through Handled.
             if (e.Column.ColumnType == typeof(decimal) || e.Column.ColumnType == typeof(int))
             {
-                StringFormat sf = new StringFormat();
-                sf.FormatFlags = StringFormatFlags.DirectionVertical;
-                sf.Alignment = StringAlignment.Far;
-                sf.LineAlignment = StringAlignment.Center;
-                e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sf);
+                using (StringFormat sf = new StringFormat())
+                {
+                    sf.FormatFlags = StringFormatFlags.DirectionVertical;
+                    sf.Alignment = StringAlignment.Far;
+                    sf.LineAlignment = StringAlignment.Center;
+                    e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, sf);
+                }
                 e.Handled = true;
             }
         }
@@ -532,9 +534,9 @@ namespace Welvevik.WinUI.Forms
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         var myList = (gridControl1.DataSource as IEnumerable<ManualSanadItemGrid_DapperDATA>).ToList();
-                        // The row handle is used as the list index. This matches only while the
-                        // grid is not sorted or filtered differently from the source list.
-                        myList.RemoveAt(focusedRowHandle);
+                        // The row handle is turned into its index in the source list, so a
+                        // filtered grid still removes the focused line.
+                        myList.RemoveAt(view.GetDataSourceRowIndex(focusedRowHandle));
                         // The voucher's item list and the grid source are set to the same new
                         // list, so the two stay in step.
                         mySanad_Data.TheManualSanadItemGridByDapper = myList;
@@ -550,7 +552,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var myList = (gridControl1.DataSource as IEnumerable<ManualSanadItemGrid_DapperDATA>).ToList();
-                    myList.RemoveAt(focusedRowHandle);
+                    myList.RemoveAt(view.GetDataSourceRowIndex(focusedRowHandle));
                     mySanad_Data.TheManualSanadItemGridByDapper = myList;
                     gridControl1.DataSource = myList;
                     gridControl1.ForceInitialize();

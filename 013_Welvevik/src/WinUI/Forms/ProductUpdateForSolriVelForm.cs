@@ -265,6 +265,7 @@ namespace Welvevik.WinUI.Forms
                     labelControl_Wait.Visible = true;
                     labelControl_Wait.Refresh();
 
+                    Disconnect();
                     if (myScale.ConnectionType == 0)
                     {
                         // ComPort is expected as "COM" followed by digits, e.g. "COM3" gives 3.
@@ -288,6 +289,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             labelControl_Wait.Visible = false;
                             labelControl_Wait.Refresh();
+                            Disconnect();
                             XtraMessageBox.Show( "ارتباط با ترازو برقرار نشد");
                             return;
                         }
@@ -463,9 +465,9 @@ namespace Welvevik.WinUI.Forms
                         bool isWeightShow = ReceiveInfoEx == "** V **";
                     }
 
-                    // Weight is converted to thousandths, e.g. "1.25" gives 1250, before
-                    // formatting for display.
-                    int _unitPriceEx = (int)(double.Parse(mWeight) * 1000);
+                    // Weight is converted to thousandths and rounded, e.g. "1.25" gives 1250,
+                    // before formatting for display.
+                    int _unitPriceEx = (int)Math.Round(double.Parse(mWeight) * 1000);
                   
                     GetWeightResponseViewModel viewWeightResponse = StaticMethod.ConvertGoodWeightValue(_unitPriceEx.ToString(),true);
 

@@ -36,6 +36,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is refused while the last confirm attempt left _Error set, so the dialog
             // stays open until a usable name is entered or cancel clears the flag.
             e.Cancel = this._Error;
+            this._Error = false;
         }
 
         private void RequsetStiReportFileNameForm_Load(object sender, EventArgs e)
@@ -72,7 +73,7 @@ namespace Welvevik.WinUI.Forms
                 this._Error = true;
                 XtraMessageBox.Show("کاربر گرامی :\n\nاز این نام قبلا برای این گزارش استفاده شده است ، لطفا از نام دیگری استفاده نمایید .", "نام تکراری", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            if (File.Exists(Application.StartupPath + @"\Report\" + this.myReportFileName + ".mrt"))
+            if (File.Exists(Application.StartupPath + @"\Report\" + this.myReportFileName))
             {
                 this._Error = true;
                 XtraMessageBox.Show("کاربر گرامی :\n\nاین فایل در مسیر نرم افزار وجود دارد ، لطفا از نام دیگری استفاده نمایید .", "نام تکراری", MessageBoxButtons.OK, MessageBoxIcon.Hand);

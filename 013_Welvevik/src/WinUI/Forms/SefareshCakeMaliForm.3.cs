@@ -18,8 +18,8 @@ namespace Welvevik.WinUI.Forms
 
             // The amount box is read as a whole number here, and again further down by each
             // vendor. A zero deposit stops the sale before any bank account is loaded or any
-            // terminal is contacted.
-            if (Convert.ToInt64(textEdit_PosAmani.EditValue) == 0)
+            // terminal is contacted. A cleared box counts as zero.
+            if (ToAmount(textEdit_PosAmani.EditValue) == 0)
             {
                 XtraMessageBox.Show(this, string.Format("مبلغ کارت نباید صفر باشد"));
                 return;
@@ -879,11 +879,11 @@ namespace Welvevik.WinUI.Forms
                             }
                             else
                             {
-                                // This branch shows the message but does not return. Execution
-                                // goes on below and sends the request on the communication object
-                                // as it stands.
+                                // This branch shows the message and returns, so no request is
+                                // sent on the communication object.
                                 XtraMessageBox.Show(this, string.Format("کاربر گرامی : \n\n" +
                                        "لطفا آی پی و شماره پورت ارتباطی دستگاه پوز خود را در قسمت معرفی حسابهای بانکی معرفی نمایید "), " ", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                                return;
                             }
                             break;
                     }
@@ -925,8 +925,7 @@ namespace Welvevik.WinUI.Forms
                     if (err == 0)
                     {
                         // An application code of "00" only means success when the switch response
-                        // code is also "00". Any other code leaves err2 empty, so an empty error
-                        // box is shown.
+                        // code is also "00". Any other code is shown as an undefined error.
                         switch (msg.cresponse.AppResponseCode)
                         {
                             case "00":
@@ -952,6 +951,7 @@ namespace Welvevik.WinUI.Forms
                                 err2 = "کارت فعال نیست";
                                 break;
                             default:
+                                err2 = "خطای تعریف نشده";
                                 break;
                         }
                     }
@@ -1090,9 +1090,9 @@ namespace Welvevik.WinUI.Forms
                                 Parsian_PCPOS.ComPort = TheBankAccount.TheBankAccount_Pos.ComPort;
                                 try
                                 {
-                                    // A new handler is attached on every sale. If the same
-                                    // Parsian_PCPOS object is reused, each earlier handler stays
-                                    // attached as well.
+                                    // The handler is taken off before it is attached, so a reused
+                                    // Parsian_PCPOS object runs it once per reply.
+                                    Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.send_transaction();
                                     string req = Parsian_PCPOS.Request;
@@ -1118,6 +1118,7 @@ namespace Welvevik.WinUI.Forms
                                 Parsian_PCPOS.Port = TheBankAccount.TheBankAccount_Pos.LanPort;
                                 try
                                 {
+                                    Parsian_PCPOS.GetResponse -= new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.GetResponse += new Intek.PcPosLibrary.PCPOS.ResponseEventHandler(ResponseReady);
                                     Parsian_PCPOS.send_transaction();
                                     string req = Parsian_PCPOS.Request;

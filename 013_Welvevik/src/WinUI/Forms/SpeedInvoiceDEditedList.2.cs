@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+                format.Dispose();
                 e.Handled = true;
             }
         }
@@ -70,6 +71,7 @@ namespace Welvevik.WinUI.Forms
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Center;
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+                format.Dispose();
                 e.Handled = true;
             }
         }
@@ -348,6 +350,9 @@ namespace Welvevik.WinUI.Forms
 
             string monyCartePrinterName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
             stiDataSet.SpeedInvoiceDEditedSource_DataSet M_InvoiceDSource = GetInvoiceDEditedSourceGridDtos(SpeedInvoiceEditedSourceId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (M_InvoiceDSource == null)
+                return;
             #region کد فنی
 
             // When the kit string lacks the feature name, the related columns are dropped from the

@@ -7,8 +7,7 @@ namespace Welvevik.WinUI.Forms
     {
         /// <summary>
         /// Builds the dataset for one edited invoice source: header, customer, line items and one
-        /// adjustments row. A read failure only shows a message, so an empty table then makes the
-        /// Rows[0] reads below throw.
+        /// adjustments row. A failed header or customer read shows a message and returns null.
         /// </summary>
         private Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceDEditedSource_DataSet GetInvoiceDEditedSourceGridDtos(long SpeedInvoiceEditedSourceId)
         {
@@ -54,6 +53,7 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
@@ -121,11 +121,12 @@ namespace Welvevik.WinUI.Forms
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return null;
                     }
                 }
             }
-            // A customer that no longer exists leaves the table empty, and the Rows[0] write then
-            // throws.
+            // The customer row is there: a failed read returned above, and the invoice's
+            // customer cannot be deleted (FK_SpeedInvoiceEditedSource_Customer).
             decimal Mandeh = m_CustomerDA.RetMandehHesab(CustomerId);
             dataSet.Tables["اطلاعات طرف حساب"].Rows[0]["Mandeh"] = Mandeh;
             
@@ -278,6 +279,9 @@ namespace Welvevik.WinUI.Forms
             string printerName = m_MyPcDefaultDA.GetStringByName(Dns.GetHostName().Trim().ToLower(), "DefaultRestCustPrinterName");
 
             Welvevik.WinUI.Forms.stiDataSet.SpeedInvoiceDEditedDest_DataSet SpeedInvoiceEDestDTOsList = this.GetInvoiceDEditedDestGridDtos(SpeedInvoiceEditedDestId);
+            // A failed read has shown its message and returns null: nothing is printed.
+            if (SpeedInvoiceEDestDTOsList == null)
+                return;
             // Columns the kit string does not enable are removed before registering the data. A
             // layout that binds to a removed column cannot find it.
             if (SplashForm._Kit.IndexOf("ProductFanniCode") < 0)

@@ -235,6 +235,8 @@ namespace Welvevik.WinUI.Forms
             // binding throws.
             gridView_Dest.HideLoadingPanel();
 
+            try
+            {
             DataColumn keyColumn = ds.Tables["SpeedInvoiceEditedDestDT"].Columns["SpeedInvoiceEditedDestId"];
             DataColumn foreignKeyColumn = ds.Tables["SpeedInvoiceEditedDestItemDT"].Columns["SpeedInvoiceEditedDestId"];
             // The relation name "MasterDetail" must match the LevelTree node added below, or the
@@ -247,8 +249,14 @@ namespace Welvevik.WinUI.Forms
             // column lookups further down find them.
             gridControl_Dest.ForceInitialize();
 
-            // A new detail view is created on every refresh. Each call also subscribes the two
-            // draw and display handlers to that new view.
+            // A new detail view is created on every refresh, and the previous one is taken off the
+            // level tree and disposed. Each call also subscribes the two draw and display handlers
+            // to that new view.
+            if (gridViewDestDetail != null)
+            {
+                gridControl_Dest.LevelTree.Nodes.Clear();
+                gridViewDestDetail.Dispose();
+            }
             gridViewDestDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl_Dest);
             gridControl_Dest.LevelTree.Nodes.Add("MasterDetail", gridViewDestDetail);
             gridViewDestDetail.ViewCaption = "لیست اقلام فاکتور";
@@ -272,8 +280,6 @@ namespace Welvevik.WinUI.Forms
             gridViewDestDetail.RowHeight = 30;
             gridViewDestDetail.OptionsView.RowAutoHeight = true;
 
-            try
-            {
                 // A saved layout takes precedence. The default hidden columns apply only when no
                 // layout file exists yet.
                 if (File.Exists(SavedDestGridViewLayoutFileName))

@@ -251,6 +251,8 @@ namespace Welvevik.WinUI.Forms
             DataSet myDataSet = await Task.Run(() => GetTopData());
 
             gridView_Main.HideLoadingPanel();
+            try
+            {
             DataColumn parentId = myDataSet.Tables["SpeedInvoiceEditedSourceDT"].Columns["SpeedInvoiceEditedSourceId"];
             DataColumn childid = myDataSet.Tables["SpeedInvoiceEditedSourceItemDT"].Columns["SpeedInvoiceEditedSourceId"];
             // A new DataSet arrives on every refresh, so the relation is added once to a fresh
@@ -260,7 +262,17 @@ namespace Welvevik.WinUI.Forms
             gridControl_Main.DataSource = myDataSet.Tables["SpeedInvoiceEditedSourceDT"];
             gridControl_Main.ForceInitialize();
             // A new detail view is built on every refresh. Its handlers and options are set again
-            // each time, and it replaces the view registered under "MasterDetail".
+            // each time; the previous view and its "MasterDetail" node are removed and disposed
+            // first.
+            if (gridViewMainDetail != null)
+            {
+                GridLevelNode oldNode = gridControl_Main.LevelTree.Nodes["MasterDetail"];
+                if (oldNode != null)
+                    gridControl_Main.LevelTree.Nodes.Remove(oldNode);
+                gridViewMainDetail.CustomColumnDisplayText -= GridViewMainDetailCustomColumnDisplayText;
+                gridViewMainDetail.CustomDrawCell -= GridViewMainDetailCustomDrawCell;
+                gridViewMainDetail.Dispose();
+            }
             gridViewMainDetail = new GridView(gridControl_Main);
             gridControl_Main.LevelTree.Nodes.Add("MasterDetail", gridViewMainDetail);
             gridViewMainDetail.ViewCaption = "لیست اقلام فاکتور";
@@ -281,8 +293,6 @@ namespace Welvevik.WinUI.Forms
             gridViewMainDetail.RowHeight = 30;
             gridViewMainDetail.OptionsView.RowAutoHeight = true;
 
-            try
-            {
                 // Saved layouts are restored before the permission and feature rules below. Those
                 // rules are then applied after the restore, so a saved layout cannot bring back a
                 // column the rules hide.

@@ -272,6 +272,8 @@ namespace Welvevik.WinUI.Forms
             var dataSet =
                 await Task.Run(() => GetTopData());
             gridView_Main.HideLoadingPanel();
+            try
+            {
             // The relation is added only after the background query returns, and to a new DataSet
             // each refresh; the detail grid below depends on the "MasterDetail" name matching the
             // level-tree node.
@@ -283,7 +285,12 @@ namespace Welvevik.WinUI.Forms
             gridControl_Main.ForceInitialize();
             // A fresh detail view is created on every refresh and attached to the new level-tree
             // node, so its event handlers, captions and rights-based hiding are all set up again
-            // here each time.
+            // here each time. The previous view and its node are removed and disposed first.
+            if (gridViewMainDetail != null)
+            {
+                gridControl_Main.LevelTree.Nodes.Clear();
+                gridViewMainDetail.Dispose();
+            }
             gridViewMainDetail = new GridView(gridControl_Main);
             gridControl_Main.LevelTree.Nodes.Add("MasterDetail", gridViewMainDetail);
             gridViewMainDetail.ViewCaption = "لیست اقلام فاکتور";
@@ -305,8 +312,6 @@ namespace Welvevik.WinUI.Forms
             gridViewMainDetail.Appearance.HeaderPanel.Options.UseTextOptions = true;
             gridViewMainDetail.RowHeight = 30;
             gridViewMainDetail.OptionsView.RowAutoHeight = true;
-            try
-            {
                 // A saved main-grid layout replaces the default hidden columns; only when no file
                 // exists are Description and TotalVazn hidden by default.
                 if (File.Exists(SavedMainGridViewLayoutFileName))

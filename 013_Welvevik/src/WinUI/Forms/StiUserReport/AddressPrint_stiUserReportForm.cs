@@ -146,6 +146,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (Ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = Ds.Tables["stiUserReportDT"];
 
             // Columns exist only after the grid is initialized with its data source. The column
@@ -452,8 +455,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     try
                     {
 
-                        // The stored layout is loaded first. The data set and variables are then
-                        // added to it again, so older layouts pick up the current dictionary.
+                        // The stored layout is loaded first. The data set and the variables it
+                        // lacks are then added to it, so older layouts pick up the current dictionary.
                         stiReport1.Load(repData1.StiReportFileStream);
 
                         stiReport1.ReferencedAssemblies =
@@ -468,38 +471,49 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         #region [- Variables -]
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyState", "استان", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyState"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyState", "استان", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyAddress", "آدرس", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyAddress"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyAddress", "آدرس", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyTel", "تلفن", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyTel"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyTel", "تلفن", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MySabtNumber", "شناسه ثبت / شماره ملی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MySabtNumber"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MySabtNumber", "شناسه ثبت / شماره ملی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyCity", "شهر", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyCity"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyCity", "شهر", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyFax", "فکس", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyFax"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyFax", "فکس", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyEconomicCode", "کد اقتصادی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyEconomicCode"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyEconomicCode", "کد اقتصادی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyPostalCode", "کد پستی", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyPostalCode"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyPostalCode", "کد پستی", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyMobile", "موبایل", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyMobile"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyMobile", "موبایل", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyName", "نام", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyName"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyName", "نام", typeof(string), "", false);
 
-                        stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
-                            "MyAliasName", "نام مستعار", typeof(string), "", false);
+                        if (stiReport1.Dictionary.Variables["MyAliasName"] == null)
+                            stiReport1.Dictionary.Variables.Add("مشخصات شخصی خودمان",
+                                "MyAliasName", "نام مستعار", typeof(string), "", false);
 
                         #endregion
 
@@ -726,6 +740,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 //گزارشگر تغییرات اعمالی را نشان میدهد
                                 stiReport2.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, ReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport2.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
                                 gridView1.ShowLoadingPanel();
@@ -1032,7 +1050,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is saved rather than Left and Top. The load handler clamps negative
                 // values back to 0.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -83,6 +83,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so touching the controls there is allowed.
             DataSet myDataSet = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (myDataSet.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new source now, so the Columns["..."]
             // lookups below find them. These lookups throw if the DA's table does not contain
@@ -437,8 +440,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         string myFileName = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored exactly as chosen. The designer then opens
-                        // on the same file from disk, without the dataset registered. Nothing
-                        // edited there is written back to the database.
+                        // on the same file from disk, without the dataset registered, and what is
+                        // edited there replaces the stored bytes once it closes.
                         UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
                         if (m_StiUserReportDA.Insert(UserReport) == true)
                         {
@@ -449,6 +452,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, UserReport.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -625,7 +632,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The window position is saved together with its size. The Load handler reads
                 // these four values back from the same per-user file.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception E1) { XtraMessageBox.Show(this, E1.Message); }
         }

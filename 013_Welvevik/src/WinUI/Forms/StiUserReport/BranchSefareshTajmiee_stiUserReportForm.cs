@@ -81,6 +81,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet _DataSet = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (_DataSet.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = _DataSet.Tables["stiUserReportDT"];
               // ForceInitialize creates the columns from the new data source now, so the
               // Columns["..."] lookups below find them.
@@ -415,8 +418,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _StiUserReportDATA.Description = this.Text;
                         string filePath = xtraOpenFileDialog1.FileName;
                         // The chosen .mrt file is stored byte for byte before the designer opens,
-                        // so whatever is done in the designer afterwards is not saved to the
-                        // database.
+                        // and whatever is done in the designer afterwards replaces it once the
+                        // designer closes.
                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
@@ -426,6 +429,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport _stireport = new StiReport();
                                 _stireport.Load(xtraOpenFileDialog1.FileName);
                                 _stireport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = _stireport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -600,7 +607,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // The position is saved from Location, which matches Left and Top as they are read
                 // back in Load.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y,this.Height,this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exc)
             {

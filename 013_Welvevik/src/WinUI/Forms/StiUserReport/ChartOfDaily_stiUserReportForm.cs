@@ -84,11 +84,25 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         {
             gridView1.ViewCaption = this.Text;
 
-            DataSet dataset = await Task.Run(() => { return GetData(); });
+            DataSet dataset;
+            try
+            {
+                dataset = await Task.Run(() => { return GetData(); });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // The caller shows the loading panel before each call, and it is hidden here once the
             // data arrives.
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table, so the grid is
+            // left as it was.
+            if (dataset.Tables["stiUserReportDT"] == null)
+                return;
 
             gridControl1.DataSource = dataset.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, so the Columns lookups
@@ -291,7 +305,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             clsdataset.Tables["اطلاعات فاکتور"].Columns["FaslName"].Caption = "روز";
 
                             EditstiReport.RegData(clsdataset);
-                            EditstiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (EditstiReport.Dictionary.Variables["myCondition"] == null)
+                                EditstiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             EditstiReport.Dictionary.Synchronize();
                             EditstiReport.Design(true, this);
 
@@ -438,7 +453,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiUserReportDATA.Description       = this.Text;
                         string OpenReport                   = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are, before the designer opens.
-                        // Edits made in the designer below are not written back to the database.
+                        // Edits made in the designer below replace them once it closes.
                         stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
@@ -449,6 +464,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport readstiReport              = new Stimulsoft.Report.StiReport();
                                 readstiReport.Load(xtraOpenFileDialog1.FileName);
                                 readstiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = readstiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -625,7 +644,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window bounds are saved on every normal close. A failure is
                 // reported but does not stop the close.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             { XtraMessageBox.Show(this, ex.Message); }

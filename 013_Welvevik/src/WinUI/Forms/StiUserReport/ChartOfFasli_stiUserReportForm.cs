@@ -107,6 +107,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
 
             this.gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // The columns must exist before they are hidden and captioned below, and
             // ForceInitialize creates them from the new DataSource.
@@ -321,9 +324,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiReport.RegData(cds);
 
                             //تعریف متغیر جهت تغییر شرط گزارش
-                            stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             //تعریف متغیر جهت تغییر نوع فاکتور
-                            stiReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(int), "", false);
+                            if (stiReport.Dictionary.Variables["InvoiceType"] == null)
+                                stiReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(int), "", false);
 
                             //همسان سازی
                             stiReport.Dictionary.Synchronize();
@@ -495,9 +500,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiDesigner.DontAskSaveReport = true;
                                     StiReport stiReport = new StiReport();
                                     // The designer opens on the source file after the insert.
-                                    // Changes made there are not written back to the database.
+                                    // Changes made there replace the stored bytes once it closes.
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -686,7 +695,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName); //ذخیره سازی مواردی مانند مقدار ستونها
                 // The position and size are saved from the form as it closes. A minimised or
                 // maximised window records those bounds.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width); //ذخیره سازی موقعیت و ابعاد فرم
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width); //ذخیره سازی موقعیت و ابعاد فرم
             }
             catch (Exception m)
             {

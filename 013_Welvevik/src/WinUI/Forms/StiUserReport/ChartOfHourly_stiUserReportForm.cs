@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet AllData = await System.Threading.Tasks.Task.Run(() => GetData()); //استفاده از ثرد جدا برای پر کردن دیتا ست
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (AllData.Tables["stiUserReportDT"] == null)
+                return;
             //پر کردن گرید
             gridControl1.DataSource = AllData.Tables["stiUserReportDT"];
             // This forces the columns to be created now so that the by-name column lookups below
@@ -308,7 +311,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 mainReport.RegData(myDataSet);
 
                                 //افزودن متغیر در محیط طراحی گزارش
-                                mainReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                if (mainReport.Dictionary.Variables["myCondition"] == null)
+                                    mainReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                                 mainReport.Dictionary.Synchronize();
 
                                 //باز کردن محیط طراحی
@@ -477,6 +481,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     mainReport.Load(xtraOpenFileDialog1.FileName);
 
                                     mainReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, oneStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = mainReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -668,7 +676,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 
                 //ذخیره وضعیت فرم در فایل
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

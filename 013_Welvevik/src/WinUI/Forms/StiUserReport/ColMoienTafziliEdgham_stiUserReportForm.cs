@@ -101,6 +101,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			var ds = await Task.Run(() => GetData());
 
 			gridView1.HideLoadingPanel();
+			// A failed read has already shown its message and leaves no table.
+			if (ds.Tables["stiUserReportDT"] == null)
+				return;
 			gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
 			// ForceInitialize creates the columns from the new DataSource. Without it, the Columns
@@ -322,9 +325,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							r.RegData(ds);
 
 
-							r.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-							r.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-							r.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
+							if (r.Dictionary.Variables["SarfaslCode"] == null)
+								r.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+							if (r.Dictionary.Variables["SarfaslName"] == null)
+								r.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+							if (r.Dictionary.Variables["DaftarType"] == null)
+								r.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
 							r.Dictionary.Synchronize();
 
 							r.Design(true, this);
@@ -493,8 +499,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
 
 							// The database row is inserted before the designer opens. Changes made
-							// in the designer for an imported file are not written back to the
-							// row.
+							// in the designer for an imported file are written back to the row
+							// once it closes.
 							if (m_StiUserReportDA.Insert(ss))
 							{
 								try
@@ -504,6 +510,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 									var r = new StiReport();
 									r.Load(xtraOpenFileDialog1.FileName);
 									r.Design(true, this);
+									var importedData = m_StiUserReportDA.GetByReportName(reportKey, ss.ReportName);
+									importedData.StiReportFileStream = r.SaveToByteArray();
+									int importBusy;
+									m_StiUserReportDA.Update(importedData, out importBusy);
 
 									gridView1.ShowLoadingPanel();
 									RefreshGrid();
@@ -715,7 +725,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			try
 			{
 				gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			}
 			catch (Exception ex)
 			{

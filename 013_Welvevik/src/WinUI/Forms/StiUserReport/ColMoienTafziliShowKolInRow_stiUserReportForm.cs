@@ -98,14 +98,28 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         }
         /// <summary>
         /// Runs the query on a worker thread, then binds and configures the grid back on the UI
-        /// thread after the await; any exception from the query is not caught here.
+        /// thread after the await; an exception from the query is shown as a message instead.
         /// </summary>
         private async void RefreshGrid()
         {
             gridView1.ViewCaption = Text;
-            var result = await System.Threading.Tasks.Task.Run(() =>
-            GetData());
+            DataSet result;
+            try
+            {
+                result = await System.Threading.Tasks.Task.Run(() =>
+                GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table, so the grid is
+            // left as it was.
+            if (result.Tables["stiUserReportDT"] == null)
+                return;
             // The column setup below only works once the grid is bound, and ForceInitialize is
             // what creates the columns for the new source; the DA table must contain every column
             // named here or the indexer returns null.
@@ -359,9 +373,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                                                        };
 
 
-                                // Edit and restore register SarfaslTarkibi_DataSet under the same
-                                // name as the ColMoienTafzili_DataSet used by New.
-                                var saveDs = new SarfaslTarkibi_DataSet();
+                                // Edit and restore register the same ColMoienTafzili_DataSet under
+                                // the same name as New.
+                                var saveDs = new ColMoienTafzili_DataSet();
                                 saveDs.DataSetName = "جدول اسناد";
                                 mStireport.RegData(saveDs);
 
@@ -369,13 +383,20 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 
                                 //***----CreateVariable--------
-                                mStireport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
-                                mStireport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
-                                mStireport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                                if (mStireport.Dictionary.Variables["ProgramSharh"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "", false);
+                                if (mStireport.Dictionary.Variables["SharhBaTozihat"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "", false);
+                                if (mStireport.Dictionary.Variables["SarfaslCode"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["SarfaslName"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["DaftarType"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "DaftarType", "نوع حساب", typeof(int), "", false);
+                                if (mStireport.Dictionary.Variables["MarkazHazineh"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
+                                if (mStireport.Dictionary.Variables["SanadColType"] == null)
+                                    mStireport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                                 mStireport.Dictionary.Synchronize();
                                 mStireport.Design(true, this);
@@ -552,7 +573,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             TmpDc.Description = this.Text;
                             var sada = xtraOpenFileDialog1.FileName;
                             // The bytes are stored as they are on disk before any designer edits;
-                            // changes made in the designer below are not saved to the database.
+                            // changes made in the designer below replace them once it closes.
                             TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
 
                             if (m_StiUserReportDA.Insert(TmpDc))
@@ -565,8 +586,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport mStireport = new StiReport();
                                     mStireport.Load(xtraOpenFileDialog1.FileName);
                                     // Opens the imported file from disk for viewing or editing;
-                                    // this copy is separate from the bytes already stored.
+                                    // the designed report replaces the stored bytes once it closes.
                                     mStireport.Design(true, this);  // فایل گزارش ساز ویرایش شده در فرم طراحی باز میگردد
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, TmpDc.ReportName);
+                                    importedData.StiReportFileStream = mStireport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     #endregion
 
                                     gridView1.ShowLoadingPanel();
@@ -660,7 +685,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                                                            };
 
 
-                                    var saveDs = new SarfaslTarkibi_DataSet();
+                                    var saveDs = new ColMoienTafzili_DataSet();
                                     saveDs.DataSetName = "جدول اسناد";
                                     mStireport.RegData(saveDs);
 
@@ -802,7 +827,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Layout and position are saved on every close except after a reset; a failure
                 // only shows a message.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -113,6 +113,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // ends each show and hide pair.
             gridView1.HideLoadingPanel();
             //--
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new table. Without it the
             // Columns[...] lookups below could find nothing and throw.
@@ -294,6 +297,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(exp.Message);
                         }
                     }
+                    frm.Dispose();
                     //--
                     break;
 
@@ -333,8 +337,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             MyDS.DataSetName = @"جدول اطلاعات چکها";
                             report.RegData(MyDS);
                             //--
-                            report.Dictionary.Variables.Add("", "ReportTitle", @"عنوان گزارش", typeof(string), "", false);
-                            report.Dictionary.Variables.Add("", "Condition", @"شرط تاریخ سررسید", typeof(string), "", false);
+                            if (report.Dictionary.Variables["ReportTitle"] == null)
+                                report.Dictionary.Variables.Add("", "ReportTitle", @"عنوان گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["Condition"] == null)
+                                report.Dictionary.Variables.Add("", "Condition", @"شرط تاریخ سررسید", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             //--
                             // Show the report in the Designer.
@@ -519,6 +525,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 // Show the report in the Designer.
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 //--
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -669,6 +679,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
                                 }
                             }
+                            frmR.Dispose();
                         }
                         catch (Exception exp)
                         {
@@ -726,7 +737,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 // Layouts are saved on every normal close. A failure only shows a message.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == System.Windows.Forms.FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {

@@ -110,6 +110,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
 
 
+            // A failed read has already shown its message and leaves no table.
+            if (myData.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = myData.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the new data source right away. Without it,
@@ -534,8 +537,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
 
                             // The designer opens only after the insert succeeds, and it works on
-                            // the file on disk. Changes made in it are not written back to the
-                            // database row.
+                            // the file on disk. Changes made in it are written back to the
+                            // database row once it closes.
                             if (this.m_StiUserReportDA.Insert(myStiUserReportDATA))
                             {
                                 try
@@ -544,6 +547,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport myStiReport = new Stimulsoft.Report.StiReport();
                                     myStiReport.Load(xtraOpenFileDialog1.FileName);
                                     myStiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
@@ -770,7 +777,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are written on every normal close. A failure
                 // only shows a message, and closing still goes ahead.
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                this.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                this.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

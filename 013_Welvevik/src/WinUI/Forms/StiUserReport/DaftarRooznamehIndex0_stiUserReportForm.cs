@@ -93,6 +93,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet DSResult = await System.Threading.Tasks.Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (DSResult.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = DSResult.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, so the Columns lookups
             // below do not return null.
@@ -315,12 +318,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myDS.DataSetName = "جدول اسناد";
                             myReport.RegData(myDS);
 
-                            myReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                            myReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                            myReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "RoozBaSharh", "نمایش دفتر روزنامه با شرح", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "RooznamehBaHesabKol", "نمایش دفتر روزنامه با حسابهای کل", typeof(bool), "true", false);
-                            myReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                            if (myReport.Dictionary.Variables["MangoolBed"] == null)
+                                myReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                            if (myReport.Dictionary.Variables["MangoolBes"] == null)
+                                myReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                            if (myReport.Dictionary.Variables["NoShowBedBes"] == null)
+                                myReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["RoozBaSharh"] == null)
+                                myReport.Dictionary.Variables.Add("", "RoozBaSharh", "نمایش دفتر روزنامه با شرح", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["RooznamehBaHesabKol"] == null)
+                                myReport.Dictionary.Variables.Add("", "RooznamehBaHesabKol", "نمایش دفتر روزنامه با حسابهای کل", typeof(bool), "true", false);
+                            if (myReport.Dictionary.Variables["SanadColType"] == null)
+                                myReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                             myReport.Dictionary.Synchronize();
 
@@ -493,8 +502,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myData.Description = this.Text;
 
                         String SingleFilePath = this.xtraOpenFileDialog1.FileName;
-                        // The chosen file's bytes are stored as they are. The designer opened
-                        // below works on that disk file.
+                        // The chosen file's bytes are stored first and replaced with the designed
+                        // report once the designer closes. The designer opened below works on that disk file.
                         myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
                         if (m_StiUserReportDA.Insert(myData))
                         {
@@ -506,6 +515,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport NewReport = new StiReport();
                                 NewReport.Load(this.xtraOpenFileDialog1.FileName);
                                 NewReport.Design(true, this);
+                                StiUserReportDATA savedData = m_StiUserReportDA.GetByReportName(reportKey, myData.ReportName);
+                                savedData.StiReportFileStream = NewReport.SaveToByteArray();
+                                Int32 IsFileBusy;
+                                m_StiUserReportDA.Update(savedData, out IsFileBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -720,7 +733,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location X and Y are written as the left and top values that the Load handler
                 // reads back.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

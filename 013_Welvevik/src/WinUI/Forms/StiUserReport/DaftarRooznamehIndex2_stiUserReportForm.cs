@@ -81,6 +81,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Columns exist only after ForceInitialize, and the lines below index them by name. A
             // column missing from stiUserReportDT would throw here.
@@ -306,9 +309,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             SanadRooznamehIndex2_DataSet clasnbr_DataSet = new SanadRooznamehIndex2_DataSet();
                             clasnbr_DataSet.DataSetName = "جدول اسناد";
                             rep.RegData(clasnbr_DataSet);
-                            rep.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
-                            rep.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
-                            rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
+                            if (rep.Dictionary.Variables["MangoolBed"] == null)
+                                rep.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
+                            if (rep.Dictionary.Variables["MangoolBes"] == null)
+                                rep.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
+                            if (rep.Dictionary.Variables["NoShowBedBes"] == null)
+                                rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
                             rep.Dictionary.Synchronize();
                             rep.Design(true, this);
                             if (XtraMessageBox.Show(this, "آیا فایل طراحی ویرایش شده ذخیره گردد ؟", " ", MessageBoxButtons.YesNo,
@@ -466,7 +472,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
 
                         // The designer opens on the imported file only after the insert succeeds.
-                        // Any edits made there are not written back to the database.
+                        // Any edits made there are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(stiuserrepordata))
                         {
                             try
@@ -475,6 +481,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport rep = new StiReport();
                                 rep.Load(xtraOpenFileDialog1.FileName);
                                 rep.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiuserrepordata.ReportName);
+                                importedData.StiReportFileStream = rep.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
 
@@ -658,7 +668,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window position and size are saved on every normal close
                 // and restored in the constructor and in Load.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (Exception ex)

@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.HideLoadingPanel();
             // Columns exist only once the data source is bound and ForceInitialize has run, so the
             // column setup below must come after these two lines.
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // ReportKey and the stored layout bytes are hidden and removed from the column chooser
@@ -437,6 +440,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiReport1 = new StiReport();
                                 stiReport1.Load(this.xtraOpenFileDialog1.FileName);
                                 stiReport1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -608,7 +615,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 // The window position is saved from Location and size from Height and Width,
                 // matching the order ReadFromXML reads them back.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

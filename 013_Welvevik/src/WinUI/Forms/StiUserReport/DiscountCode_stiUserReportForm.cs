@@ -86,6 +86,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var dsGridView1 = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (dsGridView1.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = dsGridView1.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table now, so the Columns[...]
             // lookups below find them.
@@ -450,6 +453,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -635,7 +642,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Location and size are saved as they are at close time; if the window is
                 // minimized these values may not be usable, and the Load check only accepts a
                 // height and width above zero.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -102,6 +102,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // be changed here. Those columns exist only once the table is bound and
             // ForceInitialize has run, so the column setup must stay below this line.
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -184,7 +187,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // active report choice is not saved here, because it is stored per workstation
                 // whenever it changes.
                 gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
@@ -492,8 +496,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         newStiUserReportDATA.Description = this.Text;
                         string ff = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file itself and inserted before the
-                        // designer is opened. Edits made in this designer session are not written
-                        // back to the record.
+                        // designer is opened. Edits made in this designer session are written
+                        // back to the record once it closes.
                         newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
 
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
@@ -504,6 +508,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport NewReport = new StiReport();
                                 NewReport.Load(xtraOpenFileDialog1.FileName);
                                 NewReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, newStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = NewReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();

@@ -74,6 +74,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is why the grid can be touched there.
             var ds =  await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below would find no columns.
@@ -413,7 +416,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             tmpStiUserReportDATA.Description = this.Text;
                             var myOpenFileDialog = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored before the designer opens. Changes made
-                            // in the designer below are not written back to the database.
+                            // in the designer below replace them once it closes.
                             tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
                             if (m_StiUserReportDA.Insert(tmpStiUserReportDATA))
                             {
@@ -423,6 +426,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport _report = new StiReport();
                                     _report.Load(xtraOpenFileDialog1.FileName);
                                     _report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, tmpStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = _report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -597,7 +604,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 // The grid layout and the window bounds are saved on every normal close.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -105,6 +105,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.HideLoadingPanel();
             // Binding replaces the previous data source, so repeated calls after add, edit or
             // delete rebuild the grid from scratch.
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns at once, so the lookups by column name below
             // find them.
@@ -367,17 +370,28 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             doc.RegData(ds);
 
                             //متغیرهایی که به صورت خودکار وارد گزارش شده اند
-                            doc.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "ForooshandehName", "نام فروشنده", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
-                            doc.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
-                            doc.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(System.Boolean), "true", false);
-                            doc.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(System.Decimal), "", false);
-                            doc.Dictionary.Variables.Add("", "NewEconomicCode", "شماره اقتصادی جدید", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["YearAmalkard"] == null)
+                                doc.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["ForooshandehName"] == null)
+                                doc.Dictionary.Variables.Add("", "ForooshandehName", "نام فروشنده", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["Address"] == null)
+                                doc.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["OldEconomicCode"] == null)
+                                doc.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["Tel"] == null)
+                                doc.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["RegistrationNo"] == null)
+                                doc.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["PostalCode"] == null)
+                                doc.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
+                            if (doc.Dictionary.Variables["FaslNumber"] == null)
+                                doc.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
+                            if (doc.Dictionary.Variables["RedLine"] == null)
+                                doc.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(System.Boolean), "true", false);
+                            if (doc.Dictionary.Variables["SumPrice"] == null)
+                                doc.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(System.Decimal), "", false);
+                            if (doc.Dictionary.Variables["NewEconomicCode"] == null)
+                                doc.Dictionary.Variables.Add("", "NewEconomicCode", "شماره اقتصادی جدید", typeof(System.String), "", false);
                             doc.Dictionary.Synchronize();
 
                             // The save question is asked after the designer closes; answering No
@@ -553,11 +567,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The imported file is opened in the designer only after it is
-                                // stored; changes made there are not written back to the database.
+                                // stored; changes made there replace the stored bytes once it closes.
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport doc = new StiReport();
                                 doc.Load(xtraOpenFileDialog1.FileName);
                                 doc.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = doc.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -741,7 +759,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is saved without checking window state, so a minimized window stores
                 // its minimized position.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (Exception ex)

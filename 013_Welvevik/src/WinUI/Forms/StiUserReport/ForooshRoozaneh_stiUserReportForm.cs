@@ -103,6 +103,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // so the grid can be changed there.
             var DS = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (DS.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = DS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the Columns lookups
             // below can find them.
@@ -460,8 +463,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         myStiUserReportDATA.Description = Text;
                         // The imported file is stored exactly as read from disk, before the
-                        // designer opens. Anything changed in the designer afterwards is not
-                        // written back.
+                        // designer opens. Anything changed in the designer afterwards is
+                        // written back once it closes.
                         myStiUserReportDATA.StiReportFileStream =
                             File.ReadAllBytes(xtraOpenFileDialog1.FileName);
                         // The designer and the refresh run only after a successful insert.
@@ -473,6 +476,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var stiReport = new StiReport();
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 

@@ -98,6 +98,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
             // Columns are created here. The column lookups below by name would find nothing before
@@ -299,21 +302,33 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     GardeshAnbarOfCustomer_DataSet ds = new GardeshAnbarOfCustomer_DataSet();
                                     ds.DataSetName = "جدول اطلاعات گردش انبار طرف حساب";
                                     report.RegData(ds);
-                                    report.Dictionary.Variables.Add("", "FromDate", "از تاریخ", typeof(DateTime), "", false);
-                                    report.Dictionary.Variables.Add("", "ToDate", "تا تاریخ", typeof(DateTime), "", false);
+                                    if (report.Dictionary.Variables["FromDate"] == null)
+                                        report.Dictionary.Variables.Add("", "FromDate", "از تاریخ", typeof(DateTime), "", false);
+                                    if (report.Dictionary.Variables["ToDate"] == null)
+                                        report.Dictionary.Variables.Add("", "ToDate", "تا تاریخ", typeof(DateTime), "", false);
 
-                                    report.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "NegativeMasrafi", "مصرفی منفی", typeof(bool), "", false);
+                                    if (report.Dictionary.Variables["CustomerCode"] == null)
+                                        report.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["CustomerName"] == null)
+                                        report.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["NegativeMasrafi"] == null)
+                                        report.Dictionary.Variables.Add("", "NegativeMasrafi", "مصرفی منفی", typeof(bool), "", false);
 
-                                    report.Dictionary.Variables.Add("", "RowMoreThanOne", "کالای تکراری", typeof(bool), "", false);
-                                    report.Dictionary.Variables.Add("", "SumEzafat", "جمع اضافات", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "SumKosorat", "جمع کسورات", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["RowMoreThanOne"] == null)
+                                        report.Dictionary.Variables.Add("", "RowMoreThanOne", "کالای تکراری", typeof(bool), "", false);
+                                    if (report.Dictionary.Variables["SumEzafat"] == null)
+                                        report.Dictionary.Variables.Add("", "SumEzafat", "جمع اضافات", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumKosorat"] == null)
+                                        report.Dictionary.Variables.Add("", "SumKosorat", "جمع کسورات", typeof(decimal), "", false);
 
-                                    report.Dictionary.Variables.Add("", "SumTotalPrice", "جمع مبلغ کل", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "SumDiscountValue", "جمع تخفیف", typeof(decimal), "", false);
-                                    report.Dictionary.Variables.Add("", "FinalPrice_FasriText", "مبلغ فارسی جمع نهایی", typeof(string), "", false);
-                                    report.Dictionary.Variables.Add("", "FinalPrice", "مبلغ نهایی", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumTotalPrice"] == null)
+                                        report.Dictionary.Variables.Add("", "SumTotalPrice", "جمع مبلغ کل", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["SumDiscountValue"] == null)
+                                        report.Dictionary.Variables.Add("", "SumDiscountValue", "جمع تخفیف", typeof(decimal), "", false);
+                                    if (report.Dictionary.Variables["FinalPrice_FasriText"] == null)
+                                        report.Dictionary.Variables.Add("", "FinalPrice_FasriText", "مبلغ فارسی جمع نهایی", typeof(string), "", false);
+                                    if (report.Dictionary.Variables["FinalPrice"] == null)
+                                        report.Dictionary.Variables.Add("", "FinalPrice", "مبلغ نهایی", typeof(decimal), "", false);
                                     report.Dictionary.Synchronize();
 
                                     report.Design(true, this);
@@ -460,8 +475,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiUserReportDATA.Description = Text;
                             var tmpFileName = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are. The designer opened
-                            // afterwards works on the file on disk, and its edits are not written
-                            // back to the database here.
+                            // afterwards works on the file on disk, and its edits are written
+                            // back to the database once it closes.
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
@@ -472,6 +487,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -657,7 +676,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception er)
             {

@@ -92,6 +92,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = Text;
             var d = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (d.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = d.Tables["stiUserReportDT"];
             // The grid columns exist only after ForceInitialize, so the column settings below must
             // come after it.
@@ -291,7 +294,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ProductGardesh_DataSet DefaultData1 = new ProductGardesh_DataSet();
                             DefaultData1.DataSetName = "جدول اطلاعات";
                             stiReport.RegData(DefaultData1);
-                            stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             stiReport.Dictionary.Synchronize();
                             stiReport.Design(true, this);
                             // Because the designer's own prompt is off, this question alone
@@ -447,9 +451,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiDesigner.DontAskSaveReport = true;
                                 var stiReport = new StiReport();
                                 // The designer opens the file on disk, not the stored copy, and
-                                // nothing changed in it here is written back to the database.
+                                // what is changed in it is written back to the database once it closes.
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -616,7 +624,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, not Left/Top, is stored; Load clamps negative values when reading them
                 // back.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exception)
             {

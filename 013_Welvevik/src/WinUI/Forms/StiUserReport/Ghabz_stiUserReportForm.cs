@@ -97,6 +97,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (data.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns now, so the column lookups below
             // find them by field name.
@@ -329,7 +332,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             dataSet.DataSetName = "جدول اطلاعات قبض";
 
                             report.RegData(dataSet);
-                            report.Dictionary.Variables.Add("", "ShowGhabzItem", "نمایش اقلام قبض", typeof(bool), "true", false);
+                            if (report.Dictionary.Variables["ShowGhabzItem"] == null)
+                                report.Dictionary.Variables.Add("", "ShowGhabzItem", "نمایش اقلام قبض", typeof(bool), "true", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
                         }
@@ -523,7 +527,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         string tempFile = xtraOpenFileDialog1.FileName;
                         // The file's bytes are read before Insert, so the database holds the file
-                        // as it was picked, and later designer changes to that file are not
+                        // as it was picked until the designer closes; its changes are then
                         // written back.
                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
 
@@ -536,6 +540,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The designer opens on the picked file, not on the database copy.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -765,7 +773,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location is saved with Height and Width in the order that CreateToXML takes
                 // them. The Load handler reads them back and clamps negatives.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception eroor)
             {

@@ -55,6 +55,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			gridView1.ViewCaption = this.Text;
 			var myObject = await System.Threading.Tasks.Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed read has already shown its message and leaves no table.
+			if (myObject.Tables["stiUserReportDT"] == null)
+				return;
 			gridControl1.DataSource = myObject.Tables["stiUserReportDT"];
 			// ForceInitialize creates the columns from the table, so the Columns["..."] lookups
 			// below find them.
@@ -303,8 +306,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 						local_StiUserReportDATA.CreateTime = this.m_CommonDA.CurrentTimeLong() ;
 						local_StiUserReportDATA.Description = this.Text ;
 						string local_FilePath = this.xtraOpenFileDialog1.FileName ;
-						// The file bytes are stored as they were picked. Later designer edits to
-						// that file on disk do not reach the database.
+						// The file bytes are stored as they were picked, and replaced with the
+						// designer's edits once it closes.
 						local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
 						if ( this.m_StiUserReportDA.Insert(local_StiUserReportDATA) == true ) {
 							try {
@@ -312,6 +315,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 								Stimulsoft.Report.StiReport local_Report = new Stimulsoft.Report.StiReport();
 								local_Report.Load(this.xtraOpenFileDialog1.FileName);
 								local_Report.Design(true,this);
+								var importedData = this.m_StiUserReportDA.GetByReportName(reportKey, local_StiUserReportDATA.ReportName);
+								importedData.StiReportFileStream = local_Report.SaveToByteArray();
+								int importBusy;
+								this.m_StiUserReportDA.Update(importedData, out importBusy);
 								this.gridView1.ShowLoadingPanel();
 								this.RefreshGrid();
 								this.lookUpEdit_ActiveReport.Properties.DataSource =null;
@@ -447,7 +454,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 				this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
 				// The position and size saved here are what Load reads back, in the order left,
 				// top, height, width.
-				this.CreateToXML(this.mListLayout, this.Location.X ,this.Location.Y,this.Height,this.Width);
+				System.Drawing.Rectangle bounds = this.WindowState == System.Windows.Forms.FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+				this.CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			} catch ( System.Exception E ) {
 				DevExpress.XtraEditors.XtraMessageBox.Show(this,E.Message);	
 			}

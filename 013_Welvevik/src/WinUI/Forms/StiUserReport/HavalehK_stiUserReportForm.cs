@@ -94,6 +94,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed read has already shown its message and leaves no table.
+            if (ds.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // Columns are addressed by name, so the data access query must return every one of
@@ -444,7 +447,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string tempNewUserReportFileName = xtraOpenFileDialog1.FileName;
                         newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
                         // The stored bytes are the file as chosen. The designer session opened
-                        // below does not write its changes back to the database.
+                        // below writes its changes back to the database once it closes.
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
                         {
                             try
@@ -454,6 +457,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 report.Load(xtraOpenFileDialog1.FileName);
 
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, newStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -642,7 +649,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 
                     //Save Form Location
-                    CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                    System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                    CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 }
                 catch (Exception exc)
                 {

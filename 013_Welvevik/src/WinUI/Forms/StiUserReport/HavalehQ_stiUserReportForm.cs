@@ -85,6 +85,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, where the grid may be touched.
             var result = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (result.Tables["stiUserReportDT"] == null)
+                return;
             gridControl1.DataSource = result.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -439,8 +442,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var filePath = xtraOpenFileDialog1.FileName;
                         sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
 
-                        // The file bytes are stored before the designer opens, so changes made in
-                        // this designer session are not written back to the database.
+                        // The file bytes are stored before the designer opens; changes made in
+                        // this designer session are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(sti))
                         {
                             try
@@ -451,6 +454,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, sti.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -648,7 +655,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -97,6 +97,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 return GetData();
             }));
             this.gridView1.HideLoadingPanel();
+            // A failed read has already shown its message and leaves no table.
+            if (dataSetResults.Tables["stiUserReportDT"] == null)
+                return;
             this.gridControl1.DataSource = dataSetResults.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // The column names must match the DataTable returned by FindAllstiUserReport. A
@@ -504,6 +507,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport mStiReport = new Stimulsoft.Report.StiReport();
                                 mStiReport.Load(this.xtraOpenFileDialog1.FileName);
                                 mStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objReport.ReportName);
+                                importedData.StiReportFileStream = mStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -720,7 +727,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are saved on every close. Errors only show a
                 // message and do not block the close.
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -166,7 +166,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://Add_StiReportFileName
 
-                    RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
 
                     if (f.ShowDialog() == DialogResult.OK)
                     {
@@ -181,7 +181,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
 
                         W.Forms.stiDataSet.InvoiceDaraee_DataSet invoiceDataSet = new W.Forms.stiDataSet.InvoiceDaraee_DataSet();
-                        invoiceDataSet.DataSetName = "جدول اطلاعات فاکتور";
+                        invoiceDataSet.DataSetName = "جدول اطلاعات فاکتورها";
                         // These tables are removed from the new design's data source, so the
                         // dictionary of a freshly created layout offers only the remaining invoice
                         // tables.
@@ -429,12 +429,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected, and the whole
-                            // form closes in that case.
+                            // File names longer than 50 characters are rejected; only the import
+                            // stops in that case.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                         }
@@ -525,7 +524,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             System.IO.File.Copy(filenameReport1, filenameReport2, true);
 
-                            RequsetStiReportFileNameForm f1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f1 = new RequsetStiReportFileNameForm(reportKey))
 
                             if (f1.ShowDialog() == DialogResult.OK)
                             {

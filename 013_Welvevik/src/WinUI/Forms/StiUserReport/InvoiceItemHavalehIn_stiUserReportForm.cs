@@ -168,7 +168,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://New
                     {
-                        var Frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (var Frm = new RequsetStiReportFileNameForm(reportKey))
                         if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             // The designer is told not to ask about saving, because saving is
@@ -443,12 +443,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are rejected, and the whole form is
-                            // closed rather than just the import being cancelled.
+                            // Names longer than 50 characters are rejected, and just the import is
+                            // cancelled.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
@@ -535,7 +534,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // starts from the factory template.
                                 System.IO.File.Copy(DefaultReportPath, ReportFullName, true);
 
-                                var Frm = new RequsetStiReportFileNameForm(reportKey);
+                                using (var Frm = new RequsetStiReportFileNameForm(reportKey))
                                 if (Frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -201,7 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         // The name dialog supplies the new layout's name. Cancelling it creates
                         // nothing.
-                        var reqqq = new RequsetStiReportFileNameForm(reportKey);
+                        using (var reqqq = new RequsetStiReportFileNameForm(reportKey))
                         if (reqqq.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it applies to
@@ -593,12 +593,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
                             // The length limit is 50 characters of the file name with its
-                            // extension. A longer name also closes the whole form, not just the
-                            // import.
+                            // extension. A longer name stops only the import.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
                             // The stored name is the picked file's name including its ".mrt"
@@ -694,7 +692,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The template is copied before the name is asked. If the dialog
                                 // is cancelled, the copy stays in Report.
-                                var reqqq = new RequsetStiReportFileNameForm(reportKey);
+                                using (var reqqq = new RequsetStiReportFileNameForm(reportKey))
                                 if (reqqq.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -167,7 +167,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (index)
             {
                 case 0: //------------ ایجاد گزارش جدید------------
-                    var frmReqReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (var frmReqReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmReqReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is turned off. The save decision is taken
@@ -436,12 +436,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Imported file names longer than 50 characters are rejected, and the
-                        // whole form closes rather than only the dialog.
+                        // Imported file names longer than 50 characters are rejected; only the
+                        // import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -532,7 +531,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites any working copy left from an earlier run.
                             File.Copy(ReportNulFileName, _ReportFileName_, true);
 
-                            var frmReqReportFileName2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (var frmReqReportFileName2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmReqReportFileName2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -178,7 +178,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     #region
                     {
-                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                        using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
 
@@ -435,12 +435,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected. In that case the whole
-                        // form closes, not only the import.
+                        // Names longer than 50 characters are rejected. In that case only the
+                        // import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -533,7 +532,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(FullReportNULLPath, DestinationFileName, true);
 
-                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                            using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
 

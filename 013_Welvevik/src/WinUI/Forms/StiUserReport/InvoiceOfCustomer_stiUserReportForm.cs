@@ -195,7 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 #region CreateNewStiReportDesing
                 case 0:
-                    RequsetStiReportFileNameForm NewReportForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm NewReportForm = new RequsetStiReportFileNameForm(reportKey))
                     // Nothing is created unless the name dialog returns OK.
                     if (NewReportForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
@@ -479,12 +479,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         return;
                     }
 
-                    // Names longer than 50 characters are rejected, and the whole form closes
-                    // rather than returning to the list.
+                    // Names longer than 50 characters are rejected, and the form returns to
+                    // the list.
                     if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                     {
                         XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                        this.Close();
                         return;
                     }
 
@@ -593,7 +592,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // folder.
                         File.Copy(SourceFilePath, DestinationFilePath, true);
 
-                        RequsetStiReportFileNameForm RequsetNewReportForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm RequsetNewReportForm = new RequsetStiReportFileNameForm(reportKey))
                         // If the name dialog is cancelled, the copied template is left in the
                         // Report folder.
                         if (RequsetNewReportForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)

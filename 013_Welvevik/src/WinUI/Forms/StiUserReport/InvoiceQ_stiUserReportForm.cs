@@ -190,7 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //---------------New Report--------------------
                 case 0:
                     {
-                        RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey))
                         if (frm_Collector.ShowDialog() == DialogResult.OK)
                         {
                             // This suppresses the designer's own save prompt. Saving is handled by
@@ -587,12 +587,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 break;
                             }
-                            // File names longer than 50 characters are refused, and the whole form
-                            // closes as well as the import stopping.
+                            // File names longer than 50 characters are refused, and only the import
+                            // stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 break;
                             }
 
@@ -694,7 +693,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 File.Copy(filePathOrg, filePathNew, true);
 
 
-                                RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frm_Collector = new RequsetStiReportFileNameForm(reportKey))
                                 if (frm_Collector.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

@@ -151,7 +151,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //Add
                     {
-                        RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (NameForm.ShowDialog() == DialogResult.OK)
                         {
                             // Designer is opened with DontAskSaveReport set, so closing it does
@@ -457,11 +457,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused and the form closes.
+                            // Names longer than 50 characters are refused and the import stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA MyStiUserReportDATA = new StiUserReportDATA();
@@ -548,7 +547,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The copy overwrites any earlier copy left in Report under the
                                 // same name.
                                 System.IO.File.Copy(TempPathNull, TempPath, true);
-                                RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm NameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (NameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

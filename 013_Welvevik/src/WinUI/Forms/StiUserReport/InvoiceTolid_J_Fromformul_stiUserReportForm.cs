@@ -217,7 +217,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //*************************************************
                 case 0: 
 
-                    RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
 
                     if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
@@ -553,11 +553,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are refused, and the form is closed.
+                        // Names longer than 50 characters are refused, and the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //------------------------------------------------------------------
@@ -672,7 +671,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             System.IO.File.Copy(DefaultReportPath, SourReportPath, true);
 
-                            RequsetStiReportFileNameForm _RequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
 
                             if (_RequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {

@@ -161,7 +161,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
 
-                    RequsetStiReportFileNameForm RSRFNFobj = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RSRFNFobj = new RequsetStiReportFileNameForm(reportKey))
                     if (RSRFNFobj.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking about saving when it closes. Saving
@@ -400,11 +400,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names over 50 characters are refused and the whole form closes.
+                        // Names over 50 characters are refused and the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -489,7 +488,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(file1, file2, true);
 
-                            RequsetStiReportFileNameForm RSRFNFobj2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RSRFNFobj2 = new RequsetStiReportFileNameForm(reportKey))
                             if (RSRFNFobj2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

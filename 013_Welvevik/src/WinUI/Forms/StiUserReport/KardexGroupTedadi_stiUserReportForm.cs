@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0: //Add
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj = new RequsetStiReportFileNameForm(this.reportKey))
                     if (RequsetStiReportFileNameFormobj.ShowDialog() == DialogResult.OK)
                     {
                         // Set true 'DontAskSaveReport' property of Stimulsoft.Report.Design.StiDesigner. For prevent
@@ -461,12 +461,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected and the form is
-                            // closed.
+                            // File names longer than 50 characters are rejected and the import
+                            // stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                         }
@@ -560,7 +559,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Any earlier copy of the default layout is overwritten.
                             System.IO.File.Copy(sourceFileName, destFileName, true);
 
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameFormobj2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (RequsetStiReportFileNameFormobj2.ShowDialog() == DialogResult.OK)
                             {
                                 // Set true 'DontAskSaveReport' property of Stimulsoft.Report.Design.StiDesigner. For prevent

@@ -204,7 +204,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0://ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm frmReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frmReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // Stops the designer from asking to save on close. Whatever is saved is
@@ -502,12 +502,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole form is
-                        // closed, not only the dialog.
+                        // Names longer than 50 characters are rejected, and only the import
+                        // stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         //---------------
@@ -607,7 +606,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(fileNameAndPath2, _FileNameToSave, true);
 
-                            RequsetStiReportFileNameForm frmReportFileName2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frmReportFileName2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmReportFileName2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // then stores the result as "<name>.mrt".
                 case 0://شرایط جدید
                     {
-                        RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey))
                         if (frmget.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer from asking to save on close; the layout is
@@ -449,12 +449,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused, and the form closes
-                            // instead of returning to the list.
+                            // Names longer than 50 characters are refused, and the form returns to
+                            // the list.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             Welvevik.MODEL.DATA.StiUserReportDATA newrec = new MODEL.DATA.StiUserReportDATA();
@@ -536,7 +535,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // overwrite is true, so a leftover Report\<reportKey>.mrt is
                                 // replaced.
                                 File.Copy(fileNULL, dir, true);
-                                RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frmget = new RequsetStiReportFileNameForm(reportKey))
                                 if (frmget.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -145,7 +145,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
+                        using RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
                         if (NewReport.ShowDialog() != DialogResult.OK)
                         {
                             break;
@@ -403,12 +403,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // A name longer than 50 characters is rejected, and the whole form
-                            // closes.
+                            // A name longer than 50 characters is rejected, and the import stops.
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA DataSaveNewReport = new StiUserReportDATA();
@@ -499,7 +497,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The copy overwrites any Report\<reportKey>.mrt already there. If
                                 // the name dialog is cancelled, the copied file stays in place.
                                 File.Copy(ReportFileSourceName, ReportFileSaveName, true);
-                                RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
+                                using RequsetStiReportFileNameForm NewReport = new RequsetStiReportFileNameForm(this.reportKey);
                                 if (NewReport.ShowDialog() != DialogResult.OK)
                                 {
                                     break;

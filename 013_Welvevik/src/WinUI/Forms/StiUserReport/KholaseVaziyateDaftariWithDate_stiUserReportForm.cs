@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // the name the user enters.
                 case 0:
 
-                    RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myForm.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static designer flag, so it affects every designer opened
@@ -431,12 +431,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are refused, and the whole window
-                        // closes, not only the import.
+                        // Names longer than 50 characters are refused, and only the import
+                        // stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA stidata = new StiUserReportDATA();
@@ -532,7 +531,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites any earlier copy left behind. If the name dialog
                             // is cancelled or the save is declined, the copy stays in Report.
                             System.IO.File.Copy(reportDefaultFileStream, reportDefaultFileStreamTest, true);
-                            RequsetStiReportFileNameForm DefaultForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm DefaultForm = new RequsetStiReportFileNameForm(reportKey))
                             if (DefaultForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -184,7 +184,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonId)
             {
                 case 0://ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm Rq = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm Rq = new RequsetStiReportFileNameForm(this.reportKey))
                     if (Rq.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt, because the saving is
@@ -456,12 +456,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names over 50 characters are refused and the whole form closes,
+                        // Names over 50 characters are refused and the import stops,
                         // presumably because of the width of the database column.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -554,7 +553,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(DefFile, CrFile2, true);
 
-                            RequsetStiReportFileNameForm Rq2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm Rq2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (Rq2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -171,8 +171,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                     #region make new user report
                 case 0:
-                    var f =
-                        new RequsetStiReportFileNameForm(reportKey);
+                    using (var f =
+                        new RequsetStiReportFileNameForm(reportKey))
                     if (f.ShowDialog() ==
                         DialogResult.OK)
                     {
@@ -467,11 +467,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected, and the form closes.
+                        // Names longer than 50 characters are rejected, and the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         var _StiUserReportDATA = new StiUserReportDATA();
@@ -562,8 +561,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is true, so an earlier copy left in Report is replaced by
                             // a fresh copy of the shipped file.
                             File.Copy(mikPath, mreppath, true);
-                            var f1 =
-                                        new RequsetStiReportFileNameForm(reportKey);
+                            using (var f1 =
+                                        new RequsetStiReportFileNameForm(reportKey))
                             // Cancelling the name dialog leaves the copied file in the Report
                             // folder.
                             if (f1.ShowDialog() ==

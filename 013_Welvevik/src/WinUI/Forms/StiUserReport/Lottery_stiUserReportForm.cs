@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _DataSet_Files = new DataSet();
             _DataSet_Files = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet_Files.Tables["stiUserReportDT"] == null) return;
 
             DataRow newR_0_ALL = _DataSet_Files.Tables["stiUserReportDT"].NewRow();
             newR_0_ALL["ReportKey"] = reportKey;
@@ -100,6 +101,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var GetDataResult = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (GetDataResult.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = GetDataResult.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -181,7 +184,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0://new
                     {
 
-                        RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer's own save prompt is suppressed; saving to the database
@@ -235,6 +238,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // bytes, then the file is deleted. A name clash in that folder is
                                 // overwritten.
                                 string MyReportKartedaramFilePath1 = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportKartedaramFilePath1));
                                 report1.Save(MyReportKartedaramFilePath1);
                                 _StiUserReportDATA.StiReportFileStream = (System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1));
                                 System.IO.File.Delete(MyReportKartedaramFilePath1);
@@ -490,12 +494,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused, and the form closes
-                            // without importing.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
@@ -514,7 +517,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string MyReportKartedaramFilePath1_Save = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are on disk, before the designer
                             // opens it.
-                            _StiUserReportDATA.StiReportFileStream = (System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1_Save));
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(MyReportKartedaramFilePath1_Save);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                             {
@@ -609,7 +620,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // name.
                                 System.IO.File.Copy(reportDesignerOfSoftwarePath, reportOnButtonPath, true);
 
-                                RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsListStiReport = new DataSet();
             dsListStiReport = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (dsListStiReport.Tables["stiUserReportDT"] == null) return;
 
             // The default entry is added only to the lookup's table, never to the database. It
             // sits at index 0 so the Rows[0] fallback below always selects it, even when no
@@ -97,6 +98,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // after the await touches controls, so it must stay after the await.
             DataSet _ds = await Task.Run(() => { return GetData(); });
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the Columns[...]
             // lookups below find them. Each lookup throws if the table lacks that column.
@@ -171,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer is told not to ask about saving, because this form
@@ -218,10 +221,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The layout passes through a temporary file in the Report folder
                                 // and is kept only as bytes in the database. The file is deleted
-                                // straight after reading, so the folder must exist for Save to
-                                // succeed.
+                                // straight after reading; the folder is created first if it is
+                                // missing.
                                 string _FilePath = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
 
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FilePath));
                                 _mrt.Save(_FilePath);
 
                                 _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePath);
@@ -470,12 +474,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // Names longer than 50 characters are refused, and the whole form
-                                // closes instead of returning to the grid.
+                                // Names longer than 50 characters are refused, and the form stays
+                                // open on the grid.
                                 if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
@@ -496,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The imported file is stored exactly as read from disk. The designer
                             // below only displays it.
-                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePathOne);
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePathOne);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer is opened only after a successful insert, and edits
                             // made in it are not saved back.
@@ -592,7 +603,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The name is asked for after the copy, so cancelling here leaves
                                 // the copied template in the Report folder.
-                                RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

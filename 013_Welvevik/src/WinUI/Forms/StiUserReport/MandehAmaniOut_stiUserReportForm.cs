@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			RefreshGrid();
 			DataSet dataSet = new DataSet();
 			dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (dataSet.Tables["stiUserReportDT"] == null) return;
 			// A placeholder row is inserted at index 0 so the lookup always offers the default
 			// layout, even when the database holds no user layouts for this key.
 			DataRow dataRow = dataSet.Tables["stiUserReportDT"].NewRow();
@@ -94,6 +95,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			gridView1.ViewCaption = base.Text;
 			DataSet dataSetImage = await Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed query has shown its message and left no table; the grid stays empty.
+			if (dataSetImage.Tables["stiUserReportDT"] == null) return;
 			gridControl1.DataSource = dataSetImage.Tables["stiUserReportDT"];
 			// ForceInitialize creates the columns from the new data source so the Columns lookups
 			// by name below find them.
@@ -167,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 				case 0:
 				{
-					RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+					using (RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
 					if (requsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
 					{
 						// Setting this before Design lets the designer close without its own save
@@ -202,6 +205,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// only to obtain its bytes, and the file is deleted right after
 							// reading.
 							string text2 = Application.StartupPath + "\\Report\\" + requsetStiReportFileNameForm.myReportFileName;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(text2));
 							stiReport.Save(text2);
 							stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(text2);
 							File.Delete(text2);
@@ -390,8 +394,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						if (xtraOpenFileDialog1.SafeFileName.Length > 50)
 						{
 							XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-							// A name over the limit closes the whole form, not just the import.
-							Close();
 							break;
 						}
 						StiUserReportDATA stiUserReportDATA2 = new StiUserReportDATA();
@@ -403,7 +405,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						stiUserReportDATA2.CreateTime = m_CommonDA.CurrentTimeLong();
 						stiUserReportDATA2.Description = base.Text;
 						string fileName2 = xtraOpenFileDialog1.FileName;
-						stiUserReportDATA2.StiReportFileStream = File.ReadAllBytes(fileName2);
+						try
+						{
+							stiUserReportDATA2.StiReportFileStream = File.ReadAllBytes(fileName2);
+						}
+						catch (Exception ex)
+						{
+							XtraMessageBox.Show(this, ex.Message);
+							return;
+						}
 						// The file bytes are inserted first; the designer is opened on the
 						// imported file only when the insert succeeds.
 						if (m_StiUserReportDA.Insert(stiUserReportDATA2))
@@ -470,7 +480,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// The template is copied into the Report folder and loaded from there,
 							// overwriting any earlier copy.
 							File.Copy(sourceFileName, text7, overwrite: true);
-							RequsetStiReportFileNameForm requsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+							using (RequsetStiReportFileNameForm requsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
 							if (requsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
 							{
 								StiDesigner.DontAskSaveReport = true;

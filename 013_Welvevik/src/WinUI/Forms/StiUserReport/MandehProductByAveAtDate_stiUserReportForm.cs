@@ -41,6 +41,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             var _DataSet = new System.Data.DataSet();
             _DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row for the default layout is added to the lookup source only, not
             // to the grid; it carries the report key and the default-layout name but no file
             // bytes, so it exists only in memory.
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The grid is bound without the synthetic default row, so only stored layouts can be
             // edited or deleted from it.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _DataSet.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist now, so the column lookups by field name
             // below find them.
@@ -153,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (myCommand)
             {
                 case 0:
-                    var _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey))
                     if (_RequsetStiReportFileName_stiUserReportForm.ShowDialog() == DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt; saving is done here by
@@ -198,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted right after reading. A name matching
                             // an existing file there overwrites it.
                             var mSaveFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + _RequsetStiReportFileName_stiUserReportForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSaveFile));
                             report.Save(mSaveFile);
                             _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mSaveFile);
                             System.IO.File.Delete(mSaveFile);
@@ -393,12 +397,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected and the form is closed
-                        // before anything is stored.
+                        // Names longer than 50 characters are rejected before anything is stored;
+                        // the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         var _StiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
@@ -412,7 +415,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mFileName = xtraOpenFileDialog1.FileName;
                         // The whole chosen file is stored as the layout bytes, read from its full
                         // path rather than the short name kept as ReportName.
-                        _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mFileName);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens on the imported file only after the insert succeeds;
                         // a failed insert shows nothing and leaves the list unchanged.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
@@ -479,7 +490,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // earlier copy, and the designer loads that copy.
                             System.IO.File.Copy(mDefaultFileFormName, mRepFileFormName, true);
 
-                            _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileName_stiUserReportForm = new RequsetStiReportFileNameForm(reportKey))
                             if (_RequsetStiReportFileName_stiUserReportForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // ReportName filled.
             DataSet _Report = new DataSet();
             _Report = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_Report.Tables["stiUserReportDT"] == null) return;
             DataRow dr = _Report.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -102,6 +103,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet _stiReportDataSet = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_stiReportDataSet.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = _stiReportDataSet.Tables["stiUserReportDT"];
             this.gridControl1.ForceInitialize();
 
@@ -188,7 +191,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey))
                         if (frmName.ShowDialog() == DialogResult.OK)
                         {
                             // This suppresses the designer's own save prompt, because this form
@@ -238,9 +241,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The report is written to a temporary file under
                                 // StartupPath\Report so its bytes can be read back and stored in
-                                // the database. That folder must already exist and be writable.
+                                // the database. That folder is created if missing and must be writable.
                                 // The file is deleted again right away.
                                 String filepath = Application.StartupPath + "\\Report\\" + frmName.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filepath));
                                 report.Save(filepath);
                                 _StiReport.StiReportFileStream = System.IO.File.ReadAllBytes(filepath);
                                 System.IO.File.Delete(filepath);
@@ -488,12 +492,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are rejected before the insert. In
-                            // that case the whole form closes, not only the dialog.
+                            // Names longer than 50 characters are rejected before the insert. Only
+                            // the import stops; the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA _StiReport = new StiUserReportDATA();
@@ -508,7 +511,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             _StiReport.Description = this.Text;
 
                             String filepath = xtraOpenFileDialog1.FileName;
-                            _StiReport.StiReportFileStream = IOFile.ReadAllBytes(filepath);
+                            try
+                            {
+                                _StiReport.StiReportFileStream = IOFile.ReadAllBytes(filepath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             // The design is stored first. Opening the designer afterwards works on
                             // the disk file, and any edits made there are not written back to the
                             // database.
@@ -587,7 +598,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                                 IOFile.Copy(_NullReportPath, _ReportPath, true);
 
-                                RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm frmName = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (frmName.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row with no file stream is put at index 0. It stands for the built-in
             // default design and is always the first choice in the picker.
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet data = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the column lookups
             // below find them.
@@ -189,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (wTag)
             {
                 case 0:  // ایجاد گزارش جدید
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save. Saving is done here by
@@ -232,6 +235,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // only to obtain its bytes. The file is deleted once the bytes are
                             // read, so the database copy is the only one kept.
                             string mypath = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + "Report");
                             myStiReport.Save(mypath);
 
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
@@ -469,12 +473,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
 
-                        // Names longer than 50 characters are refused and the whole form closes.
+                        // Names longer than 50 characters are refused and only the import stops.
                         // The limit applies to the file name as chosen, extension included.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -490,7 +493,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mypath = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file as it is on disk, read before the designer
                         // opens.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after the insert succeeds. Changes made in it
                         // are not written back to the stored bytes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
@@ -572,7 +583,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any earlier working copy of the template.
                             System.IO.File.Copy(DefaultmypathFile, mypathFile, true);
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey))
                             // The design name is asked for before the designer opens. Cancelling
                             // leaves the copied template in the Report folder.
                             if (RequsetStiReportFileNameForm1.ShowDialog() == DialogResult.OK)

@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in layout goes at index 0 so the picker always has at
             // least one entry, and Rows[0] can serve as the fallback when no default is stored.
@@ -106,6 +107,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Columns exist only after the DataSource is set and ForceInitialize runs, so the
             // column settings below must follow it.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -190,7 +193,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (objForm.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer's own save prompt; the layout is saved to the
@@ -254,6 +257,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // folder to get its bytes; the file is deleted once the bytes are
                                 // read, leaving the database as the sole copy.
                                 string path = Application.StartupPath + "\\Report\\" + objForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 report.Save(path);
                                 PcDefaultData.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
@@ -498,11 +502,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names over 50 characters are refused, and the form is closed.
+                            // Names over 50 characters are refused; the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
@@ -519,7 +522,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The chosen file is stored as-is; the designer is opened on it only
                             // after the insert succeeds, and edits made there are not written
                             // back.
-                            PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
+                            try
+                            {
+                                PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
 
                             if (m_StiUserReportDA.Insert(PcDefaultData))
@@ -600,7 +611,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // never works on the original in ReportNULL.
                                 File.Copy(InputReportUserPath, OutReportPath, true);
 
-                                RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm objForm = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (objForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _dataset = new DataSet();
             _dataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_dataset.Tables["stiUserReportDT"] == null) return;
             DataRow _datarow = _dataset.Tables["stiUserReportDT"].NewRow();
             _datarow["ReportKey"] = reportKey;
             _datarow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The loading panel is hidden before binding. If GetData throws, this line is never
             // reached and the panel stays visible.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _data.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -189,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region New
                 case 0:
                     {
-                        Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it also affects
@@ -251,10 +254,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The template is round-tripped through a temporary file in the
                                 // Report folder only to get its bytes. The file is deleted right
-                                // away, so the database blob is the only copy kept. If the Report
-                                // folder does not exist, Save throws and the catch below shows the
+                                // away, so the database blob is the only copy kept. The Report
+                                // folder is created first if it does not exist; a failed Save shows its
                                 // message.
                                 string path = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 rep.Save(path);
                                 Row.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
@@ -483,12 +487,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // File names longer than 50 characters are rejected, and this
-                                // closes the whole form instead of just cancelling the import.
+                                // File names longer than 50 characters are rejected, and only the
+                                // import is cancelled.
                                 if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
@@ -506,7 +509,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string _FileNamePath = xtraOpenFileDialog1.FileName;
                             // The bytes are taken from the original file on disk. Any changes made
                             // in the designer opened below are not saved back to the database.
-                            Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
+                            try
+                            {
+                                Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(Row))
                             {
                                 try
@@ -579,7 +590,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(DefaultFileName, StartupFileName, true);
-                                Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 // The name is asked for after the copy. Cancelling leaves
                                 // Report\<reportKey>.mrt on disk.
                                 if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)

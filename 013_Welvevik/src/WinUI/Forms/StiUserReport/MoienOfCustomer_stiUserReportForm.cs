@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds1 = new DataSet();
             ds1 = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds1.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row is always inserted at index 0, even when the table is empty, so
             // Rows[0] below always exists and stands for the built-in layout.
@@ -107,6 +108,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet myDataSet = await Task.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns lookups below could find no columns yet.
@@ -186,7 +189,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:  //New Report
                     {
-                        RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                         if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                         {
                             // This turns off the designer's own save prompt. Saving is handled
@@ -245,10 +248,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The layout is saved to a temporary file, read back as bytes and
-                                // then deleted. Only the bytes are stored in the database. If the
-                                // Report folder is missing, Save throws and the message below is
+                                // then deleted. Only the bytes are stored in the database. The
+                                // Report folder is created first if it is missing; a failed Save's message is
                                 // shown.
                                 string Str1 = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileName.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Str1));
                                 stiReportApp.Save(Str1);
                                 newStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(Str1);
                                 System.IO.File.Delete(Str1);
@@ -479,12 +483,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names over 50 characters are rejected, and the whole form closes
-                            // instead of only cancelling the import.
+                            // Names over 50 characters are rejected, and only the import is
+                            // cancelled.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
@@ -498,7 +501,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             NewStiUserReport.CreateTime = m_CommonDA.CurrentTimeLong();
                             NewStiUserReport.Description = Text;
                             string xtraOpenFileDialog1FileName1 = xtraOpenFileDialog1.FileName;
-                            NewStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(xtraOpenFileDialog1FileName1);
+                            try
+                            {
+                                NewStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(xtraOpenFileDialog1FileName1);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The record is inserted before the designer opens. The designer works
                             // on the chosen disk file, so edits made there do not reach the stored
@@ -573,7 +584,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 File.Copy(NullPath, DefualtReport1, true);
-                                RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                                 if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

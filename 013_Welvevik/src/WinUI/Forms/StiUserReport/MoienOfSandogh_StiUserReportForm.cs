@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 			DataSet _DataSet1 = new DataSet();
 			_DataSet1 = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (_DataSet1.Tables["stiUserReportDT"] == null) return;
 
 			// A placeholder row for the built-in design is put at index 0. The fallback below
 			// reads Rows[0], so this row must stay first. Only ReportKey and ReportName are
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			// the grid can be touched here.
 			DataSet _DataSet1 = await Task.Run(() => GetData());
 			gridView1.HideLoadingPanel();
+			// A failed query has shown its message and left no table; the grid stays empty.
+			if (_DataSet1.Tables["stiUserReportDT"] == null) return;
 			gridControl1.DataSource = _DataSet1.Tables["stiUserReportDT"];
 			// ForceInitialize builds the columns from the new DataSource. Without it, the
 			// Columns["..."] lookups below may find nothing.
@@ -168,7 +171,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 
 				case 0:
-					RequsetStiReportFileNameForm ParentForm = new RequsetStiReportFileNameForm(reportKey);
+					using (RequsetStiReportFileNameForm ParentForm = new RequsetStiReportFileNameForm(reportKey))
 					if (ParentForm.ShowDialog() == DialogResult.OK)
 					{
 						// Stops the designer's own save prompt. Saving is done by this form, which
@@ -228,6 +231,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							// the database row, and the file is then deleted. The database copy is
 							// what gets kept.
 							string FilePath = Application.StartupPath + "\\" + "Report" + "\\" + ParentForm.myReportFileName;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
 							_StiReport.Save(FilePath);
 							_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
 							File.Delete(FilePath);
@@ -480,12 +484,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
 							return;
 						}
-						// Names longer than 50 characters are refused, and the whole form closes
-						// here.
+						// Names longer than 50 characters are refused; only the import stops.
 						if (xtraOpenFileDialog1.SafeFileName.Length > 50)
 						{
 							XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-							this.Close();
 							return;
 						}
 
@@ -502,7 +504,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						string FilePath = xtraOpenFileDialog1.FileName;
 						// The file's bytes are stored exactly as picked, before the designer is
 						// opened.
-						_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+						try
+						{
+							_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+						}
+						catch (Exception ex)
+						{
+							XtraMessageBox.Show(this, ex.Message);
+							return;
+						}
 						if (m_StiUserReportDA.Insert(_StiUserReportDATA))
 						{
 							try
@@ -583,7 +593,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							File.Copy(FilePath1, FilePath2, true);
 
 
-							RequsetStiReportFileNameForm ParentForm2 = new RequsetStiReportFileNameForm(reportKey);
+							using (RequsetStiReportFileNameForm ParentForm2 = new RequsetStiReportFileNameForm(reportKey))
 							if (ParentForm2.ShowDialog() == DialogResult.OK)
 							{
 								StiDesigner.DontAskSaveReport = true;

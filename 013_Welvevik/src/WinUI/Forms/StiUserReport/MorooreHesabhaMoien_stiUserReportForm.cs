@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //------------------------------ Fill Report List
             DataSet dsActiveReport = new DataSet();
             dsActiveReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsActiveReport.Tables["stiUserReportDT"] == null) return;
             DataRow myActiveReport = dsActiveReport.Tables["stiUserReportDT"].NewRow();
             myActiveReport["ReportKey"] = this.reportKey;
             myActiveReport["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -104,6 +105,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so the grid is bound only after loading ends.
             DataSet dsReport = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsReport.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsReport.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist now, so the lookups by column name below
             // find them.
@@ -180,7 +183,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tag)
             {
                 case 0:  // New Report
-                    var RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer does not ask to save on close; what is stored is decided by
@@ -220,6 +223,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the database and then deleted; the file name is the one entered in
                             // the dialog.
                             string SaveTempPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveTempPath));
                             myStiReport.Save(SaveTempPath);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
                             File.Delete(SaveTempPath);
@@ -447,11 +451,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
                         }
 
-                        // File names over 50 characters are refused and the whole form closes.
+                        // File names over 50 characters are refused; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
 
@@ -467,7 +470,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.Description = this.Text;
 
                         string SaveTempPath = xtraOpenFileDialog1.FileName;
-                        myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The chosen file is stored in the database before it is opened in the
                         // designer; edits made in that designer session are not written back.
@@ -546,7 +557,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // designer always starts from the stored default, never from a
                             // previous edit.
                             File.Copy(myDefaultReportXMLPath, DefaultReportXMLTempPath, true);
-                            var ReqReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (var ReqReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             if (ReqReportFileName.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

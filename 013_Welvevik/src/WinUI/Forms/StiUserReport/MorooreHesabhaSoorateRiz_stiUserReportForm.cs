@@ -38,6 +38,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.RefreshGrid();
             DataSet mDataSet = new DataSet();
             mDataSet = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
 
             // A blank row placed at index 0 stands for the built-in design, so the lookup always
             // has at least one entry even when no stored designs exist, and Rows[0] below never
@@ -74,6 +75,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the UI thread, which the grid and layout calls require.
             DataSet mDataSet = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table now, so the Columns lookups
             // below find them; without it they can be null on first load.
@@ -145,7 +148,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tagItem)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey))
 
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
@@ -186,6 +189,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the Report folder, read back as bytes for the database row, and the
                             // file is deleted.
                             string tempPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                             newStiReport.Save(tempPath);
                             stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(tempPath);
                             File.Delete(tempPath);
@@ -378,12 +382,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             return;
                         }
-                        // Names over 50 characters are refused before any insert, and the form is
-                        // closed.
+                        // Names over 50 characters are refused before any insert; the form stays
+                        // open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
 
                             return;
                         }
@@ -400,7 +403,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored as they are, before the designer opens it;
                         // changes made in that designer session are not written back to the
                         // database.
-                        stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
+                        try
+                        {
+                            stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (this.m_StiUserReportDA.Insert(stiDataSetsDataRow))
                         {
                             try
@@ -467,7 +478,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is allowed so an earlier copy left in the folder does not
                             // stop the copy.
                             File.Copy(defaultPath, destPath, true);
-                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet m_DataSet = new DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             System.Data.DataRow newDataRow1 = m_DataSet.Tables["stiUserReportDT"].NewRow();
             newDataRow1["ReportKey"] = this.reportKey;
             newDataRow1["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // to the UI thread, which the grid binding below requires.
             var ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist right away, so the Columns["..."] lookups
             // below do not return null for a grid that was just rebound.
@@ -153,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (BtnTag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (frmRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save when it closes. Saving is
@@ -193,6 +196,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // saving fails, the catch below shows the message and nothing is
                             // inserted.
                             string myReportPatch = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportPatch));
                             myStiReport.Save(myReportPatch);
                             objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(myReportPatch);
                             File.Delete(myReportPatch);
@@ -385,7 +389,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA objFunctionPlandDATA = new StiUserReportDATA();
@@ -402,7 +405,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes stored are the file exactly as picked. Edits made in the
                         // designer that opens after the insert are not written back to the
                         // database.
-                        objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
+                        try
+                        {
+                            objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(objFunctionPlandDATA))
                         {
                             try
@@ -472,7 +483,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             // The copy overwrites any leftover temporary copy from an earlier run.
                             File.Copy(DefaultMrtReportFile, TempMrtReportFile, true);
-                            RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frmRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frmRequsetStiReportFileNameForm2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -62,6 +62,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, so touching the controls there is allowed.
             DataSet myDataSet = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new source now, so the Columns["..."]
             // lookups below find them. These lookups throw if the DA's table does not contain
@@ -101,6 +103,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         {
             lookUpEdit_ActiveReport.Properties.DataSource = null;
             DataSet m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             DataRow row = m_DataSet.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -156,7 +159,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     #region New
-                    RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt. The report is saved by
@@ -196,6 +199,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // afterwards. If saving fails, the catch shows the message and nothing
                             // is inserted.
                             string myFileName = Application.StartupPath + "\\Report\\" + myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                             myStiReport.Save(myFileName);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFileName);
                             File.Delete(myFileName);
@@ -368,11 +372,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected and the whole form closes.
+                        // Names longer than 50 characters are rejected; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -390,7 +393,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are stored exactly as chosen. The designer then opens
                         // on the same file from disk, without the dataset registered. Nothing
                         // edited there is written back to the database.
-                        UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        try
+                        {
+                            UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(UserReport) == true)
                         {
                             #region Edit
@@ -439,7 +450,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(DefaultFileName, myFileName2, true);
 
-                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             // If the name dialog is cancelled, the copied template stays in Report
                             // until the next copy overwrites it.
                             if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)

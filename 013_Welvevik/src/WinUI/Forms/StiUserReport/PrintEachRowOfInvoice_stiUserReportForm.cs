@@ -67,6 +67,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This list is loaded separately from the grid's data, because the lookup needs an
             // extra row that must not appear in the grid.
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A row for the built-in default design is inserted at index 0, so Rows[0] is always
             // the fallback choice, even when no user layouts exist.
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
@@ -101,6 +102,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the form's thread, so touching the controls there is allowed.
             DataSet ds = await Task.Run(() => { return GetData(); });
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below could find no column.
@@ -174,7 +177,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     {
                         //افزودن
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // Because of this flag, the designer does not ask about saving on
@@ -229,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // back as bytes, and the file is then deleted. The database copy
                                 // is the only one that is kept.
                                 string filename = Application.StartupPath + @"\Report\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                                 report.Save(filename);
                                 data.StiReportFileStream = File.ReadAllBytes(filename);
                                 File.Delete(filename);
@@ -439,7 +443,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             StiUserReportDATA data = new StiUserReportDATA();
@@ -454,7 +457,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The bytes come from the chosen file as it is. The designer opens
                             // only after the insert succeeds, and changes made in that session are
                             // not stored.
-                            data.StiReportFileStream = File.ReadAllBytes(filepath);
+                            try
+                            {
+                                data.StiReportFileStream = File.ReadAllBytes(filepath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(data))
                             {
                                 try
@@ -520,7 +531,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 File.Copy(_path, _path2, true);
                                 // The name is requested after the copy. If the user cancels, the
                                 // copied file stays in the Report folder.
-                                RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------------------------
             DataSet dsReport = new DataSet();
             dsReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReport.Tables["stiUserReportDT"] == null) return;
 
             DataRow drNewRow = dsReport.Tables["stiUserReportDT"].NewRow();
             drNewRow["ReportKey"] = reportKey;
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is why they can touch the grid.
             DataSet data = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new DataSource. The column lookups
             // by name below depend on that having happened.
@@ -167,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (xflag)
             {
                 case 0:     //create report
-                    RequsetStiReportFileNameForm f0 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm f0 = new RequsetStiReportFileNameForm(reportKey))
                     if (f0.ShowDialog() == DialogResult.OK)
                     {
                         // This static setting stops the designer from asking to save. Saving is
@@ -221,9 +224,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The designer output is saved to a temporary file under Report, read
-                            // back as bytes for the database, and then deleted. This needs the
-                            // Report folder to exist; cases 3 and 4 create it.
+                            // back as bytes for the database, and then deleted. The
+                            // Report folder is created first if it is missing, as cases 3 and 4 do.
                             string TemPath = Application.StartupPath + "\\Report\\" + f0.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemPath));
                             stiReport.Save(TemPath);
                             stiUserReportData.StiReportFileStream = File.ReadAllBytes(TemPath);
                             File.Delete(TemPath);
@@ -454,12 +458,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // A file name longer than 50 characters is refused, and the whole form is
-                        // closed.
+                        // A file name longer than 50 characters is refused; the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -480,7 +482,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are; the file is not loaded into a
                         // report before the insert.
-                        stiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //------------------------
                         if (m_StiUserReportDA.Insert(stiUserReportData))
                         {
@@ -553,7 +563,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy overwrites an existing working file of the same name,
                             // because the third argument is true.
                             File.Copy(ReportNULFilePath, ReportFilePath, true);
-                            RequsetStiReportFileNameForm f02 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f02 = new RequsetStiReportFileNameForm(reportKey))
                             if (f02.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet mStiUserReportDS = new DataSet();
             mStiUserReportDS = m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (mStiUserReportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row is added for the factory design. It has only ReportKey and
             // ReportName and no file bytes, and it is not inserted into the database.
             DataRow tDataRow = mStiUserReportDS.Tables["stiUserReportDT"].NewRow();
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet myDS = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDS.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -151,7 +154,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //new
                     {
-                        RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (mFrm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it affects every
@@ -192,6 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the read fails, the catch below leaves the temporary file in
                                 // place.
                                 string tTmpFileNameSaveAs = Application.StartupPath + @"\Report\" + mFrm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tTmpFileNameSaveAs));
                                 report.Save(tTmpFileNameSaveAs);
                                 myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tTmpFileNameSaveAs);
                                 File.Delete(tTmpFileNameSaveAs);
@@ -366,12 +370,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 break;
                             }
-                            // Names longer than 50 characters are rejected and the whole form is
-                            // closed, not just the import.
+                            // Names longer than 50 characters are rejected; only the import stops,
+                            // not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 break;
                             }
 
@@ -387,7 +390,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.Description = this.Text;
 
                             string xFilename = xtraOpenFileDialog1.FileName;
-                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xFilename);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xFilename);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The bytes are stored before the designer opens. Edits made in that
                             // designer session are not written back to the database on this path.
@@ -457,7 +468,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(OriginalFileName, destFileName, true);
 
-                            RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm mFrm = new RequsetStiReportFileNameForm(this.reportKey))
                             // If the name dialog is cancelled, the copy in Report is left in
                             // place.
                             if (mFrm.ShowDialog() == DialogResult.OK)

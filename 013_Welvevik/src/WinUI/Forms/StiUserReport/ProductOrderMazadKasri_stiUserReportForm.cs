@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // at index 0 for the built-in default.
             DataSet mDataset = new DataSet();
             mDataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mDataset.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow = mDataset.Tables["stiUserReportDT"].NewRow();
             NewRow["ReportKey"] = reportKey;
             NewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -103,6 +104,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet mDataSet = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = mDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns right away. The lookups by column name below
             // depend on it.
@@ -179,7 +182,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Tag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt. Saving is handled here, by
@@ -221,6 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // named after the user's chosen name, then read back as bytes and
                             // deleted. Only the bytes are stored.
                             string TempFilePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFilePath));
                             Stireport.Save(TempFilePath);
                             mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
                             File.Delete(TempFilePath);
@@ -431,7 +435,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA mStiUserReportDATA = new StiUserReportDATA();
@@ -445,7 +448,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string TempFilePath = xtraOpenFileDialog1.FileName;
                         // The imported file is stored byte for byte. No dataset is registered
                         // before the insert.
-                        mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The record is inserted before the designer opens. Changes made in the
                         // designer in this branch are not written back to the database.
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
@@ -511,7 +522,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(DirectoryReport, directorySecurity);
                             }
                             File.Copy(LocateNullFileName, TempFileName, true);
-                            RequsetStiReportFileNameForm mRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm2 = new RequsetStiReportFileNameForm(reportKey))
                             if (mRequsetStiReportFileNameForm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             #region طرح پیش فرض
             DataSet dsStiUserReport = new DataSet();
             dsStiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsStiUserReport.Tables["stiUserReportDT"] == null) return;
             // The placeholder row is added only to this in-memory table, at index 0, with just
             // ReportKey and ReportName set; every other column stays DBNull. It never reaches the
             // database, and it is not shown in the grid, which fills from its own call in GetData.
@@ -98,6 +99,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet ds = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Forces the columns to be created now. Otherwise the Columns lookups below could find
             // nothing before the grid is first shown.
@@ -170,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 #region طراحی طرح جدید
                 case 0:
-                    ReqFileInfo = new RequsetStiReportFileNameForm(reportKey);
+                    using (ReqFileInfo = new RequsetStiReportFileNameForm(reportKey))
                     if (ReqFileInfo.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static flag, so it affects every Stimulsoft designer in the
@@ -210,10 +213,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // Save needs a path, so the file lands in the Report folder only long
-                            // enough to read its bytes back, and is then deleted. Any I/O failure,
-                            // such as a missing folder, ends in the catch below and nothing is
+                            // enough to read its bytes back, and is then deleted. The folder is created
+                            // first if missing; any I/O failure ends in the catch below and nothing is
                             // inserted.
                             string XtiFileNam = Application.StartupPath + "\\Report\\" + ReqFileInfo.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(XtiFileNam));
                             myReport.Save(XtiFileNam);
                             StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileNam);
                             File.Delete(XtiFileNam);
@@ -429,11 +433,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The limit of 50 includes the extension, so a 47-character base name plus
-                        // ".mrt" (51) is rejected, and the whole form closes.
+                        // ".mrt" (51) is rejected; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //---------------------------------------------------
@@ -450,7 +453,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string XtiFileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read before the insert, so the stored template is the file
                         // as it was when picked.
-                        StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileName);
+                        try
+                        {
+                            StiUserReport.StiReportFileStream = File.ReadAllBytes(XtiFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //---------------------------------------------------
                         if (m_StiUserReportDA.Insert(StiUserReport) == true)
                         {
@@ -529,7 +540,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any working copy left in Report from an earlier run.
                             File.Copy(stifile, stifileDeploy, true);
                             //---------------------------------------------------                   
-                            ReqFileInfo = new RequsetStiReportFileNameForm(reportKey);
+                            using (ReqFileInfo = new RequsetStiReportFileNameForm(reportKey))
                             if (ReqFileInfo.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

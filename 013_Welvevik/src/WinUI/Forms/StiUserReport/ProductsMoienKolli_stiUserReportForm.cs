@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsReportLook = new DataSet();
             dsReportLook = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReportLook.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow;
             // A synthetic first row stands for the built-in layout. It exists only in this lookup
             // table and is never written to the database, so index 0 is always present even when
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The grid binds to its own DataSet, separate from the lookup's table, so changes to
             // one binding do not reach the other.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsData.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns now, so the lookups by field name below can find
             // them.
@@ -186,7 +189,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Convert.ToInt32(e.Button.Properties.Tag))
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm1New = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm1New = new RequsetStiReportFileNameForm(reportKey))
                     if (frm1New.ShowDialog() == DialogResult.OK)
                     {
                         // Set before opening the designer so that closing it does not prompt to
@@ -239,6 +242,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // name comes from the name dialog.
                             var saveStiLocation = System.Windows.Forms.Application.StartupPath +
                                                   "\\Report\\" + frm1New.myReportFileName;
+                            Directory.CreateDirectory(Path.GetDirectoryName(saveStiLocation));
                             report.Save(saveStiLocation);
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(saveStiLocation);
                             File.Delete(saveStiLocation);
@@ -441,7 +445,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         else if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                         }
                         else
                         {
@@ -459,7 +462,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored as they are. The designer is opened on
                             // the original file only after the insert succeeds, and that designer
                             // session is not saved back.
-                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
+                            try
+                            {
+                                StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(StiUserReportDATA))
                             {
                                 try
@@ -531,7 +542,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any earlier copy. The copy is made before the name
                             // dialog, so cancelling that dialog leaves the copy in place.
                             File.Copy(DefaultTextReport, DefaultStiReport, true);
-                            RequsetStiReportFileNameForm frm1New2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm1New2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frm1New2.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

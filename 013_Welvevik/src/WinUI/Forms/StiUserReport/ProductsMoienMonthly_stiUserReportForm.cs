@@ -54,6 +54,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet _DS = new DataSet();
             _DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DS.Tables["stiUserReportDT"] == null) return;
             // A built-in entry is put at index 0 so the lookup always offers the shipped layout,
             // even when the table has no user rows. It is added only to this copy of the table and
             // is never stored.
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The column tweaks below require the DataSource to be bound first. ForceInitialize
             // then makes the columns exist before they are looked up by name.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (_DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = _DS.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // The key and the raw .mrt bytes stay hidden and cannot be re-shown or filtered by the
@@ -172,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             { 
                 case 0://new report
             #region کسب و بازسازی گزارش از طراح
-                    RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey))
                     if (myform.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt, because saving to the
@@ -216,9 +219,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a temporary file under Report, read back as
-                            // bytes and deleted. The database holds only the bytes. This fails if
-                            // the Report folder does not exist.
+                            // bytes and deleted. The database holds only the bytes. The Report
+                            // folder is created first if it does not exist.
                             string pathFile = Application.StartupPath + @"\" + "Report" + @"\" + myform.myReportFileName; 
+                            Directory.CreateDirectory(Path.GetDirectoryName(pathFile));
                             Report1.Save(pathFile);
                             _data.StiReportFileStream = File.ReadAllBytes(pathFile);
                             File.Delete(pathFile);
@@ -424,12 +428,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected. This action also closes
-                        // the whole form, not just the dialog.
+                        // Names longer than 50 characters are rejected. Only the import stops; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA _data = new StiUserReportDATA();
@@ -443,7 +446,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string pathFile = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are. Unlike the other actions, no
                         // data set or variables are registered before the insert.
-                        _data.StiReportFileStream = File.ReadAllBytes(pathFile);
+                        try
+                        {
+                            _data.StiReportFileStream = File.ReadAllBytes(pathFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after a successful insert, and it edits the file
                         // on disk, not the stored copy. Changes made there are not written back to
                         // the database.
@@ -517,7 +528,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is true, so a leftover copy from an earlier run is
                             // replaced with the shipped template.
                             System.IO.File.Copy(myReportNullFile, myReportFile, true);
-                            myform = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myform = new RequsetStiReportFileNameForm(reportKey))
                             if (myform.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A "default design" row is inserted at position 0 so the lookup always has at least
             // one entry. If the database holds no layouts, the fallback selection still has a row
             // to pick.
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The column setup below needs ForceInitialize so the columns exist before they are
             // indexed by name. The named columns must be present in stiUserReportDT, or the
             // indexer returns null and the property access throws.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"]; ;
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
@@ -170,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //درج گزارش جدید
                     {
-                        var pbuw = new RequsetStiReportFileNameForm(reportKey);
+                        using (var pbuw = new RequsetStiReportFileNameForm(reportKey))
 
                         if (pbuw.ShowDialog() == DialogResult.OK)
                         {
@@ -227,6 +230,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the record and the file is deleted. If Save throws, no row is
                                 // inserted.
                                 fileName = Application.StartupPath + "\\Report\\" + pbuw.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                 stiReport.Save(fileName);
                                 insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
                                 File.Delete(fileName);
@@ -464,7 +468,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 break;
                             }
 
@@ -481,7 +484,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The chosen file is stored byte for byte before the designer opens.
                             // Changes made in the designer afterwards are not saved into the
                             // record.
-                            insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                            try
+                            {
+                                insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(insStiUserReportData))
                             {
@@ -556,7 +567,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 File.Copy(jfilename, tfilename, true);
 
-                                var pbuw = new RequsetStiReportFileNameForm(reportKey);
+                                using (var pbuw = new RequsetStiReportFileNameForm(reportKey))
                                 // If the name dialog is cancelled, the copied template stays in
                                 // the Report folder, and it is overwritten on the next restart.
                                 if (pbuw.ShowDialog() == DialogResult.OK)

@@ -43,6 +43,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet, separate from the grid's, so the extra default row
             // added below never shows in the grid.
             m_Data = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_Data.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = m_Data.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // The table name "stiUserReportDT" must match what FindAllstiUserReport returns. The
             // column settings below index columns by name and depend on that schema.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns now, so the Columns[...] lookups below find them
             // right after binding.
@@ -193,7 +196,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (Convert.ToInt32(e.Button.Properties.Tag))
             {
                 case 0:  //ایجاد گزارش جدید
-                    var VAdd_Rep = new RequsetStiReportFileNameForm(reportKey);
+                    using (var VAdd_Rep = new RequsetStiReportFileNameForm(reportKey))
                     if (VAdd_Rep.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from offering its own save prompt.
@@ -256,6 +259,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // copy is the only one kept. If a file with this name already exists,
                             // it is overwritten and then removed.
                             var FilPath = Application.StartupPath + @"\Report\" + VAdd_Rep.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilPath));
                             stiReportOne.Save(FilPath);
                             Sti_Data.StiReportFileStream = File.ReadAllBytes(FilPath);
                             File.Delete(FilPath);
@@ -483,12 +487,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected before insert, and the form
-                        // closes.
+                        // Names longer than 50 characters are rejected before insert; the form
+                        // stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -503,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var ImportAddres = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored unchanged, with no data or variables
                         // registered.
-                        Sti_Data.StiReportFileStream = File.ReadAllBytes(ImportAddres);
+                        try
+                        {
+                            Sti_Data.StiReportFileStream = File.ReadAllBytes(ImportAddres);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(Sti_Data))
                         {
                             try
@@ -584,7 +595,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(LogAddress, LogAddress2, true);
                             // The user names the new design before the designer opens. Cancelling
                             // this prompt leaves the copied file in the Report folder.
-                            var VAdd_Rep1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (var VAdd_Rep1 = new RequsetStiReportFileNameForm(reportKey))
                             if (VAdd_Rep1.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var myDataSet = new System.Data.DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
 
 
             var myRow = myDataSet.Tables["stiUserReportDT"].NewRow();
@@ -84,6 +85,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Matched with the ShowLoadingPanel call made before each RefreshGrid.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSetTypeOfProductCustomerFilter.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSetTypeOfProductCustomerFilter.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be
             // addressed by name below.
@@ -170,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         //ایجاد گزارش جدید
 
-                        var form = new RequsetStiReportFileNameForm(reportKey);
+                        using (var form = new RequsetStiReportFileNameForm(reportKey))
                         if (form.ShowDialog() == DialogResult.OK)
                         {
                             // Turns off the designer's own save prompt; saving is handled by this
@@ -213,6 +216,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // folder only to get its bytes, then the file is removed; the
                                 // database column holds the content.
                                 var _file = Application.StartupPath + "\\Report\\" + form.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_file));
                                 sti.Save(_file);
                                 aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
                                 File.Delete(_file);
@@ -447,11 +451,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 break;
                             }
 
-                            // Names longer than 50 characters are rejected and the form is closed.
+                            // Names longer than 50 characters are rejected; the form stays open.
                             if (ReportFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 break;
                             }
 
@@ -465,7 +468,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             aReportDATA.Description = Text;
 
                             var _file = xtraOpenFileDialog1.FileName;
-                            aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
+                            try
+                            {
+                                aReportDATA.StiReportFileStream = File.ReadAllBytes(_file);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The imported file is stored first; the designer then opens the
                             // original file only to show it, and edits made there are not saved to
@@ -551,7 +562,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Overwrite is allowed, so a leftover copy from an earlier run
                                 // does not stop the copy.
                                 File.Copy(_file, _file1, true);
-                                var form = new RequsetStiReportFileNameForm(reportKey);
+                                using (var form = new RequsetStiReportFileNameForm(reportKey))
                                 if (form.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // row. That row is inserted at index 0, so Rows[0] is always the default when falling
             // back.
             dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);// جهت افزودن مجدد به لیست پس از حذف یا روز آپدیت
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             DataRow dr = dataSet.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             // The built-in default row has no file bytes. It exists only so the lookup offers a
@@ -82,6 +83,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             var data = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns["..."] lookups below could find nothing.
@@ -153,7 +156,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://Add_New_Report
                     {
-                        RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it is set before
@@ -192,6 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // once its bytes are read. If Save throws, the message is shown
                                 // and nothing is inserted.
                                 string tmpFilePath = Application.StartupPath + "\\" + "Report" + "\\" + mRequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFilePath));
                                 myStiReport.Save(tmpFilePath);
                                 mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFilePath);
                                 File.Delete(tmpFilePath);
@@ -388,12 +392,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused, and the whole form
-                            // closes.
+                            // Names longer than 50 characters are refused; only the import stops.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             Welvevik.MODEL.DATA.StiUserReportDATA mStiUserReportDATA = new MODEL.DATA.StiUserReportDATA();
@@ -406,8 +408,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             mStiUserReportDATA.Description = this.Text;
                             // The database copy is read from the picked file before the designer
                             // opens. The grid and lookup are refreshed after the designer closes.
-                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
-                            if (m_StiUserReportDA.Insert(mStiUserReportDATA))
+                            bool inserted;
+                            try
+                            {
+                                mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                                inserted = m_StiUserReportDA.Insert(mStiUserReportDATA);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(ex.Message);
+                                return;
+                            }
+                            if (inserted)
                             {
                                 try
                                 {
@@ -472,7 +484,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The template is copied before the name dialog, so a cancelled
                                 // dialog leaves the copy in the Report folder.
                                 File.Copy(tmpSourceFilePath, tmpDestFilePath, true);
-                                RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -72,6 +72,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet, separate from the grid's. The placeholder row
             // inserted below therefore appears only in the drop-down list, never in the grid.
             SelectedData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (SelectedData.Tables["stiUserReportDT"] == null) return;
 
             // The placeholder row sets only ReportKey and ReportName, so all its other columns
             // stay DBNull.
@@ -135,6 +136,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // ForceInitialize creates the columns from the table right away, so the lookups by
             // column name below find them.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (MyData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = MyData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -230,8 +233,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                 {
-                    var myReportFileName =
-                        new RequsetStiReportFileNameForm(reportKey);
+                    using (var myReportFileName =
+                        new RequsetStiReportFileNameForm(reportKey))
                     if (myReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is switched off because this form
@@ -302,6 +305,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var fileName = Application.StartupPath +
                                            @"\Report\" +
                                            myReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             MyStimulsoftReport.Save(fileName);
                             insert_stiUserReportDATA.StiReportFileStream =
                                 File.ReadAllBytes(fileName);
@@ -681,13 +685,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Imported file names longer than 50 characters are refused, and the whole
-                        // form closes instead of returning to the list.
+                        // Imported file names longer than 50 characters are refused, and the form
+                        // stays open on the list.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this,
                                 "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -711,9 +714,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The database row holds the bytes read here, before the designer opens.
                         // Changes made in the designer that follows are not written to this row.
                         var fileName1 = xtraOpenFileDialog1.FileName;
-                        insert_stiUserReportDATA
-                                .StiReportFileStream =
-                            File.ReadAllBytes(fileName1);
+                        try
+                        {
+                            insert_stiUserReportDATA
+                                    .StiReportFileStream =
+                                File.ReadAllBytes(fileName1);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer and the list refresh run only after a successful insert.
                         if (m_StiUserReportDA
@@ -877,8 +888,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(NullFile, smFileLocalPath,
                                 true);
 
-                            var myReportFileName =
-                                new RequsetStiReportFileNameForm(reportKey);
+                            using (var myReportFileName =
+                                new RequsetStiReportFileNameForm(reportKey))
                             if (myReportFileName
                                     .ShowDialog() ==
                                 DialogResult.OK)

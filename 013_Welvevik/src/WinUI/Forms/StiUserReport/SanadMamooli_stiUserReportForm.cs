@@ -45,6 +45,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             System.Data.DataSet ds = new System.Data.DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row holding the default-design name is added only to the lookup's
             // table, not to the grid's data, so the default layout can always be chosen even when
             // no stored designs exist.
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // after the await runs back on the UI thread and may touch controls.
             DataSet ds = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // Columns can only be configured after ForceInitialize has created them from the new
@@ -162,7 +165,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //ایجاد فرم گزارش جدید
-                    RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, so saving happens only through
@@ -197,6 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted right after it is read, so the folder
                             // does not keep a copy.
                             string tempFile = Application.StartupPath + "\\Report\\" + mRequsetStiReportFileNameForm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                             mReport.Save(tempFile);
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
                             System.IO.File.Delete(tempFile);
@@ -388,12 +392,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // A file name longer than 50 characters is refused and the form is closed,
-                        // and nothing is inserted.
+                        // A file name longer than 50 characters is refused and nothing is inserted;
+                        // the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         Welvevik.MODEL.DATA.StiUserReportDATA mStiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
@@ -408,7 +411,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read from the chosen file and stored before the designer
                         // opens; changes made later in the designer are not written back to the
                         // database.
-                        mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
@@ -474,7 +485,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             System.IO.File.Copy(filePath, filePath_Copy, true);
 
-                            mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm mRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (mRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -35,6 +35,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             System.Data.DataSet m_DataSet = new System.Data.DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
             System.Data.DataRow m_DataRow = m_DataSet.Tables["stiUserReportDT"].NewRow();
             m_DataRow["ReportKey"] = reportKey;
             m_DataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -78,6 +79,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Columns exist only after binding and ForceInitialize. The column setup below would
             // fail on missing columns if it ran earlier.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
@@ -152,7 +155,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     #region 0
 
-                    RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         // Setting this keeps the designer from prompting about saving on exit.
@@ -202,6 +205,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database row, and then the file is deleted. The stored
                             // copy is the only one left.
                             string TempPath = Application.StartupPath + @"\Report\" + myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempPath));
                             myReport.Save(TempPath);
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
                             System.IO.File.Delete(TempPath);
@@ -434,12 +438,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         else
                         {
-                            // File names longer than 50 characters are rejected. This path closes
-                            // the whole form rather than just cancelling the import.
+                            // File names longer than 50 characters are rejected. This path cancels
+                            // only the import, not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             else
@@ -453,7 +456,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 mStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                                 mStiUserReportDATA.Description = this.Text;
                                 string TempPath = xtraOpenFileDialog1.FileName;
-                                mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
+                                try
+                                {
+                                    mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
+                                }
+                                catch (Exception ex)
+                                {
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                    return;
+                                }
 
                                 // The imported bytes are stored before the designer opens. Changes
                                 // made in the designer afterwards are not written back to the
@@ -531,7 +542,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Copying with overwrite = true replaces any older working copy of the
                             // template.
                             System.IO.File.Copy(mReportNullFolder, mReportFile, true);
-                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in default layout is inserted at index 0. The fallback
             // selection below always reads Rows[0], so this row must stay first.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // ForceInitialize creates the columns now, so the column lookups by name below find
             // them. Without it, the indexers could return no column.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (Dataset.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = Dataset.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -187,7 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //افزودن
 
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt. Saving is handled here
@@ -238,6 +241,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes. It is deleted once read, so the database row is the only copy
                             // kept.
                             string FName = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FName));
                             report.Save(FName);
 
                             data.StiReportFileStream = File.ReadAllBytes(FName);
@@ -485,7 +489,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50) // طول نام فایل از 50 کاراکتر بیشتر باشد قبول نمی شود
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -503,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The raw file bytes are stored exactly as imported. The designer below is
                         // opened only after a successful insert, so the user can review the
                         // layout.
-                        data.StiReportFileStream = File.ReadAllBytes(FName);
+                        try
+                        {
+                            data.StiReportFileStream = File.ReadAllBytes(FName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(data) == true)
                         {
@@ -582,7 +593,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // by a fresh copy of the template.
                             File.Copy(DFileName, DFileName1, true);
 
-                            RequsetStiReportFileNameForm FrmaReqName = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm FrmaReqName = new RequsetStiReportFileNameForm(reportKey))
                             if (FrmaReqName.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -49,6 +49,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet Rds = new DataSet();
             Rds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (Rds.Tables["stiUserReportDT"] == null) return;
             DataRow row = Rds.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var result = await myTask;
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (result.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = result.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new data source at once, so the
             // column lookups by name below find them.
@@ -159,7 +162,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (mButtonTag)
             {
                 case 0: //فرم جدید
-                    RequsetStiReportFileNameForm RS = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RS = new RequsetStiReportFileNameForm(reportKey))
                     if (RS.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, since saving is done here by
@@ -195,6 +198,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The report is saved to a temporary file under the Report folder only
                             // to get its bytes, and the file is deleted once they are read.
                             string mFilePath = Application.StartupPath + "\\Report\\" + RS.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFilePath));
                             Sti.Save(mFilePath);
                             Sficr.StiReportFileStream = File.ReadAllBytes(mFilePath);
                             System.IO.File.Delete(mFilePath);
@@ -373,12 +377,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are refused and the whole form is
-                        // closed.
+                        // Names longer than 50 characters are refused; the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA Sficr = new StiUserReportDATA();
@@ -393,7 +395,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored exactly as chosen; the designer opened
                         // afterwards edits only a copy in memory, and those edits are not saved
                         // back.
-                        Sficr.StiReportFileStream = File.ReadAllBytes(FF);
+                        try
+                        {
+                            Sficr.StiReportFileStream = File.ReadAllBytes(FF);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(Sficr))
                         {
                             try
@@ -462,7 +472,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrites any earlier copy so each new design starts from the blank
                             // template.
                             System.IO.File.Copy(mFilePathSourceNULL, mFilePathDestination, true);
-                            RequsetStiReportFileNameForm RSNULL = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RSNULL = new RequsetStiReportFileNameForm(reportKey))
                             if (RSNULL.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

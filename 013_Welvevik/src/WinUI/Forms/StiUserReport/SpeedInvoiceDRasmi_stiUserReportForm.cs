@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //بخش دریافت و آماده سازی فایلهای گزارش موجود
             DataSet myDat = new DataSet();
             myDat = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDat.Tables["stiUserReportDT"] == null) return;
             DataRow NewDr = myDat.Tables["stiUserReportDT"].NewRow();
             NewDr["ReportKey"] = reportKey;
             NewDr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The loading panel is shown by each caller before this method runs and is hidden only
             // here, once data has arrived.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (datas.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = datas.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the new data source, so the Columns lookups
@@ -189,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //ایجاد فایل جدید
             if (_ButtonTag == 0)
             {
-                RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
                 if (myFrm.ShowDialog() == DialogResult.OK)
                 {
                     //حذف گفتگوی دائما در خواست ذخیره فایل جاری
@@ -500,7 +503,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                     {
                         XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                        this.Close();
                         return;
                     }
 
@@ -518,7 +520,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // The chosen file's bytes are stored as they are; the designer opens only
                     // after a successful insert, and changes made there are not written back to
                     // the database.
-                    myData.StiReportFileStream = File.ReadAllBytes(myFileName);
+                    try
+                    {
+                        myData.StiReportFileStream = File.ReadAllBytes(myFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     bool myRes = m_StiUserReportDA.Insert(myData);
                     if (myRes)
@@ -597,7 +607,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // replaced.
                         File.Copy(mySrcFile, myDesFile, true);
 
-                        RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
                         if (myFrm.ShowDialog() == DialogResult.OK)
                         {
                             //حذف گفتگوی دائما در خواست ذخیره فایل جاری

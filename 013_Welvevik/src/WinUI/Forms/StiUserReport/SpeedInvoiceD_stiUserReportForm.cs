@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet mData = new DataSet();
 
             mData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mData.Tables["stiUserReportDT"] == null) return;
 
             // The lookup gets an extra first row that exists only in memory and is never stored in
             // the database, so the built-in design can be chosen like a saved template.
@@ -118,6 +119,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // Each call site shows the loading panel before calling this, and it is hidden here
             // only after the data has arrived.
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mData.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mData.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table, so the Columns lookups below
             // find them.
@@ -205,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (intTag)
             {
                 case 0: // Create Report
-                    frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is turned off because the template is
@@ -251,6 +254,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // temporary.
                             string sReportFilePath = Application.StartupPath + "\\Report\\" + frmRequsetStiReportFileName.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(sReportFilePath));
                             mReport.Save(sReportFilePath);
                             mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sReportFilePath);
                             // The temporary file is deleted before the insert, so a failed insert
@@ -485,12 +489,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
 
                         }
-                        // Names longer than 50 characters are refused, and this also closes the
-                        // form.
+                        // Names longer than 50 characters are refused; the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -508,7 +510,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string sFilePath = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are; the template is not loaded until
                         // after the insert succeeds.
-                        mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sFilePath);
+                        try
+                        {
+                            mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
@@ -586,7 +596,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any earlier working copy with the same name.
                             File.Copy(sDefaultFilePath, sDefaultDesignFilePath, true);
-                            frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (frmRequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             if (frmRequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dataset_ActiveReport = new DataSet();
             dataset_ActiveReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset_ActiveReport.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic "default design" row is put at index 0 so the lookup always has at least
             // one entry, even when no stored designs exist. The fallback below relies on it being
@@ -110,6 +111,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // panel is shown.
             DataSet myDataSetResult = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSetResult.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSetResult.Tables["stiUserReportDT"];
             // ForceInitialize builds the columns from the new data source right away. Without it,
             // the Columns lookups below could find nothing.
@@ -185,7 +188,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     // New Design
-                    RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                     if (frm_RequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking about saving, because saving is
@@ -229,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the database, and the file is then deleted. The database row holds
                             // the only lasting copy.
                             String TempFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm_RequsetStiReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFileName));
                             StiReport1.Save(TempFileName);
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempFileName);
                             System.IO.File.Delete(TempFileName);
@@ -440,12 +444,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected, and the whole form closes
-                        // rather than only the import.
+                        // Names longer than 50 characters are rejected, and only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA myStiUserReportDATA = new StiUserReportDATA();
@@ -462,7 +464,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string SourceFileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read before the designer opens. They are the content
                         // stored by the insert below.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(SourceFileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(SourceFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA) == true)
                         {
                             try
@@ -533,7 +543,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             System.IO.File.Copy(DefaultReportFileName, reportFilePath, true);
 
-                            frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm_RequsetStiReportFileName = new RequsetStiReportFileNameForm(reportKey))
                             // Cancelling the name dialog leaves the copied template in Report.
                             if (frm_RequsetStiReportFileName.ShowDialog() == DialogResult.OK)
                             {

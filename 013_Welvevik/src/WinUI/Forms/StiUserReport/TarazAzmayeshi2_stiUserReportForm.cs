@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet UserReportData = new DataSet();
             UserReportData = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (UserReportData.Tables["stiUserReportDT"] == null) return;
 
             DataRow DrReportDefault = UserReportData.Tables["stiUserReportDT"].NewRow();
             DrReportDefault["ReportKey"] = reportKey;
@@ -88,6 +89,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet TableData = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (TableData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = TableData.Tables["stiUserReportDT"];
 
             // Columns exist only after the grid has bound to the source, so this must run before
@@ -161,7 +164,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //new report
-                    var frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer is opened modally, and its own save prompt is turned off.
@@ -200,6 +203,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // temporary file under Report and is read back as bytes for the
                             // database. The file is deleted once the bytes are read.
                             string mSavePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSavePath));
                             myReport.Save(mSavePath);
                             StiReport.StiReportFileStream = File.ReadAllBytes(mSavePath);
                             File.Delete(mSavePath);
@@ -410,12 +414,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are refused, and the form closes. The
+                        // Names longer than 50 characters are refused; the form stays open. The
                         // limit appears to match the stored name column.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -431,7 +434,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The selected file is stored unchanged in the database before the
                         // designer opens. Changes made in this designer session are not written
                         // back.
-                        StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
+                        try
+                        {
+                            StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiReport))
                         {
@@ -492,7 +503,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(path7Null, path7, true);
 
-                            frmd7 = new RequsetStiReportFileNameForm(reportKey);
+                            using (frmd7 = new RequsetStiReportFileNameForm(reportKey))
                             if (frmd7.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

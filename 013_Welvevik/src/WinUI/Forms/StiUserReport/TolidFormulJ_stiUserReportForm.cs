@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet ReportDS = new DataSet();
             ReportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDS.Tables["stiUserReportDT"] == null) return;
           
             // A placeholder row is inserted at index 0 so the lookup always has at least one
             // entry, even when the database holds no layouts for this reportKey. The fallback
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The DataSource is replaced on every refresh, and the columns are regenerated from
             // the table. Their visibility and captions therefore have to be set again after
             // ForceInitialize.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (gridData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = gridData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -205,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // ابتدا پیغام پرسیدن نام فایل گزارش را نمایش می دهیم
 
 
-                    Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                    using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                        
@@ -256,9 +259,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The report is saved to a temporary file under Report so its bytes
                             // can be read into the record. The file is then removed. A missing
-                            // Report folder makes Save throw, and the catch below turns that into
+                            // Report folder is created first; a failed Save ends in the catch below as
                             // a message.
                             string saveReportDir = Application.StartupPath + "\\Report\\" + frm.myReportFileName ;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(saveReportDir));
                             stiReport1.Save(saveReportDir);
                             stiUserRepDATA.StiReportFileStream = File.ReadAllBytes(saveReportDir);
                             File.Delete(saveReportDir);
@@ -509,13 +513,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         return;
                     }
 
-                    // Names longer than 50 characters close the whole form instead of just
-                    // cancelling the import.
+                    // Names longer than 50 characters cancel only the import; the form stays open.
                     if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
                        
-                        this.Close();
                         break;
                     }
 
@@ -542,7 +544,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     // The file bytes are stored exactly as read. Unlike the other cases, no data
                     // set is registered and ReferencedAssemblies are not changed before the
                     // designer opens.
-                    stiUserRepDATA1.StiReportFileStream = File.ReadAllBytes(fileName);
+                    try
+                    {
+                        stiUserRepDATA1.StiReportFileStream = File.ReadAllBytes(fileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
 
                     if (m_StiUserReportDA.Insert(stiUserRepDATA1))
@@ -629,7 +639,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                           
 
-                            Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm2 = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                            using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm frm2 = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
 
                             if (frm2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {

@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The combo gets its own query result rather than the grid's table, so the extra row
             // added below never appears in the grid.
             ReportDT = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDT.Tables["stiUserReportDT"] == null) return;
             // A row that does not exist in the database is inserted at index 0, so the combo
             // always offers the built-in default design, even when no user layouts are stored.
             DataRow myR1 = ReportDT.Tables["stiUserReportDT"].NewRow();
@@ -101,6 +102,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 
             //-----------------------------2- Grid
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = DS.Tables["stiUserReportDT"];
             // ForceInitialize builds the columns from the new DataSource now, so the column
             // lookups by name below find them. Each named column must exist in stiUserReportDT, or
@@ -185,7 +188,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
 
                 case 0:
-                         RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                         using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                          if (f.ShowDialog() == DialogResult.OK)
                          {
                              // Stops the designer from asking to save on close. Saving is handled
@@ -240,6 +243,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  // back as bytes, because the database stores the file content,
                                  // not a path. The temporary file is deleted right after.
                                  string accessFileName1 = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(accessFileName1));
                                  myStiReport.Save(accessFileName1);
                                  stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(accessFileName1);
                                  File.Delete(accessFileName1);
@@ -455,12 +459,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                              XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                              return;
                          }
-                         // Names longer than 50 characters are turned away with a message, and the
-                         // form closes.
+                         // Names longer than 50 characters are turned away with a message; the form
+                         // stays open.
                          if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                          {
                              XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                             Close();
                              return;
                          }
                          //در این قسمت فایل گزارش+اطلاعات اضافه می گردد
@@ -479,7 +482,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                          string ss1 = xtraOpenFileDialog1.FileName;
                          // The bytes are read before the insert, so the stored copy is the file as
                          // chosen, not as it may be edited afterwards.
-                         stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(ss1);
+                         try
+                         {
+                             stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(ss1);
+                         }
+                         catch (Exception ex)
+                         {
+                             XtraMessageBox.Show(this, ex.Message);
+                             return;
+                         }
                           
                          if (m_StiUserReportDA.Insert(stiUserReportDATA1) == true)
                          {
@@ -552,7 +563,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  }
                                  // The copy overwrites any earlier copy with the same name.
                                  System.IO.File.Copy(accessFileName, NEWaccessFileName, true);
-                                 RequsetStiReportFileNameForm f2 = new RequsetStiReportFileNameForm(reportKey);
+                                 using (RequsetStiReportFileNameForm f2 = new RequsetStiReportFileNameForm(reportKey))
                                  // The copy is made before asking for a name, so cancelling that
                                  // dialog leaves the copied file in Report.
                                  if (f2.ShowDialog() == DialogResult.OK)

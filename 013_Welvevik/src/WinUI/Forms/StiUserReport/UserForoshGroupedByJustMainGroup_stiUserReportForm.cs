@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //جهت اینکه اولین رکورد جدول لیست طراحی ها ، طراحی پیش فرض باشد
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // The built-in default row is added only to this lookup's DataSet. The grid loads its
             // own copy, so this row never shows in the grid and can't be edited or deleted there.
@@ -95,6 +96,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet xds = await Task<DataSet>.Run(() => GetData());
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (xds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = xds.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table at once, so the column
             // lookups by name below find them.
@@ -167,7 +170,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonTag)
             {
                 case 0: //Add
-                    RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt. Saving is done here by writing
@@ -213,6 +216,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, then the file is deleted. The database copy is the only
                             // lasting one.
                             String fff = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fff));
                             stiMainReport.Save(fff);
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
                             File.Delete(fff);
@@ -424,7 +428,6 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -440,7 +443,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored as they are. The designer below only opens the
                         // picked file for viewing, and changes made there are not written back to
                         // the database.
-                        StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
+                        try
+                        {
+                            StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(StiUserReportDATA) == true)
                         {
                             try
@@ -517,7 +528,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // Overwrite is allowed, so a copy left from an earlier run does not
                             // stop this step.
                             File.Copy(src, des, true);
-                            RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
 
                             if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {

@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
          DataSet ds_stiUserReport = new DataSet();
          ds_stiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+         if (ds_stiUserReport.Tables["stiUserReportDT"] == null) return;
          // A placeholder row is inserted at index 0 so the lookup always has a default entry, even
          // when no layouts are stored for this key. The fallback below reads Rows[0] and relies on
          // this row being first.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
          gridView1.ViewCaption = this.Text;
          DataSet ds = await Task.Run(() => GetData());
          gridView1.HideLoadingPanel();
+         // A failed query has shown its message and left no table; the grid stays empty.
+         if (ds.Tables["stiUserReportDT"] == null) return;
          gridControl1.DataSource = ds.Tables["stiUserReportDT"];
          gridControl1.ForceInitialize();
 
@@ -189,7 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             #region  New StiReport
             case 0:
                {
-                  RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                  using (RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                   if (requsetReportFileNameForm.ShowDialog() == DialogResult.OK)
                   {
                      // This is a static designer setting, so the designer does not prompt to save.
@@ -243,6 +246,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // name in the Report folder, read back as bytes for the database, then
                         // deleted. Only the bytes are kept.
                         string tempPath = Application.StartupPath + "\\" + "Report" + "\\" + requsetReportFileNameForm.myReportFileName;
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                         stireport.Save(tempPath);
                         data.StiReportFileStream = File.ReadAllBytes(tempPath);
                         File.Delete((tempPath));
@@ -486,12 +490,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                         return;
                      }
-                     // Names longer than 50 characters are rejected, and the form is closed rather
-                     // than left open.
+                     // Names longer than 50 characters are rejected, and the form is left open.
                      if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                      {
                         XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                        Close();
                         return;
                      }
                      StiUserReportDATA data = new StiUserReportDATA();
@@ -505,7 +507,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                      string Path = xtraOpenFileDialog1.FileName;
                      // The file bytes are read and inserted before the designer opens, so changes
                      // made in the designer here do not reach the stored copy.
-                     data.StiReportFileStream = File.ReadAllBytes(Path);
+                     try
+                     {
+                         data.StiReportFileStream = File.ReadAllBytes(Path);
+                     }
+                     catch (Exception ex)
+                     {
+                         XtraMessageBox.Show(this, ex.Message);
+                         return;
+                     }
                      if (m_StiUserReportDA.Insert(data) == true)
                      {
                         try
@@ -592,7 +602,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
                         System.IO.File.Copy(SelectReportFile_ByReportKey_Path, NewReportFile_ByReportKey_Path, true);
 
-                        RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm requsetReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (requsetReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                            Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -70,6 +70,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup uses its own query rather than the grid's table, so adding the
             // default-design row never shows up in the grid.
             repDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (repDS.Tables["stiUserReportDT"] == null) return;
             //
             DataRow myDR = repDS.Tables["stiUserReportDT"].NewRow();
             // This row has no stored design bytes; it stands for the built-in design and is always
@@ -116,6 +117,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
             //
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be looked
             // up by name on the next lines.
@@ -294,7 +297,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (btnIndex)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey))
                     //
                     if (frm2.ShowDialog() == DialogResult.OK)
                     {
@@ -634,12 +637,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Imported file names longer than 50 characters are refused and the whole
-                        // form closes, so the user has to reopen it to try again.
+                        // Imported file names longer than 50 characters are refused; the form stays
+                        // open to try again.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA myDATA = new StiUserReportDATA();
@@ -657,7 +659,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string myImportReportFileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are, without registering the sample
                         // data or variables, unlike the create and edit paths.
-                        myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myImportReportFileName);
+                        try
+                        {
+                            myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myImportReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //
                         if (m_StiUserReportDA.Insert(myDATA))
                         {
@@ -727,7 +737,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // template stays untouched.
                             System.IO.File.Copy(m_Template, m_TargetSTI, true);
                             //
-                            RequsetStiReportFileNameForm frm22 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm22 = new RequsetStiReportFileNameForm(reportKey))
                             //
                             if (frm22.ShowDialog() == DialogResult.OK)
                             {

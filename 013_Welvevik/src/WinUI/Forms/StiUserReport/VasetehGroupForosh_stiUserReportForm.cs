@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it needs the extra default row that the grid must not show.
             DataSet myDataSetstiUserReport = new DataSet();
             myDataSetstiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSetstiUserReport.Tables["stiUserReportDT"] == null) return;
 
 
             /*=============================================*/
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             // Binding replaces the grid's rows; columns are created by ForceInitialize, so the
             // column setup below must come after it or the lookups by name find nothing.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSetstiUserReport.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSetstiUserReport.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -182,7 +185,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //ایجاد طرح جدید 
                     #region + + + ایجاد طرح جدید گزارش + + +
-                    RequsetStiReportFileNameForm dialogForm0 = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm dialogForm0 = new RequsetStiReportFileNameForm(reportKey))
                     if (dialogForm0.ShowDialog() == DialogResult.OK)
                     {
                         // Stops the designer asking to save on close; saving is done here by
@@ -234,6 +237,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the database column is the lasting copy, and the file is
                             // deleted at once.
                             string myStiReportFileFullName = Application.StartupPath + "\\Report\\" + dialogForm0.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myStiReportFileFullName));
                             myStiReportFile_VasetehGroupForosh.Save(myStiReportFileFullName);
                             myStiUserReportData.StiReportFileStream = File.ReadAllBytes(myStiReportFileFullName);
                             File.Delete(myStiReportFileFullName);
@@ -469,12 +473,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are refused. This closes the whole form,
-                        // not just the dialog.
+                        // Names longer than 50 characters are refused. Only the import stops, not
+                        // the whole form.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -495,7 +498,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read straight from the chosen file before the insert, so
                         // what is stored is the file as it was picked; edits made in the designer
                         // below are not saved back.
-                        myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
+                        try
+                        {
+                            myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
 
                         // The designer opens only after the insert succeeds.
@@ -581,7 +592,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The name is asked for after the copy, so cancelling here leaves the
                             // copied base file in Report.
-                            RequsetStiReportFileNameForm dialogForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm dialogForm1 = new RequsetStiReportFileNameForm(reportKey))
                             if (dialogForm1.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var myDataSet = new DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             // A row is added in memory only, for the built-in layout. It has a ReportKey and a
             // ReportName but no stream, and it is never inserted into the database.
             var dr = myDataSet.Tables["stiUserReportDT"].NewRow();
@@ -100,6 +101,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, which is required before touching gridView1 and gridControl1.
             var tables = await System.Threading.Tasks.Task<DataSet>.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (tables.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = tables.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new DataSource, which must happen
             // before the Columns lookups by name below. A missing column name there would throw.
@@ -184,7 +187,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     {
                         // Load Form Get Report File Name after button click 
                         //--------------------------------------------------
-                        var thisForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (var thisForm = new RequsetStiReportFileNameForm(reportKey))
                         if (thisForm.ShowDialog() == DialogResult.OK)
                         {
                             // This flag is static, so it affects every designer opened by the
@@ -246,6 +249,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // read back into the record. The file is then deleted, so only the
                                 // database keeps the layout.
                                 var Path = Application.StartupPath + "\\Report\\" + thisForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
                                 frep.Save(Path);
                                 myStiUserReport.StiReportFileStream = File.ReadAllBytes(Path);
                                 File.Delete(Path);
@@ -488,12 +492,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are rejected. This path closes the
-                            // whole form, not just the dialog.
+                            // Names longer than 50 characters are rejected. This path stops only
+                            // the import, not the whole form.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
@@ -511,7 +514,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The raw file bytes are stored as they are. The file is not loaded or
                             // checked as a report before the insert, so Insert gets whatever the
                             // file contains.
-                            myStiUserReport.StiReportFileStream = File.ReadAllBytes(path);
+                            try
+                            {
+                                myStiUserReport.StiReportFileStream = File.ReadAllBytes(path);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(myStiUserReport))
                             {
                                 try
@@ -584,7 +595,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 //-----------------------------------------------------------------------
 
                                 File.Copy(sourcePath, destinationPath, true);
-                                var thisForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (var thisForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (thisForm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

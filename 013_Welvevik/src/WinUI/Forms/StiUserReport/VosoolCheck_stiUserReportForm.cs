@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------------------------------------
             DataSet dataset = new DataSet();
             dataset = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = dataset.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.HideLoadingPanel();
             // ForceInitialize creates the grid columns right away. The column indexers below would
             // not find them until the view had built its columns.
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             gridView1.Columns["ReportKey"].Visible = false;
@@ -192,7 +195,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 #region << افزودن طرح از مرکز >>
                 case 0:
                     {
-                        RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (objRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static Stimulsoft setting, so it affects every designer
@@ -233,10 +236,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The report is saved to a file only to get its bytes for the
-                                // database, and the file is deleted at once. This needs the Report
-                                // folder under the startup path to exist. If it does not, Save
-                                // throws and the message is shown without inserting anything.
+                                // database, and the file is deleted at once. The Report
+                                // folder under the startup path is created first if missing. If Save
+                                // throws, the message is shown without inserting anything.
                                 string fileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + objRequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                 stiReport.Save(fileName);
                                 objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
                                 File.Delete(fileName);
@@ -478,12 +482,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             else
                             {
-                                // Names longer than 50 characters are rejected, and the whole form
-                                // closes, not just the import.
+                                // Names longer than 50 characters are rejected; only the import
+                                // stops, not the whole form.
                                 if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                                 {
                                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                    this.Close();
                                     return;
                                 }
                             }
@@ -503,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string fileName = xtraOpenFileDialog1.FileName;
                             // The bytes are read before the designer opens. Changes made in the
                             // designer afterwards go to the file on disk, not to the stored row.
-                            objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                            try
+                            {
+                                objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(objStiUserReportDATA))
                             {
                                 try
@@ -573,7 +584,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // ReportNULL is never modified.
                                 File.Copy(f1, f2, true);
 
-                                RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm objRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                                 if (objRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
