@@ -92,6 +92,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // so the extra "default layout" row inserted below never appears in the grid.
             DataSet myDataSet = new DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic first row stands for the built-in template. It has only ReportKey and
             // ReportName set, and no file bytes.
