@@ -40,6 +40,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet m_DataSet = new DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
 
             // The data source gets an extra first row, the placeholder for the built-in default
             // layout. It has only ReportKey and ReportName filled, and it is never stored in the
