@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ShowLoadingPanel();
             RefreshGrid();
             DataSet _DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             DataRow _DataRow = _DataSet.Tables["stiUserReportDT"].NewRow();
             _DataRow["ReportKey"] = reportKey;
             _DataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
