@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dataset_MyReport = new DataSet();
             dataset_MyReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset_MyReport.Tables["stiUserReportDT"] == null) return;
             // A synthetic row is put at index 0 so the lookup always offers the built-in design
             // ahead of the stored templates. It exists only in this DataSet and is never saved.
             DataRow NewRow = dataset_MyReport.Tables["stiUserReportDT"].NewRow();
