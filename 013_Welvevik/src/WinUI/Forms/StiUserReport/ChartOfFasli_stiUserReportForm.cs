@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This is a second, synchronous fetch. It feeds the picker, which holds its own table
             // separate from the grid's table.
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A row that is not in the database is put at index 0 to stand for the built-in
             // default design. Row 0 is therefore always that entry, and the fallback below relies
