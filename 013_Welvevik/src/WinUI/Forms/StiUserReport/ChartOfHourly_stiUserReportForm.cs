@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //پرکردن نوار پایین فرم
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A placeholder row for the built-in design is added in front of the stored rows. It
             // keeps the lookup from ever being empty, and the fallback below reads Rows[0]
             // expecting this row.
