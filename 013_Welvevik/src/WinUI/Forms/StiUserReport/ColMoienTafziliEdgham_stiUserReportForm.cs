@@ -58,6 +58,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 			var ds = new DataSet();
 			ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (ds.Tables["stiUserReportDT"] == null) return;
 
 			// A placeholder row for the built-in layout is inserted at index 0. It has no file
 			// bytes, so it exists only for the lookup. Row 0 is also the fallback selection when
