@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet tmpDs = new DataSet();
             tmpDs = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (tmpDs.Tables["stiUserReportDT"] == null) return;
             //---اضافه کردن سطر اول
             DataRow tmpRow ;
             // A blank row is inserted at position 0 so the lookup always offers the stock design,
