@@ -71,6 +71,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet from a separate query. It never shares the grid's
             // table, so the extra default row below never shows in the grid.
             myDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             DataRow newDefaultDR = myDS.Tables["stiUserReportDT"].NewRow();
             newDefaultDR["ReportKey"] = reportKey;
             newDefaultDR["ReportName"] = SafeFarsiStr(@"طرح پیش فرض");
