@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet myData = new DataSet();
             myData = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myData.Tables["stiUserReportDT"] == null) return;
 
             // A row with only ReportKey and ReportName is put at index 0 as the built-in default
             // design. The "no saved default" branch below relies on row 0 always being this entry.
