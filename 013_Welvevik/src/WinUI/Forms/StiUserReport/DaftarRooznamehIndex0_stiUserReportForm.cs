@@ -47,6 +47,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet DS = new DataSet();
             DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DS.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design goes at index 0. It has no file bytes and
             // exists only so it can be chosen in the lookup.
