@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup is filled by a direct call, while RefreshGrid loads the grid on a worker
             // thread. Both read the same FindAllstiUserReport result shape.
             DataSet ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow AddRow = ds.Tables["stiUserReportDT"].NewRow();
             AddRow["ReportKey"] = this.reportKey;
             AddRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
