@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet dataSet = new DataSet();
             dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = dataSet.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
