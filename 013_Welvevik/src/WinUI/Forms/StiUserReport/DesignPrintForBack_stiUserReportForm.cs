@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------
             DataSet reportDS = new DataSet();
             reportDS = this.m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (reportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row for the stock design is prepended; it has only ReportKey and
             // ReportName set, so the other columns stay DBNull for it.
             DataRow newRow = reportDS.Tables["stiUserReportDT"].NewRow();
