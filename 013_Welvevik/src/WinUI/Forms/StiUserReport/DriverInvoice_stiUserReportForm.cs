@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the database, so Rows[0] always holds its name.
             DataSet Ds = new DataSet();
             Ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (Ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr = Ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
