@@ -41,6 +41,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var ds = new System.Data.DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design goes in at index 0. Only ReportKey and
             // ReportName are set; every other column stays null.
