@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet TempDS = new DataSet();
             TempDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (TempDS.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic "default layout" row is added at index 0 so the lookup always has at
             // least one entry, even when the database holds no layouts for this key.
