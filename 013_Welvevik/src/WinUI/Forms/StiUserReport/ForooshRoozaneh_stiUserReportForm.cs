@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This second query gives the lookup its own table, so the extra row inserted below
             // never appears in the grid.
             DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DS.Tables["stiUserReportDT"] == null) return;
             var newRow = DS.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
