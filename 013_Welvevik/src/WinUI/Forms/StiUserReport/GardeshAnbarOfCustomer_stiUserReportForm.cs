@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
