@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The assignment replaces the empty DataSet created above, so the lookup always binds
             // to the DA's result.
             DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DataSet.Tables["stiUserReportDT"] == null) return;
             var row = DataSet.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
