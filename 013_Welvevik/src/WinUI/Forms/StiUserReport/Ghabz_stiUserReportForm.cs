@@ -50,6 +50,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet mcDS = new DataSet();
             mcDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mcDS.Tables["stiUserReportDT"] == null) return;
 
             // A detached row stands for the built-in default layout. It is only added to this
             // in-memory table and never written to the database.
