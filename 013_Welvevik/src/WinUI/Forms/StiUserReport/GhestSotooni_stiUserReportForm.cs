@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			this.RefreshGrid();
 			System.Data.DataSet local_ds = new System.Data.DataSet();
 			local_ds = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (local_ds.Tables["stiUserReportDT"] == null) return;
 			System.Data.DataRow local_newRow=local_ds.Tables["stiUserReportDT"].NewRow();
 			local_newRow["ReportKey"]=reportKey;
 			local_newRow["ReportName"]=this.SafeFarsiStr("طرح پیش فرض");
