@@ -54,6 +54,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // grid's data.
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A placeholder row is inserted at index 0, so the built-in layout can always be
             // chosen even when the database holds no user layouts for this key. It has only
             // ReportKey and ReportName, and no file bytes.
