@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //****************** List تكرار
             var resultDS = new DataSet();
             resultDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (resultDS.Tables["stiUserReportDT"] == null) return;
             // A built-in entry is put at index 0 of the lookup list, so row 0 is always the
             // fallback when this computer has no stored default.
             var row = resultDS.Tables["stiUserReportDT"].NewRow();
