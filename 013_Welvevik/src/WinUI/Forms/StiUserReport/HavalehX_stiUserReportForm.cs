@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own table from a second query. Rows added to it below never
             // reach the grid's table.
             dsReports = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReports.Tables["stiUserReportDT"] == null) return;
 
             // This row exists only in the lookup and stands for the built-in default design. It
             // always sits at index 0, so code that falls back to Rows[0] lands on it.
