@@ -351,6 +351,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // after the user's chosen name, read back as bytes, then deleted. The
                             // database keeps only the bytes.
                             string tmpFileName = Application.StartupPath + @"\Report\" + reqNewForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                             stiReport.Save(tmpFileName);
 
 
