@@ -201,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // afterwards. If saving fails, the catch shows the message and nothing
                             // is inserted.
                             string myFileName = Application.StartupPath + "\\Report\\" + myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                             myStiReport.Save(myFileName);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFileName);
                             File.Delete(myFileName);
