@@ -193,6 +193,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // to get its bytes; it is deleted right after, and the database copy
                             // is the only one kept.
                             string filename = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                             _stireport.Save(filename);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
                             File.Delete(filename);
