@@ -227,6 +227,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // copy.
                             string SaveReportPath = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveReportPath));
                             newstiReport.Save(SaveReportPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveReportPath);
                             File.Delete(SaveReportPath);
