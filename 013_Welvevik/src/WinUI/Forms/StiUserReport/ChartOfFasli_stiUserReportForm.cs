@@ -244,6 +244,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // then deleted, so the database copy is the only one kept. A
                                 // failure before the delete leaves the file in place.
                                 string newFullPathReportFileName = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(newFullPathReportFileName));
                                 stiReport.Save(newFullPathReportFileName);
 
                                 _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(newFullPathReportFileName);
