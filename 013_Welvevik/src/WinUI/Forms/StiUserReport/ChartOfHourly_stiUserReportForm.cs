@@ -223,8 +223,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The design is saved to a working file under the Report folder,
                                 // read into bytes and deleted. Only the bytes go to the database.
-                                // A missing Report folder ends up in the catch block.
+                                // A missing Report folder is created first.
                                 string NewFileName = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewFileName));
                                 mainReport.Save(NewFileName);
                                 oneStiUserReport.StiReportFileStream = File.ReadAllBytes(NewFileName);
                                 File.Delete(NewFileName);
