@@ -234,6 +234,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								// right after it is read, so the database copy is the only one
 								// kept.
 								var Report_fn = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+								System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Report_fn));
 								r.Save(Report_fn);
 								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
 								File.Delete(Report_fn);
