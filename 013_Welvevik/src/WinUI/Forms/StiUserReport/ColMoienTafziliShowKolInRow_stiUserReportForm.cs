@@ -284,6 +284,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // file is named by the user's report name, so an existing file
                                 // with that name is overwritten and then deleted.
                                 var mSourceFileName = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + shObj.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSourceFileName));
                                 mStireport.Save(mSourceFileName);
 
                                 TmpDc.StiReportFileStream = File.ReadAllBytes(mSourceFileName);
