@@ -251,6 +251,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes, and the file is then deleted. Only the bytes in the database
                             // are kept.
                             string fileName = Application.StartupPath + @"\Report\" + frm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             report.Save(fileName);
 
                             MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
