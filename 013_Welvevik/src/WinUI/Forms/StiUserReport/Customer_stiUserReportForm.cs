@@ -260,6 +260,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the user's name, read back as bytes for the database, and then
                                 // deleted. Only the database copy is kept.
                                 string tmpFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + myfrm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                                 myStiReport.Save(tmpFileName);
                                 myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
                                 File.Delete(tmpFileName);
