@@ -232,10 +232,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The report is saved to a temporary file under the Report folder
-                                // only to obtain its bytes. This step does not create the folder,
-                                // so if it is missing the save throws and the catch shows the
-                                // message.
+                                // only to obtain its bytes. A missing folder is created first.
                                 string NewRopertPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + f.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewRopertPath));
                                 MyReport.Save(NewRopertPath);
                                 myData.StiReportFileStream = File.ReadAllBytes(NewRopertPath);
                                 File.Delete(NewRopertPath);
