@@ -225,9 +225,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             string path = Application.StartupPath + "\\Report\\" + ffx.myReportFileName + ".mrt";
                             // The report is saved to a temporary .mrt under Report, read back as
-                            // bytes, and then deleted. Only the database copy stays. The Report
-                            // folder must exist and be writable, otherwise the catch below shows
-                            // the error and nothing is inserted.
+                            // bytes, and then deleted. Only the database copy stays. A missing Report
+                            // folder is created first; if it cannot be written, the catch below
+                            // shows the error and nothing is inserted.
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                             rep.Save(path);
 
                             stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path);
