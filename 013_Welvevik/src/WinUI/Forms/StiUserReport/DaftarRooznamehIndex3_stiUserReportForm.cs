@@ -199,10 +199,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a file under the Report folder only to read
-                            // its bytes, and the file is deleted right after. If that folder does
-                            // not exist, Save throws and the catch shows the message, so nothing
-                            // is inserted.
+                            // its bytes, and the file is deleted right after. A missing folder is
+                            // created first.
                             string AddTempFileName = Application.StartupPath + @"\" + @"Report\" + frm1.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(AddTempFileName));
                             stiReport1.Save(AddTempFileName);
                             stiReportData.StiReportFileStream = File.ReadAllBytes(AddTempFileName);
                             File.Delete(AddTempFileName);
