@@ -197,6 +197,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted once the bytes are read, so the
                             // database copy is the only one kept.
                             string FilePath = Application.StartupPath + "\\Report\\" + RequsetFName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                             myStiReport.Save(FilePath);
 
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
