@@ -272,6 +272,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 string FilePath = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                                 NewReport.Save(FilePath);
                                 newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
                                 File.Delete(FilePath);
