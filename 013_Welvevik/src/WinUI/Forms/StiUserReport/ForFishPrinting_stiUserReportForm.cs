@@ -192,6 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // are stored in the database. The name comes from
                                 // RequsetStiReportFileNameForm.
                                 var _FullName = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FullName));
                                 _report.Save(_FullName);
                                 tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FullName);
                                 System.IO.File.Delete(_FullName);
