@@ -287,9 +287,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The layout goes through a temporary file in the Report folder only
-                            // to get its bytes; the file is removed once read. The folder must
-                            // already exist or Save throws.
+                            // to get its bytes; the file is removed once read. A missing folder
+                            // is created first.
                             string path = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                             doc.Save(path);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(path);
                             File.Delete(path);
