@@ -209,6 +209,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // and the database row keeps the only copy.
                             var mFileName = Application.StartupPath + "\\Report\\" +
                                             myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
                             stiReport.Save(mFileName);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFileName);
                             // Delete the file if it exists.
