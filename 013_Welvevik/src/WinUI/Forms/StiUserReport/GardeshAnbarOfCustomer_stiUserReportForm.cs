@@ -230,6 +230,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // named by the chosen name. It is deleted right after reading, so
                                 // only the bytes in the database persist.
                                 string tmpReportFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpReportFile));
                                 report.Save(tmpReportFile);
                                 stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpReportFile);
                                 File.Delete(tmpReportFile);
