@@ -219,6 +219,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, and then deleted. The user-typed name
                             // becomes the file name.
                             var TempFullPath = Application.StartupPath + @"\Report\" + MyRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFullPath));
                             stiReport.Save(TempFullPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFullPath);
                             File.Delete(TempFullPath);
