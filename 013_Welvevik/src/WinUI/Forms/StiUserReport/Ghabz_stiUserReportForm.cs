@@ -232,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string tempFile = Application.StartupPath + "\\Report\\" + myFrm.myReportFileName +
                                               ".mrt";
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                             report.Save(tempFile);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
                             File.Delete(tempFile);
