@@ -220,6 +220,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, and the file is deleted once they are read. If saving
                             // fails, the catch below reports it and nothing is inserted.
                             string tempNewUserReportFileName = Application.StartupPath + "\\" + "Report" + "\\" + requsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempNewUserReportFileName));
                             report.Save(tempNewUserReportFileName);
                             newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
                             File.Delete(tempNewUserReportFileName);
