@@ -199,6 +199,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // file is deleted right after, and if saving fails nothing is
                             // inserted.
                             string filePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
                             report.Save(filePath);
                             sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
                             System.IO.File.Delete(filePath);
