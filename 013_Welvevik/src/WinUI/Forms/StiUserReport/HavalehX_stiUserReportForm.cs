@@ -235,6 +235,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The Report folder is only a scratch place. The file is written, read
                             // back as bytes for the database, then deleted. A leftover file with
                             // the same name is overwritten.
+                            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Report");
                             mStiReport.Save(Application.StartupPath + "\\Report\\" + requestForm.myReportFileName);
                             objReport.StiReportFileStream = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + requestForm.myReportFileName);
 
