@@ -139,6 +139,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							// remains.
 							string local_Path = System.Windows.Forms.Application.StartupPath + @"\Report\";
 							local_Path = local_Path + RequsetStiReportFileNameForm.myReportFileName ;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(local_Path)) ;
 							local_Report.Save(local_Path) ;
 							local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_Path);
 							System.IO.File.Delete(local_Path);			
