@@ -247,7 +247,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 case 0:
 
-                    RequsetStiReportFileNameForm reqNewForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm reqNewForm = new RequsetStiReportFileNameForm(reportKey))
                     if (reqNewForm.ShowDialog() == DialogResult.OK)
                     {
 
@@ -838,7 +838,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The new name is asked for after the template is copied. If the user
                             // cancels, the copied file stays in Report.
-                            RequsetStiReportFileNameForm reqRenamForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm reqRenamForm = new RequsetStiReportFileNameForm(reportKey))
 
                             if (reqRenamForm.ShowDialog() == DialogResult.OK)
                             {
