@@ -154,7 +154,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     #region New
-                    RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt. The report is saved by
@@ -518,7 +518,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(DefaultFileName, myFileName2, true);
 
-                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             // If the name dialog is cancelled, the copied template stays in Report
                             // until the next copy overwrites it.
                             if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
