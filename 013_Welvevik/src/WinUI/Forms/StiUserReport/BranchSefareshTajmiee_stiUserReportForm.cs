@@ -153,7 +153,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //ایجاد فایل جدید گزارش
                     #region ایجاد فایل جدید گزارش
-                    RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt so saving goes through this
@@ -493,7 +493,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(pathreport, rules);
                             }
                             System.IO.File.Copy(defaultFile, userFile, true);
-                            _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (_RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
