@@ -173,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 //Create New Report
                 case 0:
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save on exit. The template is
@@ -527,7 +527,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(FileNameMrtReportNull, FileNameMrtReport, true);
 
-                            RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey))
                             if (myForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
