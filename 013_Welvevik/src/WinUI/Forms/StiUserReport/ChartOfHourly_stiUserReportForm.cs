@@ -175,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static Stimulsoft flag, so it affects every designer in
@@ -549,7 +549,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
                                     File.Copy(a, NewFileName, true);
 
-                                    RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                                    using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                                     if (f.ShowDialog() == DialogResult.OK)
                                     {
                                         Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
