@@ -174,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 				case 0: //جديد
 					{
-						var f = new RequsetStiReportFileNameForm(reportKey);
+						using (var f = new RequsetStiReportFileNameForm(reportKey))
 
 						if (f.ShowDialog() == DialogResult.OK)
 						{
@@ -589,7 +589,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 								File.Copy(sourceFileName, destFileName, true);
 
-								var f = new RequsetStiReportFileNameForm(reportKey);
+								using (var f = new RequsetStiReportFileNameForm(reportKey))
 
 								if (f.ShowDialog() == DialogResult.OK)
 								{
