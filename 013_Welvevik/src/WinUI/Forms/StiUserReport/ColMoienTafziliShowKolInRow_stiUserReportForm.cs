@@ -208,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //جدید
                     {
-                        var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                        using (var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                         if (shObj.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer from asking its own save question on close;
@@ -667,7 +667,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The name is asked for after the copy, so cancelling leaves the
                                 // copied template in the Report folder.
-                                var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                                using (var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                                 if (shObj.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
