@@ -200,7 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (myfrm.ShowDialog() == DialogResult.OK)
                         {
                             // This stops the designer from asking whether to save on close. Saving
@@ -630,7 +630,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Overwrite is true, so a leftover copy from an earlier run does
                                 // not stop the copy.
                                 System.IO.File.Copy(mySourceFileNameDefault, myDestinationFileNameDefault, true);
-                                RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (myfrm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
