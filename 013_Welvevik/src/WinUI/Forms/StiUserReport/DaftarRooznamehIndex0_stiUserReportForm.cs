@@ -174,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // The designer does not ask to save on close. Saving is done here by
@@ -589,7 +589,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy happens before asking for a name, so cancelling the name
                             // dialog leaves the copy in the Report folder.
                             File.Copy(FileOfDefaultReport, FileOfDefaultReportInReportDirectory, true);
-                            RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                             if (f.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
