@@ -165,7 +165,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonTag)
             {
                 case 0://afzudan gozaresh jadid
-                    RequsetStiReportFileNameForm ffx = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm ffx = new RequsetStiReportFileNameForm(this.reportKey))
                     if (ffx.ShowDialog() == DialogResult.OK)
                     {
 
@@ -545,7 +545,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(path4, ds);
                             }
                             File.Copy(FullPath, path3, true);
-                            RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
