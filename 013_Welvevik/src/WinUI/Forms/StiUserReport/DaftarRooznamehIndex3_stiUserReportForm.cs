@@ -160,7 +160,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //اضافه کردن یک فرم گزارش جدید
-                    RequsetStiReportFileNameForm frm1 = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frm1 = new RequsetStiReportFileNameForm(this.reportKey))
                     if (frm1.ShowDialog() == DialogResult.OK)
                     {
                         // The designer will not prompt to save on close. Whether anything is
@@ -504,7 +504,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The name is asked for after the copy is made. If the dialog is
                             // cancelled, the copy stays in the Report folder until the next run of
                             // this branch overwrites it.
-                            RequsetStiReportFileNameForm frm12 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm12 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm12.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
