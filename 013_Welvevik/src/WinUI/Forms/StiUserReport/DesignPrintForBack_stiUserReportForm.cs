@@ -166,7 +166,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     #region "New Report"
                     {
-                        RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // This turns off the designer's own save prompt. Saving is handled
@@ -553,7 +553,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Clone
                                 File.Copy(myDefaultReportClone, myDefaultReport, true);
                                 //--- Save Dialog
-                                RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                                 // Cancelling the name dialog leaves the copied template file in
                                 // the Report folder. It is deleted only after the user answers Yes
                                 // to saving.
