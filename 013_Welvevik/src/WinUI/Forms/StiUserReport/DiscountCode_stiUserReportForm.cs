@@ -161,7 +161,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://ایجاد گزارش جدید
 
-                    RequsetStiReportFileNameForm RequsetFName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetFName = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetFName.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from asking to save itself; saving
@@ -522,7 +522,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // replaced.
                             File.Copy(FilePath_Default, FilePath_New, true);
 
-                            RequsetStiReportFileNameForm RequsetFName1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetFName1 = new RequsetStiReportFileNameForm(reportKey))
                             if (RequsetFName1.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
