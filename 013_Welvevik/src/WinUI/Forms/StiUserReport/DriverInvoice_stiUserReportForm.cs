@@ -233,7 +233,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://add
                     {
-                        RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer's own save prompt is turned off. Saving is done by this
@@ -573,7 +573,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(FileNullDefault, FileDefault, true);
 
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
