@@ -143,7 +143,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://New
                     {
-                        var f = new RequsetStiReportFileNameForm(reportKey);
+                        using (var f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it applies to
@@ -489,7 +489,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     //End Add Users Web to Security
                                 }
                                 System.IO.File.Copy(_DefaultFile, _DefaultFile2, true);
-                                var f = new RequsetStiReportFileNameForm(reportKey);
+                                using (var f = new RequsetStiReportFileNameForm(reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
