@@ -224,7 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 #region افزودن
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt; saving is handled by this
@@ -646,7 +646,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(FileForCopy, FilePath, true);
                             // The name is asked for after the template is copied; cancelling
                             // leaves the copied file in the Report folder.
-                            frm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
