@@ -158,7 +158,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                     // گزارش جدید
                 case 0:
-                    var myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from asking about saving. Whether
@@ -548,8 +548,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any existing file with the same name in Report.
                             File.Copy(mFileName4, mFileName234, true);
-                            var myRequsetStiReportFileNameForm4 =
-                                new RequsetStiReportFileNameForm(reportKey);
+                            using (var myRequsetStiReportFileNameForm4 =
+                                new RequsetStiReportFileNameForm(reportKey))
                             // If the name dialog is cancelled, the copied file stays in the Report
                             // folder.
                             if (myRequsetStiReportFileNameForm4.ShowDialog() == DialogResult.OK)
