@@ -172,7 +172,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static designer flag, so it affects every designer opened
@@ -551,7 +551,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                                 System.IO.File.Copy(tmpDefaultReportFile, tmpLocalReportFile, true);
 
-                                RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
