@@ -176,7 +176,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm MyRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm MyRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (MyRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, because this form saves the
@@ -516,7 +516,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(LocalFilePath, DefaultTempFullPath, true);
 
-                            var DefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (var DefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (DefaultRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
