@@ -176,7 +176,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //new Report
                 {
-                    RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
 
                     if (myFrm.ShowDialog() == DialogResult.OK)
                     {
@@ -624,7 +624,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             File.Copy(defaultFile, tempFile, true);
-                            RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
 
                             // Cancelling the name dialog leaves the copied template in the Report
                             // folder, because it is only deleted after a Yes below.
