@@ -107,7 +107,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			System.Int32 ButtonTag = System.Convert.ToInt32(e.Button.Properties.Tag);
 			switch ( ButtonTag ) {
 				case 0 :{
-					Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey);
+					using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey))
 					if ( RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {			
 						// Keeps the designer from asking to save on close. Saving is done here,
 						// into the database.
@@ -365,7 +365,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							}
 							System.IO.File.Copy(local_DefaultFilePath,local_Path,true);
 							// The copy stays on disk if the name dialog is cancelled.
-							Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey);
+							using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey))
 							if ( RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {			
 								Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
 								Stimulsoft.Report.StiReport local_Report = new Stimulsoft.Report.StiReport();
