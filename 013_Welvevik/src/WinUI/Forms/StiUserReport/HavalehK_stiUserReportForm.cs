@@ -169,7 +169,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0: //تبدیل به گزارش جدید
-                    RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (requsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is switched off because this form saves
@@ -519,7 +519,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(report1, targetFile, true);
 
-                            RequsetStiReportFileNameForm requsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm requsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey))
                             if (requsetStiReportFileNameForm1.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;
