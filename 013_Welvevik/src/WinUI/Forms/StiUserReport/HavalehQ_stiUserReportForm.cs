@@ -152,7 +152,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (index)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -528,7 +528,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             System.IO.File.Copy(defaultReport, defaultReportLocal, true);
 
                             //************** طراحی مجدد گزارش پیش فرض
-                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
