@@ -180,7 +180,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //طراحی گزارش 
-                    RequsetStiReportFileNameForm requestForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm requestForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (requestForm.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static Stimulsoft setting, so it applies to every designer in
@@ -586,7 +586,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // working copy stays in the Report folder.
                             System.IO.File.Copy(_mrtFilePathRestore, _mrtFilePathPreview, true);
 
-                            RequsetStiReportFileNameForm requestForm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm requestForm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (requestForm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
