@@ -691,12 +691,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
 
                         }
-                        // Names longer than 50 characters are rejected, and the whole form closes
-                        // rather than just the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
 
