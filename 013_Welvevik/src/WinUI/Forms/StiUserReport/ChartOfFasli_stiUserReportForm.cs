@@ -474,12 +474,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are refused and the whole form
-                            // closes. The stored name is the file name with its .mrt extension.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open. The stored name is the file name with its .mrt
+                            // extension.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
