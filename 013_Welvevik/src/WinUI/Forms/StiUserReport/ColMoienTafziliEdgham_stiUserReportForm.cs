@@ -477,12 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
 								return;
 							}
-							// Import stops at names longer than 50 characters, and this path
-							// closes the whole form.
+							// Import stops at names longer than 50 characters; the form stays open.
 							if (xtraOpenFileDialog1.SafeFileName.Length > 50)
 							{
 								XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-								Close();
 								return;
 							}
 
