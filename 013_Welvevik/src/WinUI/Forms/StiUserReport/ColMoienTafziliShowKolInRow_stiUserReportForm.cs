@@ -553,12 +553,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are refused; this closes the whole
-                            // form, not just the dialog.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
