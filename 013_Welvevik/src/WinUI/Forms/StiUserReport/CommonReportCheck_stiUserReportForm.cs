@@ -494,11 +494,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The name is stored as ReportName, so names longer than 50 characters are
-                        // refused and the form is closed.
+                        // refused; nothing is imported and the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //--
