@@ -484,9 +484,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                // A name over the limit closes the whole form, not just the
-                                // import.
-                                this.Close();
+                                // A name over the limit stops only the import; the form stays open.
                                 return;
                             }
                         }
