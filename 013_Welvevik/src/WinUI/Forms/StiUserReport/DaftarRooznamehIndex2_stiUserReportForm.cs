@@ -452,12 +452,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // A file name longer than 50 characters is rejected, and the whole form is
-                        // closed rather than just the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA stiuserrepordata = new StiUserReportDATA();
