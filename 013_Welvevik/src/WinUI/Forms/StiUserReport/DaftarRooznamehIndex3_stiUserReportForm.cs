@@ -413,12 +413,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             break;
                         }
-                        // Names longer than 50 characters are refused, and this closes the whole
-                        // form rather than just cancelling the import.
+                        // Names longer than 50 characters are refused, and only the import is
+                        // cancelled; the form stays open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
                         StiUserReportDATA StiReportData = new StiUserReportDATA();
