@@ -449,12 +449,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names over 50 characters are rejected and the whole form closes, not
-                            // only the upload.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             //
