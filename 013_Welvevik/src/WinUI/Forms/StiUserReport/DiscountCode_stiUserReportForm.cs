@@ -425,12 +425,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
                         }
 
-                        // File names longer than 50 characters are rejected before inserting; this
-                        // branch also closes the whole window.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             break;
                         }
 
