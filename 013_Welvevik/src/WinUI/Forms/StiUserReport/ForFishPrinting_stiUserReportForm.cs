@@ -400,12 +400,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // A name longer than 50 characters is rejected, and the whole window
-                            // closes.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             var tmpStiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
