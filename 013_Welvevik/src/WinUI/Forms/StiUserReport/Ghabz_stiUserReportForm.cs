@@ -505,12 +505,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole form closes
-                        // instead of returning to the list.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
