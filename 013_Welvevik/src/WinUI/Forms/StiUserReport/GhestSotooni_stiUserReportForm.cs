@@ -292,11 +292,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							DevExpress.XtraEditors.XtraMessageBox.Show(this,"نام فایل دریافت نشد ");
 							return;
 						}
-						// File names longer than 50 characters are refused, and the whole form
-						// closes.
+						// Names longer than 50 characters are refused, and nothing is imported; the
+						// form stays open.
 						if ( this.xtraOpenFileDialog1.SafeFileName.Length > 50 ) {
 							DevExpress.XtraEditors.XtraMessageBox.Show(this,"طول نام فایل گزارش از حد مجاز بیشتر است ");
-							this.Close();
 							return;
 						}
 						Welvevik.MODEL.DATA.StiUserReportDATA local_StiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
