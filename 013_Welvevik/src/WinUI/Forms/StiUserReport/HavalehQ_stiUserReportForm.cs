@@ -425,11 +425,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // Names longer than 50 characters are refused before any insert; the form
-                        // then closes, so the user must reopen it to try another file.
+                        // stays open, so the user can try another file.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
