@@ -477,12 +477,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names over 50 characters are refused and the whole form closes, not just
-                        // the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)//طول نام گزارش
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
