@@ -722,7 +722,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         // The bytes are stored exactly as read from disk, without the data set or
                         // variables added by the other actions.
-                        ReportData.StiReportFileStream = File.ReadAllBytes(path);
+                        try
+                        {
+                            ReportData.StiReportFileStream = File.ReadAllBytes(path);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(ReportData))
                         {
