@@ -444,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are stored exactly as chosen. The designer then opens
                         // on the same file from disk, without the dataset registered, and what is
                         // edited there replaces the stored bytes once it closes.
-                        UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        try
+                        {
+                            UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(UserReport) == true)
                         {
                             #region Edit
