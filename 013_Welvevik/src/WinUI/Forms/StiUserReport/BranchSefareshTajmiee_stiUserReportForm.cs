@@ -421,7 +421,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The chosen .mrt file is stored byte for byte before the designer opens,
                         // and whatever is done in the designer afterwards replaces it once the
                         // designer closes.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
                             try
