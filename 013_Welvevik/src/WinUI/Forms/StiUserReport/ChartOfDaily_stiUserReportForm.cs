@@ -456,7 +456,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string OpenReport                   = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are, before the designer opens.
                         // Edits made in the designer below replace them once it closes.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
