@@ -494,7 +494,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string sourceFile = xtraOpenFileDialog1.FileName;
                             // The selected file's bytes are stored unchanged. No assemblies, data
                             // or variables are added on import.
-                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sourceFile);
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sourceFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                             {
                                 try
