@@ -467,7 +467,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string a = xtraOpenFileDialog1.FileName;
                             // The bytes are read from where the user picked the file, and they are
                             // stored before the designer opens it.
-                            oneStiUserReport.StiReportFileStream = File.ReadAllBytes(a);
+                            try
+                            {
+                                oneStiUserReport.StiReportFileStream = File.ReadAllBytes(a);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer opens only when the insert succeeded. It loads the
                             // picked file from disk, not the stored copy.
