@@ -496,7 +496,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							ss.Description = Text;
 
 							var Report_fn = xtraOpenFileDialog1.FileName;
-							ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+							try
+							{
+								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+							}
+							catch (Exception ex)
+							{
+								XtraMessageBox.Show(this, ex.Message);
+								return;
+							}
 
 							// The database row is inserted before the designer opens. Changes made
 							// in the designer for an imported file are written back to the row
