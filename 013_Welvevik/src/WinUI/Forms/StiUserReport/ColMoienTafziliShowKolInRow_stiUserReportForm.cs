@@ -575,7 +575,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var sada = xtraOpenFileDialog1.FileName;
                             // The bytes are stored as they are on disk before any designer edits;
                             // changes made in the designer below replace them once it closes.
-                            TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
+                            try
+                            {
+                                TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(TmpDc))
                             {
