@@ -513,7 +513,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file exactly as picked. Insert runs before the
                         // designer opens.
-                        MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //--
                         if (m_StiUserReportDA.Insert(MyStiUserReportDATA))
                         {
