@@ -535,7 +535,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string myFile = xtraOpenFileDialog1.FileName;
                             // The file is read into memory before Insert, so the database receives
                             // the file exactly as it was chosen.
-                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer opens only after the insert succeeds, and it works on
                             // the file on disk. Changes made in it are written back to the
