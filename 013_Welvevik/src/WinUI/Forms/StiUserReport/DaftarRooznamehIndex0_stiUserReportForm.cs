@@ -502,7 +502,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         String SingleFilePath = this.xtraOpenFileDialog1.FileName;
                         // The chosen file's bytes are stored first and replaced with the designed
                         // report once the designer closes. The designer opened below works on that disk file.
-                        myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
+                        try
+                        {
+                            myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myData))
                         {
                             try
