@@ -470,7 +470,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiuserrepordata.CreateTime = m_CommonDA.CurrentTimeLong();
                         stiuserrepordata.Description = this.Text;
                         string path2 = xtraOpenFileDialog1.FileName;
-                        stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
+                        try
+                        {
+                            stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens on the imported file only after the insert succeeds.
                         // Any edits made there are written back to the database once it closes.
