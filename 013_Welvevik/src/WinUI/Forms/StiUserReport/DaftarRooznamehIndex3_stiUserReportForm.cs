@@ -431,7 +431,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var MyFilePath = this.xtraOpenFileDialog1.FileName;
                         // The file's bytes are read unchanged and inserted before the designer
                         // opens. No data set is registered for this designer session.
-                        StiReportData.StiReportFileStream = File.ReadAllBytes(MyFilePath);
+                        try
+                        {
+                            StiReportData.StiReportFileStream = File.ReadAllBytes(MyFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (this.m_StiUserReportDA.Insert(StiReportData))
                         {
                             try
