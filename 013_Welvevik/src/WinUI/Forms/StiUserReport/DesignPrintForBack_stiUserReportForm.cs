@@ -467,7 +467,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.Description = this.Text;
                             //
                             string mReportFilePath = ((string)(this.xtraOpenFileDialog1.FileName));
-                            myStiUserReportDATA.StiReportFileStream = (byte[])File.ReadAllBytes(mReportFilePath);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = (byte[])File.ReadAllBytes(mReportFilePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             //--- insert to DB
                             if (this.m_StiUserReportDA.Insert(myStiUserReportDATA))
