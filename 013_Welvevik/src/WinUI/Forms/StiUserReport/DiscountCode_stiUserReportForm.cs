@@ -444,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FilePath = xtraOpenFileDialog1.FileName;
                         // The imported file is stored byte for byte as it is on disk, and the
                         // designer is opened only after the insert succeeds.
-                        myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA) == true)
                         {
                             try
