@@ -499,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read from the chosen file itself and inserted before the
                         // designer is opened. Edits made in this designer session are written
                         // back to the record once it closes.
-                        newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
+                        try
+                        {
+                            newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
                         {
