@@ -418,7 +418,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var myOpenFileDialog = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored before the designer opens. Changes made
                             // in the designer below replace them once it closes.
-                            tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
+                            try
+                            {
+                                tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(tmpStiUserReportDATA))
                             {
                                 try
