@@ -561,7 +561,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FileFullPath = xtraOpenFileDialog1.FileName;
                         // The file bytes are read as they are from disk; the file is not checked
                         // as a report before the insert.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FileFullPath);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FileFullPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
