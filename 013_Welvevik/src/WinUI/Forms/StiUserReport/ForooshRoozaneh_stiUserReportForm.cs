@@ -467,8 +467,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The imported file is stored exactly as read from disk, before the
                         // designer opens. Anything changed in the designer afterwards is
                         // written back once it closes.
-                        myStiUserReportDATA.StiReportFileStream =
-                            File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream =
+                                File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer and the refresh run only after a successful insert.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
