@@ -478,7 +478,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored as they are. The designer opened
                             // afterwards works on the file on disk, and its edits are written
                             // back to the database once it closes.
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
