@@ -444,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var FullFileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are read before Insert; the database copy is what later
                         // edits and deletes use.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FullFileName);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FullFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
