@@ -530,7 +530,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are read before Insert, so the database holds the file
                         // as it was picked until the designer closes; its changes are then
                         // written back.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
