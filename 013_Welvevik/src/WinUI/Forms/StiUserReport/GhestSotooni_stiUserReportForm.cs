@@ -309,7 +309,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 						string local_FilePath = this.xtraOpenFileDialog1.FileName ;
 						// The file bytes are stored as they were picked, and replaced with the
 						// designer's edits once it closes.
-						local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
+						try {
+							local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
+						} catch ( System.Exception E ) {
+							DevExpress.XtraEditors.XtraMessageBox.Show(this, E.Message);
+							return;
+						}
 						if ( this.m_StiUserReportDA.Insert(local_StiUserReportDATA) == true ) {
 							try {
 								Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
