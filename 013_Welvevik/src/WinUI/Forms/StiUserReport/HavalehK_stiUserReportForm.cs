@@ -446,7 +446,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         newStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         newStiUserReportDATA.Description = this.Text;
                         string tempNewUserReportFileName = xtraOpenFileDialog1.FileName;
-                        newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
+                        try
+                        {
+                            newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The stored bytes are the file as chosen. The designer session opened
                         // below writes its changes back to the database once it closes.
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
