@@ -441,7 +441,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         sti.CreateTime = m_CommonDA.CurrentTimeLong();
                         sti.Description = Text;
                         var filePath = xtraOpenFileDialog1.FileName;
-                        sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
+                        try
+                        {
+                            sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The file bytes are stored before the designer opens; changes made in
                         // this designer session are written back to the database once it closes.
