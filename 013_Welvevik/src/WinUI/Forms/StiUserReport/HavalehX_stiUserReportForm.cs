@@ -499,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         String _FileName = this.xtraOpenFileDialog1.FileName;
                         // The bytes are read from the user's file before the insert. The designer
                         // opened afterwards works on that same file on disk.
-                        objReport.StiReportFileStream = System.IO.File.ReadAllBytes(_FileName);
+                        try
+                        {
+                            objReport.StiReportFileStream = System.IO.File.ReadAllBytes(_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(objReport))
                         {
                             try
