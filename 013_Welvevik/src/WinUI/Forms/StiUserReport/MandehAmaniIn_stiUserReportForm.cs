@@ -498,7 +498,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string _FilePathOne = this.xtraOpenFileDialog1.FileName;
 
                             // The imported file is stored exactly as read from disk. The designer
-                            // below only displays it.
+                            // below writes its changes back once it closes.
                             try
                             {
                                 _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePathOne);
@@ -510,7 +510,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             // The designer is opened only after a successful insert, and edits
-                            // made in it are not saved back.
+                            // made in it are saved back once it closes.
                             bool _Result = m_StiUserReportDA.Insert(_StiUserReportDATA);
                             if (_Result == true)
                             {
@@ -520,6 +520,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport _mrt = new StiReport();
                                     _mrt.Load(this.xtraOpenFileDialog1.FileName);
                                     _mrt.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = _mrt.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     //refresh
                                     this.gridView1.ShowLoadingPanel();
