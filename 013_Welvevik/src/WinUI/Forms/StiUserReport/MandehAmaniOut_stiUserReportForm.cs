@@ -424,6 +424,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								StiReport stiReport2 = new StiReport();
 								stiReport2.Load(xtraOpenFileDialog1.FileName);
 								stiReport2.Design(true, this);
+								var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA2.ReportName);
+								importedData.StiReportFileStream = stiReport2.SaveToByteArray();
+								int importBusy;
+								m_StiUserReportDA.Update(importedData, out importBusy);
 								gridView1.ShowLoadingPanel();
 								RefreshGrid();
 								((RepositoryItemLookUpEditBase)lookUpEdit_ActiveReport.Properties).DataSource = null;
