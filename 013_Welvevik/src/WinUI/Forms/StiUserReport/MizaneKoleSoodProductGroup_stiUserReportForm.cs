@@ -521,8 +521,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
                             // The design is stored first. Opening the designer afterwards works on
-                            // the disk file, and any edits made there are not written back to the
-                            // database.
+                            // the disk file, and any edits made there are written back to the
+                            // database once it closes.
                             if (this.m_StiUserReportDA.Insert(_StiReport))
                             {
                                 try
@@ -531,6 +531,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     //-----------------------------
