@@ -503,7 +503,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The designer opens only after the insert succeeds. Changes made in it
-                        // are not written back to the stored bytes.
+                        // replace the stored bytes once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
 
@@ -515,6 +515,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
