@@ -520,8 +520,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             PcDefaultData.Description = this.Text;
                             string reportFilePath = xtraOpenFileDialog1.FileName;
                             // The chosen file is stored as-is; the designer is opened on it only
-                            // after the insert succeeds, and edits made there are not written
-                            // back.
+                            // after the insert succeeds, and edits made there are written
+                            // back once it closes.
                             try
                             {
                                 PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
@@ -542,6 +542,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, PcDefaultData.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
