@@ -508,7 +508,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Row.Description = this.Text;
                             string _FileNamePath = xtraOpenFileDialog1.FileName;
                             // The bytes are taken from the original file on disk. Any changes made
-                            // in the designer opened below are not saved back to the database.
+                            // in the designer opened below are saved back to the database once it closes.
                             try
                             {
                                 Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
@@ -529,6 +529,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // registered.
                                     rep.Load(xtraOpenFileDialog1.FileName);
                                     rep.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, Row.ReportName);
+                                    importedData.StiReportFileStream = rep.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
