@@ -512,8 +512,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             // The record is inserted before the designer opens. The designer works
-                            // on the chosen disk file, so edits made there do not reach the stored
-                            // bytes.
+                            // on the chosen disk file; edits made there replace the stored bytes
+                            // once it closes.
                             if (m_StiUserReportDA.Insert(NewStiUserReport))
                             {
                                 try
@@ -522,6 +522,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport stiReportApp = new StiReport();
                                     stiReportApp.Load(xtraOpenFileDialog1.FileName);
                                     stiReportApp.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, NewStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = stiReportApp.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
