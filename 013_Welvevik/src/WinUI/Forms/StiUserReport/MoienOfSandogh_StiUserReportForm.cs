@@ -521,6 +521,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								StiReport _StiReport = new StiReport();
 								_StiReport.Load(xtraOpenFileDialog1.FileName);
 								_StiReport.Design(true, this);
+								var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+								importedData.StiReportFileStream = _StiReport.SaveToByteArray();
+								int importBusy;
+								m_StiUserReportDA.Update(importedData, out importBusy);
 
 
 								gridView1.ShowLoadingPanel();
