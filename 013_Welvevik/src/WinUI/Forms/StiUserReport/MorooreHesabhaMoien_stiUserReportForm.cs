@@ -481,7 +481,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
                         // The chosen file is stored in the database before it is opened in the
-                        // designer; edits made in that designer session are not written back.
+                        // designer; edits made in that designer session are written back once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
                             try
@@ -490,6 +490,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 //----------------------------------------  Refresh Grid
                                 gridView1.ShowLoadingPanel();
