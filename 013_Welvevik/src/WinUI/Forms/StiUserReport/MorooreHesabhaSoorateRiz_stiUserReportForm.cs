@@ -401,8 +401,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // بارگیری فایل انتخاب شده در یک بیت استریم و فرستادن پس از بستن بارگیری در فایل دیتا تیبل پاس می دهیم
                         string fullFileName = this.xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are, before the designer opens it;
-                        // changes made in that designer session are not written back to the
-                        // database.
+                        // changes made in that designer session are written back to the
+                        // database once it closes.
                         try
                         {
                             stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
@@ -420,6 +420,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport newStiReport = new StiReport();
                                 newStiReport.Load(this.xtraOpenFileDialog1.FileName);
                                 newStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiDataSetsDataRow.ReportName);
+                                importedData.StiReportFileStream = newStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
