@@ -403,8 +403,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         objFunctionPlandDATA.Description = this.Text;
                         string currentReportPatch = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file exactly as picked. Edits made in the
-                        // designer that opens after the insert are not written back to the
-                        // database.
+                        // designer that opens after the insert are written back to the
+                        // database once it closes.
                         try
                         {
                             objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
@@ -422,6 +422,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objFunctionPlandDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
