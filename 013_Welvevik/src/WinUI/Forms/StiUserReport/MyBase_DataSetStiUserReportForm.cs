@@ -391,8 +391,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         string myFileName = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored exactly as chosen. The designer then opens
-                        // on the same file from disk, without the dataset registered. Nothing
-                        // edited there is written back to the database.
+                        // on the same file from disk, without the dataset registered. What is
+                        // edited there is written back to the database once it closes.
                         try
                         {
                             UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
@@ -411,6 +411,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, UserReport.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
