@@ -455,8 +455,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             data.Description = this.Text;
                             string filepath = xtraOpenFileDialog1.FileName;
                             // The bytes come from the chosen file as it is. The designer opens
-                            // only after the insert succeeds, and changes made in that session are
-                            // not stored.
+                            // only after the insert succeeds, and changes made in that session
+                            // replace the stored bytes once it closes.
                             try
                             {
                                 data.StiReportFileStream = File.ReadAllBytes(filepath);
@@ -474,6 +474,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, data.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     this.gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
