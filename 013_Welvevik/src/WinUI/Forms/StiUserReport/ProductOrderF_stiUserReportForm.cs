@@ -502,6 +502,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 stiReport = new Stimulsoft.Report.StiReport();
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 //-----------------------------
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
