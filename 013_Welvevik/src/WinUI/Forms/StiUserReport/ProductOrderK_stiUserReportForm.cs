@@ -401,7 +401,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             // The bytes are stored before the designer opens. Edits made in that
-                            // designer session are not written back to the database on this path.
+                            // designer session are written back to the database once it closes.
                             if (m_StiUserReportDA.Insert(myStiUserReportDATA) == true)
                             {
                                 try
@@ -410,6 +410,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport FormReport = new StiReport();
                                     FormReport.Load(xtraOpenFileDialog1.FileName);
                                     FormReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = FormReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
