@@ -458,7 +458,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The record is inserted before the designer opens. Changes made in the
-                        // designer in this branch are not written back to the database.
+                        // designer in this branch are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
                             try
@@ -468,6 +468,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stireport.Load(xtraOpenFileDialog1.FileName);
 
                                 Stireport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = Stireport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
