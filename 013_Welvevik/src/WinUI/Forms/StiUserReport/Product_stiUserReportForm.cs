@@ -473,6 +473,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 //---------------------------------------------------
                                 myReport.Load(xtraOpenFileDialog1.FileName);
                                 myReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReport.ReportName);
+                                importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 //---------------------------------------------------
                                 //نمایش گزارشهای کاربر
                                 gridView1.ShowLoadingPanel();
