@@ -461,7 +461,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var openStiLocation = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are. The designer is opened on
                             // the original file only after the insert succeeds, and that designer
-                            // session is not saved back.
+                            // session is saved back once it closes.
                             try
                             {
                                 StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
@@ -479,6 +479,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
