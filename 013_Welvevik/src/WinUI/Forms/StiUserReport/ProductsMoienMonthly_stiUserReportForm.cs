@@ -456,8 +456,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The designer opens only after a successful insert, and it edits the file
-                        // on disk, not the stored copy. Changes made there are not written back to
-                        // the database.
+                        // on disk, not the stored copy. Changes made there are written back to
+                        // the database once it closes.
                         if (m_StiUserReportDA.Insert(_data))
                         {
                             try
@@ -466,6 +466,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport Report1 = new StiReport();
                                 Report1.Load(xtraOpenFileDialog1.FileName);
                                 Report1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _data.ReportName);
+                                importedData.StiReportFileStream = Report1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
