@@ -482,8 +482,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             string fileName = xtraOpenFileDialog1.FileName;
                             // The chosen file is stored byte for byte before the designer opens.
-                            // Changes made in the designer afterwards are not saved into the
-                            // record.
+                            // Changes made in the designer afterwards are saved into the
+                            // record once it closes.
                             try
                             {
                                 insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
@@ -503,6 +503,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var stiReport = new Stimulsoft.Report.StiReport();
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, insStiUserReportData.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
