@@ -522,10 +522,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiDesigner.DontAskSaveReport = true;
                                 StiReport stiReportOne = new StiReport();
                                 // After the insert, the imported file is opened in the designer
-                                // from disk. Changes made there are not written back to the
-                                // database.
+                                // from disk. Changes made there are written back to the
+                                // database once it closes.
                                 stiReportOne.Load(xtraOpenFileDialog1.FileName);
                                 stiReportOne.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, Sti_Data.ReportName);
+                                importedData.StiReportFileStream = stiReportOne.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
