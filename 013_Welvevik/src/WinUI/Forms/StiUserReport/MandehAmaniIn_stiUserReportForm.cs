@@ -746,7 +746,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The position is saved as Location, and the load step clamps it to be no less
                 // than 0.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
