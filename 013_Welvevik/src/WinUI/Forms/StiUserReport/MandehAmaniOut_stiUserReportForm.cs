@@ -591,7 +591,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 				gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 				// Position is saved as Location X and Y plus height and width, matching the order
 				// ReadFromXML returns them in Load.
-				CreateToXML(mListLayout, base.Location.X, base.Location.Y, base.Height, base.Width);
+				System.Drawing.Rectangle bounds = base.WindowState == FormWindowState.Normal ? base.Bounds : base.RestoreBounds;
+				CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			}
 			catch (Exception ex)
 			{
