@@ -716,7 +716,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Position and size are saved in the order left, top, height, width, matching what
                 // ReadFromXML returns at load.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex) { XtraMessageBox.Show(this, ex.Message); }
         }
