@@ -722,8 +722,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         #region Generate Layout  to XML
         /// <summary>
         /// Saves the grid layout and the window bounds for the current user when the form closes,
-        /// unless a layout reset has just been requested. Location is saved even when the form is
-        /// minimized or maximized, and Load then restores those values as they are.
+        /// unless a layout reset has just been requested. A minimized or maximized form saves its
+        /// normal bounds, and Load then restores those values as they are.
         /// </summary>
         private void MoienOfCustomerWithProduct_stiUserReportForm_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -735,7 +735,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ee)
             {
