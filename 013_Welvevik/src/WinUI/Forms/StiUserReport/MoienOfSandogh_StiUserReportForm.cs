@@ -736,7 +736,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 				gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 				// Location, not Left and Top, is saved. The load handler clamps negatives when it
 				// reads them back.
-				CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+				System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+				CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			}
 			catch (System.Exception ex)
 			{
