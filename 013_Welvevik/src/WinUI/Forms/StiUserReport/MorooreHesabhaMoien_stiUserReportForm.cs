@@ -680,7 +680,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //--------------------------------------- Save Grid Layout
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 //--------------------------------------- Save Form Layout
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
