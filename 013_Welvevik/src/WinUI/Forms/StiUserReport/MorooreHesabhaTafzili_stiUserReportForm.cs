@@ -599,8 +599,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The position and size written here are what the Load handler reads back. A
-                // minimised window would store its minimised bounds.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                // minimised or maximised window stores its normal bounds.
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
