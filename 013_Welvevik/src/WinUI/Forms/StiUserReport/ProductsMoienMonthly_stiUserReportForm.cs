@@ -649,7 +649,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 //------------> قبل از خاتمه، موقعیت صفحه فعلی خوانده و ذخیره شود 
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
