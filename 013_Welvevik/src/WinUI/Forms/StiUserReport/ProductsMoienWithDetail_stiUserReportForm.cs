@@ -700,7 +700,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window bounds are saved on every other close. An error
                 // is only shown, so the form still closes.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
