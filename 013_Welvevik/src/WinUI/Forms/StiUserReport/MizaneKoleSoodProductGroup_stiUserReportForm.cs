@@ -736,8 +736,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is stored as it is, even if it is negative. The Load handler clamps it
                 // when reading it back.
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
                 this.CreateToXML(this.mListLayout,
-                    this.Location.X, this.Location.Y, this.Height, this.Width);
+                    bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception Exp)
             {
