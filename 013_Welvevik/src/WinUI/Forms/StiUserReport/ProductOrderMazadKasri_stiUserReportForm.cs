@@ -623,8 +623,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         }
 
         /// <summary>
-        /// Saves the grid layout and window bounds on every close except after a reset. The bounds
-        /// are saved even when the form is minimised or maximised.
+        /// Saves the grid layout and window bounds on every close except after a reset. A minimised
+        /// or maximised form saves its normal bounds.
         /// </summary>
         private void ProductOrderMazadKasri_stiUserReportForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
@@ -635,7 +635,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Left, Top, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
