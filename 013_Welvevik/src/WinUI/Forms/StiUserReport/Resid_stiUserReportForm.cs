@@ -733,7 +733,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The argument order is X, Y, height, width, and ReadFromXML reads them back as
                 // left, top, height, width.
-                CreateToXML(mListLayout, Location.X, Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
