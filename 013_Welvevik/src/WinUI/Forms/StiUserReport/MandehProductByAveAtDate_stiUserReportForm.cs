@@ -262,8 +262,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var report = new Stimulsoft.Report.StiReport();
                         try
                         {
-                            // The stored bytes are loaded first; the data set and variables are
-                            // then registered again so the layout binds to the current data set.
+                            // The stored bytes are loaded first; the data set is then registered
+                            // again so the layout binds to it, and only missing variables are added.
                             report.Load(_StiUserReportDATA.StiReportFileStream);
 
                             report.ReferencedAssemblies = new[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
@@ -272,8 +272,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             report.RegData(_MandehProductByAveAtDate_DataSet);
 
-                            report.Dictionary.Variables.Add("", "myShamsiDate", "تاریخ شمسی مورد نظر برای محاسبه", typeof(string), "", false);
-                            report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myShamsiDate"] == null)
+                                report.Dictionary.Variables.Add("", "myShamsiDate", "تاریخ شمسی مورد نظر برای محاسبه", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myCondition"] == null)
+                                report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
                             // The user is asked after the designer closes because the designer's
