@@ -320,23 +320,33 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
 
 
-                                // Only the stored bytes are loaded here. The variable list below
-                                // is added again each time the layout is opened for editing.
+                                // Only the stored bytes are loaded here. Only the variables below
+                                // that the layout lacks are added when it is opened for editing.
                                 report.Load(_StiReport.StiReportFileStream);
 
                                 report.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
 
 
-                                report.Dictionary.Variables.Add(new StiVariable("", "Conditions", "تاریخ پایان", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "EndDate", "تاریخ پایان", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDate", "تاریخ شروع", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "Daramad", "درآمد", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "KoleKharid", "کل خرید", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "KoleForosh", "کل فروش", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDoreh", "موجودی اول دوره", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDorehEnd", "موجودی فعلی", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "SoodType", "نوع سود", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "Hazineh", "هزینه", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["Conditions"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Conditions", "تاریخ پایان", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["EndDate"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "EndDate", "تاریخ پایان", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDate"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDate", "تاریخ شروع", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["Daramad"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Daramad", "درآمد", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["KoleKharid"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "KoleKharid", "کل خرید", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["KoleForosh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "KoleForosh", "کل فروش", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDoreh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDoreh", "موجودی اول دوره", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDorehEnd"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDorehEnd", "موجودی فعلی", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["SoodType"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "SoodType", "نوع سود", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["Hazineh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Hazineh", "هزینه", typeof(decimal), "", false)); ;
                                 report.Dictionary.Synchronize();
 
                                 report.Design(true, this);
