@@ -314,18 +314,27 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             myStiReport.Load(mydata.StiReportFileStream);
-                            // The variables are added again after loading, so designs saved
+                            // Variables missing after loading are added, so designs saved
                             // without them still get the full set.
                             myStiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
-                            myStiReport.Dictionary.Variables.Add("", "EndDate", "تاریخ پایان", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDate", "تاریخ شروع", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "Daramad", "درآمد", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "KoleKharid", "کل خرید", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "KoleForosh", "کل فروش", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDoreh", "موجودی اول دوره", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDorehEnd", "موجودی فعلی", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "SoodType", "نوع سود", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "Hazineh", "هزینه", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["EndDate"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "EndDate", "تاریخ پایان", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDate"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDate", "تاریخ شروع", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["Daramad"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "Daramad", "درآمد", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["KoleKharid"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "KoleKharid", "کل خرید", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["KoleForosh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "KoleForosh", "کل فروش", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDoreh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDoreh", "موجودی اول دوره", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDorehEnd"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDorehEnd", "موجودی فعلی", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["SoodType"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "SoodType", "نوع سود", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["Hazineh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "Hazineh", "هزینه", typeof(Decimal), "", false);
                             myStiReport.Dictionary.Synchronize();
                             myStiReport.Design(true, this);
 
