@@ -347,16 +347,25 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 MyDataSet.DataSetName = "جدول اسناد";
                                 report.RegData(MyDataSet);
 
-                                report.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["ProgramSharh"] == null)
+                                    report.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["SharhBaTozihat"] == null)
+                                    report.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["NoShowBedBes"] == null)
+                                    report.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
 
-                                report.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                                report.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                                report.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                                if (report.Dictionary.Variables["MangoolBed"] == null)
+                                    report.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                                if (report.Dictionary.Variables["MangoolBes"] == null)
+                                    report.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                                if (report.Dictionary.Variables["SarfaslCode"] == null)
+                                    report.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["SarfaslName"] == null)
+                                    report.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MarkazHazineh"] == null)
+                                    report.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
+                                if (report.Dictionary.Variables["SanadColType"] == null)
+                                    report.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                                 report.Dictionary.Synchronize();
 
