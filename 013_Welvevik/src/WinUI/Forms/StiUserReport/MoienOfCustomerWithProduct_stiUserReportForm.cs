@@ -340,16 +340,26 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DS.DataSetName = "جدول اسناد";
                                 rep.RegData(DS);
 
-                                rep.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(Boolean), "true", false);
-                                rep.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["MyMandeh"] == null)
+                                    rep.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["FirstRowMandeh"] == null)
+                                    rep.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["NoShowBedBes"] == null)
+                                    rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(Boolean), "true", false);
+                                if (rep.Dictionary.Variables["CustomerCode"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["ManghoolBed"] == null)
+                                    rep.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["ManghoolBes"] == null)
+                                    rep.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["CustomerName"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerTe"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerMobile"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerAddress"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
                                 rep.Dictionary.Synchronize();
 
                                 // The designer does not ask about saving (DontAskSaveReport), so
