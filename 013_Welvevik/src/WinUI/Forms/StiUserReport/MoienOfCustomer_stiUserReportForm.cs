@@ -332,16 +332,26 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 stiReportApp.RegData(ds1);
 
                                 #region Variables
-                                stiReportApp.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["MyMandeh"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["FirstRowMandeh"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["NoShowBedBes"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerCode"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["ManghoolBed"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["ManghoolBes"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerName"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerTe"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerMobile"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerAddress"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
                                 stiReportApp.Dictionary.Synchronize();
                                 #endregion
 
