@@ -308,8 +308,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 						StiReport _StiReport = new StiReport();
 						try
 						{
-							// The stored bytes are loaded directly. The data and variables are
-							// registered again because they are not taken from the saved layout.
+							// The stored bytes are loaded directly. The data is registered
+							// again, and only the variables the saved layout lacks are added.
 							_StiReport.Load(_StiUserReportDATA.StiReportFileStream);
 							_StiReport.ReferencedAssemblies =
 								new[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll",
@@ -320,18 +320,29 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 							_StiReport.RegData(_DataSet1);
 
-							_StiReport.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(System.Decimal), "", false);
-							_StiReport.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(System.Decimal), "", false);
-							_StiReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "true", false);
-							_StiReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "true", false);
-							_StiReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
+							if (_StiReport.Dictionary.Variables["MyMandeh"] == null)
+								_StiReport.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(System.Decimal), "", false);
+							if (_StiReport.Dictionary.Variables["FirstRowMandeh"] == null)
+								_StiReport.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(System.Decimal), "", false);
+							if (_StiReport.Dictionary.Variables["ProgramSharh"] == null)
+								_StiReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "true", false);
+							if (_StiReport.Dictionary.Variables["SharhBaTozihat"] == null)
+								_StiReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "true", false);
+							if (_StiReport.Dictionary.Variables["NoShowBedBes"] == null)
+								_StiReport.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(System.Boolean), "true", false);
 
-							_StiReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
-							_StiReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
-							_StiReport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(System.String), "", false);
-							_StiReport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(System.String), "", false);
-							_StiReport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(System.String), "", false);
-							_StiReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(System.Int32), "", false);
+							if (_StiReport.Dictionary.Variables["MangoolBed"] == null)
+								_StiReport.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(System.Decimal), "", false);
+							if (_StiReport.Dictionary.Variables["MangoolBes"] == null)
+								_StiReport.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(System.Decimal), "", false);
+							if (_StiReport.Dictionary.Variables["SarfaslCode"] == null)
+								_StiReport.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(System.String), "", false);
+							if (_StiReport.Dictionary.Variables["SarfaslName"] == null)
+								_StiReport.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(System.String), "", false);
+							if (_StiReport.Dictionary.Variables["MarkazHazineh"] == null)
+								_StiReport.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(System.String), "", false);
+							if (_StiReport.Dictionary.Variables["SanadColType"] == null)
+								_StiReport.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(System.Int32), "", false);
 
 							_StiReport.Dictionary.Synchronize();
 							_StiReport.Design(true, this);
