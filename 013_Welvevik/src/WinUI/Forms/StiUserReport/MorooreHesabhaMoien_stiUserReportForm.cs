@@ -302,7 +302,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             schema_DataSet.DataSetName = "جدول اطلاعات حسابها";
                             myStiReport.RegData(schema_DataSet);
 
-                            myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
+                            if (myStiReport.Dictionary.Variables["RowNumber"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
                             myStiReport.Dictionary.Synchronize();
 
                             myStiReport.Design(true, this);
