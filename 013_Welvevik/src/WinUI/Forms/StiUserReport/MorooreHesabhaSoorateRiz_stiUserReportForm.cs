@@ -250,15 +250,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The saved design is loaded from its stored bytes; the data set
-                                // and variables are registered again afterwards because they are
-                                // not taken as fixed from the stored file.
+                                // is registered again afterwards, and only the variables the stored
+                                // file lacks are added.
                                 newStiReport.Load(mStiDataSetsDataRow.StiReportFileStream);
                                 newStiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                                 MororeHesabHaRiz_DataSet myStiDataSet = new MororeHesabHaRiz_DataSet();
                                 myStiDataSet.DataSetName = "جدول اطلاعات اسناد";
                                 newStiReport.RegData(myStiDataSet);
-                                newStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
-                                newStiReport.Dictionary.Variables.Add("", "FormCaption", "عنوان گزارش", typeof(string), "", false);
+                                if (newStiReport.Dictionary.Variables["RowNumber"] == null)
+                                    newStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
+                                if (newStiReport.Dictionary.Variables["FormCaption"] == null)
+                                    newStiReport.Dictionary.Variables.Add("", "FormCaption", "عنوان گزارش", typeof(string), "", false);
                                 newStiReport.Dictionary.Synchronize();
                                 newStiReport.Design(true, this);
                                 // The designer has closed by now; the user decides whether the
