@@ -265,7 +265,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             MororeHesabHa_DataSet myds = new MororeHesabHa_DataSet();
                             myds.DataSetName = "جدول اطلاعات حسابها";
                             myStiReport.RegData(myds);
-                            myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(System.Int32), "", false);
+                            if (myStiReport.Dictionary.Variables["RowNumber"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(System.Int32), "", false);
                             myStiReport.Dictionary.Synchronize();
                             myStiReport.Design(true, this);
                             // The designer does not ask to save, so this prompt is the only way
