@@ -318,7 +318,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("MonthIndex");
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("MonthName");
                             report.RegData(ds);
-                            report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myCondition"] == null)
+                                report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
 
