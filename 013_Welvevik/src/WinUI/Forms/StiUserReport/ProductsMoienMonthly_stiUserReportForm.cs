@@ -286,18 +286,21 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport Report1 = new StiReport();
                         try
                         {
-                            // The stored bytes are loaded first. The data set and variables are
-                            // then registered again, because they are not relied on from the saved
-                            // file.
+                            // The stored bytes are loaded first. The data set is then
+                            // registered again, and only the variables the saved file lacks are
+                            // added.
                             Report1.Load(_data.StiReportFileStream);
                             Report1.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             ProductMoien_DataSet _DataSet1 = new ProductMoien_DataSet();
                             _DataSet1.DataSetName = "جدول اطلاعات";
                             _DataSet1.Tables["اطلاعات فاکتور"].Columns.Remove("InvoiceDate");
                             Report1.RegData(_DataSet1);
-                            Report1.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
-                            Report1.Dictionary.Variables.Add("", "myYear", "سال", typeof(int), "", false);
-                            Report1.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
+                            if (Report1.Dictionary.Variables["myCondition"] == null)
+                                Report1.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (Report1.Dictionary.Variables["myYear"] == null)
+                                Report1.Dictionary.Variables.Add("", "myYear", "سال", typeof(int), "", false);
+                            if (Report1.Dictionary.Variables["NewPageAfter"] == null)
+                                Report1.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
                             Report1.Dictionary.Synchronize();
                             Report1.Design(true, this);
                             // Nothing is written back unless the user confirms. Closing the
