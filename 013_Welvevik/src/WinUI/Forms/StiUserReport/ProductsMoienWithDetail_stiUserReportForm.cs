@@ -315,8 +315,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     writer.Tables["اطلاعات فاکتور"].Columns.Remove("MonthName");
                                     stiReport.RegData(writer);
 
-                                    stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
-                                    stiReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(Boolean), "true", false);
+                                    if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                        stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                    if (stiReport.Dictionary.Variables["NewPageAfter"] == null)
+                                        stiReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(Boolean), "true", false);
                                     stiReport.Dictionary.Synchronize();
                                     stiReport.Design(true, this);
 
