@@ -330,28 +330,41 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport stiReportOne = new StiReport();
                         try
                         {
-                            // The stored bytes are loaded first. The assemblies, data and
-                            // variables are then set again on top of them, so designs saved before
-                            // a variable was added still get it.
+                            // The stored bytes are loaded first. The assemblies and data are
+                            // then set again on top of them, and variables the design lacks are
+                            // added, so designs saved before a variable was added still get it.
                             stiReportOne.Load(vReport.StiReportFileStream);
                             stiReportOne.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             var stiDataSet = new WinUI.Forms.stiDataSet.InvoiceFResid_DataSet();
                             stiDataSet.DataSetName = "اطلاعات رسید";
                             stiReportOne.RegData(stiDataSet);
                             //Dictionary
-                            stiReportOne.Dictionary.Variables.Add("", "SanadDate", "تاریخ سند", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "SanadTime", "ساعت", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Sharh", "شرح رسید", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Comment", "شرح سند", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "SanadNumber", "شماره سند", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Mandeh", "مانده حساب", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Ezafat", "مبلغ اضافات", typeof(decimal), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Takhfif", "مبلغ تخفیف", typeof(decimal), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Check", "مبلغ چک", typeof(decimal), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Cart", "مبلغ کارت", typeof(decimal), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "Naghd", "مبلغ نقد", typeof(decimal), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "UserName", "نام کاربر", typeof(string), "", false);
-                            stiReportOne.Dictionary.Variables.Add("", "ShowMandehInResid", "نمایش مانده حساب طرف حساب", typeof(bool), "true", false);
+                            if (stiReportOne.Dictionary.Variables["SanadDate"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "SanadDate", "تاریخ سند", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["SanadTime"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "SanadTime", "ساعت", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["Sharh"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Sharh", "شرح رسید", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["Comment"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Comment", "شرح سند", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["SanadNumber"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "SanadNumber", "شماره سند", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["Mandeh"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Mandeh", "مانده حساب", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["Ezafat"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Ezafat", "مبلغ اضافات", typeof(decimal), "", false);
+                            if (stiReportOne.Dictionary.Variables["Takhfif"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Takhfif", "مبلغ تخفیف", typeof(decimal), "", false);
+                            if (stiReportOne.Dictionary.Variables["Check"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Check", "مبلغ چک", typeof(decimal), "", false);
+                            if (stiReportOne.Dictionary.Variables["Cart"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Cart", "مبلغ کارت", typeof(decimal), "", false);
+                            if (stiReportOne.Dictionary.Variables["Naghd"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "Naghd", "مبلغ نقد", typeof(decimal), "", false);
+                            if (stiReportOne.Dictionary.Variables["UserName"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "UserName", "نام کاربر", typeof(string), "", false);
+                            if (stiReportOne.Dictionary.Variables["ShowMandehInResid"] == null)
+                                stiReportOne.Dictionary.Variables.Add("", "ShowMandehInResid", "نمایش مانده حساب طرف حساب", typeof(bool), "true", false);
                             stiReportOne.Dictionary.Synchronize();
 
                             stiReportOne.Design(true, this);
