@@ -426,7 +426,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     if (xtraOpenFileDialog1.ShowDialog(this) == DialogResult.OK)
                     {
                         // The file's own name, without its folder, becomes ReportName. Names
-                        // longer than 50 characters are refused, and the whole form is closed.
+                        // longer than 50 characters are refused; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName == null)
                         {
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
