@@ -598,7 +598,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                     // The location and size are written in the order that ReadFromXML reads them
                     // back in Load.
-                    CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                    System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                    CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 }
                 catch (Exception ex)
                 {
