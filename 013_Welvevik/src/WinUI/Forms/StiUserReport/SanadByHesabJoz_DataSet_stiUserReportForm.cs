@@ -1137,9 +1137,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location, not Left and Top, is written here. The Load handler reads it back into
                 // Left and Top.
-                CreateToXML(mListLayout,
-                    Location.X, Location.Y,
-                    Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
