@@ -656,7 +656,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window bounds are saved on every normal close under this
                 // user's file names.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception Ex)
             {
