@@ -610,8 +610,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                // Location and size are saved even when the window is minimized or maximized.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                // Location and size are saved; a minimized or maximized window saves its normal bounds.
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (System.Exception Ex)
