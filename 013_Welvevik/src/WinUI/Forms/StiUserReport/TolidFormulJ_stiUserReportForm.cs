@@ -780,7 +780,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // include UserId. Load reads the same files back.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception x)
             {
