@@ -689,7 +689,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location, height and width are saved together. Load applies them only when both
                 // height and width are positive.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (Exception ex)
