@@ -652,7 +652,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window position and size are saved on every normal
                 // close, per user. A failure is only shown, and the form still closes.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception xxx)
             {
