@@ -727,7 +727,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid and window arrangement are saved on every normal close; a failure shows a
                 // message but does not stop the form closing.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exc)
             {
