@@ -479,8 +479,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             // The imported file is stored first; the designer then opens the
-                            // original file only to show it, and edits made there are not saved to
-                            // the record.
+                            // original file, and edits made there replace the record's bytes once it
+                            // closes.
                             if (m_StiUserReportDA.Insert(aReportDATA))
                             {
                                 try
@@ -490,6 +490,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var sti = new Stimulsoft.Report.StiReport();
                                     sti.Load(xtraOpenFileDialog1.FileName);
                                     sti.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, aReportDATA.ReportName);
+                                    importedData.StiReportFileStream = sti.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
