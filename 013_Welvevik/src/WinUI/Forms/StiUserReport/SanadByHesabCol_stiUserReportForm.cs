@@ -427,6 +427,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport myStiReport = new Stimulsoft.Report.StiReport();
                                     myStiReport.Load(xtraOpenFileDialog1.FileName);
                                     myStiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     //این روال جهت رفرش نام فایلها بسیار اهمیت دارد
