@@ -712,7 +712,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         insert_stiUserReportDATA.Description = Text;
 
                         // The database row holds the bytes read here, before the designer opens.
-                        // Changes made in the designer that follows are not written to this row.
+                        // Changes made in the designer that follows replace them once it closes.
                         var fileName1 = xtraOpenFileDialog1.FileName;
                         try
                         {
@@ -744,6 +744,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 MyStimulsoftReport
                                     .Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, insert_stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = MyStimulsoftReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1
                                     .ShowLoadingPanel();
