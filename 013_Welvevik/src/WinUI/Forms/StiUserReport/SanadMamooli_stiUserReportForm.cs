@@ -409,8 +409,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         mStiUserReportDATA.Description = this.Text;
                         string tempFile = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file and stored before the designer
-                        // opens; changes made later in the designer are not written back to the
-                        // database.
+                        // opens; changes made later in the designer are written back to the
+                        // database once it closes.
                         try
                         {
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
@@ -429,6 +429,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport mReport = new Stimulsoft.Report.StiReport();
                                 mReport.Load(xtraOpenFileDialog1.FileName);
                                 mReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = mReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
