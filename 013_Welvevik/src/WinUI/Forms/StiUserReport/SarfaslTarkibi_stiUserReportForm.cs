@@ -467,8 +467,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 // The imported bytes are stored before the designer opens. Changes
-                                // made in the designer afterwards are not written back to the
-                                // database.
+                                // made in the designer afterwards are written back to the database
+                                // once it closes.
                                 if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                                 {
                                     try
@@ -477,6 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                                         myReport.Load(xtraOpenFileDialog1.FileName);
                                         myReport.Design(true, this);
+                                        var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                        importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                        int importBusy;
+                                        m_StiUserReportDA.Update(importedData, out importBusy);
 
                                         gridView1.ShowLoadingPanel();
                                         RefreshGrid();
