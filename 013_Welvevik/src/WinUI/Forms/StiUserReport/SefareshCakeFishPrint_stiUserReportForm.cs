@@ -393,8 +393,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         Sficr.Description = this.Text;
                         string FF = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored exactly as chosen; the designer opened
-                        // afterwards edits only a copy in memory, and those edits are not saved
-                        // back.
+                        // afterwards edits a copy in memory, and those edits are saved back once
+                        // it closes.
                         try
                         {
                             Sficr.StiReportFileStream = File.ReadAllBytes(FF);
@@ -412,6 +412,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport Sti = new StiReport();
                                 Sti.Load(xtraOpenFileDialog1.FileName);
                                 Sti.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, Sficr.ReportName);
+                                importedData.StiReportFileStream = Sti.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
