@@ -518,8 +518,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     string myFileName = xtraOpenFileDialog1.FileName;
                     // The chosen file's bytes are stored as they are; the designer opens only
-                    // after a successful insert, and changes made there are not written back to
-                    // the database.
+                    // after a successful insert, and changes made there are written back to
+                    // the database once it closes.
                     try
                     {
                         myData.StiReportFileStream = File.ReadAllBytes(myFileName);
@@ -540,6 +540,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             StiReport mySti = new StiReport();
                             mySti.Load(xtraOpenFileDialog1.FileName);
                             mySti.Design(true, this);
+                            var importedData = m_StiUserReportDA.GetByReportName(reportKey, myData.ReportName);
+                            importedData.StiReportFileStream = mySti.SaveToByteArray();
+                            int importBusy;
+                            m_StiUserReportDA.Update(importedData, out importBusy);
 
                             gridView1.ShowLoadingPanel();
                             RefreshGrid();
