@@ -527,10 +527,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
 
                                 Stimulsoft.Report.StiReport mReport = new Stimulsoft.Report.StiReport();
-                                // The designer opens the disk file, not the stored copy, so edits
-                                // made there are not written back to the database.
+                                // The designer opens the disk file, not the stored copy; edits made
+                                // there are written back to the database once it closes.
                                 mReport.Load(xtraOpenFileDialog1.FileName);
                                 mReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = mReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
