@@ -483,6 +483,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // or assembly setup used by the other actions.
                                 StiReport1.Load(xtraOpenFileDialog1.FileName);
                                 StiReport1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = StiReport1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
