@@ -432,8 +432,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport.Description = Text;
                         var sourc = xtraOpenFileDialog1.FileName;
                         // The selected file is stored unchanged in the database before the
-                        // designer opens. Changes made in this designer session are not written
-                        // back.
+                        // designer opens. Changes made in this designer session are written
+                        // back once it closes.
                         try
                         {
                             StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
@@ -452,6 +452,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var myReport = new Stimulsoft.Report.StiReport();
                                 myReport.Load(xtraOpenFileDialog1.FileName);
                                 myReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiReport.ReportName);
+                                importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
