@@ -565,12 +565,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             
                             Stimulsoft.Report.StiReport stiReport3 = new Stimulsoft.Report.StiReport();
 
-                            // The designer opens the file from disk, not the stored bytes, so
-                            // edits made here are not written back to the database.
+                            // The designer opens the file from disk, not the stored bytes; edits
+                            // made here are written back to the database once it closes.
                             stiReport3.Load(xtraOpenFileDialog1.FileName);
                            
 
                             stiReport3.Design(true, this);
+                            var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserRepDATA1.ReportName);
+                            importedData.StiReportFileStream = stiReport3.SaveToByteArray();
+                            int importBusy;
+                            m_StiUserReportDA.Update(importedData, out importBusy);
 
 
                             //  نمایش لودینگ پنل بجای پیغام -رتبه چنجی
