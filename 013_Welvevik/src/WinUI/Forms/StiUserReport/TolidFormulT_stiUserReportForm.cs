@@ -499,10 +499,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                  StiDesigner.DontAskSaveReport = true;
                                  StiReport MyStiReport = new StiReport();
                                  // The designer opens from the original file on disk, not from the
-                                 // stored bytes. Edits made here are not written back to the
-                                 // database.
+                                 // stored bytes. Edits made here are written back to the database
+                                 // once it closes.
                                  MyStiReport.Load(xtraOpenFileDialog1.FileName);
                                  MyStiReport.Design(true,this);
+                                 var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA1.ReportName);
+                                 importedData.StiReportFileStream = MyStiReport.SaveToByteArray();
+                                 int importBusy;
+                                 m_StiUserReportDA.Update(importedData, out importBusy);
                                  gridView1.ShowLoadingPanel();
                                  RefreshGrid();
                                  //بروز رسانی کمبو
