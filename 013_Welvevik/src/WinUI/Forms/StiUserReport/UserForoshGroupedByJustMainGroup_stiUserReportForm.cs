@@ -440,9 +440,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         StiUserReportDATA.Description = this.Text;
                         String f = xtraOpenFileDialog1.FileName;
-                        // The file bytes are stored as they are. The designer below only opens the
-                        // picked file for viewing, and changes made there are not written back to
-                        // the database.
+                        // The file bytes are stored as they are. The designer below opens the
+                        // picked file, and changes made there are written back to the database
+                        // once it closes.
                         try
                         {
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
@@ -461,6 +461,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiUserTemplateReport = new StiReport();
                                 stiUserTemplateReport.Load(xtraOpenFileDialog1.FileName);
                                 stiUserTemplateReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiUserTemplateReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
