@@ -505,8 +505,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                      data.CreateTime = m_CommonDA.CurrentTimeLong();
                      data.Description = this.Text;
                      string Path = xtraOpenFileDialog1.FileName;
-                     // The file bytes are read and inserted before the designer opens, so changes
-                     // made in the designer here do not reach the stored copy.
+                     // The file bytes are read and inserted before the designer opens, and changes
+                     // made in the designer here replace the stored copy once it closes.
                      try
                      {
                          data.StiReportFileStream = File.ReadAllBytes(Path);
@@ -524,6 +524,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                            Stimulsoft.Report.StiReport stireport = new Stimulsoft.Report.StiReport();
                            stireport.Load(xtraOpenFileDialog1.FileName);
                            stireport.Design(true, this);
+                           var importedData = m_StiUserReportDA.GetByReportName(reportKey, data.ReportName);
+                           importedData.StiReportFileStream = stireport.SaveToByteArray();
+                           int importBusy;
+                           m_StiUserReportDA.Update(importedData, out importBusy);
 
                            gridView1.ShowLoadingPanel();
                            RefreshGrid();
