@@ -677,9 +677,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 StiReport rep = new StiReport();
                                 // The designer opens from the file on disk, not from the stored
-                                // bytes; changes made here are not written back to the database.
+                                // bytes; changes made here are written back to the database once it
+                                // closes.
                                 rep.Load(xtraOpenFileDialog1.FileName);
                                 rep.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myDATA.ReportName);
+                                importedData.StiReportFileStream = rep.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
