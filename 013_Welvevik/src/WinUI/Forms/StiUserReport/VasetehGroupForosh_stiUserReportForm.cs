@@ -497,7 +497,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var _FileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read straight from the chosen file before the insert, so
                         // what is stored is the file as it was picked; edits made in the designer
-                        // below are not saved back.
+                        // below replace it once the designer closes.
                         try
                         {
                             myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
@@ -518,6 +518,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport myStiReportFile_VasetehGroupForosh = new Stimulsoft.Report.StiReport();
                                 myStiReportFile_VasetehGroupForosh.Load(xtraOpenFileDialog1.FileName);
                                 myStiReportFile_VasetehGroupForosh.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportData.ReportName);
+                                importedData.StiReportFileStream = myStiReportFile_VasetehGroupForosh.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
