@@ -528,12 +528,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     // The designer opens only after a successful insert and works
-                                    // on the file on disk. Changes made there are not written back
-                                    // to the database record.
+                                    // on the file on disk. Changes made there are written back to the
+                                    // database record once it closes.
                                     StiDesigner.DontAskSaveReport = true;
                                     var frep = new Stimulsoft.Report.StiReport();
                                     frep.Load(xtraOpenFileDialog1.FileName);
                                     frep.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = frep.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
