@@ -505,7 +505,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             objStiUserReportDATA.Description = this.Text;
                             string fileName = xtraOpenFileDialog1.FileName;
                             // The bytes are read before the designer opens. Changes made in the
-                            // designer afterwards go to the file on disk, not to the stored row.
+                            // designer afterwards replace them in the stored row once it closes.
                             try
                             {
                                 objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
@@ -524,6 +524,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, objStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
