@@ -444,11 +444,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.DataSetName = "جدول اسناد بصورت حسابهای جزء";
                             MyStimulsoftReport.RegData(ds);
 
-                            MyStimulsoftReport.Dictionary
-                                .Variables.Add("",
-                                    "MyLine",
-                                    "شماره ردیف", typeof(int), "",
-                                    false);
+                            if (MyStimulsoftReport.Dictionary
+                                    .Variables["MyLine"] == null)
+                                MyStimulsoftReport.Dictionary
+                                    .Variables.Add("",
+                                        "MyLine",
+                                        "شماره ردیف", typeof(int), "",
+                                        false);
 
                             MyStimulsoftReport.Dictionary
                                 .Synchronize();
