@@ -269,7 +269,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Welvevik.WinUI.Forms.stiDataSet.SanadMamooli_DataSet mSanadMamooli_DataSet = new Welvevik.WinUI.Forms.stiDataSet.SanadMamooli_DataSet();
                             mSanadMamooli_DataSet.DataSetName = "جدول اسناد بصورت معمولی";
                             mReport.RegData(mSanadMamooli_DataSet);
-                            mReport.Dictionary.Variables.Add("", "ShowZamimeh", "نمایش ضمیمه سند", typeof(System.Boolean), "true", false);
+                            if (mReport.Dictionary.Variables["ShowZamimeh"] == null)
+                                mReport.Dictionary.Variables.Add("", "ShowZamimeh", "نمایش ضمیمه سند", typeof(System.Boolean), "true", false);
                             mReport.Dictionary.Synchronize();
                             mReport.Design(true, this);
                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "آیا فایل طراحی ویرایش شده ذخیره گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
