@@ -289,8 +289,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiDataSet.SarfaslTarkibi_DataSet SarfaslTarkibi_DataSet1 = new WinUI.Forms.stiDataSet.SarfaslTarkibi_DataSet();
                             SarfaslTarkibi_DataSet1.DataSetName = "جدول اسناد";
                             myReport.RegData(SarfaslTarkibi_DataSet1);
-                            myReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "", false);
-                            myReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "", false);
+                            if (myReport.Dictionary.Variables["ProgramSharh"] == null)
+                                myReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "", false);
+                            if (myReport.Dictionary.Variables["SharhBaTozihat"] == null)
+                                myReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "", false);
                             myReport.Dictionary.Synchronize();
                             myReport.Design(true, this);
                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
