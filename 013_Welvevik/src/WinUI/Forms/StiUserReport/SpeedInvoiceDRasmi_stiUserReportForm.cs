@@ -331,9 +331,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     StiReport mySti = new StiReport();
                     try
                     {
-                        // The stored bytes are loaded first; the referenced assemblies, dataset
-                        // and variables are then set again, so a layout saved before these were
-                        // added still opens with them.
+                        // The stored bytes are loaded first; the referenced assemblies and dataset
+                        // are then set again and the variables it lacks added, so a layout saved
+                        // before these were added still opens with them.
                         mySti.Load(myData.StiReportFileStream);
 
                         mySti.ReferencedAssemblies = new String[] {
@@ -352,11 +352,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         speedInvoiceD_StiDataSet.DataSetName = "جدول اطلاعات فاکتور";
                         mySti.RegData(speedInvoiceD_StiDataSet);
 
-                        mySti.Dictionary.Variables.Add("", "UnitMali", "واحد مالی", typeof(string), "", false);
-                        mySti.Dictionary.Variables.Add("", "ShowMandeh", "نمایش مانده طرف حساب", typeof(bool), "true", false);
-                        mySti.Dictionary.Variables.Add("", "TotalBarcode", "بارکد فاکتور", typeof(string), "", false);
-                        mySti.Dictionary.Variables.Add("", "ShowKalam", "نمایش کلام بزرگان", typeof(bool), "true", false);
-                        mySti.Dictionary.Variables.Add("", "Kalam", "کلام بزرگان", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["UnitMali"] == null)
+                            mySti.Dictionary.Variables.Add("", "UnitMali", "واحد مالی", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["ShowMandeh"] == null)
+                            mySti.Dictionary.Variables.Add("", "ShowMandeh", "نمایش مانده طرف حساب", typeof(bool), "true", false);
+                        if (mySti.Dictionary.Variables["TotalBarcode"] == null)
+                            mySti.Dictionary.Variables.Add("", "TotalBarcode", "بارکد فاکتور", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["ShowKalam"] == null)
+                            mySti.Dictionary.Variables.Add("", "ShowKalam", "نمایش کلام بزرگان", typeof(bool), "true", false);
+                        if (mySti.Dictionary.Variables["Kalam"] == null)
+                            mySti.Dictionary.Variables.Add("", "Kalam", "کلام بزرگان", typeof(string), "", false);
 
                         mySti.Dictionary.Synchronize();
                         mySti.Design(true, this);
