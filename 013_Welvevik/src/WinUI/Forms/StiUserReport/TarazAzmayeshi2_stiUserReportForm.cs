@@ -274,7 +274,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myReport.ReferencedAssemblies = new[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             var MyData = new stiDataSet.TarazAzmayeshi2_DataSet { DataSetName = "جدول حسابهای تراز 2 ستونه" };
                             myReport.RegData(MyData);
-                            myReport.Dictionary.Variables.Add("", "Conditions", "شرایط گزارش", typeof(string), "", false);
+                            if (myReport.Dictionary.Variables["Conditions"] == null)
+                                myReport.Dictionary.Variables.Add("", "Conditions", "شرایط گزارش", typeof(string), "", false);
                             myReport.Dictionary.Synchronize();
                             myReport.Design(true, this);
 
