@@ -285,16 +285,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport stiUserTemplateReport = new StiReport();
                         try
                         {
-                            // The stored bytes are loaded first. Assemblies, data and the variable
-                            // are then set again so older templates compile against the current
-                            // data set.
+                            // The stored bytes are loaded first. Assemblies and data are then set
+                            // again, and the variable added if missing, so older templates compile
+                            // against the current data set.
                             stiUserTemplateReport.Load(StiUserReportDATA.StiReportFileStream);
 
                             stiUserTemplateReport.ReferencedAssemblies = new String[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             UserForoshGroupedByJustMainGroup_DataSet UserForoshGroupedByJustMainGroup_DataSet = new UserForoshGroupedByJustMainGroup_DataSet();
                             UserForoshGroupedByJustMainGroup_DataSet.DataSetName = "جدول اطلاعات گروه بندی شده  بر اساس گروه اصلی";
                             stiUserTemplateReport.RegData(UserForoshGroupedByJustMainGroup_DataSet);
-                            stiUserTemplateReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false); ;
+                            if (stiUserTemplateReport.Dictionary.Variables["NewPageAfter"] == null)
+                                stiUserTemplateReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false); ;
                             stiUserTemplateReport.Dictionary.Synchronize();
                             stiUserTemplateReport.Design(true, this);
                             // The user chooses whether to save, since the designer's own prompt is
