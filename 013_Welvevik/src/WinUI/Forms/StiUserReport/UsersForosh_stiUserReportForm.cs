@@ -479,33 +479,47 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             #region " Sample User Report Variables "
                             StiVariable vVariable1 = new StiVariable("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
-                            rep.Dictionary.Variables.Add(vVariable1);
+                            if (rep.Dictionary.Variables["myCondition"] == null)
+                                rep.Dictionary.Variables.Add(vVariable1);
                             StiVariable vVariable2 = new StiVariable("", "ShowEzafat", "نمایش ریز اضافات", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable2);
+                            if (rep.Dictionary.Variables["ShowEzafat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable2);
                             StiVariable vVariable3 = new StiVariable("", "ShowBedehkaran", "نمایش ریز بدهکاران", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable3);
+                            if (rep.Dictionary.Variables["ShowBedehkaran"] == null)
+                                rep.Dictionary.Variables.Add(vVariable3);
                             StiVariable vVariable4 = new StiVariable("", "ShowKosoorat", "نمایش ریز کسورات", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable4);
+                            if (rep.Dictionary.Variables["ShowKosoorat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable4);
                             StiVariable vVariable5 = new StiVariable("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
-                            rep.Dictionary.Variables.Add(vVariable5);
+                            if (rep.Dictionary.Variables["InvoiceType"] == null)
+                                rep.Dictionary.Variables.Add(vVariable5);
                             StiVariable vVariable6 = new StiVariable("گزینه های انتهایی", "TotalEzafat", "جمع اضافات", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable6);
+                            if (rep.Dictionary.Variables["TotalEzafat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable6);
                             StiVariable vVariable7 = new StiVariable("گزینه های انتهایی", "TotalKosorat", "جمع کسورات", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable7);
+                            if (rep.Dictionary.Variables["TotalKosorat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable7);
                             StiVariable vVariable8 = new StiVariable("گزینه های انتهایی", "SumGerdShodeh", "جمع مبلغ گردشده", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable8);
+                            if (rep.Dictionary.Variables["SumGerdShodeh"] == null)
+                                rep.Dictionary.Variables.Add(vVariable8);
                             StiVariable vVariable9 = new StiVariable("گزینه های انتهایی", "SumFewGuest", "جمع مهمانها", typeof(int), "", false);
-                            rep.Dictionary.Variables.Add(vVariable9);
+                            if (rep.Dictionary.Variables["SumFewGuest"] == null)
+                                rep.Dictionary.Variables.Add(vVariable9);
                             StiVariable vVariable10 = new StiVariable("گزینه های انتهایی", "ISUserOfDaraee", "کاربر دارایی", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable10);
+                            if (rep.Dictionary.Variables["ISUserOfDaraee"] == null)
+                                rep.Dictionary.Variables.Add(vVariable10);
                             StiVariable vVariable46 = new StiVariable("گزینه های انتهایی", "Check", "مبلغ چک", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable46);
+                            if (rep.Dictionary.Variables["Check"] == null)
+                                rep.Dictionary.Variables.Add(vVariable46);
                             StiVariable vVariable47 = new StiVariable("گزینه های انتهایی", "Cart", "مبلغ کارت", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable47);
+                            if (rep.Dictionary.Variables["Cart"] == null)
+                                rep.Dictionary.Variables.Add(vVariable47);
                             StiVariable vVariable48 = new StiVariable("گزینه های انتهایی", "Nesieh", "مبلغ نسیه", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable48);
+                            if (rep.Dictionary.Variables["Nesieh"] == null)
+                                rep.Dictionary.Variables.Add(vVariable48);
                             StiVariable vVariable49 = new StiVariable("گزینه های انتهایی", "Naghd", "مبلغ نقد", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable49);
+                            if (rep.Dictionary.Variables["Naghd"] == null)
+                                rep.Dictionary.Variables.Add(vVariable49);
                             rep.Dictionary.Synchronize();
                             #endregion
 
