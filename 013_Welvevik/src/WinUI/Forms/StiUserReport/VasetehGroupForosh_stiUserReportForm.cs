@@ -327,7 +327,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             viewForm_VasetehGroupForosh.DataSetName = "جدول اطلاعات";
                             myStiReportFile_VasetehGroupForosh.RegData(viewForm_VasetehGroupForosh);
 
-                            myStiReportFile_VasetehGroupForosh.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
+                            if (myStiReportFile_VasetehGroupForosh.Dictionary.Variables["NewPageAfter"] == null)
+                                myStiReportFile_VasetehGroupForosh.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
                             myStiReportFile_VasetehGroupForosh.Dictionary.Synchronize();
 
                             myStiReportFile_VasetehGroupForosh.Design(true, this);
