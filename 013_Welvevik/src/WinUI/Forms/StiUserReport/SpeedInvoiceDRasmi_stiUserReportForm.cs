@@ -259,6 +259,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // bytes, and the file is then deleted; the database copy is the one that
                         // is kept.
                         string myAddress = Application.StartupPath + "\\Report\\" + myFrm.myReportFileName + ".mrt";
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myAddress));
                         mySti.Save(myAddress);
                         myData.StiReportFileStream = File.ReadAllBytes(myAddress);
                         File.Delete(myAddress);
