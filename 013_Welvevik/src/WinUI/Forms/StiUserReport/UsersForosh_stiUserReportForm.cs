@@ -392,8 +392,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, and the file is then deleted, so the
                             // database row is the only lasting copy.
                             string mySaveReportFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
-                            // Save throws if the Report folder does not exist; the catch below
-                            // then reports the error and nothing is inserted.
+                            // The Report folder is created first if it does not exist; if Save
+                            // throws, the catch below reports the error and nothing is inserted.
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mySaveReportFileName));
                             rep.Save(mySaveReportFileName);
                             myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mySaveReportFileName);
                             System.IO.File.Delete(mySaveReportFileName);
