@@ -737,11 +737,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location, not Left and Top, is saved. Load clamps these values to non-negative
                 // when it reads them back.
-                CreateToXML(mListLayout,
-                            Location.X,
-                            Location.Y,
-                            Height,
-                            Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
