@@ -697,7 +697,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window position are saved per user, using the file names built
                 // in the constructor.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                base.CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                base.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
