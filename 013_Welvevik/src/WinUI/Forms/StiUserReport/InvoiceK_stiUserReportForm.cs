@@ -884,7 +884,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, height and width are written in the order ReadFromXML reads them back
                 // when the form loads.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception expn)
             {
