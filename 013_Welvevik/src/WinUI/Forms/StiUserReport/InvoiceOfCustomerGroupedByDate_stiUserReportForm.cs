@@ -658,7 +658,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid and window layout are saved on every normal close. A write failure is shown
                 // to the user instead of being raised.
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
