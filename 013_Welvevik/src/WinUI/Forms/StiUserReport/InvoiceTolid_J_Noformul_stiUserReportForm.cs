@@ -599,11 +599,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             if (_RestoreFormClick) return;
             try
             {
-                // Layout and bounds are saved on every close except a restore-layout close. Height
-                // and Width are read at this point, so a form closed while minimized saves
-                // whatever size it reports then.
+                // Layout and bounds are saved on every close except a restore-layout close. A form
+                // closed minimized or maximized saves its normal bounds.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
