@@ -616,7 +616,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 // Location, not Left and Top separately, is saved; Load reads them back through
                 // ReadFromXML in the order left, top, height, width.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
