@@ -691,7 +691,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // The window position and size are saved in the same order that Load reads them
                 // back: left, top, height, width.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
