@@ -612,7 +612,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window bounds are saved per user, because both file
                 // names end in the user id. For example, user 7 gets ...FormGridView7.xml.
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
