@@ -649,7 +649,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are saved on every normal close and restored
                 // on the next open for the same user.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception errorMessage)
             {
