@@ -674,10 +674,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             try
             {
-                // Layouts are saved on every normal close. Location is saved even when the form is
-                // minimized or maximized.
+                // Layouts are saved on every normal close. A form closed minimized or maximized
+                // saves its normal bounds.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception E)
             {
