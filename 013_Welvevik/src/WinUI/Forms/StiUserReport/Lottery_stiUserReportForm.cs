@@ -762,7 +762,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window bounds are saved per user on every normal close and
                 // restored on the next open.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                Welvevik.WinUI.Forms.Common.MyBase_FormForInherit.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                Welvevik.WinUI.Forms.Common.MyBase_FormForInherit.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
