@@ -154,7 +154,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //Add
                     {
-                        RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey))
                         if (fm.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer's own save prompt on close. This form saves by
@@ -481,7 +481,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 File.Copy(destinationFile, myPathFileName, true);
 
-                                RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey))
                                 if (fm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
