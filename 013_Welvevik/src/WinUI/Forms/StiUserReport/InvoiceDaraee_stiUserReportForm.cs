@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsRep = new DataSet();
             dsRep = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsRep.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design is put at index 0 of the lookup source, so
             // the list is never empty and the fallback to Rows[0] always lands on the default
@@ -91,6 +92,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it is hidden again here.
             DataSet dsRep = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsRep.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsRep.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns now, so the lookups by column name below do
             // not fail on a grid that has not yet been laid out.
