@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // instance is used.
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A "default design" row is inserted at position 0 that exists only in the lookup, not
             // in the database. It has no file bytes. It guarantees the list is never empty, so
             // Rows[0] below is always valid.
@@ -118,6 +119,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource                         = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the view build its columns from the new data source now. The
             // Columns["..."] lookups below need them to exist.
