@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var UserReportDS = new DataSet();
             UserReportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (UserReportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row is added to the lookup's source only, never to the database.
             // Choosing it means no stored template is the default. The grid reads its own copy of
             // the table, so this row never shows there.
@@ -95,6 +96,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // only place that hides it. A new call path that skips ShowLoadingPanel is harmless,
             // but one that throws before this line leaves the panel showing.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (XtraReportsData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = XtraReportsData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
