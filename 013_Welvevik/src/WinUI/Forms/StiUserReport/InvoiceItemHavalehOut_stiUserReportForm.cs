@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var Grid = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();//پایان بارگذاری اطلاعات در فرم
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (Grid.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = Grid.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source now, so the
             // Columns[...] lookups below find them.
