@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var dataSourceStiUserReport = new DataSet();
             dataSourceStiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataSourceStiUserReport.Tables["stiUserReportDT"] == null) return;
             // The extra row stands for the built-in default layout. It has only a key and a name,
             // with no stored file stream.
             var newreportrow = dataSourceStiUserReport.Tables["stiUserReportDT"].NewRow();
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be looked
             // up by field name just below.
