@@ -50,6 +50,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet ds_stiUserReportDT = new DataSet();
             ds_stiUserReportDT = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds_stiUserReportDT.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in layout is added at index 0 of the lookup's table
             // only. It is never inserted into the database, and it sits at Rows[0] so it can serve
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var ta = Task.Run(() => { return GetData(); });
             DataSet ds = await ta;
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"]; ;
             gridControl1.ForceInitialize();
             // The key and file-bytes columns are hidden and locked out of the column chooser and
