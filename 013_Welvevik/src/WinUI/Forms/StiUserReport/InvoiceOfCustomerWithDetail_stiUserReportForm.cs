@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //-----lookUpEdit_ActiveReport
             DataSet m_DS = new DataSet();
             m_DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DS.Tables["stiUserReportDT"] == null) return;
             DataRow myNewRow = m_DS.Tables["stiUserReportDT"].NewRow();
             myNewRow["ReportKey"] = reportKey;
             myNewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (m_DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = m_DS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. The column lookups by
             // field name below would find nothing without it.
