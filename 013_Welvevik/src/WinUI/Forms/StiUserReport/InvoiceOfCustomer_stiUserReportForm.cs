@@ -69,6 +69,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ReportDA = new DataSet();
 
             ReportDA = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDA.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic default entry is inserted at index 0. This keeps Rows[0] as the fallback
             // choice whatever the database returns, including when it returns no rows.
@@ -112,6 +113,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below could find no columns.
