@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row is put at index 0 so the active-layout list always offers the
             // built-in default. Rows[0] is then a safe fallback even when the user has no saved
@@ -106,6 +107,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns from the new DataSource now, so
             // the column lookups by name below are valid. A column missing from the result table
