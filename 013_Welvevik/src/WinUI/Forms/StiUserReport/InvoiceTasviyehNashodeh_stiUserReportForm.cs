@@ -42,6 +42,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet AllReports = new DataSet();
             AllReports = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (AllReports.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in default layout is placed at index 0 of the lookup
             // source only. The grid is bound separately and never shows it. The fallback branches
@@ -81,6 +82,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             var tt = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (tt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = tt.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table, so the Columns lookups below
             // can find them. Each named column must exist in stiUserReportDT or the indexer
