@@ -45,6 +45,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet MyListDataSet = new DataSet();
             MyListDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (MyListDataSet.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = MyListDataSet.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -77,6 +78,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the UI thread, where the grid can be touched.
             DataSet TempDs = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (TempDs.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = TempDs.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the column lookups
             // below find them.
