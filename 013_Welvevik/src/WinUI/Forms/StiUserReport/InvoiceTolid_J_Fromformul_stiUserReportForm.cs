@@ -76,6 +76,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own synchronous copy of the list, apart from the grid's
             // background load, so the selection can be set before the constructor returns.
             ds                            = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A default-layout entry is added ahead of the stored layouts. Row 0 is therefore
             // always that entry, even when the database has no layouts for this key.
             DataRow _DtRow                = ds.Tables["stiUserReportDT"].NewRow();
@@ -122,6 +123,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds                    = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource       = ds.Tables["stiUserReportDT"];
             // Forces the grid to build its columns from the new source now, so the lookups by
             // column name below find them.
