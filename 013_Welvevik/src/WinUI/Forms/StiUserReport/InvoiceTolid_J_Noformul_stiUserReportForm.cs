@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dts = new DataSet();
             dts = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dts.Tables["stiUserReportDT"] == null) return;
             // A synthetic row for the built-in default design goes in at index 0. It exists only
             // in this local table and is never written to the database, so Rows[0] always means
             // "default design" in the fallbacks below.
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // controls, so it needs the UI context captured by the await.
             DataSet dt = await Task<DataSet>.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dt.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // These column settings are applied before the saved layout is restored, so the saved
