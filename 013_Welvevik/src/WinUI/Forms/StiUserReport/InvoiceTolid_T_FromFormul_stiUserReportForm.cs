@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // for the built-in default design.
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // The extra row has only ReportKey and ReportName set, so every other column in it
             // stays null.
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
@@ -114,6 +115,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet DS_Data = await RefreshGridAsyncTask;
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (DS_Data.Tables["stiUserReportDT"] == null) return;
             // The grid columns only exist after the data source is bound and ForceInitialize runs,
             // and the column lookups below depend on that.
             gridControl1.DataSource = DS_Data.Tables["stiUserReportDT"];
