@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup is filled with its own query, separate from the grid's, so the two lists
             // can differ until both are refreshed.
             reportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (reportDS.Tables["stiUserReportDT"] == null) return;
 
             System.Data.DataRow drAdd2 = reportDS.Tables["stiUserReportDT"].NewRow();
             drAdd2["ReportKey"] = reportKey;
@@ -91,6 +92,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it, and an exception in it goes to the UI thread.
             DataSet dataSource = await Task<DataSet>.Factory.StartNew(() => GetData());
             gridView1.HideLoadingPanel();//پنهان کردن پنل بارگذاری
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSource.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSource.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the table now, so the column lookups by
             // name below do not return null.
