@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var mydataset = new System.Data.DataSet();
             mydataset = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mydataset.Tables["stiUserReportDT"] == null) return;
             var mydatarow = mydataset.Tables["stiUserReportDT"].NewRow();
             mydatarow["ReportKey"] = reportKey;
             mydatarow["ReportName"] = this.SafeFarsiStr("طرح پیش فرض");
@@ -73,6 +74,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // Every caller shows the loading panel before calling this method, and this is the
             // only place it is hidden, so the two calls must stay paired.
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mydataset.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mydataset.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the bound table now, so the column lookups
             // by name below find them; without it the indexer could return null.
