@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr;
             dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
@@ -115,6 +116,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the bound table now, so the column lookups
