@@ -35,6 +35,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //Load Active Report
             System.Data.DataSet ds_Active = new System.Data.DataSet();
             ds_Active = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds_Active.Tables["stiUserReportDT"] == null) return;
 
             // The lookup gets an extra first row, the built-in default layout, which exists only
             // in this in-memory table and not in the database. Row 0 is what the code falls back
@@ -79,6 +80,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             System.Data.DataSet ds = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Columns exist only after the view binds to the table, so they are configured after
             // ForceInitialize. A missing column name would throw here.
