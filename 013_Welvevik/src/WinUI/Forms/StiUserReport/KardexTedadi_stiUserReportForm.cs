@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _dataSet = new DataSet();
             _dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_dataSet.Tables["stiUserReportDT"] == null) return;
 
             // Adds the shipped default entry at index 0. It has only ReportKey and ReportName set
             // and no stored file. Row 0 is the fallback choice whenever no per-computer default is
@@ -120,6 +121,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet dataSet = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSet.Tables["stiUserReportDT"];
             // Creates the grid columns now, so the Columns lookups below find them right after the
             // data source is set.
