@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet dsUserReport = new DataSet();
             dsUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsUserReport.Tables["stiUserReportDT"] == null) return;
             // A row for the built-in layout is added in memory only. It has just ReportKey and
             // ReportName, so the other columns stay DBNull and it is never saved.
             DataRow drUserReport = dsUserReport.Tables["stiUserReportDT"].NewRow();
@@ -90,6 +91,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // overlapping refreshes from repeated button clicks use it at the same time.
             DataSet dsGet = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsGet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsGet.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns right away, so the Columns["..."]
             // lookups below find them. Without it those lookups can return null before the first
