@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.RefreshGrid();
             DataSet dataset = new DataSet();
             dataset = this.m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (dataset.Tables["stiUserReportDT"] == null) return;
             DataRow DrDataRow = dataset.Tables["stiUserReportDT"].NewRow();
             DrDataRow["ReportKey"] = this.reportKey;
             DrDataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -77,6 +78,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, where touching the grid is allowed.
             DataSet ds = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             this.gridControl1.ForceInitialize();
             // ForceInitialize builds the columns from the table, so these names must exist in
