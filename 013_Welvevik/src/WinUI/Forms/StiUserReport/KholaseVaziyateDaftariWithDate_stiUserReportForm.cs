@@ -65,6 +65,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The two can therefore reflect slightly different moments.
             System.Data.DataSet table_ds = new System.Data.DataSet();
             table_ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (table_ds.Tables["stiUserReportDT"] == null) return;
 
             // A built-in default entry is placed at index 0. It exists only in this in-memory
             // table and is never inserted into the database, so it has no file stream.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (table_ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = table_ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // These column lookups assume the table always has these names. A missing column gives
