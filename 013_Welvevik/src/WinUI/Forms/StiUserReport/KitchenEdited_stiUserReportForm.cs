@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet fDS = new DataSet();
             fDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (fDS.Tables["stiUserReportDT"] == null) return;
 
             //اضافه کردن ردیف پیش فرض
             DataRow fdRw = fDS.Tables["stiUserReportDT"].NewRow();
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet fDS = await Task.Run(() => GetData()); //Get any DataTable
             
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (fDS.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = fDS.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist before they are looked up by name below.
             // Without it, Columns["..."] could return null on the first bind.
