@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // key.
             DataSet dt = new DataSet();
             dt = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dt.Tables["stiUserReportDT"] == null) return;
 
             // The default row has only key and name set. It stands for the built-in design, not a
             // stored template.
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet dt = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dt.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new source, so the column lookups
             // below find them.
