@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup uses its own DataSet rather than the grid's, so inserting the extra row
             // below never shows up in the grid.
             stiUserReportDK = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (stiUserReportDK.Tables["stiUserReportDT"] == null) return;
             var row = stiUserReportDK.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -98,6 +99,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var dsas = await
                 Task<DataSet>.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsas.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsas.Tables["stiUserReportDT"];
             // Columns exist only once the view has initialized against the new source. Indexing
             // Columns by name before this point would find nothing.
