@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet MyDS = new DataSet();
             MyDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (MyDS.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow = MyDS.Tables["stiUserReportDT"].NewRow();
             NewRow["ReportKey"] = reportKey;
             NewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.ViewCaption = this.Text;
             DataSet ds = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Forces the columns to be created from the new data source, so the name lookups below
             // find them.
