@@ -224,6 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // chosen name. Its bytes are then read and the file is deleted, so
                             // only the database copy remains.
                             string filenameReport = System.Windows.Forms.Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filenameReport));
                             stiReport.Save(filenameReport);
                             myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
                             System.IO.File.Delete(filenameReport);
