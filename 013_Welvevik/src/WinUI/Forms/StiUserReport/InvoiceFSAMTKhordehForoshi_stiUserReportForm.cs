@@ -265,6 +265,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // kept, in the database.
                         var filePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + form.myReportFileName;
 
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
                         report.Save(filePath);
                         item.StiReportFileStream = File.ReadAllBytes(filePath);
                         File.Delete(filePath);
