@@ -228,6 +228,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // StiReport into bytes. The file is deleted straight away, and if
                                 // an exception occurs before the Delete, the file stays behind.
                                 string FullName = Application.StartupPath + "\\Report\\" + Frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullName));
                                 report.Save(FullName);
                                 drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
                                 System.IO.File.Delete(FullName);
