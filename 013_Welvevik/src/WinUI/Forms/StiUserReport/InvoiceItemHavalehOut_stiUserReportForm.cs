@@ -215,6 +215,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // back as bytes into the database record, then deleted. The file
                                 // name comes from the name dialog.
                                 var path = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 report.Save(path);
                                 _clsData.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
