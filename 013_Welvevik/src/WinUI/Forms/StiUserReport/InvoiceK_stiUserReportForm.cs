@@ -316,9 +316,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The Report folder is only a scratch location. The layout is
                                 // saved there to capture its bytes and then deleted, so the
-                                // database copy is the only one kept. If the folder is missing,
-                                // Save throws and the message below is shown.
+                                // database copy is the only one kept. A missing folder is
+                                // created first.
                                 var NewFileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + reqqq.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewFileName));
                                 report.Save(NewFileName);
                                 NewUserReport.StiReportFileStream = File.ReadAllBytes(NewFileName);
                                 File.Delete(NewFileName);
