@@ -223,10 +223,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a temporary .mrt under the startup Report
-                            // folder, read back as bytes for the database, and then deleted. If
-                            // the Report folder is absent, Save throws and is caught below, and
-                            // nothing is inserted.
+                            // folder, read back as bytes for the database, and then deleted. A
+                            // missing Report folder is created first.
                             string savedfileName = Application.StartupPath + @"\Report\" + frmReqReportFileName.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savedfileName));
                             myreport.Save(savedfileName);
                             _DATA.StiReportFileStream = File.ReadAllBytes(savedfileName);
                             File.Delete(savedfileName);
