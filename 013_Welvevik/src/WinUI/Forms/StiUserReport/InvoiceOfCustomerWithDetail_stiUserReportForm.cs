@@ -229,6 +229,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the file deleted. If the save or read throws, the catch shows
                                 // the message and nothing is inserted.
                                 string FullReportPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullReportPath));
                                 report.Save(FullReportPath);
                                 objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
                                 File.Delete(FullReportPath);
