@@ -241,6 +241,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // saved, read back as bytes for the database, and then deleted.
                             var NewReportFileName = Application.StartupPath + "\\Report\\" + NewReportForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewReportFileName));
                             MyNewReport.Save(NewReportFileName);
 
                             NewstiUserReportDATA.StiReportFileStream = File.ReadAllBytes(NewReportFileName);
