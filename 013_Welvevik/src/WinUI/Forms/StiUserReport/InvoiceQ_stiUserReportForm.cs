@@ -302,6 +302,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // after, so the database copy is the only one kept.
                                 String mFILE = Application.StartupPath + "\\" + "Report" + "\\" +
                                                frm_Collector.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFILE));
                                 sti_Temp.Save(mFILE);
                                 stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFILE);
                                 File.Delete(mFILE);
