@@ -202,9 +202,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // Stimulsoft saves to a path, so the layout goes through a
                                 // temporary .mrt under Report, is read back as bytes for the
-                                // database, and is deleted again. The Report folder must already
-                                // exist here. Only cases 3 and 4 create it.
+                                // database, and is deleted again. A missing Report folder is
+                                // created first.
                                 string MyReportPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                                 nReport.Save(MyReportPath);
                                 objDATA.StiReportFileStream = File.ReadAllBytes(MyReportPath);
                                 File.Delete(MyReportPath);
