@@ -219,6 +219,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // persisted in the database. If saving throws, the catch shows the
                                 // message and nothing is inserted.
                                 string myFileName = Application.StartupPath + "\\Report\\" + NameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                                 report.Save(myFileName);
                                 MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myFileName);
                                 System.IO.File.Delete(myFileName);
