@@ -291,6 +291,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the only stored copy.
                             string _fileSrompath                      = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_fileSrompath));
                             report.Save(_fileSrompath);
 
                             _StiUserReportDATA.StiReportFileStream    = System.IO.File.ReadAllBytes(_fileSrompath);
