@@ -209,9 +209,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             // The design is written to a temporary file under the Report folder
                             // only to get its bytes. The database copy is the one kept, and the
-                            // file is deleted at once. The "new" path does not create the folder,
-                            // so Save throws if it is missing.
+                            // file is deleted at once. A missing folder is created first.
                             string fName = System.Windows.Forms.Application.StartupPath + @"\Report\" + RSRFNFobj.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fName));
                             report.Save(fName);
                             StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
                             File.Delete(fName);
