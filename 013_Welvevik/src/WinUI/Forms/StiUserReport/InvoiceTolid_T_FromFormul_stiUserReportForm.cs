@@ -267,6 +267,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, and the file is then deleted, because the database row is
                             // what stores the layout.
                             string filename = System.Windows.Forms.Application.StartupPath + "\\Report\\" + NewFileFrm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                             stiReport.Save(filename);
                             stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
                             System.IO.File.Delete(filename);
