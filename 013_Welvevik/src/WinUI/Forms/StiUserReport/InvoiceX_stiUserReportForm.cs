@@ -281,6 +281,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // is the only copy. If the save fails, the catch shows the message and
                             // no row is inserted.
                             string savePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savePath));
                             stiReport1.Save(savePath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(savePath);
                             File.Delete(savePath);
