@@ -201,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, then deleted; the file name comes from the
                             // request dialog.
                             string myReportFileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + myRequsetStiReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportFileName));
                             myFastReport.Save(myReportFileName);
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
                             System.IO.File.Delete(myReportFileName);
