@@ -244,6 +244,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the only lasting copy.
                             string TemppFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameFormobj.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemppFile));
                             report.Save(TemppFile);
                             StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(TemppFile);
                             System.IO.File.Delete(TemppFile);
