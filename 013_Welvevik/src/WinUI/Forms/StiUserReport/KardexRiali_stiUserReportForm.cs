@@ -226,6 +226,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // file in the Report folder, read back as bytes and deleted. The
                             // database copy is the only one kept.
                             string mystr = Application.StartupPath + "\\Report\\" + r.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mystr));
                             StiReport.Save(mystr);
                             o.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
                             System.IO.File.Delete(mystr);
