@@ -263,6 +263,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes. The bytes go into the database and the file is deleted. A
                             // file with the same name in that folder is overwritten.
                             string _FileNameAndPath = Application.StartupPath + @"\Report\" + frmReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FileNameAndPath));
                             stiReport.Save(_FileNameAndPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FileNameAndPath);
                             File.Delete(_FileNameAndPath);
