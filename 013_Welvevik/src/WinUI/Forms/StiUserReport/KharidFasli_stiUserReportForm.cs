@@ -233,6 +233,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // bytes, and the file is deleted right after. Two layouts with the
                                 // same name overwrite the same temp path.
                                 string ff = Application.StartupPath + "\\Report\\" + frmget.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ff));
                                 myReport.Save(ff);
                                 // The database keeps the whole file as bytes; no file stays on
                                 // disk.
