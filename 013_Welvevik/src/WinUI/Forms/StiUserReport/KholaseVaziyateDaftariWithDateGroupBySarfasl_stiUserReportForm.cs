@@ -190,6 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             string StiSaveFileName = (Application.StartupPath + @"\Report\" + NewReport.myReportFileName);
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(StiSaveFileName));
                             myReport.Save(StiSaveFileName);
                             DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiSaveFileName);
                             File.Delete(StiSaveFileName);
