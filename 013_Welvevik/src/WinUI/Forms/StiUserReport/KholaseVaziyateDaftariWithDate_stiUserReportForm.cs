@@ -229,9 +229,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is saved to a temporary file under the Report folder only
-                            // to obtain its bytes, and the file is deleted straight away. If that
-                            // folder does not exist, Save throws and the catch shows the message.
+                            // to obtain its bytes, and the file is deleted straight away. A missing
+                            // folder is created first.
                             string fileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + myForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             report.Save(fileName);
                             stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
                             System.IO.File.Delete(fileName);
