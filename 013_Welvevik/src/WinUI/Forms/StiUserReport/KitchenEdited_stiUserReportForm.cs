@@ -235,10 +235,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             // The Report folder is used only as a scratch area. The file is saved,
                             // read back as bytes, and then deleted, because the database blob is
-                            // the only lasting copy. If the folder is missing, Save throws and the
-                            // catch below reports it.
+                            // the only lasting copy. A missing folder is created first.
                             string MyReportPath = Application.StartupPath + @"\Report\" + Rq.myReportFileName + ".mrt";
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                             NewStiReport.Save(MyReportPath);
 
                             StiUserReportData.StiReportFileStream = File.ReadAllBytes(MyReportPath);
