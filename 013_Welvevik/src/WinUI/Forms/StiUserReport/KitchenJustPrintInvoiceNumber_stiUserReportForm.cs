@@ -200,6 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The design passes through a temporary file under the Report folder.
                             // Its bytes are stored in the database and the file is deleted.
                             string myNewFilePath = Application.StartupPath + @"\Report\" + RequsetStiReportFileNameFrm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myNewFilePath));
                             sti.Save(myNewFilePath);
                             stiData.StiReportFileStream = File.ReadAllBytes(myNewFilePath);
                             File.Delete(myNewFilePath);
