@@ -234,6 +234,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // to get its bytes. The file is deleted once read, and the database
                             // copy is what persists.
                             var TMP_FileName = Application.StartupPath + @"\Report\" + f.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TMP_FileName));
                             r.Save(TMP_FileName);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
                             File.Delete(TMP_FileName);
