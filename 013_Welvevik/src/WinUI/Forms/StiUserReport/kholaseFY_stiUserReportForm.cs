@@ -197,10 +197,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The designer's result passes through a temporary file in the
                                 // Report folder: it is saved there, read into bytes for the
-                                // database, and then deleted. The folder must already exist for
-                                // Save to succeed.
+                                // database, and then deleted. A missing folder is created
+                                // first.
                                 string ReportFileName = Application.StartupPath + @"\Report\" + fm.myReportFileName;
 
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ReportFileName));
                                 report1.Save(ReportFileName);
                                 MyStiUserReport.StiReportFileStream = File.ReadAllBytes(ReportFileName);
                                 File.Delete(ReportFileName);
