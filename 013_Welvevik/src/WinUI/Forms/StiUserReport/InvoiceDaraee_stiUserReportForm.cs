@@ -452,7 +452,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportData.Description = this.Text;
 
                         string filenameReport = xtraOpenFileDialog1.FileName;
-                        myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
+                        try
+                        {
+                            myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The uploaded bytes are stored before the designer opens. Changes made in
                         // this designer session go to the file on disk, not to the stored copy.
