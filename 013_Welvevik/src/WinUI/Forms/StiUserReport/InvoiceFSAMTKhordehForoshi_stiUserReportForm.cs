@@ -528,7 +528,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var filePath = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file before the designer opens. Those
                         // pre-designer bytes are what get inserted.
-                        item.StiReportFileStream = File.ReadAllBytes(filePath);
+                        try
+                        {
+                            item.StiReportFileStream = File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(item))
                         {
                             try
