@@ -467,7 +467,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored exactly as chosen, before the designer
                             // opens. Changes made in the designer after this point are not saved
                             // back to the database.
-                            drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
+                            try
+                            {
+                                drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(drStiUserReport))
                             {
                                 try
