@@ -494,7 +494,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _clsData.CreateTime = m_CommonDA.CurrentTimeLong();
                         _clsData.Description = Text;
                         var fileAddress = xtraOpenFileDialog1.FileName;
-                        _clsData.StiReportFileStream = File.ReadAllBytes(fileAddress);
+                        try
+                        {
+                            _clsData.StiReportFileStream = File.ReadAllBytes(fileAddress);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         //درج اطلاعات فایل انتخاب شده در بانک اطلاعاتی
                         if (m_StiUserReportDA.Insert(_clsData))
