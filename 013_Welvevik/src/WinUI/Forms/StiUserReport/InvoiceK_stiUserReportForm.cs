@@ -603,6 +603,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
                                 return;
                             }
+                            byte[] importedBytes;
+                            try
+                            {
+                                importedBytes = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             // The stored name is the picked file's name including its ".mrt"
                             // extension, and the bytes are the file exactly as it is on disk.
                             var NewUserReport = new StiUserReportDATA
@@ -613,7 +623,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 CreateDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now)),
                                 CreateTime = m_CommonDA.CurrentTimeLong(),
                                 Description = this.Text,
-                                StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName)
+                                StiReportFileStream = importedBytes
                             };
 
                             // The designer opens only after the insert succeeds. It shows the file
