@@ -458,7 +458,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FileName = xtraOpenFileDialog1.FileName;
                         // The imported file's bytes are stored as they are. The designer is opened
                         // on the original file only after the insert has succeeded.
-                        _DATA.StiReportFileStream = File.ReadAllBytes(FileName);
+                        try
+                        {
+                            _DATA.StiReportFileStream = File.ReadAllBytes(FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // When Insert returns false, nothing further happens: no message is shown
                         // and no refresh is made.
                         if (this.m_StiUserReportDA.Insert(_DATA))
