@@ -458,7 +458,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FullReportPath = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored exactly as read. The designer opened
                         // afterwards works on the file on disk, not on the database copy.
-                        objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
+                        try
+                        {
+                            objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The insert happens before the designer opens. A failed insert skips the
                         // designer and the refresh.
                         if (m_StiUserReportDA.Insert(objStiUserReport))
