@@ -506,7 +506,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     // The file is read in full and stored as bytes. The database copy does not
                     // depend on the file afterwards.
-                    aaStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(NewReportPath);
+                    try
+                    {
+                        aaStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(NewReportPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     // The record is inserted before the designer opens. Changes made in this
                     // designer session are not saved back to the database.
