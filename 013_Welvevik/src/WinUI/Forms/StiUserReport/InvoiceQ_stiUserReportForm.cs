@@ -612,7 +612,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored exactly as selected. Unlike the other
                             // branches, no licensed-feature trimming or dataset registration is
                             // applied before insert.
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
