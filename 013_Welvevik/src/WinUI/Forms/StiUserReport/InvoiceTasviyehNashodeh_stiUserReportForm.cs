@@ -436,7 +436,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The imported file is stored as raw bytes before it is opened in the
                             // designer. Changes made in that designer session are not written back
                             // to the database record.
-                            q1.StiReportFileStream = File.ReadAllBytes(myFile);
+                            try
+                            {
+                                q1.StiReportFileStream = File.ReadAllBytes(myFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(q1))
                             {
                                 try
