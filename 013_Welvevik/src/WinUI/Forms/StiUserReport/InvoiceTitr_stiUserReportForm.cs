@@ -477,7 +477,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string mpath = xtraOpenFileDialog1.FileName;
                             // The chosen file's bytes are stored unchanged. Unlike Add and Edit,
                             // no data set or InvoiceType variable is attached before inserting.
-                            MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mpath);
+                            try
+                            {
+                                MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mpath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(MyStiUserReportDATA))
                             {
                                 try
