@@ -583,7 +583,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         // The file's bytes are stored as they are. The layout is not registered
                         // against the invoice data set before it is inserted.
-                        _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FileSrompath); 
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FileSrompath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens only after the insert succeeds.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
