@@ -424,7 +424,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read from the chosen file before the insert and then
                         // stored as they are. The designer opened afterwards works on the file on
                         // disk, and its changes are not written back to the database.
-                        StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
+                        try
+                        {
+                            StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiUserReport))
                         {
