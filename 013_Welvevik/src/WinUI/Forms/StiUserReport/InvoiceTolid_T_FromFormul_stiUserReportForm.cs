@@ -531,7 +531,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are read before the insert, so the stored copy is the
                         // file exactly as chosen. The designer then opens on the file on disk, and
                         // changes made there are not written back to the database.
-                        stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
+                        try
+                        {
+                            stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (this.m_StiUserReportDA.Insert(stiUserReport_Data))
                         {
