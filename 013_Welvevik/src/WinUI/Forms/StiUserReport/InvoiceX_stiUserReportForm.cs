@@ -585,7 +585,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The imported layout's bytes are read from the chosen file and stored as
                         // they are. They are not passed through the designer before the insert.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
