@@ -434,7 +434,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.Description = this.Text;
                         // The file bytes are stored as they are, without compiling or checking the
                         // design; it is opened in the designer only after the insert succeeds.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
                             try
