@@ -485,7 +485,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportobj.CreateTime = m_CommonDA.CurrentTimeLong();
                         StiUserReportobj.Description = this.Text;
                         string sFile = xtraOpenFileDialog1.FileName;
-                        StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(sFile);
+                        try
+                        {
+                            StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(sFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens on the chosen file on disk only after the database
                         // insert succeeds. Changes made in that designer are not written to the
