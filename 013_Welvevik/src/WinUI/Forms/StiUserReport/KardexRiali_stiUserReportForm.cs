@@ -466,7 +466,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file bytes are stored before the designer opens. The designer then
                         // works on the file on disk, and edits made in this session are not
                         // written to the database by this branch.
-                        oStiUserReportDATA2.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
+                        try
+                        {
+                            oStiUserReportDATA2.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(oStiUserReportDATA2))
                         {
                             try
