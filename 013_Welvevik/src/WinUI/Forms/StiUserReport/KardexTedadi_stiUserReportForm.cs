@@ -527,7 +527,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiUserReportDATA.Description = Text;
 
                             string fileNameAndPath = xtraOpenFileDialog1.FileName;
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileNameAndPath);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileNameAndPath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             //---------------
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
