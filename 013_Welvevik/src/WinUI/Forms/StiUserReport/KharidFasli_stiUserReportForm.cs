@@ -474,7 +474,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file bytes are stored exactly as picked, before the file is
                             // opened in the designer. Changes made in the designer after import
                             // are never saved back.
-                            newrec.StiReportFileStream = File.ReadAllBytes(FileNameGEt);
+                            try
+                            {
+                                newrec.StiReportFileStream = File.ReadAllBytes(FileNameGEt);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(newrec))
                             {
                                 try
