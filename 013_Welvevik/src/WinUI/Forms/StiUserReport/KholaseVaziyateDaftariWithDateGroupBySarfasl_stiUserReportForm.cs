@@ -426,7 +426,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // does not attach the data set, the assemblies or a sync before the
                             // insert, and edits made in the designer afterward are not written
                             // back.
-                            DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiOpenFileName);
+                            try
+                            {
+                                DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiOpenFileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (this.m_StiUserReportDA.Insert(DataSaveNewReport) == true)
                             {
                                 try
