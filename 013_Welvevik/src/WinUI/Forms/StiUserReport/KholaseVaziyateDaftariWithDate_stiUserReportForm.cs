@@ -455,7 +455,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The file is read into memory before the insert. The designer is opened
                         // on the imported file only after the insert succeeds.
-                        stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(stidata))
                         {
                             try
