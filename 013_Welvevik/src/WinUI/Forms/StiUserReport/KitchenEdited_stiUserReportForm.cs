@@ -478,7 +478,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string CrFile = xtraOpenFileDialog1.FileName;
                         // The selected file is stored as it is. The designer opens only after the
                         // insert, and any edits made there are not saved back to the database.
-                        StiUserReportData.StiReportFileStream = File.ReadAllBytes(CrFile);
+                        try
+                        {
+                            StiUserReportData.StiReportFileStream = File.ReadAllBytes(CrFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiUserReportData))
                         {
