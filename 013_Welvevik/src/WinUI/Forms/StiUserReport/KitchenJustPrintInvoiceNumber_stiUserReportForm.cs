@@ -415,7 +415,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileNameWithPath = xtraOpenFileDialog1.FileName;
                         // The file's bytes are captured and stored before the designer opens. The
                         // designer then works on the file on disk, not on the stored copy.
-                        dt.StiReportFileStream = File.ReadAllBytes(fileNameWithPath);
+                        try
+                        {
+                            dt.StiReportFileStream = File.ReadAllBytes(fileNameWithPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens only after a successful insert.
                         if (m_StiUserReportDA.Insert(dt))
