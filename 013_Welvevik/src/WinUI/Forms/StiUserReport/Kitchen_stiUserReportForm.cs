@@ -487,7 +487,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _StiUserReportDATA.Description = Text;
                         string TMP_FileName = xtraOpenFileDialog1.FileName;
                         // The stored bytes are those read here, before the designer opens.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after a successful insert, and it loads the
                         // chosen file from disk, not the database copy.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
