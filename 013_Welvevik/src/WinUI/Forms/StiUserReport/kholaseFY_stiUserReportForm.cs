@@ -418,7 +418,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string fileFullName = xtraOpenFileDialog1.FileName;
                             // The database copy is read from the chosen file before it is opened
                             // in the designer.
-                            MyStiUserReport.StiReportFileStream = File.ReadAllBytes(fileFullName);
+                            try
+                            {
+                                MyStiUserReport.StiReportFileStream = File.ReadAllBytes(fileFullName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(MyStiUserReport) == true)
                             {
                                 try
