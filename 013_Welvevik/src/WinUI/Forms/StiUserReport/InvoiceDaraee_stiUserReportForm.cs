@@ -463,7 +463,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
                         // The uploaded bytes are stored before the designer opens. Changes made in
-                        // this designer session go to the file on disk, not to the stored copy.
+                        // this designer session replace the stored copy once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportData))
                         {
                             try
@@ -473,6 +473,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
