@@ -548,6 +548,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // point.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, item.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
