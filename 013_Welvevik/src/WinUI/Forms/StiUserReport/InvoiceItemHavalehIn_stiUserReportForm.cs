@@ -465,8 +465,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             drStiUserReport.Description = this.Text;
                             string FullName = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored exactly as chosen, before the designer
-                            // opens. Changes made in the designer after this point are not saved
-                            // back to the database.
+                            // opens. Changes made in the designer replace them once it closes.
                             try
                             {
                                 drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
@@ -484,6 +483,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, drStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
