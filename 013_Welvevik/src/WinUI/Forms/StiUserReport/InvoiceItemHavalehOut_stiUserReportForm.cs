@@ -516,6 +516,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _clsData.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();//آغاز بارگذاری اطلاعات در فرم
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
