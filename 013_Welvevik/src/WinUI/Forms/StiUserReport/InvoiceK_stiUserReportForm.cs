@@ -627,8 +627,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             };
 
                             // The designer opens only after the insert succeeds. It shows the file
-                            // from disk, and nothing in this branch saves designer changes, so the
-                            // stored copy stays as picked.
+                            // from disk, and its changes replace the stored copy once it closes.
                             if (m_StiUserReportDA.Insert(NewUserReport))
                             {
                                 try
@@ -637,6 +636,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, NewUserReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
