@@ -477,6 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myreport = new StiReport();
                                 myreport.Load(xtraOpenFileDialog1.FileName);
                                 myreport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _DATA.ReportName);
+                                importedData.StiReportFileStream = myreport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
