@@ -477,6 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this); // <- Show window as Modeless(false)/Moodal(true)
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objStiUserReport.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
