@@ -517,7 +517,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     }
 
                     // The record is inserted before the designer opens. Changes made in this
-                    // designer session are not saved back to the database.
+                    // designer session are written back to the database once it closes.
                     if (m_StiUserReportDA.Insert(aaStiUserReportDATA))
                     {
                         try
@@ -526,6 +526,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                             MyNewLoadStiReport.Load(xtraOpenFileDialog1.FileName);
                             MyNewLoadStiReport.Design(true, this);
+                            var importedData = m_StiUserReportDA.GetByReportName(reportKey, aaStiUserReportDATA.ReportName);
+                            importedData.StiReportFileStream = MyNewLoadStiReport.SaveToByteArray();
+                            int importBusy;
+                            m_StiUserReportDA.Update(importedData, out importBusy);
 
                             gridView1.ShowLoadingPanel();
 
