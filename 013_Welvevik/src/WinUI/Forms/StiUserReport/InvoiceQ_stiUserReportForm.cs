@@ -629,10 +629,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiDesigner.DontAskSaveReport = true;
                                     StiReport sti_Temp = new StiReport();
                                     // The designer opens on the file on disk, not on the stored
-                                    // bytes. Any edits made in it are not written back to the
-                                    // database record.
+                                    // bytes. Its edits are written back to the database record
+                                    // once it closes.
                                     sti_Temp.Load(xtraOpenFileDialog1.FileName);
                                     sti_Temp.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = sti_Temp.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
