@@ -434,8 +434,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             q1.Description = this.Text;
                             string myFile = xtraOpenFileDialog1.FileName;
                             // The imported file is stored as raw bytes before it is opened in the
-                            // designer. Changes made in that designer session are not written back
-                            // to the database record.
+                            // designer. Changes made in that designer session are written back to
+                            // the database record once it closes.
                             try
                             {
                                 q1.StiReportFileStream = File.ReadAllBytes(myFile);
@@ -455,6 +455,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // dialog, not from the stored bytes.
                                     nReport.Load(xtraOpenFileDialog1.FileName);
                                     nReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, q1.ReportName);
+                                    importedData.StiReportFileStream = nReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
