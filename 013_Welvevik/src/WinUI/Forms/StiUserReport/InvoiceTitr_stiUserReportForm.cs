@@ -492,11 +492,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                     Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
-                                    // The imported file is opened in the designer only for
-                                    // viewing. Nothing saved there is written back to the database
-                                    // record.
+                                    // The imported file is opened in the designer. What is changed
+                                    // there is written back to the database record once it closes.
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
