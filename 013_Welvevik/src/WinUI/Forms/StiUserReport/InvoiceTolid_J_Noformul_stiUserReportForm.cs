@@ -423,7 +423,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fName = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file before the insert and then
                         // stored as they are. The designer opened afterwards works on the file on
-                        // disk, and its changes are not written back to the database.
+                        // disk, and its changes are written back to the database once it closes.
                         try
                         {
                             StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
@@ -442,6 +442,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReport.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
