@@ -530,7 +530,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string filename = xtraOpenFileDialog1.FileName;
                         // The file's bytes are read before the insert, so the stored copy is the
                         // file exactly as chosen. The designer then opens on the file on disk, and
-                        // changes made there are not written back to the database.
+                        // changes made there are written back to the database once it closes.
                         try
                         {
                             stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
@@ -549,6 +549,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiReport = new StiReport();
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReport_Data.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
