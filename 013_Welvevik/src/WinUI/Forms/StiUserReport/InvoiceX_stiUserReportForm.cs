@@ -606,6 +606,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // stored, so it works on that file, not on the database copy.
                                 stiReport1.Load(xtraOpenFileDialog1.FileName);
                                 stiReport1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
