@@ -449,10 +449,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 var myFastReport = new Stimulsoft.Report.StiReport();
-                                // The designer opens the file on disk, not the stored bytes, so
-                                // any edits made there are not written back to the database.
+                                // The designer opens the file on disk, not the stored bytes; its
+                                // edits are written back to the database once it closes.
                                 myFastReport.Load(this.xtraOpenFileDialog1.FileName);
                                 myFastReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myFastReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
