@@ -496,8 +496,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
                         // The designer opens on the chosen file on disk only after the database
-                        // insert succeeds. Changes made in that designer are not written to the
-                        // database.
+                        // insert succeeds. Changes made in that designer are written to the
+                        // database once it closes.
                         if (m_StiUserReportDA.Insert(StiUserReportobj) == true)
                         {
                             try
@@ -509,6 +509,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportobj.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
