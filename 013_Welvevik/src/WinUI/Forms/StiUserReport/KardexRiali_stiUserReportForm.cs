@@ -464,8 +464,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mystr = xtraOpenFileDialog1.FileName;
 
                         // The file bytes are stored before the designer opens. The designer then
-                        // works on the file on disk, and edits made in this session are not
-                        // written to the database by this branch.
+                        // works on the file on disk, and edits made in this session are written
+                        // to the database once it closes.
                         try
                         {
                             oStiUserReportDATA2.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
@@ -483,6 +483,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport StiReport = new Stimulsoft.Report.StiReport();
                                 StiReport.Load(xtraOpenFileDialog1.FileName);
                                 StiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, oStiUserReportDATA2.ReportName);
+                                importedData.StiReportFileStream = StiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
