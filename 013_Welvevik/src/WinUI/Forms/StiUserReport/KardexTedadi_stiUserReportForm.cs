@@ -546,6 +546,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     //---------------
                                     gridView1.ShowLoadingPanel();
