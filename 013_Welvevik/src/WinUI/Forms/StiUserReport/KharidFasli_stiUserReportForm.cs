@@ -473,7 +473,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string FileNameGEt = xtraOpenFileDialog1.FileName;
                             // The file bytes are stored exactly as picked, before the file is
                             // opened in the designer. Changes made in the designer after import
-                            // are never saved back.
+                            // are saved back once it closes.
                             try
                             {
                                 newrec.StiReportFileStream = File.ReadAllBytes(FileNameGEt);
@@ -493,6 +493,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // dataset or the variables being registered.
                                     myStimulsoftReport.Load(xtraOpenFileDialog1.FileName);
                                     myStimulsoftReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, newrec.ReportName);
+                                    importedData.StiReportFileStream = myStimulsoftReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
