@@ -424,8 +424,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string StiOpenFileName = this.xtraOpenFileDialog1.FileName;
                             // The bytes stored are the chosen file exactly as it is. This case
                             // does not attach the data set, the assemblies or a sync before the
-                            // insert, and edits made in the designer afterward are not written
-                            // back.
+                            // insert; edits made in the designer afterward are written back once
+                            // it closes.
                             try
                             {
                                 DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiOpenFileName);
@@ -443,6 +443,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport myReport = new StiReport();
                                     myReport.Load(xtraOpenFileDialog1.FileName);
                                     myReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, DataSaveNewReport.ReportName);
+                                    importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     this.gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
                                     this.lookUpEdit_ActiveReport.Properties.DataSource = null;
