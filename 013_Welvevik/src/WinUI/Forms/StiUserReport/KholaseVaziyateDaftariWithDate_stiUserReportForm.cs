@@ -474,6 +474,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // are registered here.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stidata.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
                                 gridView1.ShowLoadingPanel();
