@@ -477,7 +477,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportData.Description = Text;
                         string CrFile = xtraOpenFileDialog1.FileName;
                         // The selected file is stored as it is. The designer opens only after the
-                        // insert, and any edits made there are not saved back to the database.
+                        // insert, and edits made there are saved back to the database once it
+                        // closes.
                         try
                         {
                             StiUserReportData.StiReportFileStream = File.ReadAllBytes(CrFile);
@@ -497,6 +498,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport MyStiReport = new StiReport();
                                 MyStiReport.Load(xtraOpenFileDialog1.FileName);
                                 MyStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportData.ReportName);
+                                importedData.StiReportFileStream = MyStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
