@@ -434,6 +434,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport sti = new Stimulsoft.Report.StiReport();
                                 sti.Load(xtraOpenFileDialog1.FileName);
                                 sti.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, dt.ReportName);
+                                importedData.StiReportFileStream = sti.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
