@@ -506,6 +506,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var r = new StiReport();
                                 r.Load(xtraOpenFileDialog1.FileName);
                                 r.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = r.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
