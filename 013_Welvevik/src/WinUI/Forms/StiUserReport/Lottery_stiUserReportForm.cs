@@ -535,10 +535,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                     Stimulsoft.Report.StiReport report_Dash = new StiReport();
                                     // The designer opens the chosen file from disk. The database
-                                    // copy was taken before this, so edits made here do not change
-                                    // the stored bytes.
+                                    // copy was taken before this; edits made here replace the
+                                    // stored bytes once it closes.
                                     report_Dash.Load(xtraOpenFileDialog1.FileName);
                                     report_Dash.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report_Dash.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
