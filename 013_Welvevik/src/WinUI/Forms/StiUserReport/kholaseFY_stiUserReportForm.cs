@@ -438,6 +438,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // just stored.
                                     UserReport.Load(xtraOpenFileDialog1.FileName);
                                     UserReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = UserReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
