@@ -452,11 +452,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     myDataset.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = FewBoxTitle;
                                 }
                                 report.RegData(myDataset);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["MandehHesab"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MandehHesabTafkiki"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(string), "", false);
+                                if (report.Dictionary.Variables["TotalPriceText"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MandehHesabShow"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["MandehHesabTafkikiShow"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(bool), "true", false);
                                 report.Dictionary.Synchronize();
                                 // The designer is modal here as well. The save prompt below
                                 // appears only after it is closed.
