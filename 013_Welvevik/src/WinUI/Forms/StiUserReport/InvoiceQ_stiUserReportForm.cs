@@ -444,8 +444,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
 
                                     sti_Temp.RegData(allDataSet);
-                                    sti_Temp.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText",
-                                        "مبلغ حروفی فاکتور", typeof(string), "", false);
+                                    if (sti_Temp.Dictionary.Variables["TotalPriceText"] == null)
+                                        sti_Temp.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText",
+                                            "مبلغ حروفی فاکتور", typeof(string), "", false);
                                     sti_Temp.Dictionary.Synchronize();
                                     // The designer is modal here. The save question is asked only
                                     // after the user closes it, and answering No throws away the
