@@ -280,7 +280,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							InvoiceTasvieh_DataSet myData = new InvoiceTasvieh_DataSet();
 							myData.DataSetName = "جدول فاکتورهای تسویه نشده";
 							nReport.RegData(myData);
-							nReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
+							if (nReport.Dictionary.Variables["InvoiceType"] == null)
+								nReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
 							nReport.Dictionary.Synchronize();
                                     nReport.Design(true, this);
                                     // Saving after editing is optional. Answering No discards the
