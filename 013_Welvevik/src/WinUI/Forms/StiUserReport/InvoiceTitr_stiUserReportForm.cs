@@ -321,7 +321,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     TempStiDS.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                                 }
                                 report.RegData(TempStiDS);
-                                report.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
+                                if (report.Dictionary.Variables["InvoiceType"] == null)
+                                    report.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
                                 report.Dictionary.Synchronize();
                                 report.Design(true, this);
                                 // Saving is confirmed separately, because the designer does not
