@@ -415,11 +415,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             stiReport1.RegData(std);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(System.Boolean), "true", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(System.Boolean), "true", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesab"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabTafkiki"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["TotalPriceText"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabShow"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(System.Boolean), "true", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabTafkikiShow"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(System.Boolean), "true", false);
                             stiReport1.Dictionary.Synchronize();
                             // Unlike a new design, a redesign asks before saving, so closing the
                             // designer and answering No leaves the stored bytes unchanged.
