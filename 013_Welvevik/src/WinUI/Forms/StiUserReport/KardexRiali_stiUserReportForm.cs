@@ -302,11 +302,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         oDataSet.DataSetName = "اطلاعات کاردکس";
                         StiReportEdit.RegData(oDataSet);
 
-                        StiReportEdit.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiSadereh", "مانده فی صادره از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiVaredeh", "مانده فی وارده از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["NoShowVaredehSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolVaredeh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolPhiSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiSadereh", "مانده فی صادره از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolPhiVaredeh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiVaredeh", "مانده فی وارده از قبل", typeof(decimal), "", false);
 
                         StiReportEdit.Dictionary.Synchronize();
 
