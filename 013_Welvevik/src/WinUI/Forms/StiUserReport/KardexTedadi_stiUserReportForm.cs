@@ -357,9 +357,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiReport.RegData(productKardexDataSet);
 
 
-                            stiReport.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
-                            stiReport.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
-                            stiReport.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
+                            if (stiReport.Dictionary.Variables["NoShowVaredehSadereh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
+                            if (stiReport.Dictionary.Variables["ManghoolVaredeh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
+                            if (stiReport.Dictionary.Variables["ManghoolSadereh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
                             stiReport.Dictionary.Synchronize();
 
                             stiReport.Design(true, this);
