@@ -299,25 +299,37 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport myStimulsoftReport = new Stimulsoft.Report.StiReport();
                                 try
                                 {
-                                    // The stored bytes are loaded before the references, dataset
-                                    // and variables are set again, so each edit session gets the
-                                    // current definitions whatever was saved earlier.
+                                    // The stored bytes are loaded before the references and dataset
+                                    // are set again, so each edit session gets the current
+                                    // definitions whatever was saved earlier; a variable the layout
+                                    // already has is kept, not added again.
                                     myStimulsoftReport.Load(getent.StiReportFileStream);
                                     myStimulsoftReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                                     var myData = new Welvevik.WinUI.Forms.stiDataSet.KharidFasli_DataSet();
                                     myData.DataSetName = "جدول اطلاعات خرید فصلی";
                                     myStimulsoftReport.RegData(myData);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "KharidarName", "نام خریدار", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(bool), "true", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(decimal), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "NewEconomicCode", "شمارع اقتصادی جدید", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["YearAmalkard"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["KharidarName"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "KharidarName", "نام خریدار", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["Address"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["OldEconomicCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["Tel"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["RegistrationNo"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["PostalCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["FaslNumber"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["RedLine"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(bool), "true", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["SumPrice"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(decimal), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["NewEconomicCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "NewEconomicCode", "شمارع اقتصادی جدید", typeof(System.String), "", false);
                                     myStimulsoftReport.Dictionary.Synchronize();
                                     myStimulsoftReport.Design(true, this);
                                     // Because DontAskSaveReport is set, this question is the only
