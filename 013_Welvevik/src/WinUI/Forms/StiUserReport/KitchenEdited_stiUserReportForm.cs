@@ -309,8 +309,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // Load runs before the assemblies and data are set, so the saved
-                            // template's settings are overwritten by the current ones. Variables
-                            // are added again on every edit.
+                            // template's settings are overwritten by the current ones. A variable
+                            // the layout already has is kept, not added again.
                             NewStiReport.Load(StiUserReportData_I.StiReportFileStream);
                             NewStiReport.ReferencedAssemblies = new[]
                             {
@@ -322,8 +322,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             KitchenEdited_DataSet kitchenEdited_DataSet = new KitchenEdited_DataSet {DataSetName = "جدول اقلام ویرایش شده"};
                             NewStiReport.RegData(kitchenEdited_DataSet);
                         
-                            NewStiReport.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
-                            NewStiReport.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "true", false);
+                            if (NewStiReport.Dictionary.Variables["KitchenName"] == null)
+                                NewStiReport.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                            if (NewStiReport.Dictionary.Variables["NewPrint"] == null)
+                                NewStiReport.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "true", false);
                             NewStiReport.Dictionary.Synchronize();
                            
                             NewStiReport.Design(true, this);
