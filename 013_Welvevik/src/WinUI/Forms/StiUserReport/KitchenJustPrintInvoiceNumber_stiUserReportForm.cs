@@ -273,7 +273,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 data.Tables["اطلاعات فاکتور"].Columns.Remove("PlaceId");
                                 data.Tables["اطلاعات فاکتور"].Columns.Remove("KitchenId");
                                 sti.RegData(data);  
-                                sti.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                                if (sti.Dictionary.Variables["KitchenName"] == null)
+                                    sti.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
                                 sti.Dictionary.Synchronize();
                                 sti.Design(true, this);
                                 // Save is asked for on every close of the designer. Answering No
