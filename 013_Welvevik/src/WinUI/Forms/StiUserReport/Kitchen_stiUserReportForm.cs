@@ -328,8 +328,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("PlaceId");
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("KitchenId");
                             r.RegData(ds);
-                            r.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "", false);
-                            r.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                            if (r.Dictionary.Variables["NewPrint"] == null)
+                                r.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "", false);
+                            if (r.Dictionary.Variables["KitchenName"] == null)
+                                r.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
                             r.Dictionary.Synchronize();
                             r.Design(true, this);
                             // The designer's own save prompt is off, so this question is the only
