@@ -269,7 +269,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 MyDS.DataSetName = "جدول اطلاعات";
                                 myReport.RegData(MyDS);
 
-                                myReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                if (myReport.Dictionary.Variables["myCondition"] == null)
+                                    myReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                                 myReport.Dictionary.Synchronize();
 
                                 myReport.Design(true, this);
