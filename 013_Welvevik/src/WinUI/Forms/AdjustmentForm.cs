@@ -349,12 +349,13 @@ namespace Welvevik.WinUI.Forms
             {
                 int i_Return;
                 // A non-zero i_Return means the row was changed elsewhere since it was loaded. The
-                // user is told, but the form still goes on to reset and refresh.
+                // user is told and the form stays as it is, not reset as if saved.
                 m_AdjustmentDA.UpdateByDapper(Adjustment_Data, out i_Return);
                 if (i_Return != 0)
                 {
                     XtraMessageBox.Show(this,
 "اضافات / کسورات مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح اضافات / کسورات ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
                 }
                 _newMode = true;
             }
@@ -581,6 +582,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     XtraMessageBox.Show(this,
 "اضافات / کسورات مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح اضافات / کسورات ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                    return;
                 }
                 _newMode = true;
             }
