@@ -203,11 +203,14 @@ namespace Welvevik.WinUI.Forms
                 {
                     Int32 Count = 0;
                     // A nonzero Count is treated as the record having been changed by another
-                    // user; the message is shown but the form still clears and returns to new
-                    // mode.
+                    // user; the message is shown and the form is left as it is, not cleared as if
+                    // saved.
                     m_AnbarDA.UpdateByDapper(Anbar_Data, out Count);
                     if (Count != 0)
+                    {
                         XtraMessageBox.Show(this, "انبار مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح انبار ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                        return;
+                    }
                     // After an update the form falls back to new mode, because the fields are
                     // cleared below and the next save must insert.
                     NewMode = true;
@@ -264,7 +267,10 @@ namespace Welvevik.WinUI.Forms
                     Int32 Count = 0;
                     m_AnbarDA.UpdateByDapper(Anbar_Data, out Count);
                     if (Count != 0)
+                    {
                         XtraMessageBox.Show(this, "انبار مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح انبار ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
+                        return;
+                    }
                     NewMode = true;
                 }
                 RefreshGrid();
