@@ -213,17 +213,17 @@ namespace Welvevik.WinUI.Forms
                 {
                     int updateError = 0;
                     m_AndroidMasirDA.Update(MyVisitorMasir, out updateError);
-                    // A nonzero updateError is reported as a change by another user; the form
-                    // still refreshes and clears afterwards, so the edited values are discarded.
+                    // A nonzero updateError is reported as a change by another user; the form is
+                    // then left as it is, not refreshed and cleared as if saved.
                     if (updateError != 0)
                     {
                         XtraMessageBox.Show(this, "مسیر مورد نظر توسط کاربر دیگری تغییر داده شده است " +
                                                   "\nلطفا فرم را بسته و جهت اصلاح مسیر ، فرم مربوطه را مجددا باز نمایید",
                             "خطای شبکه ");
+                        return;
                     }
                     // After an update the form switches back to new mode, so the next save inserts
-                    // a fresh record unless the user navigates to an existing one first. This
-                    // happens even when updateError is nonzero.
+                    // a fresh record unless the user navigates to an existing one first.
                     NewMode = true;
                 }
 
@@ -303,6 +303,7 @@ namespace Welvevik.WinUI.Forms
                         XtraMessageBox.Show(this, "مسیر مورد نظر توسط کاربر دیگری تغییر داده شده است " +
                                                   "\nلطفا فرم را بسته و جهت اصلاح مسیر ، فرم مربوطه را مجددا باز نمایید",
                             "خطای شبکه ");
+                        return;
                     }
                     NewMode = true;
                 }
