@@ -165,6 +165,7 @@ namespace Welvevik.WinUI.Forms
             // Each case adds lines whose Bed total must equal their Bes total. Every case ends
             // with the same Insert or Update call, and a SanadType outside 1 to 12 adds nothing
             // and saves nothing.
+            int UpdateError = 0;
             switch (Sanad_Data.SanadType)
             {
 
@@ -273,10 +274,9 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             // UpdateError is -1 when the stored voucher has been deleted; any
                             // other non-zero value means it was changed since it was read. Either
-                            // way no new id is set, so nothing is printed.
+                            // way the dialog closes as cancelled below, so nothing is printed.
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -337,7 +337,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -437,7 +436,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -661,7 +659,6 @@ namespace Welvevik.WinUI.Forms
                             }
                             else
                             {
-                                int UpdateError = 0;
                                 m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                                 if (UpdateError == -1)
                                 {
@@ -886,7 +883,6 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        int UpdateError = 0;
                         m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                         if (UpdateError == -1)
                         {
@@ -961,7 +957,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -1097,7 +1092,6 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        int UpdateError = 0;
                         m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                         if (UpdateError == -1)
                         {
@@ -1216,7 +1210,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -1370,7 +1363,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -1430,7 +1422,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -1530,7 +1521,6 @@ namespace Welvevik.WinUI.Forms
                         }
                         else
                         {
-                            int UpdateError = 0;
                             m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                             if (UpdateError == -1)
                             {
@@ -1602,7 +1592,6 @@ namespace Welvevik.WinUI.Forms
                     }
                     else
                     {
-                        int UpdateError = 0;
                         m_SanadDA.Update(Sanad_Data, AutoMali_Data, out UpdateError);
                         if (UpdateError == -1)
                         {
@@ -1618,6 +1607,14 @@ namespace Welvevik.WinUI.Forms
                     break;
                 }
                 #endregion
+            }
+
+            // A voucher changed or deleted by another user was not saved, so the dialog is
+            // cancelled: nothing is printed and the caller does not go on as if it were saved.
+            if (UpdateError != 0)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
             }
 
             // Printing happens only when a voucher id exists: a new voucher returns it from
