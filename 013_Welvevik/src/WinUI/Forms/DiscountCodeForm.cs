@@ -535,16 +535,18 @@ namespace Welvevik.WinUI.Forms
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 varExcellFilePath = fileDialog.FileName;
-                fileExt = Path.GetExtension(varExcellFilePath);
+                fileExt = Path.GetExtension(varExcellFilePath).ToLowerInvariant();
 
-                // Only exact lower-case ".xls" and ".xlsx" are accepted. fileExt is still kept
-                // when the check fails.
+                // Only ".xls" and ".xlsx", in any case, are accepted. The path and fileExt are
+                // cleared when the check fails, so the rejected file is not read.
                 if (fileExt.CompareTo(".xls") == 0 || (fileExt.CompareTo(".xlsx") == 0))
                 {
                     this.textEdit_ExcelPath.Text = varExcellFilePath;
                 }
                 else
                 {
+                    varExcellFilePath = string.Empty;
+                    fileExt = string.Empty;
                     XtraMessageBox.Show(this, "Please choose .xls or .xlsx file only.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
