@@ -102,13 +102,15 @@ namespace Welvevik.WinUI.Forms
             if (file.ShowDialog() == DialogResult.OK)
             {
                 filePath = file.FileName;
-                fileExt = Path.GetExtension(filePath);
+                fileExt = Path.GetExtension(filePath).ToLowerInvariant();
                 if (fileExt.CompareTo(".xls") == 0 || fileExt.CompareTo(".xlsx") == 0)
                 {
                     textEdit_ExcelPath.Text = filePath;
                 }
                 else
                 {
+                    filePath = string.Empty;
+                    fileExt = string.Empty;
                     XtraMessageBox.Show(this, "Please choose .xls or .xlsx file only.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
