@@ -322,16 +322,18 @@ namespace Welvevik.WinUI.Forms
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 filePath = openFileDialog.FileName;
-                fileExt = Path.GetExtension(filePath);
-                // CompareTo compares exactly, so an extension in other letter case such as ".XLS"
-                // is rejected. On rejection filePath and fileExt keep the rejected values while
-                // the path box is left unchanged.
+                fileExt = Path.GetExtension(filePath).ToLowerInvariant();
+                // The extension is compared in lower case, so ".XLS" is accepted too. On rejection
+                // filePath and fileExt are cleared, so the rejected file is not read, while the
+                // path box is left unchanged.
                 if (fileExt.CompareTo(".xls") == 0 || fileExt.CompareTo(".xlsx") == 0)
                 {
                     textEdit_ExcelPath.Text = filePath;
                     return;
                 }
 
+                filePath = string.Empty;
+                fileExt = string.Empty;
                 XtraMessageBox.Show(this, "Please choose .xls or .xlsx file only.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
