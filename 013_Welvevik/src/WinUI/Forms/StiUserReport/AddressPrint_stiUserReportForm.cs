@@ -92,6 +92,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // so the extra "default layout" row inserted below never appears in the grid.
             DataSet myDataSet = new DataSet();
             myDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic first row stands for the built-in template. It has only ReportKey and
             // ReportName set, and no file bytes.
@@ -246,7 +247,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 case 0:
 
-                    RequsetStiReportFileNameForm reqNewForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm reqNewForm = new RequsetStiReportFileNameForm(reportKey))
                     if (reqNewForm.ShowDialog() == DialogResult.OK)
                     {
 
@@ -350,6 +351,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // after the user's chosen name, read back as bytes, then deleted. The
                             // database keeps only the bytes.
                             string tmpFileName = Application.StartupPath + @"\Report\" + reqNewForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                             stiReport.Save(tmpFileName);
 
 
@@ -689,12 +691,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
 
                         }
-                        // Names longer than 50 characters are rejected, and the whole form closes
-                        // rather than just the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
 
@@ -721,7 +722,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         // The bytes are stored exactly as read from disk, without the data set or
                         // variables added by the other actions.
-                        ReportData.StiReportFileStream = File.ReadAllBytes(path);
+                        try
+                        {
+                            ReportData.StiReportFileStream = File.ReadAllBytes(path);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(ReportData))
                         {
@@ -836,7 +845,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The new name is asked for after the template is copied. If the user
                             // cancels, the copied file stays in Report.
-                            RequsetStiReportFileNameForm reqRenamForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm reqRenamForm = new RequsetStiReportFileNameForm(reportKey))
 
                             if (reqRenamForm.ShowDialog() == DialogResult.OK)
                             {

@@ -40,6 +40,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet m_DataSet = new DataSet();
             m_DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DataSet.Tables["stiUserReportDT"] == null) return;
 
             // The data source gets an extra first row, the placeholder for the built-in default
             // layout. It has only ReportKey and ReportName filled, and it is never stored in the
@@ -153,7 +154,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     #region New
-                    RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This suppresses the designer's own save prompt. The report is saved by
@@ -200,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // afterwards. If saving fails, the catch shows the message and nothing
                             // is inserted.
                             string myFileName = Application.StartupPath + "\\Report\\" + myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                             myStiReport.Save(myFileName);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFileName);
                             File.Delete(myFileName);
@@ -420,11 +422,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected and the whole form closes.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -442,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are stored exactly as chosen. The designer then opens
                         // on the same file from disk, without the dataset registered, and what is
                         // edited there replaces the stored bytes once it closes.
-                        UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        try
+                        {
+                            UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(UserReport) == true)
                         {
                             #region Edit
@@ -516,7 +526,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(DefaultFileName, myFileName2, true);
 
-                            RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myDefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             // If the name dialog is cancelled, the copied template stays in Report
                             // until the next copy overwrites it.
                             if (myDefaultRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)

@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ShowLoadingPanel();
             RefreshGrid();
             DataSet _DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_DataSet.Tables["stiUserReportDT"] == null) return;
             DataRow _DataRow = _DataSet.Tables["stiUserReportDT"].NewRow();
             _DataRow["ReportKey"] = reportKey;
             _DataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -152,7 +153,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //ایجاد فایل جدید گزارش
                     #region ایجاد فایل جدید گزارش
-                    RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (_RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt so saving goes through this
@@ -192,6 +193,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // to get its bytes; it is deleted right after, and the database copy
                             // is the only one kept.
                             string filename = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                             _stireport.Save(filename);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
                             File.Delete(filename);
@@ -399,12 +401,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected; this branch closes the
-                        // whole form, not just the import.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //متصل سازی
@@ -420,7 +421,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The chosen .mrt file is stored byte for byte before the designer opens,
                         // and whatever is done in the designer afterwards replaces it once the
                         // designer closes.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
                             try
@@ -491,7 +500,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(pathreport, rules);
                             }
                             System.IO.File.Copy(defaultFile, userFile, true);
-                            _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm _RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (_RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dataset_MyReport = new DataSet();
             dataset_MyReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataset_MyReport.Tables["stiUserReportDT"] == null) return;
             // A synthetic row is put at index 0 so the lookup always offers the built-in design
             // ahead of the stored templates. It exists only in this DataSet and is never saved.
             DataRow NewRow = dataset_MyReport.Tables["stiUserReportDT"].NewRow();
@@ -172,7 +173,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 //Create New Report
                 case 0:
-                    RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // This stops the designer from asking to save on exit. The template is
@@ -226,6 +227,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // copy.
                             string SaveReportPath = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveReportPath));
                             newstiReport.Save(SaveReportPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveReportPath);
                             File.Delete(SaveReportPath);
@@ -434,11 +436,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are refused and the whole form closes.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -454,7 +456,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string OpenReport                   = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored as they are, before the designer opens.
                         // Edits made in the designer below replace them once it closes.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(OpenReport);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
@@ -525,7 +535,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(FileNameMrtReportNull, FileNameMrtReport, true);
 
-                            RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myForm = new RequsetStiReportFileNameForm(reportKey))
                             if (myForm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This is a second, synchronous fetch. It feeds the picker, which holds its own table
             // separate from the grid's table.
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A row that is not in the database is put at index 0 to stand for the built-in
             // default design. Row 0 is therefore always that entry, and the fallback below relies
@@ -243,6 +244,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // then deleted, so the database copy is the only one kept. A
                                 // failure before the delete leaves the file in place.
                                 string newFullPathReportFileName = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(newFullPathReportFileName));
                                 stiReport.Save(newFullPathReportFileName);
 
                                 _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(newFullPathReportFileName);
@@ -472,12 +474,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are refused and the whole form
-                            // closes. The stored name is the file name with its .mrt extension.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open. The stored name is the file name with its .mrt
+                            // extension.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
@@ -492,7 +494,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string sourceFile = xtraOpenFileDialog1.FileName;
                             // The selected file's bytes are stored unchanged. No assemblies, data
                             // or variables are added on import.
-                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sourceFile);
+                            try
+                            {
+                                _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sourceFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                             {
                                 try

@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //پرکردن نوار پایین فرم
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A placeholder row for the built-in design is added in front of the stored rows. It
             // keeps the lookup from ever being empty, and the fallback below reads Rows[0]
             // expecting this row.
@@ -174,7 +175,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static Stimulsoft flag, so it affects every designer in
@@ -222,8 +223,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The design is saved to a working file under the Report folder,
                                 // read into bytes and deleted. Only the bytes go to the database.
-                                // A missing Report folder ends up in the catch block.
+                                // A missing Report folder is created first.
                                 string NewFileName = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewFileName));
                                 mainReport.Save(NewFileName);
                                 oneStiUserReport.StiReportFileStream = File.ReadAllBytes(NewFileName);
                                 File.Delete(NewFileName);
@@ -447,12 +449,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are refused. This closes the whole
-                            // form, not just the import.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
                             StiUserReportDATA oneStiUserReport = new StiUserReportDATA();
@@ -466,7 +467,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string a = xtraOpenFileDialog1.FileName;
                             // The bytes are read from where the user picked the file, and they are
                             // stored before the designer opens it.
-                            oneStiUserReport.StiReportFileStream = File.ReadAllBytes(a);
+                            try
+                            {
+                                oneStiUserReport.StiReportFileStream = File.ReadAllBytes(a);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer opens only when the insert succeeded. It loads the
                             // picked file from disk, not the stored copy.
@@ -547,7 +556,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
                                     File.Copy(a, NewFileName, true);
 
-                                    RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                                    using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                                     if (f.ShowDialog() == DialogResult.OK)
                                     {
                                         Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -58,6 +58,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 			var ds = new DataSet();
 			ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (ds.Tables["stiUserReportDT"] == null) return;
 
 			// A placeholder row for the built-in layout is inserted at index 0. It has no file
 			// bytes, so it exists only for the lookup. Row 0 is also the fallback selection when
@@ -173,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 			{
 				case 0: //جديد
 					{
-						var f = new RequsetStiReportFileNameForm(reportKey);
+						using (var f = new RequsetStiReportFileNameForm(reportKey))
 
 						if (f.ShowDialog() == DialogResult.OK)
 						{
@@ -233,6 +234,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								// right after it is read, so the database copy is the only one
 								// kept.
 								var Report_fn = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+								System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Report_fn));
 								r.Save(Report_fn);
 								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
 								File.Delete(Report_fn);
@@ -475,12 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
 								return;
 							}
-							// Import stops at names longer than 50 characters, and this path
-							// closes the whole form.
+							// Import stops at names longer than 50 characters; the form stays open.
 							if (xtraOpenFileDialog1.SafeFileName.Length > 50)
 							{
 								XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-								Close();
 								return;
 							}
 
@@ -496,7 +496,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							ss.Description = Text;
 
 							var Report_fn = xtraOpenFileDialog1.FileName;
-							ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+							try
+							{
+								ss.StiReportFileStream = File.ReadAllBytes(Report_fn);
+							}
+							catch (Exception ex)
+							{
+								XtraMessageBox.Show(this, ex.Message);
+								return;
+							}
 
 							// The database row is inserted before the designer opens. Changes made
 							// in the designer for an imported file are written back to the row
@@ -587,7 +595,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
 								File.Copy(sourceFileName, destFileName, true);
 
-								var f = new RequsetStiReportFileNameForm(reportKey);
+								using (var f = new RequsetStiReportFileNameForm(reportKey))
 
 								if (f.ShowDialog() == DialogResult.OK)
 								{

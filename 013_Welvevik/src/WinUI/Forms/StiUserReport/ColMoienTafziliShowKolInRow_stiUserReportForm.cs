@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet tmpDs = new DataSet();
             tmpDs = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (tmpDs.Tables["stiUserReportDT"] == null) return;
             //---اضافه کردن سطر اول
             DataRow tmpRow ;
             // A blank row is inserted at position 0 so the lookup always offers the stock design,
@@ -207,7 +208,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //جدید
                     {
-                        var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                        using (var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                         if (shObj.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer from asking its own save question on close;
@@ -283,6 +284,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // file is named by the user's report name, so an existing file
                                 // with that name is overwritten and then deleted.
                                 var mSourceFileName = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + shObj.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSourceFileName));
                                 mStireport.Save(mSourceFileName);
 
                                 TmpDc.StiReportFileStream = File.ReadAllBytes(mSourceFileName);
@@ -551,12 +553,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are refused; this closes the whole
-                            // form, not just the dialog.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
@@ -574,7 +575,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var sada = xtraOpenFileDialog1.FileName;
                             // The bytes are stored as they are on disk before any designer edits;
                             // changes made in the designer below replace them once it closes.
-                            TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
+                            try
+                            {
+                                TmpDc.StiReportFileStream = System.IO.File.ReadAllBytes(sada);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(TmpDc))
                             {
@@ -665,7 +674,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 // The name is asked for after the copy, so cancelling leaves the
                                 // copied template in the Report folder.
-                                var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey);
+                                using (var shObj = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(reportKey))
                                 if (shObj.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

@@ -71,6 +71,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own DataSet from a separate query. It never shares the grid's
             // table, so the extra default row below never shows in the grid.
             myDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myDS.Tables["stiUserReportDT"] == null) return;
             DataRow newDefaultDR = myDS.Tables["stiUserReportDT"].NewRow();
             newDefaultDR["ReportKey"] = reportKey;
             newDefaultDR["ReportName"] = SafeFarsiStr(@"طرح پیش فرض");
@@ -250,6 +251,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes, and the file is then deleted. Only the bytes in the database
                             // are kept.
                             string fileName = Application.StartupPath + @"\Report\" + frm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             report.Save(fileName);
 
                             MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
@@ -492,11 +494,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The name is stored as ReportName, so names longer than 50 characters are
-                        // refused and the form is closed.
+                        // refused; nothing is imported and the form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         //--
@@ -512,7 +513,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file exactly as picked. Insert runs before the
                         // designer opens.
-                        MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            MyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         //--
                         if (m_StiUserReportDA.Insert(MyStiUserReportDATA))
                         {

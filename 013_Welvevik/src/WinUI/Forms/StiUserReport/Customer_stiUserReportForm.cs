@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet myData = new DataSet();
             myData = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (myData.Tables["stiUserReportDT"] == null) return;
 
             // A row with only ReportKey and ReportName is put at index 0 as the built-in default
             // design. The "no saved default" branch below relies on row 0 always being this entry.
@@ -199,7 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (myfrm.ShowDialog() == DialogResult.OK)
                         {
                             // This stops the designer from asking whether to save on close. Saving
@@ -259,6 +260,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the user's name, read back as bytes for the database, and then
                                 // deleted. Only the database copy is kept.
                                 string tmpFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + myfrm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                                 myStiReport.Save(tmpFileName);
                                 myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
                                 File.Delete(tmpFileName);
@@ -511,12 +513,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 return;
                             }
-                            // Names longer than 50 characters are rejected and the whole form is
-                            // closed.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
 
@@ -534,7 +535,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string myFile = xtraOpenFileDialog1.FileName;
                             // The file is read into memory before Insert, so the database receives
                             // the file exactly as it was chosen.
-                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             // The designer opens only after the insert succeeds, and it works on
                             // the file on disk. Changes made in it are written back to the
@@ -628,7 +637,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Overwrite is true, so a leftover copy from an earlier run does
                                 // not stop the copy.
                                 System.IO.File.Copy(mySourceFileNameDefault, myDestinationFileNameDefault, true);
-                                RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm myfrm = new RequsetStiReportFileNameForm(this.reportKey))
                                 if (myfrm.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -47,6 +47,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet DS = new DataSet();
             DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DS.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design goes at index 0. It has no file bytes and
             // exists only so it can be chosen in the lookup.
@@ -173,7 +174,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // The designer does not ask to save on close. Saving is done here by
@@ -231,10 +232,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The report is saved to a temporary file under the Report folder
-                                // only to obtain its bytes. This step does not create the folder,
-                                // so if it is missing the save throws and the catch shows the
-                                // message.
+                                // only to obtain its bytes. A missing folder is created first.
                                 string NewRopertPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + f.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewRopertPath));
                                 MyReport.Save(NewRopertPath);
                                 myData.StiReportFileStream = File.ReadAllBytes(NewRopertPath);
                                 File.Delete(NewRopertPath);
@@ -484,9 +484,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                // A name over the limit closes the whole form, not just the
-                                // import.
-                                this.Close();
+                                // A name over the limit stops only the import; the form stays open.
                                 return;
                             }
                         }
@@ -504,7 +502,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         String SingleFilePath = this.xtraOpenFileDialog1.FileName;
                         // The chosen file's bytes are stored first and replaced with the designed
                         // report once the designer closes. The designer opened below works on that disk file.
-                        myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
+                        try
+                        {
+                            myData.StiReportFileStream = File.ReadAllBytes(SingleFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myData))
                         {
                             try
@@ -589,7 +595,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The copy happens before asking for a name, so cancelling the name
                             // dialog leaves the copy in the Report folder.
                             File.Copy(FileOfDefaultReport, FileOfDefaultReportInReportDirectory, true);
-                            RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                             if (f.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup is filled by a direct call, while RefreshGrid loads the grid on a worker
             // thread. Both read the same FindAllstiUserReport result shape.
             DataSet ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow AddRow = ds.Tables["stiUserReportDT"].NewRow();
             AddRow["ReportKey"] = this.reportKey;
             AddRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -164,7 +165,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (ButtonTag)
             {
                 case 0://afzudan gozaresh jadid
-                    RequsetStiReportFileNameForm ffx = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm ffx = new RequsetStiReportFileNameForm(this.reportKey))
                     if (ffx.ShowDialog() == DialogResult.OK)
                     {
 
@@ -224,9 +225,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             string path = Application.StartupPath + "\\Report\\" + ffx.myReportFileName + ".mrt";
                             // The report is saved to a temporary .mrt under Report, read back as
-                            // bytes, and then deleted. Only the database copy stays. The Report
-                            // folder must exist and be writable, otherwise the catch below shows
-                            // the error and nothing is inserted.
+                            // bytes, and then deleted. Only the database copy stays. A missing Report
+                            // folder is created first; if it cannot be written, the catch below
+                            // shows the error and nothing is inserted.
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                             rep.Save(path);
 
                             stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path);
@@ -450,12 +452,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // A file name longer than 50 characters is rejected, and the whole form is
-                        // closed rather than just the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA stiuserrepordata = new StiUserReportDATA();
@@ -469,7 +470,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         stiuserrepordata.CreateTime = m_CommonDA.CurrentTimeLong();
                         stiuserrepordata.Description = this.Text;
                         string path2 = xtraOpenFileDialog1.FileName;
-                        stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
+                        try
+                        {
+                            stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path2);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens on the imported file only after the insert succeeds.
                         // Any edits made there are written back to the database once it closes.
@@ -543,7 +552,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Directory.SetAccessControl(path4, ds);
                             }
                             File.Copy(FullPath, path3, true);
-                            RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet dataSet = new DataSet();
             dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = dataSet.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -159,7 +160,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //اضافه کردن یک فرم گزارش جدید
-                    RequsetStiReportFileNameForm frm1 = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm frm1 = new RequsetStiReportFileNameForm(this.reportKey))
                     if (frm1.ShowDialog() == DialogResult.OK)
                     {
                         // The designer will not prompt to save on close. Whether anything is
@@ -198,10 +199,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a file under the Report folder only to read
-                            // its bytes, and the file is deleted right after. If that folder does
-                            // not exist, Save throws and the catch shows the message, so nothing
-                            // is inserted.
+                            // its bytes, and the file is deleted right after. A missing folder is
+                            // created first.
                             string AddTempFileName = Application.StartupPath + @"\" + @"Report\" + frm1.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(AddTempFileName));
                             stiReport1.Save(AddTempFileName);
                             stiReportData.StiReportFileStream = File.ReadAllBytes(AddTempFileName);
                             File.Delete(AddTempFileName);
@@ -412,12 +413,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             break;
                         }
-                        // Names longer than 50 characters are refused, and this closes the whole
-                        // form rather than just cancelling the import.
+                        // Names longer than 50 characters are refused, and only the import is
+                        // cancelled; the form stays open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             break;
                         }
                         StiUserReportDATA StiReportData = new StiUserReportDATA();
@@ -431,7 +431,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var MyFilePath = this.xtraOpenFileDialog1.FileName;
                         // The file's bytes are read unchanged and inserted before the designer
                         // opens. No data set is registered for this designer session.
-                        StiReportData.StiReportFileStream = File.ReadAllBytes(MyFilePath);
+                        try
+                        {
+                            StiReportData.StiReportFileStream = File.ReadAllBytes(MyFilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (this.m_StiUserReportDA.Insert(StiReportData))
                         {
                             try
@@ -503,7 +511,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The name is asked for after the copy is made. If the dialog is
                             // cancelled, the copy stays in the Report folder until the next run of
                             // this branch overwrites it.
-                            RequsetStiReportFileNameForm frm12 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm frm12 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (frm12.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //--------------------
             DataSet reportDS = new DataSet();
             reportDS = this.m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (reportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row for the stock design is prepended; it has only ReportKey and
             // ReportName set, so the other columns stay DBNull for it.
             DataRow newRow = reportDS.Tables["stiUserReportDT"].NewRow();
@@ -165,7 +166,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 case 0:
                     #region "New Report"
                     {
-                        RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                        using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                         if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // This turns off the designer's own save prompt. Saving is handled
@@ -448,12 +449,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names over 50 characters are rejected and the whole form closes, not
-                            // only the upload.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             //
@@ -467,7 +467,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myStiUserReportDATA.Description = this.Text;
                             //
                             string mReportFilePath = ((string)(this.xtraOpenFileDialog1.FileName));
-                            myStiUserReportDATA.StiReportFileStream = (byte[])File.ReadAllBytes(mReportFilePath);
+                            try
+                            {
+                                myStiUserReportDATA.StiReportFileStream = (byte[])File.ReadAllBytes(mReportFilePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             //--- insert to DB
                             if (this.m_StiUserReportDA.Insert(myStiUserReportDATA))
@@ -552,7 +560,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // Clone
                                 File.Copy(myDefaultReportClone, myDefaultReport, true);
                                 //--- Save Dialog
-                                RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey);
+                                using (RequsetStiReportFileNameForm myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(this.reportKey))
                                 // Cancelling the name dialog leaves the copied template file in
                                 // the Report folder. It is deleted only after the user answers Yes
                                 // to saving.

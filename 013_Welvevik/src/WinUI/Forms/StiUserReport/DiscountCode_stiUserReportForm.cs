@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -160,7 +161,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://ایجاد گزارش جدید
 
-                    RequsetStiReportFileNameForm RequsetFName = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm RequsetFName = new RequsetStiReportFileNameForm(reportKey))
                     if (RequsetFName.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from asking to save itself; saving
@@ -196,6 +197,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes; the file is deleted once the bytes are read, so the
                             // database copy is the only one kept.
                             string FilePath = Application.StartupPath + "\\Report\\" + RequsetFName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                             myStiReport.Save(FilePath);
 
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
@@ -423,12 +425,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             break;
                         }
 
-                        // File names longer than 50 characters are rejected before inserting; this
-                        // branch also closes the whole window.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             break;
                         }
 
@@ -443,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FilePath = xtraOpenFileDialog1.FileName;
                         // The imported file is stored byte for byte as it is on disk, and the
                         // designer is opened only after the insert succeeds.
-                        myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA) == true)
                         {
                             try
@@ -520,7 +529,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // replaced.
                             File.Copy(FilePath_Default, FilePath_New, true);
 
-                            RequsetStiReportFileNameForm RequsetFName1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetFName1 = new RequsetStiReportFileNameForm(reportKey))
                             if (RequsetFName1.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

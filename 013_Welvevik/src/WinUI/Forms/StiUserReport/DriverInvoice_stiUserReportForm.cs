@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the database, so Rows[0] always holds its name.
             DataSet Ds = new DataSet();
             Ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (Ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr = Ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -232,7 +233,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://add
                     {
-                        RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                         if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                         {
                             // The designer's own save prompt is turned off. Saving is done by this
@@ -271,6 +272,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 string FilePath = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                                 NewReport.Save(FilePath);
                                 newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
                                 File.Delete(FilePath);
@@ -477,12 +479,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // File names longer than 50 characters are rejected, and the form then
-                        // closes.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
                         StiUserReportDATA newStiUserReportDATA = new StiUserReportDATA();
@@ -498,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The bytes are read from the chosen file itself and inserted before the
                         // designer is opened. Edits made in this designer session are written
                         // back to the record once it closes.
-                        newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
+                        try
+                        {
+                            newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(ff);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
                         {
@@ -571,7 +580,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(FileNullDefault, FileDefault, true);
 
-                            RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (RequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

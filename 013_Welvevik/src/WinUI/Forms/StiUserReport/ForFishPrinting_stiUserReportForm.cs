@@ -41,6 +41,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var ds = new System.Data.DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design goes in at index 0. Only ReportKey and
             // ReportName are set; every other column stays null.
@@ -142,7 +143,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0://New
                     {
-                        var f = new RequsetStiReportFileNameForm(reportKey);
+                        using (var f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // DontAskSaveReport is a static designer setting, so it applies to
@@ -191,6 +192,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // are stored in the database. The name comes from
                                 // RequsetStiReportFileNameForm.
                                 var _FullName = Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FullName));
                                 _report.Save(_FullName);
                                 tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FullName);
                                 System.IO.File.Delete(_FullName);
@@ -398,12 +400,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // A name longer than 50 characters is rejected, and the whole window
-                            // closes.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                this.Close();
                                 return;
                             }
                             var tmpStiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
@@ -417,7 +418,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var myOpenFileDialog = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored before the designer opens. Changes made
                             // in the designer below replace them once it closes.
-                            tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
+                            try
+                            {
+                                tmpStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myOpenFileDialog);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(tmpStiUserReportDATA))
                             {
                                 try
@@ -487,7 +496,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     //End Add Users Web to Security
                                 }
                                 System.IO.File.Copy(_DefaultFile, _DefaultFile2, true);
-                                var f = new RequsetStiReportFileNameForm(reportKey);
+                                using (var f = new RequsetStiReportFileNameForm(reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

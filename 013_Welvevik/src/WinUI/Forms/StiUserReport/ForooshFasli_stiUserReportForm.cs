@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet TempDS = new DataSet();
             TempDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (TempDS.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic "default layout" row is added at index 0 so the lookup always has at
             // least one entry, even when the database holds no layouts for this key.
@@ -223,7 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 #region افزودن
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         // Suppresses the designer's own save prompt; saving is handled by this
@@ -286,9 +287,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The layout goes through a temporary file in the Report folder only
-                            // to get its bytes; the file is removed once read. The folder must
-                            // already exist or Save throws.
+                            // to get its bytes; the file is removed once read. A missing folder
+                            // is created first.
                             string path = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                             doc.Save(path);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(path);
                             File.Delete(path);
@@ -539,12 +541,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected and the form is closed;
-                        // presumably this matches the database column length.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open. Presumably the limit matches the database column length.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -560,7 +561,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FileFullPath = xtraOpenFileDialog1.FileName;
                         // The file bytes are read as they are from disk; the file is not checked
                         // as a report before the insert.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FileFullPath);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FileFullPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
@@ -644,7 +653,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             File.Copy(FileForCopy, FilePath, true);
                             // The name is asked for after the template is copied; cancelling
                             // leaves the copied file in the Report folder.
-                            frm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

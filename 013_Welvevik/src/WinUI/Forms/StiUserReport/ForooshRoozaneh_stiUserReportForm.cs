@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // This second query gives the lookup its own table, so the extra row inserted below
             // never appears in the grid.
             DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DS.Tables["stiUserReportDT"] == null) return;
             var newRow = DS.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -157,7 +158,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                     // گزارش جدید
                 case 0:
-                    var myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (var myRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (myRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // DontAskSaveReport stops the designer from asking about saving. Whether
@@ -208,6 +209,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // and the database row keeps the only copy.
                             var mFileName = Application.StartupPath + "\\Report\\" +
                                             myRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
                             stiReport.Save(mFileName);
                             myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFileName);
                             // Delete the file if it exists.
@@ -446,11 +448,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are refused, and the form closes.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -465,8 +467,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The imported file is stored exactly as read from disk, before the
                         // designer opens. Anything changed in the designer afterwards is
                         // written back once it closes.
-                        myStiUserReportDATA.StiReportFileStream =
-                            File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream =
+                                File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer and the refresh run only after a successful insert.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
@@ -546,8 +556,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             // The copy overwrites any existing file with the same name in Report.
                             File.Copy(mFileName4, mFileName234, true);
-                            var myRequsetStiReportFileNameForm4 =
-                                new RequsetStiReportFileNameForm(reportKey);
+                            using (var myRequsetStiReportFileNameForm4 =
+                                new RequsetStiReportFileNameForm(reportKey))
                             // If the name dialog is cancelled, the copied file stays in the Report
                             // folder.
                             if (myRequsetStiReportFileNameForm4.ShowDialog() == DialogResult.OK)

@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
@@ -171,7 +172,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     {
-                        RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                         if (f.ShowDialog() == DialogResult.OK)
                         {
                             // This is a static designer flag, so it affects every designer opened
@@ -229,6 +230,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // named by the chosen name. It is deleted right after reading, so
                                 // only the bytes in the database persist.
                                 string tmpReportFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpReportFile));
                                 report.Save(tmpReportFile);
                                 stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpReportFile);
                                 File.Delete(tmpReportFile);
@@ -457,12 +459,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                                 return;
                             }
-                            // Names longer than 50 characters are rejected, and the whole form
-                            // closes instead of returning to the grid.
+                            // Names longer than 50 characters are refused, and nothing is imported;
+                            // the form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
                             StiUserReportDATA stiUserReportDATA = new StiUserReportDATA();
@@ -477,7 +478,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored as they are. The designer opened
                             // afterwards works on the file on disk, and its edits are written
                             // back to the database once it closes.
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
@@ -549,7 +558,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
                                 System.IO.File.Copy(tmpDefaultReportFile, tmpLocalReportFile, true);
 
-                                RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm f = new RequsetStiReportFileNameForm(reportKey))
                                 if (f.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;

@@ -59,6 +59,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The assignment replaces the empty DataSet created above, so the lookup always binds
             // to the DA's result.
             DataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (DataSet.Tables["stiUserReportDT"] == null) return;
             var row = DataSet.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -175,7 +176,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (tag)
             {
                 case 0:
-                    RequsetStiReportFileNameForm MyRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm MyRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (MyRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // Turns off the designer's own save prompt, because this form saves the
@@ -218,6 +219,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, and then deleted. The user-typed name
                             // becomes the file name.
                             var TempFullPath = Application.StartupPath + @"\Report\" + MyRequsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFullPath));
                             stiReport.Save(TempFullPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFullPath);
                             File.Delete(TempFullPath);
@@ -421,11 +423,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, @"نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected, and the whole form closes.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
 
@@ -442,7 +444,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var FullFileName = xtraOpenFileDialog1.FileName;
                         // The file bytes are read before Insert; the database copy is what later
                         // edits and deletes use.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FullFileName);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FullFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
@@ -514,7 +524,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             File.Copy(LocalFilePath, DefaultTempFullPath, true);
 
-                            var DefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                            using (var DefaultRequsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                             if (DefaultRequsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

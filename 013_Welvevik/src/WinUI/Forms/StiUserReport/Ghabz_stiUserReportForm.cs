@@ -50,6 +50,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet mcDS = new DataSet();
             mcDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mcDS.Tables["stiUserReportDT"] == null) return;
 
             // A detached row stands for the built-in default layout. It is only added to this
             // in-memory table and never written to the database.
@@ -175,7 +176,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //new Report
                 {
-                    RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
 
                     if (myFrm.ShowDialog() == DialogResult.OK)
                     {
@@ -231,6 +232,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string tempFile = Application.StartupPath + "\\Report\\" + myFrm.myReportFileName +
                                               ".mrt";
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                             report.Save(tempFile);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
                             File.Delete(tempFile);
@@ -503,12 +505,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
 
-                        // Names longer than 50 characters are rejected, and the whole form closes
-                        // instead of returning to the list.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -529,7 +530,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // The file's bytes are read before Insert, so the database holds the file
                         // as it was picked until the designer closes; its changes are then
                         // written back.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
                         {
@@ -622,7 +631,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             File.Copy(defaultFile, tempFile, true);
-                            RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm myFrm = new RequsetStiReportFileNameForm(reportKey))
 
                             // Cancelling the name dialog leaves the copied template in the Report
                             // folder, because it is only deleted after a Yes below.

@@ -27,6 +27,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			this.RefreshGrid();
 			System.Data.DataSet local_ds = new System.Data.DataSet();
 			local_ds = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+			if (local_ds.Tables["stiUserReportDT"] == null) return;
 			System.Data.DataRow local_newRow=local_ds.Tables["stiUserReportDT"].NewRow();
 			local_newRow["ReportKey"]=reportKey;
 			local_newRow["ReportName"]=this.SafeFarsiStr("طرح پیش فرض");
@@ -106,7 +107,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 			System.Int32 ButtonTag = System.Convert.ToInt32(e.Button.Properties.Tag);
 			switch ( ButtonTag ) {
 				case 0 :{
-					Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey);
+					using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey))
 					if ( RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {			
 						// Keeps the designer from asking to save on close. Saving is done here,
 						// into the database.
@@ -138,6 +139,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							// remains.
 							string local_Path = System.Windows.Forms.Application.StartupPath + @"\Report\";
 							local_Path = local_Path + RequsetStiReportFileNameForm.myReportFileName ;
+							System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(local_Path)) ;
 							local_Report.Save(local_Path) ;
 							local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_Path);
 							System.IO.File.Delete(local_Path);			
@@ -290,11 +292,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							DevExpress.XtraEditors.XtraMessageBox.Show(this,"نام فایل دریافت نشد ");
 							return;
 						}
-						// File names longer than 50 characters are refused, and the whole form
-						// closes.
+						// Names longer than 50 characters are refused, and nothing is imported; the
+						// form stays open.
 						if ( this.xtraOpenFileDialog1.SafeFileName.Length > 50 ) {
 							DevExpress.XtraEditors.XtraMessageBox.Show(this,"طول نام فایل گزارش از حد مجاز بیشتر است ");
-							this.Close();
 							return;
 						}
 						Welvevik.MODEL.DATA.StiUserReportDATA local_StiUserReportDATA = new Welvevik.MODEL.DATA.StiUserReportDATA();
@@ -308,7 +309,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 						string local_FilePath = this.xtraOpenFileDialog1.FileName ;
 						// The file bytes are stored as they were picked, and replaced with the
 						// designer's edits once it closes.
-						local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
+						try {
+							local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_FilePath);
+						} catch ( System.Exception E ) {
+							DevExpress.XtraEditors.XtraMessageBox.Show(this, E.Message);
+							return;
+						}
 						if ( this.m_StiUserReportDA.Insert(local_StiUserReportDATA) == true ) {
 							try {
 								Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -363,7 +369,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 							}
 							System.IO.File.Copy(local_DefaultFilePath,local_Path,true);
 							// The copy stays on disk if the name dialog is cancelled.
-							Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey);
+							using (Welvevik.WinUI.Forms.RequsetStiReportFileNameForm RequsetStiReportFileNameForm = new Welvevik.WinUI.Forms.RequsetStiReportFileNameForm(this.reportKey))
 							if ( RequsetStiReportFileNameForm.ShowDialog() == System.Windows.Forms.DialogResult.OK) {			
 								Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
 								Stimulsoft.Report.StiReport local_Report = new Stimulsoft.Report.StiReport();

@@ -54,6 +54,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // grid's data.
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A placeholder row is inserted at index 0, so the built-in layout can always be
             // chosen even when the database holds no user layouts for this key. It has only
             // ReportKey and ReportName, and no file bytes.
@@ -168,7 +169,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (buttonTag)
             {
                 case 0: //تبدیل به گزارش جدید
-                    RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm requsetStiReportFileNameForm = new RequsetStiReportFileNameForm(reportKey))
                     if (requsetStiReportFileNameForm.ShowDialog() == DialogResult.OK)
                     {
                         // The designer's own save prompt is switched off because this form saves
@@ -219,6 +220,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, and the file is deleted once they are read. If saving
                             // fails, the catch below reports it and nothing is inserted.
                             string tempNewUserReportFileName = Application.StartupPath + "\\" + "Report" + "\\" + requsetStiReportFileNameForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempNewUserReportFileName));
                             report.Save(tempNewUserReportFileName);
                             newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
                             File.Delete(tempNewUserReportFileName);
@@ -428,12 +430,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names longer than 50 characters are rejected, and the whole form is
-                        // closed.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            Close();
                             return;
                         }
                         StiUserReportDATA newStiUserReportDATA = new StiUserReportDATA();
@@ -445,7 +446,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         newStiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         newStiUserReportDATA.Description = this.Text;
                         string tempNewUserReportFileName = xtraOpenFileDialog1.FileName;
-                        newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
+                        try
+                        {
+                            newStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempNewUserReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The stored bytes are the file as chosen. The designer session opened
                         // below writes its changes back to the database once it closes.
                         if (m_StiUserReportDA.Insert(newStiUserReportDATA))
@@ -517,7 +526,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
                             File.Copy(report1, targetFile, true);
 
-                            RequsetStiReportFileNameForm requsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm requsetStiReportFileNameForm1 = new RequsetStiReportFileNameForm(reportKey))
                             if (requsetStiReportFileNameForm1.ShowDialog() == DialogResult.OK)
                             {
                                 StiDesigner.DontAskSaveReport = true;

@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //****************** List تكرار
             var resultDS = new DataSet();
             resultDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (resultDS.Tables["stiUserReportDT"] == null) return;
             // A built-in entry is put at index 0 of the lookup list, so row 0 is always the
             // fallback when this computer has no stored default.
             var row = resultDS.Tables["stiUserReportDT"].NewRow();
@@ -151,7 +152,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             switch (index)
             {
                 case 0:
-                    RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey);
+                    using (RequsetStiReportFileNameForm frm = new RequsetStiReportFileNameForm(reportKey))
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
@@ -198,6 +199,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // file is deleted right after, and if saving fails nothing is
                             // inserted.
                             string filePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
                             report.Save(filePath);
                             sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
                             System.IO.File.Delete(filePath);
@@ -423,11 +425,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // Names longer than 50 characters are refused before any insert; the form
-                        // then closes, so the user must reopen it to try another file.
+                        // stays open, so the user can try another file.
                         if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -440,7 +441,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         sti.CreateTime = m_CommonDA.CurrentTimeLong();
                         sti.Description = Text;
                         var filePath = xtraOpenFileDialog1.FileName;
-                        sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
+                        try
+                        {
+                            sti.StiReportFileStream = System.IO.File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The file bytes are stored before the designer opens; changes made in
                         // this designer session are written back to the database once it closes.
@@ -526,7 +535,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             System.IO.File.Copy(defaultReport, defaultReportLocal, true);
 
                             //************** طراحی مجدد گزارش پیش فرض
-                            RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey);
+                            using (RequsetStiReportFileNameForm frm2 = new RequsetStiReportFileNameForm(reportKey))
                             if (frm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own table from a second query. Rows added to it below never
             // reach the grid's table.
             dsReports = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsReports.Tables["stiUserReportDT"] == null) return;
 
             // This row exists only in the lookup and stands for the built-in default design. It
             // always sits at index 0, so code that falls back to Rows[0] lands on it.
@@ -179,7 +180,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0:
                     //طراحی گزارش 
-                    RequsetStiReportFileNameForm requestForm = new RequsetStiReportFileNameForm(this.reportKey);
+                    using (RequsetStiReportFileNameForm requestForm = new RequsetStiReportFileNameForm(this.reportKey))
                     if (requestForm.ShowDialog() == DialogResult.OK)
                     {
                         // This is a static Stimulsoft setting, so it applies to every designer in
@@ -234,6 +235,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The Report folder is only a scratch place. The file is written, read
                             // back as bytes for the database, then deleted. A leftover file with
                             // the same name is overwritten.
+                            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Report");
                             mStiReport.Save(Application.StartupPath + "\\Report\\" + requestForm.myReportFileName);
                             objReport.StiReportFileStream = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + requestForm.myReportFileName);
 
@@ -475,12 +477,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
                             return;
                         }
-                        // Names over 50 characters are refused and the whole form closes, not just
-                        // the dialog.
+                        // Names longer than 50 characters are refused, and nothing is imported; the
+                        // form stays open.
                         if (this.xtraOpenFileDialog1.SafeFileName.Length > 50)//طول نام گزارش
                         {
                             DevExpress.XtraEditors.XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                            this.Close();
                             return;
                         }
 
@@ -498,7 +499,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         String _FileName = this.xtraOpenFileDialog1.FileName;
                         // The bytes are read from the user's file before the insert. The designer
                         // opened afterwards works on that same file on disk.
-                        objReport.StiReportFileStream = System.IO.File.ReadAllBytes(_FileName);
+                        try
+                        {
+                            objReport.StiReportFileStream = System.IO.File.ReadAllBytes(_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(objReport))
                         {
                             try
@@ -584,7 +593,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // working copy stays in the Report folder.
                             System.IO.File.Copy(_mrtFilePathRestore, _mrtFilePathPreview, true);
 
-                            RequsetStiReportFileNameForm requestForm2 = new RequsetStiReportFileNameForm(this.reportKey);
+                            using (RequsetStiReportFileNameForm requestForm2 = new RequsetStiReportFileNameForm(this.reportKey))
                             if (requestForm2.ShowDialog() == DialogResult.OK)
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;

@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dsRep = new DataSet();
             dsRep = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsRep.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in design is put at index 0 of the lookup source, so
             // the list is never empty and the fallback to Rows[0] always lands on the default
@@ -91,6 +92,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it is hidden again here.
             DataSet dsRep = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsRep.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsRep.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns now, so the lookups by column name below do
             // not fail on a grid that has not yet been laid out.
@@ -221,6 +224,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // chosen name. Its bytes are then read and the file is deleted, so
                             // only the database copy remains.
                             string filenameReport = System.Windows.Forms.Application.StartupPath + "\\Report\\" + f.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filenameReport));
                             stiReport.Save(filenameReport);
                             myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
                             System.IO.File.Delete(filenameReport);
@@ -448,10 +452,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportData.Description = this.Text;
 
                         string filenameReport = xtraOpenFileDialog1.FileName;
-                        myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
+                        try
+                        {
+                            myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The uploaded bytes are stored before the designer opens. Changes made in
-                        // this designer session go to the file on disk, not to the stored copy.
+                        // this designer session replace the stored copy once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportData))
                         {
                             try
@@ -461,6 +473,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportData.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -644,7 +660,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The window position and size are written together with the grid layout and are
                 // read back by the Load handler.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

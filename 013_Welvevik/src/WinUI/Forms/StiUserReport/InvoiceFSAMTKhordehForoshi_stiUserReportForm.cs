@@ -68,6 +68,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // instance is used.
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A "default design" row is inserted at position 0 that exists only in the lookup, not
             // in the database. It has no file bytes. It guarantees the list is never empty, so
             // Rows[0] below is always valid.
@@ -118,6 +119,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource                         = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the view build its columns from the new data source now. The
             // Columns["..."] lookups below need them to exist.
@@ -262,6 +265,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // kept, in the database.
                         var filePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + form.myReportFileName;
 
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
                         report.Save(filePath);
                         item.StiReportFileStream = File.ReadAllBytes(filePath);
                         File.Delete(filePath);
@@ -524,7 +528,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var filePath = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file before the designer opens. Those
                         // pre-designer bytes are what get inserted.
-                        item.StiReportFileStream = File.ReadAllBytes(filePath);
+                        try
+                        {
+                            item.StiReportFileStream = File.ReadAllBytes(filePath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(item))
                         {
                             try
@@ -536,6 +548,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // point.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, item.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -737,11 +753,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location, not Left and Top, is saved. Load clamps these values to non-negative
                 // when it reads them back.
-                CreateToXML(mListLayout,
-                            Location.X,
-                            Location.Y,
-                            Height,
-                            Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var UserReportDS = new DataSet();
             UserReportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (UserReportDS.Tables["stiUserReportDT"] == null) return;
             // A synthetic first row is added to the lookup's source only, never to the database.
             // Choosing it means no stored template is the default. The grid reads its own copy of
             // the table, so this row never shows there.
@@ -95,6 +96,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // only place that hides it. A new call path that skips ShowLoadingPanel is harmless,
             // but one that throws before this line leaves the panel showing.
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (XtraReportsData.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = XtraReportsData.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
 
@@ -225,6 +228,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // StiReport into bytes. The file is deleted straight away, and if
                                 // an exception occurs before the Delete, the file stays behind.
                                 string FullName = Application.StartupPath + "\\Report\\" + Frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullName));
                                 report.Save(FullName);
                                 drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
                                 System.IO.File.Delete(FullName);
@@ -461,9 +465,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             drStiUserReport.Description = this.Text;
                             string FullName = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored exactly as chosen, before the designer
-                            // opens. Changes made in the designer after this point are not saved
-                            // back to the database.
-                            drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
+                            // opens. Changes made in the designer replace them once it closes.
+                            try
+                            {
+                                drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(drStiUserReport))
                             {
                                 try
@@ -472,6 +483,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, drStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -655,7 +670,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // A failure to save the grid layout skips saving the window position as well,
                 // because both are inside one try block.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

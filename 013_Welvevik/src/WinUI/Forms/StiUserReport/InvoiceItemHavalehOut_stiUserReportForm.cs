@@ -63,6 +63,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             
             var ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
             dr["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -99,6 +100,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var Grid = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();//پایان بارگذاری اطلاعات در فرم
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (Grid.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = Grid.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source now, so the
             // Columns[...] lookups below find them.
@@ -212,6 +215,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // back as bytes into the database record, then deleted. The file
                                 // name comes from the name dialog.
                                 var path = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                 report.Save(path);
                                 _clsData.StiReportFileStream = File.ReadAllBytes(path);
                                 File.Delete(path);
@@ -490,7 +494,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _clsData.CreateTime = m_CommonDA.CurrentTimeLong();
                         _clsData.Description = Text;
                         var fileAddress = xtraOpenFileDialog1.FileName;
-                        _clsData.StiReportFileStream = File.ReadAllBytes(fileAddress);
+                        try
+                        {
+                            _clsData.StiReportFileStream = File.ReadAllBytes(fileAddress);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         //درج اطلاعات فایل انتخاب شده در بانک اطلاعاتی
                         if (m_StiUserReportDA.Insert(_clsData))
@@ -504,6 +516,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _clsData.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();//آغاز بارگذاری اطلاعات در فرم
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -697,7 +713,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window position are saved per user, using the file names built
                 // in the constructor.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                base.CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                base.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

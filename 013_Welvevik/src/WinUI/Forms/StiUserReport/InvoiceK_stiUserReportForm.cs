@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var dataSourceStiUserReport = new DataSet();
             dataSourceStiUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dataSourceStiUserReport.Tables["stiUserReportDT"] == null) return;
             // The extra row stands for the built-in default layout. It has only a key and a name,
             // with no stored file stream.
             var newreportrow = dataSourceStiUserReport.Tables["stiUserReportDT"].NewRow();
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (data.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = data.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source so they can be looked
             // up by field name just below.
@@ -313,9 +316,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The Report folder is only a scratch location. The layout is
                                 // saved there to capture its bytes and then deleted, so the
-                                // database copy is the only one kept. If the folder is missing,
-                                // Save throws and the message below is shown.
+                                // database copy is the only one kept. A missing folder is
+                                // created first.
                                 var NewFileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + reqqq.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewFileName));
                                 report.Save(NewFileName);
                                 NewUserReport.StiReportFileStream = File.ReadAllBytes(NewFileName);
                                 File.Delete(NewFileName);
@@ -448,11 +452,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     myDataset.Tables["اطلاعات اقلام فاکتور"].Columns["FewBox"].Caption = FewBoxTitle;
                                 }
                                 report.RegData(myDataset);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["MandehHesab"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MandehHesabTafkiki"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(string), "", false);
+                                if (report.Dictionary.Variables["TotalPriceText"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MandehHesabShow"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["MandehHesabTafkikiShow"] == null)
+                                    report.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(bool), "true", false);
                                 report.Dictionary.Synchronize();
                                 // The designer is modal here as well. The save prompt below
                                 // appears only after it is closed.
@@ -599,6 +608,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 XtraMessageBox.Show(this, @"طول نام فایل گزارش از حد مجاز بیشتر است ");
                                 return;
                             }
+                            byte[] importedBytes;
+                            try
+                            {
+                                importedBytes = File.ReadAllBytes(xtraOpenFileDialog1.FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             // The stored name is the picked file's name including its ".mrt"
                             // extension, and the bytes are the file exactly as it is on disk.
                             var NewUserReport = new StiUserReportDATA
@@ -609,12 +628,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 CreateDate = m_CommonDA.ShamsiToMiladi(m_CommonDA.MiladiToShamsi(DateTime.Now)),
                                 CreateTime = m_CommonDA.CurrentTimeLong(),
                                 Description = this.Text,
-                                StiReportFileStream = File.ReadAllBytes(xtraOpenFileDialog1.FileName)
+                                StiReportFileStream = importedBytes
                             };
 
                             // The designer opens only after the insert succeeds. It shows the file
-                            // from disk, and nothing in this branch saves designer changes, so the
-                            // stored copy stays as picked.
+                            // from disk, and its changes replace the stored copy once it closes.
                             if (m_StiUserReportDA.Insert(NewUserReport))
                             {
                                 try
@@ -623,6 +641,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, NewUserReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -884,7 +906,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, height and width are written in the order ReadFromXML reads them back
                 // when the form loads.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception expn)
             {

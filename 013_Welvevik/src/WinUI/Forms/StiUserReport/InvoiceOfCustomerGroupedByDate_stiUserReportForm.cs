@@ -50,6 +50,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet ds_stiUserReportDT = new DataSet();
             ds_stiUserReportDT = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds_stiUserReportDT.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row for the built-in layout is added at index 0 of the lookup's table
             // only. It is never inserted into the database, and it sits at Rows[0] so it can serve
@@ -87,6 +88,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var ta = Task.Run(() => { return GetData(); });
             DataSet ds = await ta;
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"]; ;
             gridControl1.ForceInitialize();
             // The key and file-bytes columns are hidden and locked out of the column chooser and
@@ -220,10 +223,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is written to a temporary .mrt under the startup Report
-                            // folder, read back as bytes for the database, and then deleted. If
-                            // the Report folder is absent, Save throws and is caught below, and
-                            // nothing is inserted.
+                            // folder, read back as bytes for the database, and then deleted. A
+                            // missing Report folder is created first.
                             string savedfileName = Application.StartupPath + @"\Report\" + frmReqReportFileName.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savedfileName));
                             myreport.Save(savedfileName);
                             _DATA.StiReportFileStream = File.ReadAllBytes(savedfileName);
                             File.Delete(savedfileName);
@@ -455,7 +458,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FileName = xtraOpenFileDialog1.FileName;
                         // The imported file's bytes are stored as they are. The designer is opened
                         // on the original file only after the insert has succeeded.
-                        _DATA.StiReportFileStream = File.ReadAllBytes(FileName);
+                        try
+                        {
+                            _DATA.StiReportFileStream = File.ReadAllBytes(FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // When Insert returns false, nothing further happens: no message is shown
                         // and no refresh is made.
                         if (this.m_StiUserReportDA.Insert(_DATA))
@@ -466,6 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myreport = new StiReport();
                                 myreport.Load(xtraOpenFileDialog1.FileName);
                                 myreport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _DATA.ReportName);
+                                importedData.StiReportFileStream = myreport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -658,7 +673,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid and window layout are saved on every normal close. A write failure is shown
                 // to the user instead of being raised.
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -56,6 +56,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //-----lookUpEdit_ActiveReport
             DataSet m_DS = new DataSet();
             m_DS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (m_DS.Tables["stiUserReportDT"] == null) return;
             DataRow myNewRow = m_DS.Tables["stiUserReportDT"].NewRow();
             myNewRow["ReportKey"] = reportKey;
             myNewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -105,6 +106,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (m_DS.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = m_DS.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. The column lookups by
             // field name below would find nothing without it.
@@ -226,6 +229,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // the file deleted. If the save or read throws, the catch shows
                                 // the message and nothing is inserted.
                                 string FullReportPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullReportPath));
                                 report.Save(FullReportPath);
                                 objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
                                 File.Delete(FullReportPath);
@@ -454,7 +458,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string FullReportPath = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored exactly as read. The designer opened
                         // afterwards works on the file on disk, not on the database copy.
-                        objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
+                        try
+                        {
+                            objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The insert happens before the designer opens. A failed insert skips the
                         // designer and the refresh.
                         if (m_StiUserReportDA.Insert(objStiUserReport))
@@ -465,6 +477,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this); // <- Show window as Modeless(false)/Moodal(true)
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objStiUserReport.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -661,7 +677,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, Height and Width are saved here, and the Load handler reads them back
                 // in the same order through ReadFromXML.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -69,6 +69,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ReportDA = new DataSet();
 
             ReportDA = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ReportDA.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic default entry is inserted at index 0. This keeps Rows[0] as the fallback
             // choice whatever the database returns, including when it returns no rows.
@@ -112,6 +113,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (myDataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = myDataSet.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source. Without it, the
             // Columns[...] lookups below could find no columns.
@@ -238,6 +241,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // saved, read back as bytes for the database, and then deleted.
                             var NewReportFileName = Application.StartupPath + "\\Report\\" + NewReportForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewReportFileName));
                             MyNewReport.Save(NewReportFileName);
 
                             NewstiUserReportDATA.StiReportFileStream = File.ReadAllBytes(NewReportFileName);
@@ -502,10 +506,18 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     // The file is read in full and stored as bytes. The database copy does not
                     // depend on the file afterwards.
-                    aaStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(NewReportPath);
+                    try
+                    {
+                        aaStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(NewReportPath);
+                    }
+                    catch (Exception ex)
+                    {
+                        XtraMessageBox.Show(this, ex.Message);
+                        return;
+                    }
 
                     // The record is inserted before the designer opens. Changes made in this
-                    // designer session are not saved back to the database.
+                    // designer session are written back to the database once it closes.
                     if (m_StiUserReportDA.Insert(aaStiUserReportDATA))
                     {
                         try
@@ -514,6 +526,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                             MyNewLoadStiReport.Load(xtraOpenFileDialog1.FileName);
                             MyNewLoadStiReport.Design(true, this);
+                            var importedData = m_StiUserReportDA.GetByReportName(reportKey, aaStiUserReportDATA.ReportName);
+                            importedData.StiReportFileStream = MyNewLoadStiReport.SaveToByteArray();
+                            int importBusy;
+                            m_StiUserReportDA.Update(importedData, out importBusy);
 
                             gridView1.ShowLoadingPanel();
 
@@ -729,7 +745,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location, height and width are saved here and read back in Load. A zero height
                 // or width read back there means the saved bounds are ignored.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -52,6 +52,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
 
             // A placeholder row is put at index 0 so the active-layout list always offers the
             // built-in default. Rows[0] is then a safe fallback even when the user has no saved
@@ -106,6 +107,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns from the new DataSource now, so
             // the column lookups by name below are valid. A column missing from the result table
@@ -299,6 +302,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // after, so the database copy is the only one kept.
                                 String mFILE = Application.StartupPath + "\\" + "Report" + "\\" +
                                                frm_Collector.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFILE));
                                 sti_Temp.Save(mFILE);
                                 stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFILE);
                                 File.Delete(mFILE);
@@ -440,8 +444,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     }
 
                                     sti_Temp.RegData(allDataSet);
-                                    sti_Temp.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText",
-                                        "مبلغ حروفی فاکتور", typeof(string), "", false);
+                                    if (sti_Temp.Dictionary.Variables["TotalPriceText"] == null)
+                                        sti_Temp.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText",
+                                            "مبلغ حروفی فاکتور", typeof(string), "", false);
                                     sti_Temp.Dictionary.Synchronize();
                                     // The designer is modal here. The save question is asked only
                                     // after the user closes it, and answering No throws away the
@@ -608,7 +613,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The file's bytes are stored exactly as selected. Unlike the other
                             // branches, no licensed-feature trimming or dataset registration is
                             // applied before insert.
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
 
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
@@ -617,10 +630,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiDesigner.DontAskSaveReport = true;
                                     StiReport sti_Temp = new StiReport();
                                     // The designer opens on the file on disk, not on the stored
-                                    // bytes. Any edits made in it are not written back to the
-                                    // database record.
+                                    // bytes. Its edits are written back to the database record
+                                    // once it closes.
                                     sti_Temp.Load(xtraOpenFileDialog1.FileName);
                                     sti_Temp.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = sti_Temp.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -887,7 +904,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location.X and Location.Y are passed in left, top order, then height and width,
                 // matching the order ReadFromXML reads in Load.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {

@@ -42,6 +42,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet AllReports = new DataSet();
             AllReports = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (AllReports.Tables["stiUserReportDT"] == null) return;
 
             // A synthetic row for the built-in default layout is placed at index 0 of the lookup
             // source only. The grid is bound separately and never shows it. The fallback branches
@@ -81,6 +82,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             var tt = await Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (tt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = tt.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new table, so the Columns lookups below
             // can find them. Each named column must exist in stiUserReportDT or the indexer
@@ -199,9 +202,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // Stimulsoft saves to a path, so the layout goes through a
                                 // temporary .mrt under Report, is read back as bytes for the
-                                // database, and is deleted again. The Report folder must already
-                                // exist here. Only cases 3 and 4 create it.
+                                // database, and is deleted again. A missing Report folder is
+                                // created first.
                                 string MyReportPath = Application.StartupPath + "\\Report\\" + frm.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                                 nReport.Save(MyReportPath);
                                 objDATA.StiReportFileStream = File.ReadAllBytes(MyReportPath);
                                 File.Delete(MyReportPath);
@@ -276,7 +280,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 							InvoiceTasvieh_DataSet myData = new InvoiceTasvieh_DataSet();
 							myData.DataSetName = "جدول فاکتورهای تسویه نشده";
 							nReport.RegData(myData);
-							nReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
+							if (nReport.Dictionary.Variables["InvoiceType"] == null)
+								nReport.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
 							nReport.Dictionary.Synchronize();
                                     nReport.Design(true, this);
                                     // Saving after editing is optional. Answering No discards the
@@ -430,9 +435,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             q1.Description = this.Text;
                             string myFile = xtraOpenFileDialog1.FileName;
                             // The imported file is stored as raw bytes before it is opened in the
-                            // designer. Changes made in that designer session are not written back
-                            // to the database record.
-                            q1.StiReportFileStream = File.ReadAllBytes(myFile);
+                            // designer. Changes made in that designer session are written back to
+                            // the database record once it closes.
+                            try
+                            {
+                                q1.StiReportFileStream = File.ReadAllBytes(myFile);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(q1))
                             {
                                 try
@@ -443,6 +456,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // dialog, not from the stored bytes.
                                     nReport.Load(xtraOpenFileDialog1.FileName);
                                     nReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, q1.ReportName);
+                                    importedData.StiReportFileStream = nReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -628,7 +645,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -45,6 +45,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet MyListDataSet = new DataSet();
             MyListDataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (MyListDataSet.Tables["stiUserReportDT"] == null) return;
             DataRow newRow = MyListDataSet.Tables["stiUserReportDT"].NewRow();
             newRow["ReportKey"] = reportKey;
             newRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -77,6 +78,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // the UI thread, where the grid can be touched.
             DataSet TempDs = await System.Threading.Tasks.Task.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (TempDs.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = TempDs.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the new data source, so the column lookups
             // below find them.
@@ -216,6 +219,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // persisted in the database. If saving throws, the catch shows the
                                 // message and nothing is inserted.
                                 string myFileName = Application.StartupPath + "\\Report\\" + NameForm.myReportFileName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                                 report.Save(myFileName);
                                 MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myFileName);
                                 System.IO.File.Delete(myFileName);
@@ -317,7 +321,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     TempStiDS.Tables["اطلاعات فاکتور"].Columns.Remove("MasirName");
                                 }
                                 report.RegData(TempStiDS);
-                                report.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
+                                if (report.Dictionary.Variables["InvoiceType"] == null)
+                                    report.Dictionary.Variables.Add("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
                                 report.Dictionary.Synchronize();
                                 report.Design(true, this);
                                 // Saving is confirmed separately, because the designer does not
@@ -473,18 +478,29 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string mpath = xtraOpenFileDialog1.FileName;
                             // The chosen file's bytes are stored unchanged. Unlike Add and Edit,
                             // no data set or InvoiceType variable is attached before inserting.
-                            MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mpath);
+                            try
+                            {
+                                MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mpath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(MyStiUserReportDATA))
                             {
                                 try
                                 {
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                     Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
-                                    // The imported file is opened in the designer only for
-                                    // viewing. Nothing saved there is written back to the database
-                                    // record.
+                                    // The imported file is opened in the designer. What is changed
+                                    // there is written back to the database record once it closes.
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
@@ -676,7 +692,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid and window layout files are per user, because the user id is part of each
                 // file name.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception myException)
             {

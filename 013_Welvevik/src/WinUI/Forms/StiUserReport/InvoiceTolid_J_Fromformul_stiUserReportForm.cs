@@ -76,6 +76,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup gets its own synchronous copy of the list, apart from the grid's
             // background load, so the selection can be set before the constructor returns.
             ds                            = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // A default-layout entry is added ahead of the stored layouts. Row 0 is therefore
             // always that entry, even when the database has no layouts for this key.
             DataRow _DtRow                = ds.Tables["stiUserReportDT"].NewRow();
@@ -122,6 +123,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet ds                    = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource       = ds.Tables["stiUserReportDT"];
             // Forces the grid to build its columns from the new source now, so the lookups by
             // column name below find them.
@@ -288,6 +291,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the only stored copy.
                             string _fileSrompath                      = Application.StartupPath + "\\Report\\" + _RequsetStiReportFileNameForm.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_fileSrompath));
                             report.Save(_fileSrompath);
 
                             _StiUserReportDATA.StiReportFileStream    = System.IO.File.ReadAllBytes(_fileSrompath);
@@ -579,7 +583,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         // The file's bytes are stored as they are. The layout is not registered
                         // against the invoice data set before it is inserted.
-                        _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FileSrompath); 
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_FileSrompath);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens only after the insert succeeds.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
@@ -594,6 +606,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // database copy.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -835,7 +851,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Saves the grid layout and the window bounds for this user. The Load handler and
                 // RefreshGrid read them back.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

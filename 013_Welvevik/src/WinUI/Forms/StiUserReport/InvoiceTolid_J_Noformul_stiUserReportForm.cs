@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet dts = new DataSet();
             dts = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dts.Tables["stiUserReportDT"] == null) return;
             // A synthetic row for the built-in default design goes in at index 0. It exists only
             // in this local table and is never written to the database, so Rows[0] always means
             // "default design" in the fallbacks below.
@@ -93,6 +94,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // controls, so it needs the UI context captured by the await.
             DataSet dt = await Task<DataSet>.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dt.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // These column settings are applied before the saved layout is restored, so the saved
@@ -206,9 +209,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             // The design is written to a temporary file under the Report folder
                             // only to get its bytes. The database copy is the one kept, and the
-                            // file is deleted at once. The "new" path does not create the folder,
-                            // so Save throws if it is missing.
+                            // file is deleted at once. A missing folder is created first.
                             string fName = System.Windows.Forms.Application.StartupPath + @"\Report\" + RSRFNFobj.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fName));
                             report.Save(fName);
                             StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
                             File.Delete(fName);
@@ -420,8 +423,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fName = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file before the insert and then
                         // stored as they are. The designer opened afterwards works on the file on
-                        // disk, and its changes are not written back to the database.
-                        StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
+                        // disk, and its changes are written back to the database once it closes.
+                        try
+                        {
+                            StiUserReport.StiReportFileStream = File.ReadAllBytes(fName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiUserReport))
                         {
@@ -431,6 +442,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReport.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -599,11 +614,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             if (_RestoreFormClick) return;
             try
             {
-                // Layout and bounds are saved on every close except a restore-layout close. Height
-                // and Width are read at this point, so a form closed while minimized saves
-                // whatever size it reports then.
+                // Layout and bounds are saved on every close except a restore-layout close. A form
+                // closed minimized or maximized saves its normal bounds.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

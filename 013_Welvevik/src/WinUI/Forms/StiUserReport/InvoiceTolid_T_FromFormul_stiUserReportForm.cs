@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // for the built-in default design.
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             // The extra row has only ReportKey and ReportName set, so every other column in it
             // stays null.
             DataRow dr = ds.Tables["stiUserReportDT"].NewRow();
@@ -114,6 +115,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet DS_Data = await RefreshGridAsyncTask;
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (DS_Data.Tables["stiUserReportDT"] == null) return;
             // The grid columns only exist after the data source is bound and ForceInitialize runs,
             // and the column lookups below depend on that.
             gridControl1.DataSource = DS_Data.Tables["stiUserReportDT"];
@@ -264,6 +267,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // its bytes, and the file is then deleted, because the database row is
                             // what stores the layout.
                             string filename = System.Windows.Forms.Application.StartupPath + "\\Report\\" + NewFileFrm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                             stiReport.Save(filename);
                             stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
                             System.IO.File.Delete(filename);
@@ -526,8 +530,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string filename = xtraOpenFileDialog1.FileName;
                         // The file's bytes are read before the insert, so the stored copy is the
                         // file exactly as chosen. The designer then opens on the file on disk, and
-                        // changes made there are not written back to the database.
-                        stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
+                        // changes made there are written back to the database once it closes.
+                        try
+                        {
+                            stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (this.m_StiUserReportDA.Insert(stiUserReport_Data))
                         {
@@ -537,6 +549,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiReport = new StiReport();
                                 stiReport.Load(xtraOpenFileDialog1.FileName);
                                 stiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReport_Data.ReportName);
+                                importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
@@ -750,7 +766,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {

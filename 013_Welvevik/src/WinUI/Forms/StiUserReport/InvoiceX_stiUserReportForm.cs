@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup is filled with its own query, separate from the grid's, so the two lists
             // can differ until both are refreshed.
             reportDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (reportDS.Tables["stiUserReportDT"] == null) return;
 
             System.Data.DataRow drAdd2 = reportDS.Tables["stiUserReportDT"].NewRow();
             drAdd2["ReportKey"] = reportKey;
@@ -91,6 +92,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // it, and an exception in it goes to the UI thread.
             DataSet dataSource = await Task<DataSet>.Factory.StartNew(() => GetData());
             gridView1.HideLoadingPanel();//پنهان کردن پنل بارگذاری
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSource.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSource.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the table now, so the column lookups by
             // name below do not return null.
@@ -278,6 +281,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // is the only copy. If the save fails, the catch shows the message and
                             // no row is inserted.
                             string savePath = Application.StartupPath + "\\Report\\" + frm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savePath));
                             stiReport1.Save(savePath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(savePath);
                             File.Delete(savePath);
@@ -411,11 +415,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             stiReport1.RegData(std);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(System.String), "", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(System.Boolean), "true", false);
-                            stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(System.Boolean), "true", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesab"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesab", "مانده حساب", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabTafkiki"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkiki", "مانده حساب تفکیکی", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["TotalPriceText"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "TotalPriceText", "مبلغ حروفی فاکتور", typeof(System.String), "", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabShow"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabShow", "نمایش مانده حساب", typeof(System.Boolean), "true", false);
+                            if (stiReport1.Dictionary.Variables["MandehHesabTafkikiShow"] == null)
+                                stiReport1.Dictionary.Variables.Add("مقادیر ورودی از نرم افزار", "MandehHesabTafkikiShow", "نمایش تفکیک مانده حساب از بدهی فاکتور", typeof(System.Boolean), "true", false);
                             stiReport1.Dictionary.Synchronize();
                             // Unlike a new design, a redesign asks before saving, so closing the
                             // designer and answering No leaves the stored bytes unchanged.
@@ -581,7 +590,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The imported layout's bytes are read from the chosen file and stored as
                         // they are. They are not passed through the designer before the insert.
-                        stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(stiUserReportDATA))
                         {
@@ -594,6 +611,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // stored, so it works on that file, not on the database copy.
                                 stiReport1.Load(xtraOpenFileDialog1.FileName);
                                 stiReport1.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiReport1.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -845,7 +866,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location and size are saved, and Load restores them only when both height and
                 // width are positive.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {

@@ -33,6 +33,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             var mydataset = new System.Data.DataSet();
             mydataset = this.m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (mydataset.Tables["stiUserReportDT"] == null) return;
             var mydatarow = mydataset.Tables["stiUserReportDT"].NewRow();
             mydatarow["ReportKey"] = reportKey;
             mydatarow["ReportName"] = this.SafeFarsiStr("طرح پیش فرض");
@@ -73,6 +74,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // Every caller shows the loading panel before calling this method, and this is the
             // only place it is hidden, so the two calls must stay paired.
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (mydataset.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = mydataset.Tables["stiUserReportDT"];
             // ForceInitialize creates the columns from the bound table now, so the column lookups
             // by name below find them; without it the indexer could return null.
@@ -198,6 +201,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, then deleted; the file name comes from the
                             // request dialog.
                             string myReportFileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + myRequsetStiReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportFileName));
                             myFastReport.Save(myReportFileName);
                             myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
                             System.IO.File.Delete(myReportFileName);
@@ -430,17 +434,29 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         myStiUserReportDATA.Description = this.Text;
                         // The file bytes are stored as they are, without compiling or checking the
                         // design; it is opened in the designer only after the insert succeeds.
-                        myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
+                        try
+                        {
+                            myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
                             try
                             {
                                 Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                 var myFastReport = new Stimulsoft.Report.StiReport();
-                                // The designer opens the file on disk, not the stored bytes, so
-                                // any edits made there are not written back to the database.
+                                // The designer opens the file on disk, not the stored bytes; its
+                                // edits are written back to the database once it closes.
                                 myFastReport.Load(this.xtraOpenFileDialog1.FileName);
                                 myFastReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myFastReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
@@ -616,7 +632,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 // Location, not Left and Top separately, is saved; Load reads them back through
                 // ReadFromXML in the order left, top, height, width.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

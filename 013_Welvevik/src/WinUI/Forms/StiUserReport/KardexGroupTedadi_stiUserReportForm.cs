@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet ds = new DataSet();
             ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds.Tables["stiUserReportDT"] == null) return;
             DataRow dr;
             dr = ds.Tables["stiUserReportDT"].NewRow();
             dr["ReportKey"] = reportKey;
@@ -115,6 +116,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             this.gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
 
             // ForceInitialize creates the columns from the bound table now, so the column lookups
@@ -241,6 +244,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // the only lasting copy.
                             string TemppFile = Application.StartupPath + "\\Report\\" + RequsetStiReportFileNameFormobj.myReportFileName;
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemppFile));
                             report.Save(TemppFile);
                             StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(TemppFile);
                             System.IO.File.Delete(TemppFile);
@@ -481,11 +485,19 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportobj.CreateTime = m_CommonDA.CurrentTimeLong();
                         StiUserReportobj.Description = this.Text;
                         string sFile = xtraOpenFileDialog1.FileName;
-                        StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(sFile);
+                        try
+                        {
+                            StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(sFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens on the chosen file on disk only after the database
-                        // insert succeeds. Changes made in that designer are not written to the
-                        // database.
+                        // insert succeeds. Changes made in that designer are written to the
+                        // database once it closes.
                         if (m_StiUserReportDA.Insert(StiUserReportobj) == true)
                         {
                             try
@@ -497,6 +509,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport report = new StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportobj.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -691,7 +707,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // The window position and size are saved in the same order that Load reads them
                 // back: left, top, height, width.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -35,6 +35,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             //Load Active Report
             System.Data.DataSet ds_Active = new System.Data.DataSet();
             ds_Active = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (ds_Active.Tables["stiUserReportDT"] == null) return;
 
             // The lookup gets an extra first row, the built-in default layout, which exists only
             // in this in-memory table and not in the database. Row 0 is what the code falls back
@@ -79,6 +80,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             System.Data.DataSet ds = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Columns exist only after the view binds to the table, so they are configured after
             // ForceInitialize. A missing column name would throw here.
@@ -157,7 +160,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {
@@ -222,6 +226,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // file in the Report folder, read back as bytes and deleted. The
                             // database copy is the only one kept.
                             string mystr = Application.StartupPath + "\\Report\\" + r.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mystr));
                             StiReport.Save(mystr);
                             o.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
                             System.IO.File.Delete(mystr);
@@ -297,11 +302,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         oDataSet.DataSetName = "اطلاعات کاردکس";
                         StiReportEdit.RegData(oDataSet);
 
-                        StiReportEdit.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiSadereh", "مانده فی صادره از قبل", typeof(decimal), "", false);
-                        StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiVaredeh", "مانده فی وارده از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["NoShowVaredehSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolVaredeh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolPhiSadereh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiSadereh", "مانده فی صادره از قبل", typeof(decimal), "", false);
+                        if (StiReportEdit.Dictionary.Variables["ManghoolPhiVaredeh"] == null)
+                            StiReportEdit.Dictionary.Variables.Add("", "ManghoolPhiVaredeh", "مانده فی وارده از قبل", typeof(decimal), "", false);
 
                         StiReportEdit.Dictionary.Synchronize();
 
@@ -459,9 +469,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string mystr = xtraOpenFileDialog1.FileName;
 
                         // The file bytes are stored before the designer opens. The designer then
-                        // works on the file on disk, and edits made in this session are not
-                        // written to the database by this branch.
-                        oStiUserReportDATA2.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
+                        // works on the file on disk, and edits made in this session are written
+                        // to the database once it closes.
+                        try
+                        {
+                            oStiUserReportDATA2.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(oStiUserReportDATA2))
                         {
                             try
@@ -470,6 +488,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport StiReport = new Stimulsoft.Report.StiReport();
                                 StiReport.Load(xtraOpenFileDialog1.FileName);
                                 StiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, oStiUserReportDATA2.ReportName);
+                                importedData.StiReportFileStream = StiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();

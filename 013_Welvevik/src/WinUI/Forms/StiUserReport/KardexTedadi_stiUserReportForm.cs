@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet _dataSet = new DataSet();
             _dataSet = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (_dataSet.Tables["stiUserReportDT"] == null) return;
 
             // Adds the shipped default entry at index 0. It has only ReportKey and ReportName set
             // and no stored file. Row 0 is the fallback choice whenever no per-computer default is
@@ -120,6 +121,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet dataSet = await Task.Run(() => { return GetData(); });
 
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dataSet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dataSet.Tables["stiUserReportDT"];
             // Creates the grid columns now, so the Columns lookups below find them right after the
             // data source is set.
@@ -260,6 +263,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes. The bytes go into the database and the file is deleted. A
                             // file with the same name in that folder is overwritten.
                             string _FileNameAndPath = Application.StartupPath + @"\Report\" + frmReportFileName.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FileNameAndPath));
                             stiReport.Save(_FileNameAndPath);
                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FileNameAndPath);
                             File.Delete(_FileNameAndPath);
@@ -353,9 +357,12 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiReport.RegData(productKardexDataSet);
 
 
-                            stiReport.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
-                            stiReport.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
-                            stiReport.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
+                            if (stiReport.Dictionary.Variables["NoShowVaredehSadereh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "NoShowVaredehSadereh", "عدم نمایش منقول از صفحه", typeof(bool), "true", false);
+                            if (stiReport.Dictionary.Variables["ManghoolVaredeh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "ManghoolVaredeh", "مانده وارده از قبل", typeof(decimal), "", false);
+                            if (stiReport.Dictionary.Variables["ManghoolSadereh"] == null)
+                                stiReport.Dictionary.Variables.Add("", "ManghoolSadereh", "مانده صادره از قبل", typeof(decimal), "", false);
                             stiReport.Dictionary.Synchronize();
 
                             stiReport.Design(true, this);
@@ -523,7 +530,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiUserReportDATA.Description = Text;
 
                             string fileNameAndPath = xtraOpenFileDialog1.FileName;
-                            stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileNameAndPath);
+                            try
+                            {
+                                stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileNameAndPath);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             //---------------
                             if (m_StiUserReportDA.Insert(stiUserReportDATA))
                             {
@@ -534,6 +549,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.StiReport stiReport = new Stimulsoft.Report.StiReport();
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     //---------------
                                     gridView1.ShowLoadingPanel();
@@ -760,7 +779,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location is saved before size, in the same order ReadFromXML uses to read left,
                 // top, height and width.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             RefreshGrid();
             DataSet dsUserReport = new DataSet();
             dsUserReport = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dsUserReport.Tables["stiUserReportDT"] == null) return;
             // A row for the built-in layout is added in memory only. It has just ReportKey and
             // ReportName, so the other columns stay DBNull and it is never saved.
             DataRow drUserReport = dsUserReport.Tables["stiUserReportDT"].NewRow();
@@ -90,6 +91,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // overlapping refreshes from repeated button clicks use it at the same time.
             DataSet dsGet = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsGet.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsGet.Tables["stiUserReportDT"];
             // ForceInitialize makes the grid create its columns right away, so the Columns["..."]
             // lookups below find them. Without it those lookups can return null before the first
@@ -230,6 +233,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // bytes, and the file is deleted right after. Two layouts with the
                                 // same name overwrite the same temp path.
                                 string ff = Application.StartupPath + "\\Report\\" + frmget.myReportFileName + ".mrt";
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ff));
                                 myReport.Save(ff);
                                 // The database keeps the whole file as bytes; no file stays on
                                 // disk.
@@ -295,25 +299,37 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport myStimulsoftReport = new Stimulsoft.Report.StiReport();
                                 try
                                 {
-                                    // The stored bytes are loaded before the references, dataset
-                                    // and variables are set again, so each edit session gets the
-                                    // current definitions whatever was saved earlier.
+                                    // The stored bytes are loaded before the references and dataset
+                                    // are set again, so each edit session gets the current
+                                    // definitions whatever was saved earlier; a variable the layout
+                                    // already has is kept, not added again.
                                     myStimulsoftReport.Load(getent.StiReportFileStream);
                                     myStimulsoftReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                                     var myData = new Welvevik.WinUI.Forms.stiDataSet.KharidFasli_DataSet();
                                     myData.DataSetName = "جدول اطلاعات خرید فصلی";
                                     myStimulsoftReport.RegData(myData);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "KharidarName", "نام خریدار", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(bool), "true", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(decimal), "", false);
-                                    myStimulsoftReport.Dictionary.Variables.Add("", "NewEconomicCode", "شمارع اقتصادی جدید", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["YearAmalkard"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "YearAmalkard", "سال عملکرد", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["KharidarName"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "KharidarName", "نام خریدار", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["Address"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "Address", "آدرس", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["OldEconomicCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "OldEconomicCode", "شماره اقتصادی قدیم", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["Tel"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "Tel", "تلفن", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["RegistrationNo"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "RegistrationNo", "شماره ثبت", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["PostalCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "PostalCode", "کد پستی", typeof(System.String), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["FaslNumber"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "FaslNumber", "شماره فصل", typeof(System.Int32), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["RedLine"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "RedLine", "رنگ قرمز مربوط به سطر برگشتی", typeof(bool), "true", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["SumPrice"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "SumPrice", "جمع کل", typeof(decimal), "", false);
+                                    if (myStimulsoftReport.Dictionary.Variables["NewEconomicCode"] == null)
+                                        myStimulsoftReport.Dictionary.Variables.Add("", "NewEconomicCode", "شمارع اقتصادی جدید", typeof(System.String), "", false);
                                     myStimulsoftReport.Dictionary.Synchronize();
                                     myStimulsoftReport.Design(true, this);
                                     // Because DontAskSaveReport is set, this question is the only
@@ -469,8 +485,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string FileNameGEt = xtraOpenFileDialog1.FileName;
                             // The file bytes are stored exactly as picked, before the file is
                             // opened in the designer. Changes made in the designer after import
-                            // are never saved back.
-                            newrec.StiReportFileStream = File.ReadAllBytes(FileNameGEt);
+                            // are saved back once it closes.
+                            try
+                            {
+                                newrec.StiReportFileStream = File.ReadAllBytes(FileNameGEt);
+                            }
+                            catch (Exception ex)
+                            {
+                                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(newrec))
                             {
                                 try
@@ -481,6 +505,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // dataset or the variables being registered.
                                     myStimulsoftReport.Load(xtraOpenFileDialog1.FileName);
                                     myStimulsoftReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, newrec.ReportName);
+                                    importedData.StiReportFileStream = myStimulsoftReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -657,7 +685,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Height is passed before Width; ReadFromXML must return them in the order the
                 // Load handler expects.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -44,6 +44,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.RefreshGrid();
             DataSet dataset = new DataSet();
             dataset = this.m_StiUserReportDA.FindAllstiUserReport(this.reportKey);
+            if (dataset.Tables["stiUserReportDT"] == null) return;
             DataRow DrDataRow = dataset.Tables["stiUserReportDT"].NewRow();
             DrDataRow["ReportKey"] = this.reportKey;
             DrDataRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -77,6 +78,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // thread, where touching the grid is allowed.
             DataSet ds = await Task.Run(() => GetData());
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             this.gridControl1.ForceInitialize();
             // ForceInitialize builds the columns from the table, so these names must exist in
@@ -187,6 +190,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             string StiSaveFileName = (Application.StartupPath + @"\Report\" + NewReport.myReportFileName);
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(StiSaveFileName));
                             myReport.Save(StiSaveFileName);
                             DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiSaveFileName);
                             File.Delete(StiSaveFileName);
@@ -420,9 +424,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string StiOpenFileName = this.xtraOpenFileDialog1.FileName;
                             // The bytes stored are the chosen file exactly as it is. This case
                             // does not attach the data set, the assemblies or a sync before the
-                            // insert, and edits made in the designer afterward are not written
-                            // back.
-                            DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiOpenFileName);
+                            // insert; edits made in the designer afterward are written back once
+                            // it closes.
+                            try
+                            {
+                                DataSaveNewReport.StiReportFileStream = File.ReadAllBytes(StiOpenFileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (this.m_StiUserReportDA.Insert(DataSaveNewReport) == true)
                             {
                                 try
@@ -431,6 +443,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport myReport = new StiReport();
                                     myReport.Load(xtraOpenFileDialog1.FileName);
                                     myReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, DataSaveNewReport.ReportName);
+                                    importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     this.gridView1.ShowLoadingPanel();
                                     this.RefreshGrid();
                                     this.lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -612,7 +628,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window bounds are saved per user, because both file
                 // names end in the user id. For example, user 7 gets ...FormGridView7.xml.
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

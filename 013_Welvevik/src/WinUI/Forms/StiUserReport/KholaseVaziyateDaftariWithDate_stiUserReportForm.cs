@@ -65,6 +65,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The two can therefore reflect slightly different moments.
             System.Data.DataSet table_ds = new System.Data.DataSet();
             table_ds = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (table_ds.Tables["stiUserReportDT"] == null) return;
 
             // A built-in default entry is placed at index 0. It exists only in this in-memory
             // table and is never inserted into the database, so it has no file stream.
@@ -109,6 +110,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             gridView1.HideLoadingPanel();
 
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (table_ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = table_ds.Tables["stiUserReportDT"];
             gridControl1.ForceInitialize();
             // These column lookups assume the table always has these names. A missing column gives
@@ -226,9 +229,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // The report is saved to a temporary file under the Report folder only
-                            // to obtain its bytes, and the file is deleted straight away. If that
-                            // folder does not exist, Save throws and the catch shows the message.
+                            // to obtain its bytes, and the file is deleted straight away. A missing
+                            // folder is created first.
                             string fileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + myForm.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                             report.Save(fileName);
                             stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
                             System.IO.File.Delete(fileName);
@@ -451,7 +455,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileName = xtraOpenFileDialog1.FileName;
                         // The file is read into memory before the insert. The designer is opened
                         // on the imported file only after the insert succeeds.
-                        stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
+                        try
+                        {
+                            stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         if (m_StiUserReportDA.Insert(stidata))
                         {
                             try
@@ -462,6 +474,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // are registered here.
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stidata.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
 
                                 gridView1.ShowLoadingPanel();
@@ -649,7 +665,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and window bounds are saved on every normal close and restored
                 // on the next open for the same user.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception errorMessage)
             {

@@ -61,6 +61,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet fDS = new DataSet();
             fDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (fDS.Tables["stiUserReportDT"] == null) return;
 
             //اضافه کردن ردیف پیش فرض
             DataRow fdRw = fDS.Tables["stiUserReportDT"].NewRow();
@@ -108,6 +109,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             DataSet fDS = await Task.Run(() => GetData()); //Get any DataTable
             
             this.gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (fDS.Tables["stiUserReportDT"] == null) return;
             this.gridControl1.DataSource = fDS.Tables["stiUserReportDT"];
             // ForceInitialize makes the columns exist before they are looked up by name below.
             // Without it, Columns["..."] could return null on the first bind.
@@ -232,10 +235,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         {
                             // The Report folder is used only as a scratch area. The file is saved,
                             // read back as bytes, and then deleted, because the database blob is
-                            // the only lasting copy. If the folder is missing, Save throws and the
-                            // catch below reports it.
+                            // the only lasting copy. A missing folder is created first.
                             string MyReportPath = Application.StartupPath + @"\Report\" + Rq.myReportFileName + ".mrt";
 
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                             NewStiReport.Save(MyReportPath);
 
                             StiUserReportData.StiReportFileStream = File.ReadAllBytes(MyReportPath);
@@ -306,8 +309,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             // Load runs before the assemblies and data are set, so the saved
-                            // template's settings are overwritten by the current ones. Variables
-                            // are added again on every edit.
+                            // template's settings are overwritten by the current ones. A variable
+                            // the layout already has is kept, not added again.
                             NewStiReport.Load(StiUserReportData_I.StiReportFileStream);
                             NewStiReport.ReferencedAssemblies = new[]
                             {
@@ -319,8 +322,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             KitchenEdited_DataSet kitchenEdited_DataSet = new KitchenEdited_DataSet {DataSetName = "جدول اقلام ویرایش شده"};
                             NewStiReport.RegData(kitchenEdited_DataSet);
                         
-                            NewStiReport.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
-                            NewStiReport.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "true", false);
+                            if (NewStiReport.Dictionary.Variables["KitchenName"] == null)
+                                NewStiReport.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                            if (NewStiReport.Dictionary.Variables["NewPrint"] == null)
+                                NewStiReport.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "true", false);
                             NewStiReport.Dictionary.Synchronize();
                            
                             NewStiReport.Design(true, this);
@@ -474,8 +479,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportData.Description = Text;
                         string CrFile = xtraOpenFileDialog1.FileName;
                         // The selected file is stored as it is. The designer opens only after the
-                        // insert, and any edits made there are not saved back to the database.
-                        StiUserReportData.StiReportFileStream = File.ReadAllBytes(CrFile);
+                        // insert, and edits made there are saved back to the database once it
+                        // closes.
+                        try
+                        {
+                            StiUserReportData.StiReportFileStream = File.ReadAllBytes(CrFile);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         if (m_StiUserReportDA.Insert(StiUserReportData))
                         {
@@ -486,6 +500,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport MyStiReport = new StiReport();
                                 MyStiReport.Load(xtraOpenFileDialog1.FileName);
                                 MyStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportData.ReportName);
+                                importedData.StiReportFileStream = MyStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -674,10 +692,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             try
             {
-                // Layouts are saved on every normal close. Location is saved even when the form is
-                // minimized or maximized.
+                // Layouts are saved on every normal close. A form closed minimized or maximized
+                // saves its normal bounds.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception E)
             {

@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // key.
             DataSet dt = new DataSet();
             dt = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (dt.Tables["stiUserReportDT"] == null) return;
 
             // The default row has only key and name set. It stands for the built-in design, not a
             // stored template.
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             gridView1.ViewCaption = this.Text;
             DataSet dt = await Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dt.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dt.Tables["stiUserReportDT"];
             // ForceInitialize creates the grid columns from the new source, so the column lookups
             // below find them.
@@ -197,6 +200,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // The design passes through a temporary file under the Report folder.
                             // Its bytes are stored in the database and the file is deleted.
                             string myNewFilePath = Application.StartupPath + @"\Report\" + RequsetStiReportFileNameFrm.myReportFileName + ".mrt";
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myNewFilePath));
                             sti.Save(myNewFilePath);
                             stiData.StiReportFileStream = File.ReadAllBytes(myNewFilePath);
                             File.Delete(myNewFilePath);
@@ -269,7 +273,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 data.Tables["اطلاعات فاکتور"].Columns.Remove("PlaceId");
                                 data.Tables["اطلاعات فاکتور"].Columns.Remove("KitchenId");
                                 sti.RegData(data);  
-                                sti.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                                if (sti.Dictionary.Variables["KitchenName"] == null)
+                                    sti.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
                                 sti.Dictionary.Synchronize();
                                 sti.Design(true, this);
                                 // Save is asked for on every close of the designer. Answering No
@@ -411,7 +416,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         string fileNameWithPath = xtraOpenFileDialog1.FileName;
                         // The file's bytes are captured and stored before the designer opens. The
                         // designer then works on the file on disk, not on the stored copy.
-                        dt.StiReportFileStream = File.ReadAllBytes(fileNameWithPath);
+                        try
+                        {
+                            dt.StiReportFileStream = File.ReadAllBytes(fileNameWithPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
 
                         // The designer opens only after a successful insert.
                         if (m_StiUserReportDA.Insert(dt))
@@ -422,6 +435,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport sti = new Stimulsoft.Report.StiReport();
                                 sti.Load(xtraOpenFileDialog1.FileName);
                                 sti.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, dt.ReportName);
+                                importedData.StiReportFileStream = sti.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -593,7 +610,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location.X and Location.Y are passed as left and top, matching what the Load
                 // handler reads back.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex) { DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message); }
         }

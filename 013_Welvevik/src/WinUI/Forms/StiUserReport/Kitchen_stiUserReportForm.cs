@@ -57,6 +57,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             // The lookup uses its own DataSet rather than the grid's, so inserting the extra row
             // below never shows up in the grid.
             stiUserReportDK = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (stiUserReportDK.Tables["stiUserReportDT"] == null) return;
             var row = stiUserReportDK.Tables["stiUserReportDT"].NewRow();
             row["ReportKey"] = reportKey;
             row["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -98,6 +99,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             var dsas = await
                 Task<DataSet>.Run(() => GetData());
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (dsas.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = dsas.Tables["stiUserReportDT"];
             // Columns exist only once the view has initialized against the new source. Indexing
             // Columns by name before this point would find nothing.
@@ -231,6 +234,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // to get its bytes. The file is deleted once read, and the database
                             // copy is what persists.
                             var TMP_FileName = Application.StartupPath + @"\Report\" + f.myReportFileName;
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TMP_FileName));
                             r.Save(TMP_FileName);
                             _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
                             File.Delete(TMP_FileName);
@@ -324,8 +328,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("PlaceId");
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("KitchenId");
                             r.RegData(ds);
-                            r.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "", false);
-                            r.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
+                            if (r.Dictionary.Variables["NewPrint"] == null)
+                                r.Dictionary.Variables.Add("", "NewPrint", "چاپ جدید", typeof(bool), "", false);
+                            if (r.Dictionary.Variables["KitchenName"] == null)
+                                r.Dictionary.Variables.Add("", "KitchenName", "نام آشپزخانه", typeof(string), "", false);
                             r.Dictionary.Synchronize();
                             r.Design(true, this);
                             // The designer's own save prompt is off, so this question is the only
@@ -483,7 +489,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         _StiUserReportDATA.Description = Text;
                         string TMP_FileName = xtraOpenFileDialog1.FileName;
                         // The stored bytes are those read here, before the designer opens.
-                        _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
+                        try
+                        {
+                            _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
+                        }
+                        catch (Exception ex)
+                        {
+                            XtraMessageBox.Show(this, ex.Message);
+                            return;
+                        }
                         // The designer opens only after a successful insert, and it loads the
                         // chosen file from disk, not the database copy.
                         if (m_StiUserReportDA.Insert(_StiUserReportDATA))
@@ -494,6 +508,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var r = new StiReport();
                                 r.Load(xtraOpenFileDialog1.FileName);
                                 r.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = r.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -698,7 +716,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The values are saved in the order X, Y, height, width, and the Load handler
                 // reads them back as left, top, height, width.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception en)
             {

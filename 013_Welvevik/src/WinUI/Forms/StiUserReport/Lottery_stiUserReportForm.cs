@@ -535,10 +535,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     Stimulsoft.Report.Design.StiDesigner.DontAskSaveReport = true;
                                     Stimulsoft.Report.StiReport report_Dash = new StiReport();
                                     // The designer opens the chosen file from disk. The database
-                                    // copy was taken before this, so edits made here do not change
-                                    // the stored bytes.
+                                    // copy was taken before this; edits made here replace the
+                                    // stored bytes once it closes.
                                     report_Dash.Load(xtraOpenFileDialog1.FileName);
                                     report_Dash.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report_Dash.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
@@ -762,7 +766,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window bounds are saved per user on every normal close and
                 // restored on the next open.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                Welvevik.WinUI.Forms.Common.MyBase_FormForInherit.CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                Welvevik.WinUI.Forms.Common.MyBase_FormForInherit.CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

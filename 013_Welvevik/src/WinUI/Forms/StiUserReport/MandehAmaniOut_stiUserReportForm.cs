@@ -424,6 +424,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								StiReport stiReport2 = new StiReport();
 								stiReport2.Load(xtraOpenFileDialog1.FileName);
 								stiReport2.Design(true, this);
+								var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiUserReportDATA2.ReportName);
+								importedData.StiReportFileStream = stiReport2.SaveToByteArray();
+								int importBusy;
+								m_StiUserReportDA.Update(importedData, out importBusy);
 								gridView1.ShowLoadingPanel();
 								RefreshGrid();
 								((RepositoryItemLookUpEditBase)lookUpEdit_ActiveReport.Properties).DataSource = null;
@@ -587,7 +591,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 				gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
 				// Position is saved as Location X and Y plus height and width, matching the order
 				// ReadFromXML returns them in Load.
-				CreateToXML(mListLayout, base.Location.X, base.Location.Y, base.Height, base.Width);
+				System.Drawing.Rectangle bounds = base.WindowState == FormWindowState.Normal ? base.Bounds : base.RestoreBounds;
+				CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 			}
 			catch (Exception ex)
 			{

@@ -262,8 +262,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var report = new Stimulsoft.Report.StiReport();
                         try
                         {
-                            // The stored bytes are loaded first; the data set and variables are
-                            // then registered again so the layout binds to the current data set.
+                            // The stored bytes are loaded first; the data set is then registered
+                            // again so the layout binds to it, and only missing variables are added.
                             report.Load(_StiUserReportDATA.StiReportFileStream);
 
                             report.ReferencedAssemblies = new[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
@@ -272,8 +272,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             report.RegData(_MandehProductByAveAtDate_DataSet);
 
-                            report.Dictionary.Variables.Add("", "myShamsiDate", "تاریخ شمسی مورد نظر برای محاسبه", typeof(string), "", false);
-                            report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myShamsiDate"] == null)
+                                report.Dictionary.Variables.Add("", "myShamsiDate", "تاریخ شمسی مورد نظر برای محاسبه", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myCondition"] == null)
+                                report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
                             // The user is asked after the designer closes because the designer's
@@ -434,6 +436,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var report = new Stimulsoft.Report.StiReport();
                                 report.Load(xtraOpenFileDialog1.FileName);
                                 report.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = report.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -598,7 +604,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window position and size are saved on every normal close; a
                 // failure shows the message but the form still closes.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -320,23 +320,33 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
 
 
-                                // Only the stored bytes are loaded here. The variable list below
-                                // is added again each time the layout is opened for editing.
+                                // Only the stored bytes are loaded here. Only the variables below
+                                // that the layout lacks are added when it is opened for editing.
                                 report.Load(_StiReport.StiReportFileStream);
 
                                 report.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
 
 
-                                report.Dictionary.Variables.Add(new StiVariable("", "Conditions", "تاریخ پایان", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "EndDate", "تاریخ پایان", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDate", "تاریخ شروع", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "Daramad", "درآمد", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "KoleKharid", "کل خرید", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "KoleForosh", "کل فروش", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDoreh", "موجودی اول دوره", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "FirstDorehEnd", "موجودی فعلی", typeof(decimal), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "SoodType", "نوع سود", typeof(string), "", false)); ;
-                                report.Dictionary.Variables.Add(new StiVariable("", "Hazineh", "هزینه", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["Conditions"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Conditions", "تاریخ پایان", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["EndDate"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "EndDate", "تاریخ پایان", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDate"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDate", "تاریخ شروع", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["Daramad"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Daramad", "درآمد", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["KoleKharid"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "KoleKharid", "کل خرید", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["KoleForosh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "KoleForosh", "کل فروش", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDoreh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDoreh", "موجودی اول دوره", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["FirstDorehEnd"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "FirstDorehEnd", "موجودی فعلی", typeof(decimal), "", false)); ;
+                                if (report.Dictionary.Variables["SoodType"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "SoodType", "نوع سود", typeof(string), "", false)); ;
+                                if (report.Dictionary.Variables["Hazineh"] == null)
+                                    report.Dictionary.Variables.Add(new StiVariable("", "Hazineh", "هزینه", typeof(decimal), "", false)); ;
                                 report.Dictionary.Synchronize();
 
                                 report.Design(true, this);
@@ -521,8 +531,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
                             // The design is stored first. Opening the designer afterwards works on
-                            // the disk file, and any edits made there are not written back to the
-                            // database.
+                            // the disk file, and any edits made there are written back to the
+                            // database once it closes.
                             if (this.m_StiUserReportDA.Insert(_StiReport))
                             {
                                 try
@@ -531,6 +541,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, _StiReport.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     //-----------------------------
@@ -732,8 +746,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location is stored as it is, even if it is negative. The Load handler clamps it
                 // when reading it back.
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
                 this.CreateToXML(this.mListLayout,
-                    this.Location.X, this.Location.Y, this.Height, this.Width);
+                    bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception Exp)
             {

@@ -314,18 +314,27 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         try
                         {
                             myStiReport.Load(mydata.StiReportFileStream);
-                            // The variables are added again after loading, so designs saved
+                            // Variables missing after loading are added, so designs saved
                             // without them still get the full set.
                             myStiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
-                            myStiReport.Dictionary.Variables.Add("", "EndDate", "تاریخ پایان", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDate", "تاریخ شروع", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "Daramad", "درآمد", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "KoleKharid", "کل خرید", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "KoleForosh", "کل فروش", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDoreh", "موجودی اول دوره", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "FirstDorehEnd", "موجودی فعلی", typeof(Decimal), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "SoodType", "نوع سود", typeof(String), "", false);
-                            myStiReport.Dictionary.Variables.Add("", "Hazineh", "هزینه", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["EndDate"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "EndDate", "تاریخ پایان", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDate"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDate", "تاریخ شروع", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["Daramad"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "Daramad", "درآمد", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["KoleKharid"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "KoleKharid", "کل خرید", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["KoleForosh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "KoleForosh", "کل فروش", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDoreh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDoreh", "موجودی اول دوره", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["FirstDorehEnd"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "FirstDorehEnd", "موجودی فعلی", typeof(Decimal), "", false);
+                            if (myStiReport.Dictionary.Variables["SoodType"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "SoodType", "نوع سود", typeof(String), "", false);
+                            if (myStiReport.Dictionary.Variables["Hazineh"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "Hazineh", "هزینه", typeof(Decimal), "", false);
                             myStiReport.Dictionary.Synchronize();
                             myStiReport.Design(true, this);
 
@@ -503,7 +512,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The designer opens only after the insert succeeds. Changes made in it
-                        // are not written back to the stored bytes.
+                        // replace the stored bytes once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
 
@@ -515,6 +524,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
 
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -712,7 +725,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Position and size are saved in the order left, top, height, width, matching what
                 // ReadFromXML returns at load.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex) { XtraMessageBox.Show(this, ex.Message); }
         }

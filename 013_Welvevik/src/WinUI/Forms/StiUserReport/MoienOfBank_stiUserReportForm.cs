@@ -347,16 +347,25 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 MyDataSet.DataSetName = "جدول اسناد";
                                 report.RegData(MyDataSet);
 
-                                report.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "true", false);
-                                report.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["ProgramSharh"] == null)
+                                    report.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["SharhBaTozihat"] == null)
+                                    report.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(bool), "true", false);
+                                if (report.Dictionary.Variables["NoShowBedBes"] == null)
+                                    report.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
 
-                                report.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                                report.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                                report.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
-                                report.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
+                                if (report.Dictionary.Variables["MangoolBed"] == null)
+                                    report.Dictionary.Variables.Add("", "MangoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                                if (report.Dictionary.Variables["MangoolBes"] == null)
+                                    report.Dictionary.Variables.Add("", "MangoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                                if (report.Dictionary.Variables["SarfaslCode"] == null)
+                                    report.Dictionary.Variables.Add("", "SarfaslCode", "کد حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["SarfaslName"] == null)
+                                    report.Dictionary.Variables.Add("", "SarfaslName", "نام حساب", typeof(string), "", false);
+                                if (report.Dictionary.Variables["MarkazHazineh"] == null)
+                                    report.Dictionary.Variables.Add("", "MarkazHazineh", "مرکز هزینه", typeof(string), "", false);
+                                if (report.Dictionary.Variables["SanadColType"] == null)
+                                    report.Dictionary.Variables.Add("", "SanadColType", "مشخصه نوع ستون شماره سند", typeof(int), "", false);
 
                                 report.Dictionary.Synchronize();
 
@@ -520,8 +529,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             PcDefaultData.Description = this.Text;
                             string reportFilePath = xtraOpenFileDialog1.FileName;
                             // The chosen file is stored as-is; the designer is opened on it only
-                            // after the insert succeeds, and edits made there are not written
-                            // back.
+                            // after the insert succeeds, and edits made there are written
+                            // back once it closes.
                             try
                             {
                                 PcDefaultData.StiReportFileStream = File.ReadAllBytes(reportFilePath);
@@ -542,6 +551,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport report = new StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, PcDefaultData.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -762,7 +775,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Height is passed before Width here, matching the order ReadFromXML uses when
                 // reading them back.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -340,16 +340,26 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 DS.DataSetName = "جدول اسناد";
                                 rep.RegData(DS);
 
-                                rep.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(Boolean), "true", false);
-                                rep.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(Decimal), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
-                                rep.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["MyMandeh"] == null)
+                                    rep.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["FirstRowMandeh"] == null)
+                                    rep.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["NoShowBedBes"] == null)
+                                    rep.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(Boolean), "true", false);
+                                if (rep.Dictionary.Variables["CustomerCode"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["ManghoolBed"] == null)
+                                    rep.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["ManghoolBes"] == null)
+                                    rep.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(Decimal), "", false);
+                                if (rep.Dictionary.Variables["CustomerName"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerTe"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerMobile"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
+                                if (rep.Dictionary.Variables["CustomerAddress"] == null)
+                                    rep.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
                                 rep.Dictionary.Synchronize();
 
                                 // The designer does not ask about saving (DontAskSaveReport), so
@@ -508,7 +518,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Row.Description = this.Text;
                             string _FileNamePath = xtraOpenFileDialog1.FileName;
                             // The bytes are taken from the original file on disk. Any changes made
-                            // in the designer opened below are not saved back to the database.
+                            // in the designer opened below are saved back to the database once it closes.
                             try
                             {
                                 Row.StiReportFileStream = File.ReadAllBytes(_FileNamePath);
@@ -529,6 +539,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // registered.
                                     rep.Load(xtraOpenFileDialog1.FileName);
                                     rep.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, Row.ReportName);
+                                    importedData.StiReportFileStream = rep.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -718,8 +732,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         #region Generate Layout  to XML
         /// <summary>
         /// Saves the grid layout and the window bounds for the current user when the form closes,
-        /// unless a layout reset has just been requested. Location is saved even when the form is
-        /// minimized or maximized, and Load then restores those values as they are.
+        /// unless a layout reset has just been requested. A minimized or maximized form saves its
+        /// normal bounds, and Load then restores those values as they are.
         /// </summary>
         private void MoienOfCustomerWithProduct_stiUserReportForm_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -731,7 +745,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ee)
             {

@@ -332,16 +332,26 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 stiReportApp.RegData(ds1);
 
                                 #region Variables
-                                stiReportApp.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
-                                stiReportApp.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["MyMandeh"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "MyMandeh", "مانده", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["FirstRowMandeh"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "FirstRowMandeh", "مانده در سطر اول", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["NoShowBedBes"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "NoShowBedBes", "عدم نمایش جمع بد / بس اولیه و مانده نهایی", typeof(bool), "true", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerCode"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerCode", "کد طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["ManghoolBed"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "ManghoolBed", "مانده بدهکاری از قبل", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["ManghoolBes"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "ManghoolBes", "مانده بستانکاری از قبل", typeof(decimal), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerName"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerName", "نام طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerTe"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerTe", "تلفن طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerMobile"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerMobile", "موبایل طرف حساب", typeof(string), "", false);
+                                if (stiReportApp.Dictionary.Variables["CustomerAddress"] == null)
+                                    stiReportApp.Dictionary.Variables.Add("", "CustomerAddress", "آدرس طرف حساب", typeof(string), "", false);
                                 stiReportApp.Dictionary.Synchronize();
                                 #endregion
 
@@ -512,8 +522,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             }
 
                             // The record is inserted before the designer opens. The designer works
-                            // on the chosen disk file, so edits made there do not reach the stored
-                            // bytes.
+                            // on the chosen disk file; edits made there replace the stored bytes
+                            // once it closes.
                             if (m_StiUserReportDA.Insert(NewStiUserReport))
                             {
                                 try
@@ -522,6 +532,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport stiReportApp = new StiReport();
                                     stiReportApp.Load(xtraOpenFileDialog1.FileName);
                                     stiReportApp.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, NewStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = stiReportApp.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -724,7 +738,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The window is saved as X, Y, height, width. ReadFromXML in Load reads it back as
                 // left, top, height, width.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -302,7 +302,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             schema_DataSet.DataSetName = "جدول اطلاعات حسابها";
                             myStiReport.RegData(schema_DataSet);
 
-                            myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
+                            if (myStiReport.Dictionary.Variables["RowNumber"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
                             myStiReport.Dictionary.Synchronize();
 
                             myStiReport.Design(true, this);
@@ -481,7 +482,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         }
 
                         // The chosen file is stored in the database before it is opened in the
-                        // designer; edits made in that designer session are not written back.
+                        // designer; edits made in that designer session are written back once it closes.
                         if (m_StiUserReportDA.Insert(myStiUserReportDATA))
                         {
                             try
@@ -490,6 +491,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 //----------------------------------------  Refresh Grid
                                 gridView1.ShowLoadingPanel();
@@ -676,7 +681,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 //--------------------------------------- Save Grid Layout
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 //--------------------------------------- Save Form Layout
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -250,15 +250,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 // The saved design is loaded from its stored bytes; the data set
-                                // and variables are registered again afterwards because they are
-                                // not taken as fixed from the stored file.
+                                // is registered again afterwards, and only the variables the stored
+                                // file lacks are added.
                                 newStiReport.Load(mStiDataSetsDataRow.StiReportFileStream);
                                 newStiReport.ReferencedAssemblies = new string[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                                 MororeHesabHaRiz_DataSet myStiDataSet = new MororeHesabHaRiz_DataSet();
                                 myStiDataSet.DataSetName = "جدول اطلاعات اسناد";
                                 newStiReport.RegData(myStiDataSet);
-                                newStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
-                                newStiReport.Dictionary.Variables.Add("", "FormCaption", "عنوان گزارش", typeof(string), "", false);
+                                if (newStiReport.Dictionary.Variables["RowNumber"] == null)
+                                    newStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(int), "", false);
+                                if (newStiReport.Dictionary.Variables["FormCaption"] == null)
+                                    newStiReport.Dictionary.Variables.Add("", "FormCaption", "عنوان گزارش", typeof(string), "", false);
                                 newStiReport.Dictionary.Synchronize();
                                 newStiReport.Design(true, this);
                                 // The designer has closed by now; the user decides whether the
@@ -401,8 +403,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // بارگیری فایل انتخاب شده در یک بیت استریم و فرستادن پس از بستن بارگیری در فایل دیتا تیبل پاس می دهیم
                         string fullFileName = this.xtraOpenFileDialog1.FileName;
                         // The file bytes are stored as they are, before the designer opens it;
-                        // changes made in that designer session are not written back to the
-                        // database.
+                        // changes made in that designer session are written back to the
+                        // database once it closes.
                         try
                         {
                             stiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(fullFileName);
@@ -420,6 +422,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport newStiReport = new StiReport();
                                 newStiReport.Load(this.xtraOpenFileDialog1.FileName);
                                 newStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, stiDataSetsDataRow.ReportName);
+                                importedData.StiReportFileStream = newStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 this.gridView1.ShowLoadingPanel();
                                 this.RefreshGrid();
                                 this.lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -582,7 +588,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(this.SavedGridViewLayoutFileName);
                 // The window position and size are saved together with the grid layout; Load reads
                 // them back from the same per-user file.
-                CreateToXML(this.mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(this.mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

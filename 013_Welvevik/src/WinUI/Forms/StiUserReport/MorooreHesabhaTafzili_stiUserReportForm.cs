@@ -265,7 +265,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             MororeHesabHa_DataSet myds = new MororeHesabHa_DataSet();
                             myds.DataSetName = "جدول اطلاعات حسابها";
                             myStiReport.RegData(myds);
-                            myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(System.Int32), "", false);
+                            if (myStiReport.Dictionary.Variables["RowNumber"] == null)
+                                myStiReport.Dictionary.Variables.Add("", "RowNumber", "جمع ردیف", typeof(System.Int32), "", false);
                             myStiReport.Dictionary.Synchronize();
                             myStiReport.Design(true, this);
                             // The designer does not ask to save, so this prompt is the only way
@@ -403,8 +404,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         objFunctionPlandDATA.Description = this.Text;
                         string currentReportPatch = xtraOpenFileDialog1.FileName;
                         // The bytes stored are the file exactly as picked. Edits made in the
-                        // designer that opens after the insert are not written back to the
-                        // database.
+                        // designer that opens after the insert are written back to the
+                        // database once it closes.
                         try
                         {
                             objFunctionPlandDATA.StiReportFileStream = File.ReadAllBytes(currentReportPatch);
@@ -422,6 +423,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, objFunctionPlandDATA.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -595,8 +600,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The position and size written here are what the Load handler reads back. A
-                // minimised window would store its minimised bounds.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                // minimised or maximised window stores its normal bounds.
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

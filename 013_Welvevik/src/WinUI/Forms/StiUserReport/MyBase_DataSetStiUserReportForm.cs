@@ -391,8 +391,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                         string myFileName = xtraOpenFileDialog1.FileName;
                         // The file's bytes are stored exactly as chosen. The designer then opens
-                        // on the same file from disk, without the dataset registered. Nothing
-                        // edited there is written back to the database.
+                        // on the same file from disk, without the dataset registered. What is
+                        // edited there is written back to the database once it closes.
                         try
                         {
                             UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
@@ -411,6 +411,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport myStiReport = new StiReport();
                                 myStiReport.Load(xtraOpenFileDialog1.FileName);
                                 myStiReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, UserReport.ReportName);
+                                importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -541,7 +545,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // The window position is saved together with its size. The Load handler reads
                 // these four values back from the same per-user file.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception E1) { XtraMessageBox.Show(this, E1.Message); }
         }

@@ -426,7 +426,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     if (xtraOpenFileDialog1.ShowDialog(this) == DialogResult.OK)
                     {
                         // The file's own name, without its folder, becomes ReportName. Names
-                        // longer than 50 characters are refused, and the whole form is closed.
+                        // longer than 50 characters are refused; only the import stops.
                         if (xtraOpenFileDialog1.SafeFileName == null)
                         {
                             XtraMessageBox.Show(this, "نام فایل دریافت نشد ");
@@ -458,7 +458,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             return;
                         }
                         // The record is inserted before the designer opens. Changes made in the
-                        // designer in this branch are not written back to the database.
+                        // designer in this branch are written back to the database once it closes.
                         if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                         {
                             try
@@ -468,6 +468,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stireport.Load(xtraOpenFileDialog1.FileName);
 
                                 Stireport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = Stireport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -619,8 +623,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
         }
 
         /// <summary>
-        /// Saves the grid layout and window bounds on every close except after a reset. The bounds
-        /// are saved even when the form is minimised or maximised.
+        /// Saves the grid layout and window bounds on every close except after a reset. A minimised
+        /// or maximised form saves its normal bounds.
         /// </summary>
         private void ProductOrderMazadKasri_stiUserReportForm_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
@@ -631,7 +635,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Left, Top, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -318,7 +318,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("MonthIndex");
                             ds.Tables["اطلاعات فاکتور"].Columns.Remove("MonthName");
                             report.RegData(ds);
-                            report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                            if (report.Dictionary.Variables["myCondition"] == null)
+                                report.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                             report.Dictionary.Synchronize();
                             report.Design(true, this);
 
@@ -461,7 +462,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             var openStiLocation = xtraOpenFileDialog1.FileName;
                             // The file's bytes are stored as they are. The designer is opened on
                             // the original file only after the insert succeeds, and that designer
-                            // session is not saved back.
+                            // session is saved back once it closes.
                             try
                             {
                                 StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(openStiLocation);
@@ -479,6 +480,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var report = new Stimulsoft.Report.StiReport();
                                     report.Load(xtraOpenFileDialog1.FileName);
                                     report.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = report.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -656,7 +661,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location is saved instead of Left and Top. The values are the same for a
                 // top-level form, and Load reads them back as left and top.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exp)
             {

@@ -315,8 +315,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     writer.Tables["اطلاعات فاکتور"].Columns.Remove("MonthName");
                                     stiReport.RegData(writer);
 
-                                    stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
-                                    stiReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(Boolean), "true", false);
+                                    if (stiReport.Dictionary.Variables["myCondition"] == null)
+                                        stiReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                    if (stiReport.Dictionary.Variables["NewPageAfter"] == null)
+                                        stiReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(Boolean), "true", false);
                                     stiReport.Dictionary.Synchronize();
                                     stiReport.Design(true, this);
 
@@ -482,8 +484,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             string fileName = xtraOpenFileDialog1.FileName;
                             // The chosen file is stored byte for byte before the designer opens.
-                            // Changes made in the designer afterwards are not saved into the
-                            // record.
+                            // Changes made in the designer afterwards are saved into the
+                            // record once it closes.
                             try
                             {
                                 insStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
@@ -503,6 +505,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var stiReport = new Stimulsoft.Report.StiReport();
                                     stiReport.Load(xtraOpenFileDialog1.FileName);
                                     stiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, insStiUserReportData.ReportName);
+                                    importedData.StiReportFileStream = stiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -696,7 +702,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window bounds are saved on every other close. An error
                 // is only shown, so the form still closes.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

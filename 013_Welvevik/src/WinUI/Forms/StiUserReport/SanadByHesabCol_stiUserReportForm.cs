@@ -427,6 +427,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     StiReport myStiReport = new Stimulsoft.Report.StiReport();
                                     myStiReport.Load(xtraOpenFileDialog1.FileName);
                                     myStiReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                    importedData.StiReportFileStream = myStiReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
                                     //این روال جهت رفرش نام فایلها بسیار اهمیت دارد
@@ -598,7 +602,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                     // The location and size are written in the order that ReadFromXML reads them
                     // back in Load.
-                    CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                    System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                    CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
                 }
                 catch (Exception ex)
                 {

@@ -444,11 +444,13 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             ds.DataSetName = "جدول اسناد بصورت حسابهای جزء";
                             MyStimulsoftReport.RegData(ds);
 
-                            MyStimulsoftReport.Dictionary
-                                .Variables.Add("",
-                                    "MyLine",
-                                    "شماره ردیف", typeof(int), "",
-                                    false);
+                            if (MyStimulsoftReport.Dictionary
+                                    .Variables["MyLine"] == null)
+                                MyStimulsoftReport.Dictionary
+                                    .Variables.Add("",
+                                        "MyLine",
+                                        "شماره ردیف", typeof(int), "",
+                                        false);
 
                             MyStimulsoftReport.Dictionary
                                 .Synchronize();
@@ -712,7 +714,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         insert_stiUserReportDATA.Description = Text;
 
                         // The database row holds the bytes read here, before the designer opens.
-                        // Changes made in the designer that follows are not written to this row.
+                        // Changes made in the designer that follows replace them once it closes.
                         var fileName1 = xtraOpenFileDialog1.FileName;
                         try
                         {
@@ -744,6 +746,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 MyStimulsoftReport
                                     .Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, insert_stiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = MyStimulsoftReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1
                                     .ShowLoadingPanel();
@@ -1137,9 +1143,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                 // Location, not Left and Top, is written here. The Load handler reads it back into
                 // Left and Top.
-                CreateToXML(mListLayout,
-                    Location.X, Location.Y,
-                    Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

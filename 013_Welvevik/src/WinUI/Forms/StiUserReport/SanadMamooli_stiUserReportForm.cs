@@ -269,7 +269,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             Welvevik.WinUI.Forms.stiDataSet.SanadMamooli_DataSet mSanadMamooli_DataSet = new Welvevik.WinUI.Forms.stiDataSet.SanadMamooli_DataSet();
                             mSanadMamooli_DataSet.DataSetName = "جدول اسناد بصورت معمولی";
                             mReport.RegData(mSanadMamooli_DataSet);
-                            mReport.Dictionary.Variables.Add("", "ShowZamimeh", "نمایش ضمیمه سند", typeof(System.Boolean), "true", false);
+                            if (mReport.Dictionary.Variables["ShowZamimeh"] == null)
+                                mReport.Dictionary.Variables.Add("", "ShowZamimeh", "نمایش ضمیمه سند", typeof(System.Boolean), "true", false);
                             mReport.Dictionary.Synchronize();
                             mReport.Design(true, this);
                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this, "آیا فایل طراحی ویرایش شده ذخیره گردد ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -409,8 +410,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         mStiUserReportDATA.Description = this.Text;
                         string tempFile = xtraOpenFileDialog1.FileName;
                         // The bytes are read from the chosen file and stored before the designer
-                        // opens; changes made later in the designer are not written back to the
-                        // database.
+                        // opens; changes made later in the designer are written back to the
+                        // database once it closes.
                         try
                         {
                             mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
@@ -429,6 +430,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport mReport = new Stimulsoft.Report.StiReport();
                                 mReport.Load(xtraOpenFileDialog1.FileName);
                                 mReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = mReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -594,7 +599,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (System.Exception ex)
             {

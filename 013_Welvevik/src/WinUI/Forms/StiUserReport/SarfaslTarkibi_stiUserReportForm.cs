@@ -289,8 +289,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             stiDataSet.SarfaslTarkibi_DataSet SarfaslTarkibi_DataSet1 = new WinUI.Forms.stiDataSet.SarfaslTarkibi_DataSet();
                             SarfaslTarkibi_DataSet1.DataSetName = "جدول اسناد";
                             myReport.RegData(SarfaslTarkibi_DataSet1);
-                            myReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "", false);
-                            myReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "", false);
+                            if (myReport.Dictionary.Variables["ProgramSharh"] == null)
+                                myReport.Dictionary.Variables.Add("", "ProgramSharh", "توضیحات برنامه", typeof(System.Boolean), "", false);
+                            if (myReport.Dictionary.Variables["SharhBaTozihat"] == null)
+                                myReport.Dictionary.Variables.Add("", "SharhBaTozihat", "شرح با توضیحات کل سند", typeof(System.Boolean), "", false);
                             myReport.Dictionary.Synchronize();
                             myReport.Design(true, this);
                             if (DevExpress.XtraEditors.XtraMessageBox.Show(this,
@@ -467,8 +469,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 }
 
                                 // The imported bytes are stored before the designer opens. Changes
-                                // made in the designer afterwards are not written back to the
-                                // database.
+                                // made in the designer afterwards are written back to the database
+                                // once it closes.
                                 if (m_StiUserReportDA.Insert(mStiUserReportDATA))
                                 {
                                     try
@@ -477,6 +479,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         Stimulsoft.Report.StiReport myReport = new Stimulsoft.Report.StiReport();
                                         myReport.Load(xtraOpenFileDialog1.FileName);
                                         myReport.Design(true, this);
+                                        var importedData = m_StiUserReportDA.GetByReportName(reportKey, mStiUserReportDATA.ReportName);
+                                        importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                        int importBusy;
+                                        m_StiUserReportDA.Update(importedData, out importBusy);
 
                                         gridView1.ShowLoadingPanel();
                                         RefreshGrid();
@@ -679,7 +685,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location.X, Location.Y, Height and Width are saved in the order the Load handler
                 // reads them back.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exc)
             {

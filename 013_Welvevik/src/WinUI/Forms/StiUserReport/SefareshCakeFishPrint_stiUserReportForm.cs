@@ -393,8 +393,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         Sficr.Description = this.Text;
                         string FF = xtraOpenFileDialog1.FileName;
                         // The file bytes are stored exactly as chosen; the designer opened
-                        // afterwards edits only a copy in memory, and those edits are not saved
-                        // back.
+                        // afterwards edits a copy in memory, and those edits are saved back once
+                        // it closes.
                         try
                         {
                             Sficr.StiReportFileStream = File.ReadAllBytes(FF);
@@ -412,6 +412,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport Sti = new StiReport();
                                 Sti.Load(xtraOpenFileDialog1.FileName);
                                 Sti.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, Sficr.ReportName);
+                                importedData.StiReportFileStream = Sti.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -585,7 +589,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Height and Width are saved as the whole window size, which matches what the Load
                 // handler assigns back.
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

@@ -259,6 +259,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         // bytes, and the file is then deleted; the database copy is the one that
                         // is kept.
                         string myAddress = Application.StartupPath + "\\Report\\" + myFrm.myReportFileName + ".mrt";
+                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myAddress));
                         mySti.Save(myAddress);
                         myData.StiReportFileStream = File.ReadAllBytes(myAddress);
                         File.Delete(myAddress);
@@ -331,9 +332,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                     StiReport mySti = new StiReport();
                     try
                     {
-                        // The stored bytes are loaded first; the referenced assemblies, dataset
-                        // and variables are then set again, so a layout saved before these were
-                        // added still opens with them.
+                        // The stored bytes are loaded first; the referenced assemblies and dataset
+                        // are then set again and the variables it lacks added, so a layout saved
+                        // before these were added still opens with them.
                         mySti.Load(myData.StiReportFileStream);
 
                         mySti.ReferencedAssemblies = new String[] {
@@ -352,11 +353,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         speedInvoiceD_StiDataSet.DataSetName = "جدول اطلاعات فاکتور";
                         mySti.RegData(speedInvoiceD_StiDataSet);
 
-                        mySti.Dictionary.Variables.Add("", "UnitMali", "واحد مالی", typeof(string), "", false);
-                        mySti.Dictionary.Variables.Add("", "ShowMandeh", "نمایش مانده طرف حساب", typeof(bool), "true", false);
-                        mySti.Dictionary.Variables.Add("", "TotalBarcode", "بارکد فاکتور", typeof(string), "", false);
-                        mySti.Dictionary.Variables.Add("", "ShowKalam", "نمایش کلام بزرگان", typeof(bool), "true", false);
-                        mySti.Dictionary.Variables.Add("", "Kalam", "کلام بزرگان", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["UnitMali"] == null)
+                            mySti.Dictionary.Variables.Add("", "UnitMali", "واحد مالی", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["ShowMandeh"] == null)
+                            mySti.Dictionary.Variables.Add("", "ShowMandeh", "نمایش مانده طرف حساب", typeof(bool), "true", false);
+                        if (mySti.Dictionary.Variables["TotalBarcode"] == null)
+                            mySti.Dictionary.Variables.Add("", "TotalBarcode", "بارکد فاکتور", typeof(string), "", false);
+                        if (mySti.Dictionary.Variables["ShowKalam"] == null)
+                            mySti.Dictionary.Variables.Add("", "ShowKalam", "نمایش کلام بزرگان", typeof(bool), "true", false);
+                        if (mySti.Dictionary.Variables["Kalam"] == null)
+                            mySti.Dictionary.Variables.Add("", "Kalam", "کلام بزرگان", typeof(string), "", false);
 
                         mySti.Dictionary.Synchronize();
                         mySti.Design(true, this);
@@ -518,8 +524,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                     string myFileName = xtraOpenFileDialog1.FileName;
                     // The chosen file's bytes are stored as they are; the designer opens only
-                    // after a successful insert, and changes made there are not written back to
-                    // the database.
+                    // after a successful insert, and changes made there are written back to
+                    // the database once it closes.
                     try
                     {
                         myData.StiReportFileStream = File.ReadAllBytes(myFileName);
@@ -540,6 +546,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             StiReport mySti = new StiReport();
                             mySti.Load(xtraOpenFileDialog1.FileName);
                             mySti.Design(true, this);
+                            var importedData = m_StiUserReportDA.GetByReportName(reportKey, myData.ReportName);
+                            importedData.StiReportFileStream = mySti.SaveToByteArray();
+                            int importBusy;
+                            m_StiUserReportDA.Update(importedData, out importBusy);
 
                             gridView1.ShowLoadingPanel();
                             RefreshGrid();
@@ -749,7 +759,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (System.Exception ex)
             {

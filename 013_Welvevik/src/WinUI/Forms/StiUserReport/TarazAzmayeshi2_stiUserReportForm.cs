@@ -274,7 +274,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             myReport.ReferencedAssemblies = new[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             var MyData = new stiDataSet.TarazAzmayeshi2_DataSet { DataSetName = "جدول حسابهای تراز 2 ستونه" };
                             myReport.RegData(MyData);
-                            myReport.Dictionary.Variables.Add("", "Conditions", "شرایط گزارش", typeof(string), "", false);
+                            if (myReport.Dictionary.Variables["Conditions"] == null)
+                                myReport.Dictionary.Variables.Add("", "Conditions", "شرایط گزارش", typeof(string), "", false);
                             myReport.Dictionary.Synchronize();
                             myReport.Design(true, this);
 
@@ -432,8 +433,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport.Description = Text;
                         var sourc = xtraOpenFileDialog1.FileName;
                         // The selected file is stored unchanged in the database before the
-                        // designer opens. Changes made in this designer session are not written
-                        // back.
+                        // designer opens. Changes made in this designer session are written
+                        // back once it closes.
                         try
                         {
                             StiReport.StiReportFileStream = File.ReadAllBytes(sourc);
@@ -452,6 +453,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 var myReport = new Stimulsoft.Report.StiReport();
                                 myReport.Load(xtraOpenFileDialog1.FileName);
                                 myReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiReport.ReportName);
+                                importedData.StiReportFileStream = myReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -610,8 +615,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             try
             {
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                // Location and size are saved even when the window is minimized or maximized.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                // Location and size are saved; a minimized or maximized window saves its normal bounds.
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
 
             }
             catch (System.Exception Ex)

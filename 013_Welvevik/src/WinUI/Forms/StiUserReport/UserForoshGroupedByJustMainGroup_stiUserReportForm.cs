@@ -285,16 +285,17 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiReport stiUserTemplateReport = new StiReport();
                         try
                         {
-                            // The stored bytes are loaded first. Assemblies, data and the variable
-                            // are then set again so older templates compile against the current
-                            // data set.
+                            // The stored bytes are loaded first. Assemblies and data are then set
+                            // again, and the variable added if missing, so older templates compile
+                            // against the current data set.
                             stiUserTemplateReport.Load(StiUserReportDATA.StiReportFileStream);
 
                             stiUserTemplateReport.ReferencedAssemblies = new String[] { "System.Dll", "System.Drawing.Dll", "System.Windows.Forms.Dll", "System.Data.Dll", "System.Xml.Dll", "Stimulsoft.Controls.Dll", "Stimulsoft.Base.Dll", "Stimulsoft.Report.Dll", "EllaLin.dll" };
                             UserForoshGroupedByJustMainGroup_DataSet UserForoshGroupedByJustMainGroup_DataSet = new UserForoshGroupedByJustMainGroup_DataSet();
                             UserForoshGroupedByJustMainGroup_DataSet.DataSetName = "جدول اطلاعات گروه بندی شده  بر اساس گروه اصلی";
                             stiUserTemplateReport.RegData(UserForoshGroupedByJustMainGroup_DataSet);
-                            stiUserTemplateReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false); ;
+                            if (stiUserTemplateReport.Dictionary.Variables["NewPageAfter"] == null)
+                                stiUserTemplateReport.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false); ;
                             stiUserTemplateReport.Dictionary.Synchronize();
                             stiUserTemplateReport.Design(true, this);
                             // The user chooses whether to save, since the designer's own prompt is
@@ -440,9 +441,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         StiUserReportDATA.CreateTime = m_CommonDA.CurrentTimeLong();
                         StiUserReportDATA.Description = this.Text;
                         String f = xtraOpenFileDialog1.FileName;
-                        // The file bytes are stored as they are. The designer below only opens the
-                        // picked file for viewing, and changes made there are not written back to
-                        // the database.
+                        // The file bytes are stored as they are. The designer below opens the
+                        // picked file, and changes made there are written back to the database
+                        // once it closes.
                         try
                         {
                             StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(f);
@@ -461,6 +462,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 StiReport stiUserTemplateReport = new StiReport();
                                 stiUserTemplateReport.Load(xtraOpenFileDialog1.FileName);
                                 stiUserTemplateReport.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, StiUserReportDATA.ReportName);
+                                importedData.StiReportFileStream = stiUserTemplateReport.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
 
@@ -652,7 +657,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // The grid layout and the window position and size are saved on every normal
                 // close, per user. A failure is only shown, and the form still closes.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception xxx)
             {

@@ -392,8 +392,9 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             // bytes for the database, and the file is then deleted, so the
                             // database row is the only lasting copy.
                             string mySaveReportFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + frm2.myReportFileName;
-                            // Save throws if the Report folder does not exist; the catch below
-                            // then reports the error and nothing is inserted.
+                            // The Report folder is created first if it does not exist; if Save
+                            // throws, the catch below reports the error and nothing is inserted.
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mySaveReportFileName));
                             rep.Save(mySaveReportFileName);
                             myDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mySaveReportFileName);
                             System.IO.File.Delete(mySaveReportFileName);
@@ -479,33 +480,47 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                             #region " Sample User Report Variables "
                             StiVariable vVariable1 = new StiVariable("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
-                            rep.Dictionary.Variables.Add(vVariable1);
+                            if (rep.Dictionary.Variables["myCondition"] == null)
+                                rep.Dictionary.Variables.Add(vVariable1);
                             StiVariable vVariable2 = new StiVariable("", "ShowEzafat", "نمایش ریز اضافات", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable2);
+                            if (rep.Dictionary.Variables["ShowEzafat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable2);
                             StiVariable vVariable3 = new StiVariable("", "ShowBedehkaran", "نمایش ریز بدهکاران", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable3);
+                            if (rep.Dictionary.Variables["ShowBedehkaran"] == null)
+                                rep.Dictionary.Variables.Add(vVariable3);
                             StiVariable vVariable4 = new StiVariable("", "ShowKosoorat", "نمایش ریز کسورات", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable4);
+                            if (rep.Dictionary.Variables["ShowKosoorat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable4);
                             StiVariable vVariable5 = new StiVariable("", "InvoiceType", "نوع فاکتور", typeof(string), "", false);
-                            rep.Dictionary.Variables.Add(vVariable5);
+                            if (rep.Dictionary.Variables["InvoiceType"] == null)
+                                rep.Dictionary.Variables.Add(vVariable5);
                             StiVariable vVariable6 = new StiVariable("گزینه های انتهایی", "TotalEzafat", "جمع اضافات", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable6);
+                            if (rep.Dictionary.Variables["TotalEzafat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable6);
                             StiVariable vVariable7 = new StiVariable("گزینه های انتهایی", "TotalKosorat", "جمع کسورات", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable7);
+                            if (rep.Dictionary.Variables["TotalKosorat"] == null)
+                                rep.Dictionary.Variables.Add(vVariable7);
                             StiVariable vVariable8 = new StiVariable("گزینه های انتهایی", "SumGerdShodeh", "جمع مبلغ گردشده", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable8);
+                            if (rep.Dictionary.Variables["SumGerdShodeh"] == null)
+                                rep.Dictionary.Variables.Add(vVariable8);
                             StiVariable vVariable9 = new StiVariable("گزینه های انتهایی", "SumFewGuest", "جمع مهمانها", typeof(int), "", false);
-                            rep.Dictionary.Variables.Add(vVariable9);
+                            if (rep.Dictionary.Variables["SumFewGuest"] == null)
+                                rep.Dictionary.Variables.Add(vVariable9);
                             StiVariable vVariable10 = new StiVariable("گزینه های انتهایی", "ISUserOfDaraee", "کاربر دارایی", typeof(bool), "true", false);
-                            rep.Dictionary.Variables.Add(vVariable10);
+                            if (rep.Dictionary.Variables["ISUserOfDaraee"] == null)
+                                rep.Dictionary.Variables.Add(vVariable10);
                             StiVariable vVariable46 = new StiVariable("گزینه های انتهایی", "Check", "مبلغ چک", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable46);
+                            if (rep.Dictionary.Variables["Check"] == null)
+                                rep.Dictionary.Variables.Add(vVariable46);
                             StiVariable vVariable47 = new StiVariable("گزینه های انتهایی", "Cart", "مبلغ کارت", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable47);
+                            if (rep.Dictionary.Variables["Cart"] == null)
+                                rep.Dictionary.Variables.Add(vVariable47);
                             StiVariable vVariable48 = new StiVariable("گزینه های انتهایی", "Nesieh", "مبلغ نسیه", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable48);
+                            if (rep.Dictionary.Variables["Nesieh"] == null)
+                                rep.Dictionary.Variables.Add(vVariable48);
                             StiVariable vVariable49 = new StiVariable("گزینه های انتهایی", "Naghd", "مبلغ نقد", typeof(decimal), "", false);
-                            rep.Dictionary.Variables.Add(vVariable49);
+                            if (rep.Dictionary.Variables["Naghd"] == null)
+                                rep.Dictionary.Variables.Add(vVariable49);
                             rep.Dictionary.Synchronize();
                             #endregion
 
@@ -677,9 +692,14 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 StiReport rep = new StiReport();
                                 // The designer opens from the file on disk, not from the stored
-                                // bytes; changes made here are not written back to the database.
+                                // bytes; changes made here are written back to the database once it
+                                // closes.
                                 rep.Load(xtraOpenFileDialog1.FileName);
                                 rep.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myDATA.ReportName);
+                                importedData.StiReportFileStream = rep.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
                                 lookUpEdit_ActiveReport.Properties.DataSource = null;
@@ -894,7 +914,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid layout and window bounds are saved on every normal close; a failure only
                 // shows its message.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

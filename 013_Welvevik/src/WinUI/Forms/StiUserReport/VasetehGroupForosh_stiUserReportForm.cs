@@ -327,7 +327,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             viewForm_VasetehGroupForosh.DataSetName = "جدول اطلاعات";
                             myStiReportFile_VasetehGroupForosh.RegData(viewForm_VasetehGroupForosh);
 
-                            myStiReportFile_VasetehGroupForosh.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
+                            if (myStiReportFile_VasetehGroupForosh.Dictionary.Variables["NewPageAfter"] == null)
+                                myStiReportFile_VasetehGroupForosh.Dictionary.Variables.Add("", "NewPageAfter", "نمایش هر گروه در یک صفحه", typeof(bool), "true", false);
                             myStiReportFile_VasetehGroupForosh.Dictionary.Synchronize();
 
                             myStiReportFile_VasetehGroupForosh.Design(true, this);
@@ -497,7 +498,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                         var _FileName = xtraOpenFileDialog1.FileName;
                         // The bytes are read straight from the chosen file before the insert, so
                         // what is stored is the file as it was picked; edits made in the designer
-                        // below are not saved back.
+                        // below replace it once the designer closes.
                         try
                         {
                             myStiUserReportData.StiReportFileStream = File.ReadAllBytes(_FileName);
@@ -518,6 +519,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 Stimulsoft.Report.StiReport myStiReportFile_VasetehGroupForosh = new Stimulsoft.Report.StiReport();
                                 myStiReportFile_VasetehGroupForosh.Load(xtraOpenFileDialog1.FileName);
                                 myStiReportFile_VasetehGroupForosh.Design(true, this);
+                                var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReportData.ReportName);
+                                importedData.StiReportFileStream = myStiReportFile_VasetehGroupForosh.SaveToByteArray();
+                                int importBusy;
+                                m_StiUserReportDA.Update(importedData, out importBusy);
 
                                 gridView1.ShowLoadingPanel();
                                 RefreshGrid();
@@ -727,7 +732,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 // Grid and window arrangement are saved on every normal close; a failure shows a
                 // message but does not stop the form closing.
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
-                CreateToXML(mListLayout, this.Location.X, this.Location.Y, this.Height, this.Width);
+                System.Drawing.Rectangle bounds = this.WindowState == FormWindowState.Normal ? this.Bounds : this.RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception exc)
             {

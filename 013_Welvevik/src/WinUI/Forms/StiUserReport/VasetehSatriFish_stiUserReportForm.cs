@@ -528,12 +528,16 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     // The designer opens only after a successful insert and works
-                                    // on the file on disk. Changes made there are not written back
-                                    // to the database record.
+                                    // on the file on disk. Changes made there are written back to the
+                                    // database record once it closes.
                                     StiDesigner.DontAskSaveReport = true;
                                     var frep = new Stimulsoft.Report.StiReport();
                                     frep.Load(xtraOpenFileDialog1.FileName);
                                     frep.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, myStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = frep.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
 
@@ -737,7 +741,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Location and size are saved in the same order that Load reads them back: left,
                 // top, height, width.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                System.Drawing.Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ex)
             {

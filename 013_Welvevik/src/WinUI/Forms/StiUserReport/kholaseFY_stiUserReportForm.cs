@@ -51,6 +51,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
             DataSet MyDS = new DataSet();
             MyDS = m_StiUserReportDA.FindAllstiUserReport(reportKey);
+            if (MyDS.Tables["stiUserReportDT"] == null) return;
             DataRow NewRow = MyDS.Tables["stiUserReportDT"].NewRow();
             NewRow["ReportKey"] = reportKey;
             NewRow["ReportName"] = SafeFarsiStr("طرح پیش فرض");
@@ -83,6 +84,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             this.gridView1.ViewCaption = this.Text;
             DataSet ds = await System.Threading.Tasks.Task.Run(() => { return GetData(); });
             gridView1.HideLoadingPanel();
+            // A failed query has shown its message and left no table; the grid stays empty.
+            if (ds.Tables["stiUserReportDT"] == null) return;
             gridControl1.DataSource = ds.Tables["stiUserReportDT"];
             // Forces the columns to be created from the new data source, so the name lookups below
             // find them.
@@ -154,7 +157,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
             {
                 case 0: //Add
                     {
-                        RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey);
+                        using (RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey))
                         if (fm.ShowDialog() == DialogResult.OK)
                         {
                             // Stops the designer's own save prompt on close. This form saves by
@@ -194,10 +197,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             {
                                 // The designer's result passes through a temporary file in the
                                 // Report folder: it is saved there, read into bytes for the
-                                // database, and then deleted. The folder must already exist for
-                                // Save to succeed.
+                                // database, and then deleted. A missing folder is created
+                                // first.
                                 string ReportFileName = Application.StartupPath + @"\Report\" + fm.myReportFileName;
 
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ReportFileName));
                                 report1.Save(ReportFileName);
                                 MyStiUserReport.StiReportFileStream = File.ReadAllBytes(ReportFileName);
                                 File.Delete(ReportFileName);
@@ -265,7 +269,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 MyDS.DataSetName = "جدول اطلاعات";
                                 myReport.RegData(MyDS);
 
-                                myReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
+                                if (myReport.Dictionary.Variables["myCondition"] == null)
+                                    myReport.Dictionary.Variables.Add("", "myCondition", "شرطهای گزارش", typeof(string), "", false);
                                 myReport.Dictionary.Synchronize();
 
                                 myReport.Design(true, this);
@@ -395,12 +400,11 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 return;
                             }
 
-                            // Names longer than 50 characters are rejected before any insert, and
-                            // the whole form closes.
+                            // Names longer than 50 characters are rejected before any insert; the
+                            // form stays open.
                             if (xtraOpenFileDialog1.SafeFileName.Length > 50)
                             {
                                 XtraMessageBox.Show(this, "طول نام فایل گزارش از حد مجاز بیشتر است ");
-                                Close();
                                 return;
                             }
 
@@ -415,7 +419,15 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             string fileFullName = xtraOpenFileDialog1.FileName;
                             // The database copy is read from the chosen file before it is opened
                             // in the designer.
-                            MyStiUserReport.StiReportFileStream = File.ReadAllBytes(fileFullName);
+                            try
+                            {
+                                MyStiUserReport.StiReportFileStream = File.ReadAllBytes(fileFullName);
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(this, ex.Message);
+                                return;
+                            }
                             if (m_StiUserReportDA.Insert(MyStiUserReport) == true)
                             {
                                 try
@@ -427,6 +439,10 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // just stored.
                                     UserReport.Load(xtraOpenFileDialog1.FileName);
                                     UserReport.Design(true, this);
+                                    var importedData = m_StiUserReportDA.GetByReportName(reportKey, MyStiUserReport.ReportName);
+                                    importedData.StiReportFileStream = UserReport.SaveToByteArray();
+                                    int importBusy;
+                                    m_StiUserReportDA.Update(importedData, out importBusy);
 
                                     gridView1.ShowLoadingPanel();
                                     RefreshGrid();
@@ -482,7 +498,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 
                                 File.Copy(destinationFile, myPathFileName, true);
 
-                                RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey);
+                                using (RequsetStiReportFileNameForm fm = new RequsetStiReportFileNameForm(reportKey))
                                 if (fm.ShowDialog() == DialogResult.OK)
                                 {
                                     StiDesigner.DontAskSaveReport = true;
@@ -596,7 +612,8 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                 this.gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
                 // Stores the location, height and width in the order that ReadFromXML reads them
                 // back in Load.
-                CreateToXML(mListLayout, Location.X, Location.Y, Height, Width);
+                Rectangle bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+                CreateToXML(mListLayout, bounds.X, bounds.Y, bounds.Height, bounds.Width);
             }
             catch (Exception ExceptionMessage)
             {
