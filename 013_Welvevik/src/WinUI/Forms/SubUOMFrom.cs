@@ -108,12 +108,20 @@ namespace Welvevik.WinUI.Forms
                 dxErrorProvider1.SetError(lookUpEdit_SubUOM, "لطفا واحدی را انتخاب کنید");
             }
 
-            // An empty factor or a literal "0" is refused. Other spellings of zero, such as "0.0",
-            // pass this text test.
-            if (Convert.ToString(textEdit_FewInUOM.EditValue).Trim() == "0" || Convert.ToString(textEdit_FewInUOM.EditValue).Trim() == "")
+            // An empty factor, a factor that does not parse, or any spelling of zero is refused.
+            decimal _FewInUOM;
+            if (!decimal.TryParse(Convert.ToString(textEdit_FewInUOM.EditValue).Trim(), out _FewInUOM) || _FewInUOM == 0)
             {
                 _Error = true;
                 dxErrorProvider1.SetError(textEdit_FewInUOM, "لطفا مقدار را وارد کنید");
+            }
+
+            decimal _SalePrice;
+            string _SalePriceText = Convert.ToString(textEdit_SalePrice.EditValue).Trim();
+            if (_SalePriceText != "" && !decimal.TryParse(_SalePriceText, out _SalePrice))
+            {
+                _Error = true;
+                dxErrorProvider1.SetError(textEdit_SalePrice, "لطفا مقدار را وارد کنید");
             }
 
 
@@ -346,15 +354,16 @@ namespace Welvevik.WinUI.Forms
 
         private void SubUOMFrom_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is blocked while _Error is set. A confirm that failed validation keeps the
-            // dialog open, and the cancel button clears the flag so the dialog can still close.
+            // Closing is blocked once after a confirm that failed validation, which keeps the
+            // dialog open; the flag is then cleared, so the close box or the cancel button still
+            // closes it.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
-            // This reset has to run before FormClosing, or a failed confirm would leave the dialog
-            // impossible to close.
+            // This reset runs before FormClosing, so cancel always closes the dialog.
             _Error = false;
         }
 
