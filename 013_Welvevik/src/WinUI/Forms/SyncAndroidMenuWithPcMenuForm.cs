@@ -64,10 +64,11 @@ namespace Welvevik.WinUI.Forms
                 .Where(item => item.CheckState == CheckState.Checked)
                 .Select(item => (int)item.Value)
                 .ToArray();
+            MyShenasehList.Clear();
             for (int i = 0; i < checkedValues.Length; i++)
             {
-                // Values are appended, not replaced, so pressing OK again adds the checked groups
-                // a second time; the list can hold duplicates.
+                // The list is cleared first, so pressing OK again replaces the previous selection
+                // with the groups that are checked now.
                 MyShenasehList.Add(checkedValues[i]);
             }
         }
