@@ -360,8 +360,8 @@ namespace Welvevik.WinUI.Forms
                     IList<MobileNumberDTO> part3ListMobile = m_MobileNumberDA.FindDTO("");
 
                     // When the admin-SMS kit flag is set, admin numbers are added to the manager
-                    // list. Because the caller also runs SecurityAutoSMSTaeedSandogh under the
-                    // same flag, admins receive one row from each method.
+                    // list. SecurityAutoSMSTaeedSandogh sends nothing while manager SMS is
+                    // enabled, so admins receive one row.
                     if (SplashForm._Kit.IndexOf("SecuritySMStoAdmin") > 0) //اگر فعال بود
                     {
 
@@ -419,7 +419,7 @@ namespace Welvevik.WinUI.Forms
         /// </summary>
         private void SecurityAutoSMSTaeedSandogh(string _UserName, decimal _Khales, decimal _Bargashti, decimal _Fnaghd, decimal _FNesieh, decimal _Pos)
         {
-            if (m_SoftwareSettingDA.GetBoolByName("SendSMS"))
+            if (m_SoftwareSettingDA.GetBoolByName("SendSMS") && !m_SoftwareSettingDA.GetBoolByName("AutoSMSTaeedToModiran"))
             {
                 if (m_SoftwareSettingDA.GetStringByName("ShomarehFerestandeh") != "")
                 {
@@ -491,6 +491,22 @@ namespace Welvevik.WinUI.Forms
 
         }
 
+
+        /// <summary>
+        /// Per-user figures: subtotal, charges, deductions, total, returns, cash, credit, card.
+        /// </summary>
+        private decimal[] SumsOfUserId(int UserId)
+        {
+            decimal SubTotal = Convert.ToDecimal(m_SpeedInvoiceDA.SumSubTotalPriceOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            decimal Ezafat = Convert.ToDecimal(m_SpeedInvoiceDA.SumChargeOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            decimal Kosorat = Convert.ToDecimal(m_SpeedInvoiceDA.SumKosoratOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            decimal GerdShodeh = Convert.ToDecimal(m_SpeedInvoiceDA.SumGerdShodehOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            decimal Bargashti = Convert.ToDecimal(m_SpeedInvoiceDA.SumNaghdBarghashtiOfUserId(UserId, _MiladiFromDate, _MiladiFromDate));
+            decimal Naghd = Convert.ToDecimal(m_SpeedInvoiceDA.SumNaghdOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate)) - Bargashti;
+            decimal Nesieh = Convert.ToDecimal(m_SpeedInvoiceDA.SumNesiehOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            decimal Pos = Convert.ToDecimal(m_SpeedInvoiceDA.SumCartOfUserId(UserId, MyInvoiceType, _MiladiFromDate, _MiladiFromDate));
+            return new decimal[] { SubTotal, Ezafat, Kosorat, SubTotal + Ezafat - Kosorat + GerdShodeh, Bargashti, Naghd, Nesieh, Pos };
+        }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
@@ -667,6 +683,8 @@ namespace Welvevik.WinUI.Forms
                                                                             }
                                                                         }
 
+                                                                        decimal[] UserSums = SumsOfUserId(UserId);
+
                                                                         // Blocks the UI thread for 12 seconds after the
                                                                         // production and breakdown entries are built and
                                                                         // before the till is posted. The form does not
@@ -688,21 +706,20 @@ namespace Welvevik.WinUI.Forms
                                                                                 TaeedSandoghForEmailDATA TheTaeedSandoghForEmailDATA = new TaeedSandoghForEmailDATA();
                                                                                 TaeedSandoghForEmailDA TheTaeedSandoghForEmailDA = new TaeedSandoghForEmailDA();
 
-                                                                                // The email record takes its user name and amounts
-                                                                                // from the screen. In all-users mode these are the
-                                                                                // all-user totals, not per-user figures.
-                                                                                TheTaeedSandoghForEmailDATA.UserName = lookUpEdit_User.Text;
+                                                                                // The email record takes this user's name and
+                                                                                // per-user amounts.
+                                                                                TheTaeedSandoghForEmailDATA.UserName = m_UserDA.GetUserNameByUserId(UserId);
                                                                                 TheTaeedSandoghForEmailDATA.ShiftName = lookUpEdit_Shift.Text;
 
-                                                                                TheTaeedSandoghForEmailDATA.SubTotalPrice = Convert.ToDecimal(textEdit_SubTotalPrice.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.Ezafat = Convert.ToDecimal(textEdit_Ezafat.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.Kosoorat = Convert.ToDecimal(textEdit_Kosorat.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.TotalPrice = Convert.ToDecimal(textEdit_TotalPrice.EditValue);
+                                                                                TheTaeedSandoghForEmailDATA.SubTotalPrice = UserSums[0];
+                                                                                TheTaeedSandoghForEmailDATA.Ezafat = UserSums[1];
+                                                                                TheTaeedSandoghForEmailDATA.Kosoorat = UserSums[2];
+                                                                                TheTaeedSandoghForEmailDATA.TotalPrice = UserSums[3];
 
-                                                                                TheTaeedSandoghForEmailDATA.FNaghd = Convert.ToDecimal(textEdit_Naghd.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.FNesieh = Convert.ToDecimal(textEdit_Nesiyeh.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.FCart = Convert.ToDecimal(textEdit_Pos.EditValue);
-                                                                                TheTaeedSandoghForEmailDATA.Bargashti = Convert.ToDecimal(textEdit_Bargashti.EditValue);
+                                                                                TheTaeedSandoghForEmailDATA.FNaghd = UserSums[5];
+                                                                                TheTaeedSandoghForEmailDATA.FNesieh = UserSums[6];
+                                                                                TheTaeedSandoghForEmailDATA.FCart = UserSums[7];
+                                                                                TheTaeedSandoghForEmailDATA.Bargashti = UserSums[4];
 
                                                                                 TheTaeedSandoghForEmailDATA.ForooshDate = m_CommonDA.ShamsiToMiladi(dateEdit_SanadDate.Text);
                                                                                 TheTaeedSandoghForEmailDATA.ForooshTime = m_CommonDA.CurrentTimeLong();
@@ -714,15 +731,13 @@ namespace Welvevik.WinUI.Forms
 
                                                                             if (m_SoftwareSettingDA.GetBoolByName("AutoSMSTaeedToModiran"))
                                                                             {
-                                                                                // In all-users mode the name passed is the picker
-                                                                                // text, which is the "all users" row, and the
-                                                                                // amounts are the combined totals.
-                                                                                AutoSMSTaeedSandogh(lookUpEdit_User.Text, Convert.ToDecimal(textEdit_TotalPrice.EditValue), Convert.ToDecimal(textEdit_Bargashti.EditValue), Convert.ToDecimal(textEdit_Naghd.EditValue), Convert.ToDecimal(textEdit_Nesiyeh.EditValue), Convert.ToDecimal(textEdit_Pos.EditValue));
+                                                                                // Passes this user's name and per-user amounts.
+                                                                                AutoSMSTaeedSandogh(m_UserDA.GetUserNameByUserId(UserId), UserSums[3], UserSums[4], UserSums[5], UserSums[6], UserSums[7]);
                                                                             }
 
                                                                             if (SplashForm._Kit.IndexOf("SecuritySMStoAdmin") > 0) //اگر فعال بود
                                                                             {
-                                                                                SecurityAutoSMSTaeedSandogh(lookUpEdit_User.Text, Convert.ToDecimal(textEdit_TotalPrice.EditValue), Convert.ToDecimal(textEdit_Bargashti.EditValue), Convert.ToDecimal(textEdit_Naghd.EditValue), Convert.ToDecimal(textEdit_Nesiyeh.EditValue), Convert.ToDecimal(textEdit_Pos.EditValue));
+                                                                                SecurityAutoSMSTaeedSandogh(m_UserDA.GetUserNameByUserId(UserId), UserSums[3], UserSums[4], UserSums[5], UserSums[6], UserSums[7]);
                                                                             }
 
                                                                             _SabtShod = 1;
@@ -769,6 +784,8 @@ namespace Welvevik.WinUI.Forms
                                                                         }
                                                                     }
 
+                                                                    decimal[] UserSums = SumsOfUserId(UserId);
+
                                                                     // Same 12-second blocking pause as in the
                                                                     // temporary-invoice branch, here reached when the
                                                                     // user has no temporary invoices.
@@ -786,18 +803,18 @@ namespace Welvevik.WinUI.Forms
                                                                             TaeedSandoghForEmailDATA TheTaeedSandoghForEmailDATA = new TaeedSandoghForEmailDATA();
                                                                             TaeedSandoghForEmailDA TheTaeedSandoghForEmailDA = new TaeedSandoghForEmailDA();
 
-                                                                            TheTaeedSandoghForEmailDATA.UserName = lookUpEdit_User.Text;
+                                                                            TheTaeedSandoghForEmailDATA.UserName = m_UserDA.GetUserNameByUserId(UserId);
                                                                             TheTaeedSandoghForEmailDATA.ShiftName = lookUpEdit_Shift.Text;
 
-                                                                            TheTaeedSandoghForEmailDATA.SubTotalPrice = Convert.ToDecimal(textEdit_SubTotalPrice.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.Ezafat = Convert.ToDecimal(textEdit_Ezafat.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.Kosoorat = Convert.ToDecimal(textEdit_Kosorat.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.TotalPrice = Convert.ToDecimal(textEdit_TotalPrice.EditValue);
+                                                                            TheTaeedSandoghForEmailDATA.SubTotalPrice = UserSums[0];
+                                                                            TheTaeedSandoghForEmailDATA.Ezafat = UserSums[1];
+                                                                            TheTaeedSandoghForEmailDATA.Kosoorat = UserSums[2];
+                                                                            TheTaeedSandoghForEmailDATA.TotalPrice = UserSums[3];
 
-                                                                            TheTaeedSandoghForEmailDATA.FNaghd = Convert.ToDecimal(textEdit_Naghd.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.FNesieh = Convert.ToDecimal(textEdit_Nesiyeh.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.FCart = Convert.ToDecimal(textEdit_Pos.EditValue);
-                                                                            TheTaeedSandoghForEmailDATA.Bargashti = Convert.ToDecimal(textEdit_Bargashti.EditValue);
+                                                                            TheTaeedSandoghForEmailDATA.FNaghd = UserSums[5];
+                                                                            TheTaeedSandoghForEmailDATA.FNesieh = UserSums[6];
+                                                                            TheTaeedSandoghForEmailDATA.FCart = UserSums[7];
+                                                                            TheTaeedSandoghForEmailDATA.Bargashti = UserSums[4];
 
                                                                             TheTaeedSandoghForEmailDATA.ForooshDate = m_CommonDA.ShamsiToMiladi(dateEdit_SanadDate.Text);
                                                                             TheTaeedSandoghForEmailDATA.ForooshTime = m_CommonDA.CurrentTimeLong();
@@ -807,18 +824,18 @@ namespace Welvevik.WinUI.Forms
                                                                             TheTaeedSandoghForEmailDATA.TaeedId = id456;
                                                                         }
 
-                                                                        // In this branch the SMS uses each user's own name,
-                                                                        // but the amounts still come from the screen totals.
+                                                                        // In this branch the SMS uses each user's own name
+                                                                        // and per-user amounts.
                                                                         string UserNameForMassage = m_UserDA.GetUserNameByUserId(UserId);
 
                                                                         if (m_SoftwareSettingDA.GetBoolByName("AutoSMSTaeedToModiran"))
                                                                         {
-                                                                            AutoSMSTaeedSandogh(UserNameForMassage, Convert.ToDecimal(textEdit_TotalPrice.EditValue), Convert.ToDecimal(textEdit_Bargashti.EditValue), Convert.ToDecimal(textEdit_Naghd.EditValue), Convert.ToDecimal(textEdit_Nesiyeh.EditValue), Convert.ToDecimal(textEdit_Pos.EditValue));
+                                                                            AutoSMSTaeedSandogh(UserNameForMassage, UserSums[3], UserSums[4], UserSums[5], UserSums[6], UserSums[7]);
                                                                         }
 
                                                                         if (SplashForm._Kit.IndexOf("SecuritySMStoAdmin") > 0) //اگر فعال بود
                                                                         {
-                                                                            SecurityAutoSMSTaeedSandogh(UserNameForMassage, Convert.ToDecimal(textEdit_TotalPrice.EditValue), Convert.ToDecimal(textEdit_Bargashti.EditValue), Convert.ToDecimal(textEdit_Naghd.EditValue), Convert.ToDecimal(textEdit_Nesiyeh.EditValue), Convert.ToDecimal(textEdit_Pos.EditValue));
+                                                                            SecurityAutoSMSTaeedSandogh(UserNameForMassage, UserSums[3], UserSums[4], UserSums[5], UserSums[6], UserSums[7]);
                                                                         }
 
                                                                         _SabtShod = 1;
@@ -1273,29 +1290,18 @@ namespace Welvevik.WinUI.Forms
                             }
                         }
 
-                        // Rounds the shortfall to a whole number by formatting it with N0 and
-                        // parsing it back. For example, sold 7.6 with stock 2 gives 5.6, which
-                        // becomes "6" and then 6. The parse uses the current culture's group
-                        // separator, so a shortfall of 1,234 must round-trip through that
-                        // culture's format.
-                        decimal NeedToTajziyeh = Convert.ToDecimal(string.Format("{0:N0}", ForooshRoozanehDTOList[r].SumFew - OldInventory));
+                        // Rounds the shortfall up to a whole number. For example, sold 7.6 with
+                        // stock 2 gives 5.6, which becomes 6.
+                        decimal NeedToTajziyeh = Math.Ceiling(ForooshRoozanehDTOList[r].SumFew - OldInventory);
 
                         decimal YekiFew_TheTolidFormulaIdForTajziyeh_DAKHELI = m_TolidFormulaItemDA.GetSumFewInFormulItem(TheTolidFormulaIdForTajziyeh_DAKHELI, ForooshRoozanehDTOList[r].AnbarId, ForooshRoozanehDTOList[r].ProductId);
 
                         decimal ChandFew_TheTolidFormulaIdForTajziyeh_DAKHELI = 1;
 
-                        // A per-formula quantity below 1 is divided into the need, and 1 or more
-                        // is multiplied by it. For example, need 6 with 0.5 per run gives 12 runs,
-                        // and need 6 with 2 gives 12 as well. A quantity of exactly 0 throws
-                        // DivideByZeroException.
-                        if (YekiFew_TheTolidFormulaIdForTajziyeh_DAKHELI < 1)
-                        {
-                            ChandFew_TheTolidFormulaIdForTajziyeh_DAKHELI = NeedToTajziyeh / YekiFew_TheTolidFormulaIdForTajziyeh_DAKHELI;
-                        }
-                        else
-                        {
-                            ChandFew_TheTolidFormulaIdForTajziyeh_DAKHELI = NeedToTajziyeh * YekiFew_TheTolidFormulaIdForTajziyeh_DAKHELI;
-                        }
+                        // The need is divided by the per-formula quantity. For example, need 6
+                        // with 0.5 per run gives 12 runs, and need 6 with 2 gives 3. A quantity
+                        // of exactly 0 throws DivideByZeroException.
+                        ChandFew_TheTolidFormulaIdForTajziyeh_DAKHELI = NeedToTajziyeh / YekiFew_TheTolidFormulaIdForTajziyeh_DAKHELI;
 
                         // Rounds the run count up so that breakdown never yields less than the
                         // shortfall. For example, 6 / 0.4 = 15, and 5 / 0.3 = 16.67 becomes 17.
