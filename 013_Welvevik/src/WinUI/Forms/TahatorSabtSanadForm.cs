@@ -120,6 +120,8 @@ namespace Welvevik.WinUI.Forms
             decimal BedTahator = 0;
             decimal BesTahator = 0;
 
+            TahatorSanad.SanadDetails.Clear();
+
             // A fresh detail object is created for each line because the list keeps the reference.
             // Reusing one object would make every added line share the last values.
             SanadDetailDATA SanadDetailData = new SanadDetailDATA();
