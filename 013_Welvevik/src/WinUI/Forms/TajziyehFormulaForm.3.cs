@@ -375,6 +375,7 @@ namespace Welvevik.WinUI.Forms
 
                 ds = null;
             }
+            frmList.Dispose();
         }
 
 
@@ -532,6 +533,7 @@ namespace Welvevik.WinUI.Forms
                     grid1.SelectRow(int.MinValue + 1);
 
                 }
+                frm.Dispose();
             }
             else if (DontShowSearchProduct)
             {
