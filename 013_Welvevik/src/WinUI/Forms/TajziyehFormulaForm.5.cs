@@ -99,6 +99,12 @@ namespace Welvevik.WinUI.Forms
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
             }
+            else
+            {
+                int mIndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                if (mIndicatorWidth > view.IndicatorWidth)
+                    view.IndicatorWidth = mIndicatorWidth;
+            }
         }
 
         private void gridView1_ShownEditor(object sender, EventArgs e)
@@ -381,10 +387,7 @@ namespace Welvevik.WinUI.Forms
             if (TheIndex <= 0) return;
 
             List<TolidFormulaItemGrid_DapperDATA> oldList = (gv.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-            // GetRow is called with a data-source index as if it were a row handle. That is only
-            // valid because sorting and grouping were ruled out above, so handles match list
-            // positions.
-            TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(TheIndex) as TolidFormulaItemGrid_DapperDATA;
+            TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(gv.FocusedRowHandle) as TolidFormulaItemGrid_DapperDATA;
 
             oldList.RemoveAt(TheIndex);
             oldList.Insert(0, mTolidFormulaItemGrid_DapperDATA);
@@ -435,12 +438,12 @@ namespace Welvevik.WinUI.Forms
             if (TheIndex < 0 || TheIndex + 1 >= gv.DataRowCount) return;
 
             List<TolidFormulaItemGrid_DapperDATA> oldList = (gv.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-            TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(TheIndex) as TolidFormulaItemGrid_DapperDATA;
+            TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(gv.FocusedRowHandle) as TolidFormulaItemGrid_DapperDATA;
 
             // The item is appended at the end before the old slot is removed, so TheIndex still
             // points at the original when RemoveAt runs. With 5 rows and TheIndex 1: insert at 5
             // gives 6 items, removing index 1 leaves the moved item at index 4, the last row.
-            oldList.Insert(gv.DataRowCount, mTolidFormulaItemGrid_DapperDATA);
+            oldList.Insert(oldList.Count, mTolidFormulaItemGrid_DapperDATA);
             oldList.RemoveAt(TheIndex);
 
 
