@@ -312,6 +312,11 @@ namespace Welvevik.WinUI.Forms
                 }
             }
 
+            if (_Error)
+            {
+                return;
+            }
+
             // An empty back number becomes 0 before it is copied, because Convert.ToInt32 on an
             // empty string throws. This also covers payment mode, where the field is hidden and
             // stays empty.
@@ -332,11 +337,15 @@ namespace Welvevik.WinUI.Forms
             // The date is converted from the editor's displayed text, not from its DateTime
             // EditValue.
             my_TazminCheck.SodoorDate = m_CommonDA.ShamsiToMiladi(dateEdit_SodoorDate.Text);
-            // The due date is written only when its box is checked. Otherwise my_TazminCheck keeps
-            // whatever SarresidDate it already held.
+            // The due date is written only when its box is checked. Otherwise SarresidDate is reset
+            // to DateTime's default, which stands for no due date.
             if (checkEdit_SarresidDate.Checked)
             {
                 my_TazminCheck.SarresidDate = m_CommonDA.ShamsiToMiladi(dateEdit_SarresidDate.Text);
+            }
+            else
+            {
+                my_TazminCheck.SarresidDate = default(DateTime);
             }
             my_TazminCheck.Price = Convert.ToDecimal(textEdit_Price.EditValue);
             // Every cheque saved through this form has this flag set, whether new or edited.
@@ -461,6 +470,7 @@ namespace Welvevik.WinUI.Forms
                     lookUpEdit_BankName.EditValue = null;
                 }
             }
+            list.Dispose();
         }
 
 
@@ -511,6 +521,10 @@ namespace Welvevik.WinUI.Forms
             catch (Exception ex)
             {
                 XtraMessageBox.Show(this, ex.Message);
+            }
+            finally
+            {
+                frm.Dispose();
             }
         }
 
