@@ -156,7 +156,8 @@ WHERE     (dbo.TolidFormula.TolidFormulaId = @TolidFormulaId) ";
             }
             //***************************_محاسبه مجموع هزینه در فرمول تولید_
             decimal SumHazinehValue = m_TolidFormula_HazinehSarfaslDA.GetSumHazinehValue(TolidFormulaId);
-            aTransferTolid_GridDtos.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
+            if (aTransferTolid_GridDtos.Tables.Contains("اطلاعات فرمول") && aTransferTolid_GridDtos.Tables["اطلاعات فرمول"].Rows.Count > 0)
+                aTransferTolid_GridDtos.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
             //***************************_جدول اقلام فرمول تولید_
             using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(Welvevik.WinUI.Forms.SplashForm.ConStr))
             {
