@@ -214,7 +214,7 @@ namespace Welvevik.WinUI.Forms
 "فرمول مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح فرمول ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                 }
 
-                if (retId > 0)
+                if (retId > 0 && ret == 0)
                 {
                     my_TolidFormulaDATA.TolidFormulaId = retId;
                     if (checkEdit_PrintInvoice.Checked)
@@ -342,7 +342,8 @@ namespace Welvevik.WinUI.Forms
                             // Deletion happens only after the user confirms with OK.
                             if (XtraMessageBox.Show("آیا از حذف مطمئن هستید ؟", " ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                             {
-                                myTolidFormula_HazinehSarfaslList.RemoveAt(index);
+                                myTolidFormula_HazinehSarfaslList = ((IList<TolidFormula_HazinehSarfaslDTO>)gridControl_Hazineha.DataSource).ToList();
+                                myTolidFormula_HazinehSarfaslList.RemoveAt(gridView_Hazineha.GetDataSourceRowIndex(index));
                                 gridControl_Hazineha.DataSource = myTolidFormula_HazinehSarfaslList.ToArray();
                             }
                         }
@@ -497,6 +498,10 @@ namespace Welvevik.WinUI.Forms
                 {
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
         //--------------------------------
