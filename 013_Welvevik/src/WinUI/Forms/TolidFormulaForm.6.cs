@@ -174,11 +174,11 @@ private void myDelOneRow()
                                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
 
-                // The focused handle is used directly as the list position; the row is removed
+                // The focused handle is mapped to its list position; the row is removed
                 // from a copy of the bound data.
                 List<TolidFormulaItemGrid_DapperDATA> myDATA = (gridControl1.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
-                myDATA.RemoveAt(rowHandle);
+                myDATA.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
 
                 this.my_TolidFormulaDATA.TheTolidFormulaItemGrid_Dapper = myDATA;
 
@@ -197,7 +197,7 @@ private void myDelOneRow()
             // Same removal as above, done without asking when the per-machine setting is off.
             List<TolidFormulaItemGrid_DapperDATA> myDATA = (gridControl1.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
-            myDATA.RemoveAt(rowHandle);
+            myDATA.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
 
             this.my_TolidFormulaDATA.TheTolidFormulaItemGrid_Dapper = myDATA;
 
@@ -357,7 +357,7 @@ private void barButtonItem_GotoFirstRow_ItemClick(object sender, DevExpress.Xtra
     List<TolidFormulaItemGrid_DapperDATA> tmpDATA = (theView.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
 
-    TolidFormulaItemGrid_DapperDATA tmpRowView = theView.GetRow(tmpDataRowIndex) as TolidFormulaItemGrid_DapperDATA;
+    TolidFormulaItemGrid_DapperDATA tmpRowView = tmpDATA[tmpDataRowIndex];
 
     // Remove before inserting at 0 so the original index still points at the moved row; e.g. index
     // 3 of 5 is removed, then placed at 0, shifting the rest down by one.
@@ -435,13 +435,12 @@ private void barButtonItem_GotoLastRow_ItemClick(object sender, DevExpress.XtraB
     List<TolidFormulaItemGrid_DapperDATA> tmpDATA = (theView.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
 
-    TolidFormulaItemGrid_DapperDATA tmpRowView = theView.GetRow(tmpDataRowIndex) as TolidFormulaItemGrid_DapperDATA;
+    TolidFormulaItemGrid_DapperDATA tmpRowView = tmpDATA[tmpDataRowIndex];
 
 
     // Inserting at the end first leaves the original index unchanged for the removal; e.g. 5 rows,
-    // index 1: insert at 5 gives 6 items, removing index 1 leaves the row at 4, which is
-    // DataRowCount - 1.
-    tmpDATA.Insert(theView.DataRowCount, tmpRowView);
+    // index 1: appending gives 6 items, removing index 1 leaves the row at 4, the last index.
+    tmpDATA.Add(tmpRowView);
     tmpDATA.RemoveAt(tmpDataRowIndex);
 
     this.my_TolidFormulaDATA.TheTolidFormulaItemGrid_Dapper = tmpDATA;
