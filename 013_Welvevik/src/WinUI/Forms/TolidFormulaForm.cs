@@ -261,6 +261,7 @@ namespace Welvevik.WinUI.Forms
             // The cost-heading grid starts bound to an empty array. This lets the columns below be
             // taken from the DTO's properties and configured by name before any formula is loaded.
             gridControl_Hazineha.DataSource = (myTolidFormula_HazinehSarfaslList.AsEnumerable().ToArray());
+            gridControl_Hazineha.ForceInitialize();
 
             // The id and index columns are hidden. AllowShowHide and AllowFilter are also switched
             // off, so the user cannot bring them back through the column chooser or filter on
