@@ -21,6 +21,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                 comboBoxEdit_PortName.Properties.Items.Add(ports[i].ToUpper());
             }
 
+            string savedPortName = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(), "BaskulPortName");
             if (ports.Length > 0)
                 comboBoxEdit_PortName.Text = "COM1";
 
@@ -30,7 +31,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             // Needed because CheckedChanged does not fire when the loaded value is false, which is
             // already the default.
             groupControl_Baskul.Enabled = checkEdit_UseBaskul.Checked;
-            comboBoxEdit_PortName.Text = m_MyPcDefaultDA.GetStringByName(System.Net.Dns.GetHostName().Trim().ToLower(),"BaskulPortName");
+            comboBoxEdit_PortName.Text = savedPortName;
             // Stored as an index into the item list, not as the value: a saved BaskulBaudRate of 5
             // means "9600". Reordering the designer item lists changes the meaning of saved
             // settings.
