@@ -90,8 +90,10 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_BaseValue_Validated(object sender, EventArgs e)
         {
-            // Runs after Validating has passed, so EditValue has already been capped or proven
-            // numeric.
+            // Runs after Validating has passed, so a percentage has already been capped or proven
+            // numeric; a fixed sum that is empty or not a number is left as typed.
+            decimal baseValue;
+            if (!decimal.TryParse(System.Convert.ToString(this.textEdit_BaseValue.EditValue), out baseValue)) return;
             this.textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_BaseValue.EditValue.ToString());
         }
 
