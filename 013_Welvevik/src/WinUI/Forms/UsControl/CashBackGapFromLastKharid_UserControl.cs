@@ -115,9 +115,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // A zero amount is rejected before insert or update; the field starts as "0", so
+            // A zero or unreadable amount is rejected before insert or update; the field starts as "0", so
             // saving untouched fails here.
-            if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == 0)
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue) || baseValue == 0)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;
