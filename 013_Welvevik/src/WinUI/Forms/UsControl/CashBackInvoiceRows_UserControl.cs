@@ -58,12 +58,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             // The 100 cap applies only to index 0, the percentage option; a fixed amount is not
             // limited here.
-            if (this.radioGroup_BaseValueType.SelectedIndex != 0)
-                return;
-
             try
             {
-                if (Convert.ToDecimal(this.textEdit_BaseValue.EditValue) > 100)
+                decimal baseValue = Convert.ToDecimal(this.textEdit_BaseValue.EditValue);
+                if (this.radioGroup_BaseValueType.SelectedIndex == 0 && baseValue > 100)
                 {
                     this.textEdit_BaseValue.EditValue = 100;
                 }
