@@ -744,7 +744,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                     break;
                 default:
                     XtraMessageBox.Show("کاربر گرامی :\n\nلطفا نوع ارسال صورتحساب به سامانه مؤدیان را در تنظیمات نرم افزار - سامانه مؤدیان ، وارد نمایید");
-                    break;
+                    return;
             }
 
             if (XtraMessageBox.Show(this, "کاربر گرامی : \n\nآیا از دریافت اطلاعات کد اقتصادی ذکر شده ، مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
