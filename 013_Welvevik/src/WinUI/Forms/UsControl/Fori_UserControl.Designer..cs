@@ -598,7 +598,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.spinEdit_GhabzJamFlagCode.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_GhabzJamFlagCode.Properties.Mask.EditMask = "n0";
-            this.spinEdit_GhabzJamFlagCode.Properties.MaxLength = 1;
+            this.spinEdit_GhabzJamFlagCode.Properties.MaxLength = 2;
             this.spinEdit_GhabzJamFlagCode.Properties.MaxValue = new decimal(new int[] {
             29,
             0,
@@ -643,7 +643,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.spinEdit_ForiFirstNumber.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_ForiFirstNumber.Properties.Mask.EditMask = "n0";
-            this.spinEdit_ForiFirstNumber.Properties.MaxLength = 1;
+            this.spinEdit_ForiFirstNumber.Properties.MaxLength = 4;
             this.spinEdit_ForiFirstNumber.Properties.MaxValue = new decimal(new int[] {
             9999,
             0,
