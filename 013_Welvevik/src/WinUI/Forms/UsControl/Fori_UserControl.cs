@@ -530,6 +530,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             ForFishPrinting_PreviewReport frm = new ForFishPrinting_PreviewReport(0);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
 
@@ -537,6 +538,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             PrintEachRowOfInvoice_PreviewReport frm = new PrintEachRowOfInvoice_PreviewReport(0);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void checkEdit_UseRFIDInGhabz_CheckedChanged(object sender, EventArgs e)
