@@ -634,7 +634,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.spinEdit_SarbargPictureHeight.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_SarbargPictureHeight.Properties.Mask.EditMask = "n0";
-            this.spinEdit_SarbargPictureHeight.Properties.MaxLength = 2;
+            this.spinEdit_SarbargPictureHeight.Properties.MaxLength = 3;
             this.spinEdit_SarbargPictureHeight.Properties.MaxValue = new decimal(new int[] {
             100,
             0,
