@@ -691,17 +691,25 @@ namespace Welvevik.WinUI.Forms.UsControl
             {
                 e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
-                // The width is changed only when the event arrives off the UI thread. On the UI
-                // thread the indicator keeps the width set in RefreshGridMenu.
+                // The width grows when a row number needs more room than the current indicator,
+                // starting from the width set in RefreshGridMenu.
+                MethodInvoker resize = () =>
+                {
+                    // This is the measured text width rounded up plus 20 pixels of padding.
+                    // For example, 14.3 becomes 15 and then 35.
+                    var width = System.Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width);
+                    if ((int)width + 20 > view.IndicatorWidth)
+                    {
+                        view.IndicatorWidth = (int)width + 20;
+                    }
+                };
                 if (gridControl_Menu.InvokeRequired)
                 {
-                    gridControl_Menu.Invoke(new MethodInvoker(() =>
-                    {
-                        // This is the measured text width rounded up plus 20 pixels of padding.
-                        // For example, 14.3 becomes 15 and then 35.
-                        var width = System.Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width);
-                        view.IndicatorWidth = (int)width + 20;
-                    }));
+                    gridControl_Menu.Invoke(resize);
+                }
+                else
+                {
+                    resize();
                 }
             }
         }
