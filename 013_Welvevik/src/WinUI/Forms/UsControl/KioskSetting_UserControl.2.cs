@@ -380,7 +380,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             }
             else
             {
-                xtraOpenFileDialog1.InitialDirectory = Convert.ToString(textEdit_KioskAdFilePath.EditValue);
+                xtraOpenFileDialog1.InitialDirectory = System.IO.Path.GetDirectoryName(Convert.ToString(textEdit_KioskAdFilePath.EditValue));
             }
             xtraOpenFileDialog1.Filter = "Ad Files(*.mp4)|*.mp4";
             // Clearing FileName keeps a previous choice from being preselected.
