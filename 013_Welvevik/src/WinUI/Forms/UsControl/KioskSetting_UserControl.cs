@@ -426,7 +426,10 @@ namespace Welvevik.WinUI.Forms.UsControl
             // constructor never receives size zero.
             Font f = new Font("Tahoma", 10, FontStyle.Regular);
             if (KioskCategoryButtonFontName.Trim() != "" && KioskCategoryButtonFontSize > 0)
+            {
+                f.Dispose();
                 f = new Font(KioskCategoryButtonFontName, KioskCategoryButtonFontSize, fs);
+            }
 
             fontDialog1.Font = f;
             fontDialog1.ShowColor = false;
@@ -446,6 +449,10 @@ namespace Welvevik.WinUI.Forms.UsControl
                 // style before size.
                 this.textEdit_KioskCategoryButtonFont.Text = KioskCategoryButtonFontName + " ;" + KioskCategoryButtonFontSize + " ;" + KioskCategoryButtonFontStyle;
             }
+            Font chosen = fontDialog1.Font;
+            fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, f)) chosen.Dispose();
+            f.Dispose();
 
         }
 
@@ -490,7 +497,10 @@ namespace Welvevik.WinUI.Forms.UsControl
             // positive.
             Font f = new Font("Tahoma", 10, FontStyle.Regular);
             if (KioskProductNameAndSalePriceFontName.Trim() != "" && KioskProductNameAndSalePriceFontSize > 0)
+            {
+                f.Dispose();
                 f = new Font(KioskProductNameAndSalePriceFontName, KioskProductNameAndSalePriceFontSize, fs);
+            }
 
             fontDialog1.Font = f;
             fontDialog1.ShowColor = false;
@@ -506,6 +516,10 @@ namespace Welvevik.WinUI.Forms.UsControl
 
                 this.textEdit_KioskProductNameAndSalePriceFont.Text = KioskProductNameAndSalePriceFontName + " ;" + KioskProductNameAndSalePriceFontSize.ToString() + " ;" + KioskProductNameAndSalePriceFontStyle;
             }
+            Font chosen = fontDialog1.Font;
+            fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, f)) chosen.Dispose();
+            f.Dispose();
         }
     }
 }
