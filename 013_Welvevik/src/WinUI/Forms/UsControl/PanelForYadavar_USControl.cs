@@ -28,7 +28,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             string Shamsi = m_CommonDA.MiladiToShamsi(myDate);
             // The date goes to Shamsi and back, and only the yyyy/MM/dd form is embedded in the
             // cheque filters, matching SarresidDate by date text.
-            string Miladi = m_CommonDA.ShamsiToMiladi(Shamsi).ToString("yyyy/MM/dd");
+            string Miladi = m_CommonDA.ShamsiToMiladi(Shamsi).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
             // Only cheques whose BargashtSanadId is 0 are summed.
             _CheckOut = m_CheckDA.SumCheckPardakhti(" AND (dbo.[Check].BargashtSanadId = 0 ) AND (dbo.[Check].SarresidDate='" + Miladi + "')");
