@@ -28,6 +28,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         public static decimal fewInUOM = 1;
         public static decimal myMaliat = 0;
         public static decimal myAvarez = 0;
+        // True while SendMessage is waiting for a reply on the shared socket.
+        bool waitingForReply = false;
+        // The reply of a waiting call, read for it by a call made during its wait.
+        string keptReply = null;
 
         #region ***  Scale Comands  ***
                 
@@ -161,6 +165,9 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void timer_GetLiveWeight_Tick(object sender, EventArgs e)
         {
+            // A tick that comes while a reply is awaited polls nothing; the next tick polls again.
+            if (waitingForReply)
+                return;
             string strWeigth = GetLiveWeightOfDibalPosScale();
             digitalGauge_ScaleValue.Text = strWeigth;
         }
@@ -200,35 +207,73 @@ namespace Welvevik.WinUI.Forms.UsControl
             {
                 byte[] toSend = System.Text.Encoding.Default.GetBytes(mensaje);
 
-                HomePageForm.WorkingSocket.Send(toSend);
-
-                // Busy-waits on the UI thread until any reply bytes arrive. DoEvents keeps the
-                // window painting, so other handlers, including the live-weight timer, can run and
-                // call SendMessage again while this call is still waiting.
-                while (HomePageForm.WorkingSocket.Available == 0)
+                bool callWaiting = waitingForReply;
+                string replyOfCallWaiting = null;
+                waitingForReply = true;
+                try
                 {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(10);
+                    // A call made while another call is still waiting first reads that call's reply
+                    // and hands it back to it when done, so the two replies cannot be mixed up.
+                    if (callWaiting)
+                        replyOfCallWaiting = ReceiveReply();
 
-                    // This check is the only way out of the wait when no reply comes. If the
-                    // ScaleConnector process has stopped, an exception is thrown instead of
-                    // looping for ever; it is not caught anywhere in this control.
-                    if (System.Diagnostics.Process.GetProcessesByName("ScaleConnector").Length == 0)
-                        throw new Exception("ScaleConnector is closed");
+                    HomePageForm.WorkingSocket.Send(toSend);
+
+                    mensaje2 = ReceiveReply();
                 }
-                // Reads only the bytes already buffered when Available was first non-zero. A reply
-                // that arrives in several pieces is cut short here, and its tail is left on the
-                // socket to be read as the start of the next reply.
-                byte[] buffer = new byte[HomePageForm.WorkingSocket.Available];
-                HomePageForm.WorkingSocket.Receive(buffer);
-
-
-                mensaje2 = System.Text.Encoding.Default.GetString(buffer);
+                catch (Exception ex)
+                {
+                    toggleSwitch_GetWeigth.IsOn = false;
+                    timer_GetLiveWeight.Enabled = false;
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                }
+                finally
+                {
+                    waitingForReply = callWaiting;
+                    keptReply = replyOfCallWaiting;
+                }
             }
             else
+            {
+                toggleSwitch_GetWeigth.IsOn = false;
+                timer_GetLiveWeight.Enabled = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "Socket not connected");
+            }
 
             return mensaje2;
+        }
+
+        string ReceiveReply()
+        {
+            // Busy-waits on the UI thread until any reply bytes arrive, or until a call made
+            // meanwhile has read this call's reply for it. DoEvents keeps the window painting, so
+            // other handlers, including the live-weight timer, can run and call SendMessage again
+            // while this call is still waiting.
+            while (keptReply == null && HomePageForm.WorkingSocket.Available == 0)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+
+                // This check is the only way out of the wait when no reply comes. If the
+                // ScaleConnector process has stopped, an exception is thrown instead of
+                // looping for ever; SendMessage catches it.
+                if (System.Diagnostics.Process.GetProcessesByName("ScaleConnector").Length == 0)
+                    throw new Exception("ScaleConnector is closed");
+            }
+            if (keptReply != null)
+            {
+                string reply = keptReply;
+                keptReply = null;
+                return reply;
+            }
+            // Reads only the bytes already buffered when Available was first non-zero. A reply
+            // that arrives in several pieces is cut short here, and its tail is left on the
+            // socket to be read as the start of the next reply.
+            byte[] buffer = new byte[HomePageForm.WorkingSocket.Available];
+            HomePageForm.WorkingSocket.Receive(buffer);
+
+
+            return System.Text.Encoding.Default.GetString(buffer);
         }
 
         /// <summary>
