@@ -37,14 +37,13 @@ namespace Welvevik.WinUI.Forms.UsControl
                 simpleButton_SarfalIdForPersonel.Visible = false;
                 checkEdit_AutoTajziyehInRest.Visible = false;
             }
-            // Non-supervisors lose the staff meal account and both automatic posting options. The
-            // staff meal search button stays visible here; it still opens the search because the
-            // lookup stays enabled.
+            // Non-supervisors lose the staff meal account, its search button and both automatic
+            // posting options.
             if (!HomePageForm.CurrentUser_Data.SuperVisor)
             {
                 labelControl_SarfalIdForPersonel.Visible = false;
                 lookUpEdit_SarfalIdForPersonel.Visible = false;
-
+                simpleButton_SarfalIdForPersonel.Visible = false;
                 checkEdit_AutoTolidInRest.Visible = false;
                 checkEdit_AutoTajziyehInRest.Visible = false;
 
