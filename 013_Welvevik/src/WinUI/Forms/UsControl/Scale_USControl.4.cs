@@ -39,7 +39,7 @@ public partial class Scale_USControl : myBaseUserControl
 		{
 			num = m_AnbarDA.FindDTOByDapper("")[0].AnbarId;
 		}
-		ProductsList productsList = new ProductsList(OpenForSelect: true, 'F', num, "ProductName");
+		using ProductsList productsList = new ProductsList(OpenForSelect: true, 'F', num, "ProductName");
 		if (((System.Windows.Forms.Form)productsList).ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
 			if (productsList.myProductAnbar_DataList == null || productsList.myProductAnbar_DataList.Count == 0)
@@ -83,7 +83,7 @@ public partial class Scale_USControl : myBaseUserControl
 		{
 			num = m_AnbarDA.FindDTOByDapper("")[0].AnbarId;
 		}
-		ProductsList productsList = new ProductsList(OpenForSelect: true, 'F', num, "ProductName");
+		using ProductsList productsList = new ProductsList(OpenForSelect: true, 'F', num, "ProductName");
 		if (((System.Windows.Forms.Form)productsList).ShowDialog() == System.Windows.Forms.DialogResult.OK)
 		{
 			if (productsList.myProductAnbar_DataList == null || productsList.myProductAnbar_DataList.Count == 0)
