@@ -467,6 +467,9 @@ namespace Welvevik.WinUI.Forms.UsControl
             // The DIBAL POS scale option depends only on the label-barcode option.
             checkEdit_UseDibalPosScale.Enabled = checkEdit_UseDijiBarcode.Checked;
 
+            //بررسی دسترسی فرم
+            SubClassNameControl();
+
             // This flag is set last, after every control has been filled.
             ScaleUSercontrolForm_DATA.Entered = true;
         }

@@ -214,6 +214,8 @@ namespace Welvevik.WinUI.Forms.UsControl
                 spinEdit_ScaleOfflineProductCodeLength.Enabled = false;
                 spinEdit_ScaleOfflineProductCodeStartIndex.Enabled = false;
                 spinEdit_ScaleGeramLength.Enabled = false;
+                checkEdit_UseDijiBarcode.Enabled = false;
+                simpleButton_SetSefaultScaleOffline.Enabled = false;
 
                 groupControl_DIGI.Enabled = false;
                 groupControl_DIBAL.Enabled = false;
