@@ -333,8 +333,15 @@ namespace Welvevik.WinUI.Forms.UsControl
             }
 
             // JsonResult is read only when Content is non-empty. On a failed status its code and
-            // message are shown together.
-            var JsonResult = Newtonsoft.Json.JsonConvert.DeserializeObject<MoaddianRestAPIReturnMessageDATA>(response.Content);
+            // message are shown together when the body is JSON, else the status description.
+            MoaddianRestAPIReturnMessageDATA JsonResult = null;
+            try
+            {
+                JsonResult = Newtonsoft.Json.JsonConvert.DeserializeObject<MoaddianRestAPIReturnMessageDATA>(response.Content);
+            }
+            catch (Newtonsoft.Json.JsonException) when (!response.IsSuccessful)
+            {
+            }
 
             if (response.Content != "")
             {
@@ -342,9 +349,13 @@ namespace Welvevik.WinUI.Forms.UsControl
                 {
                     XtraMessageBox.Show(this, JsonResult.message);
                 }
-                else
+                else if (JsonResult != null)
                 {
                     XtraMessageBox.Show(this, "code=" + JsonResult.code + "\nmessage=" + JsonResult.message);
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, "کاربر گرامی :\n\nدریافت اطلاعات ناموفق بود\nStatusDescription=" + response.StatusDescription);
                 }
             }
             else
