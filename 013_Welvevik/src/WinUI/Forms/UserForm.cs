@@ -255,7 +255,7 @@ namespace Welvevik.WinUI.Forms
             oldMyTimeStamp = User_Data.MyTimeStamp;
 
             // In edit mode, the stored SandoghSarfaslCode is looked up by code. If it matches,
-            // that entry is selected; otherwise the first row of this list is used.
+            // that entry is selected; otherwise the first row of this list, if any, is used.
             List<SarfaslSimpleDTO> tafsilsDataSet =
                 m_SarfaslDA.FindFinalSarfaslDTOByDapper( "WHERE     (Col_Code = 101) AND (Moien_Code = '')  AND (Tafzili_Code = '') " );
             lookUpEdit_Sandogh.Properties.DataSource = tafsilsDataSet;
@@ -266,7 +266,7 @@ namespace Welvevik.WinUI.Forms
             {
                 lookUpEdit_Sandogh.EditValue = sarfaslById.SarfaslId;
             }
-            else
+            else if ( tafsilsDataSet.Count > 0 )
             {
                 lookUpEdit_Sandogh.EditValue = tafsilsDataSet[ 0 ].SarfaslId;
             }
@@ -579,9 +579,9 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
 
-            // The password errors are cleared once the basic checks pass. The user-name error set
-            // above is not cleared here.
+            // The user-name and password errors are cleared once the basic checks pass.
             _Error = false;
+            dxErrorProvider1.SetError( textEdit_UserName , "" );
             dxErrorProvider1.SetError( textEdit_Pass1 , "" );
             dxErrorProvider1.SetError( textEdit_Pass2 , "" );
 
