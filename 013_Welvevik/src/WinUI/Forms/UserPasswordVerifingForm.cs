@@ -33,7 +33,7 @@ namespace Welvevik.WinUI.Forms
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
             // Leading and trailing spaces are trimmed before the value is stored.
-            _Password = Convert.ToString(textEdit_Password.EditValue).Trim();
+            _Password = textEdit_Password.ForeColor == System.Drawing.Color.Silver ? "" : Convert.ToString(textEdit_Password.EditValue).Trim();
         }
 
         private void textEdit_Password_Enter(object sender, EventArgs e)
@@ -42,7 +42,7 @@ namespace Welvevik.WinUI.Forms
             {
                 textEdit_Password.EditValue = "";
                 textEdit_Password.ForeColor = System.Drawing.Color.Black;
-                textEdit_Password.Properties.PasswordChar = Convert.ToChar("*");
+                textEdit_Password.Properties.PasswordChar = checkEdit_RamsSite.Checked ? Convert.ToChar("\0") : Convert.ToChar("*");
             }
         }
 
