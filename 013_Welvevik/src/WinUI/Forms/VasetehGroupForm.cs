@@ -235,6 +235,7 @@ namespace Welvevik.WinUI.Forms
         {
             // An empty or whitespace-only name stops the save, and the error is marked on the
             // editor.
+            dxErrorProvider1.SetError(textEdit_VasetehGroupName, "");
             if (Convert.ToString(textEdit_VasetehGroupName.EditValue).Trim() == "")
             {
                 dxErrorProvider1.SetError(textEdit_VasetehGroupName, "لطفا نام گروه واسطه را وارد کنید");
