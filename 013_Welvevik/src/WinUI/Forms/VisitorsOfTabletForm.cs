@@ -161,7 +161,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Blocking invoices past the credit limit only has meaning with a limit, so it cannot
             // be ticked while the limit is 0.
-            if (checkEdit_OutOfEtebar.Checked && Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue) == 0)
+            if (checkEdit_OutOfEtebar.Checked && (Convert.ToString(textEdit_EtebarOfVisitor.EditValue).Trim() == "" || Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue) == 0))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "برای این ویزیتور ، حد اعتباری مشخص نشده است ");
                 checkEdit_OutOfEtebar.Checked = false;
@@ -171,7 +171,7 @@ namespace Welvevik.WinUI.Forms
         private void textEdit_EtebarOfVisitor_EditValueChanged(object sender, EventArgs e)
         {
             // Together with the check above, this keeps OutOfEtebar false whenever the limit is 0.
-            if (Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue) == 0)
+            if (Convert.ToString(textEdit_EtebarOfVisitor.EditValue).Trim() == "" || Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue) == 0)
                 checkEdit_OutOfEtebar.Checked = false;
         }
         //*******************************
@@ -202,7 +202,7 @@ namespace Welvevik.WinUI.Forms
             My_VisitorsOfTablet.PrimaryUpdateProduct = checkEdit_PrimaryUpdateProduct.Checked;
             // Read even when the credit controls are hidden, so it saves the designer default of 0
             // or the loaded value.
-            My_VisitorsOfTablet.EtebarOfVisitor = Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue);
+            My_VisitorsOfTablet.EtebarOfVisitor = Convert.ToString(textEdit_EtebarOfVisitor.EditValue).Trim() == "" ? 0 : Convert.ToDecimal(textEdit_EtebarOfVisitor.EditValue);
             My_VisitorsOfTablet.OutOfEtebar = checkEdit_OutOfEtebar.Checked;
             My_VisitorsOfTablet.CanDeleteInvoice = checkEdit_CanDeleteInvoice.Checked;
             My_VisitorsOfTablet.CanEditInvoice = checkEdit_CanEditInvoice.Checked;
