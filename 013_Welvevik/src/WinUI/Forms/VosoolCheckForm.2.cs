@@ -157,7 +157,7 @@ namespace Welvevik.WinUI.Forms
                                 if (checkEdit_InsertCheckNumber.Checked)
                                 {
                                     mSanadDetail.CommentLine += Convert.ToString(gridView1.GetRowCellValue(i, "CheckNumber")) + " _ " +
-                                                                String.Format("{0:N0}", mSanadDetail.Bes) + " - ";
+                                                                String.Format("{0:N0}", mSanadDetail.Bed) + " - ";
                                 }
                                 ms_sanad.SanadDetails.Add(mSanadDetail);
 
@@ -255,6 +255,8 @@ namespace Welvevik.WinUI.Forms
                                 // The running total is what makes the single closing credit equal
                                 // the sum of all debit lines.
                                 chequeValueSum += mSanadDetail.Bed;
+                                checkNumbers += Convert.ToString(gridView1.GetRowCellValue(i, "CheckNumber")) + " _ " +
+                                                String.Format("{0:N0}", mSanadDetail.Bed) + " - ";
 
                                 ms_sanad.SanadDetails.Add(mSanadDetail);
                             }
@@ -293,7 +295,7 @@ namespace Welvevik.WinUI.Forms
                         if (checkEdit_SelectBankOrSandogh.Checked)
                         {
 
-                            if (myBankAccount != null || textEdit_SelectBankOrSandogh.Text.Trim() != "")
+                            if (myBankAccount != null && textEdit_SelectBankOrSandogh.Text.Trim() != "")
                             {
                                 ms_sanad.Comment = "به حساب خواباندن چک ";
 
@@ -651,7 +653,7 @@ namespace Welvevik.WinUI.Forms
                                 mSanadDetail.Bes = 0;
 
                                 mSanadDetail.CommentLine = "برگشت چک پرداختی  " + Convert.ToString(gridView1.GetRowCellValue(i, "CheckNumber")) +
-                                                           " به " + Convert.ToString(gridView1.GetRowCellValue(i, "CheckNumber"));
+                                                           " به " + Convert.ToString(gridView1.GetRowCellValue(i, "CustomerName"));
                                 ms_sanad.SanadDetails.Add(mSanadDetail);
 
                                 mSanadDetail = new SanadDetailDATA();
