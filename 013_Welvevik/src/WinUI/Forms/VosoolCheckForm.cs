@@ -185,9 +185,8 @@ namespace Welvevik.WinUI.Forms
                 case 3:
                     if (checkEdit_SelectBankOrSandogh.Checked)
                     {
-                        // Unlike case 0, there is no null check on myBankAccount before reading
-                        // AccountId. It is reached when the text box holds text while
-                        // myBankAccount is null.
+                        // As in case 0, a null myBankAccount with text in the box adds no
+                        // AccountIdDest condition.
                         if (myBankAccount != null || this.textEdit_SelectBankOrSandogh.Text.Trim() != "")
                         {
                             ds = m_CheckDA.FindLandevaniForVosoolDataSetDtos(" where LandevanSanadId>0 " +
@@ -195,7 +194,7 @@ namespace Welvevik.WinUI.Forms
                                                                             " AND ISNULL(BeHesabKhabandanSanadId,0)>0" +
                                                                             " AND AccountIdDest>0" +
                                                                             " AND  BargashtSanadId=0" +
-                                                                            " AND AccountIdDest=" + myBankAccount.AccountId +
+                                                                            (myBankAccount != null ? " AND AccountIdDest=" + myBankAccount.AccountId : "") +
                                                                             DateRange,
                                                                             " order by SarresidDate ");
                             if (ds.Tables.Count > 0)
@@ -273,7 +272,7 @@ namespace Welvevik.WinUI.Forms
                     if (ds.Tables.Count > 0)
                         ds.Tables["CheckDT"].Columns.Add(new DataColumn("Selected", typeof(System.Boolean)));
                     break;
-                // Issued cheques that are already cashed. Same null-account note as case 3.
+                // Issued cheques that are already cashed. Same null-account fallback as case 3.
                 case 7:
                     if (checkEdit_SelectBankOrSandogh.Checked)
                     {
@@ -281,7 +280,7 @@ namespace Welvevik.WinUI.Forms
                         {
                             ds = m_CheckDA.FindPardakhtiForVosoolDataSetDtos(" where PardakhtSanadId>0 " +
                                                                             " AND VosoolSanadId>0 " +
-                                                                            " AND dbo.[Check].AccountIdSource=" + myBankAccount.AccountId +
+                                                                            (myBankAccount != null ? " AND dbo.[Check].AccountIdSource=" + myBankAccount.AccountId : "") +
                                                                             DateRange,
                                                                             " order by SarresidDate ");
                         }
@@ -317,7 +316,7 @@ namespace Welvevik.WinUI.Forms
                                                                             " AND VosoolSanadId=0 " +
                                                                             " AND AccountIdDest>0" +
                                                                             " AND ISNULL(BeHesabKhabandanSanadId,0)>0" +
-                                                                            " AND AccountIdDest=" + myBankAccount.AccountId +
+                                                                            (myBankAccount != null ? " AND AccountIdDest=" + myBankAccount.AccountId : "") +
                                                                             DateRange,
                                                                             " order by SarresidDate ");
                         }
@@ -344,7 +343,7 @@ namespace Welvevik.WinUI.Forms
                                                                             " AND VosoolSanadId>0 " +
                                                                             " AND AccountIdDest>0" +
                                                                             " AND ISNULL(BeHesabKhabandanSanadId,0)>0" +
-                                                                            " AND AccountIdDest=" + myBankAccount.AccountId +
+                                                                            (myBankAccount != null ? " AND AccountIdDest=" + myBankAccount.AccountId : "") +
                                                                             DateRange,
                                                                             " order by SarresidDate ");
                         }
@@ -373,9 +372,10 @@ namespace Welvevik.WinUI.Forms
                         ds.Tables["CheckDT"].Columns.Add(new DataColumn("Selected", typeof(System.Boolean)));
                     break;
                 // Bounced issued cheques, optionally limited to the source bank account, with the
-                // same null fallback as case 0.
+                // same null fallback as case 0; a tick left from another status counts only while
+                // the tick box is shown.
                 case 12:
-                    if (checkEdit_SelectBankOrSandogh.Checked)
+                    if (checkEdit_SelectBankOrSandogh.Checked && checkEdit_SelectBankOrSandogh.Visible)
                     {
                         if (myBankAccount != null || this.textEdit_SelectBankOrSandogh.Text.Trim() != "")
                         {
