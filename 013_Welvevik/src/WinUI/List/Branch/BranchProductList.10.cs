@@ -21,6 +21,16 @@ namespace Welvevik.WinUI.List.Branch
 {
     public partial class BranchProductList : Forms.MySimpleBasedSizableNoButtonForm
     {
+        private DataLoadingEventHandler m_DashboardDataLoadingHandler;
+
+        private void SetDashboardDataLoading(DataLoadingEventHandler handler)
+        {
+            if (m_DashboardDataLoadingHandler != null)
+                dashboardViewer1.DataLoading -= m_DashboardDataLoadingHandler;
+            m_DashboardDataLoadingHandler = handler;
+            dashboardViewer1.DataLoading += handler;
+        }
+
         private async void RefreshOldInvoiceSMonthlyGroupByDateGrid()
         {
             gridView1.ShowLoadingPanel();
@@ -144,17 +154,16 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard.Title.Text = "نمودار بایگانی فروش فوری ماهانه شعب";
 
                 DashboardObjectDataSource objectDataSource = new DashboardObjectDataSource("Data Source 1");
-                // Each refresh adds one more DataLoading handler to the same viewer and never
-                // removes any, so after several refreshes every handler runs on each load. Each
-                // one assigns the current field value, so the data shown is the latest list.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                // The handler from the previous refresh is removed before the new one is added,
+                // so only one handler runs on each load.
+                SetDashboardDataLoading((s, ev) =>
                 {
                     // The name must match the one given to DashboardObjectDataSource just above;
                     // the viewer asks for data by this name, and a mismatch leaves the dashboard
                     // with no rows.
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myMonthlyGroupByDateProductList;
-                };
+                });
 
                 dashboard.DataSources.Add(objectDataSource);
 
@@ -389,14 +398,13 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard.Title.Text = "نمودار بایگانی فروش فوری فصلی شعب";
 
                 DashboardObjectDataSource objectDataSource = new DashboardObjectDataSource("Data Source 1");
-                // This also adds a handler on every refresh. It reads
-                // myFasllyGroupByDateProductList, while older handlers from monthly refreshes
-                // still hand their own list to the same data source name.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                // This replaces the handler from the previous refresh, monthly or seasonal, with
+                // one that reads myFasllyGroupByDateProductList.
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myFasllyGroupByDateProductList;
-                };
+                });
 
                 dashboard.DataSources.Add(objectDataSource);
 
