@@ -286,7 +286,8 @@ namespace Welvevik.WinUI.List.Branch
             // the cell.
             if (e.Column.FieldName == "ProductCode" || e.Column.FieldName == "ProductFanniCode")
             {
-                StringFormat format = new StringFormat();
+                using (StringFormat format = new StringFormat())
+                {
                 format.FormatFlags = StringFormatFlags.DirectionVertical;
                 format.Alignment = StringAlignment.Far;
                 format.LineAlignment = StringAlignment.Center;
@@ -296,6 +297,7 @@ namespace Welvevik.WinUI.List.Branch
 
                 // Draws through e.Cache so the grid's shared graphics resources are reused.
                 e.Appearance.DrawString(e.Cache, e.DisplayText, e.Bounds, format);
+                }
 
                 // Suppress default painting
                 e.Handled = true;
