@@ -109,8 +109,9 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
-                                    // All days assigns nothing, so the date filter fields keep
-                                    // whatever values they already hold.
+                                    // All days clears the date filter fields.
+                                    myInvoiceFDateWhereStr = "";
+                                    myInvoiceSDateWhereStr = "";
                                     break;
                             }
                             // When checked, the rows are grouped by invoice date and invoice
@@ -145,6 +146,7 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myOldInvoiceSDateWhereStr = "";
                                     break;
                             }
                             if (checkEdit_GroupByInvoiceDateAndNumber.Checked)
@@ -189,6 +191,8 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myInvoiceFDateWhereStr = "";
+                                    myInvoiceSDateWhereStr = "";
                                     break;
                             }
                             if (checkEdit_GroupByInvoiceDateAndNumber.Checked)
@@ -218,6 +222,7 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myOldInvoiceSDateWhereStr = "";
                                     break;
                             }
                             if (checkEdit_GroupByInvoiceDateAndNumber.Checked)
@@ -259,6 +264,8 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myInvoiceFDateWhereStr = "";
+                                    myInvoiceSDateWhereStr = "";
                                     break;
                             }
                             if (checkEdit_GroupByInvoiceDateAndNumber.Checked)
@@ -288,6 +295,7 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myOldInvoiceSDateWhereStr = "";
                                     break;
                             }
 
@@ -330,6 +338,8 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myInvoiceFDateWhereStr = "";
+                                    myInvoiceSDateWhereStr = "";
                                     break;
                             }
                             if (checkEdit_GroupByInvoiceDateAndNumber.Checked)
@@ -360,6 +370,7 @@ namespace Welvevik.WinUI.List.Branch
                                     break;
                                 //همه روزها
                                 case 4:
+                                    myOldInvoiceSDateWhereStr = "";
                                     break;
                             }
 
