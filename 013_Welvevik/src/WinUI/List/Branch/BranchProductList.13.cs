@@ -73,11 +73,13 @@ namespace Welvevik.WinUI.List.Branch
 				for (int i = 0; i < selectedRowHandles.Length; i++)
 				{
 					int rowHandle = selectedRowHandles[i];
+					try
+					{
 					//'Row with Handle 'rowHandle' doesn't exist !
 					if (rowHandle >= 0)
 					{
 						BranchesDATA myBranches_Data;
-						var myRow = gridView1.GetRow(rowHandle) as BranchesProductDTO;
+						var myRow = this.Invoke(new Func<object>(() => gridView1.GetRow(rowHandle))) as BranchesProductDTO;
 						if (myRow != null)
 						{
 							var branchSerial = myRow.BranchSerial;
@@ -156,6 +158,14 @@ namespace Welvevik.WinUI.List.Branch
 							}
 						}
 					}
+					}
+					catch (Exception ex)
+					{
+						this.BeginInvoke(new Action(() => {
+							AlertInfo info = new AlertInfo("ردیف:" + (rowHandle + 1).ToString(), ex.Message);
+							alertControl_Message.Show(this, info);
+						}));
+					}
 				}
 			});
 			// This runs after the await, back on the UI thread. It hides the panel and reloads the
@@ -174,14 +184,20 @@ namespace Welvevik.WinUI.List.Branch
 			// Row numbers start at 1, so handle 0 is shown as "1". Group and special rows have
 			// negative handles and are skipped.
 			e.Info.DisplayText = (e.RowHandle + 1).ToString();
-			// The indicator is widened to fit the number plus 20 pixels, but only when the call
-			// arrives off the UI thread.
+			// The indicator is widened to fit the number plus 20 pixels, always on the UI
+			// thread; it never narrows again, so a shorter number drawn later cuts none off.
 			if (gridControl1.InvokeRequired)
 			{
 				gridControl1.Invoke(new MethodInvoker(delegate ()
 				{
 					view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
 				}));
+			}
+			else
+			{
+				int mIndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+				if (mIndicatorWidth > view.IndicatorWidth)
+					view.IndicatorWidth = mIndicatorWidth;
 			}
 		}
 
@@ -300,11 +316,11 @@ namespace Welvevik.WinUI.List.Branch
 					this.RefreshGridLayoutList();
 					return;
 				}
-				// Deletion is allowed when the layout's creator is a supervisor or has the
+				// Deletion is allowed when the current user is a supervisor or has the
 				// UserMiani flag, or when the current user created the layout. These flags are
-				// read from the creator's record, not from the current user's.
-				var createUser = m_UserDA.GetById(dataObject.UserId);
-				if (createUser.SuperVisor || createUser.UserMiani || dataObject.UserId == HomePageForm.CurrentUser_Data.UserId)
+				// read from the current user's record.
+				var currentUser = m_UserDA.GetById(HomePageForm.CurrentUser_Data.UserId);
+				if (currentUser.SuperVisor || currentUser.UserMiani || dataObject.UserId == HomePageForm.CurrentUser_Data.UserId)
 				{
 					m_SavedGridViewLayoutDA.Delete("BranchProductListGridView", selectedItem);
 					this.RefreshGridLayoutList();
