@@ -25,6 +25,8 @@ namespace Welvevik.WinUI.List.Branch
             // The loop runs on a worker thread, so every alert is marshalled to the UI thread with
             // BeginInvoke; the grid and dashboard are touched only after the await returns to the
             // UI context.
+            try
+            {
             await Task.Run(() =>
             {
                 for (int i = 0; i < mySelectedBranchList.Count; i++)
@@ -106,6 +108,13 @@ namespace Welvevik.WinUI.List.Branch
                     }
                 }
             });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             // The grid is bound only after every branch has been collected. With no usable
             // branches it binds to an empty list.
             gridControl1.DataSource = myHourlyGroupByDateProductList;
@@ -142,10 +151,10 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard1.Title.Text = "نمودار فروش تعدادی ساعتی کالا در شعب";
                 DevExpress.DashboardCommon.DashboardObjectDataSource dataSource1 = new DevExpress.DashboardCommon.DashboardObjectDataSource("Data Source 1");
 
-                // A new handler is attached on every refresh and none is removed, so handlers pile
-                // up on dashboardViewer1. Each handler reads the field, not a captured list, so
-                // they all supply the list from the latest refresh.
-                dashboardViewer1.DataLoading += (s, ev) => {
+                // The handler replaces the one from the previous refresh on dashboardViewer1. It
+                // reads the field, not a captured list, so it supplies the list from the latest
+                // refresh.
+                SetDashboardDataLoading((s, ev) => {
                     // The name checked here must match the name passed to the
                     // DashboardObjectDataSource constructor above. Otherwise the dashboard gets no
                     // data.
@@ -153,7 +162,7 @@ namespace Welvevik.WinUI.List.Branch
                     {
                         ev.Data = myHourlyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard1.DataSources.Add(dataSource1);
 
@@ -289,6 +298,8 @@ namespace Welvevik.WinUI.List.Branch
             myHourlyGroupByDateProductList = new List<BranchProductInInvoiceHourlyDTO>();
             // Branches are queried one at a time. A slow or unreachable branch therefore delays
             // every branch after it.
+            try
+            {
             await Task.Run(() =>
             {
                 for (int i = 0; i < mySelectedBranchList.Count; i++)
@@ -365,6 +376,13 @@ namespace Welvevik.WinUI.List.Branch
                     }
                 }
             });
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridControl1.DataSource = myHourlyGroupByDateProductList;
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
@@ -395,14 +413,14 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard1.Title.Text = "نمودار فروش تعدادی ساعتی کالا در فروش فوری بایگانی شده شعب";
                 DevExpress.DashboardCommon.DashboardObjectDataSource dataSource1 = new DevExpress.DashboardCommon.DashboardObjectDataSource("Data Source 1");
 
-                // Each refresh adds another handler to the viewer. They all read the same field,
-                // so they supply the newest list.
-                dashboardViewer1.DataLoading += (s, ev) => {
+                // The handler replaces the one from the previous refresh on the viewer. It reads
+                // the field, so it supplies the newest list.
+                SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = myHourlyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard1.DataSources.Add(dataSource1);
 
