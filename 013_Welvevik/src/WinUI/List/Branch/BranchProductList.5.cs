@@ -152,10 +152,9 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard.Title.Text = "نمودار فروش رسمی و یا تایید شده و فروش فوری روزانه شعب";
                 DashboardObjectDataSource dataSource = new DashboardObjectDataSource("Data Source 1");
 
-                // Each refresh adds another DataLoading handler without removing the old ones.
-                // Every handler checks the source name and assigns the current list field, so
-                // repeated handlers all supply the same data.
-                dashboardViewer1.DataLoading += (object s, DataLoadingEventArgs ev) =>
+                // The DataLoading handler replaces the one from the previous refresh. It checks
+                // the source name and assigns the current list field.
+                SetDashboardDataLoading((object s, DataLoadingEventArgs ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
@@ -163,7 +162,7 @@ namespace Welvevik.WinUI.List.Branch
                         // shows the latest list.
                         ev.Data = myDaylyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard.DataSources.Add(dataSource);
 
@@ -397,15 +396,15 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard.Title.Text = "نمودار بایگانی فروش فوری روزانه شعب";
                 DashboardObjectDataSource dataSource = new DashboardObjectDataSource("Data Source 1");
 
-                // Another handler is added on every refresh. Each one returns the current list
-                // field for "Data Source 1".
-                dashboardViewer1.DataLoading += (object s, DataLoadingEventArgs ev) =>
+                // The handler replaces the one from the previous refresh. It returns the current
+                // list field for "Data Source 1".
+                SetDashboardDataLoading((object s, DataLoadingEventArgs ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = myDaylyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard.DataSources.Add(dataSource);
 
