@@ -146,13 +146,13 @@ namespace Welvevik.WinUI.List.Branch
                 DevExpress.DashboardCommon.DashboardObjectDataSource objDataSource1 = new DevExpress.DashboardCommon.DashboardObjectDataSource("Data Source 1");
                 // The handler reads the field when the viewer loads, not when it is attached, so
                 // it always supplies the list built by the latest refresh.
-                this.dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     // This name must match the one given to the object data source, or the viewer
                     // gets no rows.
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myDaylyGroupByDateProductList;
-                };
+                });
                 dashboard1.DataSources.Add(objDataSource1);
 
                 // Create a Pie dashboard item and invoke its Data Source Option and Data Members options.
@@ -385,11 +385,11 @@ namespace Welvevik.WinUI.List.Branch
                 DevExpress.DashboardCommon.DashboardObjectDataSource objDataSource1 = new DevExpress.DashboardCommon.DashboardObjectDataSource("Data Source 1");
                 // The handler reads the field when data loads, so it supplies the latest monthly
                 // list.
-                this.dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myMonthlyGroupByDateProductList;
-                };
+                });
                 dashboard1.DataSources.Add(objDataSource1);
 
                 // Create a Pie dashboard item and invoke its Data Source Option and Data Members options.
