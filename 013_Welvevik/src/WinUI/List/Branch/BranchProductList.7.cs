@@ -130,11 +130,11 @@ namespace Welvevik.WinUI.List.Branch
                 DashboardObjectDataSource dashboardObjectDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The handler reads the field when the data loads, not when it is attached, so it
                 // sees the list filled above.
-                dashboardViewer1.DataLoading += (object s, DataLoadingEventArgs ev) =>
+                SetDashboardDataLoading((object s, DataLoadingEventArgs ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myFasllyGroupByDateProductList;
-                };
+                });
 
 
                 myDashboard.DataSources.Add(dashboardObjectDataSource);
@@ -371,11 +371,11 @@ namespace Welvevik.WinUI.List.Branch
                 DashboardObjectDataSource dashboardObjectDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The handler reads the field when the data loads, not when it is attached, so it
                 // sees the list filled above.
-                dashboardViewer1.DataLoading += (object s, DataLoadingEventArgs ev) =>
+                SetDashboardDataLoading((object s, DataLoadingEventArgs ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myMonthlyGroupByDateProductList;
-                };
+                });
 
 
                 myDashboard.DataSources.Add(dashboardObjectDataSource);
