@@ -136,7 +136,7 @@ namespace Welvevik.WinUI.List.Branch
                 // The object data source holds no data itself. The viewer asks for it by name
                 // through DataLoading, so the name checked here must match the one given to the
                 // constructor.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
@@ -144,7 +144,7 @@ namespace Welvevik.WinUI.List.Branch
                         // event again and reads the field's current value.
                         ev.Data = myFasllyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard.DataSources.Add(objectDataSource);
                 PieDashboardItem pieDashboardItem1 = new PieDashboardItem();
@@ -409,13 +409,13 @@ namespace Welvevik.WinUI.List.Branch
                 dashboard.Title.Text = "نمودار بایگانی فروش فوری روزانه شعب";
 
                 DashboardObjectDataSource objectDataSource = new DashboardObjectDataSource("Data Source 1");
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = myDaylyGroupByDateProductList;
                     }
-                };
+                });
 
                 dashboard.DataSources.Add(objectDataSource);
                 PieDashboardItem pieDashboardItem1 = new PieDashboardItem();
