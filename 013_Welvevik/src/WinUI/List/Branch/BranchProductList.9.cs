@@ -149,11 +149,11 @@ namespace Welvevik.WinUI.List.Branch
                 // Otherwise the viewer gets no rows. The lambda reads the field when the viewer
                 // loads data, which happens during ReloadData below, so it sees the list bound
                 // above.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myMonthlyGroupByDateProductList;
-                };
+                });
                 dashboard1.DataSources.Add(objectDataSource1);
 
                 DevExpress.DashboardCommon.PieDashboardItem pieDashboardItem1 = new DevExpress.DashboardCommon.PieDashboardItem();
@@ -374,11 +374,11 @@ namespace Welvevik.WinUI.List.Branch
                 DashboardObjectDataSource objectDataSource1 = new DashboardObjectDataSource("Data Source 1");
 
                 // The DataSourceName must equal the name given to the object data source above.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = myFasllyGroupByDateProductList;
-                };
+                });
                 dashboard1.DataSources.Add(objectDataSource1);
 
                 DevExpress.DashboardCommon.PieDashboardItem pieDashboardItem1 = new DevExpress.DashboardCommon.PieDashboardItem();
