@@ -207,7 +207,7 @@ namespace Welvevik.WinUI.List
                     if (myData == null)
                     {
                         XtraMessageBox.Show(this, "سفارش مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick();
                         return;
                     }
                     // An order with an InvoiceIdInserting above 0 has already become an invoice,
@@ -452,16 +452,19 @@ namespace Welvevik.WinUI.List
             gridView1.PopulateColumns(gridControl1.DataSource);
             gridView1.HideLoadingPanel();
 
-            // A new detail view is made on every reload and registered under the relation name.
-            gridViewDetail = new GridView(gridControl1);
-            // The key "MasterDetail" is the relation name added to the data set above. Both
-            // strings must stay the same.
-            gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
-            gridViewDetail.ViewCaption = "لیست اقلام سفارش";
-            gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
-            gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
-            gridViewDetail.CustomDrawFooterCell += GridViewDetail_CustomDrawFooterCell;
-            gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            // The detail view is made once, on the first load, and registered under the relation name.
+            if (gridViewDetail == null)
+            {
+                gridViewDetail = new GridView(gridControl1);
+                // The key "MasterDetail" is the relation name added to the data set above. Both
+                // strings must stay the same.
+                gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+                gridViewDetail.ViewCaption = "لیست اقلام سفارش";
+                gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
+                gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
+                gridViewDetail.CustomDrawFooterCell += GridViewDetail_CustomDrawFooterCell;
+                gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            }
             gridViewDetail.PopulateColumns(myDataSetDTO.Tables["اطلاعات اقلام سفارش"]);
 
             gridViewDetail.OptionsView.ShowFooter = true;
@@ -802,6 +805,7 @@ namespace Welvevik.WinUI.List
                                     Convert.ToInt32(gridView1.GetRowCellValue(rowHandler, "BranchSefareshId"));
                                 if (myBranchSefaresh_Id == 0)
                                 {
+                                    RefreshedTopGrid = false;
                                     return;
                                 }
                                 BranchSefareshDATA myDataSefareshDATA =
@@ -843,6 +847,7 @@ namespace Welvevik.WinUI.List
             }
             catch (Exception myException)
             {
+                RefreshedTopGrid = false;
                 XtraMessageBox.Show(this, myException.Message);
             }
         }
@@ -1176,6 +1181,8 @@ namespace Welvevik.WinUI.List
                 try
                 {
                     File.Delete(SavedGridViewLayoutFileName);
+                    if (checkEdit_ShowListi.Checked)
+                        File.Delete(SavedGridViewListiLayoutFileName);
                     // Only the file for the current style is deleted. The saved layout of the
                     // other style is kept.
                     if (GridviewListStyle == 0)
@@ -1289,7 +1296,7 @@ namespace Welvevik.WinUI.List
                     if (BranchSefaresh_Data == null)
                     {
                         XtraMessageBox.Show(this, "سفارش مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick();
                         return;
                     }
                     // The items are loaded in the shape used by the invoice item grid, only after
@@ -1312,7 +1319,7 @@ namespace Welvevik.WinUI.List
                     if (BranchSefaresh_Data == null)
                     {
                         XtraMessageBox.Show(this, "سفارش مورد نظر توسط کاربر دیگری حذف شده است ");
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick();
                         return;
                     }
                     // An InvoiceIdInserting of 0 means the order has no invoice yet, so there is
@@ -1320,7 +1327,7 @@ namespace Welvevik.WinUI.List
                     if (BranchSefaresh_Data.InvoiceIdInserting == 0 /*هنوز به فاکتور تبدیل نشده باشد*/ )
                     {
                         XtraMessageBox.Show(this, "سفارش مورد نظر به فاکتور تبدیل نشده است ");
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick();
                         return;
                     }
                     // The invoice id stored on the order is checked separately, because the order
@@ -1328,7 +1335,7 @@ namespace Welvevik.WinUI.List
                     if (!m_InvoiceDA.InvoiceIsValid(BranchSefaresh_Data.InvoiceIdInserting) /*بررسی اعتبار فاکتور تبدیل شده از سفارش برای بعضی از رکوردهایی که ثابت فاکتور نال میشوند*/ )
                     {
                         XtraMessageBox.Show(this, "فاکتور با شماره ثابت " + BranchSefaresh_Data.InvoiceIdInserting + " برای این سفارش در سیستم ثبت شده است ، اما این شماره ثابت فاکتور حذف شده است ");
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick();
                         return;
                     }
                     DiffFewSefareshAndInvoicedForm myForm = new DiffFewSefareshAndInvoicedForm(BranchSefaresh_Data);
@@ -1387,6 +1394,11 @@ namespace Welvevik.WinUI.List
                 _theSelected.Add(OrderId);
             }
 
+            if (_theSelected.Count == 0)
+            {
+                XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است");
+                return;
+            }
             // The ids are joined with commas for an IN list. Example: ids 3, 7 and 12 give
             // "3,7,12".
             string MyFilterString = string.Join(",", _theSelected);
