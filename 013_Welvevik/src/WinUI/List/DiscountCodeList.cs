@@ -55,6 +55,7 @@ namespace Welvevik.WinUI.List
         GridView gridViewDetail;
 
         private bool RefreshedTopGrid;
+        private int myDownGridDiscountCodeId;
 
         #endregion
 
@@ -279,13 +280,16 @@ namespace Welvevik.WinUI.List
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
             //prepare grid templates
-            gridViewDetail = new GridView(gridControl1);
-            gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
-            gridViewDetail.ViewCaption = "لیست کدهای تخفیف";
-            gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
-            gridViewDetail.OptionsSelection.MultiSelect = true;
-            gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
-            gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            if (gridViewDetail == null)
+            {
+                gridViewDetail = new GridView(gridControl1);
+                gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+                gridViewDetail.ViewCaption = "لیست کدهای تخفیف";
+                gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
+                gridViewDetail.OptionsSelection.MultiSelect = true;
+                gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
+                gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            }
 
             gridViewDetail.PopulateColumns(dataset.Tables["اطلاعات جزیی کد تخفیف"]);
 
@@ -381,6 +385,11 @@ namespace Welvevik.WinUI.List
                         view.IndicatorWidth = calculatedWidth;
                     })
                 );
+            }
+            else
+            {
+                var sizeData = e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font);
+                view.IndicatorWidth = (int)Math.Ceiling(sizeData.Width + 20);
             }
         }
 
@@ -561,6 +570,7 @@ namespace Welvevik.WinUI.List
                                 // to load.
                                 if (DiscountCodeId == 0)
                                 {
+                                    RefreshedTopGrid = false;
                                     return;
                                 }
                                 // The batch is read again from the database. A null result means
@@ -569,6 +579,7 @@ namespace Welvevik.WinUI.List
                                 if (myDiscountCode == null)
                                 {
                                     XtraMessageBox.Show(this, "کدهای مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                                    RefreshedTopGrid = false;
                                     RefreshTopGrid(gridView1.FocusedRowHandle);
                                     return;
                                 }
@@ -600,6 +611,7 @@ namespace Welvevik.WinUI.List
             }
             catch (Exception myException)
             {
+                RefreshedTopGrid = false;
                 XtraMessageBox.Show(this, myException.Message);
             }
         }
@@ -615,8 +627,13 @@ namespace Welvevik.WinUI.List
             gridView_Down.ShowLoadingPanel();
             // The caption shows the batch id whose codes are displayed.
             gridView_Down.ViewCaption = "لیست کدهای تخفیف شماره ثابت  " + myDiscountCode.DiscountCodeId;
+            myDownGridDiscountCodeId = myDiscountCode.DiscountCodeId;
 
             DiscountCode_DataSet myDownDataSet = await Task.Run(() => GetDownDTO(myDiscountCode.DiscountCodeId));
+            if (myDownGridDiscountCodeId != myDiscountCode.DiscountCodeId)
+            {
+                return;
+            }
 
             gridView_Down.HideLoadingPanel();
             gridControl_Down.DataSource = myDownDataSet.Tables["اطلاعات جزیی کد تخفیف"];
@@ -871,7 +888,7 @@ namespace Welvevik.WinUI.List
                     if (myDiscountCode == null)
                     {
                         XtraMessageBox.Show(this, "دسته کد تخفیف مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                        RefreshGrid(gridView1.FocusedRowHandle);
+                        RefreshButtonClick(gridView1.FocusedRowHandle);
                         return;
                     }
                     // The SMS setup is opened for the focused batch, and only after checking that
