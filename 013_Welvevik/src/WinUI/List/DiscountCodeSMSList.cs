@@ -99,9 +99,19 @@ namespace Welvevik.WinUI.List
 
             gridView1.ViewCaption = this.Text;
             // The query runs on the thread pool so the window stays responsive while the loading
-            // panel shows. Work after the await resumes on the UI thread. Only the code inside the
-            // try block below reports its errors in a message box.
-            var myData = await Task.Run(() => GetData());
+            // panel shows. Work after the await resumes on the UI thread. Errors from the query and
+            // from the try block below are reported in a message box.
+            List<Welvevik.MODEL.DapperDTO.DiscountCodeSMSDapperDTO> myData;
+            try
+            {
+                myData = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             gridView1.HideLoadingPanel();
 
 
