@@ -77,7 +77,17 @@ namespace Welvevik.WinUI.List
   
             // The query runs on a pool thread so the loading panel keeps drawing. Everything after
             // the await touches controls and relies on resuming on the UI thread.
-            var dtSource = await Task.Run(() => GetData());
+            List<DiscountGroupDapperDTO> dtSource;
+            try
+            {
+                dtSource = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             gridView1.HideLoadingPanel();
             
@@ -177,6 +187,15 @@ namespace Welvevik.WinUI.List
             DiscountGroupForm myForm = new DiscountGroupForm(); 
             if (myForm.ShowDialog() == DialogResult.OK)
             {
+                try
+                {
+                    gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show(this, ex.Message);
+                }
+
                 m_DiscountGroupDA.InsertByDapper(myForm.my_DiscountGroup);
                 RefreshGrid(gridView1.FocusedRowHandle);
             }
