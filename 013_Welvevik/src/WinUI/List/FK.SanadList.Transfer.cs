@@ -28,7 +28,17 @@ namespace Welvevik.WinUI.List
 			gridView_Down.ViewCaption = "لیست ردیفهای سند شماره ثابت  " + mySanad.SanadId;
 			// Data is fetched on a worker thread; everything after the await runs back on the UI
 			// thread, so grid and column changes below must stay after it.
-			var myDataSet = await System.Threading.Tasks.Task.Run(() => GetSanadDownData(mySanad.SanadId));
+			DataSet myDataSet;
+			try
+			{
+				myDataSet = await System.Threading.Tasks.Task.Run(() => GetSanadDownData(mySanad.SanadId));
+			}
+			catch (Exception ex)
+			{
+				gridView_Down.HideLoadingPanel();
+				XtraMessageBox.Show(this, ex.Message);
+				return;
+			}
 			gridView_Down.HideLoadingPanel();
 			gridControl_Down.DataSource = myDataSet.Tables["SanadDetailDT"];
 			gridControl_Down.ForceInitialize();
@@ -98,7 +108,17 @@ namespace Welvevik.WinUI.List
 		{
 			gridView1.ShowLoadingPanel();
 			gridView1.ViewCaption = Text;
-			var myDataSet = await System.Threading.Tasks.Task.Run(() => GetSanadData());
+			DataSet myDataSet;
+			try
+			{
+				myDataSet = await System.Threading.Tasks.Task.Run(() => GetSanadData());
+			}
+			catch (Exception ex)
+			{
+				gridView1.HideLoadingPanel();
+				XtraMessageBox.Show(this, ex.Message);
+				return;
+			}
 			gridView1.HideLoadingPanel();
 			var parentColumn = myDataSet.Tables["SanadDT"].Columns["SanadId"];
 			var childColumn = myDataSet.Tables["SanadDetailDT"].Columns["SanadId"];
@@ -112,7 +132,16 @@ namespace Welvevik.WinUI.List
 			gridView1.PopulateColumns(gridControl1.DataSource);
 
 			// A new detail view is built on every refresh, so the event handlers are attached to
-			// that fresh instance rather than accumulating on one view.
+			// that fresh instance rather than accumulating on one view; the previous view and its
+			// level node are removed first.
+			if (gridViewDetail != null)
+			{
+				gridControl1.LevelTree.Nodes.Clear();
+				gridViewDetail.CustomColumnDisplayText -= GridViewDetail_CustomColumnDisplayText;
+				gridViewDetail.CustomDrawFooterCell -= GridViewDetail_CustomDrawFooterCell;
+				gridViewDetail.CustomDrawRowIndicator -= GridViewDetail_CustomDrawRowIndicator;
+				gridViewDetail.Dispose();
+			}
 			gridViewDetail = new GridView(gridControl1);
 			gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 			gridViewDetail.ViewCaption = "لیست اقلام سند";
