@@ -178,9 +178,11 @@ namespace Welvevik.WinUI.List
                " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    // Deletes the stored invoice by its id and then reloads the plain grid.
+                    // Deletes the stored invoice by its id and then reloads the list in the active
+                    // style.
                     m_InvoiceAutoSaveDA.Delete(InvoiceAutoSaveId);
-                    RefreshGrid();
+                    if (GridviewListStyle == 1) RefreshTopGrid(rowIndex);
+                    else RefreshGrid();
                 }
             }
         }
@@ -300,6 +302,11 @@ namespace Welvevik.WinUI.List
             // A new detail view is built on every refresh, so the event handlers below are
             // attached only to this fresh instance and the column setup has to run again each
             // time.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             // The node name must match the relation name added above; a different name leaves the
             // detail view unbound and the master rows show no item lines.
@@ -465,8 +472,8 @@ namespace Welvevik.WinUI.List
 
             // Row numbers are shown from 1, so handle 0 is displayed as "1".
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The width is adjusted only when the call arrives off the UI thread, and then it is
-            // measured as the text width plus 20 pixels.
+            // The width is measured as the text width plus 20 pixels; off the UI thread the
+            // change is marshalled through Invoke.
             if (view.GridControl.InvokeRequired)
             {
                 view.GridControl.Invoke(new MethodInvoker(() =>
@@ -475,6 +482,14 @@ namespace Welvevik.WinUI.List
                             e.Graphics.MeasureString(e.Info.DisplayText,
                                 e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                var width = (int)Math.Ceiling(
+                        e.Graphics.MeasureString(e.Info.DisplayText,
+                            e.Info.Appearance.Font).Width) + 20;
+                if (width > view.IndicatorWidth)
+                    view.IndicatorWidth = width;
             }
         }
 
@@ -610,6 +625,10 @@ namespace Welvevik.WinUI.List
             {
                 XtraMessageBox.Show(this, ex.Message);
             }
+            finally
+            {
+                RefreshedTopGrid = false;
+            }
             #endregion
         }
         private DataSet GetTopData()
@@ -682,16 +701,19 @@ namespace Welvevik.WinUI.List
             }
         }
 
+        private int _downGridRequest;
         /// <summary>
         /// Loads the items of one stored invoice into the lower grid and applies the same column
         /// rules as the nested detail view.
         /// </summary>
         private async void RefreshDownGrid(long InvoiceAutoSaveId)
         {
+            var request = ++_downGridRequest;
             gridView_Down.ShowLoadingPanel();
             gridView_Down.ViewCaption = "لیست اقلام ";
 
             var dsDown = await System.Threading.Tasks.Task.Run(() => GetDownData(InvoiceAutoSaveId));
+            if (request != _downGridRequest) return;
             gridView_Down.HideLoadingPanel();
             gridControl_Down.DataSource = dsDown.Tables["InvoiceItemAutoSaveDT"];
             gridControl_Down.ForceInitialize();
