@@ -61,6 +61,10 @@ namespace Welvevik.WinUI.List
         /// it.
         /// </summary>
         bool RefreshedTopGrid = false;
+        /// <summary>
+        /// Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        /// </summary>
+        int DownGridLoadNumber = 0;
 
         #endregion " Define "
 
@@ -462,7 +466,7 @@ namespace Welvevik.WinUI.List
                     // during a load is dropped and not queued.
                     if (!RefreshedTopGrid)
                     {
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshTopGrid(focusedRowHandle);
                     }
                     break;
             }
@@ -517,6 +521,13 @@ namespace Welvevik.WinUI.List
             // A new detail view is built on every refresh. Its event handlers are attached only to
             // this new instance, and the field is replaced, so closing or saving the layout always
             // works on the view from the latest load.
+            if (gridViewDetail != null)
+            {
+                var oldDetailNode = gridControl1.LevelTree.Nodes["MasterDetail"];
+                if (oldDetailNode != null)
+                    gridControl1.LevelTree.Nodes.Remove(oldDetailNode);
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             // Registering the view under "MasterDetail" tells the grid to use it, instead of an
             // automatic view, when a header row is expanded.
@@ -1179,6 +1190,7 @@ namespace Welvevik.WinUI.List
 
                     // GetDownData is given -1 as an id that no invoice uses, so the result keeps
                     // only the column schema.
+                    DownGridLoadNumber++;
                     DataSet MyDownDataSet = await Task.Run(() => GetDownData(-1));
                     gridView_Down.HideLoadingPanel();
                     gridControl_Down.DataSource = MyDownDataSet.Tables["InvoiceDeletedItemDT"];
@@ -1311,6 +1323,7 @@ namespace Welvevik.WinUI.List
                         int InvoiceDeletedId = Convert.ToInt32(gridView1.GetRowCellValue(mfocusedRowHandle, "InvoiceDeletedId"));
                         if (InvoiceDeletedId == 0)
                         {
+                            RefreshedTopGrid = false;
                             return;
                         }
                         var myInvoiceDeletedDATA = m_InvoiceDeletedDA.GetInvoiceDeletedWithoutDetailById(InvoiceDeletedId);
@@ -1343,12 +1356,12 @@ namespace Welvevik.WinUI.List
 
                 }
                 // Lowering the flag here re-enables refresh. If an exception is thrown earlier,
-                // the catch below leaves it true, and RefreshButtonClick will then skip every
-                // later top-grid reload in style 1.
+                // the catch below lowers it.
                 RefreshedTopGrid = false;
             }
             catch (Exception ex)
             {
+                RefreshedTopGrid = false;
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
@@ -1373,7 +1386,11 @@ namespace Welvevik.WinUI.List
 
             // The id is captured from the argument, not from the grid, so a later focus change
             // does not change which invoice this task loads.
+            int myDownLoadNumber = ++DownGridLoadNumber;
             DataSet MyDataSet = await Task.Run(() => GetDownData(myInvoiceDeleted.InvoiceDeletedId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();
 
             if (SplashForm._Kit.IndexOf("ProductSerial") > 0)
@@ -1389,9 +1406,9 @@ namespace Welvevik.WinUI.List
             gridControl_Down.ForceInitialize();
             gridView_Down.PopulateColumns(gridControl_Down.DataSource);
 
-            // This subscription is added on every call and never removed, so each load adds one
-            // more handler on gridView_Down, and the expand handler then runs several times per
-            // expansion.
+            // The handler is removed before it is added, so gridView_Down keeps one subscription
+            // however many loads run.
+            gridView_Down.MasterRowExpanded -= new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
             gridView_Down.MasterRowExpanded += new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
 
             try
@@ -1599,7 +1616,7 @@ namespace Welvevik.WinUI.List
                     }
                     // RefreshDownGrid is async void, so this handler returns before the items
                     // arrive, and quick focus changes can start several loads that finish in any
-                    // order.
+                    // order; only the latest one is shown.
                     RefreshDownGrid(myInvoiceDeletedDATA);
                 }
             }
@@ -1642,6 +1659,9 @@ namespace Welvevik.WinUI.List
         /// </summary>
         private void barButtonItem_DeleteRows_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!HomePageForm.CurrentUser_Data.DeleteInvoice && !HomePageForm.CurrentUser_Data.SuperVisor)
+            { return; }
+
             if (XtraMessageBox.Show(" آیا از حذف سطرهای مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int[] MyIndex = gridView1.GetSelectedRows();
