@@ -784,6 +784,12 @@ namespace Welvevik.WinUI.List
                 // My_InvoiceFromMarkaz is the result this window hands back. It is left null on
                 // every rejection path and is only filled when all checks pass.
                 My_InvoiceFromMarkaz = m_InvoiceFromMarkazDA.GetInvoiceWithoutDetailById(myInvoiceFromMarkazId);
+                if (My_InvoiceFromMarkaz == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    RefreshButtonClick();
+                    return;
+                }
                 // Users without LoadInvoiceFromMarkazMoreThanOne may load an invoice only while
                 // its LoadInvoice flag is still false.
                 if (!HomePageForm.CurrentUser_Data.LoadInvoiceFromMarkazMoreThanOne)
