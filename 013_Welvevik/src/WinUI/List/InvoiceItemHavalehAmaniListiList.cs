@@ -296,6 +296,7 @@ namespace Welvevik.WinUI.List
                     case 1:
                         {
                             barCheckItem_GridStyle.Checked = true;
+                            splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
                             RefreshTopGrid(gridView1.FocusedRowHandle);
                             break;
                         }
@@ -503,9 +504,9 @@ namespace Welvevik.WinUI.List
             // and kit-based hiding then always override whatever the file contains.
             try
             {
-                if (File.Exists(SavedListiGridViewLayoutFileName))
+                if (File.Exists(SavedGridViewLayoutFileName))
                 {
-                    gridControl1.MainView.RestoreLayoutFromXml(SavedListiGridViewLayoutFileName);
+                    gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
                 }
                 else
                 {
