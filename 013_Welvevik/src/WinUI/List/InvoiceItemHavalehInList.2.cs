@@ -90,9 +90,19 @@ namespace Welvevik.WinUI.List
             gridView1.ViewCaption = this.Text;
 
 
-            // If this query throws, the loading panel stays visible, because the try block starts
-            // further down.
-            var ds = await Task.Run(() => GetTopData());
+            // If this query throws, the loading panel is hidden and the error is shown before the
+            // method returns.
+            DataSet ds;
+            try
+            {
+                ds = await Task.Run(() => GetTopData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
 
             gridView1.HideLoadingPanel();
