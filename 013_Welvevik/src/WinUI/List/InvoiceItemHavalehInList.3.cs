@@ -25,11 +25,20 @@ namespace Welvevik.WinUI.List
             gridView_Down.ViewCaption = "لیست اقلام حواله شماره  " + myInvoiceItemHavalehIn.HavalehNumber;
             // The query runs off the UI thread. Everything after the await resumes on the UI
             // thread, which is required for touching the grid controls.
-            DataSet localGetDownData = await Task.Run(() => GetDownData(myInvoiceItemHavalehIn.InvoiceItemHavalehInId));
+            DataSet localGetDownData;
+            try
+            {
+                localGetDownData = await Task.Run(() => GetDownData(myInvoiceItemHavalehIn.InvoiceItemHavalehInId));
+            }
+            catch (Exception ex)
+            {
+                gridView_Down.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // The loading panel is hidden before binding. If the query throws, the await rethrows
-            // here, the panel stays shown, and nothing catches the exception in this async void
-            // method.
+            // into the catch above, which hides the panel and shows the message.
             gridView_Down.HideLoadingPanel();
             gridControl_Down.DataSource = localGetDownData.Tables["InvoiceItemHavalehInItemDT"];
 
@@ -166,14 +175,23 @@ namespace Welvevik.WinUI.List
             // The master caption follows the form's title.
             gridView1.ViewCaption = this.Text;
 
-            DataSet localGetData = await Task.Run(() => GetData());
-            var myMasterColumn = localGetData.Tables["InvoiceItemHavalehInDT"].Columns["InvoiceItemHavalehInId"];
-            var myDetailColumn = localGetData.Tables["InvoiceItemHavalehInItemDT"].Columns["InvoiceItemHavalehInId"];
-            // The relation name must match the LevelTree node key added below, so that each master
-            // row expands into gridViewDetail. Adding the relation throws if either table or key
-            // column is absent, and because this sits outside the try block, that exception
-            // escapes the async void method.
-            localGetData.Relations.Add("MasterDetail", myMasterColumn, myDetailColumn);
+            DataSet localGetData;
+            try
+            {
+                localGetData = await Task.Run(() => GetData());
+                var myMasterColumn = localGetData.Tables["InvoiceItemHavalehInDT"].Columns["InvoiceItemHavalehInId"];
+                var myDetailColumn = localGetData.Tables["InvoiceItemHavalehInItemDT"].Columns["InvoiceItemHavalehInId"];
+                // The relation name must match the LevelTree node key added below, so that each master
+                // row expands into gridViewDetail. Adding the relation throws if either table or key
+                // column is absent, and that exception is caught below.
+                localGetData.Relations.Add("MasterDetail", myMasterColumn, myDetailColumn);
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             // The master table is bound, and the detail rows are reached through the relation
             // rather than bound directly.
@@ -182,29 +200,38 @@ namespace Welvevik.WinUI.List
             gridView1.PopulateColumns(gridControl1.DataSource);
             gridView1.HideLoadingPanel();
 
-            gridViewDetail = new GridView(gridControl1);
-            // A new detail view is created and registered on every refresh, so the event handlers
-            // and options below are attached to that new instance only.
+            bool isNewDetailView = gridViewDetail == null;
+            // The detail view is created on the first refresh only, and later refreshes reuse it,
+            // so the event handlers below are attached once. Its level node is set again on every
+            // refresh, because the line-item list with issues clears the level tree.
+            if (isNewDetailView)
+                gridViewDetail = new GridView(gridControl1);
+            gridControl1.LevelTree.Nodes.Clear();
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
             gridViewDetail.ViewCaption = "لیست اقلام حواله";
             gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
             gridViewDetail.OptionsPrint.PrintDetails = true;
-            gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
-            gridViewDetail.CustomDrawFooterCell += GridViewDetail_CustomDrawFooterCell;
-            gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            if (isNewDetailView)
+            {
+                gridViewDetail.CustomColumnDisplayText += GridViewDetail_CustomColumnDisplayText;
+                gridViewDetail.CustomDrawFooterCell += GridViewDetail_CustomDrawFooterCell;
+                gridViewDetail.CustomDrawRowIndicator += GridViewDetail_CustomDrawRowIndicator;
+            }
             // Detail columns are generated from the item table directly, because this view has no
             // data source until a master row is expanded.
             gridViewDetail.PopulateColumns(localGetData.Tables["InvoiceItemHavalehInItemDT"]);
 
             gridViewDetail.OptionsView.ShowFooter = true;
             gridViewDetail.OptionsView.ShowGroupPanel = false;
-            gridViewDetail.Appearance.Row.Font = new Font("Tahoma", 8.25f, FontStyle.Regular);
+            if (isNewDetailView)
+                gridViewDetail.Appearance.Row.Font = new Font("Tahoma", 8.25f, FontStyle.Regular);
             // Both Editable and ReadOnly are set, so items can only be viewed here.
             gridViewDetail.OptionsBehavior.Editable = false;
             gridViewDetail.OptionsBehavior.ReadOnly = true;
             gridViewDetail.OptionsBehavior.ParmidaSearchArabicSupport = false;
-            gridViewDetail.Appearance.HeaderPanel.Font = new Font("Tahoma", 8.25f, FontStyle.Regular);
+            if (isNewDetailView)
+                gridViewDetail.Appearance.HeaderPanel.Font = new Font("Tahoma", 8.25f, FontStyle.Regular);
             gridViewDetail.Appearance.HeaderPanel.TextOptions.HAlignment = HorzAlignment.Center;
             gridViewDetail.Appearance.HeaderPanel.Options.UseTextOptions = true;
             gridViewDetail.RowHeight = 30;
