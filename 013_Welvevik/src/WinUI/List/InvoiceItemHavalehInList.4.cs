@@ -317,7 +317,17 @@ namespace Welvevik.WinUI.List
 
             // The query runs on a worker thread; the code after await resumes on the UI thread, so
             // the grid is touched safely there.
-            DataSet TheDataset = await Task<DataSet>.Run(() => { return GetDataListi(); });
+            DataSet TheDataset;
+            try
+            {
+                TheDataset = await Task<DataSet>.Run(() => { return GetDataListi(); });
+            }
+            catch (Exception ex)
+            {
+                this.gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             this.gridView1.HideLoadingPanel();
 
