@@ -169,7 +169,7 @@ namespace Welvevik.WinUI.List
             GridviewListStyle = m_SoftwareSettingDA.GetIdByName("GridviewListStyle");
             if (GridviewListStyle == 1)
             {
-                int sp = m_SetupNetDA.GetIdByName(Forms.HomePageForm.CurrentUser_Data.UserId, "InvoiceItemHavalehInListSplitterPosition");
+                int sp = m_SetupNetDA.GetIdByName(Forms.HomePageForm.CurrentUser_Data.UserId, "HavalehInvoiceItemListSplitterPosition");
                 // A stored position of 0 means nothing was saved for this user, so a default of
                 // 250 pixels is used.
                 if (sp == 0)
@@ -289,9 +289,9 @@ namespace Welvevik.WinUI.List
             {
                 splitContainerControl1.PanelVisibility = SplitPanelVisibility.Panel1;
                 if (checkEdit_ShowInvoiceItemHavalehOutList.Checked)
-                    RefreshGridListiWithInvoiceItemHavalehOut(gridView1.FocusedRowHandle);
+                    RefreshGridListiWithInvoiceItemHavalehOut(focusedRowHandle);
                 else
-                    RefreshGridListi(gridView1.FocusedRowHandle);
+                    RefreshGridListi(focusedRowHandle);
                 return;
             }
 
@@ -313,7 +313,7 @@ namespace Welvevik.WinUI.List
                 // lower grid follows the focused top row.
                 case 1:
                     barCheckItem_GridStyle.Checked = true;
-                    RefreshTopGrid(gridView1.FocusedRowHandle);
+                    RefreshTopGrid(focusedRowHandle);
                     break;
             }
         }
@@ -526,9 +526,8 @@ namespace Welvevik.WinUI.List
         {
             try
             {
-                // This only saves the normal master-grid layout, whatever mode is showing. The
-                // line-item list layout is saved only on close.
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName); 
+                // The master-grid layout is saved to the file for the mode that is showing.
+                gridControl1.MainView.SaveLayoutToXml(checkEdit_ShowListi.Checked ? SavedListiGridViewLayoutFileName : SavedGridViewLayoutFileName); 
                 if (GridviewListStyle == 0) { gridViewDetail.SaveLayoutToXml(SavedGridViewDetailLayoutFileName); }
                 if (GridviewListStyle == 1)
                 {
