@@ -22,7 +22,10 @@ namespace Welvevik.WinUI.List
             // The data load runs on a worker thread so the form stays responsive. After the await,
             // execution returns to the UI thread through the Windows Forms synchronization
             // context, so every control access below runs on the thread that owns the controls.
-            DataSet myDataSet = await Task.Run<DataSet>(() =>
+            DataSet myDataSet;
+            try
+            {
+            myDataSet = await Task.Run<DataSet>(() =>
             {
                 return GetDataListiWithInvoiceItemHavalehOut();
             });
@@ -36,9 +39,15 @@ namespace Welvevik.WinUI.List
             // the nested grid is never attached to the master rows. When a DataSet relation is
             // added with constraints, the parent column must hold unique values. Every child
             // InvoiceItemHavalehInItemId must also exist in the parent table. Otherwise Add
-            // throws. This step sits outside the try block, so such a failure does not reach the
-            // message box below.
+            // throws. Such a failure is reported to the user and the loading panel is hidden.
             myDataSet.Relations.Add("MasterDetail", dcParentDT, dcChildDT);
+            }
+            catch (Exception ex)
+            {
+                this.gridView1.HideLoadingPanel();
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             this.gridControl1.DataSource = myDataSet.Tables["InvoiceItemHavalehInListiDT"];
             // ForceInitialize makes the grid build its main view against the new data source
@@ -48,6 +57,9 @@ namespace Welvevik.WinUI.List
             this.gridView1.PopulateColumns(gridControl1.DataSource);
             this.gridView1.HideLoadingPanel();
 
+            this.gridControl1.LevelTree.Nodes.Clear();
+            if (gridViewDetail_WithInvoiceItemHavalehOut != null)
+                gridViewDetail_WithInvoiceItemHavalehOut.Dispose();
             gridViewDetail_WithInvoiceItemHavalehOut = new GridView(gridControl1);
             // The node key ties this detail view to the relation of the same name. Each master row
             // then expands to the dispatch rows whose InvoiceItemHavalehInItemId equals its own.
