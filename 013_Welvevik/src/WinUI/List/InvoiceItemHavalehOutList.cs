@@ -371,6 +371,7 @@ namespace Welvevik.WinUI.List
                     case 1:
                         {
                             barCheckItem_GridStyle.Checked = true;
+                            splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
                             // Split mode refreshes keep the current focus rather than the passed
                             // handle.
                             RefreshTopGrid(gridView1.FocusedRowHandle);
@@ -509,9 +510,8 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    // This always reloads the master/detail grid, even when another mode is
-                    // showing.
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    // This reloads whichever display mode is showing.
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ShowInvoiceFKXYQZFullScreen"))
@@ -1100,8 +1100,21 @@ namespace Welvevik.WinUI.List
             gridView1.PopulateColumns(gridControl1.DataSource);
             gridView1.HideLoadingPanel();
             // A new detail view is created and handlers are attached on each refresh.
+            DevExpress.XtraGrid.Views.Grid.GridView oldGridViewDetail = gridViewDetail;
             gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl1);
-            gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+            GridLevelNode masterDetailNode = gridControl1.LevelTree.Nodes["MasterDetail"];
+            if (masterDetailNode == null)
+            {
+                gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+            }
+            else
+            {
+                masterDetailNode.LevelTemplate = gridViewDetail;
+            }
+            if (oldGridViewDetail != null)
+            {
+                oldGridViewDetail.Dispose();
+            }
             gridViewDetail.ViewCaption = "لیست اقلام حواله";
             gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
             gridViewDetail.OptionsPrint.PrintDetails = true;
