@@ -295,6 +295,12 @@ namespace Welvevik.WinUI.List
                     str += myData.RowId + ",";
                 }
             }
+            if (!str.EndsWith(","))
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, "کاربر گرامی : \n\nهیچ سطری انتخاب نشده است");
+                DialogResult = DialogResult.None;
+                return;
+            }
             // Drops the trailing comma. For example, RowIds 7 and 12 give " Where
             // (dbo.ProductFromAndroidApp.RowId IN (7,12))".
             str = str.Substring(0, str.Length - 1);
