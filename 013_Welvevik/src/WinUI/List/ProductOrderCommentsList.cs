@@ -271,7 +271,7 @@ namespace Welvevik.WinUI.List
                     // The affected-record count decides which concurrency message is shown after
                     // the save.
                     m_ProductOrderCommentDA.Update(myProductOrderCommentData, out myNumberOfAffectedRecord);
-                    if (myNumberOfAffectedRecord != 0)
+                    if (myNumberOfAffectedRecord == 1)
                     {
                         XtraMessageBox.Show(this, "توضیحات مورد نظر توسط کاربر دیگری تغییر داده شده است \nلطفا فرم را بسته و جهت اصلاح توضیحات ، فرم مربوطه را مجددا باز نمایید", "خطای شبکه ");
                     }
