@@ -272,6 +272,7 @@ namespace Welvevik.WinUI.List
             var rFIDForm = new RFIDForm();
 
             rFIDForm.ShowDialog();
+            rFIDForm.Dispose();
             // The grid is reloaded after the dialog closes whatever its result, so other users'
             // changes show too.
             RefreshGrid(gridView1.FocusedRowHandle);
@@ -307,6 +308,7 @@ namespace Welvevik.WinUI.List
 
                 var rFIDForm = new RFIDForm(My_RFID);
                 rFIDForm.ShowDialog();
+                rFIDForm.Dispose();
                 RefreshGrid(gridView1.FocusedRowHandle);
             }
         }
