@@ -170,13 +170,17 @@ namespace Welvevik.WinUI.List
         }
         protected override void barButtonItem_New_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            var frm = new GetSalaryYearMonthForm();
-            // The payroll form opens only when the year and month dialog returns OK. Cancelling
-            // starts nothing.
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (var frm = new GetSalaryYearMonthForm())
             {
-                var cfrm = new SalaryForm(frm.SalaryShamsiYear, frm.SalaryShamsiMonth, frm.SalaryName);
-                cfrm.ShowDialog();
+                // The payroll form opens only when the year and month dialog returns OK. Cancelling
+                // starts nothing.
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    using (var cfrm = new SalaryForm(frm.SalaryShamsiYear, frm.SalaryShamsiMonth, frm.SalaryName))
+                    {
+                        cfrm.ShowDialog();
+                    }
+                }
             }
         }
       
