@@ -18,6 +18,8 @@ namespace Welvevik.WinUI.List
         {
             gridView1.ShowLoadingPanel();
             gridView1.ViewCaption = Text;
+            try
+            {
             // GetData runs on a worker thread so the form stays responsive. The code after the
             // await resumes on the UI thread, which the grid calls below require.
             var dataSet = await Task.Run(() => GetData());
@@ -27,7 +29,7 @@ namespace Welvevik.WinUI.List
             // The relation name must match the LevelTree node name added further down, or the grid
             // will not bind the detail view to the item rows. By default Add also creates
             // constraints, so every InvoiceItemDT.InvoiceId must exist in InvoiceDT. Otherwise Add
-            // throws, and this line is outside the try block.
+            // throws, and the catch below reports it.
             dataSet.Relations.Add("MasterDetail", parent, child);
 
             // The serial level is only related when the kit string contains "ProductSerial" past
@@ -77,8 +79,6 @@ namespace Welvevik.WinUI.List
 
             // Any lookup of a column name missing from the data set throws here. It is caught
             // below, shown to the user, and skips the remaining layout steps.
-            try
-            {
                 // تنظیمات گرید برگه اول فاکتورها
                 if (System.IO.File.Exists(SavedGridViewLayoutFileName))
                 {
@@ -283,6 +283,7 @@ namespace Welvevik.WinUI.List
             }
             catch (Exception ex)
             {
+                gridView1.HideLoadingPanel();
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
