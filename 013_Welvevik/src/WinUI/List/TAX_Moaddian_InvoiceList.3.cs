@@ -108,7 +108,7 @@ namespace Welvevik.WinUI.List
             gridView1.HideLoadingPanel();
 
             // The DataSet must hold a table named "InvoiceDT"; if it does not, DataSource becomes
-            // null and the column lookups below throw before the try block can catch them.
+            // null and the column lookups below throw into the catch at the end.
             gridControl1.DataSource = ds.Tables["InvoiceDT"]; ;
 
 
@@ -119,19 +119,17 @@ namespace Welvevik.WinUI.List
             // per-column settings. That is why every caption, alignment and visibility below is
             // set again on each refresh.
             gridView1.PopulateColumns(gridControl1.DataSource); // Populate columns
-            // These alignments are set outside the try, so a missing column here throws an
-            // unhandled exception from this async void method.
-            gridView1.Columns["InvoiceTypeTitle"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView1.Columns["InvoiceTypeTitle"].AppearanceCell.Options.UseTextOptions = true;
-            gridView1.Columns["InvoiceNumber"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            gridView1.Columns["InvoiceNumber"].AppearanceCell.Options.UseTextOptions = true;
-            gridView1.Columns["FNaghd"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            gridView1.Columns["FNaghd"].AppearanceCell.Options.UseTextOptions = true;
-            gridView1.Columns["Fcart"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            gridView1.Columns["Fcart"].AppearanceCell.Options.UseTextOptions = true;
-
             try
             {
+                gridView1.Columns["InvoiceTypeTitle"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                gridView1.Columns["InvoiceTypeTitle"].AppearanceCell.Options.UseTextOptions = true;
+                gridView1.Columns["InvoiceNumber"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+                gridView1.Columns["InvoiceNumber"].AppearanceCell.Options.UseTextOptions = true;
+                gridView1.Columns["FNaghd"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+                gridView1.Columns["FNaghd"].AppearanceCell.Options.UseTextOptions = true;
+                gridView1.Columns["Fcart"].AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+                gridView1.Columns["Fcart"].AppearanceCell.Options.UseTextOptions = true;
+
                 // A saved layout restores the user's column order and visibility. Without one, the
                 // profit and description columns start hidden.
                 if (System.IO.File.Exists(SavedGridViewLayoutFileName))
