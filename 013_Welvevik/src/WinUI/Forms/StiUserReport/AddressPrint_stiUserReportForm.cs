@@ -536,6 +536,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // folder and is deleted once its bytes have been read.
                                 string tmpFileName = Application.StartupPath + @"\Report\" + ReportName1;
 
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                                 stiReport1.Save(tmpFileName);
 
                                 repData1.StiReportFileStream = File.ReadAllBytes(tmpFileName);
