@@ -281,6 +281,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string filename = Application.StartupPath + "\\Report\\" + _ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                                         _stireport.Save(filename);
                                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(filename);
                                         File.Delete(filename);
