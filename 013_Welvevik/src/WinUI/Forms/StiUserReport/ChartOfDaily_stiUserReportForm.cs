@@ -320,6 +320,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // name in the Report folder.
                                     string SaveReportPath = Application.StartupPath + "\\Report\\" + reportName;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveReportPath));
                                     EditstiReport.Save(SaveReportPath);
                                     stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveReportPath);
                                     File.Delete(SaveReportPath);
