@@ -347,6 +347,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // written and removed in the same Report folder used by the
                                     // other actions.
                                     string newFullPathReportFileName1 = Application.StartupPath + "\\Report\\" + ReportName1;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(newFullPathReportFileName1));
                                     stiReport.Save(newFullPathReportFileName1);
                                     _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(newFullPathReportFileName1);
                                     File.Delete(newFullPathReportFileName1);
