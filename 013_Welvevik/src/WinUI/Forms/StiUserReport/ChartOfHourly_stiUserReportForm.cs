@@ -329,6 +329,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // The working file is named after the report name, saved,
                                         // read back into bytes and deleted again.
                                         string NewFileName = Application.StartupPath + "\\Report\\" + tmpReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(NewFileName));
                                         mainReport.Save(NewFileName);
                                         oneStiUserReport.StiReportFileStream = File.ReadAllBytes(NewFileName);
                                         File.Delete(NewFileName);
