@@ -347,6 +347,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								{
 									var Report_fn = Application.StartupPath + "\\Report\\" + repName;
 
+									System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Report_fn));
 									r.Save(Report_fn);
 									sUR.StiReportFileStream = File.ReadAllBytes(Report_fn);
 									File.Delete(Report_fn);
