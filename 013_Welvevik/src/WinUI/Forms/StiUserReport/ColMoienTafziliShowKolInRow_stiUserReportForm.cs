@@ -414,6 +414,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     {
                                         // فایل موقت در فولدر ریپورت
                                         var mSourceFileName = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + reportNamePK;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSourceFileName));
                                         mStireport.Save(mSourceFileName);
 
                                         //فایل ریپورت در جدول دیتابیس
