@@ -357,6 +357,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The stored ReportName is used as the temporary file name.
                                     // The file is deleted again once its bytes have been read.
                                     string fileName = Application.StartupPath + @"\Report\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                     report.Save(fileName);
 
                                     tmpStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
