@@ -368,6 +368,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string tmpFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + FReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFileName));
                                         myStiReport.Save(tmpFileName);
                                         myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFileName);
                                         File.Delete(tmpFileName);
