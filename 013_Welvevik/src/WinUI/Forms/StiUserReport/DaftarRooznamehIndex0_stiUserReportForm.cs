@@ -345,6 +345,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file reuses the stored name, which already
                                     // carries its extension.
                                     string OldRopertPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + myReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(OldRopertPath));
                                     myReport.Save(OldRopertPath);
                                     myData.StiReportFileStream = File.ReadAllBytes(OldRopertPath);
                                     File.Delete(OldRopertPath);
