@@ -329,6 +329,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // whatever name the design had in the database is reused on
                                     // disk.
                                     string path = Application.StartupPath + "\\Report\\" + dt_ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                     rep.Save(path);
                                     stiuserrepordata.StiReportFileStream = File.ReadAllBytes(path);
                                     File.Delete(path);
