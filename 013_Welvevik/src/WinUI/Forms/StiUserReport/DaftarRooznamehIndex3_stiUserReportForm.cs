@@ -292,6 +292,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // The temporary file takes the stored name as-is, which
                                         // already includes its extension.
                                         string AddTempFileName = Application.StartupPath + @"\" + @"Report\" + mReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(AddTempFileName));
                                         stiReport1.Save(AddTempFileName);
                                         stiReportData.StiReportFileStream = File.ReadAllBytes(AddTempFileName);
                                         File.Delete(AddTempFileName);
