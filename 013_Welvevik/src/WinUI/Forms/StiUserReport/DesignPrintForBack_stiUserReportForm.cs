@@ -317,6 +317,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string tempFilePath = Application.StartupPath + "\\Report\\" + myReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFilePath));
                                         myReport.Save(tempFilePath);
                                         stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempFilePath);
                                         // Delete File
