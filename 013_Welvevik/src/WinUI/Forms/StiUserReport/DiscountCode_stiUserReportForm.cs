@@ -286,6 +286,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string FilePath = Application.StartupPath + "\\Report\\" + SelectedReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                                     myStiReport.Save(FilePath);
                                     SelecReportTable.StiReportFileStream = File.ReadAllBytes(FilePath);
                                     File.Delete(FilePath);
