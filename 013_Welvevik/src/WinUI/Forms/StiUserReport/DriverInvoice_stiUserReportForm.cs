@@ -360,6 +360,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string FilePath = Application.StartupPath + "\\Report\\" + ReportNamee;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
                                     Report.Save(FilePath);
                                     StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
                                     File.Delete(FilePath);
