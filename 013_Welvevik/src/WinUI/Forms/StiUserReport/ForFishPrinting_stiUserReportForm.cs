@@ -282,6 +282,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         var _FullName = Application.StartupPath + "\\Report\\" + tmpReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FullName));
                                         _report.Save(_FullName);
                                         tmpStiReportFile.StiReportFileStream = System.IO.File.ReadAllBytes(_FullName);
                                         System.IO.File.Delete(_FullName);
