@@ -407,6 +407,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The name stored in the database already includes the
                                     // extension, so none is added here.
                                     string path = Application.StartupPath + "\\Report\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                     doc.Save(path);
                                     FileTest.StiReportFileStream = File.ReadAllBytes(path);
                                     File.Delete(path);
