@@ -316,6 +316,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // folder, read back and deleted, the same way as for a new
                                     // design.
                                     var mFileName = Application.StartupPath + "\\Report\\" + myReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFileName));
                                     stiReport.Save(mFileName);
                                     mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFileName);
                                     // Delete the file if it exists.
