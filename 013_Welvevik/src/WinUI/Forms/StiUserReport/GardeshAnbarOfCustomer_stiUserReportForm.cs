@@ -341,6 +341,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         try
                                         {
                                             string tmpReportFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + _reportName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpReportFile));
                                             report.Save(tmpReportFile);
                                             testFind.StiReportFileStream = File.ReadAllBytes(tmpReportFile);
                                             File.Delete(tmpReportFile);
