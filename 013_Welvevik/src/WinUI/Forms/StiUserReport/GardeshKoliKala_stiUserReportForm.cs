@@ -309,6 +309,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file reuses the stored layout name and is
                                     // deleted once the bytes are read.
                                     var TempFullPath = Application.StartupPath + @"\Report\" + OldReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFullPath));
                                     stiReport.Save(TempFullPath);
                                     StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TempFullPath);
                                     File.Delete(TempFullPath);
