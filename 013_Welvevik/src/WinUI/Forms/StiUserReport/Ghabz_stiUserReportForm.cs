@@ -358,6 +358,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The temporary file reuses the stored report name, which already
                                 // ends in ".mrt" when the layout was created through this form.
                                 string tempFile = Application.StartupPath + "\\Report\\" + _ReportName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                                 report.Save(tempFile);
                                 reportDATA.StiReportFileStream = File.ReadAllBytes(tempFile);
                                 File.Delete(tempFile);
