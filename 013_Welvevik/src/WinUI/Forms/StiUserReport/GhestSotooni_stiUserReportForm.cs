@@ -202,6 +202,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport {
 									try {			
 										string local_Path = System.Windows.Forms.Application.StartupPath + @"\Report\";
 										local_Path = local_Path + local_FileName ;
+										System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(local_Path)) ;
 										local_Report.Save(local_Path) ;
 										local_StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(local_Path);
 										System.IO.File.Delete(local_Path);
