@@ -313,6 +313,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string tempUserReportFileName = Application.StartupPath + "\\" + "Report" + "\\" + tempReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempUserReportFileName));
                                         report.Save(tempUserReportFileName);
                                         myStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tempUserReportFileName);
                                         File.Delete(tempUserReportFileName);
