@@ -296,6 +296,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     string file = Application.StartupPath + "\\Report\\" + _ReportName;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
                                     report.Save(file);
                                     result.StiReportFileStream = System.IO.File.ReadAllBytes(file);
                                     System.IO.File.Delete(file);
