@@ -343,6 +343,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     {
                                         // The grid name is used for the scratch file, which is
                                         // deleted right after its bytes are read.
+                                        System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Report");
                                         mStiReport.Save(Application.StartupPath + "\\Report\\" + _ReportName);
                                         objReport.StiReportFileStream = System.IO.File.ReadAllBytes(Application.StartupPath + "\\Report\\" + _ReportName);
 
