@@ -312,6 +312,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     string filenameReport = System.Windows.Forms.Application.StartupPath + "\\Report\\" + ReportName;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filenameReport));
                                     stiReport.Save(filenameReport);
                                     myStiUserReportData.StiReportFileStream = System.IO.File.ReadAllBytes(filenameReport);
                                     System.IO.File.Delete(filenameReport);
