@@ -372,6 +372,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file takes the template's current name. It is
                                     // deleted as soon as the bytes are read.
                                     var filePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + selectedReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filePath));
                                     report.Save(filePath);
                                     data.StiReportFileStream = File.ReadAllBytes(filePath);
                                     File.Delete(filePath);
