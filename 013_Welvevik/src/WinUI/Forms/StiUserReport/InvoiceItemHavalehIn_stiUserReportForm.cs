@@ -327,6 +327,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string FullName = Application.StartupPath + "\\Report\\" + ReportNameValue;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullName));
                                         report.Save(FullName);
                                         drStiUserReport.StiReportFileStream = System.IO.File.ReadAllBytes(FullName);
                                         System.IO.File.Delete(FullName);
