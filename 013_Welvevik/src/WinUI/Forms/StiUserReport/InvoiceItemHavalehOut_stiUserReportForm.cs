@@ -328,6 +328,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
 
                                     var path = Application.StartupPath + "\\Report\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                     report.Save(path);
                                     _clsData.StiReportFileStream = File.ReadAllBytes(path);
                                     File.Delete(path);
