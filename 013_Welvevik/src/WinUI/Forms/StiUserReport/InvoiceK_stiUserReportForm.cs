@@ -476,6 +476,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     var FileSave = System.Windows.Forms.Application.StartupPath + @"\Report\" + _ReportName;
                                     try
                                     {
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FileSave));
                                         report.Save(FileSave);
                                         data.StiReportFileStream = File.ReadAllBytes(FileSave);
                                         File.Delete(FileSave);
