@@ -324,6 +324,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string savedfileName = Application.StartupPath + @"\Report\" + RN;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savedfileName));
                                     myreport.Save(savedfileName);
                                     Current_Data.StiReportFileStream = File.ReadAllBytes(savedfileName);
                                     File.Delete(savedfileName);
