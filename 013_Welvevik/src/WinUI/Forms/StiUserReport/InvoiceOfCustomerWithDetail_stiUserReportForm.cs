@@ -317,6 +317,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file reuses the stored name, which already
                                     // ends in ".mrt".
                                     string FullReportPath = Application.StartupPath + "\\Report\\" + myReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FullReportPath));
                                     report.Save(FullReportPath);
 
                                     objStiUserReport.StiReportFileStream = File.ReadAllBytes(FullReportPath);
