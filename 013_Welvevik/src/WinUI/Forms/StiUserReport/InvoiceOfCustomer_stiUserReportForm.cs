@@ -343,6 +343,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // any file with that name in the Report folder.
                                     var EditReportFileName = Application.StartupPath + "\\Report\\" + MyReportName_EditStiReport;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(EditReportFileName));
                                     MyEditstiReport.Save(EditReportFileName);
 
                                     MystiUserReportDATA_EditStiReport.StiReportFileStream = File.ReadAllBytes(EditReportFileName);
