@@ -461,6 +461,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             // The temporary file reuses the layout's stored name,
                                             // so the saved record keeps its existing ReportName.
                                             String mFILE = Application.StartupPath + "\\" + "Report" + "\\" + RepName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFILE));
                                             sti_Temp.Save(mFILE);
                                             stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFILE);
                                             File.Delete(mFILE);
