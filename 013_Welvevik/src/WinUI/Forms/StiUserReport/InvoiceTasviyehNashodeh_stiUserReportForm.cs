@@ -296,6 +296,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             // which already carries its extension in cases 0 and
                                             // 3.
                                             string MyReportPath = Application.StartupPath + "\\Report\\" + ReportName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                                             nReport.Save(MyReportPath);
                                             q1.StiReportFileStream = File.ReadAllBytes(MyReportPath);
                                             File.Delete(MyReportPath);
