@@ -335,6 +335,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // design saved under the same name in the Report folder is
                                         // overwritten and then deleted.
                                         string myFileName = Application.StartupPath + "\\Report\\" + myReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                                         report.Save(myFileName);
                                         MyStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myFileName);
                                         System.IO.File.Delete(myFileName);
