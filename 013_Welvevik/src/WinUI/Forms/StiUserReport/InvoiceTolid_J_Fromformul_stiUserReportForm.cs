@@ -417,6 +417,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // A temporary file named after the report is used only to turn
                                     // the layout into bytes, and it is deleted right after.
                                     string _fileSrompath = Application.StartupPath + "\\Report\\" + _ReportNames;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_fileSrompath));
                                     report.Save(_fileSrompath);
                                     _userReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(_fileSrompath);
                                     System.IO.File.Delete(_fileSrompath);
