@@ -293,6 +293,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string fn = System.Windows.Forms.Application.StartupPath + @"\Report\" + bb1;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fn));
                                     report.Save(fn);
                                     SelectedUserReport.StiReportFileStream = File.ReadAllBytes(fn);
                                     File.Delete(fn);
