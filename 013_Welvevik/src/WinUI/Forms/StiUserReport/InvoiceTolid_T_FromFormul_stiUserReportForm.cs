@@ -379,6 +379,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string filename = System.Windows.Forms.Application.StartupPath + "\\Report\\" + m_ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                                         stiReport.Save(filename);
                                         stiUserReport_Data.StiReportFileStream = System.IO.File.ReadAllBytes(filename);
                                         System.IO.File.Delete(filename);
