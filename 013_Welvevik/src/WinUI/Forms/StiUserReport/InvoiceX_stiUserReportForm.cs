@@ -437,6 +437,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // the Report folder with that name is overwritten and then
                                     // deleted.
                                     string savePath = Application.StartupPath + "\\Report\\" + poName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(savePath));
                                     stiReport1.Save(savePath);
                                     myPO.StiReportFileStream = File.ReadAllBytes(savePath);
                                     File.Delete(savePath);
