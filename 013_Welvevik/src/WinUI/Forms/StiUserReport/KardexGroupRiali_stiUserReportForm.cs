@@ -296,6 +296,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string myReportFileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + myReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportFileName));
                                     myFastReport.Save(myReportFileName);
                                     myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(myReportFileName);
                                     System.IO.File.Delete(myReportFileName);
