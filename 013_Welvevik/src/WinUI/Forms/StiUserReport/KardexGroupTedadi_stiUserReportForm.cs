@@ -341,6 +341,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string TemppFile = Application.StartupPath + "\\Report\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemppFile));
                                     report.Save(TemppFile);
                                     StiUserReportobj.StiReportFileStream = System.IO.File.ReadAllBytes(TemppFile);
                                     System.IO.File.Delete(TemppFile);
