@@ -324,6 +324,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                             try
                             {
                                 string mystr = Application.StartupPath + "\\Report\\" + reportNameEdit;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mystr));
                                 StiReportEdit.Save(mystr);
                                 oStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mystr);
                                 System.IO.File.Delete(mystr);
