@@ -376,6 +376,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     string _FileNameAndPath = Application.StartupPath + @"\Report\" + _ReportName;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FileNameAndPath));
                                     stiReport.Save(_FileNameAndPath);
                                     stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FileNameAndPath);
                                     File.Delete(_FileNameAndPath);
