@@ -341,6 +341,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             // The temp file uses the stored name, which already
                                             // ends in .mrt for layouts made in this form.
                                             string tt = Application.StartupPath + "\\Report\\" + myReportName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tt));
                                             myStimulsoftReport.Save(tt);
                                             getent.StiReportFileStream = File.ReadAllBytes(tt);
                                             File.Delete(tt);
