@@ -287,6 +287,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // holds the file's serialized form. The temporary file is
                                         // deleted once its bytes have been read.
                                         string StiSaveFileName = (Application.StartupPath + @"\Report\" + ReportName);
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(StiSaveFileName));
                                         myReport.Save(StiSaveFileName);
                                         StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(StiSaveFileName);
                                         File.Delete(StiSaveFileName);
