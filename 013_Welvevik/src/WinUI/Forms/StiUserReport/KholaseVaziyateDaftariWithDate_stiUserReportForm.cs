@@ -315,6 +315,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string fileName = System.Windows.Forms.Application.StartupPath + @"\Report\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                     report.Save(fileName);
                                     stidata.StiReportFileStream = System.IO.File.ReadAllBytes(fileName);
                                     System.IO.File.Delete(fileName);
