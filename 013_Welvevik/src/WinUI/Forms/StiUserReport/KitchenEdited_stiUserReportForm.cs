@@ -337,6 +337,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // S2 already includes the .mrt extension from creation, so no
                                     // extension is added here.
                                     string MyReportPath = Application.StartupPath + @"\Report\" + S2;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportPath));
                                     NewStiReport.Save(MyReportPath);
 
                                     StiUserReportData_I.StiReportFileStream = File.ReadAllBytes(MyReportPath);
