@@ -286,6 +286,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // The temporary file uses the stored name as it is, under
                                         // the Report folder.
                                         string myLocalFilePath = Application.StartupPath + @"\Report\" + reportName0;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myLocalFilePath));
                                         sti.Save(myLocalFilePath);
 
                                         dt.StiReportFileStream = File.ReadAllBytes(myLocalFilePath);
