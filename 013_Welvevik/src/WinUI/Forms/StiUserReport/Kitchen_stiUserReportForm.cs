@@ -345,6 +345,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // overwritten if a file of that name is already in the Report
                                     // folder, and it is then deleted.
                                     var TMP_FileName = Application.StartupPath + @"\Report\" + tmp_report;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TMP_FileName));
                                     r.Save(TMP_FileName);
                                     get_stiUserReportDATA.StiReportFileStream = File.ReadAllBytes(TMP_FileName);
                                     File.Delete(TMP_FileName);
