@@ -341,6 +341,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // This is a temporary file used to get the edited bytes;
                                         // it is deleted straight after reading.
                                         string MyReportKartedaramFilePath5 = Application.StartupPath + "\\Report\\" + _ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(MyReportKartedaramFilePath5));
                                         report_Dash.Save(MyReportKartedaramFilePath5);
                                         _StiUserReportDATA.StiReportFileStream = (System.IO.File.ReadAllBytes(MyReportKartedaramFilePath5));
                                         System.IO.File.Delete(MyReportKartedaramFilePath5);
