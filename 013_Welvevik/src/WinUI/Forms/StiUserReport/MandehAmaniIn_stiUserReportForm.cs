@@ -332,6 +332,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     {
                                         string _FilePath = Application.StartupPath + "\\Report\\" + _ReportName;
 
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_FilePath));
                                         _mrt.Save(_FilePath);
 
                                         _StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(_FilePath);
