@@ -280,6 +280,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 								try
 								{
 									string text4 = Application.StartupPath + "\\Report\\" + text3;
+									System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(text4));
 									stiReport3.Save(text4);
 									byReportName2.StiReportFileStream = File.ReadAllBytes(text4);
 									File.Delete(text4);
