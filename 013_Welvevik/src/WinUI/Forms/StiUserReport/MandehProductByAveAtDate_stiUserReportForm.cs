@@ -285,6 +285,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     var mSaveFile = System.Windows.Forms.Application.StartupPath + "\\Report\\" + mReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSaveFile));
                                     report.Save(mSaveFile);
                                     _StiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(mSaveFile);
                                     System.IO.File.Delete(mSaveFile);
