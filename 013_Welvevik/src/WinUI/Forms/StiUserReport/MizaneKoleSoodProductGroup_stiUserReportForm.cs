@@ -362,6 +362,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         String filepath = Application.StartupPath + "\\Report\\" + _ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filepath));
                                         report.Save(filepath);
                                         _StiReport.StiReportFileStream = System.IO.File.ReadAllBytes(filepath);
                                         System.IO.File.Delete(filepath);
