@@ -345,6 +345,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string mypath = System.Windows.Forms.Application.StartupPath + "\\" + "Report" + "\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\" + "Report");
                                     myStiReport.Save(mypath);
 
                                     mydata.StiReportFileStream = System.IO.File.ReadAllBytes(mypath);
