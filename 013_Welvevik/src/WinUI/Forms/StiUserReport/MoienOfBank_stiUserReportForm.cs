@@ -378,6 +378,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // Saved under the grid's report name, read back and
                                         // deleted, so no file is left in the Report folder.
                                         string Path = Application.StartupPath + "\\Report\\" + Clm_ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
                                         report.Save(Path);
                                         foundRowReport.StiReportFileStream = File.ReadAllBytes(Path);
                                         File.Delete(Path);
