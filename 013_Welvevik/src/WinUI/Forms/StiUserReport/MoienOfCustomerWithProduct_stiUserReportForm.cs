@@ -374,6 +374,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // The temporary file uses the stored ReportName, which in
                                         // the new path already ends in ".mrt".
                                         string path = Application.StartupPath + "\\Report\\" + _ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
                                         rep.Save(path);
                                         Row.StiReportFileStream = File.ReadAllBytes(path);
                                         File.Delete(path);
