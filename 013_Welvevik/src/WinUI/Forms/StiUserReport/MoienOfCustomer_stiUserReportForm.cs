@@ -367,6 +367,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // The temporary file takes the record's own name, which
                                         // already includes the extension.
                                         String tmpPath = Application.StartupPath + "\\Report\\" + ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpPath));
                                         stiReportApp.Save(tmpPath);
                                         mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tmpPath);
                                         System.IO.File.Delete(tmpPath);
