@@ -357,6 +357,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
 									// A temporary file named after the report gives the bytes for
 									// the update, then it is removed.
 									string FilePath = Application.StartupPath + "\\" + "Report" + "\\" + _ReportName;
+									System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilePath));
 									_StiReport.Save(FilePath);
 									_StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(FilePath);
 									File.Delete(FilePath);
