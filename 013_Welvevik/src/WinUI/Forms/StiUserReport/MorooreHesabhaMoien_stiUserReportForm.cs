@@ -316,6 +316,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
                                     // ------------------------------------------  Save To DB
                                     string SaveTempPath = System.Windows.Forms.Application.StartupPath + @"\Report" + @"\" + EditReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(SaveTempPath));
                                     myStiReport.Save(SaveTempPath);
                                     mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(SaveTempPath);
                                     File.Delete(SaveTempPath);
