@@ -270,6 +270,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string tempPath = Application.StartupPath + "\\Report\\" + mReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                                         newStiReport.Save(tempPath);
                                         mStiDataSetsDataRow.StiReportFileStream = File.ReadAllBytes(tempPath);
                                         File.Delete(tempPath);
