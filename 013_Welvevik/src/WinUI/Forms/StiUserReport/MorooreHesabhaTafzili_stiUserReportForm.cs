@@ -276,6 +276,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string myReportPatch = System.Windows.Forms.Application.StartupPath + "\\Report\\" + currentReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myReportPatch));
                                     myStiReport.Save(myReportPatch);
                                     objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(myReportPatch);
                                     File.Delete(myReportPatch);
