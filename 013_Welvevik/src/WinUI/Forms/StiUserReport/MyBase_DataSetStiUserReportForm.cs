@@ -271,6 +271,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         // file of that name in Report is overwritten and then
                                         // deleted.
                                         string myFileName = Application.StartupPath + "\\Report\\" + ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myFileName));
                                         myStiReport.Save(myFileName);
                                         UserReport.StiReportFileStream = File.ReadAllBytes(myFileName);
                                         File.Delete(myFileName);
