@@ -323,6 +323,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             // The temporary file uses the existing name, so the
                                             // record keeps the same name when it is updated.
                                             string filename = Application.StartupPath + @"\Report\" + _ReportName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
                                             report.Save(filename);
                                             data.StiReportFileStream = File.ReadAllBytes(filename);
                                             File.Delete(filename);
