@@ -327,6 +327,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string TemPath = Application.StartupPath + "\\Report\\" + strReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TemPath));
                                     db.Save(TemPath);
                                     stiUserReportData.StiReportFileStream = File.ReadAllBytes(TemPath);
                                     File.Delete(TemPath);
