@@ -274,6 +274,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // existing file with that name in Report is overwritten and
                                     // then deleted.
                                     string tTmpFileNameSaveAs = Application.StartupPath + @"\Report\" + tReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tTmpFileNameSaveAs));
                                     report.Save(tTmpFileNameSaveAs);
                                     tmpmyStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tTmpFileNameSaveAs);
                                     File.Delete(tTmpFileNameSaveAs);
