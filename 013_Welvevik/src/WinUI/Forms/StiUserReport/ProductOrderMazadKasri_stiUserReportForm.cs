@@ -311,6 +311,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // that name already in the Report folder is overwritten and
                                     // then deleted.
                                     string TempFilePath = System.Windows.Forms.Application.StartupPath + "\\Report\\" + fName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFilePath));
                                     Stireport.Save(TempFilePath);
                                     Stimulsoft.StiReportFileStream = File.ReadAllBytes(TempFilePath);
                                     File.Delete(TempFilePath);
