@@ -304,6 +304,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file is named after the template, then read
                                     // back into the same record and deleted.
                                     string XtiFileNam = Application.StartupPath + "\\Report\\" + strValue2;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(XtiFileNam));
                                     myReport.Save(XtiFileNam);
                                     TmpStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(XtiFileNam);
                                     File.Delete(XtiFileNam);
