@@ -332,6 +332,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file uses the layout's stored name and is
                                     // deleted once its bytes are copied into the row.
                                     var saveStiLocation = Application.StartupPath + "\\Report\\" + curr_ReportName;
+                                    Directory.CreateDirectory(Path.GetDirectoryName(saveStiLocation));
                                     report.Save(saveStiLocation);
                                     tmp.StiReportFileStream = File.ReadAllBytes(saveStiLocation);
                                     File.Delete(saveStiLocation);
