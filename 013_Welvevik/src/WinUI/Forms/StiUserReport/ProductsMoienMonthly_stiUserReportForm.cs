@@ -313,6 +313,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // deleting it can overwrite a file of the same name in the
                                     // Report folder.
                                     string pathFile = Application.StartupPath + @"\" + "Report" + @"\" + myReportName;
+                                    Directory.CreateDirectory(Path.GetDirectoryName(pathFile));
                                     Report1.Save(pathFile);
                                     _data.StiReportFileStream = File.ReadAllBytes(pathFile);
                                     File.Delete(pathFile);
