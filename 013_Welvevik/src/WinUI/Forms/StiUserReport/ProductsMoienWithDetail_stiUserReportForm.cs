@@ -336,6 +336,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                             // file with that name in the Report folder is
                                             // overwritten and then deleted.
                                             fileName = Application.StartupPath + "\\Report\\" + actName;
+                                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                             stiReport.Save(fileName);
                                             EdtStiUserReportData.StiReportFileStream = File.ReadAllBytes(fileName);
                                             File.Delete(fileName);
