@@ -377,6 +377,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file takes the stored name as it is, which
                                     // includes any extension it was saved with.
                                     var FilPath = Application.StartupPath + @"\Report\" + RepName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FilPath));
                                     stiReportOne.Save(FilPath);
                                     vReport.StiReportFileStream = File.ReadAllBytes(FilPath);
                                     File.Delete(FilPath);
