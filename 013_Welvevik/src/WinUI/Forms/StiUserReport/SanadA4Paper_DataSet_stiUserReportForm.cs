@@ -313,6 +313,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file reuses the stored report name, so the
                                     // saved bytes replace the same record.
                                     var _file = Application.StartupPath + "\\Report\\" + GetReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_file));
                                     sti.Save(_file);
                                     row.StiReportFileStream = File.ReadAllBytes(_file);
                                     File.Delete(_file);
