@@ -276,6 +276,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string tmpFilePath = Application.StartupPath + "\\" + "Report" + "\\" + _ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tmpFilePath));
                                         myStiReport.Save(tmpFilePath);
                                         mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(tmpFilePath);
                                         File.Delete(tmpFilePath);
