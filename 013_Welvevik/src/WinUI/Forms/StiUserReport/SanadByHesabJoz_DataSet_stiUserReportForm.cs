@@ -480,6 +480,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                         Application.StartupPath +
                                         @"\Report\" +
                                         keyReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                     MyStimulsoftReport
                                         .Save(fileName);
                                     CheckReportFile
