@@ -281,6 +281,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // name, so the name is expected to already carry its
                                     // extension.
                                     string tempFile = Application.StartupPath + "\\Report\\" + mReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempFile));
                                     mReport.Save(tempFile);
                                     mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(tempFile);
                                     System.IO.File.Delete(tempFile);
