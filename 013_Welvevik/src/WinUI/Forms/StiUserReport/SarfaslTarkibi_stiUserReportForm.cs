@@ -305,6 +305,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string TempPath = Application.StartupPath + @"\Report\" + mReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempPath));
                                     myReport.Save(TempPath);
                                     mStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempPath);
                                     System.IO.File.Delete(TempPath);
