@@ -350,6 +350,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string FName = Application.StartupPath + "\\Report\\" + RName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(FName));
                                     report.Save(FName);
 
                                     data.StiReportFileStream = File.ReadAllBytes(FName);
