@@ -265,6 +265,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string mFilePath = Application.StartupPath + "\\Report\\" + ReportNameSt;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mFilePath));
                                     Sti.Save(mFilePath);
                                     mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(mFilePath);
                                     System.IO.File.Delete(mFilePath);
