@@ -373,6 +373,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 // The stored ReportName is used as the file name as it is, since
                                 // it may already include ".mrt".
                                 string myAddress = Application.StartupPath + "\\Report\\" + myReportName;
+                                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myAddress));
                                 mySti.Save(myAddress);
                                 myData.StiReportFileStream = File.ReadAllBytes(myAddress);
                                 File.Delete(myAddress);
