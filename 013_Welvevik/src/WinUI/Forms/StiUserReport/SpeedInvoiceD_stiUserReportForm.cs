@@ -357,6 +357,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // keeps the same template name.
                                     string sReportFilePath = Application.StartupPath + "\\Report\\" + ReportName;
 
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(sReportFilePath));
                                     mReport.Save(sReportFilePath);
                                     mStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(sReportFilePath);
                                     File.Delete(sReportFilePath);
