@@ -320,6 +320,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The working file uses the stored report name. It is deleted
                                     // as soon as its bytes are read.
                                     String TempFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + myReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(TempFileName));
                                     stiReport1.Save(TempFileName);
                                     myStiUserReportDATA.StiReportFileStream = System.IO.File.ReadAllBytes(TempFileName);
                                     System.IO.File.Delete(TempFileName);
