@@ -285,6 +285,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string mSavePath = Application.StartupPath + "\\Report\\" + reportNameT;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mSavePath));
                                     myReport.Save(mSavePath);
                                     dr.StiReportFileStream = File.ReadAllBytes(mSavePath);
                                     File.Delete(mSavePath);
