@@ -376,6 +376,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 {
 
                                     string saveReportDir = Application.StartupPath + "\\Report\\" + myreportname;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(saveReportDir));
                                     stiReport2.Save(saveReportDir);
 
                                     stiUserRepDATA.StiReportFileStream = File.ReadAllBytes(saveReportDir);
