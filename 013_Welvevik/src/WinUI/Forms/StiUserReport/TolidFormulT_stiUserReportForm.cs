@@ -335,6 +335,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                       // The temporary file uses the grid's report name, so the
                                       // stored name stays the same after an edit.
                                       string accessFileName1 = Application.StartupPath + "\\Report\\" + k2;
+                                      System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(accessFileName1));
                                       myStiReport.Save(accessFileName1);
                                       stiUserReportDATA1.StiReportFileStream = File.ReadAllBytes(accessFileName1);
                                       File.Delete(accessFileName1);
