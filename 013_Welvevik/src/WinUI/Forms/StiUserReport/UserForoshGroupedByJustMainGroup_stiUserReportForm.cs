@@ -307,6 +307,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file uses the template's stored name, so the
                                     // same name is kept when the row is updated.
                                     String fff = Application.StartupPath + "\\Report\\" + ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fff));
                                     stiUserTemplateReport.Save(fff);
                                     StiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fff);
                                     File.Delete(fff);
