@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                               // The temporary file takes the row's report name, so the stored name
                               // and the temp file name match.
                               string tempPath = Application.StartupPath + "\\" + "Report" + "\\" + ss_ReportName;
+                              System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(tempPath));
                               stireport.Save(tempPath);
                               data.StiReportFileStream = File.ReadAllBytes(tempPath);
                               File.Delete((tempPath));
