@@ -533,6 +533,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     // The temporary file reuses the stored report name, so the
                                     // saved bytes replace the old ones under the same name.
                                     string mySaveReportFileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + rName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(mySaveReportFileName));
                                     rep.Save(mySaveReportFileName);
                                     myReportData.StiReportFileStream = System.IO.File.ReadAllBytes(mySaveReportFileName);
                                     System.IO.File.Delete(mySaveReportFileName);
