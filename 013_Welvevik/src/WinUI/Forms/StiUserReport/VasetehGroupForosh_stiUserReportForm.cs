@@ -340,6 +340,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                 try
                                 {
                                     string myStiReportFileFullName = Application.StartupPath + "\\Report\\" + v_ReportName;
+                                    System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(myStiReportFileFullName));
                                     myStiReportFile_VasetehGroupForosh.Save(myStiReportFileFullName);
                                     myStiUserReportData.StiReportFileStream = File.ReadAllBytes(myStiReportFileFullName);
                                     File.Delete(myStiReportFileFullName);
