@@ -360,6 +360,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         var Path = Application.StartupPath + "\\Report\\" + GetReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path));
                                         frep.Save(Path);
                                         myStiReportExistsAnymore.StiReportFileStream = File.ReadAllBytes(Path);
                                         File.Delete(Path);
