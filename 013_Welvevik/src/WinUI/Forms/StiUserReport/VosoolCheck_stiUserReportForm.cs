@@ -336,6 +336,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string fileName = System.Windows.Forms.Application.StartupPath + "\\Report\\" + reportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
                                         stiReport.Save(fileName);
                                         objStiUserReportDATA.StiReportFileStream = File.ReadAllBytes(fileName);
                                         File.Delete(fileName);
