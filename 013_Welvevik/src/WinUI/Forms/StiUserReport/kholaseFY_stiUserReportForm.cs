@@ -283,6 +283,7 @@ namespace Welvevik.WinUI.Forms.StiUserReport
                                     try
                                     {
                                         string ReportFileName = Application.StartupPath + @"\Report\" + ReportName;
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(ReportFileName));
                                         myReport.Save(ReportFileName);
                                         MyStiUserReport.StiReportFileStream = File.ReadAllBytes(ReportFileName);
                                         File.Delete(ReportFileName);
