@@ -213,5 +213,38 @@ namespace Welvevik.Reports.Tests
             form.Close();
             Assert.True(db.Number("select count(*) from StiUserReport where ReportKey = 'ProductsMoienKolli' and ReportName = N'خلاصه کالاها.mrt'") == 1, string.Join("\n", db.Messages));
         }
+
+        /// <summary> issue 77: a stored layout of the ledger's summary, edited where its Report folder is not yet made, is saved with no error </summary>
+        [Fact]
+        public void AStoredLedgerSummaryLayoutEditedWithoutAReportFolderIsSaved()
+        {
+            string folder = System.IO.Path.Combine(Application.StartupPath, "Report");
+            var form = new ProductsMoien_PreviewReport();
+            form.Show();
+            Get<RadioGroup>(form, "radioGroup_NamayeshType").SelectedIndex = 1;
+            var designer = new Timer { Interval = 300 };
+            designer.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Namespace == "Stimulsoft.Report").ToList()) f.Close(); };
+            designer.Start();
+            var shown = new List<string>();
+            try
+            {
+                Dialog<Welvevik.WinUI.Forms.StiUserReport.ProductsMoienKolli_stiUserReportForm>(Get<SimpleButton>(form, "simpleButton_AdvancedForm").PerformClick, f =>
+                {
+                    var buttons = Get<GroupControl>(f, "groupControl_UserReport").Controls.OfType<Button>().ToList();
+                    Dialog<RequsetStiReportFileNameForm>(buttons.Single(b => b.Text == "جدید").PerformClick, ask => { Get<TextEdit>(ask, "textEdit_stiReportFileName").EditValue = "خلاصه ویرایش"; Get<SimpleButton>(ask, "simpleButton_Taeed").PerformClick(); });
+                    if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+                    Pump(1000);
+                    Focus(f, "ReportName", "خلاصه ویرایش.mrt");
+                    int before = db.Messages.Count;
+                    db.Answer = DialogResult.Yes;
+                    buttons.Single(b => b.Text == "ویرایش").PerformClick();
+                    shown = db.Messages.Skip(before).ToList();
+                    f.Close();
+                });
+            }
+            finally { db.Answer = DialogResult.OK; designer.Dispose(); }
+            form.Close();
+            Assert.Equal(new[] { "آیا فایل طراحی ویرایش شده ذخیره گردد ؟" }, shown);
+        }
     }
 }
