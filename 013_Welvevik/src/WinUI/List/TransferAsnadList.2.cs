@@ -41,6 +41,8 @@ namespace Welvevik.WinUI.List
 
             gridView1.HideLoadingPanel();
 
+            try
+            {
             // The relation name "MasterDetail" must match the LevelTree node key added further
             // down; that shared key is what attaches gridViewDetail to the invoice rows. Renaming
             // one without the other leaves the item rows with no view of their own.
@@ -95,12 +97,10 @@ namespace Welvevik.WinUI.List
             gridViewDetail.Appearance.HeaderPanel.Options.UseTextOptions = true;
             gridViewDetail.RowHeight = 30;
 
-            // Everything from here to the end of the method is inside this try. If any named
+            // Everything from here to the end of the method is inside the try. If any named
             // column is missing from the loaded tables, the lookup returns null, the next member
             // access throws, and every setting after that point is skipped; the user sees only the
             // message in the catch.
-            try
-            {
                 // A saved layout replaces the default hidden-column set. The rules after this
                 // if/else run after any restore, so ID columns, feature-gated columns and
                 // rights-gated columns stay hidden even if the saved file has them visible.
