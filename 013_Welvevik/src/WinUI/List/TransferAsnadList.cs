@@ -413,6 +413,8 @@ namespace Welvevik.WinUI.List
 
             gridView1.HideLoadingPanel();
 
+            try
+            {
             // An empty result only resets the lower grid's caption. The empty table is still bound
             // further down.
             if (Result.Tables["SanadDT"].Rows.Count == 0)
@@ -457,8 +459,6 @@ namespace Welvevik.WinUI.List
             gridControl1.ForceInitialize();
             gridView1.PopulateColumns(gridControl1.DataSource);
 
-            try
-            {
                 // A saved per-user layout takes precedence. Without one, the two number parts are
                 // hidden by default and only the combined SanadNumber shows.
                 if (File.Exists(myTransferAsnadSanadGridViewLayoutFileName))
