@@ -49,6 +49,8 @@ namespace Welvevik.WinUI.List
 
             gridView_Down.HideLoadingPanel();
 
+            try
+            {
             if (SplashForm._Kit.IndexOf("ProductSerial") > 0)
             {
                 DataColumn myHeader = myDS.Tables["InvoiceItemDT"].Columns["InvoiceItemId"];
@@ -71,8 +73,6 @@ namespace Welvevik.WinUI.List
             // The serial detail view is created only when a row is expanded, so it is set up in
             // the expansion handler rather than here.
             gridView_Down.MasterRowExpanded += new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
-            try
-            {
                 // A saved layout takes the place of the default hidden-column set in the else
                 // branch. Everything after this if/else runs either way, so id, profit and
                 // kit-gated columns are forced back to their rules even when a saved layout would
