@@ -145,8 +145,8 @@ namespace Welvevik.WinUI.List
                 try
                 {
                     // Exceptions from the settings checks, the HTTP calls or JSON parsing are
-                    // caught here and shown. The loading panel opened inside may then stay
-                    // visible.
+                    // caught here and shown. The loading panel opened inside is hidden before
+                    // that.
                     SendInvoices(ilist); 
                 }
                 catch (Exception ex)
@@ -256,6 +256,8 @@ namespace Welvevik.WinUI.List
             {
 
                 gridView1.ShowLoadingPanel();
+                try
+                {
 
                 // Only the memory id differs between the two cases. The key file names are checked
                 // above but are not passed on, so the service must find the key itself.
@@ -280,9 +282,12 @@ namespace Welvevik.WinUI.List
                         break;
                 }
 
-                // This is not reached if CAll_SEND_APIAsync throws, which leaves the loading panel
-                // shown.
-                gridView1.HideLoadingPanel();
+                }
+                finally
+                {
+                    // This also runs if CAll_SEND_APIAsync throws, so the loading panel is hidden.
+                    gridView1.HideLoadingPanel();
+                }
 
                 // The list is reloaded so the stored tax ids and the last update columns are
                 // shown.
