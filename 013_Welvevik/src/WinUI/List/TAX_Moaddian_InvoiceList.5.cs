@@ -142,6 +142,8 @@ namespace Welvevik.WinUI.List
                 // The call below runs on the UI thread and returns only after every invoice has
                 // been handled, so the loading panel covers the whole batch.
                 this.gridView1.ShowLoadingPanel();
+                try
+                {
                 switch (SendToTaxType)
                 {
                     case 0:
@@ -154,7 +156,11 @@ namespace Welvevik.WinUI.List
                         CAll_EbtalAsli_APIAsync(SendToTaxType, ShenaseHafeze_Test, MySabtNumber, TaxServiceAdress, InvoiceIdList);
                         break;
                 }
-                this.gridView1.HideLoadingPanel();
+                }
+                finally
+                {
+                    this.gridView1.HideLoadingPanel();
+                }
                 // بروز رسانی شبکه
                 RefreshButtonClick(gridView1.FocusedRowHandle);
             }
@@ -375,6 +381,8 @@ namespace Welvevik.WinUI.List
             {
                 // The loading panel stays up until the synchronous batch below returns.
                 this.gridView1.ShowLoadingPanel();
+                try
+                {
                 switch (SendToTaxType)
                 {
                     case 0:
@@ -384,7 +392,11 @@ namespace Welvevik.WinUI.List
                         CAll_EbtalEslahi_APIAsync(SendToTaxType, ShenaseHafeze_Test, MySabtNumber, TaxServiceAdress, InvoiceIdList);
                         break;
                 }
-                this.gridView1.HideLoadingPanel();
+                }
+                finally
+                {
+                    this.gridView1.HideLoadingPanel();
+                }
                 // بروز رسانی شبکه
                 RefreshButtonClick(gridView1.FocusedRowHandle);
             }
@@ -621,6 +633,8 @@ namespace Welvevik.WinUI.List
                 // The single call below blocks with no timeout, so the panel stays up until it
                 // returns.
                 this.gridView1.ShowLoadingPanel();
+                try
+                {
                 switch (SendToTaxType)
                 {
                     case 0:
@@ -632,7 +646,11 @@ namespace Welvevik.WinUI.List
                         CAll_EbtalByirtaxid_APIAsync(SendToTaxType, ShenaseHafeze_Test, MySabtNumber, TaxServiceAdress, invoiceId, irtaxid);
                         break;
                 }
-                this.gridView1.HideLoadingPanel();
+                }
+                finally
+                {
+                    this.gridView1.HideLoadingPanel();
+                }
                 // بروز رسانی شبکه
                 RefreshButtonClick(gridView1.FocusedRowHandle);
             }
