@@ -82,5 +82,22 @@ namespace Welvevik.Screens.Tests
                 Assert.Equal("908", Convert.ToString(Get<TextEdit>(form, "textEdit_CustomerWorkCode").EditValue));
             Assert.Empty(db.Messages);
         }
+
+        [Fact]
+        public void AnOrderCommentDeletedByAnotherUserWhileItIsEditedIsReportedAsDeleted()
+        {
+            db.Sql("insert into ProductOrderComments (ProductOrderComment) values (N'menu-بدون نمک')");
+            var list = Open(new ProductOrderCommentsList(false));
+            Focus(list, "ProductOrderComment", "menu-بدون نمک");
+            db.Messages.Clear();
+            Press<ProductOrderCommentsForm>(list, "barButtonItem_Edit", form =>
+            {
+                db.Sql("delete from ProductOrderComments where ProductOrderComment = N'menu-بدون نمک'");
+                Get<TextEdit>(form, "textEdit_ProductOrderComment").EditValue = "menu-کم نمک";
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            });
+            list.Close();
+            Assert.Equal(new[] { "توضیحات مورد نظر توسط کاربر دیگری حذف شده است " }, db.Messages);
+        }
     }
 }
