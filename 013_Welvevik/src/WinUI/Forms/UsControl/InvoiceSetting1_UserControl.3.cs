@@ -351,8 +351,8 @@ namespace Welvevik.WinUI.Forms.UsControl
             // handler.
             try
             {
-                InvoiceColorForm form = new InvoiceColorForm();
-                form.ShowDialog();
+                using (InvoiceColorForm form = new InvoiceColorForm())
+                    form.ShowDialog();
             }
             catch (Exception ex)
             {
