@@ -120,8 +120,9 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // A zero amount is rejected for both types before anything is saved.
-            if (System.Convert.ToDecimal(this.textEdit_BaseValue.EditValue) == 0)
+            // A zero or unreadable amount is rejected for both types before anything is saved.
+            decimal baseValue;
+            if (!decimal.TryParse(System.Convert.ToString(this.textEdit_BaseValue.EditValue), out baseValue) || baseValue == 0)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;
