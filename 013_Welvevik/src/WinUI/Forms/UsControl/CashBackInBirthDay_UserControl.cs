@@ -98,7 +98,11 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_BaseValue_Validated(object sender, EventArgs e)
         {
-            // The value is normalized only after it has passed validation.
+            // The value is normalized only after it has passed validation; a fixed sum that is
+            // empty or not a number is left as typed.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue))
+                return;
             textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_BaseValue.EditValue.ToString());
         }
 
