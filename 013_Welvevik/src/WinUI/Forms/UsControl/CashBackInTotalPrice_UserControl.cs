@@ -66,6 +66,12 @@ namespace Welvevik.WinUI.Forms.UsControl
         }
         private void textEdit_BaseValue_Validated(object sender, System.EventArgs e)
         {
+            // A fixed amount that is empty or not a number is left as typed; Taeed refuses it.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue))
+            {
+                return;
+            }
             textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_BaseValue.EditValue.ToString());
         }
         /// <summary>
