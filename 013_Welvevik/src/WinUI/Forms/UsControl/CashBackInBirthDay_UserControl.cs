@@ -126,9 +126,10 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // A zero amount is rejected, and this check runs before both the insert and the update
-            // paths.
-            if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == 0)
+            // A zero or unreadable amount is rejected, and this check runs before both the insert
+            // and the update paths.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue) || baseValue == 0)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;
