@@ -115,9 +115,9 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
-            // Convert.ToDecimal throws on text that is not a number, so an unparsable entry stops
-            // the save here with an exception rather than a message.
-            if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == decimal.Zero)
+            // A zero or unreadable amount stops the save here with a message.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue) || baseValue == decimal.Zero)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;
