@@ -247,5 +247,29 @@ namespace Welvevik.Screens3.Tests
                 form.Dispose();
             }
         }
+
+        /// <summary> issue 77: a fixed cash-back amount emptied or typed with two dots, left and confirmed, is refused with a message, no exception </summary>
+        [Fact]
+        public void AnEmptyOrUnreadableFixedCashBackAmountIsRefused()
+        {
+            var form = new Form();
+            var page = new CashBackGapFromLastKharid_UserControl("77");
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            Get<RadioGroup>(page, "radioGroup_BaseValueType").SelectedIndex = 1;
+            var box = Get<TextEdit>(page, "textEdit_BaseValue").Controls.OfType<TextBox>().First();
+            var taeed = Get<SimpleButton>(page, "simpleButton_Taeed");
+            foreach (var typed in new[] { "", "1..5" })
+            {
+                box.Focus();
+                box.Text = typed;
+                taeed.Focus();
+                db.Messages.Clear();
+                taeed.PerformClick();
+                Assert.Contains("مبلغ صفر قابل قبول نیست", db.Messages);
+            }
+            form.Close();
+        }
     }
 }
