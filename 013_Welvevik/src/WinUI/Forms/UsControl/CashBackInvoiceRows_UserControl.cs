@@ -77,6 +77,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         private void textEdit_BaseValue_Validated(object sender, EventArgs e)
         {
             // Runs after validation so the capped value is the one normalized.
+            if (this.textEdit_BaseValue.EditValue == null) return;
             this.textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_BaseValue.EditValue.ToString());
         }
 
