@@ -346,6 +346,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                         var frm = new RestMenuBargehItemForm(Id,Convert.ToInt32(spinEdit_FewProductInRestTab.Value) , Convert.ToInt32(spinEdit_TedadSoton.Value), Convert.ToInt32(spinEdit_ButtonWitdh.Value), Convert.ToInt32(spinEdit_ButtonHeight.Value), 
                             InvoiceMenuProduct_Data.FontSizeInRestMenu, InvoiceMenuProduct_Data.FontNameInRestMenu, InvoiceMenuProduct_Data.FontColorInRestMenu, InvoiceMenuProduct_Data.FontStyleInRestMenu);
                         frm.ShowDialog();
+                        frm.Dispose();
                     }
                     break;
             }
