@@ -837,7 +837,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             this.spinEdit_UpLimitPreInvoiceOneDay.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinEdit_UpLimitPreInvoiceOneDay.Properties.Mask.EditMask = "n0";
-            this.spinEdit_UpLimitPreInvoiceOneDay.Properties.MaxLength = 2;
+            this.spinEdit_UpLimitPreInvoiceOneDay.Properties.MaxLength = 3;
             this.spinEdit_UpLimitPreInvoiceOneDay.Properties.MaxValue = new decimal(new int[] {
             100,
             0,
