@@ -212,7 +212,11 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void textEdit_LotteryStartNumber_EditValueChanged(object sender, EventArgs e)
         {
-            m_SoftwareSettingDA.UpdateId("LotteryStartNumber", Convert.ToInt32(textEdit_LotteryStartNumber.EditValue));
+            int startNumber;
+            if (int.TryParse(Convert.ToString(textEdit_LotteryStartNumber.EditValue), out startNumber))
+            {
+                m_SoftwareSettingDA.UpdateId("LotteryStartNumber", startNumber);
+            }
         }
 
         /// <summary>
