@@ -280,7 +280,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                 myPath = Application.StartupPath + "\\slides";
             }
 
-            // A folder that cannot be created is reported but not rethrown.
+            // A folder that cannot be created is reported, not rethrown, and no slides are shown.
             try
             {
                 if (Directory.Exists(myPath) == false)
@@ -291,6 +291,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             catch (Exception exc)
             {
                 XtraMessageBox.Show(this, exc.Message);
+                return;
             }
 
             string[] DefaultImageExt = { "jpg", "jpeg", "png", "gif", "tiff", "bmp", "svg" };
@@ -344,7 +345,7 @@ namespace Welvevik.WinUI.Forms.UsControl
                 // A random message id is picked up to the last id in the Messages table. If that
                 // id has no row, GetById returns null and the welcome line is shown again.
                 int lastId = this.m_CommonDA.ReturnLastId("Messages");
-                int messageId = rnd.Next(1, lastId);
+                int messageId = rnd.Next(1, lastId + 1);
                 MessageDATA MyMessage = m_MessageDA.GetById(messageId);
                 if (MyMessage != null)
                 {
