@@ -271,5 +271,69 @@ namespace Welvevik.Screens3.Tests
             }
             form.Close();
         }
+
+        /// <summary> issue 77: a decimal point typed alone into the lottery page's start number saves nothing; the number typed over it is saved </summary>
+        [Fact]
+        public void TheLotteryStartNumberTakesANumberTypedOverAPoint()
+        {
+            var form = new Form();
+            var page = new Lottery_UserControl();
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            var box = Get<TextEdit>(page, "textEdit_LotteryStartNumber");
+            box.Text = ".";
+            box.Text = "25";
+            form.Close();
+            Assert.Equal(25, new SoftwareSettingDA().GetIdByName("LotteryStartNumber"));
+        }
+
+        /// <summary> issue 77: the tax page's test key maker, answered with a failed status and an error page that is not JSON, says the call failed </summary>
+        [Fact]
+        public void TheTestKeyMakerSaysAFailedAnswerThatIsNotJsonFailed()
+        {
+            var free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var server = new System.Net.HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            server.BeginGetContext(r =>
+            {
+                var c = server.EndGetContext(r);
+                var body = System.Text.Encoding.UTF8.GetBytes("<html><body>Server Error</body></html>");
+                c.Response.StatusCode = 500;
+                c.Response.ContentType = "text/html";
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            }, null);
+            var settings = new SoftwareSettingDA();
+            foreach (var setting in new[] { ("TaxServiceAdress", "http://127.0.0.1:" + port), ("PublicPrivateKeyFilePathTest", System.IO.Path.GetTempPath()) })
+            {
+                settings.GetStringByName(setting.Item1);
+                settings.UpdateString(setting.Item1, setting.Item2);
+            }
+            settings.GetIdByName("SendToTaxType");
+            settings.UpdateId("SendToTaxType", 1);
+            var form = new Form();
+            var page = new Tax_UserControl();
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            db.Messages.Clear();
+            db.Answer = DialogResult.Yes;   // the maker asks Yes/No first
+            try
+            {
+                Get<SimpleButton>(page, "simpleButton_PubicPrivateMakerTest").PerformClick();
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                form.Close();
+                server.Close();
+            }
+            Assert.Contains(db.Messages, m => m.Contains("دریافت اطلاعات ناموفق بود"));
+        }
     }
 }
