@@ -53,6 +53,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             System.Drawing.Font fnt = new Font("Tahoma", 10, System.Drawing.FontStyle.Regular);
             if (FontName.Trim() != "" && FontSize > 0)
             {
+                fnt.Dispose();
                 fnt = new Font(FontName, FontSize, Style_);
             }
 
@@ -74,6 +75,10 @@ namespace Welvevik.WinUI.Forms.UsControl
                 // Italic".
                 textEdit_KioskProductDescriptionFont.Text = FontName + " ;" + FontSize.ToString() + " ;" + FontStyle;
             }
+            Font chosen = this.fontDialog1.Font;
+            this.fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, fnt)) chosen.Dispose();
+            fnt.Dispose();
         }
 
         private void simpleButton_KioskSarbargBackColor_Click(object sender, EventArgs e)
@@ -148,6 +153,7 @@ namespace Welvevik.WinUI.Forms.UsControl
             System.Drawing.Font fnt = new Font("Tahoma", 10, System.Drawing.FontStyle.Regular);
             if (FontName.Trim() != "" && FontSize > 0)
             {
+                fnt.Dispose();
                 fnt = new Font(FontName, FontSize, Style_);
             }
 
@@ -165,6 +171,10 @@ namespace Welvevik.WinUI.Forms.UsControl
 
                 textEdit_KioskSarbargButtonFont.Text = FontName + " ;" + FontSize.ToString() + " ;" + FontStyle;
             }
+            Font chosen = this.fontDialog1.Font;
+            this.fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, fnt)) chosen.Dispose();
+            fnt.Dispose();
         }
 
         private void lookUpEdit_CartBank_EditValueChanged(object sender, EventArgs e)
