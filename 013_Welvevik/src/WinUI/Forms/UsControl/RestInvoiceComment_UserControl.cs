@@ -210,6 +210,10 @@ namespace Welvevik.WinUI.Forms.UsControl
                 m_SoftwareSettingDA.UpdateId("CommentFontSizeInRestMenu", RestInvoiceCommentMenu_UserControl_Data.CommentFontSizeInRestMenu);
                 m_SoftwareSettingDA.UpdateId("CommentFontColorInRestMenu", RestInvoiceCommentMenu_UserControl_Data.CommentFontColorInRestMenu);
             }
+            Font chosen = fontDialog1.Font;
+            fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, fo)) chosen.Dispose();
+            fo.Dispose();
         }
         /// <summary>
         /// This is the same parse-and-save steps as for the button font, applied to the tab-header
@@ -245,6 +249,10 @@ namespace Welvevik.WinUI.Forms.UsControl
                 m_SoftwareSettingDA.UpdateString("CommentSarbargFontStyleInRestMenu", RestInvoiceCommentMenu_UserControl_Data.CommentSarbargFontStyleInRestMenu);
                 m_SoftwareSettingDA.UpdateId("CommentSarbargFontSizeInRestMenu", RestInvoiceCommentMenu_UserControl_Data.CommentSarbargFontSizeInRestMenu);
             }
+            Font chosen = fontDialog1.Font;
+            fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, fo)) chosen.Dispose();
+            fo.Dispose();
         }
 
         /// <summary>
