@@ -47,6 +47,10 @@ namespace Welvevik.WinUI.Forms.UsControl
                 m_MyPcDefaultDA.UpdateId(Dns.GetHostName().Trim().ToLower(), "GridCaptionFontSize", (int)fontDialog1.Font.Size);
                 textEdit_GridCaptionFont.EditValue = fontDialog1.Font.Name + " ;" + (int)fontDialog1.Font.Size + " ;" + fontDialog1.Font.Style.ToString();
             }
+            Font chosen = fontDialog1.Font;
+            fontDialog1.Font = null;
+            if (!ReferenceEquals(chosen, theFont)) chosen.Dispose();
+            theFont.Dispose();
         }
 
     }
