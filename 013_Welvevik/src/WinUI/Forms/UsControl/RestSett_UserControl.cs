@@ -252,7 +252,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             string wherq = " WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ";
 
-            Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfalIdForPersonel.Text.Substring(0, labelControl_SarfalIdForPersonel.Text.Length - 1), wherq,
+            using Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfalIdForPersonel.Text.Substring(0, labelControl_SarfalIdForPersonel.Text.Length - 1), wherq,
                         "SarfaslId", "SarfaslCode", "کد سرفصل", "SarfaslName", "نام سرفصل"
                         );
 
@@ -282,7 +282,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             string wherq = " WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ";
 
-            Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfaslHazinehPeik.Text.Substring(0, labelControl_SarfaslHazinehPeik.Text.Length - 1), wherq,
+            using Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfaslHazinehPeik.Text.Substring(0, labelControl_SarfaslHazinehPeik.Text.Length - 1), wherq,
                         "SarfaslId", "SarfaslCode", "کد سرفصل", "SarfaslName", "نام سرفصل"
                         );
 
