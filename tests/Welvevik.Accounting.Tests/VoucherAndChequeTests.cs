@@ -134,5 +134,27 @@ namespace Welvevik.Accounting.Tests
             Assert.Single(rows);
             Assert.Equal("برگشت شده", Convert.ToString(rows[0]["CheckStatus"]));
         }
+
+        /// <summary> issue 77: a received cheque due on a day is summed in the calendar's day panel on a machine whose calendar is not Gregorian (th-TH) </summary>
+        [Fact]
+        public void AReceivedChequeDueOnADayIsSummedInItsPanelUnderAThaiCalendar()
+        {
+            int customer = db.Customer("YD-1");
+            db.Sql("insert into Banks (BankName) values (N'ملت')");
+            int bank = db.Number("select max(BankId) from Banks");
+            var day = DateTime.Today.AddYears(3).AddDays(17);
+            int received = new SanadDA().Insert(new SanadDATA { SanadNumber1 = new SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = "دریافت چک", StatusId = 1, UserId = 1, SanadTime = "11:10:00" });
+            db.Sql("insert into [Check] (LandevanSanadId, PardakhtSanadId, KharjSanadId, VosoolSanadId, BargashtSanadId, BackNumber, SodoorDate, SarresidDate, BankId, BranchName, BranchNumber, AccountNumber, CheckNumber, Price, Comment, AccountIdSource, AccountIdDest, CustomerSourceId, CustomerDestId, SarfaslSourceId, SarfaslDestId, BankToBank, ShenasehSayyad) values ("
+                + received + ", 0, 0, 0, 0, 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '" + day.ToString("yyyy-MM-dd") + "', " + bank + ", N'مرکزی', '10', '3003', '777101', 777000, N'', 0, 0, " + customer + ", 0, 0, 0, 0, '')");
+            string expected = new CommonDA().FixedMyNumber("777000");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                using (var panel = new Welvevik.WinUI.Forms.UsControl.PanelForYadavar_USControl(day))
+                    Assert.Equal(expected, Convert.ToString(Get<TextEdit>(panel, "textEdit_CheckIn").EditValue));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
