@@ -139,6 +139,7 @@ namespace Welvevik.WinUI.Forms
                         grdv.SelectRow(GridControl.NewItemRowHandle);
 
                     }
+                    frmChangeRowFewInvoiceForm.Dispose();
                     return;
                 }
             }
