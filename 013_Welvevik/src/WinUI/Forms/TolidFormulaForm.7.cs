@@ -274,8 +274,14 @@ public partial class TolidFormulaForm : MySimpleBasedSizableForm
                     // The wait form stays up while the recalculation reads every invoice line for
                     // this product.
                     SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true);
-                    ChangeAveForOneProduct(productData);
-                    SplashScreenManager.CloseForm(false);
+                    try
+                    {
+                        ChangeAveForOneProduct(productData);
+                    }
+                    finally
+                    {
+                        SplashScreenManager.CloseForm(false);
+                    }
 
                     XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
                 }
