@@ -344,10 +344,16 @@ namespace Welvevik.WinUI.Forms
                         " \n  قیمت میانگین فعلی = " + m_CommonDA.FixedMyNumber(mypro.AvePurchasePrice.ToString()), " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     // The wait form locks the parent while the recalculation runs; it is closed
-                    // only on normal return, so an exception inside leaves it open.
+                    // even when the recalculation throws.
                     DevExpress.XtraSplashScreen.SplashScreenManager.ShowForm(this, typeof(myWaitForm), true, true, DevExpress.XtraSplashScreen.SplashFormStartPosition.Default, new System.Drawing.Point(0, 0), DevExpress.XtraSplashScreen.ParentFormState.Locked);
-                    ChangeAveForOneProduct(mypro);
-                    DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                    try
+                    {
+                        ChangeAveForOneProduct(mypro);
+                    }
+                    finally
+                    {
+                        DevExpress.XtraSplashScreen.SplashScreenManager.CloseForm(false);
+                    }
 
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "عملیات اصلاح انجام شد");
                 }
