@@ -501,7 +501,7 @@ namespace Welvevik.WinUI.Forms
                 if (TheIndex == (int)mGetDecimalValueForm.myValue - 1) return;
 
                 List<TolidFormulaItemGrid_DapperDATA> oldList = (gv.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-                TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(TheIndex) as TolidFormulaItemGrid_DapperDATA;
+                TolidFormulaItemGrid_DapperDATA mTolidFormulaItemGrid_DapperDATA = gv.GetRow(gv.FocusedRowHandle) as TolidFormulaItemGrid_DapperDATA;
 
                 // myValue is a 1-based row number, so the target list index is myValue - 1. When
                 // moving down, the item is inserted at myValue, one past the target, because
