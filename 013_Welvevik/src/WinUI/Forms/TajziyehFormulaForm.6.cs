@@ -67,7 +67,7 @@ namespace Welvevik.WinUI.Forms
             // The grid is rebound to a fresh list, so the form's formula data must receive the
             // same list or its item rows would keep the old order.
             var dt = (this.gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-            TolidFormulaItemGrid_DapperDATA dr = this.gridView1.GetRow(CurrentPosition) as TolidFormulaItemGrid_DapperDATA;
+            TolidFormulaItemGrid_DapperDATA dr = dt[CurrentPosition];
             // Inserting the focused row one slot higher shifts the original copy down by one, so
             // removing at CurrentPosition + 1 drops that duplicate. For example, with rows A,B,C
             // and C focused at 2: insert gives A,B,C,C, then removing index 3 gives A,C,B.
@@ -118,7 +118,7 @@ namespace Welvevik.WinUI.Forms
             // The last row, or no focused data row, has nothing below it to swap with.
             if (CurrentPosition < 0 || CurrentPosition + 1 >= this.gridView1.DataRowCount) return;
             var dt = (this.gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-            TolidFormulaItemGrid_DapperDATA dr = this.gridView1.GetRow(CurrentPosition) as TolidFormulaItemGrid_DapperDATA;
+            TolidFormulaItemGrid_DapperDATA dr = dt[CurrentPosition];
             // Insertion at CurrentPosition + 2 lands just after the next row, and then removing
             // the original at CurrentPosition shifts everything back by one. For example, with
             // A,B,C and A focused at 0: insert gives A,B,A,C, then removing index 0 gives B,A,C.
