@@ -520,7 +520,7 @@ private void barButtonItem_GotoCustomRow_ItemClick(object sender, DevExpress.Xtr
         List<TolidFormulaItemGrid_DapperDATA> tmpDATA = (theView.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
 
-        TolidFormulaItemGrid_DapperDATA tmpRowView = theView.GetRow(tmpDataRowIndex) as TolidFormulaItemGrid_DapperDATA;
+        TolidFormulaItemGrid_DapperDATA tmpRowView = tmpDATA[tmpDataRowIndex];
 
 
         // Moving down, the row is inserted one slot past the target because removing the original
@@ -607,7 +607,7 @@ private void barButtonItem_MoveUp_ItemClick(object sender, DevExpress.XtraBars.I
     List<TolidFormulaItemGrid_DapperDATA> tmpDATA = (theView.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
 
 
-    TolidFormulaItemGrid_DapperDATA tmpRowView = theView.GetRow(tmpDataRowIndex) as TolidFormulaItemGrid_DapperDATA;
+    TolidFormulaItemGrid_DapperDATA tmpRowView = tmpDATA[tmpDataRowIndex];
 
 
     // Inserting above first pushes the original down by one, hence removing at index + 1; e.g.
