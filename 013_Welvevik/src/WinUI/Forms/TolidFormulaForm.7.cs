@@ -70,7 +70,7 @@ public partial class TolidFormulaForm : MySimpleBasedSizableForm
 
         var source =
             (focusedView.GridControl.DataSource as IEnumerable<TolidFormulaItemGrid_DapperDATA>).ToList();
-        var item = focusedView.GetRow(focusedRowHandle) as TolidFormulaItemGrid_DapperDATA;
+        var item = source[focusedRowHandle];
         // Insert two slots down before removing, because the removal then shifts everything left
         // and the item lands exactly one row lower. For A,B,C with A focused (index 0): insert at
         // 2 gives A,B,A,C, and removing index 0 gives B,A,C.
