@@ -725,9 +725,9 @@ namespace Welvevik.WinUI.Forms
                     XtraMessageBox.Show(this, "فرمول مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
 
                 }
-                // m holds the formula id that was loaded, not the update result, so after a
-                // conflict message the form can still print and close.
-                if (m > 0)
+                // m holds the formula id that was loaded; the form prints and closes only when the
+                // update went through.
+                if (m > 0 && myRet == 0)
                 {
                     my_TolidFormulaDATA.TolidFormulaId = m;
                     if (this.checkEdit_PrintInvoice.Checked == true)
