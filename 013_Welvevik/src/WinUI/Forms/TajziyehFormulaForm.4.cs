@@ -62,6 +62,7 @@ namespace Welvevik.WinUI.Forms
                         gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
                         gridView1.SelectRow(GridControl.AutoFilterRowHandle);
                     }
+                    fmss.Dispose();
                 }
                 else
                 {
