@@ -132,6 +132,7 @@ namespace Welvevik.WinUI.Forms
                     view.FocusedRowHandle = GridControl.InvalidRowHandle;
                     view.SelectRow(GridControl.InvalidRowHandle);
                 }
+                _ChangeRowFewForm.Dispose();
                 return;
             }
         }
