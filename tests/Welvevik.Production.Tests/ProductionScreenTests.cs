@@ -146,6 +146,39 @@ namespace Welvevik.Production.Tests
             Assert.Equal(new[] { "TolidFormulaForm:  | ", "TajziyehFormulaForm:  | ", "InvoiceTolidFromFormulaForm:  | ", "InvoiceTajziyehFromFormulaForm:  | ", "InvoiceTolidNoFormulForm:  | " }, shown);
         }
 
+        /// <summary> a formula opened for Edit and changed meanwhile by another user is refused at OK with its message, the form
+        /// kept open (not printed and closed as if saved) </summary>
+        [Fact]
+        public void FormulaChangedMeanwhileIsRefusedAndItsFormKeptOpen()
+        {
+            int anbar = Id("insert into Anbar (AnbarName) values (N'انبار همزمان')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'گروه همزمان')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'زیرگروه همزمان', " + main + ")");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد')");
+            int bread = Product(anbar, sub, uom, "FC-1", "نان همزمان", 0, 0), flour = Product(anbar, sub, uom, "FC-2", "آرد همزمان", 10, 0);
+            int formula = Id("insert into TolidFormula (TypeLine, AnbarId, ProductId, ProductCode, UOMId, Comment, UserId, Few) values ('T', " + anbar + ", " + bread + ", 'FC-1', " + uom + ", N'', 1, 1)");
+            db.Sql("insert into TolidFormulaItem (TolidFormulaId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, Few, FewInUOM, Description) values (" + formula + ", " + anbar + ", " + flour + ", 'FC-2', " + uom + ", " + uom + ", 2, 2, N'')");
+            var formulas = Open(new TolidFormulaList(false, ""));
+            Focus(formulas, "ProductName", "نان همزمان");
+            bool open = false;
+            db.Answer = DialogResult.Yes;
+            Press<TolidFormulaForm>(formulas, "barButtonItem_Edit", form =>
+            {
+                db.Sql("update TolidFormula set Comment = N'کاربر دیگر' where TolidFormulaId = " + formula);
+                Get<CheckEdit>(form, "checkEdit_PrintInvoice").Checked = false;
+                db.Messages.Clear();
+                Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+            }, form =>
+            {
+                open = true;
+                form.Close();
+            });
+            db.Answer = DialogResult.OK;
+            formulas.Close();
+            Assert.Contains(db.Messages, m => m.StartsWith("فرمول مورد نظر توسط کاربر دیگری تغییر داده شده است"));
+            Assert.True(open, "the form closed as if the formula were saved");
+        }
+
         [Fact]
         public void FormulaWithoutRowsIsRefused()
         {
