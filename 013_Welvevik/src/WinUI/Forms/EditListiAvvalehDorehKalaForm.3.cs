@@ -55,7 +55,7 @@ namespace Welvevik.WinUI.Forms
             if (index <= 0) return;
 
             List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list = (myView.GridControl.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
-            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(index) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
+            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(myView.FocusedRowHandle) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
 
             // The row is removed first and then put at position 0, so indexes shift only once and
             // no extra adjustment is needed.
@@ -102,7 +102,7 @@ namespace Welvevik.WinUI.Forms
 
             List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list = (myView.GridControl.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
 
-            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(index) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
+            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(myView.FocusedRowHandle) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
 
             // The row is inserted past the current end before the old copy is removed. Because
             // index is always smaller than DataRowCount, the removal position is unaffected.
@@ -162,7 +162,7 @@ namespace Welvevik.WinUI.Forms
 
                 List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list = (myView.GridControl.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
 
-                EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(index) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
+                EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(myView.FocusedRowHandle) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
 
                 // Moving downward: the copy is inserted at the 1-based number, which is one past
                 // the 0-based target, because the later removal of the original shifts everything
@@ -220,7 +220,7 @@ namespace Welvevik.WinUI.Forms
 
             List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list = (myView.GridControl.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
 
-            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(index) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
+            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(myView.FocusedRowHandle) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
 
             // The insert at index - 1 pushes the original one slot down, so the original is then
             // removed at index + 1. Example with A B C, B at index 1: inserting at 0 gives B A B
@@ -263,7 +263,7 @@ namespace Welvevik.WinUI.Forms
 
             List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list = (myView.GridControl.DataSource as IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>).ToList();
 
-            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(index) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
+            EditListiAvvalehDorehKalaItemGrid_DapperDATA myrow = myView.GetRow(myView.FocusedRowHandle) as EditListiAvvalehDorehKalaItemGrid_DapperDATA;
 
             // The copy is inserted two slots ahead because removing the original afterwards shifts
             // it back by one. Example with A B C, A at index 0: inserting at 2 gives A B A C, and
