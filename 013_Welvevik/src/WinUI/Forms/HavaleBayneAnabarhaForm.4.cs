@@ -214,7 +214,7 @@ namespace Welvevik.WinUI.Forms
             }
 
             List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (myGridView.GridControl.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(mySourceHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(myGridView.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
 
             myTempList.RemoveAt(mySourceHandle);
             myTempList.Insert(0, temp);
@@ -266,7 +266,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (myGridView.GridControl.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(mySourceHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(myGridView.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
             // DataRowCount is used as the insert position, so the copy is appended after the last
             // row. The original, still ahead of it, is then removed at its own index, and the
             // moved row ends up last.
@@ -344,7 +344,7 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (myGridView.GridControl.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-                HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(selectedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+                HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(myGridView.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
 
                 if (selectedRowHandle < (int)myRowCount.myValue - 1)
                 {
@@ -414,7 +414,7 @@ namespace Welvevik.WinUI.Forms
             }
 
             List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (myGridView.GridControl.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(mySourceHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(myGridView.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
 
             // Inserting at index - 1 shifts the original to index + 1, which is why the removal
             // below uses + 1. Moving index 2 up inserts at 1 and removes index 3.
@@ -470,7 +470,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (myGridView.GridControl.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(mySourceHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
+            HavaleBayneAnabarItemGrid_DapperDATA temp = myGridView.GetRow(myGridView.FocusedRowHandle) as HavaleBayneAnabarItemGrid_DapperDATA;
             // Inserting at index + 2 and then removing index leaves the row at index + 1. Index 1
             // is inserted at 3, index 1 is removed, and the row ends at index 2. The guard above
             // keeps index + 2 within Count.
