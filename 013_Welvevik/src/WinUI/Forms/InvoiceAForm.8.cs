@@ -530,9 +530,7 @@ namespace Welvevik.WinUI.Forms
 
             var list = (view.GridControl.DataSource as IEnumerable<InvoiceAItemGrid_DapperDATA>).ToList();
 
-            // GetRow is given the data-source index rather than a row handle; with sorting and
-            // grouping cleared above, the two coincide.
-            InvoiceAItemGrid_DapperDATA theRow = view.GetRow(dataSourceRowHandle) as InvoiceAItemGrid_DapperDATA;
+            InvoiceAItemGrid_DapperDATA theRow = view.GetRow(view.FocusedRowHandle) as InvoiceAItemGrid_DapperDATA;
 
             list.RemoveAt(dataSourceRowHandle);
             list.Insert(0, theRow);
@@ -580,7 +578,7 @@ namespace Welvevik.WinUI.Forms
 
             var list = (view.GridControl.DataSource as IEnumerable<InvoiceAItemGrid_DapperDATA>).ToList();
 
-            InvoiceAItemGrid_DapperDATA theRow = view.GetRow(dataSourceRowHandle) as InvoiceAItemGrid_DapperDATA;
+            InvoiceAItemGrid_DapperDATA theRow = view.GetRow(view.FocusedRowHandle) as InvoiceAItemGrid_DapperDATA;
 
             // Inserting at DataRowCount before removing appends the row at the end while
             // dataSourceRowHandle still points at the original entry, so the RemoveAt that follows
