@@ -110,7 +110,7 @@ namespace Welvevik.WinUI.Forms
                 // and to the grid, so the two stay in step.
                 List<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA> blist = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA>).ToList();
 
-                Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(oldRow) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
+                Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
 
                 // Moving down, the insert goes one slot past the target because the later RemoveAt
                 // at oldRow shifts everything left by one. For example, oldRow 1 and target 4 give
@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms
 
             List<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA> blist = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA>).ToList();
 
-            Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(oldRow) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
+            Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
             // Inserting at oldRow - 1 shifts the original to oldRow + 1, which is the copy
             // removed. For example, oldRow 3 gives an insert at 2, a removal at 4, and focus on 2.
             blist.Insert(oldRow - 1, _Mymal);
@@ -259,7 +259,7 @@ namespace Welvevik.WinUI.Forms
 
             List<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA> alist = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA>).ToList();
 
-            Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(oldRow) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
+            Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA _Mymal = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.InvoiceAItemGrid_DapperDATA;
             // Inserting at oldRow + 2 places the row after its lower neighbour, and removing
             // oldRow then shifts it to oldRow + 1. For example, oldRow 2 gives an insert at 4, a
             // removal at 2, and focus on 3.
