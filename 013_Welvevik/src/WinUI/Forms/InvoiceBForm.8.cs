@@ -468,9 +468,7 @@ namespace Welvevik.WinUI.Forms
             // The binding is rebuilt from a fresh List so that the grid and my_PreInvoiceDATA
             // share the same reordered instance.
             List<InvoiceBItemGrid_DapperDATA> myList = (myGridView.GridControl.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-            // GetRow takes a view row handle but receives a data-source index here. The two match
-            // only while the view is neither sorted nor grouped, which the checks above ensure.
-            InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(rowHandle) as InvoiceBItemGrid_DapperDATA;
+            InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(myGridView.FocusedRowHandle) as InvoiceBItemGrid_DapperDATA;
             myList.RemoveAt(rowHandle);
             myList.Insert(0, myEntity);
 
@@ -521,7 +519,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             List<InvoiceBItemGrid_DapperDATA> myList = (myGridView.GridControl.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-            InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(rowHandle) as InvoiceBItemGrid_DapperDATA;
+            InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(myGridView.FocusedRowHandle) as InvoiceBItemGrid_DapperDATA;
             // The row is appended at the end before its old copy is removed. Inserting at
             // DataRowCount works because the list still holds every row at this point, and
             // removing at rowHandle then drops the original, which sits before the appended copy.
@@ -592,7 +590,7 @@ namespace Welvevik.WinUI.Forms
                     return;
                 }
                 List<InvoiceBItemGrid_DapperDATA> myList = (myGridView.GridControl.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-                InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(rowHandle) as InvoiceBItemGrid_DapperDATA;
+                InvoiceBItemGrid_DapperDATA myEntity = myGridView.GetRow(myGridView.FocusedRowHandle) as InvoiceBItemGrid_DapperDATA;
                 if (rowHandle < (int)frm.myValue-1)
                 {
                     // Moving down: insert at the 1-based target, one past the 0-based slot, then
