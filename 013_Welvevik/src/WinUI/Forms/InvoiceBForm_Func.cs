@@ -64,7 +64,7 @@ namespace Welvevik.WinUI.Forms
             // Insert(0, B) gives B,A,B,C. The old B has shifted to index 2, so RemoveAt(2) leaves
             // B,A,C.
             List<InvoiceBItemGrid_DapperDATA> myList = (myView.GridControl.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-            InvoiceBItemGrid_DapperDATA myValue = myView.GetRow(myRow) as InvoiceBItemGrid_DapperDATA;
+            InvoiceBItemGrid_DapperDATA myValue = myView.GetRow(myView.FocusedRowHandle) as InvoiceBItemGrid_DapperDATA;
             myList.Insert(myRow - 1, myValue);
             myList.RemoveAt(myRow + 1);
 
@@ -116,7 +116,7 @@ namespace Welvevik.WinUI.Forms
             // RemoveAt(0) leaves B,A,C. The insert comes first so that its position, myRow + 2, is
             // counted before the removal shifts the indices.
             List<InvoiceBItemGrid_DapperDATA> myList = (myView.GridControl.DataSource as IEnumerable<InvoiceBItemGrid_DapperDATA>).ToList();
-            InvoiceBItemGrid_DapperDATA myValue = myView.GetRow(myRow) as InvoiceBItemGrid_DapperDATA;
+            InvoiceBItemGrid_DapperDATA myValue = myView.GetRow(myView.FocusedRowHandle) as InvoiceBItemGrid_DapperDATA;
             myList.Insert(myRow + 2, myValue);
             myList.RemoveAt(myRow);
 
