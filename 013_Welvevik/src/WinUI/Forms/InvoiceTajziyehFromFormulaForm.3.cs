@@ -273,7 +273,7 @@ namespace Welvevik.WinUI.Forms
                 var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
                 //برای تغییر ترتیب ، ابتدا موقعیت ردیف جابجایی را به خاطر می سپاریم چون ممکن است دستکاری و تغییر آیتم های جدول
                 //موقعیت سطر مورد نظر را تغییر دهد
-                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(_rowIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                 //ابتدا ردیف مورد نظر را حذف می کنیم
                 dataSource.RemoveAt(_rowIndex); // جابجایی در مجموعه اصلی
                                                 //سپس ردیف مورد نظر را در اول لیست قرار می دهیم
@@ -315,7 +315,7 @@ namespace Welvevik.WinUI.Forms
                 var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
                 //برای تغییر ترتیب ، ابتدا موقعیت ردیف جابجایی را به خاطر می سپاریم چون ممکن است دستکاری و تغییر آیتم های جدول
                 //موقعیت سطر مورد نظر را تغییر دهد
-                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(_rowIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                 //ابتدا ردیف مورد نظر را در آخر لیست قرار می دهیم
                 dataSource.Insert(gridView1.DataRowCount, selectedItem);
                 //سپس مححل قبلی ردیف مورد نظر را حذف می کنیم
@@ -364,7 +364,7 @@ namespace Welvevik.WinUI.Forms
                     if ((int)frm.myValue > gridView1.DataRowCount) { return; }
                     if (_rowIndex == ((int)frm.myValue - 1)) { return; }
                     var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-                    TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(_rowIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+                    TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                     // When moving down, the copy is inserted one past the target, because removing
                     // the earlier original shifts it back by one. For example, moving index 1 to
                     // row 4 inserts at 4 and removes 1, so the item ends at index 3.
@@ -416,7 +416,7 @@ namespace Welvevik.WinUI.Forms
                 if (_rowIndex <= 0) { return; }
 
                 var dataSource = (gridView1.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(_rowIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+                TolidFormulaItemFromFormulaGrid_DapperDATA selectedItem = gridView1.GetRow(gridView1.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
                 // The copy is inserted above the row, which pushes the original to _rowIndex + 1,
                 // and that is the position removed next. For example, moving index 2 inserts at 1
                 // and removes 3.
