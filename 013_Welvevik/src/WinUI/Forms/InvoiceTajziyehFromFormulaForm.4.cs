@@ -68,7 +68,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             List<Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA> dtosModel = (_View.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-            Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA Dto = _View.GetRow(Movefrom) as Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA;
+            Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA Dto = _View.GetRow(_View.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.TolidFormulaItemFromFormulaGrid_DapperDATA;
             // The copy is inserted two places ahead before the original is removed, so after the
             // removal it ends up one place below where it was; for example with Movefrom 2 it is
             // inserted at 4 and ends at 3.
