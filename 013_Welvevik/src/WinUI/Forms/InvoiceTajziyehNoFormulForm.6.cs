@@ -146,7 +146,7 @@ namespace Welvevik.WinUI.Forms
       // Each move works on a fresh copy of the bound list, writes it back to the invoice data and
       // rebinds the grid, so the grid and the invoice item list always hold the same order.
       List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> list_Invoice_TolidItemGrid_DapperDATA = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(idx) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
       list_Invoice_TolidItemGrid_DapperDATA.RemoveAt(idx);
       list_Invoice_TolidItemGrid_DapperDATA.Insert(0, TheRow);
       my_Invoice_TolidDATA.TheInvoice_TolidItemGrid_Dapper = list_Invoice_TolidItemGrid_DapperDATA;
@@ -191,7 +191,7 @@ namespace Welvevik.WinUI.Forms
       if (idx + 1 >= view.DataRowCount)
         return;
       List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> list_Invoice_TolidItemGrid_DapperDATA = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(idx) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
       // The row is appended at the end before its old slot is removed, so the old slot stays at
       // idx. Example: A,B,C with idx 0 gives A,B,C,A and then B,C,A.
       list_Invoice_TolidItemGrid_DapperDATA.Insert(view.DataRowCount, TheRow);
@@ -245,7 +245,7 @@ namespace Welvevik.WinUI.Forms
         if (idx == (int)frm.myValue - 1)
           return;
         List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> list_Invoice_TolidItemGrid_DapperDATA = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-        Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(idx) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+        Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
         if (idx < (int)frm.myValue - 1)
           {
 
@@ -304,7 +304,7 @@ namespace Welvevik.WinUI.Forms
       if (idx <= 0)
         return;
       List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> list_Invoice_TolidItemGrid_DapperDATA = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(idx) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
       // Inserting at idx - 1 pushes the original row to idx + 1, which is why that index is
       // removed next. Example: A,B,C with idx 2 gives A,B,C,C then A,C,B.
       list_Invoice_TolidItemGrid_DapperDATA.Insert(idx - 1, TheRow);
@@ -349,7 +349,7 @@ namespace Welvevik.WinUI.Forms
       if (idx + 1 >= view.DataRowCount)
         return;
       List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> list_Invoice_TolidItemGrid_DapperDATA = (view.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(idx) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+      Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA TheRow = view.GetRow(view.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
       // The target is idx + 2 because the removal that follows shifts everything after idx left by
       // one. Example: A,B,C with idx 0 gives B,A,B,C is wrong order, so insert at 2 gives A,B,A,C,
       // then removing index 0 leaves B,A,C.
