@@ -362,7 +362,7 @@ namespace Welvevik.WinUI.Forms
             // fresh data source and redraws in the new order.
             List<TolidFormulaItemFromFormulaGrid_DapperDATA> data_curDataSource = (Views.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
 
-            TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(curIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+            TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(Views.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
             data_curDataSource.RemoveAt(curIndex);
             data_curDataSource.Insert(0, dataItem);
 
@@ -423,7 +423,7 @@ namespace Welvevik.WinUI.Forms
 
             List<TolidFormulaItemFromFormulaGrid_DapperDATA> curDataSource = (Views.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
 
-            TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(curIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+            TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(Views.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
 
             // Inserting at DataRowCount first appends a second reference to the row, then removing
             // at curIndex drops the original. The row ends up last. With 4 rows and curIndex 1,
@@ -500,7 +500,7 @@ namespace Welvevik.WinUI.Forms
                 }
 
                 List<TolidFormulaItemFromFormulaGrid_DapperDATA> curDataSource = (Views.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-                TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(curIndex) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+                TolidFormulaItemFromFormulaGrid_DapperDATA dataItem = Views.GetRow(Views.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
 
                 // Moving down: inserting at the 1-based target puts the item just after the row it
                 // must pass, and the original at curIndex is still ahead of it, so removing
