@@ -66,10 +66,7 @@ namespace Welvevik.WinUI.Forms
                 return;
 
             List<TolidFormulaItemFromFormulaGrid_DapperDATA> List1 = (ProductView.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-            // The data source index is passed to GetRow as a row handle. This matches the row only
-            // because sorting and grouping are both cleared by this point, so handles follow list
-            // order.
-            TolidFormulaItemFromFormulaGrid_DapperDATA pro = ProductView.GetRow(DeltaRow) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+            TolidFormulaItemFromFormulaGrid_DapperDATA pro = ProductView.GetRow(ProductView.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
 
             // The row is inserted one slot above its current index, which pushes the original down
             // by one, so it is removed at DeltaRow + 1. With [A,B,C] and C focused (DeltaRow 2),
@@ -127,7 +124,7 @@ namespace Welvevik.WinUI.Forms
                 return;
 
             List<TolidFormulaItemFromFormulaGrid_DapperDATA> List1 = (ProductView.GridControl.DataSource as IEnumerable<TolidFormulaItemFromFormulaGrid_DapperDATA>).ToList();
-            TolidFormulaItemFromFormulaGrid_DapperDATA pro = ProductView.GetRow(DeltaRow) as TolidFormulaItemFromFormulaGrid_DapperDATA;
+            TolidFormulaItemFromFormulaGrid_DapperDATA pro = ProductView.GetRow(ProductView.FocusedRowHandle) as TolidFormulaItemFromFormulaGrid_DapperDATA;
 
             // The copy is inserted two slots ahead, past the following row, and the original,
             // still at DeltaRow, is removed afterwards. With [A,B,C] and A focused (DeltaRow 0),
