@@ -540,9 +540,7 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             var tableData = (grd.GridControl.DataSource as IEnumerable<Invoice_TolidItemGrid_DapperDATA>).ToList();
-            // GetRow is given the data source index here, not a row handle. Without sorting or
-            // grouping the two match.
-            Invoice_TolidItemGrid_DapperDATA focusRowData = grd.GetRow(focusedRowIndex) as Invoice_TolidItemGrid_DapperDATA;
+            Invoice_TolidItemGrid_DapperDATA focusRowData = grd.GetRow(grd.FocusedRowHandle) as Invoice_TolidItemGrid_DapperDATA;
             tableData.RemoveAt(focusedRowIndex);
             // The focused item is moved to the top and the others keep their order. For example,
             // [A, B, C] with C focused becomes [C, A, B].
