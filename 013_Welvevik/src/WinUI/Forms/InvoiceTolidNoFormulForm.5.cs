@@ -60,7 +60,7 @@ namespace Welvevik.WinUI.Forms
 				return;
 
 			List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> MyList = (gridView.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(Index1) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(gridView.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
 			// Inserting at DataRowCount appends the row; RemoveAt(Index1) then takes out the
 			// original, which still sits before it.
 			MyList.Insert(gridView.DataRowCount, MyRecent);
@@ -127,7 +127,7 @@ namespace Welvevik.WinUI.Forms
 					return;
 
 				List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> MyList = (gridView.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-				Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(Index1) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+				Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(gridView.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
 
 				if (Index1 < (int)MyFrom.myValue - 1)
 				{
@@ -188,7 +188,7 @@ namespace Welvevik.WinUI.Forms
 				return;
 
 			List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> MyList = (gridView.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(Index1) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(gridView.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
 			// Inserting one slot above shifts the original to Index1 + 1, which is the index
 			// removed.
 			MyList.Insert(Index1 - 1, MyRecent);
@@ -235,7 +235,7 @@ namespace Welvevik.WinUI.Forms
 				return;
 
 			List<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA> MyList = (gridView.GridControl.DataSource as IEnumerable<Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA>).ToList();
-			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(Index1) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
+			Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA MyRecent = gridView.GetRow(gridView.FocusedRowHandle) as Welvevik.MODEL.DapperDATA.Invoice_TolidItemGrid_DapperDATA;
 			// Index1 + 2 puts the row after its next neighbour; removing the original at Index1
 			// then leaves it at Index1 + 1.
 			MyList.Insert(Index1 + 2, MyRecent);
