@@ -234,6 +234,7 @@ namespace Welvevik.WinUI.Forms
                     view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
                     view.SelectRow(DevExpress.XtraGrid.GridControl.AutoFilterRowHandle);
                 }
+                f.Dispose();
                
                 return;
             }
