@@ -200,6 +200,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView1.SelectRow(GridControl.NewItemRowHandle);
                 }
+                f.Dispose();
             }
         }
 
