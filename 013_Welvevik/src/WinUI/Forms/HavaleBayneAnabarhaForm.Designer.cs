@@ -34,6 +34,7 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     this.gridView1.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                frm.Dispose();
                 return;
             }
             object o;
@@ -409,6 +410,7 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     this.gridView1.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                frm.Dispose();
                 return;
             }
 
