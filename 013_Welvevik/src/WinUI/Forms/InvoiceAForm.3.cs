@@ -228,6 +228,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView1.SelectRow(GridControl.NewItemRowHandle);
                 }
+                myChangeRowFewInvoiceForm.Dispose();
             }
         }
         #endregion
