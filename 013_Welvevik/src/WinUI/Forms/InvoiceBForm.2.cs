@@ -250,6 +250,7 @@ namespace Welvevik.WinUI.Forms
                     myGridView.FocusedRowHandle = -2147483647;
                     myGridView.SelectRow(-2147483647);
                 }
+                NewfrmChangRowFewVab.Dispose();
                 return;
             }
         }
