@@ -494,6 +494,7 @@ namespace Welvevik.WinUI.Forms
                         _with1.FocusedRowHandle = GridControl.NewItemRowHandle;
                         _with1.SelectRow(GridControl.NewItemRowHandle);
                     }
+                    mychangeForm.Dispose();
                 }
 
             }
