@@ -570,6 +570,7 @@ namespace Welvevik.WinUI.Forms
 							myGridView.FocusedRowHandle = -2147483647;
 							myGridView.SelectRow(-2147483647);
 						}
+						ChangeFewForm.Dispose();
 					}
 				}
 				else
