@@ -377,6 +377,7 @@ namespace Welvevik.WinUI.Forms
                     myView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     myView.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                frm.Dispose();
             }
         }
         #endregion //keyPress
