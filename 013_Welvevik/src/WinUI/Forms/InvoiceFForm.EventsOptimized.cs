@@ -424,6 +424,7 @@ namespace Welvevik.WinUI.Forms
                         gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                         gridView1.SelectRow(GridControl.NewItemRowHandle);
                     }
+                    ChangeRowFewInvoiceForm.Dispose();
                 }
 
                 return;
