@@ -539,6 +539,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView1.SelectRow(GridControl.NewItemRowHandle);
                 }
+                form2.Dispose();
 
                 return;
             }
@@ -710,6 +711,7 @@ namespace Welvevik.WinUI.Forms
                     CallFewChanged(focusedRowHandle, form2.myNewFew);
                     SelectActiveRowAndColumn();
                 }
+                form2.Dispose();
 
                 return;
             }
