@@ -489,6 +489,7 @@ namespace Welvevik.WinUI.Forms
                 gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                 gridView1.SelectRow(GridControl.NewItemRowHandle);
             }
+            frm.Dispose();
         }
 
         /// <summary>
