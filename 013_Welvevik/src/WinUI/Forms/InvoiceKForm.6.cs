@@ -814,6 +814,7 @@ namespace Welvevik.WinUI.Forms
                     this.gridView1.FocusedRowHandle = -2147483647;
                     gridView1.SelectRow(-2147483647);
                 }
+                frm.Dispose();
 
                 return;
             }
