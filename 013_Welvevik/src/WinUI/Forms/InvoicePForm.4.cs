@@ -353,6 +353,7 @@ namespace Welvevik.WinUI.Forms
 						view.FocusedRowHandle = GridControl.NewItemRowHandle;
 						view.SelectRow(GridControl.NewItemRowHandle);
 					}
+					myChangeRowFewInvoiceForm.Dispose();
 					break;
 			}
 		}
