@@ -678,6 +678,7 @@ namespace Welvevik.WinUI.Forms
                     gridView.FocusedRowHandle = -2147483647;
                     gridView.SelectRow(-2147483647);
                 }
+                Form.Dispose();
                 return;
             }
             else
