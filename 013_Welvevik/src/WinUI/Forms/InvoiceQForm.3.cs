@@ -303,6 +303,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView1.SelectRow(GridControl.NewItemRowHandle);
                 }
+                form2.Dispose();
 
                 return;
             }
