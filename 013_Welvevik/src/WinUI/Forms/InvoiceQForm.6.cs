@@ -529,6 +529,7 @@ namespace Welvevik.WinUI.Forms
                     MyGridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     MyGridView.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                fm.Dispose();
             }
             else
             {
