@@ -220,6 +220,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.AutoFilterRowHandle;
                     gridView1.SelectRow(GridControl.AutoFilterRowHandle);
                 }
+                frmShow.Dispose();
                 
                 return;
             }
@@ -396,6 +397,7 @@ namespace Welvevik.WinUI.Forms
                     CallFewChanged(productCodeRow, frm.myNewFew);
                     SelectActiveRowAndColumn();
                 }
+                frm.Dispose();
 
                 return;
             }
