@@ -261,6 +261,7 @@ namespace Welvevik.WinUI.Forms
                     view.FocusedRowHandle = GridControl.NewItemRowHandle;
                     view.SelectRow(GridControl.NewItemRowHandle);
                 }
+                dlg.Dispose();
             }
             else
             {
