@@ -294,6 +294,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView1.SelectRow(GridControl.NewItemRowHandle);
                 }
+                myForm.Dispose();
             }
             else
             {
