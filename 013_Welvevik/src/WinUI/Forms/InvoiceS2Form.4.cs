@@ -554,6 +554,7 @@ namespace Welvevik.WinUI.Forms
 
 
                 }
+                frm.Dispose();
 
                 return;
             }
