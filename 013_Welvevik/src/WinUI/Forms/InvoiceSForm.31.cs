@@ -686,6 +686,7 @@ namespace Welvevik.WinUI.Forms
                     CallFewChanged(mySelectRowId, theChangeRowForm.myNewFew);
                     SelectActiveRowAndColumn();
                 }
+                theChangeRowForm.Dispose();
             }
             else
             {
