@@ -457,6 +457,7 @@ namespace Welvevik.WinUI.Forms
                             // continues from the new-item row.
                             SelectActiveRowAndColumn();
                         }
+                        myChangeRowFewInvoiceForm.Dispose();
                     }
                 }
             }
