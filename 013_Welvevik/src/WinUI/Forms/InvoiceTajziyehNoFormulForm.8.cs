@@ -483,6 +483,7 @@ WHERE     (dbo.Invoice_TolidItem.Invoice_TolidId = @Invoice_TolidId)";
                     gridView.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView.SelectRow(GridControl.NewItemRowHandle);
                 }
+                frm2a.Dispose();
 
                 return;
             }
