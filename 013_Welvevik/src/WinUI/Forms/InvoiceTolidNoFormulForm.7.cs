@@ -427,6 +427,7 @@ namespace Welvevik.WinUI.Forms
                         view.FocusedRowHandle = -2147483647;
                         view.SelectRow(view.FocusedRowHandle);
                     }
+                    myForm.Dispose();
                 }
                 return;
             }
