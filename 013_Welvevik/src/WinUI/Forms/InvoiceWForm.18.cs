@@ -421,6 +421,7 @@ namespace Welvevik.WinUI.Forms
                     igd.FocusedRowHandle = -2147483647;
                     igd.SelectRow(-2147483647);
                 }
+                _form.Dispose();
                 return;
             }
             // Set before the occupied-row check so other handlers can tell that this edit came
