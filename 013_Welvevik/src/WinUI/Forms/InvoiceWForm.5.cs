@@ -378,6 +378,7 @@ namespace Welvevik.WinUI.Forms
                     CallFewChanged(rowHandle, frm.myNewFew);
                     SelectActiveRowAndColumn();
                 }
+                frm.Dispose();
                 return;
             }
         }
