@@ -504,6 +504,7 @@ namespace Welvevik.WinUI.Forms
 					((GridView) myView).FocusedRowHandle = GridControl.NewItemRowHandle;
 					((GridView) myView).SelectRow(GridControl.NewItemRowHandle);
 				}
+				frm.Dispose();
 
 				return;
 			}
