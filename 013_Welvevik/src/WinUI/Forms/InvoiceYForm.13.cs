@@ -479,6 +479,7 @@ namespace Welvevik.WinUI.Forms
                     _GridView.FocusedRowHandle = GridControl.NewItemRowHandle;
                     _GridView.SelectRow(GridControl.NewItemRowHandle);
                 }
+                _ChangeRowFewInvoiceForm.Dispose();
                 return;
             }
         }
