@@ -610,6 +610,7 @@ namespace Welvevik.WinUI.Forms
                     GridView.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
                     GridView.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                 }
+                F.Dispose();
                 return;
             }
             this._KeyPressInInvoice = true;
