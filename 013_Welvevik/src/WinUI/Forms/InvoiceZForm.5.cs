@@ -563,6 +563,7 @@ namespace Welvevik.WinUI.Forms
                     gv.FocusedRowHandle = GridControl.NewItemRowHandle ;
                     gv.SelectRow(GridControl.NewItemRowHandle );
                 }
+                ChangeForm.Dispose();
 
                 return ;
             }
