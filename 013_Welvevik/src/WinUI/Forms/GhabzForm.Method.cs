@@ -66,6 +66,7 @@ namespace Welvevik.WinUI.Forms
                     gridView1.SelectRow(DevExpress.XtraGrid.GridControl.NewItemRowHandle);
                     
                 }
+                form.Dispose();
 
                 return;
             }
