@@ -558,6 +558,7 @@ namespace Welvevik.WinUI.Forms
                 ChangeRowFewInvoiceForm f = new ChangeRowFewInvoiceForm();
                 if (f.ShowDialog() == DialogResult.OK)
                     gridView1.SetRowCellValue(focussedHandle, "Few", f.myNewFew);
+                f.Dispose();
             }
         }
         /// <summary>
