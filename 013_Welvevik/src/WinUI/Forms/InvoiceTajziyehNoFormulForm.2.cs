@@ -197,6 +197,7 @@ namespace Welvevik.WinUI.Forms
                     gridView.FocusedRowHandle = GridControl.NewItemRowHandle;
                     gridView.SelectRow(GridControl.NewItemRowHandle);
                 }
+                aChangeRowFewInvoiceForm.Dispose();
                 return;
             }
         }
