@@ -591,14 +591,19 @@ namespace Welvevik.WinUI.Forms
                             if (XtraMessageBox.Show("کاربر گرامی : \n\n آیا از اصلاح قیمت میانگین خرید کالای انتخابی مطمئن هستید ؟\nکالای انتخابی شما = " + _Mypro.ProductName + " \n  قیمت میانگین فعلی = " + m_CommonDA.FixedMyNumber(_Mypro.AvePurchasePrice.ToString()), " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                             {
                                 // The splash form locks the parent while the recalculation runs.
-                                // If ChangeAveForOneProduct throws, CloseForm is not reached.
+                                // It is closed even when ChangeAveForOneProduct throws.
                                 SplashScreenManager.ShowForm(this,
                                     typeof(myWaitForm),
                                     true, true, SplashFormStartPosition.Default, new Point(0, 0), ParentFormState.Locked);
 
-                                ChangeAveForOneProduct(_Mypro);
-
-                                SplashScreenManager.CloseForm(false);
+                                try
+                                {
+                                    ChangeAveForOneProduct(_Mypro);
+                                }
+                                finally
+                                {
+                                    SplashScreenManager.CloseForm(false);
+                                }
 
 
 
