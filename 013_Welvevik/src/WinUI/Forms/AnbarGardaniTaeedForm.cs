@@ -969,6 +969,10 @@ namespace Welvevik.WinUI.Forms
                     gridControl1.Invoke((MethodInvoker)delegate ()
                     { view.IndicatorWidth = (Int32)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20; });
                 }
+                else
+                {
+                    view.IndicatorWidth = (Int32)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                }
             }
         }
         #endregion
