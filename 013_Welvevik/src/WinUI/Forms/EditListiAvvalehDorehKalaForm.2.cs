@@ -376,8 +376,8 @@ namespace Welvevik.WinUI.Forms
             if (!e.Info.IsRowIndicator || e.RowHandle < 0) return;
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
-            // The indicator is widened only when the call comes from another thread. On the UI
-            // thread the width is never changed here.
+            // The indicator is widened to the number, through Invoke when the call comes from
+            // another thread.
             if (gridControl1.InvokeRequired)
             {
                 gridControl1.Invoke((MethodInvoker)delegate
@@ -385,6 +385,10 @@ namespace Welvevik.WinUI.Forms
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 });
 
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
 
         }
