@@ -515,14 +515,18 @@ namespace Welvevik.WinUI.Forms
             // are numbered starting from 1.
             if (e.RowHandle < 0) return;
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The indicator width is updated only when this handler runs off the UI thread. On the
-            // UI thread the text is set but the width is not changed.
+            // The indicator width is updated to the number, through Invoke when this handler runs
+            // off the UI thread.
             if (gridControl1.InvokeRequired)
             {
                 gridControl1.Invoke((MethodInvoker)delegate
                 {
                     view.IndicatorWidth = (int)(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
                 });
+            }
+            else
+            {
+                view.IndicatorWidth = (int)(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
             }
         }
     }
