@@ -573,8 +573,8 @@ namespace Welvevik.WinUI.Forms
 
 
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The indicator is widened to fit the measured number plus 20 pixels, and this happens
-            // only when the call arrives off the UI thread.
+            // The indicator is widened to fit the measured number plus 20 pixels, through Invoke
+            // when the call arrives off the UI thread.
             if (gridControl1.InvokeRequired)
             {
                 gridControl1.Invoke(new System.Windows.Forms.MethodInvoker(() =>
@@ -582,6 +582,10 @@ namespace Welvevik.WinUI.Forms
                     gridView.IndicatorWidth = Convert.ToInt32(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
 
                 }));
+            }
+            else
+            {
+                gridView.IndicatorWidth = Convert.ToInt32(Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width)) + 20;
             }
 
         }
