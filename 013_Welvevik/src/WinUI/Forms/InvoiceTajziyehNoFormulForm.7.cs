@@ -258,10 +258,12 @@ namespace Welvevik.WinUI.Forms
             // default indicator.
             if (!e.Info.IsRowIndicator || e.RowHandle < 0) { return; }
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The indicator width is resized only when this runs off the UI thread. On the UI
-            // thread it keeps its current width.
+            // The indicator width is resized to the number, through Invoke when this runs off the
+            // UI thread.
             if (gridControl1.InvokeRequired)
                 gridControl1.Invoke(new MethodInvoker(delegate () { view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20; }));
+            else
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
         }
         #endregion
 
