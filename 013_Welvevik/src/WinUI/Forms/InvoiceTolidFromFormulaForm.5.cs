@@ -573,6 +573,10 @@ namespace Welvevik.WinUI.Forms
               .Width) + 20;
                 });
             }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+            }
         }
 
 
