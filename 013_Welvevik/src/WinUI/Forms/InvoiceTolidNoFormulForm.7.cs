@@ -298,6 +298,10 @@ namespace Welvevik.WinUI.Forms
                         gridView.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                     });
                 }
+                else
+                {
+                    gridView.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                }
             }
         }
 
