@@ -481,14 +481,18 @@ namespace Welvevik.WinUI.Forms
                 return;
             }
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The indicator width is resized only when the event arrives off the UI thread. On the
-            // UI thread the width stays as it is.
+            // The indicator width is resized to the number, through Invoke when the event arrives
+            // off the UI thread.
             if (gridControl1.InvokeRequired)
             {
                 gridControl1.Invoke(new MethodInvoker(delegate ()
                 {
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
 
