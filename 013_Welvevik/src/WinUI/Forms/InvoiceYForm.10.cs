@@ -239,14 +239,18 @@ namespace Welvevik.WinUI.Forms
 
             // Row numbers shown in the indicator are one-based.
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The indicator width is changed only when the call arrives off the UI thread. It is
-            // then marshalled through Invoke and sized to the text plus 20 pixels of padding.
+            // The indicator width is sized to the text plus 20 pixels of padding, marshalled
+            // through Invoke when the call arrives off the UI thread.
             if (gridControl1.InvokeRequired)
             {
                 gridControl1.Invoke(new MethodInvoker(() =>
                 {
                     view.IndicatorWidth = (int)Math.Ceiling((double)e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling((double)e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
 
