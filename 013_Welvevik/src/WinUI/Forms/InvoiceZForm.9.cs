@@ -240,6 +240,10 @@ namespace Welvevik.WinUI.Forms
                 {
                     gridControl1.Invoke(new MethodInvoker(() => view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20));
                 }
+                else
+                {
+                    view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                }
             }
         }
 
