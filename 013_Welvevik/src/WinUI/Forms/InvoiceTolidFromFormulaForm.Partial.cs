@@ -254,7 +254,8 @@ namespace Welvevik.WinUI.Forms
             // Overwrites the placeholder 0 AS SumHazinehValue from the header query with the
             // summed cost; this needs the header table to already hold a row, so it must stay
             // after the first Fill.
-            myDataSet.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
+            if (myDataSet.Tables.Contains("اطلاعات فاکتور") && myDataSet.Tables["اطلاعات فاکتور"].Rows.Count > 0)
+                myDataSet.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = sumHazinehValue;
 
             using (SqlConnection MyConnection = new SqlConnection(SplashForm.ConStr))
             using (SqlCommand myCommand = new SqlCommand())
@@ -377,7 +378,8 @@ namespace Welvevik.WinUI.Forms
             decimal sumHazinehValue2 = m_TolidFormula_HazinehSarfaslDA.GetSumHazinehValue(tolidFormulaId);
             // Same pattern for the formula header: the query selects 0 as a placeholder column and
             // the real sum is written into Rows[0] here, after the formula Fill.
-            myDataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = sumHazinehValue2;
+            if (myDataSet.Tables.Contains("اطلاعات فرمول") && myDataSet.Tables["اطلاعات فرمول"].Rows.Count > 0)
+                myDataSet.Tables["اطلاعات فرمول"].Rows[0]["SumHazinehValue"] = sumHazinehValue2;
 
             using (SqlConnection MyConnection = new SqlConnection(SplashForm.ConStr))
             using (SqlCommand myCommand = new SqlCommand())
