@@ -565,9 +565,9 @@ namespace Welvevik.WinUI.Forms
             }
 
             SumHazinehValue = m_Invoice_TolidHazinehSarfaslDA.GetSumHazinehValue(invoice_TolidId);
-            // This assumes the header query returned a row. If the entry was not found, or that
-            // query failed, Rows[0] throws.
-            rpt.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
+            // Written only when the header query returned a row; a failed query has shown its message.
+            if (rpt.Tables.Contains("اطلاعات فاکتور") && rpt.Tables["اطلاعات فاکتور"].Rows.Count > 0)
+                rpt.Tables["اطلاعات فاکتور"].Rows[0]["SumHazinehValue"] = SumHazinehValue;
 
             using (SqlConnection sqlConnection1 = new SqlConnection(SplashForm.ConStr))
             {
