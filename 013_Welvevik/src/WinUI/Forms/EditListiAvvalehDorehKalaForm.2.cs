@@ -519,7 +519,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list =
                         ((IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>)gridControl1.DataSource).ToList();
-                        list.RemoveAt(focusedHandle);
+                        list.RemoveAt(gridView1.GetDataSourceRowIndex(focusedHandle));
 
                         myList = list;
                         gridControl1.DataSource = list;
@@ -532,7 +532,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     List<EditListiAvvalehDorehKalaItemGrid_DapperDATA> list =
                       ((IEnumerable<EditListiAvvalehDorehKalaItemGrid_DapperDATA>)gridControl1.DataSource).ToList();
-                    list.RemoveAt(focusedHandle);
+                    list.RemoveAt(gridView1.GetDataSourceRowIndex(focusedHandle));
 
                     myList = list;
                     gridControl1.DataSource = list;
