@@ -61,10 +61,9 @@ namespace Welvevik.WinUI.Forms
                     // Answering No leaves the list untouched.
                     if (XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        // rowHandle is used directly as the list index into a copy of the bound
-                        // items.
+                        // rowHandle is mapped to its list index in a copy of the bound items.
                         List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (gridControl1.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-                        myTempList.RemoveAt(rowHandle);
+                        myTempList.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                         // myGridItemList is kept pointing at the same list that is bound to the
                         // grid.
                         myGridItemList = myTempList;
@@ -82,7 +81,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<HavaleBayneAnabarItemGrid_DapperDATA> myTempList = (gridControl1.DataSource as IEnumerable<HavaleBayneAnabarItemGrid_DapperDATA>).ToList();
-                    myTempList.RemoveAt(rowHandle);
+                    myTempList.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                     myGridItemList = myTempList;
 
                     gridControl1.DataSource = myTempList;
