@@ -315,7 +315,7 @@ namespace Welvevik.WinUI.Forms
                     {
                         var amntData = (gridControl1.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>)
                             ?.ToList();
-                        amntData.RemoveAt(focusedRowHandle);
+                        amntData.RemoveAt(gridView1.GetDataSourceRowIndex(focusedRowHandle));
                         my_InvoiceDATA.TheInvoiceFItemGridByDapper = amntData;
                         gridControl1.DataSource = amntData;
                         gridControl1.ForceInitialize();
@@ -327,7 +327,7 @@ namespace Welvevik.WinUI.Forms
                 {
                     var amntData = (gridControl1.DataSource as IEnumerable<InvoiceFItemGrid_DapperDATA>)
                         ?.ToList();
-                    amntData.RemoveAt(focusedRowHandle);
+                    amntData.RemoveAt(gridView1.GetDataSourceRowIndex(focusedRowHandle));
                     my_InvoiceDATA.TheInvoiceFItemGridByDapper = amntData;
                     gridControl1.DataSource = amntData;
                     gridControl1.ForceInitialize();
