@@ -1061,9 +1061,8 @@ namespace Welvevik.WinUI.Forms
                     if (XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         var myDataSource = ((gridControl1.DataSource as IEnumerable<InvoiceItemHavalehInItemGridDATA>).ToList());
-                        // The row handle is used as a list index. This relies on sorting and
-                        // grouping being disabled in Load, so handles follow list order.
-                        myDataSource.RemoveAt(rowhandle);
+                        // The row handle is mapped to its list index.
+                        myDataSource.RemoveAt(gridView1.GetDataSourceRowIndex(rowhandle));
                         this.my_InvoiceItemHavalehIn.TheInvoiceItemHavalehInItemGrid = myDataSource;
                         gridControl1.DataSource = myDataSource;
                         gridControl1.ForceInitialize();
@@ -1080,7 +1079,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var myDataSource = ((gridControl1.DataSource as IEnumerable<InvoiceItemHavalehInItemGridDATA>).ToList());
-                    myDataSource.RemoveAt(rowhandle);
+                    myDataSource.RemoveAt(gridView1.GetDataSourceRowIndex(rowhandle));
                     this.my_InvoiceItemHavalehIn.TheInvoiceItemHavalehInItemGrid = myDataSource;
                     gridControl1.DataSource = myDataSource;
                     gridControl1.ForceInitialize();
