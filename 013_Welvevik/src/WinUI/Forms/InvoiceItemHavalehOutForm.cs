@@ -1149,7 +1149,7 @@ namespace Welvevik.WinUI.Forms
                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) !=
                                DialogResult.Yes) return;
                     var theList = (gridControl1.DataSource as IEnumerable<InvoiceItemHavalehOutItemGridDATA>).ToList();
-                    theList.RemoveAt(theRowHandle);
+                    theList.RemoveAt(theView.GetDataSourceRowIndex(theRowHandle));
                     my_InvoiceItemHavalehOut.TheInvoiceItemHavalehOutItemGrid = theList;
                     gridControl1.DataSource = theList;
                     gridControl1.ForceInitialize();
@@ -1166,7 +1166,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var theList = (gridControl1.DataSource as IEnumerable<InvoiceItemHavalehOutItemGridDATA>).ToList();
-                    theList.RemoveAt(theRowHandle);
+                    theList.RemoveAt(theView.GetDataSourceRowIndex(theRowHandle));
                     my_InvoiceItemHavalehOut.TheInvoiceItemHavalehOutItemGrid = theList;
                     gridControl1.DataSource = theList;
                     gridControl1.ForceInitialize();
