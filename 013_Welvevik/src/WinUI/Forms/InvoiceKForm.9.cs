@@ -66,9 +66,8 @@ namespace Welvevik.WinUI.Forms
                         // Works on a copy of the bound list so the invoice data and the grid are
                         // re-bound to the same new list.
                         List<InvoiceKItemGrid_DapperDATA> myInvoiceKItemGridData = (gridControl1.DataSource as IEnumerable<InvoiceKItemGrid_DapperDATA>).ToList();
-                        // The row handle is used as the list index; this matches only while the
-                        // grid shows rows in their list order.
-                        myInvoiceKItemGridData.RemoveAt(_index);
+                        // The row handle is mapped to its list index.
+                        myInvoiceKItemGridData.RemoveAt(gridView1.GetDataSourceRowIndex(_index));
                         my_InvoiceDATA.TheInvoiceKItemGridByDapper = myInvoiceKItemGridData;
                         gridControl1.DataSource = myInvoiceKItemGridData;
                         gridControl1.ForceInitialize();
@@ -81,7 +80,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<InvoiceKItemGrid_DapperDATA> myInvoiceKItemGridData = (gridControl1.DataSource as IEnumerable<InvoiceKItemGrid_DapperDATA>).ToList();
-                    myInvoiceKItemGridData.RemoveAt(_index);
+                    myInvoiceKItemGridData.RemoveAt(gridView1.GetDataSourceRowIndex(_index));
                     my_InvoiceDATA.TheInvoiceKItemGridByDapper = myInvoiceKItemGridData;
                     gridControl1.DataSource = myInvoiceKItemGridData;
                     gridControl1.ForceInitialize();
