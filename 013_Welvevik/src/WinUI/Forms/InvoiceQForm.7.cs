@@ -301,10 +301,9 @@ namespace Welvevik.WinUI.Forms
                 if (!m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "QuestionBeforDel"))
                 {
                     List<InvoiceQItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceQItemGrid_DapperDATA>).ToList();
-                    // RemoveAt uses the row handle as the list index, which assumes the grid is
-                    // not sorted, filtered or grouped. Focus then stays on the same index, which
-                    // is the next row down.
-                    list.RemoveAt(num);
+                    // RemoveAt takes the row handle's list index. Focus then stays on the same
+                    // handle, which is the next row down.
+                    list.RemoveAt(gridView1.GetDataSourceRowIndex(num));
                     my_InvoiceDATA.TheInvoiceQItemGridByDapper = list;
                     gridControl1.DataSource = (list);
                     gridControl1.ForceInitialize();
@@ -314,7 +313,7 @@ namespace Welvevik.WinUI.Forms
                 else if (XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     List<InvoiceQItemGrid_DapperDATA> list = (gridControl1.DataSource as IEnumerable<InvoiceQItemGrid_DapperDATA>).ToList();
-                    list.RemoveAt(num);
+                    list.RemoveAt(gridView1.GetDataSourceRowIndex(num));
                     my_InvoiceDATA.TheInvoiceQItemGridByDapper = list;
                     gridControl1.DataSource = (list);
                     gridControl1.ForceInitialize();
