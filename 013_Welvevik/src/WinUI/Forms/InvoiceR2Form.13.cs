@@ -317,7 +317,7 @@ namespace Welvevik.WinUI.Forms
                     if (XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         List<InvoiceRItemGrid_DapperDATA> invsData = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                        invsData.RemoveAt(rowHandle);
+                        invsData.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                         my_InvoiceDATA.TheInvoiceRItemGridByDapper = invsData;
                         gridControl1.DataSource = invsData;
                         gridControl1.ForceInitialize();
@@ -328,7 +328,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<InvoiceRItemGrid_DapperDATA> invsData = (gridControl1.DataSource as IEnumerable<InvoiceRItemGrid_DapperDATA>).ToList();
-                    invsData.RemoveAt(rowHandle);
+                    invsData.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                     my_InvoiceDATA.TheInvoiceRItemGridByDapper = invsData;
                     gridControl1.DataSource = invsData;
                     gridControl1.ForceInitialize();
