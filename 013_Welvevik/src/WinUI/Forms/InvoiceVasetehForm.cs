@@ -451,7 +451,7 @@ namespace Welvevik.WinUI.Forms
                     List<InvoiceVasetehFormDATA> InvoiceVasetehData = (gridControl1.DataSource as IEnumerable<InvoiceVasetehFormDATA>).ToList();
                     // Focus is restored to the same handle, so the row that moved into the removed
                     // position becomes current.
-                    InvoiceVasetehData.RemoveAt(rowHandle);
+                    InvoiceVasetehData.RemoveAt(this.gridView1.GetDataSourceRowIndex(rowHandle));
                     gridControl1.DataSource = InvoiceVasetehData;
                     gridControl1.ForceInitialize();
 
@@ -462,7 +462,7 @@ namespace Welvevik.WinUI.Forms
             else
             {
                 List<InvoiceVasetehFormDATA> InvoiceVasetehData = (gridControl1.DataSource as IEnumerable<InvoiceVasetehFormDATA>).ToList();
-                InvoiceVasetehData.RemoveAt(rowHandle);
+                InvoiceVasetehData.RemoveAt(this.gridView1.GetDataSourceRowIndex(rowHandle));
                 gridControl1.DataSource = InvoiceVasetehData;
                 gridControl1.ForceInitialize();
 
