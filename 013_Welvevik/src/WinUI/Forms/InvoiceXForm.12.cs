@@ -475,10 +475,9 @@ namespace Welvevik.WinUI.Forms
                     if (XtraMessageBox.Show(this, @" آیا از حذف سطر مربوطه مطمئن هستید ؟", @" ",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        // RemoveAt uses the focused row handle as a list index. This holds only
-                        // while the grid's row order matches the data source order.
+                        // RemoveAt takes the focused row handle's list index.
                         var source = (gridControl1.DataSource as IEnumerable<InvoiceXItemGrid_DapperDATA>).ToList();
-                        source.RemoveAt(rowHandle);
+                        source.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                         // The invoice's item list and the grid source are replaced with the same
                         // new list so they stay in step.
                         my_InvoiceDATA.TheInvoiceXItemGridByDapper = source;
@@ -493,7 +492,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     var source = (gridControl1.DataSource as IEnumerable<InvoiceXItemGrid_DapperDATA>).ToList();
-                    source.RemoveAt(rowHandle);
+                    source.RemoveAt(gridView1.GetDataSourceRowIndex(rowHandle));
                     my_InvoiceDATA.TheInvoiceXItemGridByDapper = source;
                     gridControl1.DataSource = source;
                     gridControl1.ForceInitialize();
