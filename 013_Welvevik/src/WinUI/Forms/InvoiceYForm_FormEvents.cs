@@ -139,11 +139,9 @@ namespace Welvevik.WinUI.Forms
                     if (XtraMessageBox.Show(this, " آیا از حذف سطر مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         // The data is copied into a new list, and the row is removed at the grid
-                        // row handle. This is correct only while the view order matches the list
-                        // order, so sorting or filtering in the view would remove a different
-                        // item.
+                        // row handle's list index.
                         List<InvoiceYItemGrid_DapperDATA> _InvoiceItemKGridDapperDATA = (gridControl1.DataSource as IEnumerable<InvoiceYItemGrid_DapperDATA>).ToList();
-                        _InvoiceItemKGridDapperDATA.RemoveAt(rhandle);
+                        _InvoiceItemKGridDapperDATA.RemoveAt(gridView1.GetDataSourceRowIndex(rhandle));
                         // The invoice's item list and the grid source are both replaced with the
                         // same new list, so the two stay in step.
                         my_InvoiceDATA.TheInvoiceYItemGridByDapper = _InvoiceItemKGridDapperDATA;
@@ -158,7 +156,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<InvoiceYItemGrid_DapperDATA> _InvoiceItemKGridDapperDATA = (gridControl1.DataSource as IEnumerable<InvoiceYItemGrid_DapperDATA>).ToList();
-                    _InvoiceItemKGridDapperDATA.RemoveAt(rhandle);
+                    _InvoiceItemKGridDapperDATA.RemoveAt(gridView1.GetDataSourceRowIndex(rhandle));
                     my_InvoiceDATA.TheInvoiceYItemGridByDapper = _InvoiceItemKGridDapperDATA;
                     gridControl1.DataSource = _InvoiceItemKGridDapperDATA;
                     gridControl1.ForceInitialize();
