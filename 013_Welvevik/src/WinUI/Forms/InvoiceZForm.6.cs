@@ -389,7 +389,7 @@ namespace Welvevik.WinUI.Forms
                         // A new list is bound, and not an edit in place, so the grid and
                         // my_InvoiceDATA share the same changed list.
                         List<InvoiceZItemGrid_DapperDATA> MyList = (gridControl1.DataSource as IEnumerable<InvoiceZItemGrid_DapperDATA>).ToList();
-                        MyList.RemoveAt(RowIndex);
+                        MyList.RemoveAt(gridView1.GetDataSourceRowIndex(RowIndex));
                         my_InvoiceDATA.TheInvoiceZItemGridByDapper = MyList;
                         gridControl1.DataSource = MyList;
                         gridControl1.ForceInitialize();
@@ -404,7 +404,7 @@ namespace Welvevik.WinUI.Forms
                 else
                 {
                     List<InvoiceZItemGrid_DapperDATA> MyList = (gridControl1.DataSource as IEnumerable<InvoiceZItemGrid_DapperDATA>).ToList();
-                    MyList.RemoveAt(RowIndex);
+                    MyList.RemoveAt(gridView1.GetDataSourceRowIndex(RowIndex));
                     my_InvoiceDATA.TheInvoiceZItemGridByDapper = MyList;
                     gridControl1.DataSource = MyList;
                     gridControl1.ForceInitialize();
