@@ -842,9 +842,8 @@ namespace Welvevik.WinUI.List
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
 
-            // The indicator width is changed only when the call comes from outside the UI thread.
-            // When painting on the UI thread, only the row number is set and the width stays at
-            // its set value.
+            // The indicator width follows the row number; off the UI thread the change is
+            // marshalled through Invoke.
             if (view.GridControl.InvokeRequired)
             {
                 view.GridControl.Invoke((MethodInvoker)delegate {
@@ -853,6 +852,10 @@ namespace Welvevik.WinUI.List
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 });
 
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
 
