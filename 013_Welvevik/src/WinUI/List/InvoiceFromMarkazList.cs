@@ -560,6 +560,7 @@ namespace Welvevik.WinUI.List
                     // An id of 0 means there is no usable invoice key, so no items are loaded.
                     if (myInvoiceFromMarkazId == 0)
                     {
+                        RefreshedTopGrid = false;
                         return;
                     }
 
@@ -627,12 +628,12 @@ namespace Welvevik.WinUI.List
                     }
                 }
 
-                // This clears the flag that RefreshButtonClick tests. If an exception skips this
-                // line, later refreshes in split mode will not reload the top grid.
+                // This clears the flag that RefreshButtonClick tests; the catch below clears it too.
                 RefreshedTopGrid = false;
             }
             catch (Exception e)
             {
+                RefreshedTopGrid = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, e.Message);
             }
         }
