@@ -143,7 +143,12 @@ namespace Welvevik.WinUI.List
             #region DetailGrid
 
             // A new detail view is built on every refresh and bound to the relation through the
-            // level tree.
+            // level tree; the previous view and its level node are removed first.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
