@@ -31,6 +31,8 @@ namespace Welvevik.WinUI.List
         int myGridIndicatorWidth;
         int GridviewListStyle;
         bool RefreshedTopGrid;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        int DownGridLoadNumber;
         /// <summary>
         /// Each user gets separate layout files, named by UserId under the shared layout folder.
         /// </summary>
@@ -530,6 +532,7 @@ namespace Welvevik.WinUI.List
                 gridView_Down.ViewCaption = "لیست اقلام فاکتور";
                 // With no invoices, an empty item list (id -1) is still loaded so the lower grid
                 // has columns to caption.
+                DownGridLoadNumber++;
                 DataSet myDataSetDown = await Task.Run(() => GetDownData(-1));
                 gridView_Down.HideLoadingPanel();
 
@@ -685,7 +688,11 @@ namespace Welvevik.WinUI.List
         {
             gridView_Down.ShowLoadingPanel();
             gridView_Down.ViewCaption = "لیست اقلام فاکتور شماره  " + myInvoiceFromMarkaz.InvoiceNumberFromMarkaz;
+            int myDownLoadNumber = ++DownGridLoadNumber;
             DataSet myDataSet = await Task.Run(() => GetDownData(myInvoiceFromMarkaz.InvoiceFromMarkazId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();            
 
             gridControl_Down.DataSource = myDataSet.Tables["InvoiceItemsFromMarkazDT"];
