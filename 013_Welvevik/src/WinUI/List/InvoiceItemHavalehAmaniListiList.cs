@@ -390,8 +390,8 @@ namespace Welvevik.WinUI.List
         {
             try
             {
-                // This always saves to the master/detail file name, whatever view mode is active.
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                // The layout is saved to the file for the view mode that is showing.
+                gridControl1.MainView.SaveLayoutToXml(checkEdit_ShowListi.Checked ? SavedListiGridViewLayoutFileName : SavedGridViewLayoutFileName);
             }
             catch (Exception ex)
             {
