@@ -597,14 +597,14 @@ namespace Welvevik.WinUI.List
             }
         }
         /// <summary>
-        /// Saves the non-flat layouts only. The flat-list layout is saved only when the form
-        /// closes.
+        /// Saves the main grid's layout to the file of the mode that is showing, then the
+        /// non-flat layouts.
         /// </summary>
         private void barButtonItem_SaveLayout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                gridControl1.MainView.SaveLayoutToXml(checkEdit_ShowListi.Checked ? SavedListiGridViewLayoutFileName : SavedGridViewLayoutFileName);
                 if (GridviewListStyle == 0)
                 {
                     // Throws if master/detail mode has not loaded yet, because gridViewDetail is
