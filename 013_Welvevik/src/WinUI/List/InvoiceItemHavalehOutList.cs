@@ -343,12 +343,11 @@ namespace Welvevik.WinUI.List
                 // SQL text.
                 myWhereStr += " AND (dbo.InvoiceItemHavalehOut.CustomerId=" + Convert.ToInt32(lookUpEdit_Customer.EditValue) + ") ";
             }
-            // Flat mode ignores GridviewListStyle and shows only the top panel. Its focus uses the
-            // grid's current row, not the focusedRowHandle argument.
+            // Flat mode ignores GridviewListStyle and shows only the top panel.
             if (checkEdit_ShowListi.Checked)
             {
                 splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
-                RefreshGridListi(gridView1.FocusedRowHandle);
+                RefreshGridListi(focusedRowHandle);
             }
             else
             {
@@ -372,9 +371,7 @@ namespace Welvevik.WinUI.List
                         {
                             barCheckItem_GridStyle.Checked = true;
                             splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
-                            // Split mode refreshes keep the current focus rather than the passed
-                            // handle.
-                            RefreshTopGrid(gridView1.FocusedRowHandle);
+                            RefreshTopGrid(focusedRowHandle);
                             break;
                         }
                 }
