@@ -470,7 +470,13 @@ namespace Welvevik.WinUI.List
 
             // A new detail view is built on every refresh, after the data is bound.
             // PopulateColumns on it further down reads the issue table directly, so its columns
-            // exist even before any master row is expanded.
+            // exist even before any master row is expanded. The previous view and its level node
+            // are removed first.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
