@@ -66,6 +66,8 @@ namespace Welvevik.WinUI.List
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private GridView gridViewDetail;
         private int GridviewListStyle;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        private int DownGridLoadNumber;
         private SoftwareSettingDA m_SoftwareSettingDA;
         private CommonDA m_CommonDA;
         private SetupNetDA m_SetupNetDA;
@@ -984,6 +986,7 @@ namespace Welvevik.WinUI.List
                     gridView_Down.ViewCaption = "لیست اقلام حواله خروج";
                     // GridviewListStyle is not checked on this branch, so the lower grid is also
                     // loaded when the empty upper list comes from style 1.
+                    DownGridLoadNumber++;
                     var myDS1 = await Task.Run(() => GetDownData(-1));
                     // No loading panel was shown on this branch, so this hide only makes sure none
                     // is left visible.
@@ -1149,8 +1152,7 @@ namespace Welvevik.WinUI.List
         }
         /// <summary>
         /// This loads the issue rows for one receipt item into the lower grid. It is called on
-        /// every focus change in split view, and overlapping calls bind in the order they finish,
-        /// not the order they started.
+        /// every focus change in split view; of overlapping calls only the latest one binds.
         /// </summary>
         private async void RefreshDownGrid(long InvoiceItemHavalehInItemId)
         {
@@ -1158,7 +1160,11 @@ namespace Welvevik.WinUI.List
             gridView_Down.ViewCaption = "لیست اقلام حواله  ";
             // The id is captured in the lambda, so a later focus change cannot change which rows
             // this call requests.
+            int myDownLoadNumber = ++DownGridLoadNumber;
             var myDS = await Task.Run(() => GetDownData(InvoiceItemHavalehInItemId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
 
             gridView_Down.HideLoadingPanel();
 
