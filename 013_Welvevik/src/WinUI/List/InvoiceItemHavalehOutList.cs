@@ -54,6 +54,8 @@ namespace Welvevik.WinUI.List
         /// </summary>
         int GridviewListStyle;
         int myGridIndicatorWidth;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        int DownGridLoadNumber;
         /// <summary>
         /// Layout file names embed the current user id, so each user keeps separate grid, bar and
         /// window layouts. Example: user 7 gets "...InvoiceItemHavalehOutListGridView7.xml".
@@ -745,6 +747,7 @@ namespace Welvevik.WinUI.List
                 if (ds.Tables["InvoiceItemHavalehOutDT"].Rows.Count == 0)
                 {
                     gridView_Down.ViewCaption = "لیست اقلام حواله";
+                    DownGridLoadNumber++;
                     DataSet dsdown = await Task.Run(() => GetDownData(-1));
                     // No ShowLoadingPanel precedes this call.
                     gridView_Down.HideLoadingPanel();
@@ -963,7 +966,11 @@ namespace Welvevik.WinUI.List
             // The caption shows the slip number so the user can see which slip the items belong
             // to.
             gridView_Down.ViewCaption = "لیست اقلام حواله شماره  " + myInvoiceItemHavalehOut.HavalehNumber;
+            int myDownLoadNumber = ++DownGridLoadNumber;
             DataSet dsdown = await Task.Run(() => GetDownData(myInvoiceItemHavalehOut.InvoiceItemHavalehOutId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();
             gridControl_Down.DataSource = dsdown.Tables["InvoiceItemHavalehOutItemDT"];
             this.gridControl_Down.ForceInitialize();
