@@ -15,6 +15,8 @@ namespace Welvevik.WinUI.List
     public partial class InvoiceItemHavalehInList : Welvevik.WinUI.List.MySimpleBaseList
     {
         #region Methods...
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        int DownGridLoadNumber;
         /// <summary>
         /// Loads the items of a single note into the lower grid. The caption is set before loading,
         /// so it already names the note while the query runs.
@@ -26,6 +28,7 @@ namespace Welvevik.WinUI.List
             // The query runs off the UI thread. Everything after the await resumes on the UI
             // thread, which is required for touching the grid controls.
             DataSet localGetDownData;
+            int myDownLoadNumber = ++DownGridLoadNumber;
             try
             {
                 localGetDownData = await Task.Run(() => GetDownData(myInvoiceItemHavalehIn.InvoiceItemHavalehInId));
@@ -36,6 +39,9 @@ namespace Welvevik.WinUI.List
                 XtraMessageBox.Show(this, ex.Message);
                 return;
             }
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
 
             // The loading panel is hidden before binding. If the query throws, the await rethrows
             // into the catch above, which hides the panel and shows the message.
