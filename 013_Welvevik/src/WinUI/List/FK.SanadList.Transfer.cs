@@ -17,6 +17,8 @@ namespace Welvevik.WinUI.List
 {
 	public partial class TransferAsnadList : MySimpleBaseList
 	{
+		// Counts lower-grid loads, so only the latest one is applied to the lower grid.
+		int SanadDownGridLoadNumber;
 		/// <summary>
 		/// Fills the lower grid with the lines of one voucher; repeated calls rebuild the columns
 		/// from the new data table.
@@ -29,6 +31,7 @@ namespace Welvevik.WinUI.List
 			// Data is fetched on a worker thread; everything after the await runs back on the UI
 			// thread, so grid and column changes below must stay after it.
 			DataSet myDataSet;
+			int myDownLoadNumber = ++SanadDownGridLoadNumber;
 			try
 			{
 				myDataSet = await System.Threading.Tasks.Task.Run(() => GetSanadDownData(mySanad.SanadId));
@@ -39,6 +42,9 @@ namespace Welvevik.WinUI.List
 				XtraMessageBox.Show(this, ex.Message);
 				return;
 			}
+			// A load overtaken by a newer one is dropped, so the lines match the caption.
+			if (myDownLoadNumber != SanadDownGridLoadNumber)
+				return;
 			gridView_Down.HideLoadingPanel();
 			gridControl_Down.DataSource = myDataSet.Tables["SanadDetailDT"];
 			gridControl_Down.ForceInitialize();
