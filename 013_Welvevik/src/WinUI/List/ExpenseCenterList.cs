@@ -50,7 +50,17 @@ public partial class ExpenseCenterList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<List<ExpenseCenterDTO>>.Run(() => { return GetData(); });
+        List<ExpenseCenterDTO> result;
+        try
+        {
+            result = await Task<List<ExpenseCenterDTO>>.Run(() => { return GetData(); });
+        }
+        catch (Exception ex)
+        {
+            gridView1.HideLoadingPanel();
+            XtraMessageBox.Show(this, ex.Message);
+            return;
+        }
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.ToArray();
         gridControl1.ForceInitialize();
