@@ -60,7 +60,17 @@ public partial class GhestList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<List<GhestDTO>>.Run(() => { return GetData(); });
+        List<GhestDTO> result;
+        try
+        {
+            result = await Task<List<GhestDTO>>.Run(() => { return GetData(); });
+        }
+        catch (Exception ex)
+        {
+            gridView1.HideLoadingPanel();
+            XtraMessageBox.Show(this, ex.Message);
+            return;
+        }
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.ToArray();
         gridControl1.ForceInitialize();
