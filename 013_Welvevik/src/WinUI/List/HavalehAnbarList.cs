@@ -57,7 +57,17 @@ public partial class HavalehAnbarList : MySavedLayoutBaseList
     private async void RefreshGrid()
     {
         gridView1.ViewCaption = Text;
-        var result = await Task<List<HavalehDTO>>.Run(() => { return GetData(); });
+        List<HavalehDTO> result;
+        try
+        {
+            result = await Task<List<HavalehDTO>>.Run(() => { return GetData(); });
+        }
+        catch (Exception ex)
+        {
+            gridView1.HideLoadingPanel();
+            XtraMessageBox.Show(this, ex.Message);
+            return;
+        }
         gridView1.HideLoadingPanel();
         gridControl1.DataSource = result.ToArray();
         gridControl1.ForceInitialize();
