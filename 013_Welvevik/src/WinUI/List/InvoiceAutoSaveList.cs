@@ -288,6 +288,11 @@ namespace Welvevik.WinUI.List
             // The query runs on a worker thread, and the grid is filled after the await back on
             // the UI thread.
             var Ds = await System.Threading.Tasks.Task.Run(() => GetData());
+            if (Ds.Tables["InvoiceAutoSaveDT"] == null || Ds.Tables["InvoiceItemAutoSaveDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
 
             DataColumn parentColumn = Ds.Tables["InvoiceAutoSaveDT"].Columns["InvoiceAutoSaveId"];
             DataColumn childColumn = Ds.Tables["InvoiceItemAutoSaveDT"].Columns["InvoiceAutoSaveId"];
