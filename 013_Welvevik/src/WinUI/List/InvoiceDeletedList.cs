@@ -487,7 +487,17 @@ namespace Welvevik.WinUI.List
 
             // GetData reads myWhereStr on a pool thread, so the filter string must be fully built
             // before this method is called.
-            DataSet MyDataSet = await Task.Run(() => GetData());
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             DataColumn parentColumn = MyDataSet.Tables["InvoiceDeletedDT"].Columns["InvoiceDeletedId"];
             DataColumn childColumn = MyDataSet.Tables["InvoiceDeletedItemDT"].Columns["InvoiceDeletedId"];
@@ -1039,7 +1049,18 @@ namespace Welvevik.WinUI.List
             // The query runs on a pool thread through GetTopData, which reads the shared
             // myWhereStr field. A refresh that rewrites the filter during the wait changes what
             // this task reads if it has not started yet.
-            DataSet MyDataSet = await Task.Run(() => GetTopData());
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetTopData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                RefreshedTopGrid = false;
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             gridView1.HideLoadingPanel();
             // The data source is replaced whole, so the columns are rebuilt and every caption and
@@ -1390,7 +1411,17 @@ namespace Welvevik.WinUI.List
             // The id is captured from the argument, not from the grid, so a later focus change
             // does not change which invoice this task loads.
             int myDownLoadNumber = ++DownGridLoadNumber;
-            DataSet MyDataSet = await Task.Run(() => GetDownData(myInvoiceDeleted.InvoiceDeletedId));
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetDownData(myInvoiceDeleted.InvoiceDeletedId));
+            }
+            catch (Exception ex)
+            {
+                gridView_Down.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
             // A load overtaken by a newer one is dropped, so the items match the caption.
             if (myDownLoadNumber != DownGridLoadNumber)
                 return;
