@@ -130,6 +130,11 @@ namespace Welvevik.WinUI.List
             // The query runs off the UI thread. The code after the await continues on the UI
             // thread, so the grid can be touched directly.
             DataSet myDataSet = await Task.Run(() => GetData());
+            if (myDataSet.Tables["InvoiceFromMarkazDT"] == null || myDataSet.Tables["InvoiceItemsFromMarkazDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
             DataColumn dtMaster = myDataSet.Tables["InvoiceFromMarkazDT"].Columns["InvoiceFromMarkazId"];
             DataColumn dtDetail = myDataSet.Tables["InvoiceItemsFromMarkazDT"].Columns["InvoiceFromMarkazId"];
             // The relation name must match the LevelTree node name below, or the nested item view
@@ -520,6 +525,11 @@ namespace Welvevik.WinUI.List
             DataSet myDataSet = await Task.Run(() => GetTopData());
             
             gridView1.HideLoadingPanel();
+            if (myDataSet.Tables["InvoiceFromMarkazDT"] == null)
+            {
+                RefreshedTopGrid = false;
+                return;
+            }
 
             gridControl1.DataSource = myDataSet.Tables["InvoiceFromMarkazDT"];
             gridControl1.ForceInitialize();
@@ -535,6 +545,11 @@ namespace Welvevik.WinUI.List
                 DownGridLoadNumber++;
                 DataSet myDataSetDown = await Task.Run(() => GetDownData(-1));
                 gridView_Down.HideLoadingPanel();
+                if (myDataSetDown.Tables["InvoiceItemsFromMarkazDT"] == null)
+                {
+                    RefreshedTopGrid = false;
+                    return;
+                }
 
                 gridControl_Down.DataSource = myDataSetDown.Tables["InvoiceItemsFromMarkazDT"];
                 gridControl_Down.ForceInitialize();
