@@ -454,6 +454,11 @@ namespace Welvevik.WinUI.List
             // The query runs off the UI thread. Every line after the await runs back on the UI
             // thread, so grid objects are only touched there.
             var myDS = await Task.Run(() => GetData());
+            if (myDS.Tables["InvoiceItemHavalehInListiDT"] == null || myDS.Tables["InvoiceItemHavalehOutListiDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
 
             var FirstDataColumn = myDS.Tables["InvoiceItemHavalehInListiDT"].Columns["InvoiceItemHavalehInItemId"];
             var SecondDataColumn = myDS.Tables["InvoiceItemHavalehOutListiDT"].Columns["InvoiceItemHavalehInItemId"];
