@@ -1092,6 +1092,11 @@ namespace Welvevik.WinUI.List
             gridView1.ShowLoadingPanel();
             gridView1.ViewCaption = Text;
             DataSet ds = await Task.Run(() => GetData());
+            if (ds.Tables["InvoiceItemHavalehOutDT"] == null || ds.Tables["InvoiceItemHavalehOutItemDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
             DataColumn parentColumn = ds.Tables["InvoiceItemHavalehOutDT"].Columns["InvoiceItemHavalehOutId"];
             DataColumn childColumn = ds.Tables["InvoiceItemHavalehOutItemDT"].Columns["InvoiceItemHavalehOutId"];
             // The relation name "MasterDetail" must equal the LevelTree node name below. Otherwise
