@@ -443,7 +443,7 @@ namespace Welvevik.WinUI.List
                 if (myInvoiceItemHavalehInDATA == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ShowInvoiceFKXYQZFullScreen") == true)
