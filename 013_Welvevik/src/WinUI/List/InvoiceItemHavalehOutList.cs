@@ -1388,7 +1388,7 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
 
@@ -1516,7 +1516,7 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
                 InvoiceItemHavalehOutAttachmentForm frm = new InvoiceItemHavalehOutAttachmentForm(myInvoice.TheInvoiceItemHavalehOutAttachment);
