@@ -313,6 +313,7 @@ namespace Welvevik.WinUI.List
                 // lower grid follows the focused top row.
                 case 1:
                     barCheckItem_GridStyle.Checked = true;
+                    splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
                     RefreshTopGrid(focusedRowHandle);
                     break;
             }
