@@ -248,6 +248,15 @@ namespace Welvevik.WinUI.List
 
             if (myForm.ShowDialog() == DialogResult.OK)
             {
+                try
+                {
+                    gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                }
+                catch (Exception myException)
+                {
+                    XtraMessageBox.Show(this, myException.Message);
+                }
+
                 m_DiscountCodeDA.Insert(myForm.my_DiscountCode);
                 // The list is reloaded with the previous focused handle, so focus stays near the
                 // same row.
