@@ -133,7 +133,7 @@ namespace Welvevik.WinUI.List.Branch
                 // DataLoading handler, which matches on this exact name, so the two strings must
                 // stay identical.
                 var dataSource = new DashboardObjectDataSource("Data Source 1");
-                this.dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
@@ -141,7 +141,7 @@ namespace Welvevik.WinUI.List.Branch
                         // attached, so it supplies whatever list the latest refresh stored.
                         ev.Data = myHourlyGroupByDateProductList;
                     }
-                };
+                });
                 dashboard.DataSources.Add(dataSource);
 
                 // In the pie item, each branch is a slice and each HourName value gets its own
@@ -347,13 +347,13 @@ namespace Welvevik.WinUI.List.Branch
                 // This name must match the DataLoading check, which is the only path that feeds
                 // rows to the charts.
                 var dataSource = new DashboardObjectDataSource("Data Source 1");
-                this.dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = myHourlyGroupByDateProductList;
                     }
-                };
+                });
                 dashboard.DataSources.Add(dataSource);
 
                 var chart = new PieDashboardItem();
