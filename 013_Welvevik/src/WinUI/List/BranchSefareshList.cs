@@ -1114,8 +1114,7 @@ namespace Welvevik.WinUI.List
                 return;
             // Row numbers start at 1. Example: handle 0 shows "1".
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
-            // The width is changed only when the call is off the UI thread. On the UI thread the
-            // width set from settings stays.
+            // On the UI thread the width set from settings stays unless the number needs more.
             if (view.GridControl.InvokeRequired)
             {
                 view.GridControl.Invoke(new MethodInvoker(delegate
@@ -1123,6 +1122,12 @@ namespace Welvevik.WinUI.List
                     // The width is the measured text width rounded up, plus 20 pixels of padding.
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 }));
+            }
+            else
+            {
+                int mIndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
+                if (mIndicatorWidth > view.IndicatorWidth)
+                    view.IndicatorWidth = mIndicatorWidth;
             }
         }
         #endregion
