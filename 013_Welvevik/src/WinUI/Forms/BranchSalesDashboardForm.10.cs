@@ -16,6 +16,16 @@ namespace Welvevik.WinUI.Forms
 {
     public partial class BranchSalesDashboardForm : Welvevik.WinUI.Forms.MySimpleBasedSizableNoButtonForm
     {
+        private DataLoadingEventHandler m_DashboardDataLoadingHandler;
+
+        private void SetDashboardDataLoading(DataLoadingEventHandler handler)
+        {
+            if (m_DashboardDataLoadingHandler != null)
+                dashboardViewer1.DataLoading -= m_DashboardDataLoadingHandler;
+            m_DashboardDataLoadingHandler = handler;
+            dashboardViewer1.DataLoading += handler;
+        }
+
         /// <summary>
         /// Builds the grid captions and a pie plus chart dashboard for the daily archive table; it
         /// runs on the UI thread because it touches controls directly.
@@ -59,14 +69,14 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objectDashboardDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The handler matches on the name given to the data source above, so both strings
                 // must change together, or the viewer gets no rows.
-                dashboardViewer1.DataLoading += (s, ev) => {
+                SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         // The table is handed over when the viewer asks for data, which happens on
                         // the ReloadData call at the end of the try block.
                         ev.Data = InvoiceHourly;
                     }
-                };
+                });
                 dashboard.DataSources.Add(objectDashboardDataSource);
 
 
@@ -360,12 +370,12 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objectDashboardDataSource = new DashboardObjectDataSource("Data Source 1");
                 // Must match the data source name above; ReloadData at the end makes the viewer
                 // request the table.
-                dashboardViewer1.DataLoading += (s, ev) => {
+                SetDashboardDataLoading((s, ev) => {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = oldSpeedInvoiceMonthly;
                     }
-                };
+                });
                 dashboard.DataSources.Add(objectDashboardDataSource);
 
 
