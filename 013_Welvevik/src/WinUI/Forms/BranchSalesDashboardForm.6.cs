@@ -451,13 +451,13 @@ namespace Welvevik.WinUI.Forms
                 // This handler feeds the table only to the data source named "Data Source 1". The
                 // name must stay identical to the one passed to DashboardObjectDataSource above,
                 // or the charts load no rows.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = dataTable;
                     }
-                };
+                });
                 dashboard.DataSources.Add(objDataSource);
 
                 // Create a pie chart dashboard item.
