@@ -134,13 +134,13 @@ namespace Welvevik.WinUI.Forms
                 DashboardObjectDataSource objDataSource = new DashboardObjectDataSource("Data Source 1");
                 // The viewer asks for data by source name. This name must match the one given to
                 // the DashboardObjectDataSource, or the table is never supplied.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = InvoiceHourly;
                     }
-                };
+                });
 
                 // Add this data source to the dashboard.
                 dashboard.DataSources.Add(objDataSource);
@@ -319,13 +319,13 @@ namespace Welvevik.WinUI.Forms
 
                 // Create a data source.
                 DashboardObjectDataSource objDataSource = new DashboardObjectDataSource("Data Source 1");
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = InvoiceHourly;
                     }
-                };
+                });
 
                 // Add this data source to the dashboard.
                 dashboard.DataSources.Add(objDataSource);
