@@ -50,13 +50,13 @@ namespace Welvevik.WinUI.Forms
 
                 // create a binding to a specified Dashboard data source
                 DashboardObjectDataSource dod1 = new DashboardObjectDataSource("Data Source 1");
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = InvoiceHourly;
                     }
-                };
+                });
 
                 // add the data source to Dashboard
                 dashboard1.DataSources.Add(dod1);
@@ -281,13 +281,13 @@ namespace Welvevik.WinUI.Forms
 
                 // create a binding to a specified Dashboard data source
                 DashboardObjectDataSource dod1 = new DashboardObjectDataSource("Data Source 1");
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                     {
                         ev.Data = invoiceSeasonly;
                     }
-                };
+                });
 
                 // add the data source to Dashboard
                 dashboard1.DataSources.Add(dod1);
