@@ -107,11 +107,11 @@ namespace Welvevik.WinUI.Forms
 
                 // The handler supplies the table only for the data source whose name matches. Any
                 // other data source name gets no data from this handler.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = dataTable;
-                };
+                });
 
                 dashboard.DataSources.Add(dataSource);
 
@@ -311,11 +311,11 @@ namespace Welvevik.WinUI.Forms
 
                 // The name checked here must stay equal to the one given to the data source above,
                 // or the dashboard loads with no rows.
-                dashboardViewer1.DataLoading += (s, ev) =>
+                SetDashboardDataLoading((s, ev) =>
                 {
                     if (ev.DataSourceName == "Data Source 1")
                         ev.Data = OldSpeedInvoiceHourly;
-                };
+                });
 
                 dashboard.DataSources.Add(dataSource);
 
