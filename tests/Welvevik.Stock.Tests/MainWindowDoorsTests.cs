@@ -71,6 +71,36 @@ namespace Welvevik.Stock.Tests
             finally { SplashForm._Kit = ""; }
         }
 
+        /// <summary> issue 77: a saved layout of the branches' products that a supervisor made stays when an ordinary user deletes it </summary>
+        [Fact]
+        public void BranchProductLayoutOfASupervisorIsKeptFromAnOrdinaryUser()
+        {
+            var admin = HomePageForm.CurrentUser_Data;
+            int clerk = Id("insert into Users (UserName, UserPassword, SuperVisor, UserMiani, IsActive) values (N'کاربر طرح', N'', 0, 0, 1)");
+            var list = Door<Form>("BranchProductList");
+            try
+            {
+                var stream = new System.IO.MemoryStream();
+                Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1").MainView.SaveLayoutToStream(stream);
+                new Welvevik.MODEL.DA.SavedGridViewLayoutDA().Insert(new Welvevik.MODEL.DATA.SavedGridViewLayoutDATA { SavedLayoutKey = "BranchProductListGridView", SavedLayoutName = "طرح مدیر",
+                    GridViewLayoutFileStream = stream.ToArray(), CreateDate = DateTime.Today, CreateTime = "1200", Description = "", UserId = admin.UserId });
+                HomePageForm.CurrentUser_Data = new Welvevik.MODEL.DATA.UserDATA { UserId = clerk, UserName = "کاربر طرح" };
+                Get<BarEditItem>(list, "barEditItem_GridLayoutList").EditValue = "طرح مدیر";
+                db.Answer = DialogResult.Yes;
+                db.Messages.Clear();
+                Get<BarButtonItem>(list, "barButtonItem_DeleteGridLayout").PerformClick();
+                Assert.Equal(1, db.Number("select count(*) from SavedGridViewLayout where SavedLayoutKey = 'BranchProductListGridView' and SavedLayoutName = N'طرح مدیر'"));
+                Assert.Contains(db.Messages, m => m.Contains("شما مجاز به حذف این طرح گزارش نیستید"));
+            }
+            finally
+            {
+                HomePageForm.CurrentUser_Data = admin;
+                db.Answer = DialogResult.OK;
+                list.Close();
+                db.Sql("delete from SavedGridViewLayout where SavedLayoutName = N'طرح مدیر'");
+            }
+        }
+
         /// <summary> a sub-group's two products take 10% more on their sale price and the tax and levy percents; a product beside them keeps its own </summary>
         [Fact]
         public void SalePriceAndTaxChangeOnlyTheChosenSubGroup()
