@@ -168,6 +168,24 @@ namespace Welvevik.Production.Tests
             list.Close();
         }
 
+        /// <summary> issue 77: back to defaults with the orders shown as a list deletes the list's saved layout </summary>
+        [Fact]
+        public void BranchOrdersBackToDefaultsInListModeDeletesTheListLayout()
+        {
+            var list = Open(new BranchSefareshList(false));
+            Get<CheckEdit>(list, "checkEdit_ShowListi").Checked = true;
+            Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+            Loaded(list);
+            Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_SaveLayout").PerformClick();
+            string file = (string)typeof(BranchSefareshList).GetField("SavedGridViewListiLayoutFileName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+            Assert.True(System.IO.File.Exists(file), file);
+            db.Answer = DialogResult.Yes;
+            Get<DevExpress.XtraBars.BarButtonItem>(list, "barButtonItem_RestoreToDefault").PerformClick();
+            db.Answer = DialogResult.OK;
+            if (list.Visible) list.Close();
+            Assert.False(System.IO.File.Exists(file), file);
+        }
+
         /// <summary> issue 71: a branch order's stock (50) less only the open quick sales (StatusId 1: 3), not an approved one (5), in its list's three queries </summary>
         [Fact]
         public void BranchOrderStockLessOnlyOpenQuickSales()
