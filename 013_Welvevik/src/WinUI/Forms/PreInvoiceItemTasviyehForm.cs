@@ -284,6 +284,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is refused while _Error is set. This is how failed checks in this dialog
             // keep it open.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
