@@ -46,6 +46,7 @@ namespace Welvevik.WinUI.Forms;
         private void ProductOrderCommentsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
         private void simpleButton_Enseraf_Click(object sender, System.EventArgs e)
         {
