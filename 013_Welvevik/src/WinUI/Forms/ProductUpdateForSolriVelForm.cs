@@ -168,6 +168,7 @@ namespace Welvevik.WinUI.Forms
         private void ProductUpdateForSolriVelForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
             Disconnect();
         }
 
