@@ -191,6 +191,7 @@ namespace Welvevik.WinUI.Forms
             // user stays on the dialog to correct it; the cancel button clears the flag so it can
             // still close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
