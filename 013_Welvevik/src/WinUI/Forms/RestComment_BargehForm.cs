@@ -65,6 +65,7 @@ namespace Welvevik.WinUI.Forms
             // Vetoes the close whenever the last OK click left an empty name, so the dialog stays
             // open until a name is entered or the cancel button clears the flag.
             e.Cancel = _Error;
+            _Error = false;
         }
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
