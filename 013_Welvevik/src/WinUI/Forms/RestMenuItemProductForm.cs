@@ -285,6 +285,7 @@ namespace Welvevik.WinUI.Forms
             // name is empty, so the dialog stays open. The cancel handler clears it first, so
             // cancelling always closes.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
