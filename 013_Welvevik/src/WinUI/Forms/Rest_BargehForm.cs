@@ -166,6 +166,7 @@ namespace Welvevik.WinUI.Forms
             // While the last confirm attempt failed, the dialog refuses to close. The cancel
             // button clears _Error first so it can always close.
             e.Cancel = _Error;
+            _Error = false;
         }
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
         {
