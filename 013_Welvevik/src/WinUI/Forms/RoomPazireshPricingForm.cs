@@ -138,6 +138,7 @@ namespace Welvevik.WinUI.Forms
             // Taeed click keeps the dialog open. Enseraf clears the flag first so cancel can
             // always close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void textEdit_NewPrice_KeyPress(object sender, KeyPressEventArgs e)
