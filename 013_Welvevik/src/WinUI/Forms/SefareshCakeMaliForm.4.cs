@@ -224,6 +224,7 @@ namespace Welvevik.WinUI.Forms
         {
             // Closing is blocked while the last confirm failed validation.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
