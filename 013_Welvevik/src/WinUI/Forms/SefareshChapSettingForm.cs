@@ -173,6 +173,7 @@ namespace Welvevik.WinUI.Forms
             // open for a choice. The cancel button clears the flag so the form can still be
             // dismissed.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
