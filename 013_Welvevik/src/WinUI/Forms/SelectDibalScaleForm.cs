@@ -240,6 +240,7 @@ namespace Welvevik.WinUI.Forms
             // the dialog open. Each OK or Cancel click resets the flag first, which means Cancel
             // can always close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
