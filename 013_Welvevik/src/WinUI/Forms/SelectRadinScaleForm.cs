@@ -90,6 +90,7 @@ namespace Welvevik.WinUI.Forms
         {
             // An OK with no scale selected keeps the dialog open.
             e.Cancel = _Error;
+            _Error = false;
         }
     }
 }
