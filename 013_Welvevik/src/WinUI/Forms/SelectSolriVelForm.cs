@@ -64,6 +64,7 @@ namespace Welvevik.WinUI.Forms {
             // Cancels closing only after a failed confirm; cancel resets the flag first so that
             // button can always close.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click_1(object sender, EventArgs e)
