@@ -69,6 +69,7 @@ namespace Welvevik.WinUI.Forms
             // shortfall, so the form stays open; the cancel handler clears it first, so cancelling
             // always closes.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void textEdit_Landevani_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
