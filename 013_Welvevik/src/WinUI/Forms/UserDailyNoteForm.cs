@@ -180,6 +180,7 @@ namespace Welvevik.WinUI.Forms
             // Cancels the close whenever the last confirm click failed validation, so the dialog
             // stays open for correction instead of returning an incomplete note.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void lookUpEdit_Karmand_KeyPress(object sender, KeyPressEventArgs e)
