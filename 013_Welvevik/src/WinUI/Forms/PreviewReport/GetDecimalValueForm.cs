@@ -93,6 +93,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void GetDecimalValueForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
         /// <summary>Clears a pending error so that cancel always closes the dialog.</summary>
