@@ -85,6 +85,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void GetIntValueForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
 
