@@ -205,6 +205,7 @@ namespace Welvevik.WinUI.Forms.PreviewReport
         private void GetLookUpValueForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _Error;
+            _Error = false;
         }
 
     }
