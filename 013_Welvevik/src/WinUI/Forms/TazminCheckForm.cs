@@ -196,6 +196,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is cancelled while _Error is true, so a failed check on the confirm button
             // keeps the dialog open with its error marks.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
