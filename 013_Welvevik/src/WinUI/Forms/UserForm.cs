@@ -624,6 +624,7 @@ namespace Welvevik.WinUI.Forms
             // keeping the dialog open with its errors shown. The cancel button clears _Error first
             // so that it can always close the form.
             e.Cancel = _Error;
+            _Error = false;
         }
 
         private void simpleButton_Enseraf_Click( object sender , EventArgs e )
