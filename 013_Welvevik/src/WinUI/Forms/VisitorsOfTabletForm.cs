@@ -121,6 +121,7 @@ namespace Welvevik.WinUI.Forms
             // A failed confirm sets _Error, so cancelling the close here keeps the dialog open
             // with the error marker showing instead of returning to the caller.
             e.Cancel = _Error;
+            _Error = false;
         }
         //*******************************
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
