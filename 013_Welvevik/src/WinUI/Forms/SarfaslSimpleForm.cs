@@ -48,6 +48,7 @@ namespace Welvevik.WinUI.Forms
         private void SarfaslSimpleForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = _ERROR;
+            _ERROR = false;
         }
 
         #endregion
