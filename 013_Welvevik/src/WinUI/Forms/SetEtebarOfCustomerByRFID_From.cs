@@ -194,6 +194,7 @@ namespace Welvevik.WinUI.Forms
             // Closing is blocked only while _Error is true. A failed confirm sets it, so the
             // dialog stays open; cancel clears it so the form can close.
             e.Cancel = this._Error;
+            this._Error = false;
         }
 
         protected override void Dispose(bool disposing)
