@@ -60,6 +60,7 @@ namespace Welvevik.WinUI.Forms
             // Keeps the dialog open while _error is set, so a failed confirm cannot close it;
             // cancel clears the flag so the form can always close.
             e.Cancel = _error;
+            _error = false;
         }
 
         private void simpleButton_Enseraf_Click(object sender, EventArgs e)
