@@ -438,6 +438,7 @@ namespace Welvevik.WinUI.Forms
         private void InvoiceMaliForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = !_Closing;
+            _Closing = true;
         }
 
         private void InvoiceMaliForm_FormClosed(object sender, FormClosedEventArgs e)
