@@ -104,5 +104,54 @@ namespace Welvevik.Sales.Tests
             Assert.Equal(7m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + product)));
             Assert.Equal(-1m, Convert.ToDecimal(Scalar("select isnull(sum(Varedeh) - sum(Sadereh), 0) from ProductKardexAll where ProductId = " + product)));
         }
+
+        /// <summary>
+        /// issue 77: a product sold past its stock is broken down at the till's approval (AutoTajziyeh) out of a product whose
+        /// breakdown formula yields two of it a run: three sold with none in stock take two runs, not six
+        /// </summary>
+        [Fact]
+        public void TillApprovalBreaksDownTheRunsTheShortfallNeeds()
+        {
+            Scalar("if not exists (select * from Sanad where End_Save = 1) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" + DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')");
+            int sales = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'فروش', '6010094', '601', '0094', '')");
+            Scalar("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'خریدار', '103940001', '103', '94', '0001')");
+            int customer = Id("insert into Customer (CustomerCode, FullName, Kharid, Foroosh, IsActive, SellTypeId, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Col_Code_Bes, Moien_Code_Bes, Tafzili_Code_Bes) values ('C-T2', N'خریدار', 1, 1, 1, 1, '103', '94', '0001', '103', '94', '0001')");
+            int uom = Id("insert into UOM (UOMName) values (N'عدد 94')");
+            int anbar = Id("insert into Anbar (AnbarName) values (N'صندوق 94')");
+            int group = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'شکلات', " + Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی 94')") + ")");
+            Func<string, string, int> product = (name, code) => Id("insert into Product (ProductName, ProductCode, UOMId, AnbarId, ProductSubGroupId, SalePrice, PurchasePrice, IsActive, SarfaslIdForForosh, SarfaslIdForBarForosh) values (N'" + name + "', '" + code + "', "
+                + uom + ", " + anbar + ", " + group + ", 4000, 1000, 1, " + sales + ", (select SarfaslId from Sarfasl where SarfaslCode = '9020001'))");
+            int bar = product("شکلات", "T-94"), box = product("جعبه شکلات", "T-94B");
+            Scalar("insert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + bar + ", 0)\ninsert into Product_Anbar (AnbarId, ProductId, Exist) values (" + anbar + ", " + box + ", 10)");
+            // a box breaks down into two bars
+            int formula = Id("insert into TolidFormula (TypeLine, AnbarId, ProductId, ProductCode, UOMId, UserId, Few) values ('J', " + anbar + ", " + box + ", 'T-94B', " + uom + ", 1, 1)");
+            Scalar("insert into TolidFormulaItem (AnbarId, ProductId, ProductCode, TolidFormulaId, UOMId, BaseUOMId, Few, FewInUOM, Description) values (" + anbar + ", " + bar + ", 'T-94', " + formula + ", " + uom + ", " + uom + ", 2, 1, N'')");
+            int cashier = Id("insert into Users (UserName, UserPassword, SuperVisor, IsActive) values (N'صندوقدار 94', N'', 0, 1)");
+            int sale = Id("insert into SpeedInvoice (CustomerId, UserId, StatusId, StartDate, StartTime, InvoiceType, TotalProduct, SubTotalPrice, TotalPrice, FNaghd, SaveFlag) values (" + customer + ", " + cashier + ", 1, '" + DateTime.Today.ToString("yyyy/MM/dd") + "', '10:00:00', 'S', 3, 12000, 12000, 12000, 1)");
+            Scalar("insert into SpeedInvoiceItem (SpeedInvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, TotalPrice) values (" + sale + ", " + anbar + ", " + bar + ", 'T-94', " + uom + ", " + uom + ", 1, 3, 4000, 12000, 12000)");
+            var settings = new Welvevik.MODEL.DA.SoftwareSettingDA();
+            settings.GetBoolByName("AutoTajziyeh");
+            settings.UpdateBool("AutoTajziyeh", true);
+            SplashForm._Kit = " tolid";
+            try
+            {
+                db.Answer = DialogResult.Yes;
+                Dialog<TaeedeSandoghForm>(() => new TaeedeSandoghForm('S', 0, "").ShowDialog(), form =>
+                {
+                    Get<LookUpEdit>(form, "lookUpEdit_User").EditValue = cashier;
+                    Get<SimpleButton>(form, "simpleButton_Taeed").PerformClick();
+                    form.Close();
+                });
+            }
+            finally
+            {
+                db.Answer = DialogResult.OK;
+                SplashForm._Kit = "";
+                settings.UpdateBool("AutoTajziyeh", false);
+            }
+            Assert.True(2m == Convert.ToDecimal(Scalar("select isnull(sum(Few), 0) from Invoice_Tolid where InvoiceType = 'J' and ProductId = " + box)), string.Join("\n", db.Messages));
+            // the two runs' four bars less the three sold
+            Assert.Equal(1m, Convert.ToDecimal(Scalar("select Exist from Product_Anbar where ProductId = " + bar)));
+        }
     }
 }
