@@ -61,6 +61,10 @@ namespace Welvevik.WinUI.List
         /// it.
         /// </summary>
         bool RefreshedTopGrid = false;
+        /// <summary>
+        /// Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        /// </summary>
+        int DownGridLoadNumber = 0;
 
         #endregion " Define "
 
@@ -462,7 +466,7 @@ namespace Welvevik.WinUI.List
                     // during a load is dropped and not queued.
                     if (!RefreshedTopGrid)
                     {
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshTopGrid(focusedRowHandle);
                     }
                     break;
             }
@@ -483,7 +487,17 @@ namespace Welvevik.WinUI.List
 
             // GetData reads myWhereStr on a pool thread, so the filter string must be fully built
             // before this method is called.
-            DataSet MyDataSet = await Task.Run(() => GetData());
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             DataColumn parentColumn = MyDataSet.Tables["InvoiceDeletedDT"].Columns["InvoiceDeletedId"];
             DataColumn childColumn = MyDataSet.Tables["InvoiceDeletedItemDT"].Columns["InvoiceDeletedId"];
@@ -517,6 +531,13 @@ namespace Welvevik.WinUI.List
             // A new detail view is built on every refresh. Its event handlers are attached only to
             // this new instance, and the field is replaced, so closing or saving the layout always
             // works on the view from the latest load.
+            if (gridViewDetail != null)
+            {
+                var oldDetailNode = gridControl1.LevelTree.Nodes["MasterDetail"];
+                if (oldDetailNode != null)
+                    gridControl1.LevelTree.Nodes.Remove(oldDetailNode);
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             // Registering the view under "MasterDetail" tells the grid to use it, instead of an
             // automatic view, when a header row is expanded.
@@ -831,9 +852,8 @@ namespace Welvevik.WinUI.List
             e.Info.DisplayText = (e.RowHandle + 1).ToString();
 
 
-            // The indicator width is changed only when the call comes from outside the UI thread.
-            // When painting on the UI thread, only the row number is set and the width stays at
-            // its set value.
+            // The indicator width follows the row number; off the UI thread the change is
+            // marshalled through Invoke.
             if (view.GridControl.InvokeRequired)
             {
                 view.GridControl.Invoke((MethodInvoker)delegate {
@@ -842,6 +862,10 @@ namespace Welvevik.WinUI.List
                     view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
                 });
 
+            }
+            else
+            {
+                view.IndicatorWidth = (int)Math.Ceiling(e.Graphics.MeasureString(e.Info.DisplayText, e.Info.Appearance.Font).Width) + 20;
             }
         }
 
@@ -1025,7 +1049,18 @@ namespace Welvevik.WinUI.List
             // The query runs on a pool thread through GetTopData, which reads the shared
             // myWhereStr field. A refresh that rewrites the filter during the wait changes what
             // this task reads if it has not started yet.
-            DataSet MyDataSet = await Task.Run(() => GetTopData());
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetTopData());
+            }
+            catch (Exception ex)
+            {
+                gridView1.HideLoadingPanel();
+                RefreshedTopGrid = false;
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
 
             gridView1.HideLoadingPanel();
             // The data source is replaced whole, so the columns are rebuilt and every caption and
@@ -1179,6 +1214,7 @@ namespace Welvevik.WinUI.List
 
                     // GetDownData is given -1 as an id that no invoice uses, so the result keeps
                     // only the column schema.
+                    DownGridLoadNumber++;
                     DataSet MyDownDataSet = await Task.Run(() => GetDownData(-1));
                     gridView_Down.HideLoadingPanel();
                     gridControl_Down.DataSource = MyDownDataSet.Tables["InvoiceDeletedItemDT"];
@@ -1311,6 +1347,7 @@ namespace Welvevik.WinUI.List
                         int InvoiceDeletedId = Convert.ToInt32(gridView1.GetRowCellValue(mfocusedRowHandle, "InvoiceDeletedId"));
                         if (InvoiceDeletedId == 0)
                         {
+                            RefreshedTopGrid = false;
                             return;
                         }
                         var myInvoiceDeletedDATA = m_InvoiceDeletedDA.GetInvoiceDeletedWithoutDetailById(InvoiceDeletedId);
@@ -1343,12 +1380,12 @@ namespace Welvevik.WinUI.List
 
                 }
                 // Lowering the flag here re-enables refresh. If an exception is thrown earlier,
-                // the catch below leaves it true, and RefreshButtonClick will then skip every
-                // later top-grid reload in style 1.
+                // the catch below lowers it.
                 RefreshedTopGrid = false;
             }
             catch (Exception ex)
             {
+                RefreshedTopGrid = false;
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
@@ -1373,7 +1410,21 @@ namespace Welvevik.WinUI.List
 
             // The id is captured from the argument, not from the grid, so a later focus change
             // does not change which invoice this task loads.
-            DataSet MyDataSet = await Task.Run(() => GetDownData(myInvoiceDeleted.InvoiceDeletedId));
+            int myDownLoadNumber = ++DownGridLoadNumber;
+            DataSet MyDataSet;
+            try
+            {
+                MyDataSet = await Task.Run(() => GetDownData(myInvoiceDeleted.InvoiceDeletedId));
+            }
+            catch (Exception ex)
+            {
+                gridView_Down.HideLoadingPanel();
+                XtraMessageBox.Show(this, ex.Message);
+                return;
+            }
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();
 
             if (SplashForm._Kit.IndexOf("ProductSerial") > 0)
@@ -1389,9 +1440,9 @@ namespace Welvevik.WinUI.List
             gridControl_Down.ForceInitialize();
             gridView_Down.PopulateColumns(gridControl_Down.DataSource);
 
-            // This subscription is added on every call and never removed, so each load adds one
-            // more handler on gridView_Down, and the expand handler then runs several times per
-            // expansion.
+            // The handler is removed before it is added, so gridView_Down keeps one subscription
+            // however many loads run.
+            gridView_Down.MasterRowExpanded -= new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
             gridView_Down.MasterRowExpanded += new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
 
             try
@@ -1599,7 +1650,7 @@ namespace Welvevik.WinUI.List
                     }
                     // RefreshDownGrid is async void, so this handler returns before the items
                     // arrive, and quick focus changes can start several loads that finish in any
-                    // order.
+                    // order; only the latest one is shown.
                     RefreshDownGrid(myInvoiceDeletedDATA);
                 }
             }
@@ -1642,6 +1693,9 @@ namespace Welvevik.WinUI.List
         /// </summary>
         private void barButtonItem_DeleteRows_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!HomePageForm.CurrentUser_Data.DeleteInvoice && !HomePageForm.CurrentUser_Data.SuperVisor)
+            { return; }
+
             if (XtraMessageBox.Show(" آیا از حذف سطرهای مربوطه مطمئن هستید ؟", " ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int[] MyIndex = gridView1.GetSelectedRows();

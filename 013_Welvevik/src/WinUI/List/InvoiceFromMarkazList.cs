@@ -31,6 +31,8 @@ namespace Welvevik.WinUI.List
         int myGridIndicatorWidth;
         int GridviewListStyle;
         bool RefreshedTopGrid;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        int DownGridLoadNumber;
         /// <summary>
         /// Each user gets separate layout files, named by UserId under the shared layout folder.
         /// </summary>
@@ -128,6 +130,11 @@ namespace Welvevik.WinUI.List
             // The query runs off the UI thread. The code after the await continues on the UI
             // thread, so the grid can be touched directly.
             DataSet myDataSet = await Task.Run(() => GetData());
+            if (myDataSet.Tables["InvoiceFromMarkazDT"] == null || myDataSet.Tables["InvoiceItemsFromMarkazDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
             DataColumn dtMaster = myDataSet.Tables["InvoiceFromMarkazDT"].Columns["InvoiceFromMarkazId"];
             DataColumn dtDetail = myDataSet.Tables["InvoiceItemsFromMarkazDT"].Columns["InvoiceFromMarkazId"];
             // The relation name must match the LevelTree node name below, or the nested item view
@@ -143,7 +150,12 @@ namespace Welvevik.WinUI.List
             #region DetailGrid
 
             // A new detail view is built on every refresh and bound to the relation through the
-            // level tree.
+            // level tree; the previous view and its level node are removed first.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
@@ -513,6 +525,11 @@ namespace Welvevik.WinUI.List
             DataSet myDataSet = await Task.Run(() => GetTopData());
             
             gridView1.HideLoadingPanel();
+            if (myDataSet.Tables["InvoiceFromMarkazDT"] == null)
+            {
+                RefreshedTopGrid = false;
+                return;
+            }
 
             gridControl1.DataSource = myDataSet.Tables["InvoiceFromMarkazDT"];
             gridControl1.ForceInitialize();
@@ -525,8 +542,14 @@ namespace Welvevik.WinUI.List
                 gridView_Down.ViewCaption = "لیست اقلام فاکتور";
                 // With no invoices, an empty item list (id -1) is still loaded so the lower grid
                 // has columns to caption.
+                DownGridLoadNumber++;
                 DataSet myDataSetDown = await Task.Run(() => GetDownData(-1));
                 gridView_Down.HideLoadingPanel();
+                if (myDataSetDown.Tables["InvoiceItemsFromMarkazDT"] == null)
+                {
+                    RefreshedTopGrid = false;
+                    return;
+                }
 
                 gridControl_Down.DataSource = myDataSetDown.Tables["InvoiceItemsFromMarkazDT"];
                 gridControl_Down.ForceInitialize();
@@ -560,6 +583,7 @@ namespace Welvevik.WinUI.List
                     // An id of 0 means there is no usable invoice key, so no items are loaded.
                     if (myInvoiceFromMarkazId == 0)
                     {
+                        RefreshedTopGrid = false;
                         return;
                     }
 
@@ -627,12 +651,12 @@ namespace Welvevik.WinUI.List
                     }
                 }
 
-                // This clears the flag that RefreshButtonClick tests. If an exception skips this
-                // line, later refreshes in split mode will not reload the top grid.
+                // This clears the flag that RefreshButtonClick tests; the catch below clears it too.
                 RefreshedTopGrid = false;
             }
             catch (Exception e)
             {
+                RefreshedTopGrid = false;
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, e.Message);
             }
         }
@@ -679,7 +703,11 @@ namespace Welvevik.WinUI.List
         {
             gridView_Down.ShowLoadingPanel();
             gridView_Down.ViewCaption = "لیست اقلام فاکتور شماره  " + myInvoiceFromMarkaz.InvoiceNumberFromMarkaz;
+            int myDownLoadNumber = ++DownGridLoadNumber;
             DataSet myDataSet = await Task.Run(() => GetDownData(myInvoiceFromMarkaz.InvoiceFromMarkazId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();            
 
             gridControl_Down.DataSource = myDataSet.Tables["InvoiceItemsFromMarkazDT"];
@@ -784,6 +812,12 @@ namespace Welvevik.WinUI.List
                 // My_InvoiceFromMarkaz is the result this window hands back. It is left null on
                 // every rejection path and is only filled when all checks pass.
                 My_InvoiceFromMarkaz = m_InvoiceFromMarkazDA.GetInvoiceWithoutDetailById(myInvoiceFromMarkazId);
+                if (My_InvoiceFromMarkaz == null)
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(this, "فاکتور مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                    RefreshButtonClick();
+                    return;
+                }
                 // Users without LoadInvoiceFromMarkazMoreThanOne may load an invoice only while
                 // its LoadInvoice flag is still false.
                 if (!HomePageForm.CurrentUser_Data.LoadInvoiceFromMarkazMoreThanOne)

@@ -66,6 +66,8 @@ namespace Welvevik.WinUI.List
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private GridView gridViewDetail;
         private int GridviewListStyle;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        private int DownGridLoadNumber;
         private SoftwareSettingDA m_SoftwareSettingDA;
         private CommonDA m_CommonDA;
         private SetupNetDA m_SetupNetDA;
@@ -296,6 +298,7 @@ namespace Welvevik.WinUI.List
                     case 1:
                         {
                             barCheckItem_GridStyle.Checked = true;
+                            splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
                             RefreshTopGrid(gridView1.FocusedRowHandle);
                             break;
                         }
@@ -389,8 +392,8 @@ namespace Welvevik.WinUI.List
         {
             try
             {
-                // This always saves to the master/detail file name, whatever view mode is active.
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                // The layout is saved to the file for the view mode that is showing.
+                gridControl1.MainView.SaveLayoutToXml(checkEdit_ShowListi.Checked ? SavedListiGridViewLayoutFileName : SavedGridViewLayoutFileName);
             }
             catch (Exception ex)
             {
@@ -451,6 +454,11 @@ namespace Welvevik.WinUI.List
             // The query runs off the UI thread. Every line after the await runs back on the UI
             // thread, so grid objects are only touched there.
             var myDS = await Task.Run(() => GetData());
+            if (myDS.Tables["InvoiceItemHavalehInListiDT"] == null || myDS.Tables["InvoiceItemHavalehOutListiDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
 
             var FirstDataColumn = myDS.Tables["InvoiceItemHavalehInListiDT"].Columns["InvoiceItemHavalehInItemId"];
             var SecondDataColumn = myDS.Tables["InvoiceItemHavalehOutListiDT"].Columns["InvoiceItemHavalehInItemId"];
@@ -469,7 +477,13 @@ namespace Welvevik.WinUI.List
 
             // A new detail view is built on every refresh, after the data is bound.
             // PopulateColumns on it further down reads the issue table directly, so its columns
-            // exist even before any master row is expanded.
+            // exist even before any master row is expanded. The previous view and its level node
+            // are removed first.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
@@ -503,9 +517,9 @@ namespace Welvevik.WinUI.List
             // and kit-based hiding then always override whatever the file contains.
             try
             {
-                if (File.Exists(SavedListiGridViewLayoutFileName))
+                if (File.Exists(SavedGridViewLayoutFileName))
                 {
-                    gridControl1.MainView.RestoreLayoutFromXml(SavedListiGridViewLayoutFileName);
+                    gridControl1.MainView.RestoreLayoutFromXml(SavedGridViewLayoutFileName);
                 }
                 else
                 {
@@ -977,6 +991,7 @@ namespace Welvevik.WinUI.List
                     gridView_Down.ViewCaption = "لیست اقلام حواله خروج";
                     // GridviewListStyle is not checked on this branch, so the lower grid is also
                     // loaded when the empty upper list comes from style 1.
+                    DownGridLoadNumber++;
                     var myDS1 = await Task.Run(() => GetDownData(-1));
                     // No loading panel was shown on this branch, so this hide only makes sure none
                     // is left visible.
@@ -1142,8 +1157,7 @@ namespace Welvevik.WinUI.List
         }
         /// <summary>
         /// This loads the issue rows for one receipt item into the lower grid. It is called on
-        /// every focus change in split view, and overlapping calls bind in the order they finish,
-        /// not the order they started.
+        /// every focus change in split view; of overlapping calls only the latest one binds.
         /// </summary>
         private async void RefreshDownGrid(long InvoiceItemHavalehInItemId)
         {
@@ -1151,7 +1165,11 @@ namespace Welvevik.WinUI.List
             gridView_Down.ViewCaption = "لیست اقلام حواله  ";
             // The id is captured in the lambda, so a later focus change cannot change which rows
             // this call requests.
+            int myDownLoadNumber = ++DownGridLoadNumber;
             var myDS = await Task.Run(() => GetDownData(InvoiceItemHavalehInItemId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
 
             gridView_Down.HideLoadingPanel();
 

@@ -54,6 +54,8 @@ namespace Welvevik.WinUI.List
         /// </summary>
         int GridviewListStyle;
         int myGridIndicatorWidth;
+        // Counts lower-grid loads, so only the latest one is applied to the lower grid.
+        int DownGridLoadNumber;
         /// <summary>
         /// Layout file names embed the current user id, so each user keeps separate grid, bar and
         /// window layouts. Example: user 7 gets "...InvoiceItemHavalehOutListGridView7.xml".
@@ -343,12 +345,11 @@ namespace Welvevik.WinUI.List
                 // SQL text.
                 myWhereStr += " AND (dbo.InvoiceItemHavalehOut.CustomerId=" + Convert.ToInt32(lookUpEdit_Customer.EditValue) + ") ";
             }
-            // Flat mode ignores GridviewListStyle and shows only the top panel. Its focus uses the
-            // grid's current row, not the focusedRowHandle argument.
+            // Flat mode ignores GridviewListStyle and shows only the top panel.
             if (checkEdit_ShowListi.Checked)
             {
                 splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
-                RefreshGridListi(gridView1.FocusedRowHandle);
+                RefreshGridListi(focusedRowHandle);
             }
             else
             {
@@ -371,9 +372,8 @@ namespace Welvevik.WinUI.List
                     case 1:
                         {
                             barCheckItem_GridStyle.Checked = true;
-                            // Split mode refreshes keep the current focus rather than the passed
-                            // handle.
-                            RefreshTopGrid(gridView1.FocusedRowHandle);
+                            splitContainerControl1.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
+                            RefreshTopGrid(focusedRowHandle);
                             break;
                         }
                 }
@@ -509,9 +509,8 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    // This always reloads the master/detail grid, even when another mode is
-                    // showing.
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    // This reloads whichever display mode is showing.
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
                 if (m_MyPcDefaultDA.GetBoolByName(Dns.GetHostName().Trim().ToLower(), "ShowInvoiceFKXYQZFullScreen"))
@@ -597,14 +596,14 @@ namespace Welvevik.WinUI.List
             }
         }
         /// <summary>
-        /// Saves the non-flat layouts only. The flat-list layout is saved only when the form
-        /// closes.
+        /// Saves the main grid's layout to the file of the mode that is showing, then the
+        /// non-flat layouts.
         /// </summary>
         private void barButtonItem_SaveLayout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                gridControl1.MainView.SaveLayoutToXml(SavedGridViewLayoutFileName);
+                gridControl1.MainView.SaveLayoutToXml(checkEdit_ShowListi.Checked ? SavedListiGridViewLayoutFileName : SavedGridViewLayoutFileName);
                 if (GridviewListStyle == 0)
                 {
                     // Throws if master/detail mode has not loaded yet, because gridViewDetail is
@@ -748,6 +747,7 @@ namespace Welvevik.WinUI.List
                 if (ds.Tables["InvoiceItemHavalehOutDT"].Rows.Count == 0)
                 {
                     gridView_Down.ViewCaption = "لیست اقلام حواله";
+                    DownGridLoadNumber++;
                     DataSet dsdown = await Task.Run(() => GetDownData(-1));
                     // No ShowLoadingPanel precedes this call.
                     gridView_Down.HideLoadingPanel();
@@ -966,7 +966,11 @@ namespace Welvevik.WinUI.List
             // The caption shows the slip number so the user can see which slip the items belong
             // to.
             gridView_Down.ViewCaption = "لیست اقلام حواله شماره  " + myInvoiceItemHavalehOut.HavalehNumber;
+            int myDownLoadNumber = ++DownGridLoadNumber;
             DataSet dsdown = await Task.Run(() => GetDownData(myInvoiceItemHavalehOut.InvoiceItemHavalehOutId));
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myDownLoadNumber != DownGridLoadNumber)
+                return;
             gridView_Down.HideLoadingPanel();
             gridControl_Down.DataSource = dsdown.Tables["InvoiceItemHavalehOutItemDT"];
             this.gridControl_Down.ForceInitialize();
@@ -1088,6 +1092,11 @@ namespace Welvevik.WinUI.List
             gridView1.ShowLoadingPanel();
             gridView1.ViewCaption = Text;
             DataSet ds = await Task.Run(() => GetData());
+            if (ds.Tables["InvoiceItemHavalehOutDT"] == null || ds.Tables["InvoiceItemHavalehOutItemDT"] == null)
+            {
+                gridView1.HideLoadingPanel();
+                return;
+            }
             DataColumn parentColumn = ds.Tables["InvoiceItemHavalehOutDT"].Columns["InvoiceItemHavalehOutId"];
             DataColumn childColumn = ds.Tables["InvoiceItemHavalehOutItemDT"].Columns["InvoiceItemHavalehOutId"];
             // The relation name "MasterDetail" must equal the LevelTree node name below. Otherwise
@@ -1100,8 +1109,21 @@ namespace Welvevik.WinUI.List
             gridView1.PopulateColumns(gridControl1.DataSource);
             gridView1.HideLoadingPanel();
             // A new detail view is created and handlers are attached on each refresh.
+            DevExpress.XtraGrid.Views.Grid.GridView oldGridViewDetail = gridViewDetail;
             gridViewDetail = new DevExpress.XtraGrid.Views.Grid.GridView(gridControl1);
-            gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+            GridLevelNode masterDetailNode = gridControl1.LevelTree.Nodes["MasterDetail"];
+            if (masterDetailNode == null)
+            {
+                gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
+            }
+            else
+            {
+                masterDetailNode.LevelTemplate = gridViewDetail;
+            }
+            if (oldGridViewDetail != null)
+            {
+                oldGridViewDetail.Dispose();
+            }
             gridViewDetail.ViewCaption = "لیست اقلام حواله";
             gridViewDetail.OptionsSelection.EnableAppearanceFocusedCell = false;
             gridViewDetail.OptionsPrint.PrintDetails = true;
@@ -1366,7 +1388,7 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
 
@@ -1494,7 +1516,7 @@ namespace Welvevik.WinUI.List
                 if (myInvoice == null)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, "حواله مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
-                    RefreshGrid(gridView1.FocusedRowHandle);
+                    RefreshButtonClick(gridView1.FocusedRowHandle);
                     return;
                 }
                 InvoiceItemHavalehOutAttachmentForm frm = new InvoiceItemHavalehOutAttachmentForm(myInvoice.TheInvoiceItemHavalehOutAttachment);

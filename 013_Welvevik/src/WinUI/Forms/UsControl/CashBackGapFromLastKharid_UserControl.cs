@@ -73,6 +73,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         }
         private void textEdit_BaseValue_Validated(object sender, EventArgs e)
         {
+            // A fixed amount that is empty or not a number is left as typed; Save refuses it.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue))
+                return;
             textEdit_BaseValue.EditValue = m_CommonDA
                 .FixedMyNumber_Dot(textEdit_BaseValue.EditValue.ToString());
         }
@@ -115,9 +119,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         }
         private void simpleButton_Taeed_Click(object sender, EventArgs e)
         {
-            // A zero amount is rejected before insert or update; the field starts as "0", so
+            // A zero or unreadable amount is rejected before insert or update; the field starts as "0", so
             // saving untouched fails here.
-            if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == 0)
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue) || baseValue == 0)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;

@@ -66,6 +66,12 @@ namespace Welvevik.WinUI.Forms.UsControl
         }
         private void textEdit_BaseValue_Validated(object sender, System.EventArgs e)
         {
+            // A fixed amount that is empty or not a number is left as typed; Taeed refuses it.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue))
+            {
+                return;
+            }
             textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(textEdit_BaseValue.EditValue.ToString());
         }
         /// <summary>
@@ -109,9 +115,9 @@ namespace Welvevik.WinUI.Forms.UsControl
 
         private void simpleButton_Taeed_Click(object sender, System.EventArgs e)
         {
-            // Convert.ToDecimal throws on text that is not a number, so an unparsable entry stops
-            // the save here with an exception rather than a message.
-            if (Convert.ToDecimal(textEdit_BaseValue.EditValue) == decimal.Zero)
+            // A zero or unreadable amount stops the save here with a message.
+            decimal baseValue;
+            if (!decimal.TryParse(Convert.ToString(textEdit_BaseValue.EditValue), out baseValue) || baseValue == decimal.Zero)
             {
                 XtraMessageBox.Show("مبلغ صفر قابل قبول نیست");
                 return;

@@ -58,12 +58,10 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             // The 100 cap applies only to index 0, the percentage option; a fixed amount is not
             // limited here.
-            if (this.radioGroup_BaseValueType.SelectedIndex != 0)
-                return;
-
             try
             {
-                if (Convert.ToDecimal(this.textEdit_BaseValue.EditValue) > 100)
+                decimal baseValue = Convert.ToDecimal(this.textEdit_BaseValue.EditValue);
+                if (this.radioGroup_BaseValueType.SelectedIndex == 0 && baseValue > 100)
                 {
                     this.textEdit_BaseValue.EditValue = 100;
                 }
@@ -79,6 +77,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         private void textEdit_BaseValue_Validated(object sender, EventArgs e)
         {
             // Runs after validation so the capped value is the one normalized.
+            if (this.textEdit_BaseValue.EditValue == null) return;
             this.textEdit_BaseValue.EditValue = m_CommonDA.FixedMyNumber_Dot(this.textEdit_BaseValue.EditValue.ToString());
         }
 

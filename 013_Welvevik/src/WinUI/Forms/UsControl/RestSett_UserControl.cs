@@ -37,14 +37,13 @@ namespace Welvevik.WinUI.Forms.UsControl
                 simpleButton_SarfalIdForPersonel.Visible = false;
                 checkEdit_AutoTajziyehInRest.Visible = false;
             }
-            // Non-supervisors lose the staff meal account and both automatic posting options. The
-            // staff meal search button stays visible here; it still opens the search because the
-            // lookup stays enabled.
+            // Non-supervisors lose the staff meal account, its search button and both automatic
+            // posting options.
             if (!HomePageForm.CurrentUser_Data.SuperVisor)
             {
                 labelControl_SarfalIdForPersonel.Visible = false;
                 lookUpEdit_SarfalIdForPersonel.Visible = false;
-
+                simpleButton_SarfalIdForPersonel.Visible = false;
                 checkEdit_AutoTolidInRest.Visible = false;
                 checkEdit_AutoTajziyehInRest.Visible = false;
 
@@ -253,7 +252,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             string wherq = " WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ";
 
-            Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfalIdForPersonel.Text.Substring(0, labelControl_SarfalIdForPersonel.Text.Length - 1), wherq,
+            using Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfalIdForPersonel.Text.Substring(0, labelControl_SarfalIdForPersonel.Text.Length - 1), wherq,
                         "SarfaslId", "SarfaslCode", "کد سرفصل", "SarfaslName", "نام سرفصل"
                         );
 
@@ -283,7 +282,7 @@ namespace Welvevik.WinUI.Forms.UsControl
         {
             string wherq = " WHERE  (Col_Code = '601')  AND (Moien_Code = '') AND (Tafzili_Code = '') ";
 
-            Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfaslHazinehPeik.Text.Substring(0, labelControl_SarfaslHazinehPeik.Text.Length - 1), wherq,
+            using Welvevik.WinUI.List.DynamicSearchList lkp = new List.DynamicSearchList(labelControl_SarfaslHazinehPeik.Text.Substring(0, labelControl_SarfaslHazinehPeik.Text.Length - 1), wherq,
                         "SarfaslId", "SarfaslCode", "کد سرفصل", "SarfaslName", "نام سرفصل"
                         );
 
