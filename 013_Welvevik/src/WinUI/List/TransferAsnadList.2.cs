@@ -70,6 +70,11 @@ namespace Welvevik.WinUI.List
 
             // A new detail view is created on every refresh, and the handlers below are attached
             // only to this new instance.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
             gridViewDetail.ViewCaption = "لیست اقلام فاکتور";
