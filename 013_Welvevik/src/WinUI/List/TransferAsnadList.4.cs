@@ -20,7 +20,7 @@ namespace Welvevik.WinUI.List
         private async void RefreshInvoiceTopGrid(int focusedRowHandle)
         {
             // Raised while the header grid is being rebuilt, so other handlers can tell a reload
-            // from a user action. It is lowered at the end of the try block.
+            // from a user action. It is lowered when the rebuild ends or fails.
             RefreshedInvoiceTopGrid = true;
 
             gridView1.ShowLoadingPanel();
@@ -33,6 +33,11 @@ namespace Welvevik.WinUI.List
                 return GetInvoiceTopData();
             });
             gridView1.HideLoadingPanel();
+            if (result.Tables["InvoiceDT"] == null)
+            {
+                RefreshedInvoiceTopGrid = false;
+                return;
+            }
 
             // The returned DataSet must contain a table named "InvoiceDT". Every column name used
             // below must exist in it. A missing name makes Columns[...] return null, and the
@@ -432,7 +437,10 @@ namespace Welvevik.WinUI.List
                             // An id of 0 leaves the method here without loading items or restoring
                             // focus.
                             if (id == 0)
+                            {
+                                RefreshedInvoiceTopGrid = false;
                                 return;
+                            }
                             // Re-reads the header from the store rather than trusting the grid
                             // row. Another user may have changed or removed it since the list was
                             // loaded.
@@ -479,6 +487,7 @@ namespace Welvevik.WinUI.List
             {
                 // Any failure in column setup, e.g. a column name missing from the returned table,
                 // is shown to the user rather than crashing the async void method.
+                RefreshedInvoiceTopGrid = false;
                 XtraMessageBox.Show(this, ex.Message);
             }
         }
