@@ -29,6 +29,8 @@ namespace Welvevik.WinUI.List
     {
         #region Invoice
 
+        private int myInvoiceDownRequestId;
+
         DataSet GetInvoiceDownData(int myInvoiceId)
         {
             DataSet myDS;
@@ -45,9 +47,15 @@ namespace Welvevik.WinUI.List
             // The query runs on a worker thread. The await resumes on the UI thread through the
             // WinForms synchronization context, so every grid call after this line runs on the UI
             // thread.
+            int myRequestId = ++myInvoiceDownRequestId;
             DataSet myDS = await Task.Run(() => GetInvoiceDownData(myInvoice.InvoiceId));
 
+            // A load overtaken by a newer one is dropped, so the items match the caption.
+            if (myRequestId != myInvoiceDownRequestId) return;
+
             gridView_Down.HideLoadingPanel();
+            // The query failed (the DA has shown its message), so there is nothing to bind.
+            if (myDS.Tables["InvoiceItemDT"] == null) return;
 
             try
             {
@@ -72,6 +80,7 @@ namespace Welvevik.WinUI.List
 
             // The serial detail view is created only when a row is expanded, so it is set up in
             // the expansion handler rather than here.
+            gridView_Down.MasterRowExpanded -= new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
             gridView_Down.MasterRowExpanded += new CustomMasterRowEventHandler(GridView_Down_MasterRowExpanded);
                 // A saved layout takes the place of the default hidden-column set in the else
                 // branch. Everything after this if/else runs either way, so id, profit and
