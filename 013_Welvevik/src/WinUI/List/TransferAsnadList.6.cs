@@ -100,9 +100,9 @@ namespace Welvevik.WinUI.List
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 string MyDataBase = frm.myDataBase;
-                // This is a plain text replace, so every place the source database name appears in
-                // the connection string is changed.
-                myTargetConStr = SplashForm.ConStr.Replace(SplashForm.myDataBase, MyDataBase);
+                // Only the Initial Catalog entry is changed (as SplashForm.SelectDatabase does), so
+                // the other parts stay as they are.
+                myTargetConStr = SplashForm.ConStr.Replace("Initial Catalog=" + SplashForm.myDataBase + ";", "Initial Catalog=" + MyDataBase + ";");
 
                 labelControl_Wait.Text = "لطفا منتظر بمانید ...";
                 labelControl_Wait.Visible = true;
