@@ -516,8 +516,8 @@ namespace Welvevik.WinUI.List
                     #region ثبت بانک چک اگر در بانک اطلاعاتی مقصد نباشد
                     int bankId = m_CheckDA.GetBankIdByCheckId(allSanadIndexDATA[j].CheckId,false);
                     // A bank id of 0 or less means the check has no bank in the source. The method
-                    // logs this and returns without writing the voucher, and the flag keeps its
-                    // earlier value.
+                    // logs this and returns without writing the voucher, and the flag is set to
+                    // false.
                     if (bankId > 0)
                     {
                         if (!m_BanksDA.IsValidBankId(myTargetConStr, bankId, false))
@@ -533,10 +533,11 @@ namespace Welvevik.WinUI.List
                     else
                     {
                         ResultOfEnteghalAsnadDTO myDto = new ResultOfEnteghalAsnadDTO();
-                        myDto.TagId = 0;
+                        myDto.TagId = 2;
                         myDto.Caption = "کنترل ثبت بانک در چک";
                         myDto.Message = "بانک با شماره ثابت " + bankId + " در بانک اطلاعاتی مبدأ ، مقدار صفر ، ثبت شده است ";
                         my_ResultOfEnteghalAsnad.Add(myDto);
+                        SabtInTargetDatabase = false;
                         return;
                     }
                     #endregion
