@@ -341,7 +341,7 @@ namespace Welvevik.WinUI.List
                             // already running.
                             if (!RefreshedInvoiceTopGrid)
                             {
-                                RefreshInvoiceTopGrid(gridView1.FocusedRowHandle);
+                                RefreshInvoiceTopGrid(focusedRowHandle);
                             }
                             break;
                     }
@@ -435,6 +435,7 @@ namespace Welvevik.WinUI.List
                     // keeps showing its previous rows.
                     if (SanadId == 0)
                     {
+                        RefreshedSanadTopGrid = false;
                         return;
                     }
 
@@ -445,6 +446,7 @@ namespace Welvevik.WinUI.List
                     if (SanadRow == null)
                     {
                         XtraMessageBox.Show(this, "سند مورد نظر توسط کاربر دیگری حذف شده است ", "خطای شبکه ");
+                        RefreshedSanadTopGrid = false;
                         RefreshButtonClick(focusedRowHandle2);
                         return;
                     }
@@ -525,12 +527,13 @@ namespace Welvevik.WinUI.List
                         gridView1.FocusedRowHandle = focusedRowHandle;
                     }
                 }
-                // The flag is cleared only once binding and layout have finished, which allows the
-                // next refresh to reload.
+                // On success the flag is cleared only once binding and layout have finished, which
+                // allows the next refresh to reload.
                 RefreshedSanadTopGrid = false;
             }
             catch (Exception Exc)
             {
+                RefreshedSanadTopGrid = false;
                 XtraMessageBox.Show(this, Exc.Message);
             }
         }
