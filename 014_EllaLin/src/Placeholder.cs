@@ -36,7 +36,7 @@ namespace EllaLin
             // the result is always non-negative.
             myZeroNumber = myZeroNumber.Replace('/', '.').Replace("-", "").Replace("+", "");
 
-            decimal x = decimal.Parse(myZeroNumber);
+            decimal x = decimal.Parse(myZeroNumber, CultureInfo.InvariantCulture);
             x = Math.Abs(x);
 
             // Zero returns early so it never reaches the trimming loops.
@@ -158,7 +158,7 @@ namespace EllaLin
         {
             // Round-tripping through double drops leading zeros, so "0042" becomes "42" and takes
             // the two-digit branch.
-            x = Convert.ToString(double.Parse(x));
+            x = Convert.ToString(Math.Truncate(double.Parse(x)));
 
             string finalChararacter, new_Char;
             string[] Yakan = new string[11];
