@@ -2432,13 +2432,13 @@ namespace SolriVel
                     case "/":
                         if (ConvertCode == string.Empty)
                         {
-                            ConvertCode = "16";
-                            TempCode = "16";
+                            ConvertCode = "15";
+                            TempCode = "15";
                         }
                         else
                         {
-                            ConvertCode = "16" + "," + ConvertCode;
-                            TempCode = TempCode + "," + "16";
+                            ConvertCode = "15" + "," + ConvertCode;
+                            TempCode = TempCode + "," + "15";
                         }
                         break;
                     // Digits run from 0 (code 48) giving 16 to 9 (code 57) giving 25. The Persian
