@@ -378,7 +378,7 @@ namespace SolriVel
                     IsSetSS_Err = "پاسخ دریافتی از ترازو در دستور SetSpecificSettings نادرست می باشد";
                     SetErrorComment_Ack(IsSetSS_Err, _PCCmd_SetSpecificSettings_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 // The answer counter goes up once per handled reply, whether it succeeded or
                 // failed.
                 AnswerSerialNumber += 1;
@@ -725,7 +725,7 @@ namespace SolriVel
                     AnswerComment = Command;
                     sError = "دستور " + CommandTitle + " به درستی اجرا شد";
                 }
-                else sError = null;
+                else sError = "کد دریافتی از ترازو در دستور " + CommandTitle + " نادرست می باشد";
             }
             else
                 sError = "پاسخ دریافتی از ترازو در دستور " + CommandTitle + " نادرست می باشد";
