@@ -388,6 +388,9 @@ namespace SolriVel
             // before anything is logged as sent or any port traffic happens.
             if ((Model == 24 || Model == 25 || Model == 30) && Version1 < 35)
                 return (result);
+            // The frame length travels in a single byte, so a group that does not fit is refused.
+            if (Qty * 6 + 5 > Byte.MaxValue)
+                return (result);
 
             if (isNewProtocol || NewVersion)
             {
@@ -395,8 +398,7 @@ namespace SolriVel
                 {
                     Byte Length = 0;
                     // Frame size is 5 header bytes plus 6 bytes per item, so Qty 3 gives 23. The
-                    // result is cast to Byte, so a Qty above 41 wraps (42 * 6 + 5 = 257 becomes 1)
-                    // and the array is allocated far too small for the loop that follows.
+                    // result is cast to Byte; a Qty above 41 would not fit and is refused above.
                     Length = (Byte)(Qty * 6 + 5);
                     Byte[] _CommadData_ = new Byte[Length];
                     _InitializForSendCommand(148);
