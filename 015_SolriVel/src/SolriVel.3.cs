@@ -14,6 +14,10 @@ namespace SolriVel
       // value, including negatives, takes the contextual path below.
       if (this.Model >= 90 && this.Model < 100)
       {
+        // Arabic kaf and yeh become the Persian letters, and Persian digits become ASCII digits.
+        str = str.Replace('ك', 'ک').Replace('ي', 'ی');
+        for (char digit = '۰'; digit <= '۹'; ++digit)
+          str = str.Replace(digit, (char) ('0' + (digit - '۰')));
         // One slot per input character is enough because each character writes at most one byte;
         // an alef that follows a lam writes nothing, so count can end up smaller than str.Length.
         byte[] numArray = new byte[str.Length];
@@ -236,6 +240,7 @@ namespace SolriVel
         // care of that case.
         if (flag)
           str = new string(charArray);
+        Code = code10Byte;
         // The loop limit is the original length. A pair that is merged into one code moves i
         // forward by one more, so that pair uses a single pass.
         for (int i = 0; i < length; ++i)
