@@ -77,10 +77,10 @@ namespace SolriVel
                     case 'ن': __str[_i] = 0xE4; break;
                     case 'و': __str[_i] = 0xE6; break;
                     case 'ه': __str[_i] = 0xE5; break;
-                    // ی becomes 0xEC when the string ends in ی or a space follows it, and 0xED
-                    // otherwise. The index i + 1 is only read when the string does not end in ی,
+                    // ی becomes 0xEC when it is the last character or a space follows it, and 0xED
+                    // otherwise. The index i + 1 is only read when ی is not the last character,
                     // so the read stays inside the string.
-                    case 'ی': if (!IsLastCharacter(str, str[i]) && (str[i + 1] != ' ')) { __str[_i] = 0xED; } else { __str[_i] = 0xEC; } break;
+                    case 'ی': if ((i + 1) < str.Length && (str[i + 1] != ' ')) { __str[_i] = 0xED; } else { __str[_i] = 0xEC; } break;
                     case 'ئ': __str[_i] = 0xC6; break;
                     default:
 
@@ -177,18 +177,8 @@ namespace SolriVel
                     case 222: oneChar = "ق"; break;// 222;
                     case 223: oneChar = "ک"; break;// 223;
                     case 144: oneChar = "گ"; break;// 144;
-                    case 225:
-                        {
-                            oneChar = "ل";
-                            if ((i + 1) < __codeToString.Length)
-                            {
-                                if (StaticMethod._ByteParse(__codeToString[i + 1]) == 255)
-                                {
-                                    oneChar = "ا";
-                                }
-                            }
-                        }
-                        break; // 225;
+                    case 225: oneChar = "ل"; break; // 225;
+                    case 255: oneChar = "لا"; break; // 255;
                     case 227: oneChar = "م"; break;// 227;
                     case 228: oneChar = "ن"; break;// 228;
                     case 230: oneChar = "و"; break;// 230;
@@ -318,7 +308,7 @@ namespace SolriVel
                         case "12": if (lam == string.Empty) lam = ","; else lam += ","; break;// ',' 0101100
                         case "13": if (lam == string.Empty) lam = "-"; else lam += "-"; break;// '-' 0101101
                         case "14": if (lam == string.Empty) lam = "."; else lam += "."; break;// '.' 0101110
-                        case "15": if (lam == string.Empty) lam = "/ا"; else lam += "/"; break;// '/' 0101111
+                        case "15": if (lam == string.Empty) lam = "/"; else lam += "/"; break;// '/' 0101111
                         case "16": if (lam == string.Empty) lam = "0"; else lam += "0"; break;// '0' 0110000
                         case "17": if (lam == string.Empty) lam = "1"; else lam += "1"; break;// '1' 0110001
                         case "18": if (lam == string.Empty) lam = "2"; else lam += "2"; break;// '2' 0110010
