@@ -961,12 +961,11 @@ namespace SolriVel
                                     mySerialPort.DtrEnable = true;
                                     mySerialPort.RtsEnable = true;
 
-                                    isActiveSerialPort = true;
                                     System.Threading.Thread.Sleep(10);
-                                    // Opening throws if the port is missing or in use; the empty
-                                    // catch below swallows that, and the Write that follows then
-                                    // throws and is reported through error 23.
+                                    // Opening throws if the port is missing or in use; the catch
+                                    // below passes that on, and it is reported through error 23.
                                     mySerialPort.Open();
+                                    isActiveSerialPort = true;
                                     isPortOpen = true;
                                     if (mySerialPort.IsOpen)
                                     {
@@ -979,6 +978,11 @@ namespace SolriVel
                             }
                             catch (Exception)
                             {
+                                if (mySerialPort == null || !mySerialPort.IsOpen)
+                                {
+                                    isActiveSerialPort = false;
+                                    throw;
+                                }
                             }
                         }
                         mySerialPort.Write(buffer, 0, buffer.Length);
