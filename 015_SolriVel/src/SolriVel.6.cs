@@ -531,7 +531,7 @@ namespace SolriVel
 			byte Q = 0;
 			byte w;
 			string strr;
-			for (int h = 1; h < 48; h++)
+			for (int h = 0; h < 48; h++)
 				NewStr[h] = " ";
 			TeMp = Str;
 			i = 0;
@@ -553,10 +553,10 @@ namespace SolriVel
 				{
 					break;
 				}
-				if (int.Parse(NewStr[i]) >= 0 && int.Parse(NewStr[i]) <= 9)
+				if (ParsesInRange(NewStr[i], 0, 9))
 				{
 					L = i;
-					while ((int.Parse(NewStr[i]) >= 0 && int.Parse(NewStr[i]) <= 9 && i < 47))
+					while ((ParsesInRange(NewStr[i], 0, 9) && i < 47))
 					{
 						R = i;
 						i++;
@@ -575,7 +575,7 @@ namespace SolriVel
 						}
 						else
 						{
-							w = (byte)(System.Math.Floor((R - L + 1) / 2.0));
+							w = (byte)(System.Math.Floor((R - L + 1) / 2.0) - 1);
 						}
 						Q = 0;
 						while (Q <= w)
@@ -598,12 +598,17 @@ namespace SolriVel
 			}
 			return TeMp;
 		}
+		private static bool ParsesInRange(string s, int min, int max)
+		{
+			int v;
+			return int.TryParse(s, out v) && v >= min && v <= max;
+		}
 		private void PutWord(string str1, byte c, byte L)
 		{
 			string str2 = "";
 			string str3 = "";
 			string str4 = "";
-			if (int.Parse(str1.Substring(0, 1)) >= 0 && int.Parse(str1.Substring(0, 1)) <= 9)
+			if (ParsesInRange(str1.Substring(0, 1), 0, 9))
 			{
 				while (str1.Length > 0)
 				{
@@ -658,7 +663,7 @@ namespace SolriVel
 				while (i <= 48)
 				{
 					str1 = _Words[i];
-					if (int.Parse(_Words[i]) != -1)
+					if (!ParsesInRange(_Words[i], -1, -1))
 					{
 						if (i + 1 <= 48)
 							@R = (byte)(i + 1);
