@@ -140,7 +140,12 @@ namespace SolriVel
                             {
 
                                 started = true;
-                                threadListenForPackets.Start();
+                                // A listener still ending after CloseConnection is waited for.
+                                if (threadListenForPackets.Join(1000))
+                                {
+                                    threadListenForPackets = new Thread(new ThreadStart(ListenForPackets));
+                                    threadListenForPackets.Start();
+                                }
                             }
                         }
                         catch (Exception)
@@ -268,7 +273,12 @@ namespace SolriVel
                             {
 
                                 started = true;
-                                threadListenForPackets.Start();
+                                // A listener still ending after CloseConnection is waited for.
+                                if (threadListenForPackets.Join(1000))
+                                {
+                                    threadListenForPackets = new Thread(new ThreadStart(ListenForPackets));
+                                    threadListenForPackets.Start();
+                                }
                             }
                         }
                         catch (Exception)
@@ -389,8 +399,8 @@ namespace SolriVel
 
         public byte Month2Day(byte MonthNo, ushort YearNo)
         {
-            // Months 1 to 6 have 31 days and 7 to 11 have 30. Month 12 has 30 when YearNo divides
-            // by 4 and 29 otherwise. Any month outside 1 to 12 gives 0.
+            // Months 1 to 6 have 31 days and 7 to 11 have 30. Month 12 has 30 when YearNo is a
+            // Persian leap year and 29 otherwise. Any month outside 1 to 12 gives 0.
             byte result;
             switch (MonthNo)
             {
@@ -428,7 +438,7 @@ namespace SolriVel
                     result = 30;
                     break;
                 case 12:
-                    if (YearNo % 4 == 0)
+                    if (IsPersianLeapYear(YearNo))
                         result = 30;
                     else
                         result = 29;
@@ -441,6 +451,18 @@ namespace SolriVel
             return result;
 
 
+        }
+
+        private bool IsPersianLeapYear(ushort YearNo)
+        {
+            try
+            {
+                return new PersianCalendar().IsLeapYear(YearNo);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return YearNo % 4 == 0;
+            }
         }
 
 
@@ -704,7 +726,7 @@ namespace SolriVel
         {
             bool result = false;
 
-            if ((CurrentMin > 0 && CurrentMin < 60 && (CurrentHour >= 0 || CurrentHour < 24)) || (CurrentMin == 0 && (CurrentHour > 0 || CurrentHour <= 24) && CurrentDay <= this.Month2Day(CurrentMonth, CurrentYear) && CurrentMonth < 13 && CurrentYear < 1402 && CurrentYear >= 1386))
+            if (CurrentMin < 60 && CurrentHour < 24 && CurrentDay <= this.Month2Day(CurrentMonth, CurrentYear) && CurrentMonth < 13 && CurrentYear < 1500 && CurrentYear >= 1386)
             {
                 if (isReadyForSendCommand())
                 {
