@@ -482,7 +482,7 @@ namespace SolriVel
             {
                 for (int i = 0; i < ss.Length; i++)
                 {
-                    if (i > LenCommand - 4)
+                    if (i >= LenCommand - 4)
                         break;
 
                     byte.TryParse(ss[i].ToString(), out aryByteStxLenBsdShopName[i + 4]);
