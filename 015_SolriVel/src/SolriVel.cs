@@ -94,7 +94,7 @@ namespace SolriVel
             try
             {
                 string val = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ-_";
-                int index = val.IndexOf(ch);
+                int index = val.IndexOf(ch, StringComparison.Ordinal);
                 if (index >= 0) b = true;
             }
             catch
