@@ -101,13 +101,13 @@ namespace SolriVel
                 Value = Value.ToString().Replace(",", ".");
                 if (Value.ToString().StartsWith("."))
                 {
-                    // A leading dot removes every dot in the text, so ".5" parses as 5, not 0.5,
-                    // and "." alone becomes "0".
-                    Value= Value.ToString().Replace(".", "");
+                    // A leading dot gets a zero in front, so ".5" parses as 0.5, and "." alone
+                    // becomes "0".
+                    Value= "0" + Value.ToString().TrimEnd('.');
                     if (Value._IsNullOrEmpty()) Value = "0";
                 }
                 else if(Value.ToString().EndsWith("."))
-                    Value = Value.ToString().Replace(".", "");
+                    Value = Value.ToString().TrimEnd('.');
                 // Invariant culture is needed so that "." is always the decimal mark, whatever the
                 // machine's regional settings are.
                 resultint = double.Parse(Value._FillStringSafe(), System.Globalization.CultureInfo.InvariantCulture);
