@@ -64,9 +64,9 @@ namespace SolriVel
             else
             {
                 int num;
-                // int.TryParse accepts a leading sign or surrounding spaces, so "-12345" passes as
-                // six numeric characters.
-                if (!int.TryParse(Password.ToString(), out num))
+                // Every character must be an ASCII digit; int.TryParse would also accept a leading
+                // sign or surrounding spaces.
+                if (!System.Linq.Enumerable.All(Password, c => c >= '0' && c <= '9'))
                 {
                     ErrComment = "برای رمز عبور کاراکتر عددی  مجاز می باشد";
                     return false;
