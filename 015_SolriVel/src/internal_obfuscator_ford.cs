@@ -740,8 +740,8 @@ namespace SolriVel {
     int remaining = code;
     // The base year 1401 and the 1-based month and day must stay in step with ConvertTimeToCode,
     // or a round trip shifts the date.
-    time.year = (int)(remaining / YearToSecond) + 1401;
-    remaining = (int)(remaining % YearToSecond);
+    time.year = (int)Math.Floor(remaining / YearToSecond) + 1401;
+    remaining = (int)(remaining - (time.year - 1401) * YearToSecond);
     time.month = (int)(remaining / MonthToSecond) + 1;
     remaining = (int)(remaining % MonthToSecond);
     time.day = (int)(remaining / DayToSecond) + 1;
