@@ -27,13 +27,13 @@ namespace PersianDateLibrary
         {
             //Variables
             string strXReturn = "";
-            string strMyReturnFormat = myZeroNumber1.ToString();
+            string strMyReturnFormat = myZeroNumber1.ToString(CultureInfo.InvariantCulture);
 
             strMyReturnFormat = strMyReturnFormat.Replace('/', '.');
-            decimal myNumber = decimal.Parse(strMyReturnFormat);
-            // N6 always writes six decimals and uses the current culture's group separator and
-            // decimal mark, so the output depends on thread culture.
-            strMyReturnFormat = string.Format("{0:N6}", myNumber);
+            decimal myNumber = decimal.Parse(strMyReturnFormat, CultureInfo.InvariantCulture);
+            // N6 always writes six decimals and, with the invariant culture, uses a comma group
+            // separator and a dot decimal mark, so the output does not depend on thread culture.
+            strMyReturnFormat = string.Format(CultureInfo.InvariantCulture, "{0:N6}", myNumber);
 
             if (myNumber < decimal.Zero)
             {
