@@ -153,7 +153,7 @@ namespace Welvevik.WinUI.Forms
 
                 m_GroupBackupDTO.Percent_complete = "0";
                 m_GroupBackupDTO.RetMessage = "";
-                string myStr = myconstr.Replace(SplashForm.myDataBase, m_GroupBackupDTO.DBName);
+                string myStr = myconstr.Replace("Initial Catalog=" + SplashForm.myDataBase + ";", "Initial Catalog=" + m_GroupBackupDTO.DBName + ";");
                 string mypath = m_SoftwareSettingDA.GetStringByName(myStr, "MyDefaultSave");
                 m_GroupBackupDTO.BackupPath = mypath;
                 m_List_GroupBackupDTO.Add(m_GroupBackupDTO);
@@ -268,7 +268,7 @@ namespace Welvevik.WinUI.Forms
         {
             // The setting is read through a connection string for the target database, so each
             // database can have its own backup folder.
-            string myconstr = SplashForm.ConStr.Replace(SplashForm.myDataBase, myDatabase);
+            string myconstr = SplashForm.ConStr.Replace("Initial Catalog=" + SplashForm.myDataBase + ";", "Initial Catalog=" + myDatabase + ";");
             string mypath = m_SoftwareSettingDA.GetStringByName(myconstr, "MyDefaultSave");
             if (!Directory.Exists(mypath))
             {
