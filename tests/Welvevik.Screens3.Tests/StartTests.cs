@@ -139,6 +139,62 @@ namespace Welvevik.Screens3.Tests
             finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + target + "]"); }
         }
 
+        /// <summary>
+        /// issue 79: a voucher whose cheque has no bank is not transferred, so neither is the cheque's collection voucher,
+        /// and the report marks the stop as a failure
+        /// </summary>
+        [Fact]
+        public void TheTransferOfDocumentsStopsAtAChequeWithoutABank()
+        {
+            string target = Name.ToLower() + "c", targetConStr = global::Welvevik.Tests.Database.Server + "Initial Catalog=" + target + ";";
+            global::Welvevik.Tests.Database.Run(Master, "IF DB_ID('" + target + "') IS NOT NULL DROP DATABASE [" + target + "]\nGO\nCREATE DATABASE [" + target + "]");
+            foreach (string file in new[] { "02_tables.sql", "03_keys.sql", "04_views.sql", "05_procedures.sql", "06_rows.sql" })
+                global::Welvevik.Tests.Database.Run(targetConStr, System.IO.File.ReadAllText(System.IO.Path.Combine(global::Welvevik.Tests.Database.FindSchema(), file)));
+            string opening = "if not exists (select * from Sanad) insert into Sanad (SanadNumber1, SanadNumber2, SanadDate, Comment, End_Save, SaveFromInvoice, SaveFromAuto, UserId, StatusId, SanadType, SanadTime) values (1, 0, '" +
+                DateTime.Today.AddYears(-1).ToString("yyyy/MM/dd") + "', N'سند افتتاحیه', 1, 0, 0, 1, 1, 0, '08:00:00')";
+            global::Welvevik.Tests.Database.Run(targetConStr, opening);
+            db.Sql(opening);
+            Func<string, int> voucher = comment =>
+            {
+                var sanad = new Welvevik.MODEL.DATA.SanadDATA { SanadNumber1 = new Welvevik.MODEL.DA.SanadDA().RetMaxSanadNumber1(DateTime.Today), SanadDate = DateTime.Today, Comment = comment, StatusId = 1, UserId = 1, SanadTime = "11:00:00" };
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "104", Moien_Code = "0001", Tafzili_Code = "", Bed = 500, CommentLine = "", TypeLine = "" });
+                sanad.SanadDetails.Add(new Welvevik.MODEL.DATA.SanadDetailDATA { Col_Code = "101", Moien_Code = "0001", Tafzili_Code = "", Bes = 500, CommentLine = "", TypeLine = "" });
+                Assert.True(new Welvevik.MODEL.DA.SanadDA().Insert(sanad) > 0, string.Join("\n", db.Messages));
+                return db.Number("select max(SanadId) from Sanad where Comment = N'" + comment + "'");
+            };
+            int received = voucher("سند چک بی بانک"), collected = voucher("سند وصول چک بی بانک");
+            db.Sql("insert into [Check] (CheckNumber, Price, VosoolSanadId) values ('79', 500, " + collected + ")\ninsert into SanadIndex (SanadId, CheckId) values (" + received + ", (select max(CheckId) from [Check]))");
+            try
+            {
+                Start(select => Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = Name.ToLower(), () =>
+                {
+                    var home = new HomePageForm();
+                    var link = Get<NavBarItem>(home, "navBarItem_TransferAsnad");
+                    (link.Links.FirstOrDefault() ?? new NavBarItemLink(link)).PerformClick();
+                    var list = Open(Application.OpenForms.OfType<Welvevik.WinUI.List.TransferAsnadList>().Single());
+                    Get<ComboBoxEdit>(list, "comboBoxEdit_SanadType").SelectedIndex = 1;
+                    Get<RadioGroup>(list, "radioGroup_Date").SelectedIndex = 4;
+                    Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (!Column(list, "Comment").Contains("سند چک بی بانک") && DateTime.Now < until) Application.DoEvents();
+                    Focus(list, "Comment", "سند چک بی بانک");
+                    var view = Get<GridView>(list, "gridView1");
+                    view.ClearSelection();
+                    view.SelectRow(view.FocusedRowHandle);
+                    Dialog<ResultOfEnteghalAsnadForm>(() => Dialog<SelectDatabaseForTransferAsnadForm>(() => Get<BarButtonItem>(list, "barButtonItem_DoTransfer").PerformClick(), select =>
+                    {
+                        Get<ComboBoxEdit>(select, "comboBoxEdit_ThisYear").SelectedItem = target;
+                        Get<SimpleButton>(select, "simpleButton_Taeed").PerformClick();
+                    }), result => result.Close());
+                    Assert.Equal(2, Get<List<Welvevik.MODEL.DTO.ResultOfEnteghalAsnadDTO>>(list, "my_ResultOfEnteghalAsnad").Single(r => r.Caption == "کنترل ثبت بانک در چک").TagId);
+                    list.Close();
+                    home.Dispose();
+                });
+                Assert.Equal(0, Scalar(targetConStr, "select count(*) from Sanad where Comment like N'%چک بی بانک'"));
+            }
+            finally { global::Welvevik.Tests.Database.Run(Master, "DROP DATABASE [" + target + "]"); }
+        }
+
         /// <summary> answers the file dialog that <paramref name="open"/> shows (Mono's own) with <paramref name="path"/> </summary>
         static void FileAnswer(string path, Action open)
         {
