@@ -248,18 +248,8 @@ namespace SolriVel
                         case 222: oneChar = "ق"; break;// 222;
                         case 223: oneChar = "ک"; break;// 223;
                         case 144: oneChar = "گ"; break;// 144;
-                        case 225:
-                            {
-                                oneChar = "ل";
-                                if ((i + 1) < __codeToString.Length)
-                                {
-                                    if (StaticMethod._ByteParse(__codeToString[i + 1]) == 255)
-                                    {
-                                        oneChar = "ا";
-                                    }
-                                }
-                            }
-                            break; // 225;
+                        case 225: oneChar = "ل"; break; // 225;
+                        case 255: oneChar = "لا"; break; // 255;
                         case 227: oneChar = "م"; break;// 227;
                         case 228: oneChar = "ن"; break;// 228;
                         case 230: oneChar = "و"; break;// 230;
