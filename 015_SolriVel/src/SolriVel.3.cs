@@ -148,9 +148,9 @@ namespace SolriVel
               break;
             case 'ی':
               // Ya followed by another character other than a space takes 237; ya at the end of a
-              // word or of the string takes 236. The IsLastCharacter test must come first so that
+              // word or of the string takes 236. The length test must come first so that
               // str[index + 1] is read only when a next character exists.
-              if (!this.IsLastCharacter(str, str[index]) && str[index + 1] != ' ')
+              if (index + 1 < str.Length && str[index + 1] != ' ')
               {
                 numArray[count] = 237;
                 break;
