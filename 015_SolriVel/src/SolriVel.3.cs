@@ -1156,8 +1156,8 @@ namespace SolriVel
               code10Byte = code10Byte == string.Empty ? "14" : code10Byte + ",14";
               break;
             case "/":
-              code = code == string.Empty ? "16" : "16," + code;
-              code10Byte = code10Byte == string.Empty ? "16" : code10Byte + ",16";
+              code = code == string.Empty ? "15" : "15," + code;
+              code10Byte = code10Byte == string.Empty ? "15" : code10Byte + ",15";
               break;
             case "0":
             // Persian digits share the codes of the ASCII digits, so both scripts print the same
