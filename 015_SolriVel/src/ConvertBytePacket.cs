@@ -288,7 +288,7 @@ namespace SolriVel
             try
             {
                 string caption = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ-_";
-                int index = caption.IndexOf(ch);
+                int index = caption.IndexOf(ch, StringComparison.Ordinal);
                 if (index > -1)
                     IsLetter = true;
             }
