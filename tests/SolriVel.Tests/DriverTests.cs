@@ -233,5 +233,17 @@ namespace SolriVelTests
             var back = c.ConvertCodeToTime(722252);
             Assert.Equal(new[] { 1401, 2, 3, 10, 30, 8 }, new[] { back.year, back.month, back.day, back.hour, back.minute, back.second });
         }
+
+        [Fact]
+        public void LabelText_SlashKeepsItsOwnCode()
+        {
+            // '/' is 15 (ASCII minus 32, as the decoder reads it); 16 is the digit zero
+            Assert.Equal(new[] { "17", "15", "18" }, SolriVel.ConvertBytePacket.ScaleStringValue("1/2"));
+            using (Link l = new Link())
+            {
+                Assert.True(l.Driver._SetKalaName(3, "1/2"));
+                Assert.Equal(new byte[] { 17, 15, 18, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
+            }
+        }
     }
 }
