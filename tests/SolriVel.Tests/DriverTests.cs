@@ -245,5 +245,16 @@ namespace SolriVelTests
                 Assert.Equal(new byte[] { 17, 15, 18, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
             }
         }
+
+        [Fact]
+        public void Model90s_MedialYehTakesTheJoinedCode()
+        {
+            using (Link l = new Link())
+            {
+                l.Driver.Model = 92;
+                l.Driver._SetShopName("بیت سی");
+                Assert.Equal(new byte[] { 200, 237, 202, 32, 211, 236, 0 }, l.Scale.ShopName);
+            }
+        }
     }
 }
