@@ -256,5 +256,16 @@ namespace SolriVelTests
                 Assert.Equal(new byte[] { 200, 237, 202, 32, 211, 236, 0 }, l.Scale.ShopName);
             }
         }
+
+        [Fact]
+        public void Model90s_ArabicKafYehAndPersianDigits_TakeThePersianCodes()
+        {
+            using (Link l = new Link())
+            {
+                l.Driver.Model = 92;
+                Assert.True(l.Driver._SetKalaName(3, "كي۱"));
+                Assert.Equal(new byte[] { 223, 237, 49, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
+            }
+        }
     }
 }
