@@ -267,5 +267,16 @@ namespace SolriVelTests
                 Assert.Equal(new byte[] { 223, 237, 49, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
             }
         }
+
+        [Fact]
+        public void MessageText_ZeroWidthNonJoinerIsNoLatinLetter()
+        {
+            using (Link l = new Link())
+            {
+                // each Latin run is reversed on its own; the non-joiner has no code
+                Assert.True(l.Driver._SetFactorFirstMessageText("ab\u200Ccd"));
+                Assert.Equal(new byte[] { 66, 65, 68, 67, 0 }, new ArraySegment<byte>(l.LastFrame, 4, 5));
+            }
+        }
     }
 }
