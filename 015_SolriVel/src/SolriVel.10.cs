@@ -427,7 +427,7 @@ namespace SolriVel
                     IsSetSM_Err = "پاسخ دریافتی از ترازو در دستور SendMessage نادرست می باشد";
                     SetErrorComment_Ack(IsSetSM_Err, _PCCmd_SetMessage_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -474,7 +474,7 @@ namespace SolriVel
                     IsSetSHL_Err = "پاسخ دریافتی از ترازو در دستور SetHeaderFactor نادرست می باشد";
                     SetErrorComment_Ack(IsSetSHL_Err, _PCCmd_SetHeaderFactor_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -521,7 +521,7 @@ namespace SolriVel
                     IsSetSRL_Err = "پاسخ دریافتی از ترازو در دستور SetFooterFactor نادرست می باشد";
                     SetErrorComment_Ack(IsSetSRL_Err, _PCCmd_SetFooterFactor_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -568,7 +568,7 @@ namespace SolriVel
                     IsSetSP_Err = "پاسخ دریافتی از ترازو در دستور SetSettingsPassword نادرست می باشد";
                     SetErrorComment_Ack(IsSetSP_Err, _PCCmd_SetSettingsPassword_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -614,7 +614,7 @@ namespace SolriVel
                     IsSetMLWP_Err = "پاسخ دریافتی از ترازو در دستور SetManagerLockWithPassword نادرست می باشد";
                     SetErrorComment_Ack(IsSetMLWP_Err, _PCCmd_SetManagerLockWithPassword_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
