@@ -278,5 +278,15 @@ namespace SolriVelTests
                 Assert.Equal(new byte[] { 66, 65, 68, 67, 0 }, new ArraySegment<byte>(l.LastFrame, 4, 5));
             }
         }
+
+        [Fact]
+        public void GroupPrices_MoreThanAFrameHolds_RefusedAndTheLinkGoesOn()
+        {
+            using (Link l = new Link())
+            {
+                Assert.False(l.Driver._SetKalaFiForoshInGroup(42, new ushort[42], new uint[42]));
+                Assert.True(l.Driver._SetKalaFiForosh(7, 100));
+            }
+        }
     }
 }
