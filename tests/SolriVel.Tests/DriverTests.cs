@@ -288,5 +288,16 @@ namespace SolriVelTests
                 Assert.True(l.Driver._SetKalaFiForosh(7, 100));
             }
         }
+
+        [Fact]
+        public void SetDateTime_OnTheHour_LastDayOfALeapYear()
+        {
+            using (Link l = new Link())
+            {
+                Assert.True(l.Driver.WriteClockDate(0, 9, 30, 12, 1403));
+                Assert.Equal(new byte[] { 0, 9, 30, 12, 3 }, l.Scale.Clock);
+                Assert.False(l.Driver.WriteClockDate(30, 9, 30, 12, 1404));
+            }
+        }
     }
 }
