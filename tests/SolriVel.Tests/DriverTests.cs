@@ -299,5 +299,25 @@ namespace SolriVelTests
                 Assert.False(l.Driver.WriteClockDate(30, 9, 30, 12, 1404));
             }
         }
+
+        [Fact]
+        public void SetupAgainAfterClosing_ListensToTheNewLink()
+        {
+            using (ScaleStandIn scale = new ScaleStandIn())
+            {
+                int port = scale.Listen(0);
+                Driver d = new Driver();
+                for (int round = 0; round < 2; round++)
+                {
+                    TcpClient client = new TcpClient("127.0.0.1", port);
+                    d.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, true, false, false);
+                    for (int i = 0; i < 100 && !d.isActive; i++)
+                        Thread.Sleep(20);
+                    Assert.True(d._SetKalaFiForosh(7, 100));
+                    d.CloseConnection();
+                }
+                d.Dispose();
+            }
+        }
     }
 }
