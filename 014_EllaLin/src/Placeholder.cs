@@ -105,7 +105,7 @@ namespace EllaLin
 
             myZeroNumber = myZeroNumber.Replace('/', '.').Replace("-", "").Replace("+", "");
 
-            decimal x = decimal.Parse(myZeroNumber);
+            decimal x = decimal.Parse(myZeroNumber, CultureInfo.InvariantCulture);
             x = Math.Abs(x);
 
             if (x == 0) { return "0"; }
