@@ -42,9 +42,9 @@ namespace EllaLin
             // Zero returns early so it never reaches the trimming loops.
             if (x == 0) { return "0"; }
 
-            // N6 fixes six decimals and adds group separators, which stay in the result; with a
-            // '.' separator, 1234.5 becomes "1,234.500000".
-            myZeroNumber = String.Format("{0:N6}", x);
+            // N6 fixes six decimals and adds group separators, which stay in the result; with the
+            // invariant culture, 1234.5 becomes "1,234.500000".
+            myZeroNumber = String.Format(CultureInfo.InvariantCulture, "{0:N6}", x);
 
             string Retval_MyNumber = "";
             bool is_decimal = false;
@@ -110,7 +110,7 @@ namespace EllaLin
 
             if (x == 0) { return "0"; }
 
-            myZeroNumber = String.Format("{0:N6}", x);
+            myZeroNumber = String.Format(CultureInfo.InvariantCulture, "{0:N6}", x);
 
             string Retval_MyNumber = "";
             bool is_decimal = false;
