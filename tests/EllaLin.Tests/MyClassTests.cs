@@ -61,5 +61,12 @@ namespace EllaLin.Tests
             // millions with a remainder
             Assert.Equal(" يك ميليون و پنج ", MyClass.GetFigures("1000005"));
         }
+
+        [Fact]
+        public void GetFigures_SpellsTheWholePartOfAFraction()
+        {
+            // GroupCheckOutForm passes a price divided by ten
+            Assert.Equal(" دوازده ", MyClass.GetFigures("12.5"));
+        }
     }
 }
