@@ -68,5 +68,15 @@ namespace EllaLin.Tests
             // GroupCheckOutForm passes a price divided by ten
             Assert.Equal(" دوازده ", MyClass.GetFigures("12.5"));
         }
+
+        [Fact]
+        public void FixedMyNumber_UnderACommaDecimalCulture()
+        {
+            var c = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            c.NumberFormat.NumberDecimalSeparator = ",";
+            c.NumberFormat.NumberGroupSeparator = ".";
+            Thread.CurrentThread.CurrentCulture = c;
+            Assert.Equal("1,234/5", MyClass.FixedMyNumber("1234/5"));
+        }
     }
 }
