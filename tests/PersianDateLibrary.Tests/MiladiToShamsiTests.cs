@@ -36,5 +36,15 @@ namespace PersianDateLibrary.Tests
             // an all-zero fraction leaves no separator
             Assert.Equal("7", MiladiToShamsi.FixedMyNumber(7m));
         }
+
+        [Fact]
+        public void FixedMyNumber_UnderASlashDecimalCulture()
+        {
+            // fa-IR on .NET Framework writes '/' as the decimal mark
+            var c = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            c.NumberFormat.NumberDecimalSeparator = "/";
+            Thread.CurrentThread.CurrentCulture = c;
+            Assert.Equal("1,234/5", MiladiToShamsi.FixedMyNumber(1234.5m));
+        }
     }
 }
