@@ -319,5 +319,12 @@ namespace SolriVelTests
                 d.Dispose();
             }
         }
+
+        [Fact]
+        public void DoubleParse_KeepsTheFractionNextToADecimalMark()
+        {
+            Assert.Equal(0.5, SolriVel.StaticMethod._DoubleParse(".5"));
+            Assert.Equal(1.5, SolriVel.StaticMethod._DoubleParse("1,5."));
+        }
     }
 }
