@@ -58,9 +58,9 @@ namespace BastaneHesabha.Model.DA
         {
             string myNumber = "";
             myZeroNumber = myZeroNumber.Replace('/', '.');
-            decimal value = decimal.Parse(myZeroNumber);
+            decimal value = decimal.Parse(myZeroNumber, System.Globalization.CultureInfo.InvariantCulture);
 
-            myZeroNumber = string.Format("{0:N6}", value);
+            myZeroNumber = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:N6}", value);
             if (value < 0)
             {
                 if (myZeroNumber.Substring(myZeroNumber.Length - 1) == "-")
