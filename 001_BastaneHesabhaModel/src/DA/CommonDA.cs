@@ -185,7 +185,7 @@ namespace BastaneHesabha.Model.DA
 
         public string GetFigures(string x)
         {
-            x = Convert.ToString(double.Parse(x));
+            x = Convert.ToString(Math.Truncate(double.Parse(x)));
             string tmps;
             var i = new string[11];
             var j = new string[11];
