@@ -27,9 +27,9 @@ namespace Welvevik.MODEL.DA
         {
             string myNumber = "";
             myZeroNumber = myZeroNumber.Replace('/', '.');
-            decimal value = decimal.Parse(myZeroNumber);
+            decimal value = decimal.Parse(myZeroNumber, CultureInfo.InvariantCulture);
 
-            myZeroNumber = string.Format("{0:N6}", value);
+            myZeroNumber = string.Format(CultureInfo.InvariantCulture, "{0:N6}", value);
             if (value < 0)
             {
                 if (myZeroNumber.Substring(myZeroNumber.Length - 1) == "-")
