@@ -197,7 +197,7 @@ namespace SolriVel
 
 			int x;
 
-			if (int.TryParse(Password.ToString(), out x) == false)
+			if (System.Linq.Enumerable.All(Password, c => c >= '0' && c <= '9') == false)
 			{
 				this.ErrComment = "برای رمز عبور کاراکتر عددی  مجاز می باشد";
 				return false;
