@@ -89,7 +89,7 @@ namespace Welvevik.WinUI.List
         private async void RefreshTopGrid(int focusedRowHandle)
         {
             // Set for the whole rebuild and cleared near the end, so other handlers can tell a
-            // refresh is in progress. If an exception reaches the catch, the flag stays true.
+            // refresh is in progress. The catch clears it too.
             RefreshedTopGrid = true;
 
 
@@ -478,10 +478,10 @@ namespace Welvevik.WinUI.List
                     {
                         int invoiceId = Convert.ToInt32(gridView1.GetRowCellValue(focusedrow, "InvoiceId"));
                         // InvoiceId 0 (including a DBNull converted by Convert) returns early.
-                        // This skips the focus restore below and leaves RefreshedTopGrid set to
-                        // true.
+                        // This skips the focus restore below.
                         if (invoiceId == 0)
                         {
+                            RefreshedTopGrid = false;
                             return;
                         }
 
@@ -522,6 +522,7 @@ namespace Welvevik.WinUI.List
             }
             catch (Exception ex)
             {
+                RefreshedTopGrid = false;
                 XtraMessageBox.Show(this, ex.Message);
             }
 
