@@ -53,6 +53,11 @@ namespace Welvevik.WinUI.List
 
             // A new detail view is built on each refresh and registered under the "MasterDetail"
             // relation. It shows the line items of each invoice.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
             gridViewDetail.ViewCaption = "لیست اقلام فاکتور";
