@@ -459,7 +459,7 @@ namespace Welvevik.WinUI.List
                     // refresh from starting a second load before the first has finished.
                     if (RefreshedTopGrid == false)
                     {
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshTopGrid(focusedRowHandle);
                     }
                     break;
             }
