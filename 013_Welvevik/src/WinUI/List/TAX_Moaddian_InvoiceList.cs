@@ -446,14 +446,13 @@ namespace Welvevik.WinUI.List
 
                     RefreshGrid(focusedRowHandle);
                     break;
-                // Style 1 refreshes the top grid only while RefreshedTopGrid is false. It passes
-                // the grid's own focused row rather than focusedRowHandle. Any other style value
-                // refreshes nothing.
+                // Style 1 refreshes the top grid only while RefreshedTopGrid is false. Any other
+                // style value refreshes nothing.
                 case 1:
                     barCheckItem_GridStyle.Checked = true;
                     if (!RefreshedTopGrid)
                     {
-                        RefreshTopGrid(gridView1.FocusedRowHandle);
+                        RefreshTopGrid(focusedRowHandle);
                     }
 
                     break;
