@@ -293,13 +293,12 @@ namespace Welvevik.WinUI.List
                             break;
                         }
                     // Style 1 is the split view: receipts on top and the issue rows for the
-                    // focused receipt below. Only style 1 passes gridView1's current focus instead
-                    // of the argument. Values other than 0 and 1 load nothing.
+                    // focused receipt below. Values other than 0 and 1 load nothing.
                     case 1:
                         {
                             barCheckItem_GridStyle.Checked = true;
                             splitContainerControl1.PanelVisibility = SplitPanelVisibility.Both;
-                            RefreshTopGrid(gridView1.FocusedRowHandle);
+                            RefreshTopGrid(focusedRowHandle);
                             break;
                         }
                 }
