@@ -390,5 +390,18 @@ namespace Welvevik.Accounting.Tests
             }
             finally { SplashForm._Kit = ""; form.Close(); db.Sql("delete from StiUserReport where ReportKey = N'SanadByHesabJozWithEdgham'"); }
         }
+
+        /// <summary> issue 79: the document transfer's invoice list, refreshed, keeps one detail level </summary>
+        [Fact]
+        public void TransferListRefreshedKeepsOneDetailLevel()
+        {
+            var list = Open(new TransferAsnadList());
+            var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
+            object shown = grid.DataSource;
+            Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+            for (var until = DateTime.Now.AddSeconds(20); grid.DataSource == shown && DateTime.Now < until;) Application.DoEvents();
+            Assert.Single(grid.LevelTree.Nodes);
+            list.Close();
+        }
     }
 }
