@@ -403,5 +403,18 @@ namespace Welvevik.Accounting.Tests
             Assert.Single(grid.LevelTree.Nodes);
             list.Close();
         }
+
+        /// <summary> issue 79: the tax system's invoice list, refreshed, keeps one detail level </summary>
+        [Fact]
+        public void TaxInvoiceListRefreshedKeepsOneDetailLevel()
+        {
+            var list = Open(new TAX_Moaddian_InvoiceList(false));
+            var grid = Get<DevExpress.XtraGrid.GridControl>(list, "gridControl1");
+            object shown = grid.DataSource;
+            Get<SimpleButton>(list, "simpleButton_RefreshList").PerformClick();
+            for (var until = DateTime.Now.AddSeconds(20); grid.DataSource == shown && DateTime.Now < until;) Application.DoEvents();
+            Assert.Single(grid.LevelTree.Nodes);
+            list.Close();
+        }
     }
 }
