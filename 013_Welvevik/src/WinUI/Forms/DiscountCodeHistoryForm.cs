@@ -196,6 +196,11 @@ namespace Welvevik.WinUI.Forms
 
             // A new detail view is built on every refresh and registered under the relation name.
             // Its handlers and options are attached here each time.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
 
