@@ -144,6 +144,11 @@ namespace Welvevik.WinUI.Forms
             // A new detail view is created on every refresh and takes the place of the one stored
             // in gridViewDetail. The layout restored below and the layout saved at close both use
             // this latest view.
+            if (gridViewDetail != null)
+            {
+                gridControl1.LevelTree.Nodes.Clear();
+                gridViewDetail.Dispose();
+            }
             gridViewDetail = new GridView(gridControl1);
             gridControl1.LevelTree.Nodes.Add("MasterDetail", gridViewDetail);
             gridViewDetail.ViewCaption = "لیست اقلام فاکتور";
