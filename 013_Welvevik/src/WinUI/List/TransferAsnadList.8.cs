@@ -558,10 +558,9 @@ namespace Welvevik.WinUI.List
                 {
 
                     string myTargetDataBase = mySelectDatabaseForTransferAsnadForm.myDataBase;
-                    // The target connection string is made by replacing the current database name
-                    // inside the connection string. This only works when that name appears in the
-                    // string exactly as stored, and every occurrence of it is replaced.
-                    myTargetConStr = SplashForm.ConStr.Replace(SplashForm.myDataBase, myTargetDataBase);
+                    // Only the Initial Catalog entry is changed (as SplashForm.SelectDatabase does), so
+                    // the other parts stay as they are.
+                    myTargetConStr = SplashForm.ConStr.Replace("Initial Catalog=" + SplashForm.myDataBase + ";", "Initial Catalog=" + myTargetDataBase + ";");
 
                     labelControl_Wait.Text = "";
                     labelControl_Wait.Visible = true;
