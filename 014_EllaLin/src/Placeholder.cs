@@ -36,15 +36,15 @@ namespace EllaLin
             // the result is always non-negative.
             myZeroNumber = myZeroNumber.Replace('/', '.').Replace("-", "").Replace("+", "");
 
-            decimal x = decimal.Parse(myZeroNumber);
+            decimal x = decimal.Parse(myZeroNumber, CultureInfo.InvariantCulture);
             x = Math.Abs(x);
 
             // Zero returns early so it never reaches the trimming loops.
             if (x == 0) { return "0"; }
 
-            // N6 fixes six decimals and adds group separators, which stay in the result; with a
-            // '.' separator, 1234.5 becomes "1,234.500000".
-            myZeroNumber = String.Format("{0:N6}", x);
+            // N6 fixes six decimals and adds group separators, which stay in the result; with the
+            // invariant culture, 1234.5 becomes "1,234.500000".
+            myZeroNumber = String.Format(CultureInfo.InvariantCulture, "{0:N6}", x);
 
             string Retval_MyNumber = "";
             bool is_decimal = false;
@@ -105,12 +105,12 @@ namespace EllaLin
 
             myZeroNumber = myZeroNumber.Replace('/', '.').Replace("-", "").Replace("+", "");
 
-            decimal x = decimal.Parse(myZeroNumber);
+            decimal x = decimal.Parse(myZeroNumber, CultureInfo.InvariantCulture);
             x = Math.Abs(x);
 
             if (x == 0) { return "0"; }
 
-            myZeroNumber = String.Format("{0:N6}", x);
+            myZeroNumber = String.Format(CultureInfo.InvariantCulture, "{0:N6}", x);
 
             string Retval_MyNumber = "";
             bool is_decimal = false;
@@ -158,7 +158,7 @@ namespace EllaLin
         {
             // Round-tripping through double drops leading zeros, so "0042" becomes "42" and takes
             // the two-digit branch.
-            x = Convert.ToString(double.Parse(x));
+            x = Convert.ToString(Math.Truncate(double.Parse(x)));
 
             string finalChararacter, new_Char;
             string[] Yakan = new string[11];

@@ -378,7 +378,7 @@ namespace SolriVel
                     IsSetSS_Err = "پاسخ دریافتی از ترازو در دستور SetSpecificSettings نادرست می باشد";
                     SetErrorComment_Ack(IsSetSS_Err, _PCCmd_SetSpecificSettings_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 // The answer counter goes up once per handled reply, whether it succeeded or
                 // failed.
                 AnswerSerialNumber += 1;
@@ -427,7 +427,7 @@ namespace SolriVel
                     IsSetSM_Err = "پاسخ دریافتی از ترازو در دستور SendMessage نادرست می باشد";
                     SetErrorComment_Ack(IsSetSM_Err, _PCCmd_SetMessage_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -474,7 +474,7 @@ namespace SolriVel
                     IsSetSHL_Err = "پاسخ دریافتی از ترازو در دستور SetHeaderFactor نادرست می باشد";
                     SetErrorComment_Ack(IsSetSHL_Err, _PCCmd_SetHeaderFactor_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -521,7 +521,7 @@ namespace SolriVel
                     IsSetSRL_Err = "پاسخ دریافتی از ترازو در دستور SetFooterFactor نادرست می باشد";
                     SetErrorComment_Ack(IsSetSRL_Err, _PCCmd_SetFooterFactor_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -568,7 +568,7 @@ namespace SolriVel
                     IsSetSP_Err = "پاسخ دریافتی از ترازو در دستور SetSettingsPassword نادرست می باشد";
                     SetErrorComment_Ack(IsSetSP_Err, _PCCmd_SetSettingsPassword_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -614,7 +614,7 @@ namespace SolriVel
                     IsSetMLWP_Err = "پاسخ دریافتی از ترازو در دستور SetManagerLockWithPassword نادرست می باشد";
                     SetErrorComment_Ack(IsSetMLWP_Err, _PCCmd_SetManagerLockWithPassword_Ack);
                 }
-                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(PRLenResult);
+                strTemp[HostScaleId] = strTemp[HostScaleId].Substring(Math.Min((int)PRLenResult, strTemp[HostScaleId].Length));
                 AnswerSerialNumber += 1;
             }
         }
@@ -725,7 +725,7 @@ namespace SolriVel
                     AnswerComment = Command;
                     sError = "دستور " + CommandTitle + " به درستی اجرا شد";
                 }
-                else sError = null;
+                else sError = "کد دریافتی از ترازو در دستور " + CommandTitle + " نادرست می باشد";
             }
             else
                 sError = "پاسخ دریافتی از ترازو در دستور " + CommandTitle + " نادرست می باشد";

@@ -14,6 +14,10 @@ namespace SolriVel
       // value, including negatives, takes the contextual path below.
       if (this.Model >= 90 && this.Model < 100)
       {
+        // Arabic kaf and yeh become the Persian letters, and Persian digits become ASCII digits.
+        str = str.Replace('ك', 'ک').Replace('ي', 'ی');
+        for (char digit = '۰'; digit <= '۹'; ++digit)
+          str = str.Replace(digit, (char) ('0' + (digit - '۰')));
         // One slot per input character is enough because each character writes at most one byte;
         // an alef that follows a lam writes nothing, so count can end up smaller than str.Length.
         byte[] numArray = new byte[str.Length];
@@ -144,9 +148,9 @@ namespace SolriVel
               break;
             case 'ی':
               // Ya followed by another character other than a space takes 237; ya at the end of a
-              // word or of the string takes 236. The IsLastCharacter test must come first so that
+              // word or of the string takes 236. The length test must come first so that
               // str[index + 1] is read only when a next character exists.
-              if (!this.IsLastCharacter(str, str[index]) && str[index + 1] != ' ')
+              if (index + 1 < str.Length && str[index + 1] != ' ')
               {
                 numArray[count] = 237;
                 break;
@@ -236,6 +240,7 @@ namespace SolriVel
         // care of that case.
         if (flag)
           str = new string(charArray);
+        Code = code10Byte;
         // The loop limit is the original length. A pair that is merged into one code moves i
         // forward by one more, so that pair uses a single pass.
         for (int i = 0; i < length; ++i)
@@ -1151,8 +1156,8 @@ namespace SolriVel
               code10Byte = code10Byte == string.Empty ? "14" : code10Byte + ",14";
               break;
             case "/":
-              code = code == string.Empty ? "16" : "16," + code;
-              code10Byte = code10Byte == string.Empty ? "16" : code10Byte + ",16";
+              code = code == string.Empty ? "15" : "15," + code;
+              code10Byte = code10Byte == string.Empty ? "15" : code10Byte + ",15";
               break;
             case "0":
             // Persian digits share the codes of the ASCII digits, so both scripts print the same

@@ -233,5 +233,98 @@ namespace SolriVelTests
             var back = c.ConvertCodeToTime(722252);
             Assert.Equal(new[] { 1401, 2, 3, 10, 30, 8 }, new[] { back.year, back.month, back.day, back.hour, back.minute, back.second });
         }
+
+        [Fact]
+        public void LabelText_SlashKeepsItsOwnCode()
+        {
+            // '/' is 15 (ASCII minus 32, as the decoder reads it); 16 is the digit zero
+            Assert.Equal(new[] { "17", "15", "18" }, SolriVel.ConvertBytePacket.ScaleStringValue("1/2"));
+            using (Link l = new Link())
+            {
+                Assert.True(l.Driver._SetKalaName(3, "1/2"));
+                Assert.Equal(new byte[] { 17, 15, 18, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
+            }
+        }
+
+        [Fact]
+        public void Model90s_MedialYehTakesTheJoinedCode()
+        {
+            using (Link l = new Link())
+            {
+                l.Driver.Model = 92;
+                l.Driver._SetShopName("بیت سی");
+                Assert.Equal(new byte[] { 200, 237, 202, 32, 211, 236, 0 }, l.Scale.ShopName);
+            }
+        }
+
+        [Fact]
+        public void Model90s_ArabicKafYehAndPersianDigits_TakeThePersianCodes()
+        {
+            using (Link l = new Link())
+            {
+                l.Driver.Model = 92;
+                Assert.True(l.Driver._SetKalaName(3, "كي۱"));
+                Assert.Equal(new byte[] { 223, 237, 49, 0 }, new ArraySegment<byte>(l.LastFrame, 6, 4));
+            }
+        }
+
+        [Fact]
+        public void MessageText_ZeroWidthNonJoinerIsNoLatinLetter()
+        {
+            using (Link l = new Link())
+            {
+                // each Latin run is reversed on its own; the non-joiner has no code
+                Assert.True(l.Driver._SetFactorFirstMessageText("ab\u200Ccd"));
+                Assert.Equal(new byte[] { 66, 65, 68, 67, 0 }, new ArraySegment<byte>(l.LastFrame, 4, 5));
+            }
+        }
+
+        [Fact]
+        public void GroupPrices_MoreThanAFrameHolds_RefusedAndTheLinkGoesOn()
+        {
+            using (Link l = new Link())
+            {
+                Assert.False(l.Driver._SetKalaFiForoshInGroup(42, new ushort[42], new uint[42]));
+                Assert.True(l.Driver._SetKalaFiForosh(7, 100));
+            }
+        }
+
+        [Fact]
+        public void SetDateTime_OnTheHour_LastDayOfALeapYear()
+        {
+            using (Link l = new Link())
+            {
+                Assert.True(l.Driver.WriteClockDate(0, 9, 30, 12, 1403));
+                Assert.Equal(new byte[] { 0, 9, 30, 12, 3 }, l.Scale.Clock);
+                Assert.False(l.Driver.WriteClockDate(30, 9, 30, 12, 1404));
+            }
+        }
+
+        [Fact]
+        public void SetupAgainAfterClosing_ListensToTheNewLink()
+        {
+            using (ScaleStandIn scale = new ScaleStandIn())
+            {
+                int port = scale.Listen(0);
+                Driver d = new Driver();
+                for (int round = 0; round < 2; round++)
+                {
+                    TcpClient client = new TcpClient("127.0.0.1", port);
+                    d.SolriVelFunction(true, "", "127.0.0.1", ref client, 0, true, false, false);
+                    for (int i = 0; i < 100 && !d.isActive; i++)
+                        Thread.Sleep(20);
+                    Assert.True(d._SetKalaFiForosh(7, 100));
+                    d.CloseConnection();
+                }
+                d.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DoubleParse_KeepsTheFractionNextToADecimalMark()
+        {
+            Assert.Equal(0.5, SolriVel.StaticMethod._DoubleParse(".5"));
+            Assert.Equal(1.5, SolriVel.StaticMethod._DoubleParse("1,5."));
+        }
     }
 }

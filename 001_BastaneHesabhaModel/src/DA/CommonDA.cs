@@ -58,9 +58,9 @@ namespace BastaneHesabha.Model.DA
         {
             string myNumber = "";
             myZeroNumber = myZeroNumber.Replace('/', '.');
-            decimal value = decimal.Parse(myZeroNumber);
+            decimal value = decimal.Parse(myZeroNumber, System.Globalization.CultureInfo.InvariantCulture);
 
-            myZeroNumber = string.Format("{0:N6}", value);
+            myZeroNumber = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:N6}", value);
             if (value < 0)
             {
                 if (myZeroNumber.Substring(myZeroNumber.Length - 1) == "-")
@@ -185,7 +185,7 @@ namespace BastaneHesabha.Model.DA
 
         public string GetFigures(string x)
         {
-            x = Convert.ToString(double.Parse(x));
+            x = Convert.ToString(Math.Truncate(double.Parse(x)));
             string tmps;
             var i = new string[11];
             var j = new string[11];
