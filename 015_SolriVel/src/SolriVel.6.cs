@@ -553,10 +553,10 @@ namespace SolriVel
 				{
 					break;
 				}
-				if (ParsesInRange(NewStr[i], 0, 9))
+				if (NewStr[i]._IsIntParse() && int.Parse(NewStr[i]) >= 0 && int.Parse(NewStr[i]) <= 9)
 				{
 					L = i;
-					while ((ParsesInRange(NewStr[i], 0, 9) && i < 47))
+					while ((NewStr[i]._IsIntParse() && int.Parse(NewStr[i]) >= 0 && int.Parse(NewStr[i]) <= 9 && i < 47))
 					{
 						R = i;
 						i++;
@@ -598,17 +598,12 @@ namespace SolriVel
 			}
 			return TeMp;
 		}
-		private static bool ParsesInRange(string s, int min, int max)
-		{
-			int v;
-			return int.TryParse(s, out v) && v >= min && v <= max;
-		}
 		private void PutWord(string str1, byte c, byte L)
 		{
 			string str2 = "";
 			string str3 = "";
 			string str4 = "";
-			if (ParsesInRange(str1.Substring(0, 1), 0, 9))
+			if (str1.Substring(0, 1)._IsIntParse() && int.Parse(str1.Substring(0, 1)) >= 0 && int.Parse(str1.Substring(0, 1)) <= 9)
 			{
 				while (str1.Length > 0)
 				{
@@ -663,7 +658,7 @@ namespace SolriVel
 				while (i <= 48)
 				{
 					str1 = _Words[i];
-					if (!ParsesInRange(_Words[i], -1, -1))
+					if (!_Words[i]._IsIntParse() || int.Parse(_Words[i]) != -1)
 					{
 						if (i + 1 <= 48)
 							@R = (byte)(i + 1);
