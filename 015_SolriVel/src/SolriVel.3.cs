@@ -15,9 +15,7 @@ namespace SolriVel
       if (this.Model >= 90 && this.Model < 100)
       {
         // Arabic kaf and yeh become the Persian letters, and Persian digits become ASCII digits.
-        str = str.Replace('ك', 'ک').Replace('ي', 'ی');
-        for (char digit = '۰'; digit <= '۹'; ++digit)
-          str = str.Replace(digit, (char) ('0' + (digit - '۰')));
+        str = ReplaceEnglishNumberInsteadOfPersion(str.Replace('ك', 'ک').Replace('ي', 'ی'));
         // One slot per input character is enough because each character writes at most one byte;
         // an alef that follows a lam writes nothing, so count can end up smaller than str.Length.
         byte[] numArray = new byte[str.Length];

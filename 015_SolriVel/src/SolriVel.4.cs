@@ -30,9 +30,7 @@ namespace SolriVel
         private void FillConvertStringToCodeDesimalForRongta(String str, ref string Code)
         {
             // Arabic kaf and yeh become the Persian letters, and Persian digits become ASCII digits.
-            str = str.Replace('ك', 'ک').Replace('ي', 'ی');
-            for (char digit = '۰'; digit <= '۹'; ++digit)
-                str = str.Replace(digit, (char)('0' + (digit - '۰')));
+            str = ReplaceEnglishNumberInsteadOfPersion(str.Replace('ك', 'ک').Replace('ي', 'ی'));
             byte[] __str = new byte[str.Length];
             int j = 0;
             int _i = 0;
