@@ -254,6 +254,7 @@ namespace Welvevik.Screens.Tests
         /// <summary> focuses the grid row whose <paramref name="column"/> shows <paramref name="text"/> </summary>
         public static void Focus(Form list, string column, string text)
         {
+            Pump(300); // the grid's binding settles first, so it does not move the focus back to its first row
             var view = Get<GridView>(list, "gridView1");
             for (int i = 0; i < view.DataRowCount; i++)
                 if (view.GetRowCellDisplayText(i, view.Columns[column]) == text) { view.FocusedRowHandle = i; return; }
