@@ -40,6 +40,10 @@ namespace Welvevik.MODEL.DA
 
                             reader.Read();
 
+                            if (!reader.HasRows)
+                            {
+                                return null;
+                            }
                             int CustomerId = reader.GetOrdinal("CustomerId");
                             int CustomerCode = reader.GetOrdinal("CustomerCode");
                             int firstname = reader.GetOrdinal("firstname");
@@ -533,7 +537,7 @@ namespace Welvevik.MODEL.DA
 
                             int Mandeh = reader.GetOrdinal("Mandeh");
                             
-                            if (!reader.IsDBNull(Mandeh))
+                            if (reader.HasRows && !reader.IsDBNull(Mandeh))
                             {
                                 mandeh = Convert.ToDecimal(reader[Mandeh]);
                             }
@@ -541,7 +545,7 @@ namespace Welvevik.MODEL.DA
                     }//end bigTry
                     catch (Exception)
                     {
-                        mandeh = 0;
+                        throw;
                     }//end CatchError
                 }
             }
@@ -587,7 +591,7 @@ namespace Welvevik.MODEL.DA
 
                             int Mandeh = reader.GetOrdinal("Mandeh");
                             
-                            if (!reader.IsDBNull(Mandeh))
+                            if (reader.HasRows && !reader.IsDBNull(Mandeh))
                             {
                                 mandeh = Convert.ToDecimal(reader[Mandeh]);
                             }
@@ -595,7 +599,7 @@ namespace Welvevik.MODEL.DA
                     }//end bigTry
                     catch (Exception)
                     {
-                        mandeh = 0;
+                        throw;
                     }//end CatchError
                 }
             }
@@ -646,7 +650,7 @@ namespace Welvevik.MODEL.DA
                             reader.Read();
 
                             int target = reader.GetOrdinal(myField);
-                            if (!reader.IsDBNull(target))
+                            if (reader.HasRows && !reader.IsDBNull(target))
                             {
                                 value = Convert.ToDecimal(reader[target]);
                             }
@@ -655,7 +659,7 @@ namespace Welvevik.MODEL.DA
 
                     catch (Exception)
                     {
-                        value = 0;
+                        throw;
 
                     }//end CatchError
 
