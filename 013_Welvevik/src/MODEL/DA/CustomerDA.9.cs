@@ -434,6 +434,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception e)
                     {
                         XtraMessageBox.Show(e.Message);
+                        throw;
                     }
                 }
                 return LIST;            
