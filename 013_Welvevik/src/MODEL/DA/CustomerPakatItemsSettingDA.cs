@@ -102,6 +102,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
