@@ -47,10 +47,9 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
 
-                            // The result of Read is not checked. When no row matches, the field
-                            // access below throws, so the catch sets the record to null and shows
-                            // the error message.
-                            reader.Read();
+                            // When no row matches, null is returned without showing a message.
+                            if (!reader.Read())
+                                return null;
                             int iCustomerPakatSettingId = reader.GetOrdinal("CustomerPakatSettingId");
                             int iTopMargin = reader.GetOrdinal("TopMargin");
                             int iRightMargin = reader.GetOrdinal("RightMargin");
@@ -333,7 +332,7 @@ namespace Welvevik.MODEL.DA
                                             // null or large byte array is sent as the Image type
                                             // and not inferred.
                                             var imageParam = new SqlParameter("@BackImage", SqlDbType.Image);
-                                            imageParam.Value = CustomerPakatSetting_DATA.BackImage;
+                                            imageParam.Value = (object)CustomerPakatSetting_DATA.BackImage ?? DBNull.Value;
 
                                             theCommand2.Parameters.Add(imageParam);
                                             theCommand2.Parameters.AddWithValue("@BackWidth", CustomerPakatSetting_DATA.BackWidth);
