@@ -91,7 +91,7 @@ namespace Welvevik.MODEL.DA
 
         public CustomerSalaryItemsDATA GetById(int CustomerSalaryItemsId)
         {
-            CustomerSalaryItemsDATA customerSalaryItems = new CustomerSalaryItemsDATA();
+            CustomerSalaryItemsDATA customerSalaryItems = null;
             try
             {
 
