@@ -406,8 +406,14 @@ namespace Welvevik.MODEL.DA
             this.m_sqlcommand.Parameters.AddWithValue("@DatabaseName", mydatabase);
             this.m_sqlcommand.Parameters.AddWithValue("@DatabasePath", mydatabasepath);
             this.m_sqlconn.Open();
-            this.m_sqlcommand.ExecuteNonQuery();
-            this.m_sqlconn.Close();
+            try
+            {
+                this.m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
         }
 
         /// <summary>
@@ -422,17 +428,23 @@ namespace Welvevik.MODEL.DA
             this.m_sqlcommand.Parameters.Clear();
             this.m_sqlcommand.Parameters.AddWithValue("@DatabaseName", DBName);
             this.m_sqlconn.Open();
-            SqlDataReader dataReader = this.m_sqlcommand.ExecuteReader();
-            if (dataReader.Read())
+            try
             {
-                int ordinal = dataReader.GetOrdinal("DatabasePath");
-                if (!dataReader.IsDBNull(ordinal))
+                SqlDataReader dataReader = this.m_sqlcommand.ExecuteReader();
+                if (dataReader.Read())
                 {
-                    str = dataReader["DatabasePath"].ToString();
+                    int ordinal = dataReader.GetOrdinal("DatabasePath");
+                    if (!dataReader.IsDBNull(ordinal))
+                    {
+                        str = dataReader["DatabasePath"].ToString();
+                    }
                 }
+                dataReader.Close();
             }
-            dataReader.Close();
-            this.m_sqlconn.Close();
+            finally
+            {
+                this.m_sqlconn.Close();
+            }
             return str;
         }
 
@@ -450,7 +462,16 @@ namespace Welvevik.MODEL.DA
             // The open happens before the try, so a connection failure propagates instead of
             // showing a message.
             this.m_sqlconn.Open();
-            SqlDataReader dataReader = this.m_sqlcommand.ExecuteReader();
+            SqlDataReader dataReader;
+            try
+            {
+                dataReader = this.m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                this.m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 if (dataReader.Read())
