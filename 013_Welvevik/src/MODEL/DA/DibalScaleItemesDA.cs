@@ -127,6 +127,7 @@ namespace Welvevik.MODEL.DA
                             if (!dr.IsDBNull(__ItemCode)) Itm.ItemCode = Convert.ToInt32(dr[__ItemCode]);
                             if (!dr.IsDBNull(__AlterPrice)) Itm.AlterPrice = Convert.ToInt32(dr[__AlterPrice]);
                             if (!dr.IsDBNull(__Sect)) Itm.Sect = Convert.ToInt32(dr[__Sect]);
+                            if (!dr.IsDBNull(__Grp)) Itm.Grp = Convert.ToInt32(dr[__Grp]);
                             if (!dr.IsDBNull(__Vat)) Itm.Vat = Convert.ToInt32(dr[__Vat]);
                             if (!dr.IsDBNull(__Logo)) Itm.Logo = Convert.ToInt32(dr[__Logo]);
 
@@ -211,7 +212,7 @@ namespace Welvevik.MODEL.DA
                     cm.CommandType = CommandType.Text;
 
                     cm.CommandText = "Update  Items  Set ID=@ID,Name1=@Name1,Name2=@Name2,Barcode=@Barcode" +
-                                       " ,IranCode=@IranCode,Type=@Type,Price=@Price,ItemCode=@ItemCode" +
+                                       " ,IranCode=@IranCode,Type=@Type,Price=@Price,ItemCode=@ItemCode,AlterPrice=@AlterPrice" +
                                        " ,Sect=@Sect,Grp=@Grp,Vat=@Vat,Logo=@Logo " +
                                        " Where  Code=@Code ";
 
@@ -226,6 +227,7 @@ namespace Welvevik.MODEL.DA
                     cm.Parameters.AddWithValue("@Type", ItemsData.Type);
                     cm.Parameters.AddWithValue("@Price", ItemsData.Price);
                     cm.Parameters.AddWithValue("@ItemCode", ItemsData.ItemCode);
+                    cm.Parameters.AddWithValue("@AlterPrice", ItemsData.AlterPrice);
                     cm.Parameters.AddWithValue("@Sect", ItemsData.Sect);
                     cm.Parameters.AddWithValue("@Grp", ItemsData.Grp);
                     cm.Parameters.AddWithValue("@Vat", ItemsData.Vat);
