@@ -79,8 +79,12 @@ namespace Welvevik.MODEL.DA
                         ).FirstOrDefault();
                 }
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                PersonelDiscountData = null;
+                XtraMessageBox.Show(err.Message, "خطا  ",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error,
+                   MessageBoxDefaultButton.Button1);
             }
             if (PersonelDiscountData != null) PersonelDiscountData.TheProductSubGroup =
                 productsubgroupDA.GetByIdByDapper(PersonelDiscountData.ProductSubGroupId);
