@@ -99,7 +99,7 @@ namespace Welvevik.MODEL.DA
         public DiscountCodeItemDapperDATA GetByDiscountCodeByDapper(string DiscountCode, string myConnectionString)
         {
 
-            DiscountCodeItemDapperDATA myDiscountCodeItemDapperDATA = new DiscountCodeItemDapperDATA();
+            DiscountCodeItemDapperDATA myDiscountCodeItemDapperDATA = null;
 
             try
             {
