@@ -102,7 +102,16 @@ namespace Welvevik.MODEL.DA
             
             m_sqlcommand.CommandText = m_sqlcommand.CommandText + Criteria;
             m_sqlconn.Open();
-            SqlDataReader m_dataReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_dataReader;
+            try
+            {
+                m_dataReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (m_dataReader.Read())
@@ -150,7 +159,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@DriverInvoiceYId", DriverInvoiceYId);
             m_sqlconn.Open();
-            SqlDataReader m_dataReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_dataReader;
+            try
+            {
+                m_dataReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 
