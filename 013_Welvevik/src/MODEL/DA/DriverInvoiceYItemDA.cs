@@ -56,7 +56,16 @@ namespace Welvevik.MODEL.DA
 
             m_sqlcommand.CommandText = m_sqlcommand.CommandText + Criteria;
             m_sqlconn.Open();
-            SqlDataReader m_dataReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_dataReader;
+            try
+            {
+                m_dataReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (m_dataReader.Read())
