@@ -227,10 +227,11 @@ FROM         dbo.DriverPreInvoiceItem INNER JOIN
                                             TheTransaction.Commit();
 
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
                                             TheReader.Close();
                                             TheTransaction.Rollback();
+                                            XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                         }
                                     }
                                 }
