@@ -135,6 +135,7 @@ namespace Welvevik.MODEL.DA
                    catch (Exception ex)
                    {
                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                       throw;
                    }
                }
            }
