@@ -122,6 +122,7 @@ namespace Welvevik.MODEL.DA
                    catch (Exception myerror)
                    {
                        XtraMessageBox.Show(myerror.Message);
+                       throw;
                    }
                }
            }
