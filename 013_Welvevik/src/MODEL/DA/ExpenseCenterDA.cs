@@ -37,8 +37,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             da.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            da.Fill(ds, "ExpenseCenter");
-            m_sqlconn.Close();
+            try
+            {
+                da.Fill(ds, "ExpenseCenter");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ds;
         }
 
@@ -78,7 +84,10 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@ExpenseCenterId", ExpenseCenter_Id);
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr = null;
+            try
+            {
+            dr = m_sqlcommand.ExecuteReader();
             if (dr.Read())
             {
                 int iExpenseCenterName = dr.GetOrdinal("ExpenseCenterName");
@@ -94,8 +103,12 @@ namespace Welvevik.MODEL.DA
                     ExpenseCenter_data.CustomerId = Convert.ToInt32(dr[iCustomerId].ToString());
                 }
             }
-            dr.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (dr != null) dr.Close();
+                m_sqlconn.Close();
+            }
             if (ExpenseCenter_data.CustomerId > 0)
             {
                 CustomerDA CustomerPr = new CustomerDA();
@@ -112,8 +125,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@LastDate", ExpenseCenter_Data.LastDate);
             m_sqlcommand.Parameters.AddWithValue("@CustomerId", ExpenseCenter_Data.CustomerId);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
         public void Delete(int ExpenseCenter_Id)
         {
@@ -148,8 +167,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@ExpenseCenterId", ExpenseCenter_data.ExpenseCenterId);
 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
 
@@ -163,7 +188,10 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = "SELECT  * FROM   dbo.ExpenseCenter";
             m_sqlcommand.CommandText += Criteria;
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr = null;
+            try
+            {
+            dr = m_sqlcommand.ExecuteReader();
             while (dr.Read())
             {
                 int iCustomerId = dr.GetOrdinal("CustomerId");
@@ -190,8 +218,12 @@ namespace Welvevik.MODEL.DA
                 }
                 colExpenseCenterDTO.Add(theExpenseCenterDTO);
             }
-            dr.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (dr != null) dr.Close();
+                m_sqlconn.Close();
+            }
             return colExpenseCenterDTO;
         }
 
