@@ -223,6 +223,8 @@ namespace Welvevik.MODEL.DA
             {
                 theTrans.Rollback();
                 Ghest_Id = 0;
+                mySanadId = 0;
+                XtraMessageBox.Show(ex.Message);
             }
 
             finally
@@ -248,6 +250,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
 
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader reader = m_sqlcommand.ExecuteReader();
             while (reader.Read())
             {
@@ -268,7 +272,11 @@ namespace Welvevik.MODEL.DA
             }
 
             reader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
             return _GhestDTOList;
         }
@@ -335,6 +343,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
 
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader reader = m_sqlcommand.ExecuteReader();
             if (reader.Read())
             {
@@ -343,7 +353,11 @@ namespace Welvevik.MODEL.DA
             }
 
             reader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
             return result;
         }
@@ -371,9 +385,10 @@ namespace Welvevik.MODEL.DA
             }
 
 
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader = null;
             try
             {
+                reader = m_sqlcommand.ExecuteReader();
                 //read the information from the SqlDataReader.
                 reader.Read();
 
@@ -452,7 +467,8 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message);
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
                 Ghest_Data = null;
             }
 
@@ -589,6 +605,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
 
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader reader = m_sqlcommand.ExecuteReader();
 
             int GhestIdIndex = reader.GetOrdinal("GhestId");
@@ -663,7 +681,11 @@ namespace Welvevik.MODEL.DA
             }
 
             reader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
             return _GhestVosoolDTOList;
 
