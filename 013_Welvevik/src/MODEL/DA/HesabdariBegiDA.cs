@@ -49,6 +49,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception exp)
                     {
                         XtraMessageBox.Show(exp.Message);
+                        throw;
                     }
                 }
             }
