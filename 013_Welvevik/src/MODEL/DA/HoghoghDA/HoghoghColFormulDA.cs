@@ -109,7 +109,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
         /// <summary>
         /// Returns the column's formula steps sorted by IndexNumber, or an empty list if it has
         /// none. A DB NULL leaves that property at the DATA object's default. Unlike Insert, errors
-        /// here are thrown to the caller, and an exception leaves the shared connection open.
+        /// here are thrown to the caller, after the reader and the shared connection are closed.
         /// </summary>
         public IList<HoghoghColFormulDATA> FillHoghoghColFormulList(int HoghoghColumnId)
         {
@@ -123,7 +123,10 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@HoghoghColumnId", HoghoghColumnId);
             m_sqlconn.Open();
-            SqlDataReader theReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader theReader = null;
+            try
+            {
+            theReader = m_sqlcommand.ExecuteReader();
             while (theReader.Read())
             {
                 HoghoghColFormulDATA HoghoghColFormul = new HoghoghColFormulDATA();
@@ -141,8 +144,12 @@ namespace Welvevik.MODEL.DA.HoghoghDA
                 if (!theReader.IsDBNull(_HoghoghColFormul_ValueOrdinal)) HoghoghColFormul.Value = Convert.ToDecimal(theReader[_HoghoghColFormul_ValueOrdinal]);
                 OborList.Add(HoghoghColFormul);
             }
-            theReader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (theReader != null) theReader.Close();
+                m_sqlconn.Close();
+            }
             return OborList;
         }
     }
