@@ -28,8 +28,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
         /// <summary>
         /// Returns the default steps ordered by IndexNumber, or an empty list. NULL columns keep
-        /// their defaults. Errors propagate, and an exception after Open leaves the connection
-        /// open.
+        /// their defaults. Errors propagate, and the connection is closed either way.
         /// </summary>
         public IList<HoghoghColFormulDefaultDATA> FillHoghoghColFormulDefaultList(int HoghoghColumnId)
         {
@@ -43,6 +42,8 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@HoghoghColumnId", HoghoghColumnId);
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader theReader = m_sqlcommand.ExecuteReader();
             while (theReader.Read())
             {
@@ -60,7 +61,11 @@ namespace Welvevik.MODEL.DA.HoghoghDA
                 OborList.Add(HoghoghColFormulDefault);
             }
             theReader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return OborList;
         }
     }
