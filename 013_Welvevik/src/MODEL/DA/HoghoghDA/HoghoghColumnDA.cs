@@ -58,7 +58,12 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             SqlDataReader reader = m_sqlcommand.ExecuteReader();
             try
             {
-                reader.Read();
+                if (!reader.Read())
+                {
+                    reader.Close();
+                    HoghoghColumnData = null;
+                    return null;
+                }
 
                 int columnCodeOrdinal = reader.GetOrdinal("ColumnCode");
                 int yearOrdinal = reader.GetOrdinal("Year");
@@ -177,10 +182,15 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 
             m_sqlconn.Open();
-
-            int NewID = System.Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
-            return NewID;
+            try
+            {
+                int NewID = System.Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+                return NewID;
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public void Update(HoghoghColumnDATA HoghoghColumnData, out int NetWorkCode)
@@ -213,7 +223,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
            " MashmooleBimeh=@MashmooleBimeh,MashmooleMaliat=@MashmooleMaliat,"+
            " ShowInHoghoghFish=@ShowInHoghoghFish,TitleInHoghoghFish=@TitleInHoghoghFish," +
            " IsActive=@IsActive "+
-           " where HoghoghColumnId=@HoghoghColumnId";
+           " where HoghoghColumnId=@HoghoghColumnId AND myTimeStamp=@MyTimeStamp";
 
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@ColumnCode", HoghoghColumnData.ColumnCode);
@@ -241,12 +251,20 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.AddWithValue("@IsActive", HoghoghColumnData.IsActive);
 
             m_sqlcommand.Parameters.AddWithValue("@HoghoghColumnId", HoghoghColumnData.HoghoghColumnId);
+            m_sqlcommand.Parameters.AddWithValue("@MyTimeStamp", HoghoghColumnData.MyTimeStamp);
 
 
 
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                    NetWorkCode = 1;
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
 
         public IList<HoghoghColumnDTO> FindDTO(string Criteria)
@@ -314,7 +332,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.Clear();
             m_sqlconn.Open();
 
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
@@ -387,6 +414,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                  System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                 reader.Close();
+                throw;
             }
             finally
             {
