@@ -34,11 +34,11 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.Clear();
 
 
-            m_sqlconn.Open();
-
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader = null;
             try
             {
+                m_sqlconn.Open();
+                reader = m_sqlcommand.ExecuteReader();
                 while (reader.Read())
                 {
                     int HoghoghColumnIdOrdinal = reader.GetOrdinal("HoghoghColumnId");
@@ -56,7 +56,8 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                  System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
             }
             finally
             {
@@ -74,11 +75,11 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@HoghoghColumnId", HoghoghColumnId);
-            m_sqlconn.Open();
-
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader = null;
             try
             {
+                m_sqlconn.Open();
+                reader = m_sqlcommand.ExecuteReader();
                 reader.Read();
 
                 int columnCodeOrdinal = reader.GetOrdinal("ColumnCode");
@@ -120,7 +121,8 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK,
                  System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                reader.Close();
+                if (reader != null)
+                    reader.Close();
                 HoghoghColumnDefaultData = null;
             }
             finally
