@@ -40,7 +40,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdId);
 			m_sqlconn.Open();
 
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 
 			try
 			{
@@ -121,7 +130,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.Clear();
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdId);
 			m_sqlconn.Open();
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 			try
 			{
 				reader.Read();
@@ -199,8 +217,15 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.AddWithValue("@UserId", HoghoghDastmozdData.UserId);
 			m_sqlcommand.Parameters.AddWithValue("@Description", HoghoghDastmozdData.Description);
 			m_sqlconn.Open();
-			int HoghoghDastmozdId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-			m_sqlconn.Close();
+			int HoghoghDastmozdId;
+			try
+			{
+				HoghoghDastmozdId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+			}
+			finally
+			{
+				m_sqlconn.Close();
+			}
 			return (HoghoghDastmozdId);
 		}
 
@@ -237,8 +262,14 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.AddWithValue("@Description", HoghoghDastmozdData.Description);
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdData.HoghoghDastmozdId);
 			m_sqlconn.Open();
-			m_sqlcommand.ExecuteNonQuery();
-			m_sqlconn.Close();
+			try
+			{
+				m_sqlcommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				m_sqlconn.Close();
+			}
 		}
 		public IList<HoghoghDastmozdDTO> FindDTO(String Criteria)
 		{
@@ -248,7 +279,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.CommandText = @"SELECT     dbo.HoghoghDastmozd.HoghoghDastmozdId,  dbo.HoghoghDastmozd.Year, dbo.HoghoghDastmozd.Month, dbo.HoghoghDastmozd.TanzimDate, dbo.HoghoghDastmozd.MoafAzMaliatValue,dbo.HoghoghDastmozd.ZaribMaliat, dbo.HoghoghDastmozd.SaghfeBimeh ,dbo.Users.UserName, dbo.HoghoghDastmozd.Description    FROM         dbo.HoghoghDastmozd INNER JOIN   dbo.Users ON dbo.HoghoghDastmozd.UserId = dbo.Users.UserId ";
 			m_sqlcommand.CommandText += Criteria;
 			m_sqlconn.Open();
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 			try
 			{
 				while (reader.Read())
