@@ -46,7 +46,7 @@ namespace Welvevik.MODEL.DA
                 catch (Exception exp)
                 {
                     XtraMessageBox.Show(exp.Message);
-                    Result = 0;
+                    throw;
                 }
             
 
@@ -103,6 +103,7 @@ namespace Welvevik.MODEL.DA
                     {
                         
                         XtraMessageBox.Show(exp.Message);
+                        throw;
                     }
                 }
             }
