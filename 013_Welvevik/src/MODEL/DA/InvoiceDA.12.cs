@@ -250,7 +250,7 @@ namespace Welvevik.MODEL.DA
                                 cmd_Dest.Parameters.AddWithValue("@RFID", "");
                                 cmd_Dest.Parameters.AddWithValue("@TakhfifPersent", 0);
                                 cmd_Dest.Parameters.AddWithValue("@TotalVazn", Invoice_DataDest.TotalVazn);
-                                cmd_Dest.Parameters.AddWithValue("@PreInvoiceId", Invoice_DataDest.PreInvoiceId);
+                                cmd_Dest.Parameters.AddWithValue("@PreInvoiceId", Invoice_DataDest.PreInvoiceId.ToDbNullValueIfZero());
                                 cmd_Dest.Parameters.AddWithValue("@SumTakhfifSatri", Invoice_DataDest.SumTakhfifSatri);
                                 cmd_Dest.Parameters.AddWithValue("@SumFewBox", Invoice_DataDest.SumFewBox);
                                 cmd_Dest.Parameters.AddWithValue("@QC", Invoice_DataDest.QC);
