@@ -89,7 +89,7 @@ namespace Welvevik.MODEL.DA
                     // text comparison in the same order as the dates. Because the value has no
                     // time part, the <= bound takes in the whole of ToDate whatever the column
                     // holds.
-                    cmd.Parameters.AddWithValue("@ToDate", ToDate.ToString("yyyy/MM/dd"));
+                    cmd.Parameters.AddWithValue("@ToDate", ToDate.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
                     try
                     {
                         sql_conn.Open();
