@@ -123,7 +123,7 @@ namespace Welvevik.MODEL.DA
                     comm.CommandType = CommandType.StoredProcedure;
                     comm.CommandText = "RETURN_MAX_InvoiceNumber";
                     comm.Parameters.Clear();
-                    comm.Parameters.AddWithValue("@InvoiceType", Invoice_Type);
+                    comm.Parameters.AddWithValue("@InvoiceType", Invoice_Type.ToString());
                     try
                     {
                         conn.Open();
