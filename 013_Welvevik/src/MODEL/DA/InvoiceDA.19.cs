@@ -247,10 +247,11 @@ namespace Welvevik.MODEL.DA
                                 var Invoice_sanad_DATA = Invoice_Data.theSanad;
                                 var theSarfasl_Data = new DATA.SarfaslDATA();
 
-                                // This reads InvoiceItem[0] with no count check, so it needs at
-                                // least one item. Its result is overwritten inside the loop
+                                // This reads InvoiceItem[0] only when there is at least one item.
+                                // Its result is overwritten inside the loop
                                 // anyway.
-                                theSarfasl_Data =  sarfasl_DA.GetByIdByDapper(Invoice_Data.InvoiceItem[0].SarfaslMHazinehId);
+                                if (Invoice_Data.InvoiceItem.Count > 0)
+                                    theSarfasl_Data =  sarfasl_DA.GetByIdByDapper(Invoice_Data.InvoiceItem[0].SarfaslMHazinehId);
                
                                 decimal SumMHazineh = 0;
                                 Invoice_sanad_DATA.SanadDate = Invoice_Data.InvoiceDate;
@@ -295,8 +296,7 @@ namespace Welvevik.MODEL.DA
 
                                 // The intermediary expense account is debited with the full total,
                                 // which balances every credit line. If no line qualified, the
-                                // ledger document is not updated at all and keeps its previous
-                                // details in the database.
+                                // ledger document is still rewritten, without any detail lines.
                                 if (SumMHazineh > 0)
                                 {
                                     DATA.SanadDetailDATA sanad_Detail_DATA2 = new DATA.SanadDetailDATA();
@@ -311,8 +311,8 @@ namespace Welvevik.MODEL.DA
                                     sanad_Detail_DATA2.Bes = 0;
                                     sanad_Detail_DATA2.ExpenseCenterId = 0;
                                     Invoice_sanad_DATA.SanadDetails.Add(sanad_Detail_DATA2);
-                                    sanad_DA.Update(Invoice_sanad_DATA, cmd);
                                 }
+                                sanad_DA.Update(Invoice_sanad_DATA, cmd);
                           
                                 // Links the source voucher to its ledger document. CheckId 0 marks
                                 // this as a link that involves no cheque.
