@@ -75,6 +75,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
@@ -260,6 +261,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
@@ -311,6 +313,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
