@@ -19,9 +19,10 @@ namespace Welvevik.MODEL.DA
             string myhour;
             string mymin;
             string mysec;
-            myhour = Convert.ToString(DateTime.Now.Hour);
-            mymin = Convert.ToString(DateTime.Now.Minute);
-            mysec = Convert.ToString(DateTime.Now.Second);
+            DateTime myNow = DateTime.Now;
+            myhour = Convert.ToString(myNow.Hour);
+            mymin = Convert.ToString(myNow.Minute);
+            mysec = Convert.ToString(myNow.Second);
             if (myhour.Length == 1)
             {
                 myhour = "0" + myhour;
@@ -473,6 +474,10 @@ namespace Welvevik.MODEL.DA
                             
                             myCommand.CommandText += mydateSTR + "";
                         }
+                        else if (IsForVaseteh == false)
+                        {
+                            myCommand.CommandText += mydateSTR + "";
+                        }
 
                         myCommand.Parameters.Clear();
                         if (InvoiceType != "" && InvoiceType != "F")
@@ -507,6 +512,7 @@ namespace Welvevik.MODEL.DA
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message);
+                            throw;
                         }
 
                     }
