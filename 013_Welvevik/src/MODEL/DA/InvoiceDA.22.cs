@@ -148,9 +148,10 @@ namespace Welvevik.MODEL.DA
                                                                                                                              " dbo.InvoiceItem AS InvoiceItem_1 ON Invoice_1.InvoiceId = InvoiceItem_1.InvoiceId " +
                                                                                                        " WHERE     (1 = 1) AND (Invoice_1.InvoiceType IN ('Y', 'X')) " + cr2 + ") AS VasetehValue_1) AS myTable";
                         }
-                        if (InvoiceType != "")
+                        if (!IsForVaseteh)
                         {
-                            Com.CommandText += " AND (dbo.Invoice.InvoiceType = @InvoiceType)";
+                            if (InvoiceType != "")
+                            { Com.CommandText += " AND (dbo.Invoice.InvoiceType = @InvoiceType)"; }
                             Com.CommandText += cr; //اضافه کردن شرط تاریخ
                         }
 
@@ -177,6 +178,7 @@ namespace Welvevik.MODEL.DA
                         catch (Exception ex)
                         {
                             XtraMessageBox.Show(ex.Message);
+                            throw;
                         }
                     }
                 }
@@ -371,6 +373,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
