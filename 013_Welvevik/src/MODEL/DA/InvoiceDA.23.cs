@@ -649,7 +649,7 @@ namespace Welvevik.MODEL.DA
                      " (dbo.Invoice.InvoiceType =@InvoiceType ) ORDER BY dbo.Invoice.InvoiceId DESC";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -712,7 +712,7 @@ namespace Welvevik.MODEL.DA
       " (dbo.Invoice.InvoiceType =@InvoiceType ) AND  (dbo.Invoice.InvoiceId = @InvoiceId) ORDER BY dbo.Invoice.InvoiceId DESC";
                         cmd.Parameters.Clear();
                         cmd.Parameters.AddWithValue("@UserId", User_Id);
-                        cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                         cmd.Parameters.AddWithValue("@InvoiceId", _InvoiceId);
                     }
                     else
@@ -724,7 +724,7 @@ namespace Welvevik.MODEL.DA
       " WHERE  (dbo.Invoice.StatusId=1) AND " +
       " (dbo.Invoice.InvoiceType =@InvoiceType ) AND  (dbo.Invoice.InvoiceId = @InvoiceId) ORDER BY dbo.Invoice.InvoiceId DESC";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                         cmd.Parameters.AddWithValue("@InvoiceId", _InvoiceId);
 
                     }
