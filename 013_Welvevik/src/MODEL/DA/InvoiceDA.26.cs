@@ -20,6 +20,10 @@ namespace Welvevik.MODEL.DA
         {
             WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet prdDataSet = new WinUI.Forms.stiDataSet.KholasehFYWithDetail_DataSet();
             string sql = "";
+            if (_VasetehId < 0)
+            {
+                _VasetehId = 0;
+            }
             // Each excluded customer adds one "AND (CustomerId <> n)" clause. An empty list adds
             // nothing. The same fragment is appended to every query below, so all counts and sums
             // in the report use the same filter set.
@@ -38,8 +42,8 @@ namespace Welvevik.MODEL.DA
             {
                 // This references dbo.InvoiceVaseteh, so it is only valid in the query variants
                 // that join that table. Those variants are chosen whenever _VasetehId is not 0. A
-                // negative _VasetehId therefore still joins InvoiceVaseteh without filtering on
-                // it, so only invoices that have a row there are counted.
+                // negative _VasetehId is set to 0 above, so it uses the variants without that
+                // join and every invoice is counted.
                 sql = sql + " AND (dbo.InvoiceVaseteh.VasetehId  = @VasetehId) ";
             }
           
@@ -101,10 +105,11 @@ namespace Welvevik.MODEL.DA
 
                     catch (Exception ex)
                     {
-                        // After an error, the message is shown and the method carries on. The
-                        // later Rows[0] and Rows[1] accesses depend on this fill having produced
-                        // its two rows.
+                        // After an error, the message is shown and the empty dataset is returned,
+                        // because the later Rows[0] and Rows[1] accesses depend on this fill having
+                        // produced its two rows.
                         XtraMessageBox.Show(ex.Message);
+                        return prdDataSet;
                     }
                 }
             }
