@@ -123,7 +123,7 @@ namespace Welvevik.MODEL.DA
 
                     myCmd.CommandText += "                 AND (dbo.Invoice.InvoiceDate >= '" + _FromDate.ToString("yyyy/MM/dd") + "') ";
                     myCmd.CommandText += "              AND (dbo.Invoice.InvoiceDate <= '" + _ToDate.ToString("yyyy/MM/dd") + "')";
-                    myCmd.CommandText += "        GROUP BY dbo.Customer.FullName, dbo.Customer.Address, dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Invoice.InvoiceType, dbo.Invoice.SumMaliat, dbo.Invoice.SumAvarez, dbo.Customer.CustomerId  ";
+                    myCmd.CommandText += "        GROUP BY dbo.Invoice.InvoiceId, dbo.Customer.FullName, dbo.Customer.Address, dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Invoice.InvoiceType, dbo.Invoice.SumMaliat, dbo.Invoice.SumAvarez, dbo.Customer.CustomerId  ";
                     myCmd.CommandText += " ORDER BY dbo.Invoice.InvoiceDate ";
                     myCmd.Parameters.Clear();
                     try
@@ -587,7 +587,7 @@ namespace Welvevik.MODEL.DA
                     myCmd.Parameters.Clear();
 
                     myCmd.Parameters.AddWithValue("@CustomerId", CustomerId.ToDbNullValueIfZero());
-                    myCmd.Parameters.AddWithValue("@InvoiceType", InvoiceType);
+                    myCmd.Parameters.AddWithValue("@InvoiceType", InvoiceType.ToString());
 
                     try
                     {
