@@ -54,10 +54,14 @@ namespace Welvevik.MODEL.DA
                         myConnection.Open();
                         using (SqlDataReader myDataReader = myCommand.ExecuteReader())
                         {
-                            // The return value of Read is not checked. When no invoice matches the
-                            // date, the first column access throws, and control passes to the
-                            // catch below.
-                            myDataReader.Read();
+                            // When no invoice matches the date, the caller gets an object that
+                            // holds only the requested date and zero sums, or null when
+                            // _DontShowZeroRow is true.
+                            if (!myDataReader.Read())
+                            {
+                                _InvoiceTajmieeDATA.InvoiceDate = InvoiceDate;
+                                return _DontShowZeroRow ? null : _InvoiceTajmieeDATA;
+                            }
                             int
 
                                 InvoiceDatePos = myDataReader.GetOrdinal("InvoiceDate"),
@@ -107,12 +111,13 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception E)
                     {
-                        // On any failure, including a day with no invoices, the caller gets an
-                        // object that holds only the requested date and zero sums. The caller gets
-                        // null instead when _DontShowZeroRow is true.
+                        // On a query failure the error is shown to the user and passed on to the
+                        // caller.
                         _InvoiceTajmieeDATA.InvoiceDate = InvoiceDate;
                         if (_DontShowZeroRow)
                         { _InvoiceTajmieeDATA = null; }
+                        XtraMessageBox.Show(E.Message);
+                        throw;
                     }
                 }
             }
@@ -210,13 +215,13 @@ namespace Welvevik.MODEL.DA
                             if (myDataReader.Read())
                             {
                                 // With ISNULL in the query, this value is never DBNull when the
-                                // query succeeds. It stays 0 on error.
+                                // query succeeds. On error the exception is passed on.
                                 SumFewInInvoice = Convert.ToDecimal(myDataReader["SumFewInInvoice"]);
                             }
                         }
                     }
                     catch (Exception E)
-                    { XtraMessageBox.Show(E.Message); }
+                    { XtraMessageBox.Show(E.Message); throw; }
                 }
             }
             return SumFewInInvoice;
@@ -261,10 +266,10 @@ namespace Welvevik.MODEL.DA
                         }
                     }
                     catch (Exception E)
-                    { XtraMessageBox.Show(E.Message); }
+                    { XtraMessageBox.Show(E.Message); throw; }
                 }
             }
-            // Returns 0 when nothing matches or the query fails.
+            // Returns 0 when nothing matches.
             return SumFewInInvoice;
         }
 
