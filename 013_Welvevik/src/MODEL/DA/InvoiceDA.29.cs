@@ -367,9 +367,10 @@ namespace Welvevik.MODEL.DA
                 {
                     string sqlCommand = " SELECT  dbo.InvoiceOfBranchOffline.InvoiceDate, ISNULL(SUM(dbo.InvoiceOfBranchOffline.TotalPrice), 0) + ISNULL(SUM(dbo.InvoiceOfBranchOffline.SumMaliat), 0) "
                        + " +  ISNULL(SUM(dbo.InvoiceOfBranchOffline.SumAvarez), 0) + ISNULL(SUM(dbo.InvoiceOfBranchOffline.GerdShodeh), 0) AS SumPrice,  COUNT(InvoiceOfBranchOfflineId) AS CountOfInvoice "
-                       + " FROM         dbo.InvoiceOfBranchOffline " + Criteria
+                       + " FROM         dbo.InvoiceOfBranchOffline " + Criteria + " AND (BranchSerial=@BranchSerial) "
                        + " GROUP BY dbo.InvoiceOfBranchOffline.InvoiceDate ";
-                    myList = cn.Query<BranchInvoiceFasllyDTO>(sqlCommand).ToList();
+                    var parameters = new { BranchSerial = BranchSerial };
+                    myList = cn.Query<BranchInvoiceFasllyDTO>(sqlCommand, parameters).ToList();
                 }
 
             }
