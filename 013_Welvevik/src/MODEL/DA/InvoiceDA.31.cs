@@ -293,8 +293,8 @@ namespace Welvevik.MODEL.DA
                                     cmnd5.Transaction = sqlTran;
                                     cmnd5.Connection = conn;
                                     cmnd5.CommandText = "SET IDENTITY_INSERT dbo.Sanad ON " +
-                                                       "Insert Into dbo.Sanad (SanadId,SanadNumber1,SanadNumber2,SanadDate,Comment,End_Save,SaveFromInvoice,UserId,StatusId,SanadType,SanadTime,VasetehId,AtfNumber) " +
-                                                       " values (@SanadId,@SanadNumber1, @SanadNumber2, @SanadDate, @Comment, @End_Save, @SaveFromInvoice, @UserId, @StatusId,@SanadType,@SanadTime,@VasetehId,@AtfNumber) " +
+                                                       "Insert Into dbo.Sanad (SanadId,SanadNumber1,SanadNumber2,SanadDate,Comment,End_Save,SaveFromInvoice,SaveFromAuto,UserId,StatusId,SanadType,SanadTime,VasetehId,AtfNumber) " +
+                                                       " values (@SanadId,@SanadNumber1, @SanadNumber2, @SanadDate, @Comment, @End_Save, @SaveFromInvoice, @SaveFromAuto, @UserId, @StatusId,@SanadType,@SanadTime,@VasetehId,@AtfNumber) " +
                                                        " SET IDENTITY_INSERT dbo.Sanad OFF ";
                                     cmnd5.Parameters.Clear();
                                     // The voucher is copied from Invoice_Data.theSanad with its
@@ -398,7 +398,10 @@ namespace Welvevik.MODEL.DA
                                     // and runs outside sqlTran. It therefore sees only committed
                                     // rows, and cannot see a cheque inserted earlier in this same
                                     // loop.
-                                    bool isExist = checkDA.IsValidCheckId(connectionString, checkDATAsLst[m].CheckId,false);
+                                    // An earlier entry with the same CheckId in this list counts
+                                    // as already present.
+                                    bool isExist = checkDATAsLst.FindIndex(c => c.CheckId == checkDATAsLst[m].CheckId) < m
+                                                   || checkDA.IsValidCheckId(connectionString, checkDATAsLst[m].CheckId,false);
                                     // A cheque already present in the target database is left
                                     // untouched, even if its fields differ from the source copy.
                                     // Only missing cheques are inserted.
