@@ -364,6 +364,8 @@ namespace Welvevik.MODEL.DA
         {
             InvoiceDaraee_DataSet Set = new InvoiceDaraee_DataSet();
             CustomerDA CustomerDA = new CustomerDA();
+            if (invoiceIdList.Count == 0)
+                return Set;
             string InvoiceIdListString = "(";
             for (int i = 0; i < invoiceIdList.Count; i++)
             {
@@ -572,7 +574,7 @@ namespace Welvevik.MODEL.DA
               "  dbo.SanadIndex ON dbo.Invoice.InvoiceId = dbo.SanadIndex.InvoiceId INNER JOIN " +
                 "  dbo.Users ON dbo.Invoice.UserId = dbo.Users.UserId " +
               " WHERE (dbo.Invoice.CustomerId = @CustomerId) AND (dbo.Invoice.InvoiceType = 'F' OR dbo.Invoice.InvoiceType = 'R') " +
-              " ORDER BY LastInvoiceDateFR DESC ";
+              " ORDER BY LastInvoiceDateFR DESC, LastInvoiceTimeFR DESC ";
                 Retdata = cnn.Query<LastInvoiceFRToCustomerDATA>(query,new { CustomerId }).FirstOrDefault();
             }
         }
