@@ -195,7 +195,7 @@ namespace Welvevik.MODEL.DA
                     //..................Queries for getting of serial......
 
                     #region GetSumTahvilNashodeh
-                    if (ShowSumTahvilNashodeh == true)
+                    if (ShowSumTahvilNashodeh == true && outputReturnedDS.Tables.Contains("InvoiceItemDT"))
                     {
                         for (int i = 0; i < outputReturnedDS.Tables["InvoiceItemDT"].Rows.Count; i++)
                         {
