@@ -45,10 +45,9 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection db = new SqlConnection(_ConSTR))
                 {
-                    // Unlike the by-id query, this one does not select SumTakhfifSatri, so that
-                    // property keeps its default value on the result. Keep both column lists in
-                    // step when either one changes.
-                    string query = " SELECT   InvoiceId, CustomerId, SanadId, StatusId, UserId, InvoiceType, InvoiceNumber, InvoiceDate, FNaghd, Bon, BonBes, SarfaslIdForBon, FCart, FCheck, FNesieh, SubTotalPrice, TotalDiscount, TotalCharge, TotalPrice, TotalProduct, Description, TasviehDate, EndComment,TimeUser,HasTasviehDate,CaschId,  BankAccountIdForCart ,DeskNumber, Outer_Order,ShiftId,RestCustom,LocationId, Personeli,ExpenseCenterId, GerdShodeh, MohlatTasviyehRaas,  ISNULL(BranchSerial, '') AS BranchSerial, myTimeStamp,ISNULL(RFID, '') as RFID , TakhfifPersent ,TotalVazn, SumMaliat AS SumMaliatSatri, SumAvarez AS SumAvarezSatri, PreInvoiceId, ISNULL(TasviehShodeh,0) AS TasviehShodeh,  ISNULL(TasviehKonandehName,'') AS  TasviehKonandehName  FROM         dbo.Invoice where SanadId=@SanadId ";
+                    // Like the by-id query, this one selects SumTakhfifSatri. Keep both column
+                    // lists in step when either one changes.
+                    string query = " SELECT   InvoiceId, CustomerId, SanadId, StatusId, UserId, InvoiceType, InvoiceNumber, InvoiceDate, FNaghd, Bon, BonBes, SarfaslIdForBon, FCart, FCheck, FNesieh, SubTotalPrice, SumTakhfifSatri, TotalDiscount, TotalCharge, TotalPrice, TotalProduct, Description, TasviehDate, EndComment,TimeUser,HasTasviehDate,CaschId,  BankAccountIdForCart ,DeskNumber, Outer_Order,ShiftId,RestCustom,LocationId, Personeli,ExpenseCenterId, GerdShodeh, MohlatTasviyehRaas,  ISNULL(BranchSerial, '') AS BranchSerial, myTimeStamp,ISNULL(RFID, '') as RFID , TakhfifPersent ,TotalVazn, SumMaliat AS SumMaliatSatri, SumAvarez AS SumAvarezSatri, PreInvoiceId, ISNULL(TasviehShodeh,0) AS TasviehShodeh,  ISNULL(TasviehKonandehName,'') AS  TasviehKonandehName  FROM         dbo.Invoice where SanadId=@SanadId ";
                     // More than one invoice can share a SanadId, and since the query has no ORDER
                     // BY, which row FirstOrDefault picks is not defined.
                     data = db.Query<InvoiceData>(query, new { SanadId = SanadId }).FirstOrDefault();
@@ -144,10 +143,10 @@ namespace Welvevik.MODEL.DA
             catch (Exception ec)
             {
 
-                // The error is shown to the user here, and the method still returns the empty
-                // instance created above. Callers cannot tell a failed read from a real row by
-                // checking for null, but a read with no match does return null.
+                // The error is shown to the user here, and the method returns null, the same
+                // as a read with no match.
                 DevExpress.XtraEditors.XtraMessageBox.Show(ec.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                data = null;
             }
 
             return data;
@@ -174,6 +173,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 DevExpress.XtraEditors.XtraMessageBox.Show(ec.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                data = null;
             }
 
             return data;
