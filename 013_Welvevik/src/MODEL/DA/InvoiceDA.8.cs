@@ -748,16 +748,16 @@ namespace Welvevik.MODEL.DA
                          for (int j = 0; j < theProductSerialDataList.Count; j++)
                         {
                             // Each serial is followed by " , ", which is three characters. The
-                            // trim below removes only two, so serials A and B give "A , B , " (8
-                            // chars), then "A , B " with a trailing space left.
+                            // trim below removes all three, so serials A and B give "A , B , " (8
+                            // chars), then "A , B".
                             theInvoicedata.TheHavaleBayneAnabarItemGridByDapper[i].ProductSerial += theProductSerialDataList[j].ProductSerial + " , ";
                         }
                         string strsymbol = theInvoicedata.TheHavaleBayneAnabarItemGridByDapper[i].ProductSerial;
                         // A line with no serials has an empty string, and the length check keeps
-                        // Substring from receiving -2.
+                        // Substring from receiving -3.
                         if (strsymbol.Length > 0)
                         {
-                            strsymbol = strsymbol.Substring(0, strsymbol.Length - 2);
+                            strsymbol = strsymbol.Substring(0, strsymbol.Length - 3);
                         }
                         // The joined text is capped at 500 characters, and the cut can fall in the
                         // middle of a serial.
