@@ -21,8 +21,8 @@ namespace Welvevik.MODEL.DA
         public InvoiceData GetInvoiceKSimpleById(int Invoice_Id)
         {
 
-            // Replaced by the query result below. It only matters if the query throws, and then it
-            // is set to null anyway.
+            // Replaced by the query result below. It only matters if the query throws, and then the
+            // exception is passed on to the caller.
             InvoiceData theInvoice = new InvoiceData();
            
             try
@@ -40,26 +40,25 @@ namespace Welvevik.MODEL.DA
                        ISNULL(TasviehKonandehName,'') AS  TasviehKonandehName,  ISNULL(ExtraComment,'') AS  ExtraComment ,
                        ISNULL(QC , 0 ) AS QC 
                        FROM         dbo.Invoice where InvoiceId=@InvoiceId ";
-                // FirstOrDefault gives null when no row has this id, so a missing invoice and a
-                // failed query both end in the null return below.
+                // FirstOrDefault gives null when no row has this id, so a missing invoice ends in
+                // the null return below.
                 theInvoice = db.Query<InvoiceData>(sql,new {  InvoiceId = Invoice_Id }).FirstOrDefault();
 
             }
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
-            // Stops here before any related data is loaded. Callers get null both for "not found"
-            // and for "could not read".
+            // Stops here before any related data is loaded. Callers get null for "not found".
             if (theInvoice==null)
             {
                 return null;
             }
 
-            // Any exception from here on discards the whole partly loaded invoice and returns
-            // null. One failing lookup, such as a user, check or attachment, means the caller gets
+            // Any exception from here on discards the whole partly loaded invoice and is passed
+            // on. One failing lookup, such as a user, check or attachment, means the caller gets
             // no invoice at all.
             try
             {
@@ -321,7 +320,7 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
@@ -362,16 +361,16 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
-            // Null here means no such invoice or a failed header query. Nothing else is loaded.
+            // Null here means no such invoice. Nothing else is loaded.
             if (theInvoice == null)
             {
                 return null;
             }
 
-            // Any failure below returns null for the whole invoice and discards what was already
+            // Any failure below is passed on to the caller and discards what was already
             // loaded.
             try
             {
@@ -602,7 +601,7 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
