@@ -173,9 +173,10 @@ namespace Welvevik.MODEL.DA
 
             catch (Exception ex)
             {
-                // Any error is shown to the user and an empty list is returned, so callers cannot
-                // tell a failed query from an invoice with no lines.
+                // Any error is shown to the user and then passed on to the caller, so a failed
+                // query is not mistaken for an invoice with no lines.
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                throw;
 
             }
 
