@@ -301,8 +301,6 @@ namespace Welvevik.MODEL.DA
             SanadDetailEditedDestDA SanadDetailEditedDest = new SanadDetailEditedDestDA();
             Product_Serial_InvoiceEditedDestDA Product_Serial_InvoiceEditedDest = new Product_Serial_InvoiceEditedDestDA();
 
-            long InvoiceEditedDestItemId = GetInvoiceEditedDestItemIdByInvoiceEditedDestId(InvoiceEditedDestId);
-          
 
             using (SqlConnection SQLCon = new SqlConnection(_ConSTR))
             {
@@ -318,7 +316,10 @@ namespace Welvevik.MODEL.DA
                                 theCommand.Connection = SQLCon;
                                 theCommand.Transaction = SQLTrans;
                                 theCommand.CommandType = CommandType.Text;
-                                Product_Serial_InvoiceEditedDest.DeleteByInvoiceEditedDestItemId(InvoiceEditedDestItemId, theCommand);
+                                foreach (long itemId in SQLCon.Query<long>(" Select InvoiceEditedDestItemId from InvoiceEditedDestItem where InvoiceEditedDestId=@InvoiceEditedDestId ", new { InvoiceEditedDestId = InvoiceEditedDestId }, SQLTrans))
+                                {
+                                    Product_Serial_InvoiceEditedDest.DeleteByInvoiceEditedDestItemId(itemId, theCommand);
+                                }
 
 
                                 InvoiceEditedDestItemDA.DeleteByInvoiceEditedDestId(InvoiceEditedDestId, theCommand);
@@ -476,6 +477,11 @@ namespace Welvevik.MODEL.DA
                     }
 
                 }
+            }
+
+            if (theDataSet.Tables["InvoiceEditedDestDT"] == null)
+            {
+                return theDataSet;
             }
 
             for (int i = 0; i < theDataSet.Tables["InvoiceEditedDestDT"].Rows.Count; i++)
