@@ -205,9 +205,10 @@ namespace Welvevik.MODEL.DA
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 _InvoiceFromMarkazDATA = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
             return _InvoiceFromMarkazDATA;
         }
@@ -384,8 +385,9 @@ namespace Welvevik.MODEL.DA
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 }
             }
         }
