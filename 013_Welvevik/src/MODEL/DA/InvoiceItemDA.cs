@@ -126,6 +126,21 @@ namespace Welvevik.MODEL.DA
 
                             }
 
+                            if (!dr.IsDBNull(Mazad))
+                            {
+                                InvoiceItemData.Mazad = Convert.ToDecimal(dr[Mazad]);
+                            }
+
+                            if (!dr.IsDBNull(Kasri))
+                            {
+                                InvoiceItemData.Kasri = Convert.ToDecimal(dr[Kasri]);
+                            }
+
+                            if (!dr.IsDBNull(ProductOrderId))
+                            {
+                                InvoiceItemData.ProductOrderId = Convert.ToInt32(dr[ProductOrderId]);
+                            }
+
                             if (!dr.IsDBNull(Price))
                             {
                                 InvoiceItemData.price = Convert.ToDecimal(dr[Price]);
@@ -312,7 +327,7 @@ namespace Welvevik.MODEL.DA
                 InvoiceItemData.TheBaseUOM = theUOMDa.GetByIdByDapper(InvoiceItemData.TheProduct.UOMId);
 
                 Pro_UOMDA pro_UOMDA = new Pro_UOMDA();
-                if (InvoiceItemData.UOMId == InvoiceItemData.theUOM.UOMId)
+                if (InvoiceItemData.UOMId == InvoiceItemData.TheProduct.UOMId)
                 {
                     InvoiceItemData.FewInUOM = 1;
                 }
@@ -1013,6 +1028,11 @@ namespace Welvevik.MODEL.DA
                                 Int32 ProductArea = dr.GetOrdinal("ProductArea");
                                 Int32 Arz = dr.GetOrdinal("Arz");
                                 Int32 Tool = dr.GetOrdinal("Tool");
+                                Int32 Maliat = dr.GetOrdinal("Maliat");
+                                Int32 Avarez = dr.GetOrdinal("Avarez");
+                                Int32 SarfaslIdForHazinehZayeat = dr.GetOrdinal("SarfaslIdForHazinehZayeat");
+                                Int32 PExpireDate = dr.GetOrdinal("PExpireDate");
+                                Int32 FewBox = dr.GetOrdinal("FewBox");
 
                                 if (!dr.IsDBNull(InvoiceItemId))
                                 {
@@ -1202,6 +1222,31 @@ namespace Welvevik.MODEL.DA
                                 {
                                     theInvoiceItemData.Tool = Convert.ToDecimal(dr[Tool]);
 
+                                }
+
+                                if (!dr.IsDBNull(Maliat))
+                                {
+                                    theInvoiceItemData.Maliat = Convert.ToDecimal(dr[Maliat]);
+                                }
+
+                                if (!dr.IsDBNull(Avarez))
+                                {
+                                    theInvoiceItemData.Avarez = Convert.ToDecimal(dr[Avarez]);
+                                }
+
+                                if (!dr.IsDBNull(SarfaslIdForHazinehZayeat))
+                                {
+                                    theInvoiceItemData.SarfaslIdForHazinehZayeat = Convert.ToInt32(dr[SarfaslIdForHazinehZayeat]);
+                                }
+
+                                if (!dr.IsDBNull(PExpireDate))
+                                {
+                                    theInvoiceItemData.PExpireDate = Convert.ToDateTime(dr[PExpireDate]);
+                                }
+
+                                if (!dr.IsDBNull(FewBox))
+                                {
+                                    theInvoiceItemData.FewBox = Convert.ToInt32(dr[FewBox]);
                                 }
                                 InvoiceItemDataList.Add(theInvoiceItemData);
                             }
