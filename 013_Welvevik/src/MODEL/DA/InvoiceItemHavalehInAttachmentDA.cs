@@ -145,9 +145,10 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
             }
-            // On error this returns an empty list after showing the message, so an empty result
-            // can mean either no attachments or a failed load.
+            // On error this rethrows after showing the message, so an empty result means no
+            // attachments.
             return items;
 
         }
