@@ -100,6 +100,7 @@ namespace Welvevik.MODEL.DA
             catch (System.Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
             }
             return SumOldTahvilToAnbar;
         }
@@ -173,6 +174,7 @@ namespace Welvevik.MODEL.DA
             catch (System.Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
             }
             return ResultDataList;
         }
@@ -236,6 +238,7 @@ namespace Welvevik.MODEL.DA
             catch (System.Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
             }
             return SumTahvilNashodeh;
         }
