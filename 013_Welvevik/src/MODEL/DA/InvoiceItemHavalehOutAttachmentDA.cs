@@ -118,6 +118,7 @@ namespace Welvevik.MODEL.DA
             catch (System.Exception ex)
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                throw;
             }
             return InvoiceItemHavalehOutAttachmentList1;
         }
