@@ -95,6 +95,7 @@ namespace Welvevik.MODEL.DA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                     MessageBoxDefaultButton.Button1);
+                throw;
             }
 
             return Qty;
@@ -185,6 +186,7 @@ namespace Welvevik.MODEL.DA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                     MessageBoxDefaultButton.Button1);
+                throw;
             }
             return res;
         }
@@ -210,6 +212,7 @@ namespace Welvevik.MODEL.DA
             {
                 XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                     MessageBoxDefaultButton.Button1);
+                throw;
             }
 
             return SumTahvilShodeh;
