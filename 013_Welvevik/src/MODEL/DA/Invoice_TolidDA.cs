@@ -106,6 +106,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Invoice_Tolid_Data;
         }
@@ -213,6 +214,9 @@ namespace Welvevik.MODEL.DA
                     }
                 }
             }
+
+            if (Invoice_Tolid_Data == null) return null;
+
             try
             {
                 AnbarDA tmp_AnbarDA = new AnbarDA();
@@ -255,6 +259,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Invoice_Tolid_Data;
         }
@@ -569,7 +574,10 @@ namespace Welvevik.MODEL.DA
                                 if (thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                 {
                                     Invoice_TolidInnerFormulItemDA theInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                    theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    for (int k = 0; k < thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                    {
+                                        theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    }
                                 }
 
                                 tmp_Invoice_TolidHazinehSarfaslDA.Delete(InvoiceTolid_Data.Invoice_TolidId, theSqlCommand);
@@ -994,7 +1002,10 @@ namespace Welvevik.MODEL.DA
                                 if (thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                 {
                                     Invoice_TolidInnerFormulItemDA theInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                    theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    for (int k = 0; k < thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                    {
+                                        theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    }
                                 }
 
                                 Pro_UOMDATA thePro_UOMData = new Pro_UOMDATA();
