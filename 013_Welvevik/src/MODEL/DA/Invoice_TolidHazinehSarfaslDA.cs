@@ -55,6 +55,7 @@ namespace Welvevik.MODEL.DA
 					catch (Exception ex)
 					{
 						XtraMessageBox.Show(ex.Message);	
+						throw;
 					}
 				}
 				
@@ -186,6 +187,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
