@@ -325,8 +325,8 @@ namespace Welvevik.MODEL.DA
                                             theCommand2.Parameters.AddWithValue("@RightMargin", CustomerPakatSetting_DATA.RightMargin);
                                             theCommand2.Parameters.AddWithValue("@BottomMargin", CustomerPakatSetting_DATA.BottomMargin);
                                             theCommand2.Parameters.AddWithValue("@LeftMargin", CustomerPakatSetting_DATA.LeftMargin);
-                                            theCommand2.Parameters.AddWithValue("@Ferestandeh", CustomerPakatSetting_DATA.Ferestandeh);
-                                            theCommand2.Parameters.AddWithValue("@Comment", CustomerPakatSetting_DATA.Comment);
+                                            theCommand2.Parameters.AddWithValue("@Ferestandeh", (object)CustomerPakatSetting_DATA.Ferestandeh ?? DBNull.Value);
+                                            theCommand2.Parameters.AddWithValue("@Comment", (object)CustomerPakatSetting_DATA.Comment ?? DBNull.Value);
 
                                             // The image parameter is typed explicitly so that a
                                             // null or large byte array is sent as the Image type
