@@ -48,7 +48,10 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader reader = com.ExecuteReader())
                         {
-                            reader.Read();
+                            if (!reader.Read())
+                            {
+                                return null;
+                            }
                             int ColumnIndex0 = reader.GetOrdinal("CustomerId");
                             int ColumnIndex1 = reader.GetOrdinal("TakhfifPersent");
                             int ColumnIndex2 = reader.GetOrdinal("IsActive");
@@ -82,6 +85,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         customerRfidData = null;
+                        XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     }
 
                 }
