@@ -273,6 +273,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
             }
             catch (Exception ex)
             {
+                ProductAgeGroupData = null;
                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -511,6 +512,7 @@ FROM         dbo.PreInvoiceResid INNER JOIN
             }
             catch (Exception ex)
             {
+                ProductAgeGroupData = null;
                 if (withMessage)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
