@@ -143,6 +143,7 @@ namespace Welvevik.MODEL.DA
                             catch (Exception ex)
                             {
                                 tran.Rollback();
+                                PreInvoiceResidId = 0;
                                 DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                         }
