@@ -46,6 +46,7 @@ namespace Welvevik.MODEL.DA
         public void Delete(int PreInvoiceResidId, char ResidType)
         {
             var PreInvoiceItemDA_temp = new PreInvoiceItemDA();
+            var Product_AnbarDA_temp = new Product_AnbarDA();
             var data_temp = GetById(PreInvoiceResidId);
 
             using (var cnn = new SqlConnection(_ConSTR))
@@ -64,8 +65,23 @@ namespace Welvevik.MODEL.DA
                             cmd.Transaction = tran;
                             try
                             {
+                                var PreInvoiceItemDATA_temp = PreInvoiceItemDA_temp.GetById(data_temp.PreInvoiceItemId);
                                 cmd.ExecuteNonQuery();
                                 PreInvoiceItemDA_temp.UpdateFewPlus(data_temp.PreInvoiceItemId, data_temp.Few, cmd);
+                                if (PreInvoiceItemDATA_temp.theProduct.Model != "#*Not_Article*#")
+                                {
+                                    switch (ResidType)
+                                    {
+                                        case 'f':
+                                        case 'y':
+                                            Product_AnbarDA_temp.UpdateExistMinus(PreInvoiceItemDATA_temp.AnbarId, PreInvoiceItemDATA_temp.ProductId, data_temp.Few * PreInvoiceItemDATA_temp.FewInUOM, cmd);
+                                            break;
+                                        case 'k':
+                                        case 'x':
+                                            Product_AnbarDA_temp.UpdateExistPlus(PreInvoiceItemDATA_temp.AnbarId, PreInvoiceItemDATA_temp.ProductId, data_temp.Few * PreInvoiceItemDATA_temp.FewInUOM, cmd);
+                                            break;
+                                    }
+                                }
 
                                 tran.Commit();
                             }
