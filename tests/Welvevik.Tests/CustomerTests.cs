@@ -85,5 +85,14 @@ namespace Welvevik.Tests
             Assert.Equal(1, myCode);
             Assert.Equal("علی رضایی نیا", customerDA.GetByIdByDapper(id).FullName);
         }
+
+        [Fact]
+        public void AccountCodesOfNoCustomerFindNoneWithoutAnError()
+        {
+            // a voucher's 401 line whose codes no party holds, as the voucher list looks it up
+            int before = db.Messages.Count;
+            Assert.Null(new CustomerDA().GetByColMoienTafziliBestankaran("401", "9999", "9999"));
+            Assert.Equal(before, db.Messages.Count);
+        }
     }
 }
