@@ -427,15 +427,15 @@ namespace Welvevik.MODEL.DA
             {
                 using (IDbConnection MyCnn = new SqlConnection(_DibalConSTR))
                 {
+                    MyCnn.Open();
+                    using (IDbTransaction MyTrn = MyCnn.BeginTransaction())
+                    {
 
                     string DelSql = "Delete From dbo.DibalItemScale  " +
                                   " where (ItemID=@ItemID)  AND (ScaleGroup=@ScaleGroup)";
 
-                    MyCnn.Execute(DelSql, new { ItemID = My_DibalItemScale.ItemID, ScaleGroup = My_DibalItemScale.ScaleGroup });
-                }
+                    MyCnn.Execute(DelSql, new { ItemID = My_DibalItemScale.ItemID, ScaleGroup = My_DibalItemScale.ScaleGroup }, MyTrn);
 
-                using (IDbConnection MyCnn = new SqlConnection(_DibalConSTR))
-                {
                     string sql = "INSERT INTO dbo.DibalItemScale " +
                                  " (ItemID,ScaleGroup,[Function]) " +
                                  " VALUES " +
@@ -449,8 +449,10 @@ namespace Welvevik.MODEL.DA
                                      ScaleGroup = My_DibalItemScale.ScaleGroup,
                                      Function = My_DibalItemScale.Function,
 
-                                 }
+                                 }, MyTrn
                             );
+                    MyTrn.Commit();
+                    }
                 }
             }
             catch (Exception ee)
