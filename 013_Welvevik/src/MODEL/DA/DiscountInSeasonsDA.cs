@@ -168,7 +168,8 @@ namespace Welvevik.MODEL.DA
                         MyCon.Open();
                         using (SqlDataReader dr = myCmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                                return null;
                             int DiscountType_Index = dr.GetOrdinal("DiscountType");
                             int FromDate_Index = dr.GetOrdinal("FromDate");
                             int ToDate_Index = dr.GetOrdinal("ToDate");
