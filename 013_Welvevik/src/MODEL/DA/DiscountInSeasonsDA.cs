@@ -319,6 +319,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                          DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                         throw;
                     }
                 }
             }
@@ -345,6 +346,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                          DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                         throw;
                     }
                 }
             }
