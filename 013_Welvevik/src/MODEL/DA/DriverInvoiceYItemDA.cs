@@ -117,6 +117,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@DriverInvoiceYId", DriverInvoiceYId);
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader m_dataReader = m_sqlcommand.ExecuteReader();
 
             while (m_dataReader.Read())
@@ -145,7 +147,11 @@ namespace Welvevik.MODEL.DA
 
             }
             m_dataReader.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
             return lstDriverInvoiceY;
         }
@@ -176,7 +182,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@InvoiceId", InvoiceId);
             m_sqlconn.Open();
-            SqlDataReader m_dataReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader m_dataReader;
+            try
+            {
+                m_dataReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 m_dataReader.Read();
