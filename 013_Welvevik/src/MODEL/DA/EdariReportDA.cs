@@ -194,6 +194,7 @@ namespace Welvevik.MODEL.DA
                                             objDeleteEdariReportAttachment.Delete(EdariReportId, myComm);
                                             //--------End Step4
                                             trans.Commit();
+                                            res = true;
                                         }
                                         catch (Exception ex)
                                         {
@@ -201,7 +202,6 @@ namespace Welvevik.MODEL.DA
                                             DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                                         }
                                     }
-                                    res = true;
                                 }
                             }
                         }
