@@ -50,7 +50,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@id", GhestItem_Id);
             m_sqlconn.Open();
-            SqlDataReader theReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader theReader;
+            try
+            {
+                theReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 theReader.Read();
