@@ -172,7 +172,7 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Loads all installments of one sale in the order the stored procedure returns them. An
-        /// unknown id gives an empty list. The connection is opened here, and it stays open if
+        /// unknown id gives an empty list. The connection is opened here, and it is closed even if
         /// reading throws.
         /// </summary>
         public IList<GhestItemDATA> FillGhestList(int Ghest_ID)
@@ -183,6 +183,8 @@ namespace Welvevik.MODEL.DA
              m_sqlcommand.Parameters.Clear();
              m_sqlcommand.Parameters.AddWithValue("@GhestID", Ghest_ID);
              m_sqlconn.Open();
+             try
+             {
              SqlDataReader theReader = m_sqlcommand.ExecuteReader();
               while (theReader.Read())
               {
@@ -255,7 +257,11 @@ namespace Welvevik.MODEL.DA
                 Result.Add(myResults);
             }
             theReader.Close();
-            m_sqlconn.Close();
+             }
+             finally
+             {
+                 m_sqlconn.Close();
+             }
             return Result;
         }
 
