@@ -226,7 +226,7 @@ namespace Welvevik.MODEL.DA
 
                 if (!(theReader.IsDBNull(Price)))
                 {
-                    myResults.Price = Convert.ToInt64(theReader[Price]);
+                    myResults.Price = Convert.ToDecimal(theReader[Price]);
                 }
 
                 if (!(theReader.IsDBNull(Vosool)))
