@@ -342,15 +342,6 @@ namespace Welvevik.MODEL.DA
                 int Avance_LateGhest = mySoftwareSettingDA.GetIdByName("Avance_LateGhest");
                 SarfaslDATA myJarimeSarfaslData = mySarfaslDA.GetByIdByDapper(mySoftwareSettingDA.GetIdByName("Sarfasl_JarimehDaramad"));
                 SarfaslDATA myHazineSarfaslData = mySarfaslDA.GetByIdByDapper(mySoftwareSettingDA.GetIdByName("Sarfasl_MyHazinehJarimeh"));
-                m_sqlcommand.CommandType = System.Data.CommandType.Text;
-                // This first update must stay inside the transaction. If a later voucher insert
-                // fails, the rollback also undoes the collected flag.
-                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp ";
-                m_sqlcommand.Parameters.Clear();
-                m_sqlcommand.Parameters.AddWithValue("@Price", Price);
-                m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
-                m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
-                m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
                 m_sqlconn.Open();
                 // Every later statement, including the voucher-number lookups and the voucher
                 // inserts, goes through m_sqlcommand, so all of them belong to this transaction.
@@ -359,12 +350,6 @@ namespace Welvevik.MODEL.DA
 
             try
             {
-                if (m_sqlcommand.ExecuteNonQuery() == 0)
-                {
-                    NetWorkCode = 1;
-                    theTransaction.Rollback();
-                    return;
-                }
                 // Days are counted from the due date to the collection date. A collection before
                 // the due date gives a negative count, which never exceeds the grace period.
                 int Days = (VosoolDate- myGhestItemData.GhestDate).Days;
@@ -633,6 +618,22 @@ namespace Welvevik.MODEL.DA
                 }
 
 
+
+                m_sqlcommand.CommandType = System.Data.CommandType.Text;
+                // This update stays inside the transaction, so a later failure also undoes the
+                // collected flag. It runs after the fee dialog, so the row is not locked meanwhile.
+                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp ";
+                m_sqlcommand.Parameters.Clear();
+                m_sqlcommand.Parameters.AddWithValue("@Price", Price);
+                m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
+                m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
+                m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                    theTransaction.Rollback();
+                    return;
+                }
 
                 // The voucher ids and the final fee are written back in the same transaction.
                 // Update_UndoVosool reads these ids to know which vouchers to remove.
