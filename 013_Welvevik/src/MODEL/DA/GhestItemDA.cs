@@ -468,9 +468,8 @@ namespace Welvevik.MODEL.DA
                     mySanadDetailDataLandevan.Col_Code = mySandoghSarfaslData.Col_Code;
                     mySanadDetailDataLandevan.Moien_Code = mySandoghSarfaslData.Moien_Code;
                     mySanadDetailDataLandevan.Tafzili_Code = mySandoghSarfaslData.Tafzili_Code;
-                    // The voucher uses the price held by the caller's object, not the Price
-                    // argument that was written to the row above.
-                    mySanadDetailDataLandevan.Bed = myGhestItemData.Price;
+                    // The voucher uses the Price argument that is written to the row.
+                    mySanadDetailDataLandevan.Bed = Price;
                     mySanadDetailDataLandevan.Bes = 0;
                     mySanadDetailDataLandevan.CommentLine = "دریافت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -492,7 +491,7 @@ namespace Welvevik.MODEL.DA
                     }
 
                     mySanadDetailDataLandevan.Bed = 0;
-                    mySanadDetailDataLandevan.Bes = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bes = Price;
                     mySanadDetailDataLandevan.CommentLine = "دریافت قسط  " + myGhestItemData.GhestNO;
                     
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -599,7 +598,7 @@ namespace Welvevik.MODEL.DA
                         mySanadDetailDataLandevan.Moien_Code = myGhestData.TheCustomer.Moien_Code_Bes;
                         mySanadDetailDataLandevan.Tafzili_Code = myGhestData.TheCustomer.Tafzili_Code_Bes;
                     }
-                    mySanadDetailDataLandevan.Bed = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bed = Price;
                     mySanadDetailDataLandevan.Bes = 0;
                     mySanadDetailDataLandevan.CommentLine = "پرداخت قسط  " + myGhestItemData.GhestNO;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -609,7 +608,7 @@ namespace Welvevik.MODEL.DA
                     mySanadDetailDataLandevan.Moien_Code = mySandoghSarfaslData.Moien_Code;
                     mySanadDetailDataLandevan.Tafzili_Code = mySandoghSarfaslData.Tafzili_Code;
                     mySanadDetailDataLandevan.Bed = 0;
-                    mySanadDetailDataLandevan.Bes = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bes = Price;
                     mySanadDetailDataLandevan.CommentLine = "پرداخت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
                     LandevanSanadId = mySanadDA.Insert(LandevanSanadData, m_sqlcommand);
