@@ -767,11 +767,17 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
             m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
             m_sqlconn.Open();
-            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            try
             {
-                NetWorkCode = 1;
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                }
             }
-            m_sqlconn.Close();
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
 
