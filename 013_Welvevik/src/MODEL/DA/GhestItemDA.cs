@@ -291,8 +291,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@GhestItemId", GhestItemId);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
 
