@@ -39,7 +39,10 @@ namespace Welvevik.MODEL.DA
                        theConnection.Open();
                        using (SqlDataReader theDataReader = theCommand.ExecuteReader())
                        {
-                           theDataReader.Read();
+                           if (!theDataReader.Read())
+                           {
+                               return null;
+                           }
                            int HavalehComment = theDataReader.GetOrdinal("HavalehComment");
                            int myTimeStamp = theDataReader.GetOrdinal("myTimeStamp");
 
