@@ -158,16 +158,20 @@ namespace Welvevik.MODEL.DA
                    theCommand.Connection = theConnection;
                    theCommand.CommandType = CommandType.Text;
                    theCommand.CommandText = "update HavalehComments set HavalehComment=@HavalehComment" +
-                                            " where HavalehCommentId=@HavalehCommentId";
+                                            " where HavalehCommentId=@HavalehCommentId and myTimeStamp=@myTimeStamp";
                    theCommand.Parameters.Clear();
 
                    theCommand.Parameters.AddWithValue("@HavalehComment", HavalehCommentData.HavalehComment);
                    theCommand.Parameters.AddWithValue("@HavalehCommentId", HavalehCommentData.HavalehCommentId);
+                   theCommand.Parameters.AddWithValue("@myTimeStamp", HavalehCommentData.MyTimeStamp);
 
                    try
                    {
                        theConnection.Open();
-                       theCommand.ExecuteNonQuery();
+                       if (theCommand.ExecuteNonQuery() == 0)
+                       {
+                           NetWorkCode = 1;
+                       }
                    }
                    catch (Exception exp)
                    {
