@@ -247,6 +247,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = m_sqlcommand.CommandText + Criteria;
             m_sqlcommand.Parameters.Clear();
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader dr = m_sqlcommand.ExecuteReader();
 
             if (dr.Read())
@@ -257,7 +259,11 @@ namespace Welvevik.MODEL.DA
                 }
             }
             dr.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return res;
 
         }
@@ -281,6 +287,8 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.CommandText = m_sqlcommand.CommandText + Criteria;
             m_sqlcommand.Parameters.Clear();
             m_sqlconn.Open();
+            try
+            {
             SqlDataReader dr = m_sqlcommand.ExecuteReader();
 
             if (dr.Read())
@@ -291,7 +299,11 @@ namespace Welvevik.MODEL.DA
                 }
             }
             dr.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return res;
 
         }
@@ -319,8 +331,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             da.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            da.Fill(ds, "ExpenseCenter");
-            m_sqlconn.Close();
+            try
+            {
+                da.Fill(ds, "ExpenseCenter");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ds;
         }
 
@@ -348,8 +366,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             da.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            da.Fill(ds, "ExpenseCenter");
-            m_sqlconn.Close();
+            try
+            {
+                da.Fill(ds, "ExpenseCenter");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ds;
         }
         public DataSet ProductListInExpenseCenterBargashtiDataSet(string Criteria)
@@ -375,8 +399,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             da.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            da.Fill(ds, "ExpenseCenter");
-            m_sqlconn.Close();
+            try
+            {
+                da.Fill(ds, "ExpenseCenter");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ds;
         }
 
@@ -404,8 +434,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             da.SelectCommand = m_sqlcommand;
             m_sqlconn.Open();
-            da.Fill(ds, "ExpenseCenter");
-            m_sqlconn.Close();
+            try
+            {
+                da.Fill(ds, "ExpenseCenter");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return ds;
         }
 
