@@ -388,5 +388,15 @@ namespace Welvevik.Screens.Tests
             Assert.Contains("menu2-حسابدار", staff);
             list.Close();
         }
+
+        [Fact]
+        public void AnInstalmentRowKeepsItsFractionalPriceWhenTheContractIsRead()
+        {
+            int customer = db.Customer("menu2-ghk");
+            db.Sql("insert into Ghest (CustomerId, IsOut, GhestDate, Price, Descriptoin, UserId) values (" + customer + ", 1, getdate(), 1000.5, N'menu2-قسط کسری', 1)");
+            int ghest = db.Number("select max(GhestId) from Ghest where Descriptoin = N'menu2-قسط کسری'");
+            db.Sql("insert into GhestItem (GhestId, GhestNO, GhestDate, Price, Vosool) values (" + ghest + ", 1, getdate(), 1000.5, 0)");
+            Assert.Equal(1000.5m, new Welvevik.MODEL.DA.GhestDA().GetById(ghest).TheGhestItem.Single().Price);
+        }
     }
 }
