@@ -80,7 +80,12 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             {
                 m_sqlconn.Open();
                 reader = m_sqlcommand.ExecuteReader();
-                reader.Read();
+                if (!reader.Read())
+                {
+                    reader.Close();
+                    HoghoghColumnDefaultData = null;
+                    return null;
+                }
 
                 int columnCodeOrdinal = reader.GetOrdinal("ColumnCode");
                 int tilteNameOrdinal = reader.GetOrdinal("TilteName");
