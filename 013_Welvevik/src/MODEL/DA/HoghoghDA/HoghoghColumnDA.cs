@@ -38,8 +38,14 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             theDataAdapter.SelectCommand = m_sqlcommand;
             theDataAdapter.SelectCommand.CommandTimeout = 0;
             m_sqlconn.Open();
-            theDataAdapter.Fill(theData, "HoghoghColumn");
-            m_sqlconn.Close();
+            try
+            {
+                theDataAdapter.Fill(theData, "HoghoghColumn");
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
             return theData;
         }
 
@@ -283,7 +289,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
             m_sqlcommand.Parameters.Clear();
             m_sqlconn.Open();
 
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
