@@ -53,7 +53,12 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 			try
 			{
-				reader.Read();
+				if (!reader.Read())
+				{
+					reader.Close();
+					myHoghoghDastmozdData = null;
+					return null;
+				}
 
 				int YearCol = reader.GetOrdinal("Year");
 				int MonthCol = reader.GetOrdinal("Month");
