@@ -257,7 +257,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			}
 
 			m_sqlcommand.CommandType = CommandType.Text;
-			m_sqlcommand.CommandText = @"update HoghoghDastmozd set TanzimDate=@TanzimDate,MoafAzMaliatValue=@MoafAzMaliatValue, ZaribMaliat=@ZaribMaliat,SaghfeBimeh=@SaghfeBimeh,Description=@Description where HoghoghDastmozdId=@HoghoghDastmozdId";
+			m_sqlcommand.CommandText = @"update HoghoghDastmozd set TanzimDate=@TanzimDate,MoafAzMaliatValue=@MoafAzMaliatValue, ZaribMaliat=@ZaribMaliat,SaghfeBimeh=@SaghfeBimeh,Description=@Description where HoghoghDastmozdId=@HoghoghDastmozdId and myTimeStamp=@myTimeStamp";
 			m_sqlcommand.Parameters.Clear();
 			m_sqlcommand.Parameters.AddWithValue("@TanzimDate", HoghoghDastmozdData.TanzimDate);
 			m_sqlcommand.Parameters.AddWithValue("@MoafAzMaliatValue", HoghoghDastmozdData.MoafAzMaliatValue);
@@ -266,10 +266,12 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			
 			m_sqlcommand.Parameters.AddWithValue("@Description", HoghoghDastmozdData.Description);
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdData.HoghoghDastmozdId);
+			m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", HoghoghDastmozdData.MyTimeStamp);
 			m_sqlconn.Open();
 			try
 			{
-				m_sqlcommand.ExecuteNonQuery();
+				if (m_sqlcommand.ExecuteNonQuery() == 0)
+					NetWorkCode = 1;
 			}
 			finally
 			{
