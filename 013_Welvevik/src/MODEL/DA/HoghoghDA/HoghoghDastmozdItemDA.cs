@@ -282,11 +282,17 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 
             m_sqlconn.Open();
-            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            try
             {
-                NetWorkCode = 1;
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                }
             }
-            m_sqlconn.Close();
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
 
