@@ -388,9 +388,15 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            int insertId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
-            return insertId;
+            try
+            {
+                int insertId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+                return insertId;
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
         }
