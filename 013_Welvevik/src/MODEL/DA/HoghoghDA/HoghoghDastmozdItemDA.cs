@@ -417,7 +417,16 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 reader.Read();
