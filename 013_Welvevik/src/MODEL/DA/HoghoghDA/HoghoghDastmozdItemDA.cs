@@ -596,10 +596,14 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
             m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdItemId", HoghoghDastmozdItemId);
 
             m_sqlconn.Open();
-
-            m_sqlcommand.ExecuteNonQuery();
-
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
         //--------------------- FillHoghoghDastmozdItemList
         // FillHoghoghDastmozdItemList
