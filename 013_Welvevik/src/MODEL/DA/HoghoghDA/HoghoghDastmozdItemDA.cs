@@ -630,7 +630,10 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader = null;
+            try
+            {
+            reader = m_sqlcommand.ExecuteReader();
             while (reader.Read())
             {
                 HoghoghDastmozdItemDATA HoghoghDastmozdItemData = new HoghoghDastmozdItemDATA();
@@ -769,9 +772,12 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
                 HoghoghDastmozdItemDATAList.Add(HoghoghDastmozdItemData);
             }
-            reader.Close();
-
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
+                m_sqlconn.Close();
+            }
             return HoghoghDastmozdItemDATAList;
         }
         #endregion
