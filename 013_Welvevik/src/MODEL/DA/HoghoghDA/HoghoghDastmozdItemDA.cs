@@ -429,7 +429,12 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
             }
             try
             {
-                reader.Read();
+                if (!reader.Read())
+                {
+                    reader.Close();
+                    HoghoghDastmozdItemData = null;
+                    return null;
+                }
 
 
                 int index_HoghoghDastmozdId = reader.GetOrdinal("HoghoghDastmozdId");
