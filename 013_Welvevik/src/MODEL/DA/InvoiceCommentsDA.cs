@@ -36,6 +36,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception ex)
             {
+                data = null;
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
             return data;
