@@ -175,5 +175,19 @@ namespace Welvevik.Tests
             Assert.Equal(-1, goneCode);
             Assert.Equal(10m, Stock());
         }
+
+        [Fact]
+        public void EditedCopyWithSerialsOnTwoLinesIsDeleted()
+        {
+            int dest = Id("insert into InvoiceEditedDest (InvoiceType) values ('F')");
+            for (int serial = 8101; serial <= 8102; serial++)
+            {
+                int item = Id("insert into InvoiceEditedDestItem (InvoiceEditedDestId) values (" + dest + ")");
+                db.Scalar("insert into Product_Serial_InvoiceEditedDest (Product_SerialId, InvoiceEditedDestItemId) values (" + serial + ", " + item + ")");
+            }
+
+            new InvoiceEditedDestDA().Delete(dest);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from InvoiceEditedDest where InvoiceEditedDestId = " + dest)));
+        }
     }
 }
