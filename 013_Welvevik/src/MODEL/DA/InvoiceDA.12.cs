@@ -79,7 +79,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@SanadId", Invoice_Data.SanadId.ToDbNullValueIfZero());
                     cmd.Parameters.AddWithValue("@StatusId", Invoice_Data.StatusId);
                     cmd.Parameters.AddWithValue("@UserId", Invoice_Data.UserId);
-                    cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType.ToString());
                     cmd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
                     cmd.Parameters.AddWithValue("@InvoiceDate", Invoice_Data.InvoiceDate);
 
@@ -210,7 +210,7 @@ namespace Welvevik.MODEL.DA
                                 cmd_Dest.Parameters.AddWithValue("@SanadId", Invoice_DataDest.SanadId.ToDbNullValueIfZero());
                                 cmd_Dest.Parameters.AddWithValue("@StatusId", Invoice_DataDest.StatusId);
                                 cmd_Dest.Parameters.AddWithValue("@UserId", Invoice_DataDest.UserId);
-                                cmd_Dest.Parameters.AddWithValue("@InvoiceType", Invoice_DataDest.InvoiceType);
+                                cmd_Dest.Parameters.AddWithValue("@InvoiceType", Invoice_DataDest.InvoiceType.ToString());
                                 cmd_Dest.Parameters.AddWithValue("@InvoiceNumber", Invoice_DataDest.InvoiceNumber);
                                 cmd_Dest.Parameters.AddWithValue("@InvoiceDate", Invoice_DataDest.InvoiceDate);
 
