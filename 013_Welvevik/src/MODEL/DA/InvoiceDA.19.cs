@@ -376,7 +376,7 @@ namespace Welvevik.MODEL.DA
             CommonDA common_DA = new CommonDA();              
             // The Shamsi date is converted to Gregorian yyyy/MM/dd because InvoiceDate is stored
             // as a Gregorian date. The id and date are joined straight into the SQL text.
-            IList<DTO.LastProductPriceDTO> PriceInvoiceList = FindLastPrice(" Where (dbo.InvoiceItem.ProductId = "+ProductId+") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '"+ common_DA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+            IList<DTO.LastProductPriceDTO> PriceInvoiceList = FindLastPrice(" Where (dbo.InvoiceItem.ProductId = "+ProductId+") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '"+ common_DA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (PriceInvoiceList.Count > 0)
             {
                 LastPurchasePriceforInvoice = PriceInvoiceList[0].Price;
@@ -392,7 +392,7 @@ namespace Welvevik.MODEL.DA
         {
             decimal LastPurchasePriceforInvoice = 0;
             CommonDA common_DA = new CommonDA();
-            IList<DTO.LastProductPriceDTO> PriceInvoiceList = FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + common_DA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd") + "')");
+            IList<DTO.LastProductPriceDTO> PriceInvoiceList = FindLastPrice(" Where (dbo.InvoiceItem.ProductId = " + ProductId + ") AND (dbo.Invoice.InvoiceType = 'K' ) AND (dbo.Invoice.InvoiceDate<= '" + common_DA.ShamsiToMiladi(_Date).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')");
             if (PriceInvoiceList.Count > 0)
             {
                 LastPurchasePriceforInvoice = PriceInvoiceList[0].Price;
