@@ -225,17 +225,17 @@ namespace Welvevik.MODEL.DA
                         mydate2 = myFieldSum + "/01/31";
                         mydateSTR = " AND "
                                         
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
                                         
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 2:
                         mydate1 = myFieldSum + "/02/01";
@@ -243,160 +243,160 @@ namespace Welvevik.MODEL.DA
                         mydateSTR = " AND "
 
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 3:
                         mydate1 = myFieldSum + "/03/01";
                         mydate2 = myFieldSum + "/03/31";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 4:
                         mydate1 = myFieldSum + "/04/01";
                         mydate2 = myFieldSum + "/04/31";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 5:
                         mydate1 = myFieldSum + "/05/01";
                         mydate2 = myFieldSum + "/05/31";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 6:
                         mydate1 = myFieldSum + "/06/01";
                         mydate2 = myFieldSum + "/06/31";
                         mydateSTR = " AND "
 
-                                         + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                         " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                         + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                         " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 7:
                         mydate1 = myFieldSum + "/07/01";
                         mydate2 = myFieldSum + "/07/30";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 8:
                         mydate1 = myFieldSum + "/08/01";
                         mydate2 = myFieldSum + "/08/30";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 9:
                         mydate1 = myFieldSum + "/09/01";
                         mydate2 = myFieldSum + "/09/30";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 10:
                         mydate1 = myFieldSum + "/10/01";
                         mydate2 = myFieldSum + "/10/30";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 11:
                         mydate1 = myFieldSum + "/11/01";
                         mydate2 = myFieldSum + "/11/30";
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
                     case 12:
                         mydate1 = myFieldSum + "/12/01";
@@ -408,16 +408,16 @@ namespace Welvevik.MODEL.DA
                         }
                         mydateSTR = " AND "
 
-                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (dbo.Invoice.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (dbo.Invoice.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         mydateSTRVaseteh = " AND "
 
-                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                        + " (Invoice_1.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                        " AND (Invoice_1.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         mydateSTRVaseteh_2 = " AND "
-                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd") + "')" +
-                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd") + "')";
+                                            + " (Invoice_2.InvoiceDate >= '" + myComDA.ShamsiToMiladi(mydate1).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')" +
+                                            " AND (Invoice_2.InvoiceDate <= '" + myComDA.ShamsiToMiladi(mydate2).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
                         break;
 
                 }
