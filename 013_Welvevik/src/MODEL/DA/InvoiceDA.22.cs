@@ -29,91 +29,91 @@ namespace Welvevik.MODEL.DA
                 {
                     case 1:
                         FirstDate += "/01/01"; SecondDate = myYaer.ToString() + "/01/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 2:
                         FirstDate += "/02/01"; SecondDate = myYaer.ToString() + "/02/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 3:
                         FirstDate += "/03/01"; SecondDate = myYaer.ToString() + "/03/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 4:
                         FirstDate += "/04/01"; SecondDate = myYaer.ToString() + "/04/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
 
                         break;
                     case 5:
                         FirstDate += "/05/01"; SecondDate = myYaer.ToString() + "/05/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 6:
                         FirstDate += "/06/01"; SecondDate = myYaer.ToString() + "/06/31";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 7:
                         FirstDate += "/07/01"; SecondDate = myYaer.ToString() + "/07/30";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 8:
                         FirstDate += "/08/01"; SecondDate = myYaer.ToString() + "/08/30";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
 
                         break;
                     case 9:
                         FirstDate += "/09/01"; SecondDate = myYaer.ToString() + "/09/30";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 10:
                         FirstDate += "/10/01"; SecondDate = myYaer.ToString() + "/10/30";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
 
                         break;
                     case 11:
                         FirstDate += "/11/01"; SecondDate = myYaer.ToString() + "/11/30";
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                     case 12:
                         FirstDate += "/12/01"; SecondDate = myYaer.ToString() + "/12/30";
                         if (!cDA.ShamsiDateIsTrue(SecondDate))
                         { SecondDate = myYaer.ToString() + "/12/29"; }
-                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
-                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd") + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd") + "')";
+                        cr = " AND (dbo.Invoice.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (dbo.Invoice.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr2 = " AND (Invoice_1.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_1.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
+                        cr3 = " AND (Invoice_2.InvoiceDate >= '" + cDA.ShamsiToMiladi(FirstDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "') AND (Invoice_2.InvoiceDate <= '" + cDA.ShamsiToMiladi(SecondDate).ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture) + "')";
 
                         break;
                 }
