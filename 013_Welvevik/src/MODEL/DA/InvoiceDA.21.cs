@@ -461,7 +461,7 @@ namespace Welvevik.MODEL.DA
                                             ") AS VasetehValue_1) AS myTable";
                         }
 
-                        if (InvoiceType != "")
+                        if (InvoiceType != "" && IsForVaseteh == false)
                         {
                             if(InvoiceType== "F")
                             {
