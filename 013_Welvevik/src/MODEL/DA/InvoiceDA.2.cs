@@ -129,6 +129,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
