@@ -189,5 +189,27 @@ namespace Welvevik.Tests
             new InvoiceEditedDestDA().Delete(dest);
             Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from InvoiceEditedDest where InvoiceEditedDestId = " + dest)));
         }
+
+        [Fact]
+        public void CostCentreReturnEditedToNoCostLeavesNoOldVoucherLines()
+        {
+            Setup("815");
+            var invoiceDA = new InvoiceDA();
+            int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه', '801815', '801', '815', '')");
+            db.Scalar("update Setup1 set IntegerValue = " + Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'واسط', '802815', '802', '815', '')") + " where Name = 'MHazinehSarfaslVasetehId'");
+            InvoiceData source = Sale(1, 2, 0), dest = Sale(1, 2, 0);
+            source.InvoiceType = 'G'; dest.InvoiceType = 'N';
+            foreach (var item in source.InvoiceItem.Concat(dest.InvoiceItem)) { item.SarfaslMHazinehId = expense; item.AvePurchasePrice = 300; }
+            Assert.True(invoiceDA.InsertForHavalehMHazine(source, dest), string.Join("\n", db.Messages));
+            source = invoiceDA.GetById(source.InvoiceId);
+            dest = invoiceDA.GetById(dest.InvoiceId);
+            Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
+
+            // issue 81: the return edited so that no line has a cost rewrites its voucher without the old 600
+            source.InvoiceItem.First().AvePurchasePrice = 0;
+            invoiceDA.UpdateHavalehBargashtiMHazineh(source, dest, out int code);
+            Assert.True(code == 0, string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
+        }
     }
 }
