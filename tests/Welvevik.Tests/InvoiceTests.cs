@@ -211,5 +211,16 @@ namespace Welvevik.Tests
             Assert.True(code == 0, string.Join("\n", db.Messages));
             Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
         }
+
+        [Fact]
+        public void TwoEqualSalesOfADayAreBothListedAmongPartiesWithoutEconomicCode()
+        {
+            Setup("65");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(651, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.True(invoiceDA.Insert(Sale(652, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            var listed = invoiceDA.FindFRYInvoiceOfCustomerNoEconomicCode(DateTime.Today, DateTime.Today);
+            Assert.Equal(2, listed.Tables["Invoice"].Select("CustomerId = " + customer).Length);
+        }
     }
 }
