@@ -228,7 +228,7 @@ namespace Welvevik.MODEL.DA
                         ConSql.Open();
                         using (SqlDataReader MyReader = Retrieve.ExecuteReader())
                         {
-                            MyReader.Read();
+                            if (!MyReader.Read()) return null;
                             int pos_InvoiceNumber = MyReader.GetOrdinal("InvoiceDate");
                             if (!MyReader.IsDBNull(pos_InvoiceNumber))
                             {
