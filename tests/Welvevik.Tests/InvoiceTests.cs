@@ -222,5 +222,17 @@ namespace Welvevik.Tests
             var listed = invoiceDA.FindFRYInvoiceOfCustomerNoEconomicCode(DateTime.Today, DateTime.Today);
             Assert.Equal(2, listed.Tables["Invoice"].Select("CustomerId = " + customer).Length);
         }
+
+        [Fact]
+        public void LastSaleToACustomerIsTheDaysLaterOne()
+        {
+            Setup("66");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(661, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            InvoiceData later = Sale(662, 2, 2000);
+            later.TimeUser = "11:00:00";
+            Assert.True(invoiceDA.Insert(later, false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.Equal(662, invoiceDA.GetLastInvoiceFRToCustomer(customer).LastInvoiceNumberFR);
+        }
     }
 }
