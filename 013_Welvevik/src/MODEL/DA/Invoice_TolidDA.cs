@@ -36,6 +36,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return Invoice_Tolid_Data;
             }
             return Invoice_Tolid_Data;
@@ -55,6 +56,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
             if (Invoice_Tolid_Data == null) return null;
