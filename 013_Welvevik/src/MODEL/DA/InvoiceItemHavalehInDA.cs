@@ -100,10 +100,11 @@ namespace Welvevik.MODEL.DA
                     _InvoiceItemHavalehInDATA.TheInvoiceItemHavalehInAttachment = _InvoiceItemHavalehInAttachmentDA.FillInvoiceItemHavalehInAttachmentList(_InvoiceItemHavalehInDATA.InvoiceItemHavalehInId);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
                 _InvoiceItemHavalehInDATA =null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return _InvoiceItemHavalehInDATA;
         }
