@@ -371,6 +371,10 @@ namespace Welvevik.MODEL.DA
                                     sb.Append(_InvoiceItemHavalehIn_DATA.TheInvoiceItemHavalehInItemGrid[i].InvoiceItemHavalehInItemId.ToString());
                                     sb.Append(",");
                                 }
+                                if (_InvoiceItemHavalehIn_DATA.TheInvoiceItemHavalehInItemGrid.Count == 0)
+                                {
+                                    sb.Append("NULL,");
+                                }
                                 string result = sb.ToString();
                                 result = result.Substring(0, result.Length - 1);
                                 result = result + "))";
