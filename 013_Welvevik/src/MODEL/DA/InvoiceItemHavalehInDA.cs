@@ -703,7 +703,7 @@ namespace Welvevik.MODEL.DA
 
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
 
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
 
                                 " dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN" +
 
@@ -828,7 +828,7 @@ namespace Welvevik.MODEL.DA
 
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
 
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
 
                                 " dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN" +
 
@@ -999,7 +999,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1073,7 +1073,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1207,7 +1207,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1371,7 +1371,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
