@@ -350,9 +350,10 @@ namespace Welvevik.MODEL.DA
                 }
 
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
                 InvoiceItemHavalehOut_DATA = null;
+                DevExpress.XtraEditors.XtraMessageBox.Show(Ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             }
             return InvoiceItemHavalehOut_DATA;
 
