@@ -234,5 +234,30 @@ namespace Welvevik.Tests
             Assert.True(invoiceDA.Insert(later, false, "", false) > 0, string.Join("\n", db.Messages));
             Assert.Equal(662, invoiceDA.GetLastInvoiceFRToCustomer(customer).LastInvoiceNumberFR);
         }
+
+        [Fact]
+        public void SaleTakenIntoTheConsignmentStoreByTheBoxListsItsBaseUnit()
+        {
+            Setup("97");
+            int box = Id("insert into UOM (UOMName) values (N'کارتن')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'قند و شکر', " + main + ")");
+            db.Scalar("update Product set ProductSubGroupId = " + sub + " where ProductId = " + product);
+            db.Scalar("update Product_Anbar set Exist = 20 where ProductId = " + product);
+            int sale = new InvoiceDA().Insert(Sale(7, 12, 0), false, "", false);
+            long line = Convert.ToInt64(db.Scalar("select InvoiceItemId from InvoiceItem where InvoiceId = " + sale));
+            int store = Id("insert into Anbar (AnbarName) values (N'انبار امانی 97')");
+
+            // one box of twelve, the sale's twelve units, taken into the consignment store
+            var receipt = new InvoiceItemHavalehInDATA { AnbarId = store, CustomerId = customer, UserId = 1, HavalehNumber = 1, HavalehDate = DateTime.Today, HavalehTime = "10:00:00", Description = "", TheInvoiceItemHavalehInItem = new System.Collections.Generic.List<InvoiceItemHavalehInItemDATA>() };
+            receipt.TheInvoiceItemHavalehInItem.Add(new InvoiceItemHavalehInItemDATA { InvoiceItemId = line, AnbarAmaniId = store, AnbarId = anbar, ProductId = product, ProductCode = "P", BaseUOMId = uom, UOMId = box, FewInUOM = 12, Few = 1, Description = "" });
+            var receiptDA = new InvoiceItemHavalehInDA();
+            int id = receiptDA.Insert(receipt);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+
+            var row = receiptDA.FindInvoiceTahvilownDTOByDapper(id).Tables["InvoiceItemHavalehInItemDT"].Rows[0];
+            Assert.Equal("کارتن", row["UOMName"]);
+            Assert.Equal("عدد", row["BaseUOMName"]);
+        }
     }
 }
