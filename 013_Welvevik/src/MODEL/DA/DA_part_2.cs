@@ -124,7 +124,7 @@ namespace Welvevik.MODEL.DA
                     cmd.Parameters.AddWithValue("@PreInvoiceResidNumber", PreInvoiceResidData.PreInvoiceResidNumber);
                     cmd.Parameters.AddWithValue("@PreInvoiceResidTime", PreInvoiceResidData.PreInvoiceResidTime);
                     cmd.Parameters.AddWithValue("@Price", PreInvoiceResidData.Price);
-                    cmd.Parameters.AddWithValue("@ResidType", PreInvoiceResidData.ResidType);
+                    cmd.Parameters.AddWithValue("@ResidType", PreInvoiceResidData.ResidType.ToString());
                     cmd.Parameters.AddWithValue("@UserId", PreInvoiceResidData.UserId);
 
                     try
