@@ -40,7 +40,7 @@ namespace Welvevik.MODEL.DA
                         selectCommand.CommandType = CommandType.StoredProcedure;
                         selectCommand.CommandText = "RETURN_MAX_InvoiceAutoSaveNumber";
                         selectCommand.Parameters.Clear();
-                        selectCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type);
+                        selectCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type.ToString());
                     
                         try
                         {
