@@ -61,7 +61,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.AddWithValue("@SanadId", Invoice_Data.SanadId.ToDbNullValueIfZero());
                     Cmd.Parameters.AddWithValue("@StatusId", Invoice_Data.StatusId);
                     Cmd.Parameters.AddWithValue("@UserId", Invoice_Data.UserId);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType.ToString());
                     Cmd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
                     Cmd.Parameters.AddWithValue("@InvoiceDate", Invoice_Data.InvoiceDate);
                     Cmd.Parameters.AddWithValue("@FNaghd", Invoice_Data.FNaghd);
@@ -175,7 +175,7 @@ namespace Welvevik.MODEL.DA
                                     CmdDest.Parameters.AddWithValue("@SanadId", Invoice_DataDest.SanadId.ToDbNullValueIfZero());
                                     CmdDest.Parameters.AddWithValue("@StatusId", Invoice_DataDest.StatusId);
                                     CmdDest.Parameters.AddWithValue("@UserId", Invoice_DataDest.UserId);
-                                    CmdDest.Parameters.AddWithValue("@InvoiceType", Invoice_DataDest.InvoiceType);
+                                    CmdDest.Parameters.AddWithValue("@InvoiceType", Invoice_DataDest.InvoiceType.ToString());
                                     CmdDest.Parameters.AddWithValue("@InvoiceNumber", Invoice_DataDest.InvoiceNumber);
                                     CmdDest.Parameters.AddWithValue("@InvoiceDate", Invoice_DataDest.InvoiceDate);
                                     CmdDest.Parameters.AddWithValue("@FNaghd", Invoice_DataDest.FNaghd);
