@@ -77,7 +77,7 @@ namespace Welvevik.MODEL.DA
                     cmnd.Parameters.AddWithValue("@CustomerId", Invoice_Data.CustomerId.ToDbNullValueIfZero());
                     cmnd.Parameters.AddWithValue("@StatusId", Invoice_Data.StatusId);
                     cmnd.Parameters.AddWithValue("@UserId", Invoice_Data.UserId);
-                    cmnd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType);
+                    cmnd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType.ToString());
                     cmnd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
                     cmnd.Parameters.AddWithValue("@InvoiceDate", Invoice_Data.InvoiceDate);
                     cmnd.Parameters.AddWithValue("@FNaghd", Invoice_Data.FNaghd);
