@@ -211,7 +211,7 @@ namespace Welvevik.MODEL.DA
             cmd.Parameters.AddWithValue("@CustomerId", Invoice_Data.CustomerId.ToDbNullValueIfZero());
             cmd.Parameters.AddWithValue("@StatusId", Invoice_Data.StatusId);
             cmd.Parameters.AddWithValue("@UserId", Invoice_Data.UserId);
-            cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType);
+            cmd.Parameters.AddWithValue("@InvoiceType", Invoice_Data.InvoiceType.ToString());
             cmd.Parameters.AddWithValue("@InvoiceNumber", Invoice_Data.InvoiceNumber);
             cmd.Parameters.AddWithValue("@InvoiceDate", Invoice_Data.InvoiceDate);
             cmd.Parameters.AddWithValue("@FNaghd", Invoice_Data.FNaghd);
