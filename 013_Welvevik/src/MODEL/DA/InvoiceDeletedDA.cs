@@ -90,7 +90,7 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@SanadDeletedId", SanadDeletedId);
             theCommand.Parameters.AddWithValue("@StatusId", my_InvoiceDelete.StatusId);
             theCommand.Parameters.AddWithValue("@UserId", my_InvoiceDelete.UserId);
-            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceDelete.InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceDelete.InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@InvoiceNumber", my_InvoiceDelete.InvoiceNumber);
             theCommand.Parameters.AddWithValue("@InvoiceDate", my_InvoiceDelete.InvoiceDate);
             theCommand.Parameters.AddWithValue("@FNaghd", my_InvoiceDelete.FNaghd);
