@@ -126,7 +126,7 @@ namespace Welvevik.MODEL.DA
             //-------------------------
             theCommand.Parameters.AddWithValue("@StatusId", my_InvoiceEditedDest.StatusId);
             theCommand.Parameters.AddWithValue("@UserId", my_InvoiceEditedDest.UserId);
-            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceEditedDest.InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceEditedDest.InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@InvoiceNumber", my_InvoiceEditedDest.InvoiceNumber);
             theCommand.Parameters.AddWithValue("@InvoiceDate", my_InvoiceEditedDest.InvoiceDate);
             theCommand.Parameters.AddWithValue("@FNaghd", my_InvoiceEditedDest.FNaghd);
