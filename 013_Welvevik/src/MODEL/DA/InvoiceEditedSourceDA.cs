@@ -76,7 +76,7 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@SanadEditedSourceId", SanadEditedSourceId);
             theCommand.Parameters.AddWithValue("@StatusId", my_InvoiceEditedSource.StatusId);
             theCommand.Parameters.AddWithValue("@UserId", my_InvoiceEditedSource.UserId);
-            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceEditedSource.InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", my_InvoiceEditedSource.InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@InvoiceNumber", my_InvoiceEditedSource.InvoiceNumber);
             theCommand.Parameters.AddWithValue("@InvoiceDate", my_InvoiceEditedSource.InvoiceDate);
             theCommand.Parameters.AddWithValue("@FNaghd", my_InvoiceEditedSource.FNaghd);
