@@ -279,7 +279,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.CommandType = CommandType.StoredProcedure;
                     theSqlCommand.CommandText = "RETURN_MAX_InvoiceTolidNumber";
                     theSqlCommand.Parameters.Clear();
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type.ToString());
                     try
                     {
                         _Connection.Open();
@@ -313,7 +313,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.Parameters.AddWithValue("@ProductId", InvoiceTolid_Data.ProductId);
                     theSqlCommand.Parameters.AddWithValue("@ProductCode", InvoiceTolid_Data.ProductCode);
                     theSqlCommand.Parameters.AddWithValue("@UOMId", InvoiceTolid_Data.UOMId);
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType.ToString());
                     theSqlCommand.Parameters.AddWithValue("@InvoiceNumber", InvoiceTolid_Data.InvoiceNumber);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceDate", InvoiceTolid_Data.InvoiceDate);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceTime", InvoiceTolid_Data.InvoiceTime);
@@ -539,7 +539,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.Parameters.AddWithValue("@ProductId", InvoiceTolid_Data.ProductId);
                     theSqlCommand.Parameters.AddWithValue("@ProductCode", InvoiceTolid_Data.ProductCode);
                     theSqlCommand.Parameters.AddWithValue("@UOMId", InvoiceTolid_Data.UOMId);
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType.ToString());
                     theSqlCommand.Parameters.AddWithValue("@InvoiceNumber", InvoiceTolid_Data.InvoiceNumber);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceDate", InvoiceTolid_Data.InvoiceDate);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceTime", InvoiceTolid_Data.InvoiceTime);
