@@ -217,7 +217,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
             theCommand.Parameters.AddWithValue("@Description", myData.Description);
             theCommand.Parameters.AddWithValue("@TotalProduct", myData.TotalProduct);
             theCommand.Parameters.AddWithValue("@SaveFlag", myData.SaveFlag);
-            theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@ShiftId", myData.ShiftId);
             theCommand.Parameters.AddWithValue("@Fcart", myData.Fcart);
             theCommand.Parameters.AddWithValue("@BankAccountIdForCart", myData.BankAccountIdForCart);
@@ -885,7 +885,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                     " AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
                                     " AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') ";
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theCon.Open();
@@ -936,7 +936,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                     " AND (StartDate >= '" + _StartDate.ToString("yyyy/MM/dd") + "')  " +
                                     " AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') ";
                     theCommand2.Parameters.Clear();
-                    theCommand2.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand2.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theCon.Open();
@@ -987,7 +987,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                     " AND (UserId = @UserId)";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@UserId", _UserId);
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theCon.Open();
@@ -1039,7 +1039,7 @@ where OldSpeedInvoiceId=@OldSpeedInvoiceId";
                                     " AND (UserId = @UserId)";
                     theCommand2.Parameters.Clear();
                     theCommand2.Parameters.AddWithValue("@UserId", _UserId);
-                    theCommand2.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand2.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theCon.Open();
