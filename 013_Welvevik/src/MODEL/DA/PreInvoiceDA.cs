@@ -825,7 +825,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@SanadId", PreInvoice_Data.SanadId);
                     theCommand.Parameters.AddWithValue("@StatusId", PreInvoice_Data.StatusId);
                     theCommand.Parameters.AddWithValue("@UserId", PreInvoice_Data.UserId);
-                    theCommand.Parameters.AddWithValue("@PreInvoiceType", PreInvoice_Data.PreInvoiceType);
+                    theCommand.Parameters.AddWithValue("@PreInvoiceType", PreInvoice_Data.PreInvoiceType.ToString());
                     theCommand.Parameters.AddWithValue("@PreInvoiceNumber", PreInvoice_Data.PreInvoiceNumber);
                     theCommand.Parameters.AddWithValue("@PreInvoiceDate", PreInvoice_Data.PreInvoiceDate);
                     theCommand.Parameters.AddWithValue("@SubTotalPrice", PreInvoice_Data.SubTotalPrice);
@@ -1168,7 +1168,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText = "RETURN_MAX_PreInvoiceNumber";
 
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("@PreInvoiceType", PreInvoice_Type);
+                    theCommand.Parameters.AddWithValue("@PreInvoiceType", PreInvoice_Type.ToString());
                     try
                     {
                         thCon.Open();
