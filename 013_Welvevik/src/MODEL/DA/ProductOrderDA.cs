@@ -250,7 +250,7 @@ namespace Welvevik.MODEL.DA
                     oComm.CommandType = System.Data.CommandType.StoredProcedure;
                     oComm.CommandText = "RETURN_MAX_OrderNumber";
                     oComm.Parameters.Clear();
-                    oComm.Parameters.AddWithValue("@OrderType", Order_Type);
+                    oComm.Parameters.AddWithValue("@OrderType", Order_Type.ToString());
                     try
                     {
                         oConn.Open();
@@ -294,7 +294,7 @@ namespace Welvevik.MODEL.DA
                     oComm.Parameters.AddWithValue("@UserId", ProductOrder_DATA.UserId);
                     oComm.Parameters.AddWithValue("@OrderDate", ProductOrder_DATA.OrderDate);
                     oComm.Parameters.AddWithValue("@OrderTime", ProductOrder_DATA.OrderTime);
-                    oComm.Parameters.AddWithValue("@OrderType", ProductOrder_DATA.OrderType);
+                    oComm.Parameters.AddWithValue("@OrderType", ProductOrder_DATA.OrderType.ToString());
                     oComm.Parameters.AddWithValue("@Description", ProductOrder_DATA.Description);
                     oComm.Parameters.AddWithValue("@SumMaliat", ProductOrder_DATA.SumMaliat);
                     oComm.Parameters.AddWithValue("@SumAvarez", ProductOrder_DATA.SumAvarez);
@@ -789,7 +789,7 @@ namespace Welvevik.MODEL.DA
                     oComm.Parameters.AddWithValue("@UserId", ProductOrder_DATA.UserId);
                     oComm.Parameters.AddWithValue("@OrderDate", ProductOrder_DATA.OrderDate);
                     oComm.Parameters.AddWithValue("@OrderTime", ProductOrder_DATA.OrderTime);
-                    oComm.Parameters.AddWithValue("@OrderType", ProductOrder_DATA.OrderType);
+                    oComm.Parameters.AddWithValue("@OrderType", ProductOrder_DATA.OrderType.ToString());
                     oComm.Parameters.AddWithValue("@Description", ProductOrder_DATA.Description);
                     oComm.Parameters.AddWithValue("@SumMaliat", ProductOrder_DATA.SumMaliat);
                     oComm.Parameters.AddWithValue("@SumAvarez", ProductOrder_DATA.SumAvarez);
