@@ -54,7 +54,7 @@ namespace Welvevik.MODEL.DA
                     aCommand.Parameters.AddWithValue("@ShomarehKol", SefareshChapData.ShomarehKol);
                     aCommand.Parameters.AddWithValue("@CustomerId", SefareshChapData.CustomerId);
                     aCommand.Parameters.AddWithValue("@BeyanehSanadId", SefareshChapData.BeyanehSanadId);
-                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType);
+                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType.ToString());
                     aCommand.Parameters.AddWithValue("@SefareshNumber", SefareshChapData.SefareshNumber);
                     aCommand.Parameters.AddWithValue("@DaftarRabetNumber", SefareshChapData.DaftarRabetNumber);
                     aCommand.Parameters.AddWithValue("@SefareshDate", SefareshChapData.SefareshDate);
@@ -120,7 +120,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -449,7 +449,7 @@ namespace Welvevik.MODEL.DA
                         aCommand.Parameters.Clear();
                         aCommand.Parameters.AddWithValue("@ShomarehKol", SefareshChapData.ShomarehKol);
                         aCommand.Parameters.AddWithValue("@CustomerId", SefareshChapData.CustomerId);
-                        aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType);
+                        aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType.ToString());
                         aCommand.Parameters.AddWithValue("@SefareshNumber", SefareshChapData.SefareshNumber);
                         aCommand.Parameters.AddWithValue("@DaftarRabetNumber", SefareshChapData.DaftarRabetNumber);
                         aCommand.Parameters.AddWithValue("@SefareshDate", SefareshChapData.SefareshDate);
@@ -529,7 +529,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -746,7 +746,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -1123,7 +1123,7 @@ namespace Welvevik.MODEL.DA
                                            "    (dbo.SefareshChap.SefareshDate >='" + FromDateMiladi.ToString("yyyy/MM/dd") + "') AND" +
                                            "    (dbo.SefareshChap.SefareshDate <'" + ToDateMiladi.ToString("yyyy/MM/dd") + "') ";
                     aCommand.Parameters.Clear();
-                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshType);
+                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshType.ToString());
                     aCommand.Parameters.AddWithValue("@Year", Year);
                     try
                     {
