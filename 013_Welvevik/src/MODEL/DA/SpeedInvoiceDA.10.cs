@@ -32,7 +32,7 @@ namespace Welvevik.MODEL.DA
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
                     try
                     {
@@ -81,7 +81,7 @@ namespace Welvevik.MODEL.DA
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
                     try
                     {
@@ -290,7 +290,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
                     
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     
                     try
                     {
@@ -348,7 +348,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
                     
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         sqlconnection1.Open();
@@ -393,7 +393,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
                     try
                     {
@@ -436,7 +436,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         sqlconnection1.Open();
@@ -576,7 +576,7 @@ dbo.UOM AS UOM_1 ON dbo.SpeedInvoiceItem.BaseUOMId = UOM_1.UOMId " + Criteria;
                     cmd.Parameters.AddWithValue("@UserId", User_Id);
                     cmd.Parameters.AddWithValue("@CustomerId", Cust_Id);
                     cmd.Parameters.AddWithValue("@BankAccountIdForCart", BankAccountId);
-                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
 
                     try
