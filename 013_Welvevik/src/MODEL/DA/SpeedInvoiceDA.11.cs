@@ -39,7 +39,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", Cust_Id);
                     Cmd.Parameters.AddWithValue("@BankAccountIdForCart", BankAccountId);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         // The connection is opened inside the try block, so a failure to connect
@@ -143,7 +143,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserId", User_Id);
                     Cmd.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         // A null _MiladiFromDate passes the != "" test above, so it reaches this
@@ -237,7 +237,7 @@ namespace Welvevik.MODEL.DA
                         ;
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         Con.Open();
@@ -323,7 +323,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserId", User_Id);
                     Cmd.Parameters.AddWithValue("@CustomerId", Cust_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         // A null date is sent as an empty string, so the query then matches only
@@ -416,7 +416,7 @@ namespace Welvevik.MODEL.DA
                     }
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserId", user_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         Cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -473,7 +473,7 @@ namespace Welvevik.MODEL.DA
                     }
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@UserId", user_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         Cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -533,7 +533,7 @@ namespace Welvevik.MODEL.DA
                 theCommand.Parameters.Clear();
                 theCommand.Parameters.AddWithValue("@CustomerId", CustId);
                 theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                 theCommand.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
                 if (_MiladiFromDate != "")
                 {
@@ -586,7 +586,7 @@ namespace Welvevik.MODEL.DA
                 // @UserId this query does not name.
                 theCommand.Parameters.Clear();
                 theCommand.Parameters.AddWithValue("@CustomerId", CustId);
-                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                 theCommand.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
                 if (_MiladiFromDate != "")
                 {
@@ -638,7 +638,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", CustId);
                     Cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     Cmd.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
                     // This is added only when the clause above was appended, so the parameter list
                     // always matches the query text.
@@ -695,7 +695,7 @@ namespace Welvevik.MODEL.DA
                         ;
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", CustId);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     Cmd.Parameters.AddWithValue("@BankAccountIdForCart", _BankAccountIdForCart);
                     try
                     {
@@ -747,7 +747,7 @@ namespace Welvevik.MODEL.DA
                 theCommand.Parameters.Clear();
                 theCommand.Parameters.AddWithValue("@CustomerId", CustId);
                 theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                 if (_MiladiFromDate != "")
                 {
                     theCommand.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -794,7 +794,7 @@ namespace Welvevik.MODEL.DA
                 // include @BankAccountIdForCart and @UserId, which this query does not use.
                 theCommand.Parameters.Clear();
                 theCommand.Parameters.AddWithValue("@CustomerId", CustId);
-                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                 if (_MiladiFromDate != "")
                 {
                     theCommand.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -845,7 +845,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", CustId);
                     Cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         Cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -898,7 +898,7 @@ namespace Welvevik.MODEL.DA
                         ;
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", CustId);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         Con.Open();
@@ -952,7 +952,7 @@ namespace Welvevik.MODEL.DA
                     Cmd.Parameters.Clear();
                     Cmd.Parameters.AddWithValue("@CustomerId", CustId);
                     Cmd.Parameters.AddWithValue("@UserId", User_Id);
-                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    Cmd.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     {
                         Cmd.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
