@@ -37,7 +37,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", UserId);
                     myCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     // @StartDate is always bound, even when the clause is absent, in which case
                     // the extra parameter has no effect.
                     myCommand.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
@@ -83,7 +83,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.Clear();
                     
                     myCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         myConnection.Open();
@@ -131,7 +131,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", UserId);
                     myCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     myCommand.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? "");
                     try
                     {
@@ -177,7 +177,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.Clear();
                     
                     myCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         myConnection.Open();
