@@ -31,7 +31,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@UserId", user_Id);
                     theCommand.Parameters.AddWithValue("@CustomerId", CustomerId);
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theConnection.Open();
@@ -77,7 +77,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.CommandText = " SELECT TOP (100) PERCENT dbo.SpeedInvoice.SpeedInvoiceId,  dbo.SpeedInvoice.TotalPrice  FROM         dbo.SpeedInvoice INNER JOIN   dbo.Users ON dbo.SpeedInvoice.UserId = dbo.Users.UserId  WHERE     (dbo.SpeedInvoice.UserId = @UserId) AND  (dbo.SpeedInvoice.StatusId=1) AND  (dbo.SpeedInvoice.InvoiceType =@InvoiceType ) ORDER BY dbo.SpeedInvoice.SpeedInvoiceId DESC";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theConnection.Open();
@@ -127,14 +127,14 @@ namespace Welvevik.MODEL.DA
                         theCommand.CommandText = " SELECT TOP (100) PERCENT dbo.SpeedInvoice.SpeedInvoiceId,  dbo.SpeedInvoice.TotalPrice  FROM         dbo.SpeedInvoice INNER JOIN   dbo.Users ON dbo.SpeedInvoice.UserId = dbo.Users.UserId  WHERE     (dbo.SpeedInvoice.UserId = @UserId) AND  (dbo.SpeedInvoice.StatusId=1) AND  (dbo.SpeedInvoice.InvoiceType =@InvoiceType ) AND  (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ORDER BY dbo.SpeedInvoice.SpeedInvoiceId DESC";
                         theCommand.Parameters.Clear();
                         theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                         theCommand.Parameters.AddWithValue("@SpeedInvoiceId", _SpeedInvoiceId);
                     }
                     else
                     {
                         theCommand.CommandText = " SELECT TOP (100) PERCENT dbo.SpeedInvoice.SpeedInvoiceId,  dbo.SpeedInvoice.TotalPrice  FROM      dbo.SpeedInvoice INNER JOIN   dbo.Users ON dbo.SpeedInvoice.UserId = dbo.Users.UserId  WHERE  (dbo.SpeedInvoice.StatusId=1) AND  (dbo.SpeedInvoice.InvoiceType =@InvoiceType ) AND  (dbo.SpeedInvoice.SpeedInvoiceId = @SpeedInvoiceId) ORDER BY dbo.SpeedInvoice.SpeedInvoiceId DESC";
                         theCommand.Parameters.Clear();
-                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                         theCommand.Parameters.AddWithValue("@SpeedInvoiceId", _SpeedInvoiceId);
                     }
                     try
@@ -416,14 +416,14 @@ namespace Welvevik.MODEL.DA
                         theCommand.CommandText = " SELECT     SUM(ISNULL((dbo.SpeedInvoiceItem.SubTotalPrice - dbo.SpeedInvoiceItem.DiscountValue) - (dbo.SpeedInvoiceItem.Few *  dbo.SpeedInvoiceItem.PurchasePrice * dbo.SpeedInvoiceItem.FewInUOM ), 0)) AS SoodByPurchasePrice,   SUM(ISNULL((dbo.SpeedInvoiceItem.SubTotalPrice - dbo.SpeedInvoiceItem.DiscountValue) - (dbo.SpeedInvoiceItem.Few * dbo.SpeedInvoiceItem.AvePurchasePrice * dbo.SpeedInvoiceItem.FewInUOM ), 0)) AS SoodByAvePurchasePrice   FROM         dbo.SpeedInvoiceItem INNER JOIN  dbo.SpeedInvoice ON dbo.SpeedInvoiceItem.SpeedInvoiceId = dbo.SpeedInvoice.SpeedInvoiceId  WHERE    (dbo.SpeedInvoice.UserId = @UserId) AND (dbo.SpeedInvoice.StatusId=1) AND (dbo.SpeedInvoice.InvoiceType=@InvoiceType )";
                         theCommand.Parameters.Clear();
                         theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
                     }
                     else
                     {
                         theCommand.CommandText = " SELECT     SUM(ISNULL((dbo.SpeedInvoiceItem.SubTotalPrice - dbo.SpeedInvoiceItem.DiscountValue) - (dbo.SpeedInvoiceItem.Few *  dbo.SpeedInvoiceItem.PurchasePrice * dbo.SpeedInvoiceItem.FewInUOM ), 0)) AS SoodByPurchasePrice,   SUM(ISNULL((dbo.SpeedInvoiceItem.SubTotalPrice - dbo.SpeedInvoiceItem.DiscountValue) - (dbo.SpeedInvoiceItem.Few *  dbo.SpeedInvoiceItem.AvePurchasePrice * dbo.SpeedInvoiceItem.FewInUOM ), 0)) AS SoodByAvePurchasePrice   FROM         dbo.SpeedInvoiceItem INNER JOIN  dbo.SpeedInvoice ON dbo.SpeedInvoiceItem.SpeedInvoiceId = dbo.SpeedInvoice.SpeedInvoiceId  WHERE    (dbo.SpeedInvoice.StatusId=1) AND (dbo.SpeedInvoice.InvoiceType=@InvoiceType )";
                         theCommand.Parameters.Clear();
-                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                        theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
                     }
                     try
@@ -468,7 +468,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@SpeedInvoiceId", _SpeedInvoiceId);
                     theCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         theConnection.Open();
@@ -602,7 +602,7 @@ namespace Welvevik.MODEL.DA
                     // GerdShodeh total does not turn the whole sum into NULL.
                     theCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0) +  ISNULL(SUM(GerdShodeh), 0)  AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= @StartTime) AND (StartTime < @EndTime)   AND (StartDate >= @StartDate)   AND (StartDate <= @EndDate) ";
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     theCommand.Parameters.AddWithValue("@StartTime", StartTimeString);
                     theCommand.Parameters.AddWithValue("@EndTime", EndTimeString);
                     // Dates are sent as "yyyy/MM/dd" text, so both ends are compared by day and
@@ -673,7 +673,7 @@ namespace Welvevik.MODEL.DA
 
                     theCommand.CommandText = " SELECT   ISNULL(SUM(TotalPrice), 0)  AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType ) AND (StartTime >= @StartTime) AND (StartTime < @EndTime)   AND (StartDate >= @StartDate)   AND (StartDate <= @EndDate) ";
                     theCommand.Parameters.Clear();
-                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    theCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     theCommand.Parameters.AddWithValue("@StartTime", StartTimeString);
                     theCommand.Parameters.AddWithValue("@EndTime", EndTimeString);
                     theCommand.Parameters.AddWithValue("@StartDate", _StartDate.ToString("yyyy/MM/dd"));
