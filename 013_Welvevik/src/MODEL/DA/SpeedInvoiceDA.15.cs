@@ -50,7 +50,7 @@ namespace Welvevik.MODEL.DA
                         @"  AND (StartDate <= '" + _EndDate.ToString("yyyy/MM/dd") + "') ";
 
                     MyCommand.Parameters.Clear();
-                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     try
                     {
                         MyConnection.Open();
@@ -118,7 +118,7 @@ namespace Welvevik.MODEL.DA
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
-                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     MyCommand.Parameters.AddWithValue("@UserId", _UserId);
                     try
                     {
@@ -185,7 +185,7 @@ namespace Welvevik.MODEL.DA
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
-                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     MyCommand.Parameters.AddWithValue("@UserId", _UserId);
                     try
                     {
@@ -252,7 +252,7 @@ namespace Welvevik.MODEL.DA
                         @"  AND (UserId = @UserId)";
 
                     MyCommand.Parameters.Clear();
-                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    MyCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     MyCommand.Parameters.AddWithValue("@UserId", _UserId);
                     try
                     {
