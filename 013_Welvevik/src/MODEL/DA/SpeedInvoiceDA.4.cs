@@ -228,7 +228,7 @@ namespace Welvevik.MODEL.DA
                     TheCom.Parameters.AddWithValue("@Description", myData.Description);
                     TheCom.Parameters.AddWithValue("@TotalProduct", myData.TotalProduct);
                     TheCom.Parameters.AddWithValue("@SaveFlag", myData.SaveFlag);
-                    TheCom.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType);
+                    TheCom.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType.ToString());
                     TheCom.Parameters.AddWithValue("@ShiftId", myData.ShiftId);
                     TheCom.Parameters.AddWithValue("@LocationId", myData.LocationId);
                     TheCom.Parameters.AddWithValue("@Fcart", myData.Fcart);
