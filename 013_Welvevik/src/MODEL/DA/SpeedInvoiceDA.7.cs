@@ -172,7 +172,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.Parameters.AddWithValue("@TotalProduct", myData.TotalProduct);
                     myCommand.Parameters.AddWithValue("@SaveFlag", myData.SaveFlag);
 
-                    myCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType.ToString());
                     myCommand.Parameters.AddWithValue("@ShiftId", myData.ShiftId);
                     myCommand.Parameters.AddWithValue("@LocationId", myData.LocationId);
 
