@@ -228,7 +228,7 @@ namespace Welvevik.MODEL.DA
 
                     SQLCommand_SpeedInvoice.Parameters.Clear();
                     SQLCommand_SpeedInvoice.Parameters.AddWithValue("@UserId", User_Id);
-                    SQLCommand_SpeedInvoice.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    SQLCommand_SpeedInvoice.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "")
                     { SQLCommand_SpeedInvoice.Parameters.AddWithValue("@StartDate", _MiladiFromDate ?? ""); }
                     try
