@@ -55,7 +55,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -98,7 +98,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(FNaghd) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();                 
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -172,7 +172,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -331,7 +331,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -376,7 +376,7 @@ namespace Welvevik.MODEL.DA
       
 
                     myCommand.Parameters.Clear();                  
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -414,7 +414,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(Bon) AS mySum  FROM         SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -458,7 +458,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -501,7 +501,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(ISNULL(Fcart, 0)) AS mySum  FROM         SpeedInvoice  WHERE    (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -545,7 +545,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -594,7 +594,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -637,7 +637,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalDiscount) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -675,7 +675,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(GerdShodeh) AS mySum  FROM         dbo.SpeedInvoice  WHERE   (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -719,7 +719,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -762,7 +762,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(TotalCharge) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
@@ -806,7 +806,7 @@ namespace Welvevik.MODEL.DA
 
                     myCommand.Parameters.Clear();
                     myCommand.Parameters.AddWithValue("@UserId", User_Id);
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
                     if (_MiladiFromDate != "" && _MiladiToDate != "")
                     {
                         myCommand.Parameters.AddWithValue("@FromDate", _MiladiFromDate ?? "");
@@ -849,7 +849,7 @@ namespace Welvevik.MODEL.DA
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = " SELECT  SUM(SubTotalPrice) AS mySum  FROM         dbo.SpeedInvoice  WHERE     (StatusId=1) AND (InvoiceType=@InvoiceType )";
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType);
+                    myCommand.Parameters.AddWithValue("@InvoiceType", _InvoiceType.ToString());
 
 
                     try
