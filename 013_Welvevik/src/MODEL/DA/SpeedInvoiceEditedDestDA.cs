@@ -50,7 +50,7 @@ namespace Welvevik.MODEL.DA
                 theCommand.Parameters.AddWithValue("@Description", myData.Description);
                 theCommand.Parameters.AddWithValue("@TotalProduct", myData.TotalProduct);
                 theCommand.Parameters.AddWithValue("@SaveFlag", myData.SaveFlag);
-                theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType);
+                theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType.ToString());
                 theCommand.Parameters.AddWithValue("@ShiftId", myData.ShiftId);
                 theCommand.Parameters.AddWithValue("@LocationId", myData.LocationId);
                 theCommand.Parameters.AddWithValue("@Fcart", myData.Fcart);
