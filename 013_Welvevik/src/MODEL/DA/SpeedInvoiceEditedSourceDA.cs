@@ -62,7 +62,7 @@ namespace Welvevik.MODEL.DA
             theCommand.Parameters.AddWithValue("@Description", myData.Description);
             theCommand.Parameters.AddWithValue("@TotalProduct", myData.TotalProduct);
             theCommand.Parameters.AddWithValue("@SaveFlag", myData.SaveFlag);
-            theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType);
+            theCommand.Parameters.AddWithValue("@InvoiceType", myData.InvoiceType.ToString());
             theCommand.Parameters.AddWithValue("@ShiftId", myData.ShiftId);
             theCommand.Parameters.AddWithValue("@Fcart", myData.Fcart);
             theCommand.Parameters.AddWithValue("@BankAccountIdForCart", myData.BankAccountIdForCart);
