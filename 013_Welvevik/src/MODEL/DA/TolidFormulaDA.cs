@@ -383,7 +383,7 @@ namespace Welvevik.MODEL.DA
                    "where ProductId=@ProductId AND TypeLine=@TypeLine";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@ProductId", ProductId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TypeLine.ToString());
 
                     try
                     {
@@ -481,7 +481,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UOMId", TolidFormula_Data.UOMId);
                     theCommand.Parameters.AddWithValue("@Comment", TolidFormula_Data.Comment);
                     theCommand.Parameters.AddWithValue("@UserId", TolidFormula_Data.UserId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine.ToString());
                     try
                     {
                         theCon.Open();
@@ -578,7 +578,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UOMId", TolidFormula_Data.UOMId);
                     theCommand.Parameters.AddWithValue("@Comment", TolidFormula_Data.Comment);
                     theCommand.Parameters.AddWithValue("@UserId", TolidFormula_Data.UserId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine.ToString());
                     theCommand.Parameters.AddWithValue("@myTimeStamp", TolidFormula_Data.MyTimeStamp);
 
                     try
