@@ -270,7 +270,6 @@ namespace Welvevik.MODEL.DA
 
 
 
-            List<Int64> InvoiceDeletedItemId_Ds = TheInvoiceDeletedItemDA.FindInvoiceDeletedItemIdListByDapper(InvoiceDeletedId);
 
 
 
@@ -278,6 +277,7 @@ namespace Welvevik.MODEL.DA
             {
                 try
                 {
+                    List<Int64> InvoiceDeletedItemId_Ds = TheInvoiceDeletedItemDA.FindInvoiceDeletedItemIdListByDapper(InvoiceDeletedId);
                     theConnection.Open();
                     using (SqlTransaction myTransaction = theConnection.BeginTransaction())
                     {
