@@ -353,10 +353,9 @@ namespace Welvevik.MODEL.DA
 
                                     }
 
-                                    // The entry is saved only when some amount was posted. If
-                                    // every item has a zero price, SanadDA.Update is not called,
-                                    // so the stored entry keeps its previous lines, while the
-                                    // in-memory copy has already been cleared.
+                                    // The balancing line is added only when some amount was posted.
+                                    // The entry is saved either way, so a zero-priced transfer
+                                    // leaves no previous lines.
                                     if (tBesX > 0)
                                     {
                                         SanadDetailDATA tSanadDetail = new SanadDetailDATA();
@@ -371,9 +370,9 @@ namespace Welvevik.MODEL.DA
                                         tSanadDetail.Bes = tBesX;
                                         tSanadDetail.ExpenseCenterId = 0;
                                         tSanad.SanadDetails.Add(tSanadDetail);
-                                        SanadDA.Update(tSanad, myCommand);
 
                                     }
+                                    SanadDA.Update(tSanad, myCommand);
 
 
                                     // Both records are indexed to the same entry, with CheckId 0
@@ -449,9 +448,9 @@ namespace Welvevik.MODEL.DA
                                         tSanadDetail.Bes = 0;
                                         tSanadDetail.ExpenseCenterId = 0;
                                         tSanad.SanadDetails.Add(tSanadDetail);
-                                        SanadDA.Update(tSanad, myCommand);
 
                                     }
+                                    SanadDA.Update(tSanad, myCommand);
 
 
                                     SanadIndexDATA tSanadIndex = new SanadIndexDATA();
