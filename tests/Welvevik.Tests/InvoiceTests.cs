@@ -259,5 +259,27 @@ namespace Welvevik.Tests
             Assert.Equal("کارتن", row["UOMName"]);
             Assert.Equal("عدد", row["BaseUOMName"]);
         }
+
+        [Fact]
+        public void CostCentreTransferEditedToNoCostLeavesNoOldVoucherLines()
+        {
+            Setup("818");
+            var invoiceDA = new InvoiceDA();
+            int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه', '801818', '801', '818', '')");
+            db.Scalar("update Setup1 set IntegerValue = " + Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'واسط', '802818', '802', '818', '')") + " where Name = 'MHazinehSarfaslVasetehId'");
+            InvoiceData source = Sale(1, 2, 0), dest = Sale(1, 2, 0);
+            source.InvoiceType = 'H'; dest.InvoiceType = 'M';
+            foreach (var item in source.InvoiceItem.Concat(dest.InvoiceItem)) { item.SarfaslMHazinehId = expense; item.AvePurchasePrice = 300; }
+            Assert.True(invoiceDA.InsertForHavalehMHazine(source, dest), string.Join("\n", db.Messages));
+            source = invoiceDA.GetById(source.InvoiceId);
+            dest = invoiceDA.GetById(dest.InvoiceId);
+            Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
+
+            // issue 81: the transfer edited so that no line has a cost rewrites its voucher without the old 600
+            source.InvoiceItem.First().AvePurchasePrice = 0;
+            invoiceDA.UpdateHavalehMHazineh(source, dest, out int code);
+            Assert.True(code == 0, string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
+        }
     }
 }
