@@ -347,13 +347,12 @@ private void repositoryItemButtonEdit_ProductSerial_ButtonClick(object sender, D
                     for (int i = 0; i < _row.TheProduct_SerialList.Count; i++)
                     {
                         // Each serial is followed by " , ", so a list of "A" and "B" builds "A , B
-                        // , " (8 chars); dropping the last two characters leaves "A , B " with one
-                        // trailing space.
+                        // , " (8 chars); dropping the last three characters leaves "A , B".
                         mystr = mystr + _row.TheProduct_SerialList[i].ProductSerial + " , ";
                     }
                     if (mystr.Length > 0)
                     {
-                        mystr = mystr.Substring(0, mystr.Length - 2);
+                        mystr = mystr.Substring(0, mystr.Length - 3);
                     }
 
                     // The joined text is cut to at most 500 characters, so a long serial list can
@@ -384,7 +383,7 @@ private void repositoryItemButtonEdit_ProductSerial_ButtonClick(object sender, D
                     }
                     if (mystr.Length > 0)
                     {
-                        mystr = mystr.Substring(0, mystr.Length - 2);
+                        mystr = mystr.Substring(0, mystr.Length - 3);
                     }
 
                     if (mystr.Length > 500)
