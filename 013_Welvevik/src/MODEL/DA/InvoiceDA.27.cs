@@ -317,7 +317,7 @@ namespace Welvevik.MODEL.DA
                     myCmd.Connection = myCon;
                     myCmd.CommandType = CommandType.Text;
                     myCmd.CommandText = " SELECT     TOP (100) PERCENT  ISNULL(InvoiceId, 0) AS InvoiceId  FROM         dbo.Invoice " + Criteria;
-                    myCmd.CommandText += " ORDER BY InvoiceDate DESC ";
+                    myCmd.CommandText += " ORDER BY InvoiceDate DESC, TimeUser DESC ";
 
 
                     myCmd.Parameters.Clear();
