@@ -163,7 +163,7 @@ namespace Welvevik.MODEL.DA
 
                     myCmd.CommandText += " " + myWhere;
 
-                    myCmd.CommandText += " GROUP BY dbo.Customer.FullName, dbo.Customer.Address,  dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Invoice.InvoiceType, dbo.Invoice.SumMaliat, ";
+                    myCmd.CommandText += " GROUP BY dbo.Invoice.InvoiceId, dbo.Customer.FullName, dbo.Customer.Address,  dbo.Invoice.InvoiceDate, dbo.Invoice.TotalPrice, dbo.Invoice.InvoiceType, dbo.Invoice.SumMaliat, ";
                     myCmd.CommandText += " dbo.Invoice.SumAvarez, dbo.Customer.CustomerId,  dbo.Customer.ShakhsType  ";
 
 
