@@ -144,8 +144,7 @@ namespace Welvevik.MODEL.DA
                             int Sent_Index = dr.GetOrdinal("Sent");
 
                             // The id comes from the argument, not the row; the LastError column is
-                            // never read back, and Bargashti is looked up but never copied to the
-                            // result.
+                            // never read back.
                             data.TaeedId = TaeedId;
                             if (!dr.IsDBNull(UserName_Index))
                             {
@@ -172,6 +171,10 @@ namespace Welvevik.MODEL.DA
                             if (!dr.IsDBNull(TotalPrice_Index))
                             {
                                 data.TotalPrice = Convert.ToDecimal(dr[TotalPrice_Index]);
+                            }
+                            if (!dr.IsDBNull(Bargashti_Index))
+                            {
+                                data.Bargashti = Convert.ToDecimal(dr[Bargashti_Index]);
                             }
                             if (!dr.IsDBNull(FNaghd_Index))
                             {
@@ -242,8 +245,6 @@ namespace Welvevik.MODEL.DA
                             int Ezafat_Index = dr.GetOrdinal("Ezafat");
                             int Kosoorat_Index = dr.GetOrdinal("Kosoorat");
                             int TotalPrice_Index = dr.GetOrdinal("TotalPrice");
-                            // Bargashti is selected and its ordinal is taken, but the loop never
-                            // copies it, so it keeps its default value in every item.
                             int Bargashti_Index = dr.GetOrdinal("Bargashti");
                             int FNaghd_Index = dr.GetOrdinal("FNaghd");
                             int FNesieh_Index = dr.GetOrdinal("FNesieh");
@@ -283,6 +284,10 @@ namespace Welvevik.MODEL.DA
                                 if (!dr.IsDBNull(TotalPrice_Index))
                                 {
                                     data.TotalPrice = Convert.ToDecimal(dr[TotalPrice_Index]);
+                                }
+                                if (!dr.IsDBNull(Bargashti_Index))
+                                {
+                                    data.Bargashti = Convert.ToDecimal(dr[Bargashti_Index]);
                                 }
                                 if (!dr.IsDBNull(FNaghd_Index))
                                 {
