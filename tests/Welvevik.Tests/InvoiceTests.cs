@@ -281,5 +281,16 @@ namespace Welvevik.Tests
             Assert.True(code == 0, string.Join("\n", db.Messages));
             Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
         }
+
+        [Fact]
+        public void TwoEqualSalesOfADayAreBothInTheSeasonalReportOfPartiesWithoutEconomicCode()
+        {
+            Setup("67");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(671, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.True(invoiceDA.Insert(Sale(672, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            var listed = invoiceDA.FindEmtenaeFasliDS(" WHERE (dbo.Invoice.CustomerId = " + customer + ") ");
+            Assert.Equal(2, listed.Tables["اطلاعات امتناع"].Rows.Count);
+        }
     }
 }
