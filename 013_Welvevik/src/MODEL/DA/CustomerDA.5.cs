@@ -595,10 +595,10 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
-                            // The result of Read is not checked. With no match, the first IsDBNull
-                            // below throws, so an unknown code set shows an error box and returns
-                            // null.
-                            dr.Read();
+                            if (!dr.Read())
+                            {
+                                return null;
+                            }
 
                             // Every column is looked up by name before any value is read. If any
                             // one of these columns is missing from Customer, GetOrdinal throws and
@@ -1014,7 +1014,7 @@ namespace Welvevik.MODEL.DA
                     }
                     catch (Exception ex)
                     {
-                        // Any failure, including no matching row, a missing column or a bad
+                        // Any failure, a missing column or a bad
                         // conversion, discards the partly mapped object, so callers get null or a
                         // fully mapped customer.
                         TheCustomerData = null;
