@@ -191,8 +191,8 @@ namespace Welvevik.MODEL.DA
 
 
         /// <summary>
-        /// Loads the invoice header and then each related part in turn. A null result means either
-        /// that no invoice matched or that some step failed.
+        /// Loads the invoice header and then each related part in turn. A null result means that
+        /// no invoice matched; a failed step is passed on to the caller.
         /// </summary>
         public InvoiceData GetInvoiceFSimpleById(int Invoice_Id)
         {
@@ -220,9 +220,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception)
             {
-                // Any failure in the header query is swallowed and turned into a null return, the
-                // same result as an invoice id that does not exist.
-                theInvoice = null;
+                throw;
             }
 
             if (theInvoice == null)
@@ -435,7 +433,7 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
