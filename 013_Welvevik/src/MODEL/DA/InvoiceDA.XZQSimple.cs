@@ -42,16 +42,16 @@ namespace Welvevik.MODEL.DA
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
-            // Null here means no such invoice or a failed header query. Nothing else is loaded.
+            // Null here means no such invoice. Nothing else is loaded.
             if (theInvoice == null)
             {
                 return null;
             }
 
-            // Any failure below returns null for the whole invoice and discards what was already
+            // Any failure below is passed on to the caller and discards what was already
             // loaded.
             try
             {
@@ -282,7 +282,7 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
@@ -318,16 +318,16 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
-            // Null here means no such invoice or a failed header query. Nothing else is loaded.
+            // Null here means no such invoice. Nothing else is loaded.
             if (theInvoice == null)
             {
                 return null;
             }
 
-            // Any failure below returns null for the whole invoice and discards what was already
+            // Any failure below is passed on to the caller and discards what was already
             // loaded.
             try
             {
@@ -543,7 +543,7 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
@@ -579,16 +579,16 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
-            // Null here means no such invoice or a failed header query. Nothing else is loaded.
+            // Null here means no such invoice. Nothing else is loaded.
             if (theInvoice == null)
             {
                 return null;
             }
 
-            // Any failure below returns null for the whole invoice and discards what was already
+            // Any failure below is passed on to the caller and discards what was already
             // loaded.
             try
             {
@@ -804,7 +804,7 @@ FROM dbo.InvoiceItem INNER JOIN
             }
             catch (Exception)
             {
-                theInvoice = null;
+                throw;
             }
 
             return theInvoice;
