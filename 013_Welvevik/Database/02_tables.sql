@@ -1741,6 +1741,7 @@ GO
 CREATE TABLE [dbo].[HavalehComments] (
     [HavalehCommentId] int IDENTITY(1, 1) NOT NULL,
     [HavalehComment] nvarchar(max) NULL,
+    [myTimeStamp] rowversion,
     CONSTRAINT [PK_HavalehComments] PRIMARY KEY ([HavalehCommentId])
 )
 GO
