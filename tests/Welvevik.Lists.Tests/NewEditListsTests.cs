@@ -79,5 +79,12 @@ namespace Welvevik.Lists.Tests
 
         /// <summary> presses the "..." beside a lookup </summary>
         static void Dots(Control lookUp) => lookUp.Parent.Controls.OfType<SimpleButton>().Single().PerformClick();
+
+        /// <summary> the transfer slips' ready-made descriptions, kept through their list (the "..." beside a slip's description opens it) </summary>
+        [Fact]
+        public void TransferSlipDescriptionsAreKeptThroughHavalehCommentForm()
+        {
+            NewEditDelete<HavalehCommentForm>(Open(new HavalehCommentsList(false)), "HavalehComment", "textEdit_HavalehComment", "تحویل فوری", "تحویل فردا");
+        }
     }
 }
