@@ -2010,8 +2010,7 @@ CREATE TABLE [dbo].[Invoice_TolidInnerFormulItem] (
     [FewInUOM] decimal(24, 6) NULL DEFAULT (0),
     [Few] decimal(24, 6) NULL DEFAULT (0),
     [AvePurchasePrice] decimal(24, 6) NULL DEFAULT (0),
-    [Description] nvarchar(max) NULL,
-    CONSTRAINT [PK_Invoice_TolidInnerFormulItem] PRIMARY KEY ([Invoice_TolidInnerFormulId])
+    [Description] nvarchar(max) NULL
 )
 GO
 CREATE TABLE [dbo].[Invoice_TolidItem] (
@@ -5602,8 +5601,7 @@ CREATE TABLE [dbo].[TolidFormulInFormulaItem] (
     [UOMId] int NULL,
     [FewInUOM] decimal(24, 6) NULL DEFAULT (0),
     [Few] decimal(24, 6) NULL DEFAULT (0),
-    [Description] nvarchar(max) NULL,
-    CONSTRAINT [PK_TolidFormulInFormulaItem] PRIMARY KEY ([TolidFormulInFormulaId])
+    [Description] nvarchar(max) NULL
 )
 GO
 CREATE TABLE [dbo].[UnknownMobile] (
