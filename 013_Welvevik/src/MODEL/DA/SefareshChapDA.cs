@@ -544,7 +544,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
                                         if (My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         aInvoice_TolidHazinehSarfaslDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
 
@@ -906,7 +909,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(My_Invoice_TolidDATA.Invoice_TolidId, aCommand1);
                                         if (My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         Pro_UOMDATA Pro_UOMDATA = new Pro_UOMDATA();
                                         decimal ConvertionFactor;
@@ -1038,7 +1044,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
                                         if (SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         Pro_UOMDATA Pro_UOMDATA = new Pro_UOMDATA();
                                         decimal ConvertionFactor;
