@@ -612,7 +612,10 @@ namespace Welvevik.MODEL.DA
                                 if (MyTolidFormulaDATA.SubFormulList.Count > 0)
                                 {
                                     TolidFormulInFormulaItemDA TolidFormulInFormulaItemDA = new TolidFormulInFormulaItemDA();
-                                    TolidFormulInFormulaItemDA.Delete(MyTolidFormulaDATA.SubFormulList[0].TolidFormulInFormulaId, theCommand);
+                                    for (int k = 0; k < MyTolidFormulaDATA.SubFormulList.Count; k++)
+                                    {
+                                        TolidFormulInFormulaItemDA.Delete(MyTolidFormulaDATA.SubFormulList[k].TolidFormulInFormulaId, theCommand);
+                                    }
                                 }
                                 for (int i = 0; i < TolidFormula_Data.SubFormulList.Count; i++)
                                 {
