@@ -230,7 +230,6 @@ namespace Welvevik.MODEL.DA
             SanadDetailEditedSourceDA SanadDetailDA = new SanadDetailEditedSourceDA();
             Product_Serial_InvoiceEditedSourceDA Product_Serial_InvoiceEditedSourceDA = new Product_Serial_InvoiceEditedSourceDA();
 
-            long InvoiceEditedSourceItemId = GetInvoiceEditedSourceItemIdByInvoiceEditedSourceId(InvoiceEditedSourceId);
             #region Submit
             using (SqlConnection cn = new SqlConnection(_ConSTR))
             {
@@ -246,7 +245,10 @@ namespace Welvevik.MODEL.DA
                                 cm.Connection = cn;
                                 cm.Transaction = transaction;
                                 cm.CommandType = CommandType.Text;
-                                Product_Serial_InvoiceEditedSourceDA.DeleteByInvoiceEditedSourceItemId(InvoiceEditedSourceItemId, cm);
+                                foreach (long itemId in cn.Query<long>(" Select InvoiceEditedSourceItemId from InvoiceEditedSourceItem where InvoiceEditedSourceId=@InvoiceEditedSourceId ", new { InvoiceEditedSourceId = InvoiceEditedSourceId }, transaction))
+                                {
+                                    Product_Serial_InvoiceEditedSourceDA.DeleteByInvoiceEditedSourceItemId(itemId, cm);
+                                }
                                 invoiceItemDA.DeleteByInvoiceEditedSourceId(InvoiceEditedSourceId, cm);
                                 InvoiceAdjustmentDA.DeleteByInvoiceEditedSourceId(InvoiceEditedSourceId, cm);
                                 InvoiceVasetehDA.DeleteByInvoiceEditedSourceId(InvoiceEditedSourceId, cm);
