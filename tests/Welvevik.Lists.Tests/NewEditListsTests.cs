@@ -84,7 +84,7 @@ namespace Welvevik.Lists.Tests
         [Fact]
         public void TransferSlipDescriptionsAreKeptThroughHavalehCommentForm()
         {
-            NewEditDelete<HavalehCommentForm>(Open(new HavalehCommentsList(false)), "HavalehComment", "textEdit_HavalehComment", "تحویل فوری", "تحویل فردا");
+            NewEditDelete<HavalehCommentForm>(Open(new HavalehCommentsList(true)), "HavalehComment", "textEdit_HavalehComment", "تحویل فوری", "تحویل فردا");
         }
     }
 }
