@@ -175,5 +175,122 @@ namespace Welvevik.Tests
             Assert.Equal(-1, goneCode);
             Assert.Equal(10m, Stock());
         }
+
+        [Fact]
+        public void EditedCopyWithSerialsOnTwoLinesIsDeleted()
+        {
+            int dest = Id("insert into InvoiceEditedDest (InvoiceType) values ('F')");
+            for (int serial = 8101; serial <= 8102; serial++)
+            {
+                int item = Id("insert into InvoiceEditedDestItem (InvoiceEditedDestId) values (" + dest + ")");
+                db.Scalar("insert into Product_Serial_InvoiceEditedDest (Product_SerialId, InvoiceEditedDestItemId) values (" + serial + ", " + item + ")");
+            }
+
+            new InvoiceEditedDestDA().Delete(dest);
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from InvoiceEditedDest where InvoiceEditedDestId = " + dest)));
+        }
+
+        [Fact]
+        public void CostCentreReturnEditedToNoCostLeavesNoOldVoucherLines()
+        {
+            Setup("815");
+            var invoiceDA = new InvoiceDA();
+            int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه', '801815', '801', '815', '')");
+            db.Scalar("update Setup1 set IntegerValue = " + Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'واسط', '802815', '802', '815', '')") + " where Name = 'MHazinehSarfaslVasetehId'");
+            InvoiceData source = Sale(1, 2, 0), dest = Sale(1, 2, 0);
+            source.InvoiceType = 'G'; dest.InvoiceType = 'N';
+            foreach (var item in source.InvoiceItem.Concat(dest.InvoiceItem)) { item.SarfaslMHazinehId = expense; item.AvePurchasePrice = 300; }
+            Assert.True(invoiceDA.InsertForHavalehMHazine(source, dest), string.Join("\n", db.Messages));
+            source = invoiceDA.GetById(source.InvoiceId);
+            dest = invoiceDA.GetById(dest.InvoiceId);
+            Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
+
+            // issue 81: the return edited so that no line has a cost rewrites its voucher without the old 600
+            source.InvoiceItem.First().AvePurchasePrice = 0;
+            invoiceDA.UpdateHavalehBargashtiMHazineh(source, dest, out int code);
+            Assert.True(code == 0, string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
+        }
+
+        [Fact]
+        public void TwoEqualSalesOfADayAreBothListedAmongPartiesWithoutEconomicCode()
+        {
+            Setup("65");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(651, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.True(invoiceDA.Insert(Sale(652, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            var listed = invoiceDA.FindFRYInvoiceOfCustomerNoEconomicCode(DateTime.Today, DateTime.Today);
+            Assert.Equal(2, listed.Tables["Invoice"].Select("CustomerId = " + customer).Length);
+        }
+
+        [Fact]
+        public void LastSaleToACustomerIsTheDaysLaterOne()
+        {
+            Setup("66");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(661, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            InvoiceData later = Sale(662, 2, 2000);
+            later.TimeUser = "11:00:00";
+            Assert.True(invoiceDA.Insert(later, false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.Equal(662, invoiceDA.GetLastInvoiceFRToCustomer(customer).LastInvoiceNumberFR);
+        }
+
+        [Fact]
+        public void SaleTakenIntoTheConsignmentStoreByTheBoxListsItsBaseUnit()
+        {
+            Setup("97");
+            int box = Id("insert into UOM (UOMName) values (N'کارتن')");
+            int main = Id("insert into ProductMainGroup (ProductMainGroupName) values (N'خوراکی')");
+            int sub = Id("insert into ProductSubGroup (ProductSubGroupName, ProductMainGroupId) values (N'قند و شکر', " + main + ")");
+            db.Scalar("update Product set ProductSubGroupId = " + sub + " where ProductId = " + product);
+            db.Scalar("update Product_Anbar set Exist = 20 where ProductId = " + product);
+            int sale = new InvoiceDA().Insert(Sale(7, 12, 0), false, "", false);
+            long line = Convert.ToInt64(db.Scalar("select InvoiceItemId from InvoiceItem where InvoiceId = " + sale));
+            int store = Id("insert into Anbar (AnbarName) values (N'انبار امانی 97')");
+
+            // one box of twelve, the sale's twelve units, taken into the consignment store
+            var receipt = new InvoiceItemHavalehInDATA { AnbarId = store, CustomerId = customer, UserId = 1, HavalehNumber = 1, HavalehDate = DateTime.Today, HavalehTime = "10:00:00", Description = "", TheInvoiceItemHavalehInItem = new System.Collections.Generic.List<InvoiceItemHavalehInItemDATA>() };
+            receipt.TheInvoiceItemHavalehInItem.Add(new InvoiceItemHavalehInItemDATA { InvoiceItemId = line, AnbarAmaniId = store, AnbarId = anbar, ProductId = product, ProductCode = "P", BaseUOMId = uom, UOMId = box, FewInUOM = 12, Few = 1, Description = "" });
+            var receiptDA = new InvoiceItemHavalehInDA();
+            int id = receiptDA.Insert(receipt);
+            Assert.True(id > 0, string.Join("\n", db.Messages));
+
+            var row = receiptDA.FindInvoiceTahvilownDTOByDapper(id).Tables["InvoiceItemHavalehInItemDT"].Rows[0];
+            Assert.Equal("کارتن", row["UOMName"]);
+            Assert.Equal("عدد", row["BaseUOMName"]);
+        }
+
+        [Fact]
+        public void CostCentreTransferEditedToNoCostLeavesNoOldVoucherLines()
+        {
+            Setup("818");
+            var invoiceDA = new InvoiceDA();
+            int expense = Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'هزینه', '801818', '801', '818', '')");
+            db.Scalar("update Setup1 set IntegerValue = " + Id("insert into Sarfasl (SarfaslName, SarfaslCode, Col_Code, Moien_Code, Tafzili_Code) values (N'واسط', '802818', '802', '818', '')") + " where Name = 'MHazinehSarfaslVasetehId'");
+            InvoiceData source = Sale(1, 2, 0), dest = Sale(1, 2, 0);
+            source.InvoiceType = 'H'; dest.InvoiceType = 'M';
+            foreach (var item in source.InvoiceItem.Concat(dest.InvoiceItem)) { item.SarfaslMHazinehId = expense; item.AvePurchasePrice = 300; }
+            Assert.True(invoiceDA.InsertForHavalehMHazine(source, dest), string.Join("\n", db.Messages));
+            source = invoiceDA.GetById(source.InvoiceId);
+            dest = invoiceDA.GetById(dest.InvoiceId);
+            Assert.Equal(600m, Dec("select sum(Bed) from SanadDetail where SanadId = " + source.SanadId));
+
+            // issue 81: the transfer edited so that no line has a cost rewrites its voucher without the old 600
+            source.InvoiceItem.First().AvePurchasePrice = 0;
+            invoiceDA.UpdateHavalehMHazineh(source, dest, out int code);
+            Assert.True(code == 0, string.Join("\n", db.Messages));
+            Assert.Equal(0, Convert.ToInt32(db.Scalar("select count(*) from SanadDetail where SanadId = " + source.SanadId)));
+        }
+
+        [Fact]
+        public void TwoEqualSalesOfADayAreBothInTheSeasonalReportOfPartiesWithoutEconomicCode()
+        {
+            Setup("67");
+            var invoiceDA = new InvoiceDA();
+            Assert.True(invoiceDA.Insert(Sale(671, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            Assert.True(invoiceDA.Insert(Sale(672, 1, 1000), false, "", false) > 0, string.Join("\n", db.Messages));
+            var listed = invoiceDA.FindEmtenaeFasliDS(" WHERE (dbo.Invoice.CustomerId = " + customer + ") ");
+            Assert.Equal(2, listed.Tables["اطلاعات امتناع"].Rows.Count);
+        }
     }
 }

@@ -47,10 +47,9 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader reader = theCommand.ExecuteReader())
                         {
 
-                            // The result of Read is not checked. When no row matches, the field
-                            // access below throws, so the catch sets the record to null and shows
-                            // the error message.
-                            reader.Read();
+                            // When no row matches, null is returned without showing a message.
+                            if (!reader.Read())
+                                return null;
                             int iCustomerPakatSettingId = reader.GetOrdinal("CustomerPakatSettingId");
                             int iTopMargin = reader.GetOrdinal("TopMargin");
                             int iRightMargin = reader.GetOrdinal("RightMargin");
@@ -326,14 +325,14 @@ namespace Welvevik.MODEL.DA
                                             theCommand2.Parameters.AddWithValue("@RightMargin", CustomerPakatSetting_DATA.RightMargin);
                                             theCommand2.Parameters.AddWithValue("@BottomMargin", CustomerPakatSetting_DATA.BottomMargin);
                                             theCommand2.Parameters.AddWithValue("@LeftMargin", CustomerPakatSetting_DATA.LeftMargin);
-                                            theCommand2.Parameters.AddWithValue("@Ferestandeh", CustomerPakatSetting_DATA.Ferestandeh);
-                                            theCommand2.Parameters.AddWithValue("@Comment", CustomerPakatSetting_DATA.Comment);
+                                            theCommand2.Parameters.AddWithValue("@Ferestandeh", (object)CustomerPakatSetting_DATA.Ferestandeh ?? DBNull.Value);
+                                            theCommand2.Parameters.AddWithValue("@Comment", (object)CustomerPakatSetting_DATA.Comment ?? DBNull.Value);
 
                                             // The image parameter is typed explicitly so that a
                                             // null or large byte array is sent as the Image type
                                             // and not inferred.
                                             var imageParam = new SqlParameter("@BackImage", SqlDbType.Image);
-                                            imageParam.Value = CustomerPakatSetting_DATA.BackImage;
+                                            imageParam.Value = (object)CustomerPakatSetting_DATA.BackImage ?? DBNull.Value;
 
                                             theCommand2.Parameters.Add(imageParam);
                                             theCommand2.Parameters.AddWithValue("@BackWidth", CustomerPakatSetting_DATA.BackWidth);

@@ -139,6 +139,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
@@ -167,7 +168,8 @@ namespace Welvevik.MODEL.DA
                         MyCon.Open();
                         using (SqlDataReader dr = myCmd.ExecuteReader())
                         {
-                            dr.Read();
+                            if (!dr.Read())
+                                return null;
                             int DiscountType_Index = dr.GetOrdinal("DiscountType");
                             int FromDate_Index = dr.GetOrdinal("FromDate");
                             int ToDate_Index = dr.GetOrdinal("ToDate");
@@ -317,6 +319,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                          DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                         throw;
                     }
                 }
             }
@@ -343,6 +346,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception ex)
                     {
                          DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                         throw;
                     }
                 }
             }

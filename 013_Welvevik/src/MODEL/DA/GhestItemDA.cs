@@ -50,7 +50,16 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@id", GhestItem_Id);
             m_sqlconn.Open();
-            SqlDataReader theReader = m_sqlcommand.ExecuteReader();
+            SqlDataReader theReader;
+            try
+            {
+                theReader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 theReader.Read();
@@ -163,7 +172,7 @@ namespace Welvevik.MODEL.DA
 
         /// <summary>
         /// Loads all installments of one sale in the order the stored procedure returns them. An
-        /// unknown id gives an empty list. The connection is opened here, and it stays open if
+        /// unknown id gives an empty list. The connection is opened here, and it is closed even if
         /// reading throws.
         /// </summary>
         public IList<GhestItemDATA> FillGhestList(int Ghest_ID)
@@ -174,6 +183,8 @@ namespace Welvevik.MODEL.DA
              m_sqlcommand.Parameters.Clear();
              m_sqlcommand.Parameters.AddWithValue("@GhestID", Ghest_ID);
              m_sqlconn.Open();
+             try
+             {
              SqlDataReader theReader = m_sqlcommand.ExecuteReader();
               while (theReader.Read())
               {
@@ -215,7 +226,7 @@ namespace Welvevik.MODEL.DA
 
                 if (!(theReader.IsDBNull(Price)))
                 {
-                    myResults.Price = Convert.ToInt64(theReader[Price]);
+                    myResults.Price = Convert.ToDecimal(theReader[Price]);
                 }
 
                 if (!(theReader.IsDBNull(Vosool)))
@@ -246,7 +257,11 @@ namespace Welvevik.MODEL.DA
                 Result.Add(myResults);
             }
             theReader.Close();
-            m_sqlconn.Close();
+             }
+             finally
+             {
+                 m_sqlconn.Close();
+             }
             return Result;
         }
 
@@ -276,8 +291,14 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@GhestItemId", GhestItemId);
             m_sqlconn.Open();
-            m_sqlcommand.ExecuteNonQuery();
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
 
@@ -327,15 +348,6 @@ namespace Welvevik.MODEL.DA
                 int Avance_LateGhest = mySoftwareSettingDA.GetIdByName("Avance_LateGhest");
                 SarfaslDATA myJarimeSarfaslData = mySarfaslDA.GetByIdByDapper(mySoftwareSettingDA.GetIdByName("Sarfasl_JarimehDaramad"));
                 SarfaslDATA myHazineSarfaslData = mySarfaslDA.GetByIdByDapper(mySoftwareSettingDA.GetIdByName("Sarfasl_MyHazinehJarimeh"));
-                m_sqlcommand.CommandType = System.Data.CommandType.Text;
-                // This first update must stay inside the transaction. If a later voucher insert
-                // fails, the rollback also undoes the collected flag.
-                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp ";
-                m_sqlcommand.Parameters.Clear();
-                m_sqlcommand.Parameters.AddWithValue("@Price", Price);
-                m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
-                m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
-                m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
                 m_sqlconn.Open();
                 // Every later statement, including the voucher-number lookups and the voucher
                 // inserts, goes through m_sqlcommand, so all of them belong to this transaction.
@@ -344,12 +356,6 @@ namespace Welvevik.MODEL.DA
 
             try
             {
-                if (m_sqlcommand.ExecuteNonQuery() == 0)
-                {
-                    NetWorkCode = 1;
-                    theTransaction.Rollback();
-                    return;
-                }
                 // Days are counted from the due date to the collection date. A collection before
                 // the due date gives a negative count, which never exceeds the grace period.
                 int Days = (VosoolDate- myGhestItemData.GhestDate).Days;
@@ -468,9 +474,8 @@ namespace Welvevik.MODEL.DA
                     mySanadDetailDataLandevan.Col_Code = mySandoghSarfaslData.Col_Code;
                     mySanadDetailDataLandevan.Moien_Code = mySandoghSarfaslData.Moien_Code;
                     mySanadDetailDataLandevan.Tafzili_Code = mySandoghSarfaslData.Tafzili_Code;
-                    // The voucher uses the price held by the caller's object, not the Price
-                    // argument that was written to the row above.
-                    mySanadDetailDataLandevan.Bed = myGhestItemData.Price;
+                    // The voucher uses the Price argument that is written to the row.
+                    mySanadDetailDataLandevan.Bed = Price;
                     mySanadDetailDataLandevan.Bes = 0;
                     mySanadDetailDataLandevan.CommentLine = "دریافت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -492,7 +497,7 @@ namespace Welvevik.MODEL.DA
                     }
 
                     mySanadDetailDataLandevan.Bed = 0;
-                    mySanadDetailDataLandevan.Bes = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bes = Price;
                     mySanadDetailDataLandevan.CommentLine = "دریافت قسط  " + myGhestItemData.GhestNO;
                     
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -599,7 +604,7 @@ namespace Welvevik.MODEL.DA
                         mySanadDetailDataLandevan.Moien_Code = myGhestData.TheCustomer.Moien_Code_Bes;
                         mySanadDetailDataLandevan.Tafzili_Code = myGhestData.TheCustomer.Tafzili_Code_Bes;
                     }
-                    mySanadDetailDataLandevan.Bed = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bed = Price;
                     mySanadDetailDataLandevan.Bes = 0;
                     mySanadDetailDataLandevan.CommentLine = "پرداخت قسط  " + myGhestItemData.GhestNO;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
@@ -609,7 +614,7 @@ namespace Welvevik.MODEL.DA
                     mySanadDetailDataLandevan.Moien_Code = mySandoghSarfaslData.Moien_Code;
                     mySanadDetailDataLandevan.Tafzili_Code = mySandoghSarfaslData.Tafzili_Code;
                     mySanadDetailDataLandevan.Bed = 0;
-                    mySanadDetailDataLandevan.Bes = myGhestItemData.Price;
+                    mySanadDetailDataLandevan.Bes = Price;
                     mySanadDetailDataLandevan.CommentLine = "پرداخت قسط  " + myGhestData.TheCustomer.FirstName + " " + myGhestData.TheCustomer.LastName;
                     LandevanSanadData.SanadDetails.Add(mySanadDetailDataLandevan);
                     LandevanSanadId = mySanadDA.Insert(LandevanSanadData, m_sqlcommand);
@@ -618,6 +623,22 @@ namespace Welvevik.MODEL.DA
                 }
 
 
+
+                m_sqlcommand.CommandType = System.Data.CommandType.Text;
+                // This update stays inside the transaction, so a later failure also undoes the
+                // collected flag. It runs after the fee dialog, so the row is not locked meanwhile.
+                m_sqlcommand.CommandText = "Update GhestItem Set Price=@Price ,Vosool=1, VosoolDate=@VosoolDate  Where GhestItemId=@GhestItemId and myTimeStamp=@myTimeStamp ";
+                m_sqlcommand.Parameters.Clear();
+                m_sqlcommand.Parameters.AddWithValue("@Price", Price);
+                m_sqlcommand.Parameters.AddWithValue("@VosoolDate", VosoolDate);
+                m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
+                m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                    theTransaction.Rollback();
+                    return;
+                }
 
                 // The voucher ids and the final fee are written back in the same transaction.
                 // Update_UndoVosool reads these ids to know which vouchers to remove.
@@ -752,11 +773,17 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@GhestItemId", myGhestItemData.GhestItemId);
             m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", myGhestItemData.MyTimeStamp);
             m_sqlconn.Open();
-            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            try
             {
-                NetWorkCode = 1;
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                }
             }
-            m_sqlconn.Close();
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
         }
 

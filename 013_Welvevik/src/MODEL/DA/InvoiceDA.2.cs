@@ -75,6 +75,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
@@ -128,6 +129,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
@@ -260,6 +262,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion
@@ -311,6 +314,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception E)
                     {
                         XtraMessageBox.Show(E.Message);
+                        return DataSetDTO;
                     }
                 }
                 #endregion

@@ -100,10 +100,11 @@ namespace Welvevik.MODEL.DA
                     _InvoiceItemHavalehInDATA.TheInvoiceItemHavalehInAttachment = _InvoiceItemHavalehInAttachmentDA.FillInvoiceItemHavalehInAttachmentList(_InvoiceItemHavalehInDATA.InvoiceItemHavalehInId);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
                 _InvoiceItemHavalehInDATA =null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return _InvoiceItemHavalehInDATA;
         }
@@ -369,6 +370,10 @@ namespace Welvevik.MODEL.DA
                                 {
                                     sb.Append(_InvoiceItemHavalehIn_DATA.TheInvoiceItemHavalehInItemGrid[i].InvoiceItemHavalehInItemId.ToString());
                                     sb.Append(",");
+                                }
+                                if (_InvoiceItemHavalehIn_DATA.TheInvoiceItemHavalehInItemGrid.Count == 0)
+                                {
+                                    sb.Append("NULL,");
                                 }
                                 string result = sb.ToString();
                                 result = result.Substring(0, result.Length - 1);
@@ -698,7 +703,7 @@ namespace Welvevik.MODEL.DA
 
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
 
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
 
                                 " dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN" +
 
@@ -823,7 +828,7 @@ namespace Welvevik.MODEL.DA
 
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
 
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
 
                                 " dbo.Customer ON dbo.Invoice.CustomerId = dbo.Customer.CustomerId INNER JOIN" +
 
@@ -994,7 +999,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1068,7 +1073,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1202,7 +1207,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +
@@ -1366,7 +1371,7 @@ namespace Welvevik.MODEL.DA
                                 " dbo.Product_Anbar ON dbo.InvoiceItem.AnbarId = dbo.Product_Anbar.AnbarId AND dbo.InvoiceItem.ProductId = dbo.Product_Anbar.ProductId INNER JOIN" +
                                 " dbo.Product ON dbo.Product_Anbar.ProductId = dbo.Product.ProductId INNER JOIN" +
                                 " dbo.UOM ON dbo.InvoiceItemHavalehInItem.UOMId = dbo.UOM.UOMId INNER JOIN" +
-                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.UOMId = BaseUOM.UOMId INNER JOIN" +
+                                " dbo.UOM AS BaseUOM ON dbo.InvoiceItemHavalehInItem.BaseUOMId = BaseUOM.UOMId INNER JOIN" +
                                 " dbo.ProductSubGroup ON dbo.Product.ProductSubGroupId = dbo.ProductSubGroup.ProductSubGroupId INNER JOIN" +
                                 " dbo.ProductMainGroup ON dbo.ProductSubGroup.ProductMainGroupId = dbo.ProductMainGroup.ProductMainGroupId INNER JOIN" +
                                 " dbo.Anbar ON dbo.InvoiceItem.AnbarId = dbo.Anbar.AnbarId INNER JOIN" +

@@ -36,6 +36,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return Invoice_Tolid_Data;
             }
             return Invoice_Tolid_Data;
@@ -55,6 +56,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
             if (Invoice_Tolid_Data == null) return null;
@@ -106,6 +108,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Invoice_Tolid_Data;
         }
@@ -213,6 +216,9 @@ namespace Welvevik.MODEL.DA
                     }
                 }
             }
+
+            if (Invoice_Tolid_Data == null) return null;
+
             try
             {
                 AnbarDA tmp_AnbarDA = new AnbarDA();
@@ -255,6 +261,7 @@ namespace Welvevik.MODEL.DA
             catch (Exception ex)
             {
                 Invoice_Tolid_Data = null;
+                XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             return Invoice_Tolid_Data;
         }
@@ -272,7 +279,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.CommandType = CommandType.StoredProcedure;
                     theSqlCommand.CommandText = "RETURN_MAX_InvoiceTolidNumber";
                     theSqlCommand.Parameters.Clear();
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", Invoice_Type.ToString());
                     try
                     {
                         _Connection.Open();
@@ -306,7 +313,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.Parameters.AddWithValue("@ProductId", InvoiceTolid_Data.ProductId);
                     theSqlCommand.Parameters.AddWithValue("@ProductCode", InvoiceTolid_Data.ProductCode);
                     theSqlCommand.Parameters.AddWithValue("@UOMId", InvoiceTolid_Data.UOMId);
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType.ToString());
                     theSqlCommand.Parameters.AddWithValue("@InvoiceNumber", InvoiceTolid_Data.InvoiceNumber);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceDate", InvoiceTolid_Data.InvoiceDate);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceTime", InvoiceTolid_Data.InvoiceTime);
@@ -532,7 +539,7 @@ namespace Welvevik.MODEL.DA
                     theSqlCommand.Parameters.AddWithValue("@ProductId", InvoiceTolid_Data.ProductId);
                     theSqlCommand.Parameters.AddWithValue("@ProductCode", InvoiceTolid_Data.ProductCode);
                     theSqlCommand.Parameters.AddWithValue("@UOMId", InvoiceTolid_Data.UOMId);
-                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType);
+                    theSqlCommand.Parameters.AddWithValue("@InvoiceType", InvoiceTolid_Data.InvoiceType.ToString());
                     theSqlCommand.Parameters.AddWithValue("@InvoiceNumber", InvoiceTolid_Data.InvoiceNumber);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceDate", InvoiceTolid_Data.InvoiceDate);
                     theSqlCommand.Parameters.AddWithValue("@InvoiceTime", InvoiceTolid_Data.InvoiceTime);
@@ -569,7 +576,10 @@ namespace Welvevik.MODEL.DA
                                 if (thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                 {
                                     Invoice_TolidInnerFormulItemDA theInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                    theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    for (int k = 0; k < thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                    {
+                                        theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    }
                                 }
 
                                 tmp_Invoice_TolidHazinehSarfaslDA.Delete(InvoiceTolid_Data.Invoice_TolidId, theSqlCommand);
@@ -994,7 +1004,10 @@ namespace Welvevik.MODEL.DA
                                 if (thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                 {
                                     Invoice_TolidInnerFormulItemDA theInvoice_TolidInnerFormulItemDA = new Invoice_TolidInnerFormulItemDA();
-                                    theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    for (int k = 0; k < thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                    {
+                                        theInvoice_TolidInnerFormulItemDA.Delete(thisInvoicePurchaDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, theSqlCommand);
+                                    }
                                 }
 
                                 Pro_UOMDATA thePro_UOMData = new Pro_UOMDATA();

@@ -54,7 +54,7 @@ namespace Welvevik.MODEL.DA
                     aCommand.Parameters.AddWithValue("@ShomarehKol", SefareshChapData.ShomarehKol);
                     aCommand.Parameters.AddWithValue("@CustomerId", SefareshChapData.CustomerId);
                     aCommand.Parameters.AddWithValue("@BeyanehSanadId", SefareshChapData.BeyanehSanadId);
-                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType);
+                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType.ToString());
                     aCommand.Parameters.AddWithValue("@SefareshNumber", SefareshChapData.SefareshNumber);
                     aCommand.Parameters.AddWithValue("@DaftarRabetNumber", SefareshChapData.DaftarRabetNumber);
                     aCommand.Parameters.AddWithValue("@SefareshDate", SefareshChapData.SefareshDate);
@@ -120,7 +120,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -449,7 +449,7 @@ namespace Welvevik.MODEL.DA
                         aCommand.Parameters.Clear();
                         aCommand.Parameters.AddWithValue("@ShomarehKol", SefareshChapData.ShomarehKol);
                         aCommand.Parameters.AddWithValue("@CustomerId", SefareshChapData.CustomerId);
-                        aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType);
+                        aCommand.Parameters.AddWithValue("@SefareshType", SefareshChapData.SefareshType.ToString());
                         aCommand.Parameters.AddWithValue("@SefareshNumber", SefareshChapData.SefareshNumber);
                         aCommand.Parameters.AddWithValue("@DaftarRabetNumber", SefareshChapData.DaftarRabetNumber);
                         aCommand.Parameters.AddWithValue("@SefareshDate", SefareshChapData.SefareshDate);
@@ -529,7 +529,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -544,7 +544,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
                                         if (My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         aInvoice_TolidHazinehSarfaslDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
 
@@ -746,7 +749,7 @@ namespace Welvevik.MODEL.DA
                                         aCommand1.Parameters.AddWithValue("@ProductId", SefareshChapData.My_Invoice_TolidDATA.ProductId);
                                         aCommand1.Parameters.AddWithValue("@ProductCode", SefareshChapData.My_Invoice_TolidDATA.ProductCode);
                                         aCommand1.Parameters.AddWithValue("@UOMId", SefareshChapData.My_Invoice_TolidDATA.UOMId);
-                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType);
+                                        aCommand1.Parameters.AddWithValue("@InvoiceType", SefareshChapData.My_Invoice_TolidDATA.InvoiceType.ToString());
                                         aCommand1.Parameters.AddWithValue("@InvoiceNumber", SefareshChapData.My_Invoice_TolidDATA.InvoiceNumber);
                                         aCommand1.Parameters.AddWithValue("@InvoiceDate", SefareshChapData.My_Invoice_TolidDATA.InvoiceDate);
                                         aCommand1.Parameters.AddWithValue("@InvoiceTime", SefareshChapData.My_Invoice_TolidDATA.InvoiceTime);
@@ -906,7 +909,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(My_Invoice_TolidDATA.Invoice_TolidId, aCommand1);
                                         if (My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         Pro_UOMDATA Pro_UOMDATA = new Pro_UOMDATA();
                                         decimal ConvertionFactor;
@@ -1038,7 +1044,10 @@ namespace Welvevik.MODEL.DA
                                         aInvoice_TolidInnerFormulDA.Delete(SefareshChapData.Invoice_TolidId, aCommand1);
                                         if (SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count > 0)
                                         {
-                                            aInvoice_TolidInnerFormulItemDA.Delete(SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[0].Invoice_TolidInnerFormulId, aCommand1);
+                                            for (int k = 0; k < SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul.Count; k++)
+                                            {
+                                                aInvoice_TolidInnerFormulItemDA.Delete(SefareshChapData.My_Invoice_TolidDATA.TheInvoice_TolidInnerFormul[k].Invoice_TolidInnerFormulId, aCommand1);
+                                            }
                                         }
                                         Pro_UOMDATA Pro_UOMDATA = new Pro_UOMDATA();
                                         decimal ConvertionFactor;
@@ -1123,7 +1132,7 @@ namespace Welvevik.MODEL.DA
                                            "    (dbo.SefareshChap.SefareshDate >='" + FromDateMiladi.ToString("yyyy/MM/dd") + "') AND" +
                                            "    (dbo.SefareshChap.SefareshDate <'" + ToDateMiladi.ToString("yyyy/MM/dd") + "') ";
                     aCommand.Parameters.Clear();
-                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshType);
+                    aCommand.Parameters.AddWithValue("@SefareshType", SefareshType.ToString());
                     aCommand.Parameters.AddWithValue("@Year", Year);
                     try
                     {

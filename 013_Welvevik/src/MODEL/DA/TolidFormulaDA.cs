@@ -383,7 +383,7 @@ namespace Welvevik.MODEL.DA
                    "where ProductId=@ProductId AND TypeLine=@TypeLine";
                     theCommand.Parameters.Clear();
                     theCommand.Parameters.AddWithValue("@ProductId", ProductId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TypeLine.ToString());
 
                     try
                     {
@@ -481,7 +481,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UOMId", TolidFormula_Data.UOMId);
                     theCommand.Parameters.AddWithValue("@Comment", TolidFormula_Data.Comment);
                     theCommand.Parameters.AddWithValue("@UserId", TolidFormula_Data.UserId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine.ToString());
                     try
                     {
                         theCon.Open();
@@ -578,7 +578,7 @@ namespace Welvevik.MODEL.DA
                     theCommand.Parameters.AddWithValue("@UOMId", TolidFormula_Data.UOMId);
                     theCommand.Parameters.AddWithValue("@Comment", TolidFormula_Data.Comment);
                     theCommand.Parameters.AddWithValue("@UserId", TolidFormula_Data.UserId);
-                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine);
+                    theCommand.Parameters.AddWithValue("@TypeLine", TolidFormula_Data.TypeLine.ToString());
                     theCommand.Parameters.AddWithValue("@myTimeStamp", TolidFormula_Data.MyTimeStamp);
 
                     try
@@ -612,7 +612,10 @@ namespace Welvevik.MODEL.DA
                                 if (MyTolidFormulaDATA.SubFormulList.Count > 0)
                                 {
                                     TolidFormulInFormulaItemDA TolidFormulInFormulaItemDA = new TolidFormulInFormulaItemDA();
-                                    TolidFormulInFormulaItemDA.Delete(MyTolidFormulaDATA.SubFormulList[0].TolidFormulInFormulaId, theCommand);
+                                    for (int k = 0; k < MyTolidFormulaDATA.SubFormulList.Count; k++)
+                                    {
+                                        TolidFormulInFormulaItemDA.Delete(MyTolidFormulaDATA.SubFormulList[k].TolidFormulInFormulaId, theCommand);
+                                    }
                                 }
                                 for (int i = 0; i < TolidFormula_Data.SubFormulList.Count; i++)
                                 {

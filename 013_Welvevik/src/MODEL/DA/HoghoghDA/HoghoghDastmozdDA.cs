@@ -40,11 +40,25 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdId);
 			m_sqlconn.Open();
 
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 
 			try
 			{
-				reader.Read();
+				if (!reader.Read())
+				{
+					reader.Close();
+					myHoghoghDastmozdData = null;
+					return null;
+				}
 
 				int YearCol = reader.GetOrdinal("Year");
 				int MonthCol = reader.GetOrdinal("Month");
@@ -121,7 +135,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.Clear();
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdId);
 			m_sqlconn.Open();
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 			try
 			{
 				reader.Read();
@@ -199,8 +222,15 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.Parameters.AddWithValue("@UserId", HoghoghDastmozdData.UserId);
 			m_sqlcommand.Parameters.AddWithValue("@Description", HoghoghDastmozdData.Description);
 			m_sqlconn.Open();
-			int HoghoghDastmozdId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-			m_sqlconn.Close();
+			int HoghoghDastmozdId;
+			try
+			{
+				HoghoghDastmozdId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+			}
+			finally
+			{
+				m_sqlconn.Close();
+			}
 			return (HoghoghDastmozdId);
 		}
 
@@ -227,7 +257,7 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			}
 
 			m_sqlcommand.CommandType = CommandType.Text;
-			m_sqlcommand.CommandText = @"update HoghoghDastmozd set TanzimDate=@TanzimDate,MoafAzMaliatValue=@MoafAzMaliatValue, ZaribMaliat=@ZaribMaliat,SaghfeBimeh=@SaghfeBimeh,Description=@Description where HoghoghDastmozdId=@HoghoghDastmozdId";
+			m_sqlcommand.CommandText = @"update HoghoghDastmozd set TanzimDate=@TanzimDate,MoafAzMaliatValue=@MoafAzMaliatValue, ZaribMaliat=@ZaribMaliat,SaghfeBimeh=@SaghfeBimeh,Description=@Description where HoghoghDastmozdId=@HoghoghDastmozdId and myTimeStamp=@myTimeStamp";
 			m_sqlcommand.Parameters.Clear();
 			m_sqlcommand.Parameters.AddWithValue("@TanzimDate", HoghoghDastmozdData.TanzimDate);
 			m_sqlcommand.Parameters.AddWithValue("@MoafAzMaliatValue", HoghoghDastmozdData.MoafAzMaliatValue);
@@ -236,9 +266,17 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			
 			m_sqlcommand.Parameters.AddWithValue("@Description", HoghoghDastmozdData.Description);
 			m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdId", HoghoghDastmozdData.HoghoghDastmozdId);
+			m_sqlcommand.Parameters.AddWithValue("@myTimeStamp", HoghoghDastmozdData.MyTimeStamp);
 			m_sqlconn.Open();
-			m_sqlcommand.ExecuteNonQuery();
-			m_sqlconn.Close();
+			try
+			{
+				if (m_sqlcommand.ExecuteNonQuery() == 0)
+					NetWorkCode = 1;
+			}
+			finally
+			{
+				m_sqlconn.Close();
+			}
 		}
 		public IList<HoghoghDastmozdDTO> FindDTO(String Criteria)
 		{
@@ -248,7 +286,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 			m_sqlcommand.CommandText = @"SELECT     dbo.HoghoghDastmozd.HoghoghDastmozdId,  dbo.HoghoghDastmozd.Year, dbo.HoghoghDastmozd.Month, dbo.HoghoghDastmozd.TanzimDate, dbo.HoghoghDastmozd.MoafAzMaliatValue,dbo.HoghoghDastmozd.ZaribMaliat, dbo.HoghoghDastmozd.SaghfeBimeh ,dbo.Users.UserName, dbo.HoghoghDastmozd.Description    FROM         dbo.HoghoghDastmozd INNER JOIN   dbo.Users ON dbo.HoghoghDastmozd.UserId = dbo.Users.UserId ";
 			m_sqlcommand.CommandText += Criteria;
 			m_sqlconn.Open();
-			SqlDataReader reader = m_sqlcommand.ExecuteReader();
+			SqlDataReader reader;
+			try
+			{
+				reader = m_sqlcommand.ExecuteReader();
+			}
+			catch
+			{
+				m_sqlconn.Close();
+				throw;
+			}
 			try
 			{
 				while (reader.Read())

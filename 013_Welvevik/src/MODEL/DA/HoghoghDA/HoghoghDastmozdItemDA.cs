@@ -76,7 +76,16 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
+            try
+            {
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
             try
             {
                 while (reader.Read())
@@ -273,11 +282,17 @@ namespace Welvevik.MODEL.DA.HoghoghDA
 
 
             m_sqlconn.Open();
-            if (m_sqlcommand.ExecuteNonQuery() == 0)
+            try
             {
-                NetWorkCode = 1;
+                if (m_sqlcommand.ExecuteNonQuery() == 0)
+                {
+                    NetWorkCode = 1;
+                }
             }
-            m_sqlconn.Close();
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
 
@@ -373,9 +388,15 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            int insertId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
-            m_sqlconn.Close();
-            return insertId;
+            try
+            {
+                int insertId = Convert.ToInt32(m_sqlcommand.ExecuteScalar());
+                return insertId;
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
 
 
         }
@@ -396,10 +417,24 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader;
             try
             {
-                reader.Read();
+                reader = m_sqlcommand.ExecuteReader();
+            }
+            catch
+            {
+                m_sqlconn.Close();
+                throw;
+            }
+            try
+            {
+                if (!reader.Read())
+                {
+                    reader.Close();
+                    HoghoghDastmozdItemData = null;
+                    return null;
+                }
 
 
                 int index_HoghoghDastmozdId = reader.GetOrdinal("HoghoghDastmozdId");
@@ -566,10 +601,14 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
             m_sqlcommand.Parameters.AddWithValue("@HoghoghDastmozdItemId", HoghoghDastmozdItemId);
 
             m_sqlconn.Open();
-
-            m_sqlcommand.ExecuteNonQuery();
-
-            m_sqlconn.Close();
+            try
+            {
+                m_sqlcommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                m_sqlconn.Close();
+            }
         }
         //--------------------- FillHoghoghDastmozdItemList
         // FillHoghoghDastmozdItemList
@@ -596,7 +635,10 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
 
             m_sqlconn.Open();
-            SqlDataReader reader = m_sqlcommand.ExecuteReader();
+            SqlDataReader reader = null;
+            try
+            {
+            reader = m_sqlcommand.ExecuteReader();
             while (reader.Read())
             {
                 HoghoghDastmozdItemDATA HoghoghDastmozdItemData = new HoghoghDastmozdItemDATA();
@@ -735,9 +777,12 @@ Kasr16,Kasr17,Kasr18,Kasr19,Kasr20,SumMaz,SumKasr,KhalesePardakhti
 
                 HoghoghDastmozdItemDATAList.Add(HoghoghDastmozdItemData);
             }
-            reader.Close();
-
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (reader != null) reader.Close();
+                m_sqlconn.Close();
+            }
             return HoghoghDastmozdItemDATAList;
         }
         #endregion
