@@ -41,9 +41,10 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.AddWithValue("@Invoice_TolidId", Invoice_TolidId);
             
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr = null;
             try
             {
+                dr = m_sqlcommand.ExecuteReader();
 
                 while (dr.Read())
                 {
@@ -87,7 +88,9 @@ namespace Welvevik.MODEL.DA
             catch (Exception )
             {
                 
-                dr.Close();
+                if (dr != null)
+                    dr.Close();
+                throw;
             }
             finally
             {
