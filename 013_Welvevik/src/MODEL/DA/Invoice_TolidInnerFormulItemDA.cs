@@ -67,7 +67,10 @@ namespace Welvevik.MODEL.DA
             m_sqlcommand.Parameters.Clear();
             m_sqlcommand.Parameters.AddWithValue("@Invoice_TolidInnerFormulId", Invoice_TolidInnerFormulId);
             m_sqlconn.Open();
-            SqlDataReader dr = m_sqlcommand.ExecuteReader();
+            SqlDataReader dr = null;
+            try
+            {
+            dr = m_sqlcommand.ExecuteReader();
             while (dr.Read())
             {
 
@@ -140,8 +143,12 @@ namespace Welvevik.MODEL.DA
 
             }
             
-            dr.Close();
-            m_sqlconn.Close();
+            }
+            finally
+            {
+                if (dr != null) dr.Close();
+                m_sqlconn.Close();
+            }
 
          
             return TheList;
