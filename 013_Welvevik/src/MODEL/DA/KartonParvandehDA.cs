@@ -335,7 +335,7 @@ namespace Welvevik.MODEL.DA
                 sqlCommand1.CommandType = CommandType.Text;
 
                 sqlCommand1.CommandText  = " update KartonParvandeh  set "
-				 + " Radif=@Radif ,MozoId=@MozoId ,KartonNumber1=@KartonNumber1, KartonNumber2=@KartonNumber2,PooshehNo=@PooshehNo  ,Sharh=@Sharh,PooshehItems=@PooshehItems,SabtDate=@SabtDate,SabtTime=@SabtTime,SabtDay=@SabtDay,UserId=@UserId  where KartonParvandehId=@KartonParvandehId";
+				 + " Radif=@Radif ,MozoId=@MozoId ,KartonNumber1=@KartonNumber1, KartonNumber2=@KartonNumber2,PooshehNo=@PooshehNo  ,Sharh=@Sharh,PooshehItems=@PooshehItems,SabtDate=@SabtDate,SabtTime=@SabtTime,SabtDay=@SabtDay,UserId=@UserId  where KartonParvandehId=@KartonParvandehId and myTimeStamp=@myTimeStamp";
 
                 sqlCommand1.Parameters.Clear();
                 sqlCommand1.Parameters.AddWithValue("@Radif", My_KartonParvandehData.Radif);
@@ -350,15 +350,20 @@ namespace Welvevik.MODEL.DA
                 sqlCommand1.Parameters.AddWithValue("@SabtDay", My_KartonParvandehData.SabtDay);
                 sqlCommand1.Parameters.AddWithValue("@UserId", My_KartonParvandehData.UserId);
                 sqlCommand1.Parameters.AddWithValue("@KartonParvandehId", My_KartonParvandehData.KartonParvandehId);
+                sqlCommand1.Parameters.AddWithValue("@myTimeStamp", My_KartonParvandehData.MyTimeStamp);
 
                 try
                 {
                     sqlConnection1.Open();
-                    sqlCommand1.ExecuteNonQuery();
+                    if (sqlCommand1.ExecuteNonQuery() == 0)
+                    {
+                        NetWorkCode = 1;
+                    }
 
                 }
                 catch (Exception err)
                 {
+                    NetWorkCode = -1;
                     XtraMessageBox.Show(err.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error,
                     MessageBoxDefaultButton.Button1);
                 }
