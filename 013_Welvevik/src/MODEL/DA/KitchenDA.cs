@@ -291,11 +291,12 @@ namespace Welvevik.MODEL.DA
 
             SoftwareSettingDA ss = new SoftwareSettingDA();
             int UpVersionKitchenIdId = ss.GetIdByName("KitchenIdOfCustomerPaper");
-            if (KitchenId == UpVersionKitchenIdId)
+            if (resultOK && KitchenId > 0 && KitchenId == UpVersionKitchenIdId)
             {
+                ss.UpdateBool("DoPrintOfCustomerPaper", false);
+                ss.UpdateId("KitchenIdOfCustomerPaper", 0);
                 XtraMessageBox.Show("کاربر گرامی : \n\nدر تنظیمات نرم افزار آشپزخانه مربوط به چاپ کاغذ حذف شده است "
                              , " ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                resultOK = false;
             }
 
             return resultOK;
