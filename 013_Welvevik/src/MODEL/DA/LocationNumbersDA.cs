@@ -104,7 +104,10 @@ namespace Welvevik.MODEL.DA
                         mySqlConnection.Open();
                         using (var mySqlDataReader = mySqlCommand.ExecuteReader())
                         {
-                            mySqlDataReader.Read();
+                            if (!mySqlDataReader.Read())
+                            {
+                                return null;
+                            }
 
                             var LocationIdIndex = mySqlDataReader.GetOrdinal("LocationId");
                             var LocationNumberIndex = mySqlDataReader.GetOrdinal("LocationNumber");
@@ -174,7 +177,10 @@ namespace Welvevik.MODEL.DA
                         mySqlConnection.Open();
                         using (var mySqlDataReader = mySqlCommand.ExecuteReader())
                         {
-                            mySqlDataReader.Read();
+                            if (!mySqlDataReader.Read())
+                            {
+                                return theClass;
+                            }
 
                             var LocationIdIndex = mySqlDataReader.GetOrdinal("LocationId");
                             var LocationNumberIndex = mySqlDataReader.GetOrdinal("LocationNumber");
