@@ -164,7 +164,7 @@ namespace Welvevik.MODEL.DA
                 {
 
                     var strSql =
-                        @"SELECT  LotteryId,SpeedInvoiceId,StartDate,StartTime, CASE WHEN IsActive = 0 THEN 'فعال' ELSE 'غیر فعال' END AS IsActive  FROM   dbo.LotteryNumbers " + Criteria;
+                        @"SELECT  LotteryId,SpeedInvoiceId,StartDate,StartTime, CASE WHEN IsActive = 1 THEN 'فعال' ELSE 'غیر فعال' END AS IsActive  FROM   dbo.LotteryNumbers " + Criteria;
 
                     theDTOList = sqlConnection.Query<LotteryNumbersDTO>(strSql, commandType: CommandType.Text).ToList();
 
