@@ -84,6 +84,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception sqlError)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(sqlError.Message);
+                        throw;
                     }
                 }
             }
@@ -139,6 +140,7 @@ namespace Welvevik.MODEL.DA
                     catch (Exception sqlError)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(sqlError.Message);
+                        throw;
                     }
                 }
             }
