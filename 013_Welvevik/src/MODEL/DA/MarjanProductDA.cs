@@ -116,6 +116,15 @@ WHERE     (dbo.Goods.ID > 2)";
             ProductMainGroupDA mgDA = new ProductMainGroupDA();
             ProductSubGroupDA sgDA = new ProductSubGroupDA();
             DataSet dsMainSub = FindAllProductMainSub();
+            if (!dsMainSub.Tables.Contains("Cat"))
+            {
+                return;
+            }
+            DataSet dsGoods = FindAllProduct();
+            if (!dsGoods.Tables.Contains("Goods"))
+            {
+                return;
+            }
             for (int i = 0; i < dsMainSub.Tables["Cat"].Rows.Count; i++)
             {
                 if (Convert.ToInt32(dsMainSub.Tables["Cat"].Rows[i]["ProductMainGroupId"]) == 0)
@@ -160,7 +169,6 @@ WHERE     (dbo.Goods.ID > 2)";
             int hazine = sarfaslDA.GetSarfaslByCode("6010006").SarfaslId;
 
 
-            DataSet dsGoods = FindAllProduct();
             for (int i = 0; i < dsGoods.Tables["Goods"].Rows.Count; i++)
             {
                 Product_AnbarDATA pItem = new Product_AnbarDATA();
