@@ -59,6 +59,7 @@ FROM         dbo.Customer ";
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
 
                     }
                 }
@@ -150,6 +151,7 @@ FROM         dbo.MeetingAaza INNER JOIN
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
 
                     }
                 }
@@ -210,6 +212,7 @@ FROM         dbo.MeetingAaza
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
