@@ -99,6 +99,7 @@ FROM         dbo.MeetingAttachment
                     catch (Exception ex)
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
+                        throw;
                     }
                 }
             }
