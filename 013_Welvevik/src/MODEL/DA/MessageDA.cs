@@ -34,7 +34,10 @@ namespace Welvevik.MODEL.DA
                         cn.Open();
                         using (SqlDataReader sdr = theCommand.ExecuteReader())
                         {
-                            sdr.Read();
+                            if (!sdr.Read())
+                            {
+                                return null;
+                            }
                             int MessageText = sdr.GetOrdinal("MessageText");
                             MessageData.MessageId = Message_Id;
                             if (!sdr.IsDBNull(MessageText))
