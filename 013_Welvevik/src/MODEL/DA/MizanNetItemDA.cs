@@ -35,7 +35,7 @@ namespace Welvevik.MODEL.DA
                         cn.Open();
                         using (SqlDataReader sdr = theCommand.ExecuteReader())
                         {
-                            sdr.Read();
+                            if (!sdr.Read()) return null;
                             int WeightUnit = sdr.GetOrdinal("WeightUnit");
                             int UPriceOverride = sdr.GetOrdinal("UPriceOverride");
                             int UPrice = sdr.GetOrdinal("UPrice");
