@@ -34,7 +34,7 @@ namespace Welvevik.MODEL.DA
                     theConnection.Open();
                     using (SqlDataReader reader = theCommand.ExecuteReader())
                     {
-                        reader.Read();
+                        if (!reader.Read()) return null;
 
                         int indexKeySwitchNo = reader.GetOrdinal("KeySwitchNo");
 
@@ -45,9 +45,10 @@ namespace Welvevik.MODEL.DA
                         if (!reader.IsDBNull(indexKeySwitchNo)) result.KeySwitchNo = System.Convert.ToInt32(reader[indexKeySwitchNo]);
                     }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         result = null;
+                        DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     }
                 }
             return result;
