@@ -31,7 +31,7 @@ namespace Welvevik.MODEL.DA
                     theConnection.Open();
                     using (SqlDataReader reader = theCommand.ExecuteReader())
                     {
-                        reader.Read();
+                        if (!reader.Read()) return null;
 
 
 
