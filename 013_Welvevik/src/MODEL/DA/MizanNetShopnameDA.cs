@@ -14,7 +14,7 @@ namespace Welvevik.MODEL.DA
         }
         public void InsertToMizanNetShopname(MizanNetShopnameDATA MizanNetShopnameData)
         {
-            if (!HasStore())
+            if (!HasStore(MizanNetShopnameData.StoreCode))
             {
                 Insert(MizanNetShopnameData);
             }
@@ -118,7 +118,7 @@ namespace Welvevik.MODEL.DA
             }
             _MizanNetCommandDA.UpdateShopnameCommand("0");
         }
-        private bool HasStore()
+        private bool HasStore(string StoreCode)
         {
             bool result = false;
             using (SqlConnection theConnection = new SqlConnection(_ConSTR))
@@ -126,9 +126,10 @@ namespace Welvevik.MODEL.DA
             {
                 theCommand.Connection = theConnection;
                 theCommand.CommandType = CommandType.Text;
-                theCommand.CommandText = "SELECT  *   FROM   dbo.MizanNetShopname ";
+                theCommand.CommandText = "SELECT  *   FROM   dbo.MizanNetShopname  Where StoreCode=@StoreCode";
 
                 theCommand.Parameters.Clear();
+                theCommand.Parameters.AddWithValue("@StoreCode", StoreCode);
                 try
                 {
                     theConnection.Open();
