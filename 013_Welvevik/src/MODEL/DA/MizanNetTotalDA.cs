@@ -64,6 +64,7 @@ namespace Welvevik.MODEL.DA
                 {
                     theLstMizanNetDetailDATA = new List<MizanNetDetailDATA>();
                     XtraMessageBox.Show(ex.Message, "خطا  ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return null;
                 }
                 theMizanNetTotalDATA.TheMizanNetDetail = theLstMizanNetDetailDATA;
             }
