@@ -48,6 +48,7 @@ namespace Welvevik.MODEL.DA
             {
 
                 XtraMessageBox.Show(ex.Message, "خطا  ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return null;
             }
             if (my_MultimediaPlayList == null)
             {
