@@ -15,9 +15,10 @@ namespace Welvevik.MODEL.DA.MyClient
 
         public string CurrentTimeLong()
         {
-            string Hour = Convert.ToString(DateTime.Now.Hour);
-            string Min = Convert.ToString(DateTime.Now.Minute);
-            string Sec = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            string Hour = Convert.ToString(now.Hour);
+            string Min = Convert.ToString(now.Minute);
+            string Sec = Convert.ToString(now.Second);
 
             if (Hour.Length == 1)
             {
