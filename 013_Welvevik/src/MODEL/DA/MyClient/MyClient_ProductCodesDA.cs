@@ -118,7 +118,7 @@ namespace Welvevik.MODEL.DA.MyClient
         }
         /// <summary>
         /// Copies one product code using the source ProductCodeId, with AnbarId and ProductId taken
-        /// from the local Product row; returns the lookup error text, or empty on success.
+        /// from the local Product row; returns the lookup or insert error text, or empty on success.
         /// </summary>
         public string Insert(DATA.MyServer.MyServer_ProductCodesDATA MyMain_ProductCodesDATA)
         {
@@ -159,6 +159,7 @@ namespace Welvevik.MODEL.DA.MyClient
                         catch (Exception ex)
                         {
                             Defaults = null;
+                            ret = "OriginalProductCode=" + MyMain_ProductCodesDATA.OriginalProductCode + "  " + ex.Message;
                             XtraMessageBox.Show(ex.Message);
                         }
 
