@@ -388,6 +388,7 @@ namespace Welvevik.MODEL.DA.MyClient
                     }
                     catch (Exception ex)
                     {
+                        _ErrStr = ex.Message;
                         XtraMessageBox.Show(ex.Message); ;
                         
                     }
@@ -427,15 +428,14 @@ namespace Welvevik.MODEL.DA.MyClient
                             int OrdinalUKASNAME = Dr.GetOrdinal("ProductName");
                             try
                             {
-                                // With no matching row, Read returns false and IsDBNull then
-                                // throws; the inner catch shows that as a message box and the
-                                // partly filled object is still returned. With several matches,
+                                // With no matching row, Read returns false and ProductName is
+                                // left unset. With several matches,
                                 // only the first row is used.
-                                Dr.Read();
+                                bool HasRow = Dr.Read();
 
                                 oMyLocal_ProductDATA.ProductCode = Product_Code;
                                
-                                if (!Dr.IsDBNull(OrdinalUKASNAME))
+                                if (HasRow && !Dr.IsDBNull(OrdinalUKASNAME))
                                 {
                                     oMyLocal_ProductDATA.ProductName = Dr[OrdinalUKASNAME].ToString();
                                 }
