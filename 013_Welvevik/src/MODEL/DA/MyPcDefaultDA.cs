@@ -131,7 +131,7 @@ public void  UpdateString(string PcName, string Name, string mystr )
                             else
                             {
                                 squrceSqlDataReader.Close();
-                                InsertString(PcName, Name,  mystr, greySqlCommand);
+                                InsertString(PcName, Name,  mystr ?? "", greySqlCommand);
                             }
                         }
 
