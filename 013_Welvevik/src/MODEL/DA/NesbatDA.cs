@@ -84,7 +84,10 @@ namespace Welvevik.MODEL.DA
                         using (SqlDataReader MyDR = Cmd.ExecuteReader())
                         {
 
-                            MyDR.Read();
+                            if (!MyDR.Read())
+                            {
+                                return null;
+                            }
 
                             int NesbatNameIndex = MyDR.GetOrdinal("NesbatName");
                             int myTimeStampIndex = MyDR.GetOrdinal("myTimeStamp");
