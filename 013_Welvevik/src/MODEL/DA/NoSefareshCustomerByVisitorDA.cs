@@ -47,7 +47,10 @@ namespace Welvevik.MODEL.DA
 
                         using (SqlDataReader MyDR = Cmd.ExecuteReader())
                         {
-                            MyDR.Read();
+                            if (!MyDR.Read())
+                            {
+                                return null;
+                            }
 
                             int CustomerIdIndex = MyDR.GetOrdinal("CustomerId");
                             int VisitorIdIndex = MyDR.GetOrdinal("VisitorId");
