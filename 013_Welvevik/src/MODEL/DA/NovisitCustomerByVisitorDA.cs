@@ -38,7 +38,10 @@ namespace Welvevik.MODEL.DA
 
                        using (SqlDataReader MyReader = Command.ExecuteReader())
                        {
-                           MyReader.Read();
+                           if (!MyReader.Read())
+                           {
+                               return null;
+                           }
 
                            int CustomerId = MyReader.GetOrdinal("CustomerId");
                            int VisitorId = MyReader.GetOrdinal("VisitorId");
